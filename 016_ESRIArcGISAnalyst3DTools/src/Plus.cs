@@ -1,0 +1,93 @@
+namespace ESRI.ArcGIS.Analyst3DTools
+{
+  using System.Xml;
+  using System.Reflection;
+  using System.IO;
+  using ESRI.ArcGIS.Geoprocessor;
+
+  /// <summary>
+  /// Wraps the 3D Analyst Plus tool; ParameterInfo is passed positionally, so slot indexes must
+  /// stay in the tool's own parameter order.
+  /// </summary>
+  public class Plus : ESRI.ArcGIS.Geoprocessor.IGPProcess
+  {
+    private object[] m_gpParameters;
+    private string m_ToolboxDirectory;
+    public Plus()
+    {
+      // Every slot starts null, so unset parameters reach the tool as empty.
+      m_gpParameters = new object[3]{null, null, null};
+      m_ToolboxDirectory = ResolveDirectory();
+    }
+    public Plus(object in_raster_or_constant1, object in_raster_or_constant2, object out_raster)
+    {
+      m_gpParameters = new object[3];
+      m_ToolboxDirectory = ResolveDirectory();
+
+      this.in_raster_or_constant1 = in_raster_or_constant1;
+      this.in_raster_or_constant2 = in_raster_or_constant2;
+      this.out_raster = out_raster;
+    }
+    public object in_raster_or_constant1
+    {
+      get{ return m_gpParameters[0];}
+      set{ m_gpParameters[0] = value; }
+    }
+    public object in_raster_or_constant2
+    {
+      get{ return m_gpParameters[1];}
+      set{ m_gpParameters[1] = value; }
+    }
+    public object out_raster
+    {
+      get{ return m_gpParameters[2];}
+      set{ m_gpParameters[2] = value; }
+    }
+    public string ToolboxName
+    {
+      get{ return "3D Analyst Tools.tbx";}
+    }
+    public string ToolName
+    {
+      get{ return "Plus";}
+    }
+    public string Alias
+    {
+      get{ return "3d";}
+    }
+    public object[] ParameterInfo
+    {
+      get{ return m_gpParameters;}
+    }
+    public string ToolboxDirectory
+    {
+      get{ return m_ToolboxDirectory;}
+      set{ m_ToolboxDirectory = value;}
+    }
+
+    private string ResolveDirectory()
+    {
+      string directory = @"[SYSTEMTOOLBOXLOCATION]";
+
+      // The config path is the assembly path with ".config" appended, so it follows wherever the
+      // assembly is loaded from.
+      string configFilePath = Assembly.GetExecutingAssembly().Location + ".config";
+      if (new FileInfo(configFilePath).Exists)
+      {
+        XmlDocument xmlDocument = new XmlDocument();
+        // Clearing the resolver keeps the load from reaching out for external entities or DTDs.
+        xmlDocument.XmlResolver = null;
+        xmlDocument.Load(configFilePath);
+        XmlNode xmlNode = xmlDocument.SelectSingleNode("configuration/toolbox");
+        if (xmlNode != null)
+        {
+          // A toolbox node missing its directory attribute throws here instead of falling back to
+          // the default.
+          directory = xmlNode.Attributes["directory"].Value;
+        }
+      }
+
+      return directory;
+    }
+  }
+}

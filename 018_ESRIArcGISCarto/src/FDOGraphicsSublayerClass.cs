@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Carto
+{
+	/// <summary>
+	/// Annotation sublayer wrapper with no FCanCreate flag; it is reached through other objects
+	/// rather than created directly.
+	/// </summary>
+	[Guid("4ABA3851-BC3A-43C2-8FBE-93A65AD91E83")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComImport]
+	public class FDOGraphicsSublayerClass : FDOGraphicsSublayer, IAnnotationSublayer, ESRI.ArcGIS.esriSystem.IPersistStream, ILayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Display.IDisplayAdmin, ILayerDrawingPhase, ILayerGeneralProperties
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void GetClassID(out Guid pClassID);
+
+		/// <summary>
+		/// IsDirty returns void here, so its native result does not reach the caller as a value.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void IsDirty();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Load([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm);
+
+		/// <summary>
+		/// fClearDirty is an int used as a flag: a nonzero value clears the dirty state once the
+		/// save completes.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Save([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [In] int fClearDirty);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Draw([In] ESRI.ArcGIS.esriSystem.esriDrawPhase DrawPhase, [In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel TrackCancel);
+
+		/// <summary>
+		/// SpecialName marks these as property getters, so C# callers use the property form.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern ESRI.ArcGIS.Geometry.ISpatialReference get_SpatialReference();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern ESRI.ArcGIS.Geometry.IEnvelope get_Extent();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[SpecialName]
+		public virtual extern bool get_UsesFilter();
+	}
+}

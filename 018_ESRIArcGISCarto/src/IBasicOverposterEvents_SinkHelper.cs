@@ -1,0 +1,33 @@
+namespace ESRI.ArcGIS.Carto
+{
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Managed sink implementation.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	#pragma warning disable 1591
+	public sealed partial class IBasicOverposterEvents_SinkHelper : IBasicOverposterEvents
+	{
+		private IBasicOverposterEvents_LabelEventHandler m_LabelDelegate;
+
+		public void Label(IPlacedObject PlacedObject, ref bool bOmit)
+		{
+			if (m_LabelDelegate != null)
+			{
+				// The subscriber must assign bOmit. With no subscriber, the caller's value comes
+				// back unchanged.
+				m_LabelDelegate(PlacedObject, out bOmit);
+				return;
+			}
+		}
+
+		internal IBasicOverposterEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_LabelDelegate = null;
+		}
+	}
+	#pragma warning restore 1591
+}

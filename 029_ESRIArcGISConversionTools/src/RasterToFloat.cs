@@ -1,0 +1,105 @@
+using System.Xml;
+using System.Reflection;
+using System.IO;
+using ESRI.ArcGIS.Geoprocessor;
+
+namespace ESRI.ArcGIS.ConversionTools
+{
+    /// <summary>
+    /// Wraps the RasterToFloat tool. Slot 0 is the input raster and slot 1 is the output float
+    /// file, in tool parameter order.
+    /// </summary>
+    public class RasterToFloat : ESRI.ArcGIS.Geoprocessor.IGPProcess
+    {
+        public RasterToFloat()
+        {
+            // Two slots, both filled by the second constructor.
+            m_gpParameters = new object[2];
+            m_ToolboxDirectory = ResolveDirectory();
+        }
+
+        #region IGPProcess Members
+
+        #region Parameters
+
+        public object in_raster
+        {
+            get { return m_gpParameters[0]; }
+            set { m_gpParameters[0] = value; }
+        }
+
+        public object out_float_file
+        {
+            get { return m_gpParameters[1]; }
+            set { m_gpParameters[1] = value; }
+        }
+
+        #endregion Parameters
+
+        /// <summary>
+        /// Sets both parameters, so the tool needs nothing more.
+        /// </summary>
+        public RasterToFloat(object in_raster, object out_float_file)
+        {
+            m_gpParameters = new object[2];
+            this.in_raster = in_raster;
+            this.out_float_file = out_float_file;
+            m_ToolboxDirectory = ResolveDirectory();
+        }
+
+        public string ToolboxName
+        {
+            get { return "Conversion Tools.tbx"; }
+        }
+
+        public string ToolboxDirectory
+        {
+            get { return m_ToolboxDirectory; }
+            set { m_ToolboxDirectory = value; }
+        }
+
+        public string ToolName
+        {
+            get { return "RasterToFloat"; }
+        }
+
+        public string Alias
+        {
+            get { return "conversion"; }
+        }
+
+        /// <summary>
+        /// Returns the live array. Writes through it change the properties.
+        /// </summary>
+        public object[] ParameterInfo
+        {
+            get { return m_gpParameters; }
+        }
+
+        /// <summary>
+        /// The placeholder stands unless the assembly's config file supplies a toolbox directory.
+        /// </summary>
+        private string ResolveDirectory()
+        {
+            string directory = "[SYSTEMTOOLBOXLOCATION]";
+            string configFile = Assembly.GetExecutingAssembly().Location + ".config";
+            if (new FileInfo(configFile).Exists) //Config file found; read the directory setting
+            {
+                XmlDocument xmlDoc = new XmlDocument();
+                // With no resolver, the config load never follows external references.
+                xmlDoc.XmlResolver = null;
+                xmlDoc.Load(configFile);
+                XmlNode xmlNode = xmlDoc.SelectSingleNode("configuration/toolbox");
+                // A toolbox element must carry a directory attribute, or this throws.
+                if (xmlNode != null) directory = xmlNode.Attributes["directory"].Value;
+            }
+            return directory;
+        }
+        #endregion
+
+        #region private fields
+        private object[] m_gpParameters;
+        private string m_ToolboxDirectory;
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+namespace ESRI.ArcGIS.Geodatabase
+{
+	/// <summary>
+	/// A single-method interface; its GUID must match the native definition.
+	/// </summary>
+	[ComImport, Guid("904C01CF-0ED9-11D3-9F3E-00C04F6BDDD9"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface IVersionInfo
+	{
+		bool IsOwner();
+	}
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+namespace ESRI.ArcGIS.Geodatabase
+{
+	/// <summary>
+	/// One joined row exposed as row, object, buffer and feature; IRow, IObject and IFeature each
+	/// declare Store and Delete, answered here by one public and two explicit members each.
+	/// </summary>
+	[Guid("365F614A-1D24-11D3-9F5C-00C04F6BC886")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComImport]
+	public class RelQueryRowClass : RelQueryRow, IRow, IObject, IRowBuffer, IFeature, IFeatureBuffer, IFeatureDraw, IFeatureProject
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Store();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Delete();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IObject.Store();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IObject.Delete();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IFeature.Store();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IFeature.Delete();
+		/// <summary>
+		/// The field indexer is reachable only through an IFeatureBuffer reference, and its values
+		/// cross as VARIANTs.
+		/// </summary>
+		extern object IFeatureBuffer.this[[In] int Index]
+		{
+			[return: MarshalAs(UnmanagedType.Struct)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Struct)]
+			set;
+		}
+		extern IFields IFeatureBuffer.Fields
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+		/// <summary>
+		/// Shape is also explicit, so it must be read or set through IFeatureBuffer.
+		/// </summary>
+		extern IGeometry IFeatureBuffer.Shape
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			set;
+		}
+		/// <summary>
+		/// symbolInstalled and drawStyle control how the given symbol and geometry are drawn in the
+		/// chosen phase.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Draw([In] esriDrawPhase drawPhase, [In][MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)] ISymbol symbol, [In] bool symbolInstalled, [In][MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, [In] esriDrawStyle drawStyle);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Project([In][MarshalAs(UnmanagedType.Interface)] ISpatialReference outputSR);
+	}
+}

@@ -1,0 +1,60 @@
+using ESRI.ArcGIS.esriSystem;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Geodatabase
+{
+    /// <summary>
+    /// The Guid is the COM class identifier used to create the native name object. FCanCreate marks
+    /// the class as creatable, so constructing it with new activates it through COM.
+    /// </summary>
+    [Guid("309AA920-EAEC-11D3-9F8A-00C04F6BDF06")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class XYEventSourceNameClass : XYEventSourceName, IName, IDatasetName, IFeatureClassName, 
+        IXYEventSourceName, IPersistStream, ISupportErrorInfo
+    {
+        // IName
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        public virtual extern void set_NameString([In, MarshalAs(UnmanagedType.BStr)] string NameString);
+        /// <summary>
+        /// NameString is split into get_ and set_ methods marked SpecialName so that together they
+        /// act as one property.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_NameString();
+        /// <summary>
+        /// Open returns the opened object as a plain COM object, so callers must cast it to the
+        /// interface they need.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        public virtual extern object Open();
+
+        // IPersistStream
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetClassID(out Guid pClassID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsDirty();
+        /// <summary>
+        /// Load reads from the stream's current position and expects the layout that Save writes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load([In, MarshalAs(UnmanagedType.Interface)] IStream pstm);
+        /// <summary>
+        /// fClearDirty is a COM BOOL passed as an int. Any nonzero value clears the dirty flag once
+        /// the save completes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save([In, MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
+
+        // ISupportErrorInfo
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+    }
+}

@@ -1,0 +1,17 @@
+namespace ESRI.ArcGIS.Geodatabase
+{
+
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Numeric values are fixed by the native library; do not renumber.
+	/// </summary>
+	[Guid("91CAD7CC-8450-4323-B71E-D96068C22094")]
+	public enum esriAssociationRoleType
+	{
+		esriARTNone = 0,
+		esriARTContainer = 1,
+		esriARTStructure = 2
+	}
+}

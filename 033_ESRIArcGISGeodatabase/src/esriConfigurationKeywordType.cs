@@ -1,0 +1,22 @@
+namespace ESRI.ArcGIS.Geodatabase
+{
+
+	using System;
+	using System.Runtime.InteropServices;
+
+	[Guid("320BCAE1-A626-4F6B-82A4-6A8DAE3BAD45")]
+	public enum esriConfigurationKeywordType
+	{
+		/// <summary>
+		/// Starts at 1 and later members count up from it, so General is 1 and UtilityNetwork is 7;
+		/// inserting a member would shift every later value.
+		/// </summary>
+		esriConfigurationKeywordGeneral = 1,
+		esriConfigurationKeywordNetwork,
+		esriConfigurationKeywordTopology,
+		esriConfigurationKeywordNetworkDataset,
+		esriConfigurationKeywordTerrain,
+		esriConfigurationKeywordMosaic,
+		esriConfigurationKeywordUtilityNetwork
+	}
+}

@@ -1,0 +1,16 @@
+namespace ESRI.ArcGIS.Geodatabase
+{
+
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Numeric values are fixed by the native library; do not renumber.
+	/// </summary>
+	[Guid("787FB82B-11F7-11D3-9F3F-00C04F6BDDD9")]
+	public enum esriConflictDetectionType
+	{
+		esriCDTByObject = 0,
+		esriCDTByAttribute = 1
+	}
+}

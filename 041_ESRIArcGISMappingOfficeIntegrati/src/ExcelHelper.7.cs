@@ -1,0 +1,4 @@
+namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel {
+  public static partial class ExcelHelper {
+  }
+}

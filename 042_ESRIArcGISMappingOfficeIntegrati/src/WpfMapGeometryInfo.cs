@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Web.Script.Serialization;
+using ESRI.ArcGIS.Client.Geometry;
+using ESRI.ArcGIS.Client;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Serialization;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
+using System.Runtime.Serialization.Json;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Utils;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Rendering;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Properties;
+using System.Windows;
+
+namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
+{
+    /// <summary>
+    /// Holds the shapes read during geometry import.
+    /// </summary>
+    public class WpfMapGeometryInfo
+    {
+        public List<UpdateShape> Shapes;
+    }
+}

@@ -1,0 +1,48 @@
+using ESRI.ArcGIS.Mapping.PlaceNameLookup;
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
+{
+  /// <summary>
+  /// Value converter that can be used to convert between Location Type values and a boolean value.
+  /// </summary>
+  public class LocationTypeToBooleanConverter : IValueConverter
+  {
+    /// <summary>
+    /// Returns true only when the bound LocationType equals the enum value named by the converter
+    /// parameter.
+    /// </summary>
+    object IValueConverter.Convert(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+      if (value == null)
+        return false;
+
+      string converterValue = parameter as string;
+      LocationType locationType = 0;
+      LocationType bindingValue = (LocationType)value;
+
+      if (!string.IsNullOrWhiteSpace(converterValue) && Enum.TryParse(converterValue, out locationType))
+      {
+        if (bindingValue == locationType)
+          return true;
+      }
+      return false;
+    }
+
+    object IValueConverter.ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+      // Unchecking a button, or a parameter that does not parse, returns default(LocationType),
+      // the zero value.
+      bool isChecked = (bool)value;
+      string converterValue = parameter as string;
+      LocationType locationType = 0;
+
+      if (isChecked && Enum.TryParse(converterValue, out locationType))
+        return locationType;
+
+      return default(LocationType);
+    }
+  }
+}

@@ -1,0 +1,18 @@
+using ESRI.ArcGIS.Mobile;
+using ESRI.ArcGIS.Mobile.Geometries;
+using ESRI.ArcGIS.Mobile.Data;
+using ESRI.ArcGIS.Mobile.Selection;
+using ESRI.ArcGIS.Mobile.Client.Selection;
+
+namespace ESRI.ArcGIS.Mobile.Client
+{
+    /// <summary>
+    /// A non-generic Feature collection for places that need a closed type.
+    /// </summary>
+    public sealed class FeatureCollection : FeatureCollection<Feature>
+    {
+        public FeatureCollection()
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace ESRI.ArcGIS.Mobile.Client
+{
+  /// <summary>
+  /// Defines the IPageNavigationCommand type
+  /// </summary>
+  public enum PageNavigationCommandType
+  {
+
+    /// <summary>
+    /// Show the ApplicationCommandButtonStyle for IPageNavigationCommand
+    /// </summary>
+    Default,
+
+    /// <summary>
+    /// Show the OkCommandButtonStyle for IPageNavigationCommand
+    /// </summary>
+    Positive,
+
+    /// <summary>
+    /// Show the BackCommandButtonStyle for IPageNavigationCommand
+    /// </summary>
+    Negative,
+
+    /// <summary>
+    /// Show the ClickHereButtonStyle for IPageNavigationCommand
+    /// </summary>
+    Highlighted
+
+  }
+}

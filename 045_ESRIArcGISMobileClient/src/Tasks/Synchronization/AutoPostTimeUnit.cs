@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+using ESRI.ArcGIS.Mobile.Client.Tasks.Download;
+using ESRI.ArcGIS.Mobile.MobileServices;
+using System.Windows.Controls;
+
+namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
+{
+    /// <summary>
+    /// The unit used to interpret the automatic post interval.
+    /// </summary>
+    public enum AutoPostTimeUnit
+    {
+        Minutes,
+        Hours,
+    }
+}

@@ -1,0 +1,28 @@
+namespace ESRI.ArcGIS.Mobile.ClientManager.MapServer {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.esri.com/schemas/ArcGIS/9.4")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3074")]
+    public enum esriSimpleLineStyle {
+        
+        /// <remarks/>
+        esriSLSSolid,
+        
+        /// <remarks/>
+        esriSLSDash,
+        
+        /// <remarks/>
+        esriSLSDot,
+        
+        /// <remarks/>
+        esriSLSDashDot,
+        
+        /// <remarks/>
+        esriSLSDashDotDot,
+        
+        /// <remarks/>
+        esriSLSNull,
+        
+        /// <remarks/>
+        esriSLSInsideFrame,
+    }
+}

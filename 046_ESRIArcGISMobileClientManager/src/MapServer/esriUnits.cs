@@ -1,0 +1,46 @@
+namespace ESRI.ArcGIS.Mobile.ClientManager.MapServer {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.esri.com/schemas/ArcGIS/9.4")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3074")]
+    public enum esriUnits {
+        
+        /// <remarks/>
+        esriUnknownUnits,
+        
+        /// <remarks/>
+        esriInches,
+        
+        /// <remarks/>
+        esriPoints,
+        
+        /// <remarks/>
+        esriFeet,
+        
+        /// <remarks/>
+        esriYards,
+        
+        /// <remarks/>
+        esriMiles,
+        
+        /// <remarks/>
+        esriNauticalMiles,
+        
+        /// <remarks/>
+        esriMillimeters,
+        
+        /// <remarks/>
+        esriCentimeters,
+        
+        /// <remarks/>
+        esriMeters,
+        
+        /// <remarks/>
+        esriKilometers,
+        
+        /// <remarks/>
+        esriDecimalDegrees,
+        
+        /// <remarks/>
+        esriDecimeters,
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.esriSystem;
+
+namespace ESRI.ArcGIS.ReportWriter.Core.Report
+{
+    internal class RasterHelper : IDisposable
+    {
+        private bool _disposed;
+        private IDisplay _pDisplay;
+        /// <summary>
+        /// A value of -1 means the screen DPI has not been read yet.
+        /// </summary>
+        private float _dpiX = -1;
+        private float _dpiY = -1;
+
+        public RasterHelper()
+        {
+        }
+
+        ~RasterHelper()
+        {
+            Dispose(false);
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        /// <summary>
+        /// Releases the COM display once. The release runs on the finalizer path as well.
+        /// </summary>
+        private void Dispose(bool disposing)
+        {
+            if (_disposed)
+            {
+                return;
+            }
+
+            if (_pDisplay != null)
+            {
+                Marshal.ReleaseComObject(_pDisplay);
+                _pDisplay = null;
+            }
+
+            if (disposing)
+            {
+                GC.SuppressFinalize(this);
+            }
+        }
+
+        private void LoadDPIFactors()
+        {
+            if (this._dpiX != -1)
+            {
+                return;
+            }
+
+            // A zero handle gives a Graphics object for the whole screen, so these are the
+            // display's DPI values.
+            Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
+            _dpiX = graphics.DpiX;
+            _dpiY = graphics.DpiY;
+            graphics.Dispose();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace ESRI.ArcGIS.Schematic
+{
+   /// <summary>
+   /// Enumerable collection of elements. INgElementType.GetElementsByUserData returns one of these.
+   /// </summary>
+   [System.Runtime.InteropServices.ComImport]
+   [System.Runtime.InteropServices.Guid("9B334D40-D75F-11D4-8262-00500487CC1A")]
+   [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+   public interface INgElements : System.Collections.IEnumerable
+   {
+      /// <summary>
+      /// DISPID_NEWENUM (-4). The marshaler adapts IEnumVARIANT so that foreach works over the
+      /// collection.
+      /// </summary>
+      [System.Runtime.InteropServices.DispId(-4)]
+      [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+      new System.Collections.IEnumerator GetEnumerator();
+      [System.Runtime.InteropServices.DispId(2)]
+      void Add([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] 
+         INgElement Item);
+      /// <summary>
+      /// Removal is by index. Index validity is decided by the engine.
+      /// </summary>
+      [System.Runtime.InteropServices.DispId(3)]
+      void Remove([System.Runtime.InteropServices.In] int index);
+      [System.Runtime.InteropServices.DispId(4)]
+      void Clear();
+   }
+}

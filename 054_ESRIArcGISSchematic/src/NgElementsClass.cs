@@ -1,0 +1,52 @@
+namespace ESRI.ArcGIS.Schematic
+{
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+
+	/// <summary>
+	/// COM coclass wrapper for a collection of diagram elements. The runtime implements each
+	/// method, so the DispIds and marshaling must stay in step with the COM interface.
+	/// </summary>
+	[
+		ComImport,
+		Guid("9B334D41-D75F-11D4-8262-00500487CC1A"), 
+		ClassInterface(ClassInterfaceType.None), 
+		TypeLibType(TypeLibTypeFlags.FCanCreate)
+	]
+	public class NgElementsClass : NgElements, INgElements, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, System.Collections.IEnumerable
+	{
+		/// <summary>
+		/// DispId -4 marks the COM enumerator; the custom marshaler exposes it as a .NET
+		/// IEnumerator for foreach.
+		/// </summary>
+		[DispId(-4)]
+		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern System.Collections.IEnumerator GetEnumerator ();
+		
+		[DispId(2)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void Add([In, MarshalAs(UnmanagedType.Interface)] INgElement Item);
+
+
+		/// <summary>
+		/// The index goes to the COM object as is; there is no bounds check on the managed side.
+		/// </summary>
+		[DispId(3)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void Remove([In] int index);
+
+
+		[DispId(4)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void Clear();
+
+		
+		/// <summary>
+		/// Has no DispId and is called through the vtable.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void InterfaceSupportsErrorInfo([In] ref System.Guid riid);
+	}
+}

@@ -1,0 +1,113 @@
+namespace ESRI.ArcGIS.SpatialAnalystTools
+{
+    /// <summary>
+    /// Wraps the ExtractByAttributes tool. All three slots are required inputs, in the order
+    /// raster, where clause, output.
+    /// </summary>
+    public class ExtractByAttributes : ESRI.ArcGIS.Geoprocessor.IGPProcess
+    {
+        #region private members
+        private object[] m_gpParameters;
+        private string m_ToolboxDirectory;
+        #endregion
+
+        #region Constructors and Destructors
+        public ExtractByAttributes()
+        {
+            // The array has three slots, all null until they are set.
+            m_gpParameters = new object[3];
+            m_ToolboxDirectory = ResolveDirectory();
+        }
+
+        /// <summary>
+        /// Sets every parameter, so no slot is left null.
+        /// </summary>
+        public ExtractByAttributes(object in_raster, object where_clause, object out_raster)
+        {
+            m_gpParameters = new object[3];
+            m_ToolboxDirectory = ResolveDirectory();
+            this.in_raster = in_raster;
+            this.where_clause = where_clause;
+            this.out_raster = out_raster;
+        }
+        #endregion
+
+        #region Properties
+        public object in_raster
+        {
+            get { return m_gpParameters[0]; }
+            set { m_gpParameters[0] = value; }
+        }
+
+        public object where_clause
+        {
+            get { return m_gpParameters[1]; }
+            set { m_gpParameters[1] = value; }
+        }
+
+        public object out_raster
+        {
+            get { return m_gpParameters[2]; }
+            set { m_gpParameters[2] = value; }
+        }
+
+        public string ToolboxDirectory
+        {
+            get { return m_ToolboxDirectory; }
+            set { m_ToolboxDirectory = value; }
+        }
+
+        public string ToolboxName
+        {
+            get { return "Spatial Analyst Tools.tbx"; }
+        }
+
+        public string ToolName
+        {
+            get { return "ExtractByAttributes"; }
+        }
+
+        public string Alias
+        {
+            get { return "sa"; }
+        }
+
+        /// <summary>
+        /// Exposes the live array rather than a copy.
+        /// </summary>
+        public object[] ParameterInfo
+        {
+            get { return m_gpParameters; }
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>
+        /// Reads "&lt;assembly&gt;.config" beside this assembly. If the file or its toolbox element
+        /// is absent, the marker string is returned unchanged.
+        /// </summary>
+        private string ResolveDirectory()
+        {
+            string systemToolboxDir = "[SYSTEMTOOLBOXLOCATION]";
+            string configPath = System.Reflection.Assembly.GetExecutingAssembly().Location + ".config";
+            System.IO.FileInfo cfgeFileInfo = new System.IO.FileInfo(configPath);
+            if (cfgeFileInfo.Exists)
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                // A null resolver keeps loading from fetching external entities or DTDs.
+                doc.XmlResolver = null;
+                doc.Load(configPath);
+                // Only a toolbox element directly under the configuration root matches.
+                System.Xml.XmlNode toolboxDirNode = doc.SelectSingleNode("configuration/toolbox");
+                if (toolboxDirNode != null)
+                {
+                    // The element must have a directory attribute, or this throws
+                    // NullReferenceException.
+                    systemToolboxDir = toolboxDirNode.Attributes["directory"].Value;
+                }
+            }
+            return systemToolboxDir;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,132 @@
+namespace ESRI.ArcGIS.SpatialAnalystTools
+{
+    /// <summary>
+    /// Wraps the ExtractByCircle tool. The slot order is raster, center, radius, output, extraction
+    /// area.
+    /// </summary>
+    public class ExtractByCircle : ESRI.ArcGIS.Geoprocessor.IGPProcess
+    {
+        #region private members
+        private object[] m_gpParameters;
+        private string m_ToolboxDirectory;
+        #endregion
+
+        #region Constructors and Destructors
+        public ExtractByCircle()
+        {
+            // The array has five slots. The extraction area stays null unless it is set.
+            m_gpParameters = new object[5];
+            m_ToolboxDirectory = ResolveDirectory();
+        }
+
+        /// <summary>
+        /// The radius is boxed into slot 2 as a double, which is the type its getter unboxes.
+        /// </summary>
+        public ExtractByCircle(object in_raster, object center_point, double radius, object out_raster)
+        {
+            m_gpParameters = new object[5];
+            m_ToolboxDirectory = ResolveDirectory();
+            this.in_raster = in_raster;
+            this.center_point = center_point;
+            this.radius = radius;
+            this.out_raster = out_raster;
+        }
+        #endregion
+
+        #region Properties
+        public object in_raster
+        {
+            get { return m_gpParameters[0]; }
+            set { m_gpParameters[0] = value; }
+        }
+
+        public object center_point
+        {
+            get { return m_gpParameters[1]; }
+            set { m_gpParameters[1] = value; }
+        }
+
+        /// <summary>
+        /// Reading the radius before it is set throws, because the getter unboxes a null slot as a
+        /// double.
+        /// </summary>
+        public double radius
+        {
+            get { return (double)m_gpParameters[2]; }
+            set { m_gpParameters[2] = value; }
+        }
+
+        public object out_raster
+        {
+            get { return m_gpParameters[3]; }
+            set { m_gpParameters[3] = value; }
+        }
+
+        /// <summary>
+        /// A non-string value in this slot reads back as null because of the "as string" cast.
+        /// </summary>
+        public string extraction_area
+        {
+            get { return m_gpParameters[4] as string; }
+            set { m_gpParameters[4] = value; }
+        }
+
+        public string ToolboxDirectory
+        {
+            get { return m_ToolboxDirectory; }
+            set { m_ToolboxDirectory = value; }
+        }
+
+        public string ToolboxName
+        {
+            get { return "Spatial Analyst Tools.tbx"; }
+        }
+
+        public string ToolName
+        {
+            get { return "ExtractByCircle"; }
+        }
+
+        public string Alias
+        {
+            get { return "sa"; }
+        }
+
+        /// <summary>
+        /// Returns the live array itself.
+        /// </summary>
+        public object[] ParameterInfo
+        {
+            get { return m_gpParameters; }
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>
+        /// Reads "&lt;assembly&gt;.config" beside this assembly. The marker string is kept when the
+        /// file or its toolbox element is missing.
+        /// </summary>
+        private string ResolveDirectory()
+        {
+            string systemToolboxDir = "[SYSTEMTOOLBOXLOCATION]";
+            string configPath = System.Reflection.Assembly.GetExecutingAssembly().Location + ".config";
+            System.IO.FileInfo cfgeFileInfo = new System.IO.FileInfo(configPath);
+            if (cfgeFileInfo.Exists)
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                // With no resolver, loading does not fetch external entities or DTDs.
+                doc.XmlResolver = null;
+                doc.Load(configPath);
+                // The toolbox element must be a direct child of the configuration root.
+                System.Xml.XmlNode toolboxDirNode = doc.SelectSingleNode("configuration/toolbox");
+                if (toolboxDirNode != null)
+                {
+                    // A missing directory attribute makes this throw NullReferenceException.
+                    systemToolboxDir = toolboxDirNode.Attributes["directory"].Value;
+                }
+            }
+            return systemToolboxDir;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,142 @@
+using System.Reflection;
+using ESRI.ArcGIS.Geoprocessor;
+using ESRI.ArcGIS.DataSourcesRaster;
+using System.IO;
+using System.Xml;
+using ESRI.ArcGIS.DataSourcesFile;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geoprocessing;
+namespace ESRI.ArcGIS.SpatialAnalystTools
+{
+    /// <summary>
+    /// Wraps the PrincipalComponents tool. The four slots follow the tool's argument order: bands,
+    /// output raster, component count, data file.
+    /// </summary>
+    public class PrincipalComponents : ESRI.ArcGIS.Geoprocessor.IGPProcess
+    {
+        private object[] m_gpParameters;
+        private string m_ToolboxDirectory;
+
+
+        public PrincipalComponents()
+        {
+            // Slots 2 and 3 are optional and stay null unless set.
+            m_gpParameters = new object[4];
+            m_ToolboxDirectory = ResolveDirectory();
+        }
+
+        public PrincipalComponents(object in_raster_bands, 
+                  object out_multiband_raster)
+        {
+            // Sets only the input bands and output raster, so number_components is still unset
+            // afterwards.
+            m_gpParameters = new object[4];
+            m_ToolboxDirectory = ResolveDirectory();
+            this.in_raster_bands = in_raster_bands;
+            this.out_multiband_raster = out_multiband_raster;
+        }
+
+        public object in_raster_bands
+        {
+            get
+            {
+                return m_gpParameters[0];
+}
+            set
+            {
+                m_gpParameters[0] = value;
+            }
+        }
+
+        public object out_multiband_raster
+        {
+            get
+            {
+                return m_gpParameters[1];
+}
+            set
+            {
+                m_gpParameters[1] = value;
+            }
+        }
+
+        public int number_components
+        {
+            // Unboxing a null slot throws NullReferenceException, so set number_components before
+            // reading it.
+            get{return (int)m_gpParameters[2];}
+            set{m_gpParameters[2] = value;}
+        }
+
+        public object out_data_file
+        {
+            get
+            {
+                return m_gpParameters[3];
+}
+            set
+            {
+                m_gpParameters[3] = value;
+            }
+        }
+
+        public string ToolboxDirectory
+        {
+            get{ return m_ToolboxDirectory; }
+            set{ m_ToolboxDirectory = value; }
+        }
+
+        public string ToolboxName
+        {
+            get{ return "Spatial Analyst Tools.tbx";}
+        }
+
+        public string ToolName
+        {
+            get{ return "PrincipalComponents";}
+        }
+
+        public string Alias
+        {
+            get{ return "sa";}
+        }
+
+        public object[] ParameterInfo
+        {
+            // Returns the live array rather than a copy, so writes made through it change this
+            // tool's parameters.
+            get{ return m_gpParameters;}
+        }
+
+        #region PROTECTED METHODS
+        /// <summary>
+        /// Runs on every construction, so the config file is read again for each new tool object.
+        /// </summary>
+        private string ResolveDirectory()
+        {
+            //--Get the default tbx technique. And then if a config file is available
+            //--check for any updated locations.
+            string sDirectory = "[SYSTEMTOOLBOXLOCATION]";
+            
+            // For an assembly at C:\bin\Lib.dll, this looks for C:\bin\Lib.dll.config.
+            string configFileLocation = Assembly.GetExecutingAssembly().Location + ".config";
+						
+            if (new FileInfo(configFileLocation).Exists)
+            {
+                XmlDocument doc = new XmlDocument();
+                // With no resolver, external DTDs or entities named in the config are not fetched.
+                doc.XmlResolver = null;
+                doc.Load(configFileLocation);
+                XmlNode node = doc.SelectSingleNode("configuration/toolbox");
+                if(node != null)
+                {
+                    // Throws NullReferenceException if the toolbox element has no directory
+                    // attribute.
+                    sDirectory = node.Attributes["directory"].Value;
+                }
+            }
+            return sDirectory;
+        }
+        #endregion
+    }
+} 

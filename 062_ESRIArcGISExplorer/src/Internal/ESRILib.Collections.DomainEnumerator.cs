@@ -1,0 +1,63 @@
+using System.Collections;
+using System.Collections.Generic;
+
+using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
+
+namespace ESRI.ArcGISExplorer.Internal
+{
+    /// <summary>
+    /// Implements IEnumerator&lt;Domain&gt;.
+    /// </summary>
+    internal partial class DomainEnumerator : IEnumerator<ESRI.ArcGISExplorer.Data.Domain>
+    {
+        /// <summary>
+        /// Both wrappers are readonly; the current-item wrapper is reused for each step and gets a
+        /// new pointer through assignment.
+        /// </summary>
+        private readonly EnumDomainWrapper _ipEnumerator;
+
+        private readonly DomainWrapper _ipCurrentItem;
+        
+        internal unsafe DomainEnumerator(esriGeoDatabase.IEnumDomain* iEnumerator)
+        {
+            _ipEnumerator = new EnumDomainWrapper(iEnumerator);
+            _ipCurrentItem = new DomainWrapper();
+
+            // Called at the end so the enumerator starts before the first element once both
+            // wrappers exist.
+            Reset();
+        }
+
+        /// <summary>
+        /// Gets the element in the collection at the current position of the enumerator.
+        /// </summary>
+        public virtual ESRI.ArcGISExplorer.Data.Domain Current { get; }
+
+        private void Destroy()
+        {
+        }
+
+        object System.Collections.IEnumerator.Current { get { return this.Current; } }
+
+        /// <summary>
+        /// Dispose of this instance's resources.
+        /// </summary>
+        /// <param name="disposing">A value indicating whether to release managed resources or not.</param> 
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Destroy();
+            }
+        }
+
+        /// <summary>
+        /// Dispose of this instance's resources.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

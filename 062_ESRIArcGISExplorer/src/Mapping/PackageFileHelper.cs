@@ -1,0 +1,8 @@
+namespace ESRI.ArcGISExplorer.Mapping
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal sealed class PackageFileHelper
+    {   }
+}

@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace ESRI.ArcGISExplorer.Mapping
+{
+	/// <summary />
+	[InternalUseOnly]
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public abstract class PropertyIsDirty
+    {
+        /// <summary />
+        protected bool _isDirty = false;
+        /// <summary />
+        internal virtual bool IsDirty
+        {
+            get;
+        	// The base property is auto-implemented and does not use _isDirty. Subclasses that
+        	// override it decide which one is used.
+        	set;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using ESRI.ArcGIS.Desktop.AddIns;
+using ESRI.ArcGIS.Desktop.Framework;
+
+namespace ExplorerCore
+{
+    /// <summary>
+    /// A placeholder button that is always disabled.
+    /// </summary>
+    class BlankButton : Button
+    {
+        public BlankButton()
+        {
+            Enabled = false;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+#pragma warning disable 1591
+
+namespace ESRI.ImageServer.RPDefGenerator.My {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.ApplicationBase {
+        public MyApplication() {
+        }
+    }
+}
+#pragma warning restore 1591

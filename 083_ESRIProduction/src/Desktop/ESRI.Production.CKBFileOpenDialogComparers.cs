@@ -1,0 +1,5 @@
+using ESRI.Production.Engine;
+
+namespace ESRI.Production.Desktop
+{
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+namespace ESRI.ArcGIS.SystemUI
+{
+	/// <summary>
+	/// COM callers pass these integer values directly, so renumbering breaks interop.
+	/// </summary>
+	[Guid("165D7816-BBCE-4087-96E5-B55D861A5ED6")]
+	public enum esriControlsBorderStyle
+	{
+		esriNoBorder = 0,
+		esriBorder = 1,
+	}
+}

@@ -1,0 +1,37 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// CLSID of the native coverage name object. Extern members forward to it through the listed
+    /// interfaces.
+    /// </summary>
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("1E921C72-122F-11D3-9F31-00C04F79927C"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class CoverageNameClass : CoverageName, IName, ICoverageName, IDatasetName, IDatasetNameFileStat, IFeatureDatasetName, IMetadata, IMetadataEdit, INativeTypeInfo, IFeatureDatasetName2
+    {
+        /// <summary>
+        /// The opened dataset comes back as a plain IUnknown-marshalled object. A cast to the
+        /// needed interface performs the QueryInterface and throws InvalidCastException if the
+        /// interface is unsupported.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        public virtual extern object Open();
+        /// <summary>
+        /// Action is the esriMetadataSyncAction enumeration and crosses as an integer. Interval is
+        /// passed through unchanged.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Synchronize([In, ComAliasName("ESRI.ArcObjects.Core.esriMetadataSyncAction")] esriMetadataSyncAction Action, [In] int Interval);
+        /// <summary>
+        /// These four enumerations are explicit implementations, so callers must hold an
+        /// IFeatureDatasetName2 reference to read them.
+        /// </summary>
+        extern IEnumDatasetName IFeatureDatasetName2.FeatureClassNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern IEnumDatasetName IFeatureDatasetName2.GeometricNetworkNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern IEnumDatasetName IFeatureDatasetName2.TableNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern IEnumDatasetName IFeatureDatasetName2.RelationshipClassNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+}

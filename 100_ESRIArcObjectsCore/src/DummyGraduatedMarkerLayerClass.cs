@@ -1,0 +1,23 @@
+namespace ESRI.ArcObjects.Core {
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// <para>A dummy layer used for indicating a graduated marker in the Symbol Selector dialog when no live layer exists.</para>
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.GuidAttribute("238CCD1A-7FBC-11D2-87DC-0000F8751720")]
+    public class DummyGraduatedMarkerLayerClass : ESRI.ArcObjects.Core.DummyGraduatedMarkerLayer, ILayer, ILegendInfo {
+        
+        /// <summary>
+        /// <para>Draws the Layer.</para>
+        /// </summary>
+        /// <param name="drawPhase">Drawing phase. (in) </param>
+        /// <param name="Display">Draws the layer with respect to a given display. (in) </param>
+        /// <param name="trackCancel">Interrupter. (in) </param>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcObjects.Core.esriDrawPhase drawPhase, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ITrackCancel trackCancel);
+    }
+}

@@ -1,0 +1,875 @@
+namespace ESRI.ArcObjects.Core
+{
+	using System;
+	using System.Runtime.InteropServices;
+	
+	
+	/// <summary>
+	/// Interface RasterMapModel2 
+	/// Guid: 07EB211B-5D3D-40D7-8C5A-62F6F582550C
+	/// </summary>
+	[TypeLibType(((short)(768)))]
+	[Guid("07EB211B-5D3D-40D7-8C5A-62F6F582550C")]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterMapModel2
+	{
+		/// <summary>
+		/// Property AngularUnit 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.AngularUnit</member>
+		[DispId(1)]
+		[ComAliasName("ESRI.ArcObjects.Core.esriSRUnitType")]
+		esriSRUnitType AngularUnit
+		{
+			// Accessors on an IUnknown-based COM import are bound by vtable slot, so declaration
+			// order is the contract. This getter must stay ahead of its setter, and this property
+			// must stay ahead of LinearUnit. Moving either shifts every later slot, and calls then
+			// land on the wrong native method without any error.
+			[TypeLibFunc(((short)(4)))]
+			[return: ComAliasName("ESRI.ArcObjects.Core.esriSRUnitType")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The value crosses as the underlying integer of esriSRUnitType. The ComAliasName only
+			// records the type library name, so a number outside the enum is passed through
+			// unchecked rather than rejected on the managed side.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: ComAliasName("ESRI.ArcObjects.Core.esriSRUnitType")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property LinearUnit 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.LinearUnit</member>
+		[DispId(2)]
+		[ComAliasName("ESRI.ArcObjects.Core.esriSRUnitType")]
+		esriSRUnitType LinearUnit
+		{
+			// This pair takes the two slots that follow AngularUnit. Keep the getter before the
+			// setter, as with every other property in this interface.
+			[TypeLibFunc(((short)(4)))]
+			[return: ComAliasName("ESRI.ArcObjects.Core.esriSRUnitType")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The input is marshalled the same way as AngularUnit. Both properties use the same
+			// enum, and nothing in the signature keeps an angular value out of this linear one.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: ComAliasName("ESRI.ArcObjects.Core.esriSRUnitType")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property Spheroid 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Spheroid</member>
+		[DispId(3)]
+		ISpheroid Spheroid
+		{
+			// The getter hands back an interface pointer as ISpheroid. If the native side returns
+			// a null pointer, the caller receives null rather than an exception.
+			[TypeLibFunc(((short)(4)))]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The setter passes the object by interface reference and does not copy it. The native
+			// side can therefore keep the same instance the caller goes on using.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property Datum 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Datum</member>
+		[DispId(4)]
+		IDatum Datum
+		{
+			// The Datum slots sit after Spheroid, and inserting a member anywhere above them moves
+			// these slots.
+			[TypeLibFunc(((short)(4)))]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The reference is passed in as an interface pointer, like the other object-valued
+			// setters here. Passing null sends a null pointer through to the native
+			// implementation.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property XForm 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.XForm</member>
+		[DispId(5)]
+		IXForm XForm
+		{
+			// XForm is read back as IXForm, and a null result reaches the caller unchanged.
+			[TypeLibFunc(((short)(4)))]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The transform object is passed by reference, so later changes the caller makes to it
+			// may be visible to the model.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property Extent 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Extent</member>
+		[DispId(6)]
+		IRect Extent
+		{
+			// Extent comes back as an IRect interface, not a managed value type. Edits to the
+			// returned object act on whatever instance the native side exposes.
+			[TypeLibFunc(((short)(4)))]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The rectangle is passed by interface reference and is never converted to a managed
+			// struct.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property Projection 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Projection</member>
+		[DispId(7)]
+		IGeodeticProjection Projection
+		{
+			// Projection is the last property pair ahead of the two methods. Convert2SR and Set2SR
+			// take the vtable slots immediately after this setter.
+			[TypeLibFunc(((short)(4)))]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The setter accepts any IGeodeticProjection reference, including null.
+			[TypeLibFunc(((short)(4)))]
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Method Convert2SR 
+		/// </summary>
+		/// <param name="factory">A SpatialReferenceEnvironment value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Convert2SR</member>
+		[return: MarshalAs(UnmanagedType.Interface)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		ISpatialReference Convert2SR([In(), MarshalAs(UnmanagedType.Interface)] SpatialReferenceEnvironment factory);
+		
+		/// <summary>
+		/// Method Set2SR 
+		/// </summary>
+		/// <param name="pSR">A ISpatialReference value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Set2SR</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Set2SR([In(), MarshalAs(UnmanagedType.Interface)] ISpatialReference pSR);
+		
+		/// <summary>
+		/// Property Description 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterMapModel2.Description</member>
+		[DispId(8)]
+		string Description
+		{
+			// Description is read-only, so it fills a single slot. Adding a setter here would
+			// shift nothing earlier but would break any member declared after it. The BSTR result
+			// is freed by the marshaller after it is copied into a managed string.
+			[TypeLibFunc(((short)(4)))]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+	}
+	
+	/// <summary>
+	/// Interface RasterPicture 
+	/// Guid: CFDFA1B1-D5DE-11D3-A414-0004AC1B1D86
+	/// </summary>
+	[Guid("CFDFA1B1-D5DE-11D3-A414-0004AC1B1D86")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterPicture
+	{
+		/// <summary>
+		/// Method LoadPicture 
+		/// </summary>
+		/// <param name="FileName">A string value</param>
+		/// <returns>A stdole.IPicture value</returns>
+		/// <member>ESRI.ArcObjects.Core.IRasterPicture.LoadPicture</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		stdole.IPicture LoadPicture([In(), MarshalAs(UnmanagedType.BStr)] string FileName);
+	}
+	
+	/// <summary>
+	/// Interface RasterProps 
+	/// Guid: 4B7B1BD0-A705-11D2-8E30-00A0249480F0
+	/// </summary>
+	[Guid("4B7B1BD0-A705-11D2-8E30-00A0249480F0")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterProps
+	{
+		/// <summary>
+		/// Method MeanCellSize 
+		/// </summary>
+		/// <returns>A IPnt value</returns>
+		/// <member>ESRI.ArcObjects.Core.IRasterProps.MeanCellSize</member>
+		[return: MarshalAs(UnmanagedType.Interface)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		IPnt MeanCellSize();
+	}
+	
+	/// <summary>
+	/// Interface RasterPyramid 
+	/// Guid: 81BD0A10-6FB6-11D3-A407-0004AC1B1D86
+	/// </summary>
+	[Guid("81BD0A10-6FB6-11D3-A407-0004AC1B1D86")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterPyramid
+	{
+		/// <summary>
+		/// Method Create 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterPyramid.Create</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Create();
+	}
+	
+	/// <summary>
+	/// Interface RasterRGBRenderer 
+	/// Guid: 577F186F-7037-11D2-9F29-00C04F8ED1D7
+	/// </summary>
+	[Guid("577F186F-7037-11D2-9F29-00C04F8ED1D7")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterRGBRenderer
+	{
+		/// <summary>
+		/// Method SetBandIndices 
+		/// </summary>
+		/// <param name="redIndex">A int value</param>
+		/// <param name="greenIndex">A int value</param>
+		/// <param name="blueIndex">A int value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterRGBRenderer.SetBandIndices</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void SetBandIndices([In()] int redIndex, [In()] int greenIndex, [In()] int blueIndex);
+		
+		/// <summary>
+		/// Method QueryBandIndices 
+		/// </summary>
+		/// <param name="redIndex">A int value</param>
+		/// <param name="greenIndex">A int value</param>
+		/// <param name="blueIndex">A int value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterRGBRenderer.QueryBandIndices</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void QueryBandIndices(out int redIndex, out int greenIndex, out int blueIndex);
+	}
+	
+	/// <summary>
+	/// Interface RasterRenderer 
+	/// Guid: 6F5322D1-3790-11D2-8D26-0000F8780535
+	/// </summary>
+	[Guid("6F5322D1-3790-11D2-8D26-0000F8780535")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterRenderer
+	{
+		/// <summary>
+		/// Method CanRender 
+		/// </summary>
+		/// <param name="Raster">A IRaster value</param>
+		/// <returns>A bool value</returns>
+		/// <member>ESRI.ArcObjects.Core.IRasterRenderer.CanRender</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		bool CanRender([In(), MarshalAs(UnmanagedType.Interface)] IRaster Raster);
+		
+		/// <summary>
+		/// Method Draw 
+		/// </summary>
+		/// <param name="Raster">A IRaster value</param>
+		/// <param name="drawPhase">A esriDrawPhase value</param>
+		/// <param name="pDisplay">A IDisplay value</param>
+		/// <param name="pTrackCancel">A ITrackCancel value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterRenderer.Draw</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Draw([In(), MarshalAs(UnmanagedType.Interface)] IRaster Raster, [In(), ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] esriDrawPhase drawPhase, [In(), MarshalAs(UnmanagedType.Interface)] IDisplay pDisplay, [In(), MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+		
+		/// <summary>
+		/// Method Update 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterRenderer.Update</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Update();
+		
+		/// <summary>
+		/// Method Copy 
+		/// </summary>
+		/// <param name="pSource">A IRasterRenderer value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterRenderer.Copy</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Copy([In(), MarshalAs(UnmanagedType.Interface)] IRasterRenderer pSource);
+	}
+	
+	/// <summary>
+	/// Interface RasterRendererClassInfo 
+	/// Guid: 0F3E50D0-3194-11D4-A66C-0008C7DF8989
+	/// </summary>
+	[Guid("0F3E50D0-3194-11D4-A66C-0008C7DF8989")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterRendererClassInfo
+	{
+		/// <summary>
+		/// Method QueryNumberClass 
+		/// </summary>
+		/// <param name="ClassIndex">A int value</param>
+		/// <param name="MinValue">A double value</param>
+		/// <param name="MaxValue">A double value</param>
+		/// <param name="outValue">A int value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterRendererClassInfo.QueryNumberClass</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void QueryNumberClass([In()] int ClassIndex, out double MinValue, out double MaxValue, out int outValue);
+		
+		/// <summary>
+		/// Method QueryStringClass 
+		/// </summary>
+		/// <param name="ClassIndex">A int value</param>
+		/// <param name="inValue">A string value</param>
+		/// <param name="outValue">A int value</param>
+		/// <member>ESRI.ArcObjects.Core.IRasterRendererClassInfo.QueryStringClass</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void QueryStringClass([In()] int ClassIndex, [MarshalAs(UnmanagedType.BStr)] out string inValue, out int outValue);
+	}
+	
+	/// <summary>
+	/// Interface RasterRendererMaker 
+	/// Guid: 7C84E06A-C743-11D4-B290-00508BCDC7C8
+	/// </summary>
+	[Guid("7C84E06A-C743-11D4-B290-00508BCDC7C8")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterRendererMaker
+	{
+		/// <summary>
+		/// Method CreateDefaultRasterRenderer 
+		/// </summary>
+		/// <param name="pRaster">A IRaster value</param>
+		/// <returns>A IRasterRenderer value</returns>
+		/// <member>ESRI.ArcObjects.Core.IRasterRendererMaker.CreateDefaultRasterRenderer</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		IRasterRenderer CreateDefaultRasterRenderer([In(), MarshalAs(UnmanagedType.Interface)] IRaster pRaster);
+	}
+	
+	/// <summary>
+	/// Interface RasterSdeConnection2 
+	/// Guid: 999DF174-4F53-45EC-9784-4D921DBB6A52
+	/// </summary>
+	[TypeLibType(((short)(256)))]
+	[Guid("999DF174-4F53-45EC-9784-4D921DBB6A52")]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterSdeConnection2
+	{
+		/// <summary>
+		/// Property ServerName 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.ServerName</member>
+		[DispId(1610678272)]
+		string ServerName
+		{
+			// The DispId values on this interface only matter to IDispatch callers. Because the
+			// interface is declared InterfaceIsIUnknown, the order of declaration is what decides
+			// the binding.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// Strings cross as BSTR. A managed null is sent as a null BSTR, and an empty string is
+			// sent as a zero-length BSTR, so the two reach the native side as different values.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property instance 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.instance</member>
+		[DispId(1610678274)]
+		string instance
+		{
+			// The instance slots follow ServerName. The lower-case property name is the name .NET
+			// callers must use.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// This input is marshalled as BSTR, the same as the other connection strings.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property database 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.database</member>
+		[DispId(1610678276)]
+		string database
+		{
+			// The database pair follows instance, and the name keeps the same casing as declared.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The BSTR input follows the same null and empty rules as ServerName.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property SdeRasterName 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.SdeRasterName</member>
+		[DispId(1610678278)]
+		string SdeRasterName
+		{
+			// SdeRasterName is read back as a BSTR and copied into a managed string.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The value is passed as BSTR, and the interface itself sets no limit on its length.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property UserName 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.UserName</member>
+		[DispId(1610678280)]
+		string UserName
+		{
+			// UserName occupies the next pair of slots in declaration order.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The value is marshalled as BSTR, like the other connection fields.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property Password 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.Password</member>
+		[DispId(1610678282)]
+		string Password
+		{
+			// The getter returns the stored value as a managed string.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The value is passed as BSTR, and the managed copy lives on until it is collected.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property InputRasterName 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.InputRasterName</member>
+		[DispId(1610678284)]
+		string InputRasterName
+		{
+			// InputRasterName is exposed for both reading and writing. Its slot pair follows
+			// Password.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// This input uses the same BSTR rules as the other names.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property InputBitMaskName 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.InputBitMaskName</member>
+		[DispId(1610678286)]
+		string InputBitMaskName
+		{
+			// InputBitMaskName is the last read/write string on this interface.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The value is marshalled as BSTR in the same way as InputRasterName.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property SdeConnection 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.SdeConnection</member>
+		[DispId(1610678288)]
+		IGxDatabase SdeConnection
+		{
+			// SdeConnection has only a setter, so it takes one vtable slot. Adding a getter later
+			// would move SdeWorkspaceName.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property SdeWorkspaceName 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeConnection2.SdeWorkspaceName</member>
+		[DispId(1610678289)]
+		IWorkspaceName SdeWorkspaceName
+		{
+			// SdeWorkspaceName is also setter-only. The value cannot be read back through this
+			// interface.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+	}
+	
+	/// <summary>
+	/// Interface RasterSdeServerOperation 
+	/// Guid: 867A268A-0ED0-406B-955D-81EB20D806EA
+	/// </summary>
+	[Guid("867A268A-0ED0-406B-955D-81EB20D806EA")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterSdeServerOperation
+	{
+		/// <summary>
+		/// Method Create 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation.Create</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Create();
+		
+		/// <summary>
+		/// Method Update 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation.Update</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Update();
+		
+		/// <summary>
+		/// Method Delete 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation.Delete</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Delete();
+		
+		/// <summary>
+		/// Method Mosaic 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation.Mosaic</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Mosaic();
+		
+		/// <summary>
+		/// Method BuildPyramids 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation.BuildPyramids</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void BuildPyramids();
+		
+		/// <summary>
+		/// Method ComputeStatistics 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation.ComputeStatistics</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void ComputeStatistics();
+	}
+	
+	/// <summary>
+	/// Interface RasterSdeServerOperation2 
+	/// Guid: 01540BA6-B1FD-43C7-AB8C-AA04389AD031
+	/// </summary>
+	[Guid("01540BA6-B1FD-43C7-AB8C-AA04389AD031")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterSdeServerOperation2
+	{
+		/// <summary>
+		/// Method Create 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.Create</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Create();
+		
+		/// <summary>
+		/// Method Update 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.Update</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Update();
+		
+		/// <summary>
+		/// Method Delete 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.Delete</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Delete();
+		
+		/// <summary>
+		/// Method Mosaic 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.Mosaic</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Mosaic();
+		
+		/// <summary>
+		/// Method BuildPyramids 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.BuildPyramids</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void BuildPyramids();
+		
+		/// <summary>
+		/// Method ComputeStatistics 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.ComputeStatistics</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void ComputeStatistics();
+		
+		/// <summary>
+		/// Method Insert 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeServerOperation2.Insert</member>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		void Insert();
+	}
+	
+	/// <summary>
+	/// Interface RasterSdeStorage2 
+	/// Guid: DDC9C0C4-0556-47B6-80E8-0CA036745441
+	/// </summary>
+	[Guid("DDC9C0C4-0556-47B6-80E8-0CA036745441")]
+	[TypeLibType(((short)(256)))]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterSdeStorage2
+	{
+		/// <summary>
+		/// Property TileWidth 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.TileWidth</member>
+		[DispId(1610678272)]
+		int TileWidth
+		{
+			// TileWidth is a plain int with no marshalling attribute and is passed by value. The
+			// interface declares no range for it.
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// Zero and negative numbers are not filtered here. Any validation is left to the
+			// native implementation.
+			[param: In()]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property TileHeight 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.TileHeight</member>
+		[DispId(1610678274)]
+		int TileHeight
+		{
+			// The TileHeight slots follow TileWidth.
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// This value is an int passed by value, the same as TileWidth.
+			[param: In()]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property PyramidResampleType 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.PyramidResampleType</member>
+		[DispId(1610678276)]
+		rstResamplingTypes PyramidResampleType
+		{
+			// PyramidResampleType carries no ComAliasName, so only the enum's underlying integer
+			// defines what crosses the boundary.
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// A value outside rstResamplingTypes is passed through without any check on the
+			// managed side.
+			[param: In()]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property SpatialReference 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.SpatialReference</member>
+		[DispId(1610678278)]
+		ISpatialReference SpatialReference
+		{
+			// SpatialReference comes back as an interface pointer, and a null pointer reaches the
+			// caller as null.
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The setter passes the reference and does not copy it.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property PyramidOption 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.PyramidOption</member>
+		[DispId(1610678280)]
+		[ComAliasName("ESRI.ArcObjects.Core.esriRasterSdePyramidOptEnum")]
+		esriRasterSdePyramidOptEnum PyramidOption
+		{
+			// PyramidOption is marshalled as the integer behind esriRasterSdePyramidOptEnum.
+			[return: ComAliasName("ESRI.ArcObjects.Core.esriRasterSdePyramidOptEnum")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// An undefined enum value is not rejected before the call is made.
+			[param: In()]
+			[param: ComAliasName("ESRI.ArcObjects.Core.esriRasterSdePyramidOptEnum")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property CompressionType 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.CompressionType</member>
+		[DispId(1610678282)]
+		[ComAliasName("ESRI.ArcObjects.Core.esriRasterSdeCompressionTypeEnum")]
+		esriRasterSdeCompressionTypeEnum CompressionType
+		{
+			// CompressionType crosses as the integer behind esriRasterSdeCompressionTypeEnum.
+			[return: ComAliasName("ESRI.ArcObjects.Core.esriRasterSdeCompressionTypeEnum")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The enum value is passed by value without any check.
+			[param: In()]
+			[param: ComAliasName("ESRI.ArcObjects.Core.esriRasterSdeCompressionTypeEnum")]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property keyword 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.keyword</member>
+		[DispId(1610678284)]
+		string keyword
+		{
+			// The lower-case keyword property is marshalled as BSTR.
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+			
+			// The same null and empty BSTR rules apply here as for the connection strings.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+		
+		/// <summary>
+		/// Property MosaicingTolerance 
+		/// </summary>
+		/// <member>ESRI.ArcObjects.Core.IRasterSdeStorage2.MosaicingTolerance</member>
+		[DispId(1610678286)]
+		IPoint MosaicingTolerance
+		{
+			// MosaicingTolerance is setter-only and is the last slot of this interface. The IPoint
+			// value is passed by reference.
+			[param: In()]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+	}
+}

@@ -1,0 +1,333 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core {
+    /// <summary>
+    /// The methods run in vtable order because the interface derives from IUnknown. Reordering,
+    /// inserting or removing a member shifts every later slot and sends calls to the wrong native
+    /// function. The same rule holds for every interface in this file.
+    /// </summary>
+    [TypeLibType((short)0x300)]
+    [Guid("58AB2690-5981-11D2-BCDA-0000F875BCCE")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface ISpatialReferenceSingletonManager {
+        /// <summary>
+        /// TypeLibFunc 0x40 marks the function hidden in the type library. The slot still exists,
+        /// so it must stay in place even though browsers do not list it.
+        /// </summary>
+        [TypeLibFunc((short)0x40)]
+        void CreateOwnedCS([ComAliasName("ESRI.ArcObjects.Core.esriSpatialReferenceImplHandle")] [In, Out] ref int ppInOutCoordSys);
+        void CommitIdentity([ComAliasName("ESRI.ArcObjects.Core.esriSpatialReferenceImplHandle")] [In, Out] ref int ppInOutCoordSys);
+        [TypeLibFunc((short)0x40)]
+        void FindFactoryCS([In] int factoryCSCode, [ComAliasName("ESRI.ArcObjects.Core.esriSpatialReferenceImplHandle")] out int ppOutCoordSys);
+        [TypeLibFunc((short)0x40)]
+        void ReleaseCoordSys([In] [ComAliasName("ESRI.ArcObjects.Core.esriSpatialReferenceImplHandle")] int pInCoordSys);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("0CD38CB9-1C89-11D4-9F5C-00C04F6BDF0D")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface ISphere : IGeometry {
+
+        /// <summary>
+        /// The new keyword hides the inherited member so that this interface declares its own
+        /// vtable slot. The order of these redeclarations must match the native layout.
+        /// </summary>
+        new void SetEmpty();
+
+        new void QueryEnvelope([MarshalAs(UnmanagedType.Interface)] IEnvelope outEnvelope);
+        new void Project([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem);
+        new void SnapToSpatialReference();
+        /// <summary>
+        /// GeoNormalize and the other methods below are specific to this interface and follow the
+        /// redeclared base slots.
+        /// </summary>
+        void GeoNormalize();
+        void GeoNormalizeFromLongitude(double Longitude);
+        /// <summary>
+        /// The caller supplies the point, and the method fills it. No new point is returned.
+        /// </summary>
+        void QueryCenter([MarshalAs(UnmanagedType.Interface)] IPoint CenterPoint);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("3B219F20-D3FF-11D1-BC9B-0000F875BCCE")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface ISpheroidEdit {
+        [TypeLibFunc((short)0x40)]
+        void DefineEx([MarshalAs(UnmanagedType.BStr)] string Name, [MarshalAs(UnmanagedType.BStr)] string Alias, [MarshalAs(UnmanagedType.BStr)] string Abbreviation, [MarshalAs(UnmanagedType.BStr)] string Remarks, ref double majorAxis, ref double Flattening);
+        /// <summary>
+        /// UnmanagedType.Struct on object marshals each argument as a VARIANT. Optional lets
+        /// callers omit any of the six values.
+        /// </summary>
+        void Define([Optional] [MarshalAs(UnmanagedType.Struct)] ref object Name, [Optional] [MarshalAs(UnmanagedType.Struct)] ref object Alias, [Optional] [MarshalAs(UnmanagedType.Struct)] ref object Abbreviation, [Optional] [MarshalAs(UnmanagedType.Struct)] ref object Remarks, [Optional] [MarshalAs(UnmanagedType.Struct)] ref object majorAxis, [Optional] [MarshalAs(UnmanagedType.Struct)] ref object Flattening);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("F480E790-2B0F-11D3-9FC3-00C04F6BC8DD")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface ISpotPlateCollection {
+        /// <summary>
+        /// The count comes back through the ref parameter rather than a return value, so callers
+        /// must pass a variable.
+        /// </summary>
+        void Count(ref int Count);
+        /// <summary>
+        /// The item is delivered through the ref argument. Index selects the entry.
+        /// </summary>
+        void SpotPlate(int Index, [MarshalAs(UnmanagedType.Interface)] ref ISpotPlate SpotPlate);
+        void Add([MarshalAs(UnmanagedType.Interface)] ISpotPlate SpotPlate);
+        void Insert(int Index, [MarshalAs(UnmanagedType.Interface)] ISpotPlate SpotPlate);
+        void Remove(int Index);
+        void RemoveAll();
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("B9F1CFD7-2C2F-11D3-BBAC-000000000000")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface ISqlInvalidCharacterDictionary {
+        /// <summary>
+        /// Each property takes two vtable slots, getter first, so the declaration order of get and
+        /// set matters.
+        /// </summary>
+        [DispId(0x60050200)]
+        string InvalidChars {
+			// Strings cross as BSTR in both directions.
+			[return: MarshalAs(UnmanagedType.BStr)]
+            get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(0x60050202)]
+        string InvalidStartingChars {
+			[return: MarshalAs(UnmanagedType.BStr)]
+            get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("764F1A3D-3E8B-11D2-AAE0-00C04FA33C20")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface ISqlKeywordDictionary {
+        /// <summary>
+        /// Only a setter is declared, so the name is write-only from managed code.
+        /// </summary>
+        [DispId(0x60050200)]
+        string Name {
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        /// <summary>
+        /// The count is returned through the ref parameter even though the parameter is marked In.
+        /// </summary>
+        void Count([In] ref int reservedWordCount);
+        void Add([In] [MarshalAs(UnmanagedType.BStr)] string reservedWord);
+        void Remove([In] [MarshalAs(UnmanagedType.BStr)] string reservedWord);
+        void Reset();
+        void Empty();
+        /// <summary>
+        /// A bool return in COM interop marshals as VARIANT_BOOL by default.
+        /// </summary>
+        bool FindKeyword([In] [MarshalAs(UnmanagedType.BStr)] string keyword);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("3C2ACEAA-E3DC-11D3-A096-00C04F6BC626")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStandaloneTableCollection {
+        void AddStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable Table);
+        void RemoveStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable Table);
+        void RemoveAllStandaloneTables();
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("CF008475-88BC-11D2-AE6A-080009EC732A")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStartupDialog {
+        /// <summary>
+        /// OLE_HANDLE is declared as a 32-bit int here, so window handles must fit in 32 bits when
+        /// passed.
+        /// </summary>
+        void DoModal([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentHWnd);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("35E1EA98-16D0-11D4-9FED-00C04F6BC78E")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStartupDialog2 {
+        [DispId(0x60050200)]
+        UID InitialCommand {
+			[return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("828100C1-CC80-11D0-8380-080009B996CC")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStatusBar {
+        /// <summary>
+        /// Min, max and step together define the bar's range and increment. StepProgressBar then
+        /// advances by Step.
+        /// </summary>
+        void ShowProgressBar([In] [MarshalAs(UnmanagedType.BStr)] string Message, [In] int min, [In] int max, [In] int Step, [In] bool onePanel);
+        void StepProgressBar();
+        void HideProgressBar();
+        void ShowProgressAnimation([In] [MarshalAs(UnmanagedType.BStr)] string Message, [In] [MarshalAs(UnmanagedType.BStr)] string animationPath);
+        void PlayProgressAnimation([In] bool playAnim);
+        void HideProgressAnimation();
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("CCDAD2C7-8EBC-11D1-8732-0000F8751720")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStepProgressor : IProgressor {
+        void Show();
+        void Step();
+        void Hide();
+        /// <summary>
+        /// Moves the position by a relative amount and returns an int from the native call.
+        /// </summary>
+        int OffsetPosition([In] int offsetValue);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("1C538193-8806-489C-8A79-4B54C8C18B37")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStepProgressorSetup {
+        [DispId(0x60050200)]
+        IStepProgressor StepProgressor {
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+    }
+
+    /// <summary>
+    /// This is the well-known COM IStream interface ID. The Remote variants are the wire-marshalled
+    /// forms of Read, Write, Seek and CopyTo.
+    /// </summary>
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [Guid("0000000C-0000-0000-C000-000000000046")]
+    public interface IStream : ISequentialStream {
+        void RemoteRead(out byte pv, [In] uint cb, out uint pcbRead);
+        void RemoteWrite([In] ref byte pv, [In] uint cb, out uint pcbWritten);
+        /// <summary>
+        /// dwOrigin uses the standard STREAM_SEEK origin values. The new absolute position comes
+        /// back in plibNewPosition.
+        /// </summary>
+        void RemoteSeek([In] _LARGE_INTEGER dlibMove, [In] uint dwOrigin, out _ULARGE_INTEGER plibNewPosition);
+        void SetSize([In] _ULARGE_INTEGER libNewSize);
+        void RemoteCopyTo([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] _ULARGE_INTEGER cb, out _ULARGE_INTEGER pcbRead, out _ULARGE_INTEGER pcbWritten);
+        void Commit([In] uint grfCommitFlags);
+        void Revert();
+        void LockRegion([In] _ULARGE_INTEGER libOffset, [In] _ULARGE_INTEGER cb, [In] uint dwLockType);
+        void UnlockRegion([In] _ULARGE_INTEGER libOffset, [In] _ULARGE_INTEGER cb, [In] uint dwLockType);
+        void Stat(out tagSTATSTG pstatstg, [In] uint grfStatFlag);
+        void Clone([MarshalAs(UnmanagedType.Interface)] out IStream ppstm);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("19F99C8B-A089-11D0-9CC9-00805F74D243")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStreetNetwork : INetwork {
+        /// <summary>
+        /// Property slots come before the two methods below. The DispIds ascend in the same order.
+        /// </summary>
+        [DispId(0x60050200)]
+        esriNetworkStatus status {
+            get;
+        }
+        [DispId(0x60050201)]
+        int JunctionCount {
+            get;
+        }
+        [DispId(0x60050202)]
+        int EdgeCount {
+            get;
+        }
+        [DispId(0x60050203)]
+        int TurnCount {
+            get;
+        }
+        [DispId(0x60050204)]
+        int MaxDegree {
+            get;
+        }
+        [DispId(0x60050205)]
+        int MaxTurn {
+            get;
+        }
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IForwardStar CreateForwardStar([In] bool honorState, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pJunctionWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pFromToEdgeWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pToFromEdgeWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight turnWeight);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IEnumNetEID CreateNetBrowser([In] esriElementType ElementType);
+    }
+
+    [TypeLibType((short)0x100)]
+    [Guid("89967502-A95F-11D1-AE9C-0000F80372B4")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IStretchLineFeedback : IDisplayFeedback {
+
+        /// <summary>
+        /// Redeclared with new so that this interface carries its own Refresh slot. hDC is an
+        /// OLE_HANDLE passed as int.
+        /// </summary>
+        new void Refresh([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+
+        void MoveTo([In] [MarshalAs(UnmanagedType.Interface)] IPoint Point);
+        /// <summary>
+        /// Start must precede MoveTo and Stop. Stop returns the resulting polyline.
+        /// </summary>
+        void Start([In] [MarshalAs(UnmanagedType.Interface)] IPolyline Polyline, [In] [MarshalAs(UnmanagedType.Interface)] IPoint Point);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IPolyline Stop();
+    }
+
+    [Guid("FCB6BF34-475D-11D2-9932-0000F80372B4")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [TypeLibType((short)0x100)]
+    [ComImport]
+    public interface IStringDomain {
+        [DispId(0x60050200)]
+        string Format {
+			[return: MarshalAs(UnmanagedType.BStr)]
+            get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+    }
+
+    [ComImport]
+    [Guid("D01B02CD-8656-11D2-AAD3-000000000000")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [TypeLibType((short)0x100)]
+    public interface IStyleDialog {
+        /// <summary>
+        /// Returns VARIANT_BOOL marshalled to bool. Parent is the owner window handle as a 32-bit
+        /// int.
+        /// </summary>
+        bool DoModal([In] [MarshalAs(UnmanagedType.Interface)] IStyleGallery StyleGallery, [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int Parent);
+    }
+}

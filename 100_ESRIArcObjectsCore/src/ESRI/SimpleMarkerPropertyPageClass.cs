@@ -1,0 +1,133 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI
+{
+	namespace ArcObjects.Core
+	{
+		//
+		// Wrapper class for ESRI.SimpleMarkerPropertyPage
+		//
+		[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+		[ClassInterface(ClassInterfaceType.None)]
+		[Guid("F9A04AE2-E8E1-11D0-8394-080009B996CC")]
+		[ComImport]
+		public class SimpleMarkerPropertyPageClass : ESRI.ArcObjects.Core.SimpleMarkerPropertyPage, IPropertyPage, IPropertyPageContext, ISymbolPropertyPage, IComPropertyPage2, IComPropertyPage
+		{
+			//
+			// Implementation of member functions
+			//
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void SetPageSite(
+				[In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Activate(
+				[In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, 
+				[In] ref tagRECT pRect, 
+				[In] int bModal);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Deactivate();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void GetPageInfo(
+				out tagPROPPAGEINFO pPageInfo);
+			/// <summary>
+			/// cObjects and ppUnk are marshalled unchanged, so the count must agree with the
+			/// objects that are passed.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void SetObjects(
+				[In] uint cObjects, 
+				[In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Show([In] uint nCmdShow);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Move([In] ref tagRECT pRect);
+			/// <summary>
+			/// The result reaches the caller only as an HRESULT, and any failure code surfaces as
+			/// an exception.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void IsPageDirty();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Apply();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Help(
+				[In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+			/// <summary>
+			/// This takes a VARIANT of objects for ISymbolPropertyPage. The ISet overloads below
+			/// serve the ESRI page interfaces instead.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Struct)]
+			public virtual extern object CreateCompatibleObject(
+				[In, MarshalAs(UnmanagedType.Struct)] object kind);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void QueryObject(
+				[In, MarshalAs(UnmanagedType.Struct)] object theObject);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			public virtual extern string GetHelpFile([In] int controlID);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern int GetHelpId([In] int controlID);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Cancel();
+			/// <summary>
+			/// The handle is returned as an int OLE_HANDLE, so it must be widened before it is used
+			/// as a window handle on 64-bit.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+			public virtual extern int Activate();
+			/// <summary>
+			/// This explicit form is needed because the public Deactivate already implements
+			/// IPropertyPage. It can only be reached through an IComPropertyPage2 reference.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage2.Deactivate();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Show();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void Hide();
+			/// <summary>
+			/// Apply and Cancel are explicit for the same reason: the public members of those names
+			/// implement IPropertyPage and ISymbolPropertyPage.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage2.Apply();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage2.Cancel();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern bool QueryCancel();
+			/// <summary>
+			/// Every IComPropertyPage member is explicit. Code that holds only the class reference
+			/// therefore gets the IPropertyPage or IComPropertyPage2 behaviour, not this one.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+			extern int IComPropertyPage.Activate();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage.Deactivate();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern bool IComPropertyPage.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage.Show();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage.Hide();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage.Apply();
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			extern void IComPropertyPage.Cancel();
+		}
+	}
+}

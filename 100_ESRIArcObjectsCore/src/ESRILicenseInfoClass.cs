@@ -1,0 +1,19 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Wrapper for the licence-query coclass. Its only member checks a single product code.
+    /// </summary>
+    [ComImport, ClassInterface((short) 0), TypeLibType((short) 2), Guid("2CCA83E3-EFE4-4CBA-9852-6C0C7521AD8E")]
+    public class ESRILicenseInfoClass : ESRILicenseInfo, IESRILicenseInfo
+    {
+        /// <summary>
+        /// Returns whether the product identified by the given code is licensed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool IsLicensed([In] esriProductCode ProductCode);
+    }
+}

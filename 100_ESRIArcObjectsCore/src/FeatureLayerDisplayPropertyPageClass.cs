@@ -1,0 +1,120 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// COM coclass wrapper: creating it with new activates the native page through its GUID, and
+    /// every member below is an InternalCall that the runtime routes to the native vtable, so no
+    /// managed body can be added here.
+    /// </summary>
+    [ComImport, Guid("A1A37858-D673-11D2-9F42-00C04F6BC78E"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    public class FeatureLayerDisplayPropertyPageClass : FeatureLayerDisplayPropertyPage, IComPropertyPage2, IComPropertyPage, IPropertyPage, IPropertyPageContext
+    {
+        /// <summary>
+        /// The site must be set before Activate so the native page has a host to report status and
+        /// dirty state to.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetPageSite([In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+        /// <summary>
+        /// Standard OLE property page entry point; the parent handle and rectangle are passed by
+        /// reference as native structures and must describe a live window.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Activate([In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+        /// <summary>
+        /// cObjects counts the entries starting at ppUnk; passing a count larger than the objects
+        /// actually supplied reads past them on the native side.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show([In] uint nCmdShow);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Move([In] ref tagRECT pRect);
+        /// <summary>
+        /// Returns void because the dirty answer travels as an HRESULT success code, which this
+        /// signature discards, so callers cannot read it from the return value.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsPageDirty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+        /// <summary>
+        /// Takes a variant holding the candidate objects; this overload belongs to
+        /// IPropertyPageContext, distinct from the ISet overload further down.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetHelpFile([In] int controlID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetHelpId([In] int controlID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        /// <summary>
+        /// Returns the page window as an OLE_HANDLE integer; keep it as an int so the handle width
+        /// matches the native signature.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        public virtual extern int Activate();
+        /// <summary>
+        /// Explicit implementations keep IComPropertyPage2 and IComPropertyPage members with the
+        /// same names separate from the public virtual ones, so each interface dispatches to its
+        /// own vtable slot.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Hide();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Cancel();
+        /// <summary>
+        /// Lets the caller ask whether closing may proceed before calling Cancel.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool QueryCancel();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        extern int IComPropertyPage.Activate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern bool IComPropertyPage.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Hide();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Cancel();
+    }
+}

@@ -1,0 +1,92 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Wrapper for a disk folder connection in the catalogue; it exposes container, file, folder,
+    /// metadata and paste interfaces on one COM object.
+    /// </summary>
+    [ComImport, Guid("BDBBB41A-D0B2-11D1-AED9-080009EC734B"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
+    public class GxDiskConnectionClass : GxDiskConnection, IGxDiskConnection, IGxObject, IGxObjectEdit, IGxObjectContainer, IGxObjectInternalName, IGxObjectProperties, IGxObjectUI, IGxPasteTarget, IGxCachedObjects, IGxFile, IGxFolder, IMetadata, IMetadataEdit, INativeTypeInfo
+    {
+        /// <summary>
+        /// Parent and catalogue are handed to the native object here, so it should be attached
+        /// before container or refresh calls rely on them.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Attach([In, MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In, MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Detach();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Refresh();
+        /// <summary>
+        /// Rename, Delete and copy each pair with a Can method; callers check the Can method before
+        /// acting on the item.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanRename();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Rename([In, MarshalAs(UnmanagedType.BStr)] string newShortName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanDelete();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Delete();
+        /// <summary>
+        /// The parent is a window handle marshalled as a 32-bit int through the OLE_HANDLE alias,
+        /// not a managed window object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void EditProperties([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanCopy();
+        /// <summary>
+        /// The returned object is the one the container holds, which may differ from the one passed
+        /// in.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IGxObject AddChild([In, MarshalAs(UnmanagedType.Interface)] IGxObject Child);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DeleteChild([In, MarshalAs(UnmanagedType.Interface)] IGxObject Child);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetPropByIndex([In] int Index, [MarshalAs(UnmanagedType.BStr)] out string pName, [MarshalAs(UnmanagedType.Struct)] out object pValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object GetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+        /// <summary>
+        /// moveOperation is output only here, while Paste takes it by reference, so the value found
+        /// by CanPaste can be passed on to Paste.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, out bool moveOperation);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Paste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, [Out, In] ref bool moveOperation);
+        /// <summary>
+        /// Loading and releasing cached children come as a pair; each load is matched by a release.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void LoadCachedObjects();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ReleaseCachedObjects();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void New();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Open();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Close([In] bool saveChanges);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Edit();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save();
+        /// <summary>
+        /// Action picks the metadata synchronisation kind from esriMetadataSyncAction; Interval is
+        /// passed through as a plain int.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Synchronize([In, ComAliasName("ESRI.ArcObjects.Core.esriMetadataSyncAction")] esriMetadataSyncAction Action, [In] int Interval);
+    }
+}

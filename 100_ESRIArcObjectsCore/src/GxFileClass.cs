@@ -1,0 +1,73 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Wrapper for a single file item in the catalogue; IGxFileSetup adds image setup on top of the
+    /// usual file, metadata and property interfaces.
+    /// </summary>
+    [ComImport, Guid("BDBBB410-D0B2-11D1-AED9-080009EC734B"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
+    public class GxFileClass : GxFile, IGxFile, IGxFileSetup, IGxObject, IGxObjectUI, IGxObjectEdit, IMetadata, IMetadataEdit, IGxObjectInternalName, INativeTypeInfo, IGxObjectProperties
+    {
+        /// <summary>
+        /// New, Open, Close, Edit and Save drive the item's metadata through IMetadataEdit; Close
+        /// takes whether to keep changes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void New();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Open();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Close([In] bool saveChanges);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Edit();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save();
+        /// <summary>
+        /// All four bitmaps are handles marshalled as 32-bit ints: small, small selected, large and
+        /// large selected, in that order.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetImages([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hSmallImageBitmap, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hSmallImageSelectedBitmap, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hLargeImageBitmap, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hLargeImageSelectedBitmap);
+        /// <summary>
+        /// The item should be attached to a parent and catalogue before rename, delete or refresh
+        /// calls that depend on that context.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Attach([In, MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In, MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Detach();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Refresh();
+        /// <summary>
+        /// As on the disk connection, each Can method is checked before the matching action.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanRename();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Rename([In, MarshalAs(UnmanagedType.BStr)] string newShortName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanDelete();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Delete();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void EditProperties([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanCopy();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Synchronize([In, ComAliasName("ESRI.ArcObjects.Core.esriMetadataSyncAction")] esriMetadataSyncAction Action, [In] int Interval);
+        /// <summary>
+        /// Properties can be read by index, returning name and value together, or by name through
+        /// GetProperty.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetPropByIndex([In] int Index, [MarshalAs(UnmanagedType.BStr)] out string pName, [MarshalAs(UnmanagedType.Struct)] out object pValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object GetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+    }
+}

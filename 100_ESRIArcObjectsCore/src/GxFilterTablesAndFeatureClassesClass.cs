@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// Shares its GUID with the class below so that "new" on this interface creates the COM class.
+	/// </summary>
+	[Guid("9E14BC45-19F4-11D3-9F55-00C04F6BC69E")]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[CoClass(typeof(GxFilterTablesAndFeatureClassesClass))]
+	public interface GxFilterTablesAndFeatureClasses : IGxObjectFilter
+	{
+	}
+
+	[ComImport]
+	[Guid("9E14BC45-19F4-11D3-9F55-00C04F6BC69E")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	public class GxFilterTablesAndFeatureClassesClass : GxFilterTablesAndFeatureClasses, IGxObjectFilter
+	{
+		/// <summary>
+		/// Each member is forwarded by the runtime to the COM object and has no managed body.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CanDisplayObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Object);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CanChooseObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Object, [In, Out, ComAliasName("ESRI.ArcObjects.Core.esriDoubleClickResult")] ref esriDoubleClickResult result);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CanSaveObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Location, [In, MarshalAs(UnmanagedType.BStr)] string newObjectName, [In, Out] ref bool objectAlreadyExists);
+	}
+}

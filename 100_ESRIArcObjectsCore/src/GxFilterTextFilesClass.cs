@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// Unlike the table filters, this one also exposes INativeType, so the class must list it as
+	/// well.
+	/// </summary>
+	[Guid("A3D02AF4-10A6-11D4-AE05-00C04FA33A15")]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[CoClass(typeof(GxFilterTextFilesClass))]
+	public interface GxFilterTextFiles : IGxObjectFilter, INativeType
+	{
+	}
+
+	[ComImport]
+	[Guid("A3D02AF4-10A6-11D4-AE05-00C04FA33A15")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	public class GxFilterTextFilesClass : GxFilterTextFiles, IGxObjectFilter, INativeType
+	{
+		/// <summary>
+		/// Each member is forwarded by the runtime to the COM object and has no managed body.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CanDisplayObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Object);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CanChooseObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Object, [In, Out, ComAliasName("ESRI.ArcObjects.Core.esriDoubleClickResult")] ref esriDoubleClickResult result);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CanSaveObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Location, [In, MarshalAs(UnmanagedType.BStr)] string newObjectName, [In, Out] ref bool objectAlreadyExists);
+	}
+}

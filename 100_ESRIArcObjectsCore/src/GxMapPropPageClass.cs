@@ -1,0 +1,117 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+namespace ESRI.ArcObjects.Core
+{
+/// <summary>
+/// COM coclass wrapper: the Guid selects the native class, and every member is an InternalCall stub
+/// the runtime forwards to it, so signatures and attributes must match the native interface exactly
+/// or calls will misbehave.
+/// </summary>
+[Guid("8F0FF785-D8E2-11D2-99BE-0000F80372B4")]
+[ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+[ComImport()]
+public class GxMapPropPageClass : GxMapPropPage, IPropertyPage, IPropertyPageContext, IComPropertyPage, IComPropertyPage2 {
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetPageSite ( [In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+    /// <summary>
+    /// Parent window and rectangle are passed by reference as native structures; the page is placed
+    /// inside this window, so the window must exist for the call.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Activate ( [In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Deactivate ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void GetPageInfo ( out tagPROPPAGEINFO pPageInfo);
+    /// <summary>
+    /// cObjects gives the count and ppUnk is passed by reference to the first object, so the native
+    /// side reads an array through it; a single object must be passed with a count of one.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects ( [In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show ( [In] uint nCmdShow);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Move ( [In] ref tagRECT pRect);
+    /// <summary>
+    /// Returns void, so the native result code is the only signal of dirty state.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void IsPageDirty ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Apply ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Help ( [In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void TranslateAccelerator ( [In] ref tagMSG pMsg);
+    /// <summary>
+    /// Takes a VARIANT holding the objects; it is distinct from the Applies overload that takes an
+    /// ISet.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies ( [In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return : MarshalAs(UnmanagedType.Struct)]
+    public virtual extern object CreateCompatibleObject ( [In, MarshalAs(UnmanagedType.Struct)] object kind);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void QueryObject ( [In, MarshalAs(UnmanagedType.Struct)] object theObject);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return : MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string GetHelpFile ( [In] int controlID);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern int GetHelpId ( [In] int controlID);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Cancel ( );
+    /// <summary>
+    /// Same name as the IPropertyPage Activate but without parameters; it returns a window handle
+    /// as an int and belongs to IComPropertyPage.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return : ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    public virtual extern int Activate ( );
+    /// <summary>
+    /// Explicit implementations let one native method serve several interfaces with the same member
+    /// names; removing one leaves that interface slot without an implementation.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Deactivate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies ( [In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects ( [In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Hide ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Apply();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Cancel();
+    /// <summary>
+    /// IComPropertyPage2 repeats the IComPropertyPage members, so each needs its own explicit stub.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return : ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    extern int IComPropertyPage2.Activate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Deactivate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern bool IComPropertyPage2.Applies(
+                    [In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.SetObjects(
+                    [In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Show();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Hide();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Apply();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Cancel();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool QueryCancel ( );
+}
+}

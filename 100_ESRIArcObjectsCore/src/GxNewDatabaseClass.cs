@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+namespace ESRI.ArcObjects.Core
+{
+/// <summary>
+/// Catalog entry that creates a new database when invoked, and is also editable as a catalog
+/// object.
+/// </summary>
+[Guid("BDBBB418-D0B2-11D1-AED9-080009EC734B")]
+[ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+[ComImport()]
+public class GxNewDatabaseClass : GxNewDatabase, IGxBasicObject, IGxNewDatabase, IGxObject, IGxObjectEdit, IGxObjectProperties, IGxObjectUI, IGxObjectWizard {
+    /// <summary>
+    /// Parent and pCatalog tie this entry into the catalog tree; Detach removes the link.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Attach ( [In, MarshalAs(UnmanagedType.Interface)] IGxObject Parent,
+                    [In, MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Detach ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Refresh ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CanRename ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Rename ( [In, MarshalAs(UnmanagedType.BStr)] string newShortName);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CanDelete ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Delete ( );
+    /// <summary>
+    /// hParent is a window handle passed as an int for owning the properties dialog.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void EditProperties ( [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CanCopy ( );
+    /// <summary>
+    /// Name and value come back through out parameters; the value is marshalled as a VARIANT.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void GetPropByIndex ( [In] int Index,
+                    [MarshalAs(UnmanagedType.BStr)] out string pName,
+                    [MarshalAs(UnmanagedType.Struct)] out object pValue);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return : MarshalAs(UnmanagedType.Struct)]
+    public virtual extern object GetProperty ( [In, MarshalAs(UnmanagedType.BStr)] string Name);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetProperty ( [In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+    /// <summary>
+    /// Starts the wizard; hParentWnd is the window handle, passed as an int, that owns the wizard's
+    /// windows.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Invoke ( [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParentWnd);
+}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+namespace ESRI.ArcObjects.Core
+{
+/// <summary>
+/// Catalog entry for creating a new locator; IGxDatabaseExtensionCompare lets it be matched against
+/// database extensions.
+/// </summary>
+[Guid("97329632-4AC6-11D3-9F51-00C04F6BDF06")]
+[ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+[ComImport()]
+public class GxNewLocatorClass : GxNewLocator, IGxObject, IGxObjectUI, IGxObjectEdit, IGxObjectProperties, IGxNewLocator, IGxDatabaseExtensionCompare {
+    /// <summary>
+    /// Connects the entry to its parent object and catalog; must come before catalog operations
+    /// that need a parent.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Attach ( [In, MarshalAs(UnmanagedType.Interface)] IGxObject Parent,
+                    [In, MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Detach ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Refresh ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CanRename ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Rename ( [In, MarshalAs(UnmanagedType.BStr)] string newShortName);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CanDelete ( );
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Delete ( );
+    /// <summary>
+    /// Window handle passed as an int; the native side owns the dialog it shows.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void EditProperties ( [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CanCopy ( );
+    /// <summary>
+    /// Property name and value at Index, returned by out parameters with the value as a VARIANT.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void GetPropByIndex ( [In] int Index,
+                    [MarshalAs(UnmanagedType.BStr)] out string pName,
+                    [MarshalAs(UnmanagedType.Struct)] out object pValue);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return : MarshalAs(UnmanagedType.Struct)]
+    public virtual extern object GetProperty ( [In, MarshalAs(UnmanagedType.BStr)] string Name);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetProperty ( [In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+}
+}

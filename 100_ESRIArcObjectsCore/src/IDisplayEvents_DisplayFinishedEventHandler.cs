@@ -1,0 +1,15 @@
+namespace ESRI.ArcObjects.Core
+{
+  
+	
+	using System;
+	
+	
+	using System.Runtime.InteropServices;
+	
+	/// <summary>
+	///Delegate representing the signature for the event - Display finished.
+	/// </summary>
+	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+	public delegate void IDisplayEvents_DisplayFinishedEventHandler([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IDisplay Display);
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// Creatable symbology coclass. It is exposed only through its two symbology interfaces.
+	/// </summary>
+	[ComImport]
+	[ClassInterface(ClassInterfaceType.None)]
+	[Guid("5F3364FF-599B-4AFD-83C2-EDD36EE74C23")]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	public class IMSFeatureLayerSymbologyClass : IMSFeatureLayerSymbology, IFeatureLayerSymbology
+	{
+		/// <summary>
+		/// Symbolize receives the target feature layer as a COM interface pointer.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Symbolize([In] [MarshalAs(UnmanagedType.Interface)] IFeatureLayer FeatureLayer);
+	}
+}

@@ -1,0 +1,19 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Member order Show, Step, Hide is the native slot order and must not change.
+    /// </summary>
+    [Guid("3141F2F1-38E2-11D1-8809-080009EC732A"), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IProgressor
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Step();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Hide();
+    }
+}

@@ -1,0 +1,104 @@
+namespace ESRI.ArcObjects.Core {
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// ISpatialReferenceFactory
+    /// </summary>
+    [Guid("6CD10B60-C4F6-11D1-BC92-0000F875BCCE")]
+    [ComImport()]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
+    public interface ISpatialReferenceFactory {
+        
+        /// <summary>
+        /// cBytesRead reports how much of spatRefInfo was consumed, so a caller can continue
+        /// parsing any text that follows.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void CreateESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string spatRefInfo, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcObjects.Core.ISpatialReference SpatialReference, out int cBytesRead);
+        
+        /// <summary>
+        /// prj is the projection definition text itself; the FromPRJFile variant takes a path
+        /// instead.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISpatialReference CreateESRISpatialReferenceFromPRJ([MarshalAs(UnmanagedType.BStr)] string prj);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISpatialReference CreateESRISpatialReferenceFromPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ExportESRISpatialReferenceToPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile, [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference SpatialReference);
+        
+        /// <summary>
+        /// The int codes in these Create methods are native type identifiers and are passed through
+        /// unchanged.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IUnit CreateUnit(int unitType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISpheroid CreateSpheroid(int spheroidType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IDatum CreateDatum(int datumType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IPrimeMeridian CreatePrimeMeridian(int primeMeridianType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IProjection CreateProjection(int projectionType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IParameter CreateParameter(int parameterType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ITransformation CreateGeoTransformation(int gTransformationType);
+        
+        /// <summary>
+        /// Each CreatePredefined method returns an ISet collection rather than an array.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISet CreatePredefinedProjections();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISet CreatePredefinedLinearUnits();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISet CreatePredefinedDatums();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISet CreatePredefinedAngularUnits();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISet CreatePredefinedPrimeMeridians();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcObjects.Core.ISet CreatePredefinedSpheroids();
+    }
+}

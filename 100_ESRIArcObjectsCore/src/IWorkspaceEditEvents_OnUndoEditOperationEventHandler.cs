@@ -1,0 +1,11 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Hidden from COM; binds managed undo handlers.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IWorkspaceEditEvents_OnUndoEditOperationEventHandler();
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+namespace ESRI.ArcObjects.Core
+{
+    /// <summary>
+    /// The runtime creates the native object from this GUID, so the GUID must match the registered
+    /// class; ClassInterfaceType.None means only the listed interfaces are exposed.
+    /// </summary>
+    [ComImport]
+    [Guid("59EEFF07-FBEC-11D1-878A-0000F8751720")]
+    [TypeLibType(2)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class LegendElementPropertyPageClass : LegendElementPropertyPage, IPropertyPage, IComPropertyPage2, IPropertyPageContext, IComPropertyPage
+    {
+        /// <summary>
+        /// InternalCall externs have no managed body; each call is forwarded to the native object
+        /// through the interface the member implements.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetPageSite([MarshalAs(UnmanagedType.Interface), In] IPropertyPageSite pPageSite);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Activate([ComAliasName("ESRI.ArcObjects.Core.wireHWND"), In] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show([In] uint nCmdShow);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Move([In] ref tagRECT pRect);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsPageDirty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Help([MarshalAs(UnmanagedType.LPWStr), In] string pszHelpDir);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        public virtual extern int Activate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([MarshalAs(UnmanagedType.Interface), In] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([MarshalAs(UnmanagedType.Interface), In] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Hide();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage2.Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool QueryCancel();
+        /// <summary>
+        /// This overload takes the candidate objects as a variant, while the ISet overload serves
+        /// the page interfaces; both ask whether the page can edit them.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([MarshalAs(UnmanagedType.Struct), In] object unkArray);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object CreateCompatibleObject([MarshalAs(UnmanagedType.Struct), In] object kind);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void QueryObject([MarshalAs(UnmanagedType.Struct), In] object theObject);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetHelpFile([In] int controlID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetHelpId([In] int controlID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IPropertyPageContext.Cancel();
+        /// <summary>
+        /// IComPropertyPage repeats members of IComPropertyPage2, so it gets its own explicit
+        /// implementations forwarded to the native object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        extern  int IComPropertyPage.Activate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage.Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  bool IComPropertyPage.Applies([MarshalAs(UnmanagedType.Interface), In] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage.SetObjects([MarshalAs(UnmanagedType.Interface), In] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage.Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage.Hide();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage.Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern  void IComPropertyPage.Cancel();
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using stdole;
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// This is a separate CLSID from MapLabelsPropertyPageClass, although the members are the same.
+	/// It pairs with the MapLabelsSitePropertyPage interface GUID, which is a different value.
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ClassInterface(ClassInterfaceType.None)]
+	[Guid("94F8D803-5A5D-418E-A61E-7A94935E18C7")]
+	[ComImport]
+	public class MapLabelsSitePropertyPageClass : MapLabelsSitePropertyPage, IPropertyPage, IPropertyPageContext, IComPropertyPage2	
+	{
+		#region Overridden Class Methods
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void SetPageSite([In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+
+		/// <summary>
+		/// This is the OLE IPropertyPage Activate, which places the page in a parent window at
+		/// pRect. The parameterless Activate below belongs to IComPropertyPage2 and returns an
+		/// OLE_HANDLE.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Activate([In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Deactivate();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+
+		/// <summary>
+		/// The objects being edited are passed as a count plus a ref to the first IUnknown.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Show([In] uint nCmdShow);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Move([In] ref tagRECT pRect);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void IsPageDirty();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Apply();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+
+		/// <summary>
+		/// This overload takes a VARIANT array. The overload taking ISet is the IComPropertyPage2
+		/// form.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string GetHelpFile([In] int controlID);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern int GetHelpId([In] int controlID);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Cancel();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+		public virtual extern int Activate();
+
+		/// <summary>
+		/// Explicit implementation, because IPropertyPage's Deactivate has the same signature and
+		/// already takes the public slot.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IComPropertyPage2.Deactivate();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Show();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Hide();
+
+		/// <summary>
+		/// Apply and Cancel here are IComPropertyPage2's. The public Apply and Cancel serve the
+		/// other interfaces, and a call resolves by the interface type the caller holds.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IComPropertyPage2.Apply();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IComPropertyPage2.Cancel();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool QueryCancel();
+
+		#endregion
+	}
+}

@@ -1,0 +1,122 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+  /// <summary>
+  /// Base Class: MapPropertyPage <p />
+  /// Help: Basic class for creation of custom PropertyPages. <p />
+  /// Interfaces: IPropertyPage, IPropertyPageContext, IComPropertyPage2 <p />
+  /// </summary>
+  [ComImport]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+  [Guid("E8458D0C-EA9C-11D1-8782-0000F8751720")]
+  [ClassInterface(ClassInterfaceType.None)]
+  public class MapPropertyPageClass : MapPropertyPage, IPropertyPage, IPropertyPageContext, IComPropertyPage2
+  {
+    /// <summary>
+    /// The host sets the page site before activating the page, so the page can report dirty state
+    /// and status back through it.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetPageSite([In] [MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Activate([In] [ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Deactivate();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+
+    /// <summary>
+    /// Here cObjects tells how many objects sit behind ppUnk, but only one object reference is
+    /// marshalled, so a count above one reaches just that first reference.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects([In] uint cObjects, [In] [MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show([In] uint nCmdShow);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Move([In] ref tagRECT pRect);
+
+    /// <summary>
+    /// It returns nothing, so dirty state comes back only as the COM result code, which the runtime
+    /// does not raise as an exception.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void IsPageDirty();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Apply();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Help([In] [MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+
+    /// <summary>
+    /// Applies is overloaded: this version takes a variant array for IPropertyPageContext, and the
+    /// ISet version below serves IComPropertyPage2.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Struct)] object unkArray);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.Struct)]
+    public virtual extern object CreateCompatibleObject([In] [MarshalAs(UnmanagedType.Struct)] object kind);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void QueryObject([In] [MarshalAs(UnmanagedType.Struct)] object theObject);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string GetHelpFile([In] int controlID);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern int GetHelpId([In] int controlID);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Cancel();
+
+    /// <summary>
+    /// The OLE_HANDLE return is a 32-bit int, so it can hold a window handle only where handles fit
+    /// in 32 bits.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    public virtual extern int Activate();
+
+    /// <summary>
+    /// These explicit implementations share names with the IPropertyPage members above, so they can
+    /// be reached only through an IComPropertyPage2 reference.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Deactivate();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Hide();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Apply();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Cancel();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool QueryCancel();
+  }
+}

@@ -1,0 +1,106 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// The ComSourceInterfaces string lists the event interfaces separated by null characters and
+    /// ends with a double null. Those are the interfaces events can arrive on, and each one needs a
+    /// matching _Event interface in the implements list. ClassInterface None means no automatic
+    /// class interface is generated, so callers reach members only through the listed interfaces.
+    /// </summary>
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("ESRI.ArcObjects.Core.IDocumentEventsDisp\0ESRI.ArcObjects.Core.IDocumentEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("006B1AFE-C66C-11D0-B94C-080009EE4E51")]
+    public class MxDocumentClass : IDocument, MxDocument, IDocumentEventsDisp_Event, IMxDocument, IDocumentDirty, IDocumentDirty2, IPropertySupport, IChangeLayout, IDocumentDefaultSymbols, IContentsViewEdit, IDataGraphs, IDocumentDatasets, IDocumentInfo, IReportUnitFormat, IPersist, IDocumentEvents_Event
+    {
+        /// <summary>
+        /// Every member here is an extern InternalCall with no managed body. The runtime forwards
+        /// each call to the underlying COM object, so behaviour on null or bad arguments is decided
+        /// there.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AddLayer([In, MarshalAs(UnmanagedType.Interface)] ILayer Layer);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void UpdateContents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void InsertObject();
+
+        /// <summary>
+        /// The answer is written back into the caller's variable through ref, so the variable must
+        /// be assigned before the call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CanInsertObject(ref bool pEnabled);
+
+        /// <summary>
+        /// SpecialName marks this as the accessor for an indexed ContentsView property, so callers
+        /// can use the property form as well as this method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IContentsView get_ContentsView([In] int Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetDirty();
+
+        /// <summary>
+        /// The explicit IDocumentDirty2 version is a separate slot from the public SetDirty. A call
+        /// through an IDocumentDirty2 reference lands here, not in the public method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IDocumentDirty2.SetDirty();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetClean();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanApply([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        public virtual extern object Apply([In, MarshalAs(UnmanagedType.IUnknown)] object NewObject);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ChangeLayout();
+
+        /// <summary>
+        /// Clearing the contents views and then calling AddContentsView rebuilds the list. Only add
+        /// calls made after the clear remain.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ClearContentsViews();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AddContentsView([In, MarshalAs(UnmanagedType.Interface)] IContentsView ContentsView);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataGraph Create();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Remove([In, MarshalAs(UnmanagedType.Interface)] IDataGraph graph);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Add([In, MarshalAs(UnmanagedType.Interface)] IDataGraph graph);
+
+        /// <summary>
+        /// Removes by position, while Remove removes by graph reference.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RemoveAt([In] int Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Reset();
+
+        /// <summary>
+        /// This is the IPersist slot for the document.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetClassID(out Guid pClassID);
+    }
+}

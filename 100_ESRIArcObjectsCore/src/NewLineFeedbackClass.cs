@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// COM coclass wrapper for drawing feedback while a new line is digitized; the Guid selects the
+	/// native class.
+	/// </summary>
+	[TypeLibType(2)]
+	[Guid("7A8276C4-5483-11D1-B6CF-080009B996CC")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComImport]
+	public class NewLineFeedbackClass : ESRI.ArcObjects.Core.NewLineFeedback, INewLineFeedback
+	{
+		/// <summary>
+		/// hDC is a device context handle passed as a 32-bit int via the OLE_HANDLE alias.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Refresh([ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")][In] int hDC);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void MoveTo([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+		/// <summary>
+		/// Start opens the sketch; AddPoint and MoveTo follow, and Stop ends it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Start([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void AddPoint([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern IPolyline Stop();
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// COM coclass wrapper for polygon drawing feedback; the Guid selects the native class.
+	/// </summary>
+	[TypeLibType(2)]
+	[Guid("7A8276C6-5483-11D1-B6CF-080009B996CC")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComImport]
+	public class NewPolygonFeedbackClass : ESRI.ArcObjects.Core.NewPolygonFeedback, INewPolygonFeedback
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Refresh([ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")][In] int hDC);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void MoveTo([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+		/// <summary>
+		/// Start opens the sketch; AddPoint and MoveTo follow, and Stop ends it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Start([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void AddPoint([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern IPolygon Stop();
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+	/// <summary>
+	/// COM coclass wrapper for a catalog entry with the same catalog interfaces as the connection
+	/// entry; the Guid selects the native class.
+	/// </summary>
+	[TypeLibType(2)]
+	[Guid("0D0E3F3B-9FD0-485E-A0B2-55718329739D")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComImport]
+	public class NewServerRefClass : ESRI.ArcObjects.Core.NewServerRef, IGxObject, IGxObjectUI, IGxBasicObject, IGxObjectProperties, IGxObjectWizard
+	{
+		/// <summary>
+		/// Attach and Detach pair up. Parent and catalog are passed as COM interface pointers.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Attach([In][MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In][MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Detach();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Refresh();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void GetPropByIndex([In] int Index, [MarshalAs(UnmanagedType.BStr)] out string pName, [MarshalAs(UnmanagedType.Struct)] out object pValue);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		public virtual extern object GetProperty([In][MarshalAs(UnmanagedType.BStr)] string Name);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void SetProperty([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.Struct)] object Value);
+		/// <summary>
+		/// hParentWnd is a window handle carried as a 32-bit int through the OLE_HANDLE alias.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Invoke([ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")][In] int hParentWnd);
+	}
+}

@@ -1,0 +1,112 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Runtime-callable wrapper for the native pie chart symbol property page. It exposes three
+    /// page protocols: IPropertyPage, IComPropertyPage and IComPropertyPage2.
+    /// </summary>
+    [ComImport, Guid("901DB0F3-F538-11D3-8247-0080C79F0371"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
+    public class PieChartSymbolPropertyPageClass : PieChartSymbolPropertyPage, IPropertyPage, IPropertyPageContext, ISymbolPropertyPage, IComPropertyPage2, IComPropertyPage
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetPageSite([In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+        /// <summary>
+        /// This is the IPropertyPage form, taking a parent window and rectangle. The parameterless
+        /// Activate further down belongs to the IComPropertyPage2 protocol and returns a handle
+        /// instead.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Activate([In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+        /// <summary>
+        /// The marshaller passes only a single object by ref, even though cObjects is a count. Any
+        /// cObjects value above 1 has only one element behind it on the managed side.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show([In] uint nCmdShow);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Move([In] ref tagRECT pRect);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsPageDirty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+        /// <summary>
+        /// The object overload takes a VARIANT array of unknowns. The ISet overload below serves
+        /// the IComPropertyPage protocols.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetHelpFile([In] int controlID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetHelpId([In] int controlID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        /// <summary>
+        /// The parameterless Activate returns a window handle narrowed to int.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        public virtual extern int Activate();
+        /// <summary>
+        /// Explicit implementations let the same-named IComPropertyPage2 and IComPropertyPage
+        /// members bind to their own vtable slots. Without them, the public IPropertyPage methods
+        /// with the same names would be the only ones visible.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Hide();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Cancel();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool QueryCancel();
+        /// <summary>
+        /// IComPropertyPage members are all implemented explicitly, so they are reachable only
+        /// through a cast to that interface.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        extern int IComPropertyPage.Activate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Deactivate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern bool IComPropertyPage.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Show();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Hide();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Apply();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Cancel();
+    }
+}

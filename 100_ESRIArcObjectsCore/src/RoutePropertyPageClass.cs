@@ -1,0 +1,156 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+
+/// <summary>
+/// Implements both the OLE IPropertyPage protocol and the component page interfaces. Several
+/// same-named members (Activate, Apply, Cancel) belong to different interfaces, so call each
+/// through the interface the host uses.
+/// </summary>
+[ComImport]
+[Guid("8BD43BAA-D8F1-4C64-A107-6F1D8C0BBAFB")]
+[ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+public class RoutePropertyPageClass : RoutePropertyPage, IPropertyPage, IPropertyPageContext, IComPropertyPage, IComPropertyPage2
+{
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetPageSite([In][MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+
+    /// <summary>
+    /// OLE activation: the page creates its window inside hWndParent at pRect. bModal is a COM BOOL
+    /// as int.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Activate(
+      [In][ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, 
+      [In] ref tagRECT pRect, 
+      [In] int bModal);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Deactivate();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void GetPageInfo([Out] out tagPROPPAGEINFO pPageInfo);
+
+    /// <summary>
+    /// cObjects gives the count and ppUnk points to the first of that many IUnknown pointers.
+    /// Passing one object by ref covers only cObjects = 1.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects(
+      [In] uint cObjects, 
+      [In][MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show([In] uint nCmdShow);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Move([In] ref tagRECT pRect);
+
+    /// <summary>
+    /// The dirty state comes back as an HRESULT, with no return value, so the result can only be
+    /// read from the call outcome.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void IsPageDirty();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Apply();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Help([In][MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+
+    /// <summary>
+    /// Takes a VARIANT holding an array of objects, separate from the ISet overload below.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies([In][MarshalAs(UnmanagedType.Struct)] object unkArray);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.Struct)]
+    public virtual extern object CreateCompatibleObject([In][MarshalAs(UnmanagedType.Struct)] object kind);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void QueryObject([In][MarshalAs(UnmanagedType.Struct)] object theObject);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string GetHelpFile([In] int controlID);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern int GetHelpId([In] int controlID);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Cancel();
+
+    /// <summary>
+    /// This overload returns an OLE_HANDLE, an int window handle. The OLE Activate above returns
+    /// nothing.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    public virtual extern int Activate();
+
+    /// <summary>
+    /// Explicit implementations: reachable only through a cast to IComPropertyPage or
+    /// IComPropertyPage2, never through the class reference.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Deactivate();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Hide();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Apply();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Cancel();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    extern int IComPropertyPage2.Activate();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Deactivate();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern bool IComPropertyPage2.Applies([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.SetObjects([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Show();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Hide();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Apply();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Cancel();
+
+    /// <summary>
+    /// Lets the page veto a cancel; false keeps the page open.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool QueryCancel();
+}
+}

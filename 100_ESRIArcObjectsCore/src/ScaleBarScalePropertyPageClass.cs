@@ -1,0 +1,147 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+    /// <summary>
+    /// Wrapper for the scale page; as with its sibling pages, the Guid must stay equal to the
+    /// registered class id.
+    /// </summary>
+    [Guid("17D0529D-1CF6-11D3-B8A6-00600802E603")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComImport]
+    public class ScaleBarScalePropertyPageClass : ScaleBarScalePropertyPage, IPropertyPage, IComPropertyPage2, IPropertyPageContext, IComPropertyPage
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetPageSite(
+            [In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+
+        /// <summary>
+        /// Three-argument Activate from the OLE page contract; it embeds the page at pRect under
+        /// hWndParent, and a nonzero bModal means modal.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Activate(
+            [In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent,
+            [In] ref tagRECT pRect,
+            [In] int bModal);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Deactivate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+
+        /// <summary>
+        /// cObjects tells the native side how many pointers to read, starting at ppUnk.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show([In] uint nCmdShow);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Move([In] ref tagRECT pRect);
+
+        /// <summary>
+        /// The dirty state is reported through the HRESULT only.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsPageDirty();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Apply();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+
+        /// <summary>
+        /// Returns the page window handle as an int.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        public virtual extern int Activate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Deactivate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Show();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Hide();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage2.Apply();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool QueryCancel();
+
+        /// <summary>
+        /// Takes the objects as a variant, in contrast to the ISet-based Applies.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetHelpFile([In] int controlID);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetHelpId([In] int controlID);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPropertyPageContext.Cancel();
+
+        /// <summary>
+        /// The explicit members below keep the older interface's slots separate from those of
+        /// IComPropertyPage2.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+        extern int IComPropertyPage.Activate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Deactivate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern bool IComPropertyPage.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Show();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Hide();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Apply();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IComPropertyPage.Cancel();
+    }
+}

@@ -1,0 +1,116 @@
+namespace ESRI.ArcObjects.Core
+{
+
+  using System;
+  using System.Runtime.CompilerServices;
+  using System.Runtime.InteropServices;
+
+  /// <summary>
+  /// COM coclass wrapper for the weights page. Its GUID family differs from the other two pages, so
+  /// keep it exact, because CoCreate resolves the class only by this value.
+  /// </summary>
+  [ComImport()]
+  [Guid("F64D9CE1-1F15-11d3-9C05-00C04F5B951E")]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+  [ClassInterface(ClassInterfaceType.None)]
+  public class TableDefWeightsPageClass : TableDefWeightsPage, IPropertyPage, IPropertyPageContext, IComPropertyPage, IComPropertyPage2
+  {
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetPageSite([In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
+    /// <summary>
+    /// bModal is a Win32 BOOL passed as an int, where zero means modeless.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Activate([In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Deactivate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
+    /// <summary>
+    /// ppUnk is a single ref object, so only one page target can be handed over here whatever
+    /// cObjects says.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show([In] uint nCmdShow);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Move([In] ref tagRECT pRect);
+    /// <summary>
+    /// This has no return value. Clean and dirty states are told apart only by the HRESULT the
+    /// native call produces.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void IsPageDirty();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Apply();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.Struct)]
+    public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string GetHelpFile([In] int controlID);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern int GetHelpId([In] int controlID);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Cancel();
+    /// <summary>
+    /// The page window handle is returned as a 32-bit OLE_HANDLE int.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    public virtual extern int Activate();
+    /// <summary>
+    /// The explicit interface members avoid name clashes with the IPropertyPage methods that have
+    /// matching names.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Deactivate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Show();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Hide();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Apply();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage.Cancel();
+    /// <summary>
+    /// The IComPropertyPage2 slots are declared separately so its vtable matches the native layout
+    /// member by member.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
+    extern int IComPropertyPage2.Activate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Deactivate();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern bool IComPropertyPage2.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Show();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Hide();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Apply();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    extern void IComPropertyPage2.Cancel();
+    /// <summary>
+    /// The host may call this before Cancel to learn whether the page permits cancelling.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool QueryCancel();
+  }
+}

@@ -1,0 +1,49 @@
+namespace ESRI.ArcObjects.Core {
+    using System;
+    using System.Security.Policy;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// A name object for a topology. It persists through IPersistStream and also exposes
+    /// dataset-name and metadata interfaces.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [Guid("9FCA50EC-C413-440C-B453-49A591440096")]
+    [ComImport()]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class TopologyNameClass : TopologyName, IName, IPersistStream, IDatasetName, ITopologyName, INativeTypeInfo, IMetadata, IMetadataEdit {
+        
+        /// <summary>
+        /// Open returns an untyped IUnknown. Callers must cast it to the interface they need.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        public virtual extern object Open();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetClassID(out System.Guid pClassID);
+        
+        /// <summary>
+        /// Void-returning IsDirty, so the dirty status is not surfaced in managed code.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsDirty();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load([In, MarshalAs(UnmanagedType.Interface)] IStream pstm);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save([In, MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
+        
+        /// <summary>
+        /// Interval is passed straight to the native call alongside the sync Action.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Synchronize([In, ComAliasName("ESRI.ArcObjects.Core.esriMetadataSyncAction")] esriMetadataSyncAction Action, [In] int Interval);
+    }
+}

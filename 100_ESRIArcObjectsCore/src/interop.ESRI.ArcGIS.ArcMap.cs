@@ -1,0 +1,502 @@
+namespace ESRI.ArcObjects.Core {
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    ///IDisplayTransformation Interface.
+    ///</summary>
+    ///<Remarks>Establishes a transformation between device coordinates and map coordinates.
+    /// Provides methods for creating map coordinates from given device coordinates and vice versa.
+    ///</Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("E6BDB000-4D35-11D0-98BE-00805F7CED21")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDisplayTransformation : ITransformation {
+        
+        /// <summary>
+        /// Each measure array is marshalled as a C-style array whose length comes from parameter 1,
+        /// cMeasures; both arrays must hold at least cMeasures elements, and outMeasures is filled
+        /// by the callee.
+        /// </summary>
+        new void TransformMeasuresFF(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] inMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] outMeasures);
+        
+        /// <summary>
+        /// The FI suffix means double input and int output; inMeasures and outMeasures must each
+        /// hold at least cMeasures values.
+        /// </summary>
+        new void TransformMeasuresFI(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] inMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] outMeasures);
+        
+        /// <summary>
+        /// The IF suffix means int input and double output; the cMeasures length rule is the same
+        /// as for the other measure overloads.
+        /// </summary>
+        new void TransformMeasuresIF(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] inMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] outMeasures);
+        
+        new void TransformMeasuresII(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] inMeasures,
+                    [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] outMeasures);
+        
+        /// <summary>
+        /// inPoints and outPoints are passed by ref so COM receives the address of the first
+        /// element; pass element 0 of an array holding 2 * cPoints values laid out as x, y pairs,
+        /// or the native side reads past the variable.
+        /// </summary>
+        new void TransformPointsFF(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cPoints,
+                    ref double inPoints,
+                    ref double outPoints);
+        
+        /// <summary>
+        /// Only the input is marked In; outPoints must refer to the first element of an int buffer
+        /// holding 2 * cPoints values, which the callee writes.
+        /// </summary>
+        new void TransformPointsFI(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cPoints,
+                    [System.Runtime.InteropServices.In] ref double inPoints,
+                    ref int outPoints);
+        
+        /// <summary>
+        /// The ref int input must be the first element of a buffer of 2 * cPoints ints; for
+        /// example, three points need an int[6] array, and the method is called with ref arr[0].
+        /// </summary>
+        new void TransformPointsIF(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cPoints,
+                    ref int inPoints,
+                    ref double outPoints);
+        
+        /// <summary>
+        /// With integer points on both sides, in and out must be separate buffers, each sized 2 *
+        /// cPoints.
+        /// </summary>
+        new void TransformPointsII(
+                    [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+                    int cPoints,
+                    ref int inPoints,
+                    ref int outPoints);
+        
+        /// <summary>
+        /// The SpecialName setter and getter pair is the DeviceFrame property split into calls in
+        /// vtable order; reordering members here breaks the COM slot layout.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName]
+        void set_DeviceFrame(
+                    [System.Runtime.InteropServices.In] ref tagRECT Bounds);
+        
+        [System.Runtime.CompilerServices.SpecialName]
+        tagRECT get_DeviceFrame();
+        
+        /// <summary>
+        /// Both arguments are marked In, so devRect goes in by reference and the direction of the
+        /// conversion is chosen by options.
+        /// </summary>
+        void TransformRect(
+                    [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IEnvelope mapRect,
+                    [System.Runtime.InteropServices.In] ref tagRECT devRect,
+                    [System.Runtime.InteropServices.In] int options);
+        
+        /// <summary>
+        /// mapPoints and devPoints must each begin an array of numPoints elements; only the first
+        /// element's address crosses the boundary.
+        /// </summary>
+        void TransformCoords(
+                    [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint mapPoints,
+                    [System.Runtime.InteropServices.In] ref tagPOINT devPoints,
+                    [System.Runtime.InteropServices.In] int numPoints,
+                    [System.Runtime.InteropServices.In] int options);
+        
+        /// <summary>
+        /// X and Y are device coordinates; the returned point is a new COM object in map units.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        IPoint ToMapPoint(
+                    [System.Runtime.InteropServices.In] int X,
+                    [System.Runtime.InteropServices.In] int Y);
+        
+        /// <summary>
+        /// X and Y are out values, so no initial value is needed; they receive device coordinates
+        /// for mapPoint.
+        /// </summary>
+        void FromMapPoint(
+                    [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint mapPoint,
+                    out int X,
+                    out int Y);
+        
+        /// <summary>
+        /// mapDistance is in map units, and the result is the same length in points.
+        /// </summary>
+        double ToPoints(
+                    [System.Runtime.InteropServices.In] double mapDistance);
+        
+        /// <summary>
+        /// This is the inverse of ToPoints: pointDistance is in points and the result is in map
+        /// units.
+        /// </summary>
+        double FromPoints(
+                    [System.Runtime.InteropServices.In] double pointDistance);
+    }
+    
+    /// <summary>
+    ///IDissolveUI Interface.
+    ///</summary>
+    ///<Remarks>You use the DissolveUI object to invoke the dissolve tool's user interface in an Object Model application.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("21A43A5F-DB29-11D2-9F29-00C04F6BC886")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDissolveUI {
+        
+        /// <summary>
+        /// The property only has a setter, and the value is marshalled as IDispatch, so the object
+        /// must support IDispatch.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(1610678272)]
+        object Application {
+            [param: System.Runtime.InteropServices.In()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            set;
+        }
+        
+        /// <summary>
+        /// parentWindow is a window handle carried as a 32-bit int through the OLE_HANDLE alias.
+        /// </summary>
+        void DoModal([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentWindow);
+    }
+    
+    /// <summary>
+    ///IDissolveUIAdmin Interface.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("413F8CF3-F38C-11D3-A689-0008C7D3AE8D")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDissolveUIAdmin {
+        
+        [System.Runtime.InteropServices.DispId(1610678272)]
+        ITable DissolveTable {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [param: System.Runtime.InteropServices.In()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+    }
+    
+    /// <summary>
+    ///IDistanceConverter Interface.
+    ///</summary>
+    ///<Remarks>Allows client to convert a string value representing a distance to a distance in the given units.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("26384D1E-5ABC-42C9-A3B8-87C915FEEFB5")]
+    public interface IDistanceConverter {
+        
+        /// <summary>
+        /// val is marshalled as a BSTR; pUnits sets the units of the returned distance.
+        /// </summary>
+        double GetValue(
+                    [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string val,
+                    [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISpatialReference pUnits);
+    }
+    
+    /// <summary>
+    ///IDllThreadManager Interface.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("52BCFF1B-6A36-49DF-B14F-BE227D8543EF")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDllThreadManager {
+        
+        void OnShutdown();
+    }
+    
+    /// <summary>
+    ///IDockableWindow Interface.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("3EE6D0C3-E3F2-11D3-A679-0008C7DF97B9")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDockableWindow {
+        
+        void Show([System.Runtime.InteropServices.In] bool Show);
+
+        bool IsVisible();
+
+        void Dock([System.Runtime.InteropServices.In] esriDockFlags dockFlags);
+    }
+    
+    /// <summary>
+    ///IDockableWindowDef Interface.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("3D1FA10A-F154-11D3-A67E-0008C7DF97B9")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDockableWindowDef {
+        
+        void OnCreate([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object hook);
+
+        void OnDestroy();
+    }
+
+    
+    /// <summary>
+    ///IDockableWindowManager Interface.
+    ///</summary>
+    ///<Remarks>Manager for a collection of dockable windows.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("3EE6D0C2-E3F2-11D3-A679-0008C7DF97B9")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDockableWindowManager {
+        
+        /// <summary>
+        /// dockWnd is a UID naming the window to fetch.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        IDockableWindow GetDockableWindow([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] UID dockWnd);
+    }
+    
+    /// <summary>
+    ///IDocumentDirty Interface.
+    ///</summary>
+    ///<Remarks>Provides methods for setting a document's dirty state.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("B26DE0CF-5C0A-433D-9082-097004E13A0A")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDocumentDirty {
+        
+        void SetDirty();
+    }
+    
+    /// <summary>
+    ///IDocumentDirty2 Interface.
+    ///</summary>
+    ///<Remarks>Provides methods for setting a document's dirty state.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("A684089C-CDE0-407C-92D8-811A3F8E850C")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDocumentDirty2 : IDocumentDirty {
+        
+        /// <summary>
+        /// The new keyword redeclares the base member so the vtable keeps the inherited slot ahead
+        /// of SetClean.
+        /// </summary>
+        new void SetDirty();
+        
+        void SetClean();
+    }
+    
+    /// <summary>
+    ///IDocumentEvents Interface.
+    ///</summary>
+    ///<Remarks>Allows clients to respond to specific events that occur in the IDocument...</Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("6DB7C4BD-0A7C-11D1-86AA-0000F8751720")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDocumentEvents {
+        
+        void ActiveViewChanged();
+
+        void MapsChanged();
+
+        /// <summary>
+        /// The handled out parameter lets a sink report that it consumed the context menu.
+        /// </summary>
+        void OnContextMenu(
+                    [System.Runtime.InteropServices.In] int X,
+                    [System.Runtime.InteropServices.In] int Y,
+                    out bool handled);
+
+        void NewDocument();
+
+        void OpenDocument();
+
+        /// <summary>
+        /// The returned bool is the sink's answer before the document closes.
+        /// </summary>
+        bool BeforeCloseDocument();
+
+        void CloseDocument();
+    }
+    
+    /// <summary>
+    /// This is the dispatch (IDispatch) form of the document events, and each handler here returns
+    /// bool. It also adds VBAReset, which the IUnknown form does not have.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("91E55EF5-FBC5-11D1-94A2-080009EEBECB")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDocumentEventsDisp 
+    {
+        
+#region Event Handlers
+        /// <summary>
+        /// Event ActiveViewChanged
+        /// </summary>
+        bool ActiveViewChanged();
+        /// <summary>
+        /// Event MapsChanged
+        /// </summary>
+        bool MapsChanged();
+        /// <summary>
+        /// Event OnContextMenu
+        /// </summary>
+        bool OnContextMenu(
+                    [System.Runtime.InteropServices.In] int X,
+                    [System.Runtime.InteropServices.In] int Y);
+        /// <summary>
+        /// Event NewDocument
+        /// </summary>
+        bool NewDocument();
+        /// <summary>
+        /// Event OpenDocument
+        /// </summary>
+        bool OpenDocument();
+        /// <summary>
+        /// Event CloseDocument
+        /// </summary>
+        bool CloseDocument();
+        
+        bool BeforeCloseDocument();
+        
+        bool VBAReset();
+#endregion
+    }
+    
+    /// <summary>
+    /// Delegates are ComVisible(false) because they are only used by managed event wiring and are
+    /// not exported to COM.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_ActiveViewChangedEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_BeforeCloseDocumentEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_CloseDocumentEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_MapsChangedEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_NewDocumentEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_OnContextMenuEventHandler(
+                [System.Runtime.InteropServices.In] int X,
+                [System.Runtime.InteropServices.In] int Y);
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_OpenDocumentEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_VBAResetEventHandler();
+    
+    /// <summary>
+    /// The delegates for the IUnknown event form return void, except BeforeCloseDocument, which
+    /// matches the bool return in IDocumentEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IDocumentEvents_ActiveViewChangedEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEvents_BeforeCloseDocumentEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IDocumentEvents_CloseDocumentEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IDocumentEvents_MapsChangedEventHandler();
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IDocumentEvents_NewDocumentEventHandler();
+    
+    /// <summary>
+    /// This delegate mirrors IDocumentEvents.OnContextMenu, including the handled out parameter;
+    /// the dispatch delegate above reports through its return value instead.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IDocumentEvents_OnContextMenuEventHandler(
+                [System.Runtime.InteropServices.In] int X,
+                [System.Runtime.InteropServices.In] int Y,
+                out bool handled);
+    
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IDocumentEvents_OpenDocumentEventHandler();
+    
+    /// <summary>
+    ///IDomain Interface.
+    ///</summary>
+    ///<Remarks>Provides properties and methods common to all domains.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("DF18FE0A-84BA-11D2-AB61-000000000000")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDomain {
+        
+        /// <summary>
+        /// Value is marshalled as a VARIANT because the domain checks values of any field type.
+        /// </summary>
+        bool MemberOf([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
+    }
+    
+    /// <summary>
+    ///IDotDensityRenderer Interface.
+    ///</summary>
+    ///<Remarks>The IDotDensityRenderer interface provides members to regenerate the legend for a multiclass dot density renderer.
+    /// </Remarks>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("9C7776B7-0421-11D4-9F7C-00C04F6BC709")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDotDensityRenderer {
+        
+        void CreateLegend();
+    }
+    
+    /// <summary>
+    ///IDotDensitySymbolUIDialog Interface.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("DB4EC7B0-E41D-11D3-822A-0080C79F0371")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
+    public interface IDotDensitySymbolUIDialog {
+        
+        /// <summary>
+        /// The bool result is returned by the modal dialog; parentHWnd is a window handle passed as
+        /// a 32-bit int.
+        /// </summary>
+        bool DoModal([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentHWnd);
+    }
+}

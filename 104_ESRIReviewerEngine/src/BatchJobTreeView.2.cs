@@ -1,0 +1,42 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Bitmap = System.Drawing.Bitmap;
+using System.Runtime.InteropServices;
+using System.Xml.XPath;
+using ESRI.Reviewer.Engine.Common;
+
+namespace ESRI.Reviewer.Engine
+{
+    #region enums and delegates
+    /// <summary>
+    /// Passed to BatchJobTreeViewDirtyStateChange when the batch job TreeView becomes dirty.
+    /// </summary>
+    public enum BatchValidateTreeViewStatus : int
+    {
+        /// <summary>
+        /// ValidatedWithErrors is 0, so it is also the default value of an unset status.
+        /// </summary>
+        ValidatedWithErrors = 0,
+        ValidatedWithNoErrors,
+        NotValidated
+    }
+
+    /// <summary>
+    /// Delegate to call notify the BatchJob object that the batch job TreeView is dirty
+    /// </summary>
+    /// <param name="state"></param>
+    public delegate void BatchJobTreeViewDirtyStateChange(BatchValidateTreeViewStatus state);
+    #endregion
+
+    #region IBatchJobNodeValidator
+    /// <summary>
+    /// Kept out of the COM type library, unlike the COM-facing engine types.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IBatchJobNodeValidator
+    {
+        bool Validate(ESRI.Reviewer.Public.Engine.IRevCheck ipCheck);
+    }
+    #endregion
+}

@@ -1,0 +1,61 @@
+namespace ESRI.ArcGIS.Controls
+{
+    using ESRI.ArcGIS.esriSystem;
+    using ESRI.ArcGIS.SystemUI;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// COM coclass wrapper for the absolute XY sketch command; activation uses this GUID, and
+    /// InternalCall members bind to native ICommand slots in declaration order, so the order must
+    /// stay as is.
+    /// </summary>
+    [ComImport, Guid("B368783B-9BDE-46A6-A712-2969C1F21FA2"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    public class ControlsEditingSketchAbsoluteXYCommandClass : ControlsEditingSketchAbsoluteXYCommand, ICommand
+    {
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_Checked();
+        /// <summary>
+        /// Acts on the current sketch of the control given in OnCreate.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void OnClick();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Caption();
+        /// <summary>
+        /// Native bitmap handle as an int, owned by the native object.
+        /// </summary>
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: ComAliasName("esriSystem.OLE_HANDLE")]
+        public virtual extern int get_Bitmap();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Category();
+        /// <summary>
+        /// Host polls this to enable or disable the command for the current sketch state.
+        /// </summary>
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_Enabled();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int get_HelpContextID();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_HelpFile();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Message();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Name();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Tooltip();
+        /// <summary>
+        /// Hook is marshalled as IDispatch and must be set before any other call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+    }
+}

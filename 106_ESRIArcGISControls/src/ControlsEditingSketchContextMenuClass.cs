@@ -1,0 +1,32 @@
+namespace ESRI.ArcGIS.Controls
+{
+    using ESRI.ArcGIS.Carto;
+    using ESRI.ArcGIS.Display;
+    using ESRI.ArcGIS.SystemUI;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Sketch context menu definition; the host reads ItemCount, then calls GetItemInfo for each
+    /// position to build the menu.
+    /// </summary>
+    [ComImport, Guid("4F29BC92-2988-45E8-8317-0169EAB954C6"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class ControlsEditingSketchContextMenuClass : ControlsEditingSketchContextMenu, IMenuDef
+    {
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int get_ItemCount();
+        /// <summary>
+        /// pos ranges from 0 to ItemCount minus 1; itemDef is filled in by the callee, not
+        /// returned.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetItemInfo([In] int pos, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.SystemUI.IItemDef itemDef);
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Caption();
+        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Name();
+    }
+}

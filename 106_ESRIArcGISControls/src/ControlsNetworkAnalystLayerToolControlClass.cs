@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.SystemUI;
+namespace ESRI.ArcGIS.Controls {
+	/// <summary>
+	/// COM-creatable wrapper for a layer tool control. Member bodies are supplied by the registered
+	/// COM class identified by this Guid, so the Guid, the interface list and every signature must
+	/// stay in step with the type library or calls will fail at runtime.
+	/// </summary>
+	[Guid("AF25602A-3894-4DFC-B55A-04D41CFFE290"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ComImport]
+	public class ControlsNetworkAnalystLayerToolControlClass : ControlsNetworkAnalystLayerToolControl, ICommand, IToolControl {
+		// Methods
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnClick();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: ComAliasName("esriSystem.OLE_HANDLE")]
+		public virtual extern int get_hWnd();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnFocus([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.SystemUI.ICompletionNotify complete);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool OnDrop([In] ESRI.ArcGIS.SystemUI.esriCmdBarType barType);
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern bool get_Enabled();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern bool get_Checked();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Name();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Caption();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Tooltip();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Message();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_HelpFile();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern int get_HelpContextID();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: ComAliasName("esriSystem.OLE_HANDLE")]
+		public virtual extern int get_Bitmap();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Category();
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.SystemUI;
+namespace ESRI.ArcGIS.Controls {
+	/// <summary>
+	/// COM-creatable location-allocation command. It implements only ICommand, so hosts can place
+	/// it as a button but not as a map tool or embedded control.
+	/// </summary>
+	[Guid("D574A402-8147-41D4-A287-1DCF7B5910C0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ComImport]
+	public class ControlsNetworkAnalystLocationAllocationCommandClass : ControlsNetworkAnalystLocationAllocationCommand, ICommand {
+		// Methods
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: ComAliasName("esriSystem.OLE_HANDLE")]
+		public virtual extern int get_Bitmap();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Category();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnClick();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern bool get_Enabled();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern bool get_Checked();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Name();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Caption();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Tooltip();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Message();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_HelpFile();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern int get_HelpContextID();
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.SystemUI;
+namespace ESRI.ArcGIS.Controls {
+	/// <summary>
+	/// COM-creatable OD cost matrix command. Like the other command wrappers, its members are
+	/// InternalCall stubs resolved through the COM class with this Guid, so the declaration order
+	/// and attributes must match the interface.
+	/// </summary>
+	[Guid("4219684F-31E7-42B2-8389-B1C25C2515A3"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ComImport]
+	public class ControlsNetworkAnalystODCostMatrixCommandClass : ControlsNetworkAnalystODCostMatrixCommand, ICommand {
+		// Methods
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: ComAliasName("esriSystem.OLE_HANDLE")]
+		public virtual extern int get_Bitmap();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Category();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnClick();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool get_Enabled();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern bool get_Checked();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Name();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Caption();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Tooltip();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Message();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_HelpFile();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+		public virtual extern int get_HelpContextID();
+	}
+}

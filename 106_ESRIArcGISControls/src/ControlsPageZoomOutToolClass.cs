@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+
+using ESRI.ArcGIS;
+using ESRI.ArcGIS.SystemUI;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Controls;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Output;
+
+namespace ESRI.ArcGIS.Controls
+{
+    /// <summary>
+    /// COM class with no managed body: every member is extern and resolved through the registered
+    /// coclass by this Guid, so the Guid and attributes must match the registered type library
+    /// exactly.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [Guid("81DCF65C-FA94-4BA4-8FBD-9A19CD5C6A43")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class ControlsPageZoomOutToolClass : ControlsPageZoomOutTool, ESRI.ArcGIS.SystemUI.ICommand, ESRI.ArcGIS.SystemUI.ITool
+    {
+        /// <summary>
+        /// Members map to the COM vtable in declaration order, so reordering, inserting or removing
+        /// any of them misroutes calls to the wrong slot.
+        /// </summary>
+        public virtual extern bool get_Enabled();
+        public virtual extern bool get_Checked();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Name();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Caption();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Tooltip();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Message();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_HelpFile();
+        public virtual extern int get_HelpContextID();
+        /// <summary>
+        /// Returns a raw OLE_HANDLE as int; the caller receives a native handle, not a managed
+        /// object.
+        /// </summary>
+        [return: ComAliasName("esriSystem.OLE_HANDLE")]
+        public virtual extern int get_Bitmap();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Category();
+        /// <summary>
+        /// Hook is marshaled as IDispatch; passing an object that does not expose IDispatch fails
+        /// at the interop boundary before the call reaches the tool.
+        /// </summary>
+        public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+        public virtual extern void OnClick();
+        [return: ComAliasName("esriSystem.OLE_HANDLE")]
+        public virtual extern int get_Cursor();
+        public virtual extern void OnMouseDown([In] int button, [In] int shift, [In] int x, [In] int y);
+        public virtual extern void OnMouseMove([In] int button, [In] int shift, [In] int x, [In] int y);
+        public virtual extern void OnMouseUp([In] int button, [In] int shift, [In] int x, [In] int y);
+        public virtual extern void OnDblClick();
+        public virtual extern void OnKeyDown([In] int keyCode, [In] int shift);
+        public virtual extern void OnKeyUp([In] int keyCode, [In] int shift);
+        public virtual extern bool OnContextMenu([In] int x, [In] int y);
+        /// <summary>
+        /// hdc is a native device-context handle passed as int.
+        /// </summary>
+        public virtual extern void Refresh([In, ComAliasName("esriSystem.OLE_HANDLE")] int hdc);
+        public virtual extern bool Deactivate();
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+
+using ESRI.ArcGIS;
+using ESRI.ArcGIS.SystemUI;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Controls;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Output;
+
+namespace ESRI.ArcGIS.Controls
+{
+    /// <summary>
+    /// Extern COM wrapper for the page back-extent command; calls dispatch to the coclass
+    /// registered under this Guid.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("6E597E29-B2FF-4518-A748-E858085BF35A")]
+    public class ControlsPageZoomPageToLastExtentBackCommandClass : ControlsPageZoomPageToLastExtentBackCommand, ESRI.ArcGIS.SystemUI.ICommand
+    {
+        /// <summary>
+        /// Declaration order must follow the ICommand vtable layout; changing the order or
+        /// signatures breaks the binding.
+        /// </summary>
+        public virtual extern bool get_Enabled();
+        public virtual extern bool get_Checked();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Name();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Caption();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Tooltip();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Message();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_HelpFile();
+        public virtual extern int get_HelpContextID();
+        [return: ComAliasName("esriSystem.OLE_HANDLE")]
+        public virtual extern int get_Bitmap();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Category();
+        /// <summary>
+        /// Hook crosses as IDispatch, so the object passed must support IDispatch.
+        /// </summary>
+        public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+        public virtual extern void OnClick();
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+
+using ESRI.ArcGIS;
+using ESRI.ArcGIS.SystemUI;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Controls;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Output;
+
+namespace ESRI.ArcGIS.Controls
+{
+    /// <summary>
+    /// Extern COM wrapper for the fit-page-width command; calls dispatch to the coclass registered
+    /// under this Guid.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("53775A96-E5F4-4B6B-8B83-20ADCDA11181")]
+    public class ControlsPageZoomPageWidthCommandClass : ControlsPageZoomPageWidthCommand, ESRI.ArcGIS.SystemUI.ICommand
+    {
+        /// <summary>
+        /// Declaration order must follow the ICommand vtable layout; any edit here breaks the
+        /// binding.
+        /// </summary>
+        public virtual extern bool get_Enabled();
+        public virtual extern bool get_Checked();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Name();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Caption();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Tooltip();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Message();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_HelpFile();
+        public virtual extern int get_HelpContextID();
+        [return: ComAliasName("esriSystem.OLE_HANDLE")]
+        public virtual extern int get_Bitmap();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_Category();
+        /// <summary>
+        /// Hook crosses as IDispatch, so the object passed must support IDispatch.
+        /// </summary>
+        public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
+        public virtual extern void OnClick();
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.SystemUI;
+
+namespace ESRI.ArcGIS.Controls
+{
+	/// <summary>
+	/// COM wrapper for the nudge-up command; the Guid identifies the coclass, and with no class
+	/// interface every call goes through ICommand.
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ClassInterface(ClassInterfaceType.None)]
+	[Guid("57840ECD-372F-44B4-AE63-F4D4D1640A61")]
+	[ComImport]
+	public class ControlsNudgeUpCommandClass : ControlsNudgeUpCommand, ICommand
+	{
+		/// <summary>
+		/// Bodies are supplied by the runtime from the COM object; reordering or changing these
+		/// signatures breaks the mapping to the interface slots.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool get_Enabled();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool get_Checked();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Name();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Caption();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Tooltip();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Message();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_HelpFile();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern int get_HelpContextID();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: ComAliasName("esriSystem.OLE_HANDLE")]
+		public virtual extern int get_Bitmap();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_Category();
+
+		/// <summary>
+		/// The hook crosses as IDispatch and must be set before OnClick is used.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnCreate([MarshalAs(UnmanagedType.IDispatch)][In] object Hook);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void OnClick();
+	}
+}

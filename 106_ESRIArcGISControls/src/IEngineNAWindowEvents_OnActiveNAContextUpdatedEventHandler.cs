@@ -1,0 +1,11 @@
+namespace ESRI.ArcGIS.Controls
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// A managed-only handler type matching OnActiveNAContextUpdated's signature.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IEngineNAWindowEvents_OnActiveNAContextUpdatedEventHandler();
+}

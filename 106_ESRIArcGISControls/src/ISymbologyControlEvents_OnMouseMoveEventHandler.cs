@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Controls
+{
+    /// <summary>
+    /// Mouse-move handler receiving button, shift and coordinates.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void ISymbologyControlEvents_OnMouseMoveEventHandler(
+      [In] int button,
+      [In] int shift,
+      [In] int X,
+      [In] int Y);
+}

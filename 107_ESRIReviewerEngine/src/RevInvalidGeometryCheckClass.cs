@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geoprocessing;
+
+namespace ESRI.Reviewer.Engine
+{
+    /// <summary>
+    /// COM wrapper created through its GUID, which must match the registered coclass. It also
+    /// exposes IRevInvalidGeometryCheck; no method here has a managed body.
+    /// </summary>
+    [ComImport]
+    [Guid("00D99404-2FC0-437C-B0C1-B39B507BACC4")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class RevInvalidGeometryCheckClass : RevInvalidGeometryCheck, IRevCheckConfigUpdater, IRevInvalidGeometryCheck
+    {
+        /// <summary>
+        /// Both arguments are COM interfaces passed in; the native code updates ipConfigToUpdate
+        /// from the settings in ipOldConfig.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Update_9_2_ToCurrent([In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipOldConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate);
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geoprocessing;
+
+namespace ESRI.Reviewer.Engine
+{
+    /// <summary>
+    /// COM wrapper created through its GUID, which must match the registered coclass. No method
+    /// here has a managed body.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [Guid("F02DB861-5B9B-4B04-883D-ED3578F5C6BE")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class RevMinMaxVertexCountCheckClass : RevMinMaxVertexCountCheck, IRevCheckConfigUpdater
+    {
+        /// <summary>
+        /// Both arguments are COM interfaces passed in; the native code updates ipConfigToUpdate
+        /// from the settings in ipOldConfig.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Update_9_2_ToCurrent([In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipOldConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate);
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geoprocessing;
+
+namespace ESRI.Reviewer.Engine
+{
+    /// <summary>
+    /// COM wrapper created through its GUID, which must match the registered coclass. No method
+    /// here has a managed body.
+    /// </summary>
+    [ComImport]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [Guid("21C9EA81-1AED-46D0-8CC1-B34F7E6E7855")]
+    public class RevMultiPartPolygonCheckClass : RevMultiPartPolygonCheck, IRevCheckConfigUpdater
+    {
+        /// <summary>
+        /// Both arguments are COM interfaces passed in; the native code updates ipConfigToUpdate
+        /// from the settings in ipOldConfig.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Update_9_2_ToCurrent([In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipOldConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate);
+    }
+}

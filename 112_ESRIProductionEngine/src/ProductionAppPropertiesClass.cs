@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.Production.Engine
+{
+    /// <summary>
+    /// Exposes the current item, product and data workspace. It also implements the admin
+    /// interface, so a cast can reach setters that are not declared here.
+    /// </summary>
+    [Guid("62EA54F7-F8E2-409F-B87A-033A144D6470")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComImport()]
+    public class ProductionAppPropertiesClass : 
+        ProductionAppProperties, 
+        IProductionAppProperties, 
+        IProductionAppPropertiesAdmin 
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IProductLibraryObjectInfo get_CurrentItem();
+        /// <summary>
+        /// The current product is identified by UID. IsProductOpen takes the same UID type for its
+        /// check.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.ArcGIS.esriSystem.UID get_CurrentProductID();
+        /// <summary>
+        /// The path is returned as a BSTR and copied into a managed string.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_CurrentProductPath();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool IsProductOpen([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID ipProductID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IProductionDataWorkspace get_CurrentDataWorkspace();
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.Production.Engine;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.esriSystem;
+
+namespace ESRI.Production.Reviewer.Engine
+{
+  /// <summary>
+  /// Activation needs this CLSID registered on the machine. If it is missing, new throws a
+  /// COMException for a class that is not registered.
+  /// </summary>
+  [ComImport]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+  [ClassInterface(ClassInterfaceType.None)]
+  [Guid("34736899-7066-4839-8A5C-08401E885F3D")]
+  public class EnvelopeIsEmptyRuleClass : EnvelopeIsEmptyRule, IRevRule
+  {
+    /// <summary>
+    /// Returned strings are fresh managed copies. A null BSTR comes back as null, so check for null
+    /// before use.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string get_ConfigName();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void set_ConfigName([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string get_ParamKey();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void set_ParamKey([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+
+    /// <summary>
+    /// On a failed HRESULT the runtime throws and no bool is produced, so code that catches the
+    /// exception must not rely on an earlier result.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool Validate(
+      [In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate,
+        [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
+        [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment,
+        [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string get_Name();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string get_GUID();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    public virtual extern IRevResultEnum get_LastResults();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CompatibleResources(
+      [In, MarshalAs(UnmanagedType.Interface)] IRevResourceCollection ipResourceCollection,
+      [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern bool CompatibleParameters(
+        [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
+        [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    public virtual extern string get_CheckTitleString();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void set_CheckTitleString([In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
+  }
+}

@@ -1,0 +1,98 @@
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.Production.Engine;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.Production.Reviewer.Engine
+{
+	/// <summary>
+	/// COM wrapper for the table-to-table query rule; all members forward to the native object
+	/// through InternalCall, so the attributes and member order must stay as the native interface
+	/// defines them.
+	/// </summary>
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[Guid("08CB8718-1DE6-4EA0-889E-B7EFD1947D44")]
+	[ClassInterface(ClassInterfaceType.None)]
+	public class TableToTableQueryRuleClass : TableToTableQueryRule, IRevRule
+	{
+		public virtual extern string ConfigName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		public virtual extern string ParamKey
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		/// <summary>
+		/// The object to validate crosses as IUnknown, so any COM object can be passed here; the
+		/// last argument is the collection that receives processing errors.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool Validate([In][MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In][MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In][MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
+
+		public virtual extern string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+
+		public virtual extern string GUID
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+
+		/// <summary>
+		/// Read-only; holds the results left by the most recent rule run.
+		/// </summary>
+		public virtual extern IRevResultEnum LastResults
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		/// <summary>
+		/// Returns whether the given resources suit this rule, adding any problems to ipCompatible.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CompatibleResources([In][MarshalAs(UnmanagedType.Interface)] IRevResourceCollection ipResourceCollection, [In][MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
+
+		/// <summary>
+		/// Checks the check configuration before Validate runs; errors are added to ipCompatible
+		/// instead of being thrown.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool CompatibleParameters([In][MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
+
+		public virtual extern string CheckTitleString
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+	}
+}

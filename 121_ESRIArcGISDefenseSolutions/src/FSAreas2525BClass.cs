@@ -1,0 +1,162 @@
+using System;
+using ESRI.ArcGIS.Geometry;
+using Geometry = ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.esriSystem;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.IO;
+
+
+/// <summary>
+/// Renderer for 2525B areas
+/// </summary>
+
+namespace ESRI.ArcGIS.DefenseSolutions
+{
+    /// <summary>
+    /// COM import wrapper for the 2525B area renderer; every member is an extern InternalCall, so
+    /// the runtime forwards each call to the registered COM class with this GUID and no managed
+    /// body runs. The GUID must match the registered class or creation fails.
+    /// </summary>
+    [ComImport]
+    [Guid("BF1C5E2A-087E-416E-A659-5551B1A6D24D")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class FSAreas2525BClass : FSAreas2525B, IPersistStream, IPersistVariant, ICacheRenderer, ITacticalGraphicRenderer, IConstructTacticalElement, IGraphicDefSet, IFSAreas2525B, IRendererInfo, ITacticalGraphicRenderer2, IClassID
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetClassID(out Guid pClassID);
+
+        /// <summary>
+        /// Declared void, so the result of the dirty check is not returned as a value here; callers
+        /// get nothing back from this wrapper beyond any COM error raised.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsDirty();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm);
+
+        /// <summary>
+        /// fClearDirty is an int rather than bool because the COM signature passes a BOOL; nonzero
+        /// asks the object to reset its dirty state after writing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
+
+        public virtual extern UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Overload taking IVariantStream belongs to IPersistVariant, while the IStream overload
+        /// above belongs to IPersistStream; the parameter type alone selects which persistence path
+        /// runs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load([In] [MarshalAs(UnmanagedType.Interface)] IVariantStream Stream);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save([In] [MarshalAs(UnmanagedType.Interface)] IVariantStream Stream);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanRender([In] [MarshalAs(UnmanagedType.Interface)] IFeatureClass FeatureClass);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanRenderFeature([In] [MarshalAs(UnmanagedType.Interface)] IFeature Feature);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RenderFeature([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] IFeature Feature, [In] [MarshalAs(UnmanagedType.Interface)] IDisplayList DisplayList);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ICachedGraphic GraphicByFeature([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] IFeature Feature);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RenderCursor([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] IFeatureCursor Cursor, [In] [MarshalAs(UnmanagedType.Interface)] IDisplayList DisplayList);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ICachedGraphic GraphicByTacticalElement([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] ITacticalElement TacticalElement);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CanRenderTacticalElement([In] [MarshalAs(UnmanagedType.Interface)] ITacticalElement TacticalElement);
+
+        /// <summary>
+        /// Builds a sample tactical element from an affiliation, echelon and graphic definition,
+        /// placed at Location within ReferenceBounds; HasZ tells it whether to carry Z values.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ITacticalElement ReturnSampleElement([In] mole2525BAffiliationsEnum Affiliation, [In] mole2525BEchelonsEnum Echelon, [In] [MarshalAs(UnmanagedType.Interface)] IGraphicDef GraphicDef, [In] [MarshalAs(UnmanagedType.Interface)] IEnvelope ReferenceBounds, [In] [MarshalAs(UnmanagedType.Interface)] IPoint Location, [In] bool HasZ);
+
+        /// <summary>
+        /// Explicit implementation, so TextSize is reachable only through an
+        /// ITacticalGraphicRenderer2 reference, not through the class type.
+        /// </summary>
+        extern double ITacticalGraphicRenderer2.TextSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern bool ITacticalGraphicRenderer2.UsesAffiliationColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Style crosses the COM boundary as an interface pointer, so the getter hands back a
+        /// reference to the object rather than a copy.
+        /// </summary>
+        extern ITacticalGraphicStyle ITacticalGraphicRenderer2.Style
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        /// <summary>
+        /// This explicit ITacticalGraphicRenderer2 entry shares its signature with the public
+        /// GraphicByTacticalElement above; both stay declared so each interface's vtable slot is
+        /// bound.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        extern ICachedGraphic ITacticalGraphicRenderer2.GraphicByTacticalElement([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] ITacticalElement TacticalElement);
+
+        /// <summary>
+        /// Same pairing as the method above: the public CanRenderTacticalElement serves
+        /// ITacticalGraphicRenderer, and this one serves ITacticalGraphicRenderer2.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern bool ITacticalGraphicRenderer2.CanRenderTacticalElement([In] [MarshalAs(UnmanagedType.Interface)] ITacticalElement TacticalElement);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern Guid GetCLSID();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetProgID();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using ESRI.ArcGIS;
+
+
+namespace ESRI.PLTS.Framework.COM
+{
+	/// <summary>
+	/// Hidden from COM because it exists only for .NET event wiring of OnEntryAdd.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IPCatEntryEvents_OnEntryAddEventHandler([In][MarshalAs(UnmanagedType.Interface)] IPCatEntryEventArgs pPCatEntryEventArgs);
+}

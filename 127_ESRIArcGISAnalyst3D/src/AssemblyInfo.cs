@@ -1,0 +1,3 @@
+using System.Reflection;
+
+[assembly: AssemblyVersionAttribute("10.9.0.0")]

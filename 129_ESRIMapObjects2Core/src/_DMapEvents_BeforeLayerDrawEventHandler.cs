@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.MapObjects2.Core
+{
+	/// <summary>
+	/// Mirrors BeforeLayerDraw in _DMapEvents; ComVisible(false) keeps it out of COM exports.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void _DMapEvents_BeforeLayerDrawEventHandler(short index, [ComAliasName("stdole.OLE_HANDLE")] int hDC);
+}

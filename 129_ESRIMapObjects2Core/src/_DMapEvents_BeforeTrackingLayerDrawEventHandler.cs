@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.MapObjects2.Core
+{
+	/// <summary>
+	/// Mirrors BeforeTrackingLayerDraw in _DMapEvents; ComVisible(false) keeps it out of COM
+	/// exports.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void _DMapEvents_BeforeTrackingLayerDrawEventHandler([ComAliasName("stdole.OLE_HANDLE")] int hDC);
+}

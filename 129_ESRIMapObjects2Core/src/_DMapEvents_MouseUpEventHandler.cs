@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.MapObjects2.Core
+{
+	/// <summary>
+	/// Mirrors MouseUp in _DMapEvents, stock DispId -607; not exported to COM.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void _DMapEvents_MouseUpEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int X, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int Y);
+}

@@ -1,0 +1,16 @@
+using System.Net.Http;
+using System.Runtime.CompilerServices;
+using Esri.ArcGISRuntime.ExceptionServices;
+
+namespace Esri.ArcGISRuntime.Http
+{
+	/// <summary>
+	/// Not marked Flags, unlike HandlerOptions, so treat the values as exclusive.
+	/// </summary>
+	internal enum RetryOptions
+	{
+		None = 0,
+		RetryGettingCredentials = 1,
+		WithAutomaticCertificates = 2
+	}
+}

@@ -1,0 +1,11 @@
+namespace Esri.ArcGISRuntime.Symbology
+{
+    /// <summary>
+    /// Normal is 0, so an unassigned weight reads as Normal.
+    /// </summary>
+    public enum SymbolFontWeight
+    {
+        Normal,
+        Bold,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
+{
+    /// <summary>
+    /// EitherSide is 0, so it is the default value of the enum.
+    /// </summary>
+    public enum CurbApproach
+    {
+        EitherSide,
+        LeftSide,
+        RightSide
+    }
+}

@@ -1,0 +1,5 @@
+using System.Windows;
+
+namespace Esri.ArcGISRuntime.UI
+{
+}

@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace RuntimeCoreNet
+{
+    /// <summary>
+    /// Sequential layout keeps X, Y and Z in this order, 24 bytes in all.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    internal struct CorePoint3DStruct
+    {
+        internal double X;
+        internal double Y;
+        internal double Z;
+    }
+}

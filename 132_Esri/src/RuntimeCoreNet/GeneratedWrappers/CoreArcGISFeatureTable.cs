@@ -1,0 +1,964 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    partial class CoreArcGISFeatureTable : CoreFeatureTable, ICoreFeatureFormSource
+    {
+        #region LibraryImports
+
+        /// <summary>
+        /// Every import takes the native object as its first argument and, as its last argument, a
+        /// pointer to a slot the native side fills with an error handle. Each wrapper member reads
+        /// that slot after the call through Interop.CheckError.
+        /// </summary>
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_createFeatureWithSubtype(IntPtr thisHandle, IntPtr featureSubtype, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry(IntPtr thisHandle, IntPtr featureSubtype, IntPtr geometry, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_createFeatureWithTemplate(IntPtr thisHandle, IntPtr featureTemplate, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry(IntPtr thisHandle, IntPtr featureTemplate, IntPtr geometry, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_createFeatureWithType(IntPtr thisHandle, IntPtr featureType, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry(IntPtr thisHandle, IntPtr featureType, IntPtr geometry, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getAddedFeatures(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <summary>
+        /// The count imports return an IntPtr rather than a number. The callers wrap that IntPtr as
+        /// a task handle, so the count is only available once that task completes.
+        /// </summary>
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getAddedFeaturesCount(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getContingentValuesDefinition(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getDeletedFeatures(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getEditableAttributeFields(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getFeatureFormDefinition(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getFeatureSubtypes(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getFeatureTemplates(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getFeatureTypes(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ArcGISFeatureTable_getGlobalIdField(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <summary>
+        /// Booleans cross the boundary as sbyte because LibraryImport does not marshal bool unless
+        /// a marshalling attribute is given. The wrappers treat zero as false and any other value
+        /// as true.
+        /// </summary>
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ArcGISFeatureTable_getHasAttachments(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getLayerInfo(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getLocalEdits(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getLocalEditsCount(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ArcGISFeatureTable_getObjectIdField(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getRelatedTables(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo(IntPtr thisHandle, IntPtr relationshipInfo, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial long CoreRT_ArcGISFeatureTable_getServiceLayerId(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ArcGISFeatureTable_getSubtypeField(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getSubtypeSubtables(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ArcGISFeatureTable_getTypeIdField(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll"), Obsolete("200.8.0 To get any unrecognized JSON values, parse the result of ref@Map.toJSON()")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getUnknownJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll"), Obsolete("200.8.0 To get a ref@FeatureFormDefinition, use the ref@FeatureFormSource.featureFormDefinition property")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getUnsupportedJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getUpdatedFeatures(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ArcGISFeatureTable_getUsername(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ArcGISFeatureTable_hasLocalEdits(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters(IntPtr thisHandle, IntPtr feature, IntPtr parameters, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_queryRelatedFeatures(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters(IntPtr thisHandle, IntPtr feature, IntPtr parameters, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISFeatureTable_setSubtypeSubtables(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology(IntPtr thisHandle, sbyte value, IntPtr* outErrorHandle);
+
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_validateContingencyConstraints(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+
+        /// <summary>
+        /// This import returns an IntPtr just like the synchronous getters, but its caller wraps
+        /// the result as a task, not as a result object.
+        /// </summary>
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+
+        #endregion // LibraryImports
+
+        // Constructor for base Core types.
+        protected CoreArcGISFeatureTable(IntPtr handle) : base(handle) { }
+
+        // Used when a core class instance id is found.
+        protected CoreArcGISFeatureTable(IntPtr handle, long instanceId) : base(handle, instanceId) { }
+
+        // Handle creation and caching.
+        internal static CoreArcGISFeatureTable PrivateCreateFromHandle(IntPtr handle)
+        {
+            // The base factory resolves the wrapper for the handle. The `as` cast yields null
+            // instead of throwing when that wrapper is not a CoreArcGISFeatureTable, so callers
+            // must be ready for null.
+            return CoreFeatureTable.PrivateCreateFromHandle(handle) as CoreArcGISFeatureTable;
+        }
+
+        // Handle creation and caching.
+        internal new static CoreArcGISFeatureTable PrivateCreateFromHandleInternal_CoreArcGISFeatureTable(IntPtr handle, long instanceId)
+        {
+            // `new` hides the base member of the same name. This method always constructs a fresh
+            // wrapper with the given instance id and never looks for an existing one.
+            return new CoreArcGISFeatureTable(handle, instanceId);
+        }
+
+        public unsafe CoreContingentValuesDefinition ContingentValuesDefinition
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                // The trace is given the Handle property, while the native call receives this,
+                // which is converted to its native handle when passed as an IntPtr.
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValuesDefinition", Handle);
+                // Once this wrapper has been reduced to a raw handle, nothing in the call keeps
+                // the managed object reachable. The KeepAlive below must stay after the call, or
+                // the GC could collect the wrapper while native code is still using its handle.
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValuesDefinition(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                // The result wrapper is built before the error is checked. If the check throws,
+                // that wrapper is simply dropped.
+                var __retVal = CoreContingentValuesDefinition.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                // The error check comes last, after the trace has recorded both the result and the
+                // error handle, so a failed call is still logged when the check throws.
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreElement DefaultSubtypeCode
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreElement.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreArray EditableAttributeFields
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getEditableAttributeFields", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getEditableAttributeFields(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreFeatureFormDefinition FeatureFormDefinition
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureFormDefinition", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureFormDefinition(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreFeatureFormDefinition.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreArray FeatureSubtypes
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureSubtypes", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureSubtypes(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreArray FeatureTemplates
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplates", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplates(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreArray FeatureTypes
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTypes", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTypes(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe String GlobalIdField
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getGlobalIdField", Handle);
+                // The native string is converted to a managed string in the same expression as the
+                // call. The native pointer is never stored, so the trace below reports IntPtr.Zero
+                // as the result.
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getGlobalIdField(this, &__outErrorHandle_native));
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe bool HasAttachments
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getHasAttachments", Handle);
+                // Any nonzero byte counts as true, not just 1.
+                bool __retVal = CoreRT_ArcGISFeatureTable_getHasAttachments(this, &__outErrorHandle_native) != 0;
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreArcGISFeatureLayerInfo LayerInfo
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLayerInfo", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getLayerInfo(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreArcGISFeatureLayerInfo.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe String ObjectIdField
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getObjectIdField", Handle);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getObjectIdField(this, &__outErrorHandle_native));
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe long ServiceLayerId
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getServiceLayerId", Handle);
+                // The layer id comes back as a plain long and no wrapper is built, so the trace
+                // records IntPtr.Zero as the result.
+                long __retVal = CoreRT_ArcGISFeatureTable_getServiceLayerId(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe String SubtypeField
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeField", Handle);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getSubtypeField(this, &__outErrorHandle_native));
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe CoreVector SubtypeSubtables
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeSubtables", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getSubtypeSubtables(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreVector.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+            set
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setSubtypeSubtables", Handle);
+                // value is passed as a raw native handle. The KeepAlive(value) below keeps the
+                // vector wrapper reachable until this call returns.
+                CoreRT_ArcGISFeatureTable_setSubtypeSubtables(this, value, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                GC.KeepAlive(value);
+                Interop.CheckError(__outErrorHandle_native);
+            }
+        }
+
+        public unsafe String TypeIdField
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getTypeIdField", Handle);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getTypeIdField(this, &__outErrorHandle_native));
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        /// <summary>
+        /// Using this member produces an obsolete warning at compile time. The message points
+        /// callers to parsing the map's JSON instead.
+        /// </summary>
+        [Obsolete("200.8.0 To get any unrecognized JSON values, parse the result of ref@Map.toJSON()")]
+        public unsafe CoreDictionary UnknownJSON
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnknownJSON", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getUnknownJSON(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        /// <summary>
+        /// Obsolete as well. The message points to the feature form definition, which
+        /// FeatureFormDefinition exposes on this class.
+        /// </summary>
+        [Obsolete("200.8.0 To get a ref@FeatureFormDefinition, use the ref@FeatureFormSource.featureFormDefinition property")]
+        public unsafe CoreDictionary UnsupportedJSON
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnsupportedJSON", Handle);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getUnsupportedJSON(this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+                var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        public unsafe bool UseAdvancedSymbology
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology", Handle);
+                bool __retVal = CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology(this, &__outErrorHandle_native) != 0;
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+            set
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology", Handle);
+                // The setter always sends exactly 1 or 0, while the getter accepts any nonzero
+                // value as true.
+                CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+            }
+        }
+
+        public unsafe String Username
+        {
+            get
+            {
+                IntPtr __outErrorHandle_native;
+                var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUsername", Handle);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getUsername(this, &__outErrorHandle_native));
+                InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle_native);
+                return __retVal;
+            }
+        }
+
+        /// <summary>
+        /// Creates a feature from the given subtype. The returned wrapper is not null-checked here,
+        /// and failure is signalled only through the error slot.
+        /// </summary>
+        public unsafe CoreArcGISFeature CreateFeature(CoreFeatureSubtype featureSubtype)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtype", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtype(this, featureSubtype, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(featureSubtype);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        /// <summary>
+        /// Each geometry overload keeps both of its arguments alive past the native call, because
+        /// each one is passed only as a raw handle.
+        /// </summary>
+        public unsafe CoreArcGISFeature CreateFeature(CoreFeatureSubtype featureSubtype, CoreGeometry geometry)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry(this, featureSubtype, geometry, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(featureSubtype);
+            GC.KeepAlive(geometry);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        /// <summary>
+        /// Template overload. The template wrapper is kept reachable until the native call has
+        /// returned.
+        /// </summary>
+        public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplate", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplate(this, featureTemplate, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(featureTemplate);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate, CoreGeometry geometry)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry(this, featureTemplate, geometry, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(featureTemplate);
+            GC.KeepAlive(geometry);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        /// <summary>
+        /// Type overload, with the same lifetime rules as the subtype and template overloads.
+        /// </summary>
+        public unsafe CoreArcGISFeature CreateFeature(CoreFeatureType featureType)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithType", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithType(this, featureType, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(featureType);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreArcGISFeature CreateFeature(CoreFeatureType featureType, CoreGeometry geometry)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry(this, featureType, geometry, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(featureType);
+            GC.KeepAlive(geometry);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetAddedFeaturesAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeatures", Handle);
+            // A normal GCHandle roots this wrapper until the returned task completes. The native
+            // task can still be running after this method returns, and nothing else here keeps the
+            // table reachable. This handle takes the place of the GC.KeepAlive(this) that the
+            // synchronous members use, and it must be allocated before the native call so the
+            // wrapper is already rooted when the task starts.
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeatures(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            // Without a task wrapper there will be no Completed event to release the handle. The
+            // else branch therefore frees it at once; otherwise this table would stay rooted for
+            // the life of the process.
+            if (__retVal != null) {
+                // The handler is declared and set to null first because a lambda cannot read a
+                // local that is not yet definitely assigned, and the handler needs its own
+                // reference in order to unsubscribe itself.
+                EventHandler __completedHandler = null;
+                // The handler removes itself so the task no longer references the closure, and
+                // through it the GCHandle, after completion. It then frees the GCHandle. The
+                // IsAllocated test guards against freeing twice, because GCHandle.Free throws on a
+                // handle that is not allocated. The closure shares the captured local, so a free
+                // done here is seen by every other reader of it.
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            // The error is checked only after the handle has been either freed or tied to the
+            // task's Completed event, so a throw from the check cannot leave the handle without a
+            // release path. The handle and the flag are passed along for the check's own use.
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetAddedFeaturesCountAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeaturesCount", Handle);
+            // Same rooting and release pattern as GetAddedFeaturesAsync. The count is not returned
+            // directly; it comes through the task.
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeaturesCount(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreContingentValuesResult GetContingentValues(CoreArcGISFeature feature, String field)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValues", Handle);
+            // field goes through Interop.PassStringToCore inside the call expression. Only the
+            // feature wrapper needs a KeepAlive afterwards, because the string is not a wrapper
+            // around a native handle.
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValues(this, feature, Interop.PassStringToCore(field), &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreContingentValuesResult.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(feature);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetDeletedFeaturesAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeatures", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeatures(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetDeletedFeaturesCountAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreFeatureTemplate GetFeatureTemplate(String name)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplate", Handle);
+            // The template is looked up by name on the native side. The result is passed straight
+            // to the factory without a null check here.
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplate(this, Interop.PassStringToCore(name), &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreFeatureTemplate.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreFeatureType GetFeatureType(String name)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureType", Handle);
+            // Same lookup-by-name shape as GetFeatureTemplate, but for feature types.
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureType(this, Interop.PassStringToCore(name), &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreFeatureType.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetLocalEditsAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEdits", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEdits(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetLocalEditsCountAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEditsCount", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEditsCount(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        /// <summary>
+        /// Synchronous: the related tables come back at once as an array wrapper, with no task.
+        /// </summary>
+        public unsafe CoreArray GetRelatedTables()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTables", Handle);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTables(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreArray GetRelatedTables(CoreRelationshipInfo relationshipInfo)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo", Handle);
+            // relationshipInfo is passed as a raw handle and kept reachable until the call
+            // returns.
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo(this, relationshipInfo, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(relationshipInfo);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetUpdatedFeaturesAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeatures", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeatures(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask GetUpdatedFeaturesCountAsync()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount(this, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe bool HasLocalEdits()
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_hasLocalEdits", Handle);
+            // Synchronous, unlike GetLocalEditsAsync and GetLocalEditsCountAsync. It returns a
+            // bool directly, and any nonzero byte counts as true.
+            bool __retVal = CoreRT_ArcGISFeatureTable_hasLocalEdits(this, &__outErrorHandle_native) != 0;
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, IntPtr.Zero, __outErrorHandle_native);
+            GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreTask QueryRelatedFeatureCountAsync(CoreArcGISFeature feature)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount(this, feature, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            // The feature only needs to stay reachable while the native call runs, so a KeepAlive
+            // right after the call is enough. Only the table is rooted by the GCHandle until the
+            // task completes.
+            GC.KeepAlive(feature);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask QueryRelatedFeatureCountAsync(CoreArcGISFeature feature, CoreRelatedQueryParameters parameters)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters(this, feature, parameters, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            // Both feature and parameters are kept reachable only until the native call returns.
+            // After that, the pending task roots the table alone.
+            GC.KeepAlive(feature);
+            GC.KeepAlive(parameters);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask QueryRelatedFeaturesAsync(CoreArcGISFeature feature)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatures", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatures(this, feature, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(feature);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreTask QueryRelatedFeaturesAsync(CoreArcGISFeature feature, CoreRelatedQueryParameters parameters)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters(this, feature, parameters, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(feature);
+            GC.KeepAlive(parameters);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+
+        public unsafe CoreArray ValidateContingencyConstraints(CoreArcGISFeature feature)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateContingencyConstraints", Handle);
+            // Runs synchronously and returns the array from the call itself, so the caller gets
+            // its result without awaiting a task.
+            var __retVal_native = CoreRT_ArcGISFeatureTable_validateContingencyConstraints(this, feature, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
+            GC.KeepAlive(this);
+            GC.KeepAlive(feature);
+            Interop.CheckError(__outErrorHandle_native);
+            return __retVal;
+        }
+
+        public unsafe CoreTask ValidateRelationshipConstraintsAsync(CoreArcGISFeature feature)
+        {
+            IntPtr __outErrorHandle_native;
+            var __ivtoken__outErrorHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync", Handle);
+            var __thisHandle = GCHandle.Alloc(this);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync(this, feature, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__ivtoken__outErrorHandle, __retVal_native, __outErrorHandle_native);
+            var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
+            // Same pattern as the query methods: the feature is kept alive through the call, and
+            // the table is rooted until the task completes. The validation result arrives through
+            // the task, unlike ValidateContingencyConstraints, which returns its array directly.
+            GC.KeepAlive(feature);
+            if (__retVal != null) {
+                EventHandler __completedHandler = null;
+                __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
+                __retVal.Completed += __completedHandler;
+            } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
+            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            return __retVal;
+        }
+    } // CoreArcGISFeatureTable
+} // RuntimeCoreNet.GeneratedWrappers

@@ -1,0 +1,93 @@
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    /// wrapper for class Esri::ArcGISRuntime::BasemapStyleLanguageInfo
+    internal sealed class CoreBasemapStyleLanguageInfo : CoreWrapperBase
+    {
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_destroy", ExactSpelling = true)]
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_BasemapStyleLanguageInfo_destroy(nint thisHandle, nint* outErrorHandle);
+
+        /// <summary>
+        /// Uses the same destroy sequence as the other wrappers: trace, free the native object,
+        /// then log the freed handle.
+        /// </summary>
+        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        {
+            var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_destroy), Handle);
+            CoreRT_BasemapStyleLanguageInfo_destroy(this, errorInfoHandle);
+            InteropTrace.Log.HandleDestroyed(nativeMethodCallId, Handle);
+        }
+
+        /// <summary>
+        /// No callbacks are registered here, so there is nothing to release.
+        /// </summary>
+        protected override void DisposeCallbacks()
+        {
+        }
+
+        private CoreBasemapStyleLanguageInfo(nint handle) : base(handle)
+        {
+        }
+
+        /// <summary>
+        /// Maps a zero handle to null, so callers never hold a wrapper over a missing native
+        /// object.
+        /// </summary>
+        internal static CoreBasemapStyleLanguageInfo PrivateCreateFromHandle(nint handle)
+        {
+            CoreBasemapStyleLanguageInfo result = null;
+            if (handle != System.IntPtr.Zero)
+            {
+                result = new CoreBasemapStyleLanguageInfo(handle);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Skips the zero check and wraps whatever handle it is given.
+        /// </summary>
+        internal static CoreBasemapStyleLanguageInfo PrivateCreateFromHandleInternal_CoreBasemapStyleLanguageInfo(nint handle) => new CoreBasemapStyleLanguageInfo(handle);
+
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_getDisplayName", ExactSpelling = true)]
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static extern unsafe CoreInteropString CoreRT_BasemapStyleLanguageInfo_getDisplayName(nint thisHandle, nint* outErrorHandle);
+        public unsafe string DisplayName
+        {
+            get
+            {
+                nint __error;
+                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getDisplayName), Handle);
+                // The string is converted inside the traced span. Errors are raised only after
+                // tracing and KeepAlive, so failed calls are still logged.
+                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getDisplayName(this, &__error)));
+                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                // Keeps the wrapper, and so its handle, alive until the native call has returned.
+                System.GC.KeepAlive(this);
+
+                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                return ____result;
+            }
+        }
+
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_getLanguageCode", ExactSpelling = true)]
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static extern unsafe CoreInteropString CoreRT_BasemapStyleLanguageInfo_getLanguageCode(nint thisHandle, nint* outErrorHandle);
+        public unsafe string LanguageCode
+        {
+            get
+            {
+                nint __error;
+                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getLanguageCode), Handle);
+                // Follows the same order as DisplayName: convert, trace, keep alive, then check
+                // the error.
+                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getLanguageCode(this, &__error)));
+                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                System.GC.KeepAlive(this);
+
+                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                return ____result;
+            }
+        }
+    }
+}

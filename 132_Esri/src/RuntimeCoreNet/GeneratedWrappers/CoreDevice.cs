@@ -1,0 +1,133 @@
+#nullable enable
+
+using RuntimeCoreNet.GeneratedInterop;
+using Esri.ArcGISRuntime.DataSourcesGeodatabase;
+using Esri.ArcGISRuntime.DataSourcesRaster;
+using Esri.ArcGISRuntime.Internal;
+using Esri.ArcGISRuntime.ArcGISServices;
+using Esri.ArcGISRuntime.Data;
+using Esri.ArcGISRuntime.Mapping;
+using Esri.ArcGISRuntime.Mapping.Popups;
+using Esri.ArcGISRuntime.Symbology;
+using Esri.ArcGISRuntime.Portal;
+using Esri.ArcGISRuntime.UI;
+using Esri.ArcGISRuntime.UtilityNetworks;
+using Esri.ArcGISRuntime.Geometry;
+using Esri.ArcGISRuntime.Hydrography;
+#if NET8_0_OR_GREATER
+using Esri.ArcGISRuntime.ARPresentation;
+#endif
+using System;
+using System.Runtime.InteropServices;
+using Windows.Foundation;
+using Windows.Storage.Pickers;
+using Windows.Storage;
+using Colors = System.Drawing.Color;
+using WRect = Windows.Win32.Foundation.RECT;
+using WPoint = Windows.Win32.Foundation.POINT;
+using WSize = Windows.Win32.Foundation.SIZE;
+using Windows.Storage.Streams;
+using Windows.UI.Popups;
+using Windows.System.Threading;
+
+
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    internal partial class CoreDevice : CoreWrapperBase
+    {
+
+        [LibraryImport("RuntimeCore" + "Net" + "200_8_2" + ".dll")]
+        private static unsafe partial nint CoreRT_Device_createMetal(nint mapDevice, nint metalQueue, nint metalSurface, nint* outErrorHandle);
+
+        [LibraryImport("RuntimeCore" + "Net" + "200_8_2" + ".dll")]
+        private static unsafe partial nint CoreRT_Device_createMetalWithCallback(nint mapDevice, nint metalQueue, nint metalSurfaceCallback, nint* outErrorHandle);
+
+        [LibraryImport("RuntimeCore" + "Net" + "200_8_2" + ".dll")]
+        private static unsafe partial nint CoreRT_Device_createOGL(nint* outErrorHandle);
+
+        [LibraryImport("RuntimeCore" + "Net" + "200_8_2" + ".dll")]
+        private static unsafe partial void CoreRT_Device_destroy(nint thisHandle, nint* outErrorHandle);
+
+        protected CoreDevice(nint handle) : base(handle)
+        {
+
+        }
+
+        static CoreDevice()
+        {
+            Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper();
+        }
+
+        protected unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
+        {
+            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_destroy", Handle);
+            CoreRT_Device_destroy(this, errorInfoHandle);
+            InteropTrace.Log.HandleDestroyed(id, Handle);
+        }
+
+        protected override void DisposeCallbacks()
+        {
+        }
+
+        internal static CoreDevice? PrivateCreateFromHandle(nint handle)
+        {
+            CoreDevice? output = null;
+            if (handle != IntPtr.Zero)
+            {
+                output = new CoreDevice(handle);
+            }
+            return output;
+        }
+
+        internal static CoreDevice PrivateCreateFromHandleInternal_CoreDevice(nint handle)
+        {
+            return new CoreDevice(handle);
+        }
+
+        public static unsafe CoreDevice? CreateMetal(nint mapDevice, nint metalQueue, nint metalSurface)
+        {
+            nint outError;
+            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetal", IntPtr.Zero);
+            var out_result = CoreRT_Device_createMetal(mapDevice, metalQueue, metalSurface, &outError);
+            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            CoreDevice? return_out_result = null;
+            if(out_result != IntPtr.Zero)
+            {
+                return_out_result = new CoreDevice(out_result);
+            }
+            Interop.CheckError(outError, true);
+            return return_out_result;
+        }
+
+        public static unsafe CoreDevice? CreateMetalWithCallback(nint mapDevice, nint metalQueue, nint metalSurfaceCallback)
+        {
+            nint outError;
+            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetalWithCallback", IntPtr.Zero);
+            var out_result = CoreRT_Device_createMetalWithCallback(mapDevice, metalQueue, metalSurfaceCallback, &outError);
+            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            CoreDevice? return_out_result = null;
+            if(out_result != IntPtr.Zero)
+            {
+                return_out_result = new CoreDevice(out_result);
+            }
+            Interop.CheckError(outError, true);
+            return return_out_result;
+        }
+
+        public static unsafe CoreDevice? CreateOGL()
+        {
+            nint outError;
+            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createOGL", IntPtr.Zero);
+            var out_result = CoreRT_Device_createOGL(&outError);
+            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            CoreDevice? return_out_result = null;
+            if(out_result != IntPtr.Zero)
+            {
+                return_out_result = new CoreDevice(out_result);
+            }
+            Interop.CheckError(outError, true);
+            return return_out_result;
+        }
+    }
+}
+#nullable restore

@@ -1,0 +1,711 @@
+using System;
+using System.Runtime.CompilerServices;
+using Esri.ArcGISRuntime;
+
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    internal sealed partial class CoreElement : CoreWrapperBase
+    {
+        #region Constructor Methods 
+
+        /// <summary>
+        /// Every factory below follows the same order: start a trace scope, make the native call,
+        /// close the scope, wrap the returned handle, keep the argument alive, then check the
+        /// native error. Keep that order when adding a factory, because the steps depend on it.
+        /// </summary>
+        public static unsafe CoreElement FromOfflineCapability(CoreOfflineCapability value)
+        {
+            // The native call writes its error slot through this pointer. The local needs no
+            // initial value because the callee sets it, and it stays on the stack, so taking its
+            // address needs no pinning.
+            nint exceptionHandle;
+            // The scope token ties this begin to the matching end, so both sides of the call
+            // appear as one traced native call.
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineCapability");
+            // The explicit conversion hands over only the native handle. After this the managed
+            // wrapper is not used again, so without a later reference the runtime could collect it
+            // during the call.
+            var __result0 = CoreRT_Element_fromOfflineCapability((IntPtr)value, &exceptionHandle);
+            // The trace closes before the result is wrapped or checked. A call that failed is
+            // still logged with its raw result and error slot, and the log entry appears even if a
+            // later step throws.
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            // The raw handle is wrapped before the error is checked. Whatever the native side
+            // returned then has a managed owner before any exception can leave this method.
+            var __result = PrivateCreateFromHandle(__result0);
+            // This keeps the argument reachable until the native call has returned. Without it, a
+            // finalizer could release the handle that the native code is still reading. It must
+            // stay after the call; moving it earlier would remove that protection.
+            GC.KeepAlive(value);
+            // The error check comes last, so tracing and wrapping run on both success and failure.
+            // Only after them is a native failure raised in managed code.
+            Interop.CheckError(exceptionHandle);
+            // The new element is returned only when the error check did not throw.
+            return __result;
+        }
+        /// <summary>
+        /// This is the same pattern for offline map capabilities. The argument is kept alive past
+        /// the call so its native handle stays valid.
+        /// </summary>
+        public static unsafe CoreElement FromOfflineMapCapabilities(CoreOfflineMapCapabilities value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapCapabilities");
+            var __result0 = CoreRT_Element_fromOfflineMapCapabilities((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            // This has the same reason as the other KeepAlive calls: the wrapper must outlive the
+            // native call that reads its handle.
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps an offline map parameters key as an element, with the same ordering of trace,
+        /// wrap, keep-alive and error check.
+        /// </summary>
+        public static unsafe CoreElement FromOfflineMapParametersKey(CoreOfflineMapParametersKey value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapParametersKey");
+            var __result0 = CoreRT_Element_fromOfflineMapParametersKey((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a sync layer result. The pattern and its ordering are the same as in the
+        /// first factory.
+        /// </summary>
+        public static unsafe CoreElement FromOfflineMapSyncLayerResult(CoreOfflineMapSyncLayerResult value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncLayerResult");
+            var __result0 = CoreRT_Element_fromOfflineMapSyncLayerResult((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps offline map sync parameters, with the same steps in the same order.
+        /// </summary>
+        public static unsafe CoreElement FromOfflineMapSyncParameters(CoreOfflineMapSyncParameters value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncParameters");
+            var __result0 = CoreRT_Element_fromOfflineMapSyncParameters((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps offline map updates info, with the same steps in the same order.
+        /// </summary>
+        public static unsafe CoreElement FromOfflineMapUpdatesInfo(CoreOfflineMapUpdatesInfo value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapUpdatesInfo");
+            var __result0 = CoreRT_Element_fromOfflineMapUpdatesInfo((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps an order-by value. The argument is a wrapper, so it is kept alive across the
+        /// call.
+        /// </summary>
+        public static unsafe CoreElement FromOrderBy(CoreOrderBy value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOrderBy");
+            var __result0 = CoreRT_Element_fromOrderBy((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The three barrier factories differ only in argument type and native entry point.
+        /// </summary>
+        public static unsafe CoreElement FromPointBarrier(CorePointBarrier value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPointBarrier");
+            var __result0 = CoreRT_Element_fromPointBarrier((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPolygonBarrier(CorePolygonBarrier value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolygonBarrier");
+            var __result0 = CoreRT_Element_fromPolygonBarrier((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPolylineBarrier(CorePolylineBarrier value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolylineBarrier");
+            var __result0 = CoreRT_Element_fromPolylineBarrier((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The popup-related factories below all use the handle-passing pattern and the same
+        /// keep-alive step.
+        /// </summary>
+        public static unsafe CoreElement FromPopup(CorePopup value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopup");
+            var __result0 = CoreRT_Element_fromPopup((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPopupAttachment(CorePopupAttachment value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupAttachment");
+            var __result0 = CoreRT_Element_fromPopupAttachment((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPopupElement(CorePopupElement value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupElement");
+            var __result0 = CoreRT_Element_fromPopupElement((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPopupExpression(CorePopupExpression value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpression");
+            var __result0 = CoreRT_Element_fromPopupExpression((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// An expression evaluation is wrapped here like any other handle-backed argument.
+        /// </summary>
+        public static unsafe CoreElement FromPopupExpressionEvaluation(CorePopupExpressionEvaluation value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpressionEvaluation");
+            var __result0 = CoreRT_Element_fromPopupExpressionEvaluation((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPopupField(CorePopupField value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupField");
+            var __result0 = CoreRT_Element_fromPopupField((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPopupMedia(CorePopupMedia value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupMedia");
+            var __result0 = CoreRT_Element_fromPopupMedia((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The sort order is passed as a handle here, unlike the enum case further down, so it also
+        /// needs the keep-alive step.
+        /// </summary>
+        public static unsafe CoreElement FromPopupRelatedFeaturesSortOrder(CorePopupRelatedFeaturesSortOrder value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupRelatedFeaturesSortOrder");
+            var __result0 = CoreRT_Element_fromPopupRelatedFeaturesSortOrder((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a portal object. Its native handle must stay valid until the call returns.
+        /// </summary>
+        public static unsafe CoreElement FromPortal(CorePortal value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortal");
+            var __result0 = CoreRT_Element_fromPortal((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPortalItem(CorePortalItem value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortalItem");
+            var __result0 = CoreRT_Element_fromPortalItem((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromPreplannedMapArea(CorePreplannedMapArea value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPreplannedMapArea");
+            var __result0 = CoreRT_Element_fromPreplannedMapArea((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromQueryParameters(CoreQueryParameters value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromQueryParameters");
+            var __result0 = CoreRT_Element_fromQueryParameters((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a raster cell, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromRasterCell(CoreRasterCell value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRasterCell");
+            var __result0 = CoreRT_Element_fromRasterCell((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a related-feature query result, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromRelatedFeatureQueryResult(CoreRelatedFeatureQueryResult value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelatedFeatureQueryResult");
+            var __result0 = CoreRT_Element_fromRelatedFeatureQueryResult((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The argument here is passed by value rather than as a handle. No managed object backs
+        /// native memory, so this factory has no KeepAlive step, and that step must not be copied
+        /// into it.
+        /// </summary>
+        public static unsafe CoreElement FromRelationshipConstraintViolation(CoreRelationshipConstraintViolationType value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipConstraintViolation");
+            // The enum value goes straight to the native entry point with no conversion to a
+            // handle.
+            var __result0 = CoreRT_Element_fromRelationshipConstraintViolation(value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            // Wrapping still comes before the error check, so a returned handle gets an owner even
+            // on failure.
+            var __result = PrivateCreateFromHandle(__result0);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The pattern returns to the handle-passing form with KeepAlive.
+        /// </summary>
+        public static unsafe CoreElement FromRelationshipInfo(CoreRelationshipInfo value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipInfo");
+            var __result0 = CoreRT_Element_fromRelationshipInfo((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps rendering rule info, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromRenderingRuleInfo(CoreRenderingRuleInfo value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRenderingRuleInfo");
+            var __result0 = CoreRT_Element_fromRenderingRuleInfo((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a request attachment, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromRequestAttachment(CoreRequestAttachment value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRequestAttachment");
+            var __result0 = CoreRT_Element_fromRequestAttachment((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a restriction attribute, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromRestrictionAttribute(CoreRestrictionAttribute value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRestrictionAttribute");
+            var __result0 = CoreRT_Element_fromRestrictionAttribute((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The route factories below share the pattern. Each keeps its argument alive across the
+        /// native call.
+        /// </summary>
+        public static unsafe CoreElement FromRoute(CoreRoute value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRoute");
+            var __result0 = CoreRT_Element_fromRoute((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromRouteParameters(CoreRouteParameters value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteParameters");
+            var __result0 = CoreRT_Element_fromRouteParameters((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromRouteResult(CoreRouteResult value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteResult");
+            var __result0 = CoreRT_Element_fromRouteResult((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a scale range display filter, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromScaleRangeDisplayFilter(CoreScaleRangeDisplayFilter value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScaleRangeDisplayFilter");
+            var __result0 = CoreRT_Element_fromScaleRangeDisplayFilter((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a scene, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromScene(CoreScene value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScene");
+            var __result0 = CoreRT_Element_fromScene((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The service area factories below share the pattern and differ only in type and entry
+        /// point.
+        /// </summary>
+        public static unsafe CoreElement FromServiceAreaFacility(CoreServiceAreaFacility value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaFacility");
+            var __result0 = CoreRT_Element_fromServiceAreaFacility((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromServiceAreaParameters(CoreServiceAreaParameters value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaParameters");
+            var __result0 = CoreRT_Element_fromServiceAreaParameters((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromServiceAreaPolygon(CoreServiceAreaPolygon value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolygon");
+            var __result0 = CoreRT_Element_fromServiceAreaPolygon((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromServiceAreaPolyline(CoreServiceAreaPolyline value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolyline");
+            var __result0 = CoreRT_Element_fromServiceAreaPolyline((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromServiceAreaResult(CoreServiceAreaResult value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaResult");
+            var __result0 = CoreRT_Element_fromServiceAreaResult((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a service feature table, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromServiceFeatureTable(CoreServiceFeatureTable value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceFeatureTable");
+            var __result0 = CoreRT_Element_fromServiceFeatureTable((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a service geodatabase, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromServiceGeodatabase(CoreServiceGeodatabase value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceGeodatabase");
+            var __result0 = CoreRT_Element_fromServiceGeodatabase((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The two snapping factories below use the same handle-passing pattern.
+        /// </summary>
+        public static unsafe CoreElement FromSnapRules(CoreSnapRules value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapRules");
+            var __result0 = CoreRT_Element_fromSnapRules((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromSnapSourceSettings(CoreSnapSourceSettings value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapSourceSettings");
+            var __result0 = CoreRT_Element_fromSnapSourceSettings((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a spatial reference. The argument is kept alive until the native call
+        /// returns.
+        /// </summary>
+        public static unsafe CoreElement FromSpatialReference(CoreSpatialReference value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSpatialReference");
+            var __result0 = CoreRT_Element_fromSpatialReference((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// The statistics factories below share the pattern.
+        /// </summary>
+        public static unsafe CoreElement FromStatisticDefinition(CoreStatisticDefinition value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticDefinition");
+            var __result0 = CoreRT_Element_fromStatisticDefinition((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromStatisticRecord(CoreStatisticRecord value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticRecord");
+            var __result0 = CoreRT_Element_fromStatisticRecord((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromStatisticsQueryParameters(CoreStatisticsQueryParameters value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryParameters");
+            var __result0 = CoreRT_Element_fromStatisticsQueryParameters((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        public static unsafe CoreElement FromStatisticsQueryResult(CoreStatisticsQueryResult value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryResult");
+            var __result0 = CoreRT_Element_fromStatisticsQueryResult((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a stop, with the same pattern.
+        /// </summary>
+        public static unsafe CoreElement FromStop(CoreStop value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStop");
+            var __result0 = CoreRT_Element_fromStop((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// A string is marshalled for the native side instead of being passed as a wrapper handle.
+        /// There is no managed wrapper whose finalizer could free the argument, so this factory has
+        /// no KeepAlive step.
+        /// </summary>
+        public static unsafe CoreElement FromString(string value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromString");
+            // Interop.PassStringToCore prepares the managed string for the native call. Any
+            // handling of a null or empty value happens there, not in this method.
+            var __result0 = CoreRT_Element_fromString(Interop.PassStringToCore(value), &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            // As in the other factories, the result is wrapped before the error check, so it is
+            // owned even when the call reports an error.
+            var __result = PrivateCreateFromHandle(__result0);
+            // A failure converting or storing the string surfaces here, after tracing has already
+            // recorded the call.
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        /// <summary>
+        /// This wraps a subtype sublayer, with the same handle-passing pattern and keep-alive step.
+        /// </summary>
+        public static unsafe CoreElement FromSubtypeSublayer(CoreSubtypeSublayer value)
+        {
+            nint exceptionHandle;
+            long __scope = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSubtypeSublayer");
+            var __result0 = CoreRT_Element_fromSubtypeSublayer((IntPtr)value, &exceptionHandle);
+            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            var __result = PrivateCreateFromHandle(__result0);
+            GC.KeepAlive(value);
+            Interop.CheckError(exceptionHandle);
+            return __result;
+        }
+        #endregion
+    }
+}

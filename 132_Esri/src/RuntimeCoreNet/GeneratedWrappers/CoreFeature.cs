@@ -1,0 +1,280 @@
+namespace RuntimeCoreNet.GeneratedWrappers;
+
+internal partial class CoreFeature : CoreWrapperBase, ICoreGeoElement
+{
+    /// <summary>
+    /// Weak GCHandle to this object, allocated once by InitWeakThisHandle. It lets native code
+    /// refer to the wrapper without keeping it alive.
+    /// </summary>
+    protected System.Runtime.InteropServices.GCHandle _weakThisHandle;
+    /// <summary>
+    /// Strong handle that keeps the disposer reachable until DisposeCallbacks frees it.
+    /// </summary>
+    private System.Runtime.InteropServices.GCHandle _strongDisposerHandle;
+    private GCHandleDisposer _weakThisHandleDisposer = null;
+    /// <summary>
+    /// Held weakly so that registering a listener never keeps that listener alive.
+    /// </summary>
+    private System.WeakReference<ICoreCallback_Feature_Changed> _weakGeometryOrAttributesChangedCallback;
+    
+    [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_Feature_computeCalloutLocation(nint thisHandle, nint tapLocation, nint mapView, nint* outErrorHandle);
+
+    [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial void CoreRT_Feature_destroy(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial nint CoreRT_Feature_getAttributes(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial nint CoreRT_Feature_getFeatureTable(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial nint CoreRT_Feature_getGeometry(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial sbyte CoreRT_Feature_getIsAddedToTable(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial CoreFeatureObjectType CoreRT_Feature_getObjectType(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial sbyte CoreRT_Feature_refresh(nint thisHandle, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial void CoreRT_Feature_setGeometry(nint thisHandle, nint value, nint* outErrorHandle);
+
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial void CoreRT_Feature_setGeometryOrAttributesChangedCallback(nint thisHandle, delegate* unmanaged[Cdecl]<nint, CoreFeatureChangeType, void> callback, nint targetHandle, nint* outErrorHandle);
+
+
+	protected CoreFeature(System.IntPtr handle) : base(handle)
+	{
+	}
+
+	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+                {
+                    System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_destroy",this.Handle);
+                    CoreRT_Feature_destroy(this, errorInfoHandle);
+                    InteropTrace.Log.HandleDestroyed(TRACE_ID, this.Handle);
+                }
+
+/// <summary>
+/// Runs during disposal. The change callback is reset to null before the strong disposer handle is
+/// freed.
+/// </summary>
+protected override void DisposeCallbacks()
+		{
+			SetGeometryOrAttributesChangedCallback(null);
+			// GCHandle.Free throws on an unallocated handle, so the handle is freed only when
+			// InitWeakThisHandle actually ran.
+			if (_strongDisposerHandle.IsAllocated) {
+				_strongDisposerHandle.Free();
+			}
+		}
+		
+		/// <summary>
+		/// Idempotent: the null check on the disposer ensures the weak and strong handles are
+		/// allocated at most once per instance.
+		/// </summary>
+		protected void InitWeakThisHandle()
+		{
+			if (_weakThisHandleDisposer == null) {
+				this._weakThisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
+				_weakThisHandleDisposer = new GCHandleDisposer(this._weakThisHandle);
+				_strongDisposerHandle = System.Runtime.InteropServices.GCHandle.Alloc(_weakThisHandleDisposer);
+			}
+		}
+
+		/// <summary>
+		/// Asks the native object for its type so the right subclass wraps it. A zero pointer
+		/// returns null before any native call.
+		/// </summary>
+		internal static unsafe CoreFeature PrivateCreateFromHandle(System.IntPtr ptr)
+		{
+			if (ptr == System.IntPtr.Zero) return null;
+            nint __error_native;
+
+            System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",ptr);
+			CoreFeatureObjectType paramRetProp = CoreRT_Feature_getObjectType(ptr, &__error_native);
+			InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+			// The error is checked before the switch, so a failed type query throws instead of
+			// reaching the NotSupportedException branch.
+			Interop.CheckError(__error_native);
+
+			switch (paramRetProp)
+			{
+				case CoreFeatureObjectType.ArcGISFeature:
+					return CoreArcGISFeature.PrivateCreateFromHandleInternal_CoreArcGISFeature(ptr);
+				case CoreFeatureObjectType.Feature:
+					return CoreFeature.PrivateCreateFromHandleInternal_CoreFeature(ptr);
+				// Any object type without a managed wrapper is rejected, not wrapped as a plain
+				// CoreFeature.
+				default:
+					throw new System.NotSupportedException("Unable to create instance of CoreFeature for ObjectType " + paramRetProp.ToString());
+			}
+		}
+		
+		/// <summary>
+		/// Builds a plain CoreFeature without checking the native type or a zero handle.
+		/// </summary>
+		internal static CoreFeature PrivateCreateFromHandleInternal_CoreFeature(System.IntPtr handle)
+		{
+			return new CoreFeature(handle);
+		}
+public unsafe CoreDictionary Attributes
+{
+	get
+	{
+		nint __error_native;
+
+		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getAttributes",this.Handle);
+		nint __retVal = CoreRT_Feature_getAttributes(this, &__error_native);
+		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		CoreDictionary __value = CoreDictionary.PrivateCreateFromHandle(__retVal);
+		System.GC.KeepAlive(this);
+		Interop.CheckError(__error_native);
+
+		return __value;
+	}
+}
+public unsafe CoreFeatureTable FeatureTable
+{
+	get
+	{
+		nint __error_native;
+
+		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getFeatureTable",this.Handle);
+		nint __retVal = CoreRT_Feature_getFeatureTable(this, &__error_native);
+		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		CoreFeatureTable __value = CoreFeatureTable.PrivateCreateFromHandle(__retVal);
+		System.GC.KeepAlive(this);
+		Interop.CheckError(__error_native);
+
+		return __value;
+	}
+}
+public unsafe CoreGeometry Geometry
+{
+	get
+	{
+		nint __error_native;
+
+		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getGeometry",this.Handle);
+		nint __retVal = CoreRT_Feature_getGeometry(this, &__error_native);
+		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		CoreGeometry __value = CoreGeometry.PrivateCreateFromHandle(__retVal);
+		System.GC.KeepAlive(this);
+		Interop.CheckError(__error_native);
+
+		return __value;
+	}
+	set
+	{
+		nint __error_native;
+
+		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometry",this.Handle);
+		CoreRT_Feature_setGeometry(this, value, &__error_native);
+		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+
+		System.GC.KeepAlive(this);
+		// The geometry is passed as a raw handle, so it must stay reachable until the native
+		// setter returns.
+		System.GC.KeepAlive(value);
+		Interop.CheckError(__error_native);
+	}
+}
+internal unsafe bool IsAddedToTable
+{
+	get
+	{
+		nint __error_native;
+
+		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getIsAddedToTable",this.Handle);
+		// The native bool comes back as an sbyte. Any non-zero value is true.
+		System.Boolean __retVal = CoreRT_Feature_getIsAddedToTable(this, &__error_native) != 0;
+		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+
+		System.GC.KeepAlive(this);
+		Interop.CheckError(__error_native);
+
+		return __retVal;
+	}
+}
+internal unsafe CoreFeatureObjectType ObjectType
+{
+	get
+	{
+		nint __error_native;
+
+		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",this.Handle);
+		CoreFeatureObjectType __retVal = CoreRT_Feature_getObjectType(this, &__error_native);
+		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+
+		System.GC.KeepAlive(this);
+		Interop.CheckError(__error_native);
+
+		return __retVal;
+	}
+}
+
+    /// <summary>
+    /// Static and cdecl to match the function-pointer type in
+    /// CoreRT_Feature_setGeometryOrAttributesChangedCallback. Only native code can call it.
+    /// </summary>
+    [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [ typeof(System.Runtime.CompilerServices.CallConvCdecl) ])]
+    private static void OnPrivateFeature_GeometryOrAttributesChanged(System.IntPtr targetHandle, CoreFeatureChangeType changeType)
+    {
+        // targetHandle is a GCHandle to the wrapper. If the wrapper has been collected, Target is
+        // null and no listener is called, but the callback is still traced.
+        var tempTarg = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreFeature;
+        var _param1 = changeType;
+        System.Int64 TRACE_ID = InteropTrace.Log.BeginCallback("Feature_changed", tempTarg != null ? tempTarg.Handle : System.IntPtr.Zero);
+        ICoreCallback_Feature_Changed tempCallback;
+        // Either the wrapper or the weakly held listener may already be gone. Both are checked
+        // before dispatch.
+        if (tempTarg?._weakGeometryOrAttributesChangedCallback != null && tempTarg._weakGeometryOrAttributesChangedCallback.TryGetTarget(out tempCallback))
+        {
+            tempCallback.Changed(_param1);
+        }
+        // Keeps the wrapper alive until the listener has returned.
+        System.GC.KeepAlive(tempTarg);
+        InteropTrace.Log.EndCallback(TRACE_ID);
+    }
+
+    public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView)
+    {
+        nint __error_native;
+
+        System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_computeCalloutLocation",this.Handle);
+        nint __retVal = CoreRT_Feature_computeCalloutLocation(this, tapLocation, mapView, &__error_native);
+        InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+        CorePoint __value = CorePoint.PrivateCreateFromHandle(__retVal);
+        System.GC.KeepAlive(this);
+        // The tap point and map view are passed as raw handles. They are kept alive until the
+        // native computation finishes.
+        System.GC.KeepAlive(tapLocation);
+        System.GC.KeepAlive(mapView);
+        Interop.CheckError(__error_native);
+
+        return __value;
+    }
+
+    /// <summary>
+    /// Returns the native success flag. A native error throws from CheckError rather than returning
+    /// false.
+    /// </summary>
+    public unsafe bool Refresh()
+    {
+        nint __error_native;
+
+        System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_refresh",this.Handle);
+        System.Boolean __retVal = CoreRT_Feature_refresh(this, &__error_native) != 0;
+        InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+
+        System.GC.KeepAlive(this);
+        Interop.CheckError(__error_native);
+
+        return __retVal;
+    }
+}

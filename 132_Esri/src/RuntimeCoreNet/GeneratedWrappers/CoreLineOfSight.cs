@@ -1,0 +1,237 @@
+using System;
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Net.Http.Headers;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    internal partial class CoreLineOfSight : CoreAnalysis
+    {
+        /// <summary>
+        /// Held weakly so that registering a listener never keeps that listener alive. Once the
+        /// listener is collected, visibility changes are silently dropped.
+        /// </summary>
+        private WeakReference<ICoreCallback_LineOfSight_TargetVisibilityChanged> _weakTargetVisibilityChangedCallback;
+
+        protected CoreLineOfSight(IntPtr handle)
+            : base(handle)
+        {
+        }
+
+        protected CoreLineOfSight(IntPtr handle, long instanceId)
+            : base(handle, instanceId)
+        {
+        }
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getLineWidth", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern float CoreRT_LineOfSight_getLineWidth(IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getObstructedColor", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern IntPtr CoreRT_LineOfSight_getObstructedColor(IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getTargetVisibility", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern CoreLineOfSightTargetVisibility CoreRT_LineOfSight_getTargetVisibility(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getVisibleColor", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern IntPtr CoreRT_LineOfSight_getVisibleColor(IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setLineWidth", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern void CoreRT_LineOfSight_setLineWidth(float lineWidth, IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setObstructedColor", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern void CoreRT_LineOfSight_setObstructedColor(IntPtr obstructedColor, IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setTargetVisibilityChangedCallback", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern void CoreRT_LineOfSight_setTargetVisibilityChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLineOfSightTargetVisibility, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+
+        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setVisibleColor", ExactSpelling = true)]
+        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        private static unsafe extern void CoreRT_LineOfSight_setVisibleColor(IntPtr visibleColor, IntPtr* outErrorHandle);
+
+        /// <summary>
+        /// Weak handle to this wrapper that is handed to native code as the callback target.
+        /// Because it is weak, the native registration does not keep the wrapper alive.
+        /// </summary>
+        private GCHandle _weakThisHandle;
+        /// <summary>
+        /// Strong handle that keeps the weak-handle disposer reachable until DisposeCallbacks frees
+        /// it.
+        /// </summary>
+        private GCHandle _strongDisposerHandle;
+        private CoreWrapperBase.GCHandleDisposer _weakThisHandleDisposer;
+
+        /// <summary>
+        /// Clears the visibility callback first and only then releases the strong handle. The free
+        /// is guarded because the handle exists only after InitWeakThisHandle has run.
+        /// </summary>
+        protected override void DisposeCallbacks()
+        {
+            SetTargetVisibilityChangedCallback(null);
+
+            if (_strongDisposerHandle.IsAllocated)
+            {
+                _strongDisposerHandle.Free();
+            }
+        }
+
+        /// <summary>
+        /// Allocates the handles at most once, using the disposer field as the "already done" flag.
+        /// Repeated calls reuse the same weak handle.
+        /// </summary>
+        private void InitWeakThisHandle()
+        {
+            if (_weakThisHandleDisposer == null)
+            {
+                _weakThisHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+                _weakThisHandleDisposer = new CoreWrapperBase.GCHandleDisposer(_weakThisHandle);
+                _strongDisposerHandle = GCHandle.Alloc(_weakThisHandleDisposer);
+            }
+        }
+
+        /// <summary>
+        /// Returns null when the wrapper built for this handle is some other CoreAnalysis type.
+        /// </summary>
+        internal static new CoreLineOfSight PrivateCreateFromHandle(IntPtr handle)
+        {
+            return CoreAnalysis.PrivateCreateFromHandle(handle) as CoreLineOfSight;
+        }
+
+        internal static CoreLineOfSight PrivateCreateFromHandleInternal_CoreLineOfSight(IntPtr handle, long instanceId)
+        {
+            return new CoreLineOfSight(handle, instanceId);
+        }
+
+        /// <summary>
+        /// Runs the environment hook before any member of this type is first used.
+        /// </summary>
+        static CoreLineOfSight()
+        {
+            global::Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper();
+        }
+
+        public unsafe CoreLineOfSightTargetVisibility TargetVisibility
+        {
+            get
+            {
+                IntPtr exception;
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getTargetVisibility), Handle);
+                var result = CoreRT_LineOfSight_getTargetVisibility((IntPtr)this, &exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                // Keeps this wrapper alive until the native call has returned, so its handle
+                // cannot be released mid-call. The error is checked only after the trace entry is
+                // closed, so a thrown error still leaves a complete trace.
+                GC.KeepAlive(this);
+                Interop.CheckError(exception);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// The Cdecl convention here must match the function pointer type in the callback setter's
+        /// signature.
+        /// </summary>
+        [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
+        private static void OnPrivateLineOfSight_TargetVisibilityChanged(IntPtr targetHandle, CoreLineOfSightTargetVisibility targetVisibility)
+        {
+            // The weak handle's target is null once the wrapper has been collected. The checks
+            // below then skip the listener instead of failing.
+            var instance = GCHandle.FromIntPtr(targetHandle).Target as CoreLineOfSight;
+            var csharp_targetVisibility = targetVisibility;
+
+            var callId = InteropTrace.Log.BeginCallback("LineOfSight_targetVisibilityChanged", instance?.Handle ?? IntPtr.Zero);
+
+            ICoreCallback_LineOfSight_TargetVisibilityChanged _cb;
+
+            if (instance != null && instance._weakTargetVisibilityChangedCallback != null
+                                 && instance._weakTargetVisibilityChangedCallback.TryGetTarget(out _cb))
+            {
+                _cb.TargetVisibilityChanged(csharp_targetVisibility);
+            }
+
+            // Keeps the instance reachable until the listener has returned.
+            GC.KeepAlive(instance);
+
+            InteropTrace.Log.EndCallback(callId);
+        }
+
+        /// <summary>
+        /// The line width and colour accessors are static. Their native calls take no instance
+        /// handle, so they are not tied to any one analysis, and the trace is given IntPtr.Zero.
+        /// </summary>
+        public static unsafe float GetLineWidth()
+        {
+            IntPtr exception;
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getLineWidth), IntPtr.Zero);
+            var result = CoreRT_LineOfSight_getLineWidth(&exception);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            Interop.CheckError(exception);
+            return result;
+        }
+
+        public static unsafe CoreColor GetObstructedColor()
+        {
+            IntPtr exception;
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getObstructedColor), IntPtr.Zero);
+            var result = CoreRT_LineOfSight_getObstructedColor(&exception);
+            InteropTrace.Log.EndNativeCall(callId, result, exception);
+            // The returned handle is wrapped before the error check, so an error thrown below
+            // discards this wrapper.
+            var csresult = CoreColor.PrivateCreateFromHandle(result);
+            Interop.CheckError(exception);
+            return csresult;
+        }
+
+        public static unsafe CoreColor GetVisibleColor()
+        {
+            IntPtr exception;
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getVisibleColor), IntPtr.Zero);
+            var result = CoreRT_LineOfSight_getVisibleColor(&exception);
+            InteropTrace.Log.EndNativeCall(callId, result, exception);
+            var csresult = CoreColor.PrivateCreateFromHandle(result);
+            Interop.CheckError(exception);
+            return csresult;
+        }
+
+        public static unsafe void SetLineWidth(float lineWidth)
+        {
+            IntPtr exception;
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_setLineWidth), IntPtr.Zero);
+            CoreRT_LineOfSight_setLineWidth(lineWidth, &exception);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            Interop.CheckError(exception);
+        }
+
+        public static unsafe void SetObstructedColor(CoreColor obstructedColor)
+        {
+            IntPtr exception;
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_setObstructedColor), IntPtr.Zero);
+            CoreRT_LineOfSight_setObstructedColor((IntPtr)obstructedColor, &exception);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            // Keeps the colour wrapper alive until the native call has read its handle.
+            GC.KeepAlive(obstructedColor);
+            Interop.CheckError(exception);
+        }
+
+        public static unsafe void SetVisibleColor(CoreColor visibleColor)
+        {
+            IntPtr exception;
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_setVisibleColor), IntPtr.Zero);
+            CoreRT_LineOfSight_setVisibleColor((IntPtr)visibleColor, &exception);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            // Keeps the colour wrapper alive until the native call has read its handle.
+            GC.KeepAlive(visibleColor);
+            Interop.CheckError(exception);
+        }
+    }
+}

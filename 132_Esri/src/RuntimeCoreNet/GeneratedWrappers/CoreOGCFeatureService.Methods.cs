@@ -1,0 +1,106 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.Marshalling;
+
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+	// Generated wrapper for internal class OGCFeatureService.
+	internal sealed partial class CoreOGCFeatureService : CoreWrapperBase, ICoreLoadable
+	{
+		/// <summary>
+		/// The Cdecl convention must match the delegate* unmanaged[Cdecl] declarations; an
+		/// exception escaping here would cross into native code.
+		/// </summary>
+		[UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
+		private static void OnPrivateLoadable_DoneLoading(IntPtr targetHandle, IntPtr loadError)
+		{
+			// Target is null once the wrapper has been collected, because the handle is weak.
+			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreOGCFeatureService;
+			// The error is wrapped up front so it is either handed to the callback or disposed
+			// below.
+			var loadError_native = CoreError.PrivateCreateFromHandle(loadError);
+
+			var nativeCallHandle = InteropTrace.Log.BeginCallback(
+				"Loadable_doneLoading",
+				target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(nativeCallHandle, nameof(CoreError), loadError);
+
+			// Get the callback implementation.
+			ICoreCallback_Loadable_DoneLoading callback;
+			if (target != null && target._weakDoneLoadingCallback != null
+				&& target._weakDoneLoadingCallback.TryGetTarget(out callback))
+			{
+				callback.DoneLoading(loadError_native);
+			}
+			else
+			{
+				// No live receiver: the error wrapper is disposed here; it may be null when no
+				// error was passed.
+				loadError_native?.Dispose();
+			}
+			// Keeps the target alive until the callback has finished.
+			GC.KeepAlive(target);
+
+			InteropTrace.Log.EndCallback(nativeCallHandle);
+		}
+
+		[UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
+		private static void OnPrivateLoadable_LoadStatusChanged(IntPtr targetHandle, CoreLoadStatus loadStatus)
+		{
+			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreOGCFeatureService;
+			var loadStatus_native = loadStatus;
+
+			var nativeCallHandle = InteropTrace.Log.BeginCallback(
+				"Loadable_loadStatusChanged",
+				target != null ? target.Handle : IntPtr.Zero);
+
+			// Get the callback implementation.
+			ICoreCallback_Loadable_LoadStatusChanged callback;
+			if (target != null && target._weakLoadStatusChangedCallback != null
+				&& target._weakLoadStatusChangedCallback.TryGetTarget(out callback))
+			{
+				// A load status is a plain value, so unlike the done-loading path there is nothing
+				// to dispose when no receiver exists.
+				callback.LoadStatusChanged(loadStatus_native);
+			}
+			GC.KeepAlive(target);
+
+			InteropTrace.Log.EndCallback(nativeCallHandle);
+		}
+
+		// methods
+		public unsafe void CancelLoad()
+		{
+			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_cancelLoad), Handle);
+
+			IntPtr errorInfoHandle;
+			CoreRT_OGCFeatureService_cancelLoad(this, &errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+			GC.KeepAlive(this);
+			Interop.CheckError(errorInfoHandle);
+		}
+
+		public unsafe void Load()
+		{
+			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_load), Handle);
+
+			IntPtr errorInfoHandle;
+			CoreRT_OGCFeatureService_load(this, &errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+			GC.KeepAlive(this);
+			Interop.CheckError(errorInfoHandle);
+		}
+
+		public unsafe void RetryLoad()
+		{
+			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_retryLoad), Handle);
+
+			IntPtr errorInfoHandle;
+			CoreRT_OGCFeatureService_retryLoad(this, &errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+			GC.KeepAlive(this);
+			Interop.CheckError(errorInfoHandle);
+		}
+	}
+}

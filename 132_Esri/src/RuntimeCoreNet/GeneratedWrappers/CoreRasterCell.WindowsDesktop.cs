@@ -1,0 +1,11 @@
+namespace RuntimeCoreNet.GeneratedWrappers;
+
+using System.Diagnostics.CodeAnalysis;
+using System.Numerics;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Windows.UI;
+
+internal sealed partial class CoreRasterCell
+{
+}

@@ -1,0 +1,310 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Text.Json.Serialization;
+using RuntimeCoreNet.CustomTypes;
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    /// <summary>
+    /// QML type: ServiceTimeInfoQml
+    /// <para><para>The service time object specifies time data for a service. Where appropriate:  - Web Map Service time dimension values are laid out using the time aware dimension specification. - WMTS time dimension values are laid out using value lists. Example: <code>&ltDimension><ows:Identifier>Time</ows:Identifier><ows:UOM>ISO8601</ows:UOM><Default>2013-11-09</Default><Value>2013-11-09/2013-11-15/P1D</Value></Dimension></code></para></para>
+    /// </summary>
+    /// <since>200.2</since> // generated from QML ServiceTimeInfo
+    internal sealed partial class CoreServiceTimeInfo : CoreWrapperBase
+    {
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ServiceTimeInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceTimeInfo_getDefaultInterval(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [Obsolete("100.2.0 Use ref@ServiceTimeInfo.defaultInterval instead.")]
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial int CoreRT_ServiceTimeInfo_getDefaultTimeInterval(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [Obsolete("100.2.0 Use ref@ServiceTimeInfo.defaultInterval instead.")]
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreTimeUnit CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [Obsolete("100.2.0 Use ref@ServiceTimeInfo.timeWindow instead.")]
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial int CoreRT_ServiceTimeInfo_getDefaultTimeWindow(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ServiceTimeInfo_getHasLiveData(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceTimeInfo_getTimeExtent(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceTimeInfo_getTimeReference(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreTimeRelation CoreRT_ServiceTimeInfo_getTimeRelation(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceTimeInfo_getTimeWindow(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial long CoreRT_ServiceTimeInfo_hash(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ServiceTimeInfo_isEqual(IntPtr thisHandle, IntPtr handle2, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        private CoreServiceTimeInfo(IntPtr handle) : base(handle) { }
+
+        /// <exclude />
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        {
+            // Traces the destroy with the handle before it is released. The error slot belongs to
+            // the caller, which checks it.
+            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_destroy", Handle);
+            CoreRT_ServiceTimeInfo_destroy(this, errorInfoHandle);
+            // Handle is read again only for the trace. It is not passed to native code after the
+            // destroy call.
+            InteropTrace.Log.HandleDestroyed(__log, Handle);
+        }
+
+        /// <exclude />
+        protected override void DisposeCallbacks()
+        {
+        }
+
+        /// <summary>
+        /// This is an internal only method.
+        /// </summary>
+        /// <exclude />
+        internal static CoreServiceTimeInfo? PrivateCreateFromHandle(IntPtr handle)
+        {
+            // Purpose: Use to create an instance of the wrapper base class for a given native handle.
+            // Usage: Returns an instance of the class type mapped to the given native handle.  If the given native handle is not recognized, returns null.
+            CoreServiceTimeInfo? instance = null;
+            // A zero handle yields null, so getters that wrap a native object return null when the
+            // native side returns none.
+            if (handle != IntPtr.Zero)
+            {
+                // Each call creates a fresh wrapper, so two reads of the same property give two
+                // distinct managed objects.
+                instance = new CoreServiceTimeInfo(handle);
+            }
+            return instance;
+        }
+        /// <exclude />
+        internal static CoreServiceTimeInfo PrivateCreateFromHandleInternal_CoreServiceTimeInfo(IntPtr handle) => new CoreServiceTimeInfo(handle);
+        /// <since>200.2</since> // generated default interval from Q_PROPERTY interval
+        public unsafe CoreTimeValue? DefaultInterval
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultInterval", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getDefaultInterval(this, &__outErrorHandle);
+                // Object results are traced with their handle. Value results further down are
+                // traced with IntPtr.Zero because they carry no handle.
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                // Wrapped before the error check; a zero result becomes null.
+                var __value2 = CoreTimeValue.PrivateCreateFromHandle(__result);
+                // Keeps this wrapper from being finalized, and its native object destroyed, while
+                // the native getter is still running.
+                GC.KeepAlive(this);
+                // Throws on a native error, so the wrapped value is returned only when no error
+                // was reported.
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <summary>
+        /// This is the length of each time step in <code>unit</code> units.
+        /// <para><para>For WMS this must be an integer. For WMTS this may be any real number.</para></para>
+        /// </summary>
+        /// <since>200.2</since> // generated from Q_PROPERTY int defaultTimeInterval
+        [Obsolete("100.2.0 Use ref@ServiceTimeInfo.defaultInterval instead.")]
+        public unsafe int DefaultTimeInterval
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeInterval", Handle);
+                IntPtr __outErrorHandle = default;
+                // Legacy entry point. The count is in the units that DefaultTimeIntervalUnit
+                // reports; for example, 6 with an hour unit is a six-hour step.
+                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeInterval(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+
+        /// <summary>
+        /// The time units corresponding to <code>interval</code>.
+        /// </summary>
+        /// <since>200.2</since> // generated from Q_PROPERTY Unit defaultTimeIntervalUnit
+        [Obsolete("100.2.0 Use ref@ServiceTimeInfo.defaultInterval instead.")]
+        public unsafe CoreTimeUnit DefaultTimeIntervalUnit
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit", Handle);
+                IntPtr __outErrorHandle = default;
+                // The enum comes back from native code unchanged, with no range check on the
+                // managed side.
+                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+
+        /// <summary>
+        /// Time window is the requested time span, which starts at the time step defined by the time reference.
+        /// <para><para>Time window is a pair of numbers if explicitly set, where the first number is the number of <code>defaultTimeIntervalUnit</code> prior to the reference time, and the second number is the number of <code>defaultTimeIntervalUnit</code> after the reference time. The window is a closed interval that includes its endpoints.</para></para>
+        /// </summary>
+        /// <since>200.2</since> // generated from Q_PROPERTY Window defaultTimeWindow
+        [Obsolete("100.2.0 Use ref@ServiceTimeInfo.timeWindow instead.")]
+        public unsafe int DefaultTimeWindow
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeWindow", Handle);
+                IntPtr __outErrorHandle = default;
+                // Returns a single int, for example 2 for a window of two units. TimeWindow
+                // returns a time value object instead.
+                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeWindow(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY supportLiveData
+        public unsafe bool HasLiveData
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getHasLiveData", Handle);
+                IntPtr __outErrorHandle = default;
+                // The native flag is a signed byte, and any nonzero value counts as true.
+                var __result = CoreRT_ServiceTimeInfo_getHasLiveData(this, &__outErrorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY extent
+        public unsafe CoreTimeExtent? TimeExtent
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeExtent", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getTimeExtent(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                var __value2 = CoreTimeExtent.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY reference
+        public unsafe CoreTimeReference? TimeReference
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeReference", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getTimeReference(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                var __value2 = CoreTimeReference.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <summary>
+        /// A relation between extent and time window; time window defines a time span relative to extent.
+        /// <para><para>The value is one of the enum values. This means: Extent.Start \ref relation \le timeWindow \\ge Extent.End.</para></para>
+        /// </summary>
+        /// <since>200.2</since> // generated from Q_PROPERTY Relation timeRelation
+        public unsafe CoreTimeRelation TimeRelation
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeRelation", Handle);
+                IntPtr __outErrorHandle = default;
+                // Returned as the native enum value, with no range check here.
+                var __result = CoreRT_ServiceTimeInfo_getTimeRelation(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated default timeWindow from Q_PROPERTY window
+        public unsafe CoreTimeValue? TimeWindow
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeWindow", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getTimeWindow(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                // A zero handle yields null.
+                var __value2 = CoreTimeValue.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <summary>
+        /// Get hash
+        /// </summary>
+        /// <since>200.2</since> // generated from QML function hash()
+        public unsafe long Hash()
+        {
+            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_hash", Handle);
+            IntPtr __outErrorHandle = default;
+            // The 64-bit hash is computed in native code and returned unchanged.
+            var __result = CoreRT_ServiceTimeInfo_hash(this, &__outErrorHandle);
+            InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+            GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle, true, default);
+            return __result;
+        }
+        /// <summary>
+        /// Returns true when handle2 is of the same value as this ServiceTimeInfo
+        /// </summary>
+        /// <since>200.2</since> // generated from QML function isEqual(ServiceTimeInfoQml handle2)
+        public unsafe bool IsEqual(CoreServiceTimeInfo? handle2)
+        {
+            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_isEqual", Handle);
+            IntPtr __outErrorHandle = default;
+            // Compared in native code rather than by managed reference. Any nonzero signed-byte
+            // result counts as equal.
+            var __result = CoreRT_ServiceTimeInfo_isEqual(this, handle2, &__outErrorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+            GC.KeepAlive(this);
+            // Keeps the other wrapper alive until the comparison has returned.
+            GC.KeepAlive(handle2!);
+            Interop.CheckError(__outErrorHandle, true, default);
+            return __result;
+        }
+    }
+}

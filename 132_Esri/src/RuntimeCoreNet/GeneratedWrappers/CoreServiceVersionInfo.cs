@@ -1,0 +1,265 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Text.Json.Serialization;
+using RuntimeCoreNet.CustomTypes;
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    /// <summary>
+    /// QML type: ServiceVersionInfo
+    /// <para>Represents a version of an service datastore that can be accessed by applications.</para>
+    /// </summary>
+    /// <since>200.2</since> // generated from QML ServiceVersionInfo
+    internal sealed partial class CoreServiceVersionInfo : CoreWrapperBase
+    {
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ServiceVersionInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreVersionAccess CoreRT_ServiceVersionInfo_getAccess(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceVersionInfo_getCommonAncestorDate(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceVersionInfo_getCreationDate(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ServiceVersionInfo_getDescription(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceVersionInfo_getEvaluationDate(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ServiceVersionInfo_getIsOwner(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceVersionInfo_getModifiedDate(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreInteropString CoreRT_ServiceVersionInfo_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceVersionInfo_getReconcileDate(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial IntPtr CoreRT_ServiceVersionInfo_getVersionId(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        /// <exclude />
+        private CoreServiceVersionInfo(IntPtr handle) : base(handle) { }
+
+        /// <exclude />
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        {
+            // Traces the destroy with the handle before it is released. The error slot belongs to
+            // the caller, which checks it.
+            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_destroy", Handle);
+            CoreRT_ServiceVersionInfo_destroy(this, errorInfoHandle);
+            // Handle is read again only for the trace, not passed to native code after the destroy
+            // call.
+            InteropTrace.Log.HandleDestroyed(__log, Handle);
+        }
+
+        /// <exclude />
+        protected override void DisposeCallbacks()
+        {
+        }
+
+        /// <summary>
+        /// This is an internal only method.
+        /// </summary>
+        /// <exclude />
+        internal static CoreServiceVersionInfo? PrivateCreateFromHandle(IntPtr handle)
+        {
+            // Purpose: Use to create an instance of the wrapper base class for a given native handle.
+            // Usage: Returns an instance of the class type mapped to the given native handle.  If the given native handle is not recognized, returns null.
+            CoreServiceVersionInfo? instance = null;
+            // A zero handle yields null instead of a wrapper, so the date and id getters return
+            // null when the native side has no object.
+            if (handle != IntPtr.Zero)
+            {
+                // A fresh wrapper per call; no existing instance is reused.
+                instance = new CoreServiceVersionInfo(handle);
+            }
+            return instance;
+        }
+        /// <exclude />
+        internal static CoreServiceVersionInfo PrivateCreateFromHandleInternal_CoreServiceVersionInfo(IntPtr handle) => new CoreServiceVersionInfo(handle);
+        /// <since>200.2</since> // generated from Q_PROPERTY access
+        public unsafe CoreVersionAccess Access
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getAccess", Handle);
+                IntPtr __outErrorHandle = default;
+                // The access enum comes back unchanged, with no range check on the managed side.
+                var __result = CoreRT_ServiceVersionInfo_getAccess(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                // Keeps this wrapper alive until the native getter has returned, so the handle
+                // stays valid during the call.
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY commonAncestorDate
+        public unsafe CoreDateTime? CommonAncestorDate
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCommonAncestorDate", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getCommonAncestorDate(this, &__outErrorHandle);
+                // Traced with the raw date handle before it is wrapped.
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                // A zero handle becomes null.
+                var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
+                // Keeps this wrapper from being finalized while the native getter is still
+                // running.
+                GC.KeepAlive(this);
+                // Throws on a native error, so the date is returned only when no error was
+                // reported.
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY creationDate
+        public unsafe CoreDateTime? CreationDate
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCreationDate", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getCreationDate(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY description
+        public unsafe string? Description
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getDescription", Handle);
+                IntPtr __outErrorHandle = default;
+                // The native string is converted to a managed string inside the call expression,
+                // before tracing and the error check.
+                var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getDescription(this, &__outErrorHandle));
+                // Traced with IntPtr.Zero because the result is a string, not a handle.
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY evaluationDate
+        public unsafe CoreDateTime? EvaluationDate
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getEvaluationDate", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getEvaluationDate(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY isOwner
+        public unsafe bool IsOwner
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getIsOwner", Handle);
+                IntPtr __outErrorHandle = default;
+                // Any nonzero signed byte counts as owner.
+                var __result = CoreRT_ServiceVersionInfo_getIsOwner(this, &__outErrorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY modifiedDate
+        public unsafe CoreDateTime? ModifiedDate
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getModifiedDate", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getModifiedDate(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY name
+        public unsafe string? Name
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getName", Handle);
+                IntPtr __outErrorHandle = default;
+                // Converted the same way as Description, before tracing and the error check.
+                var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getName(this, &__outErrorHandle));
+                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __result;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY reconcileDate
+        public unsafe CoreDateTime? ReconcileDate
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getReconcileDate", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getReconcileDate(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+        /// <since>200.2</since> // generated from Q_PROPERTY versionId
+        public unsafe CoreGUID? VersionId
+        {
+            get
+            {
+                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getVersionId", Handle);
+                IntPtr __outErrorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getVersionId(this, &__outErrorHandle);
+                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                // The id is wrapped as a CoreGUID; a zero handle becomes null.
+                var __value2 = CoreGUID.PrivateCreateFromHandle(__result);
+                GC.KeepAlive(this);
+                Interop.CheckError(__outErrorHandle, true, default);
+                return __value2;
+            }
+        }
+    }
+}

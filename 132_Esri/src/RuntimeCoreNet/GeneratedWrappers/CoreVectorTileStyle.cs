@@ -1,0 +1,97 @@
+using System;
+using System.Runtime.InteropServices;
+
+
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    internal sealed class CoreVectorTileStyle : CoreWrapperBase
+    {
+        #if IOS
+        const string nativeLib = "__Internal";
+        #else
+        const string nativeLib = "RuntimeCoreNet200_8_2.dll";
+        #endif
+
+        #region DLLImports
+        [DllImport(nativeLib, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "CoreRT_VectorTileStyle_destroy")]
+        private static extern unsafe void CoreRT_VectorTileStyle_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [DllImport(nativeLib, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "CoreRT_VectorTileStyle_getSourceURI")]
+        private static extern unsafe CoreInteropString CoreRT_VectorTileStyle_getSourceURI(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        [DllImport(nativeLib, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "CoreRT_VectorTileStyle_getVersion")]
+        private static extern unsafe CoreInteropString CoreRT_VectorTileStyle_getVersion(IntPtr thisHandle, IntPtr* outErrorHandle);
+
+        #endregion
+
+        #region Constructors
+        private CoreVectorTileStyle(IntPtr handle) : base(handle)
+        {
+        }
+        #endregion
+
+        #region Factory Methods
+        internal static CoreVectorTileStyle PrivateCreateFromHandle(IntPtr handle)
+        {
+            CoreVectorTileStyle instance = null;
+            if (handle != IntPtr.Zero)
+            {
+                instance = new CoreVectorTileStyle(handle);
+            }
+            return instance;
+        }
+
+        internal static CoreVectorTileStyle PrivateCreateFromHandleInternal_CoreVectorTileStyle(IntPtr handle)
+        {
+            return new CoreVectorTileStyle(handle);
+        }
+
+        #endregion
+
+        #region Private Implementation
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        {
+            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_destroy", Handle);
+            CoreRT_VectorTileStyle_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(nativeCallTraceHandle, ((CoreWrapperBase)this).Handle);
+        }
+
+        protected override void DisposeCallbacks()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+        public unsafe string SourceURI
+        {
+            get
+            {
+                IntPtr errorInfoHandle;
+                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getSourceURI", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getSourceURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                return _ret;
+            }
+        }
+
+        public unsafe string Version
+        {
+            get
+            {
+                IntPtr errorInfoHandle;
+                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getVersion", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                GC.KeepAlive(this);
+                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                return _ret;
+            }
+        }
+
+        #endregion
+
+
+    }
+
+
+}

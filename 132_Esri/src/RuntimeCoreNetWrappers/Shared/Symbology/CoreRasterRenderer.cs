@@ -1,0 +1,9 @@
+namespace RuntimeCoreNetWrappers.Shared.Symbology
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	internal class CoreRasterRenderer
+    {
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.InteropServices;
+using Microsoft.Win32;
+
+namespace ESRI.Production.Engine
+{
+	[Guid("051e7135-c32f-40d4-9754-ee6c267995a2")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComVisible(true)]
+	public class PNCOImplementerComponentCategory
+	{
+		/// <summary>
+		/// The category id is this class's Guid attribute value, so changing the attribute changes
+		/// the category id.
+		/// </summary>
+		protected static Guid m_guidCATID = typeof(PNCOImplementerComponentCategory).GUID;
+		protected static String m_strName = "PLTS Product Library Implementer Custom Objects";
+
+		/// <summary>
+		/// Runs during COM registration. Exceptions go to PLTSExceptionHandler and do not propagate
+		/// out of this method.
+		/// </summary>
+		[ComRegisterFunction()]
+		private static void Reg(string regKey)
+		{
+			try
+			{
+				AddCategory();
+			}
+			catch (Exception ex)
+			{
+        PLTSExceptionHandler.HandleException(ex);
+			}
+		}
+
+		[ComUnregisterFunction()]
+		private static void Unreg(string regKey)
+		{
+			try
+			{
+				RemoveCategory();
+			}
+			catch (Exception ex)
+			{
+        PLTSExceptionHandler.HandleException(ex);
+			}
+		}
+
+    public static Guid GetCatID()
+    {
+      return m_guidCATID;
+    }
+
+    static public void Register(string regKey)
+    {
+      // Reads the 36 characters that end one before regKey's last character as a GUID. A key of
+      // length 75 gives indexes 38 to 73. Shorter keys throw ArgumentOutOfRangeException, and
+      // non-GUID text throws FormatException.
+      CategoryManager.AddClassToComponentCategory(new Guid(regKey.Substring(regKey.Length - 37, 36)), m_guidCATID);
+    }
+
+    static public void UnRegister(string regKey)
+    {
+      CategoryManager.RemoveClassFromComponentCategory(new Guid(regKey.Substring(regKey.Length - 37, 36)), m_guidCATID);
+    }
+
+    public static void AddCategory()
+    {
+      CategoryManager.AddComponentCategory(m_guidCATID, m_strName);
+    }
+
+    public static void RemoveCategory()
+    {
+      CategoryManager.RemoveComponentCategory(m_guidCATID);
+    }
+
+	}
+}

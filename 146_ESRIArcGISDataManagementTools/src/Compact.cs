@@ -1,0 +1,135 @@
+namespace ESRI.ArcGIS.DataManagementTools
+{ 
+    using System;
+    using ESRI.ArcGIS.Geoprocessor;
+
+    using ESRI.ArcGIS.DataManagementTools;
+    using System.Reflection;
+    using System.IO;
+    using System.Xml;
+
+    /// <summary>
+    /// An interface wrapper to the ArcGIS "Compact" process. 
+    ///
+    /// Projects using the Compact geoprocessing tool or this wrapper,
+    /// or the Geoprocessor ProcessClassGenerator automated tool 
+    /// must set the TargetFrameworkProfile setting to targeting .NET 4.5.
+    /// </summary>
+    public class Compact : IGPProcess
+    {
+        /// <summary>
+        /// Holds the tool parameters by position.
+        /// </summary>
+        private object[] m_gpParameters;
+        private String m_ToolboxDirectory;
+
+        /// <summary>
+        /// Default constructor, used by Geoprocessor's ProcessClassGenerator
+        /// </summary>
+        public Compact()
+        {
+            // Two slots: the input workspace and the output workspace.
+            m_gpParameters = new object[2];
+            // Resolved once per instance.
+            m_ToolboxDirectory = ResolveDirectory();
+        }
+
+        /// <summary>
+        /// Constructor used by developers
+        /// </summary>
+        public Compact(System.Object in_workspace)
+        {
+            m_gpParameters = new object[2];
+            m_ToolboxDirectory = ResolveDirectory();
+            // Only the input workspace is required. The output workspace stays null.
+            this.in_workspace = in_workspace;
+        }
+
+        /// <summary>
+        /// Set or get the in_workspace value
+        /// [Input Workspace]
+        /// </summary>
+        public System.Object in_workspace
+        {
+            get { return m_gpParameters[0]; }
+            set { m_gpParameters[0] = value; }
+        }
+        /// <summary>
+        /// Set or get the out_workspace value
+        /// [Output Workspace]
+        /// </summary>
+        public System.Object out_workspace
+        {
+            get { return m_gpParameters[1]; }
+            set { m_gpParameters[1] = value; }
+        }
+
+        /// <summary>
+        /// Gets the fully qualified name of the directory containing the toolbox
+        /// Enables the toolbox to referance other tools in the same toolbox.
+        /// </summary>
+        public string ToolboxDirectory
+        {
+            get { return m_ToolboxDirectory; }
+            // A value set here replaces the one from the config file.
+            set { m_ToolboxDirectory = value; }
+        }
+        /// <summary>
+        /// Gets the toolbox name with extension as set in the Interop Wizard.
+        /// </summary>
+        public string ToolboxName
+        {
+            get { return "Data Management Tools.tbx"; }
+        }
+        /// <summary>
+        /// Gets the tool name as set in the ProcessClassGenerator utility.
+        /// </summary>
+        public string ToolName
+        {
+            get { return "Compact"; }
+        }
+        /// <summary>
+        /// Gets the tool alias namespace as set in the Interop Wizard.
+        /// </summary>
+        public string Alias
+        {
+            get { return "management"; }
+        }
+        /// <summary>
+        /// Gets an array of parameters in the order defined by the tool.
+        /// </summary>
+        public object[] ParameterInfo
+        {
+            // The caller receives the array itself.
+            get { return m_gpParameters; }
+        }
+
+        /// <summary>
+        /// Resolves the directory containing the toolbox.
+        /// </summary>
+        private string ResolveDirectory()
+        {
+            // The default when no config override exists.
+            string strDirectory = "[SYSTEMTOOLBOXLOCATION]";
+            // For example, Tools.dll is paired with Tools.dll.config.
+            string configFile = System.Reflection.Assembly.GetExecutingAssembly().Location + ".config";
+
+            FileInfo fInfo = new FileInfo(configFile);
+            if (fInfo.Exists)
+            {
+                System.Xml.XmlDocument xDoc = new XmlDocument();
+                // Load does not fetch external resources.
+                xDoc.XmlResolver = null;
+                xDoc.Load(configFile);
+                // The first configuration/toolbox element is used.
+                System.Xml.XmlNode xNode = xDoc.SelectSingleNode("configuration/toolbox");
+
+                // The element needs a directory attribute. Without it, reading Value throws.
+                if (xNode != null)
+                    strDirectory = xNode.Attributes["directory"].Value;
+            }
+
+            return strDirectory;
+        }
+    }
+}
