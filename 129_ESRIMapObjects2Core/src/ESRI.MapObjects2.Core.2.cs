@@ -196,13 +196,16 @@ namespace ESRI.MapObjects2.Core
         [DispId(2)]
         CodePageConstants CodePage { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] set; }
 
-        /// <summary>
-        /// IndexerName exposes this indexer as FieldName to languages that call indexed properties
-        /// by name.
-        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(3)]
-        [IndexerName("FieldName")]
-        string this[short index] { [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] [return: MarshalAs(UnmanagedType.BStr)] [DispId(3)] get; [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] [DispId(3)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_FieldName([In] short index);
+
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+        [DispId(3)]
+        [SpecialName]
+        void set_FieldName([In] short index, [In, MarshalAs(UnmanagedType.BStr)] string A_2);
 
         /// <summary>
         /// Getter and setter share DispId 4; splitting the ids would break the pairing as one
