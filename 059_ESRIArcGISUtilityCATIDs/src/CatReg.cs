@@ -1,9 +1,9 @@
 using System;
 using Microsoft.Win32;
 
-namespace ESRI.ArcGIS.MosaicDatasetUI
+namespace esriCATIDs
 {
-	abstract class CatReg
+	public abstract class CatReg
 	{
 		internal static void Reg(string CLSID, string CATID)
 		{		
@@ -20,7 +20,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
 		}
 	}
 	
-	class RasterTypePropertyPages : CatReg
+	public class RasterTypePropertyPages : CatReg
 	{
 		/// <summary>
 		/// Hides no base member since CatReg declares no Register.
@@ -36,7 +36,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
 			Unreg(CLSID, "{A8583828-7520-4b6e-83AA-E0EF7093D2DA}");
 		}
 	}
-	class LayerPropertyPages : CatReg
+	public class LayerPropertyPages : CatReg
 	{
 		public static new void Register(string CLSID)
 		{

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.System;
+using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.ArcGIS.Display
 {

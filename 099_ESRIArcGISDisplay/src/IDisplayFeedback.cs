@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
 	using System.Runtime.InteropServices;
 	
@@ -16,7 +16,7 @@ namespace ESRI.ArcObjects.Core
 		/// <summary>
 		/// The device context crosses as a 32-bit int, because OLE_HANDLE is aliased to int here.
 		/// </summary>
-		void Refresh([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+		void Refresh([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC);
 		
 		void MoveTo([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Point);
 	}

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
   
 	
@@ -23,28 +23,28 @@ namespace ESRI.ArcObjects.Core
 		/// 0x000000FF and pure blue 0x00FF0000.
 		/// </summary>
 		[System.Runtime.InteropServices.DispIdAttribute(1610678272)]
-		[System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_COLOR")]
+		[System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_COLOR")]
 		int BackgroundRGB
 		{
 			
-			[return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_COLOR")]
+			[return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_COLOR")]
 			get;
 			
 			[param: System.Runtime.InteropServices.InAttribute()]
-			[param: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_COLOR")]
+			[param: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_COLOR")]
 			set;
 		}
 		
 		[System.Runtime.InteropServices.DispIdAttribute(1610678274)]
-		[System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriDisplayFilterFlags")]
+		[System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Display.esriDisplayFilterFlags")]
 		esriDisplayFilterFlags Flags
 		{
 			
-			[return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriDisplayFilterFlags")]
+			[return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Display.esriDisplayFilterFlags")]
 			get;
 			
 			[param: System.Runtime.InteropServices.InAttribute()]
-			[param: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriDisplayFilterFlags")]
+			[param: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Display.esriDisplayFilterFlags")]
 			set;
 		}
 		
@@ -52,6 +52,6 @@ namespace ESRI.ArcObjects.Core
 		/// Three device contexts arrive as 32-bit handles; the clip area is given by its four edges
 		/// rather than a size, so a clip from 10,20 to 110,70 spans 100 by 50.
 		/// </summary>
-		void Apply([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int backgroundHDC, [ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int foregroundHDC, [ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int destinationHDC, [ System.Runtime.InteropServices.InAttribute()] int clipLeft, [ System.Runtime.InteropServices.InAttribute()] int clipTop, [ System.Runtime.InteropServices.InAttribute()] int clipRight, [ System.Runtime.InteropServices.InAttribute()] int clipBottom, [ System.Runtime.InteropServices.InAttribute()] int destinationLeft, [ System.Runtime.InteropServices.InAttribute()] int destinationTop);
+		void Apply([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int backgroundHDC, [ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int foregroundHDC, [ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int destinationHDC, [ System.Runtime.InteropServices.InAttribute()] int clipLeft, [ System.Runtime.InteropServices.InAttribute()] int clipTop, [ System.Runtime.InteropServices.InAttribute()] int clipRight, [ System.Runtime.InteropServices.InAttribute()] int clipBottom, [ System.Runtime.InteropServices.InAttribute()] int destinationLeft, [ System.Runtime.InteropServices.InAttribute()] int destinationTop);
 	}
 }

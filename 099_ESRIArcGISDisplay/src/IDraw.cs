@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
       /// <summary>
       /// The GUID and IUnknown layout must match the native interface; the vtable order of the
@@ -16,7 +16,7 @@ namespace ESRI.ArcObjects.Core
           /// hDC is a native device context handle passed as an int.
           /// </summary>
           void StartDrawing(
-              [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC,
+              [In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC,
               [In] short cacheID);
 
           void FinishDrawing();

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     /// <summary>
     /// C# representataion of IMoveCurvedTextFeedback Interface
@@ -18,7 +18,7 @@ namespace ESRI.ArcObjects.Core
         /// The device context handle is passed as a 32-bit OLE_HANDLE alias.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+        void Refresh([In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
         /// <summary>
@@ -32,7 +32,7 @@ namespace ESRI.ArcObjects.Core
         /// the flipped flag sets the starting orientation.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Start([In, MarshalAs(UnmanagedType.Interface)] IPoint FromPoint, [In] double ReferenceScale, [In, MarshalAs(UnmanagedType.Interface)] IPoint cursorPoint, [In] double Offset, [In, ComAliasName("ESRI.ArcObjects.Core.esriMoveTextConstraints")] esriMoveTextConstraints Constraint, [In] bool flipped);
+        void Start([In, MarshalAs(UnmanagedType.Interface)] IPoint FromPoint, [In] double ReferenceScale, [In, MarshalAs(UnmanagedType.Interface)] IPoint cursorPoint, [In] double Offset, [In, ComAliasName("ESRI.ArcGIS.Display.esriMoveTextConstraints")] esriMoveTextConstraints Constraint, [In] bool flipped);
         /// <summary>
         /// The geometry for the text placed during the drag is returned.
         /// </summary>

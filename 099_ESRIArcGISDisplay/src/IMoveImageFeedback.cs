@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     /// <summary>
     /// C# representataion of IMoveImageFeedback Interface
@@ -18,7 +18,7 @@ namespace ESRI.ArcObjects.Core
         /// The device context handle is passed as a 32-bit OLE_HANDLE alias.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+        void Refresh([In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
         /// <summary>

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     /// <summary>
     /// C# representataion of IMoveImageFeedback2 Interface
@@ -39,7 +39,7 @@ namespace ESRI.ArcObjects.Core
             set;
         }
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+        void Refresh([In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
         [MethodImpl(MethodImplOptions.InternalCall)]

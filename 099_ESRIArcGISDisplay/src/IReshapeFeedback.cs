@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
   using System;
   using System.Runtime.InteropServices;
@@ -12,7 +12,7 @@ namespace ESRI.ArcObjects.Core
   [ComImport()]
   public interface IReshapeFeedback : IDisplayFeedback
   {
-    void Refresh([In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] System.Int32 hDC);
+    void Refresh([In][ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] System.Int32 hDC);
     void MoveTo([In][MarshalAs(UnmanagedType.Interface)] IPoint Point);
     /// <summary>
     /// Index selects a position on the path; stretch is a flag passed through.

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     /// <summary>
     /// The boundary is written into the caller-supplied polygon rather than returned.
@@ -17,8 +17,8 @@ namespace ESRI.ArcObjects.Core
         /// The caller must create the Boundary polygon beforehand, because it is passed in.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryBoundary([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transform, [In] [MarshalAs(UnmanagedType.Interface)] IPolygon Boundary);
+        void QueryBoundary([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transform, [In] [MarshalAs(UnmanagedType.Interface)] IPolygon Boundary);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Draw([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transform);
+        void Draw([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transform);
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     /// <summary>
     /// Setup comes before Next in the slot order, matching how the path is consumed.
@@ -14,7 +14,7 @@ namespace ESRI.ArcObjects.Core
     public interface ITextPath
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Setup([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation, [In] [MarshalAs(UnmanagedType.Interface)] ITextSymbol textSym);
+        void Setup([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation, [In] [MarshalAs(UnmanagedType.Interface)] ITextSymbol textSym);
         /// <summary>
         /// Each call yields one position and angle through out parameters.
         /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     /// <summary>
     /// This interface declares only GetTextSize, so it occupies a single vtable slot.
@@ -18,6 +18,6 @@ namespace ESRI.ArcObjects.Core
         /// and transformation.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetTextSize([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation, [In] [MarshalAs(UnmanagedType.BStr)] string Text, out double xSize, out double ySize);
+        void GetTextSize([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation, [In] [MarshalAs(UnmanagedType.BStr)] string Text, out double xSize, out double ySize);
     }
 }

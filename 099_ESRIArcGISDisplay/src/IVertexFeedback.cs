@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -8,7 +8,7 @@ namespace ESRI.ArcObjects.Core
     public interface IVertexFeedback : IDisplayFeedback
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+        void Refresh([In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC);
         /// <summary>
         /// Feedback is drawn from the anchored segments toward this point.
         /// </summary>

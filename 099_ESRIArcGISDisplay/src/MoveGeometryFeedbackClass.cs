@@ -1,6 +1,6 @@
 namespace ESRI.ArcGIS.Display {
     using ESRI.ArcGIS.Geometry;
-    using ESRI.ArcGIS.System;
+    using ESRI.ArcGIS.esriSystem;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;

@@ -126,30 +126,6 @@ namespace ESRI.ArcObjects.Core
         void GetControlPointError(int i, out double fromError, out double toError);
     }
 
-    [ComImport, InterfaceType((short) 1), Guid("BEB87096-C0B4-11D0-8379-080009B996CC"), TypeLibType((short) 0x100)]
-    public interface IAlgorithmicColorRamp : IColorRamp
-    {
-        /// <summary>
-        /// The ramp reports success through ok instead of a failed HRESULT, so callers must check
-        /// it.
-        /// </summary>
-        void CreateRamp(out bool ok);
-    }
-
-    [ComImport, InterfaceType((short) 1), Guid("71FC8720-0164-11D2-84A4-0000F875B9C6"), TypeLibType((short) 0x100)]
-    public interface IAnchorPoint
-    {
-        /// <summary>
-        /// tol is the search tolerance around Point for the hit.
-        /// </summary>
-        bool HitTest([In, MarshalAs(UnmanagedType.Interface)] IPoint Point, [In] double tol);
-        void Draw([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display);
-        /// <summary>
-        /// The display is passed so the point can be redrawn at its new position.
-        /// </summary>
-        void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint pPoint, [In, MarshalAs(UnmanagedType.Interface)] IDisplay Display);
-    }
-
     [ComImport, InterfaceType((short) 1), Guid("1B64B6B4-1434-4172-8666-BBF83E5C467B")]
     public interface IAngularConverter
     {

@@ -99,18 +99,6 @@ namespace ESRI.ArcObjects.Core
     [ComVisible(false)]
     public delegate void IComPropertySheetEvents_OnApplyEventHandler();
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("36B06538-4437-11D1-B970-080009EE4E51")]
-    public interface ICommand
-    {
-        /// <summary>
-        /// hook is marshalled as IDispatch, so the object passed must support late binding.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object hook);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void OnClick();
-    }
-
     [Guid("32E9D003-B867-11D1-947B-080009EEBECB"), ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ICommandBar
     {
@@ -186,19 +174,4 @@ namespace ESRI.ArcObjects.Core
         void Refresh();
     }
 
-    [ComImport, Guid("5A141A5B-D096-11D1-B9A9-080009EE4E51"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ICommandSubType
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void SetSubType([In] int SubType);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        int GetCount();
-    }
-
-    [ComImport, Guid("12F412E9-2CBC-11D2-94C8-080009EEBECB"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ICompletionNotify
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void SetComplete();
-    }
 }

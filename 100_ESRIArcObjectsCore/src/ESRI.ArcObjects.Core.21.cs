@@ -35,20 +35,6 @@ namespace ESRI.ArcObjects.Core
         ISpatialReference this[[In, MarshalAs(UnmanagedType.BStr)] string FieldName] { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
-    [ComImport, Guid("8E1B88F1-0A46-11D4-8276-0080C79F0371"), TypeLibType(256), InterfaceType(1)]
-    public interface IQueryGeometry
-    {
-        /// <summary>
-        /// hDC is a device context handle carried as a 32-bit int; the returned geometry is built
-        /// for the given display transform.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        IGeometry GetGeometry([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation displayTransform, [In, MarshalAs(UnmanagedType.Interface)] IGeometry DrawGeometry);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void QueryEnvelope([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation displayTransform, [In, MarshalAs(UnmanagedType.Interface)] IGeometry DrawGeometry, [In, MarshalAs(UnmanagedType.Interface)] IEnvelope Envelope);
-    }
-
     [ComImport, InterfaceType(1), TypeLibType(256), Guid("C1E0F902-0857-434E-84DB-351B6747F155")]
     public interface IQueryName2 : IQueryName
     {

@@ -214,27 +214,6 @@ namespace ESRI.ArcObjects.Core
 	}
 	
 	/// <summary>
-	/// Interface RasterPicture 
-	/// Guid: CFDFA1B1-D5DE-11D3-A414-0004AC1B1D86
-	/// </summary>
-	[Guid("CFDFA1B1-D5DE-11D3-A414-0004AC1B1D86")]
-	[TypeLibType(((short)(256)))]
-	[ComImport()]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	public interface IRasterPicture
-	{
-		/// <summary>
-		/// Method LoadPicture 
-		/// </summary>
-		/// <param name="FileName">A string value</param>
-		/// <returns>A stdole.IPicture value</returns>
-		/// <member>ESRI.ArcObjects.Core.IRasterPicture.LoadPicture</member>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		stdole.IPicture LoadPicture([In(), MarshalAs(UnmanagedType.BStr)] string FileName);
-	}
-	
-	/// <summary>
 	/// Interface RasterProps 
 	/// Guid: 4B7B1BD0-A705-11D2-8E30-00A0249480F0
 	/// </summary>

@@ -177,37 +177,6 @@ namespace ESRI.ArcObjects.Core {
     }
 
     [TypeLibType((short)0x100)]
-    [Guid("828100C1-CC80-11D0-8380-080009B996CC")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStatusBar {
-        /// <summary>
-        /// Min, max and step together define the bar's range and increment. StepProgressBar then
-        /// advances by Step.
-        /// </summary>
-        void ShowProgressBar([In] [MarshalAs(UnmanagedType.BStr)] string Message, [In] int min, [In] int max, [In] int Step, [In] bool onePanel);
-        void StepProgressBar();
-        void HideProgressBar();
-        void ShowProgressAnimation([In] [MarshalAs(UnmanagedType.BStr)] string Message, [In] [MarshalAs(UnmanagedType.BStr)] string animationPath);
-        void PlayProgressAnimation([In] bool playAnim);
-        void HideProgressAnimation();
-    }
-
-    [TypeLibType((short)0x100)]
-    [Guid("CCDAD2C7-8EBC-11D1-8732-0000F8751720")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStepProgressor : IProgressor {
-        void Show();
-        void Step();
-        void Hide();
-        /// <summary>
-        /// Moves the position by a relative amount and returns an int from the native call.
-        /// </summary>
-        int OffsetPosition([In] int offsetValue);
-    }
-
-    [TypeLibType((short)0x100)]
     [Guid("1C538193-8806-489C-8A79-4B54C8C18B37")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComImport]
@@ -218,31 +187,6 @@ namespace ESRI.ArcObjects.Core {
 			[param: MarshalAs(UnmanagedType.Interface)]
             set;
         }
-    }
-
-    /// <summary>
-    /// This is the well-known COM IStream interface ID. The Remote variants are the wire-marshalled
-    /// forms of Read, Write, Seek and CopyTo.
-    /// </summary>
-    [ComImport]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [Guid("0000000C-0000-0000-C000-000000000046")]
-    public interface IStream : ISequentialStream {
-        void RemoteRead(out byte pv, [In] uint cb, out uint pcbRead);
-        void RemoteWrite([In] ref byte pv, [In] uint cb, out uint pcbWritten);
-        /// <summary>
-        /// dwOrigin uses the standard STREAM_SEEK origin values. The new absolute position comes
-        /// back in plibNewPosition.
-        /// </summary>
-        void RemoteSeek([In] _LARGE_INTEGER dlibMove, [In] uint dwOrigin, out _ULARGE_INTEGER plibNewPosition);
-        void SetSize([In] _ULARGE_INTEGER libNewSize);
-        void RemoteCopyTo([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] _ULARGE_INTEGER cb, out _ULARGE_INTEGER pcbRead, out _ULARGE_INTEGER pcbWritten);
-        void Commit([In] uint grfCommitFlags);
-        void Revert();
-        void LockRegion([In] _ULARGE_INTEGER libOffset, [In] _ULARGE_INTEGER cb, [In] uint dwLockType);
-        void UnlockRegion([In] _ULARGE_INTEGER libOffset, [In] _ULARGE_INTEGER cb, [In] uint dwLockType);
-        void Stat(out tagSTATSTG pstatstg, [In] uint grfStatFlag);
-        void Clone([MarshalAs(UnmanagedType.Interface)] out IStream ppstm);
     }
 
     [TypeLibType((short)0x100)]
@@ -281,27 +225,6 @@ namespace ESRI.ArcObjects.Core {
         IForwardStar CreateForwardStar([In] bool honorState, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pJunctionWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pFromToEdgeWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pToFromEdgeWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight turnWeight);
         [return: MarshalAs(UnmanagedType.Interface)]
         IEnumNetEID CreateNetBrowser([In] esriElementType ElementType);
-    }
-
-    [TypeLibType((short)0x100)]
-    [Guid("89967502-A95F-11D1-AE9C-0000F80372B4")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStretchLineFeedback : IDisplayFeedback {
-
-        /// <summary>
-        /// Redeclared with new so that this interface carries its own Refresh slot. hDC is an
-        /// OLE_HANDLE passed as int.
-        /// </summary>
-        new void Refresh([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-
-        void MoveTo([In] [MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        /// <summary>
-        /// Start must precede MoveTo and Stop. Stop returns the resulting polyline.
-        /// </summary>
-        void Start([In] [MarshalAs(UnmanagedType.Interface)] IPolyline Polyline, [In] [MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IPolyline Stop();
     }
 
     [Guid("FCB6BF34-475D-11D2-9932-0000F80372B4")]

@@ -86,27 +86,6 @@ namespace ESRI.ArcObjects.Core
     }
 
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("34C20005-4D3C-11D0-92D8-00805F7C28B0")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface ITrackCancel
-    {
-        void Cancel();
-        void Reset();
-        /// <summary>
-        /// Continue returns a bool that the marshaller converts from the native return value. A
-        /// long-running loop polls it to decide whether to go on.
-        /// </summary>
-        bool Continue();
-        /// <summary>
-        /// hWnd is typed as OLE_HANDLE through ComAliasName, a 32-bit int. A window handle passed
-        /// here must fit in 32 bits.
-        /// </summary>
-        void StartTimer([System.Runtime.InteropServices.In, System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd, [System.Runtime.InteropServices.In] int milliseconds);
-        void StopTimer();
-    }
-
-    [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("F90A44A1-925F-4197-8880-72E229C90EB2")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
@@ -146,58 +125,6 @@ namespace ESRI.ArcObjects.Core
         void StartTransaction();
         void CommitTransaction();
         void AbortTransaction();
-    }
-
-    [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("3BE78AD0-886E-11D1-BC78-0000F875BCCE")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface ITransform2D
-    {
-        void Move(double dx, double dy);
-        void MoveVector([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ILine v);
-        void Scale([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Origin, double sx, double sy);
-        void Rotate([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Origin, double RotationAngle);
-        /// <summary>
-        /// Direction is an esriTransformDirection value, and ComAliasName keeps its type-library
-        /// alias.
-        /// </summary>
-        void Transform([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ITransformation Transformation);
-    }
-
-    [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("9414E949-FFA0-11D3-9F56-00C04F6BDF0D")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface ITransform3D
-    {
-        void Move3D(double dx, double dy, double dz);
-        void MoveVector3D([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IVector3D v);
-        void Scale3D([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Origin, double sx, double sy, double sz);
-        void RotateVector3D([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IVector3D axis, double RotationAngle);
-        void Transform3D([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ITransformation3D Transformation);
-        /// <summary>
-        /// The return value is an interface pointer marshalled as UnmanagedType.Interface.
-        /// </summary>
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IGeometry ProjectToPlane([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint planarOrigin, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IVector3D planarPositiveX, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IVector3D planarNorm);
-    }
-
-    [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("E6BDB001-4D35-11D0-98BE-00805F7CED21")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface ITransformEvents
-    {
-        void BoundsUpdated([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender);
-        /// <summary>
-        /// sizeChanged is a plain bool with no MarshalAs, so it marshals as a 4-byte Win32 BOOL.
-        /// </summary>
-        void VisibleBoundsUpdated([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender, bool sizeChanged);
-        void DeviceFrameUpdated([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender, bool sizeChanged);
-        void ResolutionUpdated([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender);
-        void RotationUpdated([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender);
-        void UnitsUpdated([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender);
     }
 
     /// <summary>
@@ -247,33 +174,4 @@ namespace ESRI.ArcObjects.Core
         void NextSet(out int ClassID, [System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.ISet featureSet);
     }
 
-    [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("6F2CF924-7E00-11D0-82F4-0000F8034032")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface ITransformation
-    {
-        /// <summary>
-        /// All four TransformMeasures methods use SizeParamIndex = 1, so cMeasures sets the
-        /// marshalled length of both inMeasures and outMeasures. Each array must hold at least
-        /// cMeasures elements.
-        /// </summary>
-        void TransformMeasuresFF([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] inMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] outMeasures);
-        void TransformMeasuresFI([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] inMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] outMeasures);
-        void TransformMeasuresIF([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] inMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] outMeasures);
-        void TransformMeasuresII([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] inMeasures, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] int[] outMeasures);
-        /// <summary>
-        /// cPoints sets how many points are read from inPoints and written to outPoints. Both are
-        /// passed by ref, so pass the first element of a buffer large enough for every point's
-        /// coordinates. Nothing here checks that size.
-        /// </summary>
-        void TransformPointsFF([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cPoints, ref double inPoints, ref double outPoints);
-        /// <summary>
-        /// inPoints is [In] only, so changes the callee makes to it are not copied back. outPoints
-        /// receives the integer results.
-        /// </summary>
-        void TransformPointsFI([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cPoints, [System.Runtime.InteropServices.In] ref double inPoints, ref int outPoints);
-        void TransformPointsIF([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cPoints, ref int inPoints, ref double outPoints);
-        void TransformPointsII([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, int cPoints, ref int inPoints, ref int outPoints);
-    }
 }

@@ -1,4 +1,5 @@
 namespace ESRI.ArcGIS.E2 {
+	using ESRI.ArcGIS.esriSystem;
 		/// <summary>
 		/// Runtime-callable wrapper: because of ComImport, `new E2GeoprocessingResultClass()` asks
 		/// COM to create the class whose CLSID is the Guid below, rather than running managed code.

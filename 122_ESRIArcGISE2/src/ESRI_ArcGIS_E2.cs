@@ -1,5 +1,6 @@
 namespace ESRI.ArcGIS.E2
 {
+	using ESRI.ArcGIS.esriSystem;
 	/// <summary>
 	/// This class is a runtime-callable wrapper for a COM coclass. Every member is an extern
 	/// InternalCall, so the runtime sends each call through the listed COM interfaces and no
@@ -110,6 +111,12 @@ namespace ESRI.ArcGIS.E2
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void InterfaceSupportsErrorInfo([System.Runtime.InteropServices.In] ref System.Guid riid);
+		public virtual extern event IE2ViewEvents_OnLayerAddedEventHandler OnLayerAdded;
+		public virtual extern event IE2ViewEvents_OnLayerDeletedEventHandler OnLayerDeleted;
+		public virtual extern event IE2ViewEvents_OnLayerReorderedEventHandler OnLayerReordered;
+		public virtual extern event IE2ViewEvents_OnSelectionChangedEventHandler OnSelectionChanged;
+		public virtual extern event IE2ViewEvents_OnStartDrawEventHandler OnStartDraw;
+		public virtual extern event IE2ViewEvents_OnFinishDrawEventHandler OnFinishDraw;
 	}
 
 	[System.Runtime.InteropServices.ComImportAttribute()]
@@ -221,6 +228,10 @@ namespace ESRI.ArcGIS.E2
 		public virtual extern object GetConfigSetting([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string settingName);
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void InterfaceSupportsErrorInfo([System.Runtime.InteropServices.In] ref System.Guid riid);
+		public virtual extern event IE2Events_OnDocumentOpenEventHandler OnDocumentOpen;
+		public virtual extern event IE2Events_OnDocumentCloseEventHandler OnDocumentClose;
+		public virtual extern event IE2Events_OnViewChangedEventHandler OnViewChanged;
+		public virtual extern event IE2Events_OnSkinChangedEventHandler OnSkinChanged;
 	}
 
 	/// <summary>

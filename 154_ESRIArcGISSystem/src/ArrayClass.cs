@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.esriSystem
 {
 	/// <summary>
 	/// Index values are positions in the COM array; Insert shifts later elements and Remove closes
@@ -11,7 +11,7 @@ namespace ESRI.ArcObjects.Core
 	[ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
-	public class ArrayClass : Array, ESRI.ArcObjects.Core.IArray
+	public class ArrayClass : Array, ESRI.ArcGIS.esriSystem.IArray
 	{
 		// Original interface: IArray
 

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.esriSystem
 {
 	/// <summary>
 	/// Enumerator over strings, marshalled as BSTR values and returned as managed strings.

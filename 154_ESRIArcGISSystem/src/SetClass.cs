@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.esriSystem
 {
     /// <summary>
     /// Holds COM objects by IUnknown, so membership is identity of the COM object rather than

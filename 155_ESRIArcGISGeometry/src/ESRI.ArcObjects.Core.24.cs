@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using stdole;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	#region Interfaces
 	
@@ -73,7 +73,7 @@ namespace ESRI.ArcObjects.Core
 		new IGeometry Intersect(
 			[In, MarshalAs(UnmanagedType.Interface)] 
 			IGeometry other, 
-			[In, ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[In, ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			esriGeometryDimension resultDimension);
 		/// <summary>
 		/// Returns a geometry that corresponds to all space contained in either of the geometries.
@@ -182,7 +182,7 @@ namespace ESRI.ArcObjects.Core
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		new void TopologyCache(
-			[Out, ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] 
+			[Out, ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] 
 			[MarshalAs(UnmanagedType.I4)] 
 			out int topologyCacheHandle);
 		/// <summary>
@@ -242,7 +242,7 @@ namespace ESRI.ArcObjects.Core
 			IGeometry g1, 
 			[In, MarshalAs(UnmanagedType.Interface)] 
 			IGeometry g2, 
-			[In, ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[In, ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			esriGeometryDimension resultDimension, 
 			[MarshalAs(UnmanagedType.Interface)] 
 			ref IGeometry resultGeometry);
@@ -254,11 +254,11 @@ namespace ESRI.ArcObjects.Core
 		void IntersectSegments(
 			[In, MarshalAs(UnmanagedType.Interface)] 
 			ISegment segment1, 
-			[ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] 
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] 
 			esriSegmentExtension extension1, 
 			[In, MarshalAs(UnmanagedType.Interface)] 
 			ISegment segment2, 
-			[ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] 
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] 
 			esriSegmentExtension extension2, 
 			out short numIntersectionPoints, 
 			[Out][MarshalAs(UnmanagedType.Interface)] 

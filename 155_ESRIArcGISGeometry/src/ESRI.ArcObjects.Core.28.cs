@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.Geometry {
 
     /// <summary>
     /// The runtime creates this class through COM activation using the Guid below, so that Guid has
@@ -9,7 +9,7 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.GuidAttribute("6F4E63E0-5AB4-11D0-A8F6-00608C85EDE5")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class LineClass : ESRI.ArcObjects.Core.Line, ILine, ILine2, IGeometry, ITransform2D, ICurve, ICurve2, ICurve3, ISegment, IConstructLine, IProximityOperator, ISupportErrorInfo, IClone, ISegmentM, ISegmentZ, ISegmentID {
+    public class LineClass : ESRI.ArcGIS.Geometry.Line, ILine, ILine2, IGeometry, ITransform2D, ICurve, ICurve2, ICurve3, ISegment, IConstructLine, IProximityOperator, ISupportErrorInfo, IClone, ISegmentM, ISegmentZ, ISegmentID {
         /// <summary>
         /// Every member has an extern InternalCall body, so the runtime forwards the call to the
         /// native object and no managed logic runs here. The public virtual methods serve every
@@ -59,7 +59,7 @@ namespace ESRI.ArcObjects.Core {
         /// handled.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
+        public virtual extern void QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
         /// <summary>
         /// The three trailing values are ref, so C# requires them to be assigned before the call,
         /// and the native side overwrites them on return. The incoming values are not used as
@@ -67,20 +67,20 @@ namespace ESRI.ArcObjects.Core {
         /// same inPoint reports the opposite side.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
+        public virtual extern void QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
         /// <summary>
         /// The second Length argument sets the length of the tangent line written into tangent. It
         /// is separate from this segment's own length. The output ILine has to be created by the
         /// caller.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
+        public virtual extern void QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
         /// <summary>
         /// Works like QueryTangent, but writes a perpendicular into Normal. Its direction comes
         /// from the orientation, so reversing the line flips the normal.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
+        public virtual extern void QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
         /// <summary>
         /// Here the result is an out parameter, so the native side creates the subcurve and any
         /// value the caller held in that variable is replaced. On a line of length 10, the range 2
@@ -106,16 +106,16 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void QueryCoords([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint from, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType ILine2.GeometryType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension ILine2.Dimension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         /// <summary>
@@ -197,13 +197,13 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ILine2.QueryToPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ILine2.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
+        extern void ILine2.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ILine2.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
+        extern void ILine2.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ILine2.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
+        extern void ILine2.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ILine2.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
+        extern void ILine2.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ILine2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ICurve outSubcurve);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -232,13 +232,13 @@ namespace ESRI.ArcObjects.Core {
         /// PutWKSCoords reads them without creating any IPoint objects.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void PutWKSCoords([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint to);
+        public virtual extern void PutWKSCoords([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint to);
         /// <summary>
         /// The WKSPoint structs are passed by ref so the native side can write the end coordinates
         /// straight into the caller's variables.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryWKSCoords([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint to);
+        public virtual extern void QueryWKSCoords([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint to);
         /// <summary>
         /// This and the following IGeometry members are implemented explicitly. They are reachable
         /// only by casting to IGeometry, and each call goes through that interface.
@@ -285,17 +285,17 @@ namespace ESRI.ArcObjects.Core {
         /// can map either forward or back.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Transform([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ITransformation Transformation);
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+        public virtual extern void Transform([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ITransformation Transformation);
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType ICurve.GeometryType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension ICurve.Dimension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         extern ISpatialReference ICurve.SpatialReference {
@@ -332,27 +332,27 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve.QueryToPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
+        extern void ICurve.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
+        extern void ICurve.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
+        extern void ICurve.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
+        extern void ICurve.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ICurve outSubcurve);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve.ReverseOrientation();
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType ICurve2.GeometryType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension ICurve2.Dimension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         extern ISpatialReference ICurve2.SpatialReference {
@@ -409,13 +409,13 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve2.QueryToPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
+        extern void ICurve2.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
+        extern void ICurve2.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
+        extern void ICurve2.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
+        extern void ICurve2.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ICurve outSubcurve);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -430,16 +430,16 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void PutCoordsEx([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint from, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType ICurve3.GeometryType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension ICurve3.Dimension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         extern ISpatialReference ICurve3.SpatialReference {
@@ -496,13 +496,13 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve3.QueryToPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
+        extern void ICurve3.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
+        extern void ICurve3.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
+        extern void ICurve3.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
+        extern void ICurve3.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ICurve3.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ICurve outSubcurve);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -519,21 +519,21 @@ namespace ESRI.ArcObjects.Core {
         /// distanceFromCurve is ref and must be assigned before the call.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPointsAndDistances([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double searchRadius, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, ref double distanceFromCurve, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out IEnumPointAndDistance pointsAndDistances);
+        public virtual extern void QueryPointsAndDistances([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double searchRadius, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, ref double distanceFromCurve, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out IEnumPointAndDistance pointsAndDistances);
         /// <summary>
         /// This and the following ISegment members are explicit. Code that holds the line as an
         /// ISegment, for example the pieces returned by the split methods, goes through this set.
         /// </summary>
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType ISegment.GeometryType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
-        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension ISegment.Dimension {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         extern ISpatialReference ISegment.SpatialReference {
@@ -590,13 +590,13 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ISegment.QueryToPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint to);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ISegment.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
+        extern void ISegment.QueryPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ISegment.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
+        extern void ISegment.QueryPointAndDistance([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint outPoint, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double DistanceAlongCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref double distanceFromCurve, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool bRightSide);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ISegment.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
+        extern void ISegment.QueryTangent([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine tangent);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ISegment.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
+        extern void ISegment.QueryNormal([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine Normal);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ISegment.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ICurve outSubcurve);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -612,14 +612,14 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern void QueryAttributes(bool getAttributes, bool getAwareness, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes to);
+        public virtual extern void QueryAttributes(bool getAttributes, bool getAwareness, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes to);
         /// <summary>
         /// The first flag shares its name with the method itself. It and putAwareness choose what
         /// is read from the ref structs and written to the ends.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern void PutAttributes(bool PutAttributes, bool putAwareness, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes to);
+        public virtual extern void PutAttributes(bool PutAttributes, bool putAwareness, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes from, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes to);
         /// <summary>
         /// Both results are out parameters and are always assigned on return. They report the from
         /// end and the to end separately.
@@ -737,14 +737,14 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern void QueryWKSEnvelope([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope Envelope);
+        public virtual extern void QueryWKSEnvelope([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope Envelope);
         /// <summary>
         /// p is passed by ref only to avoid copying the struct. pointOnLine is always set on
         /// return, and the int result is a count.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern int HorizontalIntersectionCount([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint p, out bool pointOnLine);
+        public virtual extern int HorizontalIntersectionCount([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint p, out bool pointOnLine);
         /// <summary>
         /// distances is a single double despite its plural name. Both pieces come back through ref
         /// parameters, so any segments held in those variables before the call can be replaced. On
@@ -772,7 +772,7 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern void MaxDistanceFromLine([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint baseFrom, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint baseTo, double minOffset, double fromArcDistance, double toArcDistance, ref double maxOffset, ref double atArcDistance, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint farPoint);
+        public virtual extern void MaxDistanceFromLine([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint baseFrom, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint baseTo, double minOffset, double fromArcDistance, double toArcDistance, ref double maxOffset, ref double atArcDistance, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint farPoint);
         /// <summary>
         /// Turns a distance along the line into a fraction of its length. On a line of length 10, a
         /// distance of 2.5 gives 0.25. distanceRatio is ref, so it must be assigned before the
@@ -786,13 +786,13 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern void QueryWKSFromPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint p);
+        public virtual extern void QueryWKSFromPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint p);
         /// <summary>
         /// Writes the to end into the caller's struct, the same way as QueryWKSFromPoint.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
-        public virtual extern void QueryWKSToPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint p);
+        public virtual extern void QueryWKSToPoint([System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint p);
         /// <summary>
         /// Modifies the line in place, using splitLongitude as the input. Nothing is returned.
         /// </summary>
@@ -810,20 +810,20 @@ namespace ESRI.ArcObjects.Core {
         /// end points of this line are lost.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void ConstructExtended([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine InLine, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension extendHow);
+        public virtual extern void ConstructExtended([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILine InLine, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension extendHow);
         /// <summary>
         /// nearest must be an existing point supplied by the caller and is filled in place.
         /// Extension decides whether points beyond the ends count as candidates.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNearestPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint p, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint nearest);
+        public virtual extern void QueryNearestPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint p, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint nearest);
         /// <summary>
         /// Returns a new point instead of filling one, which costs an allocation on each call
         /// compared with QueryNearestPoint.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPoint ReturnNearestPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint p, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension);
+        public virtual extern IPoint ReturnNearestPoint([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint p, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension);
         /// <summary>
         /// Accepts any IGeometry. A result of zero means other touches or crosses this line.
         /// </summary>

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	using System;
 	using System.Runtime.CompilerServices;
@@ -41,7 +41,7 @@ namespace ESRI.ArcObjects.Core
 			[MarshalAs(UnmanagedType.Interface)]IPoint to);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		new void QueryPoint(
-			[ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")]
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")]
 			esriSegmentExtension Extension, 
 			double DistanceAlongCurve, 
 			bool asRatio, 
@@ -51,7 +51,7 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		new void QueryPointAndDistance(
-			[ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")]
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")]
 			esriSegmentExtension Extension, 
 			[MarshalAs(UnmanagedType.Interface)]IPoint inPoint, 
 			bool asRatio, 
@@ -61,7 +61,7 @@ namespace ESRI.ArcObjects.Core
 			[In,Out] ref bool bRightSide);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		new void QueryTangent(
-			[ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")]
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")]
 			esriSegmentExtension Extension, 
 			double DistanceAlongCurve, 
 			bool asRatio, 
@@ -69,7 +69,7 @@ namespace ESRI.ArcObjects.Core
 			[MarshalAs(UnmanagedType.Interface)]ILine tangent);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		new void QueryNormal(
-			[ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")]
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")]
 			esriSegmentExtension Extension, 
 			double DistanceAlongCurve, 
 			bool asRatio, 
@@ -103,7 +103,7 @@ namespace ESRI.ArcObjects.Core
 			[MarshalAs(UnmanagedType.Interface)]IPoint Center, 
 			[MarshalAs(UnmanagedType.Interface)]IPoint from, 
 			[MarshalAs(UnmanagedType.Interface)]IPoint to, 
-			[ComAliasName("ESRI.ArcObjects.Core.esriArcOrientation")]
+			[ComAliasName("ESRI.ArcGIS.Geometry.esriArcOrientation")]
 			esriArcOrientation arcOrientation);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void QueryCoordsByAngle(

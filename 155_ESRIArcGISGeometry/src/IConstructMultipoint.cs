@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     /// <summary>
     /// No TypeLibType attribute here, unlike its siblings; the vtable order still applies.

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core;
+namespace ESRI.ArcGIS.Geometry;
 
 using System;
 using System.Runtime.InteropServices;
@@ -10,12 +10,12 @@ using System.Runtime.InteropServices;
 public interface ICurve : IGeometry
 {
     [DispId(1610678272)]
-    [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-    esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+    esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
 
     [DispId(1610678273)]
-    [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-    esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+    esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
 
     [DispId(1610678274)]
     ISpatialReference SpatialReference { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
@@ -58,17 +58,17 @@ public interface ICurve : IGeometry
     /// When asRatio is true, DistanceAlongCurve is a fraction of the length, so 0.5 on a curve 200
     /// long means the point 100 along it.
     /// </summary>
-    void QueryPoint([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+    void QueryPoint([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 
     /// <summary>
     /// The three ref parameters are In, Out, so the caller must initialize them before the call and
     /// reads the results from them afterwards.
     /// </summary>
-    void QueryPointAndDistance([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+    void QueryPointAndDistance([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 
-    void QueryTangent([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine tangent);
+    void QueryTangent([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine tangent);
 
-    void QueryNormal([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine Normal);
+    void QueryNormal([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine Normal);
 
     /// <summary>
     /// The subcurve is returned as a new object through an out reference; fromDistance and
@@ -89,12 +89,12 @@ public interface ICurve2 : ICurve
     /// Each redeclared member keeps the DispId of its ICurve counterpart.
     /// </summary>
     [DispId(1610678272)]
-    [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-    new esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+    new esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
 
     [DispId(1610678273)]
-    [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-    new esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+    new esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
 
     [DispId(1610678274)]
     new ISpatialReference SpatialReference { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
@@ -134,13 +134,13 @@ public interface ICurve2 : ICurve
 
     new void QueryToPoint([In, MarshalAs(UnmanagedType.Interface)] IPoint to);
 
-    new void QueryPoint([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+    new void QueryPoint([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 
-    new void QueryPointAndDistance([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+    new void QueryPointAndDistance([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 
-    new void QueryTangent([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine tangent);
+    new void QueryTangent([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine tangent);
 
-    new void QueryNormal([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine Normal);
+    new void QueryNormal([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine Normal);
 
     new void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
 
@@ -163,11 +163,11 @@ public interface ICurve2 : ICurve
 public interface ICurve3 : ICurve2
 {
     [DispId(1610678272)]
-    [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-    new esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+    new esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
     [DispId(1610678273)]
-    [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-    new esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+    new esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
     [DispId(1610678274)]
     new ISpatialReference SpatialReference { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     [DispId(1610678276)]
@@ -188,10 +188,10 @@ public interface ICurve3 : ICurve2
     [DispId(1610743812)]
     new IPoint ToPoint { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     new void QueryToPoint([In, MarshalAs(UnmanagedType.Interface)] IPoint to);
-    new void QueryPoint([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
-    new void QueryPointAndDistance([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
-    new void QueryTangent([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine tangent);
-    new void QueryNormal([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine Normal);
+    new void QueryPoint([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+    new void QueryPointAndDistance([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+    new void QueryTangent([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine tangent);
+    new void QueryNormal([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [In, MarshalAs(UnmanagedType.Interface)] ILine Normal);
     new void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
     new void ReverseOrientation();
     [DispId(1610743821)]
@@ -201,5 +201,5 @@ public interface ICurve3 : ICurve2
     /// Only this member is new in ICurve3; the point and distance pairs it finds come back in a new
     /// enumerator through the out reference, and distanceFromCurve is passed in both directions.
     /// </summary>
-    void QueryPointsAndDistances([In, ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double searchRadius, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, Out] ref double distanceFromCurve, [MarshalAs(UnmanagedType.Interface)] out IEnumPointAndDistance pointsAndDistances);
+    void QueryPointsAndDistances([In, ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double searchRadius, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [In, Out] ref double distanceFromCurve, [MarshalAs(UnmanagedType.Interface)] out IEnumPointAndDistance pointsAndDistances);
 }

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
       /// <summary>
       /// The spatial reference is passed as a BSTR; the out counts report how many characters each

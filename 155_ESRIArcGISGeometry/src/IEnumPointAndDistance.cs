@@ -1,8 +1,8 @@
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.Geometry {
     using System;
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using tagRECT = ESRI.ArcObjects.Core.tagRECT;
+    using tagRECT = ESRI.ArcGIS.esriSystem.tagRECT;
     /// <summary>
     /// A COM interface that extends another must repeat every inherited member, in base order and
     /// before its own members. That is why each base member is redeclared here with new.

@@ -1,8 +1,8 @@
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.Geometry {
     using System;
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using tagRECT = ESRI.ArcObjects.Core.tagRECT;
+    using tagRECT = ESRI.ArcGIS.esriSystem.tagRECT;
     /// <summary>
     /// This interface is IUnknown-only with no automation flag, and its slot order must match the
     /// native declaration.
@@ -15,7 +15,7 @@ namespace ESRI.ArcObjects.Core {
         /// NextEx fills an esriSegmentInfo structure instead of returning an interface pointer.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void NextEx([ComAliasName("ESRI.ArcObjects.Core.esriSegmentInfo")] out esriSegmentInfo outSegment);
+        void NextEx([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentInfo")] out esriSegmentInfo outSegment);
         /// <summary>
         /// The part and segment indexes are passed in/out by ref, so callers must pass initialized
         /// variables.
@@ -41,7 +41,7 @@ namespace ESRI.ArcObjects.Core {
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SetAt(int iPart, int ISegment);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void NextInPartEx([ComAliasName("ESRI.ArcObjects.Core.esriSegmentInfo")] out esriSegmentInfo outSegment);
+        void NextInPartEx([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentInfo")] out esriSegmentInfo outSegment);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void NextInPart([MarshalAs(UnmanagedType.Interface)] out ISegment outSegment, [In, Out] ref int OutSegmentIndex);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// Declaration order mirrors the COM vtable, so the inherited IEnumVertex members are
@@ -112,7 +112,7 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		void QueryOldAttributes([ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes oldAttributes);
+		void QueryOldAttributes([ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes oldAttributes);
 
 		[DispId(1610743813)]
 		double OldM

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core;
+namespace ESRI.ArcGIS.Geometry;
 
 using System;
 using System.Runtime.CompilerServices;
@@ -58,7 +58,7 @@ public interface IEnvelope : IGeometry
     /// exceed the array length.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    void DefineFromWKSPoints(int Count, [In, ComAliasName("ESRI.ArcObjects.Core.WKSPoint"), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] WKSPoint[] Points);
+    void DefineFromWKSPoints(int Count, [In, ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint"), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] WKSPoint[] Points);
 
     /// <summary>
     /// Count sizes the marshaled Points array, as with the WKS variant.
@@ -71,13 +71,13 @@ public interface IEnvelope : IGeometry
     /// doubles.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    void QueryWKSCoords([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] out WKSEnvelope e);
+    void QueryWKSCoords([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] out WKSEnvelope e);
 
     /// <summary>
     /// Passed by ref because the struct is marshaled by pointer to the native side.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    void PutWKSCoords([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+    void PutWKSCoords([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     void PutCoords(double XMin, double YMin, double XMax, double YMax);
@@ -93,9 +93,9 @@ public interface IEnvelope : IGeometry
     /// interpret the memory itself.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    [return: ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")]
+    [return: ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")]
     IntPtr get_MinMaxAttributes();
 
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    void set_MinMaxAttributes([ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes MinMaxAttributes);
+    void set_MinMaxAttributes([ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes MinMaxAttributes);
 }

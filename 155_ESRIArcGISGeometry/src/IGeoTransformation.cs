@@ -3,7 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// Redeclares the ITransformation slots it inherits; keep the order exactly as declared.
@@ -15,25 +15,25 @@ namespace ESRI.ArcObjects.Core
 	public interface IGeoTransformation : ITransformation
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformMeasuresFF([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformMeasuresFF([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 								 int cMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] double[] inMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] double[] outMeasures);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformMeasuresFI([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformMeasuresFI([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 								 int cMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] double[] inMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] int[] outMeasures);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformMeasuresIF([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformMeasuresIF([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 								 int cMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] int[] inMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] double[] outMeasures);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformMeasuresII([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformMeasuresII([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 								 int cMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] int[] inMeasures,
 								 [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (1))] int[] outMeasures);
@@ -43,7 +43,7 @@ namespace ESRI.ArcObjects.Core
 		/// caller must supply contiguous buffers for cPoints points.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformPointsFF([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformPointsFF([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 							   int cPoints,
 							   ref double inPoints,
 							   ref double outPoints);
@@ -53,19 +53,19 @@ namespace ESRI.ArcObjects.Core
 		/// ways.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformPointsFI([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformPointsFI([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 							   int cPoints,
 							   [In] ref double inPoints,
 							   ref int outPoints);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformPointsIF([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformPointsIF([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 							   int cPoints,
 							   ref int inPoints,
 							   ref double outPoints);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TransformPointsII([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void TransformPointsII([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 							   int cPoints,
 							   ref int inPoints,
 							   ref int outPoints);

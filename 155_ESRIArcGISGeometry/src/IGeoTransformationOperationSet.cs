@@ -3,7 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// Holds transformations keyed by their pair of geographic coordinate systems, each with a
@@ -16,7 +16,7 @@ namespace ESRI.ArcObjects.Core
 	public interface IGeoTransformationOperationSet
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Set([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void Set([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 				 [MarshalAs(UnmanagedType.Interface)] IGeoTransformation Transformation);
 
 		/// <summary>
@@ -26,15 +26,15 @@ namespace ESRI.ArcObjects.Core
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Get([MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pFromGCS,
 				 [MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pToGCS,
-				 [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] out esriTransformDirection Direction,
+				 [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] out esriTransformDirection Direction,
 				 [MarshalAs(UnmanagedType.Interface)] out IGeoTransformation Transformation);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		bool Find([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		bool Find([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 				  [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GT);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Remove([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,
+		void Remove([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction,
 					[MarshalAs(UnmanagedType.Interface)] IGeoTransformation Transformation);
 		
 		/// <summary>
@@ -48,7 +48,7 @@ namespace ESRI.ArcObjects.Core
 		/// Enumerator step; call Reset first to start from the beginning.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Next([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] out esriTransformDirection Direction,
+		void Next([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] out esriTransformDirection Direction,
 				  [MarshalAs(UnmanagedType.Interface)] out IGeoTransformation GT);
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.Geometry {
     using System;
     using System.Runtime.InteropServices;
     
@@ -12,19 +12,19 @@ namespace ESRI.ArcObjects.Core {
     [Guid("B79B2D7E-DBC8-11D3-9F60-00C04F6BDD7F")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibType(((short)(TypeLibTypeFlags.FOleAutomation)))]
-    public interface IGeometry2 : ESRI.ArcObjects.Core.IGeometry {
+    public interface IGeometry2 : ESRI.ArcGIS.Geometry.IGeometry {
         
         [DispId(1610678272)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        ESRI.ArcObjects.Core.esriGeometryType GeometryType {
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        ESRI.ArcGIS.Geometry.esriGeometryType GeometryType {
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
         
         [DispId(1610678273)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        ESRI.ArcObjects.Core.esriGeometryDimension Dimension {
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        ESRI.ArcGIS.Geometry.esriGeometryDimension Dimension {
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         
@@ -63,6 +63,6 @@ namespace ESRI.ArcObjects.Core {
         /// <summary>
         /// ProjectEx occupies the last slot, so any added member must follow it.
         /// </summary>
-        void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] ESRI.ArcGIS.Geometry.esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
     }
 }

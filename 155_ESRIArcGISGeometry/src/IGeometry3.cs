@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.Geometry {
     using System;
     using System.Runtime.InteropServices;
     
@@ -13,16 +13,16 @@ namespace ESRI.ArcObjects.Core {
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGeometry3 : IGeometry2 {
         [DispId(1610678272)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        new ESRI.ArcObjects.Core.esriGeometryType GeometryType {
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        new ESRI.ArcGIS.Geometry.esriGeometryType GeometryType {
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
         
         [DispId(1610678273)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        new ESRI.ArcObjects.Core.esriGeometryDimension Dimension {
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        new ESRI.ArcGIS.Geometry.esriGeometryDimension Dimension {
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         
@@ -57,12 +57,12 @@ namespace ESRI.ArcObjects.Core {
         
         new void GeoNormalizeFromLongitude(double Longitude);
         
-        new void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] ESRI.ArcObjects.Core.esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        new void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] ESRI.ArcGIS.Geometry.esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
         
         /// <summary>
         /// QueryWKSEnvelope follows the repeated members. e is passed by ref, so the callee writes
         /// the struct in place.
         /// </summary>
-        void QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+        void QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// The inherited IGeometry members are redeclared with new so this interface's own vtable lists
@@ -18,18 +18,18 @@ namespace ESRI.ArcObjects.Core
 		/// setter of SpatialReference.
 		/// </summary>
 		[DispId(1610678272)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 		new esriGeometryType GeometryType
 		{
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 			get;
 		}
 
 		[DispId(1610678273)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 		new esriGeometryDimension Dimension
 		{
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			get;
 		}
 
@@ -90,10 +90,10 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		void QueryFollowingRings([MarshalAs(UnmanagedType.Interface)] IRing beginningRing, int numFollowingRingsRequested, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)][Out] IRing[] followingRings);
 
-		[return: ComAliasName("ESRI.ArcObjects.Core.esriMultiPatchRingType")]
+		[return: ComAliasName("ESRI.ArcGIS.Geometry.esriMultiPatchRingType")]
 		esriMultiPatchRingType GetRingType([MarshalAs(UnmanagedType.Interface)] IRing queryRing, [Out][In] ref bool isBeginningRing);
 
-		void PutRingType([MarshalAs(UnmanagedType.Interface)] IRing queryRing, [ComAliasName("ESRI.ArcObjects.Core.esriMultiPatchRingType")] esriMultiPatchRingType ringType);
+		void PutRingType([MarshalAs(UnmanagedType.Interface)] IRing queryRing, [ComAliasName("ESRI.ArcGIS.Geometry.esriMultiPatchRingType")] esriMultiPatchRingType ringType);
 
 		/// <summary>
 		/// Named as it stands; takes no arguments and returns nothing.

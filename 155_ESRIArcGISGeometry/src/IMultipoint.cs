@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// IGeometry members are redeclared with new so the vtable matches the native layout; adding no
@@ -14,18 +14,18 @@ namespace ESRI.ArcObjects.Core
 	public interface IMultipoint : IGeometry
 	{
 		[DispId(1610678272)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 		new esriGeometryType GeometryType
 		{
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 			get;
 		}
 
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 		[DispId(1610678273)]
 		new esriGeometryDimension Dimension
 		{
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			get;
 		}
 

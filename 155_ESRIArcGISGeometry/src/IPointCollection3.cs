@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -49,17 +49,17 @@ namespace ESRI.ArcObjects.Core
         IEnumVertex EnumVertices { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1)]
-        void AddWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        void AddWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         /// <summary>
         /// The attribute order differs from the neighbouring declarations, but that has no effect.
         /// Only member order matters for the vtable.
         /// </summary>
         [TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
-        void SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        void SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1)]
-        void QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        void QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         [TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
-        void InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] newPoints);
+        void InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] newPoints);
         /// <summary>
         /// The array length is taken from comingIn. goingAway is the number of existing points
         /// replaced at Index.

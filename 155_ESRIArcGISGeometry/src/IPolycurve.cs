@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -11,10 +11,10 @@ namespace ESRI.ArcObjects.Core
     [ComImport, TypeLibType((short)0x100), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("4AFF82E0-F984-11d1-BCA7-0000F875BCCE")]
     public interface IPolycurve : ICurve
     {
-        [DispId(0x60010000), ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        esriGeometryType GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [DispId(0x60010001), ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        esriGeometryDimension Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [DispId(0x60010000), ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        esriGeometryType GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [DispId(0x60010001), ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        esriGeometryDimension Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         /// <summary>
         /// Both the getter and the setter are declared here. The setter must stay immediately after
         /// the getter to keep the slot order.
@@ -64,17 +64,17 @@ namespace ESRI.ArcObjects.Core
         /// callee fills.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         /// <summary>
         /// The three trailing doubles and bool are [In, Out] by reference. Initialize them before
         /// the call, because the callee overwrites them.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         /// <summary>
         /// fromDistance and toDistance follow the same asRatio rule as QueryPoint. The subcurve
         /// comes back as a new out reference.

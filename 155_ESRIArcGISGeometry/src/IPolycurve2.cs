@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     /// <summary>
     /// Dual COM interface that extends IPolycurve. Every inherited member is declared again here,
@@ -22,11 +22,11 @@ namespace ESRI.ArcObjects.Core
         /// by name.
         /// </summary>
         [DispId(1610678272)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610678273)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610678274)]
         ISpatialReference SpatialReference { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610678276)]
@@ -82,24 +82,24 @@ namespace ESRI.ArcObjects.Core
         /// esriSegmentExtension behaviour that applies to distances outside the curve.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 
         /// <summary>
         /// DistanceAlongCurve, distanceFromCurve and bRightSide are marshalled [In, Out] by ref, so
         /// callers must pass initialised variables. The results are written back into them.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 
         /// <summary>
         /// The tangent line passed in is filled in place. Length is the length given to that line,
         /// not a distance along the curve.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 
         /// <summary>
         /// outSubcurve is a fresh out reference. With asRatio true, both distances are fractions of

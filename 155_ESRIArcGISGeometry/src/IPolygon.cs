@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// <P>Describes a two-dimensional surface by its closed exterior boundary</P> <P>and by optional interior (hole) boundaries.</P>
@@ -17,7 +17,7 @@ namespace ESRI.ArcObjects.Core
         /// <P>Returns the geometry type of the object.</P>
         /// </summary>
         [DispId(1610678272)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         esriGeometryType GeometryType
         {
             // Every member inherited from the base interfaces is declared again here, in the same
@@ -27,7 +27,7 @@ namespace ESRI.ArcObjects.Core
             // reach the wrong native method with mismatched arguments. The ComAliasName on the
             // return value only records the type-library name of the enumeration and does not
             // change how the value is marshalled.
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
@@ -36,14 +36,14 @@ namespace ESRI.ArcObjects.Core
         /// <P>Returns the topological dimension of a geometry object.</P>
         /// </summary>
         [DispId(1610678273)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         esriGeometryDimension Dimension
         {
             // The getter is declared as InternalCall with no body. The runtime routes it through
             // the COM interface pointer of the underlying object, so the signature must match the
             // native slot exactly. The DispId is used only by late-bound callers, not by this
             // vtable binding.
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
@@ -206,7 +206,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="asRatio">A reference to a Boolean (in)</param>
         /// <param name="outPoint">A reference to a Point (in)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 
         /// <summary>
         /// QueryPointAndDistance Method
@@ -219,7 +219,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="distanceFromCurve">A reference to a Double (outRef)</param>
         /// <param name="bRightSide">A reference to a Boolean (outRef)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 
         /// <summary>
         /// <P>Queries the tangent of the polycurve at the distance DistanceAlongCurve, and stores it in an existing Line object.</P> <P>The "Length" parameter indicates the magnitude of the tangent.</P>
@@ -230,7 +230,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="Length">A reference to a Double (in)</param>
         /// <param name="tangent">A reference to a Line (in)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 
         /// <summary>
         /// <P>Queries the normal of the curve at the distance DistanceAlongCurve, and stores it in an existing Line object.</P> <P>The "Length" parameter indicates the magnitude of the normal.</P>
@@ -241,7 +241,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="Length">A reference to a Double (in)</param>
         /// <param name="Normal">A reference to a Line (in)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 
         /// <summary>
         /// <P>Makes a copy of the polycurve from fromDistance to toDistance optionally ratio-ed.</P>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// <P>The enhanced IPolygon interface offers additional methods and properties for iterating the boundaries of a polygon.</P>
@@ -16,7 +16,7 @@ namespace ESRI.ArcObjects.Core
         /// <summary>
         /// <P>Returns the geometry type of the object.</P>
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         [DispId(1610678272)]
         esriGeometryType GeometryType
         {
@@ -25,7 +25,7 @@ namespace ESRI.ArcObjects.Core
             // the Ex and component methods come last. The whole list must stay in the native slot
             // order, because a managed caller that casts to IPolygon2 reaches members by position
             // in this declaration alone.
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
@@ -34,12 +34,12 @@ namespace ESRI.ArcObjects.Core
         /// <P>Returns the topological dimension of a geometry object.</P>
         /// </summary>
         [DispId(1610678273)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         esriGeometryDimension Dimension
         {
             // The attribute order on accessors can differ from IPolygon without effect. Only the
             // member and accessor order matter for binding.
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
@@ -196,7 +196,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="asRatio">A reference to a Boolean (in)</param>
         /// <param name="outPoint">A reference to a Point (in)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 
         /// <summary>
         /// QueryPointAndDistance Method
@@ -209,7 +209,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="distanceFromCurve">A reference to a Double (outRef)</param>
         /// <param name="bRightSide">A reference to a Boolean (outRef)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 
         /// <summary>
         /// <P>Queries the tangent of the polycurve at the distance DistanceAlongCurve, and stores it in an existing Line object.</P> <P>The "Length" parameter indicates the magnitude of the tangent.</P>
@@ -220,7 +220,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="Length">A reference to a Double (in)</param>
         /// <param name="tangent">A reference to a Line (in)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 
         /// <summary>
         /// <P>Queries the normal of the curve at the distance DistanceAlongCurve, and stores it in an existing Line object.</P> <P>The "Length" parameter indicates the magnitude of the normal.</P>
@@ -231,7 +231,7 @@ namespace ESRI.ArcObjects.Core
         /// <param name="Length">A reference to a Double (in)</param>
         /// <param name="Normal">A reference to a Line (in)</param>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 
         /// <summary>
         /// <P>Makes a copy of the polycurve from fromDistance to toDistance optionally ratio-ed.</P>

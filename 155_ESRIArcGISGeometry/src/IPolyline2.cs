@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// COM interop definition; the member order below must match the native vtable exactly, since
@@ -12,20 +12,20 @@ namespace ESRI.ArcObjects.Core
 	public interface IPolyline2 : IPolyline
 	{
 		[DispId(1610678272)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 		esriGeometryType GeometryType
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 			get;
 		}
 
 		[DispId(1610678273)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 		esriGeometryDimension Dimension
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			get;
 		}
 
@@ -110,18 +110,18 @@ namespace ESRI.ArcObjects.Core
 		/// so 0.5 on a 10-unit line means 5 units.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+		void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 		/// <summary>
 		/// DistanceAlongCurve, distanceFromCurve and bRightSide are in/out references, so the
 		/// caller must pass initialized variables; the native side overwrites them with the
 		/// results.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+		void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+		void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+		void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 		/// <summary>
 		/// outSubcurve is created on the native side and handed back as an out parameter, unlike
 		/// the Query methods, which fill a caller-supplied object.

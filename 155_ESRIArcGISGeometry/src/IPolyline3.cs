@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// Repeats every IPolyline2 member in the same order before adding new ones, because COM calls
@@ -12,20 +12,20 @@ namespace ESRI.ArcObjects.Core
 	public interface IPolyline3 : IPolyline2
 	{
 		[DispId(1610678272)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 		esriGeometryType GeometryType
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 			get;
 		}
 
 		[DispId(1610678273)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 		esriGeometryDimension Dimension
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			get;
 		}
 
@@ -101,17 +101,17 @@ namespace ESRI.ArcObjects.Core
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+		void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 		/// <summary>
 		/// The three ref arguments are both read and written, so locals must be initialized before
 		/// the call.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+		void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+		void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+		void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
 		[MethodImpl(MethodImplOptions.InternalCall)]

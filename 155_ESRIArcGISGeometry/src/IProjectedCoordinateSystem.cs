@@ -1,9 +1,8 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using ESRI.ArcObjects;
 
     /// <summary>
     /// Inherits ISpatialReference, so its members come first in the vtable; ComConversionLoss marks
@@ -67,9 +66,9 @@ namespace ESRI.ArcObjects.Core
         /// points are converted in place.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Forward([In] int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] Points);
+        void Forward([In] int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] Points);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Inverse([In] int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] Points);
+        void Inverse([In] int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] Points);
         /// <summary>
         /// Indexed property accessors are written as get_ and set_ methods, because C# cannot
         /// declare a parameterised property here; inDegrees picks the unit.

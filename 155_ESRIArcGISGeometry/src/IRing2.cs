@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 
     /// <summary>
@@ -19,19 +19,19 @@ namespace ESRI.ArcObjects.Core
         /// through either interface.
         /// </summary>
         [DispId(1610678272)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         esriGeometryType GeometryType
         {
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
 
         [DispId(1610678273)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         esriGeometryDimension Dimension
         {
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
@@ -132,20 +132,20 @@ namespace ESRI.ArcObjects.Core
         /// When asRatio is true, 0 maps to the start of the ring and 1 to Length.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 
         /// <summary>
         /// The ref doubles and bool are both inputs and outputs and must be assigned before the
         /// call.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In] [Out] ref double DistanceAlongCurve, [In] [Out] ref double distanceFromCurve, [In] [Out] ref bool bRightSide);
+        void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In] [Out] ref double DistanceAlongCurve, [In] [Out] ref double distanceFromCurve, [In] [Out] ref bool bRightSide);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 
         /// <summary>
         /// The out parameter is written by the callee, so a prior value in the variable is ignored.

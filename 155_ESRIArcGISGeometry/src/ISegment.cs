@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// COM interface; the GUID must match the native type library, and member order fixes vtable
@@ -18,21 +18,21 @@ namespace ESRI.ArcObjects.Core
 		/// moving a member changes which native method runs even if its DispId stays.
 		/// </summary>
 		[DispId(0x60020000)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 		esriGeometryType GeometryType
 		{
 			// InternalCall with no body means the runtime dispatches straight to the COM vtable
 			// slot; a failing HRESULT comes back as a COMException.
 			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
 			get;
 		}
 		[DispId(0x60020001)]
-		[ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+		[ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 		esriGeometryDimension Dimension
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+			[return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
 			get;
 		}
 		[DispId(0x60020002)]
@@ -113,17 +113,17 @@ namespace ESRI.ArcObjects.Core
 		/// length 10 names the point 5 units along; when false it is an absolute distance.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+		void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
 		/// <summary>
 		/// The three ref values are outputs written by the engine; their incoming values are
 		/// marshalled in as well, so they must be initialised before the call.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In] [Out] ref double DistanceAlongCurve, [In] [Out] ref double distanceFromCurve, [In] [Out] ref bool bRightSide);
+		void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In] [Out] ref double DistanceAlongCurve, [In] [Out] ref double distanceFromCurve, [In] [Out] ref bool bRightSide);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+		void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+		void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -140,10 +140,10 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryAttributes(bool getAttributes, bool getAwareness, [ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes from, [ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes to);
+		void QueryAttributes(bool getAttributes, bool getAwareness, [ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes from, [ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes to);
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void PutAttributes(bool PutAttributes, bool putAwareness, [ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes from, [ComAliasName("ESRI.ArcObjects.Core.esriPointAttributes")] ref esriPointAttributes to);
+		void PutAttributes(bool PutAttributes, bool putAwareness, [ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes from, [ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes to);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		void HasVertexAttributes(esriGeometryAttributes attributeType, out bool hasFromAttribute, out bool hasToAttribute);
@@ -197,10 +197,10 @@ namespace ESRI.ArcObjects.Core
 		void QueryCentroidCorrection(ref double weightedCentroidX, ref double weightedCentroidY, ref double areaCorrection);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		void QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope Envelope);
+		void QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope Envelope);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		int HorizontalIntersectionCount([ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint p, out bool pointOnLine);
+		int HorizontalIntersectionCount([ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint p, out bool pointOnLine);
 		/// <summary>
 		/// fromSegment and toSegment go in as ref and come back as the two halves, so the caller
 		/// must hold variables for both before calling.
@@ -221,7 +221,7 @@ namespace ESRI.ArcObjects.Core
 		void Densify(int numNewSegments, double maxDeviation, ref int numSegments, [MarshalAs(UnmanagedType.Interface)] ref ILine segments);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		void MaxDistanceFromLine([ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint baseFrom, [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint baseTo, double minOffset, double fromArcDistance, double toArcDistance, ref double maxOffset, ref double atArcDistance, [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint farPoint);
+		void MaxDistanceFromLine([ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint baseFrom, [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint baseTo, double minOffset, double fromArcDistance, double toArcDistance, ref double maxOffset, ref double atArcDistance, [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint farPoint);
 		/// <summary>
 		/// distanceMeasure is input only ([In]); distanceRatio is written back through the ref.
 		/// </summary>
@@ -230,10 +230,10 @@ namespace ESRI.ArcObjects.Core
 		void ConvertDistanceMeasureToRatio([In] double distanceMeasure, ref double distanceRatio);
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryWKSFromPoint([ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint p);
+		void QueryWKSFromPoint([ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint p);
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryWKSToPoint([ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref WKSPoint p);
+		void QueryWKSToPoint([ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ref WKSPoint p);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void GeographicShift(double splitLongitude);
 	}

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	[ComImport]
 	[Guid("B3FE6B20-4FC2-11D1-834E-0000F8775BE9")]

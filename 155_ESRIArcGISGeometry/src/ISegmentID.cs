@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	[ComImport]
 	[Guid("703052BD-25F1-11D3-9F3F-00C04F6BDF0D")]

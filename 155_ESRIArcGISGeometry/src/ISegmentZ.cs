@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	[ComImport]
 	[Guid("61B43A4B-E3D5-11D2-9F2E-00C04F6BDF0D")]

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.Geometry {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     
@@ -12,7 +12,7 @@ namespace ESRI.ArcObjects.Core {
     [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [Guid("3267D410-F5D9-11D3-9F69-00C04F6BDD7F")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISpatialReference2 : ESRI.ArcObjects.Core.ISpatialReference {
+    public interface ISpatialReference2 : ESRI.ArcGIS.Geometry.ISpatialReference {
         
         [DispId(1610678272)]
         string Name {
@@ -52,30 +52,30 @@ namespace ESRI.ArcObjects.Core {
         /// Restricted handle to the native implementation, returned as a plain int; it is only
         /// meaningful to the native library and is not a managed reference.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriSpatialReferenceImplHandle")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriSpatialReferenceImplHandle")]
         [DispId(1610743808)]
         int SpatialReferenceImpl {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriSpatialReferenceImplHandle")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriSpatialReferenceImplHandle")]
             get;
         }
         
         [DispId(1610743809)]
-        [ComAliasName("ESRI.ArcObjects.Core.esriPrecisionImplHandle")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriPrecisionImplHandle")]
         int PrecisionImpl {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriPrecisionImplHandle")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriPrecisionImplHandle")]
             get;
         }
         
-        [ComAliasName("ESRI.ArcObjects.Core.esriPrecisionExImplHandle")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriPrecisionExImplHandle")]
         [DispId(1610743810)]
         int PrecisionExImpl {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriPrecisionExImplHandle")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriPrecisionExImplHandle")]
             get;
         }
         
@@ -93,7 +93,7 @@ namespace ESRI.ArcObjects.Core {
         /// IsXYPrecisionEqual family further down; keep this shape to match the native signature.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void IsPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference otherSR, out bool IsPrecisionEqual);
+        void IsPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference otherSR, out bool IsPrecisionEqual);
         
         /// <summary>
         /// Sets the XY false origin and units together as one call, so the native side sees a
@@ -147,7 +147,7 @@ namespace ESRI.ArcObjects.Core {
         void SetMDomain([In()] double inMMin, [In()] double inMMax);
         
         [DispId(1610743827)]
-        ESRI.ArcObjects.Core.ILinearUnit ZCoordinateUnit {
+        ESRI.ArcGIS.Geometry.ILinearUnit ZCoordinateUnit {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
@@ -163,26 +163,26 @@ namespace ESRI.ArcObjects.Core {
         void Changed();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        bool IsXYPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference otherSR);
+        bool IsXYPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference otherSR);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        bool IsMPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference otherSR);
+        bool IsMPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference otherSR);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        bool IsZPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference otherSR);
+        bool IsZPrecisionEqual([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference otherSR);
         
         /// <summary>
         /// cPoints (parameter 0) tells the marshaller how many elements of Points to copy, so it
         /// must not exceed the array length.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void ApplyXYPrecision(int cPoints, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ESRI.ArcObjects.Core.WKSPoint[] Points);
+        void ApplyXYPrecision(int cPoints, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ESRI.ArcGIS.esriSystem.WKSPoint[] Points);
         
         /// <summary>
         /// All three arrays are sized by cPoints, so ms and zs must each hold at least cPoints
         /// entries, one per point.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void ApplyPrecision(int cPoints, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ESRI.ArcObjects.Core.WKSPoint[] Points, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] double[] ms, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] double[] zs);
+        void ApplyPrecision(int cPoints, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] ESRI.ArcGIS.esriSystem.WKSPoint[] Points, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] double[] ms, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] double[] zs);
     }
 }

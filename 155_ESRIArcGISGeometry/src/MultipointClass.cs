@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     /// <summary>
     /// Runtime-callable wrapper for a COM coclass. Constructing it with new creates the native
@@ -113,7 +113,7 @@ namespace ESRI.ArcObjects.Core
         [TypeLibFuncAttribute((System.Int16)1)]
         public virtual extern void AddWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// Same restricted, Count-sized struct array as AddWKSPoints. Count must not exceed
@@ -123,7 +123,7 @@ namespace ESRI.ArcObjects.Core
         [TypeLibFuncAttribute((System.Int16)1)]
         public virtual extern void SetWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// The array is [Out] only. The caller allocates it with at least Count elements, and the
@@ -135,7 +135,7 @@ namespace ESRI.ArcObjects.Core
         public virtual extern void QueryWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Index, [In]
         [MarshalAs(UnmanagedType.I4)] int Count, [Out]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// The count comes from parameter 1, Count. Index picks the insert position in the
@@ -146,7 +146,7 @@ namespace ESRI.ArcObjects.Core
         public virtual extern void InsertWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Index, [In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] newPoints);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] newPoints);
 
         /// <summary>
         /// SizeParamIndex 1 refers to comingIn, so newPoints must hold comingIn elements. goingAway
@@ -288,7 +288,7 @@ namespace ESRI.ArcObjects.Core
         [TypeLibFuncAttribute((System.Int16)1)]
         extern void IPointCollection2.AddWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// Restricted. The count comes from parameter 0.
@@ -297,7 +297,7 @@ namespace ESRI.ArcObjects.Core
         [TypeLibFuncAttribute((System.Int16)1)]
         extern void IPointCollection2.SetWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// [Out]: the caller provides an array of at least Count elements, and it is filled on
@@ -308,7 +308,7 @@ namespace ESRI.ArcObjects.Core
         extern void IPointCollection2.QueryWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Index, [In]
         [MarshalAs(UnmanagedType.I4)] int Count, [Out]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// Restricted. The count comes from parameter 1.
@@ -318,7 +318,7 @@ namespace ESRI.ArcObjects.Core
         extern void IPointCollection2.InsertWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Index, [In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] newPoints);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] newPoints);
 
         /// <summary>
         /// The incoming size is comingIn (parameter 1), and goingAway existing points are dropped.
@@ -462,7 +462,7 @@ namespace ESRI.ArcObjects.Core
         [TypeLibFuncAttribute((System.Int16)1)]
         extern void IPointCollection3.AddWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// Restricted. The count comes from parameter 0.
@@ -471,7 +471,7 @@ namespace ESRI.ArcObjects.Core
         [TypeLibFuncAttribute((System.Int16)1)]
         extern void IPointCollection3.SetWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)0)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// [Out] array with at least Count elements, allocated by the caller.
@@ -481,7 +481,7 @@ namespace ESRI.ArcObjects.Core
         extern void IPointCollection3.QueryWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Index, [In]
         [MarshalAs(UnmanagedType.I4)] int Count, [Out]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
 
         /// <summary>
         /// Restricted. The count comes from parameter 1.
@@ -491,7 +491,7 @@ namespace ESRI.ArcObjects.Core
         extern void IPointCollection3.InsertWKSPoints([In]
         [MarshalAs(UnmanagedType.I4)] int Index, [In]
         [MarshalAs(UnmanagedType.I4)] int Count, [In]
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] newPoints);
+        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = (int)1)] [ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] newPoints);
 
         /// <summary>
         /// The incoming size is comingIn.
@@ -596,18 +596,18 @@ namespace ESRI.ArcObjects.Core
         #region IGeometry2 Members
 
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType IGeometry2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         get; }
 
         /// <summary>
         /// Explicit IGeometry2 view. The ComAliasName attributes keep the enum tied to its
         /// type-library name.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension IGeometry2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         get; }
 
         /// <summary>
@@ -676,7 +676,7 @@ namespace ESRI.ArcObjects.Core
         /// straight through.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        public virtual extern void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
 
         #endregion
 
@@ -687,17 +687,17 @@ namespace ESRI.ArcObjects.Core
 
         #region IGeometry3 Members
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType IGeometry3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         get; }
 
         /// <summary>
         /// Explicit IGeometry3 view of Dimension.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension IGeometry3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         get; }
 
         /// <summary>
@@ -762,7 +762,7 @@ namespace ESRI.ArcObjects.Core
         /// Explicit IGeometry3 slot with the same six arguments as the public ProjectEx.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry3.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        extern void IGeometry3.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
 
         #endregion
 
@@ -774,24 +774,24 @@ namespace ESRI.ArcObjects.Core
         /// variable with no COM object created.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+        public virtual extern void QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
 
 
 
         /// <summary>
         /// Explicit IGeometry4 view of GeometryType.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType IGeometry4.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         get; }
 
         /// <summary>
         /// Explicit IGeometry4 view of Dimension.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension IGeometry4.Dimension { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         get; }
 
         /// <summary>
@@ -856,13 +856,13 @@ namespace ESRI.ArcObjects.Core
         /// Explicit slot with the ProjectEx arguments.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry4.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        extern void IGeometry4.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
 
         /// <summary>
         /// Explicit slot for the struct-by-ref envelope query.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry4.QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+        extern void IGeometry4.QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
 
 
         #endregion
@@ -958,17 +958,17 @@ namespace ESRI.ArcObjects.Core
         #region IMultipoint Members
 
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType IMultipoint.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         get; }
 
         /// <summary>
         /// Explicit IMultipoint view of Dimension.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension IMultipoint.Dimension { [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         get; }
 
         /// <summary>
@@ -1157,14 +1157,14 @@ namespace ESRI.ArcObjects.Core
         #region IProximityOperator Members
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint nearest);
+        public virtual extern void QueryNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint nearest);
 
         /// <summary>
         /// Returns a new point, whereas QueryNearestPoint writes into one the caller supplies.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPoint ReturnNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension);
+        public virtual extern IPoint ReturnNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension);
 
         /// <summary>
         /// The distance comes back as a double from the native side.
@@ -1206,7 +1206,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IGeometry Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [In]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] esriGeometryDimension resultDimension);
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] esriGeometryDimension resultDimension);
 
         /// <summary>
         /// Returns a new geometry.
@@ -1273,7 +1273,7 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFuncAttribute((System.Int16)1)]
-        public virtual extern void TopologyCache([ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] out int topologyCacheHandle);
+        public virtual extern void TopologyCache([ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] out int topologyCacheHandle);
 
         #endregion
 
@@ -1319,7 +1319,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         extern IGeometry ITopologicalOperator2.Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [In]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] esriGeometryDimension resultDimension);
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] esriGeometryDimension resultDimension);
 
         /// <summary>
         /// Explicit slot.
@@ -1392,7 +1392,7 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFuncAttribute((System.Int16)1)]
-        extern void ITopologicalOperator2.TopologyCache([ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] out int topologyCacheHandle);
+        extern void ITopologicalOperator2.TopologyCache([ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] out int topologyCacheHandle);
 
         /// <summary>
         /// The count comes from numBuffers (parameter 0). distances needs at least numBuffers
@@ -1448,7 +1448,7 @@ namespace ESRI.ArcObjects.Core
         /// values boxed in VARIANT objects.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ConstructIntersectionEx([MarshalAs(UnmanagedType.Interface)] ISegment segment1, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension extension1, [MarshalAs(UnmanagedType.Interface)] ISegment segment2, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension extension2, [Optional]
+        public virtual extern void ConstructIntersectionEx([MarshalAs(UnmanagedType.Interface)] ISegment segment1, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension extension1, [MarshalAs(UnmanagedType.Interface)] ISegment segment2, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension extension2, [Optional]
         out double params1, [Optional]
         out double params2, [Optional]
         out int tangentBits);
@@ -1457,7 +1457,7 @@ namespace ESRI.ArcObjects.Core
         /// The outputs are VARIANTs surfaced as object and need a cast after the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ConstructIntersection([MarshalAs(UnmanagedType.Interface)] ISegment segment1, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension extension1, [MarshalAs(UnmanagedType.Interface)] ISegment segment2, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension extension2, [Optional]
+        public virtual extern void ConstructIntersection([MarshalAs(UnmanagedType.Interface)] ISegment segment1, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension extension1, [MarshalAs(UnmanagedType.Interface)] ISegment segment2, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension extension2, [Optional]
         [MarshalAs(UnmanagedType.Struct)] out object params1, [Optional]
         [MarshalAs(UnmanagedType.Struct)] out object params2, [Optional]
         [MarshalAs(UnmanagedType.Struct)] out object isTangentPoint);
@@ -1473,7 +1473,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool HitTest([MarshalAs(UnmanagedType.Interface)] IPoint QueryPoint, [In]
         double searchRadius, [In]
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryHitPartType")] esriGeometryHitPartType geometryPart, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, [In, Out]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryHitPartType")] esriGeometryHitPartType geometryPart, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, [In, Out]
         ref double hitDistance, [In, Out]
         ref int hitPartIndex, [In, Out]
         ref int hitSegmentIndex, [In, Out]
@@ -1619,7 +1619,7 @@ namespace ESRI.ArcObjects.Core
         /// Direction selects which way the transformation is applied.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Transform([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
+        public virtual extern void Transform([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
 
 
         #endregion

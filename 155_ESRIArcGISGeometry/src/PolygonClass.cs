@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -63,18 +63,18 @@ namespace ESRI.ArcObjects.Core
         /// the call by value, so later edits to the caller's array do not affect the polygon.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void AddWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        public virtual extern void AddWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        public virtual extern void SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         /// <summary>
         /// This is the only point-query overload marked [Out], so filled WKSPoint structs are
         /// copied back into the caller's array. Only Count elements are copied back, starting at
         /// element 0 of the array.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        public virtual extern void QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] newPoints);
+        public virtual extern void InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] newPoints);
         /// <summary>
         /// comingIn is parameter index 1, so SizeParamIndex=1 sends comingIn elements from
         /// newPoints. goingAway is a separate count of existing points to remove. Example:
@@ -109,8 +109,8 @@ namespace ESRI.ArcObjects.Core
         /// IGeometry2-typed reference. Each version of a COM interface has its own vtable slots, so
         /// every versioned interface repeats the same members.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IGeometry2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IGeometry2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IGeometry2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IGeometry2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         /// <summary>
         /// The setter's MarshalAs Interface passes the spatial reference as a COM interface
         /// pointer. No copy is made on the managed side.
@@ -136,21 +136,21 @@ namespace ESRI.ArcObjects.Core
         /// are separate explicit slots.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        public virtual extern void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
         /// <summary>
         /// Repeats the IGeometry2 members for the IGeometry3 vtable. Keep the order and signatures
         /// matching the interface, because COM dispatch is by slot position.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
         extern esriGeometryType IGeometry3.GeometryType {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
             get;
         }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
         extern esriGeometryDimension IGeometry3.Dimension {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
+            [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
             get;
         }
         extern ISpatialReference IGeometry3.SpatialReference {
@@ -183,15 +183,15 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IGeometry3.GeoNormalizeFromLongitude(double Longitude);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry3.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        extern void IGeometry3.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
         /// <summary>
         /// The WKSEnvelope is passed by ref, so the caller's struct is filled in place. It must be
         /// a declared variable, not a temporary value.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IGeometry4.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IGeometry4.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        public virtual extern void QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IGeometry4.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IGeometry4.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IGeometry4.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IGeometry4.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -208,9 +208,9 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IGeometry4.GeoNormalizeFromLongitude(double Longitude);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry4.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        extern void IGeometry4.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry4.QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+        extern void IGeometry4.QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
         /// <summary>
         /// The optional before and after arguments are VARIANTs, as in AddPoint. Leaving them out
         /// sends Type.Missing.
@@ -318,8 +318,8 @@ namespace ESRI.ArcObjects.Core
         public virtual extern void RemoveGeometries(int Index, int Count);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GeometriesChanged();
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType ICurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension ICurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType ICurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension ICurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference ICurve.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool ICurve.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -344,21 +344,21 @@ namespace ESRI.ArcObjects.Core
         /// length. Example: 0.25 on a curve 400 units long gives the point 100 units along.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        public virtual extern void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         /// <summary>
         /// The three trailing ref values are [In, Out], so each is overwritten with a result. They
         /// must be writable locals.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        public virtual extern void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         /// <summary>
         /// Length is the length of the tangent line written into the supplied ILine. The ILine
         /// object is filled in place.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        public virtual extern void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        public virtual extern void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         /// <summary>
         /// outSubcurve is a C# out parameter, so it is always assigned on return unless a
         /// COMException is thrown. With asRatio true, fromDistance 0.5 and toDistance 1.0 give the
@@ -368,8 +368,8 @@ namespace ESRI.ArcObjects.Core
         public virtual extern void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ReverseOrientation();
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IPolycurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IPolycurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IPolycurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IPolycurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolycurve.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolycurve.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -401,13 +401,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolycurve.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolycurve.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolycurve.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolycurve.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -437,8 +437,8 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SplitAtDistance(double Distance, bool asRatio, bool createPart, out bool SplitHappened, out int newPartIndex, out int newSegmentIndex);
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IPolycurve2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IPolycurve2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IPolycurve2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IPolycurve2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolycurve2.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolycurve2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -462,13 +462,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve2.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolycurve2.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolycurve2.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolycurve2.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolycurve2.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -511,8 +511,8 @@ namespace ESRI.ArcObjects.Core
         public virtual extern void QueryCentroid([MarshalAs(UnmanagedType.Interface)] IPoint Center);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void QueryLabelPoint([MarshalAs(UnmanagedType.Interface)] IPoint LabelPoint);
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IPolygon.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IPolygon.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IPolygon.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IPolygon.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolygon.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolygon.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -536,13 +536,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolygon.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolygon.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolygon.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolygon.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolygon.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolygon.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -581,8 +581,8 @@ namespace ESRI.ArcObjects.Core
         public virtual extern void Close();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SimplifyPreserveFromTo();
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IPolygon2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IPolygon2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IPolygon2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IPolygon2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolygon2.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolygon2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -606,13 +606,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolygon2.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon2.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolygon2.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon2.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolygon2.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon2.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolygon2.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon2.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolygon2.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolygon2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -675,8 +675,8 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetOutermostComponents(int numComponentsRequested, out int numComponentsReturned, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] IPolygon[] components, out bool moreComponentsExist);
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] extern esriGeometryType IPolygon3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] extern esriGeometryDimension IPolygon3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] extern esriGeometryType IPolygon3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] extern esriGeometryDimension IPolygon3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolygon3.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolygon3.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -700,13 +700,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolygon3.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon3.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolygon3.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon3.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolygon3.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon3.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolygon3.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolygon3.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolygon3.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolygon3.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -863,13 +863,13 @@ namespace ESRI.ArcObjects.Core
         /// nearest is filled in place. The caller supplies the point object.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint nearest);
+        public virtual extern void QueryNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint nearest);
         /// <summary>
         /// Unlike QueryNearestPoint, this returns a new point object on every call.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPoint ReturnNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension);
+        public virtual extern IPoint ReturnNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern double ReturnDistance([MarshalAs(UnmanagedType.Interface)] IGeometry other);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -890,7 +890,7 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IGeometry Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] esriGeometryDimension resultDimension);
+        public virtual extern IGeometry Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] esriGeometryDimension resultDimension);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IGeometry Union([MarshalAs(UnmanagedType.Interface)] IGeometry other);
@@ -927,7 +927,7 @@ namespace ESRI.ArcObjects.Core
         /// carries no managed type safety.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void TopologyCache([ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] out int topologyCacheHandle);
+        public virtual extern void TopologyCache([ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] out int topologyCacheHandle);
         /// <summary>
         /// IsSimple and IsKnownSimple exist only on ITopologicalOperator2, so they are reachable
         /// only through that interface.
@@ -944,7 +944,7 @@ namespace ESRI.ArcObjects.Core
         extern IGeometry ITopologicalOperator2.ConvexHull();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        extern IGeometry ITopologicalOperator2.Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] esriGeometryDimension resultDimension);
+        extern IGeometry ITopologicalOperator2.Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] esriGeometryDimension resultDimension);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         extern IGeometry ITopologicalOperator2.Union([MarshalAs(UnmanagedType.Interface)] IGeometry other);
@@ -972,7 +972,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ITopologicalOperator2.ClipDense([MarshalAs(UnmanagedType.Interface)] IEnvelope clipperEnvelope, double denseDistance);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        extern void ITopologicalOperator2.TopologyCache([ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] out int topologyCacheHandle);
+        extern void ITopologicalOperator2.TopologyCache([ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] out int topologyCacheHandle);
         /// <summary>
         /// SizeParamIndex=0: numBuffers sets how many distances are sent. For example, numBuffers 2
         /// with {10, 20, 30} sends 10 and 20.
@@ -990,7 +990,7 @@ namespace ESRI.ArcObjects.Core
         /// overwritten with results. hitPoint is filled in place.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool HitTest([MarshalAs(UnmanagedType.Interface)] IPoint QueryPoint, double searchRadius, [ComAliasName("ESRI.ArcObjects.Core.esriGeometryHitPartType")] esriGeometryHitPartType geometryPart, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, [In, Out] ref double hitDistance, [In, Out] ref int hitPartIndex, [In, Out] ref int hitSegmentIndex, [In, Out] ref bool bRightSide);
+        public virtual extern bool HitTest([MarshalAs(UnmanagedType.Interface)] IPoint QueryPoint, double searchRadius, [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryHitPartType")] esriGeometryHitPartType geometryPart, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, [In, Out] ref double hitDistance, [In, Out] ref int hitPartIndex, [In, Out] ref int hitSegmentIndex, [In, Out] ref bool bRightSide);
         /// <summary>
         /// offsetHow and bevelRatio are optional VARIANTs. Leaving them out sends Type.Missing.
         /// </summary>
@@ -1068,7 +1068,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Rotate([MarshalAs(UnmanagedType.Interface)] IPoint Origin, double RotationAngle);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Transform([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
+        public virtual extern void Transform([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Move3D(double dx, double dy, double dz);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -1078,7 +1078,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RotateVector3D([MarshalAs(UnmanagedType.Interface)] IVector3D axis, double RotationAngle);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Transform3D([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation3D Transformation);
+        public virtual extern void Transform3D([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation3D Transformation);
         /// <summary>
         /// Returns a new geometry. The three inputs are passed as interface pointers.
         /// </summary>

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -55,21 +55,21 @@ namespace ESRI.ArcObjects.Core
         /// coordinate structs in one block instead of one COM call per point.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void AddWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        public virtual extern void AddWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        public virtual extern void SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         /// <summary>
         /// [Out] copies the filled structs back into the caller's array after the call. Without it
         /// the caller would see its own unchanged values. Count sets how many are copied.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] pointStructures);
+        public virtual extern void QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] pointStructures);
         /// <summary>
         /// The length comes from Count, the second parameter, and the structs are inserted before
         /// the vertex at Index.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] WKSPoint[] newPoints);
+        public virtual extern void InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("ESRI.ArcGIS.esriSystem.WKSPoint")] WKSPoint[] newPoints);
         /// <summary>
         /// SizeParamIndex=1 points at comingIn, not goingAway. The array must hold the comingIn new
         /// points, while goingAway only says how many existing vertices are removed. For example,
@@ -113,10 +113,10 @@ namespace ESRI.ArcObjects.Core
         /// member gets one explicit implementation per interface. Dropping any of them leaves that
         /// interface member unimplemented and the type no longer compiles.
         /// </summary>
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IGeometry2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IGeometry2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IGeometry2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IGeometry2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IGeometry2.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IGeometry2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -137,12 +137,12 @@ namespace ESRI.ArcObjects.Core
         /// is used when bAngularDensify is set.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        public virtual extern void ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IGeometry3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IGeometry3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IGeometry3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IGeometry3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IGeometry3.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IGeometry3.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -159,18 +159,18 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IGeometry3.GeoNormalizeFromLongitude(double Longitude);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry3.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        extern void IGeometry3.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
         /// <summary>
         /// e is passed by reference, so the envelope struct is filled in place without allocating
         /// an IEnvelope object.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+        public virtual extern void QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IGeometry4.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IGeometry4.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IGeometry4.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IGeometry4.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IGeometry4.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IGeometry4.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -187,9 +187,9 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IGeometry4.GeoNormalizeFromLongitude(double Longitude);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry4.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
+        extern void IGeometry4.ProjectEx([MarshalAs(UnmanagedType.Interface)] ISpatialReference newReferenceSystem, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GeoTransformation, bool bAngularDensify, double maxSegmentLength, double maxDeviation);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IGeometry4.QueryWKSEnvelope([ComAliasName("ESRI.ArcObjects.Core.WKSEnvelope")] ref WKSEnvelope e);
+        extern void IGeometry4.QueryWKSEnvelope([ComAliasName("ESRI.ArcGIS.esriSystem.WKSEnvelope")] ref WKSEnvelope e);
 
         /// <summary>
         /// As with AddPoint, the optional VARIANT arguments pick the insert position relative to
@@ -291,10 +291,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GeometriesChanged();
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType ICurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension ICurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType ICurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension ICurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference ICurve.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool ICurve.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -319,18 +319,18 @@ namespace ESRI.ArcObjects.Core
         /// length; otherwise it is a distance in map units.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        public virtual extern void QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         /// <summary>
         /// The three trailing ref values are [In, Out] and get overwritten on return, so they must
         /// be initialized before the call because C# requires ref arguments to be assigned.
         /// outPoint is a caller-supplied point that is filled in.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        public virtual extern void QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        public virtual extern void QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        public virtual extern void QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         /// <summary>
         /// outSubcurve is a fresh object returned through an out parameter. The polyline itself is
         /// left unchanged.
@@ -340,10 +340,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ReverseOrientation();
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType ICurve2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension ICurve2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType ICurve2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension ICurve2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference ICurve2.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool ICurve2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -367,13 +367,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ICurve2.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void ICurve2.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void ICurve2.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void ICurve2.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve2.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void ICurve2.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ICurve2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -385,10 +385,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void PutCoordsEx([MarshalAs(UnmanagedType.Interface)] IPoint from, [MarshalAs(UnmanagedType.Interface)] IPoint to);
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType ICurve3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension ICurve3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType ICurve3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension ICurve3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference ICurve3.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool ICurve3.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -412,13 +412,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ICurve3.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void ICurve3.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void ICurve3.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void ICurve3.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ICurve3.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void ICurve3.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ICurve3.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -431,12 +431,12 @@ namespace ESRI.ArcObjects.Core
         /// through the enumerator, not the passed point.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPointsAndDistances([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double searchRadius, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, ref double distanceFromCurve, [MarshalAs(UnmanagedType.Interface)] out IEnumPointAndDistance pointsAndDistances);
+        public virtual extern void QueryPointsAndDistances([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double searchRadius, [In, MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, ref double distanceFromCurve, [MarshalAs(UnmanagedType.Interface)] out IEnumPointAndDistance pointsAndDistances);
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IPolycurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IPolycurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IPolycurve.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IPolycurve.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolycurve.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolycurve.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -460,13 +460,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolycurve.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolycurve.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolycurve.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolycurve.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -493,10 +493,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SplitAtDistance(double Distance, bool asRatio, bool createPart, out bool SplitHappened, out int newPartIndex, out int newSegmentIndex);
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IPolycurve2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IPolycurve2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IPolycurve2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IPolycurve2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolycurve2.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolycurve2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -520,13 +520,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve2.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolycurve2.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolycurve2.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolycurve2.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolycurve2.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolycurve2.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolycurve2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -562,10 +562,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DensifyByAngle(double maxSegmentLength, double maxAngleDeviation);
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IPolyline.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IPolyline.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IPolyline.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IPolyline.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolyline.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolyline.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -589,13 +589,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolyline.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolyline.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolyline.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolyline.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -622,10 +622,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SimplifyNetwork();
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IPolyline2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IPolyline2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IPolyline2.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IPolyline2.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolyline2.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolyline2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -649,13 +649,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline2.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline2.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolyline2.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline2.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolyline2.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline2.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolyline2.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline2.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolyline2.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline2.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -678,10 +678,10 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline2.SimplifyNetwork();
 
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern esriGeometryType IPolyline3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")] get; }
-        [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        extern esriGeometryDimension IPolyline3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+        extern esriGeometryType IPolyline3.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+        [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+        extern esriGeometryDimension IPolyline3.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
         extern ISpatialReference IPolyline3.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern bool IPolyline3.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -705,13 +705,13 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline3.QueryToPoint([MarshalAs(UnmanagedType.Interface)] IPoint to);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline3.QueryPoint([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
+        extern void IPolyline3.QueryPoint([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline3.QueryPointAndDistance([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
+        extern void IPolyline3.QueryPointAndDistance([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint inPoint, bool asRatio, [MarshalAs(UnmanagedType.Interface)] IPoint outPoint, [In, Out] ref double DistanceAlongCurve, [In, Out] ref double distanceFromCurve, [In, Out] ref bool bRightSide);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline3.QueryTangent([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
+        extern void IPolyline3.QueryTangent([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine tangent);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPolyline3.QueryNormal([ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
+        extern void IPolyline3.QueryNormal([ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, double DistanceAlongCurve, bool asRatio, double Length, [MarshalAs(UnmanagedType.Interface)] ILine Normal);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPolyline3.GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -977,10 +977,10 @@ namespace ESRI.ArcObjects.Core
         public virtual extern bool Relation([MarshalAs(UnmanagedType.Interface)] IGeometry other, [MarshalAs(UnmanagedType.BStr)] string relationDescription);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint nearest);
+        public virtual extern void QueryNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension, [MarshalAs(UnmanagedType.Interface)] IPoint nearest);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPoint ReturnNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcObjects.Core.esriSegmentExtension")] esriSegmentExtension Extension);
+        public virtual extern IPoint ReturnNearestPoint([MarshalAs(UnmanagedType.Interface)] IPoint p, [ComAliasName("ESRI.ArcGIS.Geometry.esriSegmentExtension")] esriSegmentExtension Extension);
         /// <summary>
         /// The native component returns the distance directly as the method result.
         /// </summary>
@@ -997,7 +997,7 @@ namespace ESRI.ArcObjects.Core
         public virtual extern IGeometry ConvexHull();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IGeometry Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] esriGeometryDimension resultDimension);
+        public virtual extern IGeometry Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] esriGeometryDimension resultDimension);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IGeometry Union([MarshalAs(UnmanagedType.Interface)] IGeometry other);
@@ -1035,7 +1035,7 @@ namespace ESRI.ArcObjects.Core
         /// The handle comes back as an int alias and is restricted from scripting.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        public virtual extern void TopologyCache([ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] out int topologyCacheHandle);
+        public virtual extern void TopologyCache([ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] out int topologyCacheHandle);
 
         extern bool ITopologicalOperator2.IsSimple { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern bool ITopologicalOperator2.IsKnownSimple { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1049,7 +1049,7 @@ namespace ESRI.ArcObjects.Core
         extern IGeometry ITopologicalOperator2.ConvexHull();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        extern IGeometry ITopologicalOperator2.Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")] esriGeometryDimension resultDimension);
+        extern IGeometry ITopologicalOperator2.Intersect([MarshalAs(UnmanagedType.Interface)] IGeometry other, [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] esriGeometryDimension resultDimension);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         extern IGeometry ITopologicalOperator2.Union([MarshalAs(UnmanagedType.Interface)] IGeometry other);
@@ -1073,7 +1073,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ITopologicalOperator2.ClipDense([MarshalAs(UnmanagedType.Interface)] IEnvelope clipperEnvelope, double denseDistance);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        extern void ITopologicalOperator2.TopologyCache([ComAliasName("ESRI.ArcObjects.Core.TopologyHandle")] out int topologyCacheHandle);
+        extern void ITopologicalOperator2.TopologyCache([ComAliasName("ESRI.ArcGIS.Geometry.TopologyHandle")] out int topologyCacheHandle);
         /// <summary>
         /// SizeParamIndex=0 ties the length of distances to numBuffers, and one buffer is produced
         /// per entry.
@@ -1093,7 +1093,7 @@ namespace ESRI.ArcObjects.Core
         /// true.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool HitTest([MarshalAs(UnmanagedType.Interface)] IPoint QueryPoint, double searchRadius, [ComAliasName("ESRI.ArcObjects.Core.esriGeometryHitPartType")] esriGeometryHitPartType geometryPart, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, [In, Out] ref double hitDistance, [In, Out] ref int hitPartIndex, [In, Out] ref int hitSegmentIndex, [In, Out] ref bool bRightSide);
+        public virtual extern bool HitTest([MarshalAs(UnmanagedType.Interface)] IPoint QueryPoint, double searchRadius, [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryHitPartType")] esriGeometryHitPartType geometryPart, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, [In, Out] ref double hitDistance, [In, Out] ref int hitPartIndex, [In, Out] ref int hitSegmentIndex, [In, Out] ref bool bRightSide);
 
         /// <summary>
         /// offsetHow and bevelRatio are optional VARIANTs and can be omitted.
@@ -1169,7 +1169,7 @@ namespace ESRI.ArcObjects.Core
         /// Direction selects whether the transformation is applied forward or in reverse.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Transform([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
+        public virtual extern void Transform([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Move3D(double dx, double dy, double dz);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -1179,7 +1179,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RotateVector3D([MarshalAs(UnmanagedType.Interface)] IVector3D axis, double RotationAngle);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Transform3D([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation3D Transformation);
+        public virtual extern void Transform3D([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] ITransformation3D Transformation);
         /// <summary>
         /// This returns a new geometry, and this one is not modified.
         /// </summary>

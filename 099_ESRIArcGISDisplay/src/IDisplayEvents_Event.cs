@@ -1,0 +1,10 @@
+// Written from its callers.
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Display
+{
+    [ComVisible(false)]
+    public interface IDisplayEvents_Event
+    {
+    }
+}

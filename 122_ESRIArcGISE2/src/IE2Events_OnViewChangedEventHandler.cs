@@ -1,0 +1,8 @@
+// Written from its callers.
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.E2
+{
+    [ComVisible(false)]
+    public delegate void IE2Events_OnViewChangedEventHandler(IE2View view);
+}

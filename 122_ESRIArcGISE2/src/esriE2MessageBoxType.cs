@@ -1,0 +1,7 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.E2
+{
+    public enum esriE2MessageBoxType
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.esriSystem
+{
+    [ComImport, Guid("77F79D08-C561-439F-86D3-B4E9CA504664"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IXMLSerializeData
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Written from its callers.
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.esriSystem
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct WKSPointZ
+    {
+        public double X;
+        public double Y;
+        public double Z;
+    }
+}
