@@ -226,6 +226,9 @@ namespace ESRI.ArcGIS.ReaderControl
 
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName, DispId(15)]
         public extern virtual bool get_ShowScrollbars([In] esriARViewType viewType);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName, DispId(8)]
+        public extern virtual bool get_ARWindowVisible([In] esriARWindows win);
         extern bool IARControl.TOCVisible
         {
             [MethodImpl(MethodImplOptions.InternalCall)] get;

@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.ReaderControl
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 	[System.Runtime.InteropServices.Guid("A9A61E12-928C-44FB-A150-A5480C72C7F4")]
 	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-	public interface IARControlDefault
+	public interface IARControlDefault : IARControl
 	{
 		
 		/// <summary>
@@ -92,6 +92,11 @@ void set_ShowScrollbars([System.Runtime.InteropServices.In] esriARViewType viewT
 		[System.Runtime.CompilerServices.SpecialName]
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 bool get_ShowScrollbars([System.Runtime.InteropServices.In] esriARViewType viewType);
+		
+		[System.Runtime.InteropServices.DispId(8)]
+		[System.Runtime.CompilerServices.SpecialName]
+[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+bool get_ARWindowVisible([System.Runtime.InteropServices.In] esriARWindows win);
 		
 		
 		[System.Runtime.InteropServices.DispId(19)]
