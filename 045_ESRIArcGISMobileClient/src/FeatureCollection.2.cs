@@ -1,8 +1,5 @@
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Data;
-using ESRI.ArcGIS.Mobile.Selection;
-using ESRI.ArcGIS.Mobile.Client.Selection;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.FieldTypes;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Rendering;
-using ESRI.ArcGIS.Mobile.RuntimeResources;
-using ESRI.ArcGIS.Mobile.Utility;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {
@@ -17,7 +13,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// are updated as well.
     /// </summary>
     /// <typeparam name="T">Any type that derives from Feature.</typeparam>
-    public sealed class FeatureCollection<T> : BindingList<T>, IDisposable where T : Feature
+    public class FeatureCollection<T> : BindingList<T>, IDisposable where T : Feature
     {        
         /// <summary>
         /// The handler is kept in a field so Dispose can unsubscribe the same delegate that was

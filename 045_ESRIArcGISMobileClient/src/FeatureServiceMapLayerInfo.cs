@@ -5,18 +5,11 @@ using System.IO;
 using System.Xml.Serialization;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.CatalogServices;
-using ESRI.ArcGIS.Mobile.Client.Forms;
-using ESRI.ArcGIS.Mobile.Client.IO;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Exceptions;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Framework;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.LocationProviders;
-using ESRI.ArcGIS.Mobile.RDO;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
-using ESRI.ArcGIS.Mobile.Styles;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {

@@ -11,7 +11,6 @@ using System.Data;
 using System.Collections.ObjectModel;
 using System.Drawing.Design;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {

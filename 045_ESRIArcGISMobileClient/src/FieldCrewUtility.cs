@@ -1,5 +1,4 @@
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Tasks;
 using ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization;
 using System.Windows.Forms;
 

@@ -8,16 +8,10 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.CatalogServices;
-using ESRI.ArcGIS.Mobile.Client.Forms;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Exceptions;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization;
-using ESRI.ArcGIS.Mobile.LocationProviders;
-using ESRI.ArcGIS.Mobile.MapTiling;
-using ESRI.ArcGIS.Mobile.RDO;
-using ESRI.ArcGIS.Mobile.Styles;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {

@@ -11,7 +11,6 @@ using GPSConnection = ESRI.ArcGIS.Mobile.Gps.GpsConnection;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Client.Controls.Pages;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {

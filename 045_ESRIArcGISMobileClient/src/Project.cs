@@ -18,7 +18,6 @@ using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.CatalogServices;
 using ESRI.ArcGIS.Mobile.Exceptions;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Symbols;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
@@ -55,7 +54,9 @@ namespace ESRI.ArcGIS.Mobile.Client
 		/// Valid FeatureTypes for collecting new features.  This filter applies to feature 
 		/// sources that are enabled for collecting features or work lists.
 		/// </summary>
-		Collectable
+		Collectable,
+		Queryable,
+		All
 	}
 
 	/// <summary>
@@ -1259,7 +1260,7 @@ namespace ESRI.ArcGIS.Mobile.Client
 						break;
 					}
 
-					CredentialsType credType = requiresCredentials ? CredentialsType.TokenCredentials : CredentialsType.NetworkCredentials;
+					CredentialsType credType = requiresCredentials ? CredentialsType.TokenCredentials : CredentialsType.WebCredentials;
 
 					MobileCacheMapLayerInfo mobileCacheMLI = cacheMapLayerInfo as MobileCacheMapLayerInfo;
 					if (mobileCacheMLI != null)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.LocalDatabase;
 using ESRI.ArcGIS.Mobile.DataProducts.StreetMapData;
 
 namespace ESRI.ArcGIS.Mobile.Client

@@ -21,30 +21,18 @@ using Microsoft.WindowsMobile.Telephony;
 using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Client.EventArguments;
-using ESRI.ArcGIS.Mobile.Client.Imaging;
-using ESRI.ArcGIS.Mobile.Client.Locators;
-using ESRI.ArcGIS.Mobile.Client.MobileServices;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Client.Tasks;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Attachments;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Edit;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Identity;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Query;
-using ESRI.ArcGIS.Mobile.Client.Widgets;
 using ESRI.ArcGIS.Mobile.Client.Zip;
 using ESRI.ArcGIS.Mobile.CatalogServices;
 using ESRI.ArcGIS.Mobile.Exceptions;
-using ESRI.ArcGIS.Mobile.Extensions;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Messaging;
-using ESRI.ArcGIS.Mobile.MobileServer;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
-using ESRI.ArcGIS.Mobile.Styling;
 using ESRI.ArcGIS.Mobile.JsonSerializer;
+using Ionic.Zip;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {
@@ -945,7 +933,7 @@ namespace ESRI.ArcGIS.Mobile.Client
             // The default format uses the project's own coordinate units, formatted by
             // GetLocationString. The WGS84 options project to WGS84 first, with latitude printed
             // before longitude.
-            if (toFormat == CoordinateDisplayFormat.Default)
+            if (toFormat == CoordinateDisplayFormat.DefaultFormat)
             {
                 
                 if (!dataOnly)
@@ -2572,7 +2560,7 @@ namespace ESRI.ArcGIS.Mobile.Client
 
             string str = string.Empty;            
 
-            if (toFormat == CoordinateDisplayFormat.Default)
+            if (toFormat == CoordinateDisplayFormat.DefaultFormat)
             {
                 if (!dataOnly)
                     str = Resources.DefaultFormat + ": ";

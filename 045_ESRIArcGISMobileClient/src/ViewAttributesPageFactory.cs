@@ -1,6 +1,5 @@
 using ESRI.ArcGIS.Mobile.Client;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Geodatabase;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {

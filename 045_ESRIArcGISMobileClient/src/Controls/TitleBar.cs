@@ -10,7 +10,7 @@ using ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization;
 using ESRI.ArcGIS.Mobile.Native;
 using Drawing = System.Drawing;
 using PInvoke = ESRI.ArcGIS.Mobile.Native;
-using Utility = ESRI.ArcGIS.Mobile.Client.Utilities.Utility;
+using Utility = ESRI.ArcGIS.Mobile.Client.Utility;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 namespace ESRI.ArcGIS.Mobile.Client.Controls
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.WinForms;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Styles;
 using ESRI.ArcGIS.Mobile.Native;
 using ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap;
 using ESRI.ArcGIS.Mobile.Client.Tasks;

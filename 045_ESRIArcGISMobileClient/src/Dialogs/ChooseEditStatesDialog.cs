@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Client.Controls;
-using ESRI.ArcGIS.Mobile.Client.Controls.Forms;
-using ESRI.ArcGIS.Mobile.Client.Resources;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 
 namespace ESRI.ArcGIS.Mobile.Client.Dialogs

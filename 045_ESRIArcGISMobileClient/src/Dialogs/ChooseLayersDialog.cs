@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Client.Controls;
+using ItemCheckedEventArgs = ESRI.ArcGIS.Mobile.Client.Controls.ItemCheckedEventArgs;
 
 namespace ESRI.ArcGIS.Mobile.Client.Dialogs
 {

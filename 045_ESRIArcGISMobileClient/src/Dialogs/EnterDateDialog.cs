@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Mobile.Client.Support;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 
 using ESRI.ArcGIS.Mobile.Client.Controls;
-using ESRI.ArcGIS.Mobile.Localization;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 
 namespace ESRI.ArcGIS.Mobile.Client.Dialogs

@@ -6,10 +6,7 @@ using ESRI.ArcGIS.Mobile.Client.Controls;
 using System.IO;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Searching;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Symbology;
-using ESRI.ArcGIS.Mobile.Controls;
 
 namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
 {

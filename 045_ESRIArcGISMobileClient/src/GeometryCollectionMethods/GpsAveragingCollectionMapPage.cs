@@ -3,16 +3,12 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.WinForms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Client.Layers;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Client.Tasks;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Graphics;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Symbols;
-using ESRI.ArcGIS.Mobile.Portrayals;
 
 namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
 {

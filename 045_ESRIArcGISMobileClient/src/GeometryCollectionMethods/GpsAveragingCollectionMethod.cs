@@ -1,10 +1,8 @@
 using System;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Geodatabases;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Utilities;
 using System.Windows.Forms;
 
 namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods

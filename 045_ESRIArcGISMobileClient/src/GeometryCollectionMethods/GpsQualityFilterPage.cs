@@ -5,10 +5,8 @@ using Microsoft.WindowsCE.Forms;
 
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Geodatabase;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Localization;
 
 namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
 {

@@ -4,7 +4,6 @@ using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Client.SymbologyPages;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Client.Map;

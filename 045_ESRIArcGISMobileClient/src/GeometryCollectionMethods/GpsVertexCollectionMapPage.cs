@@ -7,9 +7,7 @@ using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.WinForms;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
-using ESRI.ArcGIS.Mobile.Forms;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Graphics;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 
 

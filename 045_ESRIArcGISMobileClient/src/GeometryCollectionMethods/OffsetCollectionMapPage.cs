@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Mobile.Client.Commands;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Map;

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Forms;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Rendering;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;

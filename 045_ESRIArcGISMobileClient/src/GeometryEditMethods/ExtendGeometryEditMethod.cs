@@ -2,17 +2,12 @@ using System;
 using ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Graphics;
-using ESRI.ArcGIS.Mobile.Symbols;
-using ESRI.ArcGIS.Mobile.Portrayals;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Client.Layers;
 using Microsoft.WindowsMobile.Status;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.WinForms;
 using ESRI.ArcGIS.Mobile.Client.Tasks;
 using ESRI.ArcGIS.Mobile.Client.Properties;
-using ESRI.ArcGIS.Mobile.Editing;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.Client.Map;
 

@@ -6,6 +6,7 @@ using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.WinForms;
+using Point = ESRI.ArcGIS.Mobile.Geometries.Point;
 
 namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods {
     

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.Forms;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.Client.Controls;
@@ -204,7 +203,7 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods
             // on the extend direction, not on _pickStartPoint.
             if (index == 0 || index == _geometry.Parts[0].Count - 1)
             {
-                if ((_geometryEditMethod as ExtendGeometryEditMethod).GeometryExtendDirection == ESRI.ArcGIS.Mobile.Geometries.MeasureDirection.FromStartPoint)
+                if ((_geometryEditMethod as ExtendGeometryEditMethod).GeometryExtendDirection == ESRI.ArcGIS.Mobile.Geometries.GeometryExtendDirection.AtStart)
                 {
                     _startPoint.Coordinate.Assign(projectedCoordinate);
                     _geometryEditMethod.StartPointIndex = index;

@@ -6,6 +6,7 @@ using System.Drawing;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Geometries;
+using Point = ESRI.ArcGIS.Mobile.Geometries.Point;
 
 
 namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods

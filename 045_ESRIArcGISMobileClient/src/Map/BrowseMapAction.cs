@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.WinForms;
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.Styles;
 
 namespace ESRI.ArcGIS.Mobile.Client.Map
 {

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.WinForms;
-using ESRI.ArcGIS.Mobile.Client.LocalServices;
 
 namespace ESRI.ArcGIS.Mobile.Client.Map
 {

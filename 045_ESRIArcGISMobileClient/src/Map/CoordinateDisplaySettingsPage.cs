@@ -6,10 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.WinForms;
 using ESRI.ArcGIS.Mobile.Client.Properties;
-using ESRI.ArcGIS.Mobile.Geodatabase;
-using ESRI.ArcGIS.Mobile.Layers;
-using ESRI.ArcGIS.Mobile.Reflection;
-using ESRI.ArcGIS.Mobile.SpatialReference;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 
 namespace ESRI.ArcGIS.Mobile.Client.Map

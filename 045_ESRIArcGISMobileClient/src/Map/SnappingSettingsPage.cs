@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Properties;
-using ESRI.ArcGIS.Mobile.Extensions;
 
 namespace ESRI.ArcGIS.Mobile.Client.Map
 {

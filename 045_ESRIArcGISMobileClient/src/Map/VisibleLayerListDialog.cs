@@ -1,10 +1,8 @@
 using System;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using mobilecontrols = ESRI.ArcGIS.Mobile.Client.Controls;
-using ESRI.ArcGIS.Mobile.Client.Utilities;
 using ESRI.ArcGIS.Mobile.DataProducts.RasterData;
 using ESRI.ArcGIS.Mobile.DataProducts.StreetMapData;
-using ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices;
 
 
 namespace ESRI.ArcGIS.Mobile.Client.Map

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Client.Dialogs.Controls;
-using ESRI.ArcGIS.Mobile.Client.Data;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Client.TaskPages;
-using ESRI.ArcGIS.Mobile.Client.WorkOrders;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using System.Xml.Serialization;
 using ESRI.ArcGIS.Mobile;
@@ -9,6 +8,7 @@ using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using System.ComponentModel;
 using ESRI.ArcGIS.Mobile.Client.Pages;
+using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Styles;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 
-using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Properties;
+using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages
 {

@@ -7,9 +7,7 @@ using System.IO;
 using System.Threading;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Searching;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Symbology;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using Microsoft.WindowsMobile.Status;
 

@@ -16,10 +16,8 @@ using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
-using ESRI.ArcGIS.Mobile.Client.AttachmentCollectionMethods;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods;
-using ESRI.ArcGIS.Mobile.Client.Symbols;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.Client.GeometryEditMethods;
 using Point = ESRI.ArcGIS.Mobile.Geometries.Point;
@@ -534,7 +532,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
             // editor.
             attachmentCollection.AttachmentCollectionCompleted -= AttachmentCollection_Completed;
 
-            if (e.Status != AttachmentCollectionCompletedStatus.OK) return;
+            if (e.Status != AttachmentCollectionCompletedStatus.Completed) return;
             if (this.InvokeRequired)
             {
                 this.BeginInvoke((ThreadStart)delegate()

@@ -8,7 +8,6 @@ using Microsoft.WindowsCE.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using System.ComponentModel;
 using System.Drawing;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using IDataNode = ESRI.ArcGIS.Mobile.Client.Controls.DataNode;

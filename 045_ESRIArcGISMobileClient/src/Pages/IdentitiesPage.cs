@@ -10,7 +10,6 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
     using ESRI.ArcGIS.Mobile.Client.Dialogs;
     using ESRI.ArcGIS.Mobile.Client.Controls;
     using ESRI.ArcGIS.Mobile.FeatureCaching;
-    using ESRI.ArcGIS.Mobile.Client.Extensions.Customize;
 
     #endregion
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
-using ESRI.ArcGIS.Mobile.Client.Pages.ListViewActionItemPages;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages

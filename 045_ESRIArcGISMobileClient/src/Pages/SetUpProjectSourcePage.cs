@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
-using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages
 {

@@ -8,7 +8,6 @@ using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Tasks;
 using ESRI.ArcGIS.Mobile.Client.Map;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Login;
 using ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages

@@ -5,7 +5,6 @@ using System.Threading;
 
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 using ESRI.ArcGIS.Mobile.Client.Controls;
-using ESRI.ArcGIS.Mobile.Geodatabase;
 using System.Drawing;
 
 using Microsoft.WindowsCE.Forms;

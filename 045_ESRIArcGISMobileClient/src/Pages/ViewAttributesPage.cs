@@ -10,14 +10,10 @@ using Microsoft.WindowsMobile.Status;
 using Microsoft.WindowsMobile.Telephony;
 using System.Diagnostics;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Utilities;
-using ESRI.ArcGIS.Mobile.DataSources;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Shared;
 using System.Drawing.Imaging;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using System.Runtime.CompilerServices;
-using ESRI.ArcGIS.Mobile.Html;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages
 {

@@ -1,15 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.Editing;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.FieldTypes;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Layers;
-using ESRI.ArcGIS.Mobile.Rendering;
-using ESRI.ArcGIS.Mobile.RuntimeResources;
-using ESRI.ArcGIS.Mobile.SRS;
-using ESRI.ArcGIS.Mobile.Utility;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 
 namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups

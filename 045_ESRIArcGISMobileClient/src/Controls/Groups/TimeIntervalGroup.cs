@@ -1,6 +1,5 @@
 using System;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Geometry;
 
 namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
-using ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using System.Windows.Forms;

@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Searching;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Symbology;
-using ESRI.ArcGIS.Mobile.Controls;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 
 namespace ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager

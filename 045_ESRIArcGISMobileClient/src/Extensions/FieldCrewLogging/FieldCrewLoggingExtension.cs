@@ -4,8 +4,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Extensibility;
-using ESRI.ArcGIS.Mobile.Geodatabase;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.SpatialReferences;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices;
 
 namespace ESRI.ArcGIS.Mobile.Client.Extensions.MapLayerManager
 {

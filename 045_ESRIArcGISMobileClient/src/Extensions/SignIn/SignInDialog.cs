@@ -50,7 +50,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
                 // unfiltered query, so every crew member is fetched.
                 FeatureLayerSyncAgent sync = new FeatureLayerSyncAgent(m_crewMembersFeatureLayer, 
                     m_mobileServiceConnection);
-                sync.DownloadFilter = new ESRI.ArcGIS.Mobile.QueryFilter();
+                sync.DownloadFilter = new ESRI.ArcGIS.Mobile.FeatureCaching.QueryFilter();
                 sync.SynchronizationDirection = SyncDirection.Download;
                 sync.Synchronize();
             }
@@ -61,7 +61,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
             names.Add(Resources.NewUser);
 
             using (FeatureDataReader fdr = m_crewMembersFeatureLayer.GetDataReader(
-                new ESRI.ArcGIS.Mobile.QueryFilter(),
+                new ESRI.ArcGIS.Mobile.FeatureCaching.QueryFilter(),
                 CrewMemberFeature.GetRequiredColumnsForCrewMemberFeature(m_crewMembersFeatureLayer)))
             {
                 while (fdr.Read())

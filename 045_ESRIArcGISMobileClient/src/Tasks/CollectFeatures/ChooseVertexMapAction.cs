@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ESRI.ArcGIS.Mobile.Client.Geometries;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.WinForms;
 

@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
     using ESRI.ArcGIS.Mobile.Client.Map;
     using ESRI.ArcGIS.Mobile.Client.Tasks.WorkList;
     using ESRI.ArcGIS.Mobile.FeatureCaching;
-    using WindowsCE.Forms;
+    using Microsoft.WindowsCE.Forms;
 
 	/// <summary>
 	/// Page for displaying a list of features that were collected in the current session.

@@ -4,19 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.Controls;
-using ESRI.ArcGIS.Mobile.Editing;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.FieldTypes;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Search;
-using ESRI.ArcGIS.Mobile.SpatialFilters;
-using ESRI.ArcGIS.Mobile.Tasks;
-using ESRI.ArcGIS.Mobile.Utility;
-using ESRI.ArcGIS.Mobile.XmlPersist;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Client.XmlPersist;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
 {

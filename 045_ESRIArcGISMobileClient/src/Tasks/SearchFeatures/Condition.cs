@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Xml.Schema;
 using System.Xml;
 using System.Xml.Serialization;
-using ESRI.ArcGIS.Mobile.Data.Http;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Client.Properties;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Microsoft.WindowsMobile.Status;
 
-using ESRI.ArcGIS.Mobile.Client.Utilities;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 

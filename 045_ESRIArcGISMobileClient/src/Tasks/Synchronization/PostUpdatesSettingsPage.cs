@@ -4,7 +4,6 @@ using System.Resources;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
-using ESRI.ArcGIS.Mobile.SystemFramework;
 using System;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization

@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
   /// <summary>
   /// Class for displaying sync results for a FeatureWorkspace on a page.
   /// </summary>
-  internal class SyncResultsDetailsPage : Controls.Page
+  internal class SyncResultsDetailsPage : Page
   {
     private System.ComponentModel.IContainer components;
     private GroupView GroupView;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Synchronization;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using Microsoft.WindowsMobile.Status;

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
+using StatusBar = ESRI.ArcGIS.Mobile.Client.Controls.StatusBar;
 
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization

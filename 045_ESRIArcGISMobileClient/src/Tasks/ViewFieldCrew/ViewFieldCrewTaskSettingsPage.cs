@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Properties;
-using ESRI.ArcGIS.Mobile.Client.Support;
 
 using System.ComponentModel;
 

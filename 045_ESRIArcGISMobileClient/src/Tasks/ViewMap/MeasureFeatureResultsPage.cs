@@ -14,10 +14,9 @@ using ESRI.ArcGIS.Mobile.Client.Tasks.WorkList;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
-using ESRI.ArcGIS.Mobile.Client.Mfg;
 
-using ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap.Resource;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
+using Point = System.Drawing.Point;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
 {

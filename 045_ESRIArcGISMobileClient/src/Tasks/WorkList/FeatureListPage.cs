@@ -1,16 +1,12 @@
 using System;
 using Microsoft.WindowsCE.Forms;
-using ESRI.ArcGIS.Mobile.Geometry;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 using System.Text;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Mobile.Client.Geometry;
-using ESRI.ArcGIS.Mobile.Client.Network;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using System.ComponentModel;
 using System.Threading;
-using ESRI.ArcGIS.Mobile.Client.Edit;
 using ESRI.ArcGIS.Mobile.Client.Map;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.WorkList

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace ESRI.ArcGIS.Mobile.Client.Controls
+{
+    public class ExtendedPictureBox : System.Windows.Forms.Control
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using System;
+using System.Collections.Generic;
+
+namespace ESRI.ArcGIS.Mobile.Client.Controls
+{
+    public delegate void FinalizerDelegate();
+}

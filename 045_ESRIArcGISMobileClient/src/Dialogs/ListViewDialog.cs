@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace ESRI.ArcGIS.Mobile.Client.Dialogs
+{
+    public class ListViewDialog : Dialog
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace ESRI.ArcGIS.Mobile.Client.MobileProjectsService {
+    using System;
+    using System.ComponentModel;
+
+    /// <summary>
+    /// Completion data of the asynchronous GetProjectSummaries call of the mobile projects web service.
+    /// </summary>
+    public partial class GetProjectSummariesCompletedEventArgs : AsyncCompletedEventArgs {
+
+        private readonly object[] results;
+
+        internal GetProjectSummariesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace ESRI.ArcGIS.Mobile.Client.Tasks.WorkList
+{
+    public class FeatureAttachmentsChangedArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for the mobile GIS SDK: ScaleBarUnitLabels (ESRI.ArcGIS.Mobile).
+using System;
+using ESRI.ArcGIS.Mobile.SpatialReferences;
+
+namespace ESRI.ArcGIS.Mobile
+{
+    /// <summary>
+    /// Units a distance is labelled in for a unit system: the base (large) unit and, for short
+    /// distances, a smaller one.
+    /// </summary>
+    public abstract class ScaleBarUnitLabels
+    {
+        protected ScaleBarUnitLabels(Unit baseUnit, Unit smallUnit, double threshold)
+        {
+            BaseUnit = baseUnit;
+            SmallUnit = smallUnit;
+            Threshold = threshold;
+        }
+
+        public Unit BaseUnit { get; private set; }
+
+        public Unit SmallUnit { get; private set; }
+
+        /// <summary>
+        /// Distances (in the base unit) below this are shown in the small unit.
+        /// </summary>
+        public double Threshold { get; private set; }
+
+        /// <summary>
+        /// Unit to show a distance in, the distance given in the base unit.
+        /// </summary>
+        public Unit RecommendedUnit(double value)
+        {
+            return Math.Abs(value) < Threshold ? SmallUnit : BaseUnit;
+        }
+    }
+
+    public class MetricUnitLabels : ScaleBarUnitLabels
+    {
+        public MetricUnitLabels()
+            : base(Unit.Kilometer, Unit.Meter, 1)
+        {
+        }
+    }
+
+    public class USCustomaryUnitLabels : ScaleBarUnitLabels
+    {
+        public USCustomaryUnitLabels()
+            : base(Unit.Mile, Unit.Foot, 0.1)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the mobile GIS SDK: ScaleBarUnitSystem (ESRI.ArcGIS.Mobile).
+namespace ESRI.ArcGIS.Mobile
+{
+    /// <summary>
+    /// Units a scale bar (and measurements) are shown in. US, USCustomary and Imperial name the
+    /// same system in the client's code.
+    /// </summary>
+    public enum ScaleBarUnitSystem
+    {
+        Metric,
+        USCustomary,
+        US,
+        Imperial,
+        Dual
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the mobile GIS SDK: TileCacheMapLayer (ESRI.ArcGIS.Mobile.DataProducts.RasterData).
+using System;
+using System.Collections.Generic;
+
+namespace ESRI.ArcGIS.Mobile.DataProducts.RasterData
+{
+    public class TileCacheMapLayer
+    {
+    }
+}

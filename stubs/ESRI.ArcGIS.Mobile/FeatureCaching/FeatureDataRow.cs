@@ -1,0 +1,143 @@
+// Stand-in for the mobile GIS SDK: FeatureDataRow (ESRI.ArcGIS.Mobile.FeatureCaching).
+using System;
+using System.Data;
+using ESRI.ArcGIS.Mobile.Geometries;
+
+namespace ESRI.ArcGIS.Mobile.FeatureCaching
+{
+    /// <summary>
+    /// One feature in a FeatureDataTable: its id, geometry and attribute values.
+    /// </summary>
+    public class FeatureDataRow : DataRow
+    {
+        private FeatureType _featureType;
+
+        protected internal FeatureDataRow(DataRowBuilder builder)
+            : base(builder)
+        {
+        }
+
+        public new FeatureDataTable Table
+        {
+            get { return (FeatureDataTable)base.Table; }
+        }
+
+        public FeatureSource FeatureSource
+        {
+            get { return Table.FeatureSource; }
+        }
+
+        /// <summary>
+        /// Feature id; -1 for a row not yet saved.
+        /// </summary>
+        public int Fid
+        {
+            get
+            {
+                int index = Table.FidColumnIndex;
+                return index < 0 || IsNull(index) ? -1 : Convert.ToInt32(this[index]);
+            }
+        }
+
+        public Geometry Geometry
+        {
+            get
+            {
+                int index = Table.GeometryColumnIndex;
+                return index < 0 || IsNull(index) ? null : (Geometry)this[index];
+            }
+            set
+            {
+                int index = Table.GeometryColumnIndex;
+                if (index >= 0)
+                    this[index] = (object)value ?? DBNull.Value;
+            }
+        }
+
+        /// <summary>
+        /// The row's feature type: the one it was created with, else the type whose values the
+        /// row carries, else the source's first type.
+        /// </summary>
+        public FeatureType FeatureType
+        {
+            get { return _featureType ?? (FeatureSource == null ? null : FeatureSource.GetFeatureType(this)); }
+            internal set { _featureType = value; }
+        }
+
+        /// <summary>
+        /// State of the feature in its source (Created for a feature added since the last
+        /// synchronization).
+        /// </summary>
+        public FeatureState StoredEditSate
+        {
+            get { return FeatureSource == null ? FeatureState.Unchanged : FeatureSource.GetStoredState(Fid); }
+        }
+
+        public int SubtypeCode
+        {
+            get
+            {
+                string column = FeatureSource == null ? null : FeatureSource.SubtypeColumnName;
+                if (string.IsNullOrEmpty(column) || !Table.Columns.Contains(column) || IsNull(column))
+                    return 0;
+                return Convert.ToInt32(this[column]);
+            }
+        }
+
+        public IDomain GetDomain(string columnName)
+        {
+            SourceDataColumn column = Table.Columns[columnName] as SourceDataColumn;
+            return column == null ? null : column.GetDomain(SubtypeCode);
+        }
+
+        public IDomain GetDomain(int columnIndex)
+        {
+            SourceDataColumn column = Table.Columns[columnIndex] as SourceDataColumn;
+            return column == null ? null : column.GetDomain(SubtypeCode);
+        }
+
+        /// <summary>
+        /// Checks every column; true when all values are allowed.
+        /// </summary>
+        public bool Validate()
+        {
+            foreach (DataColumn column in Table.Columns)
+                if (!Validate(column))
+                    return false;
+            return true;
+        }
+
+        /// <summary>
+        /// Checks one column: a required value is present, coded values are in the domain and
+        /// numbers are within their range.
+        /// </summary>
+        public bool Validate(DataColumn column)
+        {
+            ClearErrors();
+            object value = this[column];
+            if (value == null || value == DBNull.Value)
+            {
+                if (!column.AllowDBNull && column.Ordinal != Table.FidColumnIndex)
+                {
+                    SetColumnError(column, "A value is required.");
+                    return false;
+                }
+                return true;
+            }
+            IDomain domain = GetDomain(column.ColumnName);
+            CodedValueDomain coded = domain as CodedValueDomain;
+            if (coded != null && coded.GetValue(value) == null)
+            {
+                SetColumnError(column, "The value is not one of the allowed values.");
+                return false;
+            }
+            RangeValueDomain range = domain as RangeValueDomain;
+            if (range != null && !range.Contains(value))
+            {
+                SetColumnError(column, "The value is out of range.");
+                return false;
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+// Stand-in for the mobile GIS SDK: FeatureType (ESRI.ArcGIS.Mobile.FeatureCaching).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace ESRI.ArcGIS.Mobile.FeatureCaching
+{
+    /// <summary>
+    /// A kind of feature within a source (a symbol class): its name, swatch and the attribute
+    /// values new features of the type start with.
+    /// </summary>
+    public class FeatureType
+    {
+        private readonly Dictionary<string, object> _defaultValues = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
+        public FeatureType(FeatureSource featureSource, int id, string name)
+        {
+            FeatureSource = featureSource;
+            Id = id;
+            Name = name;
+        }
+
+        public FeatureSource FeatureSource { get; internal set; }
+
+        public int Id { get; private set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Small image of the type's symbol; a blank square when none was drawn.
+        /// </summary>
+        public Bitmap Swatch
+        {
+            get
+            {
+                if (_swatch == null)
+                    _swatch = new Bitmap(16, 16);
+                return _swatch;
+            }
+            set { _swatch = value; }
+        }
+        private Bitmap _swatch;
+
+        public IDictionary<string, object> DefaultValues
+        {
+            get { return _defaultValues; }
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the mobile GIS SDK: GeometryType (ESRI.ArcGIS.Mobile.Geometries).
+namespace ESRI.ArcGIS.Mobile.Geometries
+{
+    /// <summary>
+    /// Kinds of geometry. The client names the same kinds in several ways (Line, GeometryLine,
+    /// GeometryPath for lines; MultiPolygon, GeometryPolygon for areas); each name is its own
+    /// value so switches over them compile, and the geometries report the plain names.
+    /// </summary>
+    public enum GeometryType
+    {
+        Unknown,
+        None,
+        Point,
+        Multipoint,
+        Polyline,
+        Polygon,
+        Envelope,
+        MultiPoint,
+        Line,
+        MultiPolygon,
+        GeometryLine,
+        GeometryPath,
+        GeometryPolygon
+    }
+}

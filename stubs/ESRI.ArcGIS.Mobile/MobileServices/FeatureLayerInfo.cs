@@ -1,0 +1,10 @@
+// Stand-in for the mobile GIS SDK: FeatureLayerInfo (ESRI.ArcGIS.Mobile.MobileServices).
+using System;
+using System.Collections.Generic;
+
+namespace ESRI.ArcGIS.Mobile.MobileServices
+{
+    public class FeatureLayerInfo
+    {
+    }
+}
