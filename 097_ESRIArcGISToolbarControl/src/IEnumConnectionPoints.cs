@@ -3,6 +3,7 @@ namespace ESRI.ArcGIS.ToolbarControl
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
+	using ESRI.ArcGIS.Display;
 	
 	[ComImport]
 	[InterfaceType(((short)1))]

@@ -245,7 +245,7 @@ namespace ESRI.ArcGIS.Framework {
         /// <summary>
         /// Property PageSite
         /// </summary>
-        extern ESRI.ArcGIS.SystemUI.IComPropertyPageSite IComPropertyPage2.PageSite
+        extern IComPropertyPageSite IComPropertyPage2.PageSite
         {
             // PageSite has a setter only, so the site cannot be read back through this class.
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -30,6 +30,12 @@ namespace ESRI.ArcGIS.Framework
 		public extern virtual void TranslateAccelerator([In] ref tagMSG pMsg);
 		#endregion
 
+		#region IPropertyPageSiteConfig Implementation
+		public extern virtual int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
+		public extern virtual IPropertyPage Page { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+		#endregion
+
 		#region IComPropertyPageSite Implementation
 		/// <summary>
 		/// This is forwarded to the native site as it stands, with no managed bookkeeping in

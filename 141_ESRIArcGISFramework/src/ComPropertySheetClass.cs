@@ -6,7 +6,7 @@ namespace ESRI.ArcGIS.Framework
 {
 	// This file contains the class ComPropertySheetClass.
 
-	[ComSourceInterfaces(typeof(ESRI.ArcGIS.SystemUI.IComPropertySheetEvents))]
+	[ComSourceInterfaces(typeof(IComPropertySheetEvents))]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("01964AF3-7F1A-11D2-A2DE-080009B6F22B")]

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Framework {
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public sealed class IComPropertySheetEvents_SinkHelper : ESRI.ArcGIS.SystemUI.IComPropertySheetEvents
+    public sealed class IComPropertySheetEvents_SinkHelper : IComPropertySheetEvents
     {
         /// <summary>
         /// Object that serves as the .NET event delegate for the sink event.

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Framework
 {
     /// <summary>
     /// C# representataion of IMouseCursor Interface

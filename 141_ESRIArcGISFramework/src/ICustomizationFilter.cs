@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Framework
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -15,6 +15,6 @@ namespace ESRI.ArcObjects.Core
         /// kind.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        bool OnCustomizationEvent([In] ESRI.ArcObjects.Core.esriCustomizationEvent custEventType, [In, MarshalAs(UnmanagedType.Struct)] object eventCtx);
+        bool OnCustomizationEvent([In] esriCustomizationEvent custEventType, [In, MarshalAs(UnmanagedType.Struct)] object eventCtx);
     }
 }

@@ -1,6 +1,6 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Framework
 {
-   using ESRI.ArcObjects;
+   using ESRI.ArcGIS.esriSystem;
    using System;
    using System.Runtime.CompilerServices;
    using System.Runtime.InteropServices;

@@ -1,0 +1,10 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.Framework
+{
+  using System.Runtime.InteropServices;
+
+	[ComVisible(false)]
+	public interface IComPropertySheetEvents_Event
+	{
+	}
+}
