@@ -143,10 +143,11 @@ namespace Esri.Maps.DynamicsCRM.Plugins
 
         internal static void GetToken(this System.Guid entityId, string user, string pwd, string portalUrl, Action<SignIn> onComplete)
         {
-            // A cached sign-in is reused only if it has a token and its Expires value, compared as
-            // UtcNow ticks, is still in the future. Otherwise a new sign-in replaces it.
+            // A cached sign-in is reused only if it has a token and its Expires value (milliseconds
+            // since 1970, as the token service answers) is still in the future. Otherwise a new
+            // sign-in replaces it.
             if (CachedSignIns.ContainsKey(entityId) && CachedSignIns[entityId] != null && !string.IsNullOrEmpty(CachedSignIns[entityId].Token))
-                if (CachedSignIns[entityId].Expires > DateTime.UtcNow.Ticks)
+                if (CachedSignIns[entityId].Expires > (DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds)
                 {
                     onComplete(CachedSignIns[entityId]);
                     return;
@@ -185,7 +186,7 @@ namespace Esri.Maps.DynamicsCRM.Plugins
         internal static void GetToken(this IOrganizationService service, EntityReference entity, System.Guid initUserGuid, Action<SignIn> onComplete)
         {
             if (CachedSignIns.ContainsKey(entity.Id) && CachedSignIns[entity.Id] != null && !string.IsNullOrEmpty(CachedSignIns[entity.Id].Token))
-                if (CachedSignIns[entity.Id].Expires > DateTime.UtcNow.Ticks)
+                if (CachedSignIns[entity.Id].Expires > (DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds)
                 {
                     onComplete(CachedSignIns[entity.Id]);
                     return;
@@ -249,6 +250,8 @@ namespace Esri.Maps.DynamicsCRM.Plugins
                 signInReferrerBuilder.Scheme = Uri.UriSchemeHttps;
                 signInReferrerBuilder.Port = -1;
             }
+            if (!signInReferrerBuilder.Path.EndsWith("/"))
+                signInReferrerBuilder.Path += "/";
             return string.Format("{0}accounts/self?f=json&token={1}",
                                 signInReferrerBuilder.Uri,
                                 portalConnection.Token);
@@ -262,7 +265,7 @@ namespace Esri.Maps.DynamicsCRM.Plugins
         /// <param name="onComplete">called when the service is found, returns the service's Url through the callback.</param>
         /// <param name="onError">called if there were any errors while looking for the response, returns the exception through the callback.</param>
         /// <param name="isAsync">if true, the call will happen asynchronously.</param>
-        internal static void GetPortalService(SignIn portalConnection, string service, Action<Uri> onComplete, Action<Exception> onError, bool isAsync = IsAsync)
+        internal static void GetPortalService(this SignIn portalConnection, string service, Action<Uri> onComplete, Action<Exception> onError, bool isAsync = IsAsync)
         {
             getAccountsSelfUrl(portalConnection).UploadString(isAsync, (response, error) =>
                 {
@@ -401,7 +404,7 @@ namespace Esri.Maps.DynamicsCRM.Plugins
             // In singleLine mode, all parts are joined into one comma-separated Address value.
             // Otherwise each part goes into its own query field. Every part is escaped, so none of
             // them may be null.
-            string requestUrl = "http://geocode.arcgis.com/arcgis/rest/services/World/GeocodeServer/findAddressCandidates?&outFields=Addr_type" + "&f=json&" + string.Format(singleLine ? ("Address={0}, {1}, {2}, {3}, {4}") : ("Address={0}&City={1}&Region={2}&Postal={3}&Country={4}"), Uri.EscapeDataString(addressLine), Uri.EscapeDataString(locality), Uri.EscapeDataString(adminDistrict), Uri.EscapeDataString(postalCode), Uri.EscapeDataString(countryRegion));
+            string requestUrl = (System.Configuration.ConfigurationManager.AppSettings["WorldGeocodeServiceUrl"] ?? "http://geocode.arcgis.com/arcgis/rest/services/World/GeocodeServer/findAddressCandidates") + "?&outFields=Addr_type" + "&f=json&" + string.Format(singleLine ? ("Address={0}, {1}, {2}, {3}, {4}") : ("Address={0}&City={1}&Region={2}&Postal={3}&Country={4}"), Uri.EscapeDataString(addressLine), Uri.EscapeDataString(locality), Uri.EscapeDataString(adminDistrict), Uri.EscapeDataString(postalCode), Uri.EscapeDataString(countryRegion));
             return GetJsonResponse(requestUrl);
         }
         

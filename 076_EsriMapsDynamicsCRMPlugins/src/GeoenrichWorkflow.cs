@@ -6,7 +6,7 @@ using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 using Microsoft.Xrm.Sdk.Query;
 using Microsoft.Xrm.Sdk.Workflow;
-using GenerateFeatureResults;
+using Geometry = Esri.Maps.DynamicsCRM.Plugins.GenerateFeatureResults.Geometry;
 using System.Collections.Generic;
 
 namespace Esri.Maps.DynamicsCRM.Plugins 

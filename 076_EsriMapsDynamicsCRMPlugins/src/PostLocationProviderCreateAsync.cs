@@ -33,6 +33,9 @@ namespace Esri.Maps.DynamicsCRM.Plugins
             if (context.PostEntityImages != null && context.PostEntityImages.Contains(this.postImageAlias))
             {
                 Entity postImage = context.PostEntityImages[this.postImageAlias];
+                Guid workflowId;
+                if (Guid.TryParse(postImage.GetAttributeValue<string>("esrimaps_processid"), out workflowId))
+                    localContext.OrganizationService.ActivateProcess(workflowId);
             }
         }
     }

@@ -20,8 +20,8 @@ namespace Esri.Maps.DynamicsCRM.Plugins {
             }
 
             var context = localContext.PluginExecutionContext;
-            var target = context.PreEntityImages != null && context.PreEntityImages.Contains(preImageAlias)
-                ? context.PreEntityImages[preImageAlias]
+            var target = context.InputParameters.Contains("Target") && context.InputParameters["Target"] is Entity
+                ? (Entity)context.InputParameters["Target"]
                 : null;
 
                 Encrypt(localContext, target, esrimaps_portalconnection.Fields.esrimaps_password);

@@ -1,0 +1,109 @@
+namespace EsriMapsDynamicsCRMPlugins.Tests
+{
+    using System;
+    using System.Linq;
+    using System.ServiceModel;
+    using CrmServerExample;
+    using Esri.Maps.DynamicsCRM.Plugins;
+    using Microsoft.Crm.Sdk.Messages;
+    using Microsoft.Xrm.Sdk;
+    using Xunit;
+
+    public class LocationProviderTests
+    {
+        private static InMemoryCrm WithLocatorPostSteps()
+        {
+            var crm = Organization.WithPortalConnectionSteps();
+            crm.Register(new PostLocationProviderCreateAsync(), "Create", "esrimaps_locator", 40, postImage: "PostImage");
+            crm.Register(new PostLocationProviderDeleteAsync(), "Delete", "esrimaps_locator", 40, preImage: "PreImage");
+            return crm;
+        }
+
+        private static Guid CreateDraftWorkflow(IOrganizationService service)
+        {
+            var workflow = new Entity("workflow");
+            workflow["name"] = "Geocode";
+            workflow["statecode"] = new OptionSetValue(0);
+            workflow["statuscode"] = new OptionSetValue(1);
+            return service.Create(workflow);
+        }
+
+        [Fact]
+        public void Job2_LocatorCreateActivatesItsWorkflow_DeleteRemovesConnectionAndWorkflow()
+        {
+            var crm = WithLocatorPostSteps();
+            var service = crm.ServiceFor(Guid.NewGuid());
+            var connectionId = Organization.CreateConnection(service, "http://127.0.0.1/sharing/", "u", "p");
+            var processId = CreateDraftWorkflow(service);
+            var locator = new Entity("esrimaps_locator");
+            locator["esrimaps_connectionid"] = connectionId.ToString();
+            locator["esrimaps_processid"] = processId.ToString();
+
+            var locatorId = service.Create(locator);
+            var activated = crm.Stored("workflow", processId);
+            service.Delete("esrimaps_locator", locatorId);
+
+            Assert.Equal(1, activated.GetAttributeValue<OptionSetValue>("statecode").Value);
+            Assert.Equal(2, activated.GetAttributeValue<OptionSetValue>("statuscode").Value);
+            Assert.Null(crm.Stored("workflow", processId));
+            Assert.Null(crm.Stored("esrimaps_portalconnection", connectionId));
+            var deactivate = crm.Executed.OfType<SetStateRequest>().Last();
+            Assert.Equal(new[] { 0, 1 }, new[] { deactivate.State.Value, deactivate.Status.Value });
+        }
+
+        [Fact]
+        public void Delete_SkipsIdsThatAreNotGuids_AndDoesNothingWithoutItsPreImage()
+        {
+            var crm = WithLocatorPostSteps();
+            var service = crm.ServiceFor(Guid.NewGuid());
+            var connectionId = Organization.CreateConnection(service, "http://127.0.0.1/sharing/", "u", "p");
+            var processId = CreateDraftWorkflow(service);
+            var malformed = new Entity("esrimaps_locator");
+            malformed["esrimaps_connectionid"] = "not-a-guid";
+            malformed["esrimaps_processid"] = connectionId.ToString().Substring(1);
+            service.Delete("esrimaps_locator", service.Create(malformed));
+
+            var noImage = new InMemoryCrm();
+            noImage.Register(new PostLocationProviderDeleteAsync(), "Delete", "esrimaps_locator", 40);
+            var other = noImage.ServiceFor(Guid.NewGuid());
+            var otherConnection = Organization.CreateConnection(other, "http://127.0.0.1/sharing/", "u", "p");
+            var locator = new Entity("esrimaps_locator");
+            locator["esrimaps_connectionid"] = otherConnection.ToString();
+            other.Delete("esrimaps_locator", other.Create(locator));
+
+            Assert.NotNull(crm.Stored("esrimaps_portalconnection", connectionId));
+            Assert.NotNull(crm.Stored("workflow", processId));
+            Assert.Empty(crm.Executed);
+            Assert.NotNull(noImage.Stored("esrimaps_portalconnection", otherConnection));
+        }
+
+        [Fact]
+        public void PreCreate_FailsWhenThePortalConnectionIsNotThere()
+        {
+            var crm = new InMemoryCrm();
+            crm.Register(new PreLocationProviderCreate(), "Create", "esrimaps_locator", 20);
+            var service = crm.ServiceFor(Guid.NewGuid());
+            Func<string, Entity> locator = connectionId =>
+            {
+                var entity = new Entity("esrimaps_locator");
+                entity["esrimaps_primaryentitytype"] = "account";
+                entity["esrimaps_connectionid"] = connectionId;
+                return entity;
+            };
+
+            var notAnId = Assert.Throws<Exception>(() => service.Create(locator("none")));
+            Assert.Throws<FaultException<OrganizationServiceFault>>(() => service.Create(locator(Guid.NewGuid().ToString())));
+
+            Assert.Equal("Portal Connection is not available", notAnId.Message);
+            Assert.Empty(crm.StoredAll("esrimaps_locator"));
+            Assert.Empty(crm.StoredAll("workflow"));
+        }
+
+        [Fact]
+        public void ToValue_SendsTheEnumNumber_AndRejectsUndefinedValues()
+        {
+            Assert.Equal(1, DayOfWeek.Monday.ToValue().Value);
+            Assert.Throws<ArgumentException>(() => ((DayOfWeek)9).ToValue());
+        }
+    }
+}
