@@ -84,6 +84,14 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		public extern virtual void InterfaceSupportsErrorInfo([In] ref Guid riid);
 		
+
+		// IRowBuffer members, as callers in other parts implement them.
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		extern object IRowBuffer.get_Value([In] int Index);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IRowBuffer.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+		extern ESRI.ArcGIS.Geodatabase.IFields IRowBuffer.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 }

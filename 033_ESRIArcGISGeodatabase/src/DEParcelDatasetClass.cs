@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geometry;
-using ESRI.ArcGIS.Server;
 
 namespace ESRI.ArcGIS.Geodatabase
 {

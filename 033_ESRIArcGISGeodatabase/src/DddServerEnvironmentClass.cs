@@ -13,10 +13,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class DddServerEnvironmentClass : DddServerEnvironment, ESRI.ArcGIS.esriSystem.IExtension, ESRI.ArcGIS.esriSystem.IExtensionConfig, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
 	{
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern string get_Name();
+		public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 		/// <summary>
 		/// initializationData is passed by reference as a VARIANT, so the native side may read or
@@ -28,26 +25,14 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Shutdown();
 
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern string get_ProductName();
+		public virtual extern string ProductName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern string get_Description();
-
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern ESRI.ArcGIS.esriSystem.esriExtensionState get_State();
+		public virtual extern string Description { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 		/// <summary>
 		/// Accessor pair for State; setting it goes through to the native extension.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern void set_State([In] ESRI.ArcGIS.esriSystem.esriExtensionState State);
+		public virtual extern ESRI.ArcGIS.esriSystem.esriExtensionState State { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
 
 		/// <summary>
 		/// Reports whether error info is supported for riid through the COM result, not a return

@@ -32,13 +32,10 @@ public class ThumbnailInfoClass :
 
     #region Get EmbeddedData (HRESULT property transformation
     /// <summary>Supported by the object to resolve interfaces.</summary>
-    public virtual extern byte[] EmbeddedData
-    {
-        // The getter has no managed body; InternalCall routes it through the runtime's COM
-        // interop, and each read marshals a byte array back from the native object.
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        get;
-    }
+    // The getter has no managed body; InternalCall routes it through the runtime's COM
+    // interop, and each read marshals a byte array back from the native object.
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern byte[] get_EmbeddedData();
     #endregion
     #region Set EmbeddedData (HRESULT [In] By Reference transformation
     /// <summary>Supported by the object to resolve interfaces.</summary>

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Server;
 
 namespace ESRI.ArcGIS.Geodatabase
 {

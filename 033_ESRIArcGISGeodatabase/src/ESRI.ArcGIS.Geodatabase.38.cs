@@ -2,7 +2,6 @@ namespace ESRI.ArcGIS.Geodatabase {
     using ESRI.ArcGIS.Display;
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Geometry;
-    using ESRI.ArcGIS.Server;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     

@@ -1,7 +1,6 @@
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.Server;
 using System.Runtime.InteropServices;
 
 

@@ -93,5 +93,14 @@ namespace ESRI.ArcGIS.Geodatabase
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Deserialize([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
+
+        // IGeometryDef members, as its derived interfaces and callers carry them.
+        extern int IGeometryDef.AvgNumPoints { get; }
+        extern ESRI.ArcGIS.Geometry.esriGeometryType IGeometryDef.GeometryType { get; }
+        extern double IGeometryDef.this[[System.Runtime.InteropServices.In] int Index] { get; }
+        extern int IGeometryDef.GridCount { get; }
+        extern ESRI.ArcGIS.Geometry.ISpatialReference IGeometryDef.SpatialReference { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern bool IGeometryDef.HasZ { get; }
+        extern bool IGeometryDef.HasM { get; }
     }
 }

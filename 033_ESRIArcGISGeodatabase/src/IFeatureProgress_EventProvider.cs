@@ -4,7 +4,7 @@ namespace ESRI.ArcGIS.Geodatabase
   /// Each added handler gets its own sink, which is advised on the container's connection point.
   /// Both add and remove lock on this instance.
   /// </summary>
-  internal sealed class IFeatureProgress_EventProvider : IFeatureProgress_Event, System.IDisposable
+  internal sealed partial class IFeatureProgress_EventProvider : IFeatureProgress_Event, System.IDisposable
   {
     /// <summary>
     /// Held weakly so the provider does not keep the source COM object alive.

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.Geometry;
 
 

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.Display;
 
 namespace ESRI.ArcGIS.Geodatabase

@@ -5,7 +5,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	using System.Runtime.CompilerServices;
 	using ESRI.ArcGIS.Display;
 	using ESRI.ArcGIS.esriSystem;
-	using ESRI.ArcGIS.Server;
 	using ESRI.ArcGIS.Geometry;
 
 	/// <summary>

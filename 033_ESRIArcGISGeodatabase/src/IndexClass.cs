@@ -167,5 +167,11 @@ namespace ESRI.ArcGIS.Geodatabase
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object Describe(
             [In] [MarshalAs(UnmanagedType.BStr)] string Name);
+
+        // IIndex members, as its derived interfaces and callers carry them.
+        extern string IIndex.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern bool IIndex.IsUnique { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern bool IIndex.IsAscending { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IFields IIndex.Fields { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geometry;
-using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Display;
 

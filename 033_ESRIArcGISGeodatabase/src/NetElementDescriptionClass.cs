@@ -45,5 +45,12 @@ namespace ESRI.ArcGIS.Geodatabase
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+
+		// INetElementDescription members, as its derived interfaces and callers carry them.
+		extern int INetElementDescription.UserClassID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern int INetElementDescription.UserID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern System.Guid INetElementDescription.UserGUID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern int INetElementDescription.UserSubID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern esriElementType INetElementDescription.ElementType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

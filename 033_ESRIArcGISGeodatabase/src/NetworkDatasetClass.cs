@@ -126,5 +126,13 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// The Guid is passed by ref because the COM signature takes a pointer to an IID.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)] virtual public extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+
+		// IDatasetComponent2 members, as callers in other parts implement them.
+		extern ESRI.ArcGIS.Geodatabase.IDEDataset IDatasetComponent2.DataElement { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern ESRI.ArcGIS.Geodatabase.IDataset IDatasetComponent2.Parent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern int IDatasetComponent2.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		// IGeoDataset members, as callers in other parts implement them.
+		extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -232,5 +232,16 @@ namespace ESRI.ArcGIS.Geodatabase
         // IFeatureProject members
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Project([MarshalAs(UnmanagedType.Interface), In] ISpatialReference outputSR);
+
+        // IGeoDataset members, as callers in other parts implement them.
+        extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        // IRowBuffer members, as callers in other parts implement them.
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        extern object IRowBuffer.get_Value([In] int Index);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IRowBuffer.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+        extern ESRI.ArcGIS.Geodatabase.IFields IRowBuffer.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

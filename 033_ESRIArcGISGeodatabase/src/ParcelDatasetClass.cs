@@ -103,5 +103,9 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern void Synchronize([In] esriMetadataSyncAction action, [In] int interval);
 
 		#endregion
+
+		// IGeoDataset members, as callers in other parts implement them.
+		extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -103,5 +103,11 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern bool IsEqual([In][MarshalAs(UnmanagedType.Interface)] IClone other);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
+
+		// IRecordSet members, as its derived interfaces and callers carry them.
+		extern IFields IRecordSet.Fields { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		extern ICursor IRecordSet.this[[System.Runtime.InteropServices.In] bool Recycling] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		extern bool IRecordSet.IsFeatureCollection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern ITable IRecordSet.Table { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

@@ -68,5 +68,13 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern void Draw([In] esriDrawPhase drawPhase, [In][MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)] ISymbol symbol, [In] bool symbolInstalled, [In][MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, [In] esriDrawStyle drawStyle);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Project([In][MarshalAs(UnmanagedType.Interface)] ISpatialReference outputSR);
+
+		// IRowBuffer members, as callers in other parts implement them.
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		extern object IRowBuffer.get_Value([In] int Index);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IRowBuffer.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+		extern ESRI.ArcGIS.Geodatabase.IFields IRowBuffer.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

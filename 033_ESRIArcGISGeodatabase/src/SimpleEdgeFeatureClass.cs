@@ -270,5 +270,13 @@ namespace ESRI.ArcGIS.Geodatabase {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Project([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference outputSR);
+
+        // IRowBuffer members, as callers in other parts implement them.
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        extern object IRowBuffer.get_Value([In] int Index);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IRowBuffer.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+        extern ESRI.ArcGIS.Geodatabase.IFields IRowBuffer.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

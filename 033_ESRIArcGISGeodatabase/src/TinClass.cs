@@ -644,6 +644,11 @@ namespace ESRI.ArcGIS.Geodatabase
 			[return: MarshalAs(UnmanagedType.Interface)]
 			get;
 		}
+		extern IPolygon IFunctionalSurface.Domain {
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
 		extern double ISurface.ZFactor {
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -1354,5 +1359,9 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SaveEditErrorLog([In, MarshalAs(UnmanagedType.BStr)] string fileName);
+
+		// IGeoDataset members, as callers in other parts implement them.
+		extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

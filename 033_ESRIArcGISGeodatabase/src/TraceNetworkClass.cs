@@ -178,5 +178,13 @@ namespace ESRI.ArcGIS.Geodatabase
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void TraceConfigurations([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.IStringArray GlobalIDs, [MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.IStringArray creators, [MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.IStringArray Names, [MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.IStringArray Tags, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IStringArray creatorsRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IStringArray namesRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IStringArray ppDescriptionsRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.ILongArray ppTraceTypesRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IArray traceConfigurationsRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IArray resultTypesRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.ILongArray minimumStartingPointsRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IDoubleArray creationDates, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IArray tagsRetVal, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IStringArray returnGlobalIDsRetVal);
+
+        // IDatasetComponent2 members, as callers in other parts implement them.
+        extern ESRI.ArcGIS.Geodatabase.IDEDataset IDatasetComponent2.DataElement { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IDataset IDatasetComponent2.Parent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern int IDatasetComponent2.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        // IGeoDataset members, as callers in other parts implement them.
+        extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -326,5 +326,9 @@ namespace ESRI.ArcGIS.Geodatabase
         // IGeoDataset
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RefreshExtent();
+
+        // IGeoDataset members, as callers in other parts implement them.
+        extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -322,6 +322,13 @@ namespace ESRI.ArcGIS.Geodatabase
         
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool IsIdentical([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+
+		// IFieldGroup members, as its derived interfaces and callers carry them.
+		extern string IFieldGroup.Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		extern int IFieldGroup.FieldCount { get; }
+		extern string IFieldGroup.this[[System.Runtime.InteropServices.In] int IndexInGroup] { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		extern ESRI.ArcGIS.esriSystem.IEnumBSTR IFieldGroup.FieldNames { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		extern bool IFieldGroup.IsEditingRestrictive { get; }
 	}
 	[System.Runtime.InteropServices.GuidAttribute("B44EF553-FA9F-4987-804C-FCAA537024ED")]
 	[System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -500,5 +507,11 @@ namespace ESRI.ArcGIS.Geodatabase
         
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
+
+		// IFields members, as its derived interfaces and callers carry them.
+		extern int IFields.FieldCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+		extern IField IFields.get_Field([System.Runtime.InteropServices.In] int Index);
 	}
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.Geometry;
 
 namespace ESRI.ArcGIS.Geodatabase

@@ -4,43 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-    /// <summary>
-    /// Vtable-only COM interface (InterfaceType 1 is InterfaceIsIUnknown), so member order must
-    /// match the native layout exactly; reordering or inserting members here shifts every later
-    /// slot and calls the wrong native method.
-    /// </summary>
-    [ComImport, TypeLibType(256), Guid("E5B21410-17A6-11D4-9F4B-00C04F79927C"), InterfaceType(1)]
-    public interface IQueryFilter2 : IQueryFilter
-    {
-        /// <summary>
-        /// BStr marshalling allocates a native string on every set and frees the returned one on
-        /// every get, so the managed string is a copy, not shared with the native object.
-        /// </summary>
-        [DispId(0x60010000)]
-        string SubFields { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-        /// <summary>
-        /// Appends to the field list that SubFields exposes, so calling it after setting SubFields
-        /// extends that list rather than replacing it.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void AddField([In, MarshalAs(UnmanagedType.BStr)] string subField);
-        [DispId(0x60010003)]
-        string WhereClause { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-        /// <summary>
-        /// The setter and getter sit in one indexer, named OutputSpatialReference for languages
-        /// that see the indexer as a named property; the key is a field name, so each output
-        /// geometry field can carry its own spatial reference.
-        /// </summary>
-        [IndexerName("OutputSpatialReference"), DispId(0x60010005)]
-        ISpatialReference this[[In, MarshalAs(UnmanagedType.BStr)] string FieldName] { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
-    }
-
-    [ComImport, InterfaceType(1), TypeLibType(256), Guid("C1E0F902-0857-434E-84DB-351B6747F155")]
-    public interface IQueryName2 : IQueryName
-    {
-        [DispId(0x60010000)]
-        IQueryDef QueryDef { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
-    }
 
     [ComImport, InterfaceType(1), TypeLibType(256), Guid("813C9EEC-5D9D-40C8-918C-6725A73EEF10")]
     public interface IQueryPropertyPage2

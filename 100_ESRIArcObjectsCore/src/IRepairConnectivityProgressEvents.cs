@@ -27,9 +27,6 @@ namespace ESRI.ArcObjects.Core
   }
 
   [ComVisible(false)]
-  public delegate void IRepairConnectivityProgressEvents_PutMessageEventHandler([In][MarshalAs(UnmanagedType.BStr)] System.String phaseMessage);
-
-  [ComVisible(false)]
   public delegate void IRepairConnectivityProgressEvents_MaxFeaturesEventHandler([In] System.Int32 MaxFeatures);
 
   [ComVisible(false)]

@@ -509,22 +509,6 @@ namespace ESRI.ArcObjects.Core
     }
 
 	/// <summary>
-	/// ITableSortCallBack Interface wrapper class.
-	/// </summary>
-	[ComImport]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	[Guid("341943F3-9450-11D2-A087-0000F8775BF9")]
-	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-	public interface ITableSortCallBack
-	{
-		/// <summary>
-		/// Compare method wrapper. 
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		int Compare([In, MarshalAs(UnmanagedType.Struct)] object value1, [In, MarshalAs(UnmanagedType.Struct)] object value2, [In] int FieldIndex, [In] int fieldSortIndex);
-    }
-
-	/// <summary>
 	/// ITableUtil Interface wrapper class.
 	/// </summary>
 	[ComImport]

@@ -303,23 +303,6 @@ namespace ESRI.ArcObjects.Core {
     public delegate void IDocumentEvents_OpenDocumentEventHandler();
     
     /// <summary>
-    ///IDomain Interface.
-    ///</summary>
-    ///<Remarks>Provides properties and methods common to all domains.
-    /// </Remarks>
-    [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.Guid("DF18FE0A-84BA-11D2-AB61-000000000000")]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface IDomain {
-        
-        /// <summary>
-        /// Value is marshalled as a VARIANT because the domain checks values of any field type.
-        /// </summary>
-        bool MemberOf([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
-    }
-    
-    /// <summary>
     ///IDotDensityRenderer Interface.
     ///</summary>
     ///<Remarks>The IDotDensityRenderer interface provides members to regenerate the legend for a multiclass dot density renderer.

@@ -1,0 +1,15 @@
+// Written from its callers.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.ArcGIS.Geodatabase
+{
+    [ComVisible(false), ComEventInterface(typeof(IRepairConnectivityProgressEvents), typeof(IRepairConnectivityProgressEvents_EventProvider))]
+    public interface IRepairConnectivityProgressEvents_Event
+    {
+    }
+}
