@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.GISClient
 		}
 	}
 	
-	internal sealed class IWMSClientEvents_EventProvider : IWMSClientEvents_Event, IDisposable
+	internal sealed partial class IWMSClientEvents_EventProvider : IWMSClientEvents_Event, IDisposable
 	{
 		/// <summary>
 		/// Target of this reference is the object whose events are bridged.

@@ -1,16 +1,13 @@
 namespace ESRI.ArcGIS.NetworkAnalysis {
     /// <returns>System.Boolean</returns>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate bool INetworkLoaderProgress_get_IsCancelledEventHandler();
     /// <summary>
     /// Receives the maximum feature count as a plain int; no range check is made on it, so zero or
     /// negative values reach the handler unchanged.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void INetworkLoaderProgress_set_MaxFeaturesEventHandler([System.Runtime.InteropServices.InAttribute()] int p0);
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void INetworkLoaderProgress_set_StepValueEventHandler([System.Runtime.InteropServices.InAttribute()] int p0);
 }

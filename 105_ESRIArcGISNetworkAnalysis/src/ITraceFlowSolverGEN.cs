@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.NetworkAnalysis;
 
 namespace ESRI.ArcGIS.NetworkAnalysis

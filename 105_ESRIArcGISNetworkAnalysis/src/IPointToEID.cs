@@ -1,8 +1,9 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.NetworkAnalysis
 {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using ESRI.ArcGIS.Geometry;
 
     /// <summary>
     /// Both methods return results only through out parameters. Location is a new interface

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.NetworkAnalysis
 {
 	using System;
 	using System.Runtime.InteropServices;

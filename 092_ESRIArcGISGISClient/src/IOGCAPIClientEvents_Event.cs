@@ -1,0 +1,10 @@
+// Written from its callers.
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.GISClient
+{
+    [ComVisible(false)]
+    public interface IOGCAPIClientEvents_Event
+    {
+    }
+}
