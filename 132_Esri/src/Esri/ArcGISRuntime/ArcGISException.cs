@@ -1,7 +1,6 @@
 using System;
 using RuntimeCoreNet;
 using RuntimeCoreNet.GeneratedWrappers;
-using RuntimeCoreNet.Internal;
 
 namespace Esri.ArcGISRuntime
 {

@@ -85,7 +85,7 @@ namespace Esri.ArcGISRuntime
             if (OperatingSystem.IsMacOS())
                 throw new PlatformNotSupportedException("MacOS is not supported. To use the SDK on Mac, please target MacCatalyst.");
 
-            if (!OperatingSystem.IsWindows() && !OperatingSystem.IsAndroid() && !OperatingSystem.IsIOS() && !OperatingSystem.IsMacCatalyst())
+            if (!OperatingSystem.IsWindows() && !OperatingSystem.IsLinux() && !OperatingSystem.IsAndroid() && !OperatingSystem.IsIOS() && !OperatingSystem.IsMacCatalyst())
                 throw new PlatformNotSupportedException();
 
             // Raised before the lock is taken and cleared in the finally block. It drops back to

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
-using Esri.ArcGISRuntime.ExceptionServices;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime

@@ -125,7 +125,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setFilter", Handle);
-				CoreRT_AddRastersParameters_setFilter((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AddRastersParameters_setFilter_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
@@ -149,7 +149,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setInputDirectory", Handle);
-				CoreRT_AddRastersParameters_setInputDirectory((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AddRastersParameters_setInputDirectory_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
@@ -173,7 +173,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setInputFile", Handle);
-				CoreRT_AddRastersParameters_setInputFile((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AddRastersParameters_setInputFile_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
@@ -266,7 +266,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setRasterFunctionTemplateFile", Handle);
-				CoreRT_AddRastersParameters_setRasterFunctionTemplateFile((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AddRastersParameters_setRasterFunctionTemplateFile_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
@@ -315,13 +315,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// private imports above.
 		/// </summary>
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AddRastersParameters_setFilter", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AddRastersParameters_setFilter_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AddRastersParameters_setFilter_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AddRastersParameters_setInputDirectory", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AddRastersParameters_setInputDirectory_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AddRastersParameters_setInputDirectory_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AddRastersParameters_setInputFile", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AddRastersParameters_setInputFile_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AddRastersParameters_setInputFile_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AddRastersParameters_setRasterFunctionTemplateFile", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AddRastersParameters_setRasterFunctionTemplateFile_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AddRastersParameters_setRasterFunctionTemplateFile_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 	}
 }
 #pragma warning restore SA1600 // Elements should be documented

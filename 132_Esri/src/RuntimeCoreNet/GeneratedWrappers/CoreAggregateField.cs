@@ -17,9 +17,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// must stay alive until this returns.
 		/// </summary>
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_createWithArcadeExpression", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe IntPtr CoreRT_AggregateField_createWithArcadeExpression_native(byte* __name_native, IntPtr __statisticExpression_native, CoreAggregateStatisticType __statisticType_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe IntPtr CoreRT_AggregateField_createWithArcadeExpression_native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr __statisticExpression_native, CoreAggregateStatisticType __statisticType_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_createWithFieldName", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe IntPtr CoreRT_AggregateField_createWithFieldName_native(byte* __name_native, byte* __statisticFieldName_native, CoreAggregateStatisticType __statisticType_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe IntPtr CoreRT_AggregateField_createWithFieldName_native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __statisticFieldName_native, CoreAggregateStatisticType __statisticType_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_getAlias", CallingConvention = CallingConvention.Cdecl)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		[SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters", MessageId = "1#")]
@@ -43,14 +43,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		[SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters", MessageId = "1#")]
 		private static extern unsafe CoreAggregateStatisticType CoreRT_AggregateField_getStatisticType(IntPtr thisHandle, IntPtr* outErrorHandle);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_setAlias", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AggregateField_setAlias_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AggregateField_setAlias_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_setName", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AggregateField_setName_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AggregateField_setName_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_setStatisticExpression", CallingConvention = CallingConvention.Cdecl)]
 		[SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters", MessageId = "1#")]
 		private static extern unsafe void CoreRT_AggregateField_setStatisticExpression(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_setStatisticFieldName", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern unsafe void CoreRT_AggregateField_setStatisticFieldName_native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static extern unsafe void CoreRT_AggregateField_setStatisticFieldName_native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AggregateField_setStatisticType", CallingConvention = CallingConvention.Cdecl)]
 		[SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters", MessageId = "1#")]
 		private static extern unsafe void CoreRT_AggregateField_setStatisticType(IntPtr thisHandle, CoreAggregateStatisticType value, IntPtr* outErrorHandle);
@@ -99,7 +99,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			IntPtr handle, error;
 			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_createWithArcadeExpression", IntPtr.Zero);
-			handle = CoreRT_AggregateField_createWithArcadeExpression(Interop.PassStringToCore(name), (IntPtr)statisticExpression, statisticType, &error);
+			handle = CoreRT_AggregateField_createWithArcadeExpression_native(Interop.PassStringToCore(name), (IntPtr)statisticExpression, statisticType, &error);
 			InteropTrace.Log.EndNativeCall(beginToken, handle, error);
 			// Keeps the expression wrapper reachable until the native create has read its handle.
 			// Otherwise its finalizer could destroy that handle during the call.
@@ -119,7 +119,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			IntPtr handle, error;
 			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_createWithFieldName", IntPtr.Zero);
-			handle = CoreRT_AggregateField_createWithFieldName(Interop.PassStringToCore(name), Interop.PassStringToCore(statisticFieldName), statisticType, &error);
+			handle = CoreRT_AggregateField_createWithFieldName_native(Interop.PassStringToCore(name), Interop.PassStringToCore(statisticFieldName), statisticType, &error);
 			InteropTrace.Log.EndNativeCall(beginToken, handle, error);
 			// The handle is owned before the error check so Dispose releases any handle that came
 			// back with an error.
@@ -148,7 +148,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setAlias", Handle);
-				CoreRT_AggregateField_setAlias((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AggregateField_setAlias_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
@@ -172,7 +172,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setName", Handle);
-				CoreRT_AggregateField_setName((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AggregateField_setName_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
@@ -228,7 +228,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				IntPtr error;
 				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticFieldName", Handle);
-				CoreRT_AggregateField_setStatisticFieldName((IntPtr)this, Interop.PassStringToCore(value), &error);
+				CoreRT_AggregateField_setStatisticFieldName_native((IntPtr)this, Interop.PassStringToCore(value), &error);
 				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Geometry;
@@ -10,7 +9,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Ogc;
 using Esri.ArcGISRuntime.Symbology;
-using Esri.ArcGISRuntime.Orientation;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.Portal;
@@ -18,9 +16,7 @@ using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Geoprocessing.FeatureTyped;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
-using Esri.ArcGISRuntime.Realtime;
 using System.Diagnostics.CodeAnalysis;
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -162,7 +158,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getInstanceId", handle);
             long instanceId = CoreRT_Analysis_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -216,7 +212,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", ptr);
             CoreAnalysisType objectType = CoreRT_Analysis_getObjectType(ptr, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -250,7 +246,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getIsVisible", Handle);
                 bool value = CoreRT_Analysis_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -263,7 +259,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_setIsVisible", Handle);
                 CoreRT_Analysis_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -281,7 +277,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", Handle);
                 CoreAnalysisType value = CoreRT_Analysis_getObjectType(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Geometry;
@@ -10,7 +9,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Ogc;
 using Esri.ArcGISRuntime.Symbology;
-using Esri.ArcGISRuntime.Orientation;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.Portal;
@@ -18,9 +16,7 @@ using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Geoprocessing.FeatureTyped;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
-using Esri.ArcGISRuntime.Realtime;
 using System.Diagnostics.CodeAnalysis;
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -170,7 +166,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getInstanceId", handle);
             long instanceId = CoreRT_AnalysisOverlay_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -236,7 +232,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_create", IntPtr.Zero);
             IntPtr thisHandle = CoreRT_AnalysisOverlay_create(&errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, thisHandle, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, thisHandle, errorHandler: errorInfoPtr);
             SetHandle(thisHandle);
             if (errorInfoPtr != IntPtr.Zero) Dispose();
 
@@ -258,7 +254,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getAnalyses", Handle);
                 IntPtr resultHandle = CoreRT_AnalysisOverlay_getAnalyses(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, resultHandle, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, resultHandle, errorHandler: errorInfoPtr);
                 var value = CoreVector.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 
@@ -272,7 +268,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setAnalyses", Handle);
                 CoreRT_AnalysisOverlay_setAnalyses(this, value, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 
@@ -290,7 +286,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getIsVisible", Handle);
                 bool value = CoreRT_AnalysisOverlay_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -303,7 +299,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setIsVisible", Handle);
                 CoreRT_AnalysisOverlay_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.

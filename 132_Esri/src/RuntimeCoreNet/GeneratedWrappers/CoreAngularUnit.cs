@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Geometry;
@@ -10,7 +9,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Ogc;
 using Esri.ArcGISRuntime.Symbology;
-using Esri.ArcGISRuntime.Orientation;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.Portal;
@@ -18,9 +16,7 @@ using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Geoprocessing.FeatureTyped;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
-using Esri.ArcGISRuntime.Realtime;
 using System.Diagnostics.CodeAnalysis;
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -83,7 +79,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertFrom", Handle);
             double value = CoreRT_AngularUnit_convertFrom(this, fromUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(fromUnit);
 
@@ -104,7 +100,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertTo", Handle);
             double value = CoreRT_AngularUnit_convertTo(this, toUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(toUnit);
 
@@ -125,7 +121,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_fromRadians", Handle);
             double value = CoreRT_AngularUnit_fromRadians(this, radians, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.
@@ -144,7 +140,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_toRadians", Handle);
             double value = CoreRT_AngularUnit_toRadians(this, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorPtr: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.

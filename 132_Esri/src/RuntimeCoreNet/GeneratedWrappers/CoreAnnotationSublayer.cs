@@ -2,13 +2,11 @@ using System;
 using System.Dynamic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.ExceptionServices;
-using RuntimeCoreNet.ExceptionServices;
 using Esri.ArcGISRuntime.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
-  internal sealed partial class CoreAnnotationSublayer : global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase, global::Esri.ArcGISRuntime.Internal.ICoreInstanceId, global::RuntimeCoreNet.GeneratedWrappers.ICoreLayerContent
+  internal sealed partial class CoreAnnotationSublayer : global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase, global::RuntimeCoreNet.GeneratedWrappers.ICoreInstanceId, global::RuntimeCoreNet.GeneratedWrappers.ICoreLayerContent
   {
     private System.WeakReference _instanceOwner;
 
@@ -542,5 +540,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
       Interop.CheckError(errorInfoHandle);
       return result != 0;
     }
-  }
+  
+        /// <summary>
+        /// Registers or clears the SubLayerContentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetSubLayerContentChangedCallback(ICoreCallback_LayerContent_SubLayerContentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<global::System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLayerContent_SubLayerContentChanged;
+                _weakSubLayerContentChangedCallback = new System.WeakReference<ICoreCallback_LayerContent_SubLayerContentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSubLayerContentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setSubLayerContentChangedCallback", Handle);
+            CoreRT_AnnotationSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

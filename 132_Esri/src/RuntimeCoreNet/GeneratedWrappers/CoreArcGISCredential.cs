@@ -552,7 +552,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Runs after the GCHandle has been dealt with on both paths, so throwing here cannot
             // leave the wrapper pinned when no task was created.
-            Interop.CheckError(error_info, exceptionHandle: thisHandle);
+            Interop.CheckError(error_info);
             
             return returnvalue;
         }

@@ -430,5 +430,113 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             return ret_converted;
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the AllCredentialsRemoved callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetAllCredentialsRemovedCallback(ICoreCallback_ArcGISCredentialStore_AllCredentialsRemoved? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateArcGISCredentialStore_AllCredentialsRemoved;
+                _weakAllCredentialsRemovedCallback = new System.WeakReference<ICoreCallback_ArcGISCredentialStore_AllCredentialsRemoved>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakAllCredentialsRemovedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setAllCredentialsRemovedCallback", Handle);
+            CoreRT_ArcGISCredentialStore_setAllCredentialsRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CredentialAdded callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCredentialAddedCallback(ICoreCallback_ArcGISCredentialStore_CredentialAdded? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateArcGISCredentialStore_CredentialAdded;
+                _weakCredentialAddedCallback = new System.WeakReference<ICoreCallback_ArcGISCredentialStore_CredentialAdded>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCredentialAddedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialAddedCallback", Handle);
+            CoreRT_ArcGISCredentialStore_setCredentialAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CredentialRemoved callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCredentialRemovedCallback(ICoreCallback_ArcGISCredentialStore_CredentialRemoved? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateArcGISCredentialStore_CredentialRemoved;
+                _weakCredentialRemovedCallback = new System.WeakReference<ICoreCallback_ArcGISCredentialStore_CredentialRemoved>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCredentialRemovedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialRemovedCallback", Handle);
+            CoreRT_ArcGISCredentialStore_setCredentialRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CredentialUpdated callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCredentialUpdatedCallback(ICoreCallback_ArcGISCredentialStore_CredentialUpdated? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateArcGISCredentialStore_CredentialUpdated;
+                _weakCredentialUpdatedCallback = new System.WeakReference<ICoreCallback_ArcGISCredentialStore_CredentialUpdated>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCredentialUpdatedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialUpdatedCallback", Handle);
+            CoreRT_ArcGISCredentialStore_setCredentialUpdatedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -116,10 +116,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// size parameter is a 64-bit long even though the managed length is an int.
 		/// </summary>
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ArcGISFeature_addAttachment", ExactSpelling=true)]
-		internal static extern unsafe nint CoreRT_ArcGISFeature_addAttachment(nint __thisHandle_native, byte* __name_native, byte* __contentType_native, byte* __data_native, long __dataSize_native, nint* __outErrorHandle_native);
+		internal static extern unsafe nint CoreRT_ArcGISFeature_addAttachment(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, nint* __outErrorHandle_native);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ArcGISFeature_updateAttachment", ExactSpelling=true)]
-		internal static extern unsafe nint CoreRT_ArcGISFeature_updateAttachment(nint __thisHandle_native, nint __attachmentInfo_native, byte* __name_native, byte* __contentType_native, byte* __data_native, long __dataSize_native, nint* __outErrorHandle_native);
+		internal static extern unsafe nint CoreRT_ArcGISFeature_updateAttachment(nint __thisHandle_native, nint __attachmentInfo_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, nint* __outErrorHandle_native);
 
         public unsafe bool CanUpdateGeometry {
 			get {
@@ -477,5 +477,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			return __returnValue;
 		}
-	}
+	
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setDoneLoadingCallback", Handle);
+            CoreRT_ArcGISFeature_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setLoadStatusChangedCallback", Handle);
+            CoreRT_ArcGISFeature_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -21,13 +21,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial sbyte CoreRT_ArcGISFeatureServiceInfo_getAllowTrueCurvesUpdates(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial global::Esri.ArcGISRuntime.Interop.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getAttribution(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getAttribution(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial sbyte CoreRT_ArcGISFeatureServiceInfo_getCanUseServiceGeodatabaseApplyEdits(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial global::Esri.ArcGISRuntime.Interop.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getDescription(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getDescription(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial global::System.IntPtr CoreRT_ArcGISFeatureServiceInfo_getDocumentInfo(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
@@ -60,7 +60,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial sbyte CoreRT_ArcGISFeatureServiceInfo_getOnlyAllowTrueCurveUpdatesByTrueCurveClients(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial global::Esri.ArcGISRuntime.Interop.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getServiceDescription(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getServiceDescription(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial global::System.IntPtr CoreRT_ArcGISFeatureServiceInfo_getSpatialReference(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
@@ -81,13 +81,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial global::System.IntPtr CoreRT_ArcGISFeatureServiceInfo_getTableInfos(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial global::Esri.ArcGISRuntime.Interop.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getURL(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getURL(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial global::System.IntPtr CoreRT_ArcGISFeatureServiceInfo_getUnit(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial global::Esri.ArcGISRuntime.Interop.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getVersion(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ArcGISFeatureServiceInfo_getVersion(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial double CoreRT_ArcGISFeatureServiceInfo_getZDefault(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
@@ -109,13 +109,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // This is logged before the destroy call, so the trace captures the handle while it
             // still names a live native object.
-            long eventID = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_destroy)}", this.Handle);
+            long eventID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_destroy)}", this.Handle);
             // Any native error is written through errorInfoHandle and is not checked here. The
             // caller that supplied the pointer has to deal with it.
             CoreRT_ArcGISFeatureServiceInfo_destroy(this, errorInfoHandle);
             // This reads the Handle value after destroy only to tag the trace event begun above,
             // not to call into native code.
-            global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.HandleDestroyed(eventID, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(eventID, this.Handle);
         }
 
         /// <summary>

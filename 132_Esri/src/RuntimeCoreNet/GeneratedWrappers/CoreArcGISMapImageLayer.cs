@@ -135,7 +135,7 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     {
       // No native handle exists yet, so the trace records zero for the instance.
       long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_createWithURI", IntPtr.Zero);
-      var __result__ = CoreRT_ArcGISMapImageLayer_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
+      var __result__ = NativeCreateWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
       InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__, __outErrorHandle_native);
       this.SetHandle(__result__);
       // Same order as the parameterless constructor: set the handle, dispose on error, then throw,
@@ -154,7 +154,7 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     var __outErrorHandle_native = (nint)0;
     // No native handle exists yet, so the trace records zero for the instance.
     long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_fromJSON", IntPtr.Zero);
-    var __result__ = CoreRT_ArcGISMapImageLayer_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
+    var __result__ = NativeFromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
     InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__, __outErrorHandle_native);
     // The result is wrapped before the error check. If the native call reports an error, the
     // exception is thrown and any wrapper built here is not returned.
@@ -192,7 +192,7 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     {
       var __outErrorHandle_native = (nint)0;
       long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setURI", Handle);
-      CoreRT_ArcGISMapImageLayer_setURI((nint)(CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+      NativeSetURI((nint)(CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
       InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -240,7 +240,7 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     {
       var __outErrorHandle_native = (nint)0;
       long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setGeodatabaseVersion", Handle);
-      CoreRT_ArcGISMapImageLayer_setGeodatabaseVersion((nint)(CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+      NativeSetGeodatabaseVersion((nint)(CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
       InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -647,18 +647,45 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
   unsafe private static extern void CoreRT_ArcGISMapImageLayer_setTimeOffset(nint thisHandle, nint value, nint* outErrorHandle);
 
   [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISMapImageLayer_createWithURI", ExactSpelling = true)]
-  internal static extern unsafe nint NativeCreateWithURI(byte* __uri_native, nint* __outErrorHandle_native);
+  internal static extern unsafe nint NativeCreateWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, nint* __outErrorHandle_native);
 
   [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISMapImageLayer_fromJSON", ExactSpelling = true)]
-  internal static extern unsafe nint NativeFromJSON(byte* __json_native, nint* __outErrorHandle_native);
+  internal static extern unsafe nint NativeFromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, nint* __outErrorHandle_native);
 
   [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISMapImageLayer_setGeodatabaseVersion", ExactSpelling = true)]
-  internal static extern unsafe void NativeSetGeodatabaseVersion(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+  internal static extern unsafe void NativeSetGeodatabaseVersion(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
   [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISMapImageLayer_setURI", ExactSpelling = true)]
-  internal static extern unsafe void NativeSetURI(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+  internal static extern unsafe void NativeSetURI(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
   //! @endcond
 
   #endregion // NonPublicImports
+
+        /// <summary>
+        /// Registers or clears the FullTimeExtentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetFullTimeExtentChangedCallback(ICoreCallback_TimeAware_FullTimeExtentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTimeAware_FullTimeExtentChanged;
+                _weakFullTimeExtentChangedCallback = new System.WeakReference<ICoreCallback_TimeAware_FullTimeExtentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakFullTimeExtentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setFullTimeExtentChangedCallback", Handle);
+            CoreRT_ArcGISMapImageLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

@@ -188,7 +188,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // RegisterInstance below is reached only if this call returns. A failed creation is
             // therefore never registered.
-            Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
 
             // Registration comes last, after the handle is set and the error check has returned.
             RegisterInstance(__result_native);
@@ -216,7 +216,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
 
             RegisterInstance(__result_native);
         }
@@ -249,7 +249,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // wrapper could be finalized during the call and its handle released. It comes
                 // before CheckError so that it also covers the error path.
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
         }
@@ -278,10 +278,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getDefinitionExpression", Handle);
                 // ConvertString runs on the returned interop string before the error is checked.
                 // The conversion therefore happens even when the call reports an error.
-                string __result_native_converted = Esri.ArcGISRuntime.Hosting.Interop.ConvertString(CoreRT_ArcGISMapImageSublayer_getDefinitionExpression(this, &__outErrorHandle_native));
+                string __result_native_converted = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcGISMapImageSublayer_getDefinitionExpression(this, &__outErrorHandle_native));
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -290,10 +290,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setDefinitionExpression", Handle);
                 // PassStringToCore converts the managed string into the form the native setter
                 // takes. Null handling is left to that helper.
-                CoreRT_ArcGISMapImageSublayer_setDefinitionExpression(this, Esri.ArcGISRuntime.Hosting.Interop.PassStringToCore(value), &__outErrorHandle_native);
+                CoreRT_ArcGISMapImageSublayer_setDefinitionExpression(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -327,7 +327,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // wrapper.
                 CoreVector __result_native = CoreVector.PrivateCreateFromHandle(__result_native_ptr);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native;
             }
             set
@@ -342,7 +342,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // This keeps the argument's wrapper alive until the native setter has returned,
                 // for the same reason as with "this".
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -370,7 +370,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __result_native_converted = (CoreRT_ArcGISMapImageSublayer_getLabelsEnabled(this, &__outErrorHandle_native) != 0);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -382,7 +382,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_ArcGISMapImageSublayer_setLabelsEnabled(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -410,7 +410,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 double __result_native_converted = CoreRT_ArcGISMapImageSublayer_getMaxScale(this, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -422,7 +422,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_ArcGISMapImageSublayer_setMaxScale(this, value, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -448,7 +448,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 double __result_native_converted = CoreRT_ArcGISMapImageSublayer_getMinScale(this, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -460,7 +460,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_ArcGISMapImageSublayer_setMinScale(this, value, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -484,10 +484,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
                 long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getName", Handle);
-                string __result_native_converted = Esri.ArcGISRuntime.Hosting.Interop.ConvertString(CoreRT_ArcGISMapImageSublayer_getName(this, &__outErrorHandle_native));
+                string __result_native_converted = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcGISMapImageSublayer_getName(this, &__outErrorHandle_native));
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -495,10 +495,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native;
                 long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setName", Handle);
                 // Uses the same string marshalling as DefinitionExpression.
-                CoreRT_ArcGISMapImageSublayer_setName(this, Esri.ArcGISRuntime.Hosting.Interop.PassStringToCore(value), &__outErrorHandle_native);
+                CoreRT_ArcGISMapImageSublayer_setName(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -526,7 +526,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 float __result_native_converted = CoreRT_ArcGISMapImageSublayer_getOpacity(this, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -538,7 +538,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_ArcGISMapImageSublayer_setOpacity(this, value, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -566,7 +566,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // A zero pointer gives a null renderer rather than an empty wrapper.
                 CoreRenderer __result_native = CoreRenderer.PrivateCreateFromHandle(__result_native_ptr);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native;
             }
             set
@@ -580,7 +580,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // This keeps the renderer wrapper alive until native code has taken the handle.
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -606,7 +606,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __result_native_converted = (CoreRT_ArcGISMapImageSublayer_getScaleSymbols(this, &__outErrorHandle_native) != 0);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
             }
             set
@@ -617,7 +617,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_ArcGISMapImageSublayer_setScaleSymbols(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
         }
 
@@ -642,7 +642,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // back as its existing wrapper.
                 CoreSublayerSource __result_native = CoreSublayerSource.PrivateCreateFromHandle(__result_native_ptr);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native;
             }
         }
@@ -676,7 +676,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // duplicate.
                 CoreServiceFeatureTable __result_native = CoreServiceFeatureTable.PrivateCreateFromHandle(__result_native_ptr);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Hosting.Interop.CheckError(__outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native;
             }
         }

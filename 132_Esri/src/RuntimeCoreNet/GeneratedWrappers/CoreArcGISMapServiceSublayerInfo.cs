@@ -166,7 +166,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// directly without the tracing that FromJSON adds.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISMapServiceSublayerInfo_fromJSON", CallingConvention=CallingConvention.Winapi, ExactSpelling=true)]
-        internal static extern unsafe IntPtr CoreRT_ArcGISMapServiceSublayerInfo_fromJSON(byte * json,  IntPtr * outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_ArcGISMapServiceSublayerInfo_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json,  IntPtr * outErrorHandle);
 
         /// <summary>
         /// Private, so instances come only from the two factory methods, which FromJSON uses in

@@ -150,6 +150,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// OnPrivateArcGISRuntimeEnvironment_WebSocketConnectionRequired.
         /// </summary>
         [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static partial void CoreRT_ArcGISRuntimeEnvironment_setFeatureToggleDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string featureToggleDirectory, IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static partial void CoreRT_ArcGISRuntimeEnvironment_setInstallDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string installPath, IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static partial void CoreRT_ArcGISRuntimeEnvironment_setTempDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string tempPath, IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static partial void CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback(delegate* unmanaged[Cdecl]<IntPtr, IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
         /// <summary>
@@ -426,5 +435,39 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         internal static unsafe void SetTempDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string tempPath)
         { var __tempPath_native = Interop.PassStringToCore(tempPath); IntPtr __outErrorHandle_native; var __traceId_SetTempDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setTempDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setTempDirectory(__tempPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetTempDirectory, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+
+        /// <summary>
+        /// Keeps the handler in its static slot, then registers the static entry point that reads
+        /// that slot, so the slot is set before native can raise the callback.
+        /// </summary>
+        internal static unsafe void SetArcadeConsoleMessageCallback(CoreArcadeConsole_MessageReceived callback)
+        {
+            s_publicArcadeConsoleMessageDelegate = callback;
+            IntPtr outErrorHandle;
+            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setArcadeConsoleMessageCallback", IntPtr.Zero);
+            CoreRT_ArcGISRuntimeEnvironment_setArcadeConsoleMessageCallback(&OnPrivateArcGISRuntimeEnvironment_ArcadeConsoleMessage, IntPtr.Zero, &outErrorHandle);
+            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            Interop.CheckError(outErrorHandle);
+        }
+
+        internal static unsafe void SetRequestRequiredCallback(CoreRequest_RequestRequired callback)
+        {
+            s_publicRequestRequiredDelegate = callback;
+            IntPtr outErrorHandle;
+            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback", IntPtr.Zero);
+            CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback(&OnPrivateArcGISRuntimeEnvironment_RequestRequired, IntPtr.Zero, &outErrorHandle);
+            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            Interop.CheckError(outErrorHandle);
+        }
+
+        internal static unsafe void SetWebSocketConnectionRequiredCallback(CoreWebSocketConnection_Required callback)
+        {
+            s_publicWebSocketConnectionRequiredDelegate = callback;
+            IntPtr outErrorHandle;
+            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback", IntPtr.Zero);
+            CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback(&OnPrivateArcGISRuntimeEnvironment_WebSocketConnectionRequired, IntPtr.Zero, &outErrorHandle);
+            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            Interop.CheckError(outErrorHandle);
+        }
     }
 }

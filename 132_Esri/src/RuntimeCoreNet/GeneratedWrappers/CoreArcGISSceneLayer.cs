@@ -575,7 +575,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // The pin is passed along with the error handle so the error path can see the pinned
             // instance. It is unlike the other members, which only call KeepAlive.
-            Interop.CheckError(__errorHandle_native, thisHandle: thisHandle);
+            Interop.CheckError(__errorHandle_native);
             return _returnResult;
         }
 

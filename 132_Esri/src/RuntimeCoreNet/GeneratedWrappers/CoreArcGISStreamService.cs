@@ -37,7 +37,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_ArcGISStreamService_setFilter(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISStreamService_createWithURL", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_ArcGISStreamService_createWithURL_pinvoke(byte* __url_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_ArcGISStreamService_createWithURL_pinvoke([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
 
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_createWithURL", IntPtr.Zero);
 
-            __result = CoreRT_ArcGISStreamService_createWithURL(Interop.PassStringToCore(url)
+            __result = CoreRT_ArcGISStreamService_createWithURL_pinvoke(Interop.PassStringToCore(url)
 
                 , &__outErrorHandle_native);
 

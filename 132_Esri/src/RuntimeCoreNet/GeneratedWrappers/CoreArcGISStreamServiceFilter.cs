@@ -274,7 +274,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // The string is handed to native code through Interop.PassStringToCore. Unlike the
                 // object setters, no KeepAlive follows for the value.
-                CoreRT_ArcGISStreamServiceFilter_setWhereClause(((CoreWrapperBase)this)
+                CoreRT_ArcGISStreamServiceFilter_setWhereClause_pinvoke(((CoreWrapperBase)this)
                     , Interop.PassStringToCore(value)
 
                     , &__outErrorHandle_native);

@@ -143,7 +143,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// does no string conversion of its own.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISTiledElevationSource_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_ArcGISTiledElevationSource_createWithURI(byte* __uri_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_ArcGISTiledElevationSource_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native);
 
         public unsafe CoreArcGISTiledElevationSource(string uri) : this(IntPtr.Zero)
         {
@@ -165,7 +165,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISTiledElevationSource_setURI", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ArcGISTiledElevationSource_setURI(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ArcGISTiledElevationSource_setURI(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_ArcGISTiledElevationSource_getURI(IntPtr thisHandle, IntPtr* outErrorHandle);

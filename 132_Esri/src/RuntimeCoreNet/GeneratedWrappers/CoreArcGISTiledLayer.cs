@@ -136,7 +136,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISTiledLayer_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_ArcGISTiledLayer_createWithURI(byte* __uri_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_ArcGISTiledLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native);
 
         public unsafe CoreArcGISTiledLayer(string uri) : this(IntPtr.Zero)
         {
@@ -160,7 +160,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISTiledLayer_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ArcGISTiledLayer_setAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ArcGISTiledLayer_setAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_ArcGISTiledLayer_getAPIKey(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -198,7 +198,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISTiledLayer_setURI", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ArcGISTiledLayer_setURI(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ArcGISTiledLayer_setURI(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_ArcGISTiledLayer_getURI(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -354,7 +354,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISTiledLayer_fromJSON", ExactSpelling = true)]
         // .NET's PInvoke system will unconditionally use best-fit-mapping to convert strings if it's enabled globally,
         // so always marshal it manually
-        internal static extern unsafe IntPtr CoreRT_ArcGISTiledLayer_fromJSON(byte* __json_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_ArcGISTiledLayer_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Static, so the trace gets IntPtr.Zero instead of an instance handle. The parsed result

@@ -62,7 +62,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [SuppressMessage("Globalization", "CA2101:Specify marshaling for P/Invoke string arguments", Justification = "This DllImport cannot be replaced with LibraryImport.")]
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISVectorTiledLayer_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_ArcGISVectorTiledLayer_createWithURI(byte* __uri_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_ArcGISVectorTiledLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native);
 
         [SuppressMessage("Globalization", "CA2101:Specify marshaling for P/Invoke string arguments", Justification = "This DllImport cannot be replaced with LibraryImport.")]
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISVectorTiledLayer_setAPIKey", ExactSpelling = true)]

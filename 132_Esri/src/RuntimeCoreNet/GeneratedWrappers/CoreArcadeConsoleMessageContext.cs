@@ -2,8 +2,6 @@ using System;
 using System.Dynamic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.ExceptionServices;
-using RuntimeCoreNet.ExceptionServices;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

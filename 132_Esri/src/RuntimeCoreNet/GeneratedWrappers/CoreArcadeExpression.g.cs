@@ -41,9 +41,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
 
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long __nativeCallIndex = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_destroy", Handle);
+        long __nativeCallIndex = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_destroy", Handle);
         CoreRT_ArcadeExpression_destroy((nint)(CoreWrapperBase)this, errorInfoHandle);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.HandleDestroyed(__nativeCallIndex, Handle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__nativeCallIndex, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -67,39 +67,39 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpression", nint.Zero);
-        __result = CoreRT_ArcadeExpression_createWithExpression(Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(expression), &__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpression", nint.Zero);
+        __result = CoreRT_ArcadeExpression_createWithExpression(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(expression), &__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
     }
 
     public unsafe CoreArcadeExpression(string expression, string title, string name) : this(nint.Zero)
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo", nint.Zero);
-        __result = CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo(Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(expression), Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(title), Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(name), &__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo", nint.Zero);
+        __result = CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(expression), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(title), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(name), &__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
     }
 
     public unsafe CoreArcadeExpression(string expression, string title, string name, CoreArcadeExpressionReturnType returnType) : this(nint.Zero)
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndReturnType", nint.Zero);
-        __result = CoreRT_ArcadeExpression_createWithExpressionAndReturnType(Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(expression), Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(title), Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(name), returnType, &__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndReturnType", nint.Zero);
+        __result = CoreRT_ArcadeExpression_createWithExpressionAndReturnType(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(expression), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(title), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(name), returnType, &__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
     }
 
     public unsafe string Expression
@@ -107,11 +107,11 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getExpression", Handle);
-            string __result = Esri.ArcGISRuntime.Internal.Interop.ConvertString(CoreRT_ArcadeExpression_getExpression((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getExpression", Handle);
+            string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_getExpression((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
         }
     }
@@ -121,11 +121,11 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getName", Handle);
-            string __result = Esri.ArcGISRuntime.Internal.Interop.ConvertString(CoreRT_ArcadeExpression_getName((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getName", Handle);
+            string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_getName((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
         }
     }
@@ -135,11 +135,11 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getReturnType", Handle);
+            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getReturnType", Handle);
             CoreArcadeExpressionReturnType __result = CoreRT_ArcadeExpression_getReturnType((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
         }
     }
@@ -149,11 +149,11 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getTitle", Handle);
-            string __result = Esri.ArcGISRuntime.Internal.Interop.ConvertString(CoreRT_ArcadeExpression_getTitle((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getTitle", Handle);
+            string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_getTitle((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
         }
     }
@@ -164,12 +164,12 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnknownJSON", Handle);
+            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnknownJSON", Handle);
             nint __result = CoreRT_ArcadeExpression_getUnknownJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
             CoreDictionary? __result_managed = CoreDictionary.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result_managed;
         }
     }
@@ -180,12 +180,12 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnsupportedJSON", Handle);
+            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnsupportedJSON", Handle);
             nint __result = CoreRT_ArcadeExpression_getUnsupportedJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
             CoreDictionary? __result_managed = CoreDictionary.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result_managed;
         }
     }
@@ -194,34 +194,34 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_fromJSON", nint.Zero);
-        __result = CoreRT_ArcadeExpression_fromJSON(Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(json), &__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_fromJSON", nint.Zero);
+        __result = CoreRT_ArcadeExpression_fromJSON(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(json), &__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         CoreArcadeExpression __result_managed = PrivateCreateFromHandle(__result)!;
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
         return __result_managed;
     }
 
     public unsafe bool IsEqual(CoreArcadeExpression? other)
     {
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_isEqual", Handle);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_isEqual", Handle);
         bool __result = CoreRT_ArcadeExpression_isEqual((nint)(CoreWrapperBase)this, (nint)(CoreWrapperBase?)other, &__outErrorHandle_native) != 0;
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
         GC.KeepAlive(this);
         GC.KeepAlive(other);
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
         return __result;
     }
 
     public unsafe string? ToJSON()
     {
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_toJSON", Handle);
-        string __result = Esri.ArcGISRuntime.Internal.Interop.ConvertString(CoreRT_ArcadeExpression_toJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_toJSON", Handle);
+        string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_toJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
         GC.KeepAlive(this);
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
         return __result;
     }
 }

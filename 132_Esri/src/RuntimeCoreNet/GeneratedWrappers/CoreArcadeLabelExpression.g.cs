@@ -33,39 +33,39 @@ internal sealed partial class CoreArcadeLabelExpression : CoreLabelExpression
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_create", nint.Zero);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_create", nint.Zero);
         __result = CoreRT_ArcadeLabelExpression_create(&__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
     }
 
     public unsafe CoreArcadeLabelExpression(CoreArcadeExpression? arcadeExpression) : this(nint.Zero)
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithArcadeExpression", nint.Zero);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithArcadeExpression", nint.Zero);
         __result = CoreRT_ArcadeLabelExpression_createWithArcadeExpression((nint)(CoreWrapperBase?)arcadeExpression, &__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         GC.KeepAlive(arcadeExpression);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
     }
 
     public unsafe CoreArcadeLabelExpression(string arcadeString) : this(nint.Zero)
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithExpression", nint.Zero);
-        __result = CoreRT_ArcadeLabelExpression_createWithExpression(Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(arcadeString), &__outErrorHandle_native);
-        Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithExpression", nint.Zero);
+        __result = CoreRT_ArcadeLabelExpression_createWithExpression(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(arcadeString), &__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
-        Esri.ArcGISRuntime.Internal.Interop.CheckError(__outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
     }
 }

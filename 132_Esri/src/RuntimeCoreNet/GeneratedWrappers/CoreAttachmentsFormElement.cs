@@ -16,29 +16,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_AttachmentsFormElement_deleteAttachment(IntPtr thisHandle, IntPtr attachment, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_fetchAttachmentsAsync(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_getAttachments(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_getInput(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe sbyte CoreRT_AttachmentsFormElement_getIsEditable(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_AttachmentsFormElement_getKeyword(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_AttachmentsFormElement_setIsEditableChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_AttachmentsFormElement_addAttachment(IntPtr __thisHandle_native, byte* __name_native, byte* __contentType_native, byte* __data_native, long __dataSize_native, IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, ExactSpelling = true)]
+        internal static extern unsafe IntPtr CoreRT_AttachmentsFormElement_addAttachment(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Clears this type's IsEditableChanged registration before the base class releases the

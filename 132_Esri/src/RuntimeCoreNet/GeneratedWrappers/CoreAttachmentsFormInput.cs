@@ -12,10 +12,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_AttachmentsFormInput_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe CoreAttachmentsFormInputType CoreRT_AttachmentsFormInput_getObjectType(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         /// <summary>

@@ -8,34 +8,34 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     internal sealed class CoreAttachmentsPopupElement : CorePopupElement
     {
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_AttachmentsPopupElement_createWithDisplayType(
             CorePopupAttachmentsDisplayType displayType,
             IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_AttachmentsPopupElement_fetchAttachmentsAsync(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_AttachmentsPopupElement_getAttachments(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_AttachmentsPopupElement_getDescription(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe CorePopupAttachmentsDisplayType CoreRT_AttachmentsPopupElement_getDisplayType(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_AttachmentsPopupElement_getTitle(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_AttachmentsPopupElement_setDisplayType(IntPtr thisHandle, CorePopupAttachmentsDisplayType value, IntPtr* outErrorHandle);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AttachmentsPopupElement_setDescription(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, ExactSpelling = true)]
+        internal static extern unsafe void CoreRT_AttachmentsPopupElement_setDescription(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
-        [DllImport(Const.NativeLibName, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AttachmentsPopupElement_setTitle(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, ExactSpelling = true)]
+        internal static extern unsafe void CoreRT_AttachmentsPopupElement_setTitle(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         private CoreAttachmentsPopupElement(IntPtr handle) : base(handle)
         {

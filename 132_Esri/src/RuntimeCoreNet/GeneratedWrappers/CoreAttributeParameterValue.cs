@@ -25,10 +25,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial void CoreRT_AttributeParameterValue_setParameterValue(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AttributeParameterValue_setAttributeName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AttributeParameterValue_setAttributeName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_AttributeParameterValue_setAttributeName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AttributeParameterValue_setParameterName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AttributeParameterValue_setParameterName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_AttributeParameterValue_setParameterName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         private CoreAttributeParameterValue(IntPtr handle) : base(handle)
         {

@@ -38,10 +38,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial void CoreRT_AuthenticationManager_setOAuthUserLogoutCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<nint, nint, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AuthenticationManager_setReferer", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AuthenticationManager_setReferer(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_AuthenticationManager_setReferer(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AuthenticationManager_setRefererAppId", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AuthenticationManager_setRefererAppId(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_AuthenticationManager_setRefererAppId(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// A weak handle can refer to this wrapper without preventing it from being collected.
@@ -326,5 +326,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(target);
             InteropTrace.Log.EndCallback(beginOperationHandle);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the OAuthUserLogin callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetOAuthUserLoginCallback(ICoreCallback_AuthenticationManager_OAuthUserLogin? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateAuthenticationManager_OAuthUserLogin;
+                _weakOAuthUserLoginCallback = new System.WeakReference<ICoreCallback_AuthenticationManager_OAuthUserLogin>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakOAuthUserLoginCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLoginCallback", Handle);
+            CoreRT_AuthenticationManager_setOAuthUserLoginCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the OAuthUserLogout callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetOAuthUserLogoutCallback(ICoreCallback_AuthenticationManager_OAuthUserLogout? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateAuthenticationManager_OAuthUserLogout;
+                _weakOAuthUserLogoutCallback = new System.WeakReference<ICoreCallback_AuthenticationManager_OAuthUserLogout>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakOAuthUserLogoutCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLogoutCallback", Handle);
+            CoreRT_AuthenticationManager_setOAuthUserLogoutCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -153,7 +153,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
         }
         /// <summary>
         /// The line width and grid size go to the native side as given; no range check is made
@@ -178,7 +178,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
         }
         
     
@@ -203,7 +203,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps this wrapper reachable until the native call has finished with the handle
                 // taken from it. This must stay after the call, not before it.
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retObj;
             }
             set
@@ -217,7 +217,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps the colour wrapper reachable until setColor returns, because only its
                 // handle was passed.
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
         }
         /// <summary>Gets and sets GridLineColor.
@@ -235,7 +235,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Same wrap-then-check order as the Color getter: a zero handle gives null.
                 var retObj = RuntimeCoreNet.GeneratedWrappers.CoreColor.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retObj;
             }
             set
@@ -248,7 +248,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
         }
         /// <summary>Gets and sets GridLineWidth.
@@ -265,7 +265,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // result.
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
             }
             set
@@ -277,7 +277,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_BackgroundGrid_setGridLineWidth(this, value, &errorOut);
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
         }
         /// <summary>Gets and sets GridSize.
@@ -292,7 +292,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retVal = CoreRT_BackgroundGrid_getGridSize(this, &errorOut);
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
             }
             set
@@ -304,7 +304,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_BackgroundGrid_setGridSize(this, value, &errorOut);
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
         }
         /// <summary>Gets and sets IsVisible.
@@ -320,7 +320,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retVal = CoreRT_BackgroundGrid_getIsVisible(this, &errorOut) != 0;
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
             }
             set
@@ -331,7 +331,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_BackgroundGrid_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorOut);
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
         }
         /// <summary>
@@ -344,7 +344,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var retVal = CoreRT_BackgroundGrid_hash(this, &errorOut);
             InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
             System.GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             return retVal;
         }
         /// <summary>
@@ -361,7 +361,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Only handle2's raw handle was passed, so its wrapper is kept reachable until isEqual
             // returns.
             System.GC.KeepAlive(handle2);
-            Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             return retVal;
         }
         

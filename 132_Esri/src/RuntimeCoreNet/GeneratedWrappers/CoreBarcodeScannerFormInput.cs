@@ -60,7 +60,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 // Keeps this input reachable until the native call has finished with its handle.
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
             }
         }
@@ -77,7 +77,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retVal = CoreRT_BarcodeScannerFormInput_getMinLength(this, &errorOut);
                 InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(errorOut, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
             }
         }

@@ -1094,15 +1094,69 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreInteropString CoreRT_Basemap_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle); // CoreRT_Basemap_toJSON
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_Basemap_createWithURI(byte* __uri_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_createWithURI
+        internal static extern unsafe IntPtr CoreRT_Basemap_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_createWithURI
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_fromJSON", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_Basemap_fromJSON(byte* __json_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_fromJSON
+        internal static extern unsafe IntPtr CoreRT_Basemap_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_fromJSON
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Basemap_setAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_setAPIKey
+        internal static extern unsafe void CoreRT_Basemap_setAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_setAPIKey
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Basemap_setName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_setName
-    }
+        internal static extern unsafe void CoreRT_Basemap_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_setName
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setDoneLoadingCallback", Handle);
+            CoreRT_Basemap_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setLoadStatusChangedCallback", Handle);
+            CoreRT_Basemap_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

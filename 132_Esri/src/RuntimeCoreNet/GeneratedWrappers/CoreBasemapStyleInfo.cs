@@ -3,7 +3,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// wrapper for class Esri::ArcGISRuntime::BasemapStyleInfo
     internal sealed class CoreBasemapStyleInfo : CoreWrapperBase
     {
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_destroy", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_destroy")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe void CoreRT_BasemapStyleInfo_destroy(nint thisHandle, nint* outErrorHandle);
 
@@ -50,7 +50,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal static CoreBasemapStyleInfo PrivateCreateFromHandleInternal_CoreBasemapStyleInfo(nint handle) => new CoreBasemapStyleInfo(handle);
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getLanguageStrategies", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getLanguageStrategies")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_BasemapStyleInfo_getLanguageStrategies(nint thisHandle, nint* outErrorHandle);
         /// <summary>
@@ -77,7 +77,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getLanguages", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getLanguages")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_BasemapStyleInfo_getLanguages(nint thisHandle, nint* outErrorHandle);
         /// <summary>
@@ -99,7 +99,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getStyle", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getStyle")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreBasemapStyle CoreRT_BasemapStyleInfo_getStyle(nint thisHandle, nint* outErrorHandle);
         /// <summary>
@@ -122,7 +122,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getStyleName", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getStyleName")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_BasemapStyleInfo_getStyleName(nint thisHandle, nint* outErrorHandle);
         public unsafe string StyleName
@@ -142,7 +142,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getThumbnail", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getThumbnail")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_BasemapStyleInfo_getThumbnail(nint thisHandle, nint* outErrorHandle);
         /// <summary>
@@ -164,7 +164,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getWorldviews", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleInfo_getWorldviews")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_BasemapStyleInfo_getWorldviews(nint thisHandle, nint* outErrorHandle);
         /// <summary>

@@ -3,7 +3,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// wrapper for class Esri::ArcGISRuntime::BasemapStyleLanguageInfo
     internal sealed class CoreBasemapStyleLanguageInfo : CoreWrapperBase
     {
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_destroy", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_destroy")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe void CoreRT_BasemapStyleLanguageInfo_destroy(nint thisHandle, nint* outErrorHandle);
 
@@ -49,7 +49,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal static CoreBasemapStyleLanguageInfo PrivateCreateFromHandleInternal_CoreBasemapStyleLanguageInfo(nint handle) => new CoreBasemapStyleLanguageInfo(handle);
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_getDisplayName", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_getDisplayName")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_BasemapStyleLanguageInfo_getDisplayName(nint thisHandle, nint* outErrorHandle);
         public unsafe string DisplayName
@@ -70,7 +70,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_getLanguageCode", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleLanguageInfo_getLanguageCode")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_BasemapStyleLanguageInfo_getLanguageCode(nint thisHandle, nint* outErrorHandle);
         public unsafe string LanguageCode

@@ -3,11 +3,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// wrapper for class Esri::ArcGISRuntime::BasemapStyleParameters
     internal sealed class CoreBasemapStyleParameters : CoreWrapperBase
     {
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_create", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_create")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_BasemapStyleParameters_create(nint* outErrorHandle);
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_destroy", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_destroy")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe void CoreRT_BasemapStyleParameters_destroy(nint thisHandle, nint* outErrorHandle);
 
@@ -75,10 +75,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
         }
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_getLanguageStrategy", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_getLanguageStrategy")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreBasemapStyleLanguageStrategy CoreRT_BasemapStyleParameters_getLanguageStrategy(nint thisHandle, nint* outErrorHandle);
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_setLanguageStrategy", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_setLanguageStrategy")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe void CoreRT_BasemapStyleParameters_setLanguageStrategy(nint thisHandle, CoreBasemapStyleLanguageStrategy value, nint* outErrorHandle);
         /// <summary>
@@ -114,12 +114,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_getSpecificLanguage", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_getSpecificLanguage")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_BasemapStyleParameters_getSpecificLanguage(nint thisHandle, nint* outErrorHandle);
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_setSpecificLanguage", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_setSpecificLanguage")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_BasemapStyleParameters_setSpecificLanguage(nint thisHandle, byte* value, nint* outErrorHandle);
+        internal static extern unsafe void CoreRT_BasemapStyleParameters_setSpecificLanguage(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
         public unsafe string SpecificLanguage
         {
             get
@@ -148,10 +148,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_getWorldview", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_getWorldview")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_BasemapStyleParameters_getWorldview(nint thisHandle, nint* outErrorHandle);
-        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_setWorldview", ExactSpelling = true)]
+        [System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_BasemapStyleParameters_setWorldview")]
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe void CoreRT_BasemapStyleParameters_setWorldview(nint thisHandle, nint value, nint* outErrorHandle);
         /// <summary>

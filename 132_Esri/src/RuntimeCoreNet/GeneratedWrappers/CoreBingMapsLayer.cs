@@ -14,29 +14,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         private global::System.WeakReference<ICoreCallback_BingMapsLayer_PortalCreated> _weakKeyPortalCreatedCallback;
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_create, ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_create", ExactSpelling=true)]
         [global::System.ObsoleteAttribute("200.5.0 This API is no longer available and there is no replacement.")]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BingMapsLayer_create(nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_createWithPortal, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_createWithPortal", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BingMapsLayer_createWithPortal(nint portal, CoreBingMapsLayerStyle style, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_getCulture, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_getCulture", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern CoreInteropString CoreRT_BingMapsLayer_getCulture(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_getKey, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_getKey", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern CoreInteropString CoreRT_BingMapsLayer_getKey(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_getPortal, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_getPortal", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BingMapsLayer_getPortal(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_getStyle, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_getStyle", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern CoreBingMapsLayerStyle CoreRT_BingMapsLayer_getStyle(nint thisHandle, nint* outErrorHandle);
 
         /// <summary>
@@ -44,26 +44,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// OnPrivateBingMapsLayer_KeyPortalCreated. targetHandle is handed back to the callback
         /// unchanged.
         /// </summary>
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_setKeyPortalCreatedCallback, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_setKeyPortalCreatedCallback", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern void CoreRT_BingMapsLayer_setKeyPortalCreatedCallback(nint thisHandle, delegate* unmanaged[Cdecl]<nint, nint, void> callback, nint targetHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_setStyle, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_setStyle", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern void CoreRT_BingMapsLayer_setStyle(nint thisHandle, CoreBingMapsLayerStyle value, nint* outErrorHandle);
 
         /// <summary>
         /// The key crosses as a byte pointer produced by Interop.PassStringToCore, not as a managed
         /// string.
         /// </summary>
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_createWithBingMapsKey, ExactSpelling=true)]
-        internal static extern nint CoreRT_BingMapsLayer_createWithBingMapsKey(byte* __bingMapsKey_native, CoreBingMapsLayerStyle __style_native, nint* __outErrorHandle_native);
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_createWithBingMapsKey", ExactSpelling=true)]
+        internal static extern nint CoreRT_BingMapsLayer_createWithBingMapsKey([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __bingMapsKey_native, CoreBingMapsLayerStyle __style_native, nint* __outErrorHandle_native);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_setCulture, ExactSpelling=true)]
-        internal static extern void CoreRT_BingMapsLayer_setCulture(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_setCulture", ExactSpelling=true)]
+        internal static extern void CoreRT_BingMapsLayer_setCulture(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBingMapsLayer_setKey, ExactSpelling=true)]
-        internal static extern void CoreRT_BingMapsLayer_setKey(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BingMapsLayer_setKey", ExactSpelling=true)]
+        internal static extern void CoreRT_BingMapsLayer_setKey(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         /// <summary>
         /// The public constructors call this with nint.Zero. The real handle is set through
@@ -123,7 +123,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Native code writes a non-zero error handle here on failure. Zero means success.
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-            var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_create, nint.Zero);
+            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_create", nint.Zero);
             var __result_native = CoreRT_BingMapsLayer_create(__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
             // The handle is stored even on failure, so Dispose can release whatever the native
@@ -140,12 +140,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Initializes a new instance of the <see cref="CoreBingMapsLayer" /> class with the specified <paramref name="bingMapsKey"/> and <paramref name="style"/>.
         /// </summary>
-        public CoreBingMapsLayer(string @bingMapsKey, global::RuntimeCoreNet.CoreBingMapsLayerStyle @style) : this(nint.Zero)
+        public CoreBingMapsLayer(string @bingMapsKey, global::RuntimeCoreNet.GeneratedWrappers.CoreBingMapsLayerStyle @style) : this(nint.Zero)
         {
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
             var __bingMapsKey_native = Interop.PassStringToCore(@bingMapsKey);
-            var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_createWithBingMapsKey, nint.Zero);
+            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_createWithBingMapsKey", nint.Zero);
             var __result_native = CoreRT_BingMapsLayer_createWithBingMapsKey(__bingMapsKey_native, @style, __outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
             SetHandle(__result_native);
@@ -158,11 +158,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Initializes a new instance of the <see cref="CoreBingMapsLayer" /> class associated with the specified <paramref name="portal"/> and <paramref name="style"/>.
         /// </summary>
-        public CoreBingMapsLayer(global::RuntimeCoreNet.GeneratedWrappers.CorePortal @portal, global::RuntimeCoreNet.CoreBingMapsLayerStyle @style) : this(nint.Zero)
+        public CoreBingMapsLayer(global::RuntimeCoreNet.GeneratedWrappers.CorePortal @portal, global::RuntimeCoreNet.GeneratedWrappers.CoreBingMapsLayerStyle @style) : this(nint.Zero)
         {
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-            var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_createWithPortal, nint.Zero);
+            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_createWithPortal", nint.Zero);
             var __result_native = CoreRT_BingMapsLayer_createWithPortal(@portal, @style, __outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
             // The native call sees only the portal's handle. This keeps the portal wrapper
@@ -184,7 +184,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_getCulture, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getCulture", Handle);
                 // this converts to its handle for the call. KeepAlive below keeps the wrapper
                 // reachable until the native read is done.
                 var __retVal = CoreRT_BingMapsLayer_getCulture(this, __outErrorHandle_native);
@@ -201,7 +201,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
                 var __value_native = Interop.PassStringToCore(value);
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_setCulture, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setCulture", Handle);
                 CoreRT_BingMapsLayer_setCulture(this, __value_native, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
@@ -218,7 +218,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_getKey, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getKey", Handle);
                 var __retVal = CoreRT_BingMapsLayer_getKey(this, __outErrorHandle_native);
                 var __result_native = Interop.ConvertString(__retVal);
                 InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
@@ -231,7 +231,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
                 var __value_native = Interop.PassStringToCore(value);
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_setKey, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setKey", Handle);
                 CoreRT_BingMapsLayer_setKey(this, __value_native, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
@@ -248,7 +248,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_getPortal, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getPortal", Handle);
                 var __retVal = CoreRT_BingMapsLayer_getPortal(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 // The wrapper is built before CheckError, so on failure it exists before the error
@@ -264,13 +264,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// The style of the basemap tiles.
         /// </summary>
-        public global::RuntimeCoreNet.CoreBingMapsLayerStyle Style
+        public global::RuntimeCoreNet.GeneratedWrappers.CoreBingMapsLayerStyle Style
         {
             get
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_getStyle, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getStyle", Handle);
                 var __result_native = CoreRT_BingMapsLayer_getStyle(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
@@ -283,7 +283,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBingMapsLayer_setStyle, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setStyle", Handle);
                 CoreRT_BingMapsLayer_setStyle(this, value, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);

@@ -11,40 +11,40 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Argument order must match the native signature exactly. Each wrapper argument crosses as
         /// a raw handle, and the doubles and the int cross by value.
         /// </summary>
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_createWithParameters, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_createWithParameters", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_createWithParameters(nint elevationRaster, nint outputMinValues, nint outputMaxValues, nint sourceMinValues, nint sourceMaxValues, nint noDataValues, nint gammas, nint colorRamp, double altitude, double azimuth, double zFactor, CoreSlopeType slopeType, double pixelSizeFactor, double pixelSizePower, int outputBitDepth, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getColorRamp, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getColorRamp", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getColorRamp(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getElevationRaster, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getElevationRaster", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getElevationRaster(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getGammas, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getGammas", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getGammas(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getNoDataValues, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getNoDataValues", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getNoDataValues(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getOutputMaxValues, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getOutputMaxValues", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getOutputMaxValues(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getOutputMinValues, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getOutputMinValues", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getOutputMinValues(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getSourceMaxValues, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getSourceMaxValues", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getSourceMaxValues(nint thisHandle, nint* outErrorHandle);
 
-        [global::System.Runtime.InteropServices.DllImport(CoreRuntimeDll.Filename, EntryPoint=CoreRuntimeDll.Names.CoreBlendRenderer_getSourceMinValues, ExactSpelling=true)]
-        [global::System.Runtime.InteropServices.LibraryImport(CoreRuntimeDll.Filename)]
+        [global::System.Runtime.InteropServices.DllImport(Interop.Dll, EntryPoint="CoreRT_BlendRenderer_getSourceMinValues", ExactSpelling=true)]
+        [global::System.Runtime.InteropServices.LibraryImport(Interop.Dll)]
         private static extern nint CoreRT_BlendRenderer_getSourceMinValues(nint thisHandle, nint* outErrorHandle);
 
         /// <summary>
@@ -80,13 +80,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Initializes a new `BlendRenderer` using provided parameters.
         /// </summary>
-        public CoreBlendRenderer(global::RuntimeCoreNet.GeneratedWrappers.CoreRaster @elevationRaster, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @outputMinValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @outputMaxValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @sourceMinValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @sourceMaxValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @noDataValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @gammas, global::RuntimeCoreNet.GeneratedWrappers.CoreColorRamp @colorRamp, double @altitude, double @azimuth, double @zFactor, global::RuntimeCoreNet.CoreSlopeType @slopeType, double @pixelSizeFactor, double @pixelSizePower, int @outputBitDepth) : this(nint.Zero)
+        public CoreBlendRenderer(global::RuntimeCoreNet.GeneratedWrappers.CoreRaster @elevationRaster, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @outputMinValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @outputMaxValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @sourceMinValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @sourceMaxValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @noDataValues, global::RuntimeCoreNet.GeneratedWrappers.CoreVector @gammas, global::RuntimeCoreNet.GeneratedWrappers.CoreColorRamp @colorRamp, double @altitude, double @azimuth, double @zFactor, global::RuntimeCoreNet.GeneratedWrappers.CoreSlopeType @slopeType, double @pixelSizeFactor, double @pixelSizePower, int @outputBitDepth) : this(nint.Zero)
         {
             // Native code writes a non-zero error handle here on failure. Zero means success.
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
             // The trace starts with nint.Zero because no native renderer exists yet.
-            var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_createWithParameters, nint.Zero);
+            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_createWithParameters", nint.Zero);
             // Each wrapper argument converts to its handle for this call. The native create
             // receives only those handles.
             var __result_native = CoreRT_BlendRenderer_createWithParameters(@elevationRaster, @outputMinValues, @outputMaxValues, @sourceMinValues, @sourceMaxValues, @noDataValues, @gammas, @colorRamp, @altitude, @azimuth, @zFactor, @slopeType, @pixelSizeFactor, @pixelSizePower, @outputBitDepth, __outErrorHandle_native);
@@ -121,7 +121,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getColorRamp, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getColorRamp", Handle);
                 var __retVal = CoreRT_BlendRenderer_getColorRamp(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 // The wrapper is built before CheckError, so on failure it exists before the error
@@ -142,7 +142,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getElevationRaster, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getElevationRaster", Handle);
                 // Calls this class's own native getter rather than the one behind the base
                 // property.
                 var __retVal = CoreRT_BlendRenderer_getElevationRaster(this, __outErrorHandle_native);
@@ -163,7 +163,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getGammas, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getGammas", Handle);
                 var __retVal = CoreRT_BlendRenderer_getGammas(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 // Every read makes a new native call. Nothing is cached on the managed side.
@@ -185,7 +185,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getNoDataValues, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getNoDataValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getNoDataValues(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
@@ -204,7 +204,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getOutputMaxValues, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getOutputMaxValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getOutputMaxValues(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 // Converted before CheckError, so a wrapper exists even when the read then raises
@@ -225,7 +225,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getOutputMinValues, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getOutputMinValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getOutputMinValues(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
@@ -244,7 +244,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getSourceMaxValues, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getSourceMaxValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getSourceMaxValues(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
@@ -263,7 +263,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall(CoreRuntimeDll.Names.CoreBlendRenderer_getSourceMinValues, Handle);
+                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getSourceMinValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getSourceMinValues(this, __outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);

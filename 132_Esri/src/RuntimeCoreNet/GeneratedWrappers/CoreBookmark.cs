@@ -1,4 +1,3 @@
-using RuntimeCoreNet.TemporaryInterop;
 using System;
 using System.Runtime.InteropServices;
 
@@ -28,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern nint CoreRT_Bookmark_getViewpoint(nint thisHandle, nint* outErrorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        internal static extern void CoreRT_Bookmark_setName(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static extern void CoreRT_Bookmark_setName(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern void CoreRT_Bookmark_setViewpoint(nint thisHandle, nint value, nint* outErrorHandle);
 

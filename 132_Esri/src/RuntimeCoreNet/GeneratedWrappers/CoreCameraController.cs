@@ -1,4 +1,3 @@
-using RuntimeCoreNet.TemporaryInterop;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,3 @@
-using EsriRuntimeOpenSourceStd;
 using System;
 using System.Runtime.InteropServices;
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -91,19 +90,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe extern CoreInteropString CoreRT_ClassBreak_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreak_createWith", ExactSpelling = true)]
-        internal unsafe static extern IntPtr NativeCreateWith(byte* __description_native, byte* __label_native, double __minValue_native, double __maxValue_native, IntPtr __symbol_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern IntPtr NativeCreateWith([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __description_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __label_native, double __minValue_native, double __maxValue_native, IntPtr __symbol_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreak_createWithAlternateSymbols", ExactSpelling = true)]
-        internal unsafe static extern IntPtr NativeCreateWithAlternateSymbols(byte* __description_native, byte* __label_native, double __minValue_native, double __maxValue_native, IntPtr __symbol_native, IntPtr __alternateSymbols_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern IntPtr NativeCreateWithAlternateSymbols([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __description_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __label_native, double __minValue_native, double __maxValue_native, IntPtr __symbol_native, IntPtr __alternateSymbols_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreak_fromJSON", ExactSpelling = true)]
-        internal unsafe static extern IntPtr NativeFromJSON(byte* __json_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern IntPtr NativeFromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreak_setDescription", ExactSpelling = true)]
-        internal unsafe static extern void NativeSetDescription(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void NativeSetDescription(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreak_setLabel", ExactSpelling = true)]
-        internal unsafe static extern void NativeSetLabel(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void NativeSetLabel(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         private CoreClassBreak(IntPtr handle) : base(handle)
         {
@@ -344,7 +343,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr coreHandle;
             IntPtr errorInfoHandle;
             var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_createWith", IntPtr.Zero);
-            coreHandle = CoreRT_ClassBreak_createWith(Interop.PassStringToCore(description), Interop.PassStringToCore(label), minValue, maxValue, symbol, &errorInfoHandle);
+            coreHandle = NativeCreateWith(Interop.PassStringToCore(description), Interop.PassStringToCore(label), minValue, maxValue, symbol, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(callOpId, coreHandle, errorInfoHandle);
             // Keeps symbol reachable until the native call has finished using its handle.
             System.GC.KeepAlive(symbol);
@@ -362,7 +361,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr coreHandle;
             IntPtr errorInfoHandle;
             var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_createWithAlternateSymbols", IntPtr.Zero);
-            coreHandle = CoreRT_ClassBreak_createWithAlternateSymbols(Interop.PassStringToCore(description), Interop.PassStringToCore(label), minValue, maxValue, symbol, alternateSymbols, &errorInfoHandle);
+            coreHandle = NativeCreateWithAlternateSymbols(Interop.PassStringToCore(description), Interop.PassStringToCore(label), minValue, maxValue, symbol, alternateSymbols, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(callOpId, coreHandle, errorInfoHandle);
             // Both arguments are passed only as handles, so both are kept alive past the native
             // call.
@@ -433,7 +432,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setDescription", this.Handle);
                 // The string is marshalled inline through Interop.PassStringToCore. No managed
                 // reference to the native buffer is kept after the call.
-                CoreRT_ClassBreak_setDescription(this, Interop.PassStringToCore(value), &errorInfoHandle);
+                NativeSetDescription(this, Interop.PassStringToCore(value), &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -463,7 +462,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorInfoHandle;
                 var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setLabel", this.Handle);
-                CoreRT_ClassBreak_setLabel(this, Interop.PassStringToCore(value), &errorInfoHandle);
+                NativeSetLabel(this, Interop.PassStringToCore(value), &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -599,7 +598,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_fromJSON", IntPtr.Zero);
-            var coreResult = CoreRT_ClassBreak_fromJSON(Interop.PassStringToCore(json), &errorInfoHandle);
+            var coreResult = NativeFromJSON(Interop.PassStringToCore(json), &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
             var result = CoreClassBreak.PrivateCreateFromHandle(coreResult);
             Interop.CheckError(errorInfoHandle);

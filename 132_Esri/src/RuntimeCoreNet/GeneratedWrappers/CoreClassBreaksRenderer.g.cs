@@ -8,7 +8,6 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Licensing;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Ogc;
@@ -16,10 +15,6 @@ using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.Hydrography;
-using Windows.Foundation;
-using Windows.Security.Cryptography;
-using Windows.UI.Xaml.Media.Imaging;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
     internal sealed class CoreClassBreaksRenderer : CoreRenderer {
@@ -272,7 +267,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native, throwOnFailure: true);
 
                 
             RegisterInstance(__returnValue);
@@ -296,7 +291,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_createWith", nint.Zero);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_createWith(
-                Esri.ArcGISRuntime.Interop.PassStringToCore(fieldName),
+                RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(fieldName),
                 __classBreaks_native,
                 &__errorInfoHandle_native);
                 
@@ -312,7 +307,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native, throwOnFailure: true);
 
                 
             RegisterInstance(__returnValue);
@@ -341,7 +336,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             
@@ -364,7 +359,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -391,7 +386,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             
@@ -414,7 +409,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -437,7 +432,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return __returnValue;
@@ -463,7 +458,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return Interop.ConvertString(__returnValue);
@@ -478,14 +473,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             CoreRT_ClassBreaksRenderer_setDefaultLabel(
                 (nint)(CoreWrapperBase)this,
-                Esri.ArcGISRuntime.Interop.PassStringToCore(value),
+                RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value),
                 &__errorInfoHandle_native_result);
             InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -512,7 +507,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             
@@ -535,7 +530,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -559,7 +554,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return Interop.ConvertString(__returnValue);
@@ -574,14 +569,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             CoreRT_ClassBreaksRenderer_setFieldName(
                 (nint)(CoreWrapperBase)this,
-                Esri.ArcGISRuntime.Interop.PassStringToCore(value),
+                RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value),
                 &__errorInfoHandle_native_result);
             InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -604,7 +599,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return __returnValue;
@@ -626,7 +621,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -650,7 +645,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return Interop.ConvertString(__returnValue);
@@ -665,14 +660,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             CoreRT_ClassBreaksRenderer_setNormalizationField(
                 (nint)(CoreWrapperBase)this,
-                Esri.ArcGISRuntime.Interop.PassStringToCore(value),
+                RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value),
                 &__errorInfoHandle_native_result);
             InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -695,7 +690,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return __returnValue;
@@ -717,7 +712,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}
@@ -740,7 +735,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return __returnValue;
@@ -762,7 +757,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
             
         }}

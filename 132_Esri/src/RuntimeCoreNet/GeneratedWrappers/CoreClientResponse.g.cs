@@ -8,7 +8,6 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Licensing;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Ogc;
@@ -16,10 +15,6 @@ using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.Hydrography;
-using Windows.Foundation;
-using Windows.Security.Cryptography;
-using Windows.UI.Xaml.Media.Imaging;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
     internal sealed class CoreClientResponse : CoreWrapperBase {
@@ -108,7 +103,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             return Interop.ConvertByteArray(__returnValue);
@@ -137,7 +132,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native_result, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native_result, throwOnFailure: true);
 
                 
             

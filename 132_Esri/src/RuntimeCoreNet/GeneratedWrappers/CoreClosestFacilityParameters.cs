@@ -191,17 +191,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// rather than relying on marshaler string conversion.
         /// </summary>
         [System.Runtime.InteropServices.DllImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ClosestFacilityParameters_getSearchWhereClause", ExactSpelling=true)]
-        internal unsafe static extern RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ClosestFacilityParameters_getSearchWhereClause(System.IntPtr thisHandle, byte* sourceName, System.IntPtr* outErrorHandle);
+        internal unsafe static extern RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ClosestFacilityParameters_getSearchWhereClause(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string sourceName, System.IntPtr* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ClosestFacilityParameters_setDirectionsLanguage", ExactSpelling=true)]
-        internal unsafe static extern void CoreRT_ClosestFacilityParameters_setDirectionsLanguage(System.IntPtr thisHandle, byte* value, System.IntPtr* outErrorHandle);
+        internal unsafe static extern void CoreRT_ClosestFacilityParameters_setDirectionsLanguage(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, System.IntPtr* outErrorHandle);
 
         /// <summary>
         /// sourceName comes before searchWhereClause, and the argument order must match the native
         /// signature.
         /// </summary>
         [System.Runtime.InteropServices.DllImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ClosestFacilityParameters_setSearchWhereClause", ExactSpelling=true)]
-        internal unsafe static extern void CoreRT_ClosestFacilityParameters_setSearchWhereClause(System.IntPtr thisHandle, byte* sourceName, byte* searchWhereClause, System.IntPtr* outErrorHandle);
+        internal unsafe static extern void CoreRT_ClosestFacilityParameters_setSearchWhereClause(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string sourceName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string searchWhereClause, System.IntPtr* outErrorHandle);
 
         /// <summary>
         /// The constructor is private, so instances come only from the two factory methods, which

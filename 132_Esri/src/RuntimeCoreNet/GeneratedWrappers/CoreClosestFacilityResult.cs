@@ -39,7 +39,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe nint CoreRT_ClosestFacilityResult_getRoute(nint thisHandle, int facilityIndex, int incidentIndex, nint* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_ClosestFacilityResult_getFacilityCosts")]
-        internal static extern unsafe nint NativeGetFacilityCosts(nint __thisHandle_native, byte* __attributeName_native, int __facilityIndex_native, nint* __outErrorHandle_native);
+        internal static extern unsafe nint NativeGetFacilityCosts(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, int __facilityIndex_native, nint* __outErrorHandle_native);
 
         private CoreClosestFacilityResult(nint handle) : base(handle)
         {
@@ -86,8 +86,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = Interop.ConvertString(CoreRT_ClosestFacilityResult_getDirectionsLanguage(this, &errorInfoHandle));
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -107,8 +107,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getFacilities(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -129,8 +129,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getIncidents(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -151,8 +151,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getMessages(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -173,8 +173,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getPointBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -195,8 +195,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getPolygonBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -217,8 +217,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getPolylineBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -234,7 +234,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long interopTraceToken = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getFacilityCosts",
                 Handle);
-            var resultHandle = CoreRT_ClosestFacilityResult_getFacilityCosts(this, Interop.PassStringToCore(attributeName), facilityIndex, &errorInfoHandle);
+            var resultHandle = NativeGetFacilityCosts(this, Interop.PassStringToCore(attributeName), facilityIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
                 exceptionHandle: resultHandle,
@@ -256,8 +256,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var resultHandle = CoreRT_ClosestFacilityResult_getRankedFacilityIndexes(this, incidentIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                exceptionHandle: resultHandle,
-                errorInfoHandle: errorInfoHandle);
+                errorHandler: resultHandle,
+                errorHandler: errorInfoHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 
@@ -275,8 +275,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var resultHandle = CoreRT_ClosestFacilityResult_getRoute(this, facilityIndex, incidentIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                exceptionHandle: resultHandle,
-                errorInfoHandle: errorInfoHandle);
+                errorHandler: resultHandle,
+                errorHandler: errorInfoHandle);
             var result = CoreClosestFacilityRoute.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 

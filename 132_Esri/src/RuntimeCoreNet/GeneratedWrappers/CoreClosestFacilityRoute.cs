@@ -45,7 +45,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe double CoreRT_ClosestFacilityRoute_getTravelTime(nint thisHandle, nint* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_ClosestFacilityRoute_getCost")]
-        internal static extern unsafe double NativeGetCost(nint __thisHandle_native, byte* __attributeName_native, nint* __outErrorHandle_native);
+        internal static extern unsafe double NativeGetCost(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, nint* __outErrorHandle_native);
 
         private CoreClosestFacilityRoute(nint handle) : base(handle)
         {
@@ -92,8 +92,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getArrivalCurbApproach(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -113,8 +113,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getDepartureCurbApproach(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -134,8 +134,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getDirectionManeuvers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -156,8 +156,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getEndTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -178,8 +178,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getEndTimeShift(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -199,8 +199,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getRouteGeometry(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CorePolyline.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -221,8 +221,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getStartTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: resultHandle,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: resultHandle,
+                    errorHandler: errorInfoHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -243,8 +243,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getStartTimeShift(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -264,8 +264,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getTotalLength(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -285,8 +285,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getTotalTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -306,8 +306,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getTravelTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    exceptionHandle: IntPtr.Zero,
-                    errorInfoHandle: errorInfoHandle);
+                    errorHandler: IntPtr.Zero,
+                    errorHandler: errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -322,11 +322,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long interopTraceToken = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityRoute_getCost",
                 Handle);
-            var result = CoreRT_ClosestFacilityRoute_getCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
+            var result = NativeGetCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                exceptionHandle: IntPtr.Zero,
-                errorInfoHandle: errorInfoHandle);
+                errorHandler: IntPtr.Zero,
+                errorHandler: errorInfoHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(errorInfoHandle, true);

@@ -14,20 +14,11 @@ using Esri.ArcGISRuntime.RealTime;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Labeling;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks;
-using Esri.ArcGISRuntime.Tasks.Tiling;
-using Esri.ArcGISRuntime.Specialized;
 using Esri.ArcGISRuntime.Symbology;
-using Esri.ArcGISRuntime.Hydrography;
-using Esri.ArcGISRuntime.PMF;
 using Esri.ArcGISRuntime.Navigation;
-using Esri.ArcGISRuntime.Tasks.Offline.DataSync;
-using Esri.ArcGISRuntime.Tasks.Offline.GeodatabaseSync;
-using Esri.ArcGISRuntime.Tasks.Offline.GenerateOfflineMap;
-using Esri.ArcGISRuntime.ArcGISServices.DataSync;
 
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
@@ -52,10 +43,10 @@ private static extern unsafe IntPtr CoreRT_CodedValueDescription_getValue(IntPtr
 private static extern unsafe void CoreRT_CodedValueDescription_setValue(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValueDescription_createWithNameAndValue", ExactSpelling = true)]
-internal static extern unsafe IntPtr NativeCreateWithNameAndValue(byte* __name_native, IntPtr __value_native, IntPtr* __outErrorHandle_native);
+internal static extern unsafe IntPtr NativeCreateWithNameAndValue([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr __value_native, IntPtr* __outErrorHandle_native);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValueDescription_setName", ExactSpelling = true)]
-internal static extern unsafe void NativeSetName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+internal static extern unsafe void NativeSetName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
 private CoreCodedValueDescription(IntPtr handle)
 : base(handle)
@@ -107,7 +98,7 @@ public unsafe CoreCodedValueDescription(string name, CoreElement value) : this(I
 {
 IntPtr outErrorHandle;
 var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_createWithNameAndValue", IntPtr.Zero);
-IntPtr newHandle = CoreRT_CodedValueDescription_createWithNameAndValue(Interop.PassStringToCore(name), value, &outErrorHandle);
+IntPtr newHandle = NativeCreateWithNameAndValue(Interop.PassStringToCore(name), value, &outErrorHandle);
 InteropTrace.Log.EndNativeCall(trackedHandle, newHandle, outErrorHandle);
 // The element's handle is what crosses the boundary, so the wrapper must stay reachable until the
 // create call has returned.
@@ -145,7 +136,7 @@ unsafe
 {
 IntPtr outErrorHandle;
 var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_setName", this.Handle);
-CoreRT_CodedValueDescription_setName(this, Interop.PassStringToCore(value), &outErrorHandle);
+NativeSetName(this, Interop.PassStringToCore(value), &outErrorHandle);
 InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);

@@ -14,20 +14,11 @@ using Esri.ArcGISRuntime.RealTime;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Labeling;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks;
-using Esri.ArcGISRuntime.Tasks.Tiling;
-using Esri.ArcGISRuntime.Specialized;
 using Esri.ArcGISRuntime.Symbology;
-using Esri.ArcGISRuntime.Hydrography;
-using Esri.ArcGISRuntime.PMF;
 using Esri.ArcGISRuntime.Navigation;
-using Esri.ArcGISRuntime.Tasks.Offline.DataSync;
-using Esri.ArcGISRuntime.Tasks.Offline.GeodatabaseSync;
-using Esri.ArcGISRuntime.Tasks.Offline.GenerateOfflineMap;
-using Esri.ArcGISRuntime.ArcGISServices.DataSync;
 
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
@@ -47,7 +38,7 @@ private static extern unsafe IntPtr CoreRT_CodedValueDomainDescription_getValues
 private static extern unsafe void CoreRT_CodedValueDomainDescription_setValues(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValueDomainDescription_createWithNameTypeAndValues", ExactSpelling = true)]
-internal static extern unsafe IntPtr NativeCreateWithNameTypeAndValues(byte* __name_native, CoreFieldType __fieldType_native, IntPtr __values_native, IntPtr* __outErrorHandle_native);
+internal static extern unsafe IntPtr NativeCreateWithNameTypeAndValues([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, CoreFieldType __fieldType_native, IntPtr __values_native, IntPtr* __outErrorHandle_native);
 
 private CoreCodedValueDomainDescription(IntPtr handle)
 : base(handle)
@@ -86,7 +77,7 @@ public unsafe CoreCodedValueDomainDescription(string name, CoreFieldType fieldTy
 {
 IntPtr outErrorHandle;
 var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_createWithNameTypeAndValues", IntPtr.Zero);
-IntPtr newHandle = CoreRT_CodedValueDomainDescription_createWithNameTypeAndValues(Interop.PassStringToCore(name), fieldType, values, &outErrorHandle);
+IntPtr newHandle = NativeCreateWithNameTypeAndValues(Interop.PassStringToCore(name), fieldType, values, &outErrorHandle);
 InteropTrace.Log.EndNativeCall(trackedHandle, newHandle, outErrorHandle);
 // The array is passed by handle and must stay reachable until native creation has returned.
 GC.KeepAlive(values);

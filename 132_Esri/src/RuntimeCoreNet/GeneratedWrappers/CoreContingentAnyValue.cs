@@ -1,5 +1,4 @@
 using System;
-using RuntimeCoreNet.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

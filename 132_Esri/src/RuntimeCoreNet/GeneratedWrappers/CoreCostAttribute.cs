@@ -1,6 +1,3 @@
-using Interop = RuntimeCore.Internal.Interop;
-using InteropStruct = RuntimeCore.Internal.InteropStruct;
-using InteropTrace = RuntimeCore.Internal.InteropTrace;
 using System;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -21,7 +18,7 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     {
     }
 
-    [DllImport(Interop.s_dllName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_CostAttribute_destroy")]
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_CostAttribute_destroy")]
     private static extern unsafe void CoreRT_CostAttribute_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 
@@ -61,7 +58,7 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     }
 
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_CostAttribute_getParameterValues",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe IntPtr CoreRT_CostAttribute_getParameterValues(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -86,7 +83,7 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     }
 
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_CostAttribute_getUnit",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe CoreAttributeUnit CoreRT_CostAttribute_getUnit(IntPtr thisHandle, IntPtr* outErrorHandle);

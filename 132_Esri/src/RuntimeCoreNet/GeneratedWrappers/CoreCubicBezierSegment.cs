@@ -1,6 +1,3 @@
-using Interop = RuntimeCore.Internal.Interop;
-using InteropStruct = RuntimeCore.Internal.InteropStruct;
-using InteropTrace = RuntimeCore.Internal.InteropTrace;
 using System;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -35,7 +32,7 @@ internal sealed class CoreCubicBezierSegment: CoreSegment
     }
 
 
-    [DllImport(Interop.s_dllName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_CubicBezierSegment_create")]
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_CubicBezierSegment_create")]
     private static extern unsafe IntPtr CoreRT_CubicBezierSegment_create(IntPtr startPoint, IntPtr controlPoint1, IntPtr controlPoint2, IntPtr endPoint, IntPtr spatialReference, IntPtr* outErrorHandle);
 
     /// <summary>
@@ -65,7 +62,7 @@ internal sealed class CoreCubicBezierSegment: CoreSegment
         Interop.CheckError(outErrorHandle);
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_CubicBezierSegment_getControlPoint1",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe IntPtr CoreRT_CubicBezierSegment_getControlPoint1(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -87,7 +84,7 @@ internal sealed class CoreCubicBezierSegment: CoreSegment
         }
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_CubicBezierSegment_getControlPoint2",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe IntPtr CoreRT_CubicBezierSegment_getControlPoint2(IntPtr thisHandle, IntPtr* outErrorHandle);

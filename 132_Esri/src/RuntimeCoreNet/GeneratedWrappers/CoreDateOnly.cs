@@ -1,6 +1,3 @@
-using Interop = RuntimeCore.Internal.Interop;
-using InteropStruct = RuntimeCore.Internal.InteropStruct;
-using InteropTrace = RuntimeCore.Internal.InteropTrace;
 using System;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -21,7 +18,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     {
     }
 
-    [DllImport(Interop.s_dllName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DateOnly_destroy")]
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DateOnly_destroy")]
     private static extern unsafe void CoreRT_DateOnly_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 
@@ -80,7 +77,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         }
         Interop.CheckError(outErrorHandle);
     }
-    [DllImport(Interop.s_dllName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DateOnly_createWithYearMonthDay")]
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DateOnly_createWithYearMonthDay")]
     private static extern unsafe IntPtr CoreRT_DateOnly_createWithYearMonthDay(int year, byte month, byte day, IntPtr* outErrorHandle);
 
     /// <summary>
@@ -101,7 +98,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         Interop.CheckError(outErrorHandle);
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_getDateTime",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe IntPtr CoreRT_DateOnly_getDateTime(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -125,7 +122,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         }
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_getDay",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe byte CoreRT_DateOnly_getDay(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -145,7 +142,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         }
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_getMonth",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe byte CoreRT_DateOnly_getMonth(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -165,7 +162,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         }
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_getYear",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe int CoreRT_DateOnly_getYear(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -185,7 +182,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         }
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_hash",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe long CoreRT_DateOnly_hash(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -204,7 +201,7 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         return result__C;
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_isEqual",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe sbyte CoreRT_DateOnly_isEqual(IntPtr thisHandle, IntPtr other, IntPtr* outErrorHandle);
@@ -227,10 +224,10 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
         return result__Converted;
     }
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DateOnly_toCoreString",
          CallingConvention = CallingConvention.Cdecl)]
-    private static extern unsafe InteropStruct.CoreInteropString CoreRT_DateOnly_toCoreString(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static extern unsafe CoreInteropString CoreRT_DateOnly_toCoreString(IntPtr thisHandle, IntPtr* outErrorHandle);
 
     /// <summary>
     /// Produces the engine's own text form of the date.

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Security;
-using Windows.Foundation;
 using Esri.ArcGISRuntime.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers;
@@ -27,7 +26,7 @@ internal sealed class CoreDateTime : CoreWrapperBase
     /// Nonzero results become a wrapper that owns the handle.
     /// </summary>
     [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DateTime_fromString", ExactSpelling = true)]
-    internal static extern unsafe nint CoreRT_DateTime_fromString(byte* __time_native, nint* __outErrorHandle_native);
+    internal static extern unsafe nint CoreRT_DateTime_fromString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __time_native, nint* __outErrorHandle_native);
 
     #region Pinvokes
 

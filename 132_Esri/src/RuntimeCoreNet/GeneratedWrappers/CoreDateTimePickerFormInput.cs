@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Security;
-using Windows.Foundation;
 using Esri.ArcGISRuntime.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers;

@@ -97,7 +97,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 {
                     Dispose();
                 }
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 RegisterInstance(retVal);
             }
         }
@@ -119,7 +119,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 {
                     Dispose();
                 }
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 RegisterInstance(retVal);
             }
         }
@@ -137,7 +137,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreDictionarySymbolStyle.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -151,7 +151,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }
@@ -169,7 +169,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreArcadeExpression.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -183,7 +183,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }
@@ -201,7 +201,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreDictionary.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -215,7 +215,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }
@@ -233,7 +233,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreDictionary.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -247,7 +247,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     var retVal = CoreRT_DictionaryRenderer_getTextVisibilityMaxScale((nint)this, &errorHandle);
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal;
                 }
             }
@@ -278,7 +278,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     CoreRT_DictionaryRenderer_setTextVisibilityMaxScale((nint)this, value, &errorHandle);
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }
@@ -296,7 +296,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     var retVal = CoreRT_DictionaryRenderer_getTextVisibilityMinScale((nint)this, &errorHandle);
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal;
                 }
             }
@@ -309,7 +309,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     CoreRT_DictionaryRenderer_setTextVisibilityMinScale((nint)this, value, &errorHandle);
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }
@@ -327,7 +327,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     var retVal = CoreRT_DictionaryRenderer_getTextVisible((nint)this, &errorHandle);
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal != 0;
                 }
             }
@@ -340,7 +340,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     CoreRT_DictionaryRenderer_setTextVisible((nint)this, (sbyte)(value ? 1 : 0), &errorHandle);
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
             }
         }

@@ -64,7 +64,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 {
                     Dispose();
                 }
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
             }
         }
         /// <summary>Returns the list of configurations for the dictionary symbol style.</summary>
@@ -80,7 +80,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreArray.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -97,7 +97,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     var retVal = Interop.ConvertString(CoreRT_DictionarySymbolStyle_getDictionaryName((nint)this, &errorHandle));
                     InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal;
                 }
             }
@@ -116,7 +116,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreArray.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -134,7 +134,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                     var ret = CoreArray.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
-                    Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                    RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return ret!;
                 }
             }
@@ -150,7 +150,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retVal = CoreRT_DictionarySymbolStyle_createDictionarySymbolStyleFromURL(Interop.PassStringToCore(webStyleUrl), &errorHandle);
                 InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                 var ret = CoreDictionarySymbolStyle.PrivateCreateFromHandle(retVal);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -164,7 +164,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retVal = CoreRT_DictionarySymbolStyle_createFromFile(Interop.PassStringToCore(styleFile), &errorHandle);
                 InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
                 var ret = CoreDictionarySymbolStyle.PrivateCreateFromHandle(retVal);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -199,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                         thisHandle.Free();
                     }
                 }
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorHandle, true, thisHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true, thisHandle);
                 return ret!;
             }
         }

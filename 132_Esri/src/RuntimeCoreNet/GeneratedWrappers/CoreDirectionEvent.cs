@@ -6,8 +6,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.DevTrace.InteropTrace;
-using static Esri.ArcGISRuntime.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -2,7 +2,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExtendedData;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Labeling;
 using Esri.ArcGISRuntime.Mapping.Popups;
@@ -48,7 +47,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// native parser directly.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Domain_fromJSON", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_Domain_fromJSON(byte* json, nint* outErrorHandle);
+        internal static extern unsafe nint CoreRT_Domain_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
 
         protected CoreDomain(nint handle) : base(handle) {
         }

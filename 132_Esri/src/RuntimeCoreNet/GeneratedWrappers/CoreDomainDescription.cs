@@ -2,7 +2,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExtendedData;
 using Esri.ArcGISRuntime.Mapping;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
@@ -27,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private static extern unsafe void CoreRT_DomainDescription_setFieldType(nint thisHandle, CoreFieldType value, nint* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DomainDescription_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_DomainDescription_setName(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_DomainDescription_setName(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         /// <summary>
         /// Protected, so instances come only from subclasses reached through

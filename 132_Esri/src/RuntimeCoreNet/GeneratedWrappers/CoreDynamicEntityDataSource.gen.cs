@@ -359,7 +359,7 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         ExactSpelling = true)]
     internal static extern unsafe IntPtr CoreRT_DynamicEntityDataSource_deleteEntityAsyncNative(
         IntPtr __thisHandle_native, 
-        byte* __entityId_native, 
+        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __entityId_native, 
         IntPtr* __outErrorHandle_native
     ) ;
 
@@ -992,7 +992,7 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_deleteEntityAsync", Handle);
         GCHandle thisHandle = GCHandle.Alloc(this);
         IntPtr error;
-        IntPtr ret = CoreRT_DynamicEntityDataSource_deleteEntityAsync(this, Interop.PassStringToCore(entityId), &error);
+        IntPtr ret = CoreRT_DynamicEntityDataSource_deleteEntityAsyncNative(this, Interop.PassStringToCore(entityId), &error);
         InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
         CoreTask retWrapper = CoreTask.PrivateCreateFromHandle(ret);
         if (retWrapper != null)
@@ -1161,4 +1161,58 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         GC.KeepAlive(userDefinedError);
         Interop.CheckError(error, true);
     }
+
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDoneLoadingCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadStatusChangedCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.MeKernel.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -47,7 +47,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private static extern unsafe void CoreRT_DynamicEntityQueryParameters_setTrackIds(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DynamicEntityQueryParameters_setWhereClause", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_DynamicEntityQueryParameters_setWhereClause(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_DynamicEntityQueryParameters_setWhereClause(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         private CoreDynamicEntityQueryParameters(IntPtr handle) : base(handle) {}
 

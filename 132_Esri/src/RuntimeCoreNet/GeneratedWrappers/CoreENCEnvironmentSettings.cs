@@ -30,10 +30,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// rather than as a managed string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCEnvironmentSettings_setResourcePath")]
-        internal static extern unsafe void CoreRT_ENCEnvironmentSettings_setResourcePath(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ENCEnvironmentSettings_setResourcePath(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCEnvironmentSettings_setSENCDataPath")]
-        internal static extern unsafe void CoreRT_ENCEnvironmentSettings_setSENCDataPath(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ENCEnvironmentSettings_setSENCDataPath(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         private CoreENCEnvironmentSettings(IntPtr handle) : base(handle) { }
 

@@ -1,7 +1,7 @@
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     /// <summary>Feature in an ENC cell.</summary>
-    internal sealed class CoreENCFeature : Esri.ArcGISRuntime.RuntimeCore.CoreWrapperBase, Esri.ArcGISRuntime.RuntimeCore.ICoreGeoElement
+    internal sealed class CoreENCFeature : RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase, RuntimeCoreNet.GeneratedWrappers.ICoreGeoElement
     {
         /// <summary>
         /// Every native entry point takes the wrapper's handle first and reports failure through
@@ -18,7 +18,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCFeature_getAcronym", ExactSpelling = true)]
         [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Core.Interop.CoreInteropString CoreRT_ENCFeature_getAcronym(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ENCFeature_getAcronym(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCFeature_getAttributes", ExactSpelling = true)]
         [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -26,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCFeature_getDescription", ExactSpelling = true)]
         [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Core.Interop.CoreInteropString CoreRT_ENCFeature_getDescription(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+        private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ENCFeature_getDescription(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCFeature_getGeometry", ExactSpelling = true)]
         [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -41,7 +41,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// pointer. The caller must pass a string already converted for native code.
         /// </summary>
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCFeature_getAttributeDescription", ExactSpelling = true)]
-        internal static extern unsafe Core.Interop.CoreInteropString CoreRT_ENCFeature_getAttributeDescription(global::System.IntPtr __thisHandle_native, byte* __acronym_native, global::System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ENCFeature_getAttributeDescription(global::System.IntPtr __thisHandle_native, byte* __acronym_native, global::System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Private, so wrappers come only from the factory methods below, which receive a handle
@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(
             global::System.IntPtr* errorInfoHandle)
         {
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_destroy", Handle);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_destroy", Handle);
             CoreRT_ENCFeature_destroy(this, errorInfoHandle);
-            Core.Interop.InteropTrace.Log.HandleDestroyed(__beginNativeCall, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__beginNativeCall, Handle);
         }
 
         /// <summary>
@@ -104,15 +104,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAcronym", Handle);
-                var __tmpResult = Core.Interop.ConvertString(CoreRT_ENCFeature_getAcronym(this, &__error));
+                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAcronym", Handle);
+                var __tmpResult = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ENCFeature_getAcronym(this, &__error));
                 // String results are not handles, so the trace records IntPtr.Zero as the result.
-                Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
                 // cannot release its handle mid-call.
                 global::System.GC.KeepAlive(this);
                 // Throws only after the call is traced, so failed calls still appear in the trace.
-                Core.Interop.Interop.CheckError(__error, checkResult: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
                 return __tmpResult;
             }
         }
@@ -123,14 +123,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributes", Handle);
+                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributes", Handle);
                 var __tmpResult = CoreRT_ENCFeature_getAttributes(this, &__error);
-                Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
                 // The dictionary wrapper is built before the error check. If the check throws, the
                 // wrapper is never returned.
                 var __nonNullableResult = CoreDictionary.PrivateCreateFromHandle(__tmpResult);
                 global::System.GC.KeepAlive(this);
-                Core.Interop.Interop.CheckError(__error, checkResult: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
                 return __nonNullableResult;
             }
         }
@@ -141,11 +141,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getDescription", Handle);
-                var __tmpResult = Core.Interop.ConvertString(CoreRT_ENCFeature_getDescription(this, &__error));
-                Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getDescription", Handle);
+                var __tmpResult = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ENCFeature_getDescription(this, &__error));
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
                 global::System.GC.KeepAlive(this);
-                Core.Interop.Interop.CheckError(__error, checkResult: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
                 return __tmpResult;
             }
         }
@@ -156,26 +156,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getGeometry", Handle);
+                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getGeometry", Handle);
                 var __tmpResult = CoreRT_ENCFeature_getGeometry(this, &__error);
-                Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
                 var __nonNullableResult = CoreGeometry.PrivateCreateFromHandle(__tmpResult);
                 global::System.GC.KeepAlive(this);
-                Core.Interop.Interop.CheckError(__error, checkResult: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
                 return __nonNullableResult;
             }
 
             set
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_setGeometry", Handle);
+                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_setGeometry", Handle);
                 // The geometry wrapper is passed where a native handle is expected.
                 CoreRT_ENCFeature_setGeometry(this, value, &__error);
-                Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
                 global::System.GC.KeepAlive(this);
                 // The new geometry must also stay reachable until native code has taken it.
                 global::System.GC.KeepAlive(value);
-                Core.Interop.Interop.CheckError(__error, checkResult: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
             }
         }
 
@@ -188,16 +188,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreMapView mapView)
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_computeCalloutLocation", Handle);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_computeCalloutLocation", Handle);
             // Both arguments go to native code as handles. All three wrappers are kept alive below
             // until the call has returned.
             var __tmpResult = CoreRT_ENCFeature_computeCalloutLocation(this, tapLocation, mapView, &__error);
-            Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
             var __nonNullableResult = CorePoint.PrivateCreateFromHandle(__tmpResult);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(tapLocation);
             global::System.GC.KeepAlive(mapView);
-            Core.Interop.Interop.CheckError(__error, checkResult: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
             return __nonNullableResult;
         }
 
@@ -208,13 +208,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             string? acronym)
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributeDescription", Handle);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributeDescription", Handle);
             // The acronym is converted inside the call expression and passed as a buffer rather
             // than a wrapper, so only this wrapper is kept alive afterwards.
-            var __tmpResult = Core.Interop.ConvertString(CoreRT_ENCFeature_getAttributeDescription(this, Core.Interop.Interop.PassStringToCore(acronym), &__error));
-            Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+            var __tmpResult = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ENCFeature_getAttributeDescription(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(acronym), &__error));
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
             global::System.GC.KeepAlive(this);
-            Core.Interop.Interop.CheckError(__error, checkResult: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
             return __tmpResult;
         }
     }

@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr tmpResult, error;
             // No handle exists yet, so the call is traced against a zero handle.
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_createWithCell", global::System.IntPtr.Zero);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_createWithCell", global::System.IntPtr.Zero);
             tmpResult = CoreRT_ENCLayer_createWithCell(encCell, &error);
-            Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, tmpResult, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, tmpResult, error);
             // Keeps the cell wrapper alive until native creation returns.
             global::System.GC.KeepAlive(encCell);
             // The handle is stored before the error check so that Dispose below can release
@@ -96,7 +96,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Throws after disposal. RegisterInstance is reached only on success, so a failed
             // layer is never registered.
-            Core.Interop.Interop.CheckError(error, checkResult: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, throwOnFailure: true);
             RegisterInstance(tmpResult);
         }
 
@@ -106,12 +106,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getCell", Handle);
+                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getCell", Handle);
                 var __tmpResult = CoreRT_ENCLayer_getCell(this, &__error);
-                Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
                 var __nonNullableResult = CoreENCCell.PrivateCreateFromHandle(__tmpResult);
                 global::System.GC.KeepAlive(this);
-                Core.Interop.Interop.CheckError(__error, checkResult: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
                 return __nonNullableResult;
             }
         }
@@ -120,11 +120,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearSelection()
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_clearSelection", Handle);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_clearSelection", Handle);
             CoreRT_ENCLayer_clearSelection(this, &__error);
-            Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
             global::System.GC.KeepAlive(this);
-            Core.Interop.Interop.CheckError(__error, checkResult: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
         }
 
         /// <summary>Gets the layer's environment settings.</summary>
@@ -133,13 +133,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Static, so no layer handle is passed or kept alive. The settings are read without
             // reference to any one layer.
             global::System.IntPtr tmpResult, error;
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getEnvironmentSettings", global::System.IntPtr.Zero);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getEnvironmentSettings", global::System.IntPtr.Zero);
             tmpResult = CoreRT_ENCLayer_getEnvironmentSettings(&error);
-            Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, tmpResult, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, tmpResult, error);
             var retVal_nonNullable = CoreENCEnvironmentSettings.PrivateCreateFromHandle(
                 tmpResult
             );
-            Core.Interop.Interop.CheckError(error, checkResult: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, throwOnFailure: true);
             return retVal_nonNullable;
         }
 
@@ -149,13 +149,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreENCFeature encFeature)
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = Core.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_selectFeature", Handle);
+            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_selectFeature", Handle);
             // Keeps the feature wrapper, as well as the layer, alive until selection returns.
             CoreRT_ENCLayer_selectFeature(this, encFeature, &__error);
-            Core.Interop.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(encFeature);
-            Core.Interop.Interop.CheckError(__error, checkResult: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Runtime.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

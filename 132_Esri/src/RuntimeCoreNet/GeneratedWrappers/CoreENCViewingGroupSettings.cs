@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Esri.ArcGISRuntime.InteropServices;
-using Esri.ArcGISRuntime.RuntimeCore;
 using Esri.ArcGISRuntime.Internal;
 
 using Value = System.IntPtr;

@@ -16,9 +16,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             int offsetMinutes = System.Math.Abs(value.Offset.Minutes);
             
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateTimeOffset", Handle);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateTimeOffset", Handle);
             CoreRT_Element_setValueFromDateTimeOffset(Handle, unixMilliseconds, offsetHours, offsetMinutes, &outErrorHandle); 
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
             // Keeps this wrapper reachable until the native call has returned, so finalization
             // cannot destroy Handle while native code still uses it.
             System.GC.KeepAlive(this);
@@ -42,12 +42,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             int offsetMinutes = System.Math.Abs(value.Offset.Minutes);
             
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTimeOffset", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTimeOffset", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDateTimeOffset(unixMilliseconds, offsetHours, offsetMinutes, &outErrorHandle);
             // A nonzero ret is passed to the trace even when an error is also reported.
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             // The returned handle is wrapped before the error check, so any handle native code
             // returned is owned by a wrapper before an exception is thrown. A zero handle gives
@@ -88,13 +88,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public System.DateTimeOffset GetValueAsDateTimeOffset()
         {
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsDateTimeOffset", Handle);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsDateTimeOffset", Handle);
             // The out parameters are zeroed first, so the values are defined even if native code
             // does not write them.
             int offsetHours = 0;
             int offsetMinutes = 0;
             long nativeValue = CoreRT_Element_getValueAsDateTimeOffset(Handle, out offsetHours, out offsetMinutes, &outErrorHandle); 
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
             System.GC.KeepAlive(this);
             
             
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private void SetValueFromUnixMilliseconds(long value)
         {
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromUnixMilliseconds", Handle);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromUnixMilliseconds", Handle);
             CoreRT_Element_setValueFromUnixMilliseconds(Handle, value, &outErrorHandle); 
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
             System.GC.KeepAlive(this);
             
             
@@ -158,11 +158,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromUnixMilliseconds", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromUnixMilliseconds", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromUnixMilliseconds(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             // Null when native code returns a zero handle. The error check below then decides
             // whether to throw.
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Destruction is traced through HandleDestroyed rather than EndNativeCall. Any error
             // is reported through errorInfoHandle to the caller in the base class.
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_destroy", Handle);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_destroy", Handle);
             CoreRT_Element_destroy(Handle, errorInfoHandle);
-            RuntimeCoreNet.InteropTrace.Log.HandleDestroyed(eventId, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(eventId, Handle);
         }
 
         // Releases circular References
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_create", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_create", System.IntPtr.Zero);
             handle = CoreRT_Element_create(&outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, handle, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, handle, outErrorHandle);
             // The handle is set before the error check, so Dispose below can release whatever
             // native code returned.
             SetHandle(handle);
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorHandle;
-                long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getObjectType", Handle);
+                long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getObjectType", Handle);
                 var ret = CoreRT_Element_getObjectType(Handle, &outErrorHandle);
-                RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 public void Clear()
         {
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_clear", Handle);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_clear", Handle);
             CoreRT_Element_clear(Handle, &outErrorHandle); 
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
             System.GC.KeepAlive(this);
 
             
@@ -307,11 +307,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateField", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateField", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAggregateField(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             // Keeps the argument reachable until after the native call, so its handle cannot be
@@ -329,11 +329,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateGeoElement", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateGeoElement", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAggregateGeoElement(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -349,11 +349,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregationFeatureReduction", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregationFeatureReduction", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAggregationFeatureReduction(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -369,11 +369,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysis", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysis", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAnalysis(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -389,11 +389,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysisOverlay", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysisOverlay", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAnalysisOverlay(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -409,11 +409,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnnotationSublayer", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnnotationSublayer", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAnnotationSublayer(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -429,11 +429,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISCredential", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISCredential", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISCredential(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -449,11 +449,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISFeatureTable", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISFeatureTable", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISFeatureTable(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -469,11 +469,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISSublayer", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISSublayer", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISSublayer(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -489,11 +489,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISTokenInfo", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISTokenInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISTokenInfo(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -509,11 +509,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcadeEvaluationResult", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcadeEvaluationResult", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcadeEvaluationResult(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -529,11 +529,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArray", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArray", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArray(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -549,11 +549,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttachment", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttachment", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAttachment(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -569,11 +569,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttributeParameterValue", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttributeParameterValue", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAttributeParameterValue(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -589,11 +589,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleInfo", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBasemapStyleInfo(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -609,11 +609,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageInfo", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBasemapStyleLanguageInfo(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -629,11 +629,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageStrategy", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageStrategy", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBasemapStyleLanguageStrategy(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             
@@ -647,11 +647,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBeaconInfo", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBeaconInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBeaconInfo(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -667,11 +667,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBookmark", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBookmark", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBookmark(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -690,11 +690,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBool", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBool", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBool(value ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             
@@ -711,7 +711,7 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBuffer", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBuffer", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             int param_length = value.Length;
@@ -723,7 +723,7 @@ public void Clear()
                 ret = CoreRT_Element_fromBuffer(param_pointer, param_length, &outErrorHandle);
                 // The trace ends inside the pinned block, right after the call that uses the
                 // pointer.
-                RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
             }
 
             CoreElement result = PrivateCreateFromHandle(ret);
@@ -738,11 +738,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromChartImage", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromChartImage", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromChartImage(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -758,11 +758,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClassBreak", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClassBreak", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClassBreak(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -778,11 +778,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientReference", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientReference", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClientReference(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -798,11 +798,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientResponse", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientResponse", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClientResponse(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -818,11 +818,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityParameters", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityParameters", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClosestFacilityParameters(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -838,11 +838,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityResult", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityResult", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClosestFacilityResult(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -858,11 +858,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityRoute", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityRoute", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClosestFacilityRoute(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -878,11 +878,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValue", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValue", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromCodedValue(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -898,11 +898,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValueDescription", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValueDescription", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromCodedValueDescription(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -918,11 +918,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromColor", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromColor", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromColor(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -938,11 +938,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingency", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingency", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromContingency(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -958,11 +958,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingencyConstraintViolation", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingencyConstraintViolation", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromContingencyConstraintViolation(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -978,11 +978,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingentValue", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingentValue", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromContingentValue(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -998,11 +998,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCostAttribute", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCostAttribute", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromCostAttribute(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1022,11 +1022,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateOnly", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateOnly", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDateOnly(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1046,11 +1046,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTime", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTime", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDateTime(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1066,11 +1066,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDatumTransformation", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDatumTransformation", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDatumTransformation(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1090,11 +1090,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionary", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionary", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDictionary(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1110,11 +1110,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionarySymbolStyleConfiguration", System.IntPtr.Zero);
+            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionarySymbolStyleConfiguration", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDictionarySymbolStyleConfiguration(value, &outErrorHandle);
-            RuntimeCoreNet.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);

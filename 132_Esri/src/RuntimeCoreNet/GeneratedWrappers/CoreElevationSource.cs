@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using Interop = Esri.ArcGISRuntime.Internal.Interop;
-using InteropTrace = Esri.ArcGISRuntime.Internal.InteropTrace;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {    
@@ -86,7 +84,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Takes a byte pointer to the string data that Interop.PassStringToCore produces.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ElevationSource_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ElevationSource_setName(System.IntPtr thisHandle, byte* value, System.IntPtr* outErrorHandle);
+        internal static extern unsafe void CoreRT_ElevationSource_setName(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, System.IntPtr* outErrorHandle);
 
         #endregion
 
@@ -160,7 +158,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getName), Handle);
                 // The native string is converted to managed form before the trace end and the
                 // error check run.
-                var result = Esri.ArcGISRuntime.Internal.Interop.ConvertString(CoreRT_ElevationSource_getName(Handle, &outErrorInfoHandle));
+                var result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ElevationSource_getName(Handle, &outErrorInfoHandle));
                 InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -170,7 +168,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 var outErrorInfoHandle = IntPtr.Zero;
                 var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_setName), Handle);
-                CoreRT_ElevationSource_setName(Handle, Esri.ArcGISRuntime.Internal.Interop.PassStringToCore(value), &outErrorInfoHandle);
+                CoreRT_ElevationSource_setName(Handle, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &outErrorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -510,5 +508,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             InteropTrace.Log.EndCallback(traceId);
         }
         #endregion // CoreLoadable
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSource_setDoneLoadingCallback", Handle);
+            CoreRT_ElevationSource_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSource_setLoadStatusChangedCallback", Handle);
+            CoreRT_ElevationSource_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

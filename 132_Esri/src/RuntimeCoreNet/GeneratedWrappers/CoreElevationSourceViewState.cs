@@ -19,10 +19,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     }
 
     protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle) {
-      long nativeCallToken = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_destroy", Handle);
+      long nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_destroy", Handle);
       global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewState.CoreRT_ElevationSourceViewState_destroy(this, errorInfoHandle);
       // Handle is only used as a trace identifier here; the native object is already gone.
-      global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+      RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
     }
 
     /// <summary>
@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreError Error {
       get  {
         global::System.IntPtr errorInfoHandle;
-        long nativeCallToken = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getError", Handle);
+        long nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getError", Handle);
           global::System.IntPtr ret = global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewState.CoreRT_ElevationSourceViewState_getError(this, &errorInfoHandle);
-          global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(nativeCallToken, ret, errorInfoHandle);
+          RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeCallToken, ret, errorInfoHandle);
         // The returned handle is wrapped before the error check runs; a zero handle gives null, so
         // a state with no error yields null here.
         global::RuntimeCoreNet.GeneratedWrappers.CoreError __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(ret);
@@ -63,7 +63,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         global::System.GC.KeepAlive(this);
         // Runs last, after the trace and KeepAlive, so a reported native error still leaves the
         // call logged.
-        global::Esri.ArcGISRuntime.Interop.Interop.CheckError(errorInfoHandle, true);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
         return __retVal;
       }
     }
@@ -71,13 +71,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewStatus Status {
       get  {
         global::System.IntPtr errorInfoHandle;
-        long nativeCallToken = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getStatus", Handle);
+        long nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getStatus", Handle);
           global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewStatus ret = global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewState.CoreRT_ElevationSourceViewState_getStatus(this, &errorInfoHandle);
           // Status is an enum value, not a handle, so there is no returned handle to trace and
           // zero is logged instead.
-          global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorInfoHandle);
+          RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorInfoHandle);
         global::System.GC.KeepAlive(this);
-        global::Esri.ArcGISRuntime.Interop.Interop.CheckError(errorInfoHandle, true);
+        RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
         return ret;
       }
     }

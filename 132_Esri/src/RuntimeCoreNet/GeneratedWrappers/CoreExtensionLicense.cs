@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.CoreTypes;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

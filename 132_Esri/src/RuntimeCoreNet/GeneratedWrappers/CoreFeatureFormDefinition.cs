@@ -35,7 +35,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial CoreInteropString CoreRT_FeatureFormDefinition_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
         
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint = "CoreRT_FeatureFormDefinition_fromJSON", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_FeatureFormDefinition_fromJSON(byte* json, System.IntPtr* outErrorHandle);
+        internal static extern unsafe System.IntPtr CoreRT_FeatureFormDefinition_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, System.IntPtr* outErrorHandle);
 
         // Reference table for this type
         private static ReferenceLookupTable<CoreFeatureFormDefinition> _referenceTable = new ReferenceLookupTable<CoreFeatureFormDefinition>();

@@ -208,7 +208,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// pointer instead of an interop string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2", EntryPoint = "CoreRT_FeatureLayer_setDefinitionExpression", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_FeatureLayer_setDefinitionExpression(System.IntPtr thisHandle, byte* value, System.IntPtr* outErrorHandle);
+        internal static extern unsafe void CoreRT_FeatureLayer_setDefinitionExpression(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, System.IntPtr* outErrorHandle);
 
         protected CoreFeatureLayer(System.IntPtr handle) : base(handle)
         {
@@ -1166,5 +1166,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(features);
             Interop.CheckError(__outErrorHandle_native);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the FullTimeExtentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetFullTimeExtentChangedCallback(ICoreCallback_TimeAware_FullTimeExtentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTimeAware_FullTimeExtentChanged;
+                _weakFullTimeExtentChangedCallback = new System.WeakReference<ICoreCallback_TimeAware_FullTimeExtentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakFullTimeExtentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFullTimeExtentChangedCallback", Handle);
+            CoreRT_FeatureLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

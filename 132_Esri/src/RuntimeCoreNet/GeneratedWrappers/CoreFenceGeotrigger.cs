@@ -1,7 +1,3 @@
-using RuntimeCore.Net.ErrorHandling;
-using RuntimeCore.Net.Internal.CoreTypes;
-using RuntimeCore.Net.Internal.Portable;
-using RuntimeCore.Net.RuntimeInterop;
 using System;
 
 #nullable enable

@@ -10,16 +10,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Native factory. The returned handle may belong to any concrete fence kind, so callers
         /// pass it through PrivateCreateFromHandle rather than wrapping it directly.
         /// </summary>
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_FenceParameters_createFromGeoElement(nint geoElement, double bufferDistance, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_FenceParameters_destroy(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial double CoreRT_FenceParameters_getBufferDistance(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial CoreFenceParametersType CoreRT_FenceParameters_getObjectType(nint thisHandle, nint* outErrorHandle);
 
         protected CoreFenceParameters(IntPtr handle) : base(handle) {}

@@ -5,14 +5,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.ArcGISServices;
-using Esri.ArcGISRuntime.ArcGISServices.Internal;
-using Esri.ArcGISRuntime.Compatibility;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.Editing;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Platform;
-using Esri.ArcGISRuntime.Localization;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Popups;
@@ -20,10 +15,6 @@ using Esri.ArcGISRuntime.Ogc;
 using Esri.ArcGISRuntime.RealTime;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.UI.Controls;
-using Windows.Devices.Geolocation;
-using Windows.UI;
-
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     /// <summary>

@@ -24,13 +24,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe nint CoreRT_FieldsPopupElement_getFormattedValues(nint thisHandle, nint *outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal unsafe static extern void CoreRT_FieldsPopupElement_setDescription(nint __thisHandle_native, byte* __value_native, nint *__outErrorHandle_native);
+        internal unsafe static extern void CoreRT_FieldsPopupElement_setDescription(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint *__outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe nint CoreRT_FieldsPopupElement_getLabels(nint thisHandle, nint *outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal unsafe static extern void CoreRT_FieldsPopupElement_setTitle(nint __thisHandle_native, byte* __value_native, nint *__outErrorHandle_native);
+        internal unsafe static extern void CoreRT_FieldsPopupElement_setTitle(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint *__outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_FieldsPopupElement_getTitle(nint thisHandle, nint *outErrorHandle);

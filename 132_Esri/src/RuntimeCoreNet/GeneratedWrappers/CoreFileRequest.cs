@@ -25,7 +25,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_FileRequest_setTotalBytesToReceive(nint thisHandle, long totalBytes, nint *outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal unsafe static extern void CoreRT_FileRequest_setPersistentRequestId(nint __thisHandle_native, byte* __value_native, nint *__outErrorHandle_native);
+        internal unsafe static extern void CoreRT_FileRequest_setPersistentRequestId(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint *__outErrorHandle_native);
 
         /// <summary>
         /// Held weakly so registering for pause changes never keeps the listener alive. Once it is

@@ -1,5 +1,4 @@
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.RuntimeCore;
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -96,7 +95,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var destroyHandleTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_destroy), handle);
                 CoreRT_FormAttachment_destroy(handle, &innerErrorHandle);
                 InteropTrace.Log.HandleDestroyed(destroyHandleTrace, handle);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return ptr;
             }
             return null;
@@ -130,7 +129,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getInstanceId), handle);
             Int64 returnValue = CoreRT_FormAttachment_getInstanceId(handle, &innerErrorHandle);
             InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
-            Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
             return returnValue;
         }
 
@@ -230,7 +229,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // until the call returns. The child wrapper is created before the error check, so
                 // it exists even when an exception follows.
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -241,10 +240,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr innerErrorHandle;
                 var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getContentType), Handle);
-                String? returnValue = Esri.ArcGISRuntime.RuntimeCore.Interop.ConvertString(CoreRT_FormAttachment_getContentType(this, &innerErrorHandle));
+                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getContentType(this, &innerErrorHandle));
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue!;
             }
         }
@@ -255,10 +254,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr innerErrorHandle;
                 var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getFilePath), Handle);
-                String? returnValue = Esri.ArcGISRuntime.RuntimeCore.Interop.ConvertString(CoreRT_FormAttachment_getFilePath(this, &innerErrorHandle));
+                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getFilePath(this, &innerErrorHandle));
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue!;
             }
         }
@@ -276,7 +275,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Boolean returnValue = value != 0;
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -291,7 +290,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(returnValueTrace, ptr, innerErrorHandle);
                 CoreError? returnValue = CoreError.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -305,7 +304,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreLoadStatus returnValue = CoreRT_FormAttachment_getLoadStatus(this, &innerErrorHandle);
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -316,10 +315,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr innerErrorHandle;
                 var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getName), Handle);
-                String? returnValue = Esri.ArcGISRuntime.RuntimeCore.Interop.ConvertString(CoreRT_FormAttachment_getName(this, &innerErrorHandle));
+                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getName(this, &innerErrorHandle));
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue!;
             }
             set
@@ -328,10 +327,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_setName), Handle);
                 // The managed string is converted by PassStringToCore into the byte pointer that
                 // the DllImport declaration expects.
-                CoreRT_FormAttachment_setName(this, Esri.ArcGISRuntime.RuntimeCore.Interop.PassStringToCore(value), &innerErrorHandle);
+                CoreRT_FormAttachment_setName(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &innerErrorHandle);
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
             }
         }
 
@@ -344,7 +343,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Int64 returnValue = CoreRT_FormAttachment_getSize(this, &innerErrorHandle);
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -358,7 +357,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreFormAttachmentType returnValue = CoreRT_FormAttachment_getType(this, &innerErrorHandle);
                 InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -431,7 +430,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreRT_FormAttachment_cancelLoad(this, &innerErrorHandle);
             InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
         }
 
         public unsafe CoreTask? CreateFullImageAsync()
@@ -465,7 +464,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // The pinning handle is passed along with the error check. By this point it has
             // already been freed when no task was returned.
-            Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true, thisHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true, thisHandle);
             return returnValue;
         }
 
@@ -499,7 +498,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 thisHandle.Free();
             }
-            Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true, thisHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true, thisHandle);
             return returnValue;
         }
 
@@ -514,7 +513,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreRT_FormAttachment_load(this, &innerErrorHandle);
             InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
         }
 
         /// <summary>
@@ -527,7 +526,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreRT_FormAttachment_retryLoad(this, &innerErrorHandle);
             InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(innerErrorHandle, throwException: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
         }
 
         // Native declarations
@@ -595,7 +594,61 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// pointer and has no generated marshalling.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_FormAttachment_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_FormAttachment_setName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_FormAttachment_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FormAttachment_setDoneLoadingCallback", Handle);
+            CoreRT_FormAttachment_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FormAttachment_setLoadStatusChangedCallback", Handle);
+            CoreRT_FormAttachment_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

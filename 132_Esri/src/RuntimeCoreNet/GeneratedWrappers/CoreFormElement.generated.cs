@@ -5,10 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Json;
 using System.ComponentModel;
 using Esri.ArcGISRuntime.ArcGISServices;
-using Esri.ArcGISRuntime.DataSources;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Popups;
@@ -582,5 +580,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe extern CoreInteropString CoreRT_FormElement_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         #endregion Imported methods
-    }
+    
+        /// <summary>
+        /// Registers or clears the IsVisibleChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsVisibleChangedCallback(ICoreCallback_FormElement_IsVisibleChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFormElement_IsVisibleChanged;
+                _weakIsVisibleChangedCallback = new System.WeakReference<ICoreCallback_FormElement_IsVisibleChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsVisibleChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_setIsVisibleChangedCallback", Handle);
+            CoreRT_FormElement_setIsVisibleChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

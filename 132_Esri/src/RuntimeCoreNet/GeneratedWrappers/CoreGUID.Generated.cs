@@ -27,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern CoreInteropString CoreRT_GUID_toCoreString(IntPtr thisHandle, out IntPtr errorInfoHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_GUID_createFromString(byte* guidString, out IntPtr errorInfoHandle);
+        internal static extern unsafe IntPtr CoreRT_GUID_createFromString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string guidString, out IntPtr errorInfoHandle);
 
         /// <summary>
         /// Initializes a new instance class 

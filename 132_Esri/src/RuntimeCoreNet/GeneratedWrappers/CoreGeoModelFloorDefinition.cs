@@ -1,10 +1,8 @@
 using System;
 using Esri.ArcGISRuntime.Internal;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Toolkit;
 using Esri.ArcGISRuntime.Security;
 #if !TOOLKIT_NAMESPACE
-using TOOLKITDELEGATES = Esri.ArcGISRuntime.Toolkit.Internal.UserCredentialChallengeDelegates;
 #endif
 
 #nullable enable

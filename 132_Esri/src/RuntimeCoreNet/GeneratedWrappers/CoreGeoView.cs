@@ -1476,5 +1476,221 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(__outError, true, __thisHandle);
             return __promiseRetVal!;
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the AttributionChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetAttributionChangedCallback(ICoreCallback_GeoView_AttributionChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_AttributionChanged;
+                _weakAttributionChangedCallback = new System.WeakReference<ICoreCallback_GeoView_AttributionChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakAttributionChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setAttributionChangedCallback", Handle);
+            CoreRT_GeoView_setAttributionChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DrawRequested callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDrawRequestedCallback(ICoreCallback_GeoView_DrawRequested? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_DrawRequested;
+                _weakDrawRequestedCallback = new System.WeakReference<ICoreCallback_GeoView_DrawRequested>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDrawRequestedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawRequestedCallback", Handle);
+            CoreRT_GeoView_setDrawRequestedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DrawStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDrawStatusChangedCallback(ICoreCallback_GeoView_DrawStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreDrawStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_DrawStatusChanged;
+                _weakDrawStatusChangedCallback = new System.WeakReference<ICoreCallback_GeoView_DrawStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDrawStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawStatusChangedCallback", Handle);
+            CoreRT_GeoView_setDrawStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LayerViewStateChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetLayerViewStateChangedCallback(ICoreCallback_GeoView_LayerViewStateChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_LayerViewStateChanged;
+                _weakLayerViewStateChangedCallback = new System.WeakReference<ICoreCallback_GeoView_LayerViewStateChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLayerViewStateChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLayerViewStateChangedCallback", Handle);
+            CoreRT_GeoView_setLayerViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the NavigationChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetNavigationChangedCallback(ICoreCallback_GeoView_NavigationChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_NavigationChanged;
+                _weakNavigationChangedCallback = new System.WeakReference<ICoreCallback_GeoView_NavigationChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakNavigationChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setNavigationChangedCallback", Handle);
+            CoreRT_GeoView_setNavigationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the SpatialReferenceChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetSpatialReferenceChangedCallback(ICoreCallback_GeoView_SpatialReferenceChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_SpatialReferenceChanged;
+                _weakSpatialReferenceChangedCallback = new System.WeakReference<ICoreCallback_GeoView_SpatialReferenceChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSpatialReferenceChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSpatialReferenceChangedCallback", Handle);
+            CoreRT_GeoView_setSpatialReferenceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the TimeExtentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTimeExtentChangedCallback(ICoreCallback_GeoView_TimeExtentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_TimeExtentChanged;
+                _weakTimeExtentChangedCallback = new System.WeakReference<ICoreCallback_GeoView_TimeExtentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTimeExtentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtentChangedCallback", Handle);
+            CoreRT_GeoView_setTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ViewpointChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetViewpointChangedCallback(ICoreCallback_GeoView_ViewpointChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoView_ViewpointChanged;
+                _weakViewpointChangedCallback = new System.WeakReference<ICoreCallback_GeoView_ViewpointChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakViewpointChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointChangedCallback", Handle);
+            CoreRT_GeoView_setViewpointChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

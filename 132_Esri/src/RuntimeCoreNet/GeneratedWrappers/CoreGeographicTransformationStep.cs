@@ -42,7 +42,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern sbyte CoreRT_GeographicTransformationStep_isEqual(IntPtr thisHandle, IntPtr rightGeographicTransformationStep, out IntPtr outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeographicTransformationStep_createWithWKText", ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_GeographicTransformationStep_createWithWKText(byte* wkText, out IntPtr outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_GeographicTransformationStep_createWithWKText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string wkText, out IntPtr outErrorHandle);
 
         private CoreGeographicTransformationStep(IntPtr handle) : base(handle)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
-using static Esri.ArcGISRuntime.VersionInfo;
 #pragma warning disable 1591
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -275,7 +274,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return __result;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_fromJSON", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_Geometry_fromJSON(byte* json, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_Geometry_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, IntPtr* outErrorHandle);
         /// <summary>
         /// This method is static, so there is no instance handle to trace, and IntPtr.Zero is
         /// logged. The result goes through PrivateCreateFromHandle, so the caller gets the concrete
@@ -292,7 +291,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return managedResult;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_fromJSONWithSpatialReference", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_Geometry_fromJSONWithSpatialReference(byte* inputJson, IntPtr spatialReference, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_Geometry_fromJSONWithSpatialReference([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string inputJson, IntPtr spatialReference, IntPtr* outErrorHandle);
         public static unsafe CoreGeometry FromJSON(string inputJson, CoreSpatialReference spatialReference)
         {
             IntPtr errHandle;

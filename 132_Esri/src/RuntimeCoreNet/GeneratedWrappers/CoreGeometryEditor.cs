@@ -33,294 +33,294 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_cancelCurrentAction")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_cancelCurrentAction")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_cancelCurrentAction")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_cancelCurrentAction(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_clearGeometry")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_clearGeometry")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_clearGeometry")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_clearGeometry(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_clearSelection")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_clearSelection")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_clearSelection")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_clearSelection(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_create")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_create")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_create")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_create(System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_deleteSelectedElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_deleteSelectedElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_deleteSelectedElement")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_deleteSelectedElement(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_destroy")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_destroy")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_destroy")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_destroy(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getCanRedo")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getCanRedo")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getCanRedo")]
 #endif
 			internal static extern unsafe sbyte CoreRT_GeometryEditor_getCanRedo(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getCanUndo")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getCanUndo")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getCanUndo")]
 #endif
 			internal static extern unsafe sbyte CoreRT_GeometryEditor_getCanUndo(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getGeometry")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getGeometry")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getGeometry")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_getGeometry(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getHoveredElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getHoveredElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getHoveredElement")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_getHoveredElement(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getIsStarted")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getIsStarted")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getIsStarted")]
 #endif
 			internal static extern unsafe sbyte CoreRT_GeometryEditor_getIsStarted(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getIsVisible")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getIsVisible")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getIsVisible")]
 #endif
 			internal static extern unsafe sbyte CoreRT_GeometryEditor_getIsVisible(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getPickedUpElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getPickedUpElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getPickedUpElement")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_getPickedUpElement(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getSelectedElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getSelectedElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getSelectedElement")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_getSelectedElement(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getSnapSettings")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getSnapSettings")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getSnapSettings")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_getSnapSettings(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_getTool")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_getTool")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_getTool")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_getTool(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_insertVertex")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_insertVertex")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_insertVertex")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_insertVertex(System.IntPtr thisHandle, System.IntPtr point, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_moveSelectedElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_moveSelectedElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_moveSelectedElement")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_moveSelectedElement(System.IntPtr thisHandle, System.IntPtr newPoint, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_moveSelectedElementWithDelta")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_moveSelectedElementWithDelta")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_moveSelectedElementWithDelta")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_moveSelectedElementWithDelta(System.IntPtr thisHandle, double deltaX, double deltaY, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_redo")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_redo")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_redo")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_redo(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_replaceGeometry")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_replaceGeometry")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_replaceGeometry")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_replaceGeometry(System.IntPtr thisHandle, System.IntPtr geometry, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_rotateSelectedElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_rotateSelectedElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_rotateSelectedElement")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_rotateSelectedElement(System.IntPtr thisHandle, double angle, System.IntPtr origin, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_scaleSelectedElement")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_scaleSelectedElement")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_scaleSelectedElement")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_scaleSelectedElement(System.IntPtr thisHandle, double scaleX, double scaleY, System.IntPtr origin, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_selectGeometry")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_selectGeometry")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_selectGeometry")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_selectGeometry(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_selectMidVertex")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_selectMidVertex")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_selectMidVertex")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_selectMidVertex(System.IntPtr thisHandle, long partIndex, long segmentIndex, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_selectPart")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_selectPart")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_selectPart")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_selectPart(System.IntPtr thisHandle, long partIndex, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_selectVertex")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_selectVertex")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_selectVertex")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_selectVertex(System.IntPtr thisHandle, long partIndex, long vertexIndex, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setCanRedoChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setCanRedoChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setCanRedoChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setCanRedoChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, sbyte, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setCanUndoChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setCanUndoChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setCanUndoChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setCanUndoChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, sbyte, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setGeometryChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setGeometryChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setGeometryChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setGeometryChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setHoveredElementChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setHoveredElementChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setHoveredElementChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setHoveredElementChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setIsStartedChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setIsStartedChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setIsStartedChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setIsStartedChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, sbyte, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setIsVisible")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setIsVisible")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setIsVisible")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setIsVisible(System.IntPtr thisHandle, sbyte value, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setPickedUpElementChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setPickedUpElementChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setPickedUpElementChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setPickedUpElementChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setSelectedElementChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setSelectedElementChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setSelectedElementChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setSelectedElementChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setSnapChangedCallback")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setSnapChangedCallback")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setSnapChangedCallback")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setSnapChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setSnapSettings")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setSnapSettings")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setSnapSettings")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setSnapSettings(System.IntPtr thisHandle, System.IntPtr value, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_setTool")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_setTool")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_setTool")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_setTool(System.IntPtr thisHandle, System.IntPtr value, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_startWithGeometry")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_startWithGeometry")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_startWithGeometry")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_startWithGeometry(System.IntPtr thisHandle, System.IntPtr initialGeometry, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_startWithGeometryType")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_startWithGeometryType")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_startWithGeometryType")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_startWithGeometryType(System.IntPtr thisHandle, CoreGeometryType geometryType, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_stop")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_stop")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_stop")]
 #endif
 			internal static extern unsafe System.IntPtr CoreRT_GeometryEditor_stop(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
 			[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint = "CoreRT_GeometryEditor_undo")]
 #if IOS
 			// On iOS, DllImport requires this function be "export"-ed in the native code for static linking, so we need the following explicit name (rather than EntryPoint).
-			[System.Runtime.InteropServices.LibraryImport(RuntimeCoreNetImportInfo.StaticName, EntryPoint = "CoreRT_GeometryEditor_undo")]
+			[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_GeometryEditor_undo")]
 #endif
 			internal static extern unsafe void CoreRT_GeometryEditor_undo(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 

@@ -1,4 +1,4 @@
-global using static Esri.ArcGISRuntime.Internal.Interop;
+global using static RuntimeCoreNet.GeneratedWrappers.Interop;
 using Esri.ArcGISRuntime.Internal;
 using System;
 using System.Linq;

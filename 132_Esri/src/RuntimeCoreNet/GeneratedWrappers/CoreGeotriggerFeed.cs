@@ -7,19 +7,12 @@ using System.Text.Json;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     using Esri.ArcGISRuntime;
-    using Esri.ArcGISRuntime.DataSyncing;
-    using Esri.ArcGISRuntime.Diagnostics;
-    using Esri.ArcGISRuntime.Editing;
     using Esri.ArcGISRuntime.Geotriggers;
     using Esri.ArcGISRuntime.Internal;
-    using Esri.ArcGISRuntime.LoadableContent;
     using Esri.ArcGISRuntime.Location;
     using Esri.ArcGISRuntime.Mapping;
     using Esri.ArcGISRuntime.Navigation;
-    using Esri.ArcGISRuntime.Offline;
     using Esri.ArcGISRuntime.Portal;
-    using Esri.ArcGISRuntime.Reporting;
-    using Esri.ArcGISRuntime.RouteTracker;
     using Esri.ArcGISRuntime.Symbology;
 
     /// <summary>

@@ -424,5 +424,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             return new CoreGeotriggerMonitor(handle, instanceId);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the StatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetStatusChangedCallback(ICoreCallback_GeotriggerMonitor_StatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreGeotriggerMonitorStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeotriggerMonitor_StatusChanged;
+                _weakStatusChangedCallback = new System.WeakReference<ICoreCallback_GeotriggerMonitor_StatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerMonitor_setStatusChangedCallback", Handle);
+            CoreRT_GeotriggerMonitor_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the WarningChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetWarningChangedCallback(ICoreCallback_GeotriggerMonitor_WarningChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeotriggerMonitor_WarningChanged;
+                _weakWarningChangedCallback = new System.WeakReference<ICoreCallback_GeotriggerMonitor_WarningChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakWarningChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerMonitor_setWarningChangedCallback", Handle);
+            CoreRT_GeotriggerMonitor_setWarningChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

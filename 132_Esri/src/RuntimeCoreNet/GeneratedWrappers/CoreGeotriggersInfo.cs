@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_destroy", this.Handle);
+            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_destroy", this.Handle);
             CoreRT_GeotriggersInfo_destroy(this, errorInfoHandle);
-            Esri.ArcGISRuntime.InteropTrace.Log.HandleDestroyed(traceLoggingID, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceLoggingID, this.Handle);
         }
         /// <summary>
         /// Both listeners are cleared first. Free is guarded because GCHandle.Free throws
@@ -138,17 +138,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Every read makes a new native call and returns a new wrapper. The result is not cached.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Internal.CoreVector Geotriggers
+        public unsafe CoreVector Geotriggers
         {
             get
             {
                 System.IntPtr errorScopeOwner;
     
-                long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getGeotriggers", this.Handle);
+                long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getGeotriggers", this.Handle);
                 System.IntPtr retVal = CoreRT_GeotriggersInfo_getGeotriggers(this, &errorScopeOwner);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(traceLoggingID, retVal, errorScopeOwner);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, retVal, errorScopeOwner);
     
-                Esri.ArcGISRuntime.Internal.CoreVector ret = Esri.ArcGISRuntime.Internal.CoreVector.PrivateCreateFromHandle(retVal);
+                CoreVector ret = CoreVector.PrivateCreateFromHandle(retVal);
                 // Keeps this wrapper reachable until after the native call and the wrapping of its
                 // result. Without it, the handle could be finalized while native code is still
                 // using it.
@@ -156,7 +156,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
                 // The error is checked only after the call has been traced and the result wrapped,
                 // so failed calls are logged too.
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorScopeOwner);   return ret;
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorScopeOwner);   return ret;
     
             }
         }
@@ -168,14 +168,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr errorScopeOwner;
     
-                long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadError", this.Handle);
+                long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadError", this.Handle);
                 System.IntPtr retVal = CoreRT_GeotriggersInfo_getLoadError(this, &errorScopeOwner);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(traceLoggingID, retVal, errorScopeOwner);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, retVal, errorScopeOwner);
     
                 CoreError ret = CoreError.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
     
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorScopeOwner);   return ret;
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorScopeOwner);   return ret;
     
             }
         }
@@ -187,15 +187,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr errorScopeOwner;
     
-                long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadStatus", this.Handle);
+                long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadStatus", this.Handle);
                 CoreLoadStatus retVal = CoreRT_GeotriggersInfo_getLoadStatus(this, &errorScopeOwner);
                 // The status is returned by value, so there is no handle to record and zero is
                 // logged in its place.
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
     
                 System.GC.KeepAlive(this);
     
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorScopeOwner);   return retVal;
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorScopeOwner);   return retVal;
     
             }
         }
@@ -217,8 +217,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeotriggersInfo thisObject = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreGeotriggersInfo;
             CoreError arg0 = CoreError.PrivateCreateFromHandle(loadError);
             // When the wrapper is gone, zero is logged as the handle.
-            long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginCallback("Loadable_doneLoading", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
-            Esri.ArcGISRuntime.InteropTrace.Log.HandleReceived(traceLoggingID, "CoreError", loadError);
+            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(traceLoggingID, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading callback;
             if (thisObject != null
                 && thisObject._weakDoneLoadingCallback != null
@@ -236,7 +236,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // finalized while the notification is running.
             System.GC.KeepAlive(thisObject);
     
-            Esri.ArcGISRuntime.InteropTrace.Log.EndCallback(traceLoggingID);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(traceLoggingID);
         }
         #endregion // DoneLoading/OnPrivateLoadable_DoneLoading
         #region LoadStatusChanged/OnPrivateLoadable_LoadStatusChanged
@@ -245,7 +245,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreGeotriggersInfo thisObject = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreGeotriggersInfo;
             CoreLoadStatus arg0 = loadStatus;
-            long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
+            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged callback;
             if (thisObject != null
                 && thisObject._weakLoadStatusChangedCallback != null
@@ -257,7 +257,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             System.GC.KeepAlive(thisObject);
     
-            Esri.ArcGISRuntime.InteropTrace.Log.EndCallback(traceLoggingID);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(traceLoggingID);
         }
         #endregion // LoadStatusChanged/OnPrivateLoadable_LoadStatusChanged
         #endregion
@@ -267,13 +267,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorScopeOwner;
     
-            long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_cancelLoad", this.Handle);
+            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_cancelLoad", this.Handle);
             CoreRT_GeotriggersInfo_cancelLoad(this, &errorScopeOwner);
-            Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
     
             System.GC.KeepAlive(this);
     
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorScopeOwner);
         }
         #endregion // CancelLoad
         #region Load
@@ -281,13 +281,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorScopeOwner;
     
-            long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_load", this.Handle);
+            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_load", this.Handle);
             CoreRT_GeotriggersInfo_load(this, &errorScopeOwner);
-            Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
     
             System.GC.KeepAlive(this);
     
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorScopeOwner);
         }
         #endregion // Load
         #region RetryLoad
@@ -295,16 +295,70 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorScopeOwner;
     
-            long traceLoggingID = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_retryLoad", this.Handle);
+            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_retryLoad", this.Handle);
             CoreRT_GeotriggersInfo_retryLoad(this, &errorScopeOwner);
-            Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
     
             System.GC.KeepAlive(this);
     
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorScopeOwner);
         }
         #endregion // RetryLoad
         #endregion // member methods
         #endregion // public members
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_setDoneLoadingCallback", Handle);
+            CoreRT_GeotriggersInfo_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_setLoadStatusChangedCallback", Handle);
+            CoreRT_GeotriggersInfo_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -10,7 +10,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     [SuppressMessage("StyleCop.CSharp.OrderingRules", "SA1201", Justification = "Generator outputs dependent classes.")]
     internal sealed class CoreGlobeCameraController : CoreCameraController
     {
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_GlobeCameraController_create(IntPtr* outErrorHandle);
 
         #region Constructor validation helpers

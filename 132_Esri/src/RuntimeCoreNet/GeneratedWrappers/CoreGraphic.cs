@@ -6,69 +6,69 @@ using RuntimeCoreNet;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     // Generated from GraphicWrapper.cs
-    internal sealed class CoreGraphic : global::Esri.ArcGISRuntime.Internal.CoreWrapperBase, global::Esri.ArcGISRuntime.Internal.ICoreGeoElement, global::Esri.ArcGISRuntime.Internal.ICoreInstanceId
+    internal sealed class CoreGraphic : CoreWrapperBase, ICoreGeoElement, ICoreInstanceId
     {
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_computeCalloutLocation(IntPtr thisHandle, IntPtr tapLocation, IntPtr mapView, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_create(IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_createWithGeometry(IntPtr geometry, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_createWithGeometryAndAttributes(IntPtr geometry, IntPtr attributes, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_createWithGeometryAndSymbol(IntPtr geometry, IntPtr symbol, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_getAttributes(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_getGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_getGraphicsOverlay(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe long CoreRT_Graphic_getInstanceId(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe sbyte CoreRT_Graphic_getIsSelected(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe sbyte CoreRT_Graphic_getIsVisible(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe IntPtr CoreRT_Graphic_getSymbol(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe int CoreRT_Graphic_getZIndex(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe sbyte CoreRT_Graphic_isEqual(IntPtr thisHandle, IntPtr graphic2, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_setGeometry(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_setIsSelected(IntPtr thisHandle, sbyte value, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_setIsVisible(IntPtr thisHandle, sbyte value, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_setPointGeometry(IntPtr thisHandle, double x, double y, double z, double m, sbyte hasZ, sbyte hasM, IntPtr spatialReference, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_setSymbol(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe void CoreRT_Graphic_setZIndex(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
 
         #region Constructor validation helpers

@@ -5,9 +5,9 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 /// <inheritdoc/>
 internal class CoreHillshadeRenderer : CoreRasterRenderer
 {
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_createWithParameters")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_createWithParameters")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HillshadeRenderer_createWithParameters(double altitude, double azimuth, double zFactor, CoreSlopeType slopeType, double pixelSizeFactor, double pixelSizePower, int nbits, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HillshadeRenderer_createWithParameters(double altitude, double azimuth, double zFactor, CoreSlopeType slopeType, double pixelSizeFactor, double pixelSizePower, int nbits, nint* outErrorHandle);
@@ -58,9 +58,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
     }
 
     #region Properties
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getAltitude")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getAltitude")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe double CoreRT_HillshadeRenderer_getAltitude(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe double CoreRT_HillshadeRenderer_getAltitude(nint thisHandle, nint* outErrorHandle);
@@ -84,9 +84,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        }
     }
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getAzimuth")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getAzimuth")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe double CoreRT_HillshadeRenderer_getAzimuth(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe double CoreRT_HillshadeRenderer_getAzimuth(nint thisHandle, nint* outErrorHandle);
@@ -110,9 +110,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        }
     }
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getOutputBitDepth")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getOutputBitDepth")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe int CoreRT_HillshadeRenderer_getOutputBitDepth(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe int CoreRT_HillshadeRenderer_getOutputBitDepth(nint thisHandle, nint* outErrorHandle);
@@ -136,9 +136,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        }
     }
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getPixelSizeFactor")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getPixelSizeFactor")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe double CoreRT_HillshadeRenderer_getPixelSizeFactor(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe double CoreRT_HillshadeRenderer_getPixelSizeFactor(nint thisHandle, nint* outErrorHandle);
@@ -162,9 +162,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        }
     }
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getPixelSizePower")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getPixelSizePower")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe double CoreRT_HillshadeRenderer_getPixelSizePower(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe double CoreRT_HillshadeRenderer_getPixelSizePower(nint thisHandle, nint* outErrorHandle);
@@ -188,9 +188,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        }
     }
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getSlopeType")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getSlopeType")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe CoreSlopeType CoreRT_HillshadeRenderer_getSlopeType(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe CoreSlopeType CoreRT_HillshadeRenderer_getSlopeType(nint thisHandle, nint* outErrorHandle);
@@ -214,9 +214,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        }
     }
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getZFactor")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HillshadeRenderer_getZFactor")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe double CoreRT_HillshadeRenderer_getZFactor(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe double CoreRT_HillshadeRenderer_getZFactor(nint thisHandle, nint* outErrorHandle);

@@ -5,9 +5,9 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 /// <inheritdoc/>
 internal sealed class CoreHistogramEqualizationStretchParameters : CoreStretchParameters
 {
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HistogramEqualizationStretchParameters_create")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HistogramEqualizationStretchParameters_create")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HistogramEqualizationStretchParameters_create(nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HistogramEqualizationStretchParameters_create(nint* outErrorHandle);

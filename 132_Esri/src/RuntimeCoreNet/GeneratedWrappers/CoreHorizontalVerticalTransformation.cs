@@ -5,17 +5,17 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 /// <inheritdoc/>
 internal sealed class CoreHorizontalVerticalTransformation : CoreDatumTransformation
 {
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformation_createWithStep")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformation_createWithStep")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformation_createWithStep(nint step, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformation_createWithStep(nint step, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformation_createWithSteps")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformation_createWithSteps")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformation_createWithSteps(nint steps, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformation_createWithSteps(nint steps, nint* outErrorHandle);
@@ -92,9 +92,9 @@ internal sealed class CoreHorizontalVerticalTransformation : CoreDatumTransforma
     }
 
     #region Properties
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformation_getSteps")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformation_getSteps")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformation_getSteps(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformation_getSteps(nint thisHandle, nint* outErrorHandle);

@@ -1,87 +1,86 @@
 using System.Runtime.InteropServices;
 using RuntimeCoreNet;
-using RuntimeCoreNet.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers;
 
 /// <inheritdoc/>
 internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWrapperBase
 {
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_createWithWKID")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_createWithWKID")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformationStep_createWithWKID(int wkid, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformationStep_createWithWKID(int wkid, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_destroy")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_destroy")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe void CoreRT_HorizontalVerticalTransformationStep_destroy(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe void CoreRT_HorizontalVerticalTransformationStep_destroy(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getHash")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getHash")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe long CoreRT_HorizontalVerticalTransformationStep_getHash(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe long CoreRT_HorizontalVerticalTransformationStep_getHash(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getInverse")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getInverse")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformationStep_getInverse(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformationStep_getInverse(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getIsInverse")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getIsInverse")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_getIsInverse(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_getIsInverse(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe nint CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getWKID")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getWKID")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe int CoreRT_HorizontalVerticalTransformationStep_getWKID(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe int CoreRT_HorizontalVerticalTransformationStep_getWKID(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getWKText")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_getWKText")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe CoreInteropString CoreRT_HorizontalVerticalTransformationStep_getWKText(nint thisHandle, nint* outErrorHandle);
 #else
        private static extern unsafe CoreInteropString CoreRT_HorizontalVerticalTransformationStep_getWKText(nint thisHandle, nint* outErrorHandle);
 #endif
 
-    [DllImport(Interop.DllName, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_isEqual")]
+    [DllImport(Interop.Dll, ExactSpelling = true, EntryPoint = "CoreRT_HorizontalVerticalTransformationStep_isEqual")]
 #if NETCOREAPP
-       [LibraryImport(Interop.DllName)]
+       [LibraryImport(Interop.Dll)]
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_isEqual(nint thisHandle, nint rightHorizontalVerticalTransformationStep, nint* outErrorHandle);
 #else
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_isEqual(nint thisHandle, nint rightHorizontalVerticalTransformationStep, nint* outErrorHandle);

@@ -14,70 +14,70 @@ using RuntimeCoreNet;
 
         #region Native Functions
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_destroy", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_destroy", ExactSpelling = true)]
         private static unsafe extern void CoreRT_IAPConfiguration_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getAuthorizationPromptType", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getAuthorizationPromptType", ExactSpelling = true)]
         private static unsafe extern CoreIAPAuthorizationPromptType CoreRT_IAPConfiguration_getAuthorizationPromptType(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getAuthorizeURL", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getAuthorizeURL", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getAuthorizeURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getClientId", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getClientId", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getClientId(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getClientSecret", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getClientSecret", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getClientSecret(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getHostsBehindProxy", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getHostsBehindProxy", ExactSpelling = true)]
         private static unsafe extern IntPtr CoreRT_IAPConfiguration_getHostsBehindProxy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getIAPClientId", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getIAPClientId", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getIAPClientId(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getLogoutURL", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getLogoutURL", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getLogoutURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getRedirectURL", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getRedirectURL", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getRedirectURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getScopes", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getScopes", ExactSpelling = true)]
         private static unsafe extern IntPtr CoreRT_IAPConfiguration_getScopes(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getTokenURL", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getTokenURL", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_getTokenURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getUnknownJSON", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getUnknownJSON", ExactSpelling = true)]
         [Obsolete("200.8.0 Use ref@JSONSerializable.toJSON() to get all the object's JSON data")]
         private static unsafe extern IntPtr CoreRT_IAPConfiguration_getUnknownJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_getUnsupportedJSON", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_getUnsupportedJSON", ExactSpelling = true)]
         [Obsolete("200.8.0 Use ref@JSONSerializable.toJSON() to get all the object's JSON data")]
         private static unsafe extern IntPtr CoreRT_IAPConfiguration_getUnsupportedJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_hash", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_hash", ExactSpelling = true)]
         private static unsafe extern Int64 CoreRT_IAPConfiguration_hash(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_isEqual", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_isEqual", ExactSpelling = true)]
         private static unsafe extern sbyte CoreRT_IAPConfiguration_isEqual(IntPtr thisHandle, IntPtr other, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_toJSON", ExactSpelling = true)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_toJSON", ExactSpelling = true)]
         private static unsafe extern CoreInteropString CoreRT_IAPConfiguration_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_canBeUsedForURL", ExactSpelling = true)]
-        internal static unsafe extern sbyte CoreRT_IAPConfiguration_canBeUsedForURL(IntPtr thisHandle, byte* url, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_canBeUsedForURL", ExactSpelling = true)]
+        internal static unsafe extern sbyte CoreRT_IAPConfiguration_canBeUsedForURL(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_create", ExactSpelling = true)]
-        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_create(byte* authorizeUrl, byte* tokenUrl, byte* logoutUrl, byte* clientId, byte* clientSecret, byte* redirectUrl, byte* iapClientId, IntPtr scopes, IntPtr hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_create", ExactSpelling = true)]
+        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_create([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string authorizeUrl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string tokenUrl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string logoutUrl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string clientId, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string clientSecret, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string redirectUrl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string iapClientId, IntPtr scopes, IntPtr hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_createAsync", ExactSpelling = true)]
-        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_createAsync(byte* path, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_createAsync", ExactSpelling = true)]
+        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_createAsync([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string path, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_createForMicrosoft", ExactSpelling = true)]
-        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_createForMicrosoft(byte* tenantId, byte* clientId, byte* redirectUrl, IntPtr hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_createForMicrosoft", ExactSpelling = true)]
+        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_createForMicrosoft([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string tenantId, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string clientId, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string redirectUrl, IntPtr hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeDetailsGenerated.DllName, EntryPoint = "CoreRT_IAPConfiguration_fromJSON", ExactSpelling = true)]
-        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_fromJSON(byte* json, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_IAPConfiguration_fromJSON", ExactSpelling = true)]
+        internal static unsafe extern IntPtr CoreRT_IAPConfiguration_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, IntPtr* outErrorHandle);
 
         #endregion
 

@@ -32,7 +32,7 @@ internal sealed class CoreImage : CoreWrapperBase
         private static extern unsafe sbyte CoreRT_Image_isEqual(System.IntPtr thisHandle, System.IntPtr otherImage, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_Image_createFromFile(byte* filePath, System.IntPtr* outErrorHandle);
+        internal static extern unsafe System.IntPtr CoreRT_Image_createFromFile([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string filePath, System.IntPtr* outErrorHandle);
 
         private CoreImage(System.IntPtr handle) : base(handle)
         {

@@ -21,7 +21,7 @@ internal sealed class CoreImageServiceRaster : CoreRaster {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageServiceRaster_setRenderingRule", ExactSpelling = true)]
   unsafe private static extern void CoreRT_ImageServiceRaster_setRenderingRule(nint thisHandle, nint value, nint* outErrorHandle);
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageServiceRaster_createWithURL", ExactSpelling = true)]
-  internal static extern unsafe nint CoreRT_ImageServiceRaster_createWithURL(byte* __url_native, nint* __outErrorHandle_native);
+  internal static extern unsafe nint CoreRT_ImageServiceRaster_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, nint* __outErrorHandle_native);
   private CoreImageServiceRaster(nint handle) : base (handle)
   {
   }

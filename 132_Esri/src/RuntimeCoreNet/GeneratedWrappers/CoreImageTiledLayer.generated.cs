@@ -34,7 +34,7 @@ private System.WeakReference<ICoreCallback_Layer_Tile> _weakTileRequestCallback 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageTiledLayer_setTileWithResponse", ExactSpelling = true)]
   unsafe private static extern void CoreRT_ImageTiledLayer_setTileWithResponse(nint thisHandle, nint tileKey, nint userDefinedError, nint* outErrorHandle);
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageTiledLayer_setAttribution", ExactSpelling = true)]
-  internal static extern unsafe void CoreRT_ImageTiledLayer_setAttribution(nint __thisHandle_native, byte* __attribution_native, nint* __outErrorHandle_native);
+  internal static extern unsafe void CoreRT_ImageTiledLayer_setAttribution(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attribution_native, nint* __outErrorHandle_native);
   protected CoreImageTiledLayer(nint handle) : base (handle)
   {
   }

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Runtime.InteropServices;
 using System.Text.Json.Serialization;
 using System.Collections.Concurrent;
-using Esri.ArcGISRuntime.DataSources;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

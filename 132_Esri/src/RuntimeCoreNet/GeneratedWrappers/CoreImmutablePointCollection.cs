@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text.Json.Serialization;
 using System.Collections.Concurrent;
-using Esri.ArcGISRuntime.DataSources;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -1,6 +1,5 @@
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Portal;
-using Esri.ArcGISRuntime.Portal.Authentication;
 using Esri.ArcGISRuntime.Security;
 using System;
 using System.Runtime.InteropServices;

@@ -23,7 +23,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_IntegratedMeshLayer_setAltitudeUnit", ExactSpelling = true)][LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe void CoreRT_IntegratedMeshLayer_setAltitudeUnit(System.IntPtr thisHandle, System.IntPtr value, IntPtr* outErrorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_IntegratedMeshLayer_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_IntegratedMeshLayer_createWithURI_Native(byte* __uri_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CoreRT_IntegratedMeshLayer_createWithURI_Native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native);
 
         private CoreIntegratedMeshLayer(IntPtr handle)
             : base(handle)
@@ -96,7 +96,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_createWithURI", IntPtr.Zero);
             // The URI is passed through Interop.PassStringToCore. No managed wrapper is handed
             // over, so nothing needs to be kept alive for this call.
-            IntPtr __result_ = CoreRT_IntegratedMeshLayer_createWithURI(Interop.PassStringToCore(uri), &__outError_);
+            IntPtr __result_ = CoreRT_IntegratedMeshLayer_createWithURI_Native(Interop.PassStringToCore(uri), &__outError_);
             InteropTrace.Log.EndNativeCall(__trace_token_, __result_, __outError_);
             SetHandle(__result_);
             if (__outError_ != IntPtr.Zero)

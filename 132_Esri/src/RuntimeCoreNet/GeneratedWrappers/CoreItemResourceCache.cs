@@ -56,7 +56,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe extern void CoreRT_ItemResourceCache_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ItemResourceCache_createWithPath", ExactSpelling = true)]
-        internal static unsafe extern IntPtr CoreRT_ItemResourceCache_createWithPath(byte* path, IntPtr* outErrorHandle);
+        internal static unsafe extern IntPtr CoreRT_ItemResourceCache_createWithPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string path, IntPtr* outErrorHandle);
 
         /// <summary>
         /// Handle is passed to both log calls so the trace can pair the destroy call with the
@@ -140,7 +140,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         //Emit properties code
         // emitting Item public wrapper
-        public unsafe Esri.ArcGISRuntime.CoreLocalItem Item
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreLocalItem Item
         {
             get {
 
@@ -161,7 +161,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         //Emit properties code
         // emitting LoadError public wrapper
-        public unsafe Esri.ArcGISRuntime.CoreError LoadError
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreError LoadError
         {
             get {
 
@@ -182,7 +182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         //Emit properties code
         // emitting LoadStatus public wrapper
-        public unsafe Esri.ArcGISRuntime.CoreLoadStatus LoadStatus
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreLoadStatus LoadStatus
         {
             get {
 
@@ -307,5 +307,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_setDoneLoadingCallback", Handle);
+            CoreRT_ItemResourceCache_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_setLoadStatusChangedCallback", Handle);
+            CoreRT_ItemResourceCache_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

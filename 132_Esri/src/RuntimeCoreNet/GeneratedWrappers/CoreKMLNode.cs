@@ -441,22 +441,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_KMLNode_saveAsAsync(System.IntPtr __thisHandle_native, byte* __kmzFile_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CoreRT_KMLNode_saveAsAsync(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __kmzFile_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setAddress(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setAddress(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setDescription(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setDescription(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setId(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setId(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setName(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setName(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setSnippet(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setSnippet(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         /// <summary>Gets the UX icon of the node.</summary>
         /// <since>200.0</since>

@@ -39,7 +39,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// directly with an already marshalled string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LayerFloorDefinition_fromJSON", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_LayerFloorDefinition_fromJSON(byte* __json_native, nint* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_LayerFloorDefinition_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, nint* __outErrorHandle_native);
 
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LayerFloorDefinition_toJSON", ExactSpelling = true)]
@@ -47,7 +47,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LayerFloorDefinition_createWithProperties", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_LayerFloorDefinition_createWithProperties(byte* __floorField_native, nint* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_LayerFloorDefinition_createWithProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __floorField_native, nint* __outErrorHandle_native);
 
 
         private CoreLayerFloorDefinition(IntPtr handle) : base(handle)

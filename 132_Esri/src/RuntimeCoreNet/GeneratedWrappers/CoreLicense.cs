@@ -3,10 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 
-using Esri.Runtime.Core.Internal;
-using Esri.Runtime.Core.InternalLink;
-using Esri.Runtime.Core.InternalLink.NativeLink;
-using Esri.Runtime.Core.InternalLink.NativeLink.Primitives;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
 
@@ -105,7 +101,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 			// Keeps this wrapper reachable until the native call has returned, so it cannot be
 			// finalized and its handle destroyed mid-call. This must stay after the native call.
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __managed__result;
 		}
 	}
@@ -118,7 +114,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
 			CoreArray __managed__result = CoreArray.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __managed__result;
 		}
 	}
@@ -133,7 +129,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 			// Results that are not handles are logged as IntPtr.Zero.
 			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
 		}
 	}
@@ -145,7 +141,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 			CoreLicenseLevel __result = CoreRT_License_getLicenseLevel((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
 		}
 	}
@@ -157,7 +153,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 			CoreLicenseStatus __result = CoreRT_License_getLicenseStatus((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
 		}
 	}
@@ -169,7 +165,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 			CoreLicenseType __result = CoreRT_License_getLicenseType((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
 		}
 	}
@@ -185,7 +181,7 @@ internal sealed class CoreLicense : CoreWrapperBase {
 		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
 		// With autoThrow set, a reported error throws here and the token is never returned.
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return (string)__result;
 	}
 			

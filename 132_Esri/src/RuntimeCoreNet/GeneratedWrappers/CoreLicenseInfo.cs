@@ -3,10 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 
-using Esri.Runtime.Core.Internal;
-using Esri.Runtime.Core.InternalLink;
-using Esri.Runtime.Core.InternalLink.NativeLink;
-using Esri.Runtime.Core.InternalLink.NativeLink.Primitives;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
 
@@ -39,11 +35,11 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 
 	
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LicenseInfo_createWithPortalInfo", ExactSpelling = true)]
-	internal unsafe static extern System.IntPtr CoreRT_LicenseInfo_createWithPortalInfo(byte* __portalInfoJson_native, System.IntPtr* __outErrorHandle_native);
+	internal unsafe static extern System.IntPtr CoreRT_LicenseInfo_createWithPortalInfo([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __portalInfoJson_native, System.IntPtr* __outErrorHandle_native);
 
 	
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LicenseInfo_fromJSON", ExactSpelling = true)]
-	internal unsafe static extern System.IntPtr CoreRT_LicenseInfo_fromJSON(byte* __json_native, System.IntPtr* __outErrorHandle_native);
+	internal unsafe static extern System.IntPtr CoreRT_LicenseInfo_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, System.IntPtr* __outErrorHandle_native);
 
 	// Private constructor (for internal use only)
 	private CoreLicenseInfo(System.IntPtr handle) : base(handle) {
@@ -100,7 +96,7 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 		if (__errorInfoHandle != System.IntPtr.Zero) {
 			Dispose();
 		}
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 	}
 
 	// Define the getters
@@ -114,7 +110,7 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
 			CoreDictionary __managed__result = CoreDictionary.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __managed__result;
 		}
 	}
@@ -128,7 +124,7 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
 			CoreDictionary __managed__result = CoreDictionary.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __managed__result;
 		}
 	}
@@ -144,7 +140,7 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 		// A zero handle becomes null. If no error was also reported, the caller receives null
 		// rather than an exception.
 		CoreLicenseInfo __managed__result = CoreLicenseInfo.PrivateCreateFromHandle(__result);
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return (CoreLicenseInfo)__managed__result;
 	}
 	// Method: ToJSON
@@ -155,7 +151,7 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 		// Keeps this wrapper alive until the native serialization has returned.
 		GC.KeepAlive(this);
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return (string)__result;
 	}
 			

@@ -3,10 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 
-using Esri.Runtime.Core.Internal;
-using Esri.Runtime.Core.InternalLink;
-using Esri.Runtime.Core.InternalLink.NativeLink;
-using Esri.Runtime.Core.InternalLink.NativeLink.Primitives;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
 
@@ -79,7 +75,7 @@ internal sealed class CoreLicenseResult : CoreWrapperBase {
 			CoreDictionary __managed__result = CoreDictionary.PrivateCreateFromHandle(__result);
 			// Keeps this wrapper reachable until the native getter has returned.
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __managed__result;
 		}
 	}
@@ -91,7 +87,7 @@ internal sealed class CoreLicenseResult : CoreWrapperBase {
 			CoreLicenseStatus __result = CoreRT_LicenseResult_getLicenseStatus((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__errorInfoHandle, autoThrow:true);
+			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
 		}
 	}

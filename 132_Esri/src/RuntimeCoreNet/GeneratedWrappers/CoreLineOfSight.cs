@@ -27,36 +27,36 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getLineWidth", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_getLineWidth", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern float CoreRT_LineOfSight_getLineWidth(IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getObstructedColor", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_getObstructedColor", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineOfSight_getObstructedColor(IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getTargetVisibility", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_getTargetVisibility", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern CoreLineOfSightTargetVisibility CoreRT_LineOfSight_getTargetVisibility(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_getVisibleColor", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_getVisibleColor", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineOfSight_getVisibleColor(IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setLineWidth", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_setLineWidth", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineOfSight_setLineWidth(float lineWidth, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setObstructedColor", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_setObstructedColor", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineOfSight_setObstructedColor(IntPtr obstructedColor, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setTargetVisibilityChangedCallback", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_setTargetVisibilityChangedCallback", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineOfSight_setTargetVisibilityChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLineOfSightTargetVisibility, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineOfSight_setVisibleColor", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineOfSight_setVisibleColor", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineOfSight_setVisibleColor(IntPtr visibleColor, IntPtr* outErrorHandle);
 
         /// <summary>
@@ -233,5 +233,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(visibleColor);
             Interop.CheckError(exception);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the TargetVisibilityChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTargetVisibilityChangedCallback(ICoreCallback_LineOfSight_TargetVisibilityChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLineOfSightTargetVisibility, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLineOfSight_TargetVisibilityChanged;
+                _weakTargetVisibilityChangedCallback = new System.WeakReference<ICoreCallback_LineOfSight_TargetVisibilityChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTargetVisibilityChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LineOfSight_setTargetVisibilityChangedCallback", Handle);
+            CoreRT_LineOfSight_setTargetVisibilityChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

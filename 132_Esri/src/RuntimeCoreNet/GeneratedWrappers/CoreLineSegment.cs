@@ -43,32 +43,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new CoreLineSegment(handle);
         }
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_create", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_create", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_create(IntPtr startPoint, IntPtr endPoint, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_createLineAtAngleFromStartPoint", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_createLineAtAngleFromStartPoint", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_createLineAtAngleFromStartPoint(IntPtr startPoint, double angleRadians, double length, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_createWithSpatialReference", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_createWithSpatialReference", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_createWithSpatialReference(IntPtr startPoint, IntPtr endPoint, IntPtr spatialReference, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_createWithXY", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_createWithXY", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_createWithXY(double xStart, double yStart, double xEnd, double yEnd, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_createWithXYSpatialReference", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_createWithXYSpatialReference", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_createWithXYSpatialReference(double xStart, double yStart, double xEnd, double yEnd, IntPtr spatialReference, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_createWithXYZ", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_createWithXYZ", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_createWithXYZ(double xStart, double yStart, double zStart, double xEnd, double yEnd, double zEnd, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSegment_createWithXYZSpatialReference", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSegment_createWithXYZSpatialReference", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSegment_createWithXYZSpatialReference(double xStart, double yStart, double zStart, double xEnd, double yEnd, double zEnd, IntPtr spatialReference, IntPtr* outErrorHandle);
 
         static CoreLineSegment()

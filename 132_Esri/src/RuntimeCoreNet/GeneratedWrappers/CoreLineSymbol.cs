@@ -25,32 +25,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_getAntiAlias", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_getAntiAlias", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern sbyte CoreRT_LineSymbol_getAntiAlias(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_getColor", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_getColor", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern IntPtr CoreRT_LineSymbol_getColor(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_getWidth", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_getWidth", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern float CoreRT_LineSymbol_getWidth(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_isEqual", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_isEqual", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern sbyte CoreRT_LineSymbol_isEqual(IntPtr thisHandle, IntPtr lineSymbol2, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_setAntiAlias", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_setAntiAlias", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineSymbol_setAntiAlias(IntPtr thisHandle, sbyte value, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_setColor", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_setColor", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineSymbol_setColor(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
-        [DllImport(RuntimeCore.RuntimeCoreDllName, EntryPoint = "CoreRT_LineSymbol_setWidth", ExactSpelling = true)]
-        [LibraryImport(RuntimeCore.RuntimeCoreDllName)]
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_LineSymbol_setWidth", ExactSpelling = true)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe extern void CoreRT_LineSymbol_setWidth(IntPtr thisHandle, float value, IntPtr* outErrorHandle);
 
         /// <summary>

@@ -3,10 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 
-using Esri.Runtime.Core.Internal;
-using Esri.Runtime.Core.InternalLink;
-using Esri.Runtime.Core.InternalLink.NativeLink;
-using Esri.Runtime.Core.InternalLink.NativeLink.Primitives;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
 
@@ -82,7 +78,7 @@ internal sealed class CoreLinearUnit : CoreUnit {
 		if (__errorInfoHandle != System.IntPtr.Zero) {
 			Dispose();
 		}
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 	}
 
 	// Define the invoked functions
@@ -97,7 +93,7 @@ internal sealed class CoreLinearUnit : CoreUnit {
 		// Without this, fromUnit could be finalized during the call and its handle destroyed while
 		// native code still uses it.
 		GC.KeepAlive(fromUnit);
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return __result;
 	}
 	// Method: ConvertTo
@@ -110,7 +106,7 @@ internal sealed class CoreLinearUnit : CoreUnit {
 		// Without this, toUnit could be finalized during the call and its handle destroyed while
 		// native code still uses it.
 		GC.KeepAlive(toUnit);
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return __result;
 	}
 	// Method: FromMeters
@@ -121,7 +117,7 @@ internal sealed class CoreLinearUnit : CoreUnit {
 		System.Double __result = CoreRT_LinearUnit_fromMeters((System.IntPtr)(CoreWrapperBase)this, (System.Double)value, &__errorInfoHandle);
 		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return __result;
 	}
 	// Method: ToMeters
@@ -132,7 +128,7 @@ internal sealed class CoreLinearUnit : CoreUnit {
 		System.Double __result = CoreRT_LinearUnit_toMeters((System.IntPtr)(CoreWrapperBase)this, (System.Double)value, &__errorInfoHandle);
 		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
-		Interop.CheckError(__errorInfoHandle, autoThrow:true);
+		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return __result;
 	}
 			

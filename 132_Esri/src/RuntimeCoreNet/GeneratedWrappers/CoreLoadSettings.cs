@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using RuntimeCoreNet;
-using RuntimeCoreNet.Tasks;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

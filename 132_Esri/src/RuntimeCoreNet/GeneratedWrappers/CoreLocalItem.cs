@@ -3,34 +3,20 @@ using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExportLegend;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.Hydrography;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Remoting;
-using Esri.ArcGISRuntime.LOB;
 using Esri.ArcGISRuntime.Location;
-using Esri.ArcGISRuntime.Localization;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Popups;
-using Esri.ArcGISRuntime.Mapping.WebServices;
 using Esri.ArcGISRuntime.Navigation;
-using Esri.ArcGISRuntime.Networks;
-using Esri.ArcGISRuntime.OGC;
 using Esri.ArcGISRuntime.Portal;
-using Esri.ArcGISRuntime.Realtime;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Query;
-using Esri.ArcGISRuntime.Topology;
 using Esri.ArcGISRuntime.UtilityNetworks;
-using Esri.ArcGISRuntime.Utility;
-using Esri.ArcGISRuntime.Utility.MP;
-using Windows.UI.ViewManagement;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -52,10 +38,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_LocalItem_setType(nint thisHandle, CoreLocalItemType value, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_setOriginalPortalItemId", ExactSpelling = true)]
-        internal static unsafe extern void NativeSetOriginalPortalItemId(nint thisHandle, byte* value, nint* outErrorHandle);
+        internal static unsafe extern void NativeSetOriginalPortalItemId(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_setPath", ExactSpelling = true)]
-        internal static unsafe extern void NativeSetPath(nint thisHandle, byte* value, nint* outErrorHandle);
+        internal static unsafe extern void NativeSetPath(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
 
 
         private CoreLocalItem(nint handle)
@@ -122,7 +108,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setOriginalPortalItemId", Handle);
                     // PassStringToCore turns the managed value into the form the native setter
                     // takes.
-                    CoreRT_LocalItem_setOriginalPortalItemId((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
+                    NativeSetOriginalPortalItemId((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
                 // Keeps the item alive until the setter returns, so the finalizer cannot release
                 // it during the native call.
@@ -149,7 +135,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint outErrorHandle;
                 long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setPath", Handle);
-                    CoreRT_LocalItem_setPath((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
+                    NativeSetPath((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 

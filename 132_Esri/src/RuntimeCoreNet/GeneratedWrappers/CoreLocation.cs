@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_destroy", Handle);
+            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_destroy", Handle);
             CoreRT_Location_destroy(this, errorInfoHandle);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.HandleDestroyed(nativeToken, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(nativeToken, Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -120,10 +120,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == System.IntPtr.Zero) return null;
             System.IntPtr errorInfoHandle;
-            var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", ptr);
+            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", ptr);
             var instanceType = CoreRT_Location_getObjectType(ptr, &errorInfoHandle);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
 
             switch (instanceType)
             {
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr errorInfoHandle;
-            var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_create", System.IntPtr.Zero);
+            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_create", System.IntPtr.Zero);
             handle = CoreRT_Location_create(pointHandle, horizontalAccuracy, velocity, course, lastKnown ? (sbyte) 1 : (sbyte) 0, &errorInfoHandle);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
             System.GC.KeepAlive(pointHandle);
 
             SetHandle(handle);
@@ -159,16 +159,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
         }
 
         public unsafe CoreLocation(CoreDateTime timestamp, CorePoint pointHandle, double horizontalAccuracy, double verticalAccuracy, double velocity, double course, bool lastKnown, CoreDictionary additionalSourceProperties) : this(System.IntPtr.Zero)
         {
             System.IntPtr handle;
             System.IntPtr errorInfoHandle;
-            var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithAdditionalSourceProperties", System.IntPtr.Zero);
+            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithAdditionalSourceProperties", System.IntPtr.Zero);
             handle = CoreRT_Location_createWithAdditionalSourceProperties(timestamp, pointHandle, horizontalAccuracy, verticalAccuracy, velocity, course, lastKnown ? (sbyte) 1 : (sbyte) 0, additionalSourceProperties, &errorInfoHandle);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
             System.GC.KeepAlive(timestamp);
             System.GC.KeepAlive(pointHandle);
             System.GC.KeepAlive(additionalSourceProperties);
@@ -182,16 +182,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
         }
 
         public unsafe CoreLocation(CoreDateTime timestamp, CorePoint pointHandle, double horizontalAccuracy, double verticalAccuracy, double velocity, double course, bool lastKnown) : this(System.IntPtr.Zero)
         {
             System.IntPtr handle;
             System.IntPtr errorInfoHandle;
-            var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithTimestamp", System.IntPtr.Zero);
+            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithTimestamp", System.IntPtr.Zero);
             handle = CoreRT_Location_createWithTimestamp(timestamp, pointHandle, horizontalAccuracy, verticalAccuracy, velocity, course, lastKnown ? (sbyte) 1 : (sbyte) 0, &errorInfoHandle);
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
             System.GC.KeepAlive(timestamp);
             System.GC.KeepAlive(pointHandle);
 
@@ -204,7 +204,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
         }
 
         // Property for additionalSourceProperties defined on base class CoreLocation
@@ -213,12 +213,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getAdditionalSourceProperties", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getAdditionalSourceProperties", Handle);
                 var propHandle = CoreRT_Location_getAdditionalSourceProperties(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
                 var property = CoreDictionary.PrivateCreateFromHandle(propHandle)!;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -229,12 +229,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getCourse", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getCourse", Handle);
                 var propHandle = CoreRT_Location_getCourse(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -245,12 +245,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getHorizontalAccuracy", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getHorizontalAccuracy", Handle);
                 var propHandle = CoreRT_Location_getHorizontalAccuracy(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -261,12 +261,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getLastKnown", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getLastKnown", Handle);
                 var propHandle = CoreRT_Location_getLastKnown(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle != 0);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -277,12 +277,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", Handle);
                 var objectTypeHandle = CoreRT_Location_getObjectType(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
                 var objectType = (objectTypeHandle);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return objectType;
             }
         }
@@ -293,12 +293,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getPosition", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getPosition", Handle);
                 var propHandle = CoreRT_Location_getPosition(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
                 var property = CorePoint.PrivateCreateFromHandle(propHandle)!;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -309,12 +309,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getTimestamp", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getTimestamp", Handle);
                 var propHandle = CoreRT_Location_getTimestamp(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
                 var property = CoreDateTime.PrivateCreateFromHandle(propHandle)!;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -325,12 +325,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVelocity", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVelocity", Handle);
                 var propHandle = CoreRT_Location_getVelocity(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }
@@ -341,12 +341,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVerticalAccuracy", Handle);
+                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVerticalAccuracy", Handle);
                 var propHandle = CoreRT_Location_getVerticalAccuracy(this, &errorInfoHandle);
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
                 return property;
             }
         }

@@ -216,7 +216,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				InteropTrace.Log.HandleDestroyed(nativeTraceId, handle);
 				// If this throws, the existing wrapper is not returned, but the incoming handle
 				// has already been released.
-				Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return instance;
 			}
 
@@ -252,7 +252,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getInstanceId", handle);
 			long result = CoreRT_LocationDataSource_getInstanceId(handle, &errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 			return result;
 		}
 
@@ -337,7 +337,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getObjectType", ptr);
 			CoreLocationDataSourceType objectType = CoreRT_LocationDataSource_getObjectType(ptr, &errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 			// This switch must stay in step with CoreLocationDataSourceType. A value with no case
 			// falls through to the NotSupportedException below.
 			switch (objectType)
@@ -380,7 +380,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				Dispose();
 			}
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 			// Registration happens only after CheckError has passed, so a failed construction
 			// never enters the reference table.
 			RegisterInstance(result);
@@ -406,7 +406,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// finalized and its handle destroyed mid-call. Every native call below follows the
 				// same order: call, trace, KeepAlive, then CheckError.
 				GC.KeepAlive(this);
-				Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return wrapped;
 			}
 		}
@@ -421,7 +421,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				CoreLocationDataSourceType result = CoreRT_LocationDataSource_getObjectType(this, &errorInfoHandle);
 				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
-				Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
 			}
 		}
@@ -439,7 +439,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				bool result = CoreRT_LocationDataSource_getStarted(this, &errorInfoHandle) != 0;
 				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
-				Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
 			}
 		}
@@ -452,7 +452,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				CoreLocationDataSourceStatus result = CoreRT_LocationDataSource_getStatus(this, &errorInfoHandle);
 				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
-				Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
 			}
 		}
@@ -469,7 +469,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr result = CoreRT_LocationDataSource_getUserDefinedFailure(this, &errorInfoHandle);
 				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
-				Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
 			}
 		}
@@ -598,7 +598,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The argument is kept alive as well, because only its handle crosses into native
 			// code.
 			GC.KeepAlive(userDefinedError);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
 
 		/// <summary>
@@ -611,7 +611,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreRT_LocationDataSource_handleStop(this, &errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
 
 		/// <summary>
@@ -625,7 +625,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreRT_LocationDataSource_start(this, &errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
 
 		/// <summary>
@@ -652,7 +652,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				wrapped.Completed += completedHandler;
 			}
 			else if (thisHandle.IsAllocated) thisHandle.Free();
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true, thisHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true, thisHandle);
 			return wrapped;
 		}
 
@@ -667,7 +667,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreRT_LocationDataSource_stop(this, &errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
 
 		/// <summary>
@@ -692,7 +692,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				wrapped.Completed += completedHandler;
 			}
 			else if (thisHandle.IsAllocated) thisHandle.Free();
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true, thisHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true, thisHandle);
 			return wrapped;
 		}
 
@@ -706,7 +706,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreRT_LocationDataSource_updateHeading(this, heading, &errorInfoHandle);
 			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
 
 		/// <summary>
@@ -722,8 +722,116 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The location is kept alive as well, because only its handle crosses into native
 			// code.
 			GC.KeepAlive(location);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
 		#endregion Public API
-	}
+	
+        /// <summary>
+        /// Registers or clears the ErrorChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetErrorChangedCallback(ICoreCallback_LocationDataSource_ErrorChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDataSource_ErrorChanged;
+                _weakErrorChangedCallback = new System.WeakReference<ICoreCallback_LocationDataSource_ErrorChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakErrorChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setErrorChangedCallback", Handle);
+            CoreRT_LocationDataSource_setErrorChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the HeadingChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetHeadingChangedCallback(ICoreCallback_LocationDataSource_HeadingChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, double, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDataSource_HeadingChanged;
+                _weakHeadingChangedCallback = new System.WeakReference<ICoreCallback_LocationDataSource_HeadingChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakHeadingChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setHeadingChangedCallback", Handle);
+            CoreRT_LocationDataSource_setHeadingChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LocationChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetLocationChangedCallback(ICoreCallback_LocationDataSource_LocationChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDataSource_LocationChanged;
+                _weakLocationChangedCallback = new System.WeakReference<ICoreCallback_LocationDataSource_LocationChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLocationChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationChangedCallback", Handle);
+            CoreRT_LocationDataSource_setLocationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the StatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetStatusChangedCallback(ICoreCallback_LocationDataSource_StatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLocationDataSourceStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDataSource_StatusChanged;
+                _weakStatusChangedCallback = new System.WeakReference<ICoreCallback_LocationDataSource_StatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setStatusChangedCallback", Handle);
+            CoreRT_LocationDataSource_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

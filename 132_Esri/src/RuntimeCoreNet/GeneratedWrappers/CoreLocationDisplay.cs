@@ -998,5 +998,86 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocationDisplay_setStatusChangedCallback", ExactSpelling = true)]
         private extern static unsafe void CoreRT_LocationDisplay_setStatusChangedCallback(IntPtr thisValue, delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> callback, IntPtr targetHandle, /*out*/ IntPtr* outErrorHandle);
-    }
+    
+        /// <summary>
+        /// Registers or clears the AutoPanModeChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetAutoPanModeChangedCallback(ICoreCallback_LocationDisplay_AutoPanModeChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLocationDisplayAutoPanMode, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDisplay_AutoPanModeChanged;
+                _weakAutoPanModeChangedCallback = new System.WeakReference<ICoreCallback_LocationDisplay_AutoPanModeChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakAutoPanModeChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAutoPanModeChangedCallback", Handle);
+            CoreRT_LocationDisplay_setAutoPanModeChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LocationChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetLocationChangedCallback(ICoreCallback_LocationDisplay_LocationChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDisplay_LocationChanged;
+                _weakLocationChangedCallback = new System.WeakReference<ICoreCallback_LocationDisplay_LocationChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLocationChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setLocationChangedCallback", Handle);
+            CoreRT_LocationDisplay_setLocationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the StatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetStatusChangedCallback(ICoreCallback_LocationDisplay_StatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDisplay_StatusChanged;
+                _weakStatusChangedCallback = new System.WeakReference<ICoreCallback_LocationDisplay_StatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setStatusChangedCallback", Handle);
+            CoreRT_LocationDisplay_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

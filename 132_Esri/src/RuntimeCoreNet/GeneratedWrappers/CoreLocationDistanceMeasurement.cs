@@ -425,5 +425,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		#endregion Public API
 
-	}
+	
+        /// <summary>
+        /// Registers or clears the MeasurementChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetMeasurementChangedCallback(ICoreCallback_LocationDistanceMeasurement_MeasurementChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDistanceMeasurement_MeasurementChanged;
+                _weakMeasurementChangedCallback = new System.WeakReference<ICoreCallback_LocationDistanceMeasurement_MeasurementChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakMeasurementChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setMeasurementChangedCallback", Handle);
+            CoreRT_LocationDistanceMeasurement_setMeasurementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

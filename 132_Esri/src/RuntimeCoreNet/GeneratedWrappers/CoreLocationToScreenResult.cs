@@ -104,7 +104,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Runs after the trace is closed, so a failing read is still logged.
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -133,7 +133,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Same reason as in ScreenPoint: the handle must outlive the native call.
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;

@@ -74,7 +74,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
             // Registration is the last step and comes after the error check.
             RegisterInstance(newInstance);
@@ -105,7 +105,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
             RegisterInstance(newInstance);
         }
@@ -178,7 +178,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -196,7 +196,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
             }
         }
@@ -228,7 +228,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     result = CorePoint.PrivateCreateFromHandle(result_cInterop);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -246,7 +246,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     // this wrapper does.
     GC.KeepAlive(value);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
             }
         }
@@ -271,7 +271,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -289,7 +289,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
             }
         }
@@ -317,7 +317,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // has returned.
             GC.KeepAlive(camera);
 
-            Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
         }
 
         // endregion ucf - updateFromCamera [method]

@@ -63,17 +63,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// up to the caller.
 		/// </summary>
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocatorTask_createWithURI", ExactSpelling = true)]
-		internal extern static unsafe nint NativeCreateWithURI(byte* __uri_native, nint* __outErrorHandle_native);
+		internal extern static unsafe nint NativeCreateWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, nint* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocatorTask_geocode", ExactSpelling = true)]
-		internal extern static unsafe nint NativeGeocode(nint __thisHandle_native, byte* __searchText_native, nint* __outErrorHandle_native);
+		internal extern static unsafe nint NativeGeocode(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __searchText_native, nint* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocatorTask_geocodeWithParameters", ExactSpelling = true)]
-		internal extern static unsafe nint NativeGeocodeWithParameters(nint __thisHandle_native, byte* __searchText_native, nint __parameters_native, nint* __outErrorHandle_native);
+		internal extern static unsafe nint NativeGeocodeWithParameters(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __searchText_native, nint __parameters_native, nint* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocatorTask_setAPIKey", ExactSpelling = true)]
-		internal extern static unsafe void NativeSetAPIKey(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+		internal extern static unsafe void NativeSetAPIKey(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocatorTask_suggest", ExactSpelling = true)]
-		internal extern static unsafe nint NativeSuggest(nint __thisHandle_native, byte* __searchText_native, nint* __outErrorHandle_native);
+		internal extern static unsafe nint NativeSuggest(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __searchText_native, nint* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocatorTask_suggestWithParameters", ExactSpelling = true)]
-		internal extern static unsafe nint NativeSuggestWithParameters(nint __thisHandle_native, byte* __searchText_native, nint __parameters_native, nint* __outErrorHandle_native);
+		internal extern static unsafe nint NativeSuggestWithParameters(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __searchText_native, nint __parameters_native, nint* __outErrorHandle_native);
 
 		/// <summary>
 		/// Wraps an existing native handle without creating a new locator; the public constructor
@@ -144,7 +144,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __outErrorHandle_native;
             // No handle exists yet, so the trace is opened against zero rather than Handle.
             long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_createWithURI", nint.Zero);
-            nint __result = CoreRT_LocatorTask_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
+            nint __result = NativeCreateWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__perfCounter, __result, __outErrorHandle_native);
 
             // The handle is stored before the error check so that Dispose sees whatever the native
@@ -182,7 +182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setAPIKey", Handle);
                 // The key is passed to native code as a converted string; the getter reads it back
                 // from native code rather than from a managed copy.
-                CoreRT_LocatorTask_setAPIKey(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+                NativeSetAPIKey(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
@@ -327,7 +327,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // before the native call so there is no gap in which only native code refers to the
             // wrapper.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
-            nint __result_native = CoreRT_LocatorTask_geocode(this, Interop.PassStringToCore(searchText), &__outErrorHandle_native);
+            nint __result_native = NativeGeocode(this, Interop.PassStringToCore(searchText), &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
@@ -366,7 +366,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same keep-alive pattern as GeocodeAsync(string): released on Completed, or at once
             // when no task comes back.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
-            nint __result_native = CoreRT_LocatorTask_geocodeWithParameters(this, Interop.PassStringToCore(searchText), parameters, &__outErrorHandle_native);
+            nint __result_native = NativeGeocodeWithParameters(this, Interop.PassStringToCore(searchText), parameters, &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
@@ -630,7 +630,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_suggest", Handle);
             // Same keep-alive pattern as GeocodeAsync(string).
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
-            nint __result_native = CoreRT_LocatorTask_suggest(this, Interop.PassStringToCore(searchText), &__outErrorHandle_native);
+            nint __result_native = NativeSuggest(this, Interop.PassStringToCore(searchText), &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
@@ -661,7 +661,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same keep-alive pattern as GeocodeAsync(string), with parameters kept reachable
             // through the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
-            nint __result_native = CoreRT_LocatorTask_suggestWithParameters(this, Interop.PassStringToCore(searchText), parameters, &__outErrorHandle_native);
+            nint __result_native = NativeSuggestWithParameters(this, Interop.PassStringToCore(searchText), parameters, &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
@@ -686,5 +686,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			Interop.CheckError(__outErrorHandle_native, true, __thisHandle_Managed);
 			return __result;
 		}
-	}
+	
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setDoneLoadingCallback", Handle);
+            CoreRT_LocatorTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setLoadStatusChangedCallback", Handle);
+            CoreRT_LocatorTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -7,10 +7,8 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
-using Esri.ArcGISRuntime.Mapping.Offline;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.UtilityNetworks;
-using Esri.ArcGISRuntime.UtilityNetworks.NamedTraceConfigurations;
 
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -175,7 +173,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithBasemap", System.IntPtr.Zero);
           // A null or non-wrapper basemap is passed to native code as a zero handle.
-          SetHandle(CoreRT_Map_createWithBasemap((basemap is CoreWrapperBase) ? ((CoreWrapperBase)basemap).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native));
+          SetHandle(CoreRT_Map_createWithBasemap((basemap is CoreWrapperBase) ? ((CoreWrapperBase)basemap).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
            InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
           // Keeps the basemap wrapper alive until after the native call, so its finalizer cannot
           // release the handle while native code is using it.
@@ -214,7 +212,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
            long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithItem", System.IntPtr.Zero);
           // A null or non-wrapper item is passed to native code as a zero handle.
-          SetHandle(CoreRT_Map_createWithItem((item is CoreWrapperBase) ? ((CoreWrapperBase)item).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native));
+          SetHandle(CoreRT_Map_createWithItem((item is CoreWrapperBase) ? ((CoreWrapperBase)item).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
            InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
           // Keeps the item wrapper alive until the native create call has returned.
           GC.KeepAlive(item);
@@ -238,7 +236,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithSpatialReference", System.IntPtr.Zero);
           // A null or non-wrapper spatial reference is passed as a zero handle.
-          SetHandle(CoreRT_Map_createWithSpatialReference((spatialReference is CoreWrapperBase) ? ((CoreWrapperBase)spatialReference).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native));
+          SetHandle(CoreRT_Map_createWithSpatialReference((spatialReference is CoreWrapperBase) ? ((CoreWrapperBase)spatialReference).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
            InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
           // Keeps the spatial reference wrapper alive until the native create call has returned.
           GC.KeepAlive(spatialReference);
@@ -280,7 +278,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getURI", this.Handle);
             // The native string is converted to a managed string before the error check, and this
             // wrapper is kept alive until the call is done.
-            System.String __result = Interop.ConvertString(CoreRT_Map_getURI((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native));
+            System.String __result = Interop.ConvertString(CoreRT_Map_getURI((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
 
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
@@ -296,7 +294,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getBackgroundColor", this.Handle);
-            System.IntPtr __handle_native = CoreRT_Map_getBackgroundColor((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getBackgroundColor((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             // The colour wrapper is built from the returned handle before the error check runs.
             CoreColor __result = CoreColor.PrivateCreateFromHandle(__handle_native);
@@ -309,7 +307,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setBackgroundColor", Handle);
             // A null colour is passed as a zero handle. What native code does with it is decided
             // there.
-            CoreRT_Map_setBackgroundColor((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            CoreRT_Map_setBackgroundColor((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
 
               InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
@@ -329,7 +327,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getIndoorPositioningDefinition", this.Handle);
-            System.IntPtr __handle_native = CoreRT_Map_getIndoorPositioningDefinition((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getIndoorPositioningDefinition((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             // The returned handle is wrapped as is. The summary states the property is null when
             // the map has no definition.
@@ -348,7 +346,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMaxExtent", this.Handle);
-            System.IntPtr __handle_native = CoreRT_Map_getMaxExtent((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getMaxExtent((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             CoreEnvelope __result = CoreEnvelope.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
@@ -359,7 +357,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMaxExtent", Handle);
             // A null envelope is passed to native code as a zero handle.
-            CoreRT_Map_setMaxExtent((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            CoreRT_Map_setMaxExtent((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             // Keeps the envelope wrapper alive until the native setter has returned.
@@ -375,7 +373,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMaxScale", this.Handle);
-            double __result = CoreRT_Map_getMaxScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            double __result = CoreRT_Map_getMaxScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -386,7 +384,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMaxScale", Handle);
             // The value is passed straight through. Any range check happens in native code and
             // surfaces through the error check below.
-            CoreRT_Map_setMaxScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, value, &__outErrorHandle_native);
+            CoreRT_Map_setMaxScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, value, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -400,7 +398,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMinScale", this.Handle);
-            double __result = CoreRT_Map_getMinScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            double __result = CoreRT_Map_getMinScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -410,7 +408,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMinScale", Handle);
             // The value is passed straight through with no managed-side check against MaxScale.
-            CoreRT_Map_setMinScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, value, &__outErrorHandle_native);
+            CoreRT_Map_setMinScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, value, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -424,7 +422,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getOfflineSettings", this.Handle);
-            System.IntPtr __handle_native = CoreRT_Map_getOfflineSettings((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getOfflineSettings((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             CoreOfflineSettings __result = CoreOfflineSettings.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
@@ -452,7 +450,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getReferenceScale", this.Handle);
-            double __result = CoreRT_Map_getReferenceScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            double __result = CoreRT_Map_getReferenceScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -463,7 +461,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setReferenceScale", Handle);
             // Zero disables the reference scale. For example, with a reference scale of 1,000 and
             // a map scale of 1:4,000, a 10-DIP line draws at 10 × 1,000 / 4,000 = 2.5 DIPs.
-            CoreRT_Map_setReferenceScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, value, &__outErrorHandle_native);
+            CoreRT_Map_setReferenceScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, value, &__outErrorHandle_native);
 
               InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
@@ -480,7 +478,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getSourceType", this.Handle);
             // The enum value comes back from native code as is and is not checked against defined
             // members.
-            CoreMapSourceType __result = CoreRT_Map_getSourceType((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            CoreMapSourceType __result = CoreRT_Map_getSourceType((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -498,7 +496,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUnknownJSON", this.Handle);
             // Kept only for callers of the obsolete property. ToJSON returns all of the map's
             // JSON.
-            System.IntPtr __handle_native = CoreRT_Map_getUnknownJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getUnknownJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
@@ -517,7 +515,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUnsupportedJSON", this.Handle);
             // Kept only for callers of the obsolete property. ToJSON returns all of the map's
             // JSON.
-            System.IntPtr __handle_native = CoreRT_Map_getUnsupportedJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getUnsupportedJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
@@ -533,7 +531,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUtilityNetworks", this.Handle);
-            System.IntPtr __handle_native = CoreRT_Map_getUtilityNetworks((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            System.IntPtr __handle_native = CoreRT_Map_getUtilityNetworks((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
             // Wraps the native collection handle returned for this map.
             CoreVector __result = CoreVector.PrivateCreateFromHandle(__handle_native);
@@ -545,7 +543,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setUtilityNetworks", Handle);
             // A null collection is passed to native code as a zero handle.
-            CoreRT_Map_setUtilityNetworks((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+            CoreRT_Map_setUtilityNetworks((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             // Keeps the collection wrapper alive until native code has taken its handle.
@@ -563,7 +561,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
            long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_canSaveWithoutForce", this.Handle);
           // Native code returns the flag as an sbyte. Any nonzero value counts as true.
-          System.Boolean __result = CoreRT_Map_canSaveWithoutForce((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native) != 0;
+          System.Boolean __result = CoreRT_Map_canSaveWithoutForce((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native) != 0;
            InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
           GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
@@ -581,7 +579,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           CoreMap __result = PrivateCreateFromHandle(CoreRT_Map_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native));
 
           // The trace gets the new map's handle, or zero when no map was produced.
-          InteropTrace.Log.EndNativeCall(instrIndex, __result is CoreWrapperBase ? ((CoreWrapperBase)__result).GetHandle() :
+          InteropTrace.Log.EndNativeCall(instrIndex, __result is CoreWrapperBase ? ((CoreWrapperBase)__result).Handle :
                                                                                   System.IntPtr.Zero, __outErrorHandle_native);
           Interop.CheckError(__outErrorHandle_native);
           return __result;
@@ -597,7 +595,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
             // may still call back into it. The handle must be freed exactly once: either when the
             // task completes or, if no task was created, straight away below.
             GCHandle thisHandle =  GCHandle.Alloc(this);
-          System.IntPtr __result = CoreRT_Map_getNamedTraceConfigurationsFromUtilityNetworkAsync((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, (utilityNetwork is CoreWrapperBase) ? ((CoreWrapperBase)utilityNetwork).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native);
+          System.IntPtr __result = CoreRT_Map_getNamedTraceConfigurationsFromUtilityNetworkAsync((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (utilityNetwork is CoreWrapperBase) ? ((CoreWrapperBase)utilityNetwork).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
 
             InteropTrace.Log.EndNativeCall(instrIndex, __result, __outErrorHandle_native);
           CoreTask result = CoreTask.PrivateCreateFromHandle(__result);
@@ -636,7 +634,7 @@ private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr 
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
              long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_toJSON", Handle);
           // The native string is converted to a managed string before the error check.
-          System.String __result = Interop.ConvertString(CoreRT_Map_toJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).GetHandle() : System.IntPtr.Zero, &__outErrorHandle_native));
+          System.String __result = Interop.ConvertString(CoreRT_Map_toJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
 
              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
           // Keeps this wrapper, and with it the native map, alive until serialization has

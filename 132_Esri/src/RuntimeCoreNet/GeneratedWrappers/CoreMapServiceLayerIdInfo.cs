@@ -2,12 +2,6 @@
 using System;
 using System.Runtime.InteropServices;
 using _NS_ = RuntimeCoreNet;
-using _DC_ = RuntimeCoreNet.DeveloperComment;
-using _IN_ = RuntimeCoreNet.InteropServices;
-using static RuntimeCoreNet.CoreExceptions.CoreExceptions;
-using CoreRT0 = RuntimeCoreNet.GeneratedWrappers.CoreRuntimeGenerated;
-
-
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     /// <summary>

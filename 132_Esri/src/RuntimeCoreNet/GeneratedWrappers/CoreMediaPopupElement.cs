@@ -121,9 +121,9 @@ internal sealed class CoreMediaPopupElement : CorePopupElement
     private static extern unsafe CoreInteropString CoreRT_MediaPopupElement_getTitle(IntPtr thisHandle, out IntPtr outErrorHandle);
 
     [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MediaPopupElement_setDescription", ExactSpelling = true)]
-    private static extern unsafe void CoreRT_MediaPopupElement_setDescription(IntPtr thisHandle, byte* value, out IntPtr outErrorHandle);
+    private static extern unsafe void CoreRT_MediaPopupElement_setDescription(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, out IntPtr outErrorHandle);
 
     [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MediaPopupElement_setTitle", ExactSpelling = true)]
-    private static extern unsafe void CoreRT_MediaPopupElement_setTitle(IntPtr thisHandle, byte* value, out IntPtr outErrorHandle);
+    private static extern unsafe void CoreRT_MediaPopupElement_setTitle(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, out IntPtr outErrorHandle);
 
 }

@@ -57,10 +57,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_ModelSceneSymbol_setSymbolSizeUnits(IntPtr thisHandle, CoreSymbolSizeUnits value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_ModelSceneSymbol_createWithURI")]
-        internal static extern unsafe IntPtr CoreRT_ModelSceneSymbol_createWithURI(byte* uri, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_ModelSceneSymbol_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_ModelSceneSymbol_createWithURIScale")]
-        internal static extern unsafe IntPtr CoreRT_ModelSceneSymbol_createWithURIScale(byte* uri, float scale, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_ModelSceneSymbol_createWithURIScale([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, float scale, IntPtr* outErrorHandle);
 
         private CoreModelSceneSymbol(IntPtr handle) : base(handle) { }
 
@@ -390,5 +390,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
 
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_setDoneLoadingCallback", Handle);
+            CoreRT_ModelSceneSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_setLoadStatusChangedCallback", Handle);
+            CoreRT_ModelSceneSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

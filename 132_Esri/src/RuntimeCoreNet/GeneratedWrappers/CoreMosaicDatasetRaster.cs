@@ -20,19 +20,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_addRasters(IntPtr thisHandle, IntPtr parameters, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_MosaicDatasetRaster_createFromDatabasePathAndName")]
-        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_createFromDatabasePathAndName(byte* databasePath, byte* name, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_createFromDatabasePathAndName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string databasePath, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_MosaicDatasetRaster_createWithDatabasePathAndName")]
-        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_createWithDatabasePathAndName(byte* databasePath, byte* name, IntPtr spatialReference, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_createWithDatabasePathAndName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string databasePath, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, IntPtr spatialReference, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_MosaicDatasetRaster_createWithGeodatabaseAndName")]
-        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_createWithGeodatabaseAndName(IntPtr geodatabase, byte* name, IntPtr spatialReference, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_createWithGeodatabaseAndName(IntPtr geodatabase, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, IntPtr spatialReference, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_MosaicDatasetRaster_getNames")]
-        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_getNames(byte* databasePath, IntPtr* outErrorHandle);
+        internal static extern unsafe IntPtr CoreRT_MosaicDatasetRaster_getNames([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string databasePath, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint="CoreRT_MosaicDatasetRaster_remove")]
-        internal static extern unsafe void CoreRT_MosaicDatasetRaster_remove(IntPtr geodatabase, byte* name, IntPtr* outErrorHandle);
+        internal static extern unsafe void CoreRT_MosaicDatasetRaster_remove(IntPtr geodatabase, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, IntPtr* outErrorHandle);
 
         private CoreMosaicDatasetRaster(IntPtr handle) : base(handle) { }
 

@@ -333,7 +333,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
                 long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setSortField", this.Handle);
-                CoreRT_MosaicRule_setSortField(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+                SetSortFieldNative(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -357,7 +357,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
                 long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setSortValue", this.Handle);
-                CoreRT_MosaicRule_setSortValue(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+                SetSortValueNative(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -407,7 +407,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
                 long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setWhereClause", this.Handle);
-                CoreRT_MosaicRule_setWhereClause(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+                SetWhereClauseNative(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.InteropServices;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -19,34 +19,34 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private WeakReference<ICoreCallback_NMEALocationDataSource_SentenceReceived> _weakSentenceReceivedCallback;
 
         // Native Imports
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_create (nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_createWithDatumTransformation (nint receiverSpatialReference, nint outputSpatialReference, nint outputDatumTransformation, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_createWithOutputSpatialReference (nint receiverSpatialReference, nint outputSpatialReference, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_createWithReceiverSpatialReference (nint receiverSpatialReference, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_getOutputDatumTransformation (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_getOutputSpatialReference (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_NMEALocationDataSource_getReceiverSpatialReference (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_NMEALocationDataSource_pushData (nint thisHandle, byte* data, long dataSize, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_NMEALocationDataSource_setSatellitesChangedCallback (nint thisHandle, delegate* unmanaged [Cdecl]<nint, nint, void> callback, nint targetHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_NMEALocationDataSource_setSentenceReceivedCallback (nint thisHandle, delegate* unmanaged [Cdecl]<nint, RuntimeCoreNet.GeneratedWrappers.CoreInteropString, void> callback, nint targetHandle, nint* outErrorHandle);
 
         private CoreNMEALocationDataSource(IntPtr handle) : base(handle)
@@ -275,5 +275,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the SatellitesChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetSatellitesChangedCallback(ICoreCallback_NMEALocationDataSource_SatellitesChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged [Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateNMEALocationDataSource_SatellitesChanged;
+                _weakSatellitesChangedCallback = new System.WeakReference<ICoreCallback_NMEALocationDataSource_SatellitesChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSatellitesChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_setSatellitesChangedCallback", Handle);
+            CoreRT_NMEALocationDataSource_setSatellitesChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the SentenceReceived callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetSentenceReceivedCallback(ICoreCallback_NMEALocationDataSource_SentenceReceived? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged [Cdecl]<nint, RuntimeCoreNet.GeneratedWrappers.CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateNMEALocationDataSource_SentenceReceived;
+                _weakSentenceReceivedCallback = new System.WeakReference<ICoreCallback_NMEALocationDataSource_SentenceReceived>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSentenceReceivedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_setSentenceReceivedCallback", Handle);
+            CoreRT_NMEALocationDataSource_setSentenceReceivedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

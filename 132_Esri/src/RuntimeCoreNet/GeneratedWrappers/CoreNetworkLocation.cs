@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.Core;
-using Esri.ArcGISRuntime.InteropServices;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -47,7 +45,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// marshaled string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_NetworkLocation_setSourceName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_NetworkLocation_setSourceName(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_NetworkLocation_setSourceName(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         private CoreNetworkLocation(System.IntPtr handle) : base(handle)
         {

@@ -11,24 +11,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed partial class CoreOAuthApplicationCredential : CoreArcGISCredential
     {
         // Native Imports
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_OAuthApplicationCredential_getClientId (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_OAuthApplicationCredential_getPortalURL (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial int CoreRT_OAuthApplicationCredential_getTokenExpirationInterval (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_OAuthApplicationCredential_getTokenInfoAsync (nint thisHandle, nint* outErrorHandle);
 
         /// <summary>
         /// Unlike the other imports, this one uses DllImport with raw byte pointers for strings.
         /// Callers must convert each string with Interop.PassStringToCore, as CreateAsync does.
         /// </summary>
-        [DllImport(DynamicLibraryInfo.LibName, EntryPoint = "CoreRT_OAuthApplicationCredential_createAsync", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_OAuthApplicationCredential_createAsync (byte* __portalUrl_native, byte* __clientId_native, byte* __clientSecret_native, int __tokenExpirationInterval_native, nint* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_OAuthApplicationCredential_createAsync", ExactSpelling = true)]
+        internal static extern unsafe nint CoreRT_OAuthApplicationCredential_createAsync ([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __portalUrl_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __clientId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __clientSecret_native, int __tokenExpirationInterval_native, nint* __outErrorHandle_native);
 
         private CoreOAuthApplicationCredential(IntPtr handle) : base(handle)
         {

@@ -157,7 +157,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_OAuthUserLoginPrompt_respond", ExactSpelling = true)]
         [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_OAuthUserLoginPrompt_respond(System.IntPtr thisHandle, byte* url, System.IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_OAuthUserLoginPrompt_respond(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, System.IntPtr* outErrorHandle);
         
         /// <summary>
         /// Respond to an OAuth Authentication request. It is expected that the redirect URL provided in the {@link

@@ -12,7 +12,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private static unsafe partial nint CoreRT_OGC3DTilesLayer_createWithPortalItem(nint item, nint* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_OGC3DTilesLayer_createWithURI", StringMarshalling=StringMarshalling.Utf8)]
-        private static unsafe partial nint CoreRT_OGC3DTilesLayer_createWithURI(Interop.InteropString uri, nint* outErrorHandle);
+        private static unsafe partial nint CoreRT_OGC3DTilesLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_OGC3DTilesLayer_getAltitudeOffset", StringMarshalling=StringMarshalling.Utf8)]
         private static unsafe partial double CoreRT_OGC3DTilesLayer_getAltitudeOffset(nint thisHandle, nint* outErrorHandle);

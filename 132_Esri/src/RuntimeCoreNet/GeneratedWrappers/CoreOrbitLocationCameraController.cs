@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using RuntimeCoreNet.GeneratedInterop;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace RuntimeCoreNet.GeneratedWrappers

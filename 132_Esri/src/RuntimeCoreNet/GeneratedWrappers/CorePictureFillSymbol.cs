@@ -1,14 +1,6 @@
-using RuntimeCoreNet.Converters;
 using System;
 using System.Runtime.InteropServices;
 using RuntimeCoreNet.GeneratedWrappers;
-using RuntimeCoreNet.OverrideWrappers;
-using RuntimeCoreNet.Mapping;
-using RuntimeCoreNet.Converters.Wide;
-using RuntimeCoreNet.Converters.Narrow;
-using RuntimeCoreNet.Converters.Internal;
-using RuntimeCoreNet.Converters.Enums;
-using RuntimeCoreNet.Converters.Internal.Types;
 #nullable enable
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -129,7 +121,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long __nativeToken = 0;
             __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_createWithURL", System.IntPtr.Zero);
             // The URL string is converted for the native call at the call site.
-            __retVal_native = CoreRT_PictureFillSymbol_createWithURL(Interop.PassStringToCore(url), &__outErrorHandle_native);
+            __retVal_native = CoreRT_PictureFillSymbol_createWithURL_Native(Interop.PassStringToCore(url), &__outErrorHandle_native);
 
             InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
             SetHandle(__retVal_native);
@@ -167,7 +159,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 System.IntPtr __outErrorHandle_native;
                 long __nativeToken = 0;
                 __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setURL", this.Handle);
-                CoreRT_PictureFillSymbol_setURL(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
+                CoreRT_PictureFillSymbol_setURL_Native(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -645,7 +637,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureFillSymbol_getScaleY")]
         private static unsafe partial double CoreRT_PictureFillSymbol_getScaleY(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureFillSymbol_getURL")]
-        private static unsafe partial RuntimeCoreNet.Utils.CoreInteropString CoreRT_PictureFillSymbol_getURL(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+        private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_PictureFillSymbol_getURL(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureFillSymbol_getWidth")]
         private static unsafe partial float CoreRT_PictureFillSymbol_getWidth(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureFillSymbol_isEqual")]
@@ -684,9 +676,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// valid for the whole native call.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "CoreRT_PictureFillSymbol_createWithURL")]
-        internal static extern unsafe System.IntPtr CoreRT_PictureFillSymbol_createWithURL_Native(byte* __url_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CoreRT_PictureFillSymbol_createWithURL_Native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, System.IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "CoreRT_PictureFillSymbol_setURL")]
-        internal static extern unsafe void CoreRT_PictureFillSymbol_setURL_Native(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PictureFillSymbol_setURL_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
         /// <summary>
         /// The weak self handle and the strong handle on its disposer are set together by
         /// InitWeakThisHandle. The strong one is released in DisposeCallbacks.
@@ -719,6 +711,60 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         System.WeakReference<ICoreCallback_Loadable_DoneLoading>? _weakDoneLoadingCallback;
         System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>? _weakLoadStatusChangedCallback;
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setDoneLoadingCallback", Handle);
+            CoreRT_PictureFillSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setLoadStatusChangedCallback", Handle);
+            CoreRT_PictureFillSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }
 #nullable disable

@@ -1,6 +1,5 @@
 #pragma warning disable // Compiler warning suppression
 
-using RuntimeCoreNet.GeneratedWrappers.Shared;
 using System;
 using System.Buffers;
 using System.Drawing;
@@ -493,13 +492,67 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// together with the same out-error slot as the other imports.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_PictureFillSymbolLayer_createWithURI")]
-        internal unsafe static extern System.IntPtr CoreRT_PictureFillSymbolLayer_createWithURI(byte* __uri_native, System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern System.IntPtr CoreRT_PictureFillSymbolLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, System.IntPtr* __outErrorHandle_native);
 
         #endregion // Imported Functions
 
         #endregion // Method calls from managed code to native code
 
         #endregion // Callback trampoline machinery
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setDoneLoadingCallback", Handle);
+            CoreRT_PictureFillSymbolLayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setLoadStatusChangedCallback", Handle);
+            CoreRT_PictureFillSymbolLayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 
 }

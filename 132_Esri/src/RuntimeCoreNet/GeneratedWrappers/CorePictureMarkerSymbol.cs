@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		static unsafe extern IntPtr CoreRT_PictureMarkerSymbol_toMultilayerSymbol(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureMarkerSymbol_createWithURL", ExactSpelling = true)]
-		internal static unsafe extern IntPtr CoreRT_PictureMarkerSymbol_createWithURL(byte* __url_native, IntPtr* __outErrorHandle_native);
+		internal static unsafe extern IntPtr CoreRT_PictureMarkerSymbol_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureMarkerSymbol_setURL", ExactSpelling = true)]
-		internal static unsafe extern void CoreRT_PictureMarkerSymbol_setURL(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+		internal static unsafe extern void CoreRT_PictureMarkerSymbol_setURL(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
 		/// <summary>
 		/// Used by the public constructors with IntPtr.Zero. They set the real handle only after
@@ -576,5 +576,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		}
 
 
-	}
+	
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setDoneLoadingCallback", Handle);
+            CoreRT_PictureMarkerSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback", Handle);
+            CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -4,7 +4,6 @@ using Windows.Storage.Streams;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Interop;
 using RuntimeCoreNet;
 using RuntimeCoreNet.GeneratedWrappers;
 
@@ -221,5 +220,86 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			GC.KeepAlive(callableTarget);
 			InteropTrace.Log.EndCallback(__callbackHandle);
 		}
-	}
+	
+        /// <summary>
+        /// Registers or clears the ApplicationLocale callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetApplicationLocaleCallback(ICoreCallback_PlatformHelpersProvider_ApplicationLocale? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivatePlatformHelpersProvider_ApplicationLocale;
+                _weakApplicationLocaleCallback = new System.WeakReference<ICoreCallback_PlatformHelpersProvider_ApplicationLocale>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakApplicationLocaleCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setApplicationLocaleCallback", Handle);
+            CoreRT_PlatformHelpersProvider_setApplicationLocaleCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ConvertDateTime callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetConvertDateTimeCallback(ICoreCallback_PlatformHelpersProvider_ConvertDateTime? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, CoreDateTimeFormat, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivatePlatformHelpersProvider_ConvertDateTime;
+                _weakConvertDateTimeCallback = new System.WeakReference<ICoreCallback_PlatformHelpersProvider_ConvertDateTime>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakConvertDateTimeCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setConvertDateTimeCallback", Handle);
+            CoreRT_PlatformHelpersProvider_setConvertDateTimeCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ConvertNumber callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetConvertNumberCallback(ICoreCallback_PlatformHelpersProvider_ConvertNumber? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, double, int, sbyte, sbyte, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivatePlatformHelpersProvider_ConvertNumber;
+                _weakConvertNumberCallback = new System.WeakReference<ICoreCallback_PlatformHelpersProvider_ConvertNumber>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakConvertNumberCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setConvertNumberCallback", Handle);
+            CoreRT_PlatformHelpersProvider_setConvertNumberCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -2,7 +2,6 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -26,10 +25,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe System.IntPtr CoreRT_PolygonBarrier_getGeometry(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_getName", ExactSpelling = true)]
-        private static extern unsafe Interop.CoreInteropString CoreRT_PolygonBarrier_getName(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_PolygonBarrier_getName(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_getType", ExactSpelling = true)]
-        private static extern unsafe Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType CoreRT_PolygonBarrier_getType(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreBarrierType CoreRT_PolygonBarrier_getType(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_setBarrierId", ExactSpelling = true)]
         private static extern unsafe void CoreRT_PolygonBarrier_setBarrierId(System.IntPtr thisHandle, int value, System.IntPtr* outErrorHandle);
@@ -38,20 +37,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_PolygonBarrier_setGeometry(System.IntPtr thisHandle, System.IntPtr value, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_setType", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_PolygonBarrier_setType(System.IntPtr thisHandle, Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType value, System.IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_PolygonBarrier_setType(System.IntPtr thisHandle, CoreBarrierType value, System.IntPtr* outErrorHandle);
 
         /// <summary>
         /// These three entry points take their strings as raw byte pointers. They are internal
         /// rather than private, so other code in the assembly can call them directly.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_getScaleFactorForCost", ExactSpelling = true)]
-        internal static extern unsafe double NativeGetScaleFactorForCost(System.IntPtr __thisHandle_native, byte* __attributeName_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe double NativeGetScaleFactorForCost(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_setName", ExactSpelling = true)]
-        internal static extern unsafe void NativeSetName(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void NativeSetName(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolygonBarrier_setScaleFactorForCost", ExactSpelling = true)]
-        internal static extern unsafe void NativeSetScaleFactorForCost(System.IntPtr __thisHandle_native, byte* __attributeName_native, double __scaleFactor_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void NativeSetScaleFactorForCost(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, double __scaleFactor_native, System.IntPtr* __outErrorHandle_native);
 
 
         /// <summary>
@@ -215,7 +214,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setName", Handle);
-             CoreRT_PolygonBarrier_setName((System.IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
+             NativeSetName((System.IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
@@ -226,13 +225,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        public unsafe Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType Type
+        public unsafe CoreBarrierType Type
         {
             get
             {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getType", Handle);
-             Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType __result = CoreRT_PolygonBarrier_getType((System.IntPtr)this, &__errorInfo);
+             CoreBarrierType __result = CoreRT_PolygonBarrier_getType((System.IntPtr)this, &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
@@ -263,7 +262,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getScaleFactorForCost", Handle);
-             double __result = CoreRT_PolygonBarrier_getScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), &__errorInfo);
+             double __result = NativeGetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
@@ -281,7 +280,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setScaleFactorForCost", Handle);
-             CoreRT_PolygonBarrier_setScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), scaleFactor, &__errorInfo);
+             NativeSetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), scaleFactor, &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 

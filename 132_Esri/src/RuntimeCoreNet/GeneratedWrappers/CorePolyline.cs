@@ -1,7 +1,6 @@
 #nullable enable
 
 using System;
-using Esri.ArcGISRuntime.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

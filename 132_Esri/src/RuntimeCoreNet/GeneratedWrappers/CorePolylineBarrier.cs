@@ -2,7 +2,6 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -26,10 +25,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe System.IntPtr CoreRT_PolylineBarrier_getGeometry(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_getName", ExactSpelling = true)]
-        private static extern unsafe Interop.CoreInteropString CoreRT_PolylineBarrier_getName(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_PolylineBarrier_getName(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_getType", ExactSpelling = true)]
-        private static extern unsafe Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType CoreRT_PolylineBarrier_getType(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreBarrierType CoreRT_PolylineBarrier_getType(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_setBarrierId", ExactSpelling = true)]
         private static extern unsafe void CoreRT_PolylineBarrier_setBarrierId(System.IntPtr thisHandle, int value, System.IntPtr* outErrorHandle);
@@ -38,20 +37,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_PolylineBarrier_setGeometry(System.IntPtr thisHandle, System.IntPtr value, System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_setType", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_PolylineBarrier_setType(System.IntPtr thisHandle, Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType value, System.IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_PolylineBarrier_setType(System.IntPtr thisHandle, CoreBarrierType value, System.IntPtr* outErrorHandle);
 
         /// <summary>
         /// These take strings as raw byte pointers and are internal, so other code in the assembly
         /// can reach them directly.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_getScaleFactorForCost", ExactSpelling = true)]
-        internal static extern unsafe double NativeGetScaleFactorForCost(System.IntPtr __thisHandle_native, byte* __attributeName_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe double NativeGetScaleFactorForCost(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_setName", ExactSpelling = true)]
-        internal static extern unsafe void NativeSetName(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void NativeSetName(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PolylineBarrier_setScaleFactorForCost", ExactSpelling = true)]
-        internal static extern unsafe void NativeSetScaleFactorForCost(System.IntPtr __thisHandle_native, byte* __attributeName_native, double __scaleFactor_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void NativeSetScaleFactorForCost(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, double __scaleFactor_native, System.IntPtr* __outErrorHandle_native);
 
 
         /// <summary>
@@ -214,7 +213,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setName", Handle);
-             CoreRT_PolylineBarrier_setName((System.IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
+             NativeSetName((System.IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
@@ -228,13 +227,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Barrier type is read and written on the native object on every access.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType Type
+        public unsafe CoreBarrierType Type
         {
             get
             {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getType", Handle);
-             Esri.ArcGISRuntime.Interop.Generated.CoreBarrierType __result = CoreRT_PolylineBarrier_getType((System.IntPtr)this, &__errorInfo);
+             CoreBarrierType __result = CoreRT_PolylineBarrier_getType((System.IntPtr)this, &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
@@ -265,7 +264,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getScaleFactorForCost", Handle);
-             double __result = CoreRT_PolylineBarrier_getScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), &__errorInfo);
+             double __result = NativeGetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
@@ -283,7 +282,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __errorInfo;
             long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setScaleFactorForCost", Handle);
-             CoreRT_PolylineBarrier_setScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), scaleFactor, &__errorInfo);
+             NativeSetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), scaleFactor, &__errorInfo);
             InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 

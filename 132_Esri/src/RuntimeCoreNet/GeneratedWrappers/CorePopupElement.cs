@@ -35,7 +35,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private unsafe static partial CoreInteropString CoreRT_PopupElement_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupElement_fromJSON", ExactSpelling = true)]
-        internal unsafe static extern IntPtr CoreRT_PopupElement_fromJSON_Native(byte* __json_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern IntPtr CoreRT_PopupElement_fromJSON_Native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native);
 
         protected CorePopupElement(IntPtr handle)
             : base(handle)
@@ -228,7 +228,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outError;
             // No wrapper exists yet, so the trace call uses a zero handle.
             var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_fromJSON", IntPtr.Zero);
-            var __result = CoreRT_PopupElement_fromJSON(Interop.PassStringToCore(json), &__outError);
+            var __result = CoreRT_PopupElement_fromJSON_Native(Interop.PassStringToCore(json), &__outError);
 
             InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
             // The result goes through PrivateCreateFromHandle, so the caller gets the subclass

@@ -42,13 +42,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private unsafe static partial void CoreRT_PopupExpression_setReturnType(IntPtr thisHandle, CorePopupExpressionReturnType value, IntPtr* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupExpression_setExpression", ExactSpelling = true)]
-        internal unsafe static extern void CoreRT_PopupExpression_setExpression_Native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void CoreRT_PopupExpression_setExpression_Native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupExpression_setName", ExactSpelling = true)]
-        internal unsafe static extern void CoreRT_PopupExpression_setName_Native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void CoreRT_PopupExpression_setName_Native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupExpression_setTitle", ExactSpelling = true)]
-        internal unsafe static extern void CoreRT_PopupExpression_setTitle_Native(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void CoreRT_PopupExpression_setTitle_Native(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Maps native instance IDs to live wrappers. A handle for an object that is already
@@ -327,7 +327,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outError;
                 var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setExpression", Handle);
-                CoreRT_PopupExpression_setExpression(this, Interop.PassStringToCore(value), &outError);
+                CoreRT_PopupExpression_setExpression_Native(this, Interop.PassStringToCore(value), &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -354,7 +354,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outError;
                 var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setName", Handle);
-                CoreRT_PopupExpression_setName(this, Interop.PassStringToCore(value), &outError);
+                CoreRT_PopupExpression_setName_Native(this, Interop.PassStringToCore(value), &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -408,7 +408,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outError;
                 var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setTitle", Handle);
-                CoreRT_PopupExpression_setTitle(this, Interop.PassStringToCore(value), &outError);
+                CoreRT_PopupExpression_setTitle_Native(this, Interop.PassStringToCore(value), &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);

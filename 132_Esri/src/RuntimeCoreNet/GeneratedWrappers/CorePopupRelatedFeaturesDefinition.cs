@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle)
         {
-            long __nativeCallToken = global::RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_destroy", this.Handle);
+            long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_destroy", this.Handle);
             CoreRT_PopupRelatedFeaturesDefinition_destroy((global::System.IntPtr)this, errorInfoHandle);
-            global::RuntimeCoreNet.InteropTrace.Log.HandleDestroyed(__nativeCallToken, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__nativeCallToken, this.Handle);
         }
 
         /// <summary>
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr __result0;
             global::System.IntPtr __outErrorInfoHandle;
-            long __nativeCallToken = global::RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_create", global::System.IntPtr.Zero);
+            long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_create", global::System.IntPtr.Zero);
             __result0 = CoreRT_PopupRelatedFeaturesDefinition_create(&__outErrorInfoHandle);
-            global::RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
             // The handle is stored before the error check. That way Dispose below can release
             // whatever the native create returned.
             this.SetHandle(__result0);
@@ -94,7 +94,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // CheckError does not return normally.
                 this.Dispose();
             }
-            global::RuntimeCoreNet.Interop.CheckError(__outErrorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
         }
 
         /// <summary>
@@ -105,26 +105,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = global::RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getShowRelatedFeatures", this.Handle);
+                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getShowRelatedFeatures", this.Handle);
                 // The native flag is a single signed byte, and any non-zero value reads as true.
                 bool __result0 = CoreRT_PopupRelatedFeaturesDefinition_getShowRelatedFeatures((global::System.IntPtr)this, &__outErrorInfoHandle) != 0;
                 // Zero is logged as the result because this call returns no handle.
-                global::RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so the handle
                 // cannot be released mid-call.
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.Interop.CheckError(__outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
                 return __result0;
             }
             set
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = global::RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setShowRelatedFeatures", this.Handle);
+                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setShowRelatedFeatures", this.Handle);
                 // Always writes exactly 1 or 0 to the native side.
                 CoreRT_PopupRelatedFeaturesDefinition_setShowRelatedFeatures((global::System.IntPtr)this, (sbyte)(value ? 1 : 0), &__outErrorInfoHandle);
-                global::RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.Interop.CheckError(__outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
             }
         }
 
@@ -136,27 +136,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = global::RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getSortOrder", this.Handle);
+                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getSortOrder", this.Handle);
                 global::System.IntPtr __result0 = CoreRT_PopupRelatedFeaturesDefinition_getSortOrder((global::System.IntPtr)this, &__outErrorInfoHandle);
-                global::RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
                 // A Zero handle from the native side yields a null vector. The wrapper is built
                 // before the error check.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector __result1 = global::RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.Interop.CheckError(__outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
                 return __result1;
             }
             set
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = global::RuntimeCoreNet.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setSortOrder", this.Handle);
+                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setSortOrder", this.Handle);
                 CoreRT_PopupRelatedFeaturesDefinition_setSortOrder((global::System.IntPtr)this, (global::System.IntPtr)value, &__outErrorInfoHandle);
-                global::RuntimeCoreNet.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 // The vector passed in must also stay reachable until the native call has finished
                 // using its handle.
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.Interop.CheckError(__outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
             }
         }
     } // class CorePopupRelatedFeaturesDefinition

@@ -3,109 +3,107 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
-using RuntimeCoreNet.NativeWrapper;
 using RuntimeCoreNet;
-using RuntimeCoreNet.Exceptions;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
 	internal sealed partial class CorePortalItem : CoreItem, ICoreJSONSerializable, ICoreLoadable {
 		#region DLL Imports
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_cancelLoad", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_cancelLoad", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[System.ObsoleteAttribute("100.6.0 Use ref@PortalItem.PortalItem(Portal, PortalItemType) instead.")]
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_createWithPortal", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_createWithPortal", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_createWithPortal(IntPtr portal, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_createWithPortalAndType", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_createWithPortalAndType", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_createWithPortalAndType(IntPtr portal, CorePortalItemType type, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getAccess", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getAccess", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CorePortalAccess CoreRT_PortalItem_getAccess(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[System.ObsoleteAttribute("100.4.0 Use ref@Item.termsOfUse instead")]
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getAccessAndUseConstraintsHTML", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getAccessAndUseConstraintsHTML", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getAccessAndUseConstraintsHTML(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getAverageRating", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getAverageRating", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial float CoreRT_PortalItem_getAverageRating(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getCommentCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getCommentCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial int CoreRT_PortalItem_getCommentCount(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getCommentsEnabled", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getCommentsEnabled", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial sbyte CoreRT_PortalItem_getCommentsEnabled(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getCulture", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getCulture", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getCulture(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getFolderId", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getFolderId", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getFolderId(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[System.ObsoleteAttribute("100.5.0 Use ref@Item.itemId instead.")]
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getGUID", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getGUID", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getGUID(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getLoadError", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getLoadError", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_getLoadError(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getLoadStatus", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getLoadStatus", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreLoadStatus CoreRT_PortalItem_getLoadStatus(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getOwner", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getOwner", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getOwner(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getPortal", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getPortal", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_getPortal(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getRatingCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getRatingCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial int CoreRT_PortalItem_getRatingCount(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getServiceURL", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getServiceURL", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getServiceURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getSize", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getSize", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial long CoreRT_PortalItem_getSize(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getType", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getType", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CorePortalItemType CoreRT_PortalItem_getType(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getTypeName", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getTypeName", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getTypeName(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getURL", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getURL", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_getURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[System.ObsoleteAttribute("200.8.0 Use ref@JSONSerializable.toJSON() to get all the object's JSON data")]
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getUnknownJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getUnknownJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_getUnknownJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[System.ObsoleteAttribute("200.8.0 Use ref@JSONSerializable.toJSON() to get all the object's JSON data")]
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getUnsupportedJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getUnsupportedJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_getUnsupportedJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_getViewCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_getViewCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial int CoreRT_PortalItem_getViewCount(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_load", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_load", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_load(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_portalAccessToString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_portalAccessToString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_portalAccessToString(CorePortalAccess access, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_portalItemTypeToString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_portalItemTypeToString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_portalItemTypeToString(CorePortalItemType type, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_retryLoad", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_retryLoad", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_retryLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setAccess", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setAccess", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setAccess(IntPtr thisHandle, CorePortalAccess value, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setAverageRating", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setAverageRating", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setAverageRating(IntPtr thisHandle, float value, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setCommentCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setCommentCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setCommentCount(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
 
 		/// <summary>
@@ -113,53 +111,53 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		/// argument, which OnPrivateLoadable_DoneLoading resolves as a GCHandle to find the
 		/// wrapper.
 		/// </summary>
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setDoneLoadingCallback", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setDoneLoadingCallback", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
 		/// <summary>
 		/// Same shape as the done-loading registration, with the load status passed by value.
 		/// </summary>
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setLoadStatusChangedCallback", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setLoadStatusChangedCallback", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setRatingCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setRatingCount", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setRatingCount(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setType", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setType", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial void CoreRT_PortalItem_setType(IntPtr thisHandle, CorePortalItemType value, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_toJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_toJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf16)]
 		private static unsafe partial CoreInteropString CoreRT_PortalItem_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		/// <summary>
 		/// These string-taking imports marshal as UTF-8. The Utf16 setting on the earlier imports
 		/// has no effect, because none of them takes a string parameter.
 		/// </summary>
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_createWithJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_createWithJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_createWithJSON(string json, IntPtr portal, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_createWithPortalAndItemId", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_createWithPortalAndItemId", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_createWithPortalAndItemId(IntPtr portal, string itemId, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_createWithURL", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_createWithURL", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_createWithURL(string url, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_fromJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_fromJSON", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial IntPtr CoreRT_PortalItem_fromJSON(string json, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_portalAccessFromString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_portalAccessFromString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial CorePortalAccess CoreRT_PortalItem_portalAccessFromString(string access, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_portalItemTypeFromString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_portalItemTypeFromString", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial CorePortalItemType CoreRT_PortalItem_portalItemTypeFromString(string type, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setAccessAndUseConstraintsHTML", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setAccessAndUseConstraintsHTML", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial void CoreRT_PortalItem_setAccessAndUseConstraintsHTML(IntPtr thisHandle, string value, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setFolderId", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setFolderId", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial void CoreRT_PortalItem_setFolderId(IntPtr thisHandle, string value, IntPtr* outErrorHandle);
 
-		[System.Runtime.InteropServices.LibraryImport(CoreAPI.DLLPath, EntryPoint = "CoreRT_PortalItem_setOwner", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
+		[System.Runtime.InteropServices.LibraryImport(Interop.Dll, EntryPoint = "CoreRT_PortalItem_setOwner", StringMarshalling = System.Runtime.InteropServices.StringMarshalling.Utf8)]
 		private static unsafe partial void CoreRT_PortalItem_setOwner(IntPtr thisHandle, string value, IntPtr* outErrorHandle);
 		#endregion
 		
@@ -962,5 +960,59 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			}
 		}
 		
-	}
+	
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setDoneLoadingCallback", Handle);
+            CoreRT_PortalItem_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setLoadStatusChangedCallback", Handle);
+            CoreRT_PortalItem_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -20,7 +20,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe nint CoreRT_PregeneratedTokenCredential_getTokenInfo( nint thisHandle,  nint* outErrorHandle );
         [DllImport("RuntimeCoreNet200_8_2.dll", PreserveSig = true,  ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_PregeneratedTokenCredential_create( byte*  __url_native,  nint  __tokenInfo_native,  byte*  __referer_native,  nint* __outErrorHandle_native );
+        internal static extern unsafe nint CoreRT_PregeneratedTokenCredential_create( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native,  nint  __tokenInfo_native,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __referer_native,  nint* __outErrorHandle_native );
         #endregion Static
 
         #region Constructors
@@ -75,11 +75,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint __result;
             nint __outErrorHandle_native;
-            long __traceId = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_create", IntPtr.Zero);
+            long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_create", IntPtr.Zero);
             // tokenInfo is passed as its native handle. The KeepAlive below keeps it from being
             // collected before the native call returns.
             __result = CoreRT_PregeneratedTokenCredential_create( Interop.PassStringToCore( url),   (nint)tokenInfo,   Interop.PassStringToCore( referer) ,  &__outErrorHandle_native );
-            Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
             // Keep alive.
             GC.KeepAlive(tokenInfo);
             // The handle is stored before the error check so that Dispose can release whatever the
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_getTokenInfo", Handle);
+                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_getTokenInfo", Handle);
                 __result = CoreRT_PregeneratedTokenCredential_getTokenInfo( (nint)this ,  &__outErrorHandle_native );
-                Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
                 // The result is wrapped before the error check, so a returned handle already has a
                 // managed wrapper when the error is checked.
                 var __wrapperResult = CoreTokenInfo.PrivateCreateFromHandle(__result);

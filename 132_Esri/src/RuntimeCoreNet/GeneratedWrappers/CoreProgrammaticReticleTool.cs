@@ -1,4 +1,3 @@
-using RuntimeCoreNet.Diagnostics;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

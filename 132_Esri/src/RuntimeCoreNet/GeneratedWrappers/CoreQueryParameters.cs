@@ -3,7 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Marshalling;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -70,7 +69,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// exactly, with no suffixed-name lookup. The string travels as a raw byte pointer.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_QueryParameters_setWhereClause", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_QueryParameters_setWhereClauseNative(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_QueryParameters_setWhereClauseNative(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Private, so instances come only from the public constructor, which creates a new native
@@ -460,7 +459,7 @@ System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
 var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setWhereClause", this.Handle);
 // Interop.PassStringToCore converts the value before the call. No length or content check is made
 // here.
-CoreRT_QueryParameters_setWhereClause(this, Interop.PassStringToCore(value), &thisRetval_errorInfoHandle_);
+CoreRT_QueryParameters_setWhereClauseNative(this, Interop.PassStringToCore(value), &thisRetval_errorInfoHandle_);
 InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);

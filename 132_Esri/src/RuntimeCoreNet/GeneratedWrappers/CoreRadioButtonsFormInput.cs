@@ -3,7 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Marshalling;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace RuntimeCoreNet.GeneratedWrappers

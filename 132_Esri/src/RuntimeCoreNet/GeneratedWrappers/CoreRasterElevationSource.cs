@@ -1,5 +1,4 @@
 using System;
-using Esri.ArcGISRuntime.Raster;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;

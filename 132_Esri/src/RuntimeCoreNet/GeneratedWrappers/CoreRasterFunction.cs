@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.Raster;
 using Esri.ArcGISRuntime.Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers

@@ -23,16 +23,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// All imports report failure through the out error handle, which each caller sets to zero
         /// first and checks only after the native call and the trace entry are done.
         /// </summary>
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_RasterSublayerSource_getDataSourceName(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RasterSublayerSource_getFields(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_RasterSublayerSource_getWorkspaceId(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RasterSublayerSource_setFields(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         private CoreRasterSublayerSource(IntPtr handle) : base(handle)

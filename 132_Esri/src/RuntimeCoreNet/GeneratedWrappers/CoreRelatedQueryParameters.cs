@@ -16,43 +16,43 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </remarks>
     internal sealed partial class CoreRelatedQueryParameters : CoreWrapperBase
     {
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedQueryParameters_createWithRelationshipInfo(IntPtr relationshipInfo, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial int CoreRT_RelatedQueryParameters_getMaxFeatures(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedQueryParameters_getOrderByFields(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedQueryParameters_getRelationshipInfo(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial int CoreRT_RelatedQueryParameters_getResultOffset(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial sbyte CoreRT_RelatedQueryParameters_getReturnGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_RelatedQueryParameters_getWhereClause(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_setMaxFeatures(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_setOrderByFields(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_setRelationshipInfo(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_setResultOffset(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_setReturnGeometry(IntPtr thisHandle, sbyte value, IntPtr* outErrorHandle);
 
         private CoreRelatedQueryParameters(IntPtr handle) : base(handle)

@@ -15,7 +15,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// native code, so each read costs a native call and reflects the native object's current
         /// state.
         /// </summary>
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_destroy")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_RelationshipInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
         /// <summary>
@@ -64,7 +63,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             return new CoreRelationshipInfo(handle);
         }
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getCardinality")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreRelationshipCardinality CoreRT_RelationshipInfo_getCardinality(IntPtr thisHandle, IntPtr* outErrorHandle);
         /// <summary>
@@ -92,7 +90,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getId")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial long CoreRT_RelationshipInfo_getId(IntPtr thisHandle, IntPtr* outErrorHandle);
         /// <summary>
@@ -112,7 +109,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getIsComposite")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial sbyte CoreRT_RelationshipInfo_getIsComposite(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe bool IsComposite
@@ -131,7 +127,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getKeyField")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_RelationshipInfo_getKeyField(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe string KeyField
@@ -150,7 +145,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe string KeyFieldInRelationshipTable
@@ -167,7 +161,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getName")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_RelationshipInfo_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe string Name
@@ -184,7 +177,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getRelatedTableId")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial long CoreRT_RelationshipInfo_getRelatedTableId(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe long RelatedTableId
@@ -201,7 +193,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getRelationshipTableId")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial long CoreRT_RelationshipInfo_getRelationshipTableId(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe long RelationshipTableId
@@ -218,7 +209,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipInfo_getRole")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreRelationshipRole CoreRT_RelationshipInfo_getRole(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe CoreRelationshipRole Role

@@ -15,7 +15,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Native factory that takes only a relationship id and no this handle, because the object
         /// does not exist yet.
         /// </summary>
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_createWithRelationshipId")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial IntPtr CoreRT_RelationshipPopupElement_createWithRelationshipId(long relationshipId, IntPtr* outErrorHandle);
         /// <summary>
@@ -69,7 +68,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             Interop.CheckError(__errorHandle_native);
         }
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_getDescription")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_RelationshipPopupElement_getDescription(IntPtr thisHandle, IntPtr* outErrorHandle);
         /// <summary>
@@ -77,7 +75,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// marshalling differs from the getter's.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RelationshipPopupElement_setDescription", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_RelationshipPopupElement_setDescription(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_RelationshipPopupElement_setDescription(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         public unsafe string Description
         {
             get
@@ -103,10 +101,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_getDisplayCount")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial int CoreRT_RelationshipPopupElement_getDisplayCount(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_setDisplayCount")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_RelationshipPopupElement_setDisplayCount(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
         /// <summary>
@@ -136,7 +132,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_getOrderByFields")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial IntPtr CoreRT_RelationshipPopupElement_getOrderByFields(IntPtr thisHandle, IntPtr* outErrorHandle);
         /// <summary>
@@ -162,7 +157,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_getRelationshipId")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial long CoreRT_RelationshipPopupElement_getRelationshipId(IntPtr thisHandle, IntPtr* outErrorHandle);
         /// <summary>
@@ -182,11 +176,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
 
-        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_RelationshipPopupElement_getTitle")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_RelationshipPopupElement_getTitle(IntPtr thisHandle, IntPtr* outErrorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RelationshipPopupElement_setTitle", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_RelationshipPopupElement_setTitle(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_RelationshipPopupElement_setTitle(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         /// <summary>
         /// Same pattern as Description. The setter passes the converted string inline and checks
         /// the error only after tracing and KeepAlive.

@@ -31,22 +31,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_RendererSceneProperties_setExtrusionMode(IntPtr thisHandle, CoreExtrusionMode value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe IntPtr CoreRT_RendererSceneProperties_createWithExtrusionProperties(byte* __extrusionExpression_native, CoreExtrusionMode __extrusionMode_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_RendererSceneProperties_createWithExtrusionProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __extrusionExpression_native, CoreExtrusionMode __extrusionMode_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe IntPtr CoreRT_RendererSceneProperties_createWithRotationProperties(byte* __headingExpression_native, byte* __pitchExpression_native, byte* __rollExpression_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_RendererSceneProperties_createWithRotationProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __headingExpression_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __pitchExpression_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __rollExpression_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe void CoreRT_RendererSceneProperties_setExtrusionExpression(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_RendererSceneProperties_setExtrusionExpression(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe void CoreRT_RendererSceneProperties_setHeadingExpression(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_RendererSceneProperties_setHeadingExpression(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe void CoreRT_RendererSceneProperties_setPitchExpression(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_RendererSceneProperties_setPitchExpression(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe void CoreRT_RendererSceneProperties_setRollExpression(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_RendererSceneProperties_setRollExpression(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
 
         // Constructors

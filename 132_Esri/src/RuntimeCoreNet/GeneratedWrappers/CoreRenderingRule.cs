@@ -19,7 +19,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreInteropString CoreRT_RenderingRule_getRenderingRuleJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe IntPtr CoreRT_RenderingRule_createWithRenderingRuleJSON(byte* __renderingRuleJson_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_RenderingRule_createWithRenderingRuleJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __renderingRuleJson_native, IntPtr* __outErrorHandle_native);
 
 
         // Constructors

@@ -20,7 +20,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreInteropString CoreRT_RenderingRuleInfo_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CharSet = CharSet.Unicode)]
-        internal static extern unsafe IntPtr CoreRT_RenderingRuleInfo_createWithName(byte* __name_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_RenderingRuleInfo_createWithName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr* __outErrorHandle_native);
 
 
         // Constructors

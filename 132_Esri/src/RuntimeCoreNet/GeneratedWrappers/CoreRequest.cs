@@ -83,10 +83,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// only while the caller keeps the memory pinned.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Request_handleResponseWithResponse(System.IntPtr __thisHandle_native, byte* __data_native, long __dataSize_native, byte* __etag_native, byte* __mediaType_native, ushort __httpStatusCode_native, System.IntPtr __platformApiError_native, System.IntPtr __response_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_Request_handleResponseWithResponse(System.IntPtr __thisHandle_native, byte* __data_native, long __dataSize_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __etag_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __mediaType_native, ushort __httpStatusCode_native, System.IntPtr __platformApiError_native, System.IntPtr __response_native, System.IntPtr* __outErrorHandle_native);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Request_setAPIKey(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_Request_setAPIKey(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// A weak handle to this wrapper serves as the native callback target, so a registration
@@ -521,5 +521,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(response);
             Interop.CheckError((System.IntPtr)errInfoHandle);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the CancelRequest callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCancelRequestCallback(ICoreCallback_Request_CancelRequest? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr /*targetHandle*/, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateRequest_CancelRequest;
+                _weakCancelRequestCallback = new System.WeakReference<ICoreCallback_Request_CancelRequest>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCancelRequestCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Request_setCancelRequestCallback", Handle);
+            CoreRT_Request_setCancelRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -108,7 +108,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (__errorInfoHandle != IntPtr.Zero)
                 Dispose();
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
         }
 
         // Properties
@@ -130,7 +130,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // is done.
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retValWrapped;
             }
             set
@@ -146,7 +146,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // value may be null. The cast lets a null table reach KeepAlive, which accepts any
                 // object, including null.
                 System.GC.KeepAlive((CoreWrapperBase)(value ?? (CoreArcGISFeatureTable)null));
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
             }
         }
 
@@ -164,7 +164,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retValWrapped = CoreRouteParameters.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retValWrapped;
             }
         }
@@ -183,7 +183,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retValWrapped = CoreRouteTask.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retValWrapped;
             }
         }
@@ -202,7 +202,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retVal;
             }
             set
@@ -214,7 +214,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
             }
         }
 
@@ -230,7 +230,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retVal;
             }
             set
@@ -243,7 +243,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
             }
         }
     }

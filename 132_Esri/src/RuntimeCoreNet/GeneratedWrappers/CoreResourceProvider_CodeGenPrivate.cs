@@ -104,7 +104,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (__errorInfoHandle != IntPtr.Zero)
                 Dispose();
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
         }
 
         // Callback from native code.
@@ -136,5 +136,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(target);
             InteropTrace.Log.EndCallback(token);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the GetResourceString callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGetResourceStringCallback(ICoreCallback_ResourceProvider_GetResourceString? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreInteropString, CoreInteropString, IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateResourceProvider_GetResourceString;
+                _weakGetResourceStringCallback = new System.WeakReference<ICoreCallback_ResourceProvider_GetResourceString>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGetResourceStringCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_setGetResourceStringCallback", Handle);
+            CoreRT_ResourceProvider_setGetResourceStringCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

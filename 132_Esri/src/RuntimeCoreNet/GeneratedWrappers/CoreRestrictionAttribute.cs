@@ -69,7 +69,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var retValWrapped = CoreDictionary.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retValWrapped;
             }
         }
@@ -90,7 +90,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps this wrapper and its handle alive until the native call has finished.
                 System.GC.KeepAlive(this);
 
-                Esri.ArcGISRuntime.Internal.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
                 return retVal;
             }
         }

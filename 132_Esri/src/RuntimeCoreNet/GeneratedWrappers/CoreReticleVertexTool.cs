@@ -1,7 +1,6 @@
 using global::System;
 using global::System.ComponentModel;
 using global::System.Runtime.InteropServices;
-using global::Esri.ArcGISRuntime.Interop;
 using global::System.Reflection;
 using global::Esri.ArcGISRuntime.Internal;
 
@@ -53,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr result = global::System.IntPtr.Zero;
             global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
             // invoke native method
-            var logHandle = Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_create", global::System.IntPtr.Zero);
+            var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_create", global::System.IntPtr.Zero);
             result = CoreRT_ReticleVertexTool_create(ref errorHandle);
-            Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
             // setting our handle
             SetHandle(result);
             // Constructor was unsuccessful
@@ -78,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_getConfiguration", this.Handle);
+                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_getConfiguration", this.Handle);
                 global::System.IntPtr result = CoreRT_ReticleVertexTool_getConfiguration(this, ref errorHandle);
-                Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
                 // A zero handle from native code becomes null here rather than an empty wrapper.
                 var retVal = CoreReticleInteractionConfiguration.PrivateCreateFromHandle(result);
 
@@ -96,10 +95,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_setConfiguration", this.Handle);
+                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_setConfiguration", this.Handle);
                 // The configuration wrapper is passed to native code as its handle.
                 CoreRT_ReticleVertexTool_setConfiguration(this, value, ref errorHandle);
-                Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
                 // The assigned configuration is also kept reachable until the native setter has

@@ -66,7 +66,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         // Gets the double target.
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Route_getCost", ExactSpelling = true)]
-        internal static extern unsafe double CoreRT_Route_getCost(IntPtr __thisHandle_native, byte* __attributeName_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe double CoreRT_Route_getCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// The constructor is private, so instances come only from the two factory methods below,

@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.Log;
-using RuntimeCommon;
-using RuntimeCore;
 
 #nullable enable
 

@@ -547,5 +547,140 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(__outErrorInfo, true, thisHandle__);
             return __resultConv2;
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the NewVoiceGuidance callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetNewVoiceGuidanceCallback(ICoreCallback_RouteTracker_NewVoiceGuidance? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateRouteTracker_NewVoiceGuidance;
+                _weakNewVoiceGuidanceCallback = new System.WeakReference<ICoreCallback_RouteTracker_NewVoiceGuidance>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakNewVoiceGuidanceCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setNewVoiceGuidanceCallback", Handle);
+            CoreRT_RouteTracker_setNewVoiceGuidanceCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RerouteCompleted callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRerouteCompletedCallback(ICoreCallback_RouteTracker_RerouteCompleted? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateRouteTracker_RerouteCompleted;
+                _weakRerouteCompletedCallback = new System.WeakReference<ICoreCallback_RouteTracker_RerouteCompleted>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRerouteCompletedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setRerouteCompletedCallback", Handle);
+            CoreRT_RouteTracker_setRerouteCompletedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RerouteStarted callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRerouteStartedCallback(ICoreCallback_RouteTracker_RerouteStarted? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateRouteTracker_RerouteStarted;
+                _weakRerouteStartedCallback = new System.WeakReference<ICoreCallback_RouteTracker_RerouteStarted>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRerouteStartedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setRerouteStartedCallback", Handle);
+            CoreRT_RouteTracker_setRerouteStartedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the SpeechEngineReady callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetSpeechEngineReadyCallback(ICoreCallback_RouteTracker_SpeechEngineReady? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateRouteTracker_SpeechEngineReady;
+                _weakSpeechEngineReadyCallback = new System.WeakReference<ICoreCallback_RouteTracker_SpeechEngineReady>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSpeechEngineReadyCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setSpeechEngineReadyCallback", Handle);
+            CoreRT_RouteTracker_setSpeechEngineReadyCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the TrackingStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTrackingStatusChangedCallback(ICoreCallback_RouteTracker_TrackingStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateRouteTracker_TrackingStatusChanged;
+                _weakTrackingStatusChangedCallback = new System.WeakReference<ICoreCallback_RouteTracker_TrackingStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTrackingStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setTrackingStatusChangedCallback", Handle);
+            CoreRT_RouteTracker_setTrackingStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

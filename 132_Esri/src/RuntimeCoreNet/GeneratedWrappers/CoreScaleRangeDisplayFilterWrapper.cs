@@ -60,12 +60,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScaleRangeDisplayFilter(string? name, string? whereClause, double minScale, double maxScale) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr returnOf__Handle_native = default;
-            long callBeginTime = global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_createWithScaleRange), global::System.IntPtr.Zero);
+            long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_createWithScaleRange), global::System.IntPtr.Zero);
             global::System.IntPtr __out__errorInfo_native;
             // Strings and doubles need no KeepAlive. minScale and maxScale are passed through
             // unchanged; no ordering between them is checked here.
-            returnOf__Handle_native = CoreRT_ScaleRangeDisplayFilter_createWithScaleRange(Esri.ArcGISRuntime.Interop.PassStringToCore(name), Esri.ArcGISRuntime.Interop.PassStringToCore(whereClause), minScale, maxScale, &__out__errorInfo_native);
-            global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callBeginTime, returnOf__Handle_native, __out__errorInfo_native);
+            returnOf__Handle_native = ScaleRangeDisplayFilterCreateNative(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(name), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(whereClause), minScale, maxScale, &__out__errorInfo_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, returnOf__Handle_native, __out__errorInfo_native);
             // The handle is set before the error check so that Dispose releases any native object
             // returned with an error.
             SetHandle(returnOf__Handle_native);
@@ -75,7 +75,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Clean up this object, and throw any errors returned
                 Dispose();
-                Esri.ArcGISRuntime.Interop.CheckError(__out__errorInfo_native, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
             }
 
             // Registration follows the error check, so a constructor whose CheckError threw never
@@ -94,25 +94,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMaxScale), Handle);
+                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMaxScale), Handle);
                 // The scale is a double returned by value, so no handle wrapping or null case
                 // applies.
                 double returnOf__this_native = CoreRT_ScaleRangeDisplayFilter_getMaxScale(Handle, &__out__errorInfo_native);
-                global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(__out__errorInfo_native, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
                 return returnOf__this_native;
             }
 
             set
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMaxScale), Handle);
+                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMaxScale), Handle);
                 // A double is passed by value, so only this needs to be kept alive.
                 CoreRT_ScaleRangeDisplayFilter_setMaxScale(Handle, value, &__out__errorInfo_native);
-                global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(__out__errorInfo_native, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
             }
         }
 
@@ -127,22 +127,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMinScale), Handle);
+                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMinScale), Handle);
                 double returnOf__this_native = CoreRT_ScaleRangeDisplayFilter_getMinScale(Handle, &__out__errorInfo_native);
-                global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(__out__errorInfo_native, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
                 return returnOf__this_native;
             }
 
             set
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMinScale), Handle);
+                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMinScale), Handle);
                 CoreRT_ScaleRangeDisplayFilter_setMinScale(Handle, value, &__out__errorInfo_native);
-                global::Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(__out__errorInfo_native, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
             }
         }
     }

@@ -32,9 +32,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// is generated. The byte pointer from PassStringToCore is passed through as it is.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Scene_createWithURI", ExactSpelling=true)]
-        internal static extern unsafe IntPtr CoreRT_Scene_createWithURI(byte* __uri_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_Scene_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native);
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Scene_fromJSON", ExactSpelling=true)]
-        internal static extern unsafe IntPtr CoreRT_Scene_fromJSON(byte* __json_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_Scene_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native);
         private CoreScene(IntPtr handle) : base(handle) { }
         private CoreScene(IntPtr handle, System.Int64 instanceId) : base(handle, instanceId) { }
         static CoreScene()

@@ -76,7 +76,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The result is an enum, not a handle, so the trace records IntPtr.Zero as the
             // returned handle.
             InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
-            Interop.CheckError(_errInfoHandle, manageException: true);
+            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
             // The zero pointer was ruled out above, so the Internal factories, which do not test
             // for zero, only ever get a non-zero pointer.
             switch (_realReturnValue)
@@ -110,7 +110,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // KeepAlive stops this wrapper from being collected and its native segment
                 // released while the native call is still using Handle.
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -125,7 +125,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var _returnValue = (CoreRT_Segment_getIsClosed(Handle, &_errInfoHandle) != 0);
                 InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -139,7 +139,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var _returnValue = (CoreRT_Segment_getIsCurve(Handle, &_errInfoHandle) != 0);
                 InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -157,7 +157,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var _returnValue = CoreRT_Segment_getObjectType(Handle, &_errInfoHandle);
                 InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -172,7 +172,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CoreSpatialReference.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -187,7 +187,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -203,7 +203,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var _returnValue = CoreRT_Segment_getHash(Handle, &_errInfoHandle);
             InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(_errInfoHandle, manageException: true);
+            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
             return _returnValue;
         }
 
@@ -221,7 +221,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(this);
             // Both operands must survive until the native comparison returns.
             GC.KeepAlive(right);
-            Interop.CheckError(_errInfoHandle, manageException: true);
+            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
             return _returnValue;
         }
 

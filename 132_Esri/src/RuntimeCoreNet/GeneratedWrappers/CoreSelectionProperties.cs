@@ -81,7 +81,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Interop.CheckError(_errInfoHandle, manageException: true);
+            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
         }
 
         public unsafe CoreSelectionProperties(CoreColor color) : this(IntPtr.Zero)
@@ -99,7 +99,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Interop.CheckError(_errInfoHandle, manageException: true);
+            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CoreColor.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
             set
@@ -131,7 +131,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps the assigned color's native object alive until the native set has
                 // returned.
                 GC.KeepAlive(value);
-                Interop.CheckError(_errInfoHandle, manageException: true);
+                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		private static extern unsafe IntPtr CoreRT_ServiceFeatureTable_createFromURI(
-				byte* uri,
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri,
 				IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
@@ -51,7 +51,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_ServiceFeatureTable_setAPIKey(
 				IntPtr thisHandle,
-				byte* value,
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value,
 				IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
@@ -62,7 +62,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_ServiceFeatureTable_setURI(
 				IntPtr thisHandle,
-				byte* value,
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value,
 				IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
@@ -84,7 +84,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_ServiceFeatureTable_setDefinitionExpression(
 				IntPtr thisHandle,
-				byte* value,
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value,
 				IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
@@ -106,7 +106,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_ServiceFeatureTable_setGeodatabaseVersion(
 				IntPtr thisHandle,
-				byte* value,
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value,
 				IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
@@ -169,7 +169,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_ServiceFeatureTable_setUsername(
 				IntPtr thisHandle,
-				byte* username,
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string username,
 				IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
@@ -251,7 +251,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 				// If this throws, RegisterInstance is never reached, so the global pool only
 				// receives instances whose creation succeeded.
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 
 				// Register this with global pool.
 				RegisterInstance(__result);
@@ -281,7 +281,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					Dispose();
 				}
 
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 
 				// Register this with global pool.
 				RegisterInstance(__result);
@@ -308,7 +308,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					Dispose();
 				}
 
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 
 				// Register this with global pool.
 				RegisterInstance(__result);
@@ -335,7 +335,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					Dispose();
 				}
 
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 
 				// Register this with global pool.
 				RegisterInstance(__result);
@@ -361,7 +361,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					Dispose();
 				}
 
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 
 				// Register this with global pool.
 				RegisterInstance(__result);
@@ -388,7 +388,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                 // the wrapper could be finalized, and its native object released,
                                 // while the native call is still running.
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -401,7 +401,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreRT_ServiceFeatureTable_setAPIKey((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
 			}
 		}
@@ -417,7 +417,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getURI((IntPtr)this, &outErrorHandle_native));
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -432,7 +432,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreRT_ServiceFeatureTable_setURI((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
 			}
 		}
@@ -452,7 +452,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					double __result = CoreRT_ServiceFeatureTable_getBufferFactor((IntPtr)this, &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -465,7 +465,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreRT_ServiceFeatureTable_setBufferFactor((IntPtr)this, value, &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
 			}
 		}
@@ -481,7 +481,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getDefinitionExpression((IntPtr)this, &outErrorHandle_native));
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -494,7 +494,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreRT_ServiceFeatureTable_setDefinitionExpression((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
 			}
 		}
@@ -514,7 +514,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreFeatureRequestMode __result = CoreRT_ServiceFeatureTable_getFeatureRequestMode((IntPtr)this, &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -527,7 +527,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreRT_ServiceFeatureTable_setFeatureRequestMode((IntPtr)this, value, &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
 			}
 		}
@@ -543,7 +543,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getGeodatabaseVersion((IntPtr)this, &outErrorHandle_native));
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -556,7 +556,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					CoreRT_ServiceFeatureTable_setGeodatabaseVersion((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
 					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
 			}
 		}
@@ -575,7 +575,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					// Item rather than an exception, unless an error was also reported.
 					var __result = CoreItem.PrivateCreateFromHandle(__result__native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -594,7 +594,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					// Same order as Item: a zero handle yields null before the error is checked.
 					var __result = CoreServiceGeodatabase.PrivateCreateFromHandle(__result__native);
                                 GC.KeepAlive(this);
-					Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
                             }
 			}
@@ -646,7 +646,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             		
 				// Runs after the release has been arranged on both branches, so throwing here
 				// cannot leave the handle without an owner. The handle goes along with the error.
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true, gcHandle: thisHandle);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true, wrapperHandle: thisHandle);
 				return result;
 			}
 		}
@@ -664,7 +664,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				CoreRT_ServiceFeatureTable_clearCache((IntPtr)this, keepLocalEdits, &outErrorHandle_native);
 				InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                             GC.KeepAlive(this);
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                         }
 		}
 
@@ -700,7 +700,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				}
 				else if (thisHandle.IsAllocated) thisHandle.Free();
             		
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true, gcHandle: thisHandle);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true, wrapperHandle: thisHandle);
 				return result;
 			}
 		}
@@ -736,7 +736,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				}
 				else if (thisHandle.IsAllocated) thisHandle.Free();
             		
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true, gcHandle: thisHandle);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true, wrapperHandle: thisHandle);
 				return result;
 			}
 		}
@@ -770,7 +770,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				}
 				else if (thisHandle.IsAllocated) thisHandle.Free();
             		
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true, gcHandle: thisHandle);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true, wrapperHandle: thisHandle);
 				return result;
 			}
 		}
@@ -806,7 +806,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				}
 				else if (thisHandle.IsAllocated) thisHandle.Free();
             		
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true, gcHandle: thisHandle);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true, wrapperHandle: thisHandle);
 				return result;
 			}
 		}
@@ -824,7 +824,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				CoreRT_ServiceFeatureTable_setUsername((IntPtr)this, Interop.PassStringToCore(username), &outErrorHandle_native);
 				InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
                             GC.KeepAlive(this);
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                         }
 		}
 
@@ -856,7 +856,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				}
 				else if (thisHandle.IsAllocated) thisHandle.Free();
             		
-				Interop.CheckError(outErrorHandle_native, preserveExceptions: true, gcHandle: thisHandle);
+				Interop.CheckError(outErrorHandle_native, throwOnFailure: true, wrapperHandle: thisHandle);
 				return result;
 			}
 		}

@@ -27,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         /// <exclude />
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint="CoreRT_ServiceImageTiledLayer_setRequest")]
-        internal static unsafe extern void CoreRT_ServiceImageTiledLayer_setRequest(IntPtr __thisHandle_native, IntPtr __tileKey_native, byte* __uri_native, IntPtr __parameters_native, IntPtr* __outErrorHandle_native);
+        internal static unsafe extern void CoreRT_ServiceImageTiledLayer_setRequest(IntPtr __thisHandle_native, IntPtr __tileKey_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr __parameters_native, IntPtr* __outErrorHandle_native);
 
         /// <exclude />
         protected CoreServiceImageTiledLayer(IntPtr handle) : base(handle) { }

@@ -2,11 +2,8 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using System.Text.Json;
-using CommunityToolkit.HighPerformance.Buffers;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.ExceptionServices;
-using Esri.ArcGISRuntime.RuntimeCoreNet;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -44,10 +41,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// produced by Interop.PassStringToCore, not a managed string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceVersionParameters_setDescription", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ServiceVersionParameters_setDescription(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ServiceVersionParameters_setDescription(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceVersionParameters_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ServiceVersionParameters_setName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ServiceVersionParameters_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         // End of P/Invokes
 

@@ -3,11 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.Json;
-using CommunityToolkit.HighPerformance.Buffers;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.ExceptionServices;
-using Esri.ArcGISRuntime.RuntimeCoreNet;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

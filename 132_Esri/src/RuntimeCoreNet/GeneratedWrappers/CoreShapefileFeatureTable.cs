@@ -3,11 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.Json;
-using CommunityToolkit.HighPerformance.Buffers;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.ExceptionServices;
-using Esri.ArcGISRuntime.RuntimeCoreNet;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -19,7 +16,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // P/Invokes
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ShapefileFeatureTable_createWithPath", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_ShapefileFeatureTable_createWithPath(byte* __shapefilePath_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_ShapefileFeatureTable_createWithPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __shapefilePath_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// This backs Close below and is used nowhere else in this class.
@@ -50,7 +47,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// This takes the byte pointer from Interop.PassStringToCore rather than a managed string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ShapefileFeatureTable_setPath", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ShapefileFeatureTable_setPath(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ShapefileFeatureTable_setPath(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         // End of P/Invokes
 

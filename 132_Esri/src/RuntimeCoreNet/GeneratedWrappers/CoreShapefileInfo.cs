@@ -2,11 +2,8 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using System.Text.Json;
-using CommunityToolkit.HighPerformance.Buffers;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.ExceptionServices;
-using Esri.ArcGISRuntime.RuntimeCoreNet;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -92,7 +92,7 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
             long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setDescription", this.Handle);
             // The managed string is passed on through Interop.PassStringToCore inside the traced
             // span, before the error check.
-            CoreRT_SimpleRenderer_setDescription(this /* class */, Interop.PassStringToCore(value), &__outErrorHandle_native);
+            SetDescriptionNative(this /* class */, Interop.PassStringToCore(value), &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -115,7 +115,7 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         {
             System.IntPtr __outErrorHandle_native;
             long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setLabel", this.Handle);
-            CoreRT_SimpleRenderer_setLabel(this /* class */, Interop.PassStringToCore(value), &__outErrorHandle_native);
+            SetLabelNative(this /* class */, Interop.PassStringToCore(value), &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);

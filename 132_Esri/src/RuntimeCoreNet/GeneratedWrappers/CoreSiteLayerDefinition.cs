@@ -30,9 +30,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Interop.PassStringToCore first instead of relying on generated marshalling.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_SiteLayerDefinition_createWithProperties(byte* __layerId_native, byte* __nameField_native, byte* __siteIdField_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_SiteLayerDefinition_createWithProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __layerId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __nameField_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __siteIdField_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_SiteLayerDefinition_fromJSON(byte* __json_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_SiteLayerDefinition_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native);
 #pragma warning restore CS0618
 
         /// <summary>

@@ -3,7 +3,7 @@
 #pragma warning disable 108 // hides inherited member
 #pragma warning disable 162 // Unreachable code
 
-#if WPF || DESKTOP || NETFX_CORE 
+#if WPF || DESKTOP || NETFX_CORE || NETCOREAPP
 
 using System;
 using Esri.ArcGISRuntime;
@@ -11,11 +11,10 @@ using Esri.ArcGISRuntime.Internal;
 #if WPF || DESKTOP
  using Esri.ArcGISRuntime.Desktop;
 #endif
-using Windows.Foundation;
 using System.Runtime.InteropServices;
 using System.Windows;
 namespace RuntimeCoreNet.GeneratedWrappers {
-internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGISRuntime.ICoreJSONSerializable {
+internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONSerializable {
 	/// <summary>
 	/// Creates a WKT based Geographic or Projected Spatial Reference.
 	/// </summary>
@@ -29,7 +28,7 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// This should be a valid WKText.
 	/// </param>
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SpatialReference_createFromWKText", ExactSpelling = true)]
-    internal static extern unsafe IntPtr NativeCreateFromWKText([In] byte *__wkText_native,[In] IntPtr *__outErrorHandle_native);
+    internal static extern unsafe IntPtr NativeCreateFromWKText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __wkText_native,[In] IntPtr *__outErrorHandle_native);
 	/// <summary>
 	/// Invokes a native function to create an object type from a JSON string.
 	/// </summary>
@@ -43,7 +42,7 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// A JSON string.
 	/// </param>
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SpatialReference_fromJSON", ExactSpelling = true)]
-    internal static extern unsafe IntPtr NativeFromJSON([In] byte *__json_native,[In] IntPtr *__outErrorHandle_native);
+    internal static extern unsafe IntPtr NativeFromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native,[In] IntPtr *__outErrorHandle_native);
 	/// <summary>
 	/// Determines if a WKText string is a valid WKText
 	/// </summary>
@@ -54,11 +53,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// This should be a valid WKText.
 	/// </param>
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SpatialReference_isValidWKT", ExactSpelling = true)]
-    internal static extern unsafe SByte NativeIsValidWKT([In] byte *__wkText_native,[In] IntPtr *__outErrorHandle_native);
+    internal static extern unsafe SByte NativeIsValidWKT([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __wkText_native,[In] IntPtr *__outErrorHandle_native);
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_destroy", Handle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_destroy", Handle);
 		CoreRT_SpatialReference_destroy(this, errorInfoHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.HandleDestroyed(callTracer, Handle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callTracer, Handle);
 	}
 
 	/// <summary>
@@ -106,15 +105,15 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public unsafe CoreSpatialReference(System.Int32 wkid) : this(IntPtr.Zero) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_create", IntPtr.Zero);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_create", IntPtr.Zero);
 		var res = CoreRT_SpatialReference_create(wkid,  &outErrorHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 		SetHandle(res);
 		// we might have gotten an error info - if so, we expect the call to have failed and thus no object to have been created - so we dispose the object we created before handling the error so we don't leak.
 		if (outErrorHandle != IntPtr.Zero) {
 			Dispose();
 		}
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 	}
 
 	/// <summary>
@@ -131,15 +130,15 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public unsafe CoreSpatialReference(System.String wkText) : this(IntPtr.Zero) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createFromWKText", IntPtr.Zero);
-		var res = CoreRT_SpatialReference_createFromWKText(Interop.PassStringToCore(wkText), &outErrorHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createFromWKText", IntPtr.Zero);
+		var res = NativeCreateFromWKText(Interop.PassStringToCore(wkText), &outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 		SetHandle(res);
 		// we might have gotten an error info - if so, we expect the call to have failed and thus no object to have been created - so we dispose the object we created before handling the error so we don't leak.
 		if (outErrorHandle != IntPtr.Zero) {
 			Dispose();
 		}
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 	}
 
 	/// <summary>
@@ -161,25 +160,25 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public unsafe CoreSpatialReference(System.Int32 wkid, System.Int32 verticalWkid) : this(IntPtr.Zero) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createVerticalWKID", IntPtr.Zero);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createVerticalWKID", IntPtr.Zero);
 		var res = CoreRT_SpatialReference_createVerticalWKID(wkid, verticalWkid, &outErrorHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 		SetHandle(res);
 		// we might have gotten an error info - if so, we expect the call to have failed and thus no object to have been created - so we dispose the object we created before handling the error so we don't leak.
 		if (outErrorHandle != IntPtr.Zero) {
 			Dispose();
 		}
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 	}
 
 	public unsafe System.Int32 WKID {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKID", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKID", Handle);
 			var res =  CoreRT_SpatialReference_getWKID( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -187,11 +186,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.String WKText {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKText", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKText", Handle);
 			var res =  Interop.ConvertString(CoreRT_SpatialReference_getWKText( this, &outErrorHandle));
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -199,12 +198,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe CoreSpatialReference BaseGeographic {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getBaseGeographic", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getBaseGeographic", Handle);
 			var res = CoreRT_SpatialReference_getBaseGeographic( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 			CoreSpatialReference __result0 = CoreSpatialReference.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return __result0;
 		}
 	}
@@ -216,12 +215,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	internal unsafe CoreEnvelope Extent {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getExtent", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getExtent", Handle);
 			var res = CoreRT_SpatialReference_getExtent( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 			CoreEnvelope __result0 = CoreEnvelope.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return __result0;
 		}
 	}
@@ -229,11 +228,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Boolean HasVertical {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHasVertical", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHasVertical", Handle);
 			var res =  CoreRT_SpatialReference_getHasVertical( this, &outErrorHandle) != 0;
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -241,11 +240,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Boolean IsGeographic {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsGeographic", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsGeographic", Handle);
 			var res =  CoreRT_SpatialReference_getIsGeographic( this, &outErrorHandle) != 0;
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -253,11 +252,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Boolean IsPannable {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsPannable", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsPannable", Handle);
 			var res =  CoreRT_SpatialReference_getIsPannable( this, &outErrorHandle) != 0;
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -265,11 +264,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Boolean IsProjected {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsProjected", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsProjected", Handle);
 			var res =  CoreRT_SpatialReference_getIsProjected( this, &outErrorHandle) != 0;
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -277,11 +276,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Double Resolution {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getResolution", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getResolution", Handle);
 			var res =  CoreRT_SpatialReference_getResolution( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -289,11 +288,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Double Tolerance {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getTolerance", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getTolerance", Handle);
 			var res =  CoreRT_SpatialReference_getTolerance( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -301,12 +300,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe CoreUnit Unit {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnit", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnit", Handle);
 			var res = CoreRT_SpatialReference_getUnit( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 			CoreUnit __result0 = CoreUnit.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return __result0;
 		}
 	}
@@ -315,12 +314,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe CoreDictionary UnknownJSON {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnknownJSON", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnknownJSON", Handle);
 			var res = CoreRT_SpatialReference_getUnknownJSON( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 			CoreDictionary __result0 = CoreDictionary.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return __result0;
 		}
 	}
@@ -329,12 +328,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe CoreDictionary UnsupportedJSON {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnsupportedJSON", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnsupportedJSON", Handle);
 			var res = CoreRT_SpatialReference_getUnsupportedJSON( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 			CoreDictionary __result0 = CoreDictionary.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return __result0;
 		}
 	}
@@ -342,11 +341,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Double VerticalResolution {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalResolution", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalResolution", Handle);
 			var res =  CoreRT_SpatialReference_getVerticalResolution( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -354,11 +353,11 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Double VerticalTolerance {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalTolerance", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalTolerance", Handle);
 			var res =  CoreRT_SpatialReference_getVerticalTolerance( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
@@ -366,12 +365,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe CoreLinearUnit VerticalUnit {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalUnit", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalUnit", Handle);
 			var res = CoreRT_SpatialReference_getVerticalUnit( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 			CoreLinearUnit __result0 = CoreLinearUnit.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return __result0;
 		}
 	}
@@ -379,22 +378,22 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	public unsafe System.Int32 VerticalWKID {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalWKID", Handle);
+			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalWKID", Handle);
 			var res =  CoreRT_SpatialReference_getVerticalWKID( this, &outErrorHandle);
-			Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
-			Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
 		}
 	}
 
 	public static unsafe CoreSpatialReference FromJSON(System.String json) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_fromJSON", IntPtr.Zero);
-		var res = CoreRT_SpatialReference_fromJSON(Interop.PassStringToCore(json), &outErrorHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_fromJSON", IntPtr.Zero);
+		var res = NativeFromJSON(Interop.PassStringToCore(json), &outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
 		CoreSpatialReference __result0 = CoreSpatialReference.PrivateCreateFromHandle(res);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return __result0;
 	}
 
@@ -407,24 +406,24 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// <param name="point">
 	/// The point for which to evaluate the converge angle.
 	/// </param>
-	public unsafe System.Double GetConvergenceAngle(Esri.ArcGISRuntime.Internal.CorePoint point) {
+	public unsafe System.Double GetConvergenceAngle(CorePoint point) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getConvergenceAngle", Handle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getConvergenceAngle", Handle);
 		var res =  CoreRT_SpatialReference_getConvergenceAngle( this, point, &outErrorHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
 		System.GC.KeepAlive(point);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
 	public unsafe System.Int64 GetHash() {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHash", Handle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHash", Handle);
 		var res =  CoreRT_SpatialReference_getHash(this, &outErrorHandle);
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
@@ -439,12 +438,12 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public unsafe System.Boolean IsEqual(CoreSpatialReference right) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isEqual", Handle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isEqual", Handle);
 		var res =  CoreRT_SpatialReference_isEqual(this, right, &outErrorHandle) != 0;
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
 		System.GC.KeepAlive(right);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
@@ -459,10 +458,10 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public static unsafe System.Boolean IsValidVerticalWKID(System.Int32 wkid) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidVerticalWKID", IntPtr.Zero);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidVerticalWKID", IntPtr.Zero);
 		var res =  CoreRT_SpatialReference_isValidVerticalWKID(wkid, &outErrorHandle) != 0;
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
@@ -477,10 +476,10 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public static unsafe System.Boolean IsValidWKID(System.Int32 wkid) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKID", IntPtr.Zero);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKID", IntPtr.Zero);
 		var res =  CoreRT_SpatialReference_isValidWKID(wkid, &outErrorHandle) != 0;
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
@@ -495,20 +494,20 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, Esri.ArcGI
 	/// </param>
 	public static unsafe System.Boolean IsValidWKT(System.String wkText) {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKT", IntPtr.Zero);
-		var res =  CoreRT_SpatialReference_isValidWKT(Interop.PassStringToCore(wkText), &outErrorHandle) != 0;
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKT", IntPtr.Zero);
+		var res =  NativeIsValidWKT(Interop.PassStringToCore(wkText), &outErrorHandle) != 0;
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
 	public unsafe System.String ToJSON() {
 		IntPtr outErrorHandle;
-		var callTracer = Esri.ArcGISRuntime.Internal.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_toJSON", Handle);
+		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_toJSON", Handle);
 		var res =  Interop.ConvertString(CoreRT_SpatialReference_toJSON(this, &outErrorHandle));
-		Esri.ArcGISRuntime.Internal.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
-		Esri.ArcGISRuntime.Internal.Interop.CheckError(outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using RuntimeCoreNet.Internal;
-using Windows.Foundation;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -50,7 +48,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe IntPtr CoreRT_SpatialReferenceBuilder_toSpatialReference(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SpatialReferenceBuilder_createFromWKText", ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_SpatialReferenceBuilder_createFromWKText(byte* wkText, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_SpatialReferenceBuilder_createFromWKText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string wkText, IntPtr* outErrorHandle);
         private CoreSpatialReferenceBuilder(IntPtr handle) : base(handle)
         {
         }

@@ -1,4 +1,3 @@
-using Esri.ArcGISRuntime.Internal.Interop;
 using System;
 using System.Runtime.InteropServices;
 
@@ -295,6 +294,6 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     /// </summary>
     [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
     internal static extern unsafe void CoreRT_StatisticsQueryParameters_setWhereClause(IntPtr arg0,
-          byte* arg1,
+          [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string arg1,
           out IntPtr outErrorHandle);
 }

@@ -4,30 +4,19 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Marshalling;
 using System.Runtime.CompilerServices;
 using System.Linq;
-using Esri.ArcGISRuntime.Community;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.Internal.Extensions;
-using Esri.ArcGISRuntime.Internal.JsonExtensions;
 using Esri.ArcGISRuntime.Security;
-using Esri.ArcGISRuntime.Internal.SwiftApiBridge;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Popups;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.UtilityNetwork;
 using System.Data.Common;
-using Esri.ArcGISRuntime.Labeling;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Query;
-using Windows.Foundation;
 using System.Xml.Serialization;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
-using Esri.ArcGISRuntime.Geometry.Codecs;
 using System.Net.Http;
-using Esri.ArcGISRuntime.Internal.NetworkCore;
-using Esri.ArcGISRuntime.Internal.Notifications;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -114,15 +103,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
             private static unsafe extern void CoreRT_Stop_setTimeWindowStart(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
             [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-            internal static unsafe extern Double CoreRT_Stop_getAddedCost(IntPtr __thisHandle_native, byte* __attributeName_native, IntPtr* __outErrorHandle_native);
+            internal static unsafe extern Double CoreRT_Stop_getAddedCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr* __outErrorHandle_native);
             [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-            internal static unsafe extern Double CoreRT_Stop_getCumulativeCost(IntPtr __thisHandle_native, byte* __attributeName_native, IntPtr* __outErrorHandle_native);
+            internal static unsafe extern Double CoreRT_Stop_getCumulativeCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr* __outErrorHandle_native);
             [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-            internal static unsafe extern void CoreRT_Stop_setAddedCost(IntPtr __thisHandle_native, byte* __attributeName_native, Double __addedCost_native, IntPtr* __outErrorHandle_native);
+            internal static unsafe extern void CoreRT_Stop_setAddedCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, Double __addedCost_native, IntPtr* __outErrorHandle_native);
             [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-            internal static unsafe extern void CoreRT_Stop_setName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+            internal static unsafe extern void CoreRT_Stop_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
             [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-            internal static unsafe extern void CoreRT_Stop_setRouteName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+            internal static unsafe extern void CoreRT_Stop_setRouteName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
             #region "Impl Info"
             /// <summary>

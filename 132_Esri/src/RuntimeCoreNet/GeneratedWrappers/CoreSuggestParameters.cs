@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Runtime.InteropObjects;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
@@ -222,7 +221,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long traceKey = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestParameters_setCountryCode", Handle);
                 unsafe
                 {
-                    CoreRT_SuggestParameters_setCountryCode(this, __value_native, &__errorHandleInfo_native);
+                    CoreRT_SuggestParameters_setCountryCodeNative(this, __value_native, &__errorHandleInfo_native);
                 }
                 InteropTrace.Log.EndNativeCall(traceKey, IntPtr.Zero, __errorHandleInfo_native);
                 GC.KeepAlive(this);

@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Runtime.InteropObjects;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;

@@ -1,4 +1,3 @@
-using RuntimeCoreNet.PlatformFunctions;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
@@ -100,7 +99,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
             // A failed type query throws here, before the switch, so dispatch never runs on a type
             // value from a failed call.
-            Interop.CheckError(errorInfoHandle, throwException: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
             CoreSymbolLayer wrapperForHandle;
             // Each case maps one CoreSymbolLayerType value to its wrapper. A value not listed here
@@ -175,7 +174,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps this wrapper reachable until the native call has returned, so collection
                 // cannot release its handle while native code still uses it.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
             }
             set
@@ -186,7 +185,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_SymbolLayer_setColorLocked(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
         /// <summary>
@@ -202,7 +201,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __result2 = CoreRT_SymbolLayer_getEnabled(this, &errorInfoHandle) != 0;
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
             }
             set
@@ -212,7 +211,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_SymbolLayer_setEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
         /// <summary>
@@ -228,7 +227,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreSymbolLayerType __result2 = CoreRT_SymbolLayer_getObjectType(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
             }
         }
@@ -248,7 +247,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(this);
             // The second layer is kept alive as well, for the same reason as this one.
             GC.KeepAlive(symbolLayer2);
-            Interop.CheckError(errorInfoHandle, throwException: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             return __result2;
         }
     }

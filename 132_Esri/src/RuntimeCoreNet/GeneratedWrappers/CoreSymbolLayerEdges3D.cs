@@ -1,4 +1,3 @@
-using RuntimeCoreNet.PlatformFunctions;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
@@ -118,7 +117,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Interop.CheckError(errorInfoHandle, throwException: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
         }
         /// <summary>
         /// Constructs a new CoreSymbolLayerEdges3D object with the specified CoreColor and width.
@@ -141,7 +140,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Interop.CheckError(errorInfoHandle, throwException: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
         }
         /// <summary>
         /// Gets or sets the color of the 3D edge layer.
@@ -165,7 +164,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // null colour.
                 CoreColor __result = CoreColor.PrivateCreateFromHandle(__result2);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result;
             }
             set
@@ -178,7 +177,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The assigned colour must also stay reachable, because its handle is what native
                 // code receives.
                 GC.KeepAlive(value);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
         /// <summary>
@@ -200,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 double __result2 = CoreRT_SymbolLayerEdges3D_getWidth(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
             }
             set
@@ -211,7 +210,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_SymbolLayerEdges3D_setWidth(this, value, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
     }

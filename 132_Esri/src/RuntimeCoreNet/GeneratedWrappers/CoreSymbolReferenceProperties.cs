@@ -1,4 +1,3 @@
-using RuntimeCoreNet.PlatformFunctions;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
@@ -111,7 +110,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 Dispose();
             }
-            Interop.CheckError(errorInfoHandle, throwException: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
         }
         /// <summary>
         /// Constructs a new CoreSymbolReferenceProperties object with the specified minimum and maximum scale values.
@@ -134,7 +133,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // CheckError throw.
                 Dispose();
             }
-            Interop.CheckError(errorInfoHandle, throwException: true);
+            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
         }
         /// <summary>
         /// Gets and sets the maximum scale.
@@ -150,7 +149,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native getter has returned.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
             }
             set
@@ -162,7 +161,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_SymbolReferenceProperties_setMaxScale(this, value, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
         /// <summary>
@@ -178,7 +177,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 double __result2 = CoreRT_SymbolReferenceProperties_getMinScale(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
             }
             set
@@ -190,7 +189,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_SymbolReferenceProperties_setMinScale(this, value, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwException: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
     }

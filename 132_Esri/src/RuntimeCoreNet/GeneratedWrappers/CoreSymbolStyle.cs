@@ -12,23 +12,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Interop;
-using Esri.ArcGISRuntime.Internal.Interop.Integration;
-using Esri.ArcGISRuntime.Internal.Interop.Internal;
-using Esri.ArcGISRuntime.Internal.Interop.Jni;
-using Esri.ArcGISRuntime.Internal.Interop.Native;
-using Esri.ArcGISRuntime.Internal.Interop.Portable;
-using Esri.ArcGISRuntime.Internal.Interop.Simple;
-using Esri.ArcGISRuntime.Internal.InteropServices;
-using Esri.ArcGISRuntime.Internal.Js;
-using Esri.ArcGISRuntime.Internal.Js.Json;
-using Esri.ArcGISRuntime.Internal.LibraryNotifications;
-using Esri.ArcGISRuntime.Internal.Net;
-using Esri.ArcGISRuntime.Internal.Net.Http;
-using Esri.ArcGISRuntime.Internal.Net.WebSockets;
-using Esri.ArcGISRuntime.Internal.OpenAccess;
-using Esri.ArcGISRuntime.Internal.Utility;
-using Esri.ArcGISRuntime.Internal.Portability;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -176,7 +159,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr _cppIntegrationWrapper_err;
             var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithStyleLocation", System.IntPtr.Zero);
-            var _cppIntegrationWrapper_r = CoreRT_SymbolStyle_createWithStyleLocation(Interop.PassStringToCore(styleLocation), &_cppIntegrationWrapper_err);
+            var _cppIntegrationWrapper_r = CreateWithStyleLocationNative(Interop.PassStringToCore(styleLocation), &_cppIntegrationWrapper_err);
             InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             
             // As with the portal item overload, the handle is set first so the failure path can
@@ -194,7 +177,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr _cppIntegrationWrapper_err;
             var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithStyleNameAndPortal", System.IntPtr.Zero);
-            var _cppIntegrationWrapper_r = CoreRT_SymbolStyle_createWithStyleNameAndPortal(Interop.PassStringToCore(styleName), portal, &_cppIntegrationWrapper_err);
+            var _cppIntegrationWrapper_r = CreateWithStyleNameAndPortalNative(Interop.PassStringToCore(styleName), portal, &_cppIntegrationWrapper_err);
             InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             // Keeps the portal alive until the native create call is done with it.
             System.GC.KeepAlive(portal);
@@ -478,7 +461,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr _cppIntegrationWrapper_err;
             var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createSymbolStyleFromURL", System.IntPtr.Zero);
-            var valRet = CoreRT_SymbolStyle_createSymbolStyleFromURL(Interop.PassStringToCore(webStyleUrl), &_cppIntegrationWrapper_err);
+            var valRet = CreateSymbolStyleFromURLNative(Interop.PassStringToCore(webStyleUrl), &_cppIntegrationWrapper_err);
             InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, valRet, _cppIntegrationWrapper_err);
             // The wrapper is built before the error check, so the handle is already owned when
             // CheckError runs.
@@ -600,5 +583,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(_cppIntegrationWrapper_err, true, thisHandle);
             return _cppIntegrationWrapper_result;
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_setDoneLoadingCallback", Handle);
+            CoreRT_SymbolStyle_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_setLoadStatusChangedCallback", Handle);
+            CoreRT_SymbolStyle_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

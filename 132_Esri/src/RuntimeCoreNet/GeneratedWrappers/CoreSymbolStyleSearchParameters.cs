@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is read for the trace before the destroy call, and the trace is closed with
             // HandleDestroyed rather than EndNativeCall.
-            long traceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_destroy", Handle);
+            long traceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_destroy", Handle);
             CoreRT_SymbolStyleSearchParameters_destroy((System.IntPtr) this, errorInfoHandle);
-            Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.HandleDestroyed(traceSequence, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceSequence, Handle);
         }
         /// <summary>
         /// This is empty because this file's members register no callbacks with the native side.
@@ -117,10 +117,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr result;
             System.IntPtr error;
     // The trace is begun with a zero handle because the native object does not exist yet.
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_create", System.IntPtr.Zero);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_create", System.IntPtr.Zero);
 
             result = CoreRT_SymbolStyleSearchParameters_create(&error);
-            Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
     // The handle is stored even when an error came back, so that Dispose below has the handle it
     // must release.
     SetHandle(result);
@@ -131,7 +131,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // This runs after Dispose, so by the time the error surfaces the partly created native
             // object has already been released.
-            Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
         }
 
         /// <summary>
@@ -139,42 +139,42 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// accessor below follows the same order: trace begin, native call, trace end, wrap or
         /// convert, KeepAlive, then the error check last.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Core.CoreVector  Categories
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreVector  Categories
         {
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategories", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategories", Handle);
 
                 // The wrapper itself is passed where the native side expects this object's handle.
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getCategories(this, &error);
                 // The returned handle is logged to the trace. Calls that return a boolean or
                 // nothing log zero instead.
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
                 // The result is wrapped before the error check, so a returned handle already has a
                 // managed owner if the check ends the call.
-                Esri.ArcGISRuntime.Core.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
                 // This keeps the wrapper reachable until the native call has returned. Without it,
                 // the GC could finalize the wrapper and destroy the handle while the call is still
                 // using it.
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategories", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategories", Handle);
 
                 // The vector is passed by its handle only.
                 CoreRT_SymbolStyleSearchParameters_setCategories(this, value, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 // This keeps the vector alive for the same reason as this object. During the call,
                 // only its handle is referenced, so it could otherwise be finalized mid-call.
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
@@ -186,28 +186,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategoriesStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategoriesStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getCategoriesStrictlyMatch(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 // Any non-zero byte reads as true, so 1 and 2 both give true and only 0 gives
                 // false.
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategoriesStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategoriesStrictlyMatch", Handle);
 
                 // The setter always sends exactly 1 or 0, never any other non-zero byte.
                 CoreRT_SymbolStyleSearchParameters_setCategoriesStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
@@ -219,14 +219,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getIsEmpty", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getIsEmpty", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getIsEmpty(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 // The conversion uses the same non-zero test as the strict-match getters.
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
@@ -236,31 +236,31 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Keys uses the same handle and KeepAlive sequence as Categories, including keeping the
         /// passed vector alive in the setter.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Core.CoreVector  Keys
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreVector  Keys
         {
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeys", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeys", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getKeys(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                Esri.ArcGISRuntime.Core.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeys", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeys", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setKeys(this, value, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
@@ -273,56 +273,56 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeysStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeysStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getKeysStrictlyMatch(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeysStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeysStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setKeysStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
         /// <summary>
         /// Names uses the same handle and KeepAlive sequence as Categories.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Core.CoreVector  Names
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreVector  Names
         {
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNames", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNames", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getNames(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                Esri.ArcGISRuntime.Core.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNames", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNames", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setNames(this, value, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
@@ -335,56 +335,56 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNamesStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNamesStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getNamesStrictlyMatch(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNamesStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNamesStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setNamesStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
         /// <summary>
         /// SymbolClasses uses the same handle and KeepAlive sequence as Categories.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Core.CoreVector  SymbolClasses
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreVector  SymbolClasses
         {
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClasses", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClasses", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getSymbolClasses(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                Esri.ArcGISRuntime.Core.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClasses", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClasses", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setSymbolClasses(this, value, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
@@ -397,56 +397,56 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClassesStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClassesStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getSymbolClassesStrictlyMatch(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClassesStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClassesStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setSymbolClassesStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
         /// <summary>
         /// Tags uses the same handle and KeepAlive sequence as Categories.
         /// </summary>
-        public unsafe Esri.ArcGISRuntime.Core.CoreVector  Tags
+        public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreVector  Tags
         {
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTags", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTags", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getTags(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                Esri.ArcGISRuntime.Core.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTags", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTags", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setTags(this, value, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
 
@@ -459,25 +459,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTagsStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTagsStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getTagsStrictlyMatch(this, &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
             }
 
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTagsStrictlyMatch", Handle);
+    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTagsStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setTagsStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                Esri.ArcGISRuntime.Interop.Core.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.Interop.CheckError(error, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
         }
     }

@@ -3,10 +3,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExtensionMethods;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Managed;
-using Esri.ArcGISRuntime.Internal.UI;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -348,12 +348,12 @@ internal sealed class CoreTableDescription : CoreWrapperBase
     /// Interop.PassStringToCore.
     /// </summary>
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TableDescription_createSpatialWithName", ExactSpelling = true)]
-    internal static extern unsafe IntPtr CoreRT_TableDescription_createSpatialWithName(byte* __name_native, IntPtr __spatialReference_native, CoreGeometryType __geometryType_native, IntPtr* __outErrorHandle_native);
+    internal static extern unsafe IntPtr CoreRT_TableDescription_createSpatialWithName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr __spatialReference_native, CoreGeometryType __geometryType_native, IntPtr* __outErrorHandle_native);
 
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TableDescription_createWithName", ExactSpelling = true)]
-    internal static extern unsafe IntPtr CoreRT_TableDescription_createWithName(byte* __name_native, IntPtr* __outErrorHandle_native);
+    internal static extern unsafe IntPtr CoreRT_TableDescription_createWithName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr* __outErrorHandle_native);
 
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TableDescription_setTableName", ExactSpelling = true)]
-    internal static extern unsafe void CoreRT_TableDescription_setTableName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+    internal static extern unsafe void CoreRT_TableDescription_setTableName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 }
 }

@@ -205,6 +205,6 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
     /// handles that callers must keep alive across the call.
     /// </summary>
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TableJoinSublayerSource_createWithJoin", ExactSpelling = true)]
-    internal static extern unsafe IntPtr CoreRT_TableJoinSublayerSource_createWithJoin(byte* __leftFieldName_native, IntPtr __leftSublayerSource_native, byte* __rightFieldName_native, IntPtr __rightSublayerSource_native, CoreJoinType __joinType_native, IntPtr* __outErrorHandle_native);
+    internal static extern unsafe IntPtr CoreRT_TableJoinSublayerSource_createWithJoin([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __leftFieldName_native, IntPtr __leftSublayerSource_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __rightFieldName_native, IntPtr __rightSublayerSource_native, CoreJoinType __joinType_native, IntPtr* __outErrorHandle_native);
 }
 }

@@ -78,7 +78,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <return>(TokenCredential) Credential object containing an ArcGIS OAuth token.
     /// This object should be used when making secured service calls</return>
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TokenCredential_createAsync", ExactSpelling = true)]
-    private static unsafe extern IntPtr CoreRT_TokenCredential_createAsync(byte* __url_native, byte* __username_native, byte* __password_native, Int32 __tokenExpirationInterval_native, IntPtr* __outErrorHandle_native);
+    private static unsafe extern IntPtr CoreRT_TokenCredential_createAsync([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __username_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __password_native, Int32 __tokenExpirationInterval_native, IntPtr* __outErrorHandle_native);
 
     /// <summary>
     /// Creates a new instance of the TokenCredential object, which is authenticated to access secured services
@@ -90,7 +90,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <return>(TokenCredential) Credential object containing an ArcGIS OAuth token.
     /// This object should be used when making secured service calls</return>
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TokenCredential_createNetworkSecuredAsync", ExactSpelling = true)]
-    private static unsafe extern IntPtr CoreRT_TokenCredential_createNetworkSecuredAsync(byte* __url_native, byte* __username_native, Int32 __tokenExpirationInterval_native, IntPtr* __outErrorHandle_native);
+    private static unsafe extern IntPtr CoreRT_TokenCredential_createNetworkSecuredAsync([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __username_native, Int32 __tokenExpirationInterval_native, IntPtr* __outErrorHandle_native);
 
     /// <summary>
     /// Creates a new instance of the TokenCredential object, which is authenticated to access secured services
@@ -103,7 +103,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <return>(TokenCredential) Credential object containing an ArcGIS OAuth token.
     /// This object should be used when making secured service calls</return>
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TokenCredential_createWithChallengeAsync", ExactSpelling = true)]
-    private static unsafe extern IntPtr CoreRT_TokenCredential_createWithChallengeAsync(IntPtr __challenge_native, byte* __username_native, byte* __password_native, Int32 __tokenExpirationInterval_native, IntPtr* __outErrorHandle_native);
+    private static unsafe extern IntPtr CoreRT_TokenCredential_createWithChallengeAsync(IntPtr __challenge_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __username_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __password_native, Int32 __tokenExpirationInterval_native, IntPtr* __outErrorHandle_native);
     #endregion Ctor
 
     #region Properties

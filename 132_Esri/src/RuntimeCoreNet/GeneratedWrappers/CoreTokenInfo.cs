@@ -87,7 +87,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <param name="expirationDate">expirationDate</param>.
     /// <param name="isSslRequired">isSslRequired</param>.
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TokenInfo_create", ExactSpelling = true)]
-    private static unsafe extern IntPtr CoreRT_TokenInfo_create(byte* __accessToken_native, IntPtr __expirationDate_native, sbyte __isSslRequired_native, IntPtr* __outErrorHandle_native);
+    private static unsafe extern IntPtr CoreRT_TokenInfo_create([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __accessToken_native, IntPtr __expirationDate_native, sbyte __isSslRequired_native, IntPtr* __outErrorHandle_native);
     #endregion Ctor
 
     /// <summary>

@@ -60,7 +60,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
             long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_destroy", Handle);
-            CoreRT_TrackingDistance_destroy(GetNativePointer(), errorInfoHandle);
+            CoreRT_TrackingDistance_destroy(Handle, errorInfoHandle);
             InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, Handle);
         }
 
@@ -102,7 +102,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 string returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayText", Handle);
-                returnValue = Interop.ConvertString(CoreRT_TrackingDistance_getDisplayText(GetNativePointer(), &outErrorHandle));
+                returnValue = Interop.ConvertString(CoreRT_TrackingDistance_getDisplayText(Handle, &outErrorHandle));
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -122,7 +122,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreLinearUnit returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayTextUnits", Handle);
-                IntPtr ptr = CoreRT_TrackingDistance_getDisplayTextUnits(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingDistance_getDisplayTextUnits(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreLinearUnit.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -143,7 +143,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 double returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDistance", Handle);
-                returnValue = CoreRT_TrackingDistance_getDistance(GetNativePointer(), &outErrorHandle);
+                returnValue = CoreRT_TrackingDistance_getDistance(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

@@ -69,7 +69,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
             long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_destroy", Handle);
-            CoreRT_TrackingProgress_destroy(GetNativePointer(), errorInfoHandle);
+            CoreRT_TrackingProgress_destroy(Handle, errorInfoHandle);
             InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, Handle);
         }
 
@@ -109,7 +109,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreTrackingDistance returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingDistance", Handle);
-                IntPtr ptr = CoreRT_TrackingProgress_getRemainingDistance(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingProgress_getRemainingDistance(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreTrackingDistance.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -128,7 +128,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CorePolyline returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingGeometry", Handle);
-                IntPtr ptr = CoreRT_TrackingProgress_getRemainingGeometry(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingProgress_getRemainingGeometry(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CorePolyline.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -147,7 +147,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 double returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingTime", Handle);
-                returnValue = CoreRT_TrackingProgress_getRemainingTime(GetNativePointer(), &outErrorHandle);
+                returnValue = CoreRT_TrackingProgress_getRemainingTime(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -165,7 +165,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CorePolyline returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getTraversedGeometry", Handle);
-                IntPtr ptr = CoreRT_TrackingProgress_getTraversedGeometry(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingProgress_getTraversedGeometry(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CorePolyline.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);

@@ -325,7 +325,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
                 long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_destroy", Handle);
-                CoreRT_TrackingStatus_destroy(GetNativePointer(), errorInfoHandle);
+                CoreRT_TrackingStatus_destroy(Handle, errorInfoHandle);
                 InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, Handle);
                 SetHandle(IntPtr.Zero);
             }
@@ -373,7 +373,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 bool returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getApproachingFinalDestination", Handle);
-                returnValue = CoreRT_TrackingStatus_getApproachingFinalDestination(GetNativePointer(), &outErrorHandle) != 0;
+                returnValue = CoreRT_TrackingStatus_getApproachingFinalDestination(Handle, &outErrorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -391,7 +391,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 int returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getCurrentManeuverIndex", Handle);
-                returnValue = CoreRT_TrackingStatus_getCurrentManeuverIndex(GetNativePointer(), &outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getCurrentManeuverIndex(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -409,7 +409,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreTrackingProgress returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationProgress", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getDestinationProgress(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getDestinationProgress(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -428,7 +428,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreDestinationStatus returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationStatus", Handle);
-                returnValue = CoreRT_TrackingStatus_getDestinationStatus(GetNativePointer(), &outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getDestinationStatus(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -446,7 +446,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreLocation returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDisplayLocation", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getDisplayLocation(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getDisplayLocation(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreLocation.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -470,7 +470,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 bool returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsOnRoute", Handle);
-                returnValue = CoreRT_TrackingStatus_getIsOnRoute(GetNativePointer(), &outErrorHandle) != 0;
+                returnValue = CoreRT_TrackingStatus_getIsOnRoute(Handle, &outErrorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -488,7 +488,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 bool returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsRouteCalculating", Handle);
-                returnValue = CoreRT_TrackingStatus_getIsRouteCalculating(GetNativePointer(), &outErrorHandle) != 0;
+                returnValue = CoreRT_TrackingStatus_getIsRouteCalculating(Handle, &outErrorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -506,7 +506,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreLocation returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getLocationOnRoute", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getLocationOnRoute(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getLocationOnRoute(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreLocation.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -525,7 +525,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreTrackingProgress returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getManeuverProgress", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getManeuverProgress(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getManeuverProgress(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -544,7 +544,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 int returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRemainingDestinationCount", Handle);
-                returnValue = CoreRT_TrackingStatus_getRemainingDestinationCount(GetNativePointer(), &outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getRemainingDestinationCount(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -562,7 +562,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreTrackingProgress returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteProgress", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getRouteProgress(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getRouteProgress(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -581,7 +581,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreRouteResult returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteResult", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getRouteResult(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getRouteResult(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreRouteResult.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -600,7 +600,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr outErrorHandle;
                 CoreArray returnValue;
                 long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getStopIndexesAtNextDestination", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getStopIndexesAtNextDestination(GetNativePointer(), &outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getStopIndexesAtNextDestination(Handle, &outErrorHandle);
                 InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
                 returnValue = CoreArray.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Windows.Foundation;
-using Windows.Foundation.Collections;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -427,5 +425,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(__this);
             InteropTrace.Log.EndCallback(callbackStartCounter);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the OriginCameraChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetOriginCameraChangedCallback(ICoreCallback_TransformationMatrixCameraController_OriginCameraChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTransformationMatrixCameraController_OriginCameraChanged;
+                _weakOriginCameraChangedCallback = new System.WeakReference<ICoreCallback_TransformationMatrixCameraController_OriginCameraChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakOriginCameraChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrixCameraController_setOriginCameraChangedCallback", Handle);
+            CoreRT_TransformationMatrixCameraController_setOriginCameraChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the TranslationFactorChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTranslationFactorChangedCallback(ICoreCallback_TransformationMatrixCameraController_TranslationFactorChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTransformationMatrixCameraController_TranslationFactorChanged;
+                _weakTranslationFactorChangedCallback = new System.WeakReference<ICoreCallback_TransformationMatrixCameraController_TranslationFactorChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTranslationFactorChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrixCameraController_setTranslationFactorChangedCallback", Handle);
+            CoreRT_TransformationMatrixCameraController_setTranslationFactorChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

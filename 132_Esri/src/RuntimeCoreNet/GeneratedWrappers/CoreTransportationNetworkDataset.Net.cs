@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Windows.Foundation;
-using Windows.Foundation.Collections;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -33,19 +33,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getDescription", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreInteropString CoreRT_TravelMode_getDescription(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TravelMode_getDescription(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getDistanceAttributeName", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreInteropString CoreRT_TravelMode_getDistanceAttributeName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TravelMode_getDistanceAttributeName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getImpedanceAttributeName", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreInteropString CoreRT_TravelMode_getImpedanceAttributeName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TravelMode_getImpedanceAttributeName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getName", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreInteropString CoreRT_TravelMode_getName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TravelMode_getName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getOutputGeometryPrecision", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -57,15 +57,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getTimeAttributeName", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreInteropString CoreRT_TravelMode_getTimeAttributeName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TravelMode_getTimeAttributeName(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getType", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreInteropString CoreRT_TravelMode_getType(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TravelMode_getType(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_getUTurnPolicy", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe Esri.ArcGISRuntime.CoreUTurnPolicy CoreRT_TravelMode_getUTurnPolicy(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe CoreUTurnPolicy CoreRT_TravelMode_getUTurnPolicy(System.IntPtr thisHandle, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         /// <summary>
         /// The native flag is a signed byte rather than a bool; the property converts it in both
@@ -93,7 +93,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setUTurnPolicy", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_TravelMode_setUTurnPolicy(System.IntPtr thisHandle, Esri.ArcGISRuntime.CoreUTurnPolicy value, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_TravelMode_setUTurnPolicy(System.IntPtr thisHandle, CoreUTurnPolicy value, /* Utf8PlatformString */ System.IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setUseHierarchy", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -104,22 +104,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// so the buffer must stay valid for the whole call.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setDescription", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_TravelMode_setDescription_Native(System.IntPtr __thisHandle_native, byte*  __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_TravelMode_setDescription_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setDistanceAttributeName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_TravelMode_setDistanceAttributeName_Native(System.IntPtr __thisHandle_native, byte*  __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_TravelMode_setDistanceAttributeName_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setImpedanceAttributeName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_TravelMode_setImpedanceAttributeName_Native(System.IntPtr __thisHandle_native, byte*  __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_TravelMode_setImpedanceAttributeName_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_TravelMode_setName_Native(System.IntPtr __thisHandle_native, byte*  __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_TravelMode_setName_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setTimeAttributeName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_TravelMode_setTimeAttributeName_Native(System.IntPtr __thisHandle_native, byte*  __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_TravelMode_setTimeAttributeName_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TravelMode_setType", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_TravelMode_setType_Native(System.IntPtr __thisHandle_native, byte*  __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_TravelMode_setType_Native(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, /* Utf8PlatformString */ System.IntPtr* __outErrorHandle_native);
 
         /// \endcond
 
@@ -134,11 +134,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_destroy", Handle);
+            var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_destroy", Handle);
             CoreRT_TravelMode_destroy((System.IntPtr)this, errorInfoHandle);
             // Handle is only read here as a value for the trace after the native object has been
             // freed; it is not passed back to native code.
-            Esri.ArcGISRuntime.InteropTrace.Log.HandleDestroyed(InteropLog_token, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(InteropLog_token, Handle);
         }
 
         /// <summary>
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // create call returns.
             System.IntPtr __tempErrorHandle;
             // The call is logged against a zero handle because this object has no handle yet.
-            var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_create", System.IntPtr.Zero);
+            var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_create", System.IntPtr.Zero);
             var __resultNative = CoreRT_TravelMode_create(&__tempErrorHandle);
-            Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
             // The handle is set before the error check so that the Dispose call below has a native
             // object to release when creation reports an error.
             SetHandle(__resultNative);
@@ -193,7 +193,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             // Interop check error
-            Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
         }
 
         /// <summary>
@@ -205,11 +205,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getAttributeParameterValues", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getAttributeParameterValues", Handle);
                 var __resultNative = CoreRT_TravelMode_getAttributeParameterValues((System.IntPtr)this,  &__tempErrorHandle);
                 // Vector getters log the raw returned handle as the result. The string, number and
                 // enum getters log zero instead, because their results are not handles.
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
 
                 // The wrapper is built before the error check, so a handle returned together with
                 // an error is already held by a wrapper when the check runs.
@@ -222,18 +222,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setAttributeParameterValues", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setAttributeParameterValues", Handle);
                 // The vector is converted to its raw handle for the call; the native side receives
                 // only that handle.
                 CoreRT_TravelMode_setAttributeParameterValues((System.IntPtr)this, (System.IntPtr) value, &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
                 // The vector is passed to native code only as a raw handle, so it is kept
@@ -242,7 +242,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(value);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -255,32 +255,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDescription", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDescription", Handle);
                 // The native string result is converted before the call is logged as ended, so the
                 // trace covers the conversion as well.
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getDescription((System.IntPtr)this,  &__tempErrorHandle));
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDescription", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDescription", Handle);
                 // The string goes through Interop.PassStringToCore before the native call; the
                 // error slot is checked only after the trace has been closed.
-                CoreRT_TravelMode_setDescription((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                CoreRT_TravelMode_setDescription_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -293,28 +293,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDistanceAttributeName", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDistanceAttributeName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getDistanceAttributeName((System.IntPtr)this,  &__tempErrorHandle));
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDistanceAttributeName", Handle);
-                CoreRT_TravelMode_setDistanceAttributeName((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDistanceAttributeName", Handle);
+                CoreRT_TravelMode_setDistanceAttributeName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -327,28 +327,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getImpedanceAttributeName", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getImpedanceAttributeName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getImpedanceAttributeName((System.IntPtr)this,  &__tempErrorHandle));
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setImpedanceAttributeName", Handle);
-                CoreRT_TravelMode_setImpedanceAttributeName((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setImpedanceAttributeName", Handle);
+                CoreRT_TravelMode_setImpedanceAttributeName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -361,28 +361,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getName", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getName((System.IntPtr)this,  &__tempErrorHandle));
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setName", Handle);
-                CoreRT_TravelMode_setName((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setName", Handle);
+                CoreRT_TravelMode_setName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -395,32 +395,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getOutputGeometryPrecision", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getOutputGeometryPrecision", Handle);
                 // The precision is returned as the native value with no conversion, so 0 and -1
                 // come back exactly as they were stored.
                 var __result = CoreRT_TravelMode_getOutputGeometryPrecision((System.IntPtr)this,  &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setOutputGeometryPrecision", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setOutputGeometryPrecision", Handle);
                 // The value is passed through without a range check here, so 0 and -1 reach native
                 // code with the meanings given in the summary above.
                 CoreRT_TravelMode_setOutputGeometryPrecision((System.IntPtr)this, value, &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -433,9 +433,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getRestrictionAttributeNames", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getRestrictionAttributeNames", Handle);
                 var __resultNative = CoreRT_TravelMode_getRestrictionAttributeNames((System.IntPtr)this,  &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
 
                 var __result = CoreVector.PrivateCreateFromHandle(__resultNative);
 
@@ -445,16 +445,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setRestrictionAttributeNames", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setRestrictionAttributeNames", Handle);
                 CoreRT_TravelMode_setRestrictionAttributeNames((System.IntPtr)this, (System.IntPtr) value, &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
                 // The same reason as for the other vector setter applies: the vector's handle is
@@ -463,7 +463,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(value);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -476,30 +476,30 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getTimeAttributeName", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getTimeAttributeName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getTimeAttributeName((System.IntPtr)this,  &__tempErrorHandle));
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setTimeAttributeName", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setTimeAttributeName", Handle);
                 // This follows the same order as every setter: log, call, close the trace, keep
                 // the wrapper alive, then check the error slot.
-                CoreRT_TravelMode_setTimeAttributeName((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                CoreRT_TravelMode_setTimeAttributeName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -512,30 +512,30 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getType", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getType", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getType((System.IntPtr)this,  &__tempErrorHandle));
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setType", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setType", Handle);
                 // The string is not checked against the listed types in this wrapper; any value is
                 // handed on to native code.
-                CoreRT_TravelMode_setType((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                CoreRT_TravelMode_setType_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -548,30 +548,30 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUTurnPolicy", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUTurnPolicy", Handle);
                 var __result = CoreRT_TravelMode_getUTurnPolicy((System.IntPtr)this,  &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUTurnPolicy", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUTurnPolicy", Handle);
                 // The enum value is passed through unchecked, including values that are not named
                 // members of CoreUTurnPolicy.
                 CoreRT_TravelMode_setUTurnPolicy((System.IntPtr)this, value, &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
 
@@ -584,31 +584,31 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUseHierarchy", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUseHierarchy", Handle);
                 // The flag crosses the boundary as a signed byte: zero reads as false, and any
                 // non-zero value reads as true.
                 var __result = CoreRT_TravelMode_getUseHierarchy((System.IntPtr)this,  &__tempErrorHandle) != 0;
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
 
                 return __result;
             }
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUseHierarchy", Handle);
+                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUseHierarchy", Handle);
                 // The setter always writes exactly 1 or 0, whatever the getter would accept.
                 CoreRT_TravelMode_setUseHierarchy((System.IntPtr)this, (value ? (sbyte) 1 : (sbyte) 0), &__tempErrorHandle);
-                Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
                 // Interop check error
-                Esri.ArcGISRuntime.Interop.CheckError(__tempErrorHandle, true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__tempErrorHandle, true);
             }
         }
     }

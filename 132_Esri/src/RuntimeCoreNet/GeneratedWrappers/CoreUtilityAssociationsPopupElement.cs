@@ -38,10 +38,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe extern void CoreRT_UtilityAssociationsPopupElement_setDisplayCount(nint thisHandle, int value, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_UtilityAssociationsPopupElement_setDescription")]
-        internal static unsafe extern void CoreRT_UtilityAssociationsPopupElement_setDescription_Native(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static unsafe extern void CoreRT_UtilityAssociationsPopupElement_setDescription_Native(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_UtilityAssociationsPopupElement_setTitle")]
-        internal static unsafe extern void CoreRT_UtilityAssociationsPopupElement_setTitle_Native(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static unsafe extern void CoreRT_UtilityAssociationsPopupElement_setTitle_Native(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         private CoreUtilityAssociationsPopupElement(nint handle) : base(handle)
         {
@@ -53,7 +53,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static CoreUtilityAssociationsPopupElement? PrivateCreateFromHandle(nint handle)
         {
             CoreUtilityAssociationsPopupElement? result = null;
-            if (handle != Handle.Zero)
+            if (handle != IntPtr.Zero)
             {
                 result = new CoreUtilityAssociationsPopupElement(handle);
             }
@@ -74,12 +74,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// does. The real handle is attached only after the create call returns.
         /// </summary>
         public unsafe CoreUtilityAssociationsPopupElement(CoreArray associationFilters)
-            : this(Handle.Zero)
+            : this(IntPtr.Zero)
         {
             nint associationFilters_native = (nint)associationFilters;
             
-            nint __errorInfoHandle = Handle.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_create", Handle.Zero);
+            nint __errorInfoHandle = IntPtr.Zero;
+            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_create", IntPtr.Zero);
             nint __result = CoreRT_UtilityAssociationsPopupElement_create(associationFilters_native, &__errorInfoHandle);
             InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
             // Keeps the filter array reachable until the native create has finished with its
@@ -88,7 +88,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The handle is attached even on failure so the Dispose below can release whatever the
             // engine returned before the error is thrown.
             SetHandle(__result);
-            if (__errorInfoHandle != Handle.Zero)
+            if (__errorInfoHandle != IntPtr.Zero)
             {
                 Dispose();
             }
@@ -101,7 +101,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getAssociationFilters", Handle);
                 nint __result = CoreRT_UtilityAssociationsPopupElement_getAssociationFilters(this, &__errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
@@ -120,7 +120,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getAssociationsFilterResults", Handle);
                 nint __result = CoreRT_UtilityAssociationsPopupElement_getAssociationsFilterResults(this, &__errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
@@ -135,25 +135,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getDescription", Handle);
                 CoreInteropString __result = CoreRT_UtilityAssociationsPopupElement_getDescription(this, &__errorInfoHandle);
                 // The native string is converted right after the call. The trace is given
                 // Handle.Zero because the result is not a handle.
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __returnValue;
             }
             set
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setDescription", Handle);
                 // Any validation of the new description happens in the engine and comes back
                 // through the error slot.
-                CoreRT_UtilityAssociationsPopupElement_setDescription(this, Interop.PassStringToCore(value), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                CoreRT_UtilityAssociationsPopupElement_setDescription_Native(this, Interop.PassStringToCore(value), &__errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -163,10 +163,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getDisplayCount", Handle);
                 int __result = CoreRT_UtilityAssociationsPopupElement_getDisplayCount(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 int __returnValue = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -174,12 +174,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setDisplayCount", Handle);
                 // The count is not range-checked here. Any rejection comes back through the error
                 // slot.
                 CoreRT_UtilityAssociationsPopupElement_setDisplayCount(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -189,21 +189,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getTitle", Handle);
                 CoreInteropString __result = CoreRT_UtilityAssociationsPopupElement_getTitle(this, &__errorInfoHandle);
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __returnValue;
             }
             set
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setTitle", Handle);
-                CoreRT_UtilityAssociationsPopupElement_setTitle(this, Interop.PassStringToCore(value), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                CoreRT_UtilityAssociationsPopupElement_setTitle_Native(this, Interop.PassStringToCore(value), &__errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -211,7 +211,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         public unsafe CoreTask FetchAssociationsFilterResultsAsync()
         {
-            nint __errorInfoHandle = Handle.Zero;
+            nint __errorInfoHandle = IntPtr.Zero;
             long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_fetchAssociationsFilterResultsAsync", Handle);
               // Roots this wrapper for as long as the native task runs, so the element cannot be
               // collected while the engine still works on it. The root must be freed exactly once:

@@ -46,7 +46,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static CoreUtilityCategory? PrivateCreateFromHandle(nint handle)
         {
             CoreUtilityCategory? result = null;
-            if (handle != Handle.Zero)
+            if (handle != IntPtr.Zero)
             {
                 result = new CoreUtilityCategory(handle);
             }
@@ -62,11 +62,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategory_getName", Handle);
                 CoreInteropString __result = CoreRT_UtilityCategory_getName(this, &__errorInfoHandle);
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __returnValue;

@@ -19,7 +19,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe extern CoreUtilityCategoryComparisonOperator CoreRT_UtilityCategoryComparison_getComparisonOperator(nint thisHandle, nint* outErrorHandle);
         
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_UtilityCategoryComparison_createWithCategoryName")]
-        internal static unsafe extern nint CoreRT_UtilityCategoryComparison_createWithCategoryName_Native(byte* __categoryName_native, CoreUtilityCategoryComparisonOperator __comparisonOperator_native, nint* __outErrorHandle_native);
+        internal static unsafe extern nint CoreRT_UtilityCategoryComparison_createWithCategoryName_Native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __categoryName_native, CoreUtilityCategoryComparisonOperator __comparisonOperator_native, nint* __outErrorHandle_native);
         
         private CoreUtilityCategoryComparison(nint handle) : base(handle)
         {
@@ -28,7 +28,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static CoreUtilityCategoryComparison? PrivateCreateFromHandle(nint handle)
         {
             CoreUtilityCategoryComparison? result = null;
-            if (handle != Handle.Zero)
+            if (handle != IntPtr.Zero)
             {
                 result = new CoreUtilityCategoryComparison(handle);
             }
@@ -45,21 +45,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// that wrapper's handle.
         /// </summary>
         public unsafe CoreUtilityCategoryComparison(CoreUtilityCategory category, CoreUtilityCategoryComparisonOperator comparisonOperator)
-            : this(Handle.Zero)
+            : this(IntPtr.Zero)
         {
             // Explicit conversion to the raw handle. The category must stay alive until the call
             // returns, which the KeepAlive below ensures.
             nint category_native = (nint)category;
             
-            nint __errorInfoHandle = Handle.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategory", Handle.Zero);
+            nint __errorInfoHandle = IntPtr.Zero;
+            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategory", IntPtr.Zero);
             nint __result = CoreRT_UtilityCategoryComparison_createWithCategory(category_native, comparisonOperator, &__errorInfoHandle);
             InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
             GC.KeepAlive(category);
             // Attached before the error check so that Dispose can release a partly created native
             // object.
             SetHandle(__result);
-            if (__errorInfoHandle != Handle.Zero)
+            if (__errorInfoHandle != IntPtr.Zero)
             {
                 Dispose();
             }
@@ -71,16 +71,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// GC.KeepAlive is needed.
         /// </summary>
         public unsafe CoreUtilityCategoryComparison(string? categoryName, CoreUtilityCategoryComparisonOperator comparisonOperator)
-            : this(Handle.Zero)
+            : this(IntPtr.Zero)
         {
-            nint __errorInfoHandle = Handle.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategoryName", Handle.Zero);
+            nint __errorInfoHandle = IntPtr.Zero;
+            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategoryName", IntPtr.Zero);
             // Whether a null or unmatched name is rejected is decided natively. A rejection
             // surfaces through the error slot and CheckError.
-            nint __result = CoreRT_UtilityCategoryComparison_createWithCategoryName(Interop.PassStringToCore(categoryName), comparisonOperator, &__errorInfoHandle);
+            nint __result = CoreRT_UtilityCategoryComparison_createWithCategoryName_Native(Interop.PassStringToCore(categoryName), comparisonOperator, &__errorInfoHandle);
             InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
             SetHandle(__result);
-            if (__errorInfoHandle != Handle.Zero)
+            if (__errorInfoHandle != IntPtr.Zero)
             {
                 Dispose();
             }
@@ -91,7 +91,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_getCategory", Handle);
                 nint __result = CoreRT_UtilityCategoryComparison_getCategory(this, &__errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
@@ -108,12 +108,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = Handle.Zero;
+                nint __errorInfoHandle = IntPtr.Zero;
                 long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_getComparisonOperator", Handle);
                 CoreUtilityCategoryComparisonOperator __result = CoreRT_UtilityCategoryComparison_getComparisonOperator(this, &__errorInfoHandle);
                 // The operator is a plain enum value, so the trace gets Handle.Zero instead of a
                 // result handle.
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, Handle.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
                 CoreUtilityCategoryComparisonOperator __returnValue = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);

@@ -69,13 +69,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityDomainNetwork_getTier", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
         internal static unsafe extern IntPtr CoreRT_UtilityDomainNetwork_getTier(
             IntPtr thisHandle,
-            byte* tierName,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string tierName,
             IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityDomainNetwork_getTierGroup", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
         internal static unsafe extern IntPtr CoreRT_UtilityDomainNetwork_getTierGroup(
             IntPtr thisHandle,
-            byte* tierGroupName,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string tierGroupName,
             IntPtr* outErrorHandle);
 
         /// <summary>

@@ -238,7 +238,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoHandle;
             var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTierGroup_getTier", (IntPtr)Handle);
 
-            var resultHandle = CoreRT_UtilityTierGroup_getTier(this, Interop.PassStringToCore(tierName), &errorInfoHandle);
+            var resultHandle = CoreUtilityTierGroup_GetTier(this, Interop.PassStringToCore(tierName), &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(nativeCallTrackingId, resultHandle, errorInfoHandle);
             var result = CoreUtilityTier.PrivateCreateFromHandle(resultHandle);
             // Attempt to keep CLR from collecting CLR object (Look for AccessViolationException while debugging and become dizzy)

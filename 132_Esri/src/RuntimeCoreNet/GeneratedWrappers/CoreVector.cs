@@ -36,7 +36,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private static extern unsafe global::System.SByte CoreRT_Vector_contains(global::System.IntPtr thisHandle, global::System.IntPtr value, global::System.IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Vector_create", ExactSpelling = true)]
-		private static extern unsafe global::System.IntPtr CoreRT_Vector_create(global::RuntimeCoreNet.CoreElementType valueType, global::System.IntPtr* outErrorHandle);
+		private static extern unsafe global::System.IntPtr CoreRT_Vector_create(global::RuntimeCoreNet.GeneratedWrappers.CoreElementType valueType, global::System.IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Vector_destroy", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_Vector_destroy(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
@@ -48,7 +48,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private static extern unsafe global::System.Int64 CoreRT_Vector_getSize(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Vector_getValueType", ExactSpelling = true)]
-		private static extern unsafe global::RuntimeCoreNet.CoreElementType CoreRT_Vector_getValueType(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
+		private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreElementType CoreRT_Vector_getValueType(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Vector_indexOf", ExactSpelling = true)]
 		private static extern unsafe global::System.Int64 CoreRT_Vector_indexOf(global::System.IntPtr thisHandle, global::System.IntPtr value, global::System.IntPtr* outErrorHandle);
@@ -167,7 +167,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// Starts with a zero handle so that the base is initialised before the native object
 		/// exists.
 		/// </summary>
-		public unsafe CoreVector(RuntimeCoreNet.CoreElementType valueType) : this(System.IntPtr.Zero)
+		public unsafe CoreVector(RuntimeCoreNet.GeneratedWrappers.CoreElementType valueType) : this(System.IntPtr.Zero)
 		{
 			System.IntPtr resultHandle;
 			System.IntPtr errorInfoHandle;
@@ -205,7 +205,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 		}
 
-		public unsafe RuntimeCoreNet.CoreElementType ValueType
+		public unsafe RuntimeCoreNet.GeneratedWrappers.CoreElementType ValueType
 		{
 			get
 			{

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Marshalling;
 using Esri.ArcGISRuntime.Ogc;
 
 // WARNING: This file is generated using a source code template!

@@ -42,7 +42,7 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	/// pointer produced by Interop.PassStringToCore.
 	/// </summary>
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WMSFeature_getAttributeValue", ExactSpelling = true)]
-	internal static extern unsafe IntPtr CoreRT_WMSFeature_getAttributeValue(IntPtr __thisHandle_native, byte* __attributeName_native, IntPtr* __outErrorHandle_native);
+	internal static extern unsafe IntPtr CoreRT_WMSFeature_getAttributeValue(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr* __outErrorHandle_native);
 
 	private CoreWMSFeature(IntPtr handle) : base(handle)
 	{

@@ -94,7 +94,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (__outErrorHandle != IntPtr.Zero) { Dispose(); }
             // Throws on any native error, so RegisterInstance below only runs for a successfully
             // created layer.
-            Interop.CheckError(__outErrorHandle, throwImmediately: true);
+            Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             RegisterInstance(__nativeReturn);
         }
 
@@ -114,7 +114,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(layerInfos);
             SetHandle(__nativeReturn);
             if (__outErrorHandle != IntPtr.Zero) { Dispose(); }
-            Interop.CheckError(__outErrorHandle, throwImmediately: true);
+            Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             RegisterInstance(__nativeReturn);
         }
 
@@ -132,7 +132,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(layerNames);
             SetHandle(__nativeReturn);
             if (__outErrorHandle != IntPtr.Zero) { Dispose(); }
-            Interop.CheckError(__outErrorHandle, throwImmediately: true);
+            Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             RegisterInstance(__nativeReturn);
         }
 
@@ -153,7 +153,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // its finalizer from releasing the handle while that call runs. Every member below
                 // does the same.
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
             }
         }
@@ -173,7 +173,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // even when CheckError then throws.
                 CoreDictionary __wrappedReturnValue = CoreDictionary.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
             set
@@ -186,7 +186,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps the dictionary passed in alive until the native setter has taken what it
                 // needs from its handle.
                 GC.KeepAlive(value);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
         }
 
@@ -226,7 +226,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
                 CoreTimeExtent __wrappedReturnValue = CoreTimeExtent.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
         }
@@ -247,7 +247,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __propertyReturn = CoreRT_WMSLayer_getIsTimeFilteringEnabled((nint)this, &__outErrorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
             }
             set
@@ -258,7 +258,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_WMSLayer_setIsTimeFilteringEnabled((nint)this, (sbyte)(value ? 1 : 0), &__outErrorHandle);
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
         }
 
@@ -277,7 +277,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // by this property.
                 CoreVector __wrappedReturnValue = CoreVector.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
         }
@@ -295,7 +295,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
                 CoreVector __wrappedReturnValue = CoreVector.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
         }
@@ -316,7 +316,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreMapServiceImageFormat __propertyReturn = CoreRT_WMSLayer_getPreferredImageFormat((nint)this, &__outErrorHandle);
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
             }
             set
@@ -326,7 +326,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_WMSLayer_setPreferredImageFormat((nint)this, value, &__outErrorHandle);
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
         }
 
@@ -347,7 +347,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long __propertyReturn = CoreRT_WMSLayer_getRefreshInterval((nint)this, &__outErrorHandle);
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
             }
             set
@@ -357,7 +357,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_WMSLayer_setRefreshInterval((nint)this, value, &__outErrorHandle);
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
         }
 
@@ -376,7 +376,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // side.
                 CoreArrayObservable __wrappedReturnValue = CoreArrayObservable.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
         }
@@ -395,7 +395,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __propertyReturn = CoreRT_WMSLayer_getSupportsTimeFiltering((nint)this, &__outErrorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
             }
         }
@@ -413,7 +413,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
                 CoreTimeValue __wrappedReturnValue = CoreTimeValue.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
         }
@@ -434,7 +434,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
                 CoreTimeValue __wrappedReturnValue = CoreTimeValue.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __wrappedReturnValue;
             }
             set
@@ -446,7 +446,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Keeps the time value passed in alive until the native setter returns.
                 GC.KeepAlive(value);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
         }
 
@@ -463,14 +463,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreWMSVersion __propertyReturn = CoreRT_WMSLayer_getVersion((nint)this, &__outErrorHandle);
                 InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, throwImmediately: true);
+                Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
             }
         }
 
         /// <summary>Native Constructor</summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        internal static partial nint CoreRT_WMSLayer_createWithURLAndLayerNames([MarshalUsing(typeof(Interop.UTF8StringMarshaller))] string url, nint layerNames, nint* __outErrorHandle_native);
+        internal static partial nint CoreRT_WMSLayer_createWithURLAndLayerNames([MarshalUsing(typeof(System.Runtime.InteropServices.Marshalling.Utf8StringMarshaller))] string url, nint layerNames, nint* __outErrorHandle_native);
 
         /// <summary>Native (core) handle for WMSLayer.setCustomParameters.</summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -478,6 +478,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>Native (core) handle for WMSLayer.setFullTimeExtentChangedCallback.</summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static partial void CoreRT_WMSLayer_setFullTimeExtentChangedCallback(nint thisHandle, delegate* unmanaged[Cdecl]<nint, void> callback, nint targetHandle, nint* outErrorHandle);
-    }
+    
+        /// <summary>
+        /// Registers or clears the FullTimeExtentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetFullTimeExtentChangedCallback(ICoreCallback_TimeAware_FullTimeExtentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTimeAware_FullTimeExtentChanged;
+                _weakFullTimeExtentChangedCallback = new System.WeakReference<ICoreCallback_TimeAware_FullTimeExtentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakFullTimeExtentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setFullTimeExtentChangedCallback", Handle);
+            CoreRT_WMSLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }
 #pragma warning restore 1591

@@ -1,5 +1,4 @@
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Runtime;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

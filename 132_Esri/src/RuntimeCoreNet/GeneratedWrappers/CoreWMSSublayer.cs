@@ -482,5 +482,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Shared by all instances; maps a native instance id to its single managed wrapper.
         /// </summary>
         private static Esri.ArcGISRuntime.Internal.ReferenceLookupTable<CoreWMSSublayer> _referenceTable = new Esri.ArcGISRuntime.Internal.ReferenceLookupTable<CoreWMSSublayer>();
-    }
+    
+        /// <summary>
+        /// Registers or clears the SubLayerContentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetSubLayerContentChangedCallback(ICoreCallback_LayerContent_SubLayerContentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLayerContent_SubLayerContentChanged;
+                _weakSubLayerContentChangedCallback = new System.WeakReference<ICoreCallback_LayerContent_SubLayerContentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSubLayerContentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setSubLayerContentChangedCallback", Handle);
+            CoreRT_WMSSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

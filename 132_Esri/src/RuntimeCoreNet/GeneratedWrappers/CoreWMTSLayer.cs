@@ -1,7 +1,3 @@
-using RuntimeCoreNet.EventArgsNamespace;
-using RuntimeCoreNet.Extensions;
-using RuntimeCoreNet.Interop;
-using RuntimeCoreNet.Interop.InteropStructs;
 using System;
 using System.Runtime.InteropServices;
 
@@ -54,19 +50,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Interop.PassStringToCore, not a managed string.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLAndLayerId(byte* __url_native, byte* __layerId_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLAndLayerId([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __layerId_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat(byte* __url_native, byte* __layerId_native, CoreTileImageFormat __preferredImageFormat_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __layerId_native, CoreTileImageFormat __preferredImageFormat_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId(byte* __url_native, byte* __layerId_native, byte* __matrixSetId_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __layerId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __matrixSetId_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat(byte* __url_native, byte* __layerId_native, byte* __matrixSetId_native, CoreTileImageFormat __preferredImageFormat_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __layerId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __matrixSetId_native, CoreTileImageFormat __preferredImageFormat_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_WMTSLayer_setLayerId(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_WMTSLayer_setLayerId(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_WMTSLayer_setTileMatrixSetId(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_WMTSLayer_setTileMatrixSetId(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_WMTSLayer_setURL(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_WMTSLayer_setURL(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         /// <summary>
         /// The public constructors call this with IntPtr.Zero. The real handle is attached later by
         /// SetHandle once the native create call returns.

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Internal.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -66,8 +65,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // traced.
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrix_getId(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -88,8 +87,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // trace. KeepAlive still covers the native call.
                 var retVal = CoreRT_WMTSTileMatrix_getScaleDenominator(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Internal.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -96,8 +95,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // records no result handle.
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getDescription(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -114,8 +113,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // traced as the result.
                 var retVal = CoreRT_WMTSTileMatrixSet_getExtent(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // This is null when the native side returns zero, so callers must handle a missing
                 // extent.
                 CoreEnvelope managedRetVal = CoreEnvelope.PrivateCreateFromHandle(retVal);
@@ -137,8 +136,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getId(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -153,8 +152,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getKeywords(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // A zero handle gives a null array, the same as Keywords on the service info.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -171,8 +170,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getSpatialReference(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // A zero handle gives a null spatial reference rather than a default one.
                 CoreSpatialReference managedRetVal = CoreSpatialReference.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -189,8 +188,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getTileMatrices(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // The array of tile matrices is null when the native handle is zero.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -207,8 +206,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getTitle(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -223,8 +222,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;

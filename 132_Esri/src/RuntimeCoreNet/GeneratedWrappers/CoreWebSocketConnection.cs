@@ -27,32 +27,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private System.WeakReference<ICoreCallback_WebSocketConnection_Cancel> _weakCancelConnectCallback;
         private System.WeakReference<ICoreCallback_WebSocketConnection_Disconnect> _weakDisconnectCallback;
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_destroy(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_WebSocketConnection_getURI(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_pushData(System.IntPtr thisHandle, byte* data, long dataSize, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_reportConnectionFailure(System.IntPtr thisHandle, uint statusCode, System.IntPtr platformApiError, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_setCancelConnectCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, void> callback, IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_setConnectCompleted(System.IntPtr thisHandle, uint statusCode, System.IntPtr platformApiError, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_setDisconnectCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, void> callback, IntPtr targetHandle, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebSocketConnection_setDisconnectCompleted(System.IntPtr thisHandle, System.IntPtr platformApiError, System.IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, EntryPoint = "CoreRT_WebSocketConnection_pushString", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_WebSocketConnection_pushString(System.IntPtr __thisHandle_native, byte* __data_native, IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebSocketConnection_pushString", ExactSpelling = true)]
+        internal static extern unsafe void CoreRT_WebSocketConnection_pushString(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __data_native, IntPtr* __outErrorHandle_native);
 
         private CoreWebSocketConnection(System.IntPtr handle) : base(handle)
         {
@@ -267,5 +267,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(platformApiError);
             Interop.CheckError(__errorInfoHandle);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the Disconnect callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDisconnectCallback(ICoreCallback_WebSocketConnection_Disconnect? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateWebSocketConnection_Disconnect;
+                _weakDisconnectCallback = new System.WeakReference<ICoreCallback_WebSocketConnection_Disconnect>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDisconnectCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setDisconnectCallback", Handle);
+            CoreRT_WebSocketConnection_setDisconnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -9,33 +9,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal partial class CoreWebTiledLayer : CoreServiceImageTiledLayer
     {
         [Obsolete("200.5.0 This API is no longer available and there is no replacement.")]
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_WebTiledLayer_create(System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_WebTiledLayer_getSubDomains(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_WebTiledLayer_getTemplateURI(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [Obsolete("200.5.0 This API is no longer available and there is no replacement.")]
-        [LibraryImport(Interop.DllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_WebTiledLayer_setSubDomains(System.IntPtr thisHandle, System.IntPtr subDomains, System.IntPtr* outErrorHandle);
 
-        [DllImport(Interop.DllName, EntryPoint = "CoreRT_WebTiledLayer_createWithSubDomains", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithSubDomains(byte* __templateUri_native, System.IntPtr __subDomains_native, System.IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebTiledLayer_createWithSubDomains", ExactSpelling = true)]
+        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithSubDomains([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __templateUri_native, System.IntPtr __subDomains_native, System.IntPtr* __outErrorHandle_native);
 
-        [DllImport(Interop.DllName, EntryPoint = "CoreRT_WebTiledLayer_createWithTileInfo", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithTileInfo(byte* __templateUri_native, System.IntPtr __tileInfo_native, System.IntPtr __fullExtent_native, System.IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebTiledLayer_createWithTileInfo", ExactSpelling = true)]
+        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithTileInfo([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __templateUri_native, System.IntPtr __tileInfo_native, System.IntPtr __fullExtent_native, System.IntPtr* __outErrorHandle_native);
 
-        [DllImport(Interop.DllName, EntryPoint = "CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains(byte* __templateUri_native, System.IntPtr __subDomains_native, System.IntPtr __tileInfo_native, System.IntPtr __fullExtent_native, System.IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains", ExactSpelling = true)]
+        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __templateUri_native, System.IntPtr __subDomains_native, System.IntPtr __tileInfo_native, System.IntPtr __fullExtent_native, System.IntPtr* __outErrorHandle_native);
 
-        [DllImport(Interop.DllName, EntryPoint = "CoreRT_WebTiledLayer_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithURI(byte* __templateUri_native, System.IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebTiledLayer_createWithURI", ExactSpelling = true)]
+        internal static extern unsafe System.IntPtr CoreRT_WebTiledLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __templateUri_native, System.IntPtr* __outErrorHandle_native);
 
-        [DllImport(Interop.DllName, EntryPoint = "CoreRT_WebTiledLayer_setTemplateURI", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_WebTiledLayer_setTemplateURI(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebTiledLayer_setTemplateURI", ExactSpelling = true)]
+        internal static extern unsafe void CoreRT_WebTiledLayer_setTemplateURI(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Every public constructor chains here with a zero handle and installs the real handle

@@ -2,7 +2,6 @@ using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
 using System;
 using System.Runtime.InteropServices;
-using Windows.Foundation;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -13,7 +12,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe nint CoreRT_WebmapLabelExpression_create(nint* outErrorHandle);
 
         [global::System.Runtime.InteropServices.DllImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WebmapLabelExpression_createWithExpression", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_WebmapLabelExpression_createWithExpression(byte* webmapExpression, nint* outErrorHandle);
+        internal static extern unsafe nint CoreRT_WebmapLabelExpression_createWithExpression([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string webmapExpression, nint* outErrorHandle);
 
         private CoreWebmapLabelExpression(nint handle) : base(handle)
         {
@@ -45,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint _handle;
             nint errorInfoHandle;
-            var __trace_handle__ = global::InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_create", System.IntPtr.Zero);
+            var __trace_handle__ = global::RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_create", System.IntPtr.Zero);
             _handle = CoreRT_WebmapLabelExpression_create(&errorInfoHandle);
-            global::InteropTrace.Log.EndNativeCall(__trace_handle__, _handle, errorInfoHandle);
+            global::RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, _handle, errorInfoHandle);
 
             SetHandle(_handle);
 
@@ -58,7 +57,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
         }
 
 
@@ -70,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint _handle;
             nint errorInfoHandle;
-            var __trace_handle__ = global::InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_createWithExpression", System.IntPtr.Zero);
+            var __trace_handle__ = global::RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_createWithExpression", System.IntPtr.Zero);
             _handle = CoreRT_WebmapLabelExpression_createWithExpression(Interop.PassStringToCore(webmapExpression), &errorInfoHandle);
-            global::InteropTrace.Log.EndNativeCall(__trace_handle__, _handle, errorInfoHandle);
+            global::RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, _handle, errorInfoHandle);
 
             SetHandle(_handle);
 
@@ -81,7 +80,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 Dispose();
             }
 
-            Esri.ArcGISRuntime.Internal.Interop.CheckError(errorInfoHandle, true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
         }
 
 

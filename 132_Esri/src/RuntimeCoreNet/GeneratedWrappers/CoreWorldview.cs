@@ -142,7 +142,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Zero is traced because no instance handle exists yet.
             var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_createWithCode", IntPtr.Zero);
             
-            IntPtr __retVal_native = CoreRT_Worldview_createWithCode(Interop.PassStringToCore(code), &errorInfoHandle_native);
+            IntPtr __retVal_native = CoreRT_Worldview_createWithCode_Native(Interop.PassStringToCore(code), &errorInfoHandle_native);
             InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
             
             SetHandle(__retVal_native);

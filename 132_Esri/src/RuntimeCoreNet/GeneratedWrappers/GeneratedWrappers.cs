@@ -71,7 +71,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new RuntimeCoreNet.GeneratedWrappers.CoreTableQuerySublayerSource(handle);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TableQuerySublayerSource_createWithIdQueryAndObjectIdFieldNames", ExactSpelling = true)]
-        internal unsafe static extern nint NativeCreateWithIdQueryAndObjectIdFieldNames(byte* __workspaceId_native, byte* __sqlQuery_native, global::System.IntPtr __objectIdFieldNames_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern nint NativeCreateWithIdQueryAndObjectIdFieldNames([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __workspaceId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __sqlQuery_native, global::System.IntPtr __objectIdFieldNames_native, global::System.IntPtr* __outErrorHandle_native);
 #nullable restore
         /// <summary>
         /// Chains to the private constructor with a zero handle so the object exists before the
@@ -87,7 +87,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr outOutError;
             // The trace passes a zero handle because no native object exists yet for this wrapper.
             long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_createWithIdQueryAndObjectIdFieldNames", global::System.IntPtr.Zero);
-            result = CoreRT_TableQuerySublayerSource_createWithIdQueryAndObjectIdFieldNames(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(sqlQuery), (System.IntPtr)objectIdFieldNames, &outOutError);
+            result = NativeCreateWithIdQueryAndObjectIdFieldNames(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(sqlQuery), (System.IntPtr)objectIdFieldNames, &outOutError);
             InteropTrace.Log.EndNativeCall(nativeLogId, result, outOutError);
             // The array is passed only as a raw handle, so nothing else keeps it reachable during
             // the call. Without this its finalizer could release the native array while the create
@@ -277,7 +277,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new RuntimeCoreNet.GeneratedWrappers.CoreTableSublayerSource(handle);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TableSublayerSource_createWithIdAndName", ExactSpelling = true)]
-        internal unsafe static extern nint NativeCreateWithIdAndName(byte* __workspaceId_native, byte* __dataSourceName_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern nint NativeCreateWithIdAndName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __workspaceId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __dataSourceName_native, global::System.IntPtr* __outErrorHandle_native);
 #nullable restore
         /// <summary>
         /// Uses the same order as the query-based constructor: create, trace, attach handle,
@@ -292,7 +292,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr result;
             global::System.IntPtr outOutError;
             long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_createWithIdAndName", global::System.IntPtr.Zero);
-            result = CoreRT_TableSublayerSource_createWithIdAndName(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(dataSourceName), &outOutError);
+            result = NativeCreateWithIdAndName(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(dataSourceName), &outOutError);
             InteropTrace.Log.EndNativeCall(nativeLogId, result, outOutError);
             // The handle is attached before the error test so that Dispose can release it on
             // failure.
@@ -341,7 +341,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TableSublayerSource_setGeodatabaseVersion", ExactSpelling = true)]
-        internal unsafe static extern void NativeSetGeodatabaseVersion(nint __thisHandle_native, byte* __value_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void NativeSetGeodatabaseVersion(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, global::System.IntPtr* __outErrorHandle_native);
         public unsafe String GeodatabaseVersion
         {
             get
@@ -360,7 +360,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_setGeodatabaseVersion", Handle);
                 // The string is marshalled by Interop.PassStringToCore for the duration of the
                 // call. No managed object besides this wrapper has to be kept alive.
-                CoreRT_TableSublayerSource_setGeodatabaseVersion((IntPtr)this, Interop.PassStringToCore(value), &outOutError);
+                NativeSetGeodatabaseVersion((IntPtr)this, Interop.PassStringToCore(value), &outOutError);
                 InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
@@ -666,7 +666,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new RuntimeCoreNet.GeneratedWrappers.CoreTextPopupElement(handle);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TextPopupElement_createWithText", ExactSpelling = true)]
-        internal unsafe static extern nint NativeCreateWithText(byte* __text_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern nint NativeCreateWithText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __text_native, global::System.IntPtr* __outErrorHandle_native);
 #nullable restore
         /// <summary>
         /// Chains to the private constructor with a zero handle. The native element is created from
@@ -678,7 +678,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr result;
             global::System.IntPtr outOutError;
             long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_createWithText", global::System.IntPtr.Zero);
-            result = CoreRT_TextPopupElement_createWithText(Interop.PassStringToCore(text), &outOutError);
+            result = NativeCreateWithText(Interop.PassStringToCore(text), &outOutError);
             InteropTrace.Log.EndNativeCall(nativeLogId, result, outOutError);
             // The handle is attached before the error test so that Dispose releases it if creation
             // reported an error.
@@ -690,7 +690,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(outOutError);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TextPopupElement_setText", ExactSpelling = true)]
-        internal unsafe static extern void NativeSetText(nint __thisHandle_native, byte* __value_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void NativeSetText(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, global::System.IntPtr* __outErrorHandle_native);
         public unsafe String Text
         {
             get 
@@ -709,7 +709,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_setText", Handle);
                 // The new text is marshalled for the duration of the call. Only this wrapper's
                 // handle has to stay alive.
-                CoreRT_TextPopupElement_setText((IntPtr)this, Interop.PassStringToCore(value), &outOutError);
+                NativeSetText((IntPtr)this, Interop.PassStringToCore(value), &outOutError);
                 InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Windows.Foundation;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -24,13 +23,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_destroy", Handle);
+            long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_destroy", Handle);
             // The wrapper is passed where the native signature expects an IntPtr, so it is
             // converted to its handle at the call.
             CoreRT_ChartImage_destroy(this, errorInfoHandle);
             // The destroyed handle is logged after the native destroy, to pair with the
             // BeginNativeCall entry.
-            global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.HandleDestroyed(id, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(id, Handle);
         }
 
         /// <summary>
@@ -62,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_getImage", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_getImage", Handle);
                 System.IntPtr ret = CoreRT_ChartImage_getImage(this, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, ret, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, ret, retVal);
                 // The result is wrapped before the error check; a zero handle becomes null rather
                 // than a wrapper.
                 CoreImage __ret = CoreImage.PrivateCreateFromHandle(ret);
@@ -73,7 +72,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Errors are checked last, after tracing and KeepAlive, so the trace entry is
                 // written whether or not the call failed.
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return __ret;
             }
         }
@@ -122,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_destroy", Handle);
+            long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_destroy", Handle);
             CoreRT_ChartImageParameters_destroy(this, errorInfoHandle);
-            global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.HandleDestroyed(id, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(id, Handle);
         }
 
         protected override void DisposeCallbacks() {}
@@ -152,39 +151,39 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr retVal;
             // Traced with a zero handle because no native instance exists yet.
-            long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_createWithSize", System.IntPtr.Zero);
+            long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_createWithSize", System.IntPtr.Zero);
             System.IntPtr ret = CoreRT_ChartImageParameters_createWithSize(width, height, &retVal);
-            global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, ret, retVal);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, ret, retVal);
             // The handle is stored before any error is examined, so Dispose has something to
             // destroy when the call failed.
             SetHandle(ret);
             // If creation reported an error, the handle is released here, before the error check
             // below, so a failed construction does not leave a native object behind.
             if (retVal != System.IntPtr.Zero) { Dispose(); }
-            global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);        }
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);        }
 
         public unsafe bool GenerateLegend
         {
             get
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getGenerateLegend", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getGenerateLegend", Handle);
                 // The native flag is an sbyte; any non-zero value reads as true.
                 bool retBool = CoreRT_ChartImageParameters_getGenerateLegend(this, &retVal) != 0;
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return retBool;
             }
             set
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setGenerateLegend", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setGenerateLegend", Handle);
                 // True is sent as 1 and false as 0, matching the sbyte the native side uses.
                 CoreRT_ChartImageParameters_setGenerateLegend(this, (sbyte)(value ? 1 : 0), &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);            }
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);            }
         }
 
         /// <summary>
@@ -195,11 +194,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getHeight", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getHeight", Handle);
                 int ret = CoreRT_ChartImageParameters_getHeight(this, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
             }
         }
@@ -209,21 +208,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getScreenScale", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getScreenScale", Handle);
                 float ret = CoreRT_ChartImageParameters_getScreenScale(this, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
             }
             set
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setScreenScale", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setScreenScale", Handle);
                 CoreRT_ChartImageParameters_setScreenScale(this, value, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);            }
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);            }
         }
 
         public unsafe CoreChartImageStyle Style
@@ -231,21 +230,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getStyle", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getStyle", Handle);
                 CoreChartImageStyle ret = CoreRT_ChartImageParameters_getStyle(this, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
             }
             set
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setStyle", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setStyle", Handle);
                 CoreRT_ChartImageParameters_setStyle(this, value, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);            }
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);            }
         }
 
         /// <summary>
@@ -256,11 +255,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getWidth", Handle);
+                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getWidth", Handle);
                 int ret = CoreRT_ChartImageParameters_getWidth(this, &retVal);
-                global::Esri.ArcGISRuntime.Interop.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
-                global::Esri.ArcGISRuntime.Interop.Interop.CheckError(retVal);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
             }
         }

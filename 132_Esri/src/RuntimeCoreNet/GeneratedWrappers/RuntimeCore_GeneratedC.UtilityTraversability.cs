@@ -1,4 +1,4 @@
-using Esri.ArcGISRuntime.GeometryEngine;using Esri.ArcGISRuntime.IndoorsNavigation.RuntimeCore;using System;using System.Drawing;using System.Runtime.InteropServices;
+using System;using System.Drawing;using System.Runtime.InteropServices;
 
 // ReSharper disable InconsistentNaming
 
@@ -45,9 +45,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		long callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_destroy", this.Handle);
+		long callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_destroy", this.Handle);
 		CoreRT_UtilityTraversability_destroy(this, errorInfoHandle);
-		global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.HandleDestroyed(callId_NativeCall, this.Handle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId_NativeCall, this.Handle);
 	}
 	
 	/// <summary>
@@ -83,9 +83,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
 	public unsafe CoreUtilityTraversability() : this(System.IntPtr.Zero)
 	{
 		IntPtr result, errorInfoPtr;
-		var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_create", System.IntPtr.Zero);
+		var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_create", System.IntPtr.Zero);
 		result = CoreRT_UtilityTraversability_create(&errorInfoPtr);
-        global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
 		// The handle is stored before the error check so Dispose can release whatever the native
 		// create returned, even when it failed.
 		this.SetHandle(result);
@@ -95,7 +95,7 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
 		}
 		// Runs after Dispose, so a failed construction holds no live handle when the error is
 		// reported.
-		global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 	}
 	
 	/// <summary>The condition that defines the barriers when traversing the network.</summary>
@@ -104,26 +104,26 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getBarriers", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getBarriers", this.Handle);
             IntPtr result = CoreRT_UtilityTraversability_getBarriers(this, &errorInfoPtr);
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
 			var returnValue = CoreUtilityTraceCondition.PrivateCreateFromHandle(result);
             // Keeps this wrapper reachable until the native call has returned, so its handle
             // cannot be destroyed mid-call.
             GC.KeepAlive(this);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return returnValue;
 		}
         set
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setBarriers", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setBarriers", this.Handle);
             CoreRT_UtilityTraversability_setBarriers(this, value, &errorInfoPtr);
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			// The passed condition must also stay reachable while native code uses its handle.
 			GC.KeepAlive(value);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 		}
     }
     /// <summary>The function barriers used when traversing the network.</summary>
@@ -132,24 +132,24 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getFunctionBarriers", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getFunctionBarriers", this.Handle);
             IntPtr result = CoreRT_UtilityTraversability_getFunctionBarriers(this, &errorInfoPtr);
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
 			var returnValue = CoreVector.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return returnValue;
 		}
         set
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setFunctionBarriers", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setFunctionBarriers", this.Handle);
             CoreRT_UtilityTraversability_setFunctionBarriers(this, value, &errorInfoPtr);
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			// The passed vector must also stay reachable while native code uses its handle.
 			GC.KeepAlive(value);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 		}
     }
     /// <summary>The scope of the traversability.</summary>
@@ -158,22 +158,22 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getScope", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getScope", this.Handle);
             CoreUtilityTraversabilityScope result = CoreRT_UtilityTraversability_getScope(this, &errorInfoPtr);
 			// The result is an enum value, not a handle, so zero is logged in its place.
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return result;
 		}
         set
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setScope", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setScope", this.Handle);
             CoreRT_UtilityTraversability_setScope(this, value, &errorInfoPtr);
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 		}
     }
 }

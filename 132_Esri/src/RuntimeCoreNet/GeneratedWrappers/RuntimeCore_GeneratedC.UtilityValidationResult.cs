@@ -1,4 +1,4 @@
-using Esri.ArcGISRuntime.GeometryEngine;using Esri.ArcGISRuntime.IndoorsNavigation.RuntimeCore;using System;using System.Drawing;using System.Runtime.InteropServices;
+using System;using System.Drawing;using System.Runtime.InteropServices;
 
 // ReSharper disable InconsistentNaming
 
@@ -28,9 +28,9 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
 
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		long callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_destroy", this.Handle);
+		long callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_destroy", this.Handle);
 		CoreRT_UtilityValidationResult_destroy(this, errorInfoHandle);
-		global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.HandleDestroyed(callId_NativeCall, this.Handle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId_NativeCall, this.Handle);
 	}
 	
 	/// <summary>
@@ -65,12 +65,12 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasDirtyAreas", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasDirtyAreas", this.Handle);
             bool result = CoreRT_UtilityValidationResult_getHasDirtyAreas(this, &errorInfoPtr) != 0;
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
 			// Keeps the handle alive until the native read has returned.
 			GC.KeepAlive(this);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return result;
 		}
     }
@@ -80,11 +80,11 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasErrors", this.Handle);
+			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasErrors", this.Handle);
             bool result = CoreRT_UtilityValidationResult_getHasErrors(this, &errorInfoPtr) != 0;
-			global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
-			global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return result;
 		}
     }

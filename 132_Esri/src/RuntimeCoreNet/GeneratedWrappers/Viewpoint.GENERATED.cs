@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Text.Json;
 using System;
 using System.Linq;
-using RuntimeCoreNet.NativeNetCoreSystem;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
   /// <summary>
@@ -382,7 +381,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       // This is a static call with no owning object, so the trace records IntPtr.Zero.
       var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_Viewpoint_fromJSON", IntPtr.Zero);
-      var result = CoreRT_Viewpoint_fromJSON(Interop.PassStringToCore(json), out var errorInfoHandle);
+      var result = CoreRT_Viewpoint_fromJSON_Native(Interop.PassStringToCore(json), out var errorInfoHandle);
       InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
       // The handle is wrapped before CheckError, so a non-zero result is never left without an
       // owner. No KeepAlive is needed here because no wrapper object is passed to the native call.

@@ -96,7 +96,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (__outErrorHandle_native != global::System.IntPtr.Zero) {
                 Dispose();
             }
-            global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             RegisterInstance(__result0);
         }
 
@@ -108,7 +108,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreColor __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreColor.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -118,7 +118,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -129,7 +129,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 int __retVal = CoreRT_KMLScreenOverlay_getDrawOrder((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -138,7 +138,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_KMLScreenOverlay_setDrawOrder((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, value, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -150,7 +150,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLIcon __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLIcon.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -160,7 +160,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -172,7 +172,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -182,7 +182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -193,7 +193,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 double __retVal = CoreRT_KMLScreenOverlay_getRotation((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -202,7 +202,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_KMLScreenOverlay_setRotation((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, value, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -214,7 +214,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -224,7 +224,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -236,7 +236,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -246,7 +246,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
 
@@ -258,7 +258,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
@@ -268,7 +268,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
         }
     }
@@ -331,23 +331,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr __result0 = global::System.IntPtr.Zero;
             global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
             long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_create", global::System.IntPtr.Zero);
-            __result0 = CoreRT_KMLSimpleField_create(/* CoreKMLSimpleFieldType */ @type, global::RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(@name), global::RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(@displayName), (global::System.SByte)(@isArray ? 1 : 0), &__outErrorHandle_native);
+            __result0 = CoreRT_KMLSimpleField_create(/* CoreKMLSimpleFieldType */ @type, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(@name), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(@displayName), (global::System.SByte)(@isArray ? 1 : 0), &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
             SetHandle(__result0);
             if (__outErrorHandle_native != global::System.IntPtr.Zero) {
                 Dispose();
             }
-            global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
         }
 
         public unsafe string DisplayName {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
                 long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getDisplayName", Handle);
-                string __retVal = global::RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLSimpleField_getDisplayName((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native));
+                string __retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLSimpleField_getDisplayName((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native));
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
         }
@@ -359,7 +359,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __retVal = CoreRT_KMLSimpleField_getIsArray((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native) != 0;
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
         }
@@ -368,10 +368,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
                 long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getName", Handle);
-                string __retVal = global::RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLSimpleField_getName((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native));
+                string __retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLSimpleField_getName((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native));
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
         }
@@ -383,7 +383,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLSimpleFieldType __retVal = CoreRT_KMLSimpleField_getType((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
                 InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
-                global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
         }
@@ -395,7 +395,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long __retVal = CoreRT_KMLSimpleField_hash((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
             global::System.GC.KeepAlive(this);
-            global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             return __retVal;
         }
 
@@ -407,7 +407,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(@handle2);
-            global::RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             return __retVal;
         }
     }

@@ -342,7 +342,34 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(targetObject);
             InteropTrace.Log.EndCallback(traceInstanceId);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the FullTimeExtentChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetFullTimeExtentChangedCallback(ICoreCallback_TimeAware_FullTimeExtentChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTimeAware_FullTimeExtentChanged;
+                _weakFullTimeExtentChangedCallback = new System.WeakReference<ICoreCallback_TimeAware_FullTimeExtentChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakFullTimeExtentChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setFullTimeExtentChangedCallback", Handle);
+            CoreRT_KMLLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 
 
     // CoreKMLLineStyle

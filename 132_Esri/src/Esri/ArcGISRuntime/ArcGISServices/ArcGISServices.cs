@@ -3,13 +3,10 @@ using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.ExceptionServices;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Popups;
-using Esri.ArcGISRuntime.Mapping.Renderers;
-using Esri.ArcGISRuntime.Mapping.Symbology;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.UI;
 

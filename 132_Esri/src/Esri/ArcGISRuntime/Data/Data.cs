@@ -8,11 +8,9 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExceptionServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Mapping;
-using Esri.ArcGISRuntime.Mapping.Symbology;
 using Esri.ArcGISRuntime.UI;
 
 namespace Esri.ArcGISRuntime.Data

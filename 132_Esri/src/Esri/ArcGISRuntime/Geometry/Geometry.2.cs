@@ -6,17 +6,13 @@ using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExceptionServices;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Labeling;
-using Esri.ArcGISRuntime.Mapping.Symbology;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.UI;
 using RuntimeCoreNet;
 using RuntimeCoreNet.GeneratedWrappers;
-using Windows.Foundation;
-using Windows.UI;
 
 namespace Esri.ArcGISRuntime.Geometry
 {

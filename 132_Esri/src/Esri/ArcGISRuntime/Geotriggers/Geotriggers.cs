@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Geotriggers;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Portal;
-using Esri.ArcGISRuntime.ExceptionServices;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Geotriggers

@@ -1,7 +1,6 @@
 using System;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
-using Esri.ArcGISRuntime.ExceptionServices;
 
 namespace Esri.ArcGISRuntime.Http
 {

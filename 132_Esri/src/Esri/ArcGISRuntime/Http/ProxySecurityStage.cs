@@ -1,6 +1,7 @@
 using Esri.ArcGISRuntime.Security;
 using System;
 using System.Diagnostics.CodeAnalysis;
+using Esri.ArcGISRuntime.Internal;
 using System.Net;
 using System.Net.Http;
 using System.Runtime.Versioning;

@@ -1,6 +1,5 @@
 using System.Net.Http;
 using System.Runtime.CompilerServices;
-using Esri.ArcGISRuntime.ExceptionServices;
 
 namespace Esri.ArcGISRuntime.Http
 {

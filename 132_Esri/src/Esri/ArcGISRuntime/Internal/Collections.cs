@@ -2,7 +2,6 @@ using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
-using Esri.ArcGISRuntime.UnitsFormat;
 using Esri.ArcGISRuntime.UtilityNetworks;
 using RuntimeCoreNet;
 using RuntimeCoreNet.GeneratedWrappers;

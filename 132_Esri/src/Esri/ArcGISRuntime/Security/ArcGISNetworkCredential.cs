@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.ToBeRemoved;
 
 namespace Esri.ArcGISRuntime.Security
 {

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Internal.Tracing;
-using Esri.ArcGISRuntime.Internal.ToBeRemoved;
 
 namespace Esri.ArcGISRuntime.Security
 {

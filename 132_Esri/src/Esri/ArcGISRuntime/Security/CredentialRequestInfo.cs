@@ -1,4 +1,3 @@
-using Esri.ArcGISRuntime.UI.Security;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using Esri.ArcGISRuntime.Http;
-using Esri.ArcGISRuntime.Internal.Tracing.AuthEvents;
+using static Esri.ArcGISRuntime.Internal.Tracing.AuthEvents;
 
 namespace Esri.ArcGISRuntime.Security
 {
@@ -12,7 +12,7 @@ namespace Esri.ArcGISRuntime.Security
     /// GenerateTokenOptions are only used by obsolete TokenCredential types. To configure token creation for ArcGISCredentials, use CreateAsync parameters instead.
     /// </remarks>
     [Serializable]
-    [Obsolete(nameof(GenerateTokenOptions) + " are only used by obsolete " + nameof(TokenCredential) + " types. To configure token creation for " + nameof(ArcGISCredential) + "s, use " + nameof(TokenCredential.CreateAsync) + " parameters instead.")]
+    [Obsolete(nameof(GenerateTokenOptions) + " are only used by obsolete " + nameof(TokenCredential) + " types. To configure token creation for " + nameof(ArcGISCredential) + "s, use " + nameof(OAuthApplicationCredential.CreateAsync) + " parameters instead.")]
     public sealed class GenerateTokenOptions : ISerializable
     {
         /// <summary>

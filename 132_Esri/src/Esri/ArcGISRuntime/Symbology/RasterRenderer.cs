@@ -1,6 +1,4 @@
 using Esri.ArcGISRuntime.Internal;
-using RuntimeCoreNet = Esri.ArcGISRuntime.RuntimeCore;
-using RuntimeCore = Esri.ArcGISRuntime.RuntimeCore;
 
 namespace Esri.ArcGISRuntime.Symbology
 {

@@ -1,4 +1,5 @@
 #nullable disable
+using System;
 using Esri.ArcGISRuntime.Internal;
 
 namespace Esri.ArcGISRuntime.Portal.Utils

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Metadata;
 
 namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 {

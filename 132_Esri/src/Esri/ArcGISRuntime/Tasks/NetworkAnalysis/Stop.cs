@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Metadata;
 
 namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 {

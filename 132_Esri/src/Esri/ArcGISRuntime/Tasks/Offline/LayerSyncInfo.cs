@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.RuntimeCoreNet;
 
 namespace Esri.ArcGISRuntime.Tasks.Offline
 {

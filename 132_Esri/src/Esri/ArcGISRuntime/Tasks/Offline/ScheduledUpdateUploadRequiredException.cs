@@ -1,6 +1,5 @@
 using System;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Infrastructure;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Tasks.Offline

@@ -1,4 +1,4 @@
-namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
+namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 {
     /// <summary>
     /// Defines the behavior of various barriers within an analysis that uses directions or connectivity.

@@ -1,4 +1,4 @@
-namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
+namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 {
     /// <summary>
     /// EitherSide is 0, so it is the default value of the enum.

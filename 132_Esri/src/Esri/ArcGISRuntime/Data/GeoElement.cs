@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using Esri.ArcGISRuntime.Internal;
+using RuntimeCoreNet.GeneratedWrappers;
+
+namespace Esri.ArcGISRuntime.Data
+{
+    /// <summary>
+    /// An element of a map that has a geometry and attributes.
+    /// </summary>
+    /// <remarks>
+    /// Written from its subclasses: it holds the native element, the lock the subclasses cache
+    /// under, and the attributes read from the native element.
+    /// </remarks>
+    public abstract class GeoElement
+    {
+        private protected readonly object _thisLock = new object();
+
+        private IDictionary<string, object?>? _lazyAttributes;
+
+        internal GeoElement(ICoreGeoElement coreGeoElement)
+        {
+            CoreGeoElement = coreGeoElement ?? throw new ArgumentNullException(nameof(coreGeoElement));
+        }
+
+        internal ICoreGeoElement CoreGeoElement { get; }
+
+        /// <summary>
+        /// Gets or sets the geometry of the element.
+        /// </summary>
+        public abstract Geometry.Geometry? Geometry { get; set; }
+
+        /// <summary>
+        /// Gets the attributes of the element, read from the native element on first use.
+        /// </summary>
+        public IDictionary<string, object?> Attributes
+        {
+            get
+            {
+                lock (_thisLock)
+                {
+                    return _lazyAttributes ??= new RuntimeStringObjectDictionary(CoreGeoElement.Attributes)!;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drops the cached attributes, so the next read takes the native element's current values.
+        /// </summary>
+        private protected void RefreshAttributes()
+        {
+            lock (_thisLock)
+            {
+                _lazyAttributes = null;
+            }
+        }
+    }
+}

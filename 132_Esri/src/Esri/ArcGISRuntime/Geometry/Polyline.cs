@@ -1,0 +1,56 @@
+using System.Diagnostics.CodeAnalysis;
+using RuntimeCoreNet.GeneratedWrappers;
+
+namespace Esri.ArcGISRuntime.Geometry
+{
+    /// <summary>
+    /// A shape of one or more connected lines (parts).
+    /// </summary>
+    /// <remarks>
+    /// Written from its callers: it wraps its CorePolyline the way <see cref="MapPoint"/> wraps its
+    /// CorePoint, and every value is read from the native geometry.
+    /// </remarks>
+    public class Polyline : Geometry
+    {
+        private readonly CorePolyline _coreReference;
+
+        [return: NotNullIfNotNull(nameof(corePolyline))]
+        internal static Polyline? CreateFromCore(CorePolyline? corePolyline, bool useSpatialReference = false, SpatialReference? spatialReference = null)
+        {
+            if (corePolyline == null)
+            {
+                return null;
+            }
+
+            // The spatial reference is rebuilt from the core geometry unless the caller hands in
+            // the one it already holds.
+            if (!useSpatialReference)
+            {
+                spatialReference = SpatialReference.CreateFromCore(corePolyline.SpatialReference);
+            }
+
+            return new Polyline(corePolyline, spatialReference);
+        }
+
+        private Polyline(CorePolyline corePolyline, SpatialReference? spatialReference) : base(spatialReference)
+        {
+            _coreReference = corePolyline;
+        }
+
+        internal override CoreGeometry CoreGeometry => _coreReference;
+
+        public override Envelope Extent => Envelope.CreateFromCore(_coreReference.Extent, true, SpatialReference);
+
+        public override GeometryType GeometryType => GeometryType.Polyline;
+
+        public override GeometryDimension Dimension => GeometryDimension.Curve;
+
+        public override bool HasZ => _coreReference.HasZ;
+
+        public override bool HasM => _coreReference.HasM;
+
+        public override bool IsEmpty => _coreReference.IsEmpty;
+
+        public override bool IsEqual([NotNullWhen(true)] Geometry? other) => IsEqualCore(other);
+    }
+}

@@ -1,0 +1,13 @@
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    /// <summary>
+    /// Written from its callers: only the members they use; values in the order written here.
+    /// </summary>
+    internal enum CoreContingentValueType
+    {
+        ContingentAnyValue = 0,
+        ContingentCodedValue = 1,
+        ContingentNullValue = 2,
+        ContingentRangeValue = 3
+    }
+}

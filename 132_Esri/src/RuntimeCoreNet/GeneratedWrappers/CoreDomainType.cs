@@ -1,0 +1,12 @@
+namespace RuntimeCoreNet.GeneratedWrappers
+{
+    /// <summary>
+    /// Written from its callers: only the members they use; values in the order written here.
+    /// </summary>
+    internal enum CoreDomainType
+    {
+        CodedValueDomain = 0,
+        InheritedDomain = 1,
+        RangeDomain = 2
+    }
+}
