@@ -31,6 +31,10 @@ namespace ESRI.ImageServer.GeneralUtility
 		/// ID is a long to match the numeric StatusID codes used throughout, which fit in 16 bits.
 		/// </summary>
 		[return:MarshalAs(UnmanagedType.U1)]	bool Append(long ID, string message, string source, string details);
+		/// <summary>
+		/// This overload appends the code alone, with the default source.
+		/// </summary>
+		[return:MarshalAs(UnmanagedType.U1)]	bool Append(long ID);
 		[return:MarshalAs(UnmanagedType.U1)]	bool Append(IStatusItem statusItem);
 		/// <summary>
 		/// This overload takes the status serialized as XML text, in contrast to the structured

@@ -55,8 +55,29 @@ namespace ESRI.ImageServer.GeneralUtility
 		/// <returns>TRUE if ok.</returns>
 		public virtual bool	Open(string inputLinkFilePath)
 		{
-			// Does not read the file or store its path; Files and Variables stay as Close left
-			// them.
+			// Each line is a variable ("name=value") or a file path, taken relative to BasePath
+			// (or else to the link file's folder); blank lines and lines starting with # or ; are
+			// skipped.
+			Close();
+			myStatus.Clear("LinkFile.Open");
+			if (inputLinkFilePath == null || !File.Exists(inputLinkFilePath))
+			{
+				myStatus.Append((long)ILinkFile.StatusID.Undefined, "The link file was not found.", StatusSource, inputLinkFilePath);
+				return false;
+			}
+			myInputLinkFile = Path.GetFullPath(inputLinkFilePath);
+			string basePath = (BasePath.Length > 0) ? BasePath : Path.GetDirectoryName(myInputLinkFile);
+			foreach (string rawLine in File.ReadAllLines(myInputLinkFile))
+			{
+				string line = rawLine.Trim();
+				if (line.Length == 0 || line[0] == '#' || line[0] == ';')
+					continue;
+				int separator = line.IndexOf('=');
+				if (separator > 0)
+					myVariables.Add(new DictionaryEntry(line.Substring(0, separator).Trim(), line.Substring(separator + 1).Trim()));
+				else
+					myFiles.Add(StringUtility.GetAbsolutePath(line.Trim('"'), basePath));
+			}
 			return true;
 		}
 

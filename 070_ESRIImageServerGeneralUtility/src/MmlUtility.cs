@@ -7,7 +7,7 @@ namespace ESRI.ImageServer.GeneralUtility
 	/// <para>Implementation of IMmlUtility interface.</para>
 	/// </summary>
 	[Guid("0132C6F0-05FC-4742-A4F6-6A9BA4B477DB"), ProgId("ESRI.ImageServer.GeneralUtility.MmlUtility")]
-	public class MmlUtility : PropertyStatusSupport, IMmlUtility
+	public partial class MmlUtility : PropertyStatusSupport, IMmlUtility
 	{
 		/// <summary>
 		/// <para>Class constructor for CMmlUtility.</para>

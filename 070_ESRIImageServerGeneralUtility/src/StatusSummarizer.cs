@@ -5,7 +5,7 @@ namespace ESRI.ImageServer.GeneralUtility
 	/// <summary>
 	/// <para>Implementation of IStatusSummarizer interface</para>
 	/// </summary>
-	public class StatusSummarizer:PropertyStatusSupport, IStatusSummarizer
+	public partial class StatusSummarizer:PropertyStatusSupport, IStatusSummarizer
 	{
 		/// <summary>
 		/// <para>Status enumeration for the object.</para>

@@ -3,17 +3,15 @@ using System.Collections;
 using System.Xml;
 using System.Resources;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Geometry;
 using System.Runtime.CompilerServices;
 using ESRI.ImageServer.GeneralUtility;
-using ESRI.ImageServer.RasterInfoExtractor;
 
 namespace ESRI.ImageServer.RPDefGenerator
 {
 	/// <summary>
 	/// <b>BasicRPDefGenerator</b> defines properties and methods of the Basic RPDef generator.
 	/// </summary> 
-	public class BasicRPDefGenerator : IRPDefGenerator
+	public partial class BasicRPDefGenerator : IRPDefGenerator
 	{
         /// <summary>
         /// Definition file parameters

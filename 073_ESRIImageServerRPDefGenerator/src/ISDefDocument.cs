@@ -12,7 +12,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 	[ClassInterface(ClassInterfaceType.None)]
 	[ProgId("ESRI.ImageServer.ISDefDocument")]
 	[Guid("D70F0E4B-64DC-4515-BEAF-BE997DE45AB4")]
-    public class ISDefDocument : IISDefDocument
+    public partial class ISDefDocument : IISDefDocument
 	{
         /// <summary>
         /// ISDef Document Status codes
@@ -96,7 +96,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 				return false;
 
             // copy process chain xml as a sub node of process chain node
-            if (XmlUtility.SetInnerXml(processChainNode, ProcessChainNodeName, processChainXmlDoc.DocumentElement.InnerXml, true, myStatus))
+            if (XmlUtility.SetInnerXml(processChainNode.ParentNode, ProcessChainNodeName, processChainXmlDoc.DocumentElement.InnerXml, true, myStatus))
                 return true;
             else
                 return false;

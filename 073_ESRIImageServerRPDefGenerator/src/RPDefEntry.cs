@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using ESRI.ArcGIS.Geometry;
 using ESRI.ImageServer.GeneralUtility;
 
 namespace ESRI.ImageServer.RPDefGenerator
@@ -24,6 +23,17 @@ namespace ESRI.ImageServer.RPDefGenerator
 
 		/// <summary>properties</summary>
 		public Hashtable EntryProperty;
+
+		/// <summary>
+		/// Copy of the entry; the property table is copied, its values are shared.
+		/// </summary>
+		public object Clone()
+		{
+			RPDefEntry copy = (RPDefEntry)MemberwiseClone();
+			if (EntryProperty != null)
+				copy.EntryProperty = (Hashtable)EntryProperty.Clone();
+			return copy;
+		}
 	}
 
 	/// <summary>

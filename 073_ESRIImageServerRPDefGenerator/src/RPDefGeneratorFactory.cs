@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ImageServer.ISGlobal;
+using IStatus = ESRI.ImageServer.GeneralUtility.IStatus;
 
 namespace ESRI.ImageServer.RPDefGenerator
 {
@@ -13,7 +14,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 	[Guid("F461FB24-85F5-40a2-98DD-E34AD5C365D0")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ProgId("ESRI.ImageServer.RPDefGeneratorFactory")]
-    public class RPDefGeneratorFactory : IRPDefGeneratorFactory
+    public partial class RPDefGeneratorFactory : IRPDefGeneratorFactory
 	{
         /// <summary>
         /// Status information
@@ -89,8 +90,7 @@ namespace ESRI.ImageServer.RPDefGenerator
         [return: MarshalAs(UnmanagedType.I1)]
         public bool ExecuteCommand(string commandXml)
         {
-            // Always returns true and does not look at the command xml.
-            return true;
+            return ExecuteGenerateCommand(commandXml);
         }
 
         /// <summary>

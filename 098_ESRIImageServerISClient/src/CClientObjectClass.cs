@@ -58,5 +58,6 @@ namespace ESRI.ImageServer.ISClient
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public extern virtual IExportImageDialog GetDefaultExportImageDialog([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IImageService imageService);
+		public virtual extern event _IClientObjectEvents_ReportingEventHandler Reporting;
 	}
 }

@@ -102,7 +102,7 @@ namespace ESRI.ImageServer.ISClient {
         /// SuppressFinalize follows the cleanup so the finaliser does not repeat it.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -182,7 +182,7 @@ namespace ESRI.ImageServer.ISClient {
         }
         
         public void Dispose() {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using ESRI.ImageServer.GeneralUtility;
-using ESRI.ImageServer.Mml2;
 
 namespace ESRI.ImageServer.RPDefGenerator
 {
@@ -271,7 +270,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 						  // The footprint list is static and shared by all instances. It is
 						  // replaced for every metadata file so that vertices of a previous scene
 						  // are not reused.
-						  Structures.FootPrintvertices = new ArrayList();
+						  global::ESRI.ImageServer.RPDefGenerator.Structures.FootPrintvertices = new ArrayList();
 						  myCurrentMetaDataTable = myMetaDataReader.ReadMetaDataFile(metadataFile);
 
 						  if (myCurrentMetaDataTable == null)
@@ -364,7 +363,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 						  // The footprint is built from the shared vertex list. It is used in
 						  // FillPropertiesFromSourceRPDef when orthorectifying and no
 						  // per-component vertices exist.
-						  myFootPrintxmlFromMetadata = GetMetFileFootprint(Structures.FootPrintvertices);
+						  myFootPrintxmlFromMetadata = GetMetFileFootprint(global::ESRI.ImageServer.RPDefGenerator.Structures.FootPrintvertices);
 						  //set rasterdef wide process
 						  IProcessChainDocument myProcessChain = objRPDefDoc.GetProcessChain();
 						  if (!((myProcessChain == null)))

@@ -255,8 +255,8 @@ namespace ESRI.ImageServer.RPDefGenerator
 	            // values.
 	            if (returnList.Count > 1)
 	            {
-	                returnList.Add(VerticesTemp[1]);
-	                returnList.Add(VerticesTemp[0]);
+	                returnList.Add(returnList[0]);
+	                returnList.Add(returnList[1]);
 	                returnList.Add(0.0);
 	            }
 	            else

@@ -2,6 +2,7 @@ using System.Xml;
 using System.IO;
 using System;
 using System.Collections;
+using ESRI.ImageServer.GeneralUtility;
 
 namespace ESRI.ImageServer.RPDefGenerator
 {
@@ -167,10 +168,8 @@ namespace ESRI.ImageServer.RPDefGenerator
             bool bReturn = false;
             try
             {
-                ESRI.ImageServer.Mml.XFDef sdef = new ESRI.ImageServer.Mml.XFDefClass();
-                sdef.XADef = this.XADef;
-                szReturn = sdef.CreateDefaultXml();
-                bReturn = true;
+                szReturn = MmlUtility.CreateDefaultXml(this.XADef, null);
+                bReturn = szReturn.Length > 0;
             }
             catch 
             {

@@ -1,0 +1,51 @@
+// Written from its callers.
+namespace ESRI.ImageServer.ISGlobal
+{
+    /// <summary>
+    /// Binds the events of IReporterEvents_Event to the add_/remove_ methods of the provider.
+    /// </summary>
+    internal sealed partial class IReporterEvents_EventProvider
+    {
+        event IReporterEvents_LogEventHandler IReporterEvents_Event.Log
+        {
+            add { this.add_Log(value); }
+            remove { this.remove_Log(value); }
+        }
+
+        /// <summary>
+        /// Detaches every sink still advised and releases the connection point.
+        /// </summary>
+        ~IReporterEvents_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (object helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(CookieOf(helper));
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        private static int CookieOf(object helper)
+        {
+            return ((IReporterEvents_SinkHelper)helper).m_dwCookie;
+        }
+    }
+}
