@@ -152,7 +152,33 @@ namespace CrmServerExample
             }
         }
 
-        private class ServiceFactory : IOrganizationServiceFactory
+        /// <summary>
+        /// Activating a process definition adds its activation record (type 2, parentworkflowid:
+        /// the definition), which running workflows name as their owning extension, and points the
+        /// definition's activeworkflowid at it; deactivating removes it again.
+        /// </summary>
+        private void SetActivation(Entity definition, bool activated)
+        {
+            var current = definition.GetAttributeValue<EntityReference>("activeworkflowid");
+            if (current != null)
+            {
+                Table("workflow").Remove(current.Id);
+                definition.Attributes.Remove("activeworkflowid");
+            }
+
+            if (activated)
+            {
+                var activation = Clone(definition);
+                activation.Id = Guid.NewGuid();
+                activation["workflowid"] = activation.Id;
+                activation["type"] = new OptionSetValue(2);
+                activation["parentworkflowid"] = definition.ToEntityReference();
+                Table("workflow")[activation.Id] = activation;
+                definition["activeworkflowid"] = activation.ToEntityReference();
+            }
+        }
+
+        internal class ServiceFactory : IOrganizationServiceFactory
         {
             private readonly InMemoryCrm crm;
 
@@ -277,6 +303,11 @@ namespace CrmServerExample
                 var stored = crm.Existing(setState.EntityMoniker.LogicalName, setState.EntityMoniker.Id);
                 stored["statecode"] = setState.State;
                 stored["statuscode"] = setState.Status;
+                if (stored.LogicalName == "workflow")
+                {
+                    crm.SetActivation(stored, setState.State.Value == 1);
+                }
+
                 crm.Executed.Add(request);
                 return new SetStateResponse();
             }

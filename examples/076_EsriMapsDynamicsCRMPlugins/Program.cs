@@ -2,6 +2,7 @@ namespace CrmServerExample
 {
     using System;
     using System.Linq;
+    using System.Xml.Linq;
     using Esri.Maps.DynamicsCRM.Plugins;
     using Microsoft.Xrm.Sdk;
     using Microsoft.Xrm.Sdk.Query;
@@ -20,6 +21,7 @@ namespace CrmServerExample
             crm.Register(new PrePortalConnectionUpdate(), "Update", "esrimaps_portalconnection", 20, preImage: "PreImage");
             crm.Register(new PostPortalConnectionRetrieve(), "Retrieve", "esrimaps_portalconnection", 40);
             crm.Register(new PostPortalConnectionRetrieveMultiple(), "RetrieveMultiple", "esrimaps_portalconnection", 40);
+            crm.Register(new PreLocationProviderCreate(), "Create", "esrimaps_locator", 20);
             crm.Register(new PostLocationProviderCreateAsync(), "Create", "esrimaps_locator", 40, postImage: "PostImage");
             crm.Register(new PostLocationProviderDeleteAsync(), "Delete", "esrimaps_locator", 40, preImage: "PreImage");
 
@@ -38,28 +40,28 @@ namespace CrmServerExample
             Console.WriteLine("  owner reads password:   {0}", service.Retrieve("esrimaps_portalconnection", connectionId, new ColumnSet(true))["esrimaps_password"]);
             Console.WriteLine("  another user reads:     {0}", crm.ServiceFor(Guid.NewGuid()).Retrieve("esrimaps_portalconnection", connectionId, new ColumnSet(true))["esrimaps_password"]);
 
-            // Location provider. Its pre-create step (PreLocationProviderCreate) builds the workflow
-            // XAML, which names the workflow activity types; their base, CodeActivity, lives in
-            // System.Activities, which Mono does not have, so that step is not registered here and
-            // the workflow record it would create is added as it would leave it (a draft).
-            var workflow = new Entity("workflow");
-            workflow["name"] = "Account addresses";
-            workflow["primaryentity"] = "account";
-            workflow["statecode"] = new OptionSetValue(0);
-            workflow["statuscode"] = new OptionSetValue(1);
-            var processId = service.Create(workflow);
-
+            // Location provider: its pre-create step builds the geocode workflow from the XAML
+            // fragments, its post-create step activates it.
             var locator = new Entity("esrimaps_locator");
             locator["esrimaps_name"] = "Account addresses";
             locator["esrimaps_primaryentitytype"] = "account";
             locator["esrimaps_connectionid"] = connectionId.ToString();
-            locator["esrimaps_processid"] = processId.ToString();
+            locator["esrimaps_generatefeatures"] = "{\"type\":\"address\",\"lookupFields\":[{\"name\":\"address1_line1\",\"mappedTo\":\"Address\",\"type\":\"esriFieldTypeString\"},{\"name\":\"address1_city\",\"mappedTo\":\"City\",\"type\":\"esriFieldTypeString\"}]}";
+            locator["esrimaps_shapeoutputs"] = "{\"lookupFields\":[{\"name\":\"address1_latitude\",\"mappedTo\":\"Y\",\"type\":\"esriFieldTypeDouble\"},{\"name\":\"address1_longitude\",\"mappedTo\":\"X\",\"type\":\"esriFieldTypeDouble\"}]}";
             var locatorId = service.Create(locator);
-            workflow = crm.Stored("workflow", processId);
+            var processId = new Guid(crm.Stored("esrimaps_locator", locatorId).GetAttributeValue<string>("esrimaps_processid"));
+            var workflow = crm.Stored("workflow", processId);
             Console.WriteLine("location provider {0}", locatorId);
             Console.WriteLine("  workflow {0} activated: state {1}, status {2}", processId,
                 workflow.GetAttributeValue<OptionSetValue>("statecode").Value,
                 workflow.GetAttributeValue<OptionSetValue>("statuscode").Value);
+            Console.WriteLine("  on {0}, runs on create and on change of {1}; {2} characters of XAML, steps:", workflow["primaryentity"],
+                workflow["triggeronupdateattributelist"], workflow.GetAttributeValue<string>("xaml").Length);
+            foreach (var step in XElement.Parse(workflow.GetAttributeValue<string>("xaml")).Descendants()
+                .Select(e => (string)e.Attribute("DisplayName")).Where(n => n != null && n.Contains("Step") && n.Contains(": ")).Distinct())
+            {
+                Console.WriteLine("    " + step);
+            }
 
             // Deleting it removes its portal connection and its workflow.
             service.Delete("esrimaps_locator", locatorId);

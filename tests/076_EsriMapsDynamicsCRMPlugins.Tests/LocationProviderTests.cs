@@ -3,6 +3,7 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
     using System;
     using System.Linq;
     using System.ServiceModel;
+    using System.Xml.Linq;
     using CrmServerExample;
     using Esri.Maps.DynamicsCRM.Plugins;
     using Microsoft.Crm.Sdk.Messages;
@@ -11,6 +12,8 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
 
     public class LocationProviderTests
     {
+        private static readonly XNamespace Activities = "clr-namespace:Microsoft.Xrm.Sdk.Workflow.Activities;assembly=Microsoft.Xrm.Sdk.Workflow, Version=5.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35";
+
         private static InMemoryCrm WithLocatorPostSteps()
         {
             var crm = Organization.WithPortalConnectionSteps();
@@ -29,23 +32,28 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
         }
 
         [Fact]
-        public void Job2_LocatorCreateActivatesItsWorkflow_DeleteRemovesConnectionAndWorkflow()
+        public void Job2_LocatorCreateBuildsAndActivatesItsWorkflow_DeleteRemovesConnectionAndWorkflow()
         {
-            var crm = WithLocatorPostSteps();
+            var crm = Organization.WithLocatorSteps();
             var service = crm.ServiceFor(Guid.NewGuid());
             var connectionId = Organization.CreateConnection(service, "http://127.0.0.1/sharing/", "u", "p");
-            var processId = CreateDraftWorkflow(service);
-            var locator = new Entity("esrimaps_locator");
-            locator["esrimaps_connectionid"] = connectionId.ToString();
-            locator["esrimaps_processid"] = processId.ToString();
 
-            var locatorId = service.Create(locator);
-            var activated = crm.Stored("workflow", processId);
+            var locatorId = Organization.CreateLocator(service, connectionId, "http://127.0.0.1/enrich/");
+            var processId = Organization.ProcessOf(crm, locatorId);
+            var workflow = crm.Stored("workflow", processId);
+            var xaml = workflow.GetAttributeValue<string>("xaml");
             service.Delete("esrimaps_locator", locatorId);
 
-            Assert.Equal(1, activated.GetAttributeValue<OptionSetValue>("statecode").Value);
-            Assert.Equal(2, activated.GetAttributeValue<OptionSetValue>("statuscode").Value);
-            Assert.Null(crm.Stored("workflow", processId));
+            Assert.Equal(new[] { 1, 2 }, new[] { workflow.GetAttributeValue<OptionSetValue>("statecode").Value, workflow.GetAttributeValue<OptionSetValue>("statuscode").Value });
+            Assert.Equal("account", workflow["primaryentity"]);
+            Assert.Equal("address1_line1,address1_city", workflow["triggeronupdateattributelist"]);
+            Assert.DoesNotContain("$$", xaml);
+            var steps = XElement.Parse(xaml).Descendants(Activities + "ActivityReference")
+                .Select(a => a.Attribute("AssemblyQualifiedName").Value.Split(',')[0])
+                .Where(name => name.StartsWith("Esri.", StringComparison.Ordinal)).ToArray();
+            Assert.Equal(new[] { typeof(GeocodeWorkflow), typeof(GeoenrichWorkflow), typeof(GetJsonDoublePropertyWorkflow), typeof(GetJsonStringPropertyWorkflow) }
+                .Select(t => t.FullName), steps);
+            Assert.Empty(crm.StoredAll("workflow"));
             Assert.Null(crm.Stored("esrimaps_portalconnection", connectionId));
             var deactivate = crm.Executed.OfType<SetStateRequest>().Last();
             Assert.Equal(new[] { 0, 1 }, new[] { deactivate.State.Value, deactivate.Status.Value });
