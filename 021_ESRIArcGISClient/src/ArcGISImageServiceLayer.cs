@@ -844,7 +844,7 @@ namespace ESRI.ArcGIS.Client
       string imageServerUrl = this.mds.GetImageServerUrl(extent, width, height, this.BandIds, this.ImageFormat, new int?(), this.Interpolation, this.CompressionQuality, this.NoData, this.NoDataColor, this.NoDataInterpretation, ((ITimeAwareLayer) this).TimeInterval, this.MosaicRule, this.RenderingRule, this.DisableClientCaching);
       // The result reports the caller's extent, not the wrapped one, so the image is placed where
       // the map asked for it.
-      onComplete((object) imageServerUrl, new DynamicLayer.ImageResult(properties.Extent, 0.0));
+      onComplete(imageServerUrl, new DynamicLayer.ImageResult(properties.Extent, 0.0));
     }
 
     /// <summary>Gets the image server's rendered image.</summary>

@@ -90,12 +90,12 @@ namespace ESRI.ArcGIS.Client
         /// </summary>
         public string Field
         {
-            get { return field; }
+            get { return this.field; }
             set
             {
-                if (field != value)
+                if (this.field != value)
                 {
-                    field = value;
+                    this.field = value;
                     // Both "Attribute" and "Field" are raised so listeners bound to either name
                     // are notified; each call also raises LegendChanged.
                     OnPropertyChanged("Attribute");

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media;
 using ESRI.ArcGIS.Client.Geometry;
+using ESRI.ArcGIS.Client.Runtime;
 using ESRI.ArcGIS.Client.Symbols;
 using ESRI.ArcGIS.Client.Tasks;
 
@@ -155,21 +156,10 @@ namespace ESRI.ArcGIS.Client
         /// The gesture has completed.
         /// </summary>
         Completed,
-    }
-
-    /// <summary>
-    /// Determines how a graphics layer is rendered.
-    /// </summary>
-    public enum GraphicsLayerRenderingMode
-    {
         /// <summary>
-        /// Graphics are rendered dynamically.
+        /// No gesture is under way.
         /// </summary>
-        Dynamic,
-        /// <summary>
-        /// Graphics are rendered statically.
-        /// </summary>
-        Static,
+        None,
     }
 
     /// <summary>

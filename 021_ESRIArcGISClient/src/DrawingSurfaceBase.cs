@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Primitives;
 using ESRI.ArcGIS.Client.Runtime;
 
 namespace ESRI.ArcGIS.Client

@@ -10,7 +10,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Properties;
-using ESRI.ArcGIS.Client.Utilities;
 using System.Windows.Media.Animation;
 
 namespace ESRI.ArcGIS.Client

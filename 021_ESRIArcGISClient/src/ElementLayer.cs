@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Utilities;
 
 namespace ESRI.ArcGIS.Client
 {

@@ -13,7 +13,6 @@ using ESRI.ArcGIS.Client.Tasks;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.FeatureService;
 using ESRI.ArcGIS.Client.Symbols;
-using ESRI.ArcGIS.Client.Rendering;
 using ESRI.ArcGIS.Client.Tasks.Utils.JSON;
 using System.IO;
 using ESRI.ArcGIS.Client.Utils;
@@ -111,7 +110,7 @@ namespace ESRI.ArcGIS.Client
         internal ESRI.ArcGIS.Client.Tasks.Query query;
         internal static readonly DependencyProperty TimeExtentProperty = DependencyProperty.RegisterAttached("TimeExtent", typeof(TimeExtent), typeof(FeatureLayer), null);
         bool initializing, _useAdvancedSymbology;
-        TaskResponseFormat _preferredQueryResponseFormat = TaskResponseFormat.JSON;
+        TaskResponseFormat _preferredQueryResponseFormat = TaskResponseFormat.Json;
         internal IEnumerable<string> Capabilities { get; set; }
 
         const int MAX_IN_CLAUSE_COUNT = 1000;
@@ -452,7 +451,7 @@ namespace ESRI.ArcGIS.Client
                 DisableClientCaching = DisableClientCaching,
                 Token = Token,
                 ProxyURL = ProxyUrl,
-                ResponseFormat = LayerInfo.SupportsAmfQueryFormat ? PreferredQueryResponseFormat : TaskResponseFormat.JSON // set to AMF if possible, otherwise JSON
+                ResponseFormat = LayerInfo.SupportsAmfQueryFormat ? PreferredQueryResponseFormat : TaskResponseFormat.Json // set to AMF if possible, otherwise JSON
             };
             task.Credentials = Credentials;
             task.ClientCertificate = ClientCertificate;

@@ -83,5 +83,30 @@ namespace ESRI.ArcGIS.Client
             }
             return featureTemplate;
         }
+
+        /// <summary>
+        /// Writes the template as its REST JSON object (name, description, prototype).
+        /// </summary>
+        internal string ToJson()
+        {
+            var sb = new System.Text.StringBuilder();
+            using (var writer = new JsonWriter(new System.IO.StringWriter(sb)))
+            {
+                writer.StartObject();
+                writer.WriteProperty("name", Name);
+                writer.WriteProperty("description", Description);
+                writer.StartProperty("prototype");
+                writer.StartObject();
+                if (PrototypeGeometry != null)
+                {
+                    writer.StartProperty("geometry");
+                    writer.WriteJsonValue(ArcGISJsonWriter.GeometryToJson(PrototypeGeometry));
+                }
+                writer.WriteProperty("attributes", PrototypeAttributes, false);
+                writer.EndObject();
+                writer.EndObject();
+            }
+            return sb.ToString();
+        }
     }
 }

@@ -2945,7 +2945,7 @@ namespace ESRI.ArcGIS.Client
                         object val = graphic.Attributes[fieldName];
                         if (val is double || val is float || val is int || val is short)
                         {
-                            if (expression.RotationType == RotationType.Arithmetic)
+                            if (expression.RotationType == SymbolRotationType.Arithmetic)
                             {
                                 // Arithmetic angles count counter-clockwise from east, and the
                                 // symbol rotation counts clockwise from north. A value of 30
@@ -2969,7 +2969,7 @@ namespace ESRI.ArcGIS.Client
            
 
             // Apply the map engine rotation angle
-            if (symbol != null && symbol.AngleAlignment == SymbolAlignment.Map)
+            if (symbol != null && symbol.AngleAlignment == MarkerSymbol.MarkerAngleAlignment.Map)
             {
                 // Map-aligned symbols turn with the map. A symbol at 30 degrees on a map rotated
                 // 10 degrees is drawn at 20.

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using ESRI.ArcGIS.Client.Properties;
-using ESRI.ArcGIS.Client.Security;
 using ESRI.ArcGIS.Client.Services;
 using ESRI.ArcGIS.Client.Tasks;
 using ESRI.ArcGIS.Client.Utils;

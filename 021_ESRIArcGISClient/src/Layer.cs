@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Core;
 using System.Linq;
 using ESRI.ArcGIS.Client.Runtime;
 

@@ -44,7 +44,7 @@ namespace ESRI.ArcGIS.Client
       string error;
       // A failure here is recorded but does not stop base initialization, so the layer still
       // reports it through InitializationFailure.
-      if (!SymbolDictionaryImpl.CheckCreatable(_symbolDictionaryType, SymbolDictionaryPath, out error))
+      if (!SymbolDictionaryImpl.CheckCreatable(_symbolDictionaryType, out error))
       {
         InitializationFailure = new Exception(error);
       }
@@ -174,7 +174,7 @@ namespace ESRI.ArcGIS.Client
     /// <summary>
     /// This layer renders directly to the native display, so no manual drawing is required.
     /// </summary>
-    internal override void Draw(Geometry.Envelope extent, double resolution, Geometry.MapPoint canvasOrigin, bool useTransitions, bool isContinuous)
+    internal override void Draw(Geometry.Envelope extent, Geometry.Envelope mapExtent, double resolution, Geometry.MapPoint canvasOrigin, TimeExtent timeExtent, bool isWrapAround, double rotation, float dpi, bool useTransitions, bool isContinuous)
     {
       // do nothing
     }

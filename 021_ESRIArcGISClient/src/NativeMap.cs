@@ -44,6 +44,14 @@ namespace ESRI.ArcGIS.Client
     /// <summary>
     /// Read-and-clear: each change is reported to exactly one caller.
     /// </summary>
+    /// <summary>
+    /// The native counterpart of a layer, or null when it is not drawn natively.
+    /// </summary>
+    internal static NativeLayer GetNativeLayer(Layer layer)
+    {
+      return layer == null ? null : layer.NativeLayer;
+    }
+
     public bool GetNativeLayersChanged()
     {
       var changed = _nativeLayersChanged;

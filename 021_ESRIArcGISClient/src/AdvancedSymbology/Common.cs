@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using ESRI.ArcGIS.Client.Bing;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Symbols;
 using ESRI.ArcGIS.Client.Tasks;

@@ -1,10 +1,8 @@
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Primitives;
 using ESRI.ArcGIS.Client.Projection;
 using ESRI.ArcGIS.Client.Runtime;
 using ESRI.ArcGIS.Client.Symbols;
 using ESRI.ArcGIS.Client.Utils;
-using ESRI.ArcGIS.Client.Visuals;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,11 +1,9 @@
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Primitives;
 using ESRI.ArcGIS.Client.Projection;
 using ESRI.ArcGIS.Client.Runtime;
 using ESRI.ArcGIS.Client.Symbols;
 using ESRI.ArcGIS.Client.Tasks;
 using ESRI.ArcGIS.Client.Utils;
-using ESRI.ArcGIS.Client.Visuals;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -574,7 +572,7 @@ namespace ESRI.ArcGIS.Client.AdvancedSymbology
                     cell.Error = ex;
                     // A cell that returned early because the pointer was zero is still marked
                     // Loaded here.
-                    cell.Status = ex != null ? S57CellStatus.Failed : S57CellStatus.Loaded;
+                    cell.Status = ex != null ? S57CellStatus.Error : S57CellStatus.Loaded;
                     // A cell removed from Cells while it was loading was already set to None. It
                     // is loaded natively now, so it is removed again; this time its status is
                     // Loaded, so the native cell is dropped.

@@ -4,7 +4,6 @@ using ESRI.ArcGIS.Client.Runtime;
 using System.Diagnostics.CodeAnalysis;
 using ESRI.ArcGIS.Client.Properties;
 using System;
-using ESRI.ArcGIS.Client.Draw;
 
 namespace ESRI.ArcGIS.Client.AdvancedSymbology
 {

@@ -92,6 +92,23 @@ namespace ESRI.ArcGIS.Client.FeatureService
     /// <param name="dictionary">The dictionary to create the range domain from.</param>
     /// <param name="fieldType">Type of the field the domain is for.</param>
     /// <returns></returns>
+    /// <summary>
+    /// Checks a value against the range: a value of another type than the range, or outside
+    /// Minimum..Maximum, gives the matching validation exception; a null value or an unset range
+    /// passes.
+    /// </summary>
+    internal Exception Validate(object value, Field.FieldType fieldType)
+    {
+      if (value == null || Minimum == null || Maximum == null)
+        return null;
+      var comparable = value as IComparable;
+      if (comparable == null || value.GetType() != Minimum.GetType())
+        return new ValidationException(ESRI.ArcGIS.Client.Properties.Resources.Validation_InvalidTypeForRangeDomain);
+      if (comparable.CompareTo(Minimum) < 0 || comparable.CompareTo(Maximum) > 0)
+        return new ValidationException(ESRI.ArcGIS.Client.Properties.Resources.Validation_InvalidRangeDomain);
+      return null;
+    }
+
     internal static RangeDomain<T> RangeDomainFromDictionary(IDictionary<string, object> dictionary, Field.FieldType fieldType)
     {
       if (dictionary == null)

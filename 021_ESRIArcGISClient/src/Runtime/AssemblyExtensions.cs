@@ -6,9 +6,7 @@ using System.Reflection;
 using System.Security;
 using System.Text;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Runtime.Storage;
 using ESRI.ArcGIS.Client.Utils;
-using GeometryEngineWrapper = ESRI.ArcGIS.Client.Geometry.GeometryEngine;
 
 namespace ESRI.ArcGIS.Client.Runtime
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Security;
 using System.Text;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Runtime.Storage;
 using ESRI.ArcGIS.Client.Utils;
-using GeometryEngineWrapper = ESRI.ArcGIS.Client.Geometry.GeometryEngine;
 
 namespace ESRI.ArcGIS.Client.Runtime
 {

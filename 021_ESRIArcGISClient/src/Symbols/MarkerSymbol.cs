@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Windows;
 using System.Runtime.Serialization;
-using ESRI.ArcGIS.Client.Utility;
 using System.Windows.Controls;
-using ESRI.ArcGIS.Client.Shapes;
 
 namespace ESRI.ArcGIS.Client.Symbols
 {

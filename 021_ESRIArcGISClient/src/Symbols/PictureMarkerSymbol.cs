@@ -57,6 +57,12 @@ namespace ESRI.ArcGIS.Client.Symbols
   public sealed class PictureMarkerSymbol : MarkerSymbol, IJsonSerializable, IJsonSerializableNativeDisplay
   {
     /// <summary>
+    /// The image shown when a symbol image cannot be downloaded: a blank (transparent) 1x1 PNG,
+    /// base64-encoded.
+    /// </summary>
+    internal static readonly string ErrorImage = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=";
+
+    /// <summary>
     /// Identifies the <see cref="Source"/> dependency property.
     /// </summary>
     public static readonly DependencyProperty SourceProperty =

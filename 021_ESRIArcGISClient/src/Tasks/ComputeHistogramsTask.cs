@@ -9,6 +9,7 @@ using ESRI.ArcGIS.Client.Properties;
 
 namespace ESRI.ArcGIS.Client.Tasks
 {
+  using Geometry = ESRI.ArcGIS.Client.Geometry.Geometry;
   /// <summary>
   /// The ComputeHistogramsTask executes a ComputeHistogram operation on an image service layer resource.
   /// This operation computes histograms from the data in a specific bounding box range

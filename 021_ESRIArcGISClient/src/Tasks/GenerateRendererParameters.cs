@@ -114,7 +114,7 @@ namespace ESRI.ArcGIS.Client.Tasks
         /// <summary>
         /// Nothing is the default, so normalization is written only after a caller chooses a type.
         /// </summary>
-        private NormalizationType normalizationType = NormalizationType.Nothing;
+        private NormalizationType normalizationType = NormalizationType.None;
         /// <summary>
         /// Gets or sets the normalization type for the classification.
         /// </summary>
@@ -167,7 +167,7 @@ namespace ESRI.ArcGIS.Client.Tasks
                     writer.AppendProperty("standardDeviationInterval", interval, true);
                 }
                 
-                if (NormalizationType != NormalizationType.Nothing)
+                if (NormalizationType != NormalizationType.None)
                 {
                     writer.AppendProperty("normalizationType", string.Format("esriNormalizeBy{0}", this.NormalizationType), true);
                     // A normalization field is needed only for normalization by field, and other

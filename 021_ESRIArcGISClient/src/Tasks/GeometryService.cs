@@ -1479,7 +1479,7 @@ namespace ESRI.ArcGIS.Client.Tasks
 
             Func<string, RelationResult> myFunc = delegate(string stringResult)
             {
-                IList<GeometryRelationPair> result = ArcGISJsonReader.GeometryServiceJsonToRelations(stringResult);
+                List<GeometryRelationPair> result = ArcGISJsonReader.GeometryServiceJsonToRelations(stringResult);
                 return new RelationResult(result);
             };
 

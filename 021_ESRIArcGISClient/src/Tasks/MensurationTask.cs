@@ -823,7 +823,7 @@ namespace ESRI.ArcGIS.Client.Tasks
             }
 
             // Handle the angular unit parameter
-            if (parameters.AngularUnit != DirectionUnit.Unknown)
+            if (parameters.AngularUnit != DirectionUnit.Default)
             {
                 // Built from the enum name the same way. Radians becomes "esriDURadians", so
                 // DirectionUnit member names form part of the request format.
@@ -831,7 +831,7 @@ namespace ESRI.ArcGIS.Client.Tasks
             }
 
             // Handle the area unit parameter
-            if (parameters.AreaUnits != AreaUnit.Unknown)
+            if (parameters.AreaUnits != AreaUnit.Default)
             {
                 // AreaUnit names are prefixed with "esri" only, so the enum name itself must carry
                 // the rest of the service's unit name.
@@ -861,7 +861,7 @@ namespace ESRI.ArcGIS.Client.Tasks
             
             // Only Radians and DecimalDegrees may be sent as an angular unit. Unknown is allowed
             // through because GetParameters then leaves out the angularUnit entry altogether.
-            if (parameters.AngularUnit != DirectionUnit.Unknown && parameters.AngularUnit != DirectionUnit.Radians &&
+            if (parameters.AngularUnit != DirectionUnit.Default && parameters.AngularUnit != DirectionUnit.Radians &&
                 parameters.AngularUnit != DirectionUnit.DecimalDegrees)
             {
                 throw new ArgumentException();

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Tasks.Utils.JSON;
-using ESRI.ArcGIS.Client.Utils.Extensions;
-using ESRI.ArcGIS.Client.Utils.Format.Amf;
 using System.Globalization;
 using ESRI.ArcGIS.Client.Services;
 using ESRI.ArcGIS.Client.Utils;

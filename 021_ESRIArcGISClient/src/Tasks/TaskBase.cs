@@ -162,7 +162,7 @@ namespace ESRI.ArcGIS.Client.Tasks
         }
 
         /// Sends the given request and blocks until it's received.
-        internal string Request( string url, Dictionary<string, string> parameters, bool forcePost )
+        internal string Request( string url, Dictionary<string, string> parameters, bool forcePost = false )
         {
             var result = Request( url, parameters, forcePost, true );
             return result.ResultString;

@@ -285,9 +285,9 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
 		/// Gets or sets a SimpleLineSymbol.LineStyle controling the look of the symbol's border.
 		/// </summary>
 		#region
-		public SimpleLineSymbol.LineStyle BorderStyle
+		public ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle BorderStyle
 		{
-			get { return (SimpleLineSymbol.LineStyle)GetValue(BorderStyleProperty); }
+			get { return (ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle)GetValue(BorderStyleProperty); }
 			set { SetValue(BorderStyleProperty, value); }
 		}
 		#endregion
@@ -300,9 +300,9 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
         public static readonly DependencyProperty BorderStyleProperty =
 			DependencyProperty.Register(
 			"BorderStyle",
-			typeof(SimpleLineSymbol.LineStyle),
+			typeof(ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle),
 			typeof(SimpleFillSymbol),
-			new PropertyMetadata(SimpleLineSymbol.LineStyle.Solid, OnBorderStylePropertyChanged));
+			new PropertyMetadata(ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle.Solid, OnBorderStylePropertyChanged));
 
 		private static void OnBorderStylePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{

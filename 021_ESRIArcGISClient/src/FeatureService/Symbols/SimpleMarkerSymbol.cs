@@ -137,7 +137,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
     /// <seealso cref="ESRI.ArcGIS.Client.FeatureService.Symbols.SimpleMarkerSymbol.OutlineStyle"></seealso>
     [EditorBrowsable(EditorBrowsableState.Never)]
     public static readonly DependencyProperty OutlineStyleProperty = DependencyProperty.Register(
-        "OutlineStyle", typeof (SimpleLineSymbol.LineStyle), typeof (SimpleMarkerSymbol), new PropertyMetadata(SimpleLineSymbol.LineStyle.Solid, OnOutlineStylePropertyChanged));
+        "OutlineStyle", typeof (ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle), typeof (SimpleMarkerSymbol), new PropertyMetadata(ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle.Solid, OnOutlineStylePropertyChanged));
 
     /// <summary>
     /// Identifies the <see cref="ESRI.ArcGIS.Client.FeatureService.Symbols.SimpleMarkerSymbol.SelectionColor"></see> dependency property.
@@ -376,9 +376,9 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
     /// Sets or gets the <see cref="ESRI.ArcGIS.Client.FeatureService.Symbols.SimpleMarkerSymbol.OutlineStyle"></see> property, which defines the dash-dot style of the border. 
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public SimpleLineSymbol.LineStyle OutlineStyle
+    public ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle OutlineStyle
     {
-      get { return (SimpleLineSymbol.LineStyle)GetValue(OutlineStyleProperty); }
+      get { return (ESRI.ArcGIS.Client.Symbols.SimpleLineSymbol.LineStyle)GetValue(OutlineStyleProperty); }
       set { SetValue(OutlineStyleProperty, value); }
     }
 

@@ -284,6 +284,16 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON {
         // <param name="json">
         // JSON fragment to write.
         // </param>
+        // Writes a string value (quoted and escaped) at the current position.
+        public void WriteString(string value) {
+            WriteValue(value);
+        }
+
+        // Writes the separator before the next array item.
+        public void StartAppendArrayValue() {
+            AddSeparator();
+        }
+
         public void WriteJsonValue(string json) {
             // The fragment is written verbatim. The caller must pass complete, valid JSON, since
             // nothing here parses or escapes it.
