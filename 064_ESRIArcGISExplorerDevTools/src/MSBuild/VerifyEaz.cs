@@ -203,7 +203,7 @@ namespace ESRI.ArcGISExplorer.DevTools.MSBuild {
 				return;
 			}
 
-			AssemblyDefinition definition = AssemblyFactory.GetAssembly(assemblyPath);
+			AssemblyDefinition definition = AssemblyDefinition.ReadAssembly(assemblyPath);
 			TypeDefinition typeDefinition = GetTypeFromAssembly(definition, className);
 			if (typeDefinition == null) {
 				LogAddInsXmlError(addInElement, "Addin '{0}': Could not load the addin type '{1}'",
@@ -218,7 +218,7 @@ namespace ESRI.ArcGISExplorer.DevTools.MSBuild {
 					id, className);
 
 			bool hasPublicDefaultCtor = false;
-			foreach (MethodDefinition method in typeDefinition.Constructors) {
+			foreach (MethodDefinition method in typeDefinition.Methods.Where(m => m.IsConstructor)) {
 				if (method.Parameters.Count == 0 && method.IsPublic)
 					hasPublicDefaultCtor = true;
 			}

@@ -136,11 +136,11 @@ namespace ESRI.ArcGISExplorer.DevTools.Utils
             int lastSiblingIndex = 0;
             foreach (ElementLocation elementLocation in EnumerateXmlElements(xml))
             {
-                // Going up one level pops the finished child index, and the parent's index becomes
-                // the last sibling seen. Climbing more than one level in a step throws below.
+                // Going up pops the finished child indexes, and the index at this level becomes
+                // the last sibling seen.
                 if (depth > elementLocation.Depth) // Gone up a level
                 {
-                    currentPosition.RemoveAt(currentPosition.Count - 1);
+                    currentPosition.RemoveRange(elementLocation.Depth + 1, currentPosition.Count - elementLocation.Depth - 1);
                     lastSiblingIndex = currentPosition[currentPosition.Count - 1];
                 }
                 // A new level starts numbering at zero; for example the root gives path [0], and
@@ -150,15 +150,11 @@ namespace ESRI.ArcGISExplorer.DevTools.Utils
                     lastSiblingIndex = 0;
                     currentPosition.Add(lastSiblingIndex);
                 }
-                else if (depth == elementLocation.Depth) // Same level
+                else // Same level
                 {
                     currentPosition.RemoveAt(currentPosition.Count - 1);
                     lastSiblingIndex++;
                     currentPosition.Add(lastSiblingIndex);
-                }
-                else
-                {
-                    throw new InvalidOperationException();
                 }
 
                 if (IntListsAreEqual(currentPosition, goalPosition))
