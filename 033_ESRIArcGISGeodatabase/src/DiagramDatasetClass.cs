@@ -105,5 +105,8 @@ namespace ESRI.ArcGIS.Geodatabase
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SyncCIMDiagramLayerDefWithNetworkVersion();
+
+		// IDataset members, as the interface declares them.
+		extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -394,6 +394,9 @@ namespace ESRI.ArcGIS.Geodatabase
         public virtual extern void AlterIsComposite([In] bool IsComposite);
 
         #endregion
+
+        // IDataset members, as the interface declares them.
+        extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
     #endregion

@@ -35,5 +35,11 @@ namespace ESRI.ArcGIS.Geodatabase
 	
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Rename([In][MarshalAs(UnmanagedType.BStr)] string Name);
+
+		esriDatasetType Type
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 	}
 }

@@ -18,6 +18,10 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]
+		ESRI.ArcGIS.Geodatabase.IDataset get_Dataset([In] ESRI.ArcGIS.Geodatabase.esriDatasetType Type, [In] int Index);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[return: MarshalAs(UnmanagedType.Interface)]
 		ESRI.ArcGIS.Geodatabase.IEnumDataset get_Datasets([In] ESRI.ArcGIS.Geodatabase.esriDatasetType Type);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
@@ -30,6 +34,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ESRI.ArcGIS.Geodatabase.IEnumDatasetName get_DatasetNames([In] ESRI.ArcGIS.Geodatabase.esriDatasetType Type);
+		ESRI.ArcGIS.Geodatabase.IEnumDatasetType DatasetTypes { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -276,5 +276,8 @@ namespace ESRI.ArcGIS.Geodatabase {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     public extern virtual ESRI.ArcGIS.Geodatabase.IRelClassEnumRowPairs GetObjectsMatchingObjectArray([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IArray srcObjectArray, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter queryFilterAppliedToMatchingObjects, [In] bool returnAllObjectMatches);
+
+      // IDataset members, as the interface declares them.
+      extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

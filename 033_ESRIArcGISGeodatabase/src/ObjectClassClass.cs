@@ -534,5 +534,8 @@ namespace ESRI.ArcGIS.Geodatabase
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CanBypassEditSession();
+
+        // IDataset members, as the interface declares them.
+        extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -392,5 +392,8 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void VersionChanged([In] [MarshalAs(UnmanagedType.Interface)] IVersion selectedWorkspace, [In] [MarshalAs(UnmanagedType.Interface)] IVersion targetVersion, [In] [MarshalAs(UnmanagedType.Interface)] IEnumTableVersionChanges tablesRequiringMapEventFiring);
+
+		// IDataset members, as the interface declares them.
+		extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -134,5 +134,8 @@ namespace ESRI.ArcGIS.Geodatabase
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void GetCurrentSchemaLocks([MarshalAs(UnmanagedType.Interface)] out IEnumSchemaLockInfo schemaLockInfo);
+
+		// IDataset members, as the interface declares them.
+		extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

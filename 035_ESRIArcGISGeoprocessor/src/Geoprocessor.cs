@@ -332,7 +332,8 @@ namespace ESRI.ArcGIS.Geoprocessor
             {
                 // Releases the array even when Execute throws; the array is created per call and
                 // not used after return.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(iva);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(iva))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iva);
             }
 
             return retVal;
@@ -726,12 +727,12 @@ namespace ESRI.ArcGIS.Geoprocessor
             }
             finally
             {
-                if (igpMessages != null)
+                if (igpMessages != null && System.Runtime.InteropServices.Marshal.IsComObject(igpMessages))
                 {
                     // The messages object is released here before it is returned to the caller.
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(igpMessages);
                 }
-                if (iva != null)
+                if (iva != null && System.Runtime.InteropServices.Marshal.IsComObject(iva))
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(iva);
                 }

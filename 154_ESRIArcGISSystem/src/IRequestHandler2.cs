@@ -12,6 +12,9 @@ namespace ESRI.ArcGIS.esriSystem
         byte[] HandleBinaryRequest([In] ref byte[] request);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
+        byte[] HandleBinaryRequest2([In, MarshalAs(UnmanagedType.BStr)] string Capabilities, [In] ref byte[] request);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string HandleStringRequest([In, MarshalAs(UnmanagedType.BStr)] string Capabilities, [In, MarshalAs(UnmanagedType.BStr)] string request);
     }

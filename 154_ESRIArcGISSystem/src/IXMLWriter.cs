@@ -1,0 +1,12 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.esriSystem
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("381698C9-AB53-41A4-A488-A6940F701700"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IXMLWriter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.esriSystem
+{
+    public enum esriHttpMethod
+    {
+        esriHttpMethodGet = 0,
+        esriHttpMethodPost = 1,
+    }
+}

@@ -1,0 +1,13 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+
+namespace ESRI.ArcGIS.Geometry
+{
+    [ComImport, Guid("FC8A2E0C-DBFA-4708-A8FD-52E7954FEE55"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class SpatialReferenceEnvironmentClass : SpatialReferenceEnvironment
+    {
+    }
+}
