@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
     /// <summary>
     /// Set by the event provider after Advise; each helper holds at most one handler.
     /// </summary>
-    public ESRI.ArcGIS.GeoDatabaseDistributed.IFeatureProgress_StepEventHandler m_StepDelegate;
+    public ESRI.ArcGIS.Geodatabase.IFeatureProgress_StepEventHandler m_StepDelegate;
     public int m_dwCookie;
     /// <summary>
     /// Values pushed by the source through these setters are discarded; only Step is forwarded.
@@ -67,7 +67,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
   /// <summary>
   /// IFeatureProgress_EventProvider
   /// </summary>
-  internal sealed class IFeatureProgress_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IFeatureProgress_Event, System.IDisposable {
+  internal sealed partial class IFeatureProgress_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IFeatureProgress_Event, System.IDisposable {
     
     private System.WeakReference m_wkConnectionPointContainer;
     
@@ -108,7 +108,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     
-    public void add_Step(ESRI.ArcGIS.GeoDatabaseDistributed.IFeatureProgress_StepEventHandler A_1) {
+    public void add_Step(ESRI.ArcGIS.Geodatabase.IFeatureProgress_StepEventHandler A_1) {
             // Add and remove lock on this provider, so Init, the helper list and the connection
             // point change together. The lock is not taken when the source raises events.
             System.Threading.Monitor.Enter(this);
@@ -139,7 +139,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
       }
     }
     
-    public void remove_Step(ESRI.ArcGIS.GeoDatabaseDistributed.IFeatureProgress_StepEventHandler A_1) {
+    public void remove_Step(ESRI.ArcGIS.Geodatabase.IFeatureProgress_StepEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
       try {
         // A null list means nothing was added or the last handler was already removed; the call
@@ -246,7 +246,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
   /// <summary>
   /// IReplicaProgress_EventProvider
   /// </summary>
-  internal sealed class IReplicaProgress_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IReplicaProgress_Event, System.IDisposable {
+  internal sealed partial class IReplicaProgress_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IReplicaProgress_Event, System.IDisposable {
     
     private System.WeakReference m_wkConnectionPointContainer;
     
@@ -394,7 +394,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
   /// <summary>
   /// IOperationProgress_EventProvider
   /// </summary>
-  internal sealed class IOperationProgress_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IOperationProgress_Event, System.IDisposable {
+  internal sealed partial class IOperationProgress_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IOperationProgress_Event, System.IDisposable {
     
     private System.WeakReference m_wkConnectionPointContainer;
     
@@ -536,7 +536,7 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed {
   /// <summary>
   /// IGdbXmlExportEvents_EventProvider
   /// </summary>
-  internal sealed class IGdbXmlExportEvents_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IGdbXmlExportEvents_Event, System.IDisposable {
+  internal sealed partial class IGdbXmlExportEvents_EventProvider : ESRI.ArcGIS.GeoDatabaseDistributed.IGdbXmlExportEvents_Event, System.IDisposable {
     
     private System.WeakReference m_wkConnectionPointContainer;
     

@@ -1,9 +1,7 @@
 using System;
 using ESRI.ArcGIS;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.ArcGIS.GISClient;
 
 namespace ESRI.ArcGIS.GeoDatabaseDistributed
 {
@@ -183,13 +181,6 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed
   }
   #endregion
 
-  #region IFeatureProgress_StepEventHandler
-  /// <summary>
-  /// Hidden from COM because it is a managed event signature with no arguments.
-  /// </summary>
-  [ComVisible(false)]
-  public delegate void IFeatureProgress_StepEventHandler();
-  #endregion
 
   #region IGDSData
   [ComImport()]

@@ -2,7 +2,6 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed
 {
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Geodatabase;
-    using ESRI.ArcGIS.Server;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;

@@ -214,44 +214,6 @@ namespace ESRI.ArcObjects.Core
 	}
 	
 	/// <summary>
-	/// Interface RasterProps 
-	/// Guid: 4B7B1BD0-A705-11D2-8E30-00A0249480F0
-	/// </summary>
-	[Guid("4B7B1BD0-A705-11D2-8E30-00A0249480F0")]
-	[TypeLibType(((short)(256)))]
-	[ComImport()]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	public interface IRasterProps
-	{
-		/// <summary>
-		/// Method MeanCellSize 
-		/// </summary>
-		/// <returns>A IPnt value</returns>
-		/// <member>ESRI.ArcObjects.Core.IRasterProps.MeanCellSize</member>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		IPnt MeanCellSize();
-	}
-	
-	/// <summary>
-	/// Interface RasterPyramid 
-	/// Guid: 81BD0A10-6FB6-11D3-A407-0004AC1B1D86
-	/// </summary>
-	[Guid("81BD0A10-6FB6-11D3-A407-0004AC1B1D86")]
-	[TypeLibType(((short)(256)))]
-	[ComImport()]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	public interface IRasterPyramid
-	{
-		/// <summary>
-		/// Method Create 
-		/// </summary>
-		/// <member>ESRI.ArcObjects.Core.IRasterPyramid.Create</member>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		void Create();
-	}
-	
-	/// <summary>
 	/// Interface RasterRGBRenderer 
 	/// Guid: 577F186F-7037-11D2-9F29-00C04F8ED1D7
 	/// </summary>

@@ -584,6 +584,14 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object ConvertToSupportedObject([In] ESRI.ArcGIS.esriSystem.elteLixVersion docVersion);
+
+		// IItemPathsOptions members, as the interface declares them.
+		extern string IItemPathsOptions.FindString { get; set; }
+		extern string IItemPathsOptions.ReplacementString { get; set; }
+		extern ESRI.ArcGIS.DataSourcesRaster.esriOptionTemplateType IItemPathsOptions.Type { get; set; }
+		extern ESRI.ArcGIS.DataSourcesRaster.esriOptionTemplateOperation IItemPathsOptions.Operation { get; set; }
+		extern bool IItemPathsOptions.OverwriteOutput { get; set; }
+		extern bool IItemPathsOptions.ValidRegularFilePathsOnly { get; set; }
 	}
 	
 	/// <summary>
@@ -649,6 +657,11 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 			[return: MarshalAs(UnmanagedType.BStr)]
 			get;
 		}
+
+		// IItemTemplateArray members, as the interface declares them.
+		extern int IItemTemplateArray.Count { get; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern ESRI.ArcGIS.DataSourcesRaster.IItemTemplate IItemTemplateArray.get_Element(int Index);
 	}
 	
 	/// <summary>
@@ -758,6 +771,11 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 			[return: MarshalAs(UnmanagedType.BStr)]
 			get;
 		}
+
+		// IItemURIArray members, as the interface declares them.
+		extern int IItemURIArray.Count { get; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern ESRI.ArcGIS.DataSourcesRaster.IItemURI IItemURIArray.get_Element(int Index);
 	}
 	
 	/// <summary>

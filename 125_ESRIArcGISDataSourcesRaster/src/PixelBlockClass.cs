@@ -134,5 +134,11 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		public extern virtual void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
 
 		#endregion Methods 
+
+		// IPixelBlock members, as the interface declares them.
+		extern int ESRI.ArcGIS.Geodatabase.IPixelBlock.Planes { get; }
+		extern int ESRI.ArcGIS.Geodatabase.IPixelBlock.Width { get; }
+		extern int ESRI.ArcGIS.Geodatabase.IPixelBlock.Height { get; }
+		extern int ESRI.ArcGIS.Geodatabase.IPixelBlock.BytesPerPixel { get; }
 	}
 } // EO namespace

@@ -208,5 +208,10 @@ namespace ESRI.ArcGIS.DataSourcesRaster
       [MethodImpl(MethodImplOptions.InternalCall)]
       get;
     }
+
+      // IRasterFunctionArguments2 members, as the interface declares them.
+      extern ESRI.ArcGIS.esriSystem.IStringArray ESRI.ArcGIS.DataSourcesRaster.IRasterFunctionArguments2.Names { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+      extern ESRI.ArcGIS.esriSystem.IVariantArray ESRI.ArcGIS.DataSourcesRaster.IRasterFunctionArguments2.Values { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+      extern ESRI.ArcGIS.esriSystem.IStringArray ESRI.ArcGIS.DataSourcesRaster.IRasterFunctionArguments2.FileList { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
   }
 }

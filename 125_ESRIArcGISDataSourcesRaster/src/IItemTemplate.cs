@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.ArcGIS.DataSourcesRaster
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("FFAF508D-14F1-45D7-8F4F-4E6699BAEEED"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IItemTemplate
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.ArcGIS.DataSourcesRaster
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("A3BB0B93-3578-4056-AA58-A553826FC4AE"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IMosaicFunction
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.ArcGIS.DataSourcesRaster
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("CF581019-E241-4299-A18C-055D34B841E2"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRasterFunctionTemplate
+    {
+    }
+}

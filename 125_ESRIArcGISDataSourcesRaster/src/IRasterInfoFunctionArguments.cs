@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.ArcGIS.DataSourcesRaster
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("1BE239E6-7CC1-4FB1-AFAF-ED20CE15C838"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRasterInfoFunctionArguments
+    {
+    }
+}

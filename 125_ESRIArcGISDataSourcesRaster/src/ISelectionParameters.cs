@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.ArcGIS.DataSourcesRaster
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("9B9845A3-7442-4869-8CA6-70A837CBF51B"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface ISelectionParameters
+    {
+    }
+}
