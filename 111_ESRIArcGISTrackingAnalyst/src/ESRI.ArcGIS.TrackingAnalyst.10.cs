@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.GeoDatabaseExtensions;
 #pragma warning disable 1591
 
 namespace ESRI.ArcGIS.TrackingAnalyst

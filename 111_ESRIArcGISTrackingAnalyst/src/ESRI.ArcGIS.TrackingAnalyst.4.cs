@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using ESRI.ArcGIS.GeoDatabaseExtensions;
 
 namespace ESRI.ArcGIS.TrackingAnalyst
 {

@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.GeoDatabaseExtensions;
 namespace ESRI.ArcGIS.TrackingAnalyst
 {
 

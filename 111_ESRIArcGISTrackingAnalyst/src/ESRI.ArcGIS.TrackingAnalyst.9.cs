@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using ESRI.ArcGIS.GeoDatabaseExtensions;
 
 namespace ESRI.ArcGIS.TrackingAnalyst
 {

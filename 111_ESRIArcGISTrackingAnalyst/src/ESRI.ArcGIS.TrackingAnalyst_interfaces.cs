@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using ESRI.ArcGIS.GeoDatabaseExtensions;
 
 namespace ESRI.ArcGIS.TrackingAnalyst {
     /// <summary>

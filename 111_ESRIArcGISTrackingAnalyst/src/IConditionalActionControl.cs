@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Geometry;
 using esriSystem = ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.GeoDatabaseExtensions;
 
 namespace ESRI.ArcGIS.TrackingAnalyst
 {

@@ -200,70 +200,6 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
     }
     
     /// <summary>
-    /// Message of positional arguments and columns. Each value is marshaled as a VARIANT, and each
-    /// position is addressed by an int index.
-    /// </summary>
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.GuidAttribute("CC018A04-24FB-11D4-B34C-00104BA2ABCC")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
-    public interface IDataMessage {
-        
-        /// <summary>
-        /// The value is passed by reference as a VARIANT pointer, but InAttribute means changes the
-        /// callee makes are not copied back into the caller's object.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void setArgument([System.Runtime.InteropServices.InAttribute()] int nIndex, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object pValue);
-        
-        /// <summary>
-        /// Appends at the end; the new argument's index follows the current last one.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void addArgument([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object pValue);
-        
-        /// <summary>
-        /// Removing by index can shift the indices of later arguments, so cached indices may no
-        /// longer point to the same value afterwards.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void removeArgument([System.Runtime.InteropServices.InAttribute()] int nIndex);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object getArgument([System.Runtime.InteropServices.InAttribute()] int nIndex);
-        
-        /// <summary>
-        /// Same ref VARIANT convention as setArgument. The variable must be passed with ref even
-        /// though its value only flows in.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void setColumn([System.Runtime.InteropServices.InAttribute()] int nIndex, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object pValue);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void addColumn([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object pValue);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void removeColumn([System.Runtime.InteropServices.InAttribute()] int nIndex);
-        
-        /// <summary>
-        /// Returns a VARIANT converted to a managed object. Callers must cast or test its runtime
-        /// type.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object getColumn([System.Runtime.InteropServices.InAttribute()] int nIndex);
-        
-        /// <summary>
-        /// Separate from getColumn. The two may return different representations of the same
-        /// column.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object getRawColumn([System.Runtime.InteropServices.InAttribute()] int nIndex);
-    }
-    
-    /// <summary>
     /// TypeLibType 768 adds the restricted flag to the OLE Automation flag (256 + 512), so
     /// type-library browsers normally hide this interface.
     /// </summary>
@@ -288,7 +224,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
         /// reference, not copied.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void PostMessage([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.TrackingAnalyst.IDataMessage piMsg);
+        void PostMessage([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.GeoDatabaseExtensions.IDataMessage piMsg);
     }
     
     /// <summary>
@@ -353,125 +289,6 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void ClearObjectArray();
-    }
-    
-    /// <summary>
-    /// Members of ITemporalTable are not repeated here. Under COM import, the vtable slots of this
-    /// interface begin with FindField.
-    /// </summary>
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.GuidAttribute("A677AB63-2FB8-11D5-B7E2-00010265ADC5")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
-    public interface IInternalTable : ESRI.ArcGIS.TrackingAnalyst.ITemporalTable {
-        
-        /// <summary>
-        /// Returns an int field position; the convention for a name that is not found is decided by
-        /// the native implementation.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int FindField([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name);
-        
-        [System.Runtime.InteropServices.DispIdAttribute(1610678273)]
-        ESRI.ArcGIS.Geodatabase.IFields Fields {
-            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            get;
-        }
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void AddField([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IField Field);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void DeleteField([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IField Field);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.IRow CreateRow();
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.IRow GetRow([System.Runtime.InteropServices.InAttribute()] int OID);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.IRowBuffer CreateRowBuffer();
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int RowCount([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter QueryFilter);
-        
-        /// <summary>
-        /// With Recycling set to true, the cursor may reuse one row object for each fetch, so a row
-        /// must not be kept after the next call.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.ICursor Search([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter QueryFilter, [System.Runtime.InteropServices.InAttribute()] bool Recycling);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.ICursor Update([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter QueryFilter, [System.Runtime.InteropServices.InAttribute()] bool Recycling);
-        
-        /// <summary>
-        /// Buffered inserts may be held until the cursor is flushed or released, so rows might not
-        /// appear immediately.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.ICursor Insert([System.Runtime.InteropServices.InAttribute()] bool useBuffering);
-        
-        /// <summary>
-        /// The selection container workspace receives any temporary selection storage the selection
-        /// type needs.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.ISelectionSet Select([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter QueryFilter, [System.Runtime.InteropServices.InAttribute()] ESRI.ArcGIS.Geodatabase.esriSelectionType selType, [System.Runtime.InteropServices.InAttribute()] ESRI.ArcGIS.Geodatabase.esriSelectionOption selOption, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace selectionContainer);
-        
-        [System.Runtime.InteropServices.DispIdAttribute(1610678284)]
-        bool HasGeometry {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            get;
-        }
-        
-        [System.Runtime.InteropServices.DispIdAttribute(1610678285)]
-        string GeometryColumnName {
-            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            get;
-            [param: System.Runtime.InteropServices.InAttribute()]
-            [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            set;
-        }
-        
-        /// <summary>
-        /// Builds a row from a data message and returns an int, which the caller gets back from the
-        /// native side.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int AddRow([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.TrackingAnalyst.IDataMessage piDataMessage);
-    }
-    
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.GuidAttribute("D890E524-DAB5-11D5-B811-00010265ADC5")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    public interface IListener {
-        
-        /// <summary>
-        /// Extent arguments follow the order XMin, YMin, XMax, YMax. Swapping them gives an
-        /// inverted envelope.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void AddData([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeatureClass piFeatureClass, [System.Runtime.InteropServices.InAttribute()] double dXMin, [System.Runtime.InteropServices.InAttribute()] double dYMin, [System.Runtime.InteropServices.InAttribute()] double dXMax, [System.Runtime.InteropServices.InAttribute()] double dYMax);
-        
-        /// <summary>
-        /// Takes the same argument order as AddData, so an add and its matching remove can use
-        /// identical extents.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void RemoveData([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeatureClass piFeatureClass, [System.Runtime.InteropServices.InAttribute()] double dXMin, [System.Runtime.InteropServices.InAttribute()] double dYMin, [System.Runtime.InteropServices.InAttribute()] double dXMax, [System.Runtime.InteropServices.InAttribute()] double dYMax);
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -557,7 +374,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
         void EvaluateFeature([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeature piFeature);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void EvaluateDataMessage([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.TrackingAnalyst.IDataMessage piDataMessage);
+        void EvaluateDataMessage([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.GeoDatabaseExtensions.IDataMessage piDataMessage);
         
         /// <summary>
         /// The DispId skips from 1610678279 to 1610678283 because the three methods above also take
@@ -573,35 +390,6 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             set;
         }
-    }
-    
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.GuidAttribute("6FB36881-6399-4BD6-BE3D-B07033A79114")]
-    public interface ILockedFeatureSearch {
-        
-        /// <summary>
-        /// Locks the features the query returns. UnlockAllFeatures is the only release shown, so
-        /// locks persist until it is called.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.ICursor SearchAndLock([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter piQueryFilter, [System.Runtime.InteropServices.InAttribute()] bool Recycling);
-        
-        /// <summary>
-        /// Selection variant of SearchAndLock, with the same selection arguments as
-        /// IInternalTable.Select.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        ESRI.ArcGIS.Geodatabase.ISelectionSet SelectAndLock([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter piQueryFilter, [System.Runtime.InteropServices.InAttribute()] ESRI.ArcGIS.Geodatabase.esriSelectionType selType, [System.Runtime.InteropServices.InAttribute()] ESRI.ArcGIS.Geodatabase.esriSelectionOption selOption, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace piSelectionContainer);
-        
-        /// <summary>
-        /// Releases every lock this search holds at once; there is no per-feature unlock.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void UnlockAllFeatures();
     }
     
     /// <summary>

@@ -17,7 +17,7 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
         [ClassInterface(ClassInterfaceType.None)]
         public class CadastralFabricClass : 
             CadastralFabric, 
-            IConnectionPointContainer, 
+            ESRI.ArcGIS.Display.IConnectionPointContainer, 
             ESRI.ArcGIS.Geodatabase.IDataset, 
             ESRI.ArcGIS.Geodatabase.IGeoDataset, 
             ICadastralFabric, 
@@ -33,7 +33,7 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
             
             [MethodImpl(MethodImplOptions.InternalCall)]
             public virtual extern void EnumConnectionPoints(
-                [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.GeoDatabaseExtensions.IEnumConnectionPoints ppEnum);
+                [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
 
             /// <summary>
             /// The interface id goes by reference because the COM signature takes a pointer to a
@@ -43,7 +43,7 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
             public virtual extern void FindConnectionPoint(
                 [In] 
                 ref Guid riid, 
-                [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.GeoDatabaseExtensions.IConnectionPoint ppCP);
+                [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
 
             // IDataset Methods
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -264,6 +264,13 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
                 [In]
                 [MarshalAs(UnmanagedType.Interface)] 
                 ESRI.ArcGIS.GeoDatabaseExtensions.IDECadastralFabric DataElement);
+
+            // IGeoDataset members, as the interface declares them.
+            extern ESRI.ArcGIS.Geometry.ISpatialReference ESRI.ArcGIS.Geodatabase.IGeoDataset.SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+            extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.Geodatabase.IGeoDataset.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+            // IDataset members, as the interface declares them.
+            extern ESRI.ArcGIS.Geodatabase.esriDatasetType ESRI.ArcGIS.Geodatabase.IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         }
     
 }

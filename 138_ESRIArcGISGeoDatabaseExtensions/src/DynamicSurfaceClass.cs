@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("ESRI.ArcGIS.Geodatabase.ISurfaceIntersectionEvents, ESRI.ArcGIS.Geodatabase, Version=13.2.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [ComImport]
-    public class DynamicSurfaceClass : DynamicSurface, IDynamicSurface, ISurfaceIntersectionEvents_Event, IDynamicSurface2, IDynamicSurface3
+    public class DynamicSurfaceClass : DynamicSurface, IDynamicSurface, ESRI.ArcGIS.Geodatabase.ISurfaceIntersectionEvents_Event, IDynamicSurface2, IDynamicSurface3
     {
         // Methods:
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -233,50 +233,6 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
         }
     }
 
-    /// <summary>
-    /// This is a managed redeclaration of the standard OLE connection-point container interface.
-    /// The GUID must stay identical to the system definition, or QueryInterface for it fails.
-    /// </summary>
-    [ComImport]
-    [Guid("B196B284-BAB4-101A-B69C-00AA00341D07")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IConnectionPointContainer
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void EnumConnectionPoints([MarshalAs(UnmanagedType.Interface)] out IEnumConnectionPoints ppEnum);
-        /// <summary>
-        /// riid is passed by reference as required by the native signature. The Guid variable only
-        /// needs to live for the duration of the call.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void FindConnectionPoint([In] ref Guid riid, [MarshalAs(UnmanagedType.Interface)] out IConnectionPoint ppCP);
-    }
-
-    [ComImport]
-    [Guid("B196B286-BAB4-101A-B69C-00AA00341D07")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IConnectionPoint
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetConnectionInterface(out Guid pIID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetConnectionPointContainer([MarshalAs(UnmanagedType.Interface)] out IConnectionPointContainer ppCPC);
-        /// <summary>
-        /// The cookie returned by Advise is the only handle for later disconnecting. It must be
-        /// kept and passed unchanged to Unadvise, or the sink stays connected.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void Advise([In][MarshalAs(UnmanagedType.IUnknown)] object pUnkSink, out uint pdwCookie);
-        /// <summary>
-        /// Passing a cookie that Advise did not return for this connection point is outside the
-        /// standard contract.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void Unadvise([In] uint dwCookie);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void EnumConnections([MarshalAs(UnmanagedType.Interface)] out IEnumConnections ppEnum);
-    }
-
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     [Guid("36E5CBC7-14B3-4EA8-B19D-F084CB0911D9")]

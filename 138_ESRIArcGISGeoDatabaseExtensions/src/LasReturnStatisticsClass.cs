@@ -51,5 +51,12 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions {
       get;
     }
 
+
+      // ILasReturnStatistics members, as the interface declares them.
+      extern ESRI.ArcGIS.GeoDatabaseExtensions.esriTerrainLasReturnType ESRI.ArcGIS.GeoDatabaseExtensions.ILasReturnStatistics.ReturnType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+      extern double ESRI.ArcGIS.GeoDatabaseExtensions.ILasReturnStatistics.PointCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+      extern double ESRI.ArcGIS.GeoDatabaseExtensions.ILasReturnStatistics.SyntheticPointCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+      extern double ESRI.ArcGIS.GeoDatabaseExtensions.ILasReturnStatistics.KeyPointCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+      extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.GeoDatabaseExtensions.ILasReturnStatistics.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
   }
 }

@@ -307,5 +307,8 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool IsBeingEdited();
+
+		// IDatasetContainer3 members, as the interface declares them.
+		extern ESRI.ArcGIS.Geodatabase.IEnumDatasetType ESRI.ArcGIS.Geodatabase.IDatasetContainer3.DatasetTypes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

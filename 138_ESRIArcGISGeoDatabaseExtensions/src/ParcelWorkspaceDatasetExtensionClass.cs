@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("ESRI.ArcGIS.Geodatabase.IWorkspaceEvents, ESRI.ArcGIS.Geodatabase, Version=13.2.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0ESRI.ArcGIS.Geodatab" +
         "ase.IVersionEvents, ESRI.ArcGIS.Geodatabase, Version=13.2.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
-    public class ParcelWorkspaceDatasetExtensionClass : ParcelWorkspaceDatasetExtension, ESRI.ArcGIS.Geodatabase.IWorkspaceExtension3, IWorkspaceEvents_Event, ESRI.ArcGIS.Geodatabase.IWorkspaceExtensionControl, ESRI.ArcGIS.Geodatabase.IDatasetContainer3, IVersionEvents_Event {
+    public class ParcelWorkspaceDatasetExtensionClass : ParcelWorkspaceDatasetExtension, ESRI.ArcGIS.Geodatabase.IWorkspaceExtension3, ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event, ESRI.ArcGIS.Geodatabase.IWorkspaceExtensionControl, ESRI.ArcGIS.Geodatabase.IDatasetContainer3, ESRI.ArcGIS.Geodatabase.IVersionEvents_Event {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
@@ -115,5 +115,60 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions {
         [SpecialName]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ESRI.ArcGIS.Geodatabase.IDataset get_DatasetByID([In] ESRI.ArcGIS.Geodatabase.esriDatasetType Type, [In] int DatasetID);
+
+        // IVersionEvents_Event members, as the interface declares them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnConflictsDetected(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnConflictsDetectedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnConflictsDetected(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnConflictsDetectedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnReconcile(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnReconcileEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnReconcile(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnReconcileEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnRefreshVersion(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnRefreshVersionEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnRefreshVersion(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnRefreshVersionEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnRedefineVersion(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnRedefineVersionEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnRedefineVersion(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnRedefineVersionEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnArchiveUpdated(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnArchiveUpdatedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnArchiveUpdated(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnArchiveUpdatedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnBeginReconcile(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnBeginReconcileEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnBeginReconcile(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnBeginReconcileEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnPost(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnPostEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnPost(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnPostEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.add_OnDeleteVersion(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnDeleteVersionEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IVersionEvents_Event.remove_OnDeleteVersion(ESRI.ArcGIS.Geodatabase.IVersionEvents_OnDeleteVersionEventHandler A_1);
+        // IWorkspaceEvents_Event members, as the interface declares them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event.add_OnCreateDataset(ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_OnCreateDatasetEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event.remove_OnCreateDataset(ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_OnCreateDatasetEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event.add_OnRenameDataset(ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_OnRenameDatasetEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event.remove_OnRenameDataset(ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_OnRenameDatasetEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event.add_OnDeleteDataset(ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_OnDeleteDatasetEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_Event.remove_OnDeleteDataset(ESRI.ArcGIS.Geodatabase.IWorkspaceEvents_OnDeleteDatasetEventHandler A_1);
+        // IWorkspaceExtension3 members, as the interface declares them.
+        extern string ESRI.ArcGIS.Geodatabase.IWorkspaceExtension3.Name { [System.Runtime.InteropServices.DispId(1610678272)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern esriSystem.UID ESRI.ArcGIS.Geodatabase.IWorkspaceExtension3.GUID { [System.Runtime.InteropServices.DispId(1610678273)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.esriSystem.IEnumBSTR ESRI.ArcGIS.Geodatabase.IWorkspaceExtension3.DataDictionaryTableNames { [System.Runtime.InteropServices.DispId(1610678275)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IWorkspace ESRI.ArcGIS.Geodatabase.IWorkspaceExtension3.Workspace { [System.Runtime.InteropServices.DispId(1610743809)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        // IDatasetContainer3 members, as the interface declares them.
+        extern ESRI.ArcGIS.Geodatabase.IEnumDatasetType ESRI.ArcGIS.Geodatabase.IDatasetContainer3.DatasetTypes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

@@ -1,0 +1,29 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.ArcGIS.GeoDatabaseExtensions
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7971F837-79EB-4A19-B913-488919F0D5C0"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface ILasPointEdit
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SetClassFlag([In][MarshalAs(UnmanagedType.Interface)] esriSystem.ITrackCancel pTrackCancel, [In] int FileIndex, [In][MarshalAs(UnmanagedType.IUnknown)] object pAOI, [In] double bufferDistance, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.IDoubleArray pZRange, [In][MarshalAs(UnmanagedType.Interface)] ILasAttributeFilter pFilter, [In] int newFlags, [In] bool bClear, [In] bool bCalculateStats);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SetClassCode([In][MarshalAs(UnmanagedType.Interface)] esriSystem.ITrackCancel pTrackCancel, [In] int FileIndex, [In][MarshalAs(UnmanagedType.IUnknown)] object pAOI, [In] double bufferDistance, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.IDoubleArray pZRange, [In][MarshalAs(UnmanagedType.Interface)] ILasAttributeFilter pFilter, [In] int newCode, [In] bool bCalculateStats);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ChangeClassCode([In][MarshalAs(UnmanagedType.Interface)] esriSystem.ITrackCancel pTrackCancel, [In] int FileIndex, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.ILongArray pExistingCodes, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.ILongArray pNewCodes, [In] bool bCalculateStats);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void EditClassCodeByClass([In] int FileIndex, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.IDoubleArray pPointIDs, [In] int newCode, [In] esriLasClassFlagEditType withheldFlag, [In] esriLasClassFlagEditType keyPointFlag, [In] esriLasClassFlagEditType syntheticFlag, out bool pbHasChange);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void EditClassCode([In] int FileIndex, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.IDoubleArray pPointIDs, [In][MarshalAs(UnmanagedType.Interface)] esriSystem.ILongArray pCodes, out bool pbHasChange);
+    }
+}
