@@ -47,8 +47,32 @@ namespace ESRI.ArcGIS.Client
             set { visibleLayers = value; OnPropertyChanged("VisibleLayers"); OnLayerChanged(); }
         }
 
-        /// <summary>Gets or sets a definition expression per sublayer index.</summary>
-        public string[] LayerDefinitions { get; set; }
+        /// <summary>Gets or sets the definition expressions of the sublayers.</summary>
+        public System.Collections.ObjectModel.ObservableCollection<LayerDefinition> LayerDefinitions { get; set; }
+
+        /// <summary>Gets or sets the geodatabase version drawn.</summary>
+        public string GdbVersion { get; set; }
+
+        /// <summary>Gets or sets the time options of the sublayers.</summary>
+        public System.Collections.ObjectModel.ObservableCollection<Tasks.TimeOption> LayerTimeOptions { get; set; }
+
+        /// <summary>Gets whether the service draws dynamic layers (read from its description).</summary>
+        public bool SupportsDynamicLayers { get; private set; }
+
+        /// <summary>
+        /// Dynamic layer infos of the service's own sublayers, each drawn from its map layer.
+        /// </summary>
+        public DynamicLayerInfoCollection CreateDynamicLayerInfosFromLayerInfos()
+        {
+            var infos = new DynamicLayerInfoCollection();
+            if (Layers != null)
+                foreach (var layerInfo in Layers)
+                    infos.Add(new DynamicLayerInfo(layerInfo) { Source = new LayerMapSource { MapLayerID = layerInfo.ID } });
+            return infos;
+        }
+
+        /// <summary>Gets or sets the ids of the sublayers a legend leaves out.</summary>
+        public IList<int> HideLegendLayers { get; set; }
 
         /// <summary>Gets or sets the dynamic layers drawn instead of the service's own.</summary>
         public DynamicLayerInfoCollection DynamicLayerInfos { get; set; }
@@ -116,6 +140,7 @@ namespace ESRI.ArcGIS.Client
             if (d.TryGetValue("maxImageHeight", out v) && v != null) MaxImageHeight = Convert.ToInt32(v, CultureInfo.InvariantCulture);
             if (d.TryGetValue("currentVersion", out v) && v != null) Version = Convert.ToDouble(v, CultureInfo.InvariantCulture);
             if (d.TryGetValue("copyrightText", out v)) CopyrightText = v as string;
+            if (d.TryGetValue("supportsDynamicLayers", out v) && v is bool) SupportsDynamicLayers = (bool)v;
             if (d.TryGetValue("layers", out v) && v is IEnumerable)
                 Layers = ((IEnumerable)v).OfType<IDictionary<string, object>>().Select(l =>
                 {
@@ -129,6 +154,18 @@ namespace ESRI.ArcGIS.Client
                     if (l.TryGetValue("maxScale", out lv) && lv != null) info.MaxScale = Convert.ToDouble(lv, CultureInfo.InvariantCulture);
                     return info;
                 }).ToArray();
+        }
+
+        /// <summary>Reads the description of one sublayer of the service ({Url}/{id}).</summary>
+        public void GetDetails(int id, Action<FeatureService.FeatureLayerInfo, Exception> callback)
+        {
+            FeatureService.FeatureLayerInfo.GetDetails(Url, ProxyURL, Token, id, null, callback, Credentials, ClientCertificate);
+        }
+
+        /// <summary>Reads the descriptions of all sublayers and tables of the service ({Url}/layers).</summary>
+        public void GetAllDetails(Action<IDictionary<int, FeatureService.FeatureLayerInfo>, Exception> callback)
+        {
+            FeatureService.FeatureLayerInfo.GetAllDetails(Url, ProxyURL, Token, null, callback, Credentials, ClientCertificate);
         }
 
         /// <summary>
@@ -167,7 +204,7 @@ namespace ESRI.ArcGIS.Client
             p["transparent"] = "true";
             if (VisibleLayers != null) p["layers"] = "show:" + string.Join(",", VisibleLayers);
             if (LayerDefinitions != null)
-                p["layerDefs"] = string.Join(";", LayerDefinitions.Select((def, i) => new { def, i }).Where(x => !string.IsNullOrEmpty(x.def)).Select(x => x.i + ":" + x.def));
+                p["layerDefs"] = string.Join(";", LayerDefinitions.Where(x => !string.IsNullOrEmpty(x.Definition)).Select(x => x.LayerID + ":" + x.Definition));
             if (properties.TimeExtent != null)
                 p["time"] = Services.MapService.MillisecondsSinceEpoch(properties.TimeExtent.Start) + "," + Services.MapService.MillisecondsSinceEpoch(properties.TimeExtent.End);
             if (DisableClientCaching) p["_ts"] = DateTime.Now.Ticks.ToString(CultureInfo.InvariantCulture);

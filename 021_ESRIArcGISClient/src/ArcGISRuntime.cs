@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using ESRI.ArcGIS.Client.Properties;
 
 namespace ESRI.ArcGIS.Client
@@ -16,6 +17,7 @@ namespace ESRI.ArcGIS.Client
         private static readonly object sync = new object();
         private static string installPath;
         private static string applicationStatePath;
+        private static string tempPath;
 
         /// <summary>Gets whether Initialize has run.</summary>
         public static bool IsInitialized { get; private set; }
@@ -55,6 +57,75 @@ namespace ESRI.ArcGIS.Client
         {
             if (!string.IsNullOrEmpty(installPath)) return installPath;
             return Path.GetDirectoryName(typeof(ArcGISRuntime).Assembly.Location);
+        }
+
+        /// <summary>
+        /// Gets or sets the folder the local server keeps its data in (its dataDir; default: the
+        /// system temporary folder). Can be set only before Initialize.
+        /// </summary>
+        public static string TempPath
+        {
+            get { return tempPath; }
+            set
+            {
+                if (IsInitialized) throw new InvalidOperationException(Resources.ArcGISRuntime_TempPath_InvalidChange);
+                tempPath = value;
+            }
+        }
+
+        /// <summary>
+        /// The folder the local server keeps application state in: the application state path.
+        /// </summary>
+        internal static string AppDataPath
+        {
+            get { return applicationStatePath; }
+        }
+
+        /// <summary>
+        /// The licence string the application set through the local server (LocalServer.SetLicense);
+        /// null or empty runs the local server in developer mode.
+        /// </summary>
+        internal static string License { get; set; }
+
+        /// <summary>
+        /// True when the licence set is of the Standard level, the level the local server needs.
+        /// Only a licence string the maker's licence verification accepts is of that level; that
+        /// verification is not part of this code, so no licence string is granted the level here.
+        /// </summary>
+        internal static bool IsStandardLicenseLevel
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// True when a licence string is set that is not of the Standard level: a Basic licence,
+        /// which does not cover the local server.
+        /// </summary>
+        internal static bool IsBasicLicenseString
+        {
+            get { return !string.IsNullOrEmpty(License) && !IsStandardLicenseLevel; }
+        }
+
+        /// <summary>
+        /// The folder the local server is deployed in (its program is in the bin folder below it):
+        /// the folder above the client path.
+        /// </summary>
+        internal static string GetLocalServerPath()
+        {
+            string clientPath = GetClientPath();
+            if (string.IsNullOrEmpty(clientPath)) return clientPath;
+            DirectoryInfo parent = Directory.GetParent(Path.GetFullPath(clientPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+            return parent != null ? parent.FullName : clientPath;
+        }
+
+        /// <summary>
+        /// The token the local server reads as the first line of its standard input: the licence
+        /// string in Base64, so a licence with line breaks still fits on one line; empty when no
+        /// licence is set (developer mode).
+        /// </summary>
+        internal static void GetLocalServerToken(out string token)
+        {
+            token = string.IsNullOrEmpty(License) ? string.Empty : Convert.ToBase64String(Encoding.UTF8.GetBytes(License));
         }
 
         /// <summary>

@@ -29,6 +29,18 @@ namespace ESRI.ArcGIS.Client
         /// <summary>Gets the service's copyright text.</summary>
         public string CopyrightText { get; private set; }
 
+        /// <summary>Reads the description of one sublayer of the service ({Url}/{id}).</summary>
+        public void GetDetails(int id, Action<FeatureService.FeatureLayerInfo, Exception> callback)
+        {
+            FeatureService.FeatureLayerInfo.GetDetails(Url, ProxyURL, Token, id, null, callback);
+        }
+
+        /// <summary>Reads the descriptions of all sublayers and tables of the service ({Url}/layers).</summary>
+        public void GetAllDetails(Action<IDictionary<int, FeatureService.FeatureLayerInfo>, Exception> callback)
+        {
+            FeatureService.FeatureLayerInfo.GetAllDetails(Url, ProxyURL, Token, null, callback);
+        }
+
         /// <summary>
         /// Reads the tiling scheme, then completes initialization (with InitializationFailure set
         /// when the service could not be read or is not cached).

@@ -2565,7 +2565,12 @@ namespace ESRI.ArcGIS.Client
             /// Graphics are selected by the client; all other work is performed
             /// on the server.
             /// </summary>
-            SelectionOnly
+            SelectionOnly,
+
+            /// <summary>
+            /// Layer loads its features itself (a feature collection); nothing is queried.
+            /// </summary>
+            SelfLoading
         }
 
         /// <summary>

@@ -41,6 +41,25 @@ namespace ESRI.ArcGIS.Client
         public string Name { get; internal set; }
 
         /// <summary>
+        /// Creates an empty field.
+        /// </summary>
+        public Field() { }
+
+        /// <summary>
+        /// Creates a field of the given name, type, alias, domain, editability, nullability and length.
+        /// </summary>
+        public Field(string name, FieldType type, string alias, Domain domain, bool editable, bool nullable, int length)
+        {
+            Name = name;
+            Type = type;
+            Alias = alias;
+            Domain = domain;
+            Editable = editable;
+            Nullable = nullable;
+            Length = length;
+        }
+
+        /// <summary>
         /// Gets the field alias.
         /// </summary>
         public string Alias { get; internal set; }

@@ -83,6 +83,11 @@ namespace ESRI.ArcGIS.Client
         /// </summary>
         public event EventHandler<RequestEventArgs> Completed;
 
+        /// <summary>
+        /// The base URL of the running local server (set by the local server when it starts listening).
+        /// </summary>
+        internal static string LocalServerUrl { get; set; }
+
         #region URL building
         /// <summary>
         /// Encodes the parameters as name=value pairs joined by &amp;.

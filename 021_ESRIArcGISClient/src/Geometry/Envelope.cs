@@ -27,6 +27,15 @@ namespace ESRI.ArcGIS.Client.Geometry
         }
 
         /// <summary>
+        /// Shifts the envelope by whole worlds so that its center lies between the datelines (the
+        /// extent of a map that wraps around); an envelope of a world or more stays as it is.
+        /// </summary>
+        public static Envelope ShiftCentralMeridian(Envelope envelope)
+        {
+            return (Envelope)ESRI.ArcGIS.Client.Utils.Normalization.Normalize(envelope);
+        }
+
+        /// <summary>
         /// Creates an envelope from two corner points.
         /// </summary>
         public Envelope(MapPoint p1, MapPoint p2) : this(p1.X, p1.Y, p2.X, p2.Y)

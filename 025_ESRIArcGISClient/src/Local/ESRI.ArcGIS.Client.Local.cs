@@ -34,6 +34,7 @@ namespace ESRI.ArcGIS.Client.Local
         private static string _serverVersion = null;
         private static ManualResetEvent _blockingFinishedEvent = new ManualResetEvent(false);
         private static Internal.MethodMode _mode = Internal.MethodMode.Async;
+        private static LicenseStatus _licenseStatus;
         #endregion
         #region Initialize/Shutdown
 
@@ -171,6 +172,63 @@ namespace ESRI.ArcGIS.Client.Local
                 }
             }
         }
+
+        /// <summary>
+        /// Sets the licence the local server runs under. Without one it runs in developer mode; a
+        /// licence string below the Standard level is refused when the server is initialized.
+        /// </summary>
+        /// <param name="license">The licence string.</param>
+        public static void SetLicense(string license)
+        {
+            ArcGISRuntime.License = license;
+        }
+
+        /// <summary>
+        /// The state of the licence the local server runs under, known once initialization has
+        /// completed.
+        /// </summary>
+        public static LicenseStatus LicenseStatus
+        {
+            get { return _licenseStatus; }
+            private set
+            {
+                if (_licenseStatus == value)
+                {
+                    return;
+                }
+                _licenseStatus = value;
+                OnPropertyChanged("LicenseStatus");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the folder containing the local server binaries; when set it replaces the
+        /// deployment folder of the runtime. The server program is looked for in its "bin64" folder
+        /// (on a 64-bit system), then its "bin" folder, then the folder itself.
+        /// </summary>
+        internal static string InstallDirectory { get; set; }
+
+        private static string GetInstallBinFolder(string installDir)
+        {
+            var osSpecificBinFolder = "";
+            if (Environment.Is64BitOperatingSystem)
+            {
+                var bin64Path = Path.Combine(installDir, "bin64");
+                if (Directory.Exists(bin64Path) && File.Exists(Path.Combine(bin64Path, LocalServerExe)))
+                {
+                    osSpecificBinFolder = bin64Path;
+                }
+            }
+            if (string.IsNullOrEmpty(osSpecificBinFolder))
+            {
+                var binPath = Path.Combine(installDir, "bin");
+                if (Directory.Exists(binPath) && File.Exists(Path.Combine(binPath, LocalServerExe)))
+                {
+                    osSpecificBinFolder = binPath;
+                }
+            }
+            return string.IsNullOrEmpty(osSpecificBinFolder) ? installDir : osSpecificBinFolder;
+        }
         #endregion
         #region Trial version util method
         private static void ShowDeveloperModeWarning()
@@ -205,11 +263,12 @@ namespace ESRI.ArcGIS.Client.Local
             try
             {
                 ArcGISRuntime.Initialize();
-                string path = Path.Combine(ArcGISRuntime.GetLocalServerPath(), "bin");
+                string path = string.IsNullOrEmpty(InstallDirectory) ? Path.Combine(ArcGISRuntime.GetLocalServerPath(), "bin") : GetInstallBinFolder(InstallDirectory);
                 if (!ArcGISRuntime.IsStandardLicenseLevel)
                 {
                     if (ArcGISRuntime.IsBasicLicenseString)
                     {
+                        LicenseStatus = LicenseStatus.Invalid;
                         throw new LocalServerException(Properties.Resources.Server_BasicLicenseError);
                     }
 
@@ -237,7 +296,7 @@ namespace ESRI.ArcGIS.Client.Local
                 string args = "";
                 args += " appPid=" + Process.GetCurrentProcess().Id;
 
-                TempPath = ArcGISRuntime.TempPath;
+                TempPath = !string.IsNullOrEmpty(ConfigDir) ? ConfigDir : ArcGISRuntime.TempPath;
 
                 if (string.IsNullOrWhiteSpace(TempPath))
                 {
@@ -806,6 +865,19 @@ namespace ESRI.ArcGIS.Client.Local
                 // InitializeDone reports an error.
                 _startupFailureReason = message.Substring("Startup failed: ".Length);
                 done = true;
+                // License failures are told apart from other startup failures.
+                if (_startupFailureReason.StartsWith("Invalid license provided"))
+                {
+                    LicenseStatus = LicenseStatus.Invalid;
+                }
+                else if (_startupFailureReason.StartsWith("License has expired"))
+                {
+                    LicenseStatus = LicenseStatus.Expired;
+                }
+                else if (_startupFailureReason.StartsWith("No license provided"))
+                {
+                    LicenseStatus = LicenseStatus.NotProvided;
+                }
             }
             else if (message.StartsWith("Server version : "))
             {
@@ -949,6 +1021,7 @@ namespace ESRI.ArcGIS.Client.Local
             {
                 RootUrl = BaseUrl.Substring(0, BaseUrl.IndexOf('/', "http://".Length));
                 Url = BaseUrl + "/services";
+                LicenseStatus = ArcGISRuntime.IsStandardLicenseLevel ? LicenseStatus.Valid : LicenseStatus.NotProvided;
                 Status = LocalServerStatus.Running;
                 var msg = "LocalServer started";
                 if (_serverVersion != null)
@@ -1014,6 +1087,12 @@ namespace ESRI.ArcGIS.Client.Local
         }
 
         private static string TempPath { get; set; }
+
+        /// <summary>
+        /// The data folder handed to the local server when set; otherwise the runtime's TempPath.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public static string ConfigDir { get; internal set; }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public static string CrashDumpPath { get; internal set; }

@@ -91,5 +91,11 @@ namespace ESRI.ArcGIS.Client.Local
         /// Specifies the type of the workspace factory is Raster.
         /// </summary>
         Raster,
+
+        /// <summary>
+        /// Specifies the type of the workspace factory is a SQL Server (local) database, given by
+        /// its connection string.
+        /// </summary>
+        SqlServer,
     }
 }

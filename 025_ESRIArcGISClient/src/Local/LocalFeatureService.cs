@@ -300,7 +300,7 @@ namespace ESRI.ArcGIS.Client.Local
         {
             // The z default is passed only when EnableZDefaults is set. Otherwise null tells the
             // server not to apply one.
-            StartMapServiceInternal(isEnabledFeatureService: true, zDefauldValue: EnableZDefaults ? (double?)ZDefaultValue : null);
+            StartMapServiceInternal(editable: true, zDefaultValue: EnableZDefaults ? (double?)ZDefaultValue : null);
         }
 
         /// <summary> Start the service. </summary>
@@ -311,7 +311,7 @@ namespace ESRI.ArcGIS.Client.Local
                 // Blocking mode makes the request chain in CompleteStartService run synchronously.
                 // The finally block restores Async even if the start throws.
                 Mode = MethodMode.Blocking;
-                StartMapServiceInternal(isEnabledFeatureService: true, zDefauldValue: EnableZDefaults ? (double?)ZDefaultValue : null);
+                StartMapServiceInternal(editable: true, zDefaultValue: EnableZDefaults ? (double?)ZDefaultValue : null);
             }
             finally
             {

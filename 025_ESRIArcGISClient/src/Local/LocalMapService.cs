@@ -582,7 +582,7 @@ namespace ESRI.ArcGIS.Client.Local
         /// find the same service. FullPath is only set once a start has begun and is cleared on
         /// stop, so stopped services never match. A null filter accepts any value of that setting.
         /// </summary>
-        internal static LocalMapService FindMapServiceByPath(string path, int? maxRecords, bool? enableDynamicLayers)
+        internal static LocalMapService FindMapServiceByPath(string path, int? maxRecords, bool? enableDynamicLayers = null)
         {
             string fullpath = FileUtils.MakeFullPath(path);
             return LocalServer.Services.OfType<LocalMapService>().FirstOrDefault(s => 

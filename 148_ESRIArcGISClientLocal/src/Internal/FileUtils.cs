@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 
-namespace ESRI.ArcGIS.Client.Local.Internal
+namespace ESRI.ArcGIS.Client.Local
 {
     internal class FileUtils
     {

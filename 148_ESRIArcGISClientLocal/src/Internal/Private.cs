@@ -3,6 +3,8 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
+// MethodMode and LogLevel repeat 025's copies (Internal/MethodMode.cs, Internal/LogLevel.cs), which are the ones built.
+#if REPEAT_OF_025
 namespace ESRI.ArcGIS.Client.Local.Internal
 {
     /// <summary>
@@ -24,6 +26,7 @@ namespace ESRI.ArcGIS.Client.Local.Internal
         Error,
     }
 }
+#endif
 
 namespace ESRI.ArcGIS.Client.Local.Private
 {

@@ -324,6 +324,8 @@ namespace ESRI.ArcGIS.Client.Local.Private
     }
 }
 
+// ServiceExitMessage repeats 025's copy (Local/Json.cs), which is the one built.
+#if REPEAT_OF_025
 namespace ESRI.ArcGIS.Client.Local
 {
     /// <summary>
@@ -346,3 +348,4 @@ namespace ESRI.ArcGIS.Client.Local
 
     }
 }
+#endif

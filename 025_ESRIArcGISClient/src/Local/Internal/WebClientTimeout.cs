@@ -16,9 +16,9 @@ namespace ESRI.ArcGIS.Client.Local.Internal
     #region Methods
 
     // Creates the request and applies the timeout when one is set.
-    protected override WebRequest GetWebRequest(System.Uri address)
+    protected override System.Net.WebRequest GetWebRequest(System.Uri address)
     {
-      WebRequest request = base.GetWebRequest(address);
+      System.Net.WebRequest request = base.GetWebRequest(address);
       if (Timeout != null)
         request.Timeout = Timeout.Value; //set as mili-seconds
       return request;
