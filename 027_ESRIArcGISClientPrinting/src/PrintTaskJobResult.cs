@@ -4,7 +4,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Utility;
 using ESRI.ArcGIS.Client.Tasks;
 
 namespace ESRI.ArcGIS.Client.Printing

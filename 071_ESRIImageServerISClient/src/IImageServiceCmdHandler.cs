@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
-using ESRI.ArcGIS.DataSourcesFile;
 
 using ESRI.ImageServer.ISClient;
 
@@ -15,9 +13,7 @@ using ESRI.ImageServer;
 using ESRI.ImageServer.ServiceEditor;
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ImageServer.RPDefGenerator;
-using ServiceEditorDataProvider;
 using ESRI.ImageServer.ISGlobal;
-using ESRI.ImageServer.ArcUtility;
 
 namespace ESRI.ImageServer.ISClient
 {

@@ -15,6 +15,8 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ImageServer.ArcUtility;
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ImageServer.ISGlobal;
+using IReporter = ESRI.ImageServer.ISGlobal.IReporter;
+using IStatus = ESRI.ImageServer.GeneralUtility.IStatus;
 
 namespace ESRI.ImageServer.LogViewer
 {
@@ -1641,8 +1643,7 @@ namespace ESRI.ImageServer.LogViewer
         }
 
         /// <summary>
-        /// Tries the GeoDB engine license first, then ArcEditor, then ArcInfo. The method returns
-        /// true whenever no exception is thrown, whatever status the checks report.
+        /// Tries the GeoDB engine license first, then ArcEditor, then ArcInfo.
         /// </summary>
         public bool IsArcGISLicenseAvailable()
         {
@@ -1661,7 +1662,7 @@ namespace ESRI.ImageServer.LogViewer
                             checkedValue = CheckOutLicenses(esriLicenseProductCode.esriLicenseProductCodeArcInfo);
                         }
                     }
-                    IsArcGISLicenseAvailableRet = true;
+                    IsArcGISLicenseAvailableRet = checkedValue == esriLicenseStatus.esriLicenseCheckedOut | checkedValue == esriLicenseStatus.esriLicenseAlreadyInitialized;
                 }
                 catch (Exception e)
                 {

@@ -8,6 +8,7 @@ using System.Xml;
 using Microsoft.VisualBasic.CompilerServices;
 
 using ESRI.ImageServer.ISGlobal;
+using IReporter = ESRI.ImageServer.ISGlobal.IReporter;
 using ESRI.ImageServer.GeneralUtility;
 
 namespace ESRI.ImageServer.LogViewer {

@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using System.Runtime.InteropServices;
 
 using ESRI.ImageServer.ISGlobal;
+using IReporter = ESRI.ImageServer.ISGlobal.IReporter;
 using ESRI.ImageServer.GeneralUtility;
 
 namespace ESRI.ImageServer.LogViewer

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
+using System.Windows;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Tasks;
 using ESRI.ArcGIS.Client.Utils;
@@ -25,7 +27,62 @@ namespace ESRI.ArcGIS.Client.WebMap
       ServerBaseUrl = "http://www.arcgis.com/sharing/content/items";
     }
 
-    private string ServerBaseUrl { get; set; }
+    /// <summary>
+    /// Gets or sets the URL of the portal's items ({ServerBaseUrl}/{id} is an item)
+    /// </summary>
+    public string ServerBaseUrl { get; set; }
+
+    /// <summary>
+    /// Gets or sets the service that reprojects layers whose geometries the document holds
+    /// </summary>
+    public IProjectionService ProjectionService { get; set; }
+
+    /// <summary>
+    /// Attached to the layers of the basemap
+    /// </summary>
+    public static readonly DependencyProperty IsBaseMapProperty =
+      DependencyProperty.RegisterAttached("IsBaseMap", typeof(bool), typeof(Document), new PropertyMetadata(false));
+
+    /// <summary>
+    /// The id of the portal item a layer comes from
+    /// </summary>
+    public static readonly DependencyProperty ItemIdProperty =
+      DependencyProperty.RegisterAttached("ItemId", typeof(string), typeof(Document), null);
+
+    /// <summary>
+    /// The pop-up template of a layer
+    /// </summary>
+    public static readonly DependencyProperty PopupTemplateProperty =
+      DependencyProperty.RegisterAttached("PopupTemplate", typeof(DataTemplate), typeof(Document), null);
+
+    /// <summary>
+    /// The pop-up templates of the sublayers of a map service layer, by sublayer id
+    /// </summary>
+    public static readonly DependencyProperty PopupTemplatesProperty =
+      DependencyProperty.RegisterAttached("PopupTemplates", typeof(IDictionary<int, DataTemplate>), typeof(Document), null);
+
+    /// <summary>
+    /// The web map Json a layer was built from
+    /// </summary>
+    public static readonly DependencyProperty WebMapDataProperty =
+      DependencyProperty.RegisterAttached("WebMapData", typeof(IDictionary<string, object>), typeof(Document), null);
+
+    /// <summary>
+    /// The URLs of the sublayers of a tiled map service layer, by sublayer id
+    /// </summary>
+    public static readonly DependencyProperty LayerUrlsProperty =
+      DependencyProperty.RegisterAttached("LayerUrls", typeof(IDictionary<int, string>), typeof(Document), null);
+
+    /// <summary>
+    /// Builds the map layer of one web map layer; the callback gets the layer (null when none could
+    /// be built) and the spatial reference in use after it.
+    /// </summary>
+    public void GetLayer(WebMapLayer webMapLayer, SpatialReference sref, Action<Tuple<Layer, SpatialReference>> callback)
+    {
+      var config = new MapConfiguration(ProxyUrl, BingToken, ProjectionService);
+      var layers = new LayerCollection();
+      config.ProcessLayer(webMapLayer, layers, sref, sr => callback(new Tuple<Layer, SpatialReference>(layers.FirstOrDefault(), sr)));
+    }
 
     /// <summary>
     /// Gets the Bing API token
@@ -105,11 +162,11 @@ namespace ESRI.ArcGIS.Client.WebMap
         {
           GetMapInternal(
             item: item,
-            complete: (map, values, sref, error) => RaiseGetMapCompleted(item, error, map, values, sref, userToken));
+            complete: (map, values, sref, webMap, error) => RaiseGetMapCompleted(item, error, map, values, sref, webMap, userToken));
         }
         else // An error was raised in getting the item
         {
-          RaiseGetMapCompleted(null, ex, null, null, null, userToken);
+          RaiseGetMapCompleted(null, ex, null, null, null, null, userToken);
         }
       };
 
@@ -129,14 +186,14 @@ namespace ESRI.ArcGIS.Client.WebMap
     {
       GetMapInternal(
         item: item,
-        complete: (map, values, sref, error) => RaiseGetMapCompleted(item, error, map, values, sref, userToken));
+        complete: (map, values, sref, webMap, error) => RaiseGetMapCompleted(item, error, map, values, sref, webMap, userToken));
     }
 
-    private void GetMapInternal(ItemInfo item, Action<Map, IDictionary<string, object>, SpatialReference, Exception> complete)
+    private void GetMapInternal(ItemInfo item, Action<Map, IDictionary<string, object>, SpatialReference, WebMap, Exception> complete)
     {
       // Wraps completion so the item's preferred extent is applied before the caller is notified.
-      Action<Map, IDictionary<string, object>, SpatialReference, Exception> handleComplete = 
-        (map, values, sref, error) =>
+      Action<Map, IDictionary<string, object>, SpatialReference, WebMap, Exception> handleComplete = 
+        (map, values, sref, webMap, error) =>
         {
           // Becomes false only when an asynchronous projection will call complete itself, so
           // complete is never called twice.
@@ -166,12 +223,12 @@ namespace ESRI.ArcGIS.Client.WebMap
                 var svc = new GeometryService(GeometryServiceUrl);
                 // If projection fails, the map is still delivered with its default extent rather
                 // than as an error.
-                svc.Failed += (s, e) => complete(map, values, sref, error);
+                svc.Failed += (s, e) => complete(map, values, sref, webMap, error);
                 svc.ProjectCompleted += (s, e) =>
                 {
                   if (e.Results.Count > 0)
                     map.Extent = e.Results[0].Geometry as Envelope;
-                  complete(map, values, sref, error);
+                  complete(map, values, sref, webMap, error);
                 };
                 // The extent is wrapped in a Graphic because the service projects graphics,
                 // targeting the map's spatial reference.
@@ -182,12 +239,12 @@ namespace ESRI.ArcGIS.Client.WebMap
 
             if (continueImmediately)
             {
-              complete(map, values, sref, error);
+              complete(map, values, sref, webMap, error);
             }
           }
           else
           {
-            complete(map, values, sref, error);
+            complete(map, values, sref, webMap, error);
           }
         };
 
@@ -197,7 +254,7 @@ namespace ESRI.ArcGIS.Client.WebMap
       GetMapInternal(new Uri(url, UriKind.Absolute), handleComplete);
     }
 
-    private void GetMapInternal(Uri uri, Action<Map, IDictionary<string, object>, SpatialReference, Exception> complete)
+    private void GetMapInternal(Uri uri, Action<Map, IDictionary<string, object>, SpatialReference, WebMap, Exception> complete)
     {
       var webClient = new WebClient();
       webClient.DownloadStringCompleted += (s, e) =>
@@ -208,7 +265,7 @@ namespace ESRI.ArcGIS.Client.WebMap
         }
         else
         {
-          complete(null, null, null, e.Error);
+          complete(null, null, null, null, e.Error);
         }
       };
       webClient.DownloadStringAsync(uri);
@@ -224,21 +281,29 @@ namespace ESRI.ArcGIS.Client.WebMap
     {
       GetMapFromJsonInternal(
         json: json,
-        callback: (map, values, sref, error) => RaiseGetMapCompleted(null, error, map, values, sref, userToken));
+        callback: (map, values, sref, webMap, error) => RaiseGetMapCompleted(null, error, map, values, sref, webMap, userToken));
     }
 
-    private void GetMapFromJsonInternal(string json, Action<Map, IDictionary<string, object>, SpatialReference, Exception> callback)
+    private void GetMapFromJsonInternal(string json, Action<Map, IDictionary<string, object>, SpatialReference, WebMap, Exception> callback)
     {
       // Parse configuration
       var config =
         new MapConfiguration(
           proxyUrl: this.ProxyUrl,
-          bingToken: this.BingToken);
+          bingToken: this.BingToken,
+          projectionService: this.ProjectionService);
 
       IDictionary<string, object> additionalValues = null;
+      WebMap webMap = null;
 
       config.Loaded += (s, e) =>
       {
+        if (e.Error != null)
+        {
+          callback(null, additionalValues, null, webMap, e.Error);
+          return;
+        }
+
         var count = e.Layers.Count;
         var i = 0;
 
@@ -275,10 +340,11 @@ namespace ESRI.ArcGIS.Client.WebMap
         }
 
         callback(
-          map: new Map() { Layers = e.Layers },
-          values: additionalValues,
-          sref: e.SpatialReference,
-          error: null);
+          new Map() { Layers = e.Layers },
+          additionalValues,
+          e.SpatialReference,
+          webMap,
+          null);
       };
 
       // Unescapes backslash-escaped quote entities embedded in the JSON text before it is parsed.
@@ -286,7 +352,9 @@ namespace ESRI.ArcGIS.Client.WebMap
 
       // The Loaded handler is subscribed first because Loaded can fire during this call when no
       // layer completes asynchronously.
-      additionalValues = config.Deserialize(json);
+      additionalValues = new JavaScriptSerializer().DeserializeObject(json) as IDictionary<string, object>;
+      webMap = WebMap.FromJson(json);
+      config.LoadAllLayers(webMap);
     }
     
     /// <summary> 
@@ -306,10 +374,52 @@ namespace ESRI.ArcGIS.Client.WebMap
         GetItemCompleted(this, new GetItemCompletedEventArgs(info, error, userToken));
     }
 
-    private void RaiseGetMapCompleted(ItemInfo info, Exception error, Map map, IDictionary<string, object> values, SpatialReference sref, object userToken)
+    private void RaiseGetMapCompleted(ItemInfo info, Exception error, Map map, IDictionary<string, object> values, SpatialReference sref, WebMap webMap, object userToken)
     {
       if (GetMapCompleted != null)
-        GetMapCompleted(this, new GetMapCompletedEventArgs(info, error, map, values, sref, userToken));
+        GetMapCompleted(this, new GetMapCompletedEventArgs(info, error, map, values, sref, GetTimeProperties(values), webMap, userToken));
     }
+
+    /// <summary>
+    /// The web map's time slider (widgets.timeSlider.properties): its extent, its stops (every
+    /// timeStopInterval, else numberOfStops evenly spaced), the thumb count and the play speed;
+    /// null when the map has no time slider.
+    /// </summary>
+    private static TimeProperties GetTimeProperties(IDictionary<string, object> values)
+    {
+      Func<IDictionary<string, object>, string, IDictionary<string, object>> member = (d, key) =>
+      {
+        object o;
+        return d != null && d.TryGetValue(key, out o) ? o as IDictionary<string, object> : null;
+      };
+      var properties = member(member(member(values, "widgets"), "timeSlider"), "properties");
+      object start, end, value;
+      if (properties == null || !properties.TryGetValue("startTime", out start) || !properties.TryGetValue("endTime", out end) || start == null || end == null)
+        return null;
+
+      var epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+      var extent = new TimeExtent(epoch.AddMilliseconds(Convert.ToDouble(start)), epoch.AddMilliseconds(Convert.ToDouble(end)));
+      var time = new TimeProperties { TimeExtent = extent };
+      if (properties.TryGetValue("thumbCount", out value) && value != null)
+        time.ThumbCount = Convert.ToInt32(value);
+      if (properties.TryGetValue("thumbMovingRate", out value) && value != null)
+        time.PlaySpeed = TimeSpan.FromMilliseconds(Convert.ToDouble(value));
+
+      var interval = member(properties, "timeStopInterval");
+      object step, units;
+      if (interval != null && interval.TryGetValue("interval", out step) && interval.TryGetValue("units", out units) && step != null && Convert.ToInt32(step) > 0)
+      {
+        // The interval stops stop at the end of the extent; an unknown unit would repeat the start
+        // for ever, so the stops are bounded.
+        time.Intervals = TimeProperties.CreateTimeStopsByTimeInterval(extent, Convert.ToInt32(step), units as string).Take(MaxTimeStops).ToList();
+      }
+      else if (properties.TryGetValue("numberOfStops", out value) && value != null && Convert.ToInt32(value) > 1)
+      {
+        time.Intervals = TimeProperties.CreateTimeStopsByCount(extent, Convert.ToInt32(value)).ToList();
+      }
+      return time;
+    }
+
+    private const int MaxTimeStops = 10000;
   }
 }

@@ -71,7 +71,7 @@ namespace ESRI.ArcGIS.Client.Design.Types.Core
     public static readonly Type RenderingRuleType = typeof(RenderingRule);
     public static readonly Type MapType = typeof(Map);
     public static readonly Type LayerType = typeof(Layer);
-    public static readonly Type TiledMapServiceLayerType = typeof(TiledMapServiceLayer);
+    public static readonly Type TiledMapServiceLayerType = typeof(TiledLayer);
     public static readonly Type DynamicLayerType = typeof(DynamicLayer);
     public static readonly Type ArcGISDynamicMapServiceLayerType = typeof(ArcGISDynamicMapServiceLayer);
     public static readonly Type ArcGISImageServiceLayerType = typeof(ArcGISImageServiceLayer);

@@ -17,5 +17,8 @@ namespace ESRI.ArcGIS.Client.Design.Types.Toolkit
     public static readonly Type InfoWindowType = typeof(InfoWindow);
     public static readonly Type ScaleLineType = typeof(ScaleLine);
     public static readonly Type ChildPageType = typeof(ChildPage);
+    public static readonly Type ToolComboBoxType = typeof(ToolComboBox);
+    public static readonly Type HyperlinkButtonType = typeof(HyperlinkButton);
+    public static readonly Type TickBarType = typeof(TickBar);
   }
 }

@@ -3,7 +3,6 @@ using System.Globalization;
 #if WINDOWS_PHONE || WPF || NETFX_CORE
 #endif
 #if NETFX_CORE
-using Windows.Foundation;
 #else
 using System.Windows;
 #endif

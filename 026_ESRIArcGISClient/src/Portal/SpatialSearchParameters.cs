@@ -2,7 +2,6 @@ using System.Globalization;
 #if WINDOWS_PHONE || WPF || NETFX_CORE
 #endif
 #if NETFX_CORE
-using Windows.Foundation;
 #else
 using System.Windows;
 #endif

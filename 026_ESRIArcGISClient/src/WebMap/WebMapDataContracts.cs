@@ -9,9 +9,7 @@ namespace ESRI.ArcGIS.Client.WebMap
 	using ESRI.ArcGIS.Client.Symbols;
 	using ESRI.ArcGIS.Client.Tasks;
 	using ESRI.ArcGIS.Client.Tasks.Utils.JSON;
-	using ESRI.ArcGIS.Client.Toolkit.ImageServices;
 	using ESRI.ArcGIS.Client.Utils;
-	using ESRI.ArcGIS.Client.Visualization;
 	using ESRI.ArcGIS.Client.WebMap.DataContracts;
 
 	/// <summary>

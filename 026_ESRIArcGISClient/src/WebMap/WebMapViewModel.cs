@@ -891,7 +891,7 @@ namespace ESRI.ArcGIS.Client.WebMap
           {
             // Set means the Layers list itself was replaced. Any other change type carries
             // collection change arguments.
-            if (e.PropertyChangedType == PropertyChangedType.Set)
+            if (e.PropertyChangedType == PropertyChangedType.Value)
             {
               _layers.BaseLayers.Clear();
               _layers.BaseReferenceLayers.Clear();
@@ -914,7 +914,7 @@ namespace ESRI.ArcGIS.Client.WebMap
       {
         if (length == 1)
         {
-          if (e.PropertyChangedType == PropertyChangedType.Set)
+          if (e.PropertyChangedType == PropertyChangedType.Value)
           {
             _layers.OperationalLayers.Clear();
             AddOperationalLayers(WebMap.OperationalLayers);

@@ -6,7 +6,6 @@ using System.Runtime.Serialization.Json;
 using ESRI.ArcGIS.Client.Tasks;
 using System.Collections.Generic;
 #if NETFX_CORE
-	using Windows.Foundation;
 #else
 using System.Security.Cryptography.X509Certificates;
 #endif

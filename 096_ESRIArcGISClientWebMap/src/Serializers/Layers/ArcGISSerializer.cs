@@ -29,8 +29,9 @@ namespace ESRI.ArcGIS.Client.WebMap.Serializers.Layers
       get { return null; }
     }
 
-    public void Deserialize(IDictionary<string, object> properties, ESRI.ArcGIS.Client.Geometry.SpatialReference sref, Action<Layer, ESRI.ArcGIS.Client.Geometry.SpatialReference> onComplete)
+    public void Deserialize(WebMapLayer webmapLayer, ESRI.ArcGIS.Client.Geometry.SpatialReference sref, Action<Layer, ESRI.ArcGIS.Client.Geometry.SpatialReference> onComplete)
     {
+      IDictionary<string, object> properties = new PropertyDictionary(WebMapObject.ToDictionary(webmapLayer));
       // The cast to PropertyDictionary is unchecked, so a plain dictionary leaves propDict null
       // and the next line throws.
       PropertyDictionary propDict = properties as PropertyDictionary;

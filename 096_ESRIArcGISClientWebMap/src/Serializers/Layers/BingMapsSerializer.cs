@@ -28,10 +28,10 @@ namespace ESRI.ArcGIS.Client.WebMap.Serializers.Layers
     public string TypeID { get { return typeID; } }
 
     /// <summary>Deserializes the Bing Maps layer from the specified properties</summary>
-    /// <param name="properties">Property bag containing information about the layer</param>
+    /// <param name="webmapLayer">The web map layer to deserialize</param>
     /// <param name="sref">Spatial reference system associated with the document</param>
     /// <param name="onComplete">Method to be called once deserialization of the layer is complete</param>
-    public void Deserialize(IDictionary<string, object> properties, SpatialReference sref, Action<Layer, SpatialReference> onComplete)
+    public void Deserialize(WebMapLayer webmapLayer, SpatialReference sref, Action<Layer, SpatialReference> onComplete)
     {
       TileLayer bing = new TileLayer() { Token = token };
 

@@ -43,9 +43,9 @@ namespace ESRI.ArcGIS.Client.WebMap.Serializers.Layers
             }
 
             // Create the renderer(s)
-            var pointSymbol = ArcGISJsonReader.JsonDictionaryToSymbol(webMapLayer.GetCustomProperty("pointSymbol") as IDictionary<string, object>) as Symbol;
-            var lineSymbol = ArcGISJsonReader.JsonDictionaryToSymbol(webMapLayer.GetCustomProperty("lineSymbol") as IDictionary<string, object>) as Symbol;
-            var polygonSymbol = ArcGISJsonReader.JsonDictionaryToSymbol(webMapLayer.GetCustomProperty("polygonSymbol") as IDictionary<string, object>) as Symbol;
+            var pointSymbol = ArcGISJsonReader.JsonDictionaryToSymbol(webMapLayer.GetCustomProperty("pointSymbol") as IDictionary<string, object>, null, null) as Symbol;
+            var lineSymbol = ArcGISJsonReader.JsonDictionaryToSymbol(webMapLayer.GetCustomProperty("lineSymbol") as IDictionary<string, object>, null, null) as Symbol;
+            var polygonSymbol = ArcGISJsonReader.JsonDictionaryToSymbol(webMapLayer.GetCustomProperty("polygonSymbol") as IDictionary<string, object>, null, null) as Symbol;
             // If the layer only has one symbol, use simple renderer
             int numSymbols = (pointSymbol != null ? 1 : 0) + (lineSymbol != null ? 1 : 0) + (polygonSymbol != null ? 1 : 0);
             IRenderer renderer;
