@@ -195,7 +195,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
       View view = null;
       // A null native view is passed on as a null View in the event args, so handlers must accept
       // e having no view.
-      if (pView != null) view = WrapperMap.GetViewWrapper((IUnknown*)pView, true);
+      if (pView != null) view = WrapperMap.GetView((IUnknown*)pView, true);
 
       ViewEventArgs e = new ViewEventArgs(view);
       if (_sApp._delActiveViewChangedHandler != null)
@@ -535,14 +535,14 @@ namespace ESRI.ArcGIS.Desktop.Framework
   /// This class must be derived from and appropriate configuration methods implemented to properly setup runtime 
   /// application user interface and behavior. Only one class may be derived.
   /// </summary>
-  public abstract class AppConfiguration : IDisposable
+  public abstract partial class AppConfiguration : IDisposable
   {
     /// <summary>
     /// This nested private class provides the entry point implementation for configuration hook C class. In the entry point(or GetHook) method of the 
     /// AppConfiguration class, the pointer to the configuration hook C class is passed in the constructor of this configuration hook class, then it 
     /// will be wrapped into this class.
     /// </summary>
-    private sealed partial class ConfigurationHook : IDisposable
+    internal sealed partial class ConfigurationHook : IDisposable
     {
       /// <summary>
       /// Given a handle to a native configuration hook object and pass it to the base class to wrap it.

@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for command buttons; the host's click callback reaches OnClick through InternalOnClick.
 	/// </summary>
-	public abstract class Button : Plugin
+	public abstract partial class Button : Plugin
 	{
 		private bool	_enabled;
 		private bool 	_checked;

@@ -6,7 +6,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Abstract base class for a custom control
 	/// </summary>
-	public abstract class CustomControl : Plugin
+	public abstract partial class CustomControl : Plugin
 	{
 		/// <summary>
 		/// Internal flag for the enabled status

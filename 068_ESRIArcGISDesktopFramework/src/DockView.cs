@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for dockable panes hosting a Windows Forms control.
 	/// </summary>
-	public class DockView : Plugin
+	public partial class DockView : Plugin
 	{
 		private Control _ctrl;
 
@@ -56,7 +56,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 		/// <summary>
 		/// If Attach throws, the object is disposed before the exception propagates.
 		/// </summary>
-		internal DockView(IUnknown pDockView) : base()
+		internal unsafe DockView(IUnknown* pDockView) : base()
 		{
 			_ctrl = null;
 			bool succeeded = false;

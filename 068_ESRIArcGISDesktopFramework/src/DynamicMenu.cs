@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for dynamic menus; items are added while the menu pops up.
 	/// </summary>
-	public abstract class DynamicMenu : Plugin
+	public abstract partial class DynamicMenu : Plugin
 	{
 		/// <summary>
 		/// The index is passed through unchanged to OnClick.

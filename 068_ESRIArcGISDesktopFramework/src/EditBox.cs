@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for edit boxes; text changes, focus entry and leave come from the host.
 	/// </summary>
-	public abstract class EditBox : Plugin
+	public abstract partial class EditBox : Plugin
 	{
 		private bool	_enabled;
 		private bool 	_checked;

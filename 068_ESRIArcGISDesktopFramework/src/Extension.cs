@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for extensions; the host asks through InternalCanUnload whether it may unload.
 	/// </summary>
-	public class Extension : Plugin
+	public partial class Extension : Plugin
 	{
 		protected Extension() : base()
 		{}
@@ -15,7 +15,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 		/// <summary>
 		/// Disposes itself if Attach throws.
 		/// </summary>
-		internal Extension(IUnknown pExtension) : base()
+		internal unsafe Extension(IUnknown* pExtension) : base()
 		{
 			bool succeeded = false;
 			try

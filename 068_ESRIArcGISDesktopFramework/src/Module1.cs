@@ -36,175 +36,175 @@ internal partial class Module1
     internal static unsafe void* lockHandle;
     [FixedAddressValueType]
     internal static int lockRefCount;
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll"), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _getFiberPtrId();
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void _amsg_exit(int p0);
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll"), SuppressUnmanagedCodeSecurity]
     public static extern void __security_init_cookie();
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void Sleep(uint p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void ThrowModuleLoadException(string p0, Exception p1);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void ThrowModuleLoadException(string p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void ModuleLoadFailure();
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void ThrowNestedModuleLoadException(Exception p0, Exception p1);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void RegisterModuleUninitializer(EventHandler p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void _cexit();
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encode_pointer(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _decode_pointer(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encoded_null();
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern void terminate();
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.k* StdStringConstruct(std.k* p0, std.k* p1);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdStringDestroy(std.k* p0);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* StdStringCStr(std.k* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* @new(uint p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DeleteArray(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0, std.exception* p1);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void ExceptionDestroy(std.exception* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int InterlockedDecrement(int* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int InterlockedIncrement(int* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ole32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void free(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* SysAllocString(char* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SysFreeString(char* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void RaiseException(uint p0, uint p1, uint p2, uint* p3);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MarshalerDisconnectObject(K2FreeThreadedMarshaler* p0, uint p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MarshalerReleaseMarshalData(K2FreeThreadedMarshaler* p0, IStream* p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MarshalerUnmarshalInterface(K2FreeThreadedMarshaler* p0, IStream* p1, _GUID* p2, void** p3);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MarshalerMarshalInterface(K2FreeThreadedMarshaler* p0, IStream* p1, _GUID* p2, void* p3, uint p4, void* p5, uint p6);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MarshalerGetMarshalSizeMax(K2FreeThreadedMarshaler* p0, _GUID* p1, void* p2, uint p3, void* p4, uint p5, uint* p6);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MarshalerGetUnmarshalClass(K2FreeThreadedMarshaler* p0, _GUID* p1, void* p2, uint p3, void* p4, uint p5, _GUID* p6);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern int _purecall();
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll"), SuppressUnmanagedCodeSecurity]
     public static extern unsafe HINSTANCE__* GetResourceInstance(ATL.CAtlBaseModule* p0, int p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe HRSRC__* FindResourceExW(HINSTANCE__* p0, char* p1, char* p2, ushort p3);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int memmove_s(void* p0, uint p1, void* p2, uint p3);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int memcpy_s(void* p0, uint p1, void* p2, uint p3);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe HRSRC__* FindResourceW(HINSTANCE__* p0, char* p1, char* p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* LoadResource(HINSTANCE__* p0, HRSRC__* p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* LockResource(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint SizeofResource(HINSTANCE__* p0, HRSRC__* p1);
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll"), SuppressUnmanagedCodeSecurity]
     public static extern void _com_issue_error(int p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* wcschr(char* p0, [MarshalAs(UnmanagedType.U2)] char p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe HINSTANCE__* LoadLibraryExW(char* p0, void* p1, uint p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("shlwapi.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* PathCombineW(char* p0, char* p1, char* p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int FreeLibrary(HINSTANCE__* p0);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe K2FreeThreadedMarshaler* MarshalerDestroy(K2FreeThreadedMarshaler* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern int __CxxQueryExceptionSize();
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxDetectRethrow(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.k* StdStringConstruct(std.k* p0, sbyte* p1);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0, sbyte** p1);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* ExceptionWhat(std.exception* p0);
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ExceptionConstruct(std.exception* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int VariantClear(tagVARIANT* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void VariantInit(tagVARIANT* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("ESRI.ArcGIS.Desktop.Framework.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ReleaseInterface(IUnknown** p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ShowWindow(HWND__* p0, int p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int IsIconic(HWND__* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int IsZoomed(HWND__* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MoveWindow(HWND__* p0, int p1, int p2, int p3, int p4, int p5);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int GetWindowRect(HWND__* p0, tagRECT* p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int DeleteObject(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayUnlock(tagSAFEARRAY* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayLock(tagSAFEARRAY* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe tagSAFEARRAY* SafeArrayCreate(ushort p0, uint p1, tagSAFEARRAYBOUND* p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayRedim(tagSAFEARRAY* p0, tagSAFEARRAYBOUND* p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayDestroy(tagSAFEARRAY* p0);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayCopy(tagSAFEARRAY* p0, tagSAFEARRAY** p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayGetVartype(tagSAFEARRAY* p0, ushort* p1);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayGetUBound(tagSAFEARRAY* p0, uint p1, int* p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("oleaut32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SafeArrayGetLBound(tagSAFEARRAY* p0, uint p1, int* p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* LocalFree(void* p0);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint wcsnlen(char* p0, uint p1);
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcr90.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* wcsncpy(char* p0, char* p1, uint p2);
-    [DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity]
     public static extern int IsDebuggerPresent();
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInDllMain()
@@ -3071,7 +3071,7 @@ internal partial class Module1
         ESRI.ArcGIS.Desktop.Framework.View view = null;
         if (pNewView != null)
         {
-            view = ESRI.ArcGIS.Desktop.Framework.WrapperMap.bnt((IUnknown*)pNewView, true);
+            view = ESRI.ArcGIS.Desktop.Framework.WrapperMap.GetView((IUnknown*)pNewView, true);
         }
         ESRI.ArcGIS.Desktop.Framework.Application.raise_ActiveViewChanged(target, new ESRI.ArcGIS.Desktop.Framework.ViewEventArgs(view));
         return 0;

@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base class for a property page
 	/// </summary>
-	public abstract class PropertyPage : Plugin
+	public abstract partial class PropertyPage : Plugin
 	{
 		#region Internal Fields
 

@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for spinners; like EditBox plus OnSpin, which receives the step count from the host.
 	/// </summary>
-	public abstract class Spinner : Plugin
+	public abstract partial class Spinner : Plugin
 	{
 		private bool	_enabled;
 		private bool 	_checked;

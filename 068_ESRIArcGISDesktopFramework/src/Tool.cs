@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// <summary>
 	/// Base for mouse tools; turns the host's integer callbacks into Windows Forms event arguments.
 	/// </summary>
-	public abstract class Tool : Plugin
+	public abstract partial class Tool : Plugin
 	{
 		private Cursor	_cursor;
 		private bool	_enabled;

@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// Base for views hosting a Windows Forms control; the control made in OnCreateControl is
 	/// disposed when the host destroys the view.
 	/// </summary>
-	public class View : Plugin
+	public partial class View : Plugin
 	{
 		private Control	_ctrl;
 		private string	_caption;
@@ -35,7 +35,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 		/// <summary>
 		/// If Attach throws, the half-built object is disposed before the exception propagates.
 		/// </summary>
-		internal View(IUnknown pView) : base()
+		internal unsafe View(IUnknown* pView) : base()
 		{
 			bool succeeded = false;
 			try

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 	/// Wraps the host main window's handle so it can serve as an IWin32Window owner; visibility
 	/// goes through Application.Visible.
 	/// </summary>
-	public class Window: IWin32Window
+	public partial class Window: IWin32Window
 	{
 		private int _handle;     // HWND (used by the Handle property).
 

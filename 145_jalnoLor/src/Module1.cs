@@ -58,193 +58,167 @@ unsafe partial class Module1 {
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void* EncodePointer(void* _Ptr);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _com_issue_error(int p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int __CxxDetectRethrow(void* p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void FreeSized(void* p0, ulong p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ucrtbase.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void delete(void* p0, ulong p1);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void __std_exception_destroy(__std_exception_data* p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ole32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int OleRun(IUnknown* p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ole32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("user32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern HWND__* GetActiveWindow();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("oleaut32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void SysFreeString(char* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int InitCriticalSectionEx(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("kernel32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern uint GetLastError();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("kernel32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void RaiseException(uint p0, uint p1, uint p2, ulong* p3);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("kernel32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern ATL.CAtlComModule* ComModuleInit(ATL.CAtlComModule* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ComModuleRelease(ATL.CAtlComModule* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ComModuleUpdate(ATL.CAtlComModule* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ucrtbase.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void* memmove(void* p0, void* p1, ulong p2);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ucrtbase.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern char* wcsncpy(char* p0, char* p1, ulong p2);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("kernel32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern uint GetTickCount();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ESRI.DADF.Core.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void ReportMessage(sbyte* p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ucrtbase.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _invoke_watson(char* p0, char* p1, char* p2, uint p3, ulong p4);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ucrtbase.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* @new(ulong p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ComModuleTerm(ATL.CAtlComModule* p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ucrtbase.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void free(void* p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("kernel32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void* LocalFree(void* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* _getFiberPtrId();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ucrtbase.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _cexit();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("kernel32.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void Sleep(uint p0);
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("ucrtbase.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void abort();
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void __security_init_cookie();
 
-	[DllImport("", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("vcruntime140.dll", CharSet=CharSet.None, ExactSpelling=false, CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _Init_thread_wait_v2();
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _Init_thread_notify();
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _Init_thread_unlock();
 
-	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[DllImport("ESRI.DADF.Core.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _Init_thread_lock();
 
@@ -311,7 +285,7 @@ unsafe partial class Module1 {
 			}
 			// A Normal handle keeps the Type reachable until it is freed, even though native code
 			// holds only a pointer.
-			nint ctorHandle = (nint)GCHandle.Alloc(type, GCHandleType.Normal);
+			IntPtr ctorHandle = (IntPtr)GCHandle.Alloc(type, GCHandleType.Normal);
 			return ctorHandle.ToPointer();
 		}
 		return null;
@@ -376,7 +350,7 @@ unsafe partial class Module1 {
 		if (mgr.SignatureCount == 0) {
 			return null;
 		}
-		nint ctorHandle = (nint)GCHandle.Alloc(mgr, GCHandleType.Normal);
+		IntPtr ctorHandle = (IntPtr)GCHandle.Alloc(mgr, GCHandleType.Normal);
 		return ctorHandle.ToPointer();
 	}
 
@@ -706,7 +680,7 @@ unsafe partial class Module1 {
 	internal static aw* AllocateErrorMessage(aw* p) {
 		// The handle starts with a null target; SetErrorMessage later fills it in. Its pointer
 		// sits in the first eight bytes of p.
-		nint ptr = (nint)GCHandle.Alloc(null);
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
 		 *(void**)p = ptr.ToPointer();
 		return p;
 	}
@@ -827,7 +801,7 @@ unsafe partial class Module1 {
 			// 256 bytes hold 32 eight-byte function pointers, matching gj. The list start is
 			// stored encoded and must be decoded before use. Begin equal to end means the list is
 			// empty.
-			nint _10_ = Marshal.AllocHGlobal(256);
+			IntPtr _10_ = Marshal.AllocHGlobal(256);
 			gi = (delegate*<void>*)EncodePointer(_10_.ToPointer());
 			gm = gi;
 			gj = 32;
@@ -843,7 +817,7 @@ unsafe partial class Module1 {
 		// Unlike _initatexit_m, this returns 1 even when no reference was taken and no list was
 		// allocated.
 		if (AddReference() == tADD_COUNT_) {
-			nint _10_ = Marshal.AllocHGlobal(256);
+			IntPtr _10_ = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(_10_.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32;

@@ -1,0 +1,17 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+// Opaque native type: the managed code only passes pointers to it.
+namespace std {
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct u {
+    long _opaque;
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct _Bxty {
+        long _opaque;
+    }
+}
+} // namespace std
