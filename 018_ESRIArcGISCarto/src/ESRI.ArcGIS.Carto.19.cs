@@ -20,7 +20,7 @@ namespace ESRI.ArcGIS.Carto
 		[
 			System.Runtime.InteropServices.DispId(1610678272)
 		]
-		ESRI.ArcGIS.DataSourcesRaster.esriRasterPyramidOptEnum PyramidCreateOpt{get; [param: System.Runtime.InteropServices.In] set;}
+		ESRI.ArcGIS.Carto.esriRasterPyramidOptEnum PyramidCreateOpt{get; [param: System.Runtime.InteropServices.In] set;}
 	
 		/// <summary>
 		/// Defines a method to assign RGB RasterBands to the display.

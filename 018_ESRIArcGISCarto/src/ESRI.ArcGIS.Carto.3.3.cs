@@ -26,6 +26,11 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		public virtual extern void PrepareForPublishing();
+
+		// IIMSSubLayer members, as the interface declares them.
+		extern bool IIMSSubLayer.CanIdentify { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+		extern ESRI.ArcGIS.Carto.IACLayer IIMSSubLayer.IMSLayer { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern bool IIMSSubLayer.SymbologyUpdated { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
 	}
 	
 	/// <summary>

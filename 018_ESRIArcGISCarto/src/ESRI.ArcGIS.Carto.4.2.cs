@@ -14,7 +14,7 @@ namespace ESRI.ArcGIS.Carto
     /// call through COM to the registered component with this Guid. Nothing in this file holds
     /// state; all behaviour lives in that component.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), ComSourceInterfaces(new Type[] { typeof(ESRI.ArcGIS.Carto.IMapSurroundEvents) }), Guid("6589F141-F7F7-11D2-B872-00600802E603"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface((short) 0), ComSourceInterfaces(typeof(ESRI.ArcGIS.Carto.IMapSurroundEvents)), Guid("6589F141-F7F7-11D2-B872-00600802E603"), TypeLibType((short) 2)]
     public class SteppedScaleLineClass : SteppedScaleLine, ESRI.ArcGIS.Carto.IScaleBar, ESRI.ArcGIS.Carto.IMapSurroundEvents_Event, ESRI.ArcGIS.Carto.IScaleBar2, IScaleLine, IScaleMarks, IMapSurround, IQuerySize, IBoundsProperties, ESRI.ArcGIS.Display.ITransformEvents, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.Display.IConnectionPointContainer, IGraphicsComposite, ESRI.ArcGIS.esriSystem.IPropertySupport
     {
         // Applies, CanApply, Apply and get_Current form the property-support contract: they test

@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Geodatabase;
 #pragma warning disable 1591
 
 namespace ESRI.ArcGIS.Carto

@@ -83,6 +83,10 @@ extern string IDataLayer2.RelativeBase{[MethodImpl(MethodImplOptions.InternalCal
 /// positions of those after it.
 /// </summary>
 [MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void RemoveExtension([In]int Index);
+
+    // IGeoDataset members, as the interface declares them.
+    extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 [MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void PrepareForPublishing();}
 /// <summary>
 /// Wrapper for the tile service layer coclass; the same vtable-order rule as the surface layer
@@ -135,6 +139,17 @@ extern string IDataset.Name{[MethodImpl(MethodImplOptions.InternalCall)][return:
 /// the explicit one below fills the second, both reaching the same native object.
 /// </summary>
 [MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void ClearPassword(bool bForceReconnect);
+
+    // IDataset members, as the interface declares them.
+    extern ESRI.ArcGIS.Geodatabase.esriDatasetType IDataset.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    // IDisplayAdmin2 members, as the interface declares them.
+    extern bool IDisplayAdmin2.UsesFilter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    // IGeoDataset members, as the interface declares them.
+    extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+    // IDataset members, as the interface declares them.
+    extern ESRI.ArcGIS.esriSystem.IName IDataset.FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 [MethodImpl(MethodImplOptions.InternalCall)]extern void ISecureLayer2.ClearPassword(bool bForceReconnect);}
 /// <summary>
 /// Values are HRESULTs in the FACILITY_ITF range, written unchecked because they exceed

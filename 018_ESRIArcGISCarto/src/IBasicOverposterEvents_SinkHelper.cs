@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Carto
 	#pragma warning disable 1591
 	public sealed partial class IBasicOverposterEvents_SinkHelper : IBasicOverposterEvents
 	{
-		private IBasicOverposterEvents_LabelEventHandler m_LabelDelegate;
+		public IBasicOverposterEvents_LabelEventHandler m_LabelDelegate;
 
 		public void Label(IPlacedObject PlacedObject, ref bool bOmit)
 		{
@@ -28,6 +28,10 @@ namespace ESRI.ArcGIS.Carto
 			m_dwCookie = 0;
 			m_LabelDelegate = null;
 		}
+
+		// IBasicOverposterEvents members, as the interface declares them.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void IBasicOverposterEvents.Label([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IPlacedObject placedObject, out bool cancel);
 	}
 	#pragma warning restore 1591
 }

@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Carto
 	#pragma warning disable 1591
 	public sealed partial class IDefinitionExpressionEvents_SinkHelper : IDefinitionExpressionEvents
 	{
-		private IDefinitionExpressionEvents_DefinitionExpressionChangedEventHandler m_DefinitionExpressionChangedDelegate;
+		public IDefinitionExpressionEvents_DefinitionExpressionChangedEventHandler m_DefinitionExpressionChangedDelegate;
 
 		/// <summary>
 		/// The native sender is passed through as given. With no subscriber attached, the notice is

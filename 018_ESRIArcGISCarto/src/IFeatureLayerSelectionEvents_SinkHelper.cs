@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Carto
 	#pragma warning disable 1591
 	public sealed partial class IFeatureLayerSelectionEvents_SinkHelper : IFeatureLayerSelectionEvents
 	{
-		private IFeatureLayerSelectionEvents_FeatureLayerSelectionChangedEventHandler m_FeatureLayerSelectionChangedDelegate;
+		public IFeatureLayerSelectionEvents_FeatureLayerSelectionChangedEventHandler m_FeatureLayerSelectionChangedDelegate;
 
 		/// <summary>
 		/// Forwarded only when a subscriber is attached, otherwise ignored. The notice carries no

@@ -17,16 +17,16 @@ namespace ESRI.ArcGIS.Carto
 		public string FeatureClassName {
 			set {;}
 		}
-		public int MinFeatures {
+		public long MinFeatures {
 			set {;}
 		}
-		public int MaxFeatures {
+		public long MaxFeatures {
 			set {;}
 		}
-		public int Position {
+		public long Position {
 			set {;}
 		}
-		public int StepValue {
+		public long StepValue {
 			set {;}
 		}
 		/// <summary>

@@ -13,11 +13,11 @@ namespace ESRI.ArcGIS.Carto
 		/// There is one delegate per notice kind. Any that stays null makes that notice a no-op, so
 		/// a helper can serve a single event.
 		/// </summary>
-		private IGraphicsContainerEvents_ElementAddedEventHandler m_ElementAddedDelegate;
-		private IGraphicsContainerEvents_ElementsAddedEventHandler m_ElementsAddedDelegate;
-		private IGraphicsContainerEvents_ElementDeletedEventHandler m_ElementDeletedDelegate;
-		private IGraphicsContainerEvents_AllElementsDeletedEventHandler m_AllElementsDeletedDelegate;
-		private IGraphicsContainerEvents_ElementUpdatedEventHandler m_ElementUpdatedDelegate;
+		public IGraphicsContainerEvents_ElementAddedEventHandler m_ElementAddedDelegate;
+		public IGraphicsContainerEvents_ElementsAddedEventHandler m_ElementsAddedDelegate;
+		public IGraphicsContainerEvents_ElementDeletedEventHandler m_ElementDeletedDelegate;
+		public IGraphicsContainerEvents_AllElementsDeletedEventHandler m_AllElementsDeletedDelegate;
+		public IGraphicsContainerEvents_ElementUpdatedEventHandler m_ElementUpdatedDelegate;
 
 		public void ElementAdded(IElement Element)
 		{

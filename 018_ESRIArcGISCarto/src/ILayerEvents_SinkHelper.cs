@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Carto
 	#pragma warning disable 1591
 	public sealed partial class ILayerEvents_SinkHelper : ILayerEvents
 	{
-		private ILayerEvents_VisibilityChangedEventHandler m_VisibilityChangedDelegate;
+		public ILayerEvents_VisibilityChangedEventHandler m_VisibilityChangedDelegate;
 
 		/// <summary>
 		/// Called from the native layer. The new visibility goes to the subscriber, and when none

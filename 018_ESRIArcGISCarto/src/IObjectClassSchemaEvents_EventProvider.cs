@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Geodatabase;
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;

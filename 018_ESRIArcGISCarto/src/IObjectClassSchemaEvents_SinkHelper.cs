@@ -14,9 +14,9 @@ namespace ESRI.ArcGIS.Carto
 		/// Each notice has its own delegate. A notice whose delegate is unset is ignored, so one
 		/// helper can serve any subset of the three.
 		/// </summary>
-		private ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_OnAddFieldEventHandler m_OnAddFieldDelegate;
-		private ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_OnDeleteFieldEventHandler m_OnDeleteFieldDelegate;
-		private ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_OnBehaviorChangedEventHandler m_OnBehaviorChangedDelegate;
+		public ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_OnAddFieldEventHandler m_OnAddFieldDelegate;
+		public ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_OnDeleteFieldEventHandler m_OnDeleteFieldDelegate;
+		public ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_OnBehaviorChangedEventHandler m_OnBehaviorChangedDelegate;
 
 		public void OnAddField(string fieldName)
 		{

@@ -48,5 +48,9 @@ namespace ESRI.ArcGIS.Carto
 		public virtual extern UID get_ClientProxyCLSID([In] esriAGSConnectionType connType);
 
 		#endregion
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		extern string ESRI.ArcGIS.GISClient.IServerObjectDescription.get_Type();
 	}
 }

@@ -559,5 +559,12 @@ namespace ESRI.ArcGIS.Carto {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual void RemoveExtension([In] int Index);
+
+        // IActiveView members, as the interface declares them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void IActiveView.OnMessage([System.Runtime.InteropServices.In] uint msg, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.ComAliasName("ESRI.ArcGIS.Carto.UINT_PTR")] ulong wParam, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.ComAliasName("esriGeometry.LONG_PTR")] long lParam);
+        // IMxdContents members, as the interface declares them.
+        extern ESRI.ArcGIS.Carto.IMap IMxdContents.Map { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Carto.IActiveView IMxdContents.ActiveView { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

@@ -258,5 +258,8 @@ namespace ESRI.ArcGIS.Carto
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual void set_MultidimensionalDefinition([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.DataSourcesRaster.IMultidimensionalDefinition ppMdDef);
+
+        // IRaster members, as the interface declares them.
+        extern ESRI.ArcGIS.Geodatabase.rstResamplingTypes ESRI.ArcGIS.Geodatabase.IRaster.ResampleMethod { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)] [param: System.Runtime.InteropServices.In] set; }
     }
 }

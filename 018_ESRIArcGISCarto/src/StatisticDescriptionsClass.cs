@@ -103,5 +103,9 @@ namespace ESRI.ArcGIS.Carto
 
 		#endregion
 		
+
+		// IStatisticDescriptions members, as the interface declares them.
+		[System.Runtime.InteropServices.DispId(1610678272)]
+		extern int IStatisticDescriptions.Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

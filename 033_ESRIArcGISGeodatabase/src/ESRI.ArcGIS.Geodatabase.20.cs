@@ -153,6 +153,17 @@ namespace ESRI.ArcGIS.Geodatabase
 		void Store();
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void Delete();
+
+		// Members the Carto classes implement explicitly.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+		new object get_Value([System.Runtime.InteropServices.In] int Index);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		new void set_Value([System.Runtime.InteropServices.In] int Index, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
+		new ESRI.ArcGIS.Geodatabase.IFields Fields { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		bool HasOID { get; }
+		long OID { get; }
+		ESRI.ArcGIS.Geodatabase.ITable Table { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 
 	[Guid("1AFCDB31-AC09-11D2-8A1E-006097AFF44E")]

@@ -104,6 +104,17 @@ namespace ESRI.ArcGIS.Geodatabase
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IField
 	{
+		#region Property accessors
+		
+		[DispId(1610678274)]
+		esriFieldType Type{ get;}
+		[DispId(1610678278)]
+		int Precision{ get;}
+		[DispId(1610678279)]
+		int Scale{ get;}
+		[DispId(1610678281)]
+		IGeometryDef GeometryDef{ [return: MarshalAs(UnmanagedType.Interface)] get;}
+		#endregion
 		#region Custom Interface Members
 		
 		/// <summary>

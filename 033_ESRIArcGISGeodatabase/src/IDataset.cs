@@ -41,5 +41,10 @@ namespace ESRI.ArcGIS.Geodatabase
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+
+		// Members the Carto classes implement explicitly.
+		string Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+
+		ESRI.ArcGIS.esriSystem.IName FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -11,5 +11,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7D8C78B3-959A-4AB3-8EE7-1D6BEACD4A25"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IHistoricalMarker
     {
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        object TimeStamp { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
     }
 }

@@ -22,6 +22,14 @@ namespace ESRI.ArcGIS.Geodatabase
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)] void Store();
     [MethodImpl(MethodImplOptions.InternalCall)] void Delete();
+
+		// Members the Carto classes implement explicitly.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+		new object get_Value([System.Runtime.InteropServices.In] int Index);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		new void set_Value([System.Runtime.InteropServices.In] int Index, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
+		new ESRI.ArcGIS.Geodatabase.IFields Fields { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 
 }

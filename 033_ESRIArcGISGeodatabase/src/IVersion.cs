@@ -25,5 +25,9 @@ namespace ESRI.ArcGIS.Geodatabase
 
         [DispId(1610678278)]
         esriVersionAccess Access { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In()] set; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IVersion CreateVersion([In, MarshalAs(UnmanagedType.BStr)] string newName);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Geodatabase
 {
@@ -10,5 +11,15 @@ namespace ESRI.ArcGIS.Geodatabase
 	public interface IVersionInfo
 	{
 		bool IsOwner();
+
+		string VersionName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+		string Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+		esriVersionAccess Access { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		object Created { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+
+		object Modified { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
 	}
 }

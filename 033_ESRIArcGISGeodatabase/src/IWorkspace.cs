@@ -33,4 +33,6 @@ public interface IWorkspace
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     void ExecuteSQL([In][MarshalAs(UnmanagedType.BStr)] string sqlStmt);
+
+    string PathName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 }

@@ -50,6 +50,10 @@ namespace ESRI.ArcGIS.Geodatabase {
             [DispId(1610678282)]
             string Category {
             [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+            [DispId(1610678283)]
+            string ConnectionString {
+            [return: MarshalAs(UnmanagedType.BStr)] get; }
             
     
     }

@@ -15,5 +15,15 @@ namespace ESRI.ArcGIS.Geodatabase
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsOwner();
+
+        public virtual extern string VersionName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern esriVersionAccess Access { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern object Created { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+
+        public virtual extern object Modified { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
     }
 }

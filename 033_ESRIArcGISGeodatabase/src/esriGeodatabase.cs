@@ -33,6 +33,31 @@ namespace ESRI.ArcGIS.Geodatabase
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool CheckValue([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
         
+		extern ESRI.ArcGIS.Geodatabase.esriFieldType ESRI.ArcGIS.Geodatabase.IField.Type
+		{
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+        
+		extern int ESRI.ArcGIS.Geodatabase.IField.Precision
+		{
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+        
+		extern int ESRI.ArcGIS.Geodatabase.IField.Scale
+		{
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+        
+		extern ESRI.ArcGIS.Geodatabase.IGeometryDef ESRI.ArcGIS.Geodatabase.IField.GeometryDef
+		{
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+			get;
+		}
+        
 		/// <summary>
 		/// This is an explicit IFieldEdit implementation, so it can be reached only through an
 		/// IFieldEdit reference. It declares only a getter, so assigning through this wrapper class

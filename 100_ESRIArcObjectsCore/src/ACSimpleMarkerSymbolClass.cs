@@ -4,17 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-    /// <summary>
-    /// Coclass interface activating ACSimpleMarkerSymbolClass via "new ACSimpleMarkerSymbol()". Its
-    /// Guid must equal the class Guid.
-    /// </summary>
-    [ComImport]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [Guid("7FE0318E-3246-483F-9590-ED69E9C09AF8")]
-    [CoClass(typeof(ACSimpleMarkerSymbolClass))]
-    public interface ACSimpleMarkerSymbol : IACAxl, IACSimpleMarkerSymbol, IACSymbol, IPersist, IPersistStream, IClone
-    {
-    }
 
     /// <summary>
     /// COM wrapper for the simple marker symbol. Its extern members map straight to native methods,

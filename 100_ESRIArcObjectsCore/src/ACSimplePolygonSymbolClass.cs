@@ -4,17 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-    /// <summary>
-    /// Coclass interface mapping "new ACSimplePolygonSymbol()" to ACSimplePolygonSymbolClass. Both
-    /// Guids must stay equal.
-    /// </summary>
-    [ComImport]
-    [CoClass(typeof(ACSimplePolygonSymbolClass))]
-    [Guid("72341CC3-1A6B-4EE9-9810-BA77FD277A2A")]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public interface ACSimplePolygonSymbol : IACAxl, IACSimplePolygonSymbol, IACSymbol, IPersist, IPersistStream, IClone
-    {
-    }
 
     /// <summary>
     /// Runtime-callable wrapper for the simple polygon symbol. All members are COM-implemented, so

@@ -90,19 +90,6 @@ namespace ESRI.ArcObjects.Core {
         void FeatureClassChanged([In, MarshalAs(UnmanagedType.Interface)] IFeatureClass oldClass, [In, MarshalAs(UnmanagedType.Interface)] IFeatureClass newClass);
     }
 
-    [ComImport, Guid("638A967B-1727-4BC3-BD0D-22413F411382"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-    public interface IMapEvents2 {
-        void TableChanged([In, MarshalAs(UnmanagedType.Interface)] ITable oldTable, [In, MarshalAs(UnmanagedType.Interface)] ITable newTable);
-        void ActiveGraphicsLayerChanged([In, MarshalAs(UnmanagedType.Interface)] IGraphicsLayer oldGraphicsLayer, [In, MarshalAs(UnmanagedType.Interface)] IGraphicsLayer newGraphicsLayer);
-    }
-
-    /// <summary>
-    /// ComVisible(false) keeps these handler delegates out of any exported type library; they exist
-    /// only for managed event wiring.
-    /// </summary>
-    [ComVisible(false)]
-    public delegate void IMapEvents2_ActiveGraphicsLayerChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IGraphicsLayer oldGraphicsLayer, [In, MarshalAs(UnmanagedType.Interface)] IGraphicsLayer newGraphicsLayer);
-
     [ComVisible(false)]
     public delegate void IMapEvents2_TableChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] ITable oldTable, [In, MarshalAs(UnmanagedType.Interface)] ITable newTable);
 

@@ -181,16 +181,6 @@ namespace ESRI.ArcObjects.Core
 
 	#region IElementShutdown
 
-	/// <summary>
-	/// This interface has a single slot, so the declaration has no ordering to protect.
-	/// </summary>
-	[ComImport, InterfaceType((short)1), TypeLibType((short)0x100), Guid("36313019-58B7-4509-89D8-0F573B69FD18")]
-	public interface IElementShutdown
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Shutdown();
-	}
-
 	#endregion
 
 	#region IEditor

@@ -143,16 +143,6 @@ namespace ESRI.ArcObjects.Core {
     }
 
     [TypeLibType((short)0x100)]
-    [Guid("3C2ACEAA-E3DC-11D3-A096-00C04F6BC626")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStandaloneTableCollection {
-        void AddStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable Table);
-        void RemoveStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable Table);
-        void RemoveAllStandaloneTables();
-    }
-
-    [TypeLibType((short)0x100)]
     [Guid("CF008475-88BC-11D2-AE6A-080009EC732A")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComImport]

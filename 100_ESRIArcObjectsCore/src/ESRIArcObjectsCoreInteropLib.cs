@@ -303,16 +303,6 @@ namespace ESRI.ArcObjects.Core {
 			// This class contains all the co-class methods defined for the HlsColor interface. 
 		}
 		
-		/// <summary>
-		/// Combines scale bar, surround, sizing, persistence, cloning, connection point and
-		/// property support interfaces; any one of them can be reached by casting the same object.
-		/// </summary>
-		[System.Runtime.InteropServices.ComImport()]
-		[System.Runtime.InteropServices.CoClass(typeof(HollowScaleBarClass))]
-		[System.Runtime.InteropServices.Guid("6589F141-F7F7-11D2-B872-00600802E603")]
-		public interface HollowScaleBar : IScaleBar, IMapSurroundEvents_Event, IDoubleFillScaleBar, IScaleMarks, IMapSurround, IQuerySize, IBoundsProperties, ITransformEvents, IPersistStream, IPersist, IClone, IConnectionPointContainer, IGraphicsComposite, IPropertySupport {
-		}
-		
 		[System.Runtime.InteropServices.ComImport()]
 		[System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
 		[System.Runtime.InteropServices.ComSourceInterfacesAttribute("ESRI.ArcObjects.Core.IMapSurroundEvents\0\0")]

@@ -3,51 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-	[ComImport]
-	[Guid("B1A1CA6D-A96C-11D1-8745-0000F8751720")]
-	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	public interface ISelection
-	{
-		/// <summary>
-		/// Each Can* query pairs with the action of the same name below and can be checked before
-		/// calling it.
-		/// </summary>
-		bool CanCut();
-		bool CanCopy();
-		bool CanPaste();
-		bool CanClear();
-		bool CanSelectAll();
-		void Cut();
-		void Copy();
-		void Paste();
-		void Clear();
-		void SelectAll();
-
-		/// <summary>
-		/// CancelTracker lets a long draw be interrupted.
-		/// </summary>
-		void Draw(
-			[In, MarshalAs(UnmanagedType.Interface)] IDisplay Display,
-			[In, MarshalAs(UnmanagedType.Interface)] ITrackCancel CancelTracker
-			);
-	}
-
-	[ComImport]
-	[Guid("07E11311-D615-11D1-A21B-080009B6F22B")]
-	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	public interface ISelectionEvents
-	{
-		void SelectionChanged();
-	}
-
-	/// <summary>
-	/// ComVisible(false) keeps this managed handler type out of the exported type library; it maps
-	/// the SelectionChanged callback to a .NET event signature.
-	/// </summary>
-	[ComVisible(false)]
-	public delegate void ISelectionEvents_SelectionChangedEventHandler();
 
 	[ComImport]
 	[Guid("863E18BB-9B3E-4EEE-AC2D-F891E8ED8FD9")]

@@ -21,5 +21,6 @@ namespace ESRI.ArcGIS.esriSystem
         object Next();
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Reset();
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.esriSystem
         void Generate();
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool Compare([In, MarshalAs(UnmanagedType.Interface)] UID otherID);
+        object Value { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
     }
 }

@@ -34,5 +34,6 @@ namespace ESRI.ArcGIS.esriSystem
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual void Reset();
+        public extern virtual int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

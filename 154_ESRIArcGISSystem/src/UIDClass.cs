@@ -23,6 +23,8 @@ namespace ESRI.ArcGIS.esriSystem
         /// </summary>
         [DispId(3)]
         public virtual extern bool Compare([In, MarshalAs(UnmanagedType.Interface)] UID otherID);
+        [DispId(0)]
+        public virtual extern object Value { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// The class-level and explicit IPersistStream versions both exist because IPersist and
         /// IPersistStream each declare GetClassID in their own vtable slot.

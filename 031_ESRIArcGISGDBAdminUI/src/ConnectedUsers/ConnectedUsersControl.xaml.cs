@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Controls.Primitives;
-using Microsoft.Windows.Controls;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.GDBAdminUI.Locks;
 using ESRI.ArcGIS.GDBAdminUI.Properties;

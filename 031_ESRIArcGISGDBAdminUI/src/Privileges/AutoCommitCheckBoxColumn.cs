@@ -4,7 +4,7 @@ namespace ESRI.ArcGIS.GDBAdminUI.Privileges
     /// Extended CheckBoxColumn to respond to changes immediately
     /// DataGridPropertyChanged event doesn't fire until we leave the row (not very responsive to user)
     /// </summary>
-    class AutoCommitCheckBoxColumn : Microsoft.Windows.Controls.DataGridCheckBoxColumn
+    class AutoCommitCheckBoxColumn : System.Windows.Controls.DataGridCheckBoxColumn
     {
         /// <summary>
         /// A click either checks or unchecks the box, so both handlers commit the same way.
@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.GDBAdminUI.Privileges
             CommitCellEdit((System.Windows.FrameworkElement)sender);
         }
 
-        protected override System.Windows.FrameworkElement GenerateEditingElement(Microsoft.Windows.Controls.DataGridCell cell, object dataItem)
+        protected override System.Windows.FrameworkElement GenerateEditingElement(System.Windows.Controls.DataGridCell cell, object dataItem)
         {
             // The cast assumes the base column builds a CheckBox as its editing element. Any other
             // element type throws here.

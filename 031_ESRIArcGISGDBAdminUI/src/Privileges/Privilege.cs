@@ -32,10 +32,10 @@ namespace ESRI.ArcGIS.GDBAdminUI.Privileges
         {
             _isChanging = true;
             User = user;
-            Select = (privileges & (int)esriPrivilegeType.esriSelectPrivilege) != 0;
-            Insert = (privileges & (int)esriPrivilegeType.esriInsertPrivilege) != 0;
-            Update = (privileges & (int)esriPrivilegeType.esriUpdatePrivilege) != 0;
-            Delete = (privileges & (int)esriPrivilegeType.esriDeletePrivilege) != 0;
+            Select = (privileges & (int)esriSQLPrivilege.esriSelectPrivilege) != 0;
+            Insert = (privileges & (int)esriSQLPrivilege.esriInsertPrivilege) != 0;
+            Update = (privileges & (int)esriSQLPrivilege.esriUpdatePrivilege) != 0;
+            Delete = (privileges & (int)esriSQLPrivilege.esriDeletePrivilege) != 0;
             _isVersioned = isVersioned;
             // Reset after the flags, because each flag that changes fires OnChanged, which sets
             // IsChanged true.

@@ -7,7 +7,7 @@ using System.Linq;
 
 using System.Windows;
 using System.Windows.Input;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 
 namespace ESRI.ArcGIS.GDBAdminUI.Privileges

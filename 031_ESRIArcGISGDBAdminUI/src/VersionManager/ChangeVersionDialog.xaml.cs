@@ -11,7 +11,6 @@ using System.Windows.Interop;
 using ESRI.ArcGIS.GeoDatabaseUI;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
-using Microsoft.Windows.Controls;
 using System.Threading;
 
 namespace ESRI.ArcGIS.GDBAdminUI.VersionManager

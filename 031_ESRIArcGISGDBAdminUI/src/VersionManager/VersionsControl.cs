@@ -141,7 +141,7 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
         private void Reconcile(object sender, ExecutedRoutedEventArgs e)
         {
             string dboSuffix = "";
-            if (_viewModel.Connection.Workspace is IDatabaseConnectionInfo3 && (_viewModel.Connection.Workspace as IDatabaseConnectionInfo3).GeodatabaseServerClass == esriGeodatabaseServerClassType.esriEnterpriseDBMS)
+            if (_viewModel.Connection.Workspace is IDatabaseConnectionInfo3 && (_viewModel.Connection.Workspace as IDatabaseConnectionInfo3).GeodatabaseServerClass == esriGeodatabaseServerClassType.esriServerClassEnterprise)
             {
                 // Fix to prevent Reconcile from being failed due to default version's name not being accurate
                 // in SDE for current user because an another user created it as DBO user.

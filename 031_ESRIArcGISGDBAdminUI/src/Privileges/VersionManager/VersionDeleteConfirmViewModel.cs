@@ -8,6 +8,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.GDBAdminUI.VersionManager;
+using VersionInfo = ESRI.ArcGIS.GDBAdminUI.VersionManager.VersionInfo;
 using System.ComponentModel;
 using ESRI.ArcGIS.GeoDatabaseUI;
 using System.Windows.Threading;

@@ -1,0 +1,15 @@
+// Written from its callers.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Collections;
+
+namespace ESRI.ArcGIS.Carto
+{
+    internal sealed partial class IMapEvents2_EventProvider
+    {
+        private IConnectionPoint m_ConnectionPoint;
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+    }
+}

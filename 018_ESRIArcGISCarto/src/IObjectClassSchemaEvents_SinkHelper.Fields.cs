@@ -1,0 +1,10 @@
+// Written from its callers.
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Carto
+{
+    public sealed partial class IObjectClassSchemaEvents_SinkHelper
+    {
+        public int m_dwCookie;
+    }
+}

@@ -1,0 +1,16 @@
+// Written from its callers.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.ArcGIS.Carto
+{
+    [ComVisible(false), ComEventInterface(typeof(IPageEvents), typeof(IPageEvents_EventProvider))]
+    public interface IPageEvents_Event
+    {
+    }
+}

@@ -1,0 +1,56 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.ArcGIS.DataSourcesGDB
+{
+	[Guid("56FA3150-A22A-46B3-818D-837AE5838401")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ComImport]
+	public class SdeWorkspaceFactoryClass : SdeWorkspaceFactory, IWorkspaceFactory
+	{
+		#region SdeWorkspaceFactory Members
+
+		[return:MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern IWorkspace Open([In][MarshalAs(UnmanagedType.Interface)] IPropertySet ConnectionProperties, [In] [ComAliasName("esriSystem.OLE_HANDLE")] int hWnd);
+
+		[return:MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern IWorkspace OpenFromFile([In][MarshalAs(UnmanagedType.BStr)] string fileName, [In] [ComAliasName("esriSystem.OLE_HANDLE")] int hWnd);
+
+		[return:MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern IWorkspaceName Create([In][MarshalAs(UnmanagedType.BStr)] string parentDirectory, [In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.Interface)] IPropertySet ConnectionProperties, [In] [ComAliasName("esriSystem.OLE_HANDLE")] int hWnd);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool ContainsWorkspace([In][MarshalAs(UnmanagedType.BStr)] string parentDirectory, [In][MarshalAs(UnmanagedType.Interface)] IFileNames fileNames);
+
+		[return:MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern IWorkspaceName GetWorkspaceName([In][MarshalAs(UnmanagedType.BStr)] string parentDirectory, [In][MarshalAs(UnmanagedType.Interface)] IFileNames fileNames);
+
+		[return:MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern UID GetClassID();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool IsWorkspace([In][MarshalAs(UnmanagedType.BStr)] string fileName);
+
+		[return:MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern IPropertySet ReadConnectionPropertiesFromFile([In][MarshalAs(UnmanagedType.BStr)] string fileName);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool Copy([In][MarshalAs(UnmanagedType.Interface)] IWorkspaceName WorkspaceName, [In][MarshalAs(UnmanagedType.BStr)] string destinationFolder, [MarshalAs(UnmanagedType.Interface)] out IWorkspaceName workspaceNameCopy);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern bool Move([In][MarshalAs(UnmanagedType.Interface)] IWorkspaceName WorkspaceName, [In][MarshalAs(UnmanagedType.BStr)] string destinationFolder);
+
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.DataSourcesGDB
+{
+    public enum esriSdeLockType
+    {
+        esriSdeLockTable,
+        esriSdeLockTypeShared
+    }
+}
