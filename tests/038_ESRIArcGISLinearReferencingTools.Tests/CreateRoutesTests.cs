@@ -1,0 +1,34 @@
+namespace ESRI.ArcGIS.LinearReferencingTools.Tests
+{
+    using System.Collections.Generic;
+    using ESRI.ArcGIS.Geoprocessing;
+    using ESRI.ArcGIS.Geoprocessor;
+    using Xunit;
+
+    /// <summary>
+    /// Runs a tool of this part the way a caller does: new Geoprocessor().Execute(tool, null), on the engine
+    /// stand-in. The tool assembly's .config in the test output names the toolbox directory (C:\Toolboxes).
+    /// </summary>
+    public class CreateRoutesTests
+    {
+        [Fact]
+        public void Execute_HandsTheEngineCreateRoutes_lr_ItsToolbox_AndTheParametersInOrder()
+        {
+            Geoprocessor gp = new Geoprocessor();
+            List<object> handed = new List<object>();
+            gp.ToolExecuting += (s, e) =>
+            {
+                for (int i = 0; i < gp.ParameterCount; i++)
+                    handed.Add(gp.GetParameterValue(i));
+            };
+
+            gp.Execute(new CreateRoutes("centerlines", "ROUTE_ID", "routes", "LENGTH"), null);
+
+            Assert.Equal(@"Executing: CreateRoutes_lr centerlines ROUTE_ID routes LENGTH # # # # # # #", gp.GetMessage(0));
+            Assert.Equal(new object[] { "centerlines", "ROUTE_ID", "routes", "LENGTH", "#", "#", "#", "#", "#", "#", "#" }, handed);
+            IGpEnumList toolboxes = gp.ListToolboxes("*");
+            Assert.Equal(@"C:\Toolboxes\Linear Referencing Tools.tbx", toolboxes.Next());
+            Assert.Equal("", toolboxes.Next());
+        }
+    }
+}
