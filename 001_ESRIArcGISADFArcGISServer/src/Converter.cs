@@ -209,7 +209,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
                 soType == "FeatureServer" ||
                 soType == "MobileServer")
             {
-                resourceUrl = string.Format("{0}/{1}/{2}/{3}", resourceUrl, service, "MapServer", soType);
+                resourceUrl = string.Format("{0}{1}/{2}/{3}", resourceUrl, service, "MapServer", soType);
             }
             else
             {
@@ -758,6 +758,43 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
         #endregion
 
         #region ADF TO SERVER PROXY OBJECT
+
+        /// <summary>
+        /// Converts an ADF spatial reference structure to a server proxy spatial reference structure
+        /// </summary>
+        /// <param name="spatialReference">The ADF spatial reference structure</param>
+        /// <returns>The server proxy spatial reference structure: geographic or projected by its WKID or WKT, else unknown</returns>
+        public static SpatialReference FromAdfSpatialReference(ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference spatialReference)
+        {
+            if (spatialReference == null)
+                return null;
+
+            int wkid = -1;
+            string wkt = null;
+            if (spatialReference.CoordinateSystem is IDSpatialReferenceInfo)
+                wkid = ((IDSpatialReferenceInfo)spatialReference.CoordinateSystem).ID;
+            if (spatialReference.CoordinateSystem is IDDefinitionSpatialReferenceInfo)
+                wkt = ((IDDefinitionSpatialReferenceInfo)spatialReference.CoordinateSystem).Definition;
+            else if (spatialReference.CoordinateSystem is DefinitionSpatialReferenceInfo)
+                wkt = ((DefinitionSpatialReferenceInfo)spatialReference.CoordinateSystem).Definition;
+
+            SpatialReference sp;
+            if ((wkid > 0 && ProjectionEngineCodeRanges.IsGeographic(wkid)) || (!string.IsNullOrEmpty(wkt) && wkt.TrimStart().StartsWith("GEOGCS", StringComparison.OrdinalIgnoreCase)))
+                sp = new GeographicCoordinateSystem();
+            else if ((wkid > 0 && ProjectionEngineCodeRanges.IsProjected(wkid)) || (!string.IsNullOrEmpty(wkt) && wkt.TrimStart().StartsWith("PROJCS", StringComparison.OrdinalIgnoreCase)))
+                sp = new ProjectedCoordinateSystem();
+            else
+                sp = new UnknownCoordinateSystem();
+
+            if (wkid > 0)
+            {
+                sp.WKID = wkid;
+                sp.WKIDSpecified = true;
+            }
+            if (!string.IsNullOrEmpty(wkt))
+                sp.WKT = wkt;
+            return sp;
+        }
 
         /// <summary>
         /// Converts an ADF geometry structure to a server proxy structure

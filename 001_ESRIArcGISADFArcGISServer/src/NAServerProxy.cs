@@ -6,7 +6,6 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.Xml.Schema;
-    using ESRI.ArcGIS.ADF.ArcGISServices;
     
     
     /// <remarks/>

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.Web;
-using ESRI.ArcGIS.ADF.Web.Configuration;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer
 {

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Net;
 using System.Web.UI;
 using ESRI.ArcGIS.ADF.Connection.AGS;
-using ESRI.ArcGIS.ADF.Converter;
 using System.Web.Services.Protocols;
 using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.esriSystem;

@@ -6,7 +6,6 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using ESRI.ArcGIS.ADF.Connection.AGS;
-using ESRI.ArcGIS.ADF.Connection.Local;
 
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer

@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.ADF.Connection
         Default = 0,
         Failover = 1,
         RoundRobin = 2,
+        Local = 3,
     }
 
     /// <summary>

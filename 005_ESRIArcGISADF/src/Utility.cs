@@ -35,7 +35,13 @@ namespace ESRI.ArcGIS.ADF
         Version v = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
         string ESRIKEY = string.Format(ESRISOFTWAREKEYNAME,v.Major,v.Minor);
 
-        RegistryKey esriKey = Registry.LocalMachine.OpenSubKey(ESRIKEY);
+        RegistryKey esriKey = null;
+        try {
+            esriKey = Registry.LocalMachine.OpenSubKey(ESRIKEY);
+        }
+        catch (Exception) {
+            // No readable machine registry (e.g. under Mono): no install directory.
+        }
         
         if (esriKey != null) {
             installDir = esriKey.GetValue("InstallDir") as string;

@@ -88,6 +88,12 @@ namespace ESRI.ArcGIS.ADF.Connection.AGS
             this.Connect();
         }
 
+        public AGSServerConnection(string host, Identity identity, string userInfo, bool connect, bool releaseServerOnDispose) : this(host, identity, userInfo)
+        {
+            this.m_releaseServerOnDispose = releaseServerOnDispose;
+            this.Connect();
+        }
+
         ~AGSServerConnection()
         {
             this.Dispose(false);

@@ -136,7 +136,7 @@ namespace ESRI.ArcGIS.WebServices
             {
                 // we don't know request by query string (e.g. pointing browser to .../rest), so check to see if the last part
                 // of the URL is a folder or a service name.  If it's a folder, then we directly serve the catalog web page.
-                if (Utility.GetServerObjectType(requestedDir, System.Web.HttpContext.Current) == esriServerObjectTypes.eServerCatalogObject)
+                if (Utility.GetServerObjectType(requestedDir, System.Web.HttpContext.Current) == ServerObectType.None)
                     this.IsServiceCatalogRequest = true;
             }
 

@@ -5,7 +5,6 @@ using System.Web;
 using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.Carto;
-using ESRI.ArcGIS.ADF.Connection.Local;
 using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.ArcGIS.WebServices

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Configuration;
 using System.Collections.Specialized;
 using ESRI.ArcGIS.ADF.Connection.AGS;
-using ESRI.ArcGIS.ADF.Connection.Local;
 using ESRI.ArcGIS.ADF;
 
 

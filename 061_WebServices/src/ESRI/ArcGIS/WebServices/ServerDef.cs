@@ -2,7 +2,6 @@ using System.Web;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.Carto;
-using ESRI.ArcGIS.ADF.Connection.Local;
 
 namespace ESRI.ArcGIS.WebServices
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using ESRI.ArcGIS.Server;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.ADF.Connection.Local;
 
 namespace ESRI.ArcGIS.WebServices
 {

@@ -1,0 +1,17 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    using System;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [XmlInclude(typeof(Point))]
+    [XmlInclude(typeof(Envelope))]
+    [XmlInclude(typeof(Polycurve))]
+    [XmlInclude(typeof(Multipoint))]
+    [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [Serializable]
+    public abstract partial class Geometry
+    {
+    }
+}

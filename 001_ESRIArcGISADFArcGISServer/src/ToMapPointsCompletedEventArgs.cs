@@ -1,0 +1,14 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    public partial class ToMapPointsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal ToMapPointsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+    }
+}
