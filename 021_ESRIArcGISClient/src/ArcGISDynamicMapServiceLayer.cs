@@ -47,6 +47,18 @@ namespace ESRI.ArcGIS.Client
             set { visibleLayers = value; OnPropertyChanged("VisibleLayers"); OnLayerChanged(); }
         }
 
+        /// <summary>
+        /// Shows or hides one sublayer by adding its id to, or taking it from, VisibleLayers.
+        /// </summary>
+        public void SetLayerVisibility(int layerId, bool visible)
+        {
+            var ids = new System.Collections.Generic.List<int>(visibleLayers ?? new int[0]);
+            ids.Remove(layerId);
+            if (visible) ids.Add(layerId);
+            ids.Sort();
+            VisibleLayers = ids.ToArray();
+        }
+
         /// <summary>Gets or sets the definition expressions of the sublayers.</summary>
         public System.Collections.ObjectModel.ObservableCollection<LayerDefinition> LayerDefinitions { get; set; }
 

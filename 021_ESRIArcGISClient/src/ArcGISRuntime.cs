@@ -88,6 +88,15 @@ namespace ESRI.ArcGIS.Client
         internal static string License { get; set; }
 
         /// <summary>
+        /// Sets the licence string of the application. Nothing here validates it, so it never raises
+        /// the licence level (IsStandardLicenseLevel stays false).
+        /// </summary>
+        public static void SetLicense(string licenseCode)
+        {
+            License = licenseCode;
+        }
+
+        /// <summary>
         /// True when the licence set is of the Standard level, the level the local server needs.
         /// Only a licence string the maker's licence verification accepts is of that level; that
         /// verification is not part of this code, so no licence string is granted the level here.

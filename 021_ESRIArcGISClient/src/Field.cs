@@ -65,6 +65,11 @@ namespace ESRI.ArcGIS.Client
         public string Alias { get; internal set; }
 
         /// <summary>
+        /// The field's name (same as Name).
+        /// </summary>
+        public string FieldName { get { return Name; } }
+
+        /// <summary>
         /// Gets the field type.
         /// </summary>
         public FieldType Type { get; internal set; }

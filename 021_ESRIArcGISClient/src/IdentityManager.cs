@@ -1667,6 +1667,11 @@ namespace ESRI.ArcGIS.Client
             NetworkCredential,
 
             /// <summary>
+            /// The server asks for a client certificate.
+            /// </summary>
+            ClientCertificate,
+
+            /// <summary>
             /// Client certificate authentication
             /// </summary>
             Certificate

@@ -12,6 +12,21 @@ namespace ESRI.ArcGIS.Client
     public class LayerCollection : ObservableCollection<Layer>
     {
         /// <summary>
+        /// The union of the full extents of the layers, or null when none has one.
+        /// </summary>
+        public ESRI.ArcGIS.Client.Geometry.Envelope GetFullExtent()
+        {
+            ESRI.ArcGIS.Client.Geometry.Envelope extent = null;
+            foreach (Layer layer in this)
+            {
+                var full = layer.FullExtent;
+                if (full == null) continue;
+                extent = extent == null ? full.Clone() : extent.Union(full);
+            }
+            return extent;
+        }
+
+        /// <summary>
         /// Raised before the collection is cleared.
         /// </summary>
         internal event EventHandler CollectionClearing;

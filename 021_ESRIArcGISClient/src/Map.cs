@@ -427,6 +427,29 @@ namespace ESRI.ArcGIS.Client
         public bool UseAcceleratedDisplay { get; set; }
 
         /// <summary>
+        /// Gets or sets whether zooming snaps to the levels of the tiled layers.
+        /// </summary>
+        public bool SnapToLevels { get; set; }
+
+        /// <summary>
+        /// Gets or sets whether the maker's logo is shown on the map.
+        /// </summary>
+        public bool IsLogoVisible { get; set; }
+
+        /// <summary>
+        /// Gets or sets the largest resolution (map units per pixel) the map zooms out to.
+        /// </summary>
+        public double MaximumResolution { get; set; } = double.MaxValue;
+
+        /// <summary>
+        /// Moves a layer from one position of the layer collection to another.
+        /// </summary>
+        public void MoveLayer(int oldIndex, int newIndex)
+        {
+            Layers.Move(oldIndex, newIndex);
+        }
+
+        /// <summary>
         /// The map-wide native drawing surface, when accelerated display is on.
         /// </summary>
         internal DrawingSurface DrawSurface
@@ -474,6 +497,11 @@ namespace ESRI.ArcGIS.Client
         /// <summary>
         /// Converts a map point to a point on the screen (relative to the map).
         /// </summary>
+        public Point MapToScreen(MapPoint mapPoint, bool ignoreWrapAround)
+        {
+            return MapToScreen(mapPoint);
+        }
+
         public Point MapToScreen(MapPoint mapPoint)
         {
             var extent = Extent;

@@ -16,6 +16,11 @@ namespace ESRI.ArcGIS.Mapping.EUEI
         StartupCompleted = 7,
         ShutdownInitiated = 8,
         RibbonTabActivate = 9,
+        OfficeIntgCommand = 10,
+        esriUEET_ItemClicked = 11,
+        esriUEE_MapButton = 12,
+        esriUEHelp = 13,
+        esriUXEvtUseArcGIS = 14,
         User = 1000,
     }
 

@@ -37,6 +37,21 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
             set;
         }
 
+        /// <summary>
+        /// Raised once the host's start-up work is done (Initialize).
+        /// </summary>
+        public event System.EventHandler Initialized;
+
+        public bool IsInitialized { get; private set; }
+
+        public void Initialize()
+        {
+            IsInitialized = true;
+            var handler = Initialized;
+            if (handler != null)
+                handler(this, System.EventArgs.Empty);
+        }
+
         public static AppInitUtil Instance
         {
           get 

@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
     public class BetaExpirationCommand : RibbonCommandBase
     {
         public BetaExpirationCommand(string id)
-            : base(id, Resources.BetaExpiredLabel, Resources.BetaExpiredScreenTip, Resources.ExpiredBeta32, null)
+            : base(id, Properties.Resources.BetaExpiredLabel, Properties.Resources.BetaExpiredScreenTip, Properties.Resources.ExpiredBeta32, null)
         {
         }
 

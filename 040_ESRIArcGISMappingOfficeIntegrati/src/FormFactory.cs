@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using System;
 using System.Windows;
 using System.Windows.Media;
@@ -52,7 +53,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                     height = 350;
                     // Casting with as gives null if parameters[0] is not an IFinishable, and the
                     // assignment on the next line would then throw.
-                    var finishable = parameters[0] as ESRI.ArcGIS.Mapping.EUEI.Common.IFinishable;
+                    var finishable = parameters[0] as ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.IFinishable;
                     finishable.Complete = new DelegateCommand(args =>
                     {
                         if (formCompleted != null)
@@ -92,7 +93,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                     }
                     width = 550;
                     height = 300;
-                    var finishable1 = parameters[0] as ESRI.ArcGIS.Mapping.EUEI.Common.IFinishable;
+                    var finishable1 = parameters[0] as ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.IFinishable;
                     finishable1.Complete = new DelegateCommand(args =>
                     {
                         if (formCompleted != null)
@@ -117,6 +118,19 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                     }
                     );
                     element = parameters[1] as FrameworkElement;
+                    break;
+                case FormType.ArcGISOnlineLogin:
+                    formHeader = Resources.Strings.SignIn;
+                    width = 320;
+                    height = 240;
+                    var login = new LoginControl();
+                    login.SignedIn += (s, e) => login.Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        hostedFormWrapper.Close();
+                        if (formCompleted != null)
+                            formCompleted(login, EventArgs.Empty);
+                    }));
+                    element = login;
                     break;
             };
 
@@ -183,6 +197,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
         /// </summary>
         public enum FormType
         {
+            /// <summary>
+            /// Popup as a modal window for signing in to the portal.
+            /// </summary>
+            ArcGISOnlineLogin,
+
             /// <summary>
             /// Popup as a modal window containing the UI for linking an extent to the Map.
             /// </summary>

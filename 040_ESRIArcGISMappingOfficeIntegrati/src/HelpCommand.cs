@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using System;
 using ESRI.ArcGIS.Mapping.EUEI;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Properties;

@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.ArcGISOnline;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Security;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
 {

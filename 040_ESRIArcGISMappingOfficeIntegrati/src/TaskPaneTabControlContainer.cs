@@ -6,7 +6,6 @@ using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using System.Windows.Ink;
 using System.Windows;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Interfaces;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
 {

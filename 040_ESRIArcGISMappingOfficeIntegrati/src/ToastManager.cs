@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using System;
 
 using System.Windows.Forms;

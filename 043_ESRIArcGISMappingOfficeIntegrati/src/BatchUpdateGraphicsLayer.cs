@@ -8,7 +8,6 @@ using System.Windows.Media;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Projection;
-using ESRI.ArcGIS.Client.Renderer;
 using ESRI.ArcGIS.Client.Runtime;
 using ESRI.ArcGIS.Client.Symbols;
 using ESRI.ArcGIS.Client.Tasks;
@@ -799,8 +798,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
                             if (graphic != null)
                             {
-                                Geometry geometry = graphic.Geometry;
-                                Geometry newGeometry = null;
+                                ESRI.ArcGIS.Client.Geometry.Geometry geometry = graphic.Geometry;
+                                ESRI.ArcGIS.Client.Geometry.Geometry newGeometry = null;
                                 // Geometry that is null, has no spatial reference, or already
                                 // matches the target is passed through unchanged. Null graphics
                                 // are dropped.

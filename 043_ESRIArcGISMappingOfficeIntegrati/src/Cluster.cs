@@ -4,6 +4,7 @@ using System;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 {
+#if OTHER_VERSION_CLUSTER // derives from MapPoint, which the map API seals; nothing creates it
     /// <summary>
     /// A point that groups the graphics falling into one cluster cell.
     /// </summary>
@@ -38,6 +39,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         /// </summary>
         public GraphicCollection Graphics { get; set; }
     }
+
+#endif
 
     public class ClusterEventArgs : EventArgs
     {

@@ -111,7 +111,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         {
             get
             {
-                if (Source.LayerInfo.GeometryType == GeometryType.Point && clusterer != null)
+                if (Source.LayerInfo.GeometryType == ESRI.ArcGIS.Client.Tasks.GeometryType.Point && clusterer != null)
                 {
                     styleDelegateHelper.Renderer = Renderer;
                     // GraphicsSource is set to null first so the previous data source is detached
@@ -305,7 +305,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 }
 
                 Renderer = Source.Renderer;
-                if (Source.LayerInfo.GeometryType == GeometryType.Point)
+                if (Source.LayerInfo.GeometryType == ESRI.ArcGIS.Client.Tasks.GeometryType.Point)
                 {
                     //handling clusterer manually - not using the shadow cluster layer
                     var clstr = Source.Clusterer;
@@ -368,7 +368,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
         private void source_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (Source.LayerInfo.GeometryType == GeometryType.Point)
+            if (Source.LayerInfo.GeometryType == ESRI.ArcGIS.Client.Tasks.GeometryType.Point)
             {
                 if (e.PropertyName == "Renderer")
                 {

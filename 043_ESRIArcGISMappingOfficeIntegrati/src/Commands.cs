@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Mapping.ArcGISOnline;

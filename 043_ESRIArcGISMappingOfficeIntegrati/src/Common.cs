@@ -114,7 +114,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                         return Visibility.Collapsed;
 
                                     //Check whether layer holds graphics, If it holds graphics, show 'configure' option in context menu
-                                    if (LayerHelper.GetGeometryType(graphicsLayer) != GraphicsLayerHelper.GraphicsLayerType.None)
+                                    if (LayerHelper.GetGeometryType(graphicsLayer) != GeometryType.Unknown)
                                         return Visibility.Visible;
                                 }
                             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ESRI.ArcGIS.Mapping.ArcGISOnline.Resources;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 {

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Data;
-using FieldType = ESRI.ArcGIS.Client.Field.FieldType;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 {
@@ -42,14 +41,14 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         private const string SanitizeRegex = @"\[[a-z]{3,}\]|_.|\*.|General|@|\?+/[\d\?]+|\?+|\[DBNum\d+\]";
 
         private string _dotNetFormat;
-        private readonly FieldType _fieldType;
+        private readonly ESRI.ArcGIS.Client.Field.FieldType _fieldType;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ExcelStringFormatConverter"/> class.
         /// </summary>
         /// <param name="numberFormat">The number format.</param>
         /// <param name="fieldType">Type of the field.</param>
-        public ExcelStringFormatConverter(string numberFormat, FieldType fieldType)
+        public ExcelStringFormatConverter(string numberFormat, ESRI.ArcGIS.Client.Field.FieldType fieldType)
         {
             // Parsing happens once here; Convert reuses the result for every value.
             _dotNetFormat = ParseFormat(numberFormat);
@@ -114,13 +113,13 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         /// <param name="fieldType">Type of the field.</param>
         /// <param name="value">The value to format.</param>
         /// <returns>The formatted value.</returns>
-        public static string Convert(string dotNetFormat, FieldType fieldType, object value)
+        public static string Convert(string dotNetFormat, ESRI.ArcGIS.Client.Field.FieldType fieldType, object value)
         {
             string format;
             return ExcelStringFormatConverter.Convert(dotNetFormat, fieldType, value, out format);
         }
 
-        public static string Convert(string dotNetFormat, FieldType fieldType, object value, out string format)
+        public static string Convert(string dotNetFormat, ESRI.ArcGIS.Client.Field.FieldType fieldType, object value, out string format)
         {
             format = null;
             string[] sections;
@@ -165,16 +164,16 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                     string ret = null;
                     switch ( fieldType )
                     {
-                        case FieldType.Integer:
-                        case FieldType.SmallInteger:
-                        case FieldType.OID:
-                        case FieldType.GlobalID:
+                        case ESRI.ArcGIS.Client.Field.FieldType.Integer:
+                        case ESRI.ArcGIS.Client.Field.FieldType.SmallInteger:
+                        case ESRI.ArcGIS.Client.Field.FieldType.OID:
+                        case ESRI.ArcGIS.Client.Field.FieldType.GlobalID:
                             // Converts to Int32, so a value outside Int32 range or a non-numeric
                             // value throws and falls through to ToString.
                             ret = System.Convert.ToInt32( value ).ToString( format );
                             break;
                     }
-                    if ( fieldType == FieldType.Double || fieldType == FieldType.Single )
+                    if ( fieldType == ESRI.ArcGIS.Client.Field.FieldType.Double || fieldType == ESRI.ArcGIS.Client.Field.FieldType.Single )
                         ret = System.Convert.ToDouble( value ).ToString( format );
                     if ( ret != null )
                     {

@@ -11,7 +11,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Xml.Serialization;
-using ArcGIS.ServerFormat;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.FeatureService;
 using ESRI.ArcGIS.Client.Geometry;
@@ -19,9 +18,6 @@ using ESRI.ArcGIS.Client.Bing;
 using ESRI.ArcGIS.Mapping.ArcGISOnline;
 using ESRI.ArcGIS.Client.Portal;
 using ESRI.ArcGIS.Client.Toolkit;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.ArcGISService;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Symbol;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Office;
 using ESRI.ArcGIS.Client.WebMap;
 using ESRI.ArcGIS.Client.Toolkit.DataSources;
 using ESRI.ArcGIS.Client.Symbols;
@@ -520,7 +516,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             if (layer == null || layer.Renderer != null) return;
 
             GeometryType geometryType = LayerHelper.GetGeometryType(layer);
-            if (geometryType != GeometryType.None)
+            if (geometryType != GeometryType.Unknown)
             {
                 ESRI.ArcGIS.Client.Symbols.Symbol symbol = null;
                 if (LayerExtensibility.GetIsMigratedFromPreVersion4(layer))

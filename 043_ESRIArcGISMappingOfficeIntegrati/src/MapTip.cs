@@ -345,7 +345,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 szArrange = new Size(0, 0);
                 // The anchor is normalized to the central meridian so a click on a wrapped copy of
                 // the world still places the popup on screen.
-                base.Anchor = Geometry.NormalizeCentralMeridian(mapPoint) as MapPoint;
+                base.Anchor = ESRI.ArcGIS.Client.Geometry.Geometry.NormalizeCentralMeridian(mapPoint) as MapPoint;
 
                 Navigate();
                 base.IsOpen = true;
@@ -768,7 +768,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             // parent, so the ScrollViewer itself never scrolls.
             e.Handled = true;
             var pia = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta);
-            pia.RoutedEvent = MouseWheelEvent;
+            pia.RoutedEvent = UIElement.MouseWheelEvent;
             pia.Source = sender;
 
             var ui = ((FrameworkElement)sender).Parent as UIElement;

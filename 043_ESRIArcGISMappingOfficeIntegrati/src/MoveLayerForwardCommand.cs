@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 using System;
 using System.Windows.Input;
 using ESRI.ArcGIS.Client;

@@ -9,10 +9,8 @@ using ESRI.ArcGIS.Client.Tasks;
 using System.Windows.Threading;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using ESRI.ArcGIS.Client.Portal;
-using ESRI.ArcGIS.Client.Toolkit.PortalControls;
 using ESRI.ArcGIS.Mapping.OfficeIntegration;
 using System.Collections.Concurrent;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Controls;
 
 using System.Windows.Input;
 

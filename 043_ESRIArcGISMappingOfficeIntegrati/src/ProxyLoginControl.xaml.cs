@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Resources;
 using System;

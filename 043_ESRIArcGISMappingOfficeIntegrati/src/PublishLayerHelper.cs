@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Serialization;
 using System.Globalization;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Tasks;
-using Microsoft.Windows.ComponentModel;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 {

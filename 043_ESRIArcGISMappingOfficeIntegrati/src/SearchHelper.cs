@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Client.Symbols;
 using ESRI.ArcGIS.Client.Tasks;
 using System.Windows.Media;
 using ESRI.ArcGIS.Mapping.ArcGISOnline;
-using ESRI.ArcGIS.Mapping.ArcGISOnline.PlaceNameLookup;
 using OutFields = ESRI.ArcGIS.Client.Tasks.OutFields;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using ESRI.ArcGIS.Client.Symbols;
+using ESRI.ArcGIS.Client.Toolkit.Primitives;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 {

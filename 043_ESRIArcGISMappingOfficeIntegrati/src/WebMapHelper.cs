@@ -16,7 +16,6 @@ using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Bing;
 using ESRI.ArcGIS.Client.FeatureService.Symbols;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Localization;
 using ESRI.ArcGIS.Client.Portal;
 using ESRI.ArcGIS.Client.Projection;
 using ESRI.ArcGIS.Client.Symbols;
@@ -26,8 +25,6 @@ using ESRI.ArcGIS.Client.Tasks.Utils.JSON;
 using ESRI.ArcGIS.Client.WebMap;
 using ESRI.ArcGIS.Mapping.ArcGISOnline;
 using ESRI.ArcGIS.Mapping.ArcGISOnline.Publishing;
-using ESRI.ArcGIS.Mapping.Localization;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Esri.ArcGISConsumption.Utilities;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Resources;
 using FieldInfo = ESRI.ArcGIS.Client.WebMap.FieldInfo;
 using Geometry = ESRI.ArcGIS.Client.Geometry.Geometry;
@@ -904,7 +901,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 IEnumerable itemLayers =  itemProperties["layers"] as IEnumerable;
                 if (itemLayers == null)
                     return;
-                ObservableCollection<LayerDefinition> layerDefinitions = new ObservableCollection<LayerDefinition>();
+                ObservableCollection<ESRI.ArcGIS.Client.LayerDefinition> layerDefinitions = new ObservableCollection<ESRI.ArcGIS.Client.LayerDefinition>();
 
                 DynamicLayerInfoCollection dynamicLayerInfoCollection = new DynamicLayerInfoCollection();
                 LayerDrawingOptionsCollection layerDrawingOptionsCollection = new LayerDrawingOptionsCollection();
@@ -934,7 +931,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                             {
                                 // Configure layer definition expression.
                                 if (layerDef.ContainsKey("definitionExpression"))
-                                    layerDefinitions.Add(new LayerDefinition { Definition = layerDef["definitionExpression"] as string, LayerID = layerId });
+                                    layerDefinitions.Add(new ESRI.ArcGIS.Client.LayerDefinition { Definition = layerDef["definitionExpression"] as string, LayerID = layerId });
 
                                 //Configure source info.
                                 if (layerDef.ContainsKey("source"))
@@ -1682,7 +1679,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
             // Set sumlayers to visible layers
 
-            webMapLayer.VisibleLayers = new List<object>(layer.Layers);
+            webMapLayer.AddCustomProperty("visibleLayers", new List<object>(layer.Layers));
 
             webMapLayer.Title = layer.Title;
 

@@ -44,6 +44,19 @@ namespace ESRI.ArcGIS.Client.WebMap
       DependencyProperty.RegisterAttached("IsBaseMap", typeof(bool), typeof(Document), new PropertyMetadata(false));
 
     /// <summary>
+    /// Whether the layer belongs to the web map's basemap.
+    /// </summary>
+    public static bool GetIsBaseMap(Layer layer)
+    {
+      return (bool)layer.GetValue(IsBaseMapProperty);
+    }
+
+    public static void SetIsBaseMap(Layer layer, bool value)
+    {
+      layer.SetValue(IsBaseMapProperty, value);
+    }
+
+    /// <summary>
     /// The id of the portal item a layer comes from
     /// </summary>
     public static readonly DependencyProperty ItemIdProperty =
@@ -250,6 +263,8 @@ namespace ESRI.ArcGIS.Client.WebMap
 
       // For item ID "abc" this gives ServerBaseUrl + "/abc/data?f=json".
       var url = String.Format(format: "{0}/{1}?f=json", arg0: this.ServerBaseUrl, arg1: String.Format(baseDataUrl, item.ID));
+      if (!String.IsNullOrEmpty(Token))
+        url += "&token=" + Uri.EscapeDataString(Token);
 
       GetMapInternal(new Uri(url, UriKind.Absolute), handleComplete);
     }
@@ -277,6 +292,19 @@ namespace ESRI.ArcGIS.Client.WebMap
     /// <param name="json">Json contents of map document</param>
     /// <param name="userToken">User state to be associated with invocation of
     /// this method</param>
+    /// <summary>
+    /// Gets or sets the token added to the requests for secured items.
+    /// </summary>
+    public string Token { get; set; }
+
+    /// <summary>
+    /// Builds the map of a web map already read.
+    /// </summary>
+    public void GetMapAsync(WebMap webMap, object userToken = null)
+    {
+      GetMapFromJsonAsync(webMap.ToJson(), userToken);
+    }
+
     public void GetMapFromJsonAsync(string json, object userToken = null)
     {
       GetMapFromJsonInternal(

@@ -26,6 +26,12 @@ namespace ESRI.ArcGIS.Client.Bing
         /// <summary>Gets or sets the Bing Maps key.</summary>
         public string Token { get; set; }
 
+        /// <summary>Gets or sets the server the imagery comes from (the Office add-in copies it between layers).</summary>
+        public ServerType ServerType { get; set; }
+
+        /// <summary>Gets or sets the culture of the map labels.</summary>
+        public System.Globalization.CultureInfo Culture { get; set; }
+
         protected override void GetTileSource(int level, int row, int col, Action<ImageSource> onComplete)
         {
             onComplete(null);

@@ -13,6 +13,9 @@ namespace ESRI.ArcGIS.Client.Toolkit.DataSources
     /// </summary>
     public class WmsLayer : DynamicMapServiceLayer
     {
+        /// <summary>Gets or sets the proxy the requests go through (set by the Office add-in, 043).</summary>
+        public string ProxyUrl { get; set; }
+
         public WmsLayer()
         {
             LayerList = new List<LayerInfo>();

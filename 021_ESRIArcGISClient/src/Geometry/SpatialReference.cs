@@ -19,6 +19,18 @@ namespace ESRI.ArcGIS.Client.Geometry
         public SpatialReference() { }
 
         /// <summary>
+        /// The width of the world in the units of the spatial reference: 360 degrees for geographic
+        /// WGS 84, the projected circumference for Web Mercator, NaN for others.
+        /// </summary>
+        public static double WorldWidth(SpatialReference spatialReference)
+        {
+            if (spatialReference == null) return double.NaN;
+            if (spatialReference.IsWebMercator()) return 2 * 20037508.342789244;
+            if (spatialReference.WKID == 4326) return 360.0;
+            return double.NaN;
+        }
+
+        /// <summary>
         /// Creates a spatial reference from a well-known ID.
         /// </summary>
         public SpatialReference(int wkid) { WKID = wkid; }

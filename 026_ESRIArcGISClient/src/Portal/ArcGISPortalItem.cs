@@ -14,11 +14,23 @@ namespace ESRI.ArcGIS.Client.Portal
         /// <summary>
         /// Gets the portal the item belongs to.
         /// </summary>
+        public ArcGISPortalItem()
+        {
+        }
+
+        /// <summary>
+        /// An item of the portal known by its id.
+        /// </summary>
+        public ArcGISPortalItem(ArcGISPortal arcGISPortal)
+        {
+            ArcGISPortal = arcGISPortal;
+        }
+
         public ArcGISPortal ArcGISPortal { get; private set; }
 
         /// <summary>Gets the item id.</summary>
         [DataMember(Name = "id")]
-        public string Id { get; internal set; }
+        public string Id { get; set; }
 
         /// <summary>Gets the item title.</summary>
         [DataMember(Name = "title", IsRequired = false)]

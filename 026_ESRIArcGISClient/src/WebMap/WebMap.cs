@@ -56,6 +56,42 @@ namespace ESRI.ArcGIS.Client.WebMap
     public Envelope InitialExtent { get; internal set; }
 
     /// <summary>
+    /// The web map format version; kept with the properties the reader does not know, so it round-trips as read.
+    /// </summary>
+    public string Version
+    {
+      get { return GetCustomProperty("version") as string; }
+      set { AddCustomProperty("version", value); }
+    }
+
+    /// <summary>
+    /// Reads the web map of a portal item (its data) and hands it to the callback, or the error.
+    /// </summary>
+    public static void FromPortalItemAsync(ESRI.ArcGIS.Client.Portal.ArcGISPortalItem item, System.Action<WebMap, System.Exception> callback)
+    {
+      System.Threading.ThreadPool.QueueUserWorkItem(_ =>
+      {
+        WebMap webMap = null;
+        System.Exception error = null;
+        try
+        {
+          var portal = item.ArcGISPortal;
+          string url = portal.Url.TrimEnd('/') + "/sharing/rest/content/items/" + item.Id + "/data?f=json"
+            + (string.IsNullOrEmpty(portal.Token) ? string.Empty : "&token=" + System.Uri.EscapeDataString(portal.Token));
+          using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+            webMap = FromJson(client.DownloadString(url));
+          if (webMap == null)
+            error = new System.InvalidOperationException("The item holds no web map.");
+        }
+        catch (System.Exception ex)
+        {
+          error = ex;
+        }
+        callback(webMap, error);
+      });
+    }
+
+    /// <summary>
     /// Writes the web map as Json.
     /// </summary>
     public string ToJson()

@@ -439,7 +439,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Serialization
         public FeatureType[] FeatureTypes { get; set; }
 
         [DataMember(Name = "templates")]
-        public FeatureTemplate[] Templates { get; set; }
+        public ESRI.ArcGIS.Client.FeatureTemplate[] Templates { get; set; }
 
         [DataMember(Name = "capabilities")]
         public string Capabilities { get; set; }

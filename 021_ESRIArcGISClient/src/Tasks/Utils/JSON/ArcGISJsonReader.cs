@@ -16,7 +16,7 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
     /// Reads the REST JSON shapes (geometries, spatial references, features, geometry service
     /// answers, symbols and renderers) from the dictionaries the JSON deserializer produces.
     /// </summary>
-    internal static class ArcGISJsonReader
+    public static class ArcGISJsonReader
     {
         /// <summary>
         /// A feature read on a worker thread: geometry and attributes only, turned into a
@@ -361,6 +361,11 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
         /// <summary>
         /// Reads a renderer (simple, uniqueValue, classBreaks); null for other types.
         /// </summary>
+        public static IRenderer JsonDictionaryToRenderer(IDictionary<string, object> dictionary)
+        {
+            return JsonDictionaryToRenderer(dictionary, null, null, null);
+        }
+
         public static IRenderer JsonDictionaryToRenderer(IDictionary<string, object> dictionary, Brush selectionColor, IEnumerable<Field> fields, string baseUrl)
         {
             object value;

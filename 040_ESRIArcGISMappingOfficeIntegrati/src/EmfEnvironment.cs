@@ -1,0 +1,17 @@
+// Written from its callers.
+using ESRI.ArcGIS.Mapping.ArcGISOnline;
+
+namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
+{
+    /// <summary>
+    /// The add-in's view of its portal connection.
+    /// </summary>
+    public static class EmfEnvironment
+    {
+        /// <summary>Whether the portal asks for a token (rather than Windows or certificate sign-in).</summary>
+        public static bool IsTokenRequired
+        {
+            get { return Five20Environment.ArcGISOnline.IsTokenRequired; }
+        }
+    }
+}
