@@ -17,6 +17,16 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(2)]
 	public class CadAnnotationLayerClass : CadAnnotationLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, IPersistStream, IPersist, ILayer, ILayerInfo, IDataLayer, IPublishLayer, ILayerGeneralProperties, ESRI.ArcGIS.DataSourcesFile.ICadTransformations, IFeatureLayer, ESRI.ArcGIS.Geodatabase.ITableFields, ILayerFields, ESRI.ArcGIS.DataSourcesFile.ICadDrawingLayers, ICoverageAnnotationLayer, ICoverageAnnotationLayer2, ICoverageAnnotationLayerWrite, IBarrierProperties, IBarrierProperties2, IAttributeTable, IDataLayer2, IFind, ILayerDrawingPhase, IDrawAnnotationGeometry
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		#region ICoverageAnnotationLayer2s Implementation
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern stdole.IFontDisp get_Font(int SymbolNumber);

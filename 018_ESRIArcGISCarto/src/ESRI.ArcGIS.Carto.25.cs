@@ -18,6 +18,16 @@ namespace ESRI.ArcGIS.Carto
     [ComImport]
     public class LasDatasetLayerClass : LasDatasetLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ILasDatasetLayer, ILayer, ILayerInfo, IIdentify, ILayerExtensions, ILayerPosition, ESRI.ArcGIS.Display.IDisplayFilterManager, ILayerEffects, IDataLayer, IDataLayer2, ILayerDrawSetup, ESRI.ArcGIS.Geodatabase.IWorkspaceEvents2, ESRI.ArcGIS.esriSystem.IPersistStream, ILayerGeneralProperties, ILegendInfo, ESRI.ArcGIS.Display.IConnectionPointContainer
     {
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
         /// <summary>
         /// Gets the spatial reference.
         /// </summary>

@@ -344,6 +344,16 @@ public virtual extern void Draw([System.Runtime.InteropServices.In, System.Runti
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 public class MapServerBasicSublayerClass : MapServerBasicSublayer, IMapServerSublayer, IMapServerSublayer2, IMapServerGroupLayer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcGIS.Carto.ILegendInfo, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.ILayerGeneralProperties, ESRI.ArcGIS.Carto.ILayerDrawingProperties
     {
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
         /// <summary>
         /// Explicit IMapServerSublayer2 members, reachable only through that interface.
         /// </summary>

@@ -11,6 +11,16 @@ namespace ESRI.ArcGIS.Carto
 	[Guid("194B1607-2E96-44D1-A93E-B6E43AAD3B07")]
 	public class IMSSubLayerClass : IMSSubLayer, IIMSSubLayer, ILayer, IPublishLayer, ILayerGeneralProperties
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		    
 		/// <summary>
 		/// Draws the layer for the given draw phase.

@@ -21,6 +21,16 @@ namespace ESRI.ArcGIS.Carto
 	[ClassInterface(ClassInterfaceType.None)]
 	public class CoverageAnnotationLayerClass : CoverageAnnotationLayer, ICoverageAnnotationLayer, ICoverageAnnotationLayer2, ICoverageAnnotationSel, ICoverageAnnotationLayerWrite, ILayer, IFeatureLayer, ILayerFields, ESRI.ArcGIS.Geodatabase.ITableFields, ESRI.ArcGIS.Geodatabase.IGeoDataset, IBarrierProperties, IBarrierProperties2, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ILayerInfo, IDataLayer, IDataLayer2, IAttributeTable, IFind, IPublishLayer, ILayerDrawingPhase, ILayerEffects, ILayerGeneralProperties, IDrawAnnotationGeometry, IDisplayRelationshipClass, IDisplayTable, IFeatureLayer2, IFeatureLayerDefinition, IFeatureLayerDefinition2, IFeatureSelection, IHotlinkContainer, IHotlinkMacro, IHotlinkExpression, IHyperlinkContainer, IIdentify, IIdentify2, ILayer2, ILayerDrawingProperties, ILayerExtensions, ILayerPosition, ILayerSymbologyExtents, IRelationshipClassCollection, IRelationshipClassCollectionEdit, ISecureLayer, ITableDefinition, ITableSelection, ESRI.ArcGIS.Geodatabase.ITableCapabilities, ITemporaryLayer, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Display.IDisplayFilterManager, ESRI.ArcGIS.Display.IMapLevel, ESRI.ArcGIS.Geodatabase.IClass, ESRI.ArcGIS.Geodatabase.IDataset, ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents, ESRI.ArcGIS.Geodatabase.ITable, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.Display.IConnectionPointContainer, IInteractiveSearch, IHTMLPopupInfo, IHTMLPopupInfo2, IHTMLPopupIdentify, IHTMLPopupIdentify2, IDisplayString, IIdentifyDisplay, IOrderedLayerFields, ESRI.ArcGIS.Geodatabase.IWorkspaceEvents
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		// SpecialName marks this as the getter half of an indexed COM property that C# cannot
 		// declare with a parameter, so it shows up as a get_/set_ method pair. The font is
 		// returned through the OLE font dispatch interface rather than a .NET Font. SymbolNumber

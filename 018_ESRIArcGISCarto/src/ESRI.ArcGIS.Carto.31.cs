@@ -18,6 +18,18 @@ namespace ESRI.ArcGIS.Carto {
         public extern virtual void ComputeResolutions();
         
         public extern virtual void ComputeScales();
+
+        public extern virtual int TileCols {
+            get;
+            [param: In()]
+            set;
+        }
+
+        public extern virtual int TileRows {
+            get;
+            [param: In()]
+            set;
+        }
         
         public extern virtual void Serialize([In()] [MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data);
         

@@ -262,6 +262,29 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class CacheStorageInfoClass : CacheStorageInfo, ICacheStorageInfo, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IXMLVersionSupport
 	{
+		#region ICacheStorageInfo Members
+
+		public virtual extern esriMapCacheStorageFormat StorageFormat
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		public virtual extern int PacketSize
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		#endregion
+
+
 		#region IXMLSerialize Members
 
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -195,6 +195,16 @@ namespace ESRI.ArcGIS.Carto
 	[System.Runtime.InteropServices.ComImport]
 	public class GraphicsSubLayerClass : ESRI.ArcGIS.Carto.GraphicsSubLayer, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcGIS.Carto.IGraphicsLayer, ESRI.ArcGIS.Carto.IGraphicsLayerScale, ESRI.ArcGIS.Carto.IGraphicsContainer, ESRI.ArcGIS.Carto.IBarrierProperties, ESRI.ArcGIS.Carto.IBarrierProperties2, ESRI.ArcGIS.Carto.ILayerEvents, ESRI.ArcGIS.Carto.ILayerGeneralProperties, ESRI.ArcGIS.Carto.ILayerInfo
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern  void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
 		/// <summary>

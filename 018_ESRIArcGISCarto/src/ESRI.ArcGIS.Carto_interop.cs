@@ -12,7 +12,17 @@ namespace ESRI.ArcGIS.Carto{
 /// native object and every extern member forwards to it, so member order, signatures and
 /// marshalling attributes must match the native vtables exactly or calls land on the wrong slot.
 /// </summary>
-[ComImport, ClassInterface(ClassInterfaceType.None), Guid("FE308F38-BDCA-11D1-A523-0000F8774F0F"), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0"), TypeLibType((short)2)]public class TinLayerClass:TinLayer, ITinLayer2, ILayerEvents_Event, ILayer, IGeoDataset, ILegendInfo, IPersistStream, ILayerInfo, IIdentify, IDisplayAdmin, IDisplayFilterManager, ILayerEffects, ILayerFields, ITableFields, IDataLayer, IDataLayer2, ESRI.ArcGIS.Display.IConnectionPointContainer, ILayerDrawingProperties, ILayerPosition, ILayerExtensions, IPublishLayer, ILayerGeneralProperties{[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void Draw([In]esriDrawPhase DrawPhase, [In][MarshalAs(UnmanagedType.Interface)]IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)]ITrackCancel TrackCancel);
+[ComImport, ClassInterface(ClassInterfaceType.None), Guid("FE308F38-BDCA-11D1-A523-0000F8774F0F"), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0"), TypeLibType((short)2)]public class TinLayerClass:TinLayer, ITinLayer2, ILayerEvents_Event, ILayer, IGeoDataset, ILegendInfo, IPersistStream, ILayerInfo, IIdentify, IDisplayAdmin, IDisplayFilterManager, ILayerEffects, ILayerFields, ITableFields, IDataLayer, IDataLayer2, ESRI.ArcGIS.Display.IConnectionPointContainer, ILayerDrawingProperties, ILayerPosition, ILayerExtensions, IPublishLayer, ILayerGeneralProperties{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void Draw([In]esriDrawPhase DrawPhase, [In][MarshalAs(UnmanagedType.Interface)]IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)]ITrackCancel TrackCancel);
 /// <summary>
 /// Index is a zero-based position into the renderer list; an index outside the list surfaces as a
 /// COM error turned into an exception, not a null return.
@@ -92,7 +102,17 @@ extern string IDataLayer2.RelativeBase{[MethodImpl(MethodImplOptions.InternalCal
 /// Wrapper for the tile service layer coclass; the same vtable-order rule as the surface layer
 /// applies to every member below.
 /// </summary>
-[ComImport, Guid("61C743A1-8317-416A-8317-10964DADC6AD"), ClassInterface(ClassInterfaceType.None), TypeLibType((short)2), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0")]public class WMTSLayerClass:WMTSLayer, IWMTSLayer, ILayerEvents_Event, ILayer, IGeoDataset, IPersistStream, ILayerDrawingProperties, ILayerEffects, ILayerInfo, ILayerGeneralProperties, ILayerExtensions, IDisplayTable, IDataset, IDataLayer, ILegendInfo, ILayerPosition, IDisplayAdmin2, IPublishLayer, ISecureLayer, ISecureLayer2{[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern bool Connect([In][MarshalAs(UnmanagedType.Interface)]IName pConnectionName);
+[ComImport, Guid("61C743A1-8317-416A-8317-10964DADC6AD"), ClassInterface(ClassInterfaceType.None), TypeLibType((short)2), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0")]public class WMTSLayerClass:WMTSLayer, IWMTSLayer, ILayerEvents_Event, ILayer, IGeoDataset, IPersistStream, ILayerDrawingProperties, ILayerEffects, ILayerInfo, ILayerGeneralProperties, ILayerExtensions, IDisplayTable, IDataset, IDataLayer, ILegendInfo, ILayerPosition, IDisplayAdmin2, IPublishLayer, ISecureLayer, ISecureLayer2{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern bool Connect([In][MarshalAs(UnmanagedType.Interface)]IName pConnectionName);
 /// <summary>
 /// pConnection is passed by ref, so the native side may replace the caller's reference; the caller
 /// must not assume the object it passed is the one it holds afterwards.

@@ -13,6 +13,16 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport]
 	public class FDOGraphicsSublayerClass : FDOGraphicsSublayer, IAnnotationSublayer, ESRI.ArcGIS.esriSystem.IPersistStream, ILayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Display.IDisplayAdmin, ILayerDrawingPhase, ILayerGeneralProperties
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void GetClassID(out Guid pClassID);
 

@@ -35,6 +35,16 @@ namespace ESRI.ArcGIS.Carto
         ITimeData2, ITimeDataDisplay, ITimeDimensionDefinition, ITimeDisplayTable, ITimeDisplayTable2, ITimeTableDefinition,
         ESRI.ArcGIS.Geodatabase.IObjectClassEvents, ESRI.ArcGIS.Geodatabase.IWorkspaceEvents
     {
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
         // The table is passed as a COM interface pointer. The returned bool is whatever the native
         // call reports; this wrapper adds no managed checks.
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -18,6 +18,16 @@ namespace ESRI.ArcGIS.Carto
 	[ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0")]
 	public class GroupLayerClass : GroupLayer, IGroupLayer, ILayerEvents_Event, ICompositeLayer, ILayer, ILayer2, ILayerPosition, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, IIdentify, IIdentify2, ILayerInfo, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Display.IDisplayAdmin2, ESRI.ArcGIS.Display.IMapLevel, ISymbolLevels, ESRI.ArcGIS.Display.IConnectionPointContainer, IPublishLayer, ILayerDrawingProperties, ILayerExtensions, ILayerGeneralProperties, ILayerMasking, ILevelMasking, ILayerSymbologyExtents, ILayerEffects, ESRI.ArcGIS.Display.IDisplayFilterManager
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		#region Methods
 
 		/// <summary>

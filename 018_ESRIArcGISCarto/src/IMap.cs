@@ -80,6 +80,14 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void DelayDrawing([In] bool delay);
+		int LayerCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		ESRI.ArcGIS.Carto.ILayer get_Layer([In] int Index);
 	}
 
 	/// <summary>

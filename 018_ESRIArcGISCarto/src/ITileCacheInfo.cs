@@ -23,6 +23,26 @@ public interface ITileCacheInfo
     #region Methods
     void ComputeScales();
     #endregion
+
+    #region Properties
+    int TileCols
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        get;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [param: In]
+        set;
+    }
+
+    int TileRows
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        get;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [param: In]
+        set;
+    }
+    #endregion
 }
 }
 

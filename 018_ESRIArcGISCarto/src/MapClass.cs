@@ -18,6 +18,17 @@ namespace ESRI.ArcGIS.Carto
 	[ComSourceInterfaces("ESRI.ArcGIS.Carto.IActiveViewEvents\0ESRI.ArcGIS.Carto.IMapEvents\0ESRI.ArcGIS.Display.IDynamicMapEvents, ESRI.ArcGIS.Display, Version=10.3.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
 	public class MapClass : Map, IMap, IActiveViewEvents_Event, IBasicMap, IBasicMap2, IMapBarriers, IMapBarriers2, IActiveView, IViewManager, IViewRefresh, IGraphicsContainer, IGraphicsContainerSelect, ESRI.ArcGIS.Display.IConnectionPointContainer, IPersistStream, IPersist, IMapBookmarks, IMapBookmarks2, ISelectionEvents, IDisplayEvents, ITransformEvents, ITableCollection, IStandaloneTableCollection, IDisplayAdmin, IMapAdmin, IMapAdmin2, IMapAdmin3, IMapAdmin4, IRelationshipClassCollection, IMapGeographicTransformations, IMapCache, ILayerMasking, ILevelMasking, IMxdContents, IMapOverposter, IMapLayers, IDynamicMap, IMapLayers2, IMapClipOptions, IMapAutoExtentOptions, IMapTimeDisplay, IMapTimeDisplay2, IServiceLayerCredits, IMapEvents_Event, IDynamicMapEvents_Event
 	{
+		extern int IMap.LayerCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		extern ILayer IMap.get_Layer([In] int Index);
+
+
 		/// <summary>
 		/// Defaults apply only to callers that compile against this wrapper. A null uid together
 		/// with recursive true is passed as is, and the native side decides what a null filter

@@ -19,6 +19,16 @@ namespace ESRI.ArcGIS.Carto
         ILegendInfo, Geodatabase.IGeoDataset, esriSystem.IPersistStream, ILayerGeneralProperties, IFind,
         ILayerDrawingProperties, MapServerFindSublayer
     {
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
         /// <summary>
         /// LayerIDs is a native long array that selects which child layers Show applies to.
         /// </summary>

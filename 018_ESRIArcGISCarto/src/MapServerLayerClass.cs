@@ -16,6 +16,16 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(2)]
 	public class MapServerLayerClass : MapServerLayer, ILayer, ILayerEvents_Event, IMapServerLayer, ICompositeLayer, ICompositeLayer2, IMapServerGroupLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ILayerPosition, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Display.IDisplayAdmin2, ILayerDrawingProperties, ILayerEffects, ILayerInfo, ILayerStatus, IPublishLayer, IIdentify, IIdentify2, IIdentifyGroup, ILayerGeneralProperties, ILayerSymbologyExtents, IDataLayer, ILayerExtensions, ISecureLayer, ISecureLayer2, ESRI.ArcGIS.DataSourcesRaster.IRasterResamplingControl, ESRI.ArcGIS.Display.IConnectionPointContainer, IServiceLayerImageFormat, IIdentifyDisplay, IHTMLPopupInfo, IHTMLPopupInfo2, IHTMLPopupIdentify, IHTMLPopupIdentify2, ITimeData, ITimeData2, ITimeDataDisplay
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		/// <summary>
 		/// Member order and signatures in a ComImport class must match the native vtable layout, so
 		/// reordering, removing or retyping members here breaks dispatch at run time.

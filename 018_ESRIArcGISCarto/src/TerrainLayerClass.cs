@@ -10,6 +10,16 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("5C7C19DD-D2F0-4A31-9C70-F87E3A203C28"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TerrainLayerClass : TerrainLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ITerrainLayer, ITerrainLayer2, ILayer, ILayerInfo, IIdentify, ILayerExtensions, ILayerPosition, ESRI.ArcGIS.Display.IDisplayFilterManager, ILayerEffects, IDataLayer, IDataLayer2, ILayerDrawSetup, ESRI.ArcGIS.Geodatabase.IWorkspaceEvents2, ESRI.ArcGIS.esriSystem.IPersistStream, ILayerGeneralProperties, ILegendInfo, ESRI.ArcGIS.GeoDatabaseExtensions.ITerrainEditEvents, ESRI.ArcGIS.Display.IConnectionPointContainer, ILayerFields, ESRI.ArcGIS.Geodatabase.ITableFields
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		/// <summary>
 		/// SpatialReference is get-only on the class, while ITerrainLayer2.SpatialReference below
 		/// is set-only, so code that assigns it must cast to ITerrainLayer2 first.

@@ -15,6 +15,16 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport]
 	public class WCSLayerClass : WCSLayer, IWCSLayer, IRasterLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ILegendInfo, ESRI.ArcGIS.esriSystem.IPersistStream, IIdentify, ILayer, ILayerInfo, IDataLayer, IDataLayer2, ILayerEffects, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Display.IDisplayAdmin2, ILayerExtensions, ILayerDrawingProperties, ILayerGeneralProperties, ILayerPosition, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.Geodatabase.IDataset, IPublishLayer, ESRI.ArcGIS.DataSourcesRaster.IRasterDataManagementEvents
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		/// <summary>
 		/// All three arguments cross as BSTRs; the layer is not usable for drawing or identify
 		/// until a Create call succeeds.

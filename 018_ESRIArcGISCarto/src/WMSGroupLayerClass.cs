@@ -15,6 +15,16 @@ namespace ESRI.ArcGIS.Carto
 	[Guid("F677BA62-7CA7-400A-9C59-62930A282CEB")]
 	public class WMSGroupLayerClass : WMSGroupLayer, IWMSGroupLayer, ILayerEvents_Event, ICompositeLayer, ICompositeLayer2, ILayer, ILayer2, ILayerPosition, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, IIdentify, IIdentify2, ESRI.ArcGIS.Display.IConnectionPointContainer, IPublishLayer, ILayerDrawingProperties, ILayerGeneralProperties, IIdentifyGroup
 	{
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		//Methods
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]

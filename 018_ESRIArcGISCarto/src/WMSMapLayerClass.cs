@@ -19,6 +19,16 @@ namespace ESRI.ArcGIS.Carto
     [ClassInterface(ClassInterfaceType.None)]
     public class WMSMapLayerClass : WMSMapLayer, IWMSMapLayer, ILayerEvents_Event, IWMSGroupLayer, ILayer, ICompositeLayer, ICompositeLayer2, IIdentify, IIdentify2, IGeoDataset, IPersistStream, IPersist, IDisplayAdmin, IDisplayAdmin2, ILayerPosition, IDataLayer, IDataLayer2, ILayerDrawingProperties, ILayerEffects, ILayerInfo, ILayerStatus, IPublishLayer, ILayerGeneralProperties, IIdentifyGroup, ILayerExtensions, ILayerSymbologyExtents
     {
+		extern string ESRI.ArcGIS.Carto.ILayer.Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void ClearDrawCache();
 		

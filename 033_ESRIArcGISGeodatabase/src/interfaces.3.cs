@@ -198,6 +198,11 @@ namespace ESRI.ArcGIS.Geodatabase
  public interface IWorkspaceExtension2 : IWorkspaceExtension
  {
   bool OwnsDatasetType([In] esriDatasetType DatasetType);
+  string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+  esriSystem.UID GUID { [return: MarshalAs(UnmanagedType.Interface)] get; }
+  [return: MarshalAs(UnmanagedType.Interface)]
+  esriSystem.IEnumBSTR get_PrivateDatasetNames([In] esriDatasetType dtype);
+  esriSystem.IEnumBSTR DataDictionaryTableNames { [return: MarshalAs(UnmanagedType.Interface)] get; }
  }
 
  [ComImport, Guid("5353322d-0cf1-4963-84d4-dad544ac5a0c"), 
@@ -205,13 +210,13 @@ namespace ESRI.ArcGIS.Geodatabase
  TypeLibType(TypeLibTypeFlags.FOleAutomation)]
  public interface IWorkspaceExtension3 : IWorkspaceExtension2
  {
-  string Name
+  new string Name
   {
    [DispId(1610678272)]
    [return: MarshalAs(UnmanagedType.BStr)]
    get;
   }
-  esriSystem.UID GUID
+  new esriSystem.UID GUID
   {
    [DispId(1610678273)]
    [return: MarshalAs(UnmanagedType.Interface)]
@@ -228,7 +233,7 @@ namespace ESRI.ArcGIS.Geodatabase
    [return: MarshalAs(UnmanagedType.Interface)]
    get;
   }
-  IEnumBSTR DataDictionaryTableNames
+  new IEnumBSTR DataDictionaryTableNames
   {
    [DispId(1610678275)]
    [return: MarshalAs(UnmanagedType.Interface)]

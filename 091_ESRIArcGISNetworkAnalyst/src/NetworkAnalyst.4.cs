@@ -134,6 +134,8 @@ namespace ESRI.ArcGIS.NetworkAnalyst
         [return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ESRI.ArcGIS.Display.IColor get_SelectionColor();
 
+        extern ESRI.ArcGIS.Display.IColor IFeatureSelectionRenderer.SelectionColor { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
         /// <summary>
         /// Sets which level the next Draw renders; the levels in use come from get_LevelArray.
         /// </summary>

@@ -118,6 +118,12 @@ namespace ESRI.ArcGIS.Location
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+
+		// ILocator members, as the interface declares them.
+		extern string ESRI.ArcGIS.Geodatabase.ILocator.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		extern string ESRI.ArcGIS.Geodatabase.ILocator.Description { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+		extern string ESRI.ArcGIS.Geodatabase.ILocator.Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		extern ESRI.ArcGIS.Geodatabase.ILocatorUI ESRI.ArcGIS.Geodatabase.ILocator.UserInterface { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 	/// <summary>
 	/// A CoClass representing a geocode server.  This is the server object associated with the Geocode Server
@@ -259,6 +265,10 @@ namespace ESRI.ArcGIS.Location
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string GetSchema();
+
+		// IServerObject members, as the interface declares them.
+		extern string ESRI.ArcGIS.Server.IServerObject.ConfigurationName { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern string ESRI.ArcGIS.Server.IServerObject.TypeName { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 	/// <summary>
 	/// CoClass representing the ObjectDescription for a GeocodeServer.

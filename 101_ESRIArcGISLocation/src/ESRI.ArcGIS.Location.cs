@@ -231,5 +231,8 @@ namespace ESRI.ArcGIS.Location
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void MatchRecordSet([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.ICursor addressCursor, [In()] [MarshalAs(UnmanagedType.BStr)] string addressFieldNames, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IRecordSetInit outputRecordSet, [In()] [MarshalAs(UnmanagedType.BStr)] string outputFieldNames, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet fieldsToCopy, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel cancelTracker);
+
+		// IAdvancedGeocoding members, as the interface declares them.
+		extern ESRI.ArcGIS.Geodatabase.IFields IAdvancedGeocoding.MatchFields { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

@@ -146,7 +146,7 @@ namespace ESRI.ArcGIS.Location
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 		}
-		extern int IObject.OID
+		extern long IObject.OID
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
@@ -200,5 +200,8 @@ namespace ESRI.ArcGIS.Location
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+
+		// IRow members, as the interface declares them.
+		extern ESRI.ArcGIS.Geodatabase.IFields IRow.Fields { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

@@ -1,4 +1,4 @@
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.esriSystem
 {
     using System;
     using System.Runtime.CompilerServices;

@@ -1,0 +1,28 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Carto
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("9E7D8866-7D1C-4BE5-A63A-5E6BB73EFC5C"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IMapServer
+    {
+        int MapCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_MapName([In] int Index);
+
+        string DefaultMapName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+
+namespace ESRI.ArcGIS.NetworkAnalyst
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("350E5F1D-48F5-40ED-9F71-5FAA43C3A9DF"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface INAServerRouteResults3
+    {
+        ESRI.ArcGIS.Carto.IMapImage MapImage { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        ESRI.ArcGIS.Geodatabase.IGPMessages SolveMessages { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        double[] TotalImpedances { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        ESRI.ArcGIS.Geometry.IPolyline[] RouteGeometries { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        ESRI.ArcGIS.Geodatabase.IRecordSet Routes { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        ESRI.ArcGIS.Geodatabase.IRecordSet Stops { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        ESRI.ArcGIS.Geodatabase.IRecordSet Barriers { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        INAStreetDirections[] Directions { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        INACompactStreetDirections[] CompactDirections { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    }
+}
