@@ -4,16 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-	/// <summary>
-	/// Unlike the table filters, this one also exposes INativeType, so the class must list it as
-	/// well.
-	/// </summary>
-	[Guid("A3D02AF4-10A6-11D4-AE05-00C04FA33A15")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[CoClass(typeof(GxFilterTextFilesClass))]
-	public interface GxFilterTextFiles : IGxObjectFilter, INativeType
-	{
-	}
 
 	[ComImport]
 	[Guid("A3D02AF4-10A6-11D4-AE05-00C04FA33A15")]

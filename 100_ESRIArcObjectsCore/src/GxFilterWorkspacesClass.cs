@@ -5,15 +5,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-	/// <summary>
-	/// Shares its GUID with the class below so that "new" on this interface creates the COM class.
-	/// </summary>
-	[Guid("9E14BC32-19F4-11D3-9F55-00C04F6BC69E")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[CoClass(typeof(GxFilterWorkspacesClass))]
-	public interface GxFilterWorkspaces : IGxObjectFilter
-	{
-	}
 
 	[ComImport]
 	[Guid("9E14BC32-19F4-11D3-9F55-00C04F6BC69E")]

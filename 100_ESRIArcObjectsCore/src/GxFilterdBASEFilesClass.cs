@@ -4,15 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-	/// <summary>
-	/// This filter also exposes INativeType, so the class must list it as well.
-	/// </summary>
-	[Guid("1EB22543-E960-11D3-A682-0008C7D3AE8D")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[CoClass(typeof(GxFilterdBASEFilesClass))]
-	public interface GxFilterdBASEFiles : IGxObjectFilter, INativeType
-	{
-	}
 
 	[ComImport]
 	[Guid("1EB22543-E960-11D3-A682-0008C7D3AE8D")]

@@ -91,6 +91,9 @@ namespace ESRI.ArcGIS.Catalog
 
             [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             public virtual extern void SetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object value);
+
+            // IGxRootObjectStartupProperties members, as the interface declares them.
+            extern bool IGxRootObjectStartupProperties.Enabled { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         }
 
         /// <summary>

@@ -141,7 +141,7 @@ namespace ESRI.ArcGIS.Catalog {
         /// changes made by the native side are not copied back.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Show([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int parentHWnd, [In] ref ESRI.ArcGIS.Display.tagRECT initialExtent, [In] bool initiallyVisible);
+        void Show([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int parentHWnd, [In] ref ESRI.ArcGIS.esriSystem.tagRECT initialExtent, [In] bool initiallyVisible);
     }
     
     /// <summary>
@@ -305,7 +305,7 @@ namespace ESRI.ArcGIS.Catalog {
         /// not updated by the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void DrawToDC([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] ref ESRI.ArcGIS.Display.tagRECT pOutputRect, [In] ref ESRI.ArcGIS.Display.tagRECT pGraphRect);
+        void DrawToDC([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] ref ESRI.ArcGIS.esriSystem.tagRECT pOutputRect, [In] ref ESRI.ArcGIS.esriSystem.tagRECT pGraphRect);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Print();

@@ -1,4 +1,5 @@
 using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Carto;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -39,5 +40,9 @@ namespace ESRI.ArcGIS.Catalog
         /// Both the setter and the getter go to native code, which holds the value.
         /// </summary>
         public virtual extern elteLixVersion DocumentVersion { [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IDocumentVersion.set_DocumentVersion([In] elteLixVersion docVersion);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern elteLixVersion IDocumentVersion.get_DocumentVersion();
     }
 }

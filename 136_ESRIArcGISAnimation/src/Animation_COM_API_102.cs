@@ -90,6 +90,9 @@ public class AnimationExtensionClass : AnimationExtension, ESRI.ArcGIS.esriSyste
     public virtual extern void FindConnectionPoint([In] ref Guid riid, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void CreateAccelerators();
+
+    // IExtension members, as the interface declares them.
+    extern string ESRI.ArcGIS.esriSystem.IExtension.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 }
 
 /// <summary>
@@ -137,6 +140,14 @@ public class AnimationTypeMapLayerClass : AnimationTypeMapLayer, IAGAnimationTyp
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern ESRI.ArcGIS.esriSystem.IStringArray get_ChoiceList([In] int propIndex, [In] int columnIndex);
+
+    // IAGAnimationType members, as the interface declares them.
+    extern string IAGAnimationType.Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.esriSystem.UID IAGAnimationType.CLSID { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.esriSystem.UID IAGAnimationType.KeyframeCLSID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime), SpecialName]
+    extern bool IAGAnimationType.get_AppliesToObject([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pObject);
+    extern int IAGAnimationType.PropertyCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 }
 
 [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("FD22A714-0EEF-4312-8703-D81E5476E28A"), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -168,6 +179,14 @@ public class AnimationTypeMapViewClass : AnimationTypeMapView, IAGAnimationType,
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern ESRI.ArcGIS.esriSystem.IStringArray get_ChoiceList([In] int propIndex, [In] int columnIndex);
+
+    // IAGAnimationType members, as the interface declares them.
+    extern string IAGAnimationType.Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.esriSystem.UID IAGAnimationType.CLSID { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.esriSystem.UID IAGAnimationType.KeyframeCLSID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime), SpecialName]
+    extern bool IAGAnimationType.get_AppliesToObject([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pObject);
+    extern int IAGAnimationType.PropertyCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 }
 
 /// <summary>
@@ -205,6 +224,14 @@ public class AnimationTypeTimeClass : AnimationTypeTime, IAGAnimationType, IAGAn
     public virtual extern ESRI.ArcGIS.esriSystem.IStringArray get_ChoiceList([In] int propIndex, [In] int columnIndex);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void AssignTimeRange([In, MarshalAs(UnmanagedType.Interface)] IAGAnimationTrack pTrack);
+
+    // IAGAnimationType members, as the interface declares them.
+    extern string IAGAnimationType.Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.esriSystem.UID IAGAnimationType.CLSID { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.esriSystem.UID IAGAnimationType.KeyframeCLSID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime), SpecialName]
+    extern bool IAGAnimationType.get_AppliesToObject([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pObject);
+    extern int IAGAnimationType.PropertyCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 }
 
 }

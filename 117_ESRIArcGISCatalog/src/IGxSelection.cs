@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.ArcGIS.Catalog
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("828BC1EE-526B-49F8-8E12-701EC9EFEAFA"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IGxSelection
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Written from its callers.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Carto;
+
+namespace ESRI.ArcGIS.Animation
+{
+    [ComVisible(false), ComEventInterface(typeof(IAnimationEvents), typeof(IAnimationEvents_EventProvider))]
+    public interface IAnimationEvents_Event
+    {
+    }
+}
