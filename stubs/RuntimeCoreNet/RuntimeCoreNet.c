@@ -85,7 +85,19 @@ EXPORT int32_t CoreRT_Error_getCode(stub_error *e, void **out_error) { ok(out_er
 EXPORT int32_t CoreRT_Error_getDomain(stub_error *e, void **out_error) { ok(out_error); return e ? e->domain : -1; }
 EXPORT interop_string CoreRT_Error_getMessage(stub_error *e, void **out_error) { ok(out_error); return make_string(e ? e->message : ""); }
 EXPORT interop_string CoreRT_Error_getAdditionalMessage(stub_error *e, void **out_error) { (void)e; ok(out_error); return make_string(""); }
-EXPORT void *CoreRT_Error_getAdditionalInformation(stub_error *e, void **out_error) { (void)e; ok(out_error); return NULL; }
+/* An error carries a dictionary of additional information; the stand-in's errors carry none, so
+ * each call hands out a new empty dictionary (the wrapper reads its size and destroys it). */
+typedef struct { int64_t size; } stub_dictionary;
+
+EXPORT void *CoreRT_Error_getAdditionalInformation(stub_error *e, void **out_error)
+{
+    (void)e;
+    ok(out_error);
+    return calloc(1, sizeof(stub_dictionary));
+}
+
+EXPORT int64_t CoreRT_Dictionary_getSize(stub_dictionary *d, void **out_error) { ok(out_error); return d ? d->size : 0; }
+EXPORT void CoreRT_Dictionary_destroy(stub_dictionary *d, void **out_error) { free(d); ok(out_error); }
 EXPORT void *CoreRT_Error_getUnderlyingError(stub_error *e, void **out_error) { (void)e; ok(out_error); return NULL; }
 EXPORT void *CoreRT_Error_getUserDefinedFailure(stub_error *e, void **out_error) { (void)e; ok(out_error); return NULL; }
 

@@ -134,7 +134,7 @@ namespace Esri.ArcGISRuntime
         [Obsolete("Use ToJson() to get all the object's JSON data.")]
         public IReadOnlyDictionary<string, object> UnknownJson
             => RuntimeLazy.GetNonNull(ref _unknownJson, _thisLock, _coreReference,
-            c => new RuntimeStringObjectDictionary(c.UnknownJSON, enumerable: true));
+            c => new RuntimeStringObjectDictionary(c.UnknownJSON, isReadOnly: true));
 
         /// <summary>
         /// Gets a property bag containing any JSON properties that were recognized but not supported by the ArcGIS Maps SDK for .NET from this object's JSON.
@@ -142,7 +142,7 @@ namespace Esri.ArcGISRuntime
         [Obsolete("Use ToJson() to get all the object's JSON data.")]
         public IReadOnlyDictionary<string, object> UnsupportedJson
             => RuntimeLazy.GetNonNull(ref _unsupportedJson, _thisLock, _coreReference,
-            c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, enumerable: true));
+            c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, isReadOnly: true));
         #endregion
 
         /// <summary>

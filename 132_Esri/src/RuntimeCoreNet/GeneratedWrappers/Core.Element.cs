@@ -3,6 +3,157 @@ using System;
 namespace RuntimeCoreNet.GeneratedWrappers;
 internal sealed partial class CoreElement : CoreWrapperBase
 {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsGraphicsOverlay(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsHorizontalVerticalTransformationStep(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIAPConfiguration(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIAPCredential(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIAPTokenInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIdInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIdentifyGeometryEditorResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIdentifyGraphicsOverlayResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIdentifyLayerResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsImage(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsImageFrame(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsImageOverlay(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsIncident(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern short CoreRT_Element_getValueAsInt16(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern int CoreRT_Element_getValueAsInt32(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsInt64(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern sbyte CoreRT_Element_getValueAsInt8(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsItemResourceCache(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsJob(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsJobMessage(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLGeometry(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLNode(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLSchema(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLSchemaData(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLSimpleField(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLTrack(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsKMLTrackElement(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLabelDefinition(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLabelStackSeparator(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLabelingInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLayer(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLegendInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLevelOfDetail(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLicenseInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreLicenseStatus CoreRT_Element_getValueAsLicenseStatus(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLocalFeatureEdit(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLocalFeatureEditsResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLocation(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsLocatorAttribute(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsMap(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreMapServiceImageFormat CoreRT_Element_getValueAsMapServiceImageFormat(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsNMEASatelliteInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOAuthApplicationCredential(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOAuthApplicationTokenInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOAuthUserCredential(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOAuthUserTokenInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOGCFeatureCollectionInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOGCFeatureCollectionTable(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOfflineCapability(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOfflineMapCapabilities(nint thisHandle, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 	/// <summary>
 	/// Every GetValueAs method follows the same order: begin trace, native call, end trace, wrap
 	/// the result, keep this alive, then raise any native error. The comments on this method apply

@@ -158,7 +158,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getInstanceId", handle);
             long instanceId = CoreRT_Analysis_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -212,7 +212,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", ptr);
             CoreAnalysisType objectType = CoreRT_Analysis_getObjectType(ptr, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -246,7 +246,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getIsVisible", Handle);
                 bool value = CoreRT_Analysis_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -259,7 +259,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_setIsVisible", Handle);
                 CoreRT_Analysis_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -277,7 +277,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", Handle);
                 CoreAnalysisType value = CoreRT_Analysis_getObjectType(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.

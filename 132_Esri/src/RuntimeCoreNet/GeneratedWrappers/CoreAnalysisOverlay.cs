@@ -166,7 +166,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getInstanceId", handle);
             long instanceId = CoreRT_AnalysisOverlay_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -232,7 +232,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_create", IntPtr.Zero);
             IntPtr thisHandle = CoreRT_AnalysisOverlay_create(&errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, thisHandle, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, thisHandle, errorInfoPtr);
             SetHandle(thisHandle);
             if (errorInfoPtr != IntPtr.Zero) Dispose();
 
@@ -254,7 +254,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getAnalyses", Handle);
                 IntPtr resultHandle = CoreRT_AnalysisOverlay_getAnalyses(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, resultHandle, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, resultHandle, errorInfoPtr);
                 var value = CoreVector.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 
@@ -268,7 +268,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setAnalyses", Handle);
                 CoreRT_AnalysisOverlay_setAnalyses(this, value, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 
@@ -286,7 +286,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getIsVisible", Handle);
                 bool value = CoreRT_AnalysisOverlay_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -299,7 +299,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoPtr;
                 long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setIsVisible", Handle);
                 CoreRT_AnalysisOverlay_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.

@@ -79,7 +79,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertFrom", Handle);
             double value = CoreRT_AngularUnit_convertFrom(this, fromUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(fromUnit);
 
@@ -100,7 +100,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertTo", Handle);
             double value = CoreRT_AngularUnit_convertTo(this, toUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(toUnit);
 
@@ -121,7 +121,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_fromRadians", Handle);
             double value = CoreRT_AngularUnit_fromRadians(this, radians, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.
@@ -140,7 +140,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoPtr;
             long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_toRadians", Handle);
             double value = CoreRT_AngularUnit_toRadians(this, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorHandler: errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.

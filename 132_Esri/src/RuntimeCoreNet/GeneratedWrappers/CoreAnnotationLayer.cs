@@ -66,6 +66,12 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
 
     [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AnnotationLayer_unselectFeatures")]
     private static unsafe partial void CoreRT_AnnotationLayer_unselectFeatures(IntPtr thisHandle, IntPtr features, IntPtr* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_AnnotationLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial void CoreRT_AnnotationLayer_setDefinitionExpression(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 
     private CoreAnnotationLayer(IntPtr handle)
         : base(handle)

@@ -119,7 +119,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_create", System.IntPtr.Zero);
             // The converted request address is pinned only for the duration of the create call, so
             // the native side must not keep this pointer after it returns.
-            fixed (byte* __requestUrl_native = Interop.PassStringToCore(requestUrl))
+            fixed (byte* __requestUrl_native = System.Text.Encoding.UTF8.GetBytes((Interop.PassStringToCore(requestUrl) ?? string.Empty) + "\0"))
             {
             nativeMethodInnerCallResult = CoreRT_ArcGISAuthenticationChallenge_create(__requestUrl_native, (RuntimeCoreNet.GeneratedWrappers.CoreErrorType)error, &__outErrorHandle_native);
             }

@@ -280,19 +280,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISCredentialStore_addForURL", ExactSpelling = true)]
         internal static extern unsafe void
-        CoreRT_ArcGISCredentialStore_addForURL(nint thisHandle, nint arcGisCredential, byte* url, nint* outErrorHandle);
+        CoreRT_ArcGISCredentialStore_addForURL(nint thisHandle, nint arcGisCredential, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISCredentialStore_getCredential", ExactSpelling = true)]
         internal static extern unsafe nint
-        CoreRT_ArcGISCredentialStore_getCredential(nint thisHandle, byte* url, nint* outErrorHandle);
+        CoreRT_ArcGISCredentialStore_getCredential(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISCredentialStore_getIAPCredentialForHostBehindProxy", ExactSpelling = true)]
         internal static extern unsafe nint
-        CoreRT_ArcGISCredentialStore_getIAPCredentialForHostBehindProxy(nint thisHandle, byte* host, nint* outErrorHandle);
+        CoreRT_ArcGISCredentialStore_getIAPCredentialForHostBehindProxy(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string host, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISCredentialStore_removeCredentials", ExactSpelling = true)]
         internal static extern unsafe nint
-        CoreRT_ArcGISCredentialStore_removeCredentials(nint thisHandle, byte* url, nint* outErrorHandle);
+        CoreRT_ArcGISCredentialStore_removeCredentials(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
 
 
         public unsafe void Add(CoreArcGISCredential arcGisCredential)

@@ -156,6 +156,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial IntPtr CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_ArcGISFeatureTable_getContingentValues(nint thisHandle, nint feature, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string field, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_ArcGISFeatureTable_getFeatureTemplate(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_ArcGISFeatureTable_getFeatureType(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+
+
+
 
         #endregion // LibraryImports
 

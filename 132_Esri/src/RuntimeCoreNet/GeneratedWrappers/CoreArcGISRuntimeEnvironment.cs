@@ -160,6 +160,36 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static partial void CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback(delegate* unmanaged[Cdecl]<IntPtr, IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setAPIKey([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_ArcGISRuntimeEnvironment_isFeatureEnabled([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string featureToggle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setAndroidAPKPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string apkPath, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setCustomEglLibFilename([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string eglLibraryFilename, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setCustomOpenglLibFilename([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string openglLibraryFilename, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_ArcGISRuntimeEnvironment_setLicense([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string licenseKey, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_ArcGISRuntimeEnvironment_setLicenseWithExtensions([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string licenseKey, nint extensions, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setResourcesDirectory([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string resourcesPath, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setRuntimeClient(CoreRuntimeClient runtimeClient, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string version, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_ArcGISRuntimeEnvironment_setShaderDirectory([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string shaderPath, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
 
         /// <summary>
         /// A static constructor runs once, before the first access to any static member of this

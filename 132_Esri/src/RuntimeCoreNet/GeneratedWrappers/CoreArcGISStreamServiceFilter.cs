@@ -36,7 +36,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_ArcGISStreamServiceFilter_setOutSpatialReference(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISStreamServiceFilter_setWhereClause", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ArcGISStreamServiceFilter_setWhereClause_pinvoke(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ArcGISStreamServiceFilter_setWhereClause_pinvoke(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Releases the native filter. Errors are written to the handle supplied by the caller and

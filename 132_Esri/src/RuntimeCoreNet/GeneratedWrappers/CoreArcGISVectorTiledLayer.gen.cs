@@ -66,11 +66,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [SuppressMessage("Globalization", "CA2101:Specify marshaling for P/Invoke string arguments", Justification = "This DllImport cannot be replaced with LibraryImport.")]
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISVectorTiledLayer_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ArcGISVectorTiledLayer_setAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ArcGISVectorTiledLayer_setAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [SuppressMessage("Globalization", "CA2101:Specify marshaling for P/Invoke string arguments", Justification = "This DllImport cannot be replaced with LibraryImport.")]
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISVectorTiledLayer_setURI", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ArcGISVectorTiledLayer_setURI(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ArcGISVectorTiledLayer_setURI(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         private CoreArcGISVectorTiledLayer(IntPtr handle) : base(handle)
         {

@@ -34,6 +34,18 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
 
     [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcadeExpression_toJSON")]
     private static unsafe partial CoreInteropString CoreRT_ArcadeExpression_toJSON(nint thisHandle, nint* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_ArcadeExpression_createWithExpression([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string expression, nint* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string expression, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string title, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_ArcadeExpression_createWithExpressionAndReturnType([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string expression, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string title, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, CoreArcadeExpressionReturnType returnType, nint* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_ArcadeExpression_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
+
+
 
     private CoreArcadeExpression(nint handle) : base(handle)
     {

@@ -11,6 +11,9 @@ internal sealed partial class CoreArcadeLabelExpression : CoreLabelExpression
 
     [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcadeLabelExpression_createWithArcadeExpression")]
     private static unsafe partial nint CoreRT_ArcadeLabelExpression_createWithArcadeExpression(nint arcadeExpression, nint* outErrorHandle);
+    [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+    private static unsafe partial nint CoreRT_ArcadeLabelExpression_createWithExpression([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string arcadeString, nint* outErrorHandle);
+
 
     private CoreArcadeLabelExpression(nint handle) : base(handle)
     {

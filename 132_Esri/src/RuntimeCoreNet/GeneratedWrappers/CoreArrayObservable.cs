@@ -125,5 +125,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(target);
             InteropTrace.Log.EndCallback(interopTraceId);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the ElementAdded callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetElementAddedCallback(ICoreCallback_ArrayObservable_ElementAdded? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, long, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateObservableArray_ElementAdded;
+                _weakElementAddedCallback = new System.WeakReference<ICoreCallback_ArrayObservable_ElementAdded>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakElementAddedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayObservable_setElementAddedCallback", Handle);
+            CoreRT_ArrayObservable_setElementAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ElementRemoved callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetElementRemovedCallback(ICoreCallback_ArrayObservable_ElementRemoved? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, long, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateObservableArray_ElementRemoved;
+                _weakElementRemovedCallback = new System.WeakReference<ICoreCallback_ArrayObservable_ElementRemoved>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakElementRemovedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayObservable_setElementRemovedCallback", Handle);
+            CoreRT_ArrayObservable_setElementRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -263,5 +263,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             return retVal;
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the IsEditableChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsEditableChangedCallback(ICoreCallback_AttachmentsFormElement_IsEditableChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateAttachmentsFormElement_IsEditableChanged;
+                _weakIsEditableChangedCallback = new System.WeakReference<ICoreCallback_AttachmentsFormElement_IsEditableChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsEditableChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_setIsEditableChangedCallback", Handle);
+            CoreRT_AttachmentsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

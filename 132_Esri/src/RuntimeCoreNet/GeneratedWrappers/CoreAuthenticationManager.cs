@@ -380,5 +380,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
+
+        /// <summary>
+        /// Registers or clears the ArcGISAuthenticationChallengeIssued callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetArcGISAuthenticationChallengeIssuedCallback(ICoreCallback_AuthenticationManager_IssuedChallenge? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateAuthenticationManager_ArcGISAuthenticationChallengeIssued;
+                _weakArcGISAuthenticationChallengeIssuedCallback = new System.WeakReference<ICoreCallback_AuthenticationManager_IssuedChallenge>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakArcGISAuthenticationChallengeIssuedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback", Handle);
+            CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

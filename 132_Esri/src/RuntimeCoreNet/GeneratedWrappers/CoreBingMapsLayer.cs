@@ -323,5 +323,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.GC.KeepAlive(target);
             InteropTrace.Log.EndCallback(__trace_handle);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the KeyPortalCreated callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetKeyPortalCreatedCallback(ICoreCallback_BingMapsLayer_PortalCreated? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateBingMapsLayer_KeyPortalCreated;
+                _weakKeyPortalCreatedCallback = new System.WeakReference<ICoreCallback_BingMapsLayer_PortalCreated>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakKeyPortalCreatedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setKeyPortalCreatedCallback", Handle);
+            CoreRT_BingMapsLayer_setKeyPortalCreatedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

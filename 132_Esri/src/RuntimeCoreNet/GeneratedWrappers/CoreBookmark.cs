@@ -17,7 +17,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern nint CoreRT_Bookmark_clone(nint thisHandle, nint* outErrorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        internal static extern nint CoreRT_Bookmark_createWith(byte* __name_native, nint __viewpoint_native, nint* __outErrorHandle_native);
+        internal static extern nint CoreRT_Bookmark_createWith([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, nint __viewpoint_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern nint CoreRT_Bookmark_create(nint* outErrorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll")]

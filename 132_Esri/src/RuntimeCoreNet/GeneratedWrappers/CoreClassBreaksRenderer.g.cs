@@ -181,7 +181,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
             unsafe nint 
         CoreRT_ClassBreaksRenderer_createWith(
-            byte* __fieldName_native,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __fieldName_native,
             nint __classBreaks_native,
             nint* __outErrorHandle_native);
             
@@ -191,7 +191,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             unsafe void 
         CoreRT_ClassBreaksRenderer_setDefaultLabel(
             nint __thisHandle_native,
-            byte* __value_native,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native,
             nint* __outErrorHandle_native);
             
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreaksRenderer_setFieldName", ExactSpelling = true)]
@@ -200,7 +200,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             unsafe void 
         CoreRT_ClassBreaksRenderer_setFieldName(
             nint __thisHandle_native,
-            byte* __value_native,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native,
             nint* __outErrorHandle_native);
             
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClassBreaksRenderer_setNormalizationField", ExactSpelling = true)]
@@ -209,7 +209,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             unsafe void 
         CoreRT_ClassBreaksRenderer_setNormalizationField(
             nint __thisHandle_native,
-            byte* __value_native,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native,
             nint* __outErrorHandle_native);
         private CoreClassBreaksRenderer(nint handle) : base(handle) {
 

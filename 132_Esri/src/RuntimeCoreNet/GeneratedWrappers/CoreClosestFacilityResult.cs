@@ -86,8 +86,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = Interop.ConvertString(CoreRT_ClosestFacilityResult_getDirectionsLanguage(this, &errorInfoHandle));
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -107,8 +107,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getFacilities(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -129,8 +129,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getIncidents(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -151,8 +151,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getMessages(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -173,8 +173,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getPointBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -195,8 +195,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getPolygonBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -217,8 +217,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityResult_getPolylineBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -237,8 +237,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var resultHandle = NativeGetFacilityCosts(this, Interop.PassStringToCore(attributeName), facilityIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                exceptionHandle: resultHandle,
-                errorInfoHandle: errorInfoHandle);
+                resultHandle,
+                errorInfoHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 
@@ -256,8 +256,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var resultHandle = CoreRT_ClosestFacilityResult_getRankedFacilityIndexes(this, incidentIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                errorHandler: resultHandle,
-                errorHandler: errorInfoHandle);
+                resultHandle,
+                errorInfoHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 
@@ -275,8 +275,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var resultHandle = CoreRT_ClosestFacilityResult_getRoute(this, facilityIndex, incidentIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                errorHandler: resultHandle,
-                errorHandler: errorInfoHandle);
+                resultHandle,
+                errorInfoHandle);
             var result = CoreClosestFacilityRoute.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 

@@ -92,8 +92,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getArrivalCurbApproach(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -113,8 +113,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getDepartureCurbApproach(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -134,8 +134,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getDirectionManeuvers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -156,8 +156,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getEndTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -178,8 +178,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getEndTimeShift(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -199,8 +199,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getRouteGeometry(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CorePolyline.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -221,8 +221,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var resultHandle = CoreRT_ClosestFacilityRoute_getStartTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: resultHandle,
-                    errorHandler: errorInfoHandle);
+                    resultHandle,
+                    errorInfoHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
@@ -243,8 +243,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getStartTimeShift(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -264,8 +264,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getTotalLength(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -285,8 +285,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getTotalTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -306,8 +306,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var result = CoreRT_ClosestFacilityRoute_getTravelTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
                     interopTraceToken,
-                    errorHandler: IntPtr.Zero,
-                    errorHandler: errorInfoHandle);
+                    IntPtr.Zero,
+                    errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, true);
@@ -325,8 +325,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var result = NativeGetCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
                 interopTraceToken,
-                errorHandler: IntPtr.Zero,
-                errorHandler: errorInfoHandle);
+                IntPtr.Zero,
+                errorInfoHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(errorInfoHandle, true);

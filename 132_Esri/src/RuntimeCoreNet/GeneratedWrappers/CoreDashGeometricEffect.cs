@@ -1,6 +1,3 @@
-using Interop = RuntimeCore.Internal.Interop;
-using InteropStruct = RuntimeCore.Internal.InteropStruct;
-using InteropTrace = RuntimeCore.Internal.InteropTrace;
 using System;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -34,7 +31,7 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
     }
 
 
-    [DllImport(Interop.s_dllName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DashGeometricEffect_create")]
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DashGeometricEffect_create")]
     private static extern unsafe IntPtr CoreRT_DashGeometricEffect_create(IntPtr* outErrorHandle);
 
     /// <summary>
@@ -56,7 +53,7 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
         }
         Interop.CheckError(outErrorHandle);
     }
-    [DllImport(Interop.s_dllName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DashGeometricEffect_createWithDashTemplate")]
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DashGeometricEffect_createWithDashTemplate")]
     private static extern unsafe IntPtr CoreRT_DashGeometricEffect_createWithDashTemplate(IntPtr dashTemplate, IntPtr* outErrorHandle);
 
     /// <summary>
@@ -79,13 +76,13 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
     }
 
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DashGeometricEffect_getDashTemplate",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe IntPtr CoreRT_DashGeometricEffect_getDashTemplate(IntPtr thisHandle, IntPtr* outErrorHandle);
 
     [DllImport(
-        Interop.s_dllName,
+        Interop.Dll,
         EntryPoint="CoreRT_DashGeometricEffect_setDashTemplate",
          CallingConvention = CallingConvention.Cdecl)]
     private static extern unsafe void CoreRT_DashGeometricEffect_setDashTemplate(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);

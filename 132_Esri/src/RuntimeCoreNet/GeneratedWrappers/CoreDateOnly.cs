@@ -79,6 +79,9 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     }
     [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_DateOnly_createWithYearMonthDay")]
     private static extern unsafe IntPtr CoreRT_DateOnly_createWithYearMonthDay(int year, byte month, byte day, IntPtr* outErrorHandle);
+    [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
+    private static extern unsafe nint CoreRT_DateOnly_createWithString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string dateString, nint* outErrorHandle);
+
 
     /// <summary>
     /// No range check happens here. Year, month and day pass to the engine unchanged, and any

@@ -202,6 +202,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_Dictionary_replace(nint thisHandle, nint key, nint newValue, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Dictionary_insertStr(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string key, nint value, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Dictionary_replaceStr(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string key, nint value, nint* outErrorHandle);
+
+
 
         /*! \brief Returns the type of the keys of this Dictionary.
 

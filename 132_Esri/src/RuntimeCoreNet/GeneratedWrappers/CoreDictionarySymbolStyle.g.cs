@@ -27,6 +27,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial nint CoreRT_DictionarySymbolStyle_getTextFieldNames(nint thisHandle, nint* outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_DictionarySymbolStyle_createDictionarySymbolStyleFromURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string webStyleUrl, nint* outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_DictionarySymbolStyle_createFromFile([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string styleFile, nint* outErrorHandle);
+
+
 
         private CoreDictionarySymbolStyle(nint handle) : base(handle)
         {

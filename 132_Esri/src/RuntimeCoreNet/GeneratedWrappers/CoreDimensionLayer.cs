@@ -431,5 +431,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial void CoreRT_DimensionLayer_unselectFeature(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DimensionLayer_unselectFeatures")]
         private static unsafe partial void CoreRT_DimensionLayer_unselectFeatures(IntPtr thisHandle, IntPtr features, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_DimensionLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_DimensionLayer_setDefinitionExpression(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
     }
 }

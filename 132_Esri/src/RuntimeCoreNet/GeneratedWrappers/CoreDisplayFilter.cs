@@ -113,7 +113,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       System.IntPtr __outError;
       var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getInstanceId", handle);
       var __result = CoreDisplayFilter.CoreRT_DisplayFilter_getInstanceId(handle, &__outError);
-      InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __outError);
+      InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __outError);
       Interop.CheckError(__outError);
       return __result;
     }
@@ -161,7 +161,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       System.IntPtr errorHandle;
       var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getObjectType", ptr);
       var __result = CoreDisplayFilter.CoreRT_DisplayFilter_getObjectType(ptr, &errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: errorHandle);
+      InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, errorHandle);
       Interop.CheckError(errorHandle);
       switch (__result)
       {
@@ -190,7 +190,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       System.IntPtr errorHandle;
       var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_createWithWhereClause", System.IntPtr.Zero);
       var __result = CoreDisplayFilter.CoreRT_DisplayFilter_createWithWhereClause(Interop.PassStringToCore(name), Interop.PassStringToCore(whereClause), &errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, nativeResult: __result, errorHandle: errorHandle);
+      InteropTrace.Log.EndNativeCall(__callStartTime, __result, errorHandle);
       SetHandle(__result);
       if (errorHandle != System.IntPtr.Zero)
       { 
@@ -206,7 +206,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getFilterId", Handle);
         var __result = Interop.ConvertString(CoreDisplayFilter.CoreRT_DisplayFilter_getFilterId(this, &__errorHandle));
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         // Keeps the wrapper reachable until the native call returns, so finalization cannot
         // destroy the handle mid-call. The trace ends before CheckError, so failed calls are
         // logged too.
@@ -223,7 +223,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getName", Handle);
         var __result = Interop.ConvertString(CoreDisplayFilter.CoreRT_DisplayFilter_getName(this, &__errorHandle));
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;
@@ -233,7 +233,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_setName", Handle);
         CoreDisplayFilter.CoreRT_DisplayFilter_setName(this, Interop.PassStringToCore(value), &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
       }
@@ -245,7 +245,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getObjectType", Handle);
         var __result = CoreDisplayFilter.CoreRT_DisplayFilter_getObjectType(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;
@@ -258,7 +258,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getWhereClause", Handle);
         var __result = Interop.ConvertString(CoreDisplayFilter.CoreRT_DisplayFilter_getWhereClause(this, &__errorHandle));
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;
@@ -268,7 +268,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_setWhereClause", Handle);
         CoreDisplayFilter.CoreRT_DisplayFilter_setWhereClause(this, Interop.PassStringToCore(value), &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
       }
@@ -285,6 +285,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
     private static extern unsafe CoreDisplayFilterType CoreRT_DisplayFilter_getObjectType(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
     [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
     private static extern unsafe CoreInteropString CoreRT_DisplayFilter_getWhereClause(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+    private static extern unsafe nint CoreRT_DisplayFilter_createWithWhereClause([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string whereClause, nint* outErrorHandle);
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+    private static extern unsafe void CoreRT_DisplayFilter_setName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+    private static extern unsafe void CoreRT_DisplayFilter_setWhereClause(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
+
     /// <summary>
     /// Static and shared by all display filters. It maps instance ids to live wrappers.
     /// </summary>

@@ -32,7 +32,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       System.IntPtr errorHandle;
       var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_getObjectType", ptr);
       var __result = CoreDisplayFilterDefinition.CoreRT_DisplayFilterDefinition_getObjectType(ptr, &errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: errorHandle);
+      InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, errorHandle);
       // Errors are checked before the switch, so a failed type query throws instead of falling
       // through to NotSupportedException.
       Interop.CheckError(errorHandle);
@@ -56,7 +56,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_getObjectType", Handle);
         var __result = CoreDisplayFilterDefinition.CoreRT_DisplayFilterDefinition_getObjectType(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;

@@ -43,7 +43,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_getUnit", Handle);
         var ___result = CoreDistance.CoreRT_Distance_getUnit(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: ___result, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, ___result, __errorHandle);
         // The unit handle is wrapped before CheckError, so the returned wrapper owns it even when
         // the call reports an error.
         var __result = CoreLinearUnit.PrivateCreateFromHandle(___result);
@@ -59,7 +59,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_getValue", Handle);
         var __result = CoreDistance.CoreRT_Distance_getValue(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         // Keeps this wrapper alive until the native getter has returned.
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);

@@ -37,7 +37,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       System.IntPtr errorHandle;
       var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_create", System.IntPtr.Zero);
       var __result = CoreDistanceCompositeSceneSymbol.CoreRT_DistanceCompositeSceneSymbol_create(&errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: __result, errorHandler: errorHandle);
+      InteropTrace.Log.EndNativeCall(__callStartTime, __result, errorHandle);
       SetHandle(__result);
       if (errorHandle != System.IntPtr.Zero)
       { 
@@ -57,7 +57,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_getRanges", Handle);
         var ___result = CoreDistanceCompositeSceneSymbol.CoreRT_DistanceCompositeSceneSymbol_getRanges(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: ___result, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, ___result, __errorHandle);
         // The ranges vector handle is wrapped before the error check, so it is owned even if an
         // error is then thrown.
         var __result = CoreVector.PrivateCreateFromHandle(___result);
@@ -70,7 +70,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr __errorHandle;
         var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_setRanges", Handle);
         CoreDistanceCompositeSceneSymbol.CoreRT_DistanceCompositeSceneSymbol_setRanges(this, value, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, returnedHandle: System.IntPtr.Zero, errorHandler: __errorHandle);
+        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         // Keeps the passed vector reachable until the native call returns, so its handle cannot be
         // finalized during the call.

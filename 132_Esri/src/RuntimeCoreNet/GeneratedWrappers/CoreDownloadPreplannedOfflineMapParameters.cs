@@ -51,6 +51,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_DownloadPreplannedOfflineMapParameters_setUpdateMode(IntPtr thisHandle, CorePreplannedUpdateMode value, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapDirectory(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapFilename(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 
         /// <summary>
         /// Base constructor.

@@ -471,5 +471,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         static private ReferenceLookupTable<CoreDynamicEntity> _referenceTable = new ReferenceLookupTable<CoreDynamicEntity>();
         #endregion
-    }
+    
+        /// <summary>
+        /// Registers or clears the DynamicEntityChangedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDynamicEntityChangedEventCallback(ICoreCallback_DynamicEntity_DynamicEntityChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<global::System.IntPtr, global::System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntity_DynamicEntityChangedEvent;
+                _weakDynamicEntityChangedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntity_DynamicEntityChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDynamicEntityChangedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback", Handle);
+            CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

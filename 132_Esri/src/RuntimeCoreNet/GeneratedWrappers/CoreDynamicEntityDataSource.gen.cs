@@ -1215,4 +1215,220 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
+
+        /// <summary>
+        /// Registers or clears the ConnectionRequestedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetConnectionRequestedEventCallback(ICoreCallback_DynamicEntityDataSource_ConnectionRequested? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_ConnectionRequestedEvent;
+                _weakConnectionRequestedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_ConnectionRequested>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakConnectionRequestedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionRequestedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setConnectionRequestedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ConnectionStatusChangedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetConnectionStatusChangedEventCallback(ICoreCallback_DynamicEntityDataSource_ConnectionStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreConnectionStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_ConnectionStatusChangedEvent;
+                _weakConnectionStatusChangedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_ConnectionStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakConnectionStatusChangedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusChangedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setConnectionStatusChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DisconnectionRequestedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDisconnectionRequestedEventCallback(ICoreCallback_DynamicEntityDataSource_DisconnectionRequested? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_DisconnectionRequestedEvent;
+                _weakDisconnectionRequestedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_DisconnectionRequested>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDisconnectionRequestedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDisconnectionRequestedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setDisconnectionRequestedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DynamicEntityObservationPurgedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDynamicEntityObservationPurgedEventCallback(ICoreCallback_DynamicEntityDataSource_DynamicEntityObservationPurged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_DynamicEntityObservationPurgedEvent;
+                _weakDynamicEntityObservationPurgedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_DynamicEntityObservationPurged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDynamicEntityObservationPurgedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityObservationPurgedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setDynamicEntityObservationPurgedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DynamicEntityObservationReceivedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDynamicEntityObservationReceivedEventCallback(ICoreCallback_DynamicEntityDataSource_DynamicEntityObservationReceived? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_DynamicEntityObservationReceivedEvent;
+                _weakDynamicEntityObservationReceivedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_DynamicEntityObservationReceived>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDynamicEntityObservationReceivedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityObservationReceivedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setDynamicEntityObservationReceivedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DynamicEntityPurgedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDynamicEntityPurgedEventCallback(ICoreCallback_DynamicEntityDataSource_DynamicEntityPurged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_DynamicEntityPurgedEvent;
+                _weakDynamicEntityPurgedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_DynamicEntityPurged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDynamicEntityPurgedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityPurgedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setDynamicEntityPurgedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the DynamicEntityReceivedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetDynamicEntityReceivedEventCallback(ICoreCallback_DynamicEntityDataSource_DynamicEntityReceived? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_DynamicEntityReceivedEvent;
+                _weakDynamicEntityReceivedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_DynamicEntityReceived>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDynamicEntityReceivedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityReceivedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setDynamicEntityReceivedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadRequestedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetLoadRequestedEventCallback(ICoreCallback_DynamicEntityDataSource_LoadRequested? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateDynamicEntityDataSource_LoadRequestedEvent;
+                _weakLoadRequestedEventCallback = new System.WeakReference<ICoreCallback_DynamicEntityDataSource_LoadRequested>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadRequestedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadRequestedEventCallback", Handle);
+            CoreRT_DynamicEntityDataSource_setLoadRequestedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }

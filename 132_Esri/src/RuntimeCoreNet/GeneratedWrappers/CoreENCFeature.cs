@@ -41,7 +41,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// pointer. The caller must pass a string already converted for native code.
         /// </summary>
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ENCFeature_getAttributeDescription", ExactSpelling = true)]
-        internal static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ENCFeature_getAttributeDescription(global::System.IntPtr __thisHandle_native, byte* __acronym_native, global::System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_ENCFeature_getAttributeDescription(global::System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __acronym_native, global::System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Private, so wrappers come only from the factory methods below, which receive a handle

@@ -2,6 +2,154 @@ using System;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
     internal sealed partial class CoreElement : CoreWrapperBase {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLevelOfDetail(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLicenseInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLocation(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLocatorAttribute(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromMap(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromMapServiceImageFormat(nint thisHandle, CoreMapServiceImageFormat value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromNMEASatelliteInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOAuthApplicationCredential(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOAuthApplicationTokenInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOAuthUserCredential(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOAuthUserTokenInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOGCFeatureCollectionInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOGCFeatureCollectionTable(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOfflineCapability(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOfflineMapCapabilities(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOfflineMapParametersKey(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOfflineMapSyncLayerResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOfflineMapSyncParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOfflineMapUpdatesInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromOrderBy(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPointBarrier(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPolygonBarrier(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPolylineBarrier(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopup(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupAttachment(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupElement(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupExpression(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupExpressionEvaluation(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupField(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupMedia(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPopupRelatedFeaturesSortOrder(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPortal(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPortalItem(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromPreplannedMapArea(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromQueryParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRasterCell(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRelatedFeatureQueryResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRelationshipConstraintViolation(nint thisHandle, CoreRelationshipConstraintViolationType value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRelationshipInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRequestAttachment(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRestrictionAttribute(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRoute(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRouteParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromRouteResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromScaleRangeDisplayFilter(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromScene(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceAreaFacility(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceAreaParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceAreaPolygon(nint thisHandle, nint value, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
         /// <summary>
         /// Fills this element from a level of detail. Every SetValueFrom method below follows the
         /// same order: open the trace, make the native call, close the trace, keep the objects

@@ -4,6 +4,160 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 
 internal sealed partial class CoreElement : CoreWrapperBase
 {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceAreaPolyline(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceAreaResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceFeatureTable(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromServiceGeodatabase(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSnapRules(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSnapSourceSettings(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromStatisticDefinition(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromStatisticRecord(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromStatisticsQueryParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromStatisticsQueryResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromStop(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromString(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSubtypeSublayer(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSubtypeSubtable(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSuggestResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSunLighting(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSymbol(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSymbolLayer(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSymbolStyle(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSymbolStyleSearchParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSymbolStyleSearchResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSyncGeodatabaseParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSyncLayerOption(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromSyncLayerResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTileCache(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTileImageFormat(nint thisHandle, CoreTileImageFormat value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTimeOnly(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTimestampOffset(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTokenCredential(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTokenInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTrackingStatus(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTransportationNetworkDataset(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromTravelMode(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUInt16(nint thisHandle, ushort value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUInt32(nint thisHandle, uint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUInt64(nint thisHandle, ulong value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUInt8(nint thisHandle, byte value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUniqueValue(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityAssetType(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityAssociation(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityAssociationsFilter(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityCategory(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityElement(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityNetwork(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityPropagator(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityTraceFunction(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityTraceFunctionBarrier(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromUtilityTraceResultType(nint thisHandle, CoreUtilityTraceResultType value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromVector(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromVectorMarkerSymbolElement(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromVectorTileCache(nint thisHandle, nint value, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
     /// <summary>
     /// Each setter follows the same order: start a trace, make the native call, end the trace, keep
     /// the managed wrappers alive, then raise any native error. Raising the error last means a

@@ -10,6 +10,157 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
     internal sealed partial class CoreElement : CoreWrapperBase
     {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsAnalysis(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsAnalysisOverlay(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsAnnotationSublayer(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArcGISCredential(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArcGISFeature(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArcGISFeatureTable(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArcGISSublayer(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArcGISTokenInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArcadeEvaluationResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsArray(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsAttachment(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsAttributeParameterValue(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsBasemapStyleInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsBasemapStyleLanguageInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreBasemapStyleLanguageStrategy CoreRT_Element_getValueAsBasemapStyleLanguageStrategy(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsBeaconInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsBookmark(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern sbyte CoreRT_Element_getValueAsBool(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreInteropBytes CoreRT_Element_getValueAsBuffer(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsChartImage(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsClassBreak(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsClientReference(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsClientResponse(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsClosestFacilityParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsClosestFacilityResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsClosestFacilityRoute(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsCodedValue(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsCodedValueDescription(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsColor(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsContingency(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsContingencyConstraintViolation(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsContingentValue(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsCostAttribute(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDateOnly(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDateTime(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDatumTransformation(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDictionary(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDictionarySymbolStyleConfiguration(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDirectionEvent(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDirectionManeuver(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDirectionMessage(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDisplayFilter(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDistanceSymbolRange(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDomain(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDownloadPreplannedOfflineMapParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDynamicEntity(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDynamicEntityObservation(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsDynamicEntityQueryResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsENCDataset(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsENCFeature(nint thisHandle, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
         /// <summary>
         /// Reads the element's value as an analysis. Every handle-returning getter in this class
         /// follows the same order of steps. Begin the trace, call native, end the trace with the

@@ -7,6 +7,154 @@ namespace RuntimeCoreNet.GeneratedWrappers
 {
 internal sealed partial class CoreElement : CoreWrapperBase
 {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOfflineMapParametersKey(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOfflineMapSyncLayerResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOfflineMapSyncParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOfflineMapUpdatesInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsOrderBy(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPointBarrier(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPolygonBarrier(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPolylineBarrier(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopup(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupAttachment(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupElement(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupExpression(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupExpressionEvaluation(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupField(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupMedia(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPopupRelatedFeaturesSortOrder(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPortal(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPortalItem(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsPreplannedMapArea(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsQueryParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRasterCell(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRelatedFeatureQueryResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreRelationshipConstraintViolationType CoreRT_Element_getValueAsRelationshipConstraintViolation(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRelationshipInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRenderingRuleInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRequestAttachment(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRestrictionAttribute(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRoute(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRouteParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsRouteResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsScaleRangeDisplayFilter(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsScene(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceAreaFacility(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceAreaParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceAreaPolygon(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceAreaPolyline(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceAreaResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceFeatureTable(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsServiceVersionInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSnapRules(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSnapSourceSettings(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSpatialReference(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsStatisticDefinition(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsStatisticRecord(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsStatisticsQueryParameters(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsStatisticsQueryResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsStop(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreInteropString CoreRT_Element_getValueAsString(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSubtypeSublayer(nint thisHandle, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 	/// <summary>
 	/// Each GetValueAs method reads this element's value as one specific type, and all share one
 	/// sequence. Start the trace, call the native function, end the trace, wrap the result, keep

@@ -5,6 +5,154 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 
 internal sealed partial class CoreElement : CoreWrapperBase
 {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSubtypeSubtable(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSuggestResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSunLighting(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSymbol(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSymbolLayer(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSymbolStyle(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSymbolStyleSearchParameters(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSymbolStyleSearchResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSyncGeodatabaseParameters(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSyncLayerOption(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsSyncLayerResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTileCache(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreTileImageFormat CoreRT_Element_getValueAsTileImageFormat(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTimeOnly(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTimestampOffset(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTokenCredential(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTokenInfo(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTrackingStatus(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTransportationNetworkDataset(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsTravelMode(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern ushort CoreRT_Element_getValueAsUInt16(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern uint CoreRT_Element_getValueAsUInt32(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern ulong CoreRT_Element_getValueAsUInt64(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern byte CoreRT_Element_getValueAsUInt8(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUniqueValue(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssetGroup(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssetType(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssociation(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssociationGroupResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssociationResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssociationsFilter(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityAssociationsFilterResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityCategory(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityDomainNetwork(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityElement(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityFunctionTraceResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityGeometryTraceResult(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityNamedTraceConfiguration(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityNetwork(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityNetworkAttribute(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityNetworkSource(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityNetworkState(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityPropagator(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityRule(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTerminal(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTerminalConfiguration(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTerminalConfigurationPath(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTerminalPath(nint thisHandle, out nint exceptionResult);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTier(nint thisHandle, out nint exceptionResult);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
     /// <summary>
     /// Retrieves the element's subtype subtable value as a <see cref="CoreSubtypeSubtable" />.
     /// </summary>

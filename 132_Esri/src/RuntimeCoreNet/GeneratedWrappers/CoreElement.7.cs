@@ -1,5 +1,4 @@
 using RuntimeCoreNet;
-using RuntimeCoreNet.InteropServices;
 using System;
 using System.Runtime.InteropServices;
 
@@ -10,6 +9,154 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 
 internal sealed partial class CoreElement : CoreWrapperBase
 {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTierGroup(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTraceFunction(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTraceFunctionBarrier(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTraceFunctionOutput(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsUtilityTraceResult(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern CoreUtilityTraceResultType CoreRT_Element_getValueAsUtilityTraceResultType(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsVector(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsVectorMarkerSymbolElement(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsVectorTileCache(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsVirtualLighting(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWFSFeatureTable(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWFSLayerInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWMSFeature(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWMSLayerInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWMSSublayer(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWMTSLayerInfo(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWMTSTileMatrix(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWMTSTileMatrixSet(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWifiReading(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_Element_getValueAsWorldview(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern sbyte CoreRT_Element_isEmpty(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern sbyte CoreRT_Element_isEqual(nint thisHandle, nint element2, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAggregateField(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAggregateGeoElement(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAggregationFeatureReduction(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAnalysis(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAnalysisOverlay(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAnnotationSublayer(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromArcGISCredential(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromArcGISFeatureTable(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromArcGISSublayer(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromArcGISTokenInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromArcadeEvaluationResult(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromArray(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAttachment(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromAttributeParameterValue(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBasemapStyleInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBasemapStyleLanguageInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBasemapStyleLanguageStrategy(nint thisHandle, CoreBasemapStyleLanguageStrategy value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBeaconInfo(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBookmark(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBool(nint thisHandle, sbyte value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromBuffer(nint thisHandle, byte* valuePtr, int valueSize, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromChartImage(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromClassBreak(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromClientReference(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromClientResponse(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromClosestFacilityParameters(nint thisHandle, nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromClosestFacilityResult(nint thisHandle, nint value, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
     /// <summary>
     /// Reads the element's value as a utility tier group. It follows the shared pattern: begin the
     /// trace, make the native call, end the trace, wrap the handle, keep alive, then check the
@@ -19,7 +166,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTierGroup", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTierGroup", this.Handle);
 
         // ByRefError is not initialised here. The native call writes it through the pointer, and
         // CheckError reads it afterwards.
@@ -27,7 +174,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
 
         // The trace is closed with the raw handle and the error pointer before any exception can
         // be thrown, so every BeginNativeCall is paired with an EndNativeCall.
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         // The returned handle is wrapped before the error check. The same order is used in every
         // getter below.
@@ -52,11 +199,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunction", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunction", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceFunction(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceFunction.PrivateCreateFromHandle(_result);
 
@@ -70,11 +217,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionBarrier", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionBarrier", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceFunctionBarrier(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceFunctionBarrier.PrivateCreateFromHandle(_result);
 
@@ -88,11 +235,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionOutput", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionOutput", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceFunctionOutput(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceFunctionOutput.PrivateCreateFromHandle(_result);
 
@@ -110,11 +257,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResult", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResult", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceResult(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceResult.PrivateCreateFromHandle(_result);
 
@@ -132,12 +279,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResultType", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResultType", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceResultType(this, &ByRefError);
 
         // default is logged in place of a handle because the result here is not a native handle.
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -152,11 +299,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVector", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVector", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVector(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreVector.PrivateCreateFromHandle(_result);
 
@@ -170,11 +317,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorMarkerSymbolElement", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorMarkerSymbolElement", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVectorMarkerSymbolElement(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreVectorMarkerSymbolElement.PrivateCreateFromHandle(_result);
 
@@ -191,11 +338,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorTileCache", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorTileCache", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVectorTileCache(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreVectorTileCache.PrivateCreateFromHandle(_result);
 
@@ -209,11 +356,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVirtualLighting", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVirtualLighting", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVirtualLighting(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreVirtualLighting.PrivateCreateFromHandle(_result);
 
@@ -230,11 +377,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSFeatureTable", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSFeatureTable", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWFSFeatureTable(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWFSFeatureTable.PrivateCreateFromHandle(_result);
 
@@ -248,11 +395,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSLayerInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSLayerInfo", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWFSLayerInfo(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWFSLayerInfo.PrivateCreateFromHandle(_result);
 
@@ -269,11 +416,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSFeature", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSFeature", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMSFeature(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWMSFeature.PrivateCreateFromHandle(_result);
 
@@ -287,11 +434,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSLayerInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSLayerInfo", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMSLayerInfo(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWMSLayerInfo.PrivateCreateFromHandle(_result);
 
@@ -305,11 +452,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSSublayer", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSSublayer", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMSSublayer(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWMSSublayer.PrivateCreateFromHandle(_result);
 
@@ -326,11 +473,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSLayerInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSLayerInfo", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMTSLayerInfo(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWMTSLayerInfo.PrivateCreateFromHandle(_result);
 
@@ -344,11 +491,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrix", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrix", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMTSTileMatrix(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWMTSTileMatrix.PrivateCreateFromHandle(_result);
 
@@ -362,11 +509,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrixSet", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrixSet", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMTSTileMatrixSet(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWMTSTileMatrixSet.PrivateCreateFromHandle(_result);
 
@@ -383,11 +530,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWifiReading", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWifiReading", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWifiReading(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWifiReading.PrivateCreateFromHandle(_result);
 
@@ -401,11 +548,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWorldview", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWorldview", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWorldview(this, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
 
         var _resultObj = CoreWorldview.PrivateCreateFromHandle(_result);
 
@@ -423,12 +570,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEmpty", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEmpty", this.Handle);
 
         // The native result is an integer flag, and only zero maps to false.
         var _result = CoreRT_Element_isEmpty(this, &ByRefError) != 0;
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -444,11 +591,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEqual", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEqual", this.Handle);
 
         var _result = CoreRT_Element_isEqual(this, element2, &ByRefError) != 0;
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         // element2 is passed only as a handle, so without this its wrapper could be finalised
@@ -467,11 +614,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateField", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateField", this.Handle);
 
         CoreRT_Element_setValueFromAggregateField(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         // The argument's wrapper is kept alive as well, because only its handle reaches the native
@@ -484,11 +631,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateGeoElement", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateGeoElement", this.Handle);
 
         CoreRT_Element_setValueFromAggregateGeoElement(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -499,11 +646,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregationFeatureReduction", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregationFeatureReduction", this.Handle);
 
         CoreRT_Element_setValueFromAggregationFeatureReduction(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -514,11 +661,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysis", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysis", this.Handle);
 
         CoreRT_Element_setValueFromAnalysis(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -529,11 +676,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysisOverlay", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysisOverlay", this.Handle);
 
         CoreRT_Element_setValueFromAnalysisOverlay(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -544,11 +691,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnnotationSublayer", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnnotationSublayer", this.Handle);
 
         CoreRT_Element_setValueFromAnnotationSublayer(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -559,11 +706,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISCredential", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISCredential", this.Handle);
 
         CoreRT_Element_setValueFromArcGISCredential(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -574,11 +721,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISFeatureTable", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISFeatureTable", this.Handle);
 
         CoreRT_Element_setValueFromArcGISFeatureTable(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -589,11 +736,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISSublayer", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISSublayer", this.Handle);
 
         CoreRT_Element_setValueFromArcGISSublayer(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -604,11 +751,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISTokenInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISTokenInfo", this.Handle);
 
         CoreRT_Element_setValueFromArcGISTokenInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -619,11 +766,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcadeEvaluationResult", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcadeEvaluationResult", this.Handle);
 
         CoreRT_Element_setValueFromArcadeEvaluationResult(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -638,11 +785,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArray", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArray", this.Handle);
 
         CoreRT_Element_setValueFromArray(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -656,11 +803,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttachment", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttachment", this.Handle);
 
         CoreRT_Element_setValueFromAttachment(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -671,11 +818,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttributeParameterValue", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttributeParameterValue", this.Handle);
 
         CoreRT_Element_setValueFromAttributeParameterValue(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -686,11 +833,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleInfo", this.Handle);
 
         CoreRT_Element_setValueFromBasemapStyleInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -701,11 +848,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageInfo", this.Handle);
 
         CoreRT_Element_setValueFromBasemapStyleLanguageInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -719,11 +866,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageStrategy", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageStrategy", this.Handle);
 
         CoreRT_Element_setValueFromBasemapStyleLanguageStrategy(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -733,11 +880,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBeaconInfo", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBeaconInfo", this.Handle);
 
         CoreRT_Element_setValueFromBeaconInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -748,11 +895,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBookmark", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBookmark", this.Handle);
 
         CoreRT_Element_setValueFromBookmark(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -766,12 +913,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBool", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBool", this.Handle);
 
         // The native side takes the flag as a signed byte, with true as 1 and false as 0.
         CoreRT_Element_setValueFromBool(this, value == true ? (sbyte)1 : (sbyte)0, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -786,7 +933,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBuffer", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBuffer", this.Handle);
 
         // The length is taken once as an int and passed next to the pointer, so the native side
         // reads exactly value.Length bytes.
@@ -797,7 +944,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
         {
             CoreRT_Element_setValueFromBuffer(this, valuePtr, valueSize, &ByRefError);
 
-            RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
         }
         // This comes after the fixed block because the buffer no longer needs pinning, but the
         // wrapper must still live until the native call has returned.
@@ -809,11 +956,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromChartImage", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromChartImage", this.Handle);
 
         CoreRT_Element_setValueFromChartImage(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -824,11 +971,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClassBreak", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClassBreak", this.Handle);
 
         CoreRT_Element_setValueFromClassBreak(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -839,11 +986,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientReference", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientReference", this.Handle);
 
         CoreRT_Element_setValueFromClientReference(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -854,11 +1001,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientResponse", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientResponse", this.Handle);
 
         CoreRT_Element_setValueFromClientResponse(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -872,11 +1019,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityParameters", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityParameters", this.Handle);
 
         CoreRT_Element_setValueFromClosestFacilityParameters(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -887,11 +1034,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.InteropServices.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityResult", this.Handle);
+        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityResult", this.Handle);
 
         CoreRT_Element_setValueFromClosestFacilityResult(this, value, &ByRefError);
 
-        RuntimeCoreNet.InteropServices.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);

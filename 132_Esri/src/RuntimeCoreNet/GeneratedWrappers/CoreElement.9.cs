@@ -1,11 +1,160 @@
-using static Esri.ArcGISRuntime.Interop.RuntimeCoreApi;
 using System;
-using Esri.ArcGISRuntime.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     internal sealed partial class CoreElement : CoreWrapperBase
     {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGenerateLayerOption(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGenerateOfflineMapParameterOverrides(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGenerateOfflineMapParameters(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeoPackageFeatureTable(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeoPackageRaster(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeocodeResult(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeodatabase(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeodatabaseDeltaInfo(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeodatabaseFeatureTable(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeographicTransformationStep(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeometricEffect(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeometry(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeometryEditorElement(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeoprocessingFeatureSet(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeoprocessingParameter(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeoprocessingParameterInfo(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGeoprocessingParameters(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGraphic(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromGraphicsOverlay(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromHorizontalVerticalTransformationStep(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIAPConfiguration(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIAPCredential(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIAPTokenInfo(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIdInfo(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIdentifyGeometryEditorResult(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIdentifyGraphicsOverlayResult(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIdentifyLayerResult(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromImage(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromImageFrame(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromImageOverlay(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromIncident(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromInt16(nint thisHandle, short value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromInt32(nint thisHandle, int value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromInt64(nint thisHandle, long value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromInt8(nint thisHandle, sbyte value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromItemResourceCache(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromJob(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromJobMessage(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLGeometry(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLNode(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLSchema(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLSchemaData(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLSimpleField(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLTrack(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromKMLTrackElement(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLabelDefinition(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLabelStackSeparator(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLabelingInfo(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLayer(nint thisHandle, nint value, NativeError* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_Element_setValueFromLegendInfo(nint thisHandle, nint value, NativeError* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
         /// <summary>
         /// Stores a generate-layer option in this element by passing both wrappers to the native
         /// setter. Every SetValueFrom method in this file uses the same steps, and their order

@@ -181,6 +181,150 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Element_getValueAsDateTimeOffset")]
         private static partial long CoreRT_Element_getValueAsDateTimeOffset(System.IntPtr thisHandle, out int offsetHours, out int offsetMinutes, System.IntPtr* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Element_setValueFromDateTimeOffset(nint thisHandle, long unixMilliseconds, int offsetHours, int offsetMinutes, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromDateTimeOffset(long unixMilliseconds, int offsetHours, int offsetMinutes, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Element_setValueFromUnixMilliseconds(nint thisHandle, long value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromUnixMilliseconds(long value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Element_destroy(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_create(nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial CoreElementType CoreRT_Element_getObjectType(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Element_clear(nint thisHandle, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAggregateField(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAggregateGeoElement(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAggregationFeatureReduction(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAnalysis(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAnalysisOverlay(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAnnotationSublayer(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromArcGISCredential(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromArcGISFeatureTable(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromArcGISSublayer(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromArcGISTokenInfo(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromArcadeEvaluationResult(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromArray(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAttachment(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromAttributeParameterValue(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBasemapStyleInfo(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBasemapStyleLanguageInfo(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBasemapStyleLanguageStrategy(CoreBasemapStyleLanguageStrategy value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBeaconInfo(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBookmark(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBool(sbyte value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromBuffer(byte* param_pointer, int param_length, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromChartImage(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromClassBreak(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromClientReference(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromClientResponse(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromClosestFacilityParameters(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromClosestFacilityResult(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromClosestFacilityRoute(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromCodedValue(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromCodedValueDescription(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromColor(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromContingency(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromContingencyConstraintViolation(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromContingentValue(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromCostAttribute(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromDateOnly(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromDateTime(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromDatumTransformation(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromDictionary(nint value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Element_fromDictionarySymbolStyleConfiguration(nint value, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
 
         // Private constructor for when we already have a handle.

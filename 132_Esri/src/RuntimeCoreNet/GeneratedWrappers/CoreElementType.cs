@@ -74,6 +74,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         UtilityCategory = 66,
         UtilityElement = 67,
         Variant = 68,
-        WMSSublayer = 69
+        WMSSublayer = 69,
+        Field = 70,
+        GeometricEffect = 71,
+        FeatureQueryResult = 72,
+        FeatureCollectionTable = 73,
+        GraphicsOverlay = 74,
+        UtilityNetwork = 75
     }
 }

@@ -190,5 +190,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return result;
             }
         }
+
+        /// <summary>
+        /// Registers or clears the EnsurePortalItemHasRequestHandler callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetEnsurePortalItemHasRequestHandlerCallback(ICoreCallback_ExportVectorTilesJob_EnsurePortalItemHasRequestHandler? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate * unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateExportVectorTilesJob_EnsurePortalItemHasRequestHandler;
+                _weakEnsurePortalItemHasRequestHandlerCallback = new System.WeakReference<ICoreCallback_ExportVectorTilesJob_EnsurePortalItemHasRequestHandler>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakEnsurePortalItemHasRequestHandlerCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback", Handle);
+            CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.CoreTypes;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -79,6 +78,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern void CoreRT_Facility_setNetworkLocation(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe extern void CoreRT_Facility_setName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe extern double CoreRT_Facility_getAddedCost(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, nint* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe extern void CoreRT_Facility_setAddedCost(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, double addedCost, nint* outErrorHandle);
+
+
+
         #endregion Native imports
 
         #region Constructors and finalizer

@@ -27,6 +27,12 @@ internal sealed partial class CoreFacilityLayerDefinition : CoreWrapperBase, ICo
 
 	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
 	private static unsafe partial CoreInteropString CoreRT_FacilityLayerDefinition_toJSON(nint thisHandle, nint* outErrorHandle);
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial nint CoreRT_FacilityLayerDefinition_createWithProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string layerId, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string facilityIdField, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string nameField, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string siteIdField, nint* outErrorHandle);
+	[System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+	private static unsafe partial nint CoreRT_FacilityLayerDefinition_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
 
 
 	/// <summary>

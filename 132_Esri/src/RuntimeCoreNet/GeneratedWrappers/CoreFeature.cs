@@ -277,4 +277,31 @@ internal unsafe CoreFeatureObjectType ObjectType
 
         return __retVal;
     }
+
+        /// <summary>
+        /// Registers or clears the GeometryOrAttributesChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGeometryOrAttributesChangedCallback(ICoreCallback_Feature_Changed? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, CoreFeatureChangeType, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFeature_GeometryOrAttributesChanged;
+                _weakGeometryOrAttributesChangedCallback = new System.WeakReference<ICoreCallback_Feature_Changed>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGeometryOrAttributesChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometryOrAttributesChangedCallback", Handle);
+            CoreRT_Feature_setGeometryOrAttributesChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }

@@ -42,6 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_FeatureCollectionTable_setSymbolOverride(System.IntPtr thisHandle, System.IntPtr feature, System.IntPtr symbol, System.IntPtr* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_FeatureCollectionTable_setTitle(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
 
         private CoreFeatureCollectionTable(System.IntPtr handle) : base(handle)
         {

@@ -22,6 +22,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_FeatureFenceParameters_setAreaOfInterest(System.IntPtr thisHandle, System.IntPtr value, System.IntPtr* outErrorHandle);
+        [System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_FeatureFenceParameters_setWhereClause(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
 
         private CoreFeatureFenceParameters(System.IntPtr handle) : base(handle)
         {

@@ -168,6 +168,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 
 	[LibraryImport(CoreLibrary)]
 	private static unsafe partial nint CoreRT_FeatureTable_updateFeatures(nint thisHandle, nint features, nint* outErrorHandle);
+	[LibraryImport(CoreLibrary)]
+	private static unsafe partial void CoreRT_FeatureTable_setDisplayName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
 
 	/// <summary>
 	/// Asks native code for the instance id and registers this wrapper. Used when the id is not yet

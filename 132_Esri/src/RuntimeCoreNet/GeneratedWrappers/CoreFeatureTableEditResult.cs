@@ -1,6 +1,3 @@
-using RuntimeCore.Net.ErrorHandling;
-using RuntimeCore.Net.Internal.CoreTypes;
-using RuntimeCore.Net.RuntimeInterop;
 using System;
 
 #nullable enable

@@ -82,6 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr thisHandle,
             CoreFenceRuleType value,
             IntPtr* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static extern unsafe nint CoreRT_FenceGeotrigger_createWithFeedRuleFenceMessageExpressionAndName(nint feed, CoreFenceRuleType ruleType, nint fenceParameters, nint messageExpression, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+
 
         //
         // Generated native wrapper constructor for CoreFenceGeotrigger

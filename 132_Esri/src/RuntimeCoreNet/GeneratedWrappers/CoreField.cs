@@ -6,32 +6,68 @@ namespace RuntimeCoreNet.GeneratedWrappers
 {
     internal sealed partial class CoreField : CoreWrapperBase
     {
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_Field_destroy(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_Field_getAlias(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial nint CoreRT_Field_getDomain(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial sbyte CoreRT_Field_getEditable(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial CoreFieldType CoreRT_Field_getFieldType(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial int CoreRT_Field_getLength(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_Field_getName(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial sbyte CoreRT_Field_getNullable(nint thisHandle, nint* outErrorHandle);
 
-        [NetInterop.LibraryImport(Interop.DllName)]
+        [NetInterop.LibraryImport(Interop.Dll)]
         private static unsafe partial CoreInteropString CoreRT_Field_toJSON(nint thisHandle, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createWith(CoreFieldType fieldType, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, int length, nint domain, sbyte isEditable, sbyte isNullable, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createBigInt([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createDate([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createDateOnly([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createDouble([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createFloat([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createLongInt([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createShortInt([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, int length, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createTimeOnly([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_createTimestampOffset([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string alias, nint* outErrorHandle);
+        [NetInterop.LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_Field_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
+
+
+
+
+
+
+
+
+
+
 
         
         /// <summary>

@@ -50,6 +50,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_FieldDescription_setNullable", ExactSpelling = true)]
         private static extern unsafe void CoreRT_FieldDescription_setNullable(nint thisHandle, sbyte value, nint* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static unsafe extern nint CoreRT_FieldDescription_createWithNameAndType([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, CoreFieldType fieldType, nint* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static unsafe extern void CoreRT_FieldDescription_setAlias(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static unsafe extern void CoreRT_FieldDescription_setDomainName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static unsafe extern void CoreRT_FieldDescription_setName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
+
+
 
         /// <summary>
         /// Binds the wrapper to an existing native handle. The factory methods use it, and so does
@@ -137,7 +149,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Runs after Dispose and after the trace end, so the failure is already logged and
             // cleanup has already run when this throws. A zero error handle passes without
             // throwing.
-            Interop.CheckError(errorHandle, throwOnError: true);
+            Interop.CheckError(errorHandle, throwOnFailure: true);
         }
 
         /// <summary>
@@ -159,7 +171,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Checked only after tracing, so a failed call is still recorded. When this
                 // throws, the converted string is discarded.
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -170,7 +182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setAlias(Handle, Interop.PassStringToCore(value), &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -183,7 +195,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string ret = Interop.ConvertString(CoreRT_FieldDescription_getDomainName(Handle, &errorHandle));
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -194,7 +206,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setDomainName(Handle, Interop.PassStringToCore(value), &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -208,7 +220,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool ret = CoreRT_FieldDescription_getEditable(Handle, &errorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -220,7 +232,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setEditable(Handle, value ? (sbyte)1 : (sbyte)0, &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -233,7 +245,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreFieldType ret = CoreRT_FieldDescription_getFieldType(Handle, &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -244,7 +256,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setFieldType(Handle, value, &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -257,7 +269,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 int ret = CoreRT_FieldDescription_getLength(Handle, &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -270,7 +282,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setLength(Handle, value, &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -283,7 +295,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string ret = Interop.ConvertString(CoreRT_FieldDescription_getName(Handle, &errorHandle));
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -294,7 +306,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setName(Handle, Interop.PassStringToCore(value), &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -307,7 +319,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool ret = CoreRT_FieldDescription_getNullable(Handle, &errorHandle) != 0;
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
             }
 
@@ -318,7 +330,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_FieldDescription_setNullable(Handle, value ? (sbyte)1 : (sbyte)0, &errorHandle);
                 InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorHandle, throwOnError: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
     }

@@ -430,6 +430,114 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(out_error_handle, true);
         }
 
-    }
+    
+        /// <summary>
+        /// Registers or clears the IsEditableChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsEditableChangedCallback(ICoreCallback_FieldFormElement_IsEditableChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl] <IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFieldFormElement_IsEditableChanged;
+                _weakIsEditableChangedCallback = new System.WeakReference<ICoreCallback_FieldFormElement_IsEditableChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsEditableChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsEditableChangedCallback", Handle);
+            CoreRT_FieldFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the IsRequiredChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsRequiredChangedCallback(ICoreCallback_FieldFormElement_IsRequiredChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl] <IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFieldFormElement_IsRequiredChanged;
+                _weakIsRequiredChangedCallback = new System.WeakReference<ICoreCallback_FieldFormElement_IsRequiredChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsRequiredChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsRequiredChangedCallback", Handle);
+            CoreRT_FieldFormElement_setIsRequiredChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ValidationErrorsChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetValidationErrorsChangedCallback(ICoreCallback_FieldFormElement_ValidationErrorsChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl] <IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFieldFormElement_ValidationErrorsChanged;
+                _weakValidationErrorsChangedCallback = new System.WeakReference<ICoreCallback_FieldFormElement_ValidationErrorsChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakValidationErrorsChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValidationErrorsChangedCallback", Handle);
+            CoreRT_FieldFormElement_setValidationErrorsChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ValueChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetValueChangedCallback(ICoreCallback_FieldFormElement_ValueChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl] <IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFieldFormElement_ValueChanged;
+                _weakValueChangedCallback = new System.WeakReference<ICoreCallback_FieldFormElement_ValueChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakValueChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValueChangedCallback", Handle);
+            CoreRT_FieldFormElement_setValueChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 
 }

@@ -168,5 +168,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the IsPausedChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsPausedChangedCallback(ICoreCallback_FileRequest_IsPausedChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFileRequest_IsPausedChanged;
+                _weakIsPausedChangedCallback = new System.WeakReference<ICoreCallback_FileRequest_IsPausedChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsPausedChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setIsPausedChangedCallback", Handle);
+            CoreRT_FileRequest_setIsPausedChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

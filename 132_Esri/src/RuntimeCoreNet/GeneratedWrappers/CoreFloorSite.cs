@@ -4,8 +4,6 @@ using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime;
 using System.Security;
-using Esri.ArcGISRuntime.Core.Callbacks;
-using Esri.ArcGISRuntime.RuntimeC;
 #pragma warning disable
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -88,7 +88,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getHasErrors", Handle);
                 // The native flag arrives as an sbyte, and any non-zero value reads as true.
                 var result = CoreRT_GenerateOfflineMapResult_getHasErrors(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Otherwise it
                 // could be finalized and its handle destroyed while the engine is still reading
                 // it.

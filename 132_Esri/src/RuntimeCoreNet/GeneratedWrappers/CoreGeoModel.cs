@@ -892,5 +892,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
+
+        /// <summary>
+        /// Registers or clears the BasemapChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetBasemapChangedCallback(ICoreCallback_GeoModel_BasemapChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeoModel_BasemapChanged;
+                _weakBasemapChangedCallback = new System.WeakReference<ICoreCallback_GeoModel_BasemapChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakBasemapChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBasemapChangedCallback", Handle);
+            CoreRT_GeoModel_setBasemapChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

@@ -200,7 +200,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setCategories", Handle);
                 // The vector is passed as its native handle.
                 CoreRT_GeocodeParameters_setCategories(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The caller's vector is kept alive too. Its finalizer must not destroy the handle
                 // the setter is still reading.
@@ -221,7 +221,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The native string is converted inside the traced window, so the logged duration
                 // includes the conversion.
                 var result = Interop.ConvertString(CoreRT_GeocodeParameters_getCountryCode(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -234,7 +234,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The string goes through Interop.PassStringToCore before the native call. No
                 // format check on the code is made in this wrapper.
                 NativeSetCountryCode(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -251,7 +251,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getForStorage", Handle);
                 // The stored flag is an sbyte, and any non-zero value reads as true.
                 var result = CoreRT_GeocodeParameters_getForStorage(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -264,7 +264,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The bool is written explicitly as 1 or 0 to match the sbyte the getter reads
                 // back.
                 CoreRT_GeocodeParameters_setForStorage(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -280,7 +280,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint errorInfoHandle;
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getMaxResults", Handle);
                 var result = CoreRT_GeocodeParameters_getMaxResults(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -293,7 +293,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The value is passed through unchanged. This wrapper has no range check, so any
                 // limit the engine applies surfaces only through CheckError.
                 CoreRT_GeocodeParameters_setMaxResults(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -309,7 +309,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint errorInfoHandle;
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getMinScore", Handle);
                 var result = CoreRT_GeocodeParameters_getMinScore(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -322,7 +322,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The score is passed through unchanged. Any bound the engine enforces is reported
                 // only through CheckError.
                 CoreRT_GeocodeParameters_setMinScore(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -339,7 +339,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getOutputLanguageCode", Handle);
                 // Converted before EndNativeCall, as with CountryCode.
                 var result = Interop.ConvertString(CoreRT_GeocodeParameters_getOutputLanguageCode(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -351,7 +351,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setOutputLanguageCode", Handle);
                 // Same string path as the CountryCode setter.
                 NativeSetOutputLanguageCode(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -368,7 +368,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getOutputSpatialReference", Handle);
                 var result = CoreRT_GeocodeParameters_getOutputSpatialReference(this, &errorInfoHandle);
                 // Unlike the scalar getters, this one records the returned handle in the trace.
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
                 var ret = CoreSpatialReference.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -381,7 +381,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setOutputSpatialReference", Handle);
                 // The spatial reference is passed as its native handle.
                 CoreRT_GeocodeParameters_setOutputSpatialReference(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Both wrappers stay reachable until the call returns, so neither handle can be
                 // destroyed mid-call.
@@ -402,7 +402,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getPreferredSearchLocation", Handle);
                 var result = CoreRT_GeocodeParameters_getPreferredSearchLocation(this, &errorInfoHandle);
                 // The returned point handle is traced before wrapping.
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
                 var ret = CorePoint.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -415,7 +415,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setPreferredSearchLocation", Handle);
                 // The point is passed as its native handle.
                 CoreRT_GeocodeParameters_setPreferredSearchLocation(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Keeps the point's handle valid for the length of the native call.
                 GC.KeepAlive(value);
@@ -434,7 +434,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint errorInfoHandle;
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getResultAttributeNames", Handle);
                 var result = CoreRT_GeocodeParameters_getResultAttributeNames(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
                 // The attribute-name vector is wrapped like Categories.
                 var ret = CoreVector.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -447,7 +447,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint errorInfoHandle;
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setResultAttributeNames", Handle);
                 CoreRT_GeocodeParameters_setResultAttributeNames(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The vector must outlive the native call that reads its handle.
                 GC.KeepAlive(value);
@@ -466,7 +466,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint errorInfoHandle;
                 var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getSearchArea", Handle);
                 var result = CoreRT_GeocodeParameters_getSearchArea(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
                 // Returned as CoreGeometry, the base type, whatever geometry was stored.
                 var ret = CoreGeometry.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -481,7 +481,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // This wrapper does not check the geometry type. Any rejection by the engine
                 // surfaces through CheckError below.
                 CoreRT_GeocodeParameters_setSearchArea(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, returnedHandle: System.IntPtr.Zero, errorHandler: errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Keeps the geometry's handle valid until the setter returns.
                 GC.KeepAlive(value);

@@ -1094,5 +1094,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
+
+        /// <summary>
+        /// Registers or clears the TransactionStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTransactionStatusChangedCallback(ICoreCallback_Geodatabase_TransactionStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeodatabase_TransactionStatusChanged;
+                _weakTransactionStatusChangedCallback = new System.WeakReference<ICoreCallback_Geodatabase_TransactionStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTransactionStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setTransactionStatusChangedCallback", Handle);
+            CoreRT_Geodatabase_setTransactionStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

@@ -1,5 +1,4 @@
 #nullable enable
-using Esri.ArcGISRuntime.LicensingSupport;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
-using static Esri.ArcGISRuntime.VersionInfo;
 #pragma warning disable 1591
 
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -46,7 +45,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeometricEffect result;
             switch (objectType)
             {
-                case CoreGeometricEffectType.Dash:
+                case CoreGeometricEffectType.DashGeometricEffect:
                     result = CoreDashGeometricEffect.PrivateCreateFromHandleInternal_CoreDashGeometricEffect(ptr);
                     break;
                 default:

@@ -1098,5 +1098,221 @@ InteropTrace.Log.EndCallback(__key);
 		}
 
 #endregion AUTOGEN-API WRAPPER
-	}
+	
+        /// <summary>
+        /// Registers or clears the SnapChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetSnapChangedCallback(ICoreCallback_GeometryEditor_SnapChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_SnapChanged;
+                _weakSnapChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_SnapChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSnapChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSnapChangedCallback", Handle);
+            CoreRT_GeometryEditor_setSnapChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the SelectedElementChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetSelectedElementChangedCallback(ICoreCallback_GeometryEditor_SelectedElementChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_SelectedElementChanged;
+                _weakSelectedElementChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_SelectedElementChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakSelectedElementChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSelectedElementChangedCallback", Handle);
+            CoreRT_GeometryEditor_setSelectedElementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the PickedUpElementChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetPickedUpElementChangedCallback(ICoreCallback_GeometryEditor_PickedUpElementChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_PickedUpElementChanged;
+                _weakPickedUpElementChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_PickedUpElementChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakPickedUpElementChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setPickedUpElementChangedCallback", Handle);
+            CoreRT_GeometryEditor_setPickedUpElementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the IsStartedChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsStartedChangedCallback(ICoreCallback_GeometryEditor_IsStartedChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_IsStartedChanged;
+                _weakIsStartedChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_IsStartedChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsStartedChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setIsStartedChangedCallback", Handle);
+            CoreRT_GeometryEditor_setIsStartedChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the HoveredElementChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetHoveredElementChangedCallback(ICoreCallback_GeometryEditor_HoveredElementChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_HoveredElementChanged;
+                _weakHoveredElementChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_HoveredElementChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakHoveredElementChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setHoveredElementChangedCallback", Handle);
+            CoreRT_GeometryEditor_setHoveredElementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the GeometryChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGeometryChangedCallback(ICoreCallback_GeometryEditor_GeometryChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_GeometryChanged;
+                _weakGeometryChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_GeometryChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGeometryChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setGeometryChangedCallback", Handle);
+            CoreRT_GeometryEditor_setGeometryChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CanUndoChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCanUndoChangedCallback(ICoreCallback_GeometryEditor_CanUndoChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_CanUndoChanged;
+                _weakCanUndoChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_CanUndoChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCanUndoChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setCanUndoChangedCallback", Handle);
+            CoreRT_GeometryEditor_setCanUndoChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CanRedoChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCanRedoChangedCallback(ICoreCallback_GeometryEditor_CanRedoChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeometryEditor_CanRedoChanged;
+                _weakCanRedoChangedCallback = new System.WeakReference<ICoreCallback_GeometryEditor_CanRedoChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCanRedoChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setCanRedoChangedCallback", Handle);
+            CoreRT_GeometryEditor_setCanRedoChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

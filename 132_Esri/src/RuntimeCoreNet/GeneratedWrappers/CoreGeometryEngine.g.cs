@@ -188,6 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_GeometryEngine_within")]
         private static unsafe partial sbyte CoreRT_GeometryEngine_within(nint geometry1, nint geometry2, nint* outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial sbyte CoreRT_GeometryEngine_relate(nint geometry1, nint geometry2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string relation, nint* outErrorHandle);
+
         
         static CoreGeometryEngine() {
             global::Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper();

@@ -1,6 +1,22 @@
 namespace RuntimeCoreNet.GeneratedWrappers {
     // GeoprocessingDataFile
     internal partial class CoreGeoprocessingDataFile : CoreGeoprocessingParameter {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_GeoprocessingDataFile_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_GeoprocessingDataFile_fetchFileAsync(nint global, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string filePath, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_GeoprocessingDataFile_setURL(nint global, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_GeoprocessingDataFile_setInputFilePath(nint global, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_GeoprocessingDataFile_setUploadId(nint global, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
+
+
+
+
         // Dll imports for constructors/destructors
         // Dll imports for methods
         // Dll imports to marshal inputs and outputs via pointers

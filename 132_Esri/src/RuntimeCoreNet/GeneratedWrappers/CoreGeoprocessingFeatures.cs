@@ -31,6 +31,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeoprocessingFeatures_setFeatures")]
         private static unsafe partial void CoreRT_GeoprocessingFeatures_setFeatures(nint thisHandle, nint value, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_GeoprocessingFeatures_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_GeoprocessingFeatures_setURL(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 
         /// <summary>
         /// Wraps an existing handle without creating a native object. The public constructors chain

@@ -40,6 +40,12 @@ internal static extern unsafe void CoreRT_GeoprocessingRaster_setFormat_PInvoke(
   nint __thisHandle_native,
   byte* __value_native,
   nint* __outErrorHandle_native);
+[DllImport("RuntimeCoreNet200_8_2.dll", SetLastError = false, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true)]
+internal static unsafe extern nint CoreRT_GeoprocessingRaster_createWithURLAndFormat([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string format, nint* outErrorHandle);
+[DllImport("RuntimeCoreNet200_8_2.dll", SetLastError = false, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true)]
+internal static unsafe extern void CoreRT_GeoprocessingRaster_setFormat(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 
 #endregion
 

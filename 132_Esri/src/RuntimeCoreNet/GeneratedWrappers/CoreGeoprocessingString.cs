@@ -39,6 +39,12 @@ internal static extern unsafe void CoreRT_GeoprocessingString_setValue_PInvoke(
   nint __thisHandle_native,
   byte* __value_native,
   nint* __outErrorHandle_native);
+[DllImport("RuntimeCoreNet200_8_2.dll", SetLastError = false, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true)]
+internal static unsafe extern nint CoreRT_GeoprocessingString_createWithValue([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+[DllImport("RuntimeCoreNet200_8_2.dll", SetLastError = false, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true)]
+internal static unsafe extern void CoreRT_GeoprocessingString_setValue(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 
 #endregion
 

@@ -264,7 +264,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeotrigger derivedNative;
             switch (getObjectTypePropValue)
             {
-                case CoreGeotriggerType.CoreFenceGeotrigger:
+                case CoreGeotriggerType.FenceGeotrigger:
                 // The id already read is handed on so the derived wrapper does not query it again.
                 derivedNative = CoreFenceGeotrigger.PrivateCreateFromHandleInternal_CoreFenceGeotrigger(ptr, id);
                 break;

@@ -69,7 +69,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeotriggerFeed derivedNative;
             switch (getObjectTypePropValue)
             {
-                case CoreGeotriggerFeedType.CoreLocationGeotriggerFeed:
+                case CoreGeotriggerFeedType.LocationGeotriggerFeed:
                 derivedNative = CoreLocationGeotriggerFeed.PrivateCreateFromHandleInternal_CoreLocationGeotriggerFeed(ptr);
                 break;
 

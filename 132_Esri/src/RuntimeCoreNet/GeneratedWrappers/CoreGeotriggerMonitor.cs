@@ -478,5 +478,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
+
+        /// <summary>
+        /// Registers or clears the GeotriggerNotificationEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGeotriggerNotificationEventCallback(ICoreCallback_GeotriggerMonitor_Notification? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateGeotriggerMonitor_GeotriggerNotificationEvent;
+                _weakGeotriggerNotificationEventCallback = new System.WeakReference<ICoreCallback_GeotriggerMonitor_Notification>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGeotriggerNotificationEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerMonitor_setGeotriggerNotificationEventCallback", Handle);
+            CoreRT_GeotriggerMonitor_setGeotriggerNotificationEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

@@ -176,7 +176,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(thrownExceptionHandle, true, default(GCHandle));
             // Fence is the only supported type. Any other type throws NotSupportedException, and
             // the handle is left unwrapped.
-            if (objectType == CoreGeotriggerNotificationInfoType.Fence)
+            if (objectType == CoreGeotriggerNotificationInfoType.FenceGeotriggerNotificationInfo)
             {
                 retVal = CoreFenceGeotriggerNotificationInfo.PrivateCreateFromHandleInternal_CoreFenceGeotriggerNotificationInfo(ptr);
             }

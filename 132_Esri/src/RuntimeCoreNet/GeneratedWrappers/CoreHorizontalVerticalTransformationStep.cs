@@ -82,6 +82,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
 #if NETCOREAPP
        [LibraryImport(Interop.Dll)]
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_isEqual(nint thisHandle, nint rightHorizontalVerticalTransformationStep, nint* outErrorHandle);
+       [LibraryImport(Interop.Dll)]
+       private static unsafe partial nint CoreRT_HorizontalVerticalTransformationStep_createWithWKText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string wkText, nint* outErrorHandle);
+
 #else
        private static extern unsafe sbyte CoreRT_HorizontalVerticalTransformationStep_isEqual(nint thisHandle, nint rightHorizontalVerticalTransformationStep, nint* outErrorHandle);
 #endif

@@ -7,10 +7,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Diagnostics.CodeAnalysis;
-using Windows.UI.Core;
-using Windows.Graphics.Display;
 using Microsoft.Win32;
-using RuntimeCoreNet.GeneratedInterfaces;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -44,13 +41,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// internal, so they can be called from elsewhere in this assembly.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageFrame_createWithURI", ExactSpelling = true)]
-        internal static extern IntPtr CoreRT_ImageFrame_createWithURI(byte* uri, IntPtr* outErrorHandle);
+        internal static extern IntPtr CoreRT_ImageFrame_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, IntPtr* outErrorHandle);
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageFrame_createWithURIEnvelope", ExactSpelling = true)]
-        internal static extern IntPtr CoreRT_ImageFrame_createWithURIEnvelope(byte* uri, IntPtr extent, IntPtr* outErrorHandle);
+        internal static extern IntPtr CoreRT_ImageFrame_createWithURIEnvelope([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, IntPtr extent, IntPtr* outErrorHandle);
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageFrame_createWithURIPolygon", ExactSpelling = true)]
-        internal static extern IntPtr CoreRT_ImageFrame_createWithURIPolygon(byte* uri, IntPtr quadrilateral, IntPtr* outErrorHandle);
+        internal static extern IntPtr CoreRT_ImageFrame_createWithURIPolygon([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, IntPtr quadrilateral, IntPtr* outErrorHandle);
         
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageFrame_createWithImageEnvelope")]
         private static partial IntPtr CoreRT_ImageFrame_createWithImageEnvelope(IntPtr image, IntPtr extent, IntPtr* outErrorHandle);
@@ -476,6 +473,60 @@ namespace RuntimeCoreNet.GeneratedWrappers
             
             Interop.CheckError(__outErrorHandle);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_setDoneLoadingCallback", Handle);
+            CoreRT_ImageFrame_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_setLoadStatusChangedCallback", Handle);
+            CoreRT_ImageFrame_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 
 } // RuntimeCoreNet.GeneratedWrappers

@@ -5,10 +5,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Diagnostics.CodeAnalysis;
-using Windows.UI.Core;
-using Windows.Graphics.Display;
 using Microsoft.Win32;
-using RuntimeCoreNet.GeneratedInterfaces;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

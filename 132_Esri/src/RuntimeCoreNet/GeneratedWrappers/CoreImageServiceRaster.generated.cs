@@ -83,7 +83,7 @@ public unsafe string URL
     long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getURL", Handle);
     CoreInteropString _nativeRetVal = CoreRT_ImageServiceRaster_getURL(this, &__outErrorHandle);
     // The native string is converted before the trace entry is closed and before the error check.
-    string _retVal = Interop.ConvertString(in _nativeRetVal);
+    string _retVal = Interop.ConvertString(_nativeRetVal);
     InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
     // Keeps this wrapper reachable until the native call has returned, so its handle cannot be
     // released while native code is using it.

@@ -267,5 +267,59 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
     System.GC.KeepAlive(userDefinedError);
     Interop.CheckError(__outErrorHandle, true);
 }
+
+        /// <summary>
+        /// Registers or clears the CancelTileRequest callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCancelTileRequestCallback(ICoreCallback_Layer_Tile? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateImageTiledLayer_CancelTileRequest;
+                _weakCancelTileRequestCallback = new System.WeakReference<ICoreCallback_Layer_Tile>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCancelTileRequestCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setCancelTileRequestCallback", Handle);
+            CoreRT_ImageTiledLayer_setCancelTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the TileRequest callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTileRequestCallback(ICoreCallback_Layer_Tile? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateImageTiledLayer_TileRequest;
+                _weakTileRequestCallback = new System.WeakReference<ICoreCallback_Layer_Tile>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTileRequestCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileRequestCallback", Handle);
+            CoreRT_ImageTiledLayer_setTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

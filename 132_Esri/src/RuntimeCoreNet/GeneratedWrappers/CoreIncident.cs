@@ -16,100 +16,100 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// means an error. Members pass the wrapper where an IntPtr is expected, which compiles
         /// only through an implicit conversion to its handle.
         /// </summary>
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern IntPtr CoreRT_Incident_createWithPoint(IntPtr point, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_destroy(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern CoreCurbApproach CoreRT_Incident_getCurbApproach(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern double CoreRT_Incident_getCurrentBearing(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern double CoreRT_Incident_getCurrentBearingTolerance(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern double CoreRT_Incident_getDistanceToNetworkLocation(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern IntPtr CoreRT_Incident_getGeometry(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern double CoreRT_Incident_getImpedanceCutoff(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern int CoreRT_Incident_getIncidentId(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern CoreLocationStatus CoreRT_Incident_getLocationStatus(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern CoreInteropString CoreRT_Incident_getName(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern double CoreRT_Incident_getNavigationLatency(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern double CoreRT_Incident_getNavigationSpeed(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern IntPtr CoreRT_Incident_getNetworkLocation(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern int CoreRT_Incident_getTargetFacilityCount(IntPtr thisHandle, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setCurbApproach(IntPtr thisHandle, CoreCurbApproach value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setCurrentBearing(IntPtr thisHandle, double value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setCurrentBearingTolerance(IntPtr thisHandle, double value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setImpedanceCutoff(IntPtr thisHandle, double value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setIncidentId(IntPtr thisHandle, int value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setNavigationLatency(IntPtr thisHandle, double value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setNavigationSpeed(IntPtr thisHandle, double value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setNetworkLocation(IntPtr thisHandle, IntPtr value, out IntPtr outErrorHandle);
 
-        [DllImport(CoreNative.DLLNAME, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl)]
         private static extern void CoreRT_Incident_setTargetFacilityCount(IntPtr thisHandle, int value, out IntPtr outErrorHandle);
 
         /// <summary>
         /// Strings cross into native code as byte arrays produced by Interop.PassStringToCore, not
         /// as marshalled .NET strings.
         /// </summary>
-        [DllImport(CoreNative.DLLNAME, SetLastError = false, CallingConvention = CallingConvention.Cdecl)]
-        internal extern static double CoreRT_Incident_getAddedCost(IntPtr __thisHandle_native, byte[] __attributeName_native, out IntPtr __outErrorHandle_native);
+        [DllImport(Interop.Dll, SetLastError = false, CallingConvention = CallingConvention.Cdecl)]
+        internal extern static double CoreRT_Incident_getAddedCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, out IntPtr __outErrorHandle_native);
 
-        [DllImport(CoreNative.DLLNAME, SetLastError = false, CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void CoreRT_Incident_setAddedCost(IntPtr __thisHandle_native, byte[] __attributeName_native, double __addedCost_native, out IntPtr __outErrorHandle_native);
+        [DllImport(Interop.Dll, SetLastError = false, CallingConvention = CallingConvention.Cdecl)]
+        internal extern static void CoreRT_Incident_setAddedCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, double __addedCost_native, out IntPtr __outErrorHandle_native);
 
-        [DllImport(CoreNative.DLLNAME, SetLastError = false, CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void CoreRT_Incident_setName(IntPtr __thisHandle_native, byte[] __value_native, out IntPtr __outErrorHandle_native);
+        [DllImport(Interop.Dll, SetLastError = false, CallingConvention = CallingConvention.Cdecl)]
+        internal extern static void CoreRT_Incident_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, out IntPtr __outErrorHandle_native);
 
         private CoreIncident(IntPtr handle)
             : base(handle) {
         }
 
-        protected override void PrivateDestroyHandle(out IntPtr errorInfoHandle) {
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_destroy", Handle);
             // The handle is still logged after destruction, so the trace can pair this destroy
             // with the call that began it.
-            CoreRT_Incident_destroy(this, out errorInfoHandle);
+            CoreRT_Incident_destroy(this, out *errorInfoHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 

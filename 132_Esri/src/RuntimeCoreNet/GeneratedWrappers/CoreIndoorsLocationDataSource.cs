@@ -3,6 +3,13 @@ using System.Runtime.InteropServices;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
     internal sealed partial class CoreIndoorsLocationDataSource : CoreLocationDataSource {
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern nint CoreRT_IndoorsLocationDataSource_createWithPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string databasePath, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport(Interop.Dll)]
+        private static unsafe extern void CoreRT_IndoorsLocationDataSource_pushiBeaconReading(nint thisHandle, nint timestamp, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, int rssi, nint* outErrorHandle);
+
+
+
 
         /// <summary>
         /// Listeners are held through weak references, so registering one does not keep it alive.
@@ -675,5 +682,140 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             Interop.CheckError(error, true);
 
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the MessageReceived callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetMessageReceivedCallback(ICoreCallback_IndoorsLocationDataSource_MessageReceived? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateIndoorsLocationDataSource_MessageReceived;
+                _weakMessageReceivedCallback = new System.WeakReference<ICoreCallback_IndoorsLocationDataSource_MessageReceived>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakMessageReceivedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setMessageReceivedCallback", Handle);
+            CoreRT_IndoorsLocationDataSource_setMessageReceivedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RequestDisableSensor callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRequestDisableSensorCallback(ICoreCallback_IndoorsLocationDataSource_DisableSensorRequest? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreSensorType, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateIndoorsLocationDataSource_RequestDisableSensor;
+                _weakRequestDisableSensorCallback = new System.WeakReference<ICoreCallback_IndoorsLocationDataSource_DisableSensorRequest>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRequestDisableSensorCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setRequestDisableSensorCallback", Handle);
+            CoreRT_IndoorsLocationDataSource_setRequestDisableSensorCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RequestEnableSensor callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRequestEnableSensorCallback(ICoreCallback_IndoorsLocationDataSource_EnableSensorRequest? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreSensorType, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateIndoorsLocationDataSource_RequestEnableSensor;
+                _weakRequestEnableSensorCallback = new System.WeakReference<ICoreCallback_IndoorsLocationDataSource_EnableSensorRequest>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRequestEnableSensorCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setRequestEnableSensorCallback", Handle);
+            CoreRT_IndoorsLocationDataSource_setRequestEnableSensorCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the StartFinished callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetStartFinishedCallback(ICoreCallback_IndoorsLocationDataSource_StartFinished? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateIndoorsLocationDataSource_StartFinished;
+                _weakStartFinishedCallback = new System.WeakReference<ICoreCallback_IndoorsLocationDataSource_StartFinished>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakStartFinishedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setStartFinishedCallback", Handle);
+            CoreRT_IndoorsLocationDataSource_setStartFinishedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the WarningChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetWarningChangedCallback(ICoreCallback_IndoorsLocationDataSource_WarningChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateIndoorsLocationDataSource_WarningChanged;
+                _weakWarningChangedCallback = new System.WeakReference<ICoreCallback_IndoorsLocationDataSource_WarningChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakWarningChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setWarningChangedCallback", Handle);
+            CoreRT_IndoorsLocationDataSource_setWarningChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -68,7 +68,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe CoreInteropString CoreRT_Job_toJSON(global::System.IntPtr thisHandle,IntPtr* outErrorHandle);	// public unsafe string ToJSON()
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        internal static extern unsafe IntPtr CoreRT_Job_fromJSON(byte* __json_native,IntPtr* __outErrorHandle_native);        // public static unsafe CoreJob FromJSON(string json)
+        internal static extern unsafe IntPtr CoreRT_Job_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? __json_native,IntPtr* __outErrorHandle_native);        // public static unsafe CoreJob FromJSON(string json)
 
 	#endregion (imported Native methods)
 
@@ -642,7 +642,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorHandle;
             long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_fromJSON", IntPtr.Zero);
             // A null json is allowed by the signature and passed on to the native side as it is.
-            byte* json_native = Interop.PassStringToCore(json);
+            var json_native = Interop.PassStringToCore(json);
             var resultPtr = CoreRT_Job_fromJSON(json_native, &errorHandle);
             InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
 
@@ -693,6 +693,114 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return retVal!;
         }
         #endregion (Methods and corresponding async methods)
-    }
+    
+        /// <summary>
+        /// Registers or clears the JobDone callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetJobDoneCallback(ICoreCallback_Job_JobDone? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr,void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateJob_JobDone;
+                _weakJobDoneCallback = new System.WeakReference<ICoreCallback_Job_JobDone>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakJobDoneCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setJobDoneCallback", Handle);
+            CoreRT_Job_setJobDoneCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the MessageAdded callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetMessageAddedCallback(ICoreCallback_Job_MessageAdded? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr,IntPtr,void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateJob_MessageAdded;
+                _weakMessageAddedCallback = new System.WeakReference<ICoreCallback_Job_MessageAdded>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakMessageAddedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setMessageAddedCallback", Handle);
+            CoreRT_Job_setMessageAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ProgressChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetProgressChangedCallback(ICoreCallback_Job_ProgressChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr,void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateJob_ProgressChanged;
+                _weakProgressChangedCallback = new System.WeakReference<ICoreCallback_Job_ProgressChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakProgressChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setProgressChangedCallback", Handle);
+            CoreRT_Job_setProgressChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the StatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetStatusChangedCallback(ICoreCallback_Job_StatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr,CoreJobStatus,void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateJob_StatusChanged;
+                _weakStatusChangedCallback = new System.WeakReference<ICoreCallback_Job_StatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setStatusChangedCallback", Handle);
+            CoreRT_Job_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }
 #nullable disable

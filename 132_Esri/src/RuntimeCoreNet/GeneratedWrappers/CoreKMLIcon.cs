@@ -62,6 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLIcon_setViewRefreshTime", ExactSpelling = true)]
         private static extern unsafe void CoreRT_KMLIcon_setViewRefreshTime(IntPtr thisHandle, ulong value, IntPtr* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static extern unsafe nint CoreRT_KMLIcon_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint* outErrorHandle);
+
 
 
         /// <summary>

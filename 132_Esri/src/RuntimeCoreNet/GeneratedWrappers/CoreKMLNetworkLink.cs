@@ -117,13 +117,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// constructor handles.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLNetworkLink_createWithURI", ExactSpelling=true)]
-        internal static unsafe extern System.IntPtr CoreRT_KMLNetworkLink_createWithURI(System.Byte* __source_native, System.IntPtr* __outErrorHandle_native);
+        internal static unsafe extern System.IntPtr CoreRT_KMLNetworkLink_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __source_native, System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// The setter takes the same byte-pointer string form as createWithURI.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLNetworkLink_setURI", ExactSpelling=true)]
-        internal static unsafe extern void CoreRT_KMLNetworkLink_setURI(System.IntPtr __thisHandle_native, System.Byte* __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static unsafe extern void CoreRT_KMLNetworkLink_setURI(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
         #endregion
         /// <summary>Initializes a new instance of the <see cref="CoreKMLNetworkLink"/> class.</summary>
         /// <param name='handle'>Handle to an existing native instance. Takes ownership of the instance. Must not be 0.</param>
@@ -153,7 +153,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // reused. This keeps one managed object per native instance. If the entry is
                 // missing or is not a CoreKMLNetworkLink, the as-cast yields null and a fresh
                 // wrapper is built.
-                result = ((CoreWrapperBase.FromReferenceTable(handle, instanceId) as CoreKMLNetworkLink) ?? new CoreKMLNetworkLink(handle, instanceId));
+                result = ((CoreKMLNode.FromReferenceTable(handle, instanceId) as CoreKMLNetworkLink) ?? new CoreKMLNetworkLink(handle, instanceId));
             }
             return result;
         }

@@ -1139,5 +1139,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             return retObj;
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the IconUpdate callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIconUpdateCallback(ICoreCallback_KMLNode_IconUpdatedCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLNode_IconUpdate;
+                _weakIconUpdateCallback = new System.WeakReference<ICoreCallback_KMLNode_IconUpdatedCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIconUpdateCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIconUpdateCallback", Handle);
+            CoreRT_KMLNode_setIconUpdateCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RefreshStatusChangedEvent callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRefreshStatusChangedEventCallback(ICoreCallback_KMLNode_RefreshStatusChangedCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLNode_RefreshStatusChangedEvent;
+                _weakRefreshStatusChangedEventCallback = new System.WeakReference<ICoreCallback_KMLNode_RefreshStatusChangedCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRefreshStatusChangedEventCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setRefreshStatusChangedEventCallback", Handle);
+            CoreRT_KMLNode_setRefreshStatusChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -26,6 +26,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport(@"RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_KMLNonSchemaData_getFields")]
         private static unsafe partial System.IntPtr CoreRT_KMLNonSchemaData_getFields(System.IntPtr thisHandle, IntPtr* outErrorHandle);
+        [LibraryImport(@"RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_KMLNonSchemaData_addUntypedField(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeValue, nint* outErrorHandle);
+        [LibraryImport(@"RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_KMLNonSchemaData_getField(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+        [LibraryImport(@"RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_KMLNonSchemaData_removeField(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+        [LibraryImport(@"RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_KMLNonSchemaData_setAttributeValue(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, nint attributeValue, nint* outErrorHandle);
+
+
+
+
 
         /// <summary>
         /// Private, so instances come only from the static factories and PrivateCreateFromHandle.

@@ -103,5 +103,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
       InteropTrace.Log.EndCallback(nativeCallInstanceId);
       }
     }
-  }
+  
+        /// <summary>
+        /// Registers or clears the TourStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTourStatusChangedCallback(ICoreCallback_KMLTour_TourStatusChangedCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<NativeHandle, CoreKMLTourStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLTour_TourStatusChanged;
+                _weakTourStatusChangedCallback = new System.WeakReference<ICoreCallback_KMLTour_TourStatusChangedCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTourStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTour_setTourStatusChangedCallback", Handle);
+            CoreRT_KMLTour_setTourStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

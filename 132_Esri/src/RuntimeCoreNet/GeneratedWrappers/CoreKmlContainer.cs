@@ -1,4 +1,3 @@
-using RuntimeCoreNet.Internal;
 using System;
 using System.Runtime.InteropServices;
 namespace RuntimeCoreNet.GeneratedWrappers {

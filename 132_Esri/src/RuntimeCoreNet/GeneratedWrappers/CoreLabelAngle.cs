@@ -52,6 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LabelAngle_toJSON", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe CoreInteropString CoreRT_LabelAngle_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_LabelAngle_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
 
         private CoreLabelAngle(IntPtr handle) : base(handle) { }
 

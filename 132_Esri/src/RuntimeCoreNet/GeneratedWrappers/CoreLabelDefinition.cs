@@ -2,7 +2,6 @@ using System;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Internal.Interop;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
 	/// <summary>
@@ -267,6 +266,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LabelDefinition_toJSON", ExactSpelling = true)]
 		private static extern unsafe CoreInteropString CoreRT_LabelDefinition_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+		private static unsafe extern void CoreRT_LabelDefinition_setName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+		private static unsafe extern void CoreRT_LabelDefinition_setWhereClause(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+		private static unsafe extern nint CoreRT_LabelDefinition_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
+
 
 		/// <summary>
 		/// Wraps an existing native handle without calling into the engine. New native objects come

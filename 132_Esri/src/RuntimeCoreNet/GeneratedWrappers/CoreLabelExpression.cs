@@ -24,7 +24,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreLabelExpressionType CoreRT_LabelExpression_getObjectType(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe void CoreRT_LabelExpression_setExpression(IntPtr thisHandle, byte[] value, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_LabelExpression_setExpression(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle);
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.CompilerServices;
 using System.Security.Permissions;
 using Esri.ArcGISRuntime.Ogc;
 namespace RuntimeCoreNet.GeneratedWrappers
@@ -52,10 +51,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreInteropString CoreRT_LabelStackSeparator_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe IntPtr CoreRT_LabelStackSeparator_fromJSON(byte[] json, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_LabelStackSeparator_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe void CoreRT_LabelStackSeparator_setSeparator(IntPtr thisHandle, byte[] value, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_LabelStackSeparator_setSeparator(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle);
 
         /// <summary>
         /// Private, so outside code gets instances through the public constructor, FromJSON or the

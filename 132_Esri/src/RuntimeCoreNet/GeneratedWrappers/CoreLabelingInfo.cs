@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.CompilerServices;
 using System.Security.Permissions;
 using Esri.ArcGISRuntime.Ogc;
 namespace RuntimeCoreNet.GeneratedWrappers

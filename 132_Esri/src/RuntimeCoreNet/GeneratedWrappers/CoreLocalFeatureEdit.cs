@@ -3,34 +3,20 @@ using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.ExportLegend;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.Hydrography;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Remoting;
-using Esri.ArcGISRuntime.LOB;
 using Esri.ArcGISRuntime.Location;
-using Esri.ArcGISRuntime.Localization;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Mapping.Popups;
-using Esri.ArcGISRuntime.Mapping.WebServices;
 using Esri.ArcGISRuntime.Navigation;
-using Esri.ArcGISRuntime.Networks;
-using Esri.ArcGISRuntime.OGC;
 using Esri.ArcGISRuntime.Portal;
-using Esri.ArcGISRuntime.Realtime;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Query;
-using Esri.ArcGISRuntime.Topology;
 using Esri.ArcGISRuntime.UtilityNetworks;
-using Esri.ArcGISRuntime.Utility;
-using Esri.ArcGISRuntime.Utility.MP;
-using Windows.UI.ViewManagement;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -665,5 +665,86 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			GC.KeepAlive(device);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
-	}
+	
+        /// <summary>
+        /// Registers or clears the ElevationSourceViewStateChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetElevationSourceViewStateChangedCallback(ICoreCallback_LocalSceneView_ElevationSourceViewStateChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocalSceneView_ElevationSourceViewStateChanged;
+                _weakElevationSourceViewStateChangedCallback = new System.WeakReference<ICoreCallback_LocalSceneView_ElevationSourceViewStateChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakElevationSourceViewStateChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setElevationSourceViewStateChangedCallback", Handle);
+            CoreRT_LocalSceneView_setElevationSourceViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RenderStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRenderStatusChangedCallback(ICoreCallback_LocalSceneView_RenderStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreRenderStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocalSceneView_RenderStatusChanged;
+                _weakRenderStatusChangedCallback = new System.WeakReference<ICoreCallback_LocalSceneView_RenderStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRenderStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setRenderStatusChangedCallback", Handle);
+            CoreRT_LocalSceneView_setRenderStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ViewStateChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetViewStateChangedCallback(ICoreCallback_LocalSceneView_StateChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocalSceneView_ViewStateChanged;
+                _weakViewStateChangedCallback = new System.WeakReference<ICoreCallback_LocalSceneView_StateChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakViewStateChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewStateChangedCallback", Handle);
+            CoreRT_LocalSceneView_setViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

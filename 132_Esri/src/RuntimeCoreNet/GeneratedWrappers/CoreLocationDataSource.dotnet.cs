@@ -833,5 +833,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
+
+        /// <summary>
+        /// Registers or clears the LocationDataSourceStart callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetLocationDataSourceStartCallback(ICoreCallback_LocationDataSource_StartCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDataSource_LocationDataSourceStart;
+                _weakLocationDataSourceStartCallback = new System.WeakReference<ICoreCallback_LocationDataSource_StartCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLocationDataSourceStartCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationDataSourceStartCallback", Handle);
+            CoreRT_LocationDataSource_setLocationDataSourceStartCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LocationDataSourceStop callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetLocationDataSourceStopCallback(ICoreCallback_LocationDataSource_StopCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLocationDataSource_LocationDataSourceStop;
+                _weakLocationDataSourceStopCallback = new System.WeakReference<ICoreCallback_LocationDataSource_StopCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLocationDataSourceStopCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationDataSourceStopCallback", Handle);
+            CoreRT_LocationDataSource_setLocationDataSourceStopCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

@@ -114,7 +114,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // finalization cannot destroy the handle during the read.
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -146,7 +146,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -177,7 +177,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;
@@ -208,7 +208,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Runs after the trace is closed, so a failed read is still logged.
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
 
                 
                 return result;

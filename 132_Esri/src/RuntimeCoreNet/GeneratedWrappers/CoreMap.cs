@@ -99,6 +99,12 @@ private static unsafe partial void CoreRT_Map_setUtilityNetworks(System.IntPtr t
 
 [LibraryImport("RuntimeCoreNet200_8_2.dll", SetLastError = false)]
 private static unsafe partial CoreInteropString CoreRT_Map_toJSON(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+[LibraryImport("RuntimeCoreNet200_8_2.dll", SetLastError = false)]
+private static unsafe partial nint CoreRT_Map_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint* outErrorHandle);
+[LibraryImport("RuntimeCoreNet200_8_2.dll", SetLastError = false)]
+private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
 
 #endregion
 #region public Constructors

@@ -1,7 +1,7 @@
 #nullable enable
 using System;
 using System.Runtime.InteropServices;
-using _NS_ = RuntimeCoreNet;
+using _NS_ = RuntimeCoreNet.GeneratedWrappers;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     /// <summary>

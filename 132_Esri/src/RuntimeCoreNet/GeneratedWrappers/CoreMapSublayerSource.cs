@@ -1,7 +1,7 @@
 #nullable enable
 using System;
 using System.Runtime.InteropServices;
-using _NS_ = RuntimeCoreNet;
+using _NS_ = RuntimeCoreNet.GeneratedWrappers;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     internal sealed partial class CoreMapSublayerSource : CoreSublayerSource
@@ -18,6 +18,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MapSublayerSource_getMapSublayerId", ExactSpelling = true), LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe long CoreRT_MapSublayerSource_getMapSublayerId(IntPtr thisHandle, IntPtr* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true), LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern unsafe void CoreRT_MapSublayerSource_setGeodatabaseVersion(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
 
         /// <summary>
         /// Shared by both factories and by the public constructor. The public constructor passes a

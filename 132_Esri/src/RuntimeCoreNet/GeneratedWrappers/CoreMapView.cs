@@ -1193,5 +1193,113 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_MapView_stopPanAnimations(IntPtr thisHandle, out IntPtr outErrorHandle);
         #endregion Private
-    }
+    
+        /// <summary>
+        /// Registers or clears the GeometryEditorChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGeometryEditorChangedCallback(ICoreCallback_MapView_GeometryEditorChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateMapView_GeometryEditorChanged;
+                _weakGeometryEditorChangedCallback = new System.WeakReference<ICoreCallback_MapView_GeometryEditorChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGeometryEditorChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setGeometryEditorChangedCallback", Handle);
+            CoreRT_MapView_setGeometryEditorChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the GeometryEditorPerformSnapHaptic callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGeometryEditorPerformSnapHapticCallback(ICoreCallback_MapView_GeometryEditorPerformSnapHaptic? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreSnapState, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateMapView_GeometryEditorPerformSnapHaptic;
+                _weakGeometryEditorPerformSnapHapticCallback = new System.WeakReference<ICoreCallback_MapView_GeometryEditorPerformSnapHaptic>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGeometryEditorPerformSnapHapticCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setGeometryEditorPerformSnapHapticCallback", Handle);
+            CoreRT_MapView_setGeometryEditorPerformSnapHapticCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RotationChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetRotationChangedCallback(ICoreCallback_MapView_RotationChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateMapView_RotationChanged;
+                _weakRotationChangedCallback = new System.WeakReference<ICoreCallback_MapView_RotationChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRotationChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setRotationChangedCallback", Handle);
+            CoreRT_MapView_setRotationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ScaleChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetScaleChangedCallback(ICoreCallback_MapView_ScaleChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateMapView_ScaleChanged;
+                _weakScaleChangedCallback = new System.WeakReference<ICoreCallback_MapView_ScaleChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakScaleChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setScaleChangedCallback", Handle);
+            CoreRT_MapView_setScaleChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -65,16 +65,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_MosaicRule_setRasterIds(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MosaicRule_setSortField", ExactSpelling = true)]
-        internal static extern unsafe void SetSortFieldNative(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void SetSortFieldNative(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MosaicRule_setSortValue", ExactSpelling = true)]
-        internal static extern unsafe void SetSortValueNative(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void SetSortValueNative(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MosaicRule_setViewpoint", ExactSpelling = true)]
         private static extern unsafe void CoreRT_MosaicRule_setViewpoint(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_MosaicRule_setWhereClause", ExactSpelling = true)]
-        internal static extern unsafe void SetWhereClauseNative(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void SetWhereClauseNative(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Only the factories and the public constructor call this. The public constructor passes

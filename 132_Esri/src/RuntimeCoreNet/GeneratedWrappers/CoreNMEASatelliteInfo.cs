@@ -11,25 +11,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed partial class CoreNMEASatelliteInfo : CoreWrapperBase
     {
         // Native Imports
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_NMEASatelliteInfo_destroy (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial double CoreRT_NMEASatelliteInfo_getAzimuth (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial double CoreRT_NMEASatelliteInfo_getElevation (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial int CoreRT_NMEASatelliteInfo_getId (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial sbyte CoreRT_NMEASatelliteInfo_getInUse (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial int CoreRT_NMEASatelliteInfo_getSNR (nint thisHandle, nint* outErrorHandle);
 
-        [LibraryImport(DynamicLibraryInfo.LibName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial RuntimeCoreNet.GeneratedWrappers.CoreNMEAGNSSSystem CoreRT_NMEASatelliteInfo_getSystem (nint thisHandle, nint* outErrorHandle);
 
         private CoreNMEASatelliteInfo(IntPtr handle) : base(handle)

@@ -150,7 +150,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal extern static unsafe sbyte
         CoreRT_OAuthUserConfiguration_canBeUsedForURL (
                 nint thisHandle,
-                byte* url,
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url,
                 nint* outErrorHandle);
 
         [DllImport ("RuntimeCoreNet200_8_2.dll",
@@ -158,10 +158,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                      EntryPoint="CoreRT_OAuthUserConfiguration_create")]
         internal extern static unsafe nint
         CoreRT_OAuthUserConfiguration_create (
-                byte* portalUrl,
-                byte* clientId,
-                byte* redirectUrl,
-                byte* culture,
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string portalUrl,
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string clientId,
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string redirectUrl,
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string culture,
                 int refreshTokenExpirationInterval,
                 int refreshTokenExchangeInterval,
                 int federatedTokenExpirationInterval,
@@ -175,7 +175,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                      EntryPoint="CoreRT_OAuthUserConfiguration_fromJSON")]
         internal extern static unsafe nint
         CoreRT_OAuthUserConfiguration_fromJSON (
-                byte* json,
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json,
                 nint* outErrorHandle);
 #pragma warning restore CS8500
 #pragma warning restore CS8502
@@ -230,10 +230,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint outError_handle;
             {
                 // Conversion code
-                byte* __portalUrl_native = Interop.PassStringToCore(portalUrl);
-                byte* __clientId_native = Interop.PassStringToCore(clientId);
-                byte* __redirectUrl_native = Interop.PassStringToCore(redirectUrl);
-                byte* __culture_native = Interop.PassStringToCore(culture);
+                var __portalUrl_native = Interop.PassStringToCore(portalUrl);
+                var __clientId_native = Interop.PassStringToCore(clientId);
+                var __redirectUrl_native = Interop.PassStringToCore(redirectUrl);
+                var __culture_native = Interop.PassStringToCore(culture);
                 // Intervals are passed through unchanged. No range check is made in managed code,
                 // so any limits are enforced only by the native side.
                 int __refreshTokenExpirationInterval_native = refreshTokenExpirationInterval;
@@ -522,7 +522,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             bool __result;
             {
                 // Conversion code
-                byte* __url_native = Interop.PassStringToCore(url);
+                var __url_native = Interop.PassStringToCore(url);
 
                 // Native call
                 long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_canBeUsedForURL", Handle);
@@ -548,7 +548,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreOAuthUserConfiguration __result;
             {
                 // Conversion code
-                byte* __json_native = Interop.PassStringToCore(json);
+                var __json_native = Interop.PassStringToCore(json);
 
                 // Native call
                 long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_fromJSON", IntPtr.Zero);

@@ -14,7 +14,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private static extern unsafe nint CoreRT_OGCFeatureCollectionTable_createWithFeatureCollectionInfo(nint featureCollectionInfo, nint* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = false, EntryPoint = "CoreRT_OGCFeatureCollectionTable_createWithURLAndTableName", ExactSpelling = true)]
-		internal static extern unsafe nint CoreRT_OGCFeatureCollectionTable_createWithURLAndTableName(byte* url, byte* collectionId, nint* outErrorHandle);
+		internal static extern unsafe nint CoreRT_OGCFeatureCollectionTable_createWithURLAndTableName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string collectionId, nint* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = false, EntryPoint = "CoreRT_OGCFeatureCollectionTable_getFeatureCollectionInfo", ExactSpelling = true)]
 		private static extern unsafe nint CoreRT_OGCFeatureCollectionTable_getFeatureCollectionInfo(nint thisHandle, nint* outErrorHandle);
@@ -29,7 +29,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private static extern unsafe nint CoreRT_OGCFeatureCollectionTable_populateFromService(nint thisHandle, nint parameters, sbyte clearCache, nint outFields, nint* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = false, EntryPoint = "CoreRT_OGCFeatureCollectionTable_populateFromServiceWithQueryLanguage", ExactSpelling = true)]
-		internal static extern unsafe nint CoreRT_OGCFeatureCollectionTable_populateFromServiceWithQueryLanguage(nint thisHandle, nint parameters, sbyte clearCache, nint outFields, byte* queryLanguage, nint* outErrorHandle);
+		internal static extern unsafe nint CoreRT_OGCFeatureCollectionTable_populateFromServiceWithQueryLanguage(nint thisHandle, nint parameters, sbyte clearCache, nint outFields, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string queryLanguage, nint* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = false, EntryPoint = "CoreRT_OGCFeatureCollectionTable_setFeatureRequestMode", ExactSpelling = true)]
 		private static extern unsafe void CoreRT_OGCFeatureCollectionTable_setFeatureRequestMode(nint thisHandle, CoreFeatureRequestMode value, nint* outErrorHandle);

@@ -992,5 +992,86 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 		#endregion
         #endregion
-    }
+    
+        /// <summary>
+        /// Registers or clears the CameraDistanceChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCameraDistanceChangedCallback(ICoreCallback_CameraController_DistanceChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateOrbitGeoElementCameraController_CameraDistanceChanged;
+                _weakCameraDistanceChangedCallback = new System.WeakReference<ICoreCallback_CameraController_DistanceChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCameraDistanceChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraDistanceChangedCallback", Handle);
+            CoreRT_OrbitGeoElementCameraController_setCameraDistanceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CameraHeadingOffsetChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCameraHeadingOffsetChangedCallback(ICoreCallback_CameraController_HeadingChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateOrbitGeoElementCameraController_CameraHeadingOffsetChanged;
+                _weakCameraHeadingOffsetChangedCallback = new System.WeakReference<ICoreCallback_CameraController_HeadingChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCameraHeadingOffsetChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffsetChangedCallback", Handle);
+            CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CameraPitchOffsetChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCameraPitchOffsetChangedCallback(ICoreCallback_CameraController_PitchChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateOrbitGeoElementCameraController_CameraPitchOffsetChanged;
+                _weakCameraPitchOffsetChangedCallback = new System.WeakReference<ICoreCallback_CameraController_PitchChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCameraPitchOffsetChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraPitchOffsetChangedCallback", Handle);
+            CoreRT_OrbitGeoElementCameraController_setCameraPitchOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -716,5 +716,86 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return returnValue;
         }
 
-    }
+    
+        /// <summary>
+        /// Registers or clears the CameraDistanceChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCameraDistanceChangedCallback(ICoreCallback_CameraController_DistanceChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateOrbitLocationCameraController_CameraDistanceChanged;
+                _weakCameraDistanceChangedCallback = new System.WeakReference<ICoreCallback_CameraController_DistanceChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCameraDistanceChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraDistanceChangedCallback", Handle);
+            CoreRT_OrbitLocationCameraController_setCameraDistanceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CameraHeadingOffsetChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCameraHeadingOffsetChangedCallback(ICoreCallback_CameraController_HeadingChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateOrbitLocationCameraController_CameraHeadingOffsetChanged;
+                _weakCameraHeadingOffsetChangedCallback = new System.WeakReference<ICoreCallback_CameraController_HeadingChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCameraHeadingOffsetChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraHeadingOffsetChangedCallback", Handle);
+            CoreRT_OrbitLocationCameraController_setCameraHeadingOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CameraPitchOffsetChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCameraPitchOffsetChangedCallback(ICoreCallback_CameraController_PitchChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateOrbitLocationCameraController_CameraPitchOffsetChanged;
+                _weakCameraPitchOffsetChangedCallback = new System.WeakReference<ICoreCallback_CameraController_PitchChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCameraPitchOffsetChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraPitchOffsetChangedCallback", Handle);
+            CoreRT_OrbitLocationCameraController_setCameraPitchOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

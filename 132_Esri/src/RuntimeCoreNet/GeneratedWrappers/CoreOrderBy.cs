@@ -41,10 +41,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// as a runtime-marshalled string. The setter below passes its value the same way.
         /// </summary>
         [DllImport(NativeLibName, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_OrderBy_createWith")]
-        internal static extern unsafe IntPtr CoreRT_OrderBy_createWith([In] byte* __fieldName_native, [In] CoreSortOrder __sortOrder_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_OrderBy_createWith([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __fieldName_native, [In] CoreSortOrder __sortOrder_native, IntPtr* __outErrorHandle_native);
 
         [DllImport(NativeLibName, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_OrderBy_setFieldName")]
-        internal static extern unsafe void CoreRT_OrderBy_setFieldName([In] IntPtr __thisHandle_native, [In] byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_OrderBy_setFieldName([In] IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         #endregion // Native funcs
 

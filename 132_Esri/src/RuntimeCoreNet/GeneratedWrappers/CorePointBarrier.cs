@@ -307,6 +307,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PointBarrier_setType")]
         private static partial void CoreRT_PointBarrier_setType(System.IntPtr thisHandle, CoreBarrierType value, out System.IntPtr outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_PointBarrier_setName(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, out nint outError);
+        [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial double CoreRT_PointBarrier_getAddedCost(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, out nint outError);
+        [global::System.Runtime.InteropServices.LibraryImportAttribute("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_PointBarrier_setAddedCost(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, double addedCost, out nint outError);
+
+
+
 
         /// <summary>
         /// Reached by the handle helpers and, with zero, by the public constructor before the

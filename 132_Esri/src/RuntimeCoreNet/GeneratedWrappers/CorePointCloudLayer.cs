@@ -126,6 +126,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PointCloudLayer_setAltitudeUnit", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe extern void CoreRT_PointCloudLayer_setAltitudeUnit(System.IntPtr thisHandle, System.IntPtr value, System.IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_PointCloudLayer_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_PointCloudLayer_setURI(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 
 
         /// <summary>

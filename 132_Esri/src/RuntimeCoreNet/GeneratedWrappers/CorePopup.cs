@@ -34,7 +34,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe IntPtr CoreRT_Popup_getFieldValue(IntPtr thisHandle, IntPtr popupField, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Popup_getFieldValueFromStringAndPopupElement")]
-        internal static unsafe partial IntPtr CoreRT_Popup_getFieldValueFromStringAndPopupElement(IntPtr thisHandle, byte* fieldName, IntPtr popupElement, IntPtr* outErrorHandle);
+        internal static unsafe partial IntPtr CoreRT_Popup_getFieldValueFromStringAndPopupElement(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string fieldName, IntPtr popupElement, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Popup_getFormattedValue", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -69,7 +69,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_Popup_setUserInput(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Popup_substitute")]
-        internal static unsafe partial CoreInteropString CoreRT_Popup_substitute(IntPtr thisHandle, byte* templatedString, IntPtr* outErrorHandle);
+        internal static unsafe partial CoreInteropString CoreRT_Popup_substitute(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string templatedString, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Popup_toDateTimeFormat", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]

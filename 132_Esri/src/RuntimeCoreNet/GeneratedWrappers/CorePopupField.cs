@@ -52,13 +52,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         // imports for properties defined on this class
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupField_setFieldName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupField_setFieldName(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupField_setFieldName(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupField_setLabel", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupField_setLabel(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupField_setLabel(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PopupField_setTooltip", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupField_setTooltip(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupField_setTooltip(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
 
         /// <summary>

@@ -1,4 +1,3 @@
-using RuntimeCoreNet.CoreCollections;
 using System;
 using System.Runtime.InteropServices;
 
@@ -298,9 +297,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// error slot as the last argument.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupMedia_setCaption(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupMedia_setCaption(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupMedia_setTitle(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupMedia_setTitle(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
     }
 }

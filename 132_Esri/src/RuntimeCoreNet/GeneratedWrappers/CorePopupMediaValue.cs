@@ -1,4 +1,3 @@
-using RuntimeCoreNet.CoreCollections;
 using System;
 using System.Runtime.InteropServices;
 
@@ -322,15 +321,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Interop.PassStringToCore followed by the error slot.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupMediaValue_setLinkURL(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupMediaValue_setLinkURL(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupMediaValue_setNormalizeFieldName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupMediaValue_setNormalizeFieldName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupMediaValue_setSourceURL(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupMediaValue_setSourceURL(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_PopupMediaValue_setTooltipFieldName(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_PopupMediaValue_setTooltipFieldName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
     }
 }

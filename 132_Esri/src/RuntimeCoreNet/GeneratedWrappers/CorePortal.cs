@@ -61,6 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_Portal_setPortalInfoRequestCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Portal_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
+
 
         #endregion commands
 
@@ -592,6 +595,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
             long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Portal_setLoadStatusChangedCallback", Handle);
             CoreRT_Portal_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the PortalInfoRequest callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetPortalInfoRequestCallback(ICoreCallback_Portal_Info? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivatePortal_PortalInfoRequest;
+                _weakPortalInfoRequestCallback = new System.WeakReference<ICoreCallback_Portal_Info>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakPortalInfoRequestCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Portal_setPortalInfoRequestCallback", Handle);
+            CoreRT_Portal_setPortalInfoRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);

@@ -21,6 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [Obsolete("100.7.0 The ref@LicenseInfo should be retrieved from ref@Portal.fetchLicenseInfoAsync to ensure that the ref@LicenseInfo has the correct user entitlements and extensions.")]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial IntPtr CoreRT_PortalInfo_getLicenseInfo(IntPtr thisHandle, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_PortalInfo_createWithJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string portalInfoJson, nint* outErrorHandle);
+
 
         #endregion commands
 

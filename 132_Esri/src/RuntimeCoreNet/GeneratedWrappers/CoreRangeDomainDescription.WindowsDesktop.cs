@@ -10,7 +10,7 @@ internal sealed partial class CoreRangeDomainDescription
 {
     // DLL import for CoreRT_RangeDomainDescription_createWithNameTypeAndRange
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RangeDomainDescription_createWithNameTypeAndRange", ExactSpelling = true)]
-    internal static extern unsafe nint CoreRT_RangeDomainDescription_createWithNameTypeAndRange(byte* __name_native, CoreFieldType __fieldType_native, nint __minValue_native, nint __maxValue_native, nint* __outErrorHandle_native);
+    internal static extern unsafe nint CoreRT_RangeDomainDescription_createWithNameTypeAndRange([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, CoreFieldType __fieldType_native, nint __minValue_native, nint __maxValue_native, nint* __outErrorHandle_native);
 
     /// <summary>
     /// <para>Creates a range domain description object with the provided name, field type, minimum and maximum values.</para>

@@ -10,7 +10,7 @@ internal partial class CoreRaster
 {
     // DLL import for CoreRT_Raster_createWithPath
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Raster_createWithPath", ExactSpelling = true)]
-    internal static extern unsafe nint CoreRT_Raster_createWithPath(byte* __path_native, nint* __outErrorHandle_native);
+    internal static extern unsafe nint CoreRT_Raster_createWithPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __path_native, nint* __outErrorHandle_native);
 
     /// <summary>
     /// Set a done loading callback

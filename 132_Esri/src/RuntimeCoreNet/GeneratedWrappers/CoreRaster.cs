@@ -97,7 +97,7 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long _handle = Handle;
+        nint _handle = Handle;
         var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_destroy", _handle);
         CoreRT_Raster_destroy(Handle, errorInfoHandle);
         InteropTrace.Log.HandleDestroyed(callHandle, _handle);
@@ -499,58 +499,4 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }
-
-        /// <summary>
-        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
-        /// </summary>
-        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
-        {
-            IntPtr targetHandle = IntPtr.Zero;
-            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
-            if (callback != null)
-            {
-                nativeCallback = &OnPrivateLoadable_DoneLoading;
-                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
-                InitWeakThisHandle();
-                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
-            }
-            else
-            {
-                _weakDoneLoadingCallback = null;
-            }
-
-            IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_setDoneLoadingCallback", Handle);
-            CoreRT_Raster_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
-            System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
-        }
-
-        /// <summary>
-        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
-        /// </summary>
-        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
-        {
-            IntPtr targetHandle = IntPtr.Zero;
-            delegate* unmanaged[Cdecl]<nint, CoreLoadStatus, void> nativeCallback = null;
-            if (callback != null)
-            {
-                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
-                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
-                InitWeakThisHandle();
-                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
-            }
-            else
-            {
-                _weakLoadStatusChangedCallback = null;
-            }
-
-            IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_setLoadStatusChangedCallback", Handle);
-            CoreRT_Raster_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
-            System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
-        }
 }

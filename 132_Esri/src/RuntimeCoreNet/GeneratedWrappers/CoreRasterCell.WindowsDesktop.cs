@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Numerics;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Windows.UI;
 
 internal sealed partial class CoreRasterCell
 {

@@ -43,7 +43,7 @@ internal sealed partial class CoreRasterCell : CoreWrapperBase, ICoreGeoElement
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long _handle = Handle;
+        nint _handle = Handle;
         var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_destroy", _handle);
         CoreRT_RasterCell_destroy(Handle, errorInfoHandle);
         InteropTrace.Log.HandleDestroyed(callHandle, _handle);

@@ -21,10 +21,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial System.IntPtr CoreRT_RasterFunction_getArguments(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_RasterFunction_createWithPath")]
-        internal static unsafe partial System.IntPtr CoreRT_RasterFunction_createWithPath(System.Byte* path, System.IntPtr* outErrorHandle);
+        internal static unsafe partial System.IntPtr CoreRT_RasterFunction_createWithPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string path, System.IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_RasterFunction_fromJSON")]
-        internal static unsafe partial System.IntPtr CoreRT_RasterFunction_fromJSON(System.Byte* json, System.IntPtr* outErrorHandle);
+        internal static unsafe partial System.IntPtr CoreRT_RasterFunction_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, System.IntPtr* outErrorHandle);
 
         /// <summary>
         /// Runs the environment hook before any member of this wrapper is first used.

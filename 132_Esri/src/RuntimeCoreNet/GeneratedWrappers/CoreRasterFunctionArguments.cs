@@ -26,10 +26,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial System.IntPtr CoreRT_RasterFunctionArguments_getRasterNames(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_RasterFunctionArguments_setArgument")]
-        internal static unsafe partial void CoreRT_RasterFunctionArguments_setArgument(System.IntPtr thisHandle, System.Byte* name, System.Byte* value, System.IntPtr* outErrorHandle);
+        internal static unsafe partial void CoreRT_RasterFunctionArguments_setArgument(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, System.IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_RasterFunctionArguments_setRaster")]
-        internal static unsafe partial void CoreRT_RasterFunctionArguments_setRaster(System.IntPtr thisHandle, System.Byte* name, System.IntPtr raster, System.IntPtr* outErrorHandle);
+        internal static unsafe partial void CoreRT_RasterFunctionArguments_setRaster(System.IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, System.IntPtr raster, System.IntPtr* outErrorHandle);
 
         private CoreRasterFunctionArguments(System.IntPtr handle) : base(handle)
         {

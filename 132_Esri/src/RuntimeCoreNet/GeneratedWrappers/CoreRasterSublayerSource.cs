@@ -34,6 +34,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RasterSublayerSource_setFields(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
+        [LibraryImport(Interop.Dll)]
+        private static unsafe partial nint CoreRT_RasterSublayerSource_createWithIdAndName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string workspaceId, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string dataSourceName, nint* outErrorHandle);
+
 
         private CoreRasterSublayerSource(IntPtr handle) : base(handle)
         {

@@ -12,31 +12,31 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <since>100.7.0</since>
     internal sealed partial class CoreRelatedFeatureQueryResult : CoreWrapperBase, ICoreFeatureSet
     {
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedFeatureQueryResult_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedFeatureQueryResult_getFeature(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedFeatureQueryResult_getFields(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial CoreGeometryType CoreRT_RelatedFeatureQueryResult_getGeometryType(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial sbyte CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedFeatureQueryResult_getRelatedTable(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedFeatureQueryResult_getRelationshipInfo(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedFeatureQueryResult_getSpatialReference(IntPtr thisHandle, IntPtr* outErrorHandle);
 
-        [LibraryImport(Interop.ImportDllName)]
+        [LibraryImport(Interop.Dll)]
         private static unsafe partial IntPtr CoreRT_RelatedFeatureQueryResult_iterator(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         private CoreRelatedFeatureQueryResult(IntPtr handle) : base(handle)

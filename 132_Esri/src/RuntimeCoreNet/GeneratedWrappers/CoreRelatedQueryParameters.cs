@@ -54,6 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport(Interop.Dll)]
         private static unsafe partial void CoreRT_RelatedQueryParameters_setReturnGeometry(IntPtr thisHandle, sbyte value, IntPtr* outErrorHandle);
+        [LibraryImport(Interop.Dll)]
+        private static unsafe partial void CoreRT_RelatedQueryParameters_setWhereClause(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
 
         private CoreRelatedQueryParameters(IntPtr handle) : base(handle)
         {

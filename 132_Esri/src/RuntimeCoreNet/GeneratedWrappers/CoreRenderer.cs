@@ -452,6 +452,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_Renderer_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial void CoreRT_Renderer_setRotationExpression(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_Renderer_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
 
         public unsafe CoreRenderer Clone()
         {

@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// stops the runtime from probing for A or W suffixed variants, so the export name must
         /// match exactly. These are internal, unlike the private LibraryImport declarations.
         /// </summary>
-        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteParameters_getSearchWhereClause", ExactSpelling = true)] internal static extern unsafe CoreInteropString GetSearchWhereClauseNative(nint thisHandle, byte* sourceName, nint* outErrorHandle);
-        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteParameters_setDirectionsLanguage", ExactSpelling = true)] internal static extern unsafe void SetDirectionsLanguageNative(nint thisHandle, byte* value, nint* outErrorHandle);
-        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteParameters_setSearchWhereClause", ExactSpelling = true)] internal static extern unsafe void SetSearchWhereClauseNative(nint thisHandle, byte* sourceName, byte* searchWhereClause, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteParameters_getSearchWhereClause", ExactSpelling = true)] internal static extern unsafe CoreInteropString GetSearchWhereClauseNative(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string sourceName, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteParameters_setDirectionsLanguage", ExactSpelling = true)] internal static extern unsafe void SetDirectionsLanguageNative(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteParameters_setSearchWhereClause", ExactSpelling = true)] internal static extern unsafe void SetSearchWhereClauseNative(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string sourceName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string searchWhereClause, nint* outErrorHandle);
 
         /// <summary>
         /// This constructor only stores the handle. It makes no native call and does no validation,

@@ -15,7 +15,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_ScaleRangeDisplayFilter_setMinScale(global::System.IntPtr thisHandle, double value, global::System.IntPtr* outErrorHandle);
 
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ScaleRangeDisplayFilter_createWithScaleRange", ExactSpelling = true)]
-        internal static extern unsafe global::System.IntPtr ScaleRangeDisplayFilterCreateNative(byte* __name_native, byte* __whereClause_native, double __minScale_native, double __maxScale_native, global::System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe global::System.IntPtr ScaleRangeDisplayFilterCreateNative([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __whereClause_native, double __minScale_native, double __maxScale_native, global::System.IntPtr* __outErrorHandle_native);
 
         // Constructors and factory methods
         private CoreScaleRangeDisplayFilter(global::System.IntPtr handle) : base(handle)
@@ -60,7 +60,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScaleRangeDisplayFilter(string? name, string? whereClause, double minScale, double maxScale) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr returnOf__Handle_native = default;
-            long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_createWithScaleRange), global::System.IntPtr.Zero);
+            long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ScaleRangeDisplayFilter_createWithScaleRange", global::System.IntPtr.Zero);
             global::System.IntPtr __out__errorInfo_native;
             // Strings and doubles need no KeepAlive. minScale and maxScale are passed through
             // unchanged; no ordering between them is checked here.

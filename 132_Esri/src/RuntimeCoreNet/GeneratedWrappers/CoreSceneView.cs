@@ -883,5 +883,59 @@ internal sealed partial class CoreSceneView : CoreGeoView
         Interop.CheckError(_innerError, true, thisHandle);
         return result;
     }
+
+        /// <summary>
+        /// Registers or clears the TotalMemory callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTotalMemoryCallback(ICoreCallback_SceneView_TotalMemoryRequestCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateSceneView_TotalMemory;
+                _weakTotalMemoryCallback = new System.WeakReference<ICoreCallback_SceneView_TotalMemoryRequestCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTotalMemoryCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setTotalMemoryCallback", Handle);
+            CoreRT_SceneView_setTotalMemoryCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the UsedMemory callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetUsedMemoryCallback(ICoreCallback_SceneView_UsedMemoryRequestCallback? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateSceneView_UsedMemory;
+                _weakUsedMemoryCallback = new System.WeakReference<ICoreCallback_SceneView_UsedMemoryRequestCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakUsedMemoryCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setUsedMemoryCallback", Handle);
+            CoreRT_SceneView_setUsedMemoryCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

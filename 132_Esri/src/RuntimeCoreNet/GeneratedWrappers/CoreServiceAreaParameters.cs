@@ -25,11 +25,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The handle is read before destroy so the trace can still match it to the object
             // after the native side has freed it.
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_destroy", Handle);
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_destroy", Handle);
             CoreRT_ServiceAreaParameters_destroy((IntPtr)this, errorInfoHandle);
             // Logged as a destruction and not as EndNativeCall. The handle must not be treated as
             // live once this line runs.
-            global::Esri.ArcGISRuntime.InteropTrace.Log.HandleDestroyed(__d_nativeCallId, Handle);                
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__d_nativeCallId, Handle);                
         }
 
         /// <summary>
@@ -106,13 +106,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Must start at zero. CheckError treats a slot that is still zero as success, and
                 // the native call only writes to it on failure.
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getAccumulateAttributeNames", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getAccumulateAttributeNames", Handle);                
                 // The address of a local can be passed without pinning because stack locals are
                 // never moved by the garbage collector.
                 var retHandle = CoreRT_ServiceAreaParameters_getAccumulateAttributeNames((IntPtr)this, &errorInfoHandle);                
                 // The returned handle goes into the trace so it can be matched with later calls on
                 // that object. Calls that return nothing log IntPtr.Zero instead.
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
                 // The handle is wrapped before the error check. A non-zero result therefore has a
                 // managed owner even if CheckError throws next.
                 CoreVector retVal = CoreVector.PrivateCreateFromHandle(retHandle);
@@ -123,24 +123,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Comes after the trace and the keep-alive so that failed calls are still logged
                 // and the object stays alive through the call. raiseErrorMode true turns a native
                 // error into a thrown exception.
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setAccumulateAttributeNames", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setAccumulateAttributeNames", Handle);                
                 // Only the raw handle of value reaches native code. The managed wrapper is held by
                 // the keep-alive below, not by this argument.
                 CoreRT_ServiceAreaParameters_setAccumulateAttributeNames((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
                 // Setters return nothing, so the trace records IntPtr.Zero as the result.
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 // Keeps the argument's wrapper reachable until the native call has returned, for
                 // the same reason as this object.
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -161,25 +161,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
                 // Zero becomes null here, so callers must allow for a missing cutoff vector.
                 CoreVector retVal = CoreVector.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs", Handle);                
                 CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -203,26 +203,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtCutoff", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtCutoff", Handle);                
                 // Nothing is wrapped here, so the trace gets IntPtr.Zero even though the call
                 // returns a value.
                 var retVal = CoreRT_ServiceAreaParameters_getGeometryAtCutoff((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtCutoff", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtCutoff", Handle);                
                 // The enum is passed as is. Range checks on its value are left to native code and
                 // reported through the error slot.
                 CoreRT_ServiceAreaParameters_setGeometryAtCutoff((IntPtr)this, value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -242,22 +242,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtOverlap", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtOverlap", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getGeometryAtOverlap((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtOverlap", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtOverlap", Handle);                
                 CoreRT_ServiceAreaParameters_setGeometryAtOverlap((IntPtr)this, value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -280,27 +280,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getOutputSpatialReference", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getOutputSpatialReference", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getOutputSpatialReference((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
                 // Wrapped before CheckError, like the other handle-returning getters.
                 CoreSpatialReference retVal = CoreSpatialReference.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setOutputSpatialReference", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setOutputSpatialReference", Handle);                
                 CoreRT_ServiceAreaParameters_setOutputSpatialReference((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 // The spatial reference wrapper must outlive the native call, or its handle could
                 // be released while native code copies from it.
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -323,22 +323,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonBufferDistance", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonBufferDistance", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getPolygonBufferDistance((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBufferDistance", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBufferDistance", Handle);                
                 CoreRT_ServiceAreaParameters_setPolygonBufferDistance((IntPtr)this, value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -360,22 +360,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonDetail", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonDetail", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getPolygonDetail((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonDetail", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonDetail", Handle);                
                 CoreRT_ServiceAreaParameters_setPolygonDetail((IntPtr)this, value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -398,26 +398,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPointBarriers", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPointBarriers", Handle);                
                 // The comparison with zero happens inline, before the trace entry closes.
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPointBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPointBarriers", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPointBarriers", Handle);                
                 // true is sent as 1 and false as 0, so native code only ever receives those two
                 // values from this setter.
                 CoreRT_ServiceAreaParameters_setReturnPointBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -436,23 +436,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygonBarriers", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygonBarriers", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolygonBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygonBarriers", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygonBarriers", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolygonBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -471,23 +471,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygons", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygons", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolygons((IntPtr)this, &errorInfoHandle) != 0;                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygons", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygons", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolygons((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -506,23 +506,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylineBarriers", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylineBarriers", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolylineBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylineBarriers", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylineBarriers", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolylineBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -541,23 +541,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylines", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylines", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolylines((IntPtr)this, &errorInfoHandle) != 0;                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylines", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylines", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolylines((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -580,26 +580,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getStartTime", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getStartTime", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getStartTime((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
                 // Zero becomes null, so an unset start time shows up as null here.
                 CoreDateTime retVal = CoreDateTime.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setStartTime", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setStartTime", Handle);                
                 CoreRT_ServiceAreaParameters_setStartTime((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 // Holds the date wrapper until the native call has finished with its handle.
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -621,22 +621,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelDirection", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelDirection", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getTravelDirection((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelDirection", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelDirection", Handle);                
                 CoreRT_ServiceAreaParameters_setTravelDirection((IntPtr)this, value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -659,25 +659,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelMode", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelMode", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getTravelMode((IntPtr)this, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
                 // Wrapped before the error check so a returned handle always has an owner.
                 CoreTravelMode retVal = CoreTravelMode.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelMode", Handle);                
+                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelMode", Handle);                
                 CoreRT_ServiceAreaParameters_setTravelMode((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
         }
 
@@ -689,11 +689,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearFacilities", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearFacilities", Handle);            
             CoreRT_ServiceAreaParameters_clearFacilities((IntPtr)this, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -703,33 +703,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPointBarriers", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPointBarriers", Handle);            
             CoreRT_ServiceAreaParameters_clearPointBarriers((IntPtr)this, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         public  void ClearPolygonBarriers()
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolygonBarriers", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolygonBarriers", Handle);            
             CoreRT_ServiceAreaParameters_clearPolygonBarriers((IntPtr)this, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         public  void ClearPolylineBarriers()
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolylineBarriers", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolylineBarriers", Handle);            
             CoreRT_ServiceAreaParameters_clearPolylineBarriers((IntPtr)this, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -737,7 +737,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// CoreInteropString and must be converted before use.
         /// </summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_getSearchWhereClause")]
-        private static partial CoreInteropString CoreRT_ServiceAreaParameters_getSearchWhereClause(IntPtr thisHandle, byte* sourceName, IntPtr* outErrorHandle);
+        private static partial CoreInteropString CoreRT_ServiceAreaParameters_getSearchWhereClause(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string sourceName, IntPtr* outErrorHandle);
 
         /// <summary>
         /// Looks up the where clause stored for one source name.
@@ -746,15 +746,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getSearchWhereClause", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getSearchWhereClause", Handle);            
             // ConvertString runs inside the same expression as the native call. The returned text
             // is turned into a managed string before the trace entry closes and before the error
             // check.
-            var retVal = Esri.ArcGISRuntime.Interop.ConvertString(
-            CoreRT_ServiceAreaParameters_getSearchWhereClause((IntPtr)this,Esri.ArcGISRuntime.Interop.PassStringToCore( sourceName), &errorInfoHandle));            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            var retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(
+            CoreRT_ServiceAreaParameters_getSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName), &errorInfoHandle));            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             return retVal;
         }
 
@@ -772,13 +772,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilities", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilities", Handle);            
             CoreRT_ServiceAreaParameters_setFacilities((IntPtr)this,(IntPtr)facilities, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             // Keeps the vector reachable until native code has returned from reading it.
             GC.KeepAlive(facilities);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -795,15 +795,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             // Both argument wrappers are kept alive together, since native code may read from both
             // during the call.
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPointBarriers")]
@@ -816,12 +816,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriers", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriers", Handle);            
             CoreRT_ServiceAreaParameters_setPointBarriers((IntPtr)this,(IntPtr)pointBarriers, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(pointBarriers);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable")]
@@ -834,13 +834,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolygonBarriers")]
@@ -853,12 +853,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriers", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriers", Handle);            
             CoreRT_ServiceAreaParameters_setPolygonBarriers((IntPtr)this,(IntPtr)polygonBarriers, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(polygonBarriers);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable")]
@@ -871,13 +871,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolylineBarriers")]
@@ -890,12 +890,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriers", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriers", Handle);            
             CoreRT_ServiceAreaParameters_setPolylineBarriers((IntPtr)this,(IntPtr)lineBarriers, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(lineBarriers);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable")]
@@ -908,20 +908,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
         /// Both strings cross as byte pointers, in the order source name then clause.
         /// </summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setSearchWhereClause")]
-        private static partial void CoreRT_ServiceAreaParameters_setSearchWhereClause(IntPtr thisHandle, byte* sourceName, byte* searchWhereClause, IntPtr* outErrorHandle);
+        private static partial void CoreRT_ServiceAreaParameters_setSearchWhereClause(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string sourceName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string searchWhereClause, IntPtr* outErrorHandle);
 
         /// <summary>
         /// Stores a where clause under a source name. GetSearchWhereClause reads it back using the
@@ -931,13 +931,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = global::Esri.ArcGISRuntime.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setSearchWhereClause", Handle);            
+            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setSearchWhereClause", Handle);            
             // Each string goes through PassStringToCore separately, so the argument order here
             // must match the native parameter order.
-            CoreRT_ServiceAreaParameters_setSearchWhereClause((IntPtr)this,Esri.ArcGISRuntime.Interop.PassStringToCore( sourceName),Esri.ArcGISRuntime.Interop.PassStringToCore( searchWhereClause), &errorInfoHandle);            
-            global::Esri.ArcGISRuntime.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName),RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( searchWhereClause), &errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
-            Esri.ArcGISRuntime.Interop.CheckError(errorInfoHandle, raiseErrorMode: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
     }
 }

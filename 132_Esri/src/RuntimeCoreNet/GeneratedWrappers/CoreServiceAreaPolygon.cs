@@ -9,13 +9,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     internal sealed class CoreServiceAreaPolygon : CoreWrapperBase
     {
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_ServiceAreaPolygon_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe double CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaPolygon_getGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe double CoreRT_ServiceAreaPolygon_getToImpedanceCutoff(IntPtr thisHandle, IntPtr* outErrorHandle);
         private CoreServiceAreaPolygon(IntPtr handle)
         : base(handle)

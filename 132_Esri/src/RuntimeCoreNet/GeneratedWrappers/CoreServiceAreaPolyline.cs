@@ -9,18 +9,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     internal sealed class CoreServiceAreaPolyline : CoreWrapperBase
     {
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_ServiceAreaPolyline_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaPolyline_getFromNetworkLocation(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaPolyline_getGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaPolyline_getToNetworkLocation(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
-        internal static extern unsafe Double CoreRT_ServiceAreaPolyline_getFromCumulativeCost(IntPtr thisHandle, byte* attributeName, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
-        internal static extern unsafe Double CoreRT_ServiceAreaPolyline_getToCumulativeCost(IntPtr thisHandle, byte* attributeName, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, ExactSpelling = true)]
+        internal static extern unsafe Double CoreRT_ServiceAreaPolyline_getFromCumulativeCost(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, IntPtr* outErrorHandle);
+        [DllImport(Interop.Dll, ExactSpelling = true)]
+        internal static extern unsafe Double CoreRT_ServiceAreaPolyline_getToCumulativeCost(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string attributeName, IntPtr* outErrorHandle);
         private CoreServiceAreaPolyline(IntPtr handle)
         : base(handle)
         {

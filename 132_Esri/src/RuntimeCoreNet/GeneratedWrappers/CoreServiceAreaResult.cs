@@ -9,21 +9,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     internal sealed class CoreServiceAreaResult : CoreWrapperBase
     {
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe void CoreRT_ServiceAreaResult_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getFacilities(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getMessages(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getPointBarriers(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getPolygonBarriers(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getPolylineBarriers(IntPtr thisHandle, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getResultPolygons(IntPtr thisHandle, int facilityIndex, IntPtr* outErrorHandle);
-        [DllImport(Interop.DLL_NAME, ExactSpelling = true)]
+        [DllImport(Interop.Dll, ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_ServiceAreaResult_getResultPolylines(IntPtr thisHandle, int facilityIndex, IntPtr* outErrorHandle);
         private CoreServiceAreaResult(IntPtr handle)
         : base(handle)

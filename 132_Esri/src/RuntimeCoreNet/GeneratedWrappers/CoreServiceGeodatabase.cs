@@ -68,6 +68,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private static extern unsafe void CoreRT_ServiceGeodatabase_setSessionType(IntPtr thisHandle, CoreFeatureServiceSessionType value, IntPtr* outErrorHandle);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceGeodatabase_undoLocalEditsAsync", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
 		private static extern unsafe IntPtr CoreRT_ServiceGeodatabase_undoLocalEditsAsync(IntPtr thisHandle, IntPtr* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_createWithPortalItemAndVersion(nint portalItem, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string versionName, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_createWithPortalItemAndVersionAndSessionType(nint portalItem, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string versionName, CoreFeatureServiceSessionType sessionType, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_createWithURLAndSessionType([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, CoreFeatureServiceSessionType sessionType, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_createWithURLAndVersion([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string versionName, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_createWithURLVersionAndSessionType([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string versionName, CoreFeatureServiceSessionType sessionType, nint* outErrorHandle);
+		[DllImport("RuntimeCoreNet200_8_2.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
+		private static extern unsafe nint CoreRT_ServiceGeodatabase_switchVersionAsync(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string versionName, nint* outErrorHandle);
+
+
+
+
+
+
+
 		private CoreServiceGeodatabase(IntPtr handle) : base(handle)
 		{
 			RegisterInstance(handle);

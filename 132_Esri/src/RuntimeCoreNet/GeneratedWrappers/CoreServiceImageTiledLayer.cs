@@ -130,5 +130,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(parameters!);
             Interop.CheckError(__outErrorHandle, true, default);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the GenerateRequest callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetGenerateRequestCallback(ICoreCallback_Layer_Tile? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateServiceImageTiledLayer_GenerateRequest;
+                _weakGenerateRequestCallback = new System.WeakReference<ICoreCallback_Layer_Tile>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGenerateRequestCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback", Handle);
+            CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

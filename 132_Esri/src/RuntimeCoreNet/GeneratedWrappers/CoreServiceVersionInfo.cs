@@ -6,7 +6,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text.Json.Serialization;
-using RuntimeCoreNet.CustomTypes;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     /// <summary>

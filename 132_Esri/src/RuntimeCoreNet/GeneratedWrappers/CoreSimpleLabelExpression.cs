@@ -19,6 +19,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // CoreSimpleLabelExpression CoreRT_SimpleLabelExpression_create(CoreRTException *outErrorHandle)
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SimpleLabelExpression_create", ExactSpelling = true)]
         private static extern unsafe IntPtr CoreRT_SimpleLabelExpression_create(IntPtr* outErrorHandle);
+        [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+        private static extern unsafe nint CoreRT_SimpleLabelExpression_createWithExpression([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string simpleExpression, nint* outErrorHandle);
+
 
         #endregion Método-Miembros estáticos
 

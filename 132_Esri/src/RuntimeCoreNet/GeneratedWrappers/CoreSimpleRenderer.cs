@@ -173,7 +173,7 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
     [LibraryImport("RuntimeCoreNet200_8_2.dll")]
     private static extern unsafe void CoreRT_SimpleRenderer_setSymbol(System.IntPtr thisHandle, System.IntPtr value, IntPtr* outErrorHandle);
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SimpleRenderer_setDescription", ExactSpelling = true)]
-    internal static extern unsafe void SetDescriptionNative(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+    internal static extern unsafe void SetDescriptionNative(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SimpleRenderer_setLabel", ExactSpelling = true)]
-    internal static extern unsafe void SetLabelNative(System.IntPtr __thisHandle_native, byte* __value_native, System.IntPtr* __outErrorHandle_native);
+    internal static extern unsafe void SetLabelNative(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
 }

@@ -1,7 +1,6 @@
 using global::System;
 using global::System.Runtime.InteropServices;
 using global::RuntimeCoreNet;
-using global::RuntimeCoreNet.CLR;
 using global::System.Windows.Input;
 using global::System.Globalization;
 using global::System.Collections.Specialized;

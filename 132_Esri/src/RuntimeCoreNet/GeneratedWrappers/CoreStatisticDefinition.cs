@@ -1,4 +1,3 @@
-using Esri.ArcGISRuntime.Internal.Interop;
 using System;
 using System.Runtime.InteropServices;
 
@@ -165,20 +164,20 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
     /// Both strings arrive as byte pointers produced by PassStringToCore.
     /// </summary>
     [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-    internal static extern unsafe IntPtr CoreRT_StatisticDefinition_createWith(byte* arg0,
+    internal static extern unsafe IntPtr CoreRT_StatisticDefinition_createWith([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string arg0,
           CoreStatisticType arg1,
-          byte* arg2,
+          [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string arg2,
           out IntPtr outErrorHandle);
     
     
     [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
     internal static extern unsafe void CoreRT_StatisticDefinition_setOnFieldName(IntPtr arg0,
-          byte* arg1,
+          [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string arg1,
           out IntPtr outErrorHandle);
     
     
     [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
     internal static extern unsafe void CoreRT_StatisticDefinition_setOutputAlias(IntPtr arg0,
-          byte* arg1,
+          [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string arg1,
           out IntPtr outErrorHandle);
 }

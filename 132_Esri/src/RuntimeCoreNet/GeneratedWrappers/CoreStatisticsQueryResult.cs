@@ -1,4 +1,3 @@
-using Esri.ArcGISRuntime.Internal.Interop;
 using System;
 using System.Runtime.InteropServices;
 

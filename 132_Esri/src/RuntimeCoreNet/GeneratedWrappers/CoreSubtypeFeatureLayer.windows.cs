@@ -26,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_SubtypeFeatureLayer_setSubtypeSublayers(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeName(IntPtr __thisHandle_native, byte* __name_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr* __outErrorHandle_native);
 
 
         private CoreSubtypeFeatureLayer(IntPtr handle) : base(handle) { }

@@ -43,7 +43,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// pointer rather than a CoreInteropString.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SuggestParameters_setCountryCode", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_SuggestParameters_setCountryCodeNative(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_SuggestParameters_setCountryCodeNative(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SuggestParameters_setMaxResults", ExactSpelling = true), LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe extern void CoreRT_SuggestParameters_setMaxResults(IntPtr thisHandle, int value, IntPtr* outErrorHandle);
@@ -216,7 +216,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                CoreInteropString __value_native = Interop.PassStringToCore(value);
+                var __value_native = Interop.PassStringToCore(value);
                 IntPtr __errorHandleInfo_native;
                 long traceKey = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestParameters_setCountryCode", Handle);
                 unsafe

@@ -384,7 +384,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         /// <summary> Set property "Name" to a new value. </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Surface_setName", ExactSpelling = true)]
-        internal static extern unsafe void SetNameNative(IntPtr thisHandle, byte* value, IntPtr* outErrorHandle);
+        internal static extern unsafe void SetNameNative(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle);
 
         /// <summary> Get or Set property "Name". </summary>
         public unsafe string Name  

@@ -431,13 +431,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// private declarations above.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SymbolStyle_createSymbolStyleFromURL", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CreateSymbolStyleFromURLNative(byte* __webStyleUrl_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CreateSymbolStyleFromURLNative([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __webStyleUrl_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SymbolStyle_createWithStyleLocation", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CreateWithStyleLocationNative(byte* __styleLocation_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CreateWithStyleLocationNative([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __styleLocation_native, System.IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SymbolStyle_createWithStyleNameAndPortal", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CreateWithStyleNameAndPortalNative(byte* __styleName_native, System.IntPtr __portal_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CreateWithStyleNameAndPortalNative([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __styleName_native, System.IntPtr __portal_native, System.IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Like Load and RetryLoad, this only starts or stops work. The outcome arrives through the

@@ -153,7 +153,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
                 // The result is wrapped before the error check, so a returned handle already has a
                 // managed owner if the check ends the call.
-                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 // This keeps the wrapper reachable until the native call has returned. Without it,
                 // the GC could finalize the wrapper and destroy the handle while the call is still
                 // using it.
@@ -245,7 +245,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getKeys(this, &error);
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
@@ -307,7 +307,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getNames(this, &error);
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
@@ -369,7 +369,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getSymbolClasses(this, &error);
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;
@@ -431,7 +431,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getTags(this, &error);
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
-                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = Esri.ArcGISRuntime.Core.CoreVector.PrivateCreateFromHandle(result);
+                global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
                 return netResult;

@@ -2,10 +2,7 @@
 #pragma warning disable CS1573,CS0465,CS8597,CS8073,CS8600,CS8601,CS8602,CS8604,CS8605,CS8618,CS8620,CS8625,CS8629,CS8632,CA1416
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.ExtensionMethods;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Managed;
-using Esri.ArcGISRuntime.Internal.UI;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

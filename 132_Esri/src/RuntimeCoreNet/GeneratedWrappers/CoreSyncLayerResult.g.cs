@@ -3,8 +3,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Managed;
-using Esri.ArcGISRuntime.Internal.UI;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -22,7 +20,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe long CoreRT_SyncLayerResult_getLayerId(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncLayerResult_getTableName", ExactSpelling = true)]
-        private static extern unsafe Esri.ArcGISRuntime.Internal.CoreInteropString CoreRT_SyncLayerResult_getTableName(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_SyncLayerResult_getTableName(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         #endregion Imports
 

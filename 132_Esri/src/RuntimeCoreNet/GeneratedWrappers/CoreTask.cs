@@ -279,5 +279,32 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		[global::System.Runtime.InteropServices.DllImport(Interop.Dll, ExactSpelling=true, EntryPoint="CoreRT_Task_wait")]
 		private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreTaskStatus CoreRT_Task_wait(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
 		#endregion
-	}
+	
+        /// <summary>
+        /// Registers or clears the TaskCompleted callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTaskCompletedCallback(ICoreCallback_Task_Completed? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFuture_TaskCompleted;
+                _weakTaskCompletedCallback = new System.WeakReference<ICoreCallback_Task_Completed>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTaskCompletedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Task_setTaskCompletedCallback", Handle);
+            CoreRT_Task_setTaskCompletedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -53,6 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [LibraryImport(@"RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial CoreInteropString CoreRT_TimeOnly_toCoreString(
             IntPtr thisHandle, IntPtr* outErrorHandle);
+        [LibraryImport(@"RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_TimeOnly_createWithString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string timeString, nint* outErrorHandle);
+
         #endregion
 
         #region Lifecycle

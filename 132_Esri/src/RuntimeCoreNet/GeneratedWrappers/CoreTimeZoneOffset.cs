@@ -21,7 +21,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Text creation takes a raw byte pointer built by Interop.PassStringToCore.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TimeZoneOffset_createWithString", ExactSpelling = true)]
-        internal unsafe static extern IntPtr CoreRT_TimeZoneOffset_createWithString(byte* __offset_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern IntPtr CoreRT_TimeZoneOffset_createWithString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __offset_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Takes the handle as given, zero included.

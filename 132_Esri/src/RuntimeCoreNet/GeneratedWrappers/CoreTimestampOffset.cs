@@ -25,7 +25,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Interop.PassStringToCore rather than passing a string.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TimestampOffset_createWithString", ExactSpelling = true)]
-        internal unsafe static extern IntPtr CoreRT_TimestampOffset_createWithString(byte* __timestampString_native, IntPtr* __outErrorHandle_native);
+        internal unsafe static extern IntPtr CoreRT_TimestampOffset_createWithString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __timestampString_native, IntPtr* __outErrorHandle_native);
 
         /// <summary>
         /// Takes the handle as given, zero included. Only the factories and the public constructors

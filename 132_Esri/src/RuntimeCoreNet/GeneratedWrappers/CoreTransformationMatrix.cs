@@ -11,6 +11,39 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern void CoreRT_TransformationMatrix_destroy(nint thisHandle, nint* outErrorHandle);
 
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern nint CoreRT_TransformationMatrix_createWithQuaternionAndTranslation(double quaternionX, double quaternionY, double quaternionZ, double quaternionW, double translationX, double translationY, double translationZ, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern nint CoreRT_TransformationMatrix_createIdentityMatrix(nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern nint CoreRT_TransformationMatrix_addTransformation(nint thisHandle, nint transformationMatrix, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern nint CoreRT_TransformationMatrix_subtractTransformation(nint thisHandle, nint transformationMatrix, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getQuaternionX(nint thisHandle, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getQuaternionY(nint thisHandle, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getQuaternionZ(nint thisHandle, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getQuaternionW(nint thisHandle, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getTranslationX(nint thisHandle, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getTranslationY(nint thisHandle, nint* outErrorHandle);
+
+        [DllImport("RuntimeCoreNet200_8_2.dll")]
+        private static extern double CoreRT_TransformationMatrix_getTranslationZ(nint thisHandle, nint* outErrorHandle);
+
         static CoreTransformationMatrix()
         {
             Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper();
@@ -36,6 +69,151 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             return result;
+        }
+            internal static CoreTransformationMatrix CreateWithQuaternionAndTranslation(double quaternionX, double quaternionY, double quaternionZ, double quaternionW, double translationX, double translationY, double translationZ)
+        {
+            nint error;
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_createWithQuaternionAndTranslation", IntPtr.Zero);
+            var result = CoreRT_TransformationMatrix_createWithQuaternionAndTranslation(quaternionX, quaternionY, quaternionZ, quaternionW, translationX, translationY, translationZ, &error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
+            var matrix = PrivateCreateFromHandle(result);
+            Interop.CheckError(error);
+            return matrix;
+        }
+
+        internal static CoreTransformationMatrix CreateIdentityMatrix()
+        {
+            nint error;
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_createIdentityMatrix", IntPtr.Zero);
+            var result = CoreRT_TransformationMatrix_createIdentityMatrix(&error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
+            var matrix = PrivateCreateFromHandle(result);
+            Interop.CheckError(error);
+            return matrix;
+        }
+
+        internal CoreTransformationMatrix AddTransformation(CoreTransformationMatrix transformationMatrix)
+        {
+            nint error;
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_addTransformation", Handle);
+            var result = CoreRT_TransformationMatrix_addTransformation((nint)this, (nint)transformationMatrix, &error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
+            GC.KeepAlive(this);
+            GC.KeepAlive(transformationMatrix);
+            var matrix = PrivateCreateFromHandle(result);
+            Interop.CheckError(error);
+            return matrix;
+        }
+
+        internal CoreTransformationMatrix SubtractTransformation(CoreTransformationMatrix transformationMatrix)
+        {
+            nint error;
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_subtractTransformation", Handle);
+            var result = CoreRT_TransformationMatrix_subtractTransformation((nint)this, (nint)transformationMatrix, &error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
+            GC.KeepAlive(this);
+            GC.KeepAlive(transformationMatrix);
+            var matrix = PrivateCreateFromHandle(result);
+            Interop.CheckError(error);
+            return matrix;
+        }
+
+        internal double QuaternionX
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionX", Handle);
+                var result = CoreRT_TransformationMatrix_getQuaternionX((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
+        }
+
+        internal double QuaternionY
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionY", Handle);
+                var result = CoreRT_TransformationMatrix_getQuaternionY((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
+        }
+
+        internal double QuaternionZ
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionZ", Handle);
+                var result = CoreRT_TransformationMatrix_getQuaternionZ((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
+        }
+
+        internal double QuaternionW
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionW", Handle);
+                var result = CoreRT_TransformationMatrix_getQuaternionW((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
+        }
+
+        internal double TranslationX
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getTranslationX", Handle);
+                var result = CoreRT_TransformationMatrix_getTranslationX((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
+        }
+
+        internal double TranslationY
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getTranslationY", Handle);
+                var result = CoreRT_TransformationMatrix_getTranslationY((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
+        }
+
+        internal double TranslationZ
+        {
+            get
+            {
+                nint error;
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getTranslationZ", Handle);
+                var result = CoreRT_TransformationMatrix_getTranslationZ((nint)this, &error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                GC.KeepAlive(this);
+                Interop.CheckError(error);
+                return result;
+            }
         }
     }
 }

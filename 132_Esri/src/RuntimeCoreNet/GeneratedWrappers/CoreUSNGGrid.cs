@@ -8,9 +8,6 @@ using Esri.ArcGISRuntime.Rasters;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.Toolkit.Internal;
-using Esri.ArcGISRuntime.Tasks.NetworkAnalysis.UtilityNetworks;
-using Esri.ArcGISRuntime.Tasks.NetworkAnalysis.UtilityNetworks.UtilityElements;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

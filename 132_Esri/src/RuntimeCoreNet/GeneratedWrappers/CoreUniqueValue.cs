@@ -77,6 +77,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UniqueValue_toJSON", ExactSpelling = true), System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
 		private static unsafe extern CoreInteropString CoreRT_UniqueValue_toJSON(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true), System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+		private static unsafe extern nint CoreRT_UniqueValue_createWith([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string description, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string label, nint symbol, nint values, nint* outErrorHandle);
+		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true), System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+		private static unsafe extern nint CoreRT_UniqueValue_createWithAlternateSymbols([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string description, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string label, nint symbol, nint values, nint alternateSymbols, nint* outErrorHandle);
+		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true), System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+		private static unsafe extern void CoreRT_UniqueValue_setDescription(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true), System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+		private static unsafe extern void CoreRT_UniqueValue_setLabel(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true), System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+		private static unsafe extern nint CoreRT_UniqueValue_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string json, nint* outErrorHandle);
+
+
+
+
+
 
 
 

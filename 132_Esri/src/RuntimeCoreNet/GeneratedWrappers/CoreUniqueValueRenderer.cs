@@ -31,6 +31,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UniqueValueRenderer_setUniqueValues", ExactSpelling = true)]
     private static extern void CoreRT_UniqueValueRenderer_setUniqueValues(IntPtr thisHandle, IntPtr value, out IntPtr outErrorHandle);
+    [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+    private static unsafe extern nint CoreRT_UniqueValueRenderer_createWith(nint fieldNames, nint uniqueValues, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string defaultLabel, nint defaultSymbol, out nint outErrorHandle);
+    [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+    private static unsafe extern void CoreRT_UniqueValueRenderer_setDefaultLabel(nint coreWrapperBase, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, out nint outErrorHandle);
+
+
 
     // Constructors
 

@@ -300,6 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityAssetGroup_getName", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe extern CoreInteropString CoreRT_UtilityAssetGroup_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_UtilityAssetGroup_getAssetType(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, nint* outErrorHandle);
+
 
 
     }

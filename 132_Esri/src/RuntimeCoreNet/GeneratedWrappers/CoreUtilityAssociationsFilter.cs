@@ -48,6 +48,12 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 	internal static extern unsafe void CoreRT_UtilityAssociationsFilter_setDescriptionNative(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityAssociationsFilter_setTitle", ExactSpelling = true)]
 	internal static extern unsafe void CoreRT_UtilityAssociationsFilter_setTitleNative(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+	[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+	internal static unsafe extern void CoreRT_UtilityAssociationsFilter_setDescription(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+	[DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
+	internal static unsafe extern void CoreRT_UtilityAssociationsFilter_setTitle(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
+
 	#endregion // P/Invokes
 
 	/// <summary>

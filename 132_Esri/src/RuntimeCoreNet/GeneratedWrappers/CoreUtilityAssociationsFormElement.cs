@@ -188,5 +188,32 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 
 		return tempResult;
 	}
+
+        /// <summary>
+        /// Registers or clears the IsEditableChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetIsEditableChangedCallback(ICoreCallback_UtilityAssociationsFormElement_IsEditableChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateUtilityAssociationsFormElement_IsEditableChanged;
+                _weakIsEditableChangedCallback = new System.WeakReference<ICoreCallback_UtilityAssociationsFormElement_IsEditableChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakIsEditableChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback", Handle);
+            CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
 }
 }

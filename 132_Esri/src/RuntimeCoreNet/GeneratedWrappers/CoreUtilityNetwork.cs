@@ -998,7 +998,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             IntPtr __outErrorHandle_native;
             long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_setDoneLoadingCallback", Handle);
-            CoreRT_UtilityNetwork_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            CoreRT_UtilityNetwork_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -1025,7 +1025,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             IntPtr __outErrorHandle_native;
             long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_setLoadStatusChangedCallback", Handle);
-            CoreRT_UtilityNetwork_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            CoreRT_UtilityNetwork_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);

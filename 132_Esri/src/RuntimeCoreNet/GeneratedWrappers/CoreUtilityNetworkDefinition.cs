@@ -34,6 +34,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial int CoreRT_UtilityNetworkDefinition_getSchemaVersion( global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle );
         [global::System.Runtime.InteropServices.LibraryImport( "RuntimeCoreNet200_8_2.dll" )]
         private static unsafe partial global::System.IntPtr CoreRT_UtilityNetworkDefinition_getTerminalConfigurations( global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle );
+        [global::System.Runtime.InteropServices.LibraryImport( "RuntimeCoreNet200_8_2.dll" )]
+        private static unsafe partial nint CoreRT_UtilityNetworkDefinition_getDomainNetwork(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string domainNetworkName, nint* outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImport( "RuntimeCoreNet200_8_2.dll" )]
+        private static unsafe partial nint CoreRT_UtilityNetworkDefinition_getNetworkAttribute(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string networkAttributeName, nint* outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImport( "RuntimeCoreNet200_8_2.dll" )]
+        private static unsafe partial nint CoreRT_UtilityNetworkDefinition_getNetworkSource(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string networkSourceName, nint* outErrorHandle);
+
+
+
             #endregion Interface
 
         #region Creation

@@ -31,6 +31,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreUtilityNetworkSourceType CoreRT_UtilityNetworkSource_getSourceType( global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle );
         [global::System.Runtime.InteropServices.LibraryImport( "RuntimeCoreNet200_8_2.dll" )]
         private static unsafe partial global::RuntimeCoreNet.GeneratedWrappers.CoreUtilityNetworkSourceUsageType CoreRT_UtilityNetworkSource_getSourceUsageType( global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle );
+        [global::System.Runtime.InteropServices.LibraryImport( "RuntimeCoreNet200_8_2.dll" )]
+        private static unsafe partial nint CoreRT_UtilityNetworkSource_getAssetGroup(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string assetGroupName, nint* outErrorHandle);
+
             #endregion Interface
 
         #region Creation

@@ -37,7 +37,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// native export. The tier name crosses as a raw byte pointer.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityTierGroup_getTier", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreUtilityTierGroup_GetTier(IntPtr __thisHandle_native, byte* __tierName_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreUtilityTierGroup_GetTier(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __tierName_native, IntPtr* __outErrorHandle_native);
 
         private CoreUtilityTierGroup(IntPtr handle) : base(handle) { RegisterInstance(handle); }
         private CoreUtilityTierGroup(IntPtr handle, Int64 instanceId) : base(handle) {

@@ -5,9 +5,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime.InteropServices;
-using RuntimeCoreNet.ExportedWrappers;
 using RuntimeCoreNet.GeneratedWrappers;
-using static RuntimeCoreNet.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -4,9 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
-using RuntimeCoreNet.ExportedWrappers;
 using RuntimeCoreNet.GeneratedWrappers;
-using static RuntimeCoreNet.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -479,5 +479,59 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 		}
-	}
+	
+        /// <summary>
+        /// Registers or clears the ElementAdded callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetElementAddedCallback(ICoreCallback_Vector_ElementAdded? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<global::System.IntPtr, global::System.Int64, global::System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateMutableArray_ElementAdded;
+                _weakElementAddedCallback = new System.WeakReference<ICoreCallback_Vector_ElementAdded>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakElementAddedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_setElementAddedCallback", Handle);
+            CoreRT_Vector_setElementAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ElementRemoved callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetElementRemovedCallback(ICoreCallback_Vector_ElementRemoved? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<global::System.IntPtr, global::System.Int64, global::System.IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateMutableArray_ElementRemoved;
+                _weakElementRemovedCallback = new System.WeakReference<ICoreCallback_Vector_ElementRemoved>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakElementRemovedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_setElementRemovedCallback", Handle);
+            CoreRT_Vector_setElementRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 }

@@ -68,7 +68,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_VectorTileCache_createWithPath")]
         internal static extern IntPtr CoreRT_VectorTileCache_createWithPath(
-            byte* __path_native,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __path_native,
             IntPtr* __outErrorHandle_native
         );
 

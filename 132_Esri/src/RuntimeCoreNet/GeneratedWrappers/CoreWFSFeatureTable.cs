@@ -301,7 +301,7 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        internal static extern unsafe nint CoreRT_WFSFeatureTable_createWithURLAndTableName(CoreInteropString url, CoreInteropString tableName, nint* outErrorHandle);
+        internal static extern unsafe nint CoreRT_WFSFeatureTable_createWithURLAndTableName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string tableName, nint* outErrorHandle);
 
         public unsafe CoreWFSFeatureTable(string url, string tableName)
             : this(IntPtr.Zero)
@@ -329,7 +329,7 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        internal static extern unsafe nint CoreRT_WFSFeatureTable_populateFromServiceWithXML(nint thisHandle, CoreInteropString xmlRequest, sbyte clearCache, nint* outErrorHandle);
+        internal static extern unsafe nint CoreRT_WFSFeatureTable_populateFromServiceWithXML(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string xmlRequest, sbyte clearCache, nint* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]

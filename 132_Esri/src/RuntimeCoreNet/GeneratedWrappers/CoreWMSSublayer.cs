@@ -62,6 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private unsafe static partial void CoreRT_WMSSublayer_setSubLayerContentChangedCallback(System.IntPtr thisHandle, delegate* unmanaged[Cdecl]<System.IntPtr, void> callback, System.IntPtr targetHandle, System.IntPtr* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private unsafe static partial void CoreRT_WMSSublayer_setCurrentStyle(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+
 
         private CoreWMSSublayer(System.IntPtr handle) : base(handle)
         {

@@ -65,8 +65,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // traced.
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrix_getId(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: System.IntPtr.Zero,
-                                               errorHandler: outError);
+                                               System.IntPtr.Zero,
+                                               outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -87,8 +87,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // trace. KeepAlive still covers the native call.
                 var retVal = CoreRT_WMTSTileMatrix_getScaleDenominator(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: System.IntPtr.Zero,
-                                               errorHandler: outError);
+                                               System.IntPtr.Zero,
+                                               outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;

@@ -95,8 +95,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // records no result handle.
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getDescription(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: System.IntPtr.Zero,
-                                               errorHandler: outError);
+                                               System.IntPtr.Zero,
+                                               outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -113,8 +113,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // traced as the result.
                 var retVal = CoreRT_WMTSTileMatrixSet_getExtent(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: retVal,
-                                               errorHandler: outError);
+                                               retVal,
+                                               outError);
                 // This is null when the native side returns zero, so callers must handle a missing
                 // extent.
                 CoreEnvelope managedRetVal = CoreEnvelope.PrivateCreateFromHandle(retVal);
@@ -136,8 +136,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getId(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: System.IntPtr.Zero,
-                                               errorHandler: outError);
+                                               System.IntPtr.Zero,
+                                               outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -152,8 +152,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getKeywords(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: retVal,
-                                               errorHandler: outError);
+                                               retVal,
+                                               outError);
                 // A zero handle gives a null array, the same as Keywords on the service info.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -170,8 +170,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getSpatialReference(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: retVal,
-                                               errorHandler: outError);
+                                               retVal,
+                                               outError);
                 // A zero handle gives a null spatial reference rather than a default one.
                 CoreSpatialReference managedRetVal = CoreSpatialReference.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -188,8 +188,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getTileMatrices(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: retVal,
-                                               errorHandler: outError);
+                                               retVal,
+                                               outError);
                 // The array of tile matrices is null when the native handle is zero.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -206,8 +206,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getTitle(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: System.IntPtr.Zero,
-                                               errorHandler: outError);
+                                               System.IntPtr.Zero,
+                                               outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -222,8 +222,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               returnedHandle: System.IntPtr.Zero,
-                                               errorHandler: outError);
+                                               System.IntPtr.Zero,
+                                               outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;

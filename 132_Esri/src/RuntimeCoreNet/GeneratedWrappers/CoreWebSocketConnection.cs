@@ -238,7 +238,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         /// <param name="statusCode">status code (HTTP response code) of the (error) upgrade response</param>
         /// <param name="platformApiError">platform specific response to the HTTP upgrade request, provided it is an instance of the platform specific native object. Otherwise, this can be Nil</param>
-        public unsafe void SetConnectCompleted(uint statusCode, CoreClientReference platformApiError)
+        public unsafe void SetConnectCompleted(uint statusCode, CoreClientReference platformApiError = null)
         {
             IntPtr __errorInfoHandle;
             long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setConnectCompleted), Handle);
@@ -255,7 +255,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <para>Once the client or server requests to be disconnected, then sets if any error occurred</para>
         /// </summary>
         /// <param name="platformApiError">platform specific response to the request to be disconnected, provided it is an instance of the platform specific native object. Otherwise, this can be Nil</param>
-        public unsafe void SetDisconnectCompleted(CoreClientReference platformApiError)
+        public unsafe void SetDisconnectCompleted(CoreClientReference platformApiError = null)
         {
             IntPtr __errorInfoHandle;
             long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setDisconnectCompleted), Handle);
@@ -290,6 +290,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
             long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setDisconnectCallback", Handle);
             CoreRT_WebSocketConnection_setDisconnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CancelConnect callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetCancelConnectCallback(ICoreCallback_WebSocketConnection_Cancel? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateWebSocketConnection_CancelConnect;
+                _weakCancelConnectCallback = new System.WeakReference<ICoreCallback_WebSocketConnection_Cancel>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCancelConnectCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setCancelConnectCallback", Handle);
+            CoreRT_WebSocketConnection_setCancelConnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
             InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);

@@ -67,7 +67,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static extern 
             unsafe IntPtr
             CoreRT_Worldview_createWithCode_Native(
-            byte* __code_native,
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __code_native,
             IntPtr* __outErrorHandle_native);
 
         /// <summary>

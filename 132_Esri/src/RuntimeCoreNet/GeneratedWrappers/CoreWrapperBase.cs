@@ -13,7 +13,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 	/// </summary>
 	[DebuggerDisplay("CoreType = {GetType().Name}, Handle = {Handle}")]
 	[GeneratedWrapperCodeAttribute("2.0.0")]
-	internal abstract class CoreWrapperBase : global::System.IDisposable {
+	internal abstract class CoreWrapperBase : global::System.IDisposable, IDisposeAccess {
 		
 		#region Construction
 		/// <summary>
@@ -104,6 +104,8 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		/// Handle for the underlying object
 		/// </summary>
 		internal global::System.IntPtr Handle { [DebuggerStepThrough()] get; private set; }
+
+		global::System.IntPtr IDisposeAccess.Get() => Handle;
 		
 		internal bool IsDisposed { [DebuggerStepThrough()] get => (this.Handle == global::System.IntPtr.Zero); }
 		#endregion

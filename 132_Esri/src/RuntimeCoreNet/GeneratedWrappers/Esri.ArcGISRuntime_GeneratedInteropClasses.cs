@@ -5,12 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.RuntimeCoreInterop.InteropTypes;
-using Esri.ArcGISRuntime.Internal.RuntimeCoreInterop.TypeConversion;
-using Esri.ArcGISRuntime.Internal.RuntimeCoreInterop.Callbacks;
-using Esri.ArcGISRuntime.Internal.RuntimeCoreInterop.StructWrappers;
-using Esri.ArcGISRuntime.Internal.RuntimeCoreInterop.Wrappers;
-using Esri.ArcGISRuntime.Internal.RuntimeCoreInterop.Enums;
 using OSPlatform = System.Runtime.InteropServices.OSPlatform;
 
 #pragma warning disable CS1573

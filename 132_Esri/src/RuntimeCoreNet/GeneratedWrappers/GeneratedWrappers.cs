@@ -637,7 +637,34 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.GC.KeepAlive(target);
             InteropTrace.Log.EndCallback(nativeLogId);
         }
-    }
+    
+        /// <summary>
+        /// Registers or clears the TextChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        internal unsafe void SetTextChangedCallback(ICoreCallback_TextFormElement_TextChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate * unmanaged[Cdecl]<global::System.IntPtr, global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateTextFormElement_TextChanged;
+                _weakTextChangedCallback = new System.WeakReference<ICoreCallback_TextFormElement_TextChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTextChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_setTextChangedCallback", Handle);
+            CoreRT_TextFormElement_setTextChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+}
 
     internal sealed partial class CoreTextPopupElement : CorePopupElement
     {

@@ -11,6 +11,11 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 
 internal static partial class Interop
 {
+    /// <summary>
+    /// The handle value handed to the native side for a GCHandle the wrapper keeps (and frees) itself.
+    /// </summary>
+    internal static IntPtr ManageLifetime(GCHandle handle) => GCHandle.ToIntPtr(handle);
+
     public const string Dll = "RuntimeCoreNet200_8_2.dll";
 
     private static CoreErrorHandler? _errorHandler;

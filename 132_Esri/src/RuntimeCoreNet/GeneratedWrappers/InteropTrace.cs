@@ -90,6 +90,12 @@ internal sealed class InteropTrace : EventSource
 		return c_callId;
 	}
 
+	/// <summary>The type name logged for a received handle whose type the caller does not know.</summary>
+	internal const string UnknownTypeName = "Unknown";
+
+	[NonEvent]
+	internal long BeginNativeCall(string methodName) => BeginNativeCall(methodName, IntPtr.Zero);
+
 	[NonEvent]
 	internal void EndNativeCall(long callId, IntPtr returnedHandle, IntPtr errorHandler)
 	{
@@ -109,6 +115,9 @@ internal sealed class InteropTrace : EventSource
 
 		HandleDestroyed(callId, (long)destroyedHandle);
 	}
+
+	[NonEvent]
+	internal long BeginCallback(string callbackName) => BeginCallback(callbackName, IntPtr.Zero);
 
 	[NonEvent]
 	internal long BeginCallback(string callbackName, IntPtr handle)

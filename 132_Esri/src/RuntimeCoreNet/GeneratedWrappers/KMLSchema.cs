@@ -165,7 +165,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // ~~~~~~~~~~~~~~~~~
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLSchema_create", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_KMLSchema_create(IntPtr __fields_native, byte* __name_native, byte* __schemaId_native, IntPtr* __outErrorHandle_native); // KMLSchema.KMLSchema(RuntimeCore.Array<KMLSimpleField>, string, string)
+        internal static extern unsafe IntPtr CoreRT_KMLSchema_create(IntPtr __fields_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __schemaId_native, IntPtr* __outErrorHandle_native); // KMLSchema.KMLSchema(RuntimeCore.Array<KMLSimpleField>, string, string)
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -188,6 +188,6 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// the native symbol name.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLSchema_getField", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_KMLSchema_getField(IntPtr __thisHandle_native, byte* __name_native, IntPtr* __outErrorHandle_native); // KMLSchema.GetField(string) // KMLSimpleField
+        internal static extern unsafe IntPtr CoreRT_KMLSchema_getField(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, IntPtr* __outErrorHandle_native); // KMLSchema.GetField(string) // KMLSimpleField
     }
 }

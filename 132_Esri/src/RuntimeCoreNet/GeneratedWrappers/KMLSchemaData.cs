@@ -31,7 +31,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// arrives as a raw handle.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLSchemaData_setAttributeValue", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLSchemaData_setAttributeValue(IntPtr __thisHandle_native, byte* __attributeName_native, IntPtr __attributeValue_native, IntPtr* __outErrorHandle_native); // KMLSchemaData.SetAttributeValue(string, RuntimeCore.Element)
+        internal static extern unsafe void CoreRT_KMLSchemaData_setAttributeValue(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr __attributeValue_native, IntPtr* __outErrorHandle_native); // KMLSchemaData.SetAttributeValue(string, RuntimeCore.Element)
 
         private CoreKMLSchemaData(IntPtr handle) : base(handle) { }
         /// <summary>

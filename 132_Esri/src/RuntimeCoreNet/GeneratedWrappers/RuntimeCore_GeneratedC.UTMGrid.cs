@@ -1,4 +1,4 @@
-using Esri.ArcGISRuntime.GeometryEngine;using Esri.ArcGISRuntime.IndoorsNavigation.RuntimeCore;using System;using System.Drawing;using System.Runtime.InteropServices;
+using System;using System.Drawing;using System.Runtime.InteropServices;
 
 // ReSharper disable InconsistentNaming
 
@@ -34,9 +34,9 @@ internal sealed partial class CoreUTMGrid : CoreGrid
 	public unsafe CoreUTMGrid() : this(System.IntPtr.Zero)
 	{
 		IntPtr result, errorInfoPtr;
-		var callId_NativeCall = global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.BeginNativeCall("CoreRT_UTMGrid_create", System.IntPtr.Zero);
+		var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UTMGrid_create", System.IntPtr.Zero);
 		result = CoreRT_UTMGrid_create(&errorInfoPtr);
-        global::Esri.ArcGISRuntime.RuntimeCore.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
 		// The handle is stored before the error check so Dispose can release it on failure. The
 		// error is reported only afterwards.
 		this.SetHandle(result);
@@ -44,6 +44,6 @@ internal sealed partial class CoreUTMGrid : CoreGrid
 		{
 			this.Dispose();
 		}
-		global::Esri.ArcGISRuntime.RuntimeCore.Interop.CheckError(errorInfoPtr, true);
+		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 	}
 }

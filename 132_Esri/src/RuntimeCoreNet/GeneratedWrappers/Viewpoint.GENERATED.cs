@@ -495,7 +495,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_Viewpoint_toJSON")]
     private static extern CoreInteropString CoreRT_Viewpoint_toJSON(IntPtr thisHandle, out IntPtr outErrorHandle);
     [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_Viewpoint_fromJSON")]
-    internal static extern IntPtr CoreRT_Viewpoint_fromJSON_Native(byte[] jsonNative, ref IntPtr outErrorHandle);
+    internal static extern IntPtr CoreRT_Viewpoint_fromJSON_Native([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string jsonNative, out IntPtr outErrorHandle);
     /// <summary>
     /// This is the only constructor that stores a handle directly. The public constructors start
     /// here with IntPtr.Zero and call SetHandle after the native create. PrivateCreateFromHandle

@@ -298,6 +298,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_KMLSimpleField_isEqual", ExactSpelling=true)]
         [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe sbyte CoreRT_KMLSimpleField_isEqual(global::System.IntPtr thisHandle, global::System.IntPtr handle2, global::System.IntPtr* outErrorHandle);
+        [global::System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        private static unsafe partial nint CoreRT_KMLSimpleField_create(CoreKMLSimpleFieldType type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string displayName, sbyte isArray, nint* outErrorHandle);
+
 
         private CoreKMLSimpleField(global::System.IntPtr handle)
             : base(handle) {}

@@ -495,6 +495,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr thisHandle,
             IntPtr* outErrorHandle
             );
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        unsafe static private partial nint CoreRT_KMLModel_create([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint orientation, nint scale, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        unsafe static private partial nint CoreRT_KMLModel_createWithURIPointAltitudeModeOrientationAndScale([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint geometry, CoreKMLAltitudeMode altitudeMode, nint orientation, nint scale, nint* outErrorHandle);
+        [LibraryImport("RuntimeCoreNet200_8_2.dll")]
+        unsafe static private partial nint CoreRT_KMLModel_createWithURIPointAndAltitudeMode([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string uri, nint geometry, CoreKMLAltitudeMode altitudeMode, nint* outErrorHandle);
+
+
+
 
 
         

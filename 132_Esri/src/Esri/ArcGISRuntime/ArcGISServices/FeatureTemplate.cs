@@ -87,5 +87,27 @@ namespace Esri.ArcGISRuntime.ArcGISServices
                 m_drawingTool = value;
             }
         }
+    
+        /// <summary>
+        /// A template read from the native core's feature template (used where the feature service
+        /// description comes through the engine).
+        /// </summary>
+        internal static FeatureTemplate? CreateFromCore(RuntimeCoreNet.GeneratedWrappers.CoreFeatureTemplate? coreTemplate)
+        {
+            if (coreTemplate == null)
+            {
+                return null;
+            }
+
+            var prototype = new PrototypeFeature();
+            var attributes = coreTemplate.PrototypeAttributes;
+            if (attributes != null)
+            {
+                prototype.Attributes = Esri.ArcGISRuntime.Internal.CoreDictionaryExtensions.AsStringKeyedDictionary(attributes, v => v.GetValueAsObject(false)!);
+            }
+
+            var tool = Enum.TryParse<FeatureEditTool>(coreTemplate.DrawingTool.ToString(), out var parsed) ? parsed : FeatureEditTool.None;
+            return new FeatureTemplate(coreTemplate.Name, coreTemplate.Description, prototype, tool);
+        }
     }
 }

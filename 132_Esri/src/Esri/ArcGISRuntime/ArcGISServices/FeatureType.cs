@@ -159,5 +159,21 @@ namespace Esri.ArcGISRuntime.ArcGISServices
 
             }
         }
+    
+        /// <summary>
+        /// A feature type read from the native core's feature type.
+        /// </summary>
+        internal static FeatureType? CreateFromCore(RuntimeCoreNet.GeneratedWrappers.CoreFeatureType? coreType)
+        {
+            if (coreType == null)
+            {
+                return null;
+            }
+
+            var domains = new ReadOnlyDictionary<string, Esri.ArcGISRuntime.Data.Domain>(
+                Esri.ArcGISRuntime.Internal.CoreDictionaryExtensions.AsStringKeyedDictionary(coreType.Domains, v => Esri.ArcGISRuntime.Data.Domain.CreateFromCore(v.GetValueAsDomain())!));
+            var templates = Esri.ArcGISRuntime.Internal.CoreArrayExtensions.AsReadOnlyList(coreType.Templates, e => FeatureTemplate.CreateFromCore(e.GetValueAsFeatureTemplate())!);
+            return new FeatureType(coreType.Id.GetValueAsObject(false)!, coreType.Name, domains, templates);
+        }
     }
 }

@@ -2,10 +2,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Internal;
-using Microsoft.UI.Xaml;
-using Microsoft.UI.Xaml.Controls;
-using Microsoft.UI.Xaml.Media;
-using Windows.UI;
 using Esri.ArcGISRuntime.Portal;
 namespace Esri.ArcGISRuntime.ArcGISServices
 {

@@ -3,10 +3,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Internal;
-using Microsoft.UI.Xaml;
-using Microsoft.UI.Xaml.Controls;
-using Microsoft.UI.Xaml.Media;
-using Windows.UI;
 namespace Esri.ArcGISRuntime.ArcGISServices
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using RuntimeCoreNet.GeneratedWrappers;
+using Esri.ArcGISRuntime.Internal;
 
 namespace Esri.ArcGISRuntime.Data;
 

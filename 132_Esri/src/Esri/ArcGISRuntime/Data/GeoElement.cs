@@ -26,6 +26,19 @@ namespace Esri.ArcGISRuntime.Data
         internal ICoreGeoElement CoreGeoElement { get; }
 
         /// <summary>
+        /// The native element that carries a geo element into native calls.
+        /// </summary>
+        internal static CoreElement GetCoreElement(GeoElement geoElement) => geoElement?.CoreGeoElement switch
+        {
+            CoreGraphic graphic => CoreElement.FromGraphic(graphic),
+            CoreFeature feature => CoreElement.FromFeature(feature),
+            CoreDynamicEntity entity => CoreElement.FromDynamicEntity(entity),
+            CoreDynamicEntityObservation observation => CoreElement.FromDynamicEntityObservation(observation),
+            null => throw new ArgumentNullException(nameof(geoElement)),
+            _ => throw new NotSupportedException("Unsupported geo element type: " + geoElement.GetType().Name),
+        };
+
+        /// <summary>
         /// Gets or sets the geometry of the element.
         /// </summary>
         public abstract Geometry.Geometry? Geometry { get; set; }

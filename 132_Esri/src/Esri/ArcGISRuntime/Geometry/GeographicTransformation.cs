@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Primitives;
-using Esri.ArcGISRuntime.LicenseLevelAttribute;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Geometry;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
-using Wrl = Esri.ArcGISRuntime.Internal.WrapLists;
 
 #nullable enable
 

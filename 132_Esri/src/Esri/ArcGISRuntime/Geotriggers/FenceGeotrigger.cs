@@ -1,7 +1,6 @@
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Geotriggers;
 using Esri.ArcGISRuntime.Arcade;
-using Windows.Foundation.Collections;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Geotriggers

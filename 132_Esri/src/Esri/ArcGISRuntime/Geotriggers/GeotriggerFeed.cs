@@ -1,6 +1,5 @@
 using System;
 using Esri.ArcGISRuntime.Internal;
-using Windows.Foundation.Collections;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Geotriggers

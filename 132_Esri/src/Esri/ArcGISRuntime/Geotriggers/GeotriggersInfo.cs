@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Esri.ArcGISRuntime.Internal;
-using Windows.Foundation;
 using System.Threading.Tasks;
 using RuntimeCoreNet.GeneratedWrappers;
 using System.Threading;

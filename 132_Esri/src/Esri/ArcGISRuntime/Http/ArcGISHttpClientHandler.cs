@@ -1,3 +1,4 @@
+using AuthenticationManager = Esri.ArcGISRuntime.Security.AuthenticationManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -590,7 +591,7 @@ namespace Esri.ArcGISRuntime.Http
                         generateTokenIfNotPresent = _credentials != null;
                         authType = AuthenticationType.NetworkCredential;
                         AuthEvents.ResponseChallengeDetected(request, authType
-                            , generateTokenIfNotPresent ? AuthEvents.ChallengeType.NeedsCredentialRenew : AuthEvents.ChallengeType.NeedsCredential);
+                            , generateTokenIfNotPresent ? AuthEvents.ChallengeType.InvalidNetworkCredentials : AuthEvents.ChallengeType.NeedsNetworkCredentials);
                     }
                     else if ((statusCode == HttpStatusCode.Forbidden && _originalRequestUri.StartsWith("https"))
                             || error.IsCertificateError())
@@ -599,7 +600,7 @@ namespace Esri.ArcGISRuntime.Http
                         generateTokenIfNotPresent = _certificate != null;
                         authType = AuthenticationType.Certificate;
                         AuthEvents.ResponseChallengeDetected(request, authType,
-                            generateTokenIfNotPresent ? AuthEvents.ChallengeType.NeedsCertificateRenew : AuthEvents.ChallengeType.NeedsCertificate);
+                            generateTokenIfNotPresent ? AuthEvents.ChallengeType.InvalidCertificate : AuthEvents.ChallengeType.NeedsCertificate);
                     }
                     else if (statusCode == HttpStatusCode.ProxyAuthenticationRequired)
                     {

@@ -84,6 +84,7 @@ namespace Esri.ArcGISRuntime.Http
                 {
                     // If we are running on Windows 10, use Package.Current.Id.FamilyName to use as
                     // the default referer value.
+#if WINDOWS10_0_17763_0_OR_GREATER
                     try
                     {
                         if (OperatingSystem.IsWindowsVersionAtLeast(10, 0, 10240) && Windows.ApplicationModel.Package.Current != null)
@@ -106,6 +107,7 @@ namespace Esri.ArcGISRuntime.Http
                     {
                         // If this fails, we run fallback default case
                     }
+#endif
 
                     // At this point in the logic, s_defaultReferer should be null if we have not yet set it
                     // We try pulling the Full Name from the WPF Application here - will be something like DemoName.App

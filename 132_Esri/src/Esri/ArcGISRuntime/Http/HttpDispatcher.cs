@@ -1,3 +1,4 @@
+using AuthenticationManager = Esri.ArcGISRuntime.Security.AuthenticationManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -14,17 +14,17 @@ namespace Esri.ArcGISRuntime.Internal
         /// Channels map one to one; for example opaque red (255, 0, 0, 255) goes across as R 255, G
         /// 0, B 0, A 255.
         /// </summary>
-        public static CoreColor FromColorToCore(System.Drawing.Color color)
+        public static CoreColor FromColorToCore(this System.Drawing.Color color)
             => new CoreRGBColor(color.R, color.G, color.B, color.A);
 
-        public static CoreColor ToNullableCoreColor(System.Drawing.Color color)        
+        public static CoreColor ToNullableCoreColor(this System.Drawing.Color color)        
         {
             // An empty colour stands for "no colour" and becomes null rather than transparent
             // black.
             return color == System.Drawing.Color.Empty ? null : FromColorToCore(color);
         }
 
-        public static System.Drawing.Color FromCoreToColor(CoreColor coreColor)
+        public static System.Drawing.Color FromCoreToColor(this CoreColor coreColor)
         {
 			// Only RGB native colours convert; any other native colour kind, or null, yields
 			// Color.Empty.

@@ -11,7 +11,7 @@ namespace Esri.ArcGISRuntime.Internal
         /// after a false result.
         /// </summary>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static bool IsNullOrEmpty([NotNullWhen(false)] string? s)
+        public static bool IsNullOrEmpty([NotNullWhen(false)] this string? s)
         {
             return string.IsNullOrEmpty(s);
         }

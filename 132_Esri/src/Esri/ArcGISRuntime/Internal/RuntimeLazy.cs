@@ -23,6 +23,29 @@ internal static partial class RuntimeLazy
         return Make(ref target, ref initialized, locker, factoryParam, factory);
     }
 
+    /// <summary>
+    /// Nullable struct field variant: the value is kept in a T? field and the flag records that
+    /// the factory has run.
+    /// </summary>
+    public static T? Get<T, TParam>(ref T? target, ref bool initialized, object locker, TParam factoryParam, Func<TParam, T> factory) where T : struct
+    {
+        if (Volatile.Read(ref initialized))
+        {
+            return target;
+        }
+
+        lock (locker)
+        {
+            if (!initialized)
+            {
+                target = factory(factoryParam);
+                initialized = true;
+            }
+
+            return target;
+        }
+    }
+
     private static T Make<T, TParam>(ref T target, ref bool initialized, object locker, TParam factoryParam, Func<TParam, T> factory) where T : class
     {
         if (factory == null)
@@ -59,7 +82,7 @@ internal static partial class RuntimeLazy
             }
         }
 
-        return Make(ref boxedTarget, ref initialized, locker, factoryParam, factory);
+        return (T?)Make<object, TParam>(ref boxedTarget, ref initialized, locker, factoryParam, p => factory(p));
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Helpers;
 using Esri.ArcGISRuntime.Portal;
 using RuntimeCoreNet.GeneratedWrappers;
 using CoreBasemap = RuntimeCoreNet.GeneratedWrappers.CoreBasemap;
@@ -135,6 +134,13 @@ namespace Esri.ArcGISRuntime.Mapping
         /// <summary>
         /// Constructs and empty basemap.
         /// </summary>
+        /// <summary>
+        /// Creates a basemap from the URI of a web map or basemap item; it loads on first use.
+        /// </summary>
+        public Basemap(Uri uri) : this(new CoreBasemap((uri ?? throw new ArgumentNullException(nameof(uri))).OriginalString), null)
+        {
+        }
+
         public Basemap() : this(new CoreBasemap(), null)
         {
         }

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Threading;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Data;
-using Esri.ArcGISRuntime.LocalServices;
 using Esri.ArcGISRuntime.Mapping.Popups;
-using Esri.ArcGISRuntime.Portal.Authentication;
 using Esri.ArcGISRuntime.RealTime;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.ExceptionServices;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Mapping

@@ -71,6 +71,14 @@ namespace Esri.ArcGISRuntime.Mapping
 		/// Creates a new instance of a FeatureLayer based on a ServiceFeatureTable corresponding to the ArcGIS service with the specified URL. 
 		/// </summary>
 		/// <param name="featureServiceUri">URL to the ArcGIS service REST endpoint (optionally with query parameters)</param>
+		/// <summary>
+		/// Creates a layer that shows the features of a table.
+		/// </summary>
+		public FeatureLayer(FeatureTable featureTable)
+			: this(new CoreFeatureLayer((featureTable ?? throw new ArgumentNullException(nameof(featureTable))).CoreFeatureTable), null)
+		{
+		}
+
 		public FeatureLayer(Uri featureServiceUri)
 			: this(new ServiceFeatureTable(featureServiceUri ?? throw new ArgumentNullException(nameof(featureServiceUri))))
 		{

@@ -25,6 +25,13 @@ namespace Esri.ArcGISRuntime.Mapping
         /// When no raster is passed, the wrapper is built from the native layer's own raster so the
         /// Raster property is never out of step at construction.
         /// </summary>
+        /// <summary>
+        /// Creates a layer that shows a raster.
+        /// </summary>
+        public RasterLayer(Raster raster) : this(new CoreRasterLayer((raster ?? throw new ArgumentNullException(nameof(raster))).CoreRaster), raster)
+        {
+        }
+
         private RasterLayer(CoreRasterLayer coreLayer, Raster raster = null)
             : base(coreLayer)
         {

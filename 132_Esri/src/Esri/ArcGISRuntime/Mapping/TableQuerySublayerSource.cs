@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
-using Windows.Foundation.Collections;
 
 namespace Esri.ArcGISRuntime.Mapping;
 

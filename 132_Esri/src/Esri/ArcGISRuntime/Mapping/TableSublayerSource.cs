@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
-using Windows.Foundation.Collections;
 
 namespace Esri.ArcGISRuntime.Mapping;
 

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Symbology;
 using RuntimeCoreNet.GeneratedWrappers;
-using Windows.Foundation.Collections;
 
 namespace Esri.ArcGISRuntime.Mapping;
 

@@ -98,9 +98,9 @@ namespace Esri.ArcGISRuntime.Mapping
             // A null camera picks the core constructor without a camera argument, so the result
             // stays usable by both 2D map views and 3D scene views.
             if (camera == null)
-                _coreReference = new CoreViewpoint(targetGeometry: targetGeometry.CoreGeometry);
+                _coreReference = new CoreViewpoint(targetExtent: targetGeometry.CoreGeometry);
             else
-                _coreReference = new CoreViewpoint(targetGeometry: targetGeometry.CoreGeometry, camera: camera.CoreCamera);
+                _coreReference = new CoreViewpoint(targetExtent: targetGeometry.CoreGeometry, camera: camera.CoreCamera);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace Esri.ArcGISRuntime.Mapping
                 throw new System.ArgumentException("The spatial reference of the target geometry cannot be null", "targetGeometry.SpatialReference");
             // Rotation is passed through without a range check, so values below 0 or above 360,
             // and NaN, reach the core as given.
-            _coreReference = new CoreViewpoint(targetGeometry: targetGeometry.CoreGeometry, rotation: rotation);
+            _coreReference = new CoreViewpoint(targetExtent: targetGeometry.CoreGeometry, rotation: rotation);
         }
 
         /// <summary>
@@ -140,9 +140,9 @@ namespace Esri.ArcGISRuntime.Mapping
             // With no camera the rotation still applies, and the viewpoint remains usable in both
             // 2D and 3D.
             if (camera == null)
-                _coreReference = new CoreViewpoint(targetGeometry: targetGeometry.CoreGeometry, rotation: rotation);
+                _coreReference = new CoreViewpoint(targetExtent: targetGeometry.CoreGeometry, rotation: rotation);
             else
-                _coreReference = new CoreViewpoint(targetGeometry: targetGeometry.CoreGeometry, rotation: rotation, camera: camera.CoreCamera);
+                _coreReference = new CoreViewpoint(targetExtent: targetGeometry.CoreGeometry, rotation: rotation, camera: camera.CoreCamera);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Esri.ArcGISRuntime.Ogc;
 /// </summary>
 internal sealed class ExtendedSchemaDataCollection : RuntimeObservableCollection<KmlSchemaData>
 {
-    public ExtendedSchemaDataCollection(RuntimeCoreNet.GeneratedWrappers.CoreVector vector, SynchronizationContext context) : base(vector, context, setParent: false)
+    public ExtendedSchemaDataCollection(RuntimeCoreNet.GeneratedWrappers.CoreVector vector, SynchronizationContext context) : base(vector, context, false)
     {
     }
 

@@ -60,7 +60,7 @@ namespace Esri.ArcGISRuntime.Portal
             // A null core item gives null, as the NotNullIfNotNull attribute states. Any core type
             // other than portal or local item throws NotSupportedException, so a new core item
             // type needs a case here.
-            return coreItem?.CreateInstanceOwner(item =>
+            return coreItem?.CreateInstanceOwner<Item>(item =>
             {
                 switch (item.ObjectType)
                 {

@@ -90,7 +90,7 @@ public abstract class DynamicEntityDataSource : ICoreInstanceOwner, ILoadable,
     [return: NotNullIfNotNull(nameof(coreDataSource))]
     internal static DynamicEntityDataSource? CreateFromCore(CoreDynamicEntityDataSource? coreDataSource) =>
         coreDataSource is CoreArcGISStreamService streamService ? ArcGISStreamService.CreateFromCore(streamService) :
-            coreDataSource?.CreateInstanceOwner(source => throw new InvalidOperationException("Cannot create DynamicEntityDataSource"));
+            coreDataSource?.CreateInstanceOwner<DynamicEntityDataSource>(source => throw new InvalidOperationException("Cannot create DynamicEntityDataSource"));
 
     /// <summary>
     /// The latest error that occurred while connecting. This will be <c>null</c> if the status isn't <see cref="ConnectionStatus.Failed"/>.

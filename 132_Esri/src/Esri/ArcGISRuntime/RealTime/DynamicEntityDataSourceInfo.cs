@@ -35,6 +35,16 @@ namespace Esri.ArcGISRuntime.RealTime
             CoreDynamicEntityDataSourceInfo = coreDynamicEntityDataSourceInfo;
         }
 
+        /// <summary>
+        /// Creates the description of a data source: the field that identifies each entity, and the fields.
+        /// </summary>
+        public DynamicEntityDataSourceInfo(string entityIdFieldName, IEnumerable<Field> fields)
+            : this(new CoreDynamicEntityDataSourceInfo(entityIdFieldName ?? throw new ArgumentNullException(nameof(entityIdFieldName)),
+                ArrayBuilder<Field>.AsArray(fields ?? throw new ArgumentNullException(nameof(fields)), CoreElementType.Field,
+                    f => CoreElement.FromField(f.CoreField), (element, f) => element.SetValueFromField(f.CoreField))))
+        {
+        }
+
         #endregion constructors
 
         #region factory

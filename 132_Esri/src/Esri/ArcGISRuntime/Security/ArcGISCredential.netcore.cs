@@ -17,5 +17,10 @@ namespace Esri.ArcGISRuntime.Security
         internal ArcGISCredential(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
+
+        /// <summary>
+        /// Gets the name of the user the credential signs in, if it has one.
+        /// </summary>
+        public string? Username { get; internal set; }
     }
 }

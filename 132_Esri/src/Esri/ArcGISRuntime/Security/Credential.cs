@@ -21,6 +21,41 @@ namespace Esri.ArcGISRuntime.Security
         }
 
         /// <summary>
+        /// From a service URL: it must be an absolute URL without query parameters.
+        /// </summary>
+        internal Credential(string? serviceUrl) : this(ToServiceUri(serviceUrl))
+        {
+        }
+
+        /// <summary>
+        /// For the credentials that belong to no service URL of their own.
+        /// </summary>
+        internal Credential()
+        {
+            ServiceUri = null!;
+        }
+
+        private static Uri ToServiceUri(string? serviceUrl)
+        {
+            if (string.IsNullOrEmpty(serviceUrl))
+            {
+                throw new ArgumentNullException(nameof(serviceUrl));
+            }
+
+            if (!Uri.TryCreate(serviceUrl, UriKind.Absolute, out var uri))
+            {
+                throw new ArgumentException("Parameter serviceUrl must be an absolute path to an ArcGIS resource.", nameof(serviceUrl));
+            }
+
+            if (!string.IsNullOrEmpty(uri.Query))
+            {
+                throw new ArgumentException("Parameter serviceUrl cannot have query parameters.", nameof(serviceUrl));
+            }
+
+            return uri;
+        }
+
+        /// <summary>
         /// Called when deserializing; reads back what <see cref="Serialize"/> wrote.
         /// </summary>
         internal Credential(SerializationInfo info, StreamingContext context)
@@ -67,5 +102,18 @@ namespace Esri.ArcGISRuntime.Security
 
         private protected static T DeserializeFromJson<T>(string json) =>
             JsonSerializer.Deserialize<T>(json, s_jsonOptions) ?? throw new SerializationException($"No {typeof(T).Name} in the JSON.");
+
+        /// <summary>
+        /// The form a secret is written in the JSON: Base64 of its UTF-8 bytes, the same encoding
+        /// the binary serialization uses.
+        /// </summary>
+        private protected static string? Obscure(string? value) =>
+            value == null ? null : Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(value));
+
+        /// <summary>
+        /// Reads back a secret written by <see cref="Obscure"/>.
+        /// </summary>
+        private protected static string? Unobscure(string? value) =>
+            value == null ? null : System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(value));
     }
 }

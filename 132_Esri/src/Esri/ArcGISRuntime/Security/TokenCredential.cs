@@ -22,8 +22,16 @@ namespace Esri.ArcGISRuntime.Security
     [KnownType(typeof(TokenAuthenticationType))]
     [KnownType(typeof(DateTimeOffset?))]
     [Obsolete("Use ArcGISCredential instead.")]
-    public abstract class TokenCredential : Credential, ITokenSource
+    public abstract class TokenCredential : Credential, ITokenSource, System.ComponentModel.INotifyPropertyChanged
     {
+        /// <summary>
+        /// Occurs when a property value changes (the token when it is renewed).
+        /// </summary>
+        public event System.ComponentModel.PropertyChangedEventHandler? PropertyChanged;
+
+        private protected void OnPropertyChanged(string propertyName) =>
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+
         private const string PortalService = @"portal";
 
         private Task? _refreshTask;

@@ -26,7 +26,7 @@ namespace Esri.ArcGISRuntime.Symbology
         /// Created on first read and then reused, so callers always see the same list instance,
         /// which is a live view of the core symbols.
         /// </summary>
-        private SymbolCollection? _lazySymbols;
+        private Internal.SymbolCollection? _lazySymbols;
 
         internal CoreCompositeSymbol CoreCompositeSymbol => (CoreCompositeSymbol)CoreSymbol;
 
@@ -65,6 +65,6 @@ namespace Esri.ArcGISRuntime.Symbology
         /// <summary>
         /// Gets the collection of symbols that make up the composite symbol.
         /// </summary>
-        public IList<Symbol> Symbols => RuntimeLazy.GetNonNull(ref _lazySymbols, _thisLock, CoreCompositeSymbol, c => new SymbolCollection(c.Symbols));
+        public IList<Symbol> Symbols => RuntimeLazy.GetNonNull(ref _lazySymbols, _thisLock, CoreCompositeSymbol, c => new Internal.SymbolCollection(c.Symbols));
     }
 }

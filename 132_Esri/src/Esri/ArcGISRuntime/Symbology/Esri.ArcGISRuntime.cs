@@ -8,7 +8,6 @@ using Esri.ArcGISRuntime.Mapping.Popups;
 using Esri.ArcGISRuntime.Portal;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.UI.Controls;
 using Esri.ArcGISRuntime.UtilityNetworks;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
@@ -378,6 +377,19 @@ namespace Esri.ArcGISRuntime.Symbology
 			: this(new RuntimeCoreNet.GeneratedWrappers.CoreSolidStrokeSymbolLayer()) { }
 		public SolidStrokeSymbolLayer(double width, global::System.Drawing.Color color)
 			: this(new RuntimeCoreNet.GeneratedWrappers.CoreSolidStrokeSymbolLayer(width, ((RuntimeCoreNet.GeneratedWrappers.CoreRGBColor)Esri.ArcGISRuntime.Internal.GraphicUtils.FromColorToCore(color)))) { }
+		public SolidStrokeSymbolLayer(double width, global::System.Drawing.Color color, global::System.Collections.Generic.IList<global::Esri.ArcGISRuntime.Symbology.GeometricEffect> geometricEffects, global::Esri.ArcGISRuntime.Symbology.StrokeSymbolLayerLineStyle3D lineStyle3D)
+			: this(new RuntimeCoreNet.GeneratedWrappers.CoreSolidStrokeSymbolLayer(width, Esri.ArcGISRuntime.Internal.GraphicUtils.FromColorToCore(color),
+				ToCoreVector(geometricEffects), (RuntimeCoreNet.GeneratedWrappers.CoreStrokeSymbolLayerLineStyle3D)lineStyle3D)) { }
+		private static RuntimeCoreNet.GeneratedWrappers.CoreVector ToCoreVector(global::System.Collections.Generic.IList<global::Esri.ArcGISRuntime.Symbology.GeometricEffect>? geometricEffects)
+		{
+			var vector = new RuntimeCoreNet.GeneratedWrappers.CoreVector(RuntimeCoreNet.GeneratedWrappers.CoreElementType.GeometricEffect);
+			foreach (var effect in geometricEffects ?? global::System.Array.Empty<global::Esri.ArcGISRuntime.Symbology.GeometricEffect>())
+			{
+				using var element = RuntimeCoreNet.GeneratedWrappers.CoreElement.FromGeometricEffect(effect.CoreGeometricEffect);
+				vector.Add(element);
+			}
+			return vector;
+		}
 		public SolidStrokeSymbolLayer(double width, global::System.Drawing.Color color, global::System.Collections.Generic.IList<global::Esri.ArcGISRuntime.Symbology.GeometricEffect> geometricEffects)
 			: this(width, color, geometricEffects, Esri.ArcGISRuntime.Symbology.StrokeSymbolLayerLineStyle3D.Strip) { }
 		public global::System.Drawing.Color Color

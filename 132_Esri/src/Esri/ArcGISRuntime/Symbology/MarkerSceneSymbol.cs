@@ -29,7 +29,7 @@ namespace Esri.ArcGISRuntime.Symbology
         {
             // The switch runs only when no managed owner exists yet; it picks the concrete wrapper
             // for the native type.
-            return coreSymbol?.CreateInstanceOwner(symbol =>
+            return coreSymbol?.CreateInstanceOwner<MarkerSceneSymbol>(symbol =>
             {
                 switch (symbol.ObjectType)
                 {

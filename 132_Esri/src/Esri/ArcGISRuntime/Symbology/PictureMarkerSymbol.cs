@@ -42,7 +42,7 @@ namespace Esri.ArcGISRuntime.Symbology
         {
             // A load handler is only attached when the core symbol is not yet loaded, so an
             // already loaded symbol never gets one and LoadAsync completes at once.
-            if (CorePictureMarkerSymbol.LoadStatus != LoadStatus.Loaded)
+            if ((LoadStatus)CorePictureMarkerSymbol.LoadStatus != LoadStatus.Loaded)
             {
                 _loadHandler = new LoadableObjectHandler<CorePictureMarkerSymbol>(CorePictureMarkerSymbol, this);
                 // Width and Height report the image size once the picture has arrived, so bindings

@@ -91,7 +91,7 @@ namespace Esri.ArcGISRuntime.Symbology
         /// UnknownRenderer so round-tripping never fails on a new type.
         /// </summary>
         [return: NotNullIfNotNull(nameof(coreRenderer))]
-        internal static Renderer CreateFromCore(CoreRenderer coreRenderer) => coreRenderer?.CreateInstanceOwner(
+        internal static Renderer CreateFromCore(CoreRenderer coreRenderer) => coreRenderer?.CreateInstanceOwner<Renderer>(
             (renderer) => renderer.ObjectType switch
             {
                 CoreRendererType.SimpleRenderer => SimpleRenderer.CreateFromCore((CoreSimpleRenderer)renderer),

@@ -42,7 +42,7 @@ namespace Esri.ArcGISRuntime.Symbology
         [return: NotNullIfNotNull("symbol")]
         internal static Symbol? CreateFromCore(CoreSymbol? symbol)
         {
-            return symbol?.CreateInstanceOwner(coreSymbol =>
+            return symbol?.CreateInstanceOwner<Symbol>(coreSymbol =>
           {
               // Each case casts to the matching core type, so the tag and the cast must stay in
               // step. Any type not listed becomes an UnknownSymbol rather than throwing.

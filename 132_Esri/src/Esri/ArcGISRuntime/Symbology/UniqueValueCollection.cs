@@ -3,7 +3,7 @@ namespace Esri.ArcGISRuntime.Symbology
     /// <summary>
     /// Provides a collection used to store unique values for a <see cref="UniqueValueRenderer"/>.
     /// </summary>
-    public sealed class UniqueValueCollection : Internal.RuntimeObservableCollection<UniqueValue>
+    public sealed class UniqueValueCollection : RuntimeObservableCollection<UniqueValue>
     {
         /// <summary>
         /// The items live in the core vector, and this collection converts between wrappers and

@@ -101,7 +101,7 @@ namespace Esri.ArcGISRuntime.UtilityNetworks {
         /// <summary>
         /// Gets the geometry of this association.
         /// </summary>
-        public Geometry.Geometry? Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized, _thisLock, CoreUtilityAssociation, static cr => Geometry.Geometry.CreateFromCore(cr.Geometry, false, null));
+        public Geometry.Geometry? Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized, _thisLock, CoreUtilityAssociation, static cr => Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(cr.Geometry, false, null));
 
         /// <summary>
         /// Gets the fraction along the edge at which an attachment association is located.

@@ -1,9 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Esri.ArcGISRuntime.DataSources;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Geometry;
-using RuntimeCoreNet = Esri.ArcGISRuntime.Internal.ExternalDependency.RuntimeCoreNet;
+
 
 namespace Esri.ArcGISRuntime.UtilityNetworks
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Esri.ArcGISRuntime.DataSources;
 using Esri.ArcGISRuntime.Internal;
-using RuntimeCoreNet = Esri.ArcGISRuntime.Internal.ExternalDependency.RuntimeCoreNet;
 
 namespace Esri.ArcGISRuntime.UtilityNetworks
 {

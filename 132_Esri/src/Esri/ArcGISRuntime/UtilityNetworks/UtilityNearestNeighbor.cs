@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Esri.ArcGISRuntime.DataSources;
 using Esri.ArcGISRuntime.Internal;
-using RuntimeCoreNet = Esri.ArcGISRuntime.Internal.ExternalDependency.RuntimeCoreNet;
 
 namespace Esri.ArcGISRuntime.UtilityNetworks
 {

@@ -44,6 +44,22 @@ namespace Esri.ArcGISRuntime.UtilityNetworks
         /// CreateFromCore, which hands this constructor to the core's CreateInstanceOwner as the
         /// factory.
         /// </summary>
+        /// <summary>
+        /// Creates a utility network from the URI of its feature service.
+        /// </summary>
+        public UtilityNetwork(Uri uri) : this(new CoreUtilityNetwork((uri ?? throw new ArgumentNullException(nameof(uri))).OriginalString))
+        {
+            CoreUtilityNetwork.SetInstanceOwner(this);
+        }
+
+        /// <summary>
+        /// Creates a utility network from the URI of its feature service, for a map. The native
+        /// core offers no way to hand it the map, so the network is made from the URI alone.
+        /// </summary>
+        public UtilityNetwork(Uri uri, Mapping.Map map) : this(uri)
+        {
+        }
+
         private UtilityNetwork(CoreUtilityNetwork coreReference)
         {
 
@@ -59,7 +75,7 @@ namespace Esri.ArcGISRuntime.UtilityNetworks
             // Handlers are attached only while the core object is not yet loaded. A wrapper built
             // around an already loaded core object gets no handlers here. It therefore never
             // raises Loaded, LoadStatusChanged or PropertyChanged for LoadStatus or Definition.
-            if (CoreUtilityNetwork.LoadStatus != LoadStatus.Loaded)
+            if ((LoadStatus)CoreUtilityNetwork.LoadStatus != LoadStatus.Loaded)
             {
                 // The the Loaded event and LoadStatusChanged event for this class are combined into one because when loading from a native
                 // object, there is no scenario of partial loading and so one will always been invoked after the other.

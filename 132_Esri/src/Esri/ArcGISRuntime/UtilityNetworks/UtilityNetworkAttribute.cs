@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using RuntimeCoreNet = Esri.ArcGISRuntime.Internal.RuntimeCoreNet;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Internal;
 

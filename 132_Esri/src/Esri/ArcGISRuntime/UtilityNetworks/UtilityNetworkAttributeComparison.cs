@@ -1,4 +1,3 @@
-using RuntimeCoreNet = Esri.ArcGISRuntime.Internal.RuntimeCoreNet;
 using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Internal;

@@ -43,7 +43,7 @@ namespace Esri.ArcGISRuntime.Mapping.FeatureForms
             _loadHandler = new LoadableObjectHandler<CoreFormAttachment>(coreAttachment, this);
             // Load events are subscribed only when not yet loaded. A wrapper created for an
             // attachment that is already loaded never raises Loaded or LoadStatusChanged.
-            if (coreAttachment.LoadStatus != LoadStatus.Loaded)
+            if ((LoadStatus)coreAttachment.LoadStatus != LoadStatus.Loaded)
             {
                 _loadHandler.LoadEnded += OnLoaded;
                 _loadHandler.LoadStatusChanged += OnLoadStatusChanged;

@@ -97,7 +97,7 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         [Obsolete("Use ToJson() to get all the object's JSON data.")]
         public IReadOnlyDictionary<string, object?> UnknownJson =>
             RuntimeLazy.GetNonNull(ref _unknownJson, _thisLock, CoreDefinition,
-                                   static c => new RuntimeStringObjectDictionary(c.UnknownJSON, readOnly: true));
+                                   static c => new RuntimeStringObjectDictionary(c.UnknownJSON, isReadOnly: true));
 
         /// <summary>
         /// A read-only view over the core's unsupported-JSON map, created on first read under
@@ -116,7 +116,7 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         [Obsolete("Use ToJson() to get all the object's JSON data.")]
         public IReadOnlyDictionary<string, object?> UnsupportedJson => 
             RuntimeLazy.GetNonNull(ref _unsupportedJson, _thisLock, CoreDefinition,
-                                   static c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, readOnly: true));
+                                   static c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, isReadOnly: true));
 
         /// <summary>
         /// Write the <see cref="FacilityLayerDefinition"/> as a json string.

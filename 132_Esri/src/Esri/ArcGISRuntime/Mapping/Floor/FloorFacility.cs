@@ -34,7 +34,7 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
 
         internal CoreFloorFacility CoreFacility { get; }
 
-        private Geometry? _lazyGeometry;
+        private Esri.ArcGISRuntime.Geometry.Geometry? _lazyGeometry;
         /// <summary>
         /// Records whether Geometry has been read, kept apart from the field's null state.
         /// </summary>
@@ -42,8 +42,8 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         /// <summary>
         /// Gets the geometry of the facility.
         /// </summary>
-        public Geometry Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized,
-                                                    _thisLock, CoreFacility, cf => Geometry.CreateFromCore(cf.Geometry)!);
+        public Esri.ArcGISRuntime.Geometry.Geometry Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized,
+                                                    _thisLock, CoreFacility, cf => Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(cf.Geometry)!);
 
         /// <summary>
         /// The unique ID of the facility.

@@ -38,7 +38,7 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         /// </summary>
         public FloorFacility Facility => FloorFacility.CreateFromCore(CoreLevel.Facility)!;
 
-        private Geometry? _lazyGeometry;
+        private Esri.ArcGISRuntime.Geometry.Geometry? _lazyGeometry;
         /// <summary>
         /// Records whether Geometry has been read, kept apart from the field's null state.
         /// </summary>
@@ -46,8 +46,8 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         /// <summary>
         /// Gets the geometry of the level.
         /// </summary>
-        public Geometry Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized,
-                                                    _thisLock, CoreLevel, cs => Geometry.CreateFromCore(cs.Geometry)!);
+        public Esri.ArcGISRuntime.Geometry.Geometry Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized,
+                                                    _thisLock, CoreLevel, cs => Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(cs.Geometry)!);
 
         /// <summary>
         /// The unique ID of the level.

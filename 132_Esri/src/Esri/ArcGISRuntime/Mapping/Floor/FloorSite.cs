@@ -40,7 +40,7 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         public System.Collections.Generic.IReadOnlyList<FloorFacility> Facilities => RuntimeLazy.GetNonNull(ref _lazyFacilities, _thisLock, CoreSite, 
                                                                                                              static cs => cs.Facilities.AsReadOnlyListFloorFacility());
 
-        private Geometry? _lazyGeometry;
+        private Esri.ArcGISRuntime.Geometry.Geometry? _lazyGeometry;
         /// <summary>
         /// Records whether Geometry has been read, kept apart from the field's null state.
         /// </summary>
@@ -48,8 +48,8 @@ namespace Esri.ArcGISRuntime.Mapping.Floor
         /// <summary>
         /// Geometry of the floor site.
         /// </summary>
-        public Geometry Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized,
-                                                    _thisLock, CoreSite, cs => Geometry.CreateFromCore(cs.Geometry)!);
+        public Esri.ArcGISRuntime.Geometry.Geometry Geometry => RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized,
+                                                    _thisLock, CoreSite, cs => Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(cs.Geometry)!);
 
         /// <summary>
         /// The unique ID for the site.

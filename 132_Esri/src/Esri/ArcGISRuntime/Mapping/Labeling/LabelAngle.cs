@@ -105,7 +105,7 @@ namespace Esri.ArcGISRuntime.Mapping.Labeling
             // A read-only view over the core's unknown-JSON map, kept in _unknownJson after the
             // first read.
             get => Esri.ArcGISRuntime.Internal.RuntimeLazy.GetNonNull(ref _unknownJson, _thisLock, CoreLabelAngle,
-                                                                      static c => new RuntimeStringObjectDictionary(c.UnknownJSON, readOnly: true));
+                                                                      static c => new RuntimeStringObjectDictionary(c.UnknownJSON, isReadOnly: true));
         }
         
         private RuntimeStringObjectDictionary? _unsupportedJson;
@@ -124,7 +124,7 @@ namespace Esri.ArcGISRuntime.Mapping.Labeling
             // A read-only view over the core's unsupported-JSON map, kept in _unsupportedJson
             // after the first read.
             get => Esri.ArcGISRuntime.Internal.RuntimeLazy.GetNonNull(ref _unsupportedJson, _thisLock, CoreLabelAngle,
-                                                                      static c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, readOnly: true));
+                                                                      static c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, isReadOnly: true));
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace Esri.ArcGISRuntime.Mapping.Labeling
             // A read-only view over the core's unknown-JSON map, created on first read and kept in
             // _unknownJson under _thisLock.
             get => Esri.ArcGISRuntime.Internal.RuntimeLazy.GetNonNull(ref _unknownJson, _thisLock, CoreSeparator,
-                                                                      static c => new RuntimeStringObjectDictionary(c.UnknownJSON, readOnly: true));
+                                                                      static c => new RuntimeStringObjectDictionary(c.UnknownJSON, isReadOnly: true));
         }
 
         private RuntimeStringObjectDictionary? _unsupportedJson;
@@ -118,7 +118,7 @@ namespace Esri.ArcGISRuntime.Mapping.Labeling
             // A read-only view over the core's unsupported-JSON map, created on first read and
             // kept in _unsupportedJson under _thisLock.
             get => Esri.ArcGISRuntime.Internal.RuntimeLazy.GetNonNull(ref _unsupportedJson, _thisLock, CoreSeparator,
-                                                                      static c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, readOnly: true));
+                                                                      static c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, isReadOnly: true));
         }
 
         /// <summary>

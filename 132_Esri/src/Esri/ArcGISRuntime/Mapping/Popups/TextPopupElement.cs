@@ -29,7 +29,7 @@ namespace Esri.ArcGISRuntime.Mapping.Popups
         /// the specified text.
         /// </summary>
         /// <param name="text"> The text to be displayed. </param>
-        public TextPopupElement(string text) : this(new(text ?? string.Empty))
+        public TextPopupElement(string text) : this(new CoreTextPopupElement(text ?? string.Empty))
         {
         }
 

@@ -80,7 +80,7 @@ public sealed class GeoprocessingMultiValue<T> : GeoprocessingParameter
     /// Gets the values of the MultiValue parameter.
     /// </summary>
     public IList<GeoprocessingParameter> Values =>
-        this.GetNonNull(ref _lazyValues, _thisLock, CoreGeoprocessingMultiValue, c => new GeoprocessingParameterCollection(c.Values));
+        RuntimeLazy.GetNonNull(ref _lazyValues, _thisLock, CoreGeoprocessingMultiValue, c => new GeoprocessingParameterCollection(c.Values));
 
     /// <summary>
     /// Lazily created wrapper over the core Values. It stays null until Values is first read.

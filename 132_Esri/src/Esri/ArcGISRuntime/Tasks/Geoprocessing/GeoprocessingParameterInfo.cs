@@ -52,7 +52,7 @@ public class GeoprocessingParameterInfo
     /// <summary>
     /// Gets the available choice list.
     /// </summary>
-    public IReadOnlyList<string> ChoiceList => this.GetNonNull(ref _lazyChoiceList, _thisLock, CoreGeoprocessingParameterInfo, c => c.ChoiceList.AsReadOnlyListString());
+    public IReadOnlyList<string> ChoiceList => RuntimeLazy.GetNonNull(ref _lazyChoiceList, _thisLock, CoreGeoprocessingParameterInfo, c => c.ChoiceList.AsReadOnlyListString());
 
     /// <summary>
     /// Cached once, so later reads return the same list instance.
@@ -68,7 +68,7 @@ public class GeoprocessingParameterInfo
     /// <summary>
     /// Gets the default parameter.
     /// </summary>
-    public GeoprocessingParameter DefaultParameter => this.Get(ref _lazyDefaultParameter, ref _lazyDefaultParameterInitialized, _thisLock, CoreGeoprocessingParameterInfo, c => GeoprocessingParameter.CreateFromCore(c.DefaultParameter));
+    public GeoprocessingParameter DefaultParameter => RuntimeLazy.Get(ref _lazyDefaultParameter, ref _lazyDefaultParameterInitialized, _thisLock, CoreGeoprocessingParameterInfo, c => GeoprocessingParameter.CreateFromCore(c.DefaultParameter));
 
     /// <summary>
     /// The default may be null. The separate flag below marks it as computed, so a null result is

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 #if NETFX_CORE
-using Windows.UI.Xaml.Media;
 #elif WPF
 using System.Windows.Media;
 #endif

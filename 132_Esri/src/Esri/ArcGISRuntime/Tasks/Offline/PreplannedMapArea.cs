@@ -47,6 +47,14 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
         private OfflineMapUpdateCapabilities? _lazyUpdateCapabilities;
         private bool _lazyUpdateCapabilitiesInitialized;
 
+        /// <summary>
+        /// Creates a preplanned map area from its portal item; it loads on first use.
+        /// </summary>
+        public PreplannedMapArea(PortalItem portalItem)
+            : this(new RuntimeCoreNet.GeneratedWrappers.CorePreplannedMapArea((portalItem ?? throw new ArgumentNullException(nameof(portalItem))).CorePortalItem))
+        {
+        }
+
         private PreplannedMapArea(RuntimeCoreNet.GeneratedWrappers.CorePreplannedMapArea corePreplannedMapArea)
         {
             _coreReference = corePreplannedMapArea;

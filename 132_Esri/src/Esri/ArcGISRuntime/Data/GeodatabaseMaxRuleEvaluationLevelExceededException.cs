@@ -1,0 +1,14 @@
+using RuntimeCoreNet.GeneratedWrappers;
+using System;
+
+namespace Esri.ArcGISRuntime.Data;
+
+// Written from its caller (ArcGISException.CreateFromCore), in the shape of GeodatabaseClosedException.
+[Serializable]
+public sealed class GeodatabaseMaxRuleEvaluationLevelExceededException : ArcGISException
+{
+    internal GeodatabaseMaxRuleEvaluationLevelExceededException(CoreError error)
+        : base(error)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Esri.ArcGISRuntime.Mapping
+{
+    /// <summary>
+    /// Written from its callers: only the members they use; values in the order written here.
+    /// </summary>
+    public enum ChartImageStyle
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System.Diagnostics.CodeAnalysis;
+using Esri.ArcGISRuntime.Data;
+using Esri.ArcGISRuntime.Internal;
+using RuntimeCoreNet.GeneratedWrappers;
+
+namespace Esri.ArcGISRuntime.UI
+{
+    /// <summary>
+    /// A geometry with attributes (and a symbol) drawn in a graphics overlay.
+    /// </summary>
+    /// <remarks>
+    /// Written from its callers: a geo element over its CoreGraphic (one managed instance per native
+    /// graphic, kept as its instance owner).
+    /// </remarks>
+    public sealed class Graphic : GeoElement, ICoreInstanceOwner
+    {
+        private Graphic(CoreGraphic coreGraphic) : base(coreGraphic)
+        {
+            CoreGraphic = coreGraphic;
+        }
+
+        /// <summary>
+        /// Creates a graphic with the given geometry.
+        /// </summary>
+        public Graphic(Geometry.Geometry geometry) : this(new CoreGraphic(geometry?.CoreGeometry!))
+        {
+            CoreGraphic.SetInstanceOwner(this);
+        }
+
+        internal CoreGraphic CoreGraphic { get; }
+
+        /// <summary>
+        /// Gets or sets the geometry of the graphic.
+        /// </summary>
+        public override Geometry.Geometry? Geometry
+        {
+            get => Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(CoreGraphic.Geometry);
+            set => CoreGraphic.Geometry = value?.CoreGeometry;
+        }
+
+        [return: NotNullIfNotNull(nameof(coreGraphic))]
+        internal static Graphic? CreateFromCore(CoreGraphic? coreGraphic) =>
+            coreGraphic?.CreateInstanceOwner(c => new Graphic(c));
+    }
+}
