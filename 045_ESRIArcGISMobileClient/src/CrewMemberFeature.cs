@@ -1,9 +1,42 @@
 using System;
 using System.Collections.Generic;
+using ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew;
+using ESRI.ArcGIS.Mobile.FeatureCaching;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {
-    public class CrewMemberFeature
+    /// <summary>
+    /// A field crew member: a feature of the crew members layer, known by the user id kept in
+    /// the project's crew member user id column.
+    /// </summary>
+    public class CrewMemberFeature : Feature
     {
+        internal CrewMemberFeature(FeatureDataReader featureDataReader, ViewFieldCrewTask viewFieldCrewTask)
+            : base(featureDataReader)
+        {
+        }
+
+        /// <summary>
+        /// The crew member's user id; null when the project names no user id column.
+        /// </summary>
+        public string UserId
+        {
+            get
+            {
+                string column = MobileApplication.Current.Project.CrewMemberUserIdColumnName;
+                if (string.IsNullOrEmpty(column) || FeatureDataRow == null || !FeatureDataRow.Table.Columns.Contains(column))
+                    return null;
+                object value = FeatureDataRow[column];
+                return value == DBNull.Value ? null : Convert.ToString(value);
+            }
+        }
+
+        /// <summary>
+        /// The columns a crew member feature reads: all of the layer's columns.
+        /// </summary>
+        public static string[] GetRequiredColumnsForCrewMemberFeature(FeatureSource featureSource)
+        {
+            return GetRequiredColumnsForFeature(featureSource);
+        }
     }
 }

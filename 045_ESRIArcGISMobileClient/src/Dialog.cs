@@ -20,6 +20,8 @@ namespace ESRI.ArcGIS.Mobile.Client
         {
             _titleBar = new TitleBar();
             _titleBar.Dock = DockStyle.Top;
+            // The height a form's resources may change; a title bar one line high otherwise.
+            _titleBar.Height = 26;
             Controls.Add(_titleBar);
 
             _leftSoftKey = new MenuItem(Properties.Resources.Cancel);
@@ -30,6 +32,16 @@ namespace ESRI.ArcGIS.Mobile.Client
             Menu = new MainMenu();
             Menu.MenuItems.Add(_leftSoftKey);
             Menu.MenuItems.Add(_rightSoftKey);
+        }
+
+        /// <summary>
+        /// The title bar is docked before the dialog's own controls, so a filling control keeps
+        /// clear of it.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            _titleBar.SendToBack();
+            base.OnLoad(e);
         }
 
         public TitleBar TitleBar

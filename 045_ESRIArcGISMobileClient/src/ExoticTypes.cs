@@ -24,7 +24,7 @@ namespace ESRI.ArcGIS.Mobile.Client
             if(!string.IsNullOrEmpty(Name)) 
                 this.Name = Name;
             if (!string.IsNullOrEmpty(Caption))
-                this.Caption = Caption;
+                this.ViewCaption = Caption;
         }
 
         public bool IsSearchable
@@ -67,7 +67,7 @@ namespace ESRI.ArcGIS.Mobile.Client
             if (!string.IsNullOrEmpty(Name))
                 this.Name = Name;
             if (!string.IsNullOrEmpty(Caption))
-                this.Caption = Caption;
+                this.EditCaption = Caption;
         }
 
         #region XML Serialization

@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// geometry and attributes, the feature type it belongs to and the edit workflow (start
     /// editing, change, save or cancel).
     /// </summary>
-    public class Feature
+    public class Feature : ILocation
     {
         private FeatureDataRow _featureDataRow;
         private FeatureType _featureType;
@@ -44,13 +44,32 @@ namespace ESRI.ArcGIS.Mobile.Client
         /// default values.
         /// </summary>
         public Feature(FeatureType featureType)
-            : this(featureType, null)
+            : this(featureType, (IDictionary<string, object>)null)
         {
         }
 
         /// <summary>
         /// Creates a new feature of a type with the given attribute values.
         /// </summary>
+        /// <summary>
+        /// A new feature of a type starting with the values of a saved row (in column order);
+        /// the id and shape are not copied.
+        /// </summary>
+        public Feature(FeatureType featureType, object[] itemArray)
+            : this(featureType, (IDictionary<string, object>)null)
+        {
+            if (itemArray == null)
+                return;
+            FeatureDataRow row = FeatureDataRow;
+            for (int i = 0; i < itemArray.Length && i < row.Table.Columns.Count; i++)
+            {
+                string name = row.Table.Columns[i].ColumnName;
+                if (name == featureType.FeatureSource.FidColumnName || name == featureType.FeatureSource.GeometryColumnName)
+                    continue;
+                row[i] = itemArray[i] ?? DBNull.Value;
+            }
+        }
+
         public Feature(FeatureType featureType, IDictionary<string, object> attributes)
         {
             if (featureType == null)
@@ -144,12 +163,68 @@ namespace ESRI.ArcGIS.Mobile.Client
         public bool IsEditing { get; private set; }
 
         /// <summary>
+        /// The feature's name in lists and on the map: its first displayable attribute with a
+        /// value, else the source name and object id.
+        /// </summary>
+        public string Name
+        {
+            get
+            {
+                if (_featureDataRow != null && FeatureSourceInfo != null)
+                {
+                    foreach (string column in FeatureSourceInfo.GetDisplayableColumnNames())
+                    {
+                        if (column == FeatureSource.FidColumnName || column == FeatureSource.GeometryColumnName || !_featureDataRow.Table.Columns.Contains(column))
+                            continue;
+                        string text = GetValueConsiderDomain(_featureDataRow, column);
+                        if (!string.IsNullOrEmpty(text))
+                            return text;
+                    }
+                }
+                return string.Format("{0} {1}", FeatureSource == null ? string.Empty : FeatureSource.Name, ObjectId);
+            }
+        }
+
+        /// <summary>
+        /// The feature type's and the source's names, shown under the name.
+        /// </summary>
+        public System.Collections.ObjectModel.ReadOnlyCollection<string> HelpStrings
+        {
+            get
+            {
+                List<string> strings = new List<string>();
+                if (FeatureType != null && !string.IsNullOrEmpty(FeatureType.Name))
+                    strings.Add(FeatureType.Name);
+                if (FeatureSource != null)
+                    strings.Add(FeatureSource.Name);
+                return strings.AsReadOnly();
+            }
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+
+        private bool _setAsDeleted;
+
+        /// <summary>
+        /// Marks the feature as deleted from its source, for lists that keep showing it.
+        /// </summary>
+        internal void SetAsDeleted()
+        {
+            _setAsDeleted = true;
+        }
+
+        /// <summary>
         /// Edit state of the feature in its source.
         /// </summary>
         public EditState EditState
         {
             get
             {
+                if (_setAsDeleted)
+                    return EditState.Deleted;
                 if (ObjectId < 0)
                     return EditState.Added;
                 if (_featureDataRow != null && _featureDataRow.RowState == DataRowState.Deleted)
@@ -383,6 +458,14 @@ namespace ESRI.ArcGIS.Mobile.Client
                 }
             }
             return _attachmentItems;
+        }
+
+        /// <summary>
+        /// Drops the kept attachment list, so the next GetAttachmentItems reads it again.
+        /// </summary>
+        internal void ResetAttachmentItems()
+        {
+            _attachmentItems = null;
         }
 
         public void DeleteAttachmentItem(AttachmentItem item)

@@ -33,6 +33,14 @@ namespace ESRI.ArcGIS.Mobile.Client
         /// <summary>
         /// Returns the logging <see cref="FeatureSource"/> within the current project.
         /// </summary>
+        /// <summary>
+        /// The crew members source as the service layer it is; null when there is none.
+        /// </summary>
+        internal static ESRI.ArcGIS.Mobile.MobileServices.FeatureLayer FindFieldCrewMemberLayer()
+        {
+            return FindFieldCrewMemberSource() as ESRI.ArcGIS.Mobile.MobileServices.FeatureLayer;
+        }
+
         internal static FeatureSource FindFieldCrewLogSource()
         {
             // Same lookup as FindFieldCrewMemberSource, but matching the logging operation id;

@@ -1039,6 +1039,18 @@ namespace ESRI.ArcGIS.Mobile.Client
             Transition(nextPage);
         }
 
+        /// <summary>
+        /// Shows a page; with saveCurrentPage the page shown now becomes its back page.
+        /// </summary>
+        public void Transition(IPage nextPage, bool saveCurrentPage)
+        {
+            if (saveCurrentPage && nextPage != null && nextPage != _currentPage)
+            {
+                nextPage.BackPage = _currentPage;
+            }
+            Transition(nextPage);
+        }
+
         internal void InternalTryTransition(IPage nextPage, bool disposeWhenDismissed)
         {
             if (nextPage is IPage2)
@@ -1519,7 +1531,7 @@ namespace ESRI.ArcGIS.Mobile.Client
             }
 
             // Check for storage device directories
-            DirectoryInfo root = new DirectoryInfo("\\");
+            DirectoryInfo root = new DirectoryInfo(Path.DirectorySeparatorChar.ToString());
             foreach (DirectoryInfo directory in root.GetDirectories())
             {
                 if ((directory.Attributes & FileAttributes.Temporary) != 0)

@@ -237,5 +237,10 @@ namespace ESRI.ArcGIS.Mobile.Client
         /// Updates the identity collection with changes, if any.
         /// </summary>
         void RefreshIdentities();
+
+        /// <summary>
+        /// Gets the identity at a position of the collection.
+        /// </summary>
+        Identity this[int index] { get; }
     }
 }

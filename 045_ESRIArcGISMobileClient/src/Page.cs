@@ -10,70 +10,27 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// the left one for the page's main action and the right one holding the page menu. A page
     /// remembers the page it was reached from and returns there when it is dismissed.
     /// </summary>
-    public class Page : Form, IPage2
+    public class Page : MobileForm, IPage2
     {
-        private readonly TitleBar _titleBar;
-        private readonly MenuItem _leftSoftKey;
-        private readonly MenuItem _rightSoftKey;
-        private Bitmap _smallIcon;
-
         public Page()
         {
-            _titleBar = new TitleBar();
-            _titleBar.Dock = DockStyle.Top;
-            Controls.Add(_titleBar);
-
-            _leftSoftKey = new MenuItem();
-            _leftSoftKey.Click += (sender, e) => LeftSoftKeyClick(sender, e);
-            _rightSoftKey = new MenuItem();
-            _rightSoftKey.Click += (sender, e) => RightSoftKeyClick(sender, e);
-
-            Menu = new MainMenu();
-            Menu.MenuItems.Add(_leftSoftKey);
-            Menu.MenuItems.Add(_rightSoftKey);
-
             AutoUpdateLeftSoftKeyText = true;
         }
 
         #region Properties
-
-        public TitleBar TitleBar
-        {
-            get { return _titleBar; }
-        }
-
-        public MenuItem LeftSoftKey
-        {
-            get { return _leftSoftKey; }
-        }
-
-        public MenuItem RightSoftKey
-        {
-            get { return _rightSoftKey; }
-        }
 
         /// <summary>
         /// Items of the right soft key's menu.
         /// </summary>
         public Menu.MenuItemCollection RightMenuItems
         {
-            get { return _rightSoftKey.MenuItems; }
+            get { return RightSoftKey.MenuItems; }
         }
 
         /// <summary>
         /// When true the left soft key reads "Back" whenever there is a page to go back to.
         /// </summary>
         public bool AutoUpdateLeftSoftKeyText { get; set; }
-
-        public Bitmap SmallIcon
-        {
-            get { return _smallIcon; }
-            set
-            {
-                _smallIcon = value;
-                _titleBar.Invalidate();
-            }
-        }
 
         public IPage BackPage { get; set; }
 
@@ -92,26 +49,15 @@ namespace ESRI.ArcGIS.Mobile.Client
         {
             if (AutoUpdateLeftSoftKeyText && BackPage != null)
             {
-                _leftSoftKey.Text = Properties.Resources.Back;
+                LeftSoftKey.Text = Properties.Resources.Back;
             }
             base.OnActivated(e);
-        }
-
-        protected void HideLeftMenuItem()
-        {
-            _leftSoftKey.Text = string.Empty;
-            _leftSoftKey.Enabled = false;
-        }
-
-        protected void ShowLeftMenuItem()
-        {
-            _leftSoftKey.Enabled = true;
         }
 
         /// <summary>
         /// Left soft key: by default goes back.
         /// </summary>
-        protected virtual void LeftSoftKeyClick(object sender, EventArgs e)
+        protected override void LeftSoftKeyClick(object sender, EventArgs e)
         {
             RaisePageDismissed(EventArgs.Empty);
         }
@@ -119,7 +65,7 @@ namespace ESRI.ArcGIS.Mobile.Client
         /// <summary>
         /// Right soft key: by default shows nothing; pages override it or fill RightMenuItems.
         /// </summary>
-        protected virtual void RightSoftKeyClick(object sender, EventArgs e)
+        protected override void RightSoftKeyClick(object sender, EventArgs e)
         {
         }
 

@@ -2472,6 +2472,14 @@ namespace ESRI.ArcGIS.Mobile.Client
 		}
 
 		/// <summary>
+		/// The one map all the project's pages share (the same as Map).
+		/// </summary>
+		public IMap SharedMap
+		{
+			get { return Map; }
+		}
+
+		/// <summary>
 		/// ReadOnly full extent of the map
 		/// </summary>
 		public Envelope FullExtent

@@ -16,7 +16,25 @@ namespace ESRI.ArcGIS.Mobile.Client
             Content = content;
         }
 
+        public UnloadableElement(string xmlRoot, string assemblyQualifiedName)
+            : this(xmlRoot, assemblyQualifiedName, null)
+        {
+        }
+
         public string XmlRoot { get; private set; }
+
+        /// <summary>
+        /// The type's name with its assembly ("Type, Assembly, ...").
+        /// </summary>
+        public string AssemblyName
+        {
+            get { return AssemblyQualifiedName; }
+        }
+
+        /// <summary>
+        /// The element's data as it was read from JSON, kept to be written back.
+        /// </summary>
+        public object RawData { get; set; }
 
         public string AssemblyQualifiedName { get; private set; }
 

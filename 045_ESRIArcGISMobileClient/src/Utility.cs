@@ -1305,6 +1305,60 @@ namespace ESRI.ArcGIS.Mobile.Client
         /// <param name="userName">The user name</param>
         /// <param name="password">The password</param>
         /// <returns> The system token </returns>
+        /// <summary>
+        /// Asks for network credentials, given the ones that failed; null gives up.
+        /// </summary>
+        internal delegate NetworkCredential GetNetworkCredentialsCallback(NetworkCredential existingCredentials);
+
+        /// <summary>
+        /// Builds the project server's address from the typed host: slashes normalised, no
+        /// trailing slash, and http or https in front when no scheme was typed.
+        /// </summary>
+        internal static void ParseProjectServerHostName(string server, bool secured, out string url)
+        {
+            string host = (server ?? string.Empty).Trim().Replace("\\", "/").TrimEnd('/');
+            if (host.IndexOf("://", StringComparison.Ordinal) < 0)
+                host = (secured ? "https://" : "http://") + host;
+            url = host;
+        }
+
+        /// <summary>
+        /// Lists the project packages a server offers. A request refused with 401 asks the
+        /// callback for credentials and tries again until it gives none; the credentials that
+        /// worked come back in networkCredential.
+        /// </summary>
+        internal static ESRI.ArcGIS.Mobile.Client.MobileContentServices.FolderCollection GetAllItems(string url, GetNetworkCredentialsCallback credentialsCallback, out NetworkCredential networkCredential)
+        {
+            networkCredential = null;
+            while (true)
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(url + "/content/allItems?f=json&type=Windows Mobile Package"));
+                request.Timeout = 60000;
+                request.UserAgent = "ArcGIS Mobile Client";
+                if (networkCredential != null)
+                    request.Credentials = networkCredential;
+                try
+                {
+                    using (WebResponse response = request.GetResponse())
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    {
+                        string text = reader.ReadToEnd();
+                        CheckForJsonException(text);
+                        return new JavaScriptSerializer().Deserialize<ESRI.ArcGIS.Mobile.Client.MobileContentServices.FolderCollection>(text);
+                    }
+                }
+                catch (WebException ex)
+                {
+                    HttpWebResponse response = ex.Response as HttpWebResponse;
+                    if (response == null || response.StatusCode != HttpStatusCode.Unauthorized || credentialsCallback == null)
+                        throw;
+                    networkCredential = credentialsCallback(networkCredential);
+                    if (networkCredential == null)
+                        throw;
+                }
+            }
+        }
+
         internal static string GenerateToken(string tokenUrl, string userName, string password)
         {
             // The request is form-encoded, with user name and password escaped. Null credentials
@@ -2227,8 +2281,18 @@ namespace ESRI.ArcGIS.Mobile.Client
         extern static int MoveWindow(IntPtr hwnd, int X, int Y,
          int nWidth, int nHeight, bool bRepaint);
 
+        /// <summary>
+        /// True on the device; the device's own window, task bar and power calls exist only there.
+        /// </summary>
+        internal static bool IsWindowsCE
+        {
+            get { return Environment.OSVersion.Platform == PlatformID.WinCE; }
+        }
+
         public static void MoveTaskBar(bool onScreen, Form form)
         {
+            if (!IsWindowsCE)
+                return;
             IntPtr hWndTaskbar = FindWindow("HHTaskBar", "");
             double pixelFactor = Utility.PixelResolutionFactor;
             // The task bar is taken as 26 pixels at 96 DPI, scaled by the DPI factor. Hiding moves

@@ -205,7 +205,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         if (m_borderPen == null)
         {
           m_borderPen = new Pen(this.BackColor);
-          m_borderPen.Width = 1 * PixelResolutionFactor;
+          m_borderPen.Width = (float)(1 * PixelResolutionFactor);
         }
         return m_borderPen;
       }

@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
   [System.ComponentModel.DesignerCategory("code")]
   public class ExtendedControl : Control
   { 
-    private string m_text;
+    private string m_text = string.Empty;
     private Font m_font;
     private double m_pixelResolutionFactor = -1;
     private int m_fontHeight = -1;

@@ -1530,6 +1530,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
 		private void SetupVScrollBar()
 		{
+			// Resize can come before the list is built.
+			if (Items == null)
+				return;
 			if (Items.Count == 0)
 			{
 				ScrollValue = 0;

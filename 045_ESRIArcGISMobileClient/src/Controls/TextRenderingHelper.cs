@@ -8,6 +8,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 {
     internal static class TextRenderingHelper
     {
+        // The GDI text calls exist on the device only; elsewhere text is measured and drawn
+        // through System.Drawing.
+        private static readonly bool s_useNativeText = Environment.OSVersion.Platform == PlatformID.WinCE;
+
         internal static class NativeMethods
         {
             #region DrawText flags
@@ -127,6 +131,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                 txt = Resources.MeasureFontHeightString;
             }
 
+            if (!s_useNativeText)
+            {
+                return (int)Math.Ceiling(m_graphics.MeasureString(txt, font, Math.Max(1, width)).Height);
+            }
+
             NativeMethods.RECT mesasureRect = new NativeMethods.RECT();
             IntPtr hFont = IntPtr.Zero;
             IntPtr destDC = IntPtr.Zero;
@@ -201,6 +210,17 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             // Empty text returns before any HDC or font is created.
             if (string.IsNullOrEmpty(text))
             {
+                return;
+            }
+
+            if (!s_useNativeText)
+            {
+                using (StringFormat format = new StringFormat())
+                using (SolidBrush brush = new SolidBrush(color))
+                {
+                    format.Alignment = hAlignment;
+                    graphics.DrawString(text, font, brush, textRect, format);
+                }
                 return;
             }
 
@@ -280,6 +300,21 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         {
             if (string.IsNullOrEmpty(text))
             {
+                return;
+            }
+
+            if (!s_useNativeText)
+            {
+                using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
+                using (SolidBrush brush = new SolidBrush(color))
+                {
+                    format.Alignment = hAlignment;
+                    format.LineAlignment = vAlignment;
+                    format.Trimming = StringTrimming.EllipsisCharacter;
+                    float w = width != 0 ? width : graphics.MeasureString(text, font).Width + 1;
+                    float h = font.GetHeight(graphics) + 2;
+                    graphics.DrawString(text, font, brush, new RectangleF(x, y, w, h), format);
+                }
                 return;
             }
 

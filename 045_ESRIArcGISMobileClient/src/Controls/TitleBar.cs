@@ -663,6 +663,16 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             WindowsApi.GradientFill(gr, rect, color2, color1, PInvoke.WindowsApi.FillDirection.LeftRight);
         }
 
+        /// <summary>
+        /// Fills the top highlight of the title bar: the bar color fading from light at the top
+        /// to the color itself at the bottom.
+        /// </summary>
+        private static void CustomGradientFill2(Drawing.Graphics gr, Drawing.Rectangle rc, Drawing.Color color, Drawing.Bitmap bitmap)
+        {
+            Drawing.Color light = ControlUtility.GetLighterComplimentaryColor(color);
+            WindowsApi.GradientFill(gr, rc, light, color, PInvoke.WindowsApi.FillDirection.TopToBottom);
+        }
+
         private void InvalidateTitleBar()
         {
             Invalidate();

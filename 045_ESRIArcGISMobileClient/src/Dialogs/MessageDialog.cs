@@ -44,6 +44,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
         #region Public Static Functions
 
         /// <summary>
+        /// Displays the message dialog with a specified message and title text, and an OK button.
+        /// </summary>
+        public static DialogResult Show(string message, string header)
+        {
+            return Show(message, header, MessageBoxButtons.OK);
+        }
+
+        /// <summary>
         /// Displays the message dialog with a specified message, title text, and buttons.
         /// </summary>
         /// <param name="message">A <see cref="string"/> that contains the message to display.</param>

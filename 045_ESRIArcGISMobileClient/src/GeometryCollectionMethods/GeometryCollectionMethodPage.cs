@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
+using ESRI.ArcGIS.Mobile.Client.Gps;
 using System.IO;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Geometries;
@@ -71,7 +72,7 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
             }
             else
             {
-                GpsConnectionManager manager = MobileApplication.Current.GpsConnectionManager;
+                GpsConnectionManager manager = (GpsConnectionManager)MobileApplication.Current.GpsConnectionManager;
                 if (manager.Connection.IsOpen)
                 {
                     if (this.Feature.FeatureSource.GeometryType == GeometryType.Point)

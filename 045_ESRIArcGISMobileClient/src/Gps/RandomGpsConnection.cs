@@ -122,19 +122,19 @@ namespace ESRI.ArcGIS.Mobile.Client.Gps
                         // lies 0 to 495 above YMin.
                         double percent = (double)m_random.Next(0, m_minTimesBefore90Turn) / 100;
                         double distance = saved.Height * percent;
-                        double y = saved.YMin + distance;
+                        double startY = saved.YMin + distance;
 
                         percent = (double)m_random.Next(0, m_minTimesBefore90Turn) / 100;
                         distance = saved.Width * percent;
-                        double x = saved.XMin + distance;
+                        double startX = saved.XMin + distance;
 
                         // The walk continues in projected units from these fields; Latitude and
                         // Longitude are only written out, never read back for movement.
-                        m_lastY = y;
-                        m_lastX = x;
+                        m_lastY = startY;
+                        m_lastX = startX;
 
 
-                        Coordinate coordinate = MobileApplication.Current.Project.SpatialReference.ToWgs84(new Coordinate(x, y));
+                        Coordinate coordinate = MobileApplication.Current.Project.SpatialReference.ToWgs84(new Coordinate(startX, startY));
                         Latitude = coordinate.Y;
                         Longitude = coordinate.X;
 

@@ -44,6 +44,25 @@ namespace ESRI.ArcGIS.Mobile.Client.Map
     }
 
     /// <summary>
+    /// The name shown for the layer (its graphic layer name).
+    /// </summary>
+    public string LayerName
+    {
+      get { return Name; }
+      set { Name = value; }
+    }
+
+    private readonly System.Collections.Generic.List<Geometry> m_graphics = new System.Collections.Generic.List<Geometry>();
+
+    /// <summary>
+    /// Extra geometries drawn by the layer over its features; cleared when browsing ends.
+    /// </summary>
+    public System.Collections.Generic.IList<Geometry> Graphics
+    {
+      get { return m_graphics; }
+    }
+
+    /// <summary>
     /// -1 means nothing is selected.
     /// </summary>
     private int m_selectedIndex = -1;
@@ -217,6 +236,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Map
 
       if (!Visible)
         return;
+
+      foreach (Geometry graphic in m_graphics)
+        SelectionSymbol.Draw(mapSurface, graphic);
 
       if (SelectedLocation == null || SelectedLocation.Geometry == null)
         return;

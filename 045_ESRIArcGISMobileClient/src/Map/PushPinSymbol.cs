@@ -14,6 +14,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Map
         private readonly string _imageName;
         private Bitmap _image;
 
+        /// <summary>
+        /// A push pin drawn with the client's "PushPin" icon.
+        /// </summary>
+        public PushPinSymbol()
+            : this("PushPin")
+        {
+        }
+
         public PushPinSymbol(string imageName)
         {
             _imageName = imageName;

@@ -1,4 +1,5 @@
 using System;
+using ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using mobilecontrols = ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.DataProducts.RasterData;
@@ -76,8 +77,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Map
             FeatureSourceInfo featureSourceInfo = MobileApplication.Current.Project.FindFeatureSourceInfo(layerDefinition.FeatureSource);
             // Disabled and identity-only feature sources are left out of the list and keep their
             // current visibility.
-            if (featureSourceInfo.OperationId == ESRI.ArcGIS.Mobile.FeatureSourceOperationIds.Disabled ||
-            featureSourceInfo.OperationId == ESRI.ArcGIS.Mobile.FeatureSourceOperationIds.Identity)
+            if (featureSourceInfo.OperationId == ESRI.ArcGIS.Mobile.Client.FeatureSourceOperationIds.Disabled ||
+            featureSourceInfo.OperationId == ESRI.ArcGIS.Mobile.Client.FeatureSourceOperationIds.Identity)
             {
               continue;
             }

@@ -56,7 +56,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
             _downloadProjectsButton.Text = Properties.Resources.DownloadProject;
             _downloadProjectsButton.TabStop = true;
             _downloadProjectsButton.Click += DownloadProjectsLinkLabelClick;
-            NoProjectsPanel.AddControlWithCustomFont(_downloadProjectsButton, fontIndex: 0, bottomPad: 8);
+            NoProjectsPanel.AddControlWithCustomFont(_downloadProjectsButton, 0, 8);
         }
 
         #region Methods

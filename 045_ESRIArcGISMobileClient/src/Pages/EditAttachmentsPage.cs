@@ -297,7 +297,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
             // Unsubscribes on the first callback, so each collection refreshes the list at most
             // once.
             acm.AttachmentCollectionCompleted -= new EventHandler<AttachmentCollectionCompletedEventArgs>(AttachmentCollection_Completed);
-            if (e.Status != AttachmentCollectionStatus.Completed)
+            if (e.Status != AttachmentCollectionCompletedStatus.Completed)
             {
                 return;
             }

@@ -20,6 +20,7 @@ using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.Client.GeometryEditMethods;
+using ESRI.ArcGIS.Mobile.Client.AttachmentCollectionMethods;
 using Point = ESRI.ArcGIS.Mobile.Geometries.Point;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages
@@ -1000,7 +1001,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
                 {
                     // Not currently collecting
                     Cursor.Current = Cursors.WaitCursor;
-                    MobileApplication.Current.Transition((Page)this.GeometryCollectionMapPage);
+                    MobileApplication.Current.Transition((IPage)this.GeometryCollectionMapPage);
                     Cursor.Current = Cursors.Default;
                 }
             }
@@ -1031,7 +1032,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
                 else if (this.Feature.FeatureSource.GeometryType != GeometryType.Point) // Go into a collection mode
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    MobileApplication.Current.Transition((Page)this.GeometryCollectionMapPage);
+                    MobileApplication.Current.Transition((IPage)this.GeometryCollectionMapPage);
                     Cursor.Current = Cursors.Default;
                 }
                 else if (_capturingGpsVertex) // If it's a point, which we knew was true

@@ -32,11 +32,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
         {
             get
             {
-                return m_listView.Font;
+                // The form's own constructor reads Font before the list exists.
+                return m_listView == null ? base.Font : m_listView.Font;
             }
             set
             {
-                m_listView.Font = value;
+                if (m_listView == null)
+                    base.Font = value;
+                else
+                    m_listView.Font = value;
             }
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
+using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages
 {
@@ -397,7 +398,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 							return;
 						}
 					}
-					catch (ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices.JsonException ex)
+					catch (ESRI.ArcGIS.Mobile.JsonSerializer.JsonException ex)
 					{
 						// Once count passes 3, a JSON error ends the attempt with a message. Below
 						// that limit, a JSON error that is not token security falls through to the

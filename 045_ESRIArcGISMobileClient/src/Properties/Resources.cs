@@ -863,6 +863,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
             get { return GetString("DragRectangleToSelectFeatures"); }
         }
 
+        public static string AddIdentity
+        {
+            get { return GetString("AddIdentity"); }
+        }
+
         public static string DuplicatUniqueID
         {
             get { return GetString("DuplicatUniqueID"); }
@@ -3123,6 +3128,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
             public PlaceholderResourceManager(Type resourceSource)
                 : base(resourceSource)
             {
+            }
+
+            public override object GetObject(string name)
+            {
+                return GetObject(name, null);
             }
 
             public override object GetObject(string name, CultureInfo culture)

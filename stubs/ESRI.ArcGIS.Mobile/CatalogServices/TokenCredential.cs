@@ -10,6 +10,13 @@ namespace ESRI.ArcGIS.Mobile.CatalogServices
         {
         }
 
+        /// <summary>
+        /// Made by a form designer; the container is not kept.
+        /// </summary>
+        public TokenCredential(System.ComponentModel.IContainer container)
+        {
+        }
+
         public TokenCredential(string userName, string password)
         {
             UserName = userName;

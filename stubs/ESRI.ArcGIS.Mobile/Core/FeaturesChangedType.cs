@@ -3,29 +3,30 @@ namespace ESRI.ArcGIS.Mobile
 {
     /// <summary>
     /// What happened to the features of a source. The stand-in raises Added, AttributesChanged
-    /// (and GeometryChanged) and Deleted; the other names are ones the client tests for.
+    /// (and GeometryChanged) and Deleted; synonyms the client tests for
+    /// (Inserted, Removed, Changed, ...) share the value of the kind they name.
     /// </summary>
     public enum FeaturesChangedType
     {
         Added,
-        AttributesChanged,
         GeometryChanged,
         Deleted,
-        Changed,
         ConclusiveAttached,
         Critical,
         Discarded,
         Edited,
         FSDetach,
-        FeaturesDeleted,
-        FeaturesInserted,
-        FeaturesUpdated,
-        Inserted,
         Invalidate,
         Reconciled,
-        Removed,
         Replaced,
-        Update,
-        Updated
+        Updated,
+        AttributesChanged = Updated,
+        Changed = Updated,
+        FeaturesDeleted = Deleted,
+        FeaturesInserted = Added,
+        FeaturesUpdated = Updated,
+        Inserted = Added,
+        Removed = Deleted,
+        Update = Updated
     }
 }

@@ -1,10 +1,12 @@
 // Stand-in for the mobile GIS SDK: MobileServiceConnection (ESRI.ArcGIS.Mobile).
-using System;
-using System.Collections.Generic;
+using ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization;
 
 namespace ESRI.ArcGIS.Mobile
 {
-    public class MobileServiceConnection
+    /// <summary>
+    /// Connection to a mobile service that a mobile cache is created from and synchronized with.
+    /// </summary>
+    public class MobileServiceConnection : MapDocumentConnection
     {
     }
 }

@@ -33,6 +33,21 @@ namespace ESRI.ArcGIS.Mobile
         {
             return Math.Abs(value) < Threshold ? SmallUnit : BaseUnit;
         }
+
+        /// <summary>
+        /// The short label of a unit (m, km, ft, mi, yd), else its name.
+        /// </summary>
+        public string ToString(Unit unit)
+        {
+            if (unit == null)
+                return string.Empty;
+            if (unit == Unit.Meter) return "m";
+            if (unit == Unit.Kilometer) return "km";
+            if (unit == Unit.Foot) return "ft";
+            if (unit == Unit.Mile) return "mi";
+            if (unit == Unit.Yard) return "yd";
+            return unit.UnitName;
+        }
     }
 
     public class MetricUnitLabels : ScaleBarUnitLabels

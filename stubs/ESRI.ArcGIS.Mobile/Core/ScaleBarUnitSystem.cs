@@ -3,14 +3,14 @@ namespace ESRI.ArcGIS.Mobile
 {
     /// <summary>
     /// Units a scale bar (and measurements) are shown in. US, USCustomary and Imperial name the
-    /// same system in the client's code.
+    /// same system in the client's code and share one value.
     /// </summary>
     public enum ScaleBarUnitSystem
     {
         Metric,
         USCustomary,
-        US,
-        Imperial,
+        US = USCustomary,
+        Imperial = USCustomary,
         Dual
     }
 }

@@ -1,12 +1,16 @@
 // Stand-in for the mobile GIS SDK: SnapToleranceUnits (ESRI.ArcGIS.Mobile).
 namespace ESRI.ArcGIS.Mobile
 {
+    /// <summary>
+    /// What a snapping tolerance is measured in: screen pixels, or a distance on the map. The
+    /// client uses several names for each; synonyms share one value.
+    /// </summary>
     public enum SnapToleranceUnits
     {
         Pixels,
-        Pixel,
+        Pixel = Pixels,
         MapUnits,
-        LinearUnits,
-        Spatial
+        LinearUnits = MapUnits,
+        Spatial = MapUnits
     }
 }

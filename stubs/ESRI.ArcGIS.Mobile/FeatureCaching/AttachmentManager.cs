@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         private readonly List<Attachment> _attachments = new List<Attachment>();
         private int _nextId = 1;
 
-        public event EventHandler FeatureAttachmentsChanged;
+        public event EventHandler<FeatureAttachmentsChangedArgs> FeatureAttachmentsChanged;
 
         public AttachmentManager(FeatureSource featureSource)
         {
@@ -46,7 +46,18 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         {
             Attachment attachment = new Attachment(featureId, filePath) { Id = _nextId++ };
             _attachments.Add(attachment);
-            OnFeatureAttachmentsChanged();
+            OnFeatureAttachmentsChanged(attachment);
+            return attachment;
+        }
+
+        /// <summary>
+        /// Adds an attachment that came from the service (no edit mark).
+        /// </summary>
+        public Attachment AddExistingAttachment(int featureId, string filePath)
+        {
+            Attachment attachment = new Attachment(featureId, filePath) { Id = _nextId++, EditState = EditState.Current };
+            _attachments.Add(attachment);
+            OnFeatureAttachmentsChanged(attachment);
             return attachment;
         }
 
@@ -56,14 +67,14 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
                 _attachments.Remove(attachment);
             else
                 attachment.EditState = EditState.Deleted;
-            OnFeatureAttachmentsChanged();
+            OnFeatureAttachmentsChanged(attachment);
         }
 
-        private void OnFeatureAttachmentsChanged()
+        private void OnFeatureAttachmentsChanged(Attachment attachment)
         {
-            EventHandler handler = FeatureAttachmentsChanged;
+            EventHandler<FeatureAttachmentsChangedArgs> handler = FeatureAttachmentsChanged;
             if (handler != null)
-                handler(this, EventArgs.Empty);
+                handler(this, new FeatureAttachmentsChangedArgs(attachment));
         }
     }
 }

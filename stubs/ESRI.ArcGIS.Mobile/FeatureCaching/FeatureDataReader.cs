@@ -66,6 +66,16 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             }
         }
 
+        /// <summary>
+        /// Deletes the feature the reader is on from its source.
+        /// </summary>
+        public void Delete()
+        {
+            FeatureDataRow row = Current;
+            row.Delete();
+            _table.SaveInFeatureSource();
+        }
+
         public FeatureDataRow GetFeatureDataRow()
         {
             return Current;

@@ -78,7 +78,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         /// <summary>
         /// Subtype codes and names (columns Code and Name), or null when the source has none.
         /// </summary>
-        public DataTable Subtypes { get; set; }
+        public CodedValueDomain Subtypes { get; set; }
 
         public IList<FeatureType> FeatureTypes
         {
@@ -90,7 +90,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         /// </summary>
         public bool HasEdits
         {
-            get { return _table.GetChanges() != null; }
+            get { return _table.Rows.Cast<DataRow>().Any(row => row.RowState != DataRowState.Unchanged); }
         }
 
         #endregion
@@ -165,6 +165,41 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             return Fill(CreateTable(columns), Select(queryFilter, editState));
         }
 
+        /// <summary>
+        /// Smallest envelope holding the source's features; empty when there is none.
+        /// </summary>
+        public Envelope GetExtent()
+        {
+            Envelope extent = new Envelope();
+            foreach (FeatureDataRow row in GetDataTable().Rows)
+            {
+                Geometry geometry = row.Geometry;
+                if (geometry == null || geometry.IsEmpty)
+                    continue;
+                extent = extent.IsEmpty ? new Envelope(geometry.Extent) : extent.Union(geometry.Extent);
+            }
+            return extent;
+        }
+
+        /// <summary>
+        /// Smallest map scale (most zoomed out, 1:MinScale) the source draws at; 0 for no limit.
+        /// </summary>
+        public double MinScale { get; set; }
+
+        /// <summary>
+        /// Largest map scale (most zoomed in, 1:MaxScale) the source draws at; 0 for no limit.
+        /// </summary>
+        public double MaxScale { get; set; }
+
+        public bool InScaleRange(double scale)
+        {
+            if (MinScale > 0 && scale > MinScale)
+                return false;
+            if (MaxScale > 0 && scale < MaxScale)
+                return false;
+            return true;
+        }
+
         public int GetFeatureCount()
         {
             return Select(null, null).Count();
@@ -218,17 +253,12 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             switch (editState.Value)
             {
                 case EditState.New:
-                case EditState.Added:
-                case EditState.Inserted:
                     return row.RowState == DataRowState.Added;
                 case EditState.Modified:
-                case EditState.Updated:
                     return row.RowState == DataRowState.Modified;
                 case EditState.Deleted:
                     return row.RowState == DataRowState.Deleted;
                 case EditState.Current:
-                case EditState.Unedited:
-                case EditState.Unmodified:
                     return row.RowState == DataRowState.Unchanged;
                 default:
                     return row.RowState != DataRowState.Deleted;
@@ -368,7 +398,140 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         public void AcceptEdits()
         {
             _table.AcceptChanges();
+            if (MobileCache != null)
+                MobileCache.Save();
         }
+
+        #region Storage and synchronization
+
+        /// <summary>
+        /// The features as JSON with their edit state, for the cache file.
+        /// </summary>
+        internal List<object> ExportAll()
+        {
+            List<object> features = new List<object>();
+            foreach (DataRow row in _table.Rows)
+            {
+                Dictionary<string, object> feature;
+                if (row.RowState == DataRowState.Deleted)
+                {
+                    feature = CacheStore.FeatureToJson(this, row, DataRowVersion.Original);
+                    feature.Add("state", "Deleted");
+                }
+                else
+                {
+                    feature = CacheStore.FeatureToJson(this, row, DataRowVersion.Current);
+                    if (row.RowState == DataRowState.Added)
+                        feature.Add("state", "Added");
+                    else if (row.RowState == DataRowState.Modified)
+                    {
+                        feature.Add("state", "Modified");
+                        feature.Add("original", CacheStore.FeatureToJson(this, row, DataRowVersion.Original));
+                    }
+                }
+                features.Add(feature);
+            }
+            return features;
+        }
+
+        /// <summary>
+        /// Loads a feature from the cache file, restoring its edit state.
+        /// </summary>
+        internal void ImportStored(IDictionary<string, object> feature)
+        {
+            string state = feature.ContainsKey("state") ? feature["state"] as string : null;
+            IDictionary<string, object> first = state == "Modified" ? (IDictionary<string, object>)feature["original"] : feature;
+            DataRow row = _table.NewRow();
+            Fill(row, first);
+            _table.Rows.Add(row);
+            if (state == "Added")
+                return;
+            row.AcceptChanges();
+            if (state == "Modified")
+                Fill(row, feature);
+            else if (state == "Deleted")
+                row.Delete();
+        }
+
+        /// <summary>
+        /// Adds a feature from the service, or updates the one with its id, as synchronized.
+        /// Returns true when it was added.
+        /// </summary>
+        internal bool Upsert(IDictionary<string, object> feature)
+        {
+            int fid = Convert.ToInt32(feature["fid"], System.Globalization.CultureInfo.InvariantCulture);
+            DataRow existing = null;
+            foreach (DataRow row in _table.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted && Convert.ToInt32(row[FidColumnName]) == fid)
+                {
+                    existing = row;
+                    break;
+                }
+            }
+            bool added = existing == null;
+            if (added)
+            {
+                existing = _table.NewRow();
+                Fill(existing, feature);
+                _table.Rows.Add(existing);
+            }
+            else
+            {
+                Fill(existing, feature);
+            }
+            existing.AcceptChanges();
+            return added;
+        }
+
+        /// <summary>
+        /// Removes the synchronized features matching the filter whose ids the service no longer
+        /// has; returns their ids.
+        /// </summary>
+        internal List<int> RemoveMissing(QueryFilter filter, ICollection<int> keptFids)
+        {
+            List<DataRow> gone = new List<DataRow>();
+            foreach (DataRow row in Select(filter, EditState.Current))
+            {
+                if (!keptFids.Contains(Convert.ToInt32(row[FidColumnName])))
+                    gone.Add(row);
+            }
+            List<int> fids = new List<int>();
+            foreach (DataRow row in gone)
+            {
+                fids.Add(Convert.ToInt32(row[FidColumnName]));
+                row.Delete();
+                row.AcceptChanges();
+            }
+            return fids;
+        }
+
+        /// <summary>
+        /// The rows with the given edit state that match the filter.
+        /// </summary>
+        internal List<DataRow> EditedRows(QueryFilter filter, EditState state)
+        {
+            return new List<DataRow>(Select(filter, state));
+        }
+
+        internal void AcceptRow(DataRow row)
+        {
+            row.AcceptChanges();
+        }
+
+        private void Fill(DataRow row, IDictionary<string, object> feature)
+        {
+            int fid = Convert.ToInt32(feature["fid"], System.Globalization.CultureInfo.InvariantCulture);
+            row[FidColumnName] = fid;
+            if (fid >= _nextFid)
+                _nextFid = fid + 1;
+            Geometry geometry = CacheStore.GeometryFromJson(feature.ContainsKey("geometry") ? feature["geometry"] : null, GeometryType);
+            row[GeometryColumnName] = (object)geometry ?? DBNull.Value;
+            foreach (KeyValuePair<string, object> pair in CacheStore.ReadAttributes(this, feature))
+                row[pair.Key] = pair.Value;
+        }
+
+        #endregion
 
         internal FeatureState GetStoredState(int fid)
         {

@@ -41,6 +41,14 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         }
         private Bitmap _swatch;
 
+        /// <summary>
+        /// Position of the type among its source's feature types.
+        /// </summary>
+        public int Ordinal
+        {
+            get { return FeatureSource == null ? -1 : FeatureSource.FeatureTypes.IndexOf(this); }
+        }
+
         public IDictionary<string, object> DefaultValues
         {
             get { return _defaultValues; }

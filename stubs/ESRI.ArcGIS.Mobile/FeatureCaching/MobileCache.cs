@@ -36,9 +36,9 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             get { return _featureSources.Count == 0; }
         }
 
-        public IList<FeatureSource> FeatureSources
+        public FeatureSourceCollection FeatureSources
         {
-            get { return _featureSources.AsReadOnly(); }
+            get { return new FeatureSourceCollection(_featureSources); }
         }
 
         /// <summary>
@@ -55,12 +55,37 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             return _featureSources.Find(fs => string.Equals(fs.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>
+        /// Smallest envelope holding every feature of every source; empty when there is none.
+        /// </summary>
+        public Geometries.Envelope FullExtent
+        {
+            get
+            {
+                Geometries.Envelope extent = new Geometries.Envelope();
+                foreach (FeatureSource featureSource in _featureSources)
+                {
+                    Geometries.Envelope sourceExtent = featureSource.GetExtent();
+                    if (!sourceExtent.IsEmpty)
+                        extent = extent.IsEmpty ? sourceExtent : extent.Union(sourceExtent);
+                }
+                return extent;
+            }
+        }
+
+        private string StoreFile
+        {
+            get { return Path.Combine(StoragePath, CacheStore.FileName); }
+        }
+
         public void Open()
         {
             if (IsOpen)
                 return;
             if (!CacheExists)
                 throw new DirectoryNotFoundException("The mobile cache folder does not exist: " + StoragePath);
+            if (_featureSources.Count == 0 && File.Exists(StoreFile))
+                Load();
             IsOpen = true;
             EventHandler handler = Opened;
             if (handler != null)
@@ -72,8 +97,47 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             IsOpen = false;
         }
 
+        /// <summary>
+        /// Reads the feature sources and features kept in the cache folder.
+        /// </summary>
+        private void Load()
+        {
+            JsonSerializer.JavaScriptSerializer serializer = new JsonSerializer.JavaScriptSerializer();
+            IDictionary<string, object> store = (IDictionary<string, object>)serializer.DeserializeObject(File.ReadAllText(StoreFile));
+            foreach (IDictionary<string, object> description in (System.Collections.IEnumerable)store["featureSources"])
+            {
+                FeatureSource source = CacheStore.CreateSource(this, description);
+                _featureSources.Add(source);
+                if (description.ContainsKey("features"))
+                {
+                    foreach (IDictionary<string, object> feature in (System.Collections.IEnumerable)description["features"])
+                        source.ImportStored(feature);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the feature sources and features, with their edit states, to the cache folder.
+        /// </summary>
+        internal void Save()
+        {
+            if (!CacheExists)
+                return;
+            List<object> sources = new List<object>();
+            foreach (FeatureSource source in _featureSources)
+            {
+                Dictionary<string, object> description = CacheStore.DescribeSource(source);
+                description.Add("features", source.ExportAll());
+                sources.Add(description);
+            }
+            Dictionary<string, object> store = new Dictionary<string, object>();
+            store.Add("featureSources", sources);
+            File.WriteAllText(StoreFile, new JsonSerializer.JavaScriptSerializer().Serialize(store));
+        }
+
         internal void RaiseFeaturesChanged(FeaturesChangedEventArgs e)
         {
+            Save();
             EventHandler<FeaturesChangedEventArgs> handler = FeaturesChanged;
             if (handler != null)
                 handler(this, e);

@@ -11,20 +11,20 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         public RangeValueDomain(string name, object minValue, object maxValue)
         {
             Name = name;
-            MinValue = minValue;
-            MaxValue = maxValue;
+            MinimumValue = minValue;
+            MaximumValue = maxValue;
         }
 
         public string Name { get; private set; }
 
-        public object MinValue { get; private set; }
+        public object MinimumValue { get; private set; }
 
-        public object MaxValue { get; private set; }
+        public object MaximumValue { get; private set; }
 
         public bool Contains(object value)
         {
             double v = Convert.ToDouble(value);
-            return v >= Convert.ToDouble(MinValue) && v <= Convert.ToDouble(MaxValue);
+            return v >= Convert.ToDouble(MinimumValue) && v <= Convert.ToDouble(MaximumValue);
         }
     }
 }

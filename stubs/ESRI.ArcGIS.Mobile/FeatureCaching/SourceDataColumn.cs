@@ -22,6 +22,14 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         /// <summary>
         /// Value rules of the column for a subtype code (0 when there are no subtypes).
         /// </summary>
+        /// <summary>
+        /// The domain for a subtype code given as any integer value (as read from a row).
+        /// </summary>
+        public IDomain GetDomain(object subtypeCode)
+        {
+            return GetDomain(Convert.ToInt32(subtypeCode));
+        }
+
         public IDomain GetDomain(int subtypeCode)
         {
             IDomain domain;

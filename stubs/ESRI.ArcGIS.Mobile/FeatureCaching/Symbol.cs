@@ -40,7 +40,6 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
                     DrawPoint(mapSurface, ((Geometries.Point)geometry).Coordinate);
                     break;
                 case GeometryType.Multipoint:
-                case GeometryType.MultiPoint:
                     foreach (CoordinateCollection part in geometry.Parts)
                         DrawMultipoint(mapSurface, part);
                     break;

@@ -11,11 +11,20 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         public UniqueValueRenderer(params string[] columnNames)
         {
             ColumnNames = new List<string>(columnNames);
-            UniqueValuesPerSymbol = 1;
+            UniqueValuesPerSymbol = new List<IList<UniqueValue>>();
+            ColumnDelimiter = ",";
         }
+
+        /// <summary>
+        /// Text between the column values of a key made from several columns.
+        /// </summary>
+        public string ColumnDelimiter { get; set; }
 
         public IList<string> ColumnNames { get; private set; }
 
-        public int UniqueValuesPerSymbol { get; set; }
+        /// <summary>
+        /// For each symbol, the value combinations drawn with it.
+        /// </summary>
+        public IList<IList<UniqueValue>> UniqueValuesPerSymbol { get; private set; }
     }
 }

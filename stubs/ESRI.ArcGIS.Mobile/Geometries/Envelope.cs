@@ -135,6 +135,24 @@ namespace ESRI.ArcGIS.Mobile.Geometries
         /// <summary>
         /// Copy scaled about the center by a factor.
         /// </summary>
+        /// <summary>
+        /// The envelope grown by dx on the left and right and by dy at the bottom and top.
+        /// </summary>
+        public Envelope Resize(double dx, double dy)
+        {
+            return new Envelope(XMin - dx, YMin - dy, XMax + dx, YMax + dy);
+        }
+
+        public void Initialize(Envelope envelope)
+        {
+            Initialize(envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+        }
+
+        public Coordinate GetCenter()
+        {
+            return Center;
+        }
+
         public Envelope Resize(double factor)
         {
             return new Envelope(Center, Width * factor, Height * factor);

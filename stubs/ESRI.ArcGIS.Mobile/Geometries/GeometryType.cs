@@ -3,8 +3,8 @@ namespace ESRI.ArcGIS.Mobile.Geometries
 {
     /// <summary>
     /// Kinds of geometry. The client names the same kinds in several ways (Line, GeometryLine,
-    /// GeometryPath for lines; MultiPolygon, GeometryPolygon for areas); each name is its own
-    /// value so switches over them compile, and the geometries report the plain names.
+    /// GeometryPath for lines; MultiPolygon, GeometryPolygon for areas); synonyms share
+    /// one value, and the geometries report the plain names.
     /// </summary>
     public enum GeometryType
     {
@@ -15,11 +15,11 @@ namespace ESRI.ArcGIS.Mobile.Geometries
         Polyline,
         Polygon,
         Envelope,
-        MultiPoint,
-        Line,
-        MultiPolygon,
-        GeometryLine,
-        GeometryPath,
-        GeometryPolygon
+        MultiPoint = Multipoint,
+        Line = Polyline,
+        MultiPolygon = 7,
+        GeometryLine = Polyline,
+        GeometryPath = Polyline,
+        GeometryPolygon = Polygon
     }
 }

@@ -8,5 +8,6 @@ namespace ESRI.ArcGIS.Mobile.Geometries
         bool IsEmpty { get; }
 
         Envelope Extent { get; }
+        System.Collections.Generic.IList<CoordinateCollection> Parts { get; }
     }
 }

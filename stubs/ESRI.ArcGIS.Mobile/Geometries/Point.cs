@@ -28,6 +28,11 @@ namespace ESRI.ArcGIS.Mobile.Geometries
         public Coordinate Coordinate
         {
             get { return Parts[0][0]; }
+            set
+            {
+                Clear();
+                AddCoordinate(value);
+            }
         }
 
         public override void AddCoordinate(Coordinate coordinate)

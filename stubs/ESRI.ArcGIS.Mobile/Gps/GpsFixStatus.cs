@@ -2,21 +2,21 @@
 namespace ESRI.ArcGIS.Mobile.Gps
 {
     /// <summary>
-    /// Quality of a GPS fix (the NMEA fix kinds, under the several names the client uses).
+    /// Quality of a GPS fix (the NMEA fix kinds, under the several names the client uses; synonyms share one value).
     /// </summary>
     public enum GpsFixStatus
     {
         Invalid,
-        None,
-        NoFix,
+        None = Invalid,
+        NoFix = Invalid,
         Gps,
-        Standard,
+        Standard = Gps,
         DGPS,
-        Differential,
+        Differential = DGPS,
         SbasWAAS,
         PPS,
         RTK,
-        RealTimeKinematic,
+        RealTimeKinematic = RTK,
         Float,
         Estimated,
         ManualInput,

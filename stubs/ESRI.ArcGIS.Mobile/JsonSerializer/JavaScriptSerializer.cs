@@ -16,6 +16,7 @@ namespace ESRI.ArcGIS.Mobile.JsonSerializer
         public JavaScriptSerializer()
         {
             _inner.MaxJsonLength = int.MaxValue;
+            _inner.RegisterConverters(new WebSerialization.JavaScriptConverter[] { new JsonExceptionConverter() });
         }
 
         public int MaxJsonLength
@@ -49,14 +50,68 @@ namespace ESRI.ArcGIS.Mobile.JsonSerializer
             return _inner.Deserialize(input, targetType);
         }
 
+        /// <summary>
+        /// Reads JSON into plain values: objects as Dictionary&lt;string, object&gt;, arrays as ArrayList.
+        /// </summary>
         public object DeserializeObject(string input)
         {
-            return _inner.DeserializeObject(input);
+            return Normalize(_inner.DeserializeObject(input));
+        }
+
+        // JSON objects become Dictionary<string, object> and arrays ArrayList, whatever form the
+        // framework reader produced, since that is what readers of the values expect.
+        internal static object Normalize(object value)
+        {
+            IDictionary<string, object> dictionary = value as IDictionary<string, object>;
+            if (dictionary != null)
+            {
+                Dictionary<string, object> result = new Dictionary<string, object>();
+                foreach (KeyValuePair<string, object> pair in dictionary)
+                    result[pair.Key] = Normalize(pair.Value);
+                return result;
+            }
+            if (value is System.Collections.IList && !(value is byte[]))
+            {
+                System.Collections.ArrayList result = new System.Collections.ArrayList();
+                foreach (object item in (System.Collections.IList)value)
+                    result.Add(Normalize(item));
+                return result;
+            }
+            return value;
         }
 
         public T ConvertToType<T>(object obj)
         {
             return _inner.ConvertToType<T>(obj);
+        }
+
+        /// <summary>
+        /// Reads a server error object ({"code": ..., "message": ...}) into a JsonException.
+        /// </summary>
+        private sealed class JsonExceptionConverter : WebSerialization.JavaScriptConverter
+        {
+            public override IEnumerable<Type> SupportedTypes
+            {
+                get { return new Type[] { typeof(JsonException) }; }
+            }
+
+            public override object Deserialize(IDictionary<string, object> dictionary, Type type, WebSerialization.JavaScriptSerializer serializer)
+            {
+                object code;
+                object message;
+                dictionary.TryGetValue("code", out code);
+                dictionary.TryGetValue("message", out message);
+                return new JsonException(code == null ? 0 : Convert.ToInt32(code), message as string);
+            }
+
+            public override IDictionary<string, object> Serialize(object obj, WebSerialization.JavaScriptSerializer serializer)
+            {
+                JsonException exception = (JsonException)obj;
+                Dictionary<string, object> result = new Dictionary<string, object>();
+                result.Add("code", exception.Code);
+                result.Add("message", exception.Message);
+                return result;
+            }
         }
 
         private sealed class ConverterAdapter : WebSerialization.JavaScriptConverter
@@ -77,7 +132,7 @@ namespace ESRI.ArcGIS.Mobile.JsonSerializer
 
             public override object Deserialize(IDictionary<string, object> dictionary, Type type, WebSerialization.JavaScriptSerializer serializer)
             {
-                return _converter.Deserialize(dictionary, type, _owner);
+                return _converter.Deserialize((IDictionary<string, object>)Normalize(dictionary), type, _owner);
             }
 
             public override IDictionary<string, object> Serialize(object obj, WebSerialization.JavaScriptSerializer serializer)

@@ -57,6 +57,23 @@ namespace ESRI.ArcGIS.Mobile.SpatialReferences
             return new Coordinate(x, y);
         }
 
+        /// <summary>
+        /// Puts the projected WGS 84 position into a point.
+        /// </summary>
+        public void FromWgs84(double longitude, double latitude, Geometries.Point point)
+        {
+            point.Clear();
+            point.AddCoordinate(FromWgs84(longitude, latitude));
+        }
+
+        /// <summary>
+        /// Puts the projected WGS 84 position into a coordinate.
+        /// </summary>
+        public void FromWgs84(double longitude, double latitude, Coordinate coordinate)
+        {
+            coordinate.Assign(FromWgs84(longitude, latitude));
+        }
+
         public Coordinate FromWgs84(Coordinate coordinate)
         {
             return FromWgs84(coordinate.X, coordinate.Y);

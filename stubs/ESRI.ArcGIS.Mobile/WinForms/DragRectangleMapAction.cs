@@ -6,13 +6,12 @@ using ESRI.ArcGIS.Mobile.Geometries;
 namespace ESRI.ArcGIS.Mobile.WinForms
 {
     /// <summary>
-    /// Lets the user drag a rectangle on the map (or tap a point). When the pointer is released
-    /// the action reports Completed through StatusChanged, with the Extent dragged or the Point
-    /// tapped.
+    /// Lets the user drag a rectangle on the map (or tap a point). While dragging it reports
+    /// Dragging; on release Completed with the Extent dragged, or TapOnly with the Point tapped.
     /// </summary>
     public class DragRectangleMapAction : MapAction
     {
-        public const int Completed = 3;
+        public const int Completed = MapActionStatus.Completed;
 
         private System.Drawing.Point _start;
         private bool _dragging;
@@ -25,6 +24,15 @@ namespace ESRI.ArcGIS.Mobile.WinForms
         {
             _start = new System.Drawing.Point(e.X, e.Y);
             _dragging = true;
+            ActionInProgress = true;
+        }
+
+        protected internal override void OnMapMouseMove(MapMouseEventArgs e)
+        {
+            if (!_dragging || Map == null)
+                return;
+            Extent = new Envelope(Map.ToMap(_start), Map.ToMap(new System.Drawing.Point(e.X, e.Y)));
+            OnStatusChanged(new MapActionStatusChangedEventArgs(this, MapActionStatus.Dragging));
         }
 
         protected internal override void OnMapMouseUp(MapMouseEventArgs e)
@@ -32,14 +40,17 @@ namespace ESRI.ArcGIS.Mobile.WinForms
             if (!_dragging || Map == null)
                 return;
             _dragging = false;
+            ActionInProgress = false;
             Point = new System.Drawing.Point(e.X, e.Y);
             Extent = new Envelope(Map.ToMap(_start), Map.ToMap(Point));
-            OnStatusChanged(new MapActionStatusChangedEventArgs(this, Completed));
+            bool tap = Math.Abs(Point.X - _start.X) + Math.Abs(Point.Y - _start.Y) <= 4;
+            OnStatusChanged(new MapActionStatusChangedEventArgs(this, tap ? MapActionStatus.TapOnly : Completed));
         }
 
         public override void Cancel()
         {
             _dragging = false;
+            ActionInProgress = false;
         }
     }
 }

@@ -12,10 +12,131 @@ namespace ESRI.ArcGIS.Mobile.WinForms
     /// The map control. It keeps its graphic layers and current map action, and paints the
     /// visible graphic layers.
     /// </summary>
-    public class Map : Control
+    public class Map : Control, IMap
     {
-        private readonly List<MapGraphicLayer> _mapGraphicLayers = new List<MapGraphicLayer>();
+        private readonly MapGraphicLayerCollection _mapGraphicLayers;
+        private readonly MapLayerCollection _mapLayers;
+        private readonly SnappingEnvironment _snappingEnvironment;
+        private readonly ScaleBar _scaleBar = new ScaleBar();
         private MapAction _currentMapAction;
+
+        public Map()
+        {
+            _mapLayers = new MapLayerCollection(this);
+            _mapGraphicLayers = new MapGraphicLayerCollection(this);
+            _snappingEnvironment = new SnappingEnvironment(this);
+        }
+
+        public event EventHandler LayersDrawingStarted;
+        public event EventHandler LayersDrawingCompleted;
+        public event EventHandler MapActionChanged;
+
+        public MapLayerCollection MapLayers
+        {
+            get { return _mapLayers; }
+        }
+
+        public SnappingEnvironment SnappingEnvironment
+        {
+            get { return _snappingEnvironment; }
+        }
+
+        public ScaleBar ScaleBar
+        {
+            get { return _scaleBar; }
+        }
+
+        /// <summary>
+        /// Dots per inch of the screen the map is shown on.
+        /// </summary>
+        public int Dpi
+        {
+            get
+            {
+                using (Graphics graphics = CreateGraphics())
+                    return (int)Math.Round(graphics.DpiX);
+            }
+        }
+
+        public Unit Unit
+        {
+            get { return SpatialReference == null ? null : SpatialReference.Unit; }
+        }
+
+        /// <summary>
+        /// Extent of all the data layers' features; the current extent when they hold none.
+        /// </summary>
+        public Envelope FullExtent
+        {
+            get
+            {
+                Envelope full = new Envelope();
+                foreach (MapLayer layer in _mapLayers)
+                {
+                    Envelope extent = layer.Extent;
+                    if (extent != null && !extent.IsEmpty)
+                        full = full.IsEmpty ? new Envelope(extent) : full.Union(extent);
+                }
+                return full.IsEmpty ? Extent : full;
+            }
+        }
+
+        /// <summary>
+        /// Map scale 1:Scale, from the resolution and the screen's dots per inch.
+        /// </summary>
+        public double Scale
+        {
+            get { return Resolution * MetersPerMapUnit * Dpi / 0.0254; }
+            set
+            {
+                if (value <= 0)
+                    return;
+                double resolution = value * 0.0254 / Dpi / MetersPerMapUnit;
+                Coordinate center = _extent.Center;
+                int width = Math.Max(1, ClientSize.Width), height = Math.Max(1, ClientSize.Height);
+                Extent = new Envelope(center, resolution * width, resolution * height);
+            }
+        }
+
+        private double MetersPerMapUnit
+        {
+            get
+            {
+                Unit unit = Unit;
+                if (unit == null || unit.IsAngular)
+                    return unit == null ? 1 : 111319.49;
+                return Unit.FromUnitToUnit(1, unit, Unit.Meter);
+            }
+        }
+
+        /// <summary>
+        /// A length on the screen in pixels as a length in map units.
+        /// </summary>
+        public double ToMap(int pixels)
+        {
+            return pixels * Resolution;
+        }
+
+        public new event EventHandler<MapMouseEventArgs> MouseDown;
+        public new event EventHandler<MapMouseEventArgs> MouseMove;
+        public new event EventHandler<MapMouseEventArgs> MouseUp;
+
+        /// <summary>
+        /// Moves the view by a number of pixels (positive dx shows what lies right, positive dy
+        /// what lies below).
+        /// </summary>
+        public void Pan(int dx, int dy)
+        {
+            double resolution = Resolution;
+            Extent = _extent.Offset(dx * resolution, -dy * resolution);
+        }
+
+        public Envelope ToMap(Rectangle rectangle)
+        {
+            Coordinate a = ToMap(new System.Drawing.Point(rectangle.Left, rectangle.Bottom));
+            Coordinate b = ToMap(new System.Drawing.Point(rectangle.Right, rectangle.Top));
+            return new Envelope(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+        }
 
         private Envelope _extent = new Envelope(-20037508, -20037508, 20037508, 20037508);
 
@@ -69,25 +190,19 @@ namespace ESRI.ArcGIS.Mobile.WinForms
             return new Coordinate(center.X + (point.X - ClientSize.Width / 2.0) * resolution, center.Y - (point.Y - ClientSize.Height / 2.0) * resolution);
         }
 
-        public IList<MapGraphicLayer> MapGraphicLayers
+        public MapGraphicLayerCollection MapGraphicLayers
         {
             get { return _mapGraphicLayers; }
         }
 
         public void AddGraphicLayer(MapGraphicLayer layer)
         {
-            layer.Map = this;
             _mapGraphicLayers.Add(layer);
-            Invalidate();
         }
 
         public void RemoveGraphicLayer(MapGraphicLayer layer)
         {
-            if (_mapGraphicLayers.Remove(layer))
-            {
-                layer.Map = null;
-                Invalidate();
-            }
+            _mapGraphicLayers.Remove(layer);
         }
 
         public event EventHandler<MapPaintEventArgs> MapPaint;
@@ -129,6 +244,9 @@ namespace ESRI.ArcGIS.Mobile.WinForms
                     _currentMapAction.Map = this;
                     _currentMapAction.Active = true;
                 }
+                EventHandler changed = MapActionChanged;
+                if (changed != null)
+                    changed(this, EventArgs.Empty);
             }
         }
 
@@ -136,7 +254,18 @@ namespace ESRI.ArcGIS.Mobile.WinForms
         {
             base.OnPaint(e);
             MapSurface surface = new MapSurface(this, e.Graphics);
-            foreach (MapGraphicLayer layer in _mapGraphicLayers.ToArray())
+            EventHandler started = LayersDrawingStarted;
+            if (started != null)
+                started(this, EventArgs.Empty);
+            foreach (MapLayer layer in new List<MapLayer>(_mapLayers))
+            {
+                if (layer.Visible)
+                    layer.Draw(surface);
+            }
+            EventHandler completed = LayersDrawingCompleted;
+            if (completed != null)
+                completed(this, EventArgs.Empty);
+            foreach (MapGraphicLayer layer in new List<MapGraphicLayer>(_mapGraphicLayers))
             {
                 if (layer.Visible)
                     layer.Draw(surface);
@@ -144,6 +273,7 @@ namespace ESRI.ArcGIS.Mobile.WinForms
             EventHandler<MapPaintEventArgs> handler = MapPaint;
             if (handler != null)
                 handler(this, new MapPaintEventArgs(surface));
+            _scaleBar.Draw(e.Graphics, ClientRectangle, Resolution * MetersPerMapUnit);
         }
 
         private MapMouseEventArgs ToMapEvent(MouseEventArgs e)
@@ -153,22 +283,34 @@ namespace ESRI.ArcGIS.Mobile.WinForms
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            MapMouseEventArgs mapEvent = ToMapEvent(e);
+            EventHandler<MapMouseEventArgs> handler = MouseDown;
+            if (handler != null)
+                handler(this, mapEvent);
             if (_currentMapAction != null)
-                _currentMapAction.OnMapMouseDown(ToMapEvent(e));
+                _currentMapAction.OnMapMouseDown(mapEvent);
             base.OnMouseDown(e);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            MapMouseEventArgs mapEvent = ToMapEvent(e);
+            EventHandler<MapMouseEventArgs> handler = MouseMove;
+            if (handler != null)
+                handler(this, mapEvent);
             if (_currentMapAction != null)
-                _currentMapAction.OnMapMouseMove(ToMapEvent(e));
+                _currentMapAction.OnMapMouseMove(mapEvent);
             base.OnMouseMove(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            MapMouseEventArgs mapEvent = ToMapEvent(e);
+            EventHandler<MapMouseEventArgs> handler = MouseUp;
+            if (handler != null)
+                handler(this, mapEvent);
             if (_currentMapAction != null)
-                _currentMapAction.OnMapMouseUp(ToMapEvent(e));
+                _currentMapAction.OnMapMouseUp(mapEvent);
             base.OnMouseUp(e);
         }
 

@@ -16,6 +16,11 @@ namespace ESRI.ArcGIS.Mobile.WinForms
 
         public Map Map { get; internal set; }
 
+        /// <summary>
+        /// True while the action is in the middle of something (between a press and its release).
+        /// </summary>
+        public bool ActionInProgress { get; protected set; }
+
         public bool Active
         {
             get { return _active; }
@@ -31,6 +36,11 @@ namespace ESRI.ArcGIS.Mobile.WinForms
         protected virtual void OnActiveChanged(bool active)
         {
             OnStatusChanged(new MapActionStatusChangedEventArgs(this, active ? MapActionStatusChangedEventArgs.Activated : MapActionStatusChangedEventArgs.Deactivated));
+        }
+
+        protected void OnStatusChanged(int statusId)
+        {
+            OnStatusChanged(new MapActionStatusChangedEventArgs(this, statusId));
         }
 
         protected virtual void OnStatusChanged(MapActionStatusChangedEventArgs e)

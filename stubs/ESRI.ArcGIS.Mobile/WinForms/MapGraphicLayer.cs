@@ -36,6 +36,20 @@ namespace ESRI.ArcGIS.Mobile.WinForms
             }
         }
 
+        public event EventHandler<DataChangedEventArgs> DataChanged;
+
+        /// <summary>
+        /// Raises DataChanged and has the map redraw.
+        /// </summary>
+        protected virtual void OnDataChanged(DataChangedEventArgs e)
+        {
+            EventHandler<DataChangedEventArgs> handler = DataChanged;
+            if (handler != null)
+                handler(this, e);
+            if (Map != null)
+                Map.Invalidate();
+        }
+
         protected internal virtual void Draw(MapSurface mapSurface)
         {
         }

@@ -19,6 +19,16 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups
             m_items = new ItemCollection(this);
         }
 
+        /// <summary>
+        /// A group holding the given items.
+        /// </summary>
+        public Group(params Item[] items)
+            : this()
+        {
+            foreach (Item item in items)
+                m_items.Add(item);
+        }
+
         public Collection<Item> Items
         {
             get { return m_items; }

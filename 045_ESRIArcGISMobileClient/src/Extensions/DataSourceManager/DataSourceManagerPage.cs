@@ -1,4 +1,5 @@
 using System;
+using ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices;
 using System.Collections.Generic;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
@@ -69,7 +70,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.DataSourceManager
       this.m_mobileServiceGroup.Items.Add(this.m_addMobileService);
 
       //load the module caches
-      foreach (MobileCacheInfo info in MobileApplication.Current.Project.EnumerateMobileCacheInfos())
+      foreach (CacheMapLayerInfo info in MobileApplication.Current.Project.EnumerateCacheMapLayerInfos())
       {
         // The cache directory is both the label and the key used to find the cache again on
         // removal. Two caches sharing a directory would be indistinguishable here.
@@ -155,7 +156,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.DataSourceManager
               {
                   string moduleService = ((TextItem)item).Text;
 
-                  foreach (MobileCacheInfo info in MobileApplication.Current.Project.EnumerateMobileCacheInfos())
+                  foreach (CacheMapLayerInfo info in MobileApplication.Current.Project.EnumerateCacheMapLayerInfos())
                   {
                     // Removes only the first cache whose directory matches the row label. The loop
                     // stops straight after UpdateView because the project's cache list has just

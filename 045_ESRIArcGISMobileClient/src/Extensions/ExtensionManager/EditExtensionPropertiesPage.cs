@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager
         /// <summary>
         /// The extension to be edited
         /// </summary>
-        private ProjectExtension m_extension;
+        private Extension m_extension;
 
         /// <summary>
         /// The type of m_extension
@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager
         /// </summary>
         /// <param name="extension">The Extensions whose properties should be edited.</param>
         /// <param name="collection">The ExtensionsCollection to add a new Extension to.</param>
-        public EditExtensionPropertiesPage(ProjectExtension extension, IList collection)
+        public EditExtensionPropertiesPage(Extension extension, IList collection)
             : this()
         {
             // The extension's runtime type drives the whole page through reflection, so a null

@@ -1,4 +1,5 @@
 using System;
+using ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices;
 using System.Windows.Forms;
 
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;

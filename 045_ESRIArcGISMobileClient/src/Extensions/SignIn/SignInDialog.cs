@@ -1,4 +1,6 @@
 using System;
+using ESRI.ArcGIS.Mobile.FeatureCaching;
+using ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Properties;
@@ -37,7 +39,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
             {
                 MobileCache mc = m_crewMembersFeatureLayer.MobileCache;
                 m_mobileServiceConnection =
-                    MobileApplication.Current.Project.FindMobileCacheInfo(mc).MobileServiceConnection;
+                    ((MobileCacheMapLayerInfo)MobileApplication.Current.Project.FindMobileCacheMapLayerInfo(mc)).MobileServiceConnection;
             }
         }
 

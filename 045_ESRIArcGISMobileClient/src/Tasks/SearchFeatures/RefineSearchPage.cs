@@ -190,7 +190,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
                         }
                         else if (dlg.SelectedItem == fullExtent)
                         {
-                            _search.SearchArea = SearchArea.FullExtent;
+                            _search.SearchArea = SearchArea.FeatureType;
                             UpdateCriteriaList();
                             KickOffGetFeatureCount();
                         }
@@ -288,7 +288,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
             g = new Group();
             if (_search.SearchArea == SearchArea.CurrentExtent)
                 _searchAreaItem.Text = Resources.SearchAreaColonCurrentMap;
-            else if (_search.SearchArea == SearchArea.FullExtent)
+            else if (_search.SearchArea == SearchArea.FeatureType)
                 _searchAreaItem.Text = Resources.SearchAreaColonEntireMap;
             else if (_search.SearchArea == SearchArea.Custom)
                 _searchAreaItem.Text = Resources.SearchAreaColonCustomExtent;

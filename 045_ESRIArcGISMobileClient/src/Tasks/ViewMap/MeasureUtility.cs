@@ -46,7 +46,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
         if (geom.IsValid)
         {
           Geometries.Polygon polygon = geom as Geometries.Polygon;
-          ESRI.ArcGIS.Mobile.Map map = MobileApplication.Current.Project.SharedMap;
+          ESRI.ArcGIS.Mobile.IMap map = MobileApplication.Current.Project.SharedMap;
 
           double perimeter = polygon.GetPerimeter();
           double dispPerimeter = perimeter;

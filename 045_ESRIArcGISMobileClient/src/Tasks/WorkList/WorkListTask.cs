@@ -15,13 +15,24 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.WorkList
             Name = Properties.Resources.WorkList;
         }
 
+        /// <summary>
+        /// The page listing the work list's features, created on first use.
+        /// </summary>
+        public FeatureListPage WorkListPage
+        {
+            get
+            {
+                if (_featureListPage == null)
+                {
+                    _featureListPage = new FeatureListPage(Name);
+                }
+                return _featureListPage;
+            }
+        }
+
         public override void Execute()
         {
-            if (_featureListPage == null)
-            {
-                _featureListPage = new FeatureListPage(Name);
-            }
-            MobileApplication.Current.Transition(_featureListPage);
+            MobileApplication.Current.Transition(WorkListPage);
         }
     }
 }
