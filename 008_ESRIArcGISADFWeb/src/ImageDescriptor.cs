@@ -31,7 +31,8 @@ namespace ESRI.ArcGIS.ADF.Web
       // The default Dpi is whatever horizontal resolution GDI+ gives a new bitmap on this machine,
       // truncated to an int. Going through the setter means a value below 1 would throw.
       Bitmap bitmap = new Bitmap(10, 10);
-      this.Dpi = (int)bitmap.HorizontalResolution;
+      // Under Mono a new bitmap reports 0 dpi; the screen resolution of 96 stands in then.
+      this.Dpi = bitmap.HorizontalResolution >= 1 ? (int)bitmap.HorizontalResolution : 96;
       bitmap.Dispose();
       bitmap = null; 
     }

@@ -18,10 +18,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
 using ESRI.ArcGIS.ADF.Web.Display.Symbol;
-using ESRI.ArcGIS.ADF.Web.Geodatabase;
-using ESRI.ArcGIS.ADF.Web.Services;
-using ESRI.ArcGIS.ADF.Services;
-using ESRI.ArcGIS.ADF.ArcGISServices;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.Web;
 

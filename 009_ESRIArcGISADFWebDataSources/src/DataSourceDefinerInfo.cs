@@ -1,5 +1,4 @@
 using System;
-using ESRI.ArcGIS.ADF.Localization;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources
 {

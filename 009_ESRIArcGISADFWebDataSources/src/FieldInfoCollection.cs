@@ -283,9 +283,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
         get
         {
             List<string> fieldNames = new List<string>();
-            foreach (FieldInfo field in this)
+            foreach (FieldInfo @field in this)
             {
-                fieldNames.Add(field.Name);
+                fieldNames.Add(@field.Name);
             }
 
             return fieldNames;

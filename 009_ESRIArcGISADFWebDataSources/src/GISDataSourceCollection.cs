@@ -6,7 +6,6 @@ using ESRI.ArcGIS.ADF.Web.Display;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF;
-using ESRI.ArcGIS.ADF.Localization;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources
 {

@@ -191,7 +191,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
         /// <summary>
         /// Not supported; always throws.
         /// </summary>
-        public ESRI.ArcGIS.ADF.Web.Units Units
+        public ESRI.ArcGIS.ADF.Web.DataSources.Units Units
         {
             get
             {
@@ -258,7 +258,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
                     return gl.Visible;
             }
 
-            throw new ArgumentException(String.Format(Utility.GetStringResource("CouldNotFindLayer"), layerID), "layerID");
+            throw new ArgumentException(String.Format(ESRI.ArcGIS.ADF.Web.Utility.GetStringResource("CouldNotFindLayer"), layerID), "layerID");
 
         }
 

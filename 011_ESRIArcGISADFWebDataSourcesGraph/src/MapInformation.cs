@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
   public class MapInformation : IMapInformation, IRotationInformation, IXmlSerializable
   {
     private string dataFrame = string.Empty;
-    private SpatialReference defaultSpatialReference;
+    private ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference defaultSpatialReference;
     private TileCacheInfo tileCacheInfo;
     private GraphicsDataSet graphics;
 

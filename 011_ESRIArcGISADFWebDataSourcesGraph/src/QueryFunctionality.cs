@@ -202,7 +202,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
         {
             List<DataTable> tables = new List<DataTable>();
             SpatialFilter sf = new SpatialFilter();
-            sf.SearchOrder = SearchOrder.AttributeFirst;
+            sf.SearchOrder = SearchOrder.Attribute;
 
             GraphicsDataSet graphicsDataset = GetGraphicsDataSet(mapFunctionalityName);
             if (graphicsDataset == null)

@@ -376,7 +376,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry {
         public Multipoint(string coords, char pointDelimiter, char xyDelimiter) {
             // The empty collection is replaced at once by the parsed result.
             this.points = new PointCollection();
-            this.points = ESRI.ArcGIS.ADF.Web.Utility.StringToPoints(coords, pointDelimiter, xyDelimiter);
+            this.points = ESRI.ArcGIS.ADF.Web.Geometry.Utility.StringToPoints(coords, pointDelimiter, xyDelimiter);
         }
         
         /// <summary>Gets or sets the Points</summary>

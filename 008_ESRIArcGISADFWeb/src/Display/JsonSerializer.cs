@@ -891,7 +891,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display
             // symbol, which may be the clone.
             return new RasterMarkerSymbol(url)
             {
-                ImageFormat = ESRI.ArcGIS.ADF.Web.Display.ImageFormat.PNG32,
+                ImageFormat = ESRI.ArcGIS.ADF.Web.ImageFormat.PNG32,
                 Width = width,
                 Height = height,
                 XOffset = symbol.XOffset,
@@ -1025,7 +1025,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display
             // Offsets are always zero, because the swatch is drawn as a whole image.
             return new RasterMarkerSymbol(url)
             {
-                ImageFormat = ESRI.ArcGIS.ADF.Web.Display.ImageFormat.PNG32,
+                ImageFormat = ESRI.ArcGIS.ADF.Web.ImageFormat.PNG32,
                 Width = width,
                 Height = height,
                 XOffset = 0,

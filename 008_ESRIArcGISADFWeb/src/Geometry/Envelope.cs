@@ -558,7 +558,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
             if (reader.Name == "SpatialReference")
             {
                 String spatialReferenceString = reader.ReadElementContentAsString();
-                this.SpatialReference = (Utility.DeserializeXml(spatialReferenceString, typeof(SpatialReferenceSystem))) as SpatialReferenceSystem;
+                this.SpatialReference = (ESRI.ArcGIS.ADF.Utility.DeserializeXml(spatialReferenceString, typeof(SpatialReferenceSystem))) as SpatialReferenceSystem;
             }            
         }
         //make sure we're at the end of this element
@@ -594,7 +594,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
             writer.WriteStartElement("SpatialReference");
             // The spatial reference is stored as an escaped XML string inside the element, and
             // ReadXml reads it back with ReadElementContentAsString.
-            writer.WriteString(Utility.SerializeXml(this.SpatialReference));
+            writer.WriteString(ESRI.ArcGIS.ADF.Utility.SerializeXml(this.SpatialReference));
             writer.WriteEndElement();
         }
     }

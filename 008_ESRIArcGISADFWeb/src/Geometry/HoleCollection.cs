@@ -45,5 +45,10 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 
 			return clnHoles;
 		}
+
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

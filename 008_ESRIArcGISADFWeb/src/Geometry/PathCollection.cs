@@ -67,5 +67,10 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 
             return pc;
         }
+
+        protected override bool NameExists(string name)
+        {
+            throw new NotSupportedException();
+        }
    }
 }

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml;
 using ESRI.ArcGIS.ADF;
-using ESRI.ArcGIS.ADF.Web.Geometry.Tiled;
 using ESRI.ArcGIS.ADF.Web.SpatialReference;
 
 namespace ESRI.ArcGIS.ADF.Web.Geometry

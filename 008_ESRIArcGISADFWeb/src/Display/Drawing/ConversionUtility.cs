@@ -112,7 +112,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 		{
 			// Here too the diagonal names cross over, BackwardDiagonal to ForwardDiagonal and
 			// FDiagonal to BackwardDiagonal.
-			if (fillType == GradientFillType.BackwardDiagonal)
+			if (fillType == GradientFillType.BDiagonal)
 			{
 				return LinearGradientMode.ForwardDiagonal;
 			}

@@ -9,6 +9,7 @@ using Point = System.Drawing.Point;
 
 namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 {
+	using Graphics = System.Drawing.Graphics;
 	/// <summary>
 	/// Performs drawing operations with ADF symbols and GDI
 	/// </summary>
@@ -434,7 +435,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 			{
 				fillTransValue = DrawingUtility.ToTransparency(sym.Transparency);
 				Color c = Color.FromArgb(fillTransValue,sym.Color);
-				if (sym.FillType == Symbol.SimpleFillType.Solid)
+				if (sym.FillType == Symbol.PolygonFillType.Solid)
 				{
 					brush = new System.Drawing.SolidBrush(c);
 				}

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.ADF.Web.Display.Symbol;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF.Web.Display.Drawing;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
-using ESRI.ArcGIS.ADF.Web.Geometry.Tiled;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 

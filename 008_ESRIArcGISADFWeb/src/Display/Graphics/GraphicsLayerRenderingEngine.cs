@@ -45,7 +45,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Graphics
             {
                 if (layer.Visible)
                 {
-
+                    layer.DrawExtent(graphics2D, imgDescrptr, extent);
                 }
             }
 

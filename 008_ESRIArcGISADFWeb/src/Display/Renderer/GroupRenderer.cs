@@ -10,6 +10,7 @@ using ESRI.ArcGIS.ADF.Web.Display.Swatch;
 
 namespace ESRI.ArcGIS.ADF.Web.Display.Renderer
 {
+  using Graphics = System.Drawing.Graphics;
   /// <summary>
   /// GroupRenderer is used to group multiple IRenderers together and
   /// store them as a GroupRenderer.

@@ -54,6 +54,11 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Renderer
     {
       base.Clear();
     }
+
+    protected override bool NameExists(string name)
+    {
+      throw new System.NotSupportedException();
+    }
   }
 
 }

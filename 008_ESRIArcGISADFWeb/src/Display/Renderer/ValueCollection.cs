@@ -6,7 +6,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Renderer
   /// ValueCollection keeps track of a collection of Map.Renderer.Value
   /// </summary>
   [System.Serializable]
-  public class ValueCollection<T> : ESRI.ArcGIS.ADF.Web.ThreadSafeCollection, System.ICloneable, IJsonSerializable
+  public class ValueCollection<T> : ESRI.ArcGIS.ADF.ThreadSafeCollection, System.ICloneable, IJsonSerializable
     where T : System.IComparable<T>
   {
     #region constructor

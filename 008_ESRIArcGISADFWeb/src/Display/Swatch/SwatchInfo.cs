@@ -10,6 +10,7 @@ using System.Runtime.Serialization;
 
 namespace ESRI.ArcGIS.ADF.Web.Display.Swatch
 {
+  using ImageFormat = System.Drawing.Imaging.ImageFormat;
 	/// <summary>
 	/// Settings for legend swatch images: either returned as MIME data tied to a session, or
 	/// written to a physical directory and served from a virtual one.

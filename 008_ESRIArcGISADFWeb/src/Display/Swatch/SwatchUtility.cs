@@ -8,6 +8,7 @@ using ESRI.ArcGIS.ADF.Web.Display.Symbol;
 
 namespace ESRI.ArcGIS.ADF.Web.Display.Swatch
 {
+    using ImageFormat = System.Drawing.Imaging.ImageFormat;
     /// <summary>
     /// Creates a swatches image of a symbol.
     /// </summary>

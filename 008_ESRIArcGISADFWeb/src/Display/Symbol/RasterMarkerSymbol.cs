@@ -6,7 +6,6 @@ using System.IO;
 using System.Web;
 
 using ESRI.ArcGIS.ADF.Web.Display.Renderer;
-using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 
 namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
 {

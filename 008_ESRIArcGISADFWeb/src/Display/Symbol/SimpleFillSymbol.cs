@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
-using ESRI.ArcGIS.ADF.Web.Display.Converters;
 using ESRI.ArcGIS.ADF.Web.Display.Swatch;
 using System.Xml.Serialization;
 

@@ -17,7 +17,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
 		private string text = "";
 		private Color outlineColor = Color.Empty;
 		private Color shadowColor = Color.Empty;
-		private RotateMethod rotateMethod = Symbol.RotateMethod.Mod_Arithmetic;
+		private RotateMethod rotateMethod = RotateMethod.Mod_Arithmetic;
 
 		#region Constructors
 		/// <summary>
@@ -96,7 +96,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
 		/// relative to East (0 at the right).  If this value is set to Mod_Grid, 0 will be at the top, -90 to the left, 
 		/// and so on.
 		/// </summary>
-		public Symbol.RotateMethod RotateMethod
+		public RotateMethod RotateMethod
 		{
 			get { return rotateMethod; }
 			set { rotateMethod = value; }

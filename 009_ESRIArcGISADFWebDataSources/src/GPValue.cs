@@ -1,0 +1,17 @@
+namespace ESRI.ArcGIS.ADF.Web.DataSources
+{
+  using System.Xml.Serialization;
+
+    /// <summary>
+    /// Base of the geoprocessing parameter values passed to and returned by a geoprocessing functionality.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.esri.com/schemas/ArcGIS/9.2")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPDataFile))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPRasterDataLayer))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPFeatureGraphicsLayer))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPMapResourceDefinition))]
+    public abstract class GPValue {
+    }
+}
