@@ -206,7 +206,7 @@ namespace ESRI.ArcGIS.SearchCore
 				// The full culture name, such as "fr-ca", is tried against the subfolders before
 				// the two-letter code, such as "fr". A region-specific folder therefore wins.
 				CultureInfo ci = Thread.CurrentThread.CurrentUICulture;
-				string[] folders = Directory.GetDirectories(folderPath, "*", SearchOption.TopDirectoryOnly);
+				string[] folders = Directory.GetDirectories(folderPath, "*", System.IO.SearchOption.TopDirectoryOnly);
 				foreach (string folder in folders)
 				{
 					if (folder.ToLower().EndsWith("\\" + ci.Name.ToLower()))
@@ -1477,7 +1477,7 @@ namespace ESRI.ArcGIS.SearchCore
 
 				//Get all the directories in Temp that match '_esri_search_temp'
 				//with argument: SearchOption.TopDirectoryOnly to be specific/fast
-				string[] arrayDirectories = Directory.GetDirectories(Path.GetTempPath(), "*" + ESRI_SEARCH_TEMP + "*", SearchOption.TopDirectoryOnly);
+				string[] arrayDirectories = Directory.GetDirectories(Path.GetTempPath(), "*" + ESRI_SEARCH_TEMP + "*", System.IO.SearchOption.TopDirectoryOnly);
 				if (arrayDirectories.Length > 0)
 					//Check all the directories to see if their process is not active
 					ClearHangingSearchTempFolders(arrayDirectories);

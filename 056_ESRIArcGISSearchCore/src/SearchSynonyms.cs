@@ -225,7 +225,7 @@ namespace ESRI.ArcGIS.SearchCore
 
             string secretKey = "YOUR_API_KEY";
             // The text is inserted into the URL path without escaping.
-            string webUrl = @"http://words.bighugelabs.com/api/2/" + secretKey + "/" + text + "/xml";
+            string webUrl = (System.Configuration.ConfigurationManager.AppSettings["ThesaurusServiceUrl"] ?? @"http://words.bighugelabs.com/api/2/") + secretKey + "/" + text + "/xml";
 
             // Download web file to temp folder for further processing
             string synonymsXmlFile = Path.GetTempPath() + "_catalog_search_temp" + Process.GetCurrentProcess().Id + @"\" + Path.GetRandomFileName();

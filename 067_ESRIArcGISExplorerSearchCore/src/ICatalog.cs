@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Services;
-using ESRI.ArcGISExplorer.Net;
 using ESRI.ArcGISExplorer.SearchCore.Properties;
 using Lucene.Net.Analysis;
 using Lucene.Net.Search;

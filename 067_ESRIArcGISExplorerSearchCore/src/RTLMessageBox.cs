@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.SearchCore;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Services;
-using ESRI.ArcGISExplorer.Net;
 using ESRI.ArcGISExplorer.SearchCore.Properties;
 using Lucene.Net.Analysis;
 using Lucene.Net.Analysis.Standard;

@@ -39,6 +39,7 @@ using System.Web.Script.Serialization;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
 using ESRI.ArcGISExplorer.Internal;
+using Directory = System.IO.Directory;
 
 namespace ESRI.ArcGISExplorer.SearchCore
 {
@@ -1288,7 +1289,7 @@ namespace ESRI.ArcGISExplorer.SearchCore
                 Directory.Delete(tempFolder, true);
 
                 // Clean temp files from all other hanging executables
-                string[] tempFolders = Directory.GetDirectories(Path.GetTempPath() + @"\E3\", @"*" + ESRI_SEARCH_TEMP + @"*", SearchOption.TopDirectoryOnly);
+                string[] tempFolders = Directory.GetDirectories(Path.GetTempPath() + @"\E3\", @"*" + ESRI_SEARCH_TEMP + @"*", System.IO.SearchOption.TopDirectoryOnly);
                 if (tempFolders.Length > 0)
                     ClearHangingSearchTempFolders(tempFolders);
             }
@@ -1706,7 +1707,7 @@ namespace ESRI.ArcGISExplorer.SearchCore
                     return "";
                 }
 
-                String[] subdirectoryEntries = Directory.GetDirectories(folderPath, "*", SearchOption.TopDirectoryOnly);
+                String[] subdirectoryEntries = Directory.GetDirectories(folderPath, "*", System.IO.SearchOption.TopDirectoryOnly);
 
                 //EN, EN-US
                 foreach (string subdir in subdirectoryEntries)

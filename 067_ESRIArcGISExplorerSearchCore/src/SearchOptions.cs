@@ -1,4 +1,3 @@
-using ESRI.ArcGISExplorer.Services;
 using ESRI.ArcGISExplorer.SearchCore.Properties;
 
 namespace ESRI.ArcGISExplorer.SearchCore

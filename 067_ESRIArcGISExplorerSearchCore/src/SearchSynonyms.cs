@@ -13,8 +13,6 @@ using Lucene.Net.Store;
 using Lucene.Net.Util;
 
 using ESRI.ArcGISExplorer;
-using ESRI.ArcGISExplorer.Services;
-using ESRI.ArcGISExplorer.Net;
 using ESRI.ArcGISExplorer.SearchCore.Properties;
 using WorldNet.Net;
 

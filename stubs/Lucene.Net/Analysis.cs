@@ -12,6 +12,9 @@ namespace Lucene.Net.Analysis
         /// <summary>The terms of the text, in order.</summary>
         public abstract IList<string> Tokenize(string fieldName, string text);
 
+        /// <summary>Frees what the analyzer holds; the stand-in's analyzers hold nothing.</summary>
+        public virtual void Close() { }
+
         /// <summary>Splits on anything but letters and digits (keeping inner '.', '_' and '\'' of a word), lower-cases.</summary>
         protected static List<string> Split(string text)
         {

@@ -7,7 +7,7 @@ namespace Lucene.Net.Documents
 {
     /// <summary>One named value of a document, and whether it is stored and how it is indexed.</summary>
     [Serializable]
-    public sealed class Field
+    public sealed class Field : Fieldable, IFieldable
     {
         [Serializable]
         public sealed class Store : Parameter
@@ -24,6 +24,11 @@ namespace Lucene.Net.Documents
             public static readonly Index NO = new Index("NO");
             public static readonly Index TOKENIZED = new Index("TOKENIZED");
             public static readonly Index UN_TOKENIZED = new Index("UN_TOKENIZED");
+            // the 2.9/3.0 names of the same options (norms are not kept, so *_NO_NORMS index alike)
+            public static readonly Index ANALYZED = TOKENIZED;
+            public static readonly Index ANALYZED_NO_NORMS = TOKENIZED;
+            public static readonly Index NOT_ANALYZED = UN_TOKENIZED;
+            public static readonly Index NOT_ANALYZED_NO_NORMS = UN_TOKENIZED;
         }
 
         private readonly string name;
@@ -46,6 +51,8 @@ namespace Lucene.Net.Documents
         public bool IsStored() { return store == Store.YES; }
         public bool IsIndexed() { return index != Index.NO; }
         public bool IsTokenized() { return index == Index.TOKENIZED; }
+
+        string IFieldable.Name { get { return name; } }
     }
 
     /// <summary>A set of fields; the unit that is indexed and returned by a search.</summary>
@@ -68,9 +75,59 @@ namespace Lucene.Net.Documents
             return null;
         }
 
-        public IList<Field> GetFields()
+        /// <summary>A numeric field is kept as a stored (when asked) and untokenized field holding its invariant text.</summary>
+        public void Add(NumericField field)
+        {
+            fields.Add(field.ToField());
+        }
+
+        /// <summary>The first field of this name, or null.</summary>
+        public Field GetField(string name)
+        {
+            foreach (Field f in fields)
+                if (f.Name() == name)
+                    return f;
+            return null;
+        }
+
+        /// <summary>The values of the stored fields of this name.</summary>
+        public string[] GetValues(string name)
+        {
+            List<string> values = new List<string>();
+            foreach (Field f in fields)
+                if (f.Name() == name && f.IsStored())
+                    values.Add(f.StringValue());
+            return values.ToArray();
+        }
+
+        public void RemoveField(string name)
+        {
+            int i = fields.FindIndex(f => f.Name() == name);
+            if (i >= 0) fields.RemoveAt(i);
+        }
+
+        public void RemoveFields(string name)
+        {
+            fields.RemoveAll(f => f.Name() == name);
+        }
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<Field> GetFields()
         {
             return fields.AsReadOnly();
+        }
+
+        /// <summary>A plain field is added as it is, a numeric one as its text.</summary>
+        public void Add(Fieldable field)
+        {
+            if (field is NumericField)
+                Add((NumericField)field);
+            else
+                Add((Field)field);
+        }
+
+        public Fieldable GetFieldable(string name)
+        {
+            return GetField(name);
         }
     }
 }

@@ -107,6 +107,8 @@ namespace Lucene.Net.Index
                 }
             }
             xml.Save(PathOf(directory));
+            // the 2.x library's generation file: callers test for it to tell an index folder
+            File.WriteAllText(System.IO.Path.Combine(directory, "segments.gen"), "");
         }
     }
 
@@ -117,6 +119,17 @@ namespace Lucene.Net.Index
         private readonly Analyzer analyzer;
         private readonly List<IndexedDocument> docs;
         private bool closed;
+        private readonly Lucene.Net.Store.Directory store;
+
+        /// <summary>The 2.9/3.0 cap on terms per field; the stand-in keeps every term.</summary>
+        public sealed class MaxFieldLength
+        {
+            private readonly int limit;
+            public MaxFieldLength(int limit) { this.limit = limit; }
+            public int GetLimit() { return limit; }
+            public static readonly MaxFieldLength UNLIMITED = new MaxFieldLength(int.MaxValue);
+            public static readonly MaxFieldLength LIMITED = new MaxFieldLength(10000);
+        }
 
         public IndexWriter(string path, Analyzer a, bool create)
         {
@@ -124,6 +137,106 @@ namespace Lucene.Net.Index
             analyzer = a;
             docs = (!create && File.Exists(IndexFile.PathOf(path))) ? IndexFile.Read(path) : new List<IndexedDocument>();
         }
+
+        public IndexWriter(Lucene.Net.Store.Directory d, Analyzer a, bool create)
+        {
+            store = d;
+            analyzer = a;
+            docs = (!create && d.HasIndex()) ? d.Load() : new List<IndexedDocument>();
+        }
+
+        public IndexWriter(Lucene.Net.Store.Directory d, Analyzer a, bool create, MaxFieldLength mfl) : this(d, a, create) { }
+
+        /// <summary>Creates the index when the directory holds none yet.</summary>
+        public IndexWriter(Lucene.Net.Store.Directory d, Analyzer a, MaxFieldLength mfl) : this(d, a, !d.HasIndex()) { }
+
+        public Analyzer GetAnalyzer() { return analyzer; }
+
+        // write tuning of the real library; the stand-in writes the whole index at each commit
+        public int MergeFactor { get; set; }
+        public void SetMergeFactor(int mergeFactor) { MergeFactor = mergeFactor; }
+        public void SetRAMBufferSizeMB(double mb) { }
+        public void SetUseCompoundFile(bool value) { }
+        public void SetMaxFieldLength(int maxFieldLength) { }
+        public void WaitForMerges() { }
+
+        /// <summary>Writes the documents added so far, as Commit does.</summary>
+        public void Flush(bool triggerMerge, bool flushDocStores, bool flushDeletes)
+        {
+            Commit();
+        }
+
+        /// <summary>A reader over what this writer holds now, committed or not.</summary>
+        public IndexReader GetReader()
+        {
+            return new IndexReader(new List<IndexedDocument>(docs), null);
+        }
+
+        /// <summary>Adds the (not deleted) documents of the readers.</summary>
+        public void AddIndexes(IndexReader[] readers)
+        {
+            foreach (IndexReader r in readers)
+                for (int i = 0; i < r.docs.Count; i++)
+                    if (!r.IsDeleted(i)) docs.Add(r.docs[i]);
+        }
+
+        /// <summary>Deletes the documents holding the term, then adds the document.</summary>
+        public void UpdateDocument(Term term, Document doc)
+        {
+            DeleteDocuments(term);
+            AddDocument(doc);
+        }
+
+        public static bool IsLocked(Lucene.Net.Store.Directory d) { return false; }
+
+        public static void Unlock(Lucene.Net.Store.Directory d) { }
+
+        public void Dispose() { Close(); }
+
+        /// <summary>Writes what was added or deleted so far; readers opened afterwards see it.</summary>
+        public void Commit()
+        {
+            if (closed) throw new InvalidOperationException("this IndexWriter is closed");
+            Save();
+        }
+
+        private void Save()
+        {
+            if (store != null)
+                store.Save(docs);
+            else
+                IndexFile.Write(directory, docs);
+        }
+
+        /// <summary>Deletes the documents holding the term.</summary>
+        public void DeleteDocuments(Term term)
+        {
+            docs.RemoveAll(d => IndexReader.HasTerm(d, term));
+        }
+
+        /// <summary>Deletes the documents the query matches.</summary>
+        public void DeleteDocuments(Lucene.Net.Search.Query query)
+        {
+            IndexReader reader = new IndexReader(new List<IndexedDocument>(docs), null);
+            HashSet<IndexedDocument> matched = new HashSet<IndexedDocument>();
+            foreach (IndexedDocument d in docs)
+                if (query.Score(d, reader) > 0)
+                    matched.Add(d);
+            docs.RemoveAll(matched.Contains);
+        }
+
+        /// <summary>Adds the documents of other indexes.</summary>
+        public void AddIndexesNoOptimize(Lucene.Net.Store.Directory[] dirs)
+        {
+            foreach (Lucene.Net.Store.Directory d in dirs)
+                docs.AddRange(d.Load());
+        }
+
+        public void DeleteAll() { docs.Clear(); }
+
+        public int MaxDoc() { return docs.Count; }
+
+        public int NumDocs() { return docs.Count; }
 
         public void AddDocument(Document doc)
         {
@@ -153,7 +266,7 @@ namespace Lucene.Net.Index
         public void Close()
         {
             if (closed) return;
-            IndexFile.Write(directory, docs);
+            Save();
             closed = true;
         }
     }
@@ -163,9 +276,107 @@ namespace Lucene.Net.Index
     {
         internal readonly List<IndexedDocument> docs;
 
+        private readonly string path;
+        private readonly Lucene.Net.Store.Directory store;
+        private readonly HashSet<int> deleted = new HashSet<int>();
+
         protected IndexReader(string path)
         {
             docs = IndexFile.Read(path);
+            this.path = path;
+        }
+
+        internal IndexReader(List<IndexedDocument> docs, Lucene.Net.Store.Directory store)
+        {
+            this.docs = docs;
+            this.store = store;
+        }
+
+        public static IndexReader Open(Lucene.Net.Store.Directory d)
+        {
+            return new IndexReader(d.Load(), d);
+        }
+
+        public static IndexReader Open(Lucene.Net.Store.Directory d, bool readOnly)
+        {
+            return Open(d);
+        }
+
+        public static bool IndexExists(Lucene.Net.Store.Directory d)
+        {
+            return d.HasIndex();
+        }
+
+        /// <summary>The stand-in keeps no write lock: an index is never locked.</summary>
+        public static bool IsLocked(Lucene.Net.Store.Directory d) { return false; }
+
+        public static void Unlock(Lucene.Net.Store.Directory d) { }
+
+        public Lucene.Net.Store.Directory Directory() { return store; }
+
+        internal static bool HasTerm(IndexedDocument d, Term t)
+        {
+            List<string> terms;
+            return d.Terms.TryGetValue(t.Field(), out terms) && terms.Contains(t.Text());
+        }
+
+        public bool IsDeleted(int n) { return deleted.Contains(n); }
+
+        public bool HasDeletions() { return deleted.Count > 0; }
+
+        /// <summary>Marks the documents holding the term deleted; Close writes the index without them.</summary>
+        public int DeleteDocuments(Term t)
+        {
+            int n = 0;
+            for (int i = 0; i < docs.Count; i++)
+                if (!deleted.Contains(i) && HasTerm(docs[i], t) && deleted.Add(i))
+                    n++;
+            return n;
+        }
+
+        public void DeleteDocument(int n) { deleted.Add(n); }
+
+        /// <summary>The stored fields the selector accepts.</summary>
+        public Document Document(int n, Lucene.Net.Documents.FieldSelector selector)
+        {
+            if (selector == null)
+                return Document(n);
+            Document doc = new Document();
+            foreach (Field f in docs[n].Document.GetFields())
+                if (selector.Accept(f.Name()))
+                    doc.Add(f);
+            return doc;
+        }
+
+        /// <summary>The terms in order of field, then text, starting at the first not less than t.</summary>
+        public TermEnum Terms(Term t)
+        {
+            SortedSet<Tuple<string, string>> all = new SortedSet<Tuple<string, string>>(
+                Comparer<Tuple<string, string>>.Create((a, b) =>
+                {
+                    int c = string.CompareOrdinal(a.Item1, b.Item1);
+                    return c != 0 ? c : string.CompareOrdinal(a.Item2, b.Item2);
+                }));
+            for (int i = 0; i < docs.Count; i++)
+            {
+                if (deleted.Contains(i)) continue;
+                foreach (KeyValuePair<string, List<string>> pair in docs[i].Terms)
+                    foreach (string text in pair.Value)
+                        all.Add(Tuple.Create(pair.Key, text));
+            }
+            List<Term> terms = new List<Term>();
+            foreach (Tuple<string, string> e in all)
+            {
+                int c = string.CompareOrdinal(e.Item1, t.Field());
+                if (c < 0 || (c == 0 && string.CompareOrdinal(e.Item2, t.Text()) < 0)) continue;
+                terms.Add(new Term(e.Item1, e.Item2));
+            }
+            return new TermEnum(terms);
+        }
+
+        public TermEnum Terms()
+        {
+            return Terms(new Term("", ""));
         }
 
         public static IndexReader Open(string path)
@@ -178,7 +389,7 @@ namespace Lucene.Net.Index
             return File.Exists(IndexFile.PathOf(path));
         }
 
-        public int NumDocs() { return docs.Count; }
+        public int NumDocs() { return docs.Count - deleted.Count; }
 
         public int MaxDoc() { return docs.Count; }
 
@@ -197,6 +408,69 @@ namespace Lucene.Net.Index
             return n;
         }
 
+        /// <summary>Writes the index without the documents deleted through this reader.</summary>
+        public void Close()
+        {
+            if (deleted.Count == 0 || (path == null && store == null))
+                return;
+            List<IndexedDocument> kept = new List<IndexedDocument>();
+            for (int i = 0; i < docs.Count; i++)
+                if (!deleted.Contains(i)) kept.Add(docs[i]);
+            if (store != null)
+                store.Save(kept);
+            else
+                IndexFile.Write(path, kept);
+        }
+    }
+
+    /// <summary>Walks terms in order; positioned on the first one when made.</summary>
+    public class TermEnum
+    {
+        private readonly List<Term> terms;
+        private int pos;
+
+        internal TermEnum(List<Term> terms) { this.terms = terms; }
+
+        public Term Term() { return pos < terms.Count ? terms[pos] : null; }
+
+        public bool Next() { pos++; return pos < terms.Count; }
+
         public void Close() { }
+    }
+
+    /// <summary>Checks that an index can be read: every stored document and term list loads.</summary>
+    public class CheckIndex
+    {
+        private readonly Lucene.Net.Store.Directory dir;
+
+        public CheckIndex(Lucene.Net.Store.Directory dir) { this.dir = dir; }
+
+        public class Status
+        {
+            public bool clean;
+            public bool missingSegments;
+            public int numSegments;
+        }
+
+        public Status CheckIndex_Renamed_Method()
+        {
+            Status status = new Status();
+            try
+            {
+                if (!dir.HasIndex())
+                {
+                    status.missingSegments = true;
+                    return status;
+                }
+                dir.Load();
+                status.numSegments = 1;
+                status.clean = true;
+            }
+            catch (Exception)
+            {
+                status.clean = false;
+            }
+            return status;
+        }
     }
 }

@@ -46,6 +46,12 @@ namespace Lucene.Net.QueryParsers
             analyzer = a;
         }
 
+        public QueryParser(Lucene.Net.Util.Version matchVersion, string f, Analyzer a) : this(f, a) { }
+
+        /// <summary>The 3.0 form of Get/SetDefaultOperator and Get/SetAllowLeadingWildcard.</summary>
+        public Operator DefaultOperator { get { return defaultOperator; } set { defaultOperator = value; } }
+        public bool AllowLeadingWildcard { get { return allowLeadingWildcard; } set { allowLeadingWildcard = value; } }
+
         public void SetDefaultOperator(Operator op) { defaultOperator = op; }
         public Operator GetDefaultOperator() { return defaultOperator; }
         public void SetAllowLeadingWildcard(bool allow) { allowLeadingWildcard = allow; }
@@ -186,6 +192,19 @@ namespace Lucene.Net.QueryParsers
                 SkipSlop();
                 q = GetFieldQuery(clauseField, sb.ToString());
             }
+            else if (word == null && pos < text.Length && (text[pos] == '[' || text[pos] == '{'))
+            {
+                // [lower TO upper] includes its ends, {lower TO upper} leaves them out
+                bool inclusive = text[pos] == '[';
+                int close = text.IndexOf(inclusive ? ']' : '}', pos);
+                if (close < 0)
+                    throw new ParseException("Cannot parse '" + text + "': missing end of range");
+                string[] ends = text.Substring(pos + 1, close - pos - 1).Split(new string[] { " TO " }, StringSplitOptions.None);
+                if (ends.Length != 2)
+                    throw new ParseException("Cannot parse '" + text + "': a range needs 'TO'");
+                pos = close + 1;
+                q = GetRangeQuery(clauseField, ends[0].Trim(), ends[1].Trim(), inclusive);
+            }
             else
             {
                 if (word == null)
@@ -230,6 +249,11 @@ namespace Lucene.Net.QueryParsers
             PhraseQuery pq = new PhraseQuery();
             foreach (string t in tokens) pq.Add(new Term(fieldName, t));
             return pq;
+        }
+
+        protected virtual Query GetRangeQuery(string fieldName, string part1, string part2, bool inclusive)
+        {
+            return new TermRangeQuery(fieldName, part1.ToLowerInvariant(), part2.ToLowerInvariant(), inclusive, inclusive);
         }
 
         protected virtual Query GetPrefixQuery(string fieldName, string prefix)
@@ -309,6 +333,8 @@ namespace Lucene.Net.QueryParsers
             this.fields = fields;
         }
 
+        public MultiFieldQueryParser(Lucene.Net.Util.Version matchVersion, string[] fields, Analyzer analyzer) : this(fields, analyzer) { }
+
         private Query Expand(string fieldName, Func<string, Query> make)
         {
             if (fieldName != null)
@@ -325,6 +351,11 @@ namespace Lucene.Net.QueryParsers
         protected override Query GetFieldQuery(string fieldName, string queryText)
         {
             return Expand(fieldName, f => base.GetFieldQuery(f, queryText));
+        }
+
+        protected override Query GetRangeQuery(string fieldName, string part1, string part2, bool inclusive)
+        {
+            return Expand(fieldName, f => base.GetRangeQuery(f, part1, part2, inclusive));
         }
 
         protected override Query GetPrefixQuery(string fieldName, string prefix)

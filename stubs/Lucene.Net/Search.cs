@@ -193,6 +193,7 @@ namespace Lucene.Net.Search
         }
 
         public Query GetQuery() { return query; }
+        public void SetQuery(Query q) { query = q; }
         public Occur GetOccur() { return occur; }
         public void SetOccur(Occur o) { occur = o; }
     }
@@ -214,6 +215,8 @@ namespace Lucene.Net.Search
         }
 
         public BooleanClause[] GetClauses() { return clauses.ToArray(); }
+
+        public System.Collections.IList Clauses() { return clauses; }
 
         public override string ToString(string field)
         {
@@ -293,14 +296,81 @@ namespace Lucene.Net.Search
     {
         public abstract Hits Search(Query query);
         public abstract void Close();
+
+        public virtual void Search(Query query, Collector results) { throw new NotSupportedException(); }
+        public virtual TopDocs Search(Query query, int n) { throw new NotSupportedException(); }
+        public virtual TopDocs Search(Query query, Filter filter, int n) { throw new NotSupportedException(); }
+        public virtual int MaxDoc() { throw new NotSupportedException(); }
+        public virtual Document Doc(int i) { throw new NotSupportedException(); }
+        public virtual Document Doc(int i, FieldSelector selector) { throw new NotSupportedException(); }
     }
 
     /// <summary>Searches the index folder it was opened on.</summary>
-    public class IndexSearcher : Searcher
+    public class IndexSearcher : Searcher, Searchable, IDisposable
     {
         private readonly IndexReader reader;
 
         public IndexSearcher(string path) : this(IndexReader.Open(path)) { }
+
+        public IndexSearcher(string path, bool readOnly) : this(IndexReader.Open(path)) { }
+
+        public IndexSearcher(Lucene.Net.Store.Directory directory) : this(IndexReader.Open(directory)) { }
+
+        public IndexSearcher(Lucene.Net.Store.Directory directory, bool readOnly) : this(IndexReader.Open(directory)) { }
+
+        public override int MaxDoc() { return reader.MaxDoc(); }
+
+        public override Document Doc(int i) { return reader.Document(i); }
+
+        public override Document Doc(int i, FieldSelector selector) { return reader.Document(i, selector); }
+
+        /// <summary>Hands every matching document, with its score, to the collector.</summary>
+        public override void Search(Query query, Collector results)
+        {
+            FixedScorer scorer = new FixedScorer();
+            results.SetScorer(scorer);
+            results.SetNextReader(reader, 0);
+            for (int i = 0; i < reader.docs.Count; i++)
+            {
+                if (reader.IsDeleted(i)) continue;
+                float s = query.Score(reader.docs[i], reader);
+                if (s <= 0) continue;
+                scorer.Value = s;
+                results.Collect(i);
+            }
+        }
+
+        /// <summary>The n best hits by relevance among the documents the filter allows (all when null).</summary>
+        public override TopDocs Search(Query query, Filter filter, int n)
+        {
+            if (filter == null)
+                return Search(query, n);
+            BooleanQuery both = new BooleanQuery();
+            both.Add(query, BooleanClause.Occur.MUST);
+            TopFieldCollector collector = TopFieldCollector.create(Sort.RELEVANCE, n, false, true, false, true);
+            FixedScorer scorer = new FixedScorer();
+            collector.SetScorer(scorer);
+            collector.SetNextReader(reader, 0);
+            for (int i = 0; i < reader.docs.Count; i++)
+            {
+                if (reader.IsDeleted(i) || !filter.Allows(reader, i)) continue;
+                float s = query.Score(reader.docs[i], reader);
+                if (s <= 0) continue;
+                scorer.Value = s;
+                collector.Collect(i);
+            }
+            return collector.TopDocs(0, n);
+        }
+
+        public void Dispose() { Close(); }
+
+        /// <summary>The n best hits by relevance.</summary>
+        public override TopDocs Search(Query query, int n)
+        {
+            TopFieldCollector collector = TopFieldCollector.create(Sort.RELEVANCE, n, false, true, false, true);
+            Search(query, collector);
+            return collector.TopDocs(0, n);
+        }
 
         public IndexSearcher(IndexReader r) { reader = r; }
 
@@ -311,6 +381,7 @@ namespace Lucene.Net.Search
             List<KeyValuePair<int, float>> hits = new List<KeyValuePair<int, float>>();
             for (int i = 0; i < reader.docs.Count; i++)
             {
+                if (reader.IsDeleted(i)) continue;
                 float s = query.Score(reader.docs[i], reader);
                 if (s > 0)
                     hits.Add(new KeyValuePair<int, float>(i, s));

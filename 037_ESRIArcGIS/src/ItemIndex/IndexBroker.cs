@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 using ESRI.ArcGIS.Internal.ItemIndex;
 using System.Threading;
 using Lucene.Net.Util;
+using SearchUtils = ESRI.ArcGIS.SearchCore.SearchCoreUtil;
 
 namespace ESRI.ArcGIS.ItemIndex
 {    
@@ -378,8 +379,8 @@ namespace ESRI.ArcGIS.ItemIndex
                         {
                             // A hit without a TYPEID field throws here, and the catch below ends
                             // the whole deletion.
-                            string catPath = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
-                            string tID = doc.GetField(TYPEID).StringValue;
+                            string catPath = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
+                            string tID = doc.GetField(TYPEID).StringValue();
                             // The searcher's reader was opened before any of these deletes and
                             // sees only the last committed state, so deleting through the writer
                             // does not change the hits being walked.
@@ -543,7 +544,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     foreach (var sd in tpd.ScoreDocs)//Make sure return matched catalogpath and typeid, since there may be cpkey field like "xx$|$" from Rebuild() API(typeID is not available)
                     {
                         doc = searcher.Doc(sd.Doc);
-                        if (doc != null && catalogPath.Equals(HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue), StringComparison.CurrentCultureIgnoreCase))
+                        if (doc != null && catalogPath.Equals(HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue()), StringComparison.CurrentCultureIgnoreCase))
                         {
                             DocumentToItemInfoValue(doc, ref iiv);
                             break;
@@ -605,7 +606,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     doc = searcher.Doc(sd.Doc);
                     // This comparison is case-sensitive. Several documents can share one path
                     // under different type ids, and all of them are returned.
-                    if (doc != null && HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue) == catalogPath)//for remote folder case
+                    if (doc != null && HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue()) == catalogPath)//for remote folder case
                     {
                         iiv = new ItemInfoValue();
                         DocumentToItemInfoValue(doc, ref iiv);
@@ -672,8 +673,8 @@ namespace ESRI.ArcGIS.ItemIndex
                     doc = searcher.Doc(sd.Doc);
                     if (doc != null)
                     {
-                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
-                        string tID = doc.GetField(TYPEID).StringValue;
+                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
+                        string tID = doc.GetField(TYPEID).StringValue();
                         // The container itself is not returned.
                         if (strDecoded == catalogPath)
                             continue;
@@ -753,8 +754,8 @@ namespace ESRI.ArcGIS.ItemIndex
                     doc = searcher.Doc(sd.Doc);
                     if (doc != null)
                     {
-                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
-                        string tID = doc.GetField(TYPEID).StringValue;
+                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
+                        string tID = doc.GetField(TYPEID).StringValue();
                         if (strDecoded == catalogPath)
                             continue;
                         if (IsMosaicItem(doc))//DS Items are ignored
@@ -827,7 +828,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     doc = searcher.Doc(sd.Doc);
                     if (doc != null)
                     {
-                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
+                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
                         if (strDecoded == catalogPath)
                             continue;
                         // Only mosaic dataset items that are direct children are returned; there
@@ -923,7 +924,7 @@ namespace ESRI.ArcGIS.ItemIndex
                         {
                             doc = searcher.Doc(sd.Doc);
                             // The path comparison ignores case, using the current culture.
-                            if (doc != null && doc != null && catalogPath.Equals(HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue), StringComparison.CurrentCultureIgnoreCase))
+                            if (doc != null && doc != null && catalogPath.Equals(HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue()), StringComparison.CurrentCultureIgnoreCase))
                             {
                                 retVal = true;//retVal changed
                                 break;
@@ -1052,7 +1053,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     {
                         if (fromReader == null)
                             return;
-                        int maxDoc = fromReader.MaxDoc;
+                        int maxDoc = fromReader.MaxDoc();
                         for (int i = 0; i < maxDoc; ++i)
                         {
                             if (fromReader.IsDeleted(i))
@@ -1063,7 +1064,7 @@ namespace ESRI.ArcGIS.ItemIndex
                             {
                                 // The stored key is already URL-encoded, so it is used as the term
                                 // without encoding again.
-                                _writer.DeleteDocuments(new Term(CPKEY, theDoc.GetField(CPKEY).StringValue));
+                                _writer.DeleteDocuments(new Term(CPKEY, theDoc.GetField(CPKEY).StringValue()));
                                 _docCount++;
                                 if (_docCount % _flushFactor == 0)
                                 {
@@ -1175,7 +1176,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     ((IIndexBroker)this).StartIndexing(toIndexFolder);
                     _writer.WaitForMerges();
                     
-                    int maxDoc = fromReader.MaxDoc;
+                    int maxDoc = fromReader.MaxDoc();
                     for (int i = 0; i < maxDoc; ++i)
                     {
                         if (fromReader.IsDeleted(i))
@@ -1184,8 +1185,8 @@ namespace ESRI.ArcGIS.ItemIndex
                         Document theDoc = fromReader.Document(i);
                         if (theDoc != null)
                         {
-                            string catalogPath = theDoc.GetField(CPKEY).StringValue;
-                            string typeID = theDoc.GetField(TYPEID).StringValue;
+                            string catalogPath = theDoc.GetField(CPKEY).StringValue();
+                            string typeID = theDoc.GetField(TYPEID).StringValue();
                             // The existence check opens its own reader on _finalIndexFolder. It
                             // sees only what has been committed there, not what this writer has
                             // added so far.
@@ -1271,8 +1272,8 @@ namespace ESRI.ArcGIS.ItemIndex
                         doc = searcher.Doc(sd.Doc);
                         if (doc != null)
                         {
-                            string catPath = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
-                            string tID = doc.GetField(TYPEID).StringValue;
+                            string catPath = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
+                            string tID = doc.GetField(TYPEID).StringValue();
                             if (IsSelfOrDescendant(orgInfoValue.catalogPath, orgInfoValue.typeID, catPath, tID))
                             {
                                 // A match is replaced only when the original item is a container
@@ -1343,8 +1344,8 @@ namespace ESRI.ArcGIS.ItemIndex
                     doc = searcher.Doc(sd.Doc);
                     if (doc != null)
                     {
-                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
-                        string tID = doc.GetField(TYPEID).StringValue;
+                        strDecoded = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
+                        string tID = doc.GetField(TYPEID).StringValue();
                         if (strDecoded == indexFolder)
                             continue;
                         if (IsMosaicItem(doc))//DS Items are ignored
@@ -1357,7 +1358,7 @@ namespace ESRI.ArcGIS.ItemIndex
                         {
                             // Replace is ordinal and case-sensitive, so a stored path that differs
                             // from oldThumbnailFolder only in letter case is left unchanged.
-                            string thumbnailPath = doc.GetField(THUMBNAILURL).StringValue.Replace(oldThumbnailFolder, thumbnailFolder);
+                            string thumbnailPath = doc.GetField(THUMBNAILURL).StringValue().Replace(oldThumbnailFolder, thumbnailFolder);
                             iiv.thumbnailPath = thumbnailPath;
                             lstInfosToUpdate.Add(iiv);
                         }
@@ -1530,7 +1531,7 @@ namespace ESRI.ArcGIS.ItemIndex
         {
             if (string.IsNullOrEmpty(containerPath) || doc == null || doc.GetField(CATALOGPATH) == null)
                 return false;
-            string childPath = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
+            string childPath = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
             // An equal path, ignoring case, does not count as a descendant.
             if (containerPath.Equals(childPath, StringComparison.InvariantCultureIgnoreCase))//case insensitive check, not compare with type, not good, just for the workaround only
                 return false;
@@ -1583,7 +1584,7 @@ namespace ESRI.ArcGIS.ItemIndex
                 {
                     Document doc = searcher.Doc(tpd.ScoreDocs[0].Doc);
                     if (doc.GetField(THUMBNAILURL) != null)
-                        retVal = doc.GetField(THUMBNAILURL).StringValue;
+                        retVal = doc.GetField(THUMBNAILURL).StringValue();
                 }
                 else if (!string.IsNullOrEmpty(typeID))
                 {
@@ -1601,7 +1602,7 @@ namespace ESRI.ArcGIS.ItemIndex
                             {
                                 if (doc.GetField(THUMBNAILURL) == null)
                                     break;
-                                retVal = doc.GetField(THUMBNAILURL).StringValue;//found match now
+                                retVal = doc.GetField(THUMBNAILURL).StringValue();//found match now
                                 break;
                             }
                         }
@@ -1838,63 +1839,63 @@ namespace ESRI.ArcGIS.ItemIndex
             // whatever iiv already held, which matters where one iiv is reused across hits.
             if (doc.GetField(CATALOGPATH) != null)
             {
-                string cp = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue);
+                string cp = HttpUtility.UrlDecode(doc.GetField(CATALOGPATH).StringValue());
                 iiv.catalogPath = cp;
             }
             else
                 return;
             if (doc.GetField(TYPEID) != null)
-                iiv.typeID = doc.GetField(TYPEID).StringValue;
+                iiv.typeID = doc.GetField(TYPEID).StringValue();
             else
                 return;
 
             if (doc.GetField(NAME) != null)
-                iiv.name = doc.GetField(NAME).StringValue;
+                iiv.name = doc.GetField(NAME).StringValue();
             if (doc.GetField(TYPE) != null)
-                iiv.type = doc.GetField(TYPE).StringValue;            
+                iiv.type = doc.GetField(TYPE).StringValue();            
             if (doc.GetField(TYPEKEYWORDS) != null)
-                iiv.typeKeywords = doc.GetField(TYPEKEYWORDS).StringValue;
+                iiv.typeKeywords = doc.GetField(TYPEKEYWORDS).StringValue();
             if (doc.GetField(TYPEINFO) != null)
-                iiv.typeInfo = doc.GetField(TYPEINFO).StringValue;
+                iiv.typeInfo = doc.GetField(TYPEINFO).StringValue();
             if (doc.GetField(TITLE) != null)
-                iiv.title = doc.GetField(TITLE).StringValue;
+                iiv.title = doc.GetField(TITLE).StringValue();
             if (doc.GetField(DESCRIPTION) != null)
-                iiv.description = doc.GetField(DESCRIPTION).StringValue;
+                iiv.description = doc.GetField(DESCRIPTION).StringValue();
             if (doc.GetField(TAGS) != null)
-                iiv.tags = doc.GetField(TAGS).StringValue;
+                iiv.tags = doc.GetField(TAGS).StringValue();
             if (doc.GetField(SNIPPET) != null)
-                iiv.snippet = doc.GetField(SNIPPET).StringValue;
+                iiv.snippet = doc.GetField(SNIPPET).StringValue();
             if (doc.GetField(LASTMODIFIEDTIME) != null)
-                iiv.lastModifiedTime = doc.GetField(LASTMODIFIEDTIME).StringValue;
+                iiv.lastModifiedTime = doc.GetField(LASTMODIFIEDTIME).StringValue();
             // The extent is read only when all four coordinates are present, matching the
             // all-or-nothing write.
             if (doc.GetField(MINX) != null && doc.GetField(MINY) != null && doc.GetField(MAXX) != null && doc.GetField(MAXY) != null)
             {
-                double.TryParse(doc.GetField(MINX).StringValue, out iiv.xMin);//out value
-                double.TryParse(doc.GetField(MINY).StringValue, out iiv.yMin);
-                double.TryParse(doc.GetField(MAXX).StringValue, out iiv.xMax);
-                double.TryParse(doc.GetField(MAXY).StringValue, out iiv.yMax);
+                double.TryParse(doc.GetField(MINX).StringValue(), out iiv.xMin);//out value
+                double.TryParse(doc.GetField(MINY).StringValue(), out iiv.yMin);
+                double.TryParse(doc.GetField(MAXX).StringValue(), out iiv.xMax);
+                double.TryParse(doc.GetField(MAXY).StringValue(), out iiv.yMax);
             }
             if (doc.GetField(MINSCALE) != null)
             {
-                double.TryParse(doc.GetField(MINSCALE).StringValue, out iiv.minScale);
+                double.TryParse(doc.GetField(MINSCALE).StringValue(), out iiv.minScale);
             }
             if (doc.GetField(MAXSCALE) != null)
             {
-                double.TryParse(doc.GetField(MAXSCALE).StringValue, out iiv.maxScale);
+                double.TryParse(doc.GetField(MAXSCALE).StringValue(), out iiv.maxScale);
             }            
             if (doc.GetField(THUMBNAILURL) != null)
-                iiv.thumbnailPath = doc.GetField(THUMBNAILURL).StringValue;
+                iiv.thumbnailPath = doc.GetField(THUMBNAILURL).StringValue();
             if (doc.GetField(SPATIALREFERENCE) != null)
-                iiv.spatialReference = doc.GetField(SPATIALREFERENCE).StringValue;
+                iiv.spatialReference = doc.GetField(SPATIALREFERENCE).StringValue();
             if (doc.GetField(CONSTRAINTS) != null)
-                iiv.accessConstraints = doc.GetField(CONSTRAINTS).StringValue;
+                iiv.accessConstraints = doc.GetField(CONSTRAINTS).StringValue();
             if (doc.GetField(CREDITS) != null)
-                iiv.credits = doc.GetField(CREDITS).StringValue;
+                iiv.credits = doc.GetField(CREDITS).StringValue();
             if (doc.GetField(ISCONTAINER) != null)
-                iiv.isContainer = doc.GetField(ISCONTAINER).StringValue;
+                iiv.isContainer = doc.GetField(ISCONTAINER).StringValue();
             if (doc.GetField(BROWSEDIALOGONLY) != null)
-                iiv.browseDialogOnly = doc.GetField(BROWSEDIALOGONLY).StringValue;
+                iiv.browseDialogOnly = doc.GetField(BROWSEDIALOGONLY).StringValue();
             // Every stored field whose name is not in _defaultFields goes back into the "|"-joined
             // property lists, in stored order. This is the reverse of ItemInfoValue2Document:
             // fields a=1 and b=2 give names "a|b" and values "1|2".
@@ -1917,7 +1918,7 @@ namespace ESRI.ArcGIS.ItemIndex
                         else
                             isFirst = false;
                         strPropertyName += field.Name;
-                        strPropertyValue += field.StringValue;
+                        strPropertyValue += field.StringValue();
                     }
                 }
             }
@@ -1958,7 +1959,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     }
                     Document doc = searcher.Doc(tpd.ScoreDocs[0].Doc);
                     if (doc.GetField(THUMBNAILURL) != null)
-                        strThumbnail = doc.GetField(THUMBNAILURL).StringValue;                   
+                        strThumbnail = doc.GetField(THUMBNAILURL).StringValue();                   
                 }
                 // Removes every document with this exact key, so duplicates go together. If
                 // StartIndexing left no writer, this throws and the catch logs it.
@@ -2061,7 +2062,7 @@ namespace ESRI.ArcGIS.ItemIndex
         {
             string typeID = "";
             if (doc.GetField(TYPEID) != null)
-                typeID = doc.GetField(TYPEID).StringValue;
+                typeID = doc.GetField(TYPEID).StringValue();
             // A document without a type id is not a mosaic item. The comparison ignores case.
             return string.Equals(typeID, "mosaic_dataset_item", StringComparison.OrdinalIgnoreCase);
         }

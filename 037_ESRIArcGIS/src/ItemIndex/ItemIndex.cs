@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Search;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.Version;
 
 using Lucene.Net.Index;
 using Lucene.Net.Search;
@@ -26,6 +25,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Directory = Lucene.Net.Store.Directory;
+using Field = Lucene.Net.Documents.Field;
 
 namespace ESRI.ArcGIS.ItemIndex
 {
@@ -402,7 +402,7 @@ namespace ESRI.ArcGIS.ItemIndex
                         doc.Add(new Field(THUMBNAILURL, thumbInfo.URL,
                             Field.Store.YES, Field.Index.NO));
 
-                    byte[] bytes = thumbInfo.EmbeddedData;
+                    byte[] bytes = thumbInfo.get_EmbeddedData();
                     if (bytes != null)
                     {
                         string thmName = GenerateThumbnailName(catalogPath);
@@ -942,7 +942,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     doc.Add(new Field(THUMBNAILURL, thumbInfo.URL,
                         Field.Store.YES, Field.Index.NO));
 
-                byte[] bytes = thumbInfo.EmbeddedData;
+                byte[] bytes = thumbInfo.get_EmbeddedData();
                 if (bytes != null)
                 {
                     string thmName = GenerateThumbnailName(itemInfo.CatalogPath);
@@ -981,7 +981,7 @@ namespace ESRI.ArcGIS.ItemIndex
 
                 // Produces dash-separated hex, so bytes 0x41 and 0x42 become "41-42". An empty
                 // array gives an empty string, and then no field is added.
-                string docCharStr = BitConverter.ToString(docInfo.EmbeddedData);
+                string docCharStr = BitConverter.ToString(docInfo.get_EmbeddedData());
 
                 if (!String.IsNullOrEmpty(docCharStr))
                     doc.Add(new Field(DOCUMENTATION, docCharStr,

@@ -11,6 +11,7 @@ namespace ESRI.ArcGIS.ItemIndex
     using Lucene.Net.Store;
     using Lucene.Net.Support;
     using Lucene.Net.Util;
+    using SearchUtils = ESRI.ArcGIS.SearchCore.SearchCoreUtil;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -312,7 +313,7 @@ namespace ESRI.ArcGIS.ItemIndex
                             UpdateItemInfoPath(pathsToBeUpdated, ref iiv);
                             items.Add(iiv);
                         }
-                        Callback(items.ToArray());
+                        Callback(new SearchResult { Items = items.ToArray(), TotalCount = tds.TotalHits });
                         SearchUtils.LogTraceException("Search for \" " + query + " \" yield " + tds.TotalHits + " results.");
 
                         // Only reached on success; when an exception is thrown, the searcher and

@@ -1,0 +1,16 @@
+// Written from its callers: a data contract of the geocode web service reference, whose generated proxy is
+// missing from the part.
+using System.Runtime.Serialization;
+
+namespace ESRI.ArcGIS.SearchCore.BingGeocodeService
+{
+    [DataContract(Name = "Rectangle", Namespace = "http://dev.virtualearth.net/webservices/v1/common")]
+    public partial class Rectangle
+    {
+        [DataMember]
+        public Location Northeast { get; set; }
+
+        [DataMember]
+        public Location Southwest { get; set; }
+    }
+}
