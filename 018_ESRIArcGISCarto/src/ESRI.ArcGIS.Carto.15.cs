@@ -82,6 +82,7 @@ namespace ESRI.ArcGIS.Carto
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ILocatorRectangle LocatorRectangle([In] int Index);
+        IMap Map { get; set; }
     }
 
     /// <summary>

@@ -170,6 +170,8 @@ extern string IDataset.Name{[MethodImpl(MethodImplOptions.InternalCall)][return:
 
     // IDataset members, as the interface declares them.
     extern ESRI.ArcGIS.esriSystem.IName IDataset.FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    extern string ESRI.ArcGIS.Geodatabase.IDataset.Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    extern ESRI.ArcGIS.Geodatabase.IWorkspace ESRI.ArcGIS.Geodatabase.IDataset.Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 [MethodImpl(MethodImplOptions.InternalCall)]extern void ISecureLayer2.ClearPassword(bool bForceReconnect);}
 /// <summary>
 /// Values are HRESULTs in the FACILITY_ITF range, written unchecked because they exceed

@@ -74,5 +74,6 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void GetContextMenu([In] double x, [In] double y, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.UID clsidMenu);
+	    IMap FocusMap { get; set; }
 	}
 }

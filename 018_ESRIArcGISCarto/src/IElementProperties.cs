@@ -12,5 +12,7 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("B175A3C6-D7A2-4F49-94C4-D56A5ED804A3"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IElementProperties
     {
+        string Name { get; set; }
+        string Type { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace ESRI.ArcGIS.Carto
         bool CanRotate();
 
         double ReferenceScale { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] [param: In()] set; }
+        esriAnchorPointEnum AnchorPoint { get; set; }
     }
 }

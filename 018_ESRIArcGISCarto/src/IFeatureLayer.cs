@@ -23,5 +23,6 @@ namespace ESRI.ArcGIS.Carto
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		IFeatureCursor Search([In, MarshalAs(UnmanagedType.Interface)] IQueryFilter queryFilter, [In] bool recycling);
+	    IFeatureClass FeatureClass { get; set; }
 	}
 }

@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("342FCA71-103E-48C7-B46A-E35113187D00"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IFillShapeElement
     {
+        IFillSymbol Symbol { get; set; }
     }
 }

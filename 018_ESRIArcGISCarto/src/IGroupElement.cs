@@ -32,5 +32,7 @@ namespace ESRI.ArcGIS.Carto
 		void ClearElements();
 
 		#endregion
+	    int ElementCount { get; }
+	    IElement get_Element(int Index);
 	}
 }

@@ -88,6 +88,7 @@ namespace ESRI.ArcGIS.Carto
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ESRI.ArcGIS.Carto.ILayer get_Layer([In] int Index);
+	    string Name { get; set; }
 	}
 
 	/// <summary>

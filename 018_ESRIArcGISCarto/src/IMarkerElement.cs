@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("E19EE764-BAB4-418C-82AC-6DE6C346E6AA"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IMarkerElement
     {
+        IMarkerSymbol Symbol { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("4A86595A-7153-4FF8-A463-A9A059A32FE0"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ITextElement
     {
+        ITextSymbol Symbol { get; set; }
     }
 }

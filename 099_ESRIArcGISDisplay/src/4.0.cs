@@ -209,6 +209,7 @@ namespace ESRI.ArcGIS.Display {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In()] [MarshalAs(UnmanagedType.Interface)] IClone other);
+        public virtual extern double Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
     
     /// <summary>

@@ -152,5 +152,7 @@ namespace ESRI.ArcGIS.Display
         /// </summary>
         double FromPoints(
                     [System.Runtime.InteropServices.In] double pointDistance);
+        ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference { get; set; }
+        ESRI.ArcGIS.esriSystem.esriUnits Units { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace ESRI.ArcGIS.Display
     [ComImport, Guid("31E66822-D9D6-47F7-852E-18F3EC958E3B"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IMarkerSymbol
     {
+        double Size { get; set; }
     }
 }

@@ -199,5 +199,10 @@ namespace ESRI.ArcGIS.Display
         double RotateStop();
         [MethodImpl(MethodImplOptions.InternalCall)]
         void UpdateWindow();
+
+        // Members the ArcMapUI classes implement explicitly.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.ComAliasName("esriSystem.OLE_HANDLE")]
+        int get_CacheMemDC([System.Runtime.InteropServices.In] short index);
     }
 }

@@ -33,5 +33,8 @@ namespace ESRI.ArcGIS.Display
         void QueryMoveFeedback([In(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void QueryResizeFeedback([In(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
+        IGeometry Geometry { get; set; }
+        bool Locked { get; set; }
+        bool ShowHandles { get; set; }
     }
 }

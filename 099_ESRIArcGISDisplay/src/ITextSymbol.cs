@@ -19,5 +19,6 @@ namespace ESRI.ArcGIS.Display
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         void GetTextSize([In] [ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation, [In] [MarshalAs(UnmanagedType.BStr)] string Text, out double xSize, out double ySize);
+        double Size { get; set; }
     }
 }

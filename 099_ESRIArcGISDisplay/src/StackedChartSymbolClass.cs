@@ -72,5 +72,6 @@ namespace ESRI.ArcGIS.Display
     public virtual extern bool IsEqual([In][MarshalAs(UnmanagedType.Interface)] IClone other);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
+      public virtual extern double Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
   }
 }

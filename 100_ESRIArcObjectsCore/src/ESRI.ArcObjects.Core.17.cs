@@ -57,40 +57,9 @@ namespace ESRI.ArcObjects.Core
 
 	#region IElementOperation
 
-	/// <summary>
-	/// A managed COM interface does not inherit its base's vtable layout. The base interface's
-	/// members must be repeated first, in the base's order, for the slots to line up. Only these
-	/// three are declared, so any further members of IEditOperation would need the same treatment.
-	/// </summary>
-	[ComImport, InterfaceType((short)1), TypeLibType((short)0x100), Guid("4B96A442-FA41-11D0-83AF-080009B996CC")]
-	public interface IElementOperation : IEditOperation
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Do();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Undo();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Redo();
-	}
-
 	#endregion
 
 	#region IElementEditVerticesOperation
-
-	/// <summary>
-	/// Do, Undo and Redo are repeated from IElementOperation for the same slot-alignment reason.
-	/// Deleting them as apparent duplicates would misroute every call.
-	/// </summary>
-	[ComImport, InterfaceType((short)1), TypeLibType((short)0x100), Guid("BF4FAD52-798A-11D2-A2D4-080009B6F22B")]
-	public interface IElementEditVerticesOperation : IElementOperation
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Do();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Undo();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Redo();
-	}
 
 	#endregion
 

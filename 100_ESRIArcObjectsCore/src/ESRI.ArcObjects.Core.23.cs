@@ -155,18 +155,6 @@ namespace ESRI.ArcObjects.Core {
     }
 
     [TypeLibType((short)0x100)]
-    [Guid("35E1EA98-16D0-11D4-9FED-00C04F6BC78E")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStartupDialog2 {
-        [DispId(0x60050200)]
-        UID InitialCommand {
-			[return: MarshalAs(UnmanagedType.Interface)]
-            get;
-        }
-    }
-
-    [TypeLibType((short)0x100)]
     [Guid("1C538193-8806-489C-8A79-4B54C8C18B37")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComImport]

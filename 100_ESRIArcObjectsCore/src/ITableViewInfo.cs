@@ -3,27 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-	/// <summary>
-	/// ITableViewInfo Interface wrapper class.
-	/// </summary>
-	[ComImport]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	[Guid("0F25F47C-657A-11D3-9F6C-00C04F6BC886")]
-	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-	public interface ITableViewInfo
-	{
-		/// <summary>
-		/// PutPosition method wrapper. 
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		void PutPosition([In] int x1, [In] int y1, [In] int x2, [In] int y2);
-		
-		/// <summary>
-		/// QueryPosition method wrapper. 
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		void QueryPosition(out int pX1, out int pY1, out int pX2, out int pY2);
-    }
 
 	/// <summary>
 	/// ITableProperty Interface wrapper class.
@@ -413,22 +392,6 @@ namespace ESRI.ArcObjects.Core
 			set;
 		}
 		
-		/// <summary>
-		/// Show method wrapper. 
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		void Show([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentHWnd, [In] ref ESRI.ArcObjects.Core.tagRECT initialExtent, [In] bool initiallyVisible);
-    }
-
-	/// <summary>
-	/// ITableView Interface wrapper class.
-	/// </summary>
-	[ComImport]
-	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	[Guid("11B27696-AC0E-11D2-A08C-0000F8775BF9")]
-	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-	public interface ITableView
-	{
 		/// <summary>
 		/// Show method wrapper. 
 		/// </summary>

@@ -95,20 +95,6 @@ namespace ESRI.ArcObjects.Core {
         void Dock([System.Runtime.InteropServices.In] esriDockFlags dockFlags);
     }
     
-    /// <summary>
-    ///IDockableWindowDef Interface.
-    ///</summary>
-    [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.Guid("3D1FA10A-F154-11D3-A67E-0008C7DF97B9")]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
-    public interface IDockableWindowDef {
-        
-        void OnCreate([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object hook);
-
-        void OnDestroy();
-    }
-
     
     /// <summary>
     ///IDockableWindowManager Interface.

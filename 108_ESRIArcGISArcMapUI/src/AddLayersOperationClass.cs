@@ -35,5 +35,10 @@ namespace ESRI.ArcGIS.ArcMapUI
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SetDestinationInfo(int atIndex, [MarshalAs(UnmanagedType.Interface)] IMap pDestinationMap, [MarshalAs(UnmanagedType.IUnknown)] object pDestinationGroup);
+
+		// IOperation members, as the interface declares them.
+		extern string IOperation.MenuString { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		extern bool IOperation.CanUndo { get; }
+		extern bool IOperation.CanRedo { get; }
 	}
 }

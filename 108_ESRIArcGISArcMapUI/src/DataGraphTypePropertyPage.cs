@@ -5,6 +5,7 @@ namespace ESRI.ArcGIS.ArcMapUI
     using System;
     using ESRI.ArcGIS.Display;
     using ESRI.ArcGIS.Framework;
+    using ESRI.ArcGIS.esriSystem;
     
     /// <summary>
     /// COM class wrapper: every member is implemented by the native object, so member signatures,

@@ -454,6 +454,9 @@ namespace ESRI.ArcGIS.ArcMapUI
         /// envelope.
         /// </summary>
         public virtual extern IGeometry ClipRegion { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        // IScreenDisplay2 members, as the interface declares them.
+        extern int IScreenDisplay2.this[[System.Runtime.InteropServices.In] short index] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }
 

@@ -18,5 +18,8 @@ namespace ESRI.ArcGIS.ArcMapUI {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void DoModal([In()] [ComAliasName("stdole.OLE_HANDLE")] int parentHWnd);
+
+        // IStartupDialog2 members, as the interface declares them.
+        extern ESRI.ArcGIS.esriSystem.UID IStartupDialog2.InitialCommand { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

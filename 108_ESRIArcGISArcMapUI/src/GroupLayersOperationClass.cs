@@ -39,5 +39,10 @@ namespace ESRI.ArcGIS.ArcMapUI {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void AddLayer([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Carto.ILayer pLayer);
+
+        // IOperation members, as the interface declares them.
+        extern string ESRI.ArcGIS.SystemUI.IOperation.MenuString { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern bool ESRI.ArcGIS.SystemUI.IOperation.CanUndo { get; }
+        extern bool ESRI.ArcGIS.SystemUI.IOperation.CanRedo { get; }
     }
 }

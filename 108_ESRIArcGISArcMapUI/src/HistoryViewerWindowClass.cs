@@ -124,5 +124,12 @@ namespace ESRI.ArcGIS.ArcMapUI {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void FeatureClassChanged([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeatureClass oldClass, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeatureClass newClass);
+
+        // IDockableWindowDef members, as the interface declares them.
+        [System.Runtime.InteropServices.ComAliasName("esriSystem.OLE_HANDLE")]
+        extern int ESRI.ArcGIS.Framework.IDockableWindowDef.ChildHWND { [return: System.Runtime.InteropServices.ComAliasName("esriSystem.OLE_HANDLE")] get; }
+        extern string ESRI.ArcGIS.Framework.IDockableWindowDef.Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Framework.IDockableWindowDef.Caption { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern object ESRI.ArcGIS.Framework.IDockableWindowDef.UserData { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] get; }
     }
 }

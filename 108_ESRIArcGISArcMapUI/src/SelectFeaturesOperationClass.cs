@@ -31,5 +31,10 @@ namespace ESRI.ArcGIS.ArcMapUI {
         public virtual extern void Undo();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Redo();
+
+        // IOperation members, as the interface declares them.
+        extern string IOperation.MenuString { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern bool IOperation.CanUndo { get; }
+        extern bool IOperation.CanRedo { get; }
     }
 }

@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.ArcMapUI {
     [Guid("089874FB-CC18-11D2-9F39-00C04F6BC78E")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
-    public class TOCCatalogViewClass : TOCCatalogView, IContentsView, IComPropertySheetEvents, IActiveViewEvents, IDocumentEvents, IPersist, IContentsViewSelection {
+    public class TOCCatalogViewClass : TOCCatalogView, IContentsView, ESRI.ArcGIS.Framework.IComPropertySheetEvents, IActiveViewEvents, IDocumentEvents, IPersist, IContentsViewSelection {
         /// <summary>
         /// Activate binds the view to a parent window handle and document; Deactivate should pair
         /// with it before the document goes away.

@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.ArcMapUI {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("FDDB19F0-CB6F-11D2-9F38-00C04F6BC78E")]
     [ComImport]
-    public class TOCDisplayViewClass : TOCDisplayView, IContentsView, IComPropertySheetEvents, IActiveViewEvents, IPersist, IContentsViewSelection {
+    public class TOCDisplayViewClass : TOCDisplayView, IContentsView, ESRI.ArcGIS.Framework.IComPropertySheetEvents, IActiveViewEvents, IPersist, IContentsViewSelection {
         /// <summary>
         /// parentHWnd is the host window handle as int; Document is the map document the view
         /// shows.

@@ -125,7 +125,7 @@ namespace ESRI.ArcGIS.ArcMapUI
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[System.Runtime.InteropServices.Guid("85DCFD04-8E4F-11D4-A697-00508B4A4114")]
 	[System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.ISelectionEvents, ESRI.ArcGIS.Carto, Version=10.9.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
-	public class ElementSelectionClass : ESRI.ArcGIS.ArcMapUI.ElementSelection, ESRI.ArcGIS.Carto.ISelection, ESRI.ArcGIS.ArcMapUI.ISelectionEvents_Event, ESRI.ArcGIS.Carto.IEnumElement, ESRI.ArcGIS.Display.IConnectionPointContainer
+	public class ElementSelectionClass : ESRI.ArcGIS.ArcMapUI.ElementSelection, ESRI.ArcGIS.Carto.ISelection, ESRI.ArcGIS.Carto.ISelectionEvents_Event, ESRI.ArcGIS.Carto.IEnumElement, ESRI.ArcGIS.Display.IConnectionPointContainer
 	{
 		/// <summary>
 		/// The Can* queries let menu and toolbar code enable clipboard actions. They are separate

@@ -246,5 +246,8 @@ namespace ESRI.ArcGIS.Framework
 		extern string ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern int ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+
+		// IPropertyPageContext members, as the interface declares them.
+		extern int IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -24,5 +24,8 @@ namespace ESRI.ArcGIS.Framework
         int GetHelpId([In] int controlID);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Cancel();
+
+		// Members the ArcMapUI classes implement explicitly.
+		int Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)] get; }
 	}
 }

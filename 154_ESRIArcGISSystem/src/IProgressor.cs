@@ -15,5 +15,8 @@ namespace ESRI.ArcGIS.esriSystem
         void Step();
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Hide();
+
+        // Members the ArcMapUI classes implement explicitly.
+        string Message { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
     }
 }

@@ -23,5 +23,6 @@ namespace ESRI.ArcGIS.esriSystem
         bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IPropertySet PropertySet);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void RemoveProperty([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        int Count { get; }
     }
 }

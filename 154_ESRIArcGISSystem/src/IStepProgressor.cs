@@ -16,5 +16,8 @@ namespace ESRI.ArcGIS.esriSystem
         /// Moves the position by a relative amount and returns an int from the native call.
         /// </summary>
         int OffsetPosition([In] int offsetValue);
+
+        // Members the ArcMapUI classes implement explicitly.
+        string Message { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
     }
 }

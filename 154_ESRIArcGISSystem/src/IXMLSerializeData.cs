@@ -8,5 +8,14 @@ namespace ESRI.ArcGIS.esriSystem
     [ComImport, Guid("77F79D08-C561-439F-86D3-B4E9CA504664"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IXMLSerializeData
     {
+        void AddInteger(string Name, int Value);
+        void AddObject(string Name, object Value);
+        void AddString(string Name, string Value);
+        int Find(string Name);
+        int GetInteger(int Index);
+        object GetObject(int Index, string NamespaceURI, string TypeName);
+        string GetString(int Index);
+        string TypeName { get; set; }
+        string TypeNamespaceURI { get; set; }
     }
 }

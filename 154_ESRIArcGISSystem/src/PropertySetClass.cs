@@ -40,6 +40,7 @@ namespace ESRI.ArcGIS.esriSystem
     /// IPropertySet methods above.
     /// </summary>
     extern int IPropertySet2.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern int IPropertySet.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Struct)]
     extern object IPropertySet2.GetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name);

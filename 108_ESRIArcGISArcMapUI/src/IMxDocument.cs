@@ -1,0 +1,35 @@
+using ESRI.ArcGIS.Carto;
+using System;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.ArcMapUI
+{
+	[ComImport]
+	[Guid("0522A5F1-487C-11D0-98BD-00805F7CED21")]
+	[TypeLibType(256)]
+	[InterfaceType(1)]
+	public interface IMxDocument
+	{
+		/// <summary>
+		/// AddLayer comes first in the vtable; its position, not its name, decides which native
+		/// call runs.
+		/// </summary>
+		void AddLayer([In] [MarshalAs(UnmanagedType.Interface)] ILayer Layer);
+
+		void UpdateContents();
+
+		void InsertObject();
+
+		/// <summary>
+		/// pEnabled is passed by reference so the native side can write whether insertion is
+		/// allowed.
+		/// </summary>
+		void CanInsertObject(ref bool pEnabled);
+
+		/// <summary>
+		/// The contents view is chosen by index.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.Interface)]
+		IContentsView get_ContentsView([In] int Index);
+	}
+}

@@ -1,0 +1,8 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.GeoDatabaseUI
+{
+    public enum esriTableSelectionActions
+    {
+        esriNoActions,
+    }
+}
