@@ -130,6 +130,9 @@ namespace ESRI.ArcGIS.Geodatabase
 		public extern virtual void Serialize([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		public extern virtual void Deserialize([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
+	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+	    public virtual extern string get_Name(int Index);
+	    extern int ICodedValueDomain.CodeCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 }

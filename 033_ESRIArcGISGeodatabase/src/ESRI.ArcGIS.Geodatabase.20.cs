@@ -164,6 +164,8 @@ namespace ESRI.ArcGIS.Geodatabase
 		bool HasOID { get; }
 		long OID { get; }
 		ESRI.ArcGIS.Geodatabase.ITable Table { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		// Members the Schematic classes implement explicitly.
+		ESRI.ArcGIS.Geodatabase.IObjectClass Class { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 
 	[Guid("1AFCDB31-AC09-11D2-8A1E-006097AFF44E")]
@@ -221,6 +223,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		ESRI.ArcGIS.esriSystem.IPropertySet ExtensionProperties { [return: MarshalAs(UnmanagedType.Interface)]
 			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 			get; }
+	    string AliasName { get; }
 	}
 
 	[Guid("6A911226-CEF7-4D30-A24E-2A0A1385A36D")]

@@ -50,6 +50,8 @@ public interface ICodedValueDomain
   /// </summary>
   /// <param name="Value">Value</param>
   void DeleteCode([In, MarshalAs(UnmanagedType.Struct)] object Value);
+    int CodeCount { get; }
+    string get_Name(int Index);
 }
 
 /// <summary>

@@ -123,6 +123,11 @@ namespace ESRI.ArcGIS.Geodatabase
 		bool CheckValue([In, MarshalAs(UnmanagedType.Struct)] object Value);
 
 		#endregion
+	    string AliasName { get; }
+	    object DefaultValue { get; }
+	    bool Editable { get; }
+	    bool IsNullable { get; }
+	    string Name { get; }
 	}
 
 	/// <summary>

@@ -17,5 +17,6 @@ namespace ESRI.ArcGIS.Geodatabase {
 		void DeleteField([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IField Field);
 		void AddIndex([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IIndex Index);
 		void DeleteIndex([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IIndex Index);
+	    IFields Fields { get; }
 	}
 }

@@ -30,5 +30,10 @@ namespace ESRI.ArcGIS.Geodatabase
 		new long OID { get; }
 		new ESRI.ArcGIS.Geodatabase.ITable Table { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 		ESRI.ArcGIS.Geodatabase.IObjectClass Class { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		// Members the Schematic classes implement explicitly.
+		ESRI.ArcGIS.Geometry.IGeometry ShapeCopy { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		ESRI.ArcGIS.Geometry.IGeometry Shape { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+		ESRI.ArcGIS.Geometry.IEnvelope Extent { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		ESRI.ArcGIS.Geodatabase.esriFeatureType FeatureType { get; }
 	}
 }

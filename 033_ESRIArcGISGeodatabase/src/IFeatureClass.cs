@@ -158,5 +158,9 @@ namespace ESRI.ArcGIS.Geodatabase
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)]
 		ISelectionSet Select([In, MarshalAs(UnmanagedType.Interface)] IQueryFilter QueryFilter, [In] esriSelectionType selType, [In] esriSelectionOption selOption, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace selectionContainer);
+	    IFeatureDataset FeatureDataset { get; }
+	    string ShapeFieldName { get; }
+	    esriGeometryType ShapeType { get; }
+	    esriFeatureType FeatureType { get; }
 	}
 }

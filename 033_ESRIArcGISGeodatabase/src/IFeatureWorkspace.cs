@@ -34,5 +34,6 @@ namespace ESRI.ArcGIS.Geodatabase
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IFeatureDataset OpenFeatureQuery([In][MarshalAs(UnmanagedType.BStr)] string QueryName, [In][MarshalAs(UnmanagedType.Interface)] IQueryDef QueryDef);
+        IFeatureDataset CreateFeatureDataset(string Name, ISpatialReference SpatialReference);
     }
 }

@@ -19,5 +19,6 @@ namespace ESRI.ArcGIS.Geodatabase
 		bool IsError();
 
 		bool IsAbort();
+	    string Description { get; set; }
 	}
 }

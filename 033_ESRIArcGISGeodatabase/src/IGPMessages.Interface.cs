@@ -53,5 +53,6 @@ namespace ESRI.ArcGIS.Geodatabase
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IGPMessage GetMessage([In] int Index);
+        int Count { get; }
     }
 }

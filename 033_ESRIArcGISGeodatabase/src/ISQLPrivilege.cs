@@ -11,5 +11,6 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("D3AD2D80-12DE-432E-9810-74C6C3A09C98"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ISQLPrivilege
     {
+        int SQLPrivileges { get; }
     }
 }

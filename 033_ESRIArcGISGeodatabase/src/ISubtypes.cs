@@ -23,5 +23,9 @@ namespace ESRI.ArcGIS.Geodatabase
       string get_SubtypeName([In] int SubtypeCode);
       void AddSubtype([In] int SubtypeCode, [In, MarshalAs(UnmanagedType.BStr)] string SubtypeName);
       void DeleteSubtype([In] int SubtypeCode);
+       bool HasSubtype { get; }
+       int SubtypeFieldIndex { get; }
+       string SubtypeFieldName { get; set; }
+       IEnumSubtype Subtypes { get; }
    }
 }

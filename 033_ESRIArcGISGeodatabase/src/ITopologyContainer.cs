@@ -24,5 +24,7 @@ namespace ESRI.ArcGIS.Geodatabase
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         ITopology CreateTopology([In, MarshalAs(UnmanagedType.BStr)] string Name, [In] double ClusterTolerance, [In] int maxGeneratedErrorCount, [In, MarshalAs(UnmanagedType.BStr)] string ConfigurationKeyword);
+        double MinimumClusterTolerance { get; }
+        int TopologyCount { get; }
     }
 }

@@ -15,5 +15,9 @@ namespace ESRI.ArcGIS.Geodatabase
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ErrorShapeTypes(out bool multipoints, out bool polylines, out bool polygons);
+        bool AllDestinationSubtypes { get; set; }
+        bool AllOriginSubtypes { get; set; }
+        int OriginClassID { get; set; }
+        esriTopologyRuleType TopologyRuleType { get; set; }
     }
 }

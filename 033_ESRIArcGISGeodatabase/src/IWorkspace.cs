@@ -35,4 +35,7 @@ public interface IWorkspace
     void ExecuteSQL([In][MarshalAs(UnmanagedType.BStr)] string sqlStmt);
 
     string PathName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    ESRI.ArcGIS.esriSystem.IPropertySet ConnectionProperties { get; }
+    esriWorkspaceType Type { get; }
+    IWorkspaceFactory WorkspaceFactory { get; }
 }

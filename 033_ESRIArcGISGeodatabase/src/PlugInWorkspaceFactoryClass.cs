@@ -132,5 +132,6 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern IWorkspace OpenFromString([In][MarshalAs(UnmanagedType.BStr)] string connectStr, [In] [ComAliasName("esriSystem.OLE_HANDLE")] int hWnd);
 
 		#endregion
+	    extern esriWorkspaceType IWorkspaceFactory.WorkspaceType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

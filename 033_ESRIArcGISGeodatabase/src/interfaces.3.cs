@@ -336,6 +336,6 @@ namespace ESRI.ArcGIS.Geodatabase
   /// result.
   /// </summary>
   bool Move([MarshalAs(UnmanagedType.Interface), In] IWorkspaceName WorkspaceName, [MarshalAs(UnmanagedType.BStr), In] string destinationFolder);
-
+     esriWorkspaceType WorkspaceType { get; }
  }
 }

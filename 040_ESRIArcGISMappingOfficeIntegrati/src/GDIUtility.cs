@@ -23,6 +23,27 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
             get { EnsureDeviceCaps(); return dpiY; }
         }
 
+        /// <summary>Pixels across the screen as points (1/72 inch).</summary>
+        public static double GetPointsFromPixelsX(double pixels)
+        {
+            return pixels * 72.0 / DpiX;
+        }
+
+        public static double GetPointsFromPixelsY(double pixels)
+        {
+            return pixels * 72.0 / DpiY;
+        }
+
+        public static double GetPixelsFromPointsX(double points)
+        {
+            return points * DpiX / 72.0;
+        }
+
+        public static double GetPixelsFromPointsY(double points)
+        {
+            return points * DpiY / 72.0;
+        }
+
         public static void ResetDeviceCaps()
         {
             dpiX = 0;

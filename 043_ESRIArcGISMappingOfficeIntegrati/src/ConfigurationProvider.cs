@@ -14,6 +14,22 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
         public event EventHandler<ExceptionEventArgs> GetConfigurationFailed;
 
+        /// <summary>
+        /// The default map configuration: the embedded DefaultMapConfiguration.xaml when the assembly carries one,
+        /// else an empty map.
+        /// </summary>
+        public static string getDefaultConfigurationFromEmbeddedResource()
+        {
+            var assembly = typeof(ConfigurationProvider).Assembly;
+            using (var stream = assembly.GetManifestResourceStream("ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Embedded.DefaultMapConfiguration.xaml"))
+            {
+                if (stream != null)
+                    using (var reader = new System.IO.StreamReader(stream))
+                        return reader.ReadToEnd();
+            }
+            return "<UserControl xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\" xmlns:esri=\"http://schemas.esri.com/arcgis/client/2009\"><esri:Map /></UserControl>";
+        }
+
         public virtual void GetConfigurationAsync(object userState)
         {
             OnGetConfigurationFailed(new ExceptionEventArgs(new InvalidOperationException("No map configuration is available."), userState));

@@ -379,6 +379,49 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             ApplicationUtils.SetValueThreadSafe(element, PublishStatusProperty, value);
         }
 
+        public static readonly DependencyProperty ShapesRangeIdProperty =
+            DependencyProperty.RegisterAttached("ShapesRangeId", typeof(string), typeof(LayerExtensibility), new PropertyMetadata(null));
+
+        /// <summary>The name of the workbook range holding the layer's stored shapes (Excel data layers).</summary>
+        public static string GetShapesRangeId(this Layer element)
+        {
+            return (string)element.GetValue(ShapesRangeIdProperty);
+        }
+
+        public static void SetShapesRangeId(this Layer element, string value)
+        {
+            element.SetValue(ShapesRangeIdProperty, value);
+        }
+
+        public static readonly DependencyProperty IsAddingDataProperty =
+            DependencyProperty.RegisterAttached("IsAddingData", typeof(bool), typeof(LayerExtensibility), new PropertyMetadata(false));
+
+        /// <summary>Whether data is being added to the layer (read from any thread).</summary>
+        public static bool GetIsAddingDataThreadSafe(this Layer element)
+        {
+            bool value = false;
+            ApplicationUtils.ThreadSafeInvoke(element, () => value = (bool)element.GetValue(IsAddingDataProperty));
+            return value;
+        }
+
+        public static void SetIsAddingDataThreadSafe(this Layer element, bool value)
+        {
+            ApplicationUtils.SetValueThreadSafe(element, IsAddingDataProperty, value);
+        }
+
+        /// <summary>The status of the layer's progress, read from any thread (NotSet without progress).</summary>
+        public static LayerProgress.StatusEnum GetProgressStatusThreadSafe(this Layer element)
+        {
+            LayerProgress.StatusEnum status = LayerProgress.StatusEnum.NotSet;
+            ApplicationUtils.ThreadSafeInvoke(element, () =>
+            {
+                var progress = (LayerProgress)element.GetValue(ProgressProperty);
+                if (progress != null)
+                    status = progress.Status;
+            });
+            return status;
+        }
+
         /// <summary>
         /// Sets the error message from any thread.
         /// </summary>

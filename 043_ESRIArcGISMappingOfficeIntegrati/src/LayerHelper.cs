@@ -17,6 +17,17 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
     /// </summary>
     public static class LayerHelper
     {
+        /// <summary>The attribute of the column (by its id, else its name) as text; null when absent.</summary>
+        public static string GetGraphicAttributeByColumn(IDictionary<string, object> attributes, Column column)
+        {
+            object value;
+            if (attributes == null || column == null)
+                return null;
+            if ((column.Id != null && attributes.TryGetValue(column.Id, out value)) || (column.Name != null && attributes.TryGetValue(column.Name, out value)))
+                return value == null ? null : System.Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
+            return null;
+        }
+
         // Screen resolution the map's scales are reckoned at, and inches per map unit.
         private const double DotsPerInch = 96.0;
         private const double InchesPerMeter = 39.3700787;

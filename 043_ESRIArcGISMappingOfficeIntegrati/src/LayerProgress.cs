@@ -75,7 +75,22 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             /// <summary>
             /// This pauses the geocoding task, but doesn't show the bar anymore and says paused instead. 
             /// </summary>
-            PausedWithText
+            PausedWithText,
+
+            // The states the Excel data layers' location lookup reports (batches, retries, cancels).
+            Initialized,
+            StoreShapesProcessing,
+            BatchProcessing,
+            BatchCompleted,
+            BatchCancelled,
+            CancelPending,
+            LookupCancelled,
+            LookupError,
+            ShowLookupErrors,
+            DeleteErrors,
+            RetryGeocoding,
+            RetryGoalPathCancelled,
+            DataPersisted
         }
 
         /// <summary>

@@ -31,6 +31,14 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         /// <summary>Prefix to XML namespace.</summary>
         public Dictionary<string, string> Namespaces { get; private set; }
 
+        /// <summary>Fills the dictionary with the prefixes and namespaces a map's XAML uses.</summary>
+        public static void PopulateNamespaces(Dictionary<string, string> namespaces)
+        {
+            namespaces["x"] = "http://schemas.microsoft.com/winfx/2006/xaml";
+            namespaces["esri"] = "http://schemas.esri.com/arcgis/client/2009";
+            namespaces["esriOffice"] = "http://schemas.esri.com/arcgis/client/office/2012";
+        }
+
         public string MapToXaml(Map map)
         {
             XElement mapElement = XElement.Parse(XamlWriter.Save(map));

@@ -7,6 +7,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
     public enum Operation
     {
         PlaceLookup,
-        BasemapLayers
+        BasemapLayers,
+        Edit,
+        Search
     }
 }

@@ -33,6 +33,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         /// <summary>
         /// Specifies a pivot table.
         /// </summary>
-        PivotTable
+        PivotTable,
+
+        // Ranges of other kinds the Excel add-in's older pivot code names.
+        ArcGis,
+
+        Temporary
     }
 }

@@ -187,5 +187,6 @@ namespace ESRI.ArcGIS.GISClient{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern  ESRI.ArcGIS.Geodatabase.IWorkspace OpenFromString([In, MarshalAs(UnmanagedType.BStr)]  string connectStr, [In, ComAliasName("esriSystem.OLE_HANDLE")] int hWnd);
+	    extern ESRI.ArcGIS.Geodatabase.esriWorkspaceType ESRI.ArcGIS.Geodatabase.IWorkspaceFactory.WorkspaceType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -8,7 +8,7 @@ using ESRI.ArcGIS.Geometry;
 namespace ESRI.ArcGIS.Display
 {
     [ComImport, Guid("747473BE-BBCA-4AEB-9071-79FB3C08F8C2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISimpleFillSymbol
+    public interface ISimpleFillSymbol : IFillSymbol
     {
     }
 }

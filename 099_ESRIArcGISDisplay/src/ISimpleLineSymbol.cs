@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Display
 {
     [ComImport, Guid("516D7036-4010-4906-B353-6D5FC2660798"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISimpleLineSymbol
+    public interface ISimpleLineSymbol : ILineSymbol
     {
     }
 }

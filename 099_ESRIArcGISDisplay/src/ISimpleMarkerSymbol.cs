@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Display
 {
     [ComImport, Guid("83037E70-3BAC-4E07-A752-74BD478AEB5C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISimpleMarkerSymbol
+    public interface ISimpleMarkerSymbol : IMarkerSymbol
     {
     }
 }

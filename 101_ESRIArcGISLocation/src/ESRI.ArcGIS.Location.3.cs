@@ -65,6 +65,7 @@ namespace ESRI.ArcGIS.Location
 		public virtual extern ESRI.ArcGIS.Geodatabase.ILocatorUI get_UserInterface();
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern int get_Count();
+		extern int ESRI.ArcGIS.esriSystem.IPropertySet.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		/// <summary>
 		/// The result is marshaled as a VARIANT, so the managed type of the returned object depends
 		/// on what was stored under the name.

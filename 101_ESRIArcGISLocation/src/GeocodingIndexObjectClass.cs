@@ -18,6 +18,11 @@ namespace ESRI.ArcGIS.Location
 	[ComImport, Guid("6DD9138E-D42C-11D3-9F71-00C04F8ED1C4"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
 	public class GeocodingIndexObjectClass : GeocodingIndexObject, IRow, IRowBuffer, IRowEvents, IRowSubtypes, IRowChanges, IValidate, IObject, IRowEdit, IRelatedObjectEvents, IRowCompare, ISupportErrorInfo
 	{
+		extern ESRI.ArcGIS.Geodatabase.IObjectClass ESRI.ArcGIS.Geodatabase.IObject.Class { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		extern bool ESRI.ArcGIS.Geodatabase.IRow.HasOID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern long ESRI.ArcGIS.Geodatabase.IRow.OID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern ESRI.ArcGIS.Geodatabase.ITable ESRI.ArcGIS.Geodatabase.IRow.Table { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
 		/// <summary>
 		/// Index is a field position in Fields. The value arrives as a VARIANT, so a null field
 		/// comes back as DBNull.Value rather than null.

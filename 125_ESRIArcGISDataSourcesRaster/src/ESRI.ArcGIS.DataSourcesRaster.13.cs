@@ -123,6 +123,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		/// <param name="riid">A System.Guid structure.</param>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void InterfaceSupportsErrorInfo ([In] ref System.Guid riid);
+	    extern esriWorkspaceType IWorkspaceFactory.WorkspaceType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 	#endregion
 

@@ -3,5 +3,7 @@ namespace ESRI.ArcGIS.esriSystem
 {
     public enum esriDirectionUnits
     {
+        esriDURadians,
+        esriDUDegreesMinutesSeconds
     }
 }

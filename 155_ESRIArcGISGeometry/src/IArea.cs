@@ -9,5 +9,6 @@ namespace ESRI.ArcGIS.Geometry
     [ComImport, Guid("9FC72758-E546-4168-9FAD-F9ECAE287E43"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IArea
     {
+        IPoint Centroid { get; }
     }
 }

@@ -77,6 +77,8 @@ public interface ICurve : IGeometry
     void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
 
     void ReverseOrientation();
+    IPoint FromPoint { get; set; }
+    IPoint ToPoint { get; set; }
 }
 
 [Guid("058DEF33-2848-11D4-9F82-00C04F6BC8E8")]

@@ -98,4 +98,13 @@ public interface IEnvelope : IGeometry
 
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void set_MinMaxAttributes([ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes MinMaxAttributes);
+    double Depth { get; set; }
+    IPoint LowerLeft { get; set; }
+    IPoint LowerRight { get; set; }
+    IPoint UpperLeft { get; set; }
+    IPoint UpperRight { get; set; }
+    double XMax { get; set; }
+    double XMin { get; set; }
+    double YMax { get; set; }
+    double YMin { get; set; }
 }

@@ -15,5 +15,9 @@ namespace ESRI.ArcGIS.Geometry
         void SnapToSpatialReference();
         void GeoNormalize();
         void GeoNormalizeFromLongitude(double Longitude);
+        IEnvelope Envelope { get; }
+        esriGeometryType GeometryType { get; }
+        bool IsEmpty { get; }
+        ISpatialReference SpatialReference { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace ESRI.ArcGIS.Geometry
     [ComImport, Guid("2A1FF4F1-4315-4A4F-ADA5-CD0EADB9CCA2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ILine : ISegment
     {
+        void PutCoords(IPoint from, IPoint to);
     }
 }

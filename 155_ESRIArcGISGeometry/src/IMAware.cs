@@ -17,5 +17,6 @@ namespace ESRI.ArcGIS.Geometry
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void DropMs();
+	    bool MAware { get; set; }
 	}
 }

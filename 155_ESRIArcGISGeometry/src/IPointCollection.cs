@@ -67,5 +67,7 @@ namespace ESRI.ArcGIS.Geometry
         void ReplacePointCollection(int Index, int goingAway, [MarshalAs(UnmanagedType.Interface)] IPointCollection newPoints);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void QueryPoint(int Index, [MarshalAs(UnmanagedType.Interface)] IPoint Point);
+        int PointCount { get; }
+        IPoint get_Point(int i);
     }
 }

@@ -9,5 +9,6 @@ namespace ESRI.ArcGIS.Geometry
     [ComImport, Guid("706C08F7-DD6D-461C-B3A5-63C3A46029DD"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ISpatialReference
     {
+        int FactoryCode { get; }
     }
 }

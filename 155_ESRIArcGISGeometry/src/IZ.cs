@@ -15,5 +15,6 @@ namespace ESRI.ArcGIS.Geometry
         void MultiplyZs(double factor);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void OffsetZs(double Offset);
+        void SetConstantZ(double Zlevel);
     }
 }

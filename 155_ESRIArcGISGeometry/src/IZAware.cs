@@ -17,5 +17,6 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         void OffsetZs([In]
         double Offset);
+        bool ZAware { get; set; }
     }
 }

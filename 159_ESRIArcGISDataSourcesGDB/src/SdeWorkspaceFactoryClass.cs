@@ -52,5 +52,6 @@ namespace ESRI.ArcGIS.DataSourcesGDB
 		public virtual extern bool Move([In][MarshalAs(UnmanagedType.Interface)] IWorkspaceName WorkspaceName, [In][MarshalAs(UnmanagedType.BStr)] string destinationFolder);
 
 		#endregion
+	    public virtual extern esriWorkspaceType WorkspaceType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Client
     /// Runs Action once, a fixed delay after the last call to Invoke; calls within the delay push
     /// it back.
     /// </summary>
-    internal class ThrottleTimer
+    public class ThrottleTimer
     {
         private readonly DispatcherTimer timer;
 

@@ -94,6 +94,11 @@ namespace ESRI.ArcGIS.Client.WebMap
     /// <summary>
     /// Writes the web map as Json.
     /// </summary>
+    public string ToJson(bool pretty)
+    {
+      return ToJson(this, pretty);
+    }
+
     public string ToJson()
     {
       return ToJson(this, false);

@@ -7,5 +7,14 @@ namespace ESRI.ArcGIS.Mapping.PlaceNameLookup
     public class PlaceNameLookupInfo : LocationProviderInfo
     {
         public string Source { get; set; }
+
+        /// <summary>The fields of the lookup layer the rows are matched on.</summary>
+        public System.Collections.Generic.List<PlaceNameLookupField> Fields { get; set; } = new System.Collections.Generic.List<PlaceNameLookupField>();
+
+        protected override void WriteAttributes(System.Xml.XmlWriter writer)
+        {
+            if (!string.IsNullOrEmpty(Source))
+                writer.WriteAttributeString("Source", Source);
+        }
     }
 }

@@ -144,6 +144,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Resources
         public static string ErrorUnableToWriteApplicationSettings { get { return ResourceManager.GetString("ErrorUnableToWriteApplicationSettings", Culture); } }
         public static string ErrorsTabHeader { get { return ResourceManager.GetString("ErrorsTabHeader", Culture); } }
         public static string EsriMaps { get { return ResourceManager.GetString("EsriMaps", Culture); } }
+        public static string UpgradingMapControls { get { return ResourceManager.GetString("UpgradingMapControls", Culture); } }
         public static string EsriMapsConfiguration { get { return ResourceManager.GetString("EsriMapsConfiguration", Culture); } }
         public static string FailedToPublishServicePleaseTryAgain { get { return ResourceManager.GetString("FailedToPublishServicePleaseTryAgain", Culture); } }
         public static string FailedToSignInTitle { get { return ResourceManager.GetString("FailedToSignInTitle", Culture); } }

@@ -14,9 +14,46 @@ namespace ESRI.ArcGIS.Mapping.ArcGISOnline.Publishing
     {
         private readonly string portalUrl;
 
+        private readonly string token;
+
         public Publisher(string portalUrl)
         {
             this.portalUrl = portalUrl == null ? null : portalUrl.TrimEnd('/');
+        }
+
+        /// <summary>A publisher sending the given token (the signed-in user's when null).</summary>
+        public Publisher(string portalUrl, string token, bool useSSL)
+            : this(portalUrl)
+        {
+            this.token = token;
+        }
+
+        /// <summary>
+        /// Has the portal turn a file (CSV text here) into features with the given publish parameters (how
+        /// locations are found); the feature collection comes back as OnGenerateFeaturesComplete.
+        /// </summary>
+        public void GenerateFeatures(string fileType, string content, string publishParameters, bool isFileContent, bool asynchronous,
+            Action<OnGenerateFeaturesComplete> onComplete, object userState = null)
+        {
+            var parameters = new Dictionary<string, string>
+            {
+                { "filetype", fileType },
+                { "publishParameters", publishParameters }
+            };
+            if (!isFileContent)
+                parameters["text"] = content;
+            PortalRequest.Send(Sharing + "/content/features/generate", parameters, true, token ?? Five20Environment.ArcGISOnline.User.GetToken(), (result, error) =>
+            {
+                if (onComplete == null)
+                    return;
+                onComplete(new OnGenerateFeaturesComplete
+                {
+                    UserState = userState,
+                    ErrorOccured = error != null,
+                    ResponseText = error != null ? error.Message : JsonValues.ToJson(result),
+                    FeatureCollection = JsonValues.GetDictionary(result, "featureCollection")
+                });
+            }, isFileContent ? Encoding.UTF8.GetBytes(content ?? string.Empty) : null, isFileContent ? "file" : null);
         }
 
         private string Sharing

@@ -1,0 +1,7 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.Geometry
+{
+    public enum esriPatchType
+    {
+    }
+}

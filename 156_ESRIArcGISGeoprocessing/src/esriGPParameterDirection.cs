@@ -1,0 +1,9 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.Geoprocessing
+{
+    public enum esriGPParameterDirection
+    {
+        esriGPParameterDirectionInput,
+        esriGPParameterDirectionOutput
+    }
+}

@@ -1,0 +1,10 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.Geoprocessing
+{
+    public enum esriGPParameterType
+    {
+        esriGPParameterTypeRequired,
+        esriGPParameterTypeOptional,
+        esriGPParameterTypeDerived
+    }
+}
