@@ -16,6 +16,12 @@ namespace ESRI.ArcGIS.Geoprocessing
         internal int ErrorCode { get; private set; }
         internal string Description { get; private set; }
 
+        string IGPMessage.Description
+        {
+            get { return Description; }
+            set { Description = value ?? ""; }
+        }
+
         public bool IsInformational() { return Severity == esriGPMessageSeverity.esriGPMessageSeverityInformative; }
         public bool IsWarning() { return Severity == esriGPMessageSeverity.esriGPMessageSeverityWarning; }
         public bool IsError() { return Severity == esriGPMessageSeverity.esriGPMessageSeverityError; }

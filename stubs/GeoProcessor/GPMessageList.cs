@@ -68,6 +68,17 @@ namespace ESRI.ArcGIS.Geoprocessing
 
         public IGPMessage GetMessage(int Index) { return _items[Index]; }
 
+        public int Count { get { return _items.Count; } }
+
+        /// <summary>
+        /// As a message, the collection's text is its entries' texts, one per line.
+        /// </summary>
+        string IGPMessage.Description
+        {
+            get { return string.Join(Environment.NewLine, _items.ConvertAll(item => item.Description)); }
+            set { throw new NotSupportedException("The text of a message collection is made from its entries."); }
+        }
+
         public bool IsInformational() { return MaxSeverity == esriGPMessageSeverity.esriGPMessageSeverityInformative; }
         public bool IsWarning() { return MaxSeverity == esriGPMessageSeverity.esriGPMessageSeverityWarning; }
         public bool IsError() { return MaxSeverity == esriGPMessageSeverity.esriGPMessageSeverityError; }
