@@ -102,12 +102,33 @@ namespace ESRI.ArcGIS.Schematic
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	public class SchematicAlgoHierarchicalClass : SchematicAlgoHierarchical, ISchematicAlgoHierarchical, ISchematicAlgorithm, ISchematicAlgorithmParameters, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
 	{
+		[System.Runtime.InteropServices.DispId(0x6001000d)]
+		extern string ESRI.ArcGIS.Schematic.ISchematicAlgorithm.AlgorithmCLSID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		[System.Runtime.InteropServices.DispId(0x60010001)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Available { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Execute([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISchematicLayer SchematicLayer, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.esriSystem.ITrackCancel CancelTracker);
+		[System.Runtime.InteropServices.DispId(0x60010007)]
+		extern string ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Label { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+		[System.Runtime.InteropServices.DispId(0x60010003)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Overridable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+		[System.Runtime.InteropServices.DispId(0x6001000b)]
+		extern global::ESRI.ArcGIS.esriSystem.IPropertySet ESRI.ArcGIS.Schematic.ISchematicAlgorithm.PropertySet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+		[System.Runtime.InteropServices.DispId(0x60010005)]
+		extern ISchematicDiagramClassName ESRI.ArcGIS.Schematic.ISchematicAlgorithm.SchematicDiagramClassName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+		[System.Runtime.InteropServices.DispId(0x6001000a)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.UseEndNode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.InteropServices.DispId(0x60010009)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.UseRootNode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.InteropServices.DispId(0x60010000)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.this[[System.Runtime.InteropServices.In, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISchematicLayer SchematicLayer] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// View defaults to null and tracker is optional with a null default; passing no tracker
 		/// means no cancel tracker object reaches the native layout.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Execute([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgView View = null, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Optional(), System.Runtime.InteropServices.DefaultParameterValue(null), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgCancelTracker tracker);
+		public virtual extern void Execute([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgView View = null, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgCancelTracker tracker = null);
 		/// <summary>
 		/// Initialize takes the project the algorithm works against; other calls on the algorithm
 		/// rely on state it sets up, so it is meant to be called before Execute.
@@ -141,6 +162,39 @@ namespace ESRI.ArcGIS.Schematic
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	public class SchematicAlgoLabelPlacementOptimizerClass : SchematicAlgoLabelPlacementOptimizer, ISchematicAlgoLabelPlacementOptimizer, INgProjectEvents, ISchematicAlgorithm, ISchematicAlgorithmEvents, ISchematicAlgorithmParameters, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
 	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.BeforeOpenView(string value1, string value2, ref int result1, ref int result2);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.NameOfDigitDrawing(ESRI.ArcGIS.Schematic.INgElementType elementType, ESRI.ArcGIS.Schematic.INgDiagram diagram, ESRI.ArcGIS.Schematic.INgPoint point, ref string name);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.NameOfDigitLink(ESRI.ArcGIS.Schematic.INgElementType elementType, ESRI.ArcGIS.Schematic.INgDiagram diagram, ESRI.ArcGIS.Schematic.INgNode node1, ESRI.ArcGIS.Schematic.INgNode node2, int value1, int value2, ESRI.ArcGIS.Schematic.INgPoints points, ref string name);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.NameOfDigitNode(ESRI.ArcGIS.Schematic.INgElementType elementType, ESRI.ArcGIS.Schematic.INgDiagram diagram, ESRI.ArcGIS.Schematic.INgPoint point, ref string name);
+		[System.Runtime.InteropServices.DispId(0x6001000d)]
+		extern string ESRI.ArcGIS.Schematic.ISchematicAlgorithm.AlgorithmCLSID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		[System.Runtime.InteropServices.DispId(0x60010001)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Available { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Execute([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISchematicLayer SchematicLayer, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.esriSystem.ITrackCancel CancelTracker);
+		[System.Runtime.InteropServices.DispId(0x60010007)]
+		extern string ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Label { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+		[System.Runtime.InteropServices.DispId(0x60010003)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.Overridable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+		[System.Runtime.InteropServices.DispId(0x6001000b)]
+		extern global::ESRI.ArcGIS.esriSystem.IPropertySet ESRI.ArcGIS.Schematic.ISchematicAlgorithm.PropertySet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+		[System.Runtime.InteropServices.DispId(0x60010005)]
+		extern ISchematicDiagramClassName ESRI.ArcGIS.Schematic.ISchematicAlgorithm.SchematicDiagramClassName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+		[System.Runtime.InteropServices.DispId(0x6001000a)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.UseEndNode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.InteropServices.DispId(0x60010009)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.UseRootNode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.InteropServices.DispId(0x60010000)]
+		extern bool ESRI.ArcGIS.Schematic.ISchematicAlgorithm.this[[System.Runtime.InteropServices.In, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISchematicLayer SchematicLayer] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.ISchematicAlgorithmEvents.AfterExecuteAlgorithm([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.Carto.ILayer Layer, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISchematicAlgorithm SchematicAlgorithm);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.ISchematicAlgorithmEvents.BeforeExecuteAlgorithm([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.Carto.ILayer Layer, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ISchematicAlgorithm SchematicAlgorithm, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool CanExecute);
+
 		/// <summary>
 		/// With pDiag left null, the call reaches native code with no diagram, and which diagram is
 		/// used is then decided on the native side.
@@ -295,7 +349,7 @@ namespace ESRI.ArcGIS.Schematic
 		/// hierarchical algorithm: a null view and no cancel tracker.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Execute([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgView View = null, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Optional(), System.Runtime.InteropServices.DefaultParameterValue(null), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgCancelTracker tracker);
+		public virtual extern void Execute([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgView View = null, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgCancelTracker tracker = null);
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Initialize([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] INgProject wrk);
 		/// <summary>

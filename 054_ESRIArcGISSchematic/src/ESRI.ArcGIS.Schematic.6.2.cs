@@ -55,6 +55,7 @@ namespace ESRI.ArcGIS.Schematic
         public virtual extern void Show([MarshalAs(UnmanagedType.Interface)] ISchematicAlgorithm Algorithm);
     }
 
+#if OTHER_VERSION_AUTOMATIC_SCALING
     [ComImport, Guid("F2F1C2B6-0200-4983-BD29-564F460B147A"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
     public class SchematicAutomaticScalingClass : SchematicAutomaticScaling, ISchematicAutomaticScaling, ISchematicAlgorithm
     {
@@ -79,6 +80,7 @@ namespace ESRI.ArcGIS.Schematic
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Execute([MarshalAs(UnmanagedType.Interface), In] INgView View = null, [MarshalAs(UnmanagedType.Interface), In] INgCancelTracker tracker = null);
     }
+#endif
 
     /// <summary>
     /// Builder exposing generate, update, rename, copy and delete operations on diagrams through
@@ -87,6 +89,11 @@ namespace ESRI.ArcGIS.Schematic
     [ComImport, Guid("D1EA5EDA-5143-4F9F-90DE-786DFE7774C7"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
     public class SchematicCallbackBuilderClass : SchematicCallbackBuilder, ISchematicBuilder, ISchematicBuilderEdit, ISchematicBuilderProps, ISchematicBuilderDescription
     {
+        [DispId(1610678273)]
+        extern ESRI.ArcGIS.esriSystem.UID ESRI.ArcGIS.Schematic.ISchematicBuilderDescription.ClassID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(1610678272)]
+        extern string ESRI.ArcGIS.Schematic.ISchematicBuilderDescription.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
         /// <summary>
         /// Container, property set, context and cancel tracker are optional and may be passed as
         /// null.

@@ -20,6 +20,11 @@ namespace ESRI.ArcGIS.Schematic
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class NgProjectClass : NgProject, INgProject, INgProjectEvents_Event, INgProjectBuilder, INgProjectAlgorithm, INgProjectAnalyst, INgProjectTool, INgProjectViews, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, ESRI.ArcGIS.Display.IConnectionPointContainer, ISchematicAlgorithmEvents, ISchematicAlgorithmEvents_Event
 	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.ISchematicAlgorithmEvents.AfterExecuteAlgorithm([In, MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Carto.ILayer Layer, [In, MarshalAs(UnmanagedType.Interface)] ISchematicAlgorithm SchematicAlgorithm);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.ISchematicAlgorithmEvents.BeforeExecuteAlgorithm([In, MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Carto.ILayer Layer, [In, MarshalAs(UnmanagedType.Interface)] ISchematicAlgorithm SchematicAlgorithm, [In, Out] ref bool CanExecute);
+
 		/// <summary>
 		/// Hidden from type-library browsers by FHidden but still callable. The file name crosses
 		/// as a BSTR.

@@ -60,6 +60,9 @@ public class SchematicInMemoryDiagramClass :
 	ISchematicInMemoryObject, 
 	ISchematicInMemoryFeatureClassContainer
 {
+	extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.Geodatabase.IGeoDataset.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+	extern ESRI.ArcGIS.Geometry.ISpatialReference ESRI.ArcGIS.Geodatabase.IGeoDataset.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	public virtual extern void Save([In][MarshalAs(UnmanagedType.Interface)] ILayer Layer);
 	[MethodImpl(MethodImplOptions.InternalCall)]

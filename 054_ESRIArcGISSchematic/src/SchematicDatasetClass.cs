@@ -25,6 +25,13 @@ namespace ESRI.ArcGIS.Schematic
 		IDatasetEditInfo, ISchematicDatabaseRelease, ISchematicDatasetImport, ISchematicDatasetDesign, ISchematicDataSourceContainer, 
 		ISchematicElementClassContainer, ISchematicDiagramClassContainer, ISchematicAlgorithmEvents_Event
 	{
+		extern string ESRI.ArcGIS.Geodatabase.IDataset.Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern IWorkspace ESRI.ArcGIS.Geodatabase.IDataset.Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+		extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Geodatabase.IDataset.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern string ESRI.ArcGIS.Geodatabase.IDataset.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		extern esriDatasetType ESRI.ArcGIS.Geodatabase.IDataset.Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// CanDeleteNonEmptyTables defaults to false, so a caller that omits it asks the save not
 		/// to drop tables that still hold rows.

@@ -20,6 +20,14 @@ namespace ESRI.ArcGIS.Schematic
 	public class SchematicDatasetNameClass : SchematicDatasetName, IName, IDatasetName, ISchematicDatasetName, IPersist, IPersistStream, 
 		IMetadata, IMetadataEdit, INativeTypeInfo, ISQLPrivilege
 	{
+		extern int ESRI.ArcGIS.Geodatabase.ISQLPrivilege.SQLPrivileges { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+		extern string ESRI.ArcGIS.Geodatabase.IDatasetName.Category { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		extern string ESRI.ArcGIS.Geodatabase.IDatasetName.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		extern ESRI.ArcGIS.Geodatabase.IEnumDatasetName ESRI.ArcGIS.Geodatabase.IDatasetName.SubsetNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern ESRI.ArcGIS.Geodatabase.esriDatasetType ESRI.ArcGIS.Geodatabase.IDatasetName.Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern ESRI.ArcGIS.Geodatabase.IWorkspaceName ESRI.ArcGIS.Geodatabase.IDatasetName.WorkspaceName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
 		/// <summary>
 		/// NameString is the serialized form of the name; setting it is expected to replace the
 		/// other name properties at once.

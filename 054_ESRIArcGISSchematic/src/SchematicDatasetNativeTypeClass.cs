@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.Schematic
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class SchematicDatasetNativeTypeClass : SchematicDatasetNativeType, INativeType
 	{
+		extern string ESRI.ArcGIS.Geodatabase.INativeType.Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern UID get_TypeID();

@@ -15,6 +15,12 @@ namespace ESRI.ArcGIS.Schematic
 	[ComImport]
 	public class SchematicDiagramClassClass : SchematicDiagramClass, ISchematicDiagramClass, ISchematicObjectClass, ESRI.ArcGIS.Geodatabase.IDataset, ESRI.ArcGIS.Geodatabase.IDatasetEdit, ESRI.ArcGIS.Geodatabase.IDatasetEditInfo, ESRI.ArcGIS.Geodatabase.IClass, ESRI.ArcGIS.Geodatabase.IClassSchemaEdit, ESRI.ArcGIS.Geodatabase.IClassSchemaEdit2, ESRI.ArcGIS.Geodatabase.ITable, ESRI.ArcGIS.Geodatabase.ITableCapabilities, ESRI.ArcGIS.Geodatabase.IModelInfo, ESRI.ArcGIS.Geodatabase.ISchemaLock, ESRI.ArcGIS.Geodatabase.IObjectClass, ESRI.ArcGIS.Geodatabase.IObjectClassInfo, ESRI.ArcGIS.Geodatabase.IObjectClassInfo2, ESRI.ArcGIS.Geodatabase.ISubtypes, ESRI.ArcGIS.Geodatabase.IValidation, ESRI.ArcGIS.Geodatabase.IValidation2, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Geodatabase.IGeoDatasetSchemaEdit, ISchematicBuilder, IGPSchematicBuilder, ISchematicInMemoryDiagramContainer, ISchematicDiagramClassContainer, ISchematicBuilderRuleContainer, ISchematicBuilderRuleContainerEdit, ISchematicObjectClassContainer, ISchematicAttributeDesign, ISchematicAttributeContainer
 	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		extern global::ESRI.ArcGIS.Geodatabase.IRow ESRI.ArcGIS.Geodatabase.ITable.GetRow([In] System.Int64 OID);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern System.Int64 ESRI.ArcGIS.Geodatabase.ITable.RowCount([In] [MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IQueryFilter QueryFilter);
+
 		/// <summary>
 		/// deleteDescendants defaults to true. A call without the argument therefore also removes
 		/// whatever the component treats as descendants. Pass false explicitly to keep them.
@@ -279,7 +285,6 @@ namespace ESRI.ArcGIS.Schematic
 		/// browsers but can still be called.
 		/// </summary>
 		[DispId(2)]
-		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public extern virtual bool CanEdit
 		{
 			[DispId(2)]
@@ -288,7 +293,6 @@ namespace ESRI.ArcGIS.Schematic
 		}
 
 		[DispId(3)]
-		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public extern virtual bool CanUndo
 		{
 			[DispId(3)]
@@ -297,7 +301,6 @@ namespace ESRI.ArcGIS.Schematic
 		}
 
 		[DispId(4)]
-		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public extern virtual bool CanRedo
 		{
 			[DispId(4)]

@@ -19,6 +19,12 @@ namespace ESRI.ArcGIS.Schematic
 	[ClassInterface(ClassInterfaceType.None)]
 	public class SchematicElementClassClass : SchematicElementClass, ISchematicElementClass, ISchematicObjectClass, IDataset, IGeoDataset, IDatasetEdit, IDatasetEditInfo, IClass, IClassSchemaEdit, IClassSchemaEdit2, ITable, ITableCapabilities, IModelInfo, ISchemaLock, IObjectClass, IObjectClassInfo, IObjectClassInfo2, ISubtypes, IValidation, IValidation2, IMetadata, IMetadataEdit, ISchematicElementAssociationContainer, ISchematicElementClassContainer, IClassHelper, ISchematicObjectClassContainer, ISchematicAttributeDesign, ISchematicAttributeContainer
 	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		extern IRow ESRI.ArcGIS.Geodatabase.ITable.GetRow([In] System.Int64 OID);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern System.Int64 ESRI.ArcGIS.Geodatabase.ITable.RowCount([In] [MarshalAs(UnmanagedType.Interface)] IQueryFilter QueryFilter);
+
 		/// <summary>
 		/// Public form of ISchematicObjectClass.Delete. deleteDescendants defaults to true, so a
 		/// call with no argument also removes whatever the native object treats as descendants.

@@ -213,7 +213,7 @@ public class SchematicInMemoryFeatureNodeClass : SchematicInMemoryFeatureNode, I
 	/// Object ID read through the IRow view. It is a 32-bit int here and on every other interface
 	/// that exposes it.
 	/// </summary>
-	extern int ESRI.ArcGIS.Geodatabase.IRow.OID
+	extern long ESRI.ArcGIS.Geodatabase.IRow.OID
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		get;
@@ -282,7 +282,7 @@ public class SchematicInMemoryFeatureNodeClass : SchematicInMemoryFeatureNode, I
 	/// <summary>
 	/// IObject view of OID.
 	/// </summary>
-	extern int ESRI.ArcGIS.Geodatabase.IObject.OID
+	extern long ESRI.ArcGIS.Geodatabase.IObject.OID
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		get;
@@ -383,7 +383,7 @@ public class SchematicInMemoryFeatureNodeClass : SchematicInMemoryFeatureNode, I
 	/// <summary>
 	/// IFeature view of OID.
 	/// </summary>
-	extern int ESRI.ArcGIS.Geodatabase.IFeature.OID
+	extern long ESRI.ArcGIS.Geodatabase.IFeature.OID
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		get;

@@ -229,7 +229,7 @@ namespace ESRI.ArcGIS.Schematic
         extern void IRow.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
         extern IFields IRow.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         extern bool IRow.HasOID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        extern int IRow.OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern long IRow.OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern ITable IRow.Table { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IRow.Store();
@@ -243,7 +243,7 @@ namespace ESRI.ArcGIS.Schematic
         extern void IObject.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
         extern IFields IObject.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         extern bool IObject.HasOID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        extern int IObject.OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern long IObject.OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern ITable IObject.Table { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IObject.Store();
@@ -281,7 +281,7 @@ namespace ESRI.ArcGIS.Schematic
         extern void IFeature.set_Value([In] int Index, [In, MarshalAs(UnmanagedType.Struct)] object Value);
         extern IFields IFeature.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         extern bool IFeature.HasOID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        extern int IFeature.OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern long IFeature.OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern ITable IFeature.Table { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IFeature.Store();

@@ -56,7 +56,7 @@ namespace ESRI.ArcGIS.Schematic
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
-		extern int ESRI.ArcGIS.Geodatabase.IFeature.OID
+		extern long ESRI.ArcGIS.Geodatabase.IFeature.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -264,7 +264,7 @@ namespace ESRI.ArcGIS.Schematic
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
-		extern int ESRI.ArcGIS.Geodatabase.IObject.OID
+		extern long ESRI.ArcGIS.Geodatabase.IObject.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -344,7 +344,7 @@ namespace ESRI.ArcGIS.Schematic
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
-		extern int ESRI.ArcGIS.Geodatabase.IRow.OID
+		extern long ESRI.ArcGIS.Geodatabase.IRow.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;

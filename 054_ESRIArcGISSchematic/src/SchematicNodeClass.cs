@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.Schematic
 			get;
 		}
 
-		extern int IFeature.OID
+		extern long IFeature.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -273,7 +273,7 @@ namespace ESRI.ArcGIS.Schematic
 			get;
 		}
 
-		extern int IObject.OID
+		extern long IObject.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -351,7 +351,7 @@ namespace ESRI.ArcGIS.Schematic
 			get;
 		}
 
-		extern int IRow.OID
+		extern long IRow.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;

@@ -22,6 +22,15 @@ namespace ESRI.ArcGIS.Schematic
 	ISchematicProjectMgr,
 	INgProjectEvents
 	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.BeforeOpenView(string value1, string value2, ref int result1, ref int result2);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.NameOfDigitDrawing(ESRI.ArcGIS.Schematic.INgElementType elementType, ESRI.ArcGIS.Schematic.INgDiagram diagram, ESRI.ArcGIS.Schematic.INgPoint point, ref string name);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.NameOfDigitLink(ESRI.ArcGIS.Schematic.INgElementType elementType, ESRI.ArcGIS.Schematic.INgDiagram diagram, ESRI.ArcGIS.Schematic.INgNode node1, ESRI.ArcGIS.Schematic.INgNode node2, int value1, int value2, ESRI.ArcGIS.Schematic.INgPoints points, ref string name);
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern void ESRI.ArcGIS.Schematic.INgProjectEvents.NameOfDigitNode(ESRI.ArcGIS.Schematic.INgElementType elementType, ESRI.ArcGIS.Schematic.INgDiagram diagram, ESRI.ArcGIS.Schematic.INgPoint point, ref string name);
+
 		/// <summary>
 		/// The native object builds this project, so a failing call reaches the caller as a COM
 		/// exception, not as a null return.

@@ -69,7 +69,7 @@ namespace ESRI.ArcGIS.Schematic
 
 		}
 
-		extern int IFeature.OID
+		extern long IFeature.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -340,7 +340,7 @@ namespace ESRI.ArcGIS.Schematic
 
 		}
 
-		extern int IObject.OID
+		extern long IObject.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -434,7 +434,7 @@ namespace ESRI.ArcGIS.Schematic
 
 		}
 
-		extern int IRow.OID
+		extern long IRow.OID
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;

@@ -11,7 +11,7 @@ namespace ESRI.Production.Engine
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
 	/// <param name="eventStatus"></param>
-	public delegate void IFileEvents_AfterFileUndoCheckOutEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,ESRI.ArcGIS.esriSystem.tagGUID eventStatus);
+	public delegate void IFileEvents_AfterFileUndoCheckOutEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFileUndoCheckOut event handler delegate.
@@ -19,7 +19,7 @@ namespace ESRI.Production.Engine
 	/// <param name="file"></param>
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
-	public delegate void IFileEvents_BeforeFileUndoCheckOutEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,out ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option);
+	public delegate void IFileEvents_BeforeFileUndoCheckOutEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFileGetLocalCopy event handler delegate.
@@ -27,7 +27,7 @@ namespace ESRI.Production.Engine
 	/// <param name="file"></param>
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
-	public delegate void IFileEvents_BeforeFileGetLocalCopyEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option);
+	public delegate void IFileEvents_BeforeFileGetLocalCopyEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///AfterFileGetLocalCopy event handler delegate.
@@ -36,7 +36,7 @@ namespace ESRI.Production.Engine
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
 	/// <param name="eventStatus"></param>
-	public delegate void IFileEvents_AfterFileGetLocalCopyEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,ESRI.ArcGIS.esriSystem.tagGUID eventStatus);
+	public delegate void IFileEvents_AfterFileGetLocalCopyEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFilePublish event handler delegate.
@@ -44,26 +44,26 @@ namespace ESRI.Production.Engine
 	/// <param name="file"></param>
 	/// <param name="overWrite"></param>
 	/// <param name="option"></param>
-	public delegate void IFileEvents_BeforeFilePublishEventHandler(ESRI.ArcGIS.esriSystem.IName file,bool overWrite,out ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option);
+	public delegate void IFileEvents_BeforeFilePublishEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeDeleteFileVersion event handler delegate.
 	/// </summary>
 	/// <param name="fileVersion"></param>
-	public delegate void IFileEvents_BeforeDeleteFileVersionEventHandler(ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion);
+	public delegate void IFileEvents_BeforeDeleteFileVersionEventHandler(IFileEventArgs a);
 
 	/// <summary>
 	///BeforeRestoreFileVersion event handler delegate.
 	/// </summary>
 	/// <param name="fileVersion"></param>
 	/// <param name="targetName"></param>
-	public delegate void IFileEvents_BeforeRestoreFileVersionEventHandler(ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,ref string targetName);
+	public delegate void IFileEvents_BeforeRestoreFileVersionEventHandler(IFileEventArgs a);
 
 	/// <summary>
 	///BeforeUnpublishFile event handler delegate.
 	/// </summary>
 	/// <param name="file"></param>
-	public delegate void IFileEvents_BeforeUnpublishFileEventHandler(ESRI.ArcGIS.esriSystem.IName file);
+	public delegate void IFileEvents_BeforeUnpublishFileEventHandler(IFileEventArgs a);
 
 	/// <summary>
 	///AfterFileAdd event handler delegate.
@@ -74,7 +74,7 @@ namespace ESRI.Production.Engine
 	/// <param name="comment"></param>
 	/// <param name="keepCheckedOut"></param>
 	/// <param name="eventStatus"></param>
-	public delegate void IFileEvents_AfterFileAddEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,string comment,bool keepCheckedOut,ESRI.ArcGIS.esriSystem.tagGUID eventStatus);
+	public delegate void IFileEvents_AfterFileAddEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFileAdd event handler delegate.
@@ -84,20 +84,20 @@ namespace ESRI.Production.Engine
 	/// <param name="option"></param>
 	/// <param name="comment"></param>
 	/// <param name="keepCheckedOut"></param>
-	public delegate void IFileEvents_BeforeFileAddEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,out ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,out string comment,out bool keepCheckedOut);
+	public delegate void IFileEvents_BeforeFileAddEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///AfterFileDelete event handler delegate.
 	/// </summary>
 	/// <param name="file"></param>
 	/// <param name="eventStatus"></param>
-	public delegate void IFileEvents_AfterFileDeleteEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.esriSystem.tagGUID eventStatus);
+	public delegate void IFileEvents_AfterFileDeleteEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFileDelete event handler delegate.
 	/// </summary>
 	/// <param name="file"></param>
-	public delegate void IFileEvents_BeforeFileDeleteEventHandler(ESRI.ArcGIS.esriSystem.IName file);
+	public delegate void IFileEvents_BeforeFileDeleteEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///AfterFileCheckIn event handler delegate.
@@ -106,7 +106,7 @@ namespace ESRI.Production.Engine
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
 	/// <param name="eventStatus"></param>
-	public delegate void IFileEvents_AfterFileCheckInEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,ESRI.ArcGIS.esriSystem.tagGUID eventStatus);
+	public delegate void IFileEvents_AfterFileCheckInEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFileCheckIn event handler delegate.
@@ -114,7 +114,7 @@ namespace ESRI.Production.Engine
 	/// <param name="file"></param>
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
-	public delegate void IFileEvents_BeforeFileCheckInEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,out ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option);
+	public delegate void IFileEvents_BeforeFileCheckInEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///AfterFileCheckOut event handler delegate.
@@ -124,7 +124,7 @@ namespace ESRI.Production.Engine
 	/// <param name="option"></param>
 	/// <param name="overWrite"></param>
 	/// <param name="eventStatus"></param>
-	public delegate void IFileEvents_AfterFileCheckOutEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,bool overWrite,ESRI.ArcGIS.esriSystem.tagGUID eventStatus);
+	public delegate void IFileEvents_AfterFileCheckOutEventHandler(IProductLibraryEventArgs a);
 
 	/// <summary>
 	///BeforeFileCheckOut event handler delegate.
@@ -133,7 +133,7 @@ namespace ESRI.Production.Engine
 	/// <param name="fileVersion"></param>
 	/// <param name="option"></param>
 	/// <param name="overWrite"></param>
-	public delegate void IFileEvents_BeforeFileCheckOutEventHandler(ESRI.ArcGIS.esriSystem.IName file,ESRI.ArcGIS.Geodatabase.IFileVersion2 fileVersion,out ESRI.ArcGIS.Geodatabase.esriLocalCopyOption option,out bool overWrite);
+	public delegate void IFileEvents_BeforeFileCheckOutEventHandler(IProductLibraryEventArgs a);
 
 	//
 	// Summary:

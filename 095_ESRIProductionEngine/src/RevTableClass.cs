@@ -1,3 +1,5 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 namespace ESRI.Production.Engine
 {
     using System;
@@ -123,12 +125,25 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void OnStartEditOperation();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void OnAbortEditOperation();
+        extern void ESRI.ArcGIS.Geodatabase.IWorkspaceEditEvents.OnAbortEditOperation();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void OnStopEditOperation();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void OnUndoEditOperation();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void OnRedoEditOperation();
+        public virtual extern event _IRevTableEvents_InitTableEventHandler InitTable;
+        public virtual extern event _IRevTableEvents_OnRowAddEventHandler OnRowAdd;
+        public virtual extern event _IRevTableEvents_OnRowDeleteEventHandler OnRowDelete;
+        public virtual extern event _IRevTableEvents_OnRowUpdateEventHandler OnRowUpdate;
+        public virtual extern event _IRevTableEvents2_OnAbortEditOperationEventHandler OnAbortEditOperation;
+        public virtual extern event _IRevTableEvents2_OnAfterFieldUpdateEventHandler OnAfterFieldUpdate;
+        public virtual extern event _IRevTableEvents2_OnAfterStartEditOperationEventHandler OnAfterStartEditOperation;
+        public virtual extern event _IRevTableEvents2_OnAfterStopEditOperationEventHandler OnAfterStopEditOperation;
+        public virtual extern event _IRevTableEvents2_OnBeforeFieldUpdateEventHandler OnBeforeFieldUpdate;
+        public virtual extern event _IRevTableEvents2_OnBeforeStartEditOperationEventHandler OnBeforeStartEditOperation;
+        public virtual extern event _IRevTableEvents2_OnBeforeStopEditOperationEventHandler OnBeforeStopEditOperation;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        extern void IRevTable.OnAbortEditOperation();
     }
 }

@@ -7,26 +7,35 @@ using ESRI.ArcGIS.Geometry;
 namespace ESRI.Production.Engine
 {
 	#region class _IRevTableEvents_OnRowAddEventHandler_2
+#if OTHER_VERSION_OF_IREVTABLEEVENTS
 	[ComVisible(false)]
 	public delegate void _IRevTableEvents_OnRowAddEventHandler_2(int RevisionType, ESRI.ArcGIS.Geodatabase.IRow Row, ref bool CancelOperation);
+#endif
 	#endregion
 
 	#region class _IRevTableEvents_OnRowDeleteEventHandler_2
+#if OTHER_VERSION_OF_IREVTABLEEVENTS
 	[ComVisible(false)]
 	public delegate void _IRevTableEvents_OnRowDeleteEventHandler_2(int RevisionType, ESRI.ArcGIS.Geodatabase.IRow Row, ref bool CancelOperation);
+#endif
 	#endregion
 
 	#region class _IRevTableEvents_OnRowUpdateEventHandler_2
+#if OTHER_VERSION_OF_IREVTABLEEVENTS
 	[ComVisible(false)]
 	public delegate void _IRevTableEvents_OnRowUpdateEventHandler_2(int RevisionType, ESRI.ArcGIS.Geodatabase.IRow Row, ref bool CancelOperation);
+#endif
 	#endregion
 
 	#region class _IRevTableEvents_InitTableEventHandler_2
+#if OTHER_VERSION_OF_IREVTABLEEVENTS
 	[ComVisible(false)]
 	public delegate void _IRevTableEvents_InitTableEventHandler_2();
+#endif
 	#endregion
 
 	#region class _IRevTableEvents_EventProvider
+#if OTHER_VERSION_OF_IREVTABLEEVENTS
 	/// <summary>
 	/// Lets .NET code subscribe to the component's revision-table events. Each subscribed handler
 	/// gets its own sink helper and its own Advise call on the connection point, so the component
@@ -34,7 +43,7 @@ namespace ESRI.Production.Engine
 	/// </summary>
 	[ComVisible(false)]
 	[CLSCompliant(false)]
-	internal sealed class _IRevTableEvents_EventProvider :
+	internal sealed partial class _IRevTableEvents_EventProvider :
 		_IRevTableEvents_Event,
 		IDisposable
 	{
@@ -388,6 +397,7 @@ namespace ESRI.Production.Engine
 
 		#endregion
 	}
+#endif
 	#endregion
 
 	#region class _IRevTableEvents_SinkHelper
@@ -396,9 +406,10 @@ namespace ESRI.Production.Engine
 	/// ClassInterfaceType.None means no class interface is generated, so COM reaches the helper
 	/// only through that interface.
 	/// </summary>
+#if OTHER_VERSION_OF_IREVTABLEEVENTS
 	[ComVisible(false),
 	ClassInterface(ClassInterfaceType.None)]
-	internal sealed class _IRevTableEvents_SinkHelper : ESRI.Production.Editing._IRevTableEvents
+	internal sealed class _IRevTableEvents_SinkHelper : ESRI.Production.Engine._IRevTableEvents
 	{
 		/// <summary>
 		/// Set right after Advise and read by the remove methods to call Unadvise.
@@ -443,6 +454,7 @@ namespace ESRI.Production.Engine
 	
 		public _IRevTableEvents_OnRowUpdateEventHandler_2 m_OnRowUpdateDelegate;
 	}
+#endif
 	#endregion
 
 	#region class _IRevCheckRunTableEvents_OnRowAddEventHandler
@@ -477,7 +489,7 @@ namespace ESRI.Production.Engine
 	/// </summary>
 	[ComVisible(false)]
 	[CLSCompliant(false)]
-	internal sealed class _IRevCheckRunTableEvents_EventProvider :
+	internal sealed partial class _IRevCheckRunTableEvents_EventProvider :
 		_IRevCheckRunTableEvents_Event,
 		IDisposable
 	{
@@ -783,7 +795,7 @@ namespace ESRI.Production.Engine
 	/// </summary>
 	[ComVisible(false),
 	ClassInterface(ClassInterfaceType.None)]
-	internal sealed class _IRevCheckRunTableEvents_SinkHelper : ESRI.Production.Editing._IRevCheckRunTableEvents
+	internal sealed class _IRevCheckRunTableEvents_SinkHelper : ESRI.Production.Engine._IRevCheckRunTableEvents
 	{
 		public int m_dwCookie;
 

@@ -13,29 +13,34 @@ namespace ESRI.Production.Engine
   [ComImport]
   public class CDRInstanceClass : CDRInstance, ICDBObject, ICDRInstance
   {
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern ESRI.ArcGIS.esriSystem.UID get_ID();
+    public virtual extern ESRI.ArcGIS.esriSystem.UID ID
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get;
+    }
 
     /// <summary>
     /// Creator, CreationDate, Editor and LastMod all come back as BStr strings, so dates are text
     /// here and any parsing is up to the caller.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Creator();
+    public virtual extern string Creator
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_CreationDate();
+    public virtual extern string CreationDate
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Editor();
+    public virtual extern string Editor
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_LastMod();
+    public virtual extern string LastMod
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
     /// <summary>
     /// Equality is decided natively on ICDBObject, not by managed reference or Equals.
@@ -84,25 +89,27 @@ namespace ESRI.Production.Engine
     /// The PCat instance getter and setter forward to the native object, so an instance set here is
     /// what later calls read back.
     /// </summary>
-    [return: MarshalAs(UnmanagedType.Interface)]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern IPCatInstance get_PCatInstance();
+    public virtual extern IPCatInstance PCatInstance
+    {
+        [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.Interface)] set;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern void set_PCatInstance([MarshalAs(UnmanagedType.Interface), In] IPCatInstance ipPCatInstance);
 
     /// <summary>
     /// IsPopulated is a plain flag the caller can set; setting it does not load anything on the
     /// managed side.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern bool get_IsPopulated();
+    public virtual extern bool IsPopulated
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern void set_IsPopulated([In] bool bIsPopulated);
 
-    [return: MarshalAs(UnmanagedType.BStr)]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern string get_InstancePath();
+    public virtual extern string InstancePath
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+    }
   }
 }

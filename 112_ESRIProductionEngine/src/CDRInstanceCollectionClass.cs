@@ -13,8 +13,10 @@ namespace ESRI.Production.Engine
   [ComImport]
   public class CDRInstanceCollectionClass : CDRInstanceCollection, ICDBObjectCollection, ICDRInstanceCollection
   {
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern int get_Count();
+    public virtual extern int Count
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+    }
 
     extern int ICDRInstanceCollection.Count
     {

@@ -16,20 +16,24 @@ namespace ESRI.Production.Engine
     {
         // Summary:
         //     ID retrieval based on interface ICDRInstanceManager.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Version retrieval based on interface ICDRInstanceManager.
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern tagCDBVersionData get_Version();
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Name retrieval based on interface ICDRInstanceManager.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Stores the changes of the instance managed.
@@ -116,20 +120,24 @@ bool bRecycle);
 
         // Summary:
         //     SolutionName retrieval based on interface ICDRInstanceManager.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     LastMod retrieval based on interface ICDRInstanceManager.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     IsEditable retrieval based on interface ICDRInstanceManager.
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern bool get_IsEditable();
+        public virtual extern bool IsEditable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Clear all information saved in the manager,
@@ -387,5 +395,7 @@ bool bIsCKB, out uint iUpgradeCount);
 [MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In]
 bool bIsCKB, [In]
 [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern cdbUpgradeError Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

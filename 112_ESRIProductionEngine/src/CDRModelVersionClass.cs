@@ -14,33 +14,38 @@ namespace ESRI.Production.Engine
     {
         // Summary:
         //     ID retrieval based on interface ICDRModelVersion.
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern ESRI.ArcGIS.esriSystem.UID get_ID();
+        public virtual extern ESRI.ArcGIS.esriSystem.UID ID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Creator retrieval based on interface ICDRModelVersion.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_Creator();
+        public virtual extern string Creator
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     CreationDate retrieval based on interface ICDRModelVersion.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_CreationDate();
+        public virtual extern string CreationDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Editor retrieval based on interface ICDRModelVersion.
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_Editor();
+        public virtual extern string Editor
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     LastMod retrieval based on interface ICDRModelVersion
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Checks if two ICDOObjects are equal.
@@ -119,32 +124,26 @@ namespace ESRI.Production.Engine
 
         // Summary:
         //     Indicates if a ModelVersion is the one that was current when the SMC was created.
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern bool get_IsCurrentModelVersion();
-
-        // Summary:
-        //     Indicates if a ModelVersion is the one that was current when the SMC was created.
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern void set_IsCurrentModelVersion([In]
-bool blnIsCurrentModelVersion);
+        public virtual extern bool IsCurrentModelVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set;
+        }
 
         // Summary:
         //     Id of the related ModelVersionHistory table row.
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern ESRI.ArcGIS.esriSystem.UID get_ModelVersionID();
+        public virtual extern ESRI.ArcGIS.esriSystem.UID ModelVersionID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     Display name - RESERVED
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern string get_DisplayName();
-
-        // Summary:
-        //     Display name - RESERVED
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern void set_DisplayName([In]
-[MarshalAs(UnmanagedType.BStr)] string strDisplayName);
+        public virtual extern string DisplayName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
 
         // Summary:
         //     Compare this model version with another model version

@@ -14,8 +14,10 @@ namespace ESRI.Production.Engine
     {
         // Summary:
         //     The number of items in the collection.
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get;
+        }
 
         // Summary:
         //     The number of items in the collection.

@@ -25,9 +25,10 @@ namespace ESRI.Production.Engine {
         /// Count is exposed twice, as get_Count and as the explicit ICKBDatabaseCollection.Count;
         /// both dispatch to the same native slot.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
         extern int ICKBDatabaseCollection.Count {
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -34,10 +34,10 @@ namespace ESRI.Production.Engine {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ICKBDatabaseCollection GetAll();
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         /// <summary>
         /// The database is passed as an interface pointer, so it must come from this manager, for
@@ -57,14 +57,15 @@ namespace ESRI.Production.Engine {
         /// The version is returned by value as a marshalled struct, so changing the copy does not
         /// alter the manager.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern tagCDBVersionData get_Version();
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
@@ -121,19 +122,20 @@ namespace ESRI.Production.Engine {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Reinitialize();
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern bool get_IsEditable();
+        public virtual extern bool IsEditable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Clear();
@@ -223,5 +225,7 @@ namespace ESRI.Production.Engine {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ICKBDatabaseManager.Clear();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

@@ -17,30 +17,30 @@ namespace ESRI.Production.Engine {
         /// The ID is returned as a UID object, so compare datasets with IsEqual rather than by
         /// reference.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName()]
-        public virtual extern UID get_ID();
+        public virtual extern UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
+        public virtual extern string Creator
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
+        public virtual extern string CreationDate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
+        public virtual extern string Editor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         /// <summary>
         /// IsEqual accepts any ICDBObject; how objects of another kind compare is decided natively.
@@ -85,32 +85,28 @@ namespace ESRI.Production.Engine {
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool ICDBNamedObject.IsEqual([In()] [MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName()]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName()]
-        public virtual extern string get_Alias();
+        public virtual extern string Alias
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         
         /// <summary>
         /// Alias and Description are writable, while Name has only a getter, so a dataset's name
         /// cannot be changed through this wrapper.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_Alias([In()] [MarshalAs(UnmanagedType.BStr)] string sAlias);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [SpecialName()]
-        public virtual extern string get_Description();
+        public virtual extern string Description
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_Description([In()] [MarshalAs(UnmanagedType.BStr)] string sDescription);
         
         extern UID ICKBDataset.ID {
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -173,70 +169,63 @@ namespace ESRI.Production.Engine {
             set;
         }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName()]
-        public virtual extern ICKBModelVersion get_CKBModelVersion();
+        public virtual extern ICKBModelVersion CKBModelVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
         /// <summary>
         /// Version here is a boolean flag for versioning, unlike the manager's Version struct, and
         /// is paired with the Archive flag.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern bool get_Version();
+        public virtual extern bool Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_Version([In()] bool bVersion);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern bool get_Archive();
+        public virtual extern bool Archive
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_Archive([In()] bool bArchive);
         
         /// <summary>
         /// DatasetType, FeatureType and ShapeType are independent setters; any consistency between
         /// them is checked only natively, if at all.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern ckbDatasetType get_DatasetType();
+        public virtual extern ckbDatasetType DatasetType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_DatasetType([In()] ckbDatasetType eCKBDatasetType);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern ckbFeatureType get_FeatureType();
+        public virtual extern ckbFeatureType FeatureType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_FeatureType([In()] ckbFeatureType eCKBFeatureType);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern ckbShapeType get_ShapeType();
+        public virtual extern ckbShapeType ShapeType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_ShapeType([In()] ckbShapeType eCKBShapeType);
         
         /// <summary>
         /// FeatureDataset is itself an ICKBDataset, letting a dataset point to its containing
         /// feature dataset; null may stand for none.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName()]
-        public virtual extern ICKBDataset get_FeatureDataset();
+        public virtual extern ICKBDataset FeatureDataset
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName()]
-        public virtual extern void set_FeatureDataset([In()] [MarshalAs(UnmanagedType.Interface)] ICKBDataset ipFeatureDataset);
     }
 }

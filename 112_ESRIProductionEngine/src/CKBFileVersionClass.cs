@@ -13,20 +13,30 @@ namespace ESRI.Production.Engine
   {
     
     //Methods
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern UID get_ID();
+    public virtual extern UID ID
+    {
+        [return: MarshalAs(UnmanagedType.Interface)] get;
+    }
 
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Creator();
+    public virtual extern string Creator
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_CreationDate();
+    public virtual extern string CreationDate
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Editor();
+    public virtual extern string Editor
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_LastMod();
+    public virtual extern string LastMod
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
     public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
     /// <summary>
@@ -47,17 +57,24 @@ namespace ESRI.Production.Engine
     /// <summary>
     /// Version data crosses as a struct by value; the native side receives a copy, not a reference.
     /// </summary>
-    public virtual extern tagCDBVersionData get_Version();
+    public virtual extern tagCDBVersionData Version
+    {
+        get;
+        set;
+    }
 
-    public virtual extern void set_Version([In] tagCDBVersionData tCDBVersionData);
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_VersionDate();
+    public virtual extern string VersionDate
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+        [param: MarshalAs(UnmanagedType.BStr)] set;
+    }
 
-    public virtual extern void set_VersionDate([In, MarshalAs(UnmanagedType.BStr)] string sVersionDate);
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Comment();
+    public virtual extern string Comment
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+        [param: MarshalAs(UnmanagedType.BStr)] set;
+    }
 
-    public virtual extern void set_Comment([In, MarshalAs(UnmanagedType.BStr)] string sComment);
     public virtual extern cdbVOCompare CompareToVersion([In, MarshalAs(UnmanagedType.Interface)] ICDBVersion pCDBVersion);
 
     public virtual extern cdbVOCompare CompareToVersionData([In] tagCDBVersionData tCDBVersionData);
@@ -92,12 +109,20 @@ namespace ESRI.Production.Engine
     [return: MarshalAs(UnmanagedType.BStr)]
     extern string ICKBFileVersion.GetVersionString();
 
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern ICKBFile get_File();
+    public virtual extern ICKBFile File
+    {
+        [return: MarshalAs(UnmanagedType.Interface)] get;
+    }
 
-    public virtual extern int get_FileSize();
+    public virtual extern int FileSize
+    {
+        get;
+    }
 
-    public virtual extern bool get_Published();
+    public virtual extern bool Published
+    {
+        get;
+    }
 
     public virtual extern cdbVOCompare CompareTo([In, MarshalAs(UnmanagedType.Interface)] ICKBFileVersion pOtherVersion);
 
@@ -115,9 +140,11 @@ namespace ESRI.Production.Engine
     /// </summary>
     public virtual extern void Restore([In, MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
 
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Metadata();
+    public virtual extern string Metadata
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] get;
+        [param: MarshalAs(UnmanagedType.BStr)] set;
+    }
 
-    public virtual extern void set_Metadata([In, MarshalAs(UnmanagedType.BStr)] string sMetadata);
   }
 }

@@ -17,7 +17,10 @@ namespace ESRI.Production.Engine
   {
     
     //Methods
-    public virtual extern int get_Count();
+    public virtual extern int Count
+    {
+        get;
+    }
     extern int ICKBFileVersionCollection.Count { get; }
 
     /// <summary>

@@ -18,30 +18,30 @@ namespace ESRI.Production.Engine
     /// <summary>
     /// The ID is returned as a COM UID object, not a string.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern UID get_ID();
+    public virtual extern UID ID
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+    }
 
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern string get_Creator();
+    public virtual extern string Creator
+    {
+        [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+    }
 
-    [SpecialName]
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_CreationDate();
+    public virtual extern string CreationDate
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [SpecialName]
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Editor();
+    public virtual extern string Editor
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_LastMod();
+    public virtual extern string LastMod
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
     /// <summary>
     /// The comparison is carried out natively; its criteria are not visible from this wrapper.
@@ -87,28 +87,24 @@ namespace ESRI.Production.Engine
     /// <summary>
     /// Name is read-only here; only Alias and Description have setters.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    [SpecialName]
-    public virtual extern string get_Name();
+    public virtual extern string Name
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Alias();
+    public virtual extern string Alias
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern void set_Alias([In] [MarshalAs(UnmanagedType.BStr)] string sAlias);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Description();
+    public virtual extern string Description
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern void set_Description([In] [MarshalAs(UnmanagedType.BStr)] string sDescription);
 
     extern UID ICKBSpatialRef.ID
     {
@@ -180,13 +176,11 @@ namespace ESRI.Production.Engine
     /// <summary>
     /// The spatial reference travels as a COM interface pointer, so it refers to a native object.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern ISpatialReference get_SpatialReference();
+    public virtual extern ISpatialReference SpatialReference
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+    }
 
-    [SpecialName]
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_SpatialReference([In] [MarshalAs(UnmanagedType.Interface)] ISpatialReference ipSF);
   }
 }

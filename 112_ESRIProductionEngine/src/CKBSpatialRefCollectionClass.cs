@@ -20,9 +20,10 @@ namespace ESRI.Production.Engine
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern ICKBSpatialRef Item([In] int lIndex);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern int get_Count();
+    public virtual extern int Count
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)] get;
+    }
 
     extern int ICKBSpatialRefCollection.Count
     {

@@ -29,19 +29,20 @@ namespace ESRI.Production.Engine {
         /// projection exposes it as the ID property. Dropping the attribute or renaming the method
         /// breaks that binding.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern tagCDBVersionData get_Version();
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Store();
@@ -82,19 +83,20 @@ namespace ESRI.Production.Engine {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Reinitialize();
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern bool get_IsEditable();
+        public virtual extern bool IsEditable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Clear();
@@ -206,6 +208,16 @@ namespace ESRI.Production.Engine {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern cdbUpgradeError Upgrade([In()] [MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In()] [MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In()] [MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In()] bool bIsCKB, [In()] [MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        extern ICKBFileVersion ICKBFileVersionManager.CreateFileVersion(
+            [In] tagCDBVersionData tVersion,
+            [In, MarshalAs(UnmanagedType.BStr)] string sDate,
+            [In, MarshalAs(UnmanagedType.BStr)] string sComment,
+            [In, MarshalAs(UnmanagedType.Interface)] ICKBFile pCKBFile,
+            [In, MarshalAs(UnmanagedType.BStr)] string sFileLocation,
+            [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
     }
 
     /// <summary>
@@ -222,60 +234,57 @@ namespace ESRI.Production.Engine {
         /// The model's ID is a UID interface, while the manager's ID is a BSTR, so the two ID
         /// members are not interchangeable.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.esriSystem.UID get_ID();
+        public virtual extern ESRI.ArcGIS.esriSystem.UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
+        public virtual extern string Creator
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
+        public virtual extern string CreationDate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
+        public virtual extern string Editor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsEqual([In()] [MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Alias();
+        public virtual extern string Alias
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         
         /// <summary>
         /// set_Alias and set_Description are the setters behind the ICKBModel Alias and Description
         /// properties declared further down.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_Alias([In()] [MarshalAs(UnmanagedType.BStr)] string sAlias);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Description();
+        public virtual extern string Description
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_Description([In()] [MarshalAs(UnmanagedType.BStr)] string sDescription);
         /// <summary>
         /// These explicit members duplicate the public ones for ICDBNamedObject and ICKBModel so
         /// each interface's vtable slots resolve. Keep their attributes identical to the public
@@ -369,28 +378,27 @@ namespace ESRI.Production.Engine {
             set;
         }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPCatEntry get_ParentEntry();
+        public virtual extern IPCatEntry ParentEntry
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPCatID get_PCatID();
+        public virtual extern IPCatID PCatID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern bool get_Visible();
+        public virtual extern bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_Visible([In()] bool bVisible);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ICKBFileCollection get_RelatedFiles();
+        public virtual extern ICKBFileCollection RelatedFiles
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
         /// <summary>
         /// Visibility is evaluated for one user against the given permission manager, so the result
@@ -406,14 +414,11 @@ namespace ESRI.Production.Engine {
         /// Name has a public setter on this class alongside get_Name. The parameter name p0 is as
         /// declared.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_Name([In()] [MarshalAs(UnmanagedType.BStr)] string p0);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ICKBModelVersionCollection get_RelatedModelVersions();
+        public virtual extern ICKBModelVersionCollection RelatedModelVersions
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -19,21 +19,26 @@ namespace ESRI.Production.Engine
         /// The ID is marshalled as an interface pointer, so the caller receives a UID COM object
         /// rather than a copied GUID value.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern UID get_ID();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern string get_Creator();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_CreationDate();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern string get_Editor();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_LastMod();
+        public virtual extern UID ID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
+        public virtual extern string Creator
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
+        public virtual extern string CreationDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
+        public virtual extern string Editor
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
         /// <summary>
         /// Equality is decided by the COM object, not by reference identity of the managed
         /// wrappers, so two distinct wrappers can compare equal.
@@ -81,20 +86,21 @@ namespace ESRI.Production.Engine
         /// tagCDBVersionData is passed and returned by value, so changing a field of the returned
         /// struct has no effect until it is written back through set_Version.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern tagCDBVersionData get_Version();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_Version([In] tagCDBVersionData tCDBVersionData);
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_VersionDate();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_VersionDate([In, MarshalAs(UnmanagedType.BStr)] string sVersionDate);
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_Comment();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_Comment([MarshalAs(UnmanagedType.BStr), In] string sComment);
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+        }
+        public virtual extern string VersionDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        public virtual extern string Comment
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         /// <summary>
         /// CompareToVersion takes any ICDBVersion, while CompareTo below is limited to
         /// ICKBModelVersion; both return a cdbVOCompare value rather than an integer sign.
@@ -180,24 +186,25 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern string ICKBModelVersion.GetVersionString();
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern ICKBModel get_Model();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_Model([MarshalAs(UnmanagedType.Interface), In] ICKBModel ipCKBModel);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern ckbSchemaType get_SchemaType();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_SchemaType([In] ckbSchemaType eCKBSchemaType);
+        public virtual extern ICKBModel Model
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern ckbSchemaType SchemaType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+        }
         /// <summary>
         /// The schema is exposed as an ICKBFile held by the knowledge base, and set_SchemaType is
         /// stored separately, so changing one does not change the other in this wrapper.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern ICKBFile get_Schema();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_Schema([MarshalAs(UnmanagedType.Interface), In] ICKBFile ipCKBFile);
+        public virtual extern ICKBFile Schema
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         /// <summary>
         /// Opening the workspace takes an ITrackCancel so a long open can report progress or be
         /// cancelled; the result is an ArcObjects IWorkspace.
@@ -213,9 +220,10 @@ namespace ESRI.Production.Engine
         public virtual extern void SetWorkspace([MarshalAs(UnmanagedType.Interface), In] ICKBFile pCKBFile);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern cdbVOCompare CompareTo([MarshalAs(UnmanagedType.Interface), In] ICKBModelVersion pCKBModelVersion);
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_DisplayName();
+        public virtual extern string DisplayName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
     }
 
     /// <summary>
@@ -228,8 +236,10 @@ namespace ESRI.Production.Engine
         /// <summary>
         /// get_Count and the explicit Count property reach the same COM member.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
         extern int ICKBModelVersionCollection.Count
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -1,3 +1,7 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 namespace ESRI.Production.Engine {
 	
 	
@@ -16,9 +20,10 @@ namespace ESRI.Production.Engine {
 		/// Adding, removing or reordering members is unsafe, because the vtable layout must match
 		/// the COM type library.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		public virtual extern int get_Count();
+		public virtual extern int Count
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+		}
 		
 		/// <summary>
 		/// The explicit implementation of Count is bound to the same COM slot as get_Count. A
@@ -53,23 +58,24 @@ namespace ESRI.Production.Engine {
 		/// Because of SpecialName, get_ID is exposed as the getter of an ID property. It marshals a
 		/// BSTR into a managed string, so a null BSTR arrives as null rather than an empty string.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-		public virtual extern string get_ID();
+		public virtual extern string ID
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+		}
 		
 		/// <summary>
 		/// tagCDBVersionData is returned by value as a struct, so changing the copy that comes back
 		/// does not change the version held by the manager.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		public virtual extern tagCDBVersionData get_Version();
+		public virtual extern tagCDBVersionData Version
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+		}
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-		public virtual extern string get_Name();
+		public virtual extern string Name
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+		}
 		
 		/// <summary>
 		/// Store and Cancel both act on edits held by the COM manager. Call Store to persist
@@ -123,23 +129,24 @@ namespace ESRI.Production.Engine {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Reinitialize();
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-		public virtual extern string get_SolutionName();
+		public virtual extern string SolutionName
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+		}
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-		public virtual extern string get_LastMod();
+		public virtual extern string LastMod
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+		}
 		
 		/// <summary>
 		/// IsEditable is read straight from the COM object on every access. Its value can change
 		/// between calls, so check it right before an edit instead of caching it.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.CompilerServices.SpecialName()]
-		public virtual extern bool get_IsEditable();
+		public virtual extern bool IsEditable
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+		}
 		
 		/// <summary>
 		/// Clear is a separate COM slot from RemoveTables. It acts through the manager and does not
@@ -343,5 +350,7 @@ namespace ESRI.Production.Engine {
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern cdbUpgradeError Upgrade([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace pCKBWorkspace, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrConfigKeyword, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [System.Runtime.InteropServices.In()] bool bIsCKB, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
 	}
 }

@@ -41,9 +41,10 @@ namespace ESRI.Production.Engine
 		/// SpecialName marks this as the getter behind the Count property; renaming it would detach
 		/// it from the property the interface declares.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		extern public virtual int get_Count();
+		public virtual extern int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
 		/// <summary>
 		/// The explicit interface property and the public get_Count both resolve to the same native
 		/// getter, so either path returns the same count.
@@ -67,21 +68,22 @@ namespace ESRI.Production.Engine
 		/// bind to the same native object; the explicit ones exist so the class satisfies each
 		/// interface separately.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_ID();
+		public virtual extern string ID
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// tagCDBVersionData is a struct, so the version comes back by value and changing the
 		/// returned copy does not alter the manager.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		extern public virtual tagCDBVersionData get_Version();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_Name();
+		public virtual extern tagCDBVersionData Version
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+		public virtual extern string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// Store and Cancel act on the manager's pending state; Cancel should come before any
 		/// further Store if pending edits are to be dropped.
@@ -121,17 +123,18 @@ namespace ESRI.Production.Engine
 		extern public virtual void RemoveTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPMessages ipGPMessages);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern public virtual void Reinitialize();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_SolutionName();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_LastMod();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		extern public virtual bool get_IsEditable();
+		public virtual extern string SolutionName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string LastMod
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern bool IsEditable
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern public virtual void Clear();
 		/// <summary>
@@ -253,6 +256,8 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern public virtual void DeleteInstance([In] bool bDeleteDescendants, [In, MarshalAs(UnmanagedType.Interface)] IPCatInstance pPCatInstance, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
 		#endregion
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
 	}
 
 	/// <summary>
@@ -271,30 +276,30 @@ namespace ESRI.Production.Engine
 		/// ID here returns a UID object, while the manager's ID returns a string; the two are not
 		/// interchangeable.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		extern public virtual ESRI.ArcGIS.esriSystem.UID get_ID();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_Creator();
+		public virtual extern ESRI.ArcGIS.esriSystem.UID ID
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get;
+		}
+		public virtual extern string Creator
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// CreationDate and LastMod come back as BSTR text, not DateTime, so any parsing or
 		/// comparison is left to the caller.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_CreationDate();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_Editor();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_LastMod();
+		public virtual extern string CreationDate
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string Editor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string LastMod
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// IsEqual is answered by the native object and takes any ICDBObject, not only a
 		/// permission.
@@ -311,26 +316,25 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern bool IPCatPermission.IsEqual([In, MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
 		#endregion
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		extern public virtual ESRI.Production.Engine.ICKBUser get_User();
+		public virtual extern ESRI.Production.Engine.ICKBUser User
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 		/// <summary>
 		/// EntryPath is returned as text; the entry it names is resolved on the native side.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		extern public virtual string get_EntryPath();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		extern public virtual ESRI.Production.Engine.pcatPermissionLevel get_Permission();
+		public virtual extern string EntryPath
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern ESRI.Production.Engine.pcatPermissionLevel Permission
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+		}
 		/// <summary>
 		/// set_Permission is the setter behind the Permission property; the change is held on this
 		/// object and written only when the owning manager's Store is called.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[SpecialName]
-		extern public virtual void set_Permission([In] ESRI.Production.Engine.pcatPermissionLevel ePermission);
 	}
 }

@@ -84,22 +84,30 @@ namespace ESRI.Production.Engine
         /// below are explicit implementations, which reach the same native entries through the
         /// interface type.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual tagCDBVersionData get_Version();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool get_IsEditable();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_Name();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_SolutionName();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_LastMod();
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
+        public virtual extern bool IsEditable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
+        public virtual extern string ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string SolutionName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
         /// <summary>
         /// Interface properties are implemented explicitly. A public get_X method alone would not
@@ -163,6 +171,8 @@ namespace ESRI.Production.Engine
         }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ICDRModelVersionManager.Clear();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }
 
@@ -217,59 +227,66 @@ namespace ESRI.Production.Engine
         /// The ID is a UID interface, not a string. Compare IDs through the UID rather than by
         /// reference.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public extern virtual UID get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_Creator();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_CreationDate();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_Editor();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_LastMod();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_Name();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_Alias();
+        public virtual extern UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern string Creator
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string CreationDate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Editor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Alias
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         /// <summary>
         /// Alias and Description are the only metadata with setters. Creator, dates, editor and
         /// name are read-only from managed code.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void set_Alias([In, MarshalAs(UnmanagedType.BStr)] string sAlias);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public extern virtual string get_Description();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void set_Description([In, MarshalAs(UnmanagedType.BStr)] string sDescription);
+        public virtual extern string Description
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         /// <summary>
         /// DatabaseType and ConnectionInfo are set separately. Keep the connection properties
         /// consistent with the chosen ckbConnectionType.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual ckbConnectionType get_DatabaseType();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void set_DatabaseType([In] ckbConnectionType eType);
+        public virtual extern ckbConnectionType DatabaseType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         /// <summary>
         /// ConnectionInfo returns an IPropertySet interface, not a copy made on the managed side.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public extern virtual IPropertySet get_ConnectionInfo();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void set_ConnectionInfo([In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipConnectionProps);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public extern virtual ICKBFile get_Database();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void set_Database([In, MarshalAs(UnmanagedType.Interface)] ICKBFile ipDatabase);
+        public virtual extern IPropertySet ConnectionInfo
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern ICKBFile Database
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
 
         /// <summary>
         /// ICDBNamedObject and ICKBDatabase both declare ID, Creator, dates, Editor and IsEqual.

@@ -25,9 +25,10 @@ namespace ESRI.Production.Engine
 		/// Valid indexes for get_Extension and get_ExtensionCLSID run from 0 to this count minus
 		/// one.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern int get_ExtensionCount();
+		public virtual extern int ExtensionCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+		}
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]

@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Geodatabase;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -54,5 +55,7 @@ namespace ESRI.Production.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Initialize([In] bool bIsInitialize);
+		public virtual extern event IFBEnvironmentEvents_OnFBEnvironmentChangeEventHandler OnFBEnvironmentChange;
+		public virtual extern event IFBEnvironmentEvents_OnFBPointChangeEventHandler OnFBPointChange;
 	}
 }

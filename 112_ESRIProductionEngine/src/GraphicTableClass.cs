@@ -62,39 +62,42 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void LockTableUpdating([In] bool @lock);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IGraphicsContainer get_GraphicsContainer();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_GraphicsContainer([In, MarshalAs(UnmanagedType.Interface)] IGraphicsContainer Container);
+		public virtual extern IGraphicsContainer GraphicsContainer
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+		}
 		/// <summary>
 		/// UnmanagedType.Struct marshals the result as a COM VARIANT, so the managed value is
 		/// whatever object the VARIANT converts to.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Struct)]
-		public extern virtual object get_Object();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IBorder get_Border();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Border([In, MarshalAs(UnmanagedType.Interface)] IBorder Border);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IBackground get_Background();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Background([In, MarshalAs(UnmanagedType.Interface)] IBackground Background);
+		public virtual extern object Object
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get;
+		}
+		public virtual extern IBorder Border
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+		}
+		public virtual extern IBackground Background
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+		}
 		/// <summary>
 		/// The handle comes back as a plain int, which is the OLE_HANDLE alias. It is not a managed
 		/// object, so nothing here releases it.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")]
-		public extern virtual int get_Thumbnail();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual bool get_DraftMode();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_DraftMode([In] bool DraftMode);
+		public virtual extern int Thumbnail
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] get;
+		}
+		public virtual extern bool DraftMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] set;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void DrawBackground([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel CancelTracker);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -126,11 +129,11 @@ namespace ESRI.Production.Engine
 			[param: MarshalAs(UnmanagedType.Interface)]
 			set;
 		}
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IShadow get_Shadow();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Shadow([In, MarshalAs(UnmanagedType.Interface)] IShadow Shadow);
+		public virtual extern IShadow Shadow
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+		}
 		extern IGeometry IElement.Geometry
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -171,33 +174,34 @@ namespace ESRI.Production.Engine
 		/// Strings cross as BSTRs. The marshaller allocates and frees the native copies, so callers
 		/// pass and receive ordinary managed strings.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Name();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Name([In, MarshalAs(UnmanagedType.BStr)] string Name);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Type();
+		public virtual extern string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+		}
+		public virtual extern string Type
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+		}
 		/// <summary>
 		/// The parameter is named Name, but this is the Type setter. It binds by position in the
 		/// interface, not by name.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Type([In, MarshalAs(UnmanagedType.BStr)] string Name);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual bool get_AutoTransform();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_AutoTransform([In] bool AutoTransform);
+		public virtual extern bool AutoTransform
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] set;
+		}
 		/// <summary>
 		/// CustomProperty crosses as a VARIANT in both directions. The value passed in must be
 		/// convertible to a VARIANT for the call to marshal.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Struct)]
-		public extern virtual object get_CustomProperty();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_CustomProperty([In, MarshalAs(UnmanagedType.Struct)] object CustomProperty);
+		public virtual extern object CustomProperty
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Struct)] set;
+		}
 		/// <summary>
 		/// IElementProperties2 and IElementProperties3 repeat the IElementProperties members as
 		/// properties. The explicit implementations keep the three interfaces bound even though
@@ -243,10 +247,11 @@ namespace ESRI.Production.Engine
 		}
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CanRotate();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual double get_ReferenceScale();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ReferenceScale([In] double ReferenceScale);
+		public virtual extern double ReferenceScale
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] set;
+		}
 		extern string IElementProperties3.Name
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -295,15 +300,16 @@ namespace ESRI.Production.Engine
 			[param: In]
 			set;
 		}
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual esriAnchorPointEnum get_AnchorPoint();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_AnchorPoint([In] esriAnchorPointEnum AnchorPoint);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual ISpatialReference get_SpatialReference();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_SpatialReference([In, MarshalAs(UnmanagedType.Interface)] ISpatialReference spatialRef);
+		public virtual extern esriAnchorPointEnum AnchorPoint
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] set;
+		}
+		public virtual extern ISpatialReference SpatialReference
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+		}
 		/// <summary>
 		/// Data is marshalled as IUnknown, so the argument must be a COM-visible object or null.
 		/// </summary>
@@ -335,12 +341,15 @@ namespace ESRI.Production.Engine
 		/// <summary>
 		/// FixedAspectRatio has both a getter and a setter, but FixedSize has only a getter here.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual bool get_FixedAspectRatio();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_FixedAspectRatio([In] bool flag);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual bool get_FixedSize();
+		public virtual extern bool FixedAspectRatio
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.InternalCall)] set;
+		}
+		public virtual extern bool FixedSize
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+		}
 		/// <summary>
 		/// Clone returns a new COM object as IClone. Cast it to the wanted interface.
 		/// </summary>

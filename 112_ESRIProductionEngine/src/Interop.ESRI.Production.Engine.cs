@@ -189,6 +189,7 @@ namespace ESRI.Production.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Stop();
+		public virtual extern event IProductionTimerEvents_OnTimeElapsedEventHandler OnTimeElapsed;
 	}
 
 	/// <summary>
@@ -201,24 +202,25 @@ namespace ESRI.Production.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	public class ProductionWorkspaceClass : ProductionWorkspace, IProductionWorkspace, IProductionWorkspaceAdmin
 	{
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IWorkspace get_Workspace();
+		public virtual extern IWorkspace Workspace
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_CurrentOwner();
+		public virtual extern string CurrentOwner
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern tagCDBVersionData get_Version();
+		public virtual extern tagCDBVersionData Version
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern ICDBToolVersionManager get_ToolVersionManager();
+		public virtual extern ICDBToolVersionManager ToolVersionManager
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 
 		/// <summary>
 		/// Initialize binds this object to one workspace and owner; the instance-level members
@@ -298,8 +300,9 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern productionWorkspaceVersionStatus IsUpToDate([In] [MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] [MarshalAs(UnmanagedType.BStr)] string bstrOwner);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern bool get_Editable();
+		public virtual extern bool Editable
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+		}
 	}
 }

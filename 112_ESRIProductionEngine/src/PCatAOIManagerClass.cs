@@ -1,3 +1,5 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 using System;using System.Runtime.InteropServices;using System.Runtime.CompilerServices;using System.Diagnostics;using System.IO;
 namespace ESRI.Production.Engine
 {
@@ -15,23 +17,23 @@ namespace ESRI.Production.Engine
 		/// or MarshalAs attribute changes the call the COM side receives, and a mismatch fails only
 		/// at run time, not at compile time.
 		/// </summary>
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_SolutionName();
+		public virtual extern string SolutionName
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// Property getters appear as get_ methods marked SpecialName, so the runtime treats them
 		/// as property accessors rather than ordinary methods. The managed property name is the
 		/// part after get_.
 		/// </summary>
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_LastMod();
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
+		public virtual extern string LastMod
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string Name
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// The entry ID is passed as a UID interface pointer, not as a string, even though get_ID
 		/// returns the manager's own ID as a BSTR.
@@ -46,16 +48,18 @@ namespace ESRI.Production.Engine
 		/// not a 4-byte Win32 BOOL. Adding an explicit MarshalAs would change the value's size on
 		/// the wire.
 		/// </summary>
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern bool get_IsEditable();
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_ID();
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern tagCDBVersionData get_Version();
+		public virtual extern bool IsEditable
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)] get;
+		}
+		public virtual extern string ID
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern tagCDBVersionData Version
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)] get;
+		}
 		/// <summary>
 		/// Store and Cancel either save or discard the pending changes, so a caller normally
 		/// invokes one of them to finish a set of edits.
@@ -363,5 +367,9 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		extern void IPCatAOIManager2.DeleteAOI([In] bool bDeleteDescendants, [MarshalAs(UnmanagedType.Interface), In] IPCatAOI pPCatAOI, [MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void IPCatAOIManager.DeleteAOI([In] bool bDeleteDescendants, [In, MarshalAs(UnmanagedType.Interface)] IPCatAOI pPCatAOI);
 	}
 }

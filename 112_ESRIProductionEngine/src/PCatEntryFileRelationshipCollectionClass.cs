@@ -10,9 +10,10 @@ namespace ESRI.Production.Engine {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("B5D6A9E8-B0DA-4DA0-BACE-49E2C8304700")]
     public class PCatEntryFileRelationshipCollectionClass : PCatEntryFileRelationshipCollection, ICDBObjectCollection, IPCatEntryFileRelationshipCollection {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+        }
         
         extern int IPCatEntryFileRelationshipCollection.Count {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

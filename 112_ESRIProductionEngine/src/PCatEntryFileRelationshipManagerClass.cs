@@ -154,5 +154,7 @@ namespace ESRI.Production.Engine{
 		/// identifier is at hand and no IPCatEntry object is available.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IPCatEntryFileRelationshipCollection GetRelationshipsByEntryID([In, MarshalAs(UnmanagedType.Interface)] UID ipEntryID);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern cdbUpgradeError Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
 	}
 }

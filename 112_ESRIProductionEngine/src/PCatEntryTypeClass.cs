@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Geodatabase;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -20,25 +21,30 @@ namespace ESRI.Production.Engine
         /// native vtable. The members must stay in the order and signatures the native interfaces
         /// declare, or calls land on the wrong slot.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ID();
+        public virtual extern UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
+        public virtual extern string Creator
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
+        public virtual extern string CreationDate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
+        public virtual extern string Editor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
         /// <summary>
         /// Equality is decided natively from the passed object, not by managed reference
@@ -93,23 +99,25 @@ namespace ESRI.Production.Engine
         /// <summary>
         /// Strings cross as BSTR, so the marshaler allocates and frees them on each call.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Alias();
+        public virtual extern string Alias
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Alias([In, MarshalAs(UnmanagedType.BStr)] string sAlias);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Description();
+        public virtual extern string Description
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Description([In, MarshalAs(UnmanagedType.BStr)] string sDescription);
 
         /// <summary>
         /// IPCatEntryType repeats the ICDBObject members in its own layout, so it needs separate
@@ -184,25 +192,24 @@ namespace ESRI.Production.Engine
         /// The parameter is named p0, unlike the other setters, because the native declaration
         /// gives no name.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Name([In, MarshalAs(UnmanagedType.BStr)] string p0);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern pcatEntryLevel get_EntryLevel();
+        public virtual extern pcatEntryLevel EntryLevel
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_EntryLevel([In] pcatEntryLevel ePCatEntryLevel);
 
         /// <summary>
         /// Returns the linked class version as a COM interface. Callers then hold a reference to
         /// the native object.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPCatClassVersion get_ClassVersion();
+        public virtual extern IPCatClassVersion ClassVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ClassVersion([In, MarshalAs(UnmanagedType.Interface)] IPCatClassVersion ipPCatClassVersion);
 
         /// <summary>
         /// Native entry with no arguments and no result. It is kept so the slots that follow stay
@@ -210,5 +217,10 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void TestFunc();
+        [DispId(1610809344)]
+        public virtual extern string Name_2
+        {
+            [param:In][param: MarshalAs(UnmanagedType.BStr)] set;
+        }
     }
 }

@@ -12,8 +12,10 @@ namespace ESRI.Production.Engine
     [ComImport]
     public class PCatEntryTypeCollectionClass : PCatEntryTypeCollection, ICDBObjectCollection, IPCatEntryTypeCollection
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
 
         extern int IPCatEntryTypeCollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 

@@ -15,20 +15,24 @@ namespace ESRI.Production.Engine
     [ComImport]
     public class PCatEntryTypeManagerClass : PCatEntryTypeManager, ICDBManager, IPCatEntryTypeManager, ICDBUpgrade
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
         /// <summary>
         /// tagCDBVersionData is returned by value as a struct, so its managed layout must match the
         /// native one.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern tagCDBVersionData get_Version();
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Store();
@@ -64,16 +68,20 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Reinitialize();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool get_IsEditable();
+        public virtual extern bool IsEditable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Clear();
@@ -166,5 +174,7 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern cdbUpgradeError Upgrade([In, MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

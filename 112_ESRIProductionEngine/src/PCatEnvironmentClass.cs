@@ -1,3 +1,7 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 #pragma warning disable 1591
 
 namespace ESRI.Production.Engine
@@ -19,18 +23,22 @@ namespace ESRI.Production.Engine
         
         // Methods
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Version is returned as the tagCDBVersionData struct by value, so the managed copy does
         /// not follow later changes in the native component.
         /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern tagCDBVersionData get_Version();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern tagCDBVersionData Version
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+        }
+        public virtual extern string Name
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Store and Cancel form a pair: Store commits pending native changes and Cancel discards
         /// them, so callers should end an edit with exactly one of the two.
@@ -70,18 +78,20 @@ namespace ESRI.Production.Engine
         public virtual extern void RemoveTables([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPMessages ipGPMessages);
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Reinitialize();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+        }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern IProductComponent FindComponentByCLSID([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string sComponentCLSID);
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern IProductComponent FindComponentByName([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string sComponentName);
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IProductManagerCollection get_Managers();
+        public virtual extern IProductManagerCollection Managers
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// Compare reports through iUpgradeCount how many upgrade steps apply, as an unsigned
         /// value, so it is never negative. bIsCKB selects which kind of workspace pCKBWorkspace is
@@ -154,45 +164,49 @@ namespace ESRI.Production.Engine
         /// The manager getters each return a native manager interface owned by the component; the
         /// runtime callable wrapper keeps it alive while referenced.
         /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatClassVersionManager get_PCatClassVersionManager();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatRelationshipManager get_PCatRelationshipManager();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatEntryTypeManager get_PCatEntryTypeManager();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatPermissionManager get_PCatPermissionManager();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatClassVersionDatasetRelationshipManager get_PCatClassVersionDatasetRelationshipManager();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatEntryFileRelationshipManager get_PCatEntryFileRelationshipManager();
-        /// <summary>
-        /// FocusMapPCatInstance, CurrentPCatEntry and ActivePCatEntry are separate pieces of state
-        /// on the native side; setting one does not set the others through this wrapper.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void set_FocusMapPCatInstance([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPCatInstance ipPCatInstanceFocusMap);
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatInstance get_FocusMapPCatInstance();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void set_CurrentPCatEntry([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPCatEntry ipCurrentPCatEntry);
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatEntry get_CurrentPCatEntry();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool get_IsAdministrator();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void set_ActivePCatEntry([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPCatEntry ipActivePCatEntry);
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatEntry get_ActivePCatEntry();
+        public virtual extern IPCatClassVersionManager PCatClassVersionManager
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
+        public virtual extern IPCatRelationshipManager PCatRelationshipManager
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
+        public virtual extern IPCatEntryTypeManager PCatEntryTypeManager
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
+        public virtual extern IPCatPermissionManager PCatPermissionManager
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
+        public virtual extern IPCatClassVersionDatasetRelationshipManager PCatClassVersionDatasetRelationshipManager
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
+        public virtual extern IPCatEntryFileRelationshipManager PCatEntryFileRelationshipManager
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
+        public virtual extern IPCatInstance FocusMapPCatInstance
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] set;
+        }
+        public virtual extern IPCatEntry CurrentPCatEntry
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] set;
+        }
+        public virtual extern bool IsAdministrator
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+        }
+        public virtual extern IPCatEntry ActivePCatEntry
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] set;
+        }
         /// <summary>
         /// GetAscendant and GetDescendants walk the entry hierarchy from pPCatEntry to the level
         /// named by ePCatEntryLevel; the level must lie above, respectively below, the entry's own
@@ -216,9 +230,10 @@ namespace ESRI.Production.Engine
         public virtual extern IPCatEntry GetPCatEntryById([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID pUID);
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Validate();
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IPCatSolutionCollection get_Solutions();
+        public virtual extern IPCatSolutionCollection Solutions
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get;
+        }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern IPCatSolution GetSolutionById([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID pUID);
@@ -279,5 +294,65 @@ namespace ESRI.Production.Engine
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsControlledFile([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPCatEntry pPCatEntry, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ICKBFile pCKBFile);
+        public virtual extern ICKBDatabaseManager CKBDatabaseManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBDatasetManager CKBDatasetManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBFileManager CKBFileManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBFileVersionManager CKBFileVersionManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBModelManager CKBModelManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBModelVersionManager CKBModelVersionManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBSpatialRefManager CKBSpatialRefManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern ICKBUserManager CKBUserManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IBSTRArray Cleanup([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+        public virtual extern ICKBUser CurrentUser
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        public virtual extern event IPCatEvents_OnPCatChangeEventHandler OnPCatChange;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

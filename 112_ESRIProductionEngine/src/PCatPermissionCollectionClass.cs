@@ -17,8 +17,10 @@ namespace ESRI.Production.Engine
         /// </summary>
         extern int IPCatPermissionCollection.Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
 
         /// <summary>
         /// Returns the element at index i as a COM interface.

@@ -22,7 +22,10 @@ namespace ESRI.Production.Engine
 		/// <summary>
 		/// Count is exposed as a method here and as properties on the explicit interfaces.
 		/// </summary>
-		public virtual extern int get_Count();
+		public virtual extern int Count
+		{
+			get;
+		}
 
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IPCatEntry Entry([In] int lIndex);

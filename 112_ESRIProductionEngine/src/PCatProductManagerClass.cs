@@ -516,5 +516,7 @@ namespace ESRI.Production.Engine
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual cdbUpgradeError Upgrade([In][MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In][MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In][MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In][MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

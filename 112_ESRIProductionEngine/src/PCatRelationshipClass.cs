@@ -17,9 +17,10 @@ namespace ESRI.Production.Engine
         /// InternalCall with no body means the runtime routes the call through the COM interface
         /// vtable; adding a body or reordering members can break that dispatch.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ID();
+        public virtual extern UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// ID is exposed three ways (public method plus two explicit interface properties); all
         /// reach the same native value, so callers holding either interface see identical results.
@@ -30,24 +31,28 @@ namespace ESRI.Production.Engine
         /// BStr marshaling copies the native string into a managed string; a null native string
         /// arrives as null.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
+        public virtual extern string Creator
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         extern string ICDBRelationship.Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         extern string IPCatRelationship.Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
+        public virtual extern string CreationDate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         extern string ICDBRelationship.CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         extern string IPCatRelationship.CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
+        public virtual extern string Editor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         extern string ICDBRelationship.Editor { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         extern string IPCatRelationship.Editor { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         extern string ICDBRelationship.LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         extern string IPCatRelationship.LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         /// <summary>
@@ -64,37 +69,37 @@ namespace ESRI.Production.Engine
         /// ToolID, OriginID and DestID have setters only on IPCatRelationship; ICDBRelationship
         /// exposes none of them, so writes need this class or that interface.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ToolID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ToolID([In, MarshalAs(UnmanagedType.Interface)] UID pUID);
+        public virtual extern UID ToolID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         extern UID IPCatRelationship.ToolID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_OriginID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_OriginID([In, MarshalAs(UnmanagedType.Interface)] UID pUID);
+        public virtual extern UID OriginID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         extern UID IPCatRelationship.OriginID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_DestID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_DestID([In, MarshalAs(UnmanagedType.Interface)] UID pUID);
+        public virtual extern UID DestID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         extern UID IPCatRelationship.DestID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         /// <summary>
         /// The model and class version links are reachable only through these public methods, since
         /// no interface property for them is declared here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ICKBModelVersion get_CKBModelVersion();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_CKBModelVersion([In, MarshalAs(UnmanagedType.Interface)] ICKBModelVersion pipCKBModelVersion);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPCatClassVersion get_PCatClassVersion();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_PCatClassVersion([In, MarshalAs(UnmanagedType.Interface)] IPCatClassVersion pipPCatClassVersion);
+        public virtual extern ICKBModelVersion CKBModelVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern IPCatClassVersion PCatClassVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
     }
 }

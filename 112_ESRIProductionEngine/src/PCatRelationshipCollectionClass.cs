@@ -14,8 +14,10 @@ namespace ESRI.Production.Engine
         /// <summary>
         /// The count comes from the native collection on each call and is not cached.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         extern int IPCatRelationshipCollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// The valid range for lIndex is decided by the native collection.

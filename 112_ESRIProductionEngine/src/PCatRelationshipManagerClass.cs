@@ -23,10 +23,10 @@ namespace ESRI.Production.Engine
         /// SpecialName marks this as a property accessor; the string comes back as a BSTR that the
         /// marshaller converts and frees.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         /// <summary>
         /// Store and Cancel are a pair: Store persists pending changes, Cancel discards them.
@@ -74,15 +74,15 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Reinitialize();
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string LastMod
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
         /// <summary>
         /// Explicit implementations for ICDBRelationshipManager duplicate the public members so
@@ -285,18 +285,20 @@ namespace ESRI.Production.Engine
             get;
         }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern tagCDBVersionData get_Version();
+        public virtual extern tagCDBVersionData Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern bool get_IsEditable();
+        public virtual extern bool IsEditable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Clear();
@@ -317,5 +319,7 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern cdbUpgradeError Upgrade([In, MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

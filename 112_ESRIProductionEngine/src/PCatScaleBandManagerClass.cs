@@ -110,19 +110,20 @@ namespace ESRI.Production.Engine
 		/// SpecialName marks this as the property getter behind the Version, Name and ID style
 		/// properties, so it keeps the get_ prefix.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_ID();
+		public virtual extern string ID
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern tagCDBVersionData get_Version();
+		public virtual extern tagCDBVersionData Version
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
+		public virtual extern string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Store();
@@ -151,19 +152,20 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Reinitialize();
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_SolutionName();
+		public virtual extern string SolutionName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_LastMod();
+		public virtual extern string LastMod
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern bool get_IsEditable();
+		public virtual extern bool IsEditable
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)] get;
+		}
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Clear();
@@ -181,5 +183,7 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern cdbUpgradeError Upgrade([In][MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In][MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In][MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In][MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
 	}
 }

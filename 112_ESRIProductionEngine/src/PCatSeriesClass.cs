@@ -17,58 +17,68 @@ namespace ESRI.Production.Engine
 	public class PCatSeriesClass : IPCatSeries, IPCatEntry, ICDBNamedObject, ICDBObject, IProductEntry, PCatSeries
 	{
 		// Methods
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual UID get_ID();
+		public virtual extern UID ID
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 		/// <summary>
 		/// The SpecialName get_/set_ methods are the accessor form of the interface properties.
 		/// Each explicit interface property below binds to the same COM slot, so both spellings
 		/// reach one native implementation.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Creator();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_CreationDate();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Editor();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_LastMod();
+		public virtual extern string Creator
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string CreationDate
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string Editor
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string LastMod
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+		}
 		/// <summary>
 		/// Compares against any ICDBObject, not only series. The equality rule lives in the native
 		/// object.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool IsEqual([MarshalAs(UnmanagedType.Interface), In] ICDBObject pCDBObject);
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Name();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Alias();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual void set_Alias([MarshalAs(UnmanagedType.BStr), In] string sAlias);
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Description();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual void set_Description([MarshalAs(UnmanagedType.BStr), In] string sDescription);
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual IPCatEntry get_ParentEntry();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IPCatID get_PCatID();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual bool get_Visible();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual void set_Visible([In] bool bVisible);
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual ICKBFileCollection get_RelatedFiles();
+		public virtual extern string Name
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+		public virtual extern string Alias
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+			[param: MarshalAs(UnmanagedType.BStr)] set;
+		}
+		public virtual extern string Description
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] get;
+			[param: MarshalAs(UnmanagedType.BStr)] set;
+		}
+		public virtual extern IPCatEntry ParentEntry
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+		}
+		public virtual extern IPCatID PCatID
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+		}
+		public virtual extern bool Visible
+		{
+			get;
+			set;
+		}
+		public virtual extern ICKBFileCollection RelatedFiles
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 		/// <summary>
 		/// Both the user and the permission manager are passed as COM interfaces. The visibility
 		/// decision is made natively from them, apart from the plain Visible flag.
@@ -219,23 +229,24 @@ namespace ESRI.Production.Engine
 		// IPCatSeries
 		//
 
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IPCatClass get_ParentClass();
+		public virtual extern IPCatClass ParentClass
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 		/// <summary>
 		/// Series-specific members start here. The header above repeats "IPCatSeries" even though
 		/// the block before it also implements IPCatSeries members.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual IPCatEntryType get_SeriesType();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual void set_SeriesType([In, MarshalAs(UnmanagedType.Interface)] IPCatEntryType ipPCatEntryType);
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual ICKBFile get_TemplateMXD();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual void set_TemplateMXD([MarshalAs(UnmanagedType.Interface), In] ICKBFile ipCKBFile);
+		public virtual extern IPCatEntryType SeriesType
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+			[param: MarshalAs(UnmanagedType.Interface)] set;
+		}
+		public virtual extern ICKBFile TemplateMXD
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+			[param: MarshalAs(UnmanagedType.Interface)] set;
+		}
 		/// <summary>
 		/// Returns a new IPCatSeries under sNewName. The source series is not changed by the call
 		/// shape itself.
@@ -243,9 +254,10 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual IPCatSeries CopySeries([MarshalAs(UnmanagedType.BStr), In] string sNewName);
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual IPCatProductCollection get_RelatedProducts();
+		public virtual extern IPCatProductCollection RelatedProducts
+		{
+			[return: MarshalAs(UnmanagedType.Interface)] get;
+		}
 		/// <summary>
 		/// Two lookups for the same product set: one by UID and one by name string. Both return an
 		/// IPCatProduct interface.

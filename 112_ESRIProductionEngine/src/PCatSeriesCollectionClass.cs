@@ -14,8 +14,10 @@ namespace ESRI.Production.Engine
 	public class PCatSeriesCollectionClass : IPCatSeriesCollection, ICDBObjectCollection, IPCatEntryCollection, PCatSeriesCollection
 	{
 		// Methods
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public extern virtual int get_Count();
+		public virtual extern int Count
+		{
+			get;
+		}
 		/// <summary>
 		/// Entry and Item take the same index and differ only in the interface type returned: the
 		/// base IPCatEntry or the typed IPCatSeries.

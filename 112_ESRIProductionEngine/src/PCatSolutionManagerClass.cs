@@ -19,14 +19,18 @@ namespace ESRI.Production.Engine
         /// routes each call to the native object. Declaration order, signatures and marshalling
         /// must match the native layout, or calls land on the wrong slot.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        extern public virtual string get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        extern public virtual tagCDBVersionData get_Version();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        extern public virtual string get_Name();
+        public virtual extern string ID
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern tagCDBVersionData Version
+        {
+            get;
+        }
+        public virtual extern string Name
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void Store();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -58,17 +62,21 @@ namespace ESRI.Production.Engine
         extern public virtual void RemoveTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void Reinitialize();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        extern public virtual string get_SolutionName();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        extern public virtual string get_LastMod();
+        public virtual extern string SolutionName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Marshalled as a 4-byte BOOL; a nonzero native value reads as true.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        extern public virtual bool get_IsEditable();
+        public virtual extern bool IsEditable
+        {
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void Clear();
         /// <summary>
@@ -178,5 +186,7 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual cdbUpgradeError Upgrade([In, MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

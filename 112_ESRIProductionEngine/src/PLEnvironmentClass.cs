@@ -1,3 +1,5 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -270,5 +272,18 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IBSTRArray Cleanup([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+		public virtual extern bool IsEditable
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string LastMod
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [return: MarshalAs(UnmanagedType.BStr)]
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
 	}
 }

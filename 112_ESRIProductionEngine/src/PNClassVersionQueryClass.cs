@@ -20,24 +20,29 @@ namespace ESRI.Production.Engine
         /// the slot order of these declarations must follow the interface layout, so members should
         /// not be reordered.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ID();
+        public virtual extern UID ID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// BStr marshaling frees the native string after copying it into a managed string.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern string get_CreationDate();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string Creator
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string CreationDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Editor
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Comparison is done by the native object; equality of the managed wrappers is not used.
         /// </summary>

@@ -16,8 +16,10 @@ namespace ESRI.Production.Engine
         /// Count comes from the native collection; valid indexes for Item are presumed to run from
         /// zero to Count minus one.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            get;
+        }
 
         extern int IPNClassVersionQueryCollection.Count
         {

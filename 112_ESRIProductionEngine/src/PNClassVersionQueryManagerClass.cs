@@ -15,18 +15,22 @@ namespace ESRI.Production.Engine
     [ClassInterface(ClassInterfaceType.None), Guid("52E0749B-E62D-42C6-953A-406B62D5FAA7"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class PNClassVersionQueryManagerClass : PNClassVersionQueryManager, ICDBManager, ICDBUpgrade, IPNClassVersionQueryManager
     {
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Version data reported by the manager; Compare and Upgrade use tool version information
         /// to decide whether its tables need upgrading.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern tagCDBVersionData get_Version();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern string get_Name();
+        public virtual extern tagCDBVersionData Version
+        {
+            get;
+        }
+        public virtual extern string Name
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Store and Cancel commit or drop pending changes held by the native manager.
         /// </summary>
@@ -62,14 +66,18 @@ namespace ESRI.Production.Engine
         public virtual extern void RemoveTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reinitialize();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern bool get_IsEditable();
+        public virtual extern string SolutionName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern bool IsEditable
+        {
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Clear();
         /// <summary>
@@ -194,5 +202,7 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern IPNClassVersionQueryCollection GetClassVersionQueriesByTypes([In, MarshalAs(UnmanagedType.Interface)] IPCatEntryType ipSeriesType, [In, MarshalAs(UnmanagedType.Interface)] IPCatEntryType ipProductType, [In, MarshalAs(UnmanagedType.Interface)] IPCatEntryType ipInstanceType, [In, MarshalAs(UnmanagedType.Interface)] IPCatEntryType ipAOIType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

@@ -15,19 +15,29 @@ namespace ESRI.Production.Engine
         /// SpecialName getters back the ICDBObject properties; the explicit IPNExtractionExclusion
         /// members below route to the same native data.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.esriSystem.UID get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
+        public virtual extern ESRI.ArcGIS.esriSystem.UID ID
+        {
+            get;
+        }
+        public virtual extern string Creator
+        {
+            get;
+        }
         /// <summary>
         /// Dates come back as strings, not DateTime, so any parsing is left to the caller.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern string CreationDate
+        {
+            get;
+        }
+        public virtual extern string Editor
+        {
+            get;
+        }
+        public virtual extern string LastMod
+        {
+            get;
+        }
         /// <summary>
         /// Equality is decided natively from the ICDBObject passed in, not by managed reference
         /// comparison.

@@ -11,8 +11,10 @@ namespace ESRI.Production.Engine
     [ComImport, Guid("233D98FF-7F18-400B-B1E7-0C336E4C2EF7"), ClassInterface(ClassInterfaceType.None)]
     public class PNExtractionExclusionCollectionClass : PNExtractionExclusionCollection, ICDBObjectCollection, IPNExtractionExclusionCollection
     {
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            get;
+        }
         extern int IPNExtractionExclusionCollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Item takes an index whose valid range and base are enforced by the native collection;

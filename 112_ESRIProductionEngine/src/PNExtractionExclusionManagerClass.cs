@@ -65,14 +65,18 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Clear();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern bool get_IsEditable();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern bool IsEditable
+        {
+            get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string SolutionName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Reinitialize is declared here and again explicitly for IPNExtractionExclusionManager;
         /// the two names map to separate vtable entries.
@@ -127,9 +131,10 @@ namespace ESRI.Production.Engine
         /// get_ID is a SpecialName accessor, so C# sees it as the ID property of the implemented
         /// interfaces.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Explicit implementations are needed because IPNExtractionExclusionManager repeats
         /// members that ICDBManager and ICDBUpgrade also declare, and each interface keeps its own
@@ -141,8 +146,10 @@ namespace ESRI.Production.Engine
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern tagCDBVersionData get_Version();
+        public virtual extern tagCDBVersionData Version
+        {
+            get;
+        }
         /// <summary>
         /// Version comes back as the tagCDBVersionData struct, by value.
         /// </summary>
@@ -151,9 +158,10 @@ namespace ESRI.Production.Engine
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         extern string IPNExtractionExclusionManager.Name
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -201,5 +209,7 @@ namespace ESRI.Production.Engine
         }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPNExtractionExclusionManager.Clear();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 }

@@ -16,21 +16,26 @@ namespace ESRI.Production.Engine
         /// Public metadata accessors for ICDBObject; IPNQuery and IPNExtractionQuery re-declare the
         /// same properties, so each gets its own explicit block below.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern UID ID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern string Creator
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string CreationDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Editor
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         /// <summary>
         /// Each interface has its own vtable, so every re-declared property needs its own explicit
         /// extern even though the data is the same.

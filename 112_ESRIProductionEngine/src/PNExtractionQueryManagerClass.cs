@@ -227,5 +227,7 @@ namespace ESRI.Production.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void DeleteExtractionQueriesByClassVersionDataset([In, MarshalAs(UnmanagedType.Interface)] IPCatClassVersionDatasetRelationship ipCVDR);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
 	}
 }

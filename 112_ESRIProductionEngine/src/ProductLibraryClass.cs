@@ -1,3 +1,5 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -25,26 +27,32 @@ namespace ESRI.Production.Engine
         /// Each extern with InternalCall has no managed body; the call is routed through COM
         /// interop, and a failing HRESULT surfaces as a COMException.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductionComponentManager get_ComponentManager();
+        public virtual extern IProductionComponentManager ComponentManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// The owner name is marshalled as a BSTR. Keep the workspace reference alive for as long
         /// as this library uses it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Initialize([In, MarshalAs(UnmanagedType.BStr)] string sOwnerName, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace pWorkspace);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.Geodatabase.IWorkspace get_Workspace();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ICDBToolVersionManager get_ToolVersionManager();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Owner();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool get_Editable();
+        public virtual extern ESRI.ArcGIS.Geodatabase.IWorkspace Workspace
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern ICDBToolVersionManager ToolVersionManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern string Owner
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern bool Editable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         /// <summary>
         /// Returns the owner-qualified form of a table name. Pass it the bare name, not one that is
         /// already qualified.
@@ -59,17 +67,20 @@ namespace ESRI.Production.Engine
         public virtual extern ESRI.ArcGIS.Geodatabase.ITable OpenTable([In, MarshalAs(UnmanagedType.BStr)] string sTableName);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern tagCDBVersionData get_EnvironmentVersion();
+        public virtual extern tagCDBVersionData EnvironmentVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IProductComponent FindComponentByCLSID([In, MarshalAs(UnmanagedType.BStr)] string sComponentCLSID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IProductComponent FindComponentByName([In, MarshalAs(UnmanagedType.BStr)] string sComponentName);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IFrameworkExtension get_Extension();
+        public virtual extern IFrameworkExtension Extension
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// Returns a string array built by the native side. The track-cancel argument lets a caller
         /// stop the operation part way through.
@@ -97,20 +108,23 @@ namespace ESRI.Production.Engine
         public virtual extern void UpgradeWorkspace([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrOwner, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPMessages ipGPMessages, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveWorkspace([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrOwner, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPMessages ipGPMessages, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ICDBObject get_CurrentCDBEntry();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_CurrentCDBEntry([In, MarshalAs(UnmanagedType.Interface)] ICDBObject pipCurrentCDBObject);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductLibraryEventManager get_ProductLibraryEventManager();
+        public virtual extern ICDBObject CurrentCDBEntry
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern IProductLibraryEventManager ProductLibraryEventManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// Write-only property from IPLTSSuppressEvents. It takes a plain bool, with no marshalling
         /// attribute.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_SuppressEvents([In] bool p0);
+        public virtual extern bool SuppressEvents
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
         /// <summary>
         /// The upgrade count comes back through the out parameter. The return value is the
         /// comparison outcome only.
@@ -122,6 +136,20 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern cdbUpgradeError Upgrade([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+        extern void IProductEnvironment.Save();
+        extern void IProductLibrary.Save();
+        public virtual extern event IPLEvents_OnPLWorkspaceChangedEventHandler OnPLWorkspaceChanged;
+        public virtual extern ICDRModelVersion ActiveModelVersion {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
     }
 
 }

@@ -19,25 +19,26 @@ namespace ESRI.Production.Engine
         /// The ID and parent ID are esriSystem UID objects passed by interface, so a UID read from
         /// here and then changed affects whatever holds that same reference.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.esriSystem.UID get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ID([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID ipItemID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Name([In, MarshalAs(UnmanagedType.BStr)] string strName);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern productionObjectType get_Type();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Type([In] productionObjectType enumType);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.esriSystem.UID get_ParentID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ParentID([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID ipParentID);
+        public virtual extern ESRI.ArcGIS.esriSystem.UID ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        public virtual extern productionObjectType Type
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+        public virtual extern ESRI.ArcGIS.esriSystem.UID ParentID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         /// <summary>
         /// Sets all four fields in one call, in the same order as the individual setters.
         /// </summary>

@@ -21,8 +21,10 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ICDBManager Item([In] int lItem);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Add([In, MarshalAs(UnmanagedType.Interface)] ICDBManager pCDBManager);
         /// <summary>

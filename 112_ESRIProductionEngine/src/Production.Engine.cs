@@ -22,12 +22,18 @@ namespace ESRI.Production.Engine
         /// properties. COM calls them in vtable order, so members must not be reordered, renamed or
         /// removed, or calls will reach the wrong native slot.
         /// </summary>
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern tagCDBVersionData get_Version();
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string ID
+        {
+            get;
+        }
+        public virtual extern tagCDBVersionData Version
+        {
+            get;
+        }
+        public virtual extern string Name
+        {
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Store();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -51,8 +57,10 @@ namespace ESRI.Production.Engine
         public virtual extern void RemoveTables([MarshalAs(UnmanagedType.Interface), In] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Reinitialize();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_SolutionName();
+        public virtual extern string SolutionName
+        {
+            get;
+        }
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("5B429DEF-BAC5-4C50-AECA-64ED172AFED4")]
@@ -91,46 +99,49 @@ namespace ESRI.Production.Engine
     [ComImport, Guid("B52C9F59-EEB3-4CCD-B6D1-2F031B92E57C"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class GPTrackCancelClass : GPTrackCancel, ITrackCancel, IGPTrackCancel
     {
-        /// <summary>
-        /// CheckTime and StartTimer take their interval in milliseconds, for example 500 for half a
-        /// second.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_CheckTime([In] int Milliseconds);
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_CheckTime();
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Progressor([MarshalAs(UnmanagedType.Interface), In] IProgressor Progressor);
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProgressor get_Progressor();
+        public virtual extern int CheckTime
+        {
+            get;
+            set;
+        }
+        public virtual extern IProgressor Progressor
+        {
+            get;
+            [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Continue();
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ProcessMessages([In] bool ProcessMessages);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern bool get_ProcessMessages();
+        public virtual extern bool ProcessMessages
+        {
+            get;
+            set;
+        }
         /// <summary>
         /// hWnd is passed as a 32-bit int. A 64-bit process could pass a window handle that does
         /// not fit in this signature.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void StartTimer([In] int hWnd, [In] int Milliseconds);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern bool get_TimerFired();
+        public virtual extern bool TimerFired
+        {
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void StopTimer();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern bool get_CancelOnClick();
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_CancelOnClick([In] bool pCancelOnClick);
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool get_CancelOnKeyPress();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_CancelOnKeyPress([In] bool pCancelOnKeyPress);
+        public virtual extern bool CancelOnClick
+        {
+            get;
+            set;
+        }
+        public virtual extern bool CancelOnKeyPress
+        {
+            get;
+            set;
+        }
         /// <summary>
         /// These explicit implementations serve callers that hold an IGPTrackCancel reference. The
         /// public virtual members above serve callers that hold the class or an ITrackCancel

@@ -28,18 +28,22 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Shutdown();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductLibrary get_ProductLibrary();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductionDatabase get_DataRepository();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductionDataManager get_ProductionDataManager();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductionAppProperties get_ApplicationProperties();
+        public virtual extern IProductLibrary ProductLibrary
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern IProductionDatabase DataRepository
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern IProductionDataManager ProductionDataManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern IProductionAppProperties ApplicationProperties
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// Three lookups for the same production database: by workspace name, by open workspace, or
         /// by workspace together with an owner, for when a workspace holds more than one owner's

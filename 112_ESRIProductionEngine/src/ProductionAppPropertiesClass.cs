@@ -17,26 +17,30 @@ namespace ESRI.Production.Engine
         IProductionAppProperties, 
         IProductionAppPropertiesAdmin 
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductLibraryObjectInfo get_CurrentItem();
+        public virtual extern IProductLibraryObjectInfo CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// The current product is identified by UID. IsProductOpen takes the same UID type for its
         /// check.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.esriSystem.UID get_CurrentProductID();
+        public virtual extern ESRI.ArcGIS.esriSystem.UID CurrentProductID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// The path is returned as a BSTR and copied into a managed string.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CurrentProductPath();
+        public virtual extern string CurrentProductPath
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsProductOpen([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID ipProductID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IProductionDataWorkspace get_CurrentDataWorkspace();
+        public virtual extern IProductionDataWorkspace CurrentDataWorkspace
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
     }
 }

@@ -13,47 +13,58 @@ namespace ESRI.Production.Engine
   [ComImport]
   public class ProductionDataWorkspaceClass : IProductionDataWorkspace, ProductionDataWorkspace
   {
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    [return: MarshalAsAttribute(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
+    public virtual extern string Name
+    {
+        [return: MarshalAsAttribute(UnmanagedType.BStr)] get;
+    }
 
     /// <summary>
     /// Returned as a 32-bit int; SortByRefCount on the collection orders workspaces by this value.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    public virtual extern int get_RefCount();
+    public virtual extern int RefCount
+    {
+        get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    public virtual extern productionDataWorkspaceType get_WorkspaceType();
+    public virtual extern productionDataWorkspaceType WorkspaceType
+    {
+        get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    [return: MarshalAsAttribute(UnmanagedType.Interface)]
-    public virtual extern IWorkspaceName get_WorkspaceName();
+    public virtual extern IWorkspaceName WorkspaceName
+    {
+        [return: MarshalAsAttribute(UnmanagedType.Interface)] get;
+    }
 
     /// <summary>
     /// Returns the live IWorkspace, while get_WorkspaceName returns its name object, which is the
     /// form UpdateDataWorkspace on the data manager takes.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    [return: MarshalAsAttribute(UnmanagedType.Interface)]
-    public virtual extern IWorkspace get_Workspace();
+    public virtual extern IWorkspace Workspace
+    {
+        [return: MarshalAsAttribute(UnmanagedType.Interface)] get;
+    }
 
     /// <summary>
     /// Owner pairs with the owner string used by the data manager's owner-based add, remove and
     /// lookup calls.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    [return: MarshalAsAttribute(UnmanagedType.BStr)]
-    public virtual extern string get_Owner();
+    public virtual extern string Owner
+    {
+        [return: MarshalAsAttribute(UnmanagedType.BStr)] get;
+    }
 
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    public virtual extern bool get_IsPersistent();
+    public virtual extern bool IsPersistent
+    {
+        get;
+    }
 
     /// <summary>
     /// Returned as a COM string array, read through IBSTRArray.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    [return: MarshalAsAttribute(UnmanagedType.Interface)]
-    public virtual extern IBSTRArray get_SupportedSolutions();
+    public virtual extern IBSTRArray SupportedSolutions
+    {
+        [return: MarshalAsAttribute(UnmanagedType.Interface)] get;
+    }
   }
 }

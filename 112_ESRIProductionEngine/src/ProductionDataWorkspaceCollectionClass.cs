@@ -13,8 +13,10 @@ namespace ESRI.Production.Engine
   [ClassInterface(ClassInterfaceType.None)]
   public class ProductionDataWorkspaceCollectionClass : IProductionDataWorkspaceCollection, ProductionDataWorkspaceCollection
   {
-    [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-    public virtual extern int get_Count();
+    public virtual extern int Count
+    {
+        get;
+    }
     /// <summary>
     /// Index is a 32-bit value passed unchecked to the engine; use get_Count for the upper bound.
     /// </summary>

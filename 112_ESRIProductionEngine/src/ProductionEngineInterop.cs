@@ -54,6 +54,8 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Initialize([In, MarshalAs(UnmanagedType.Interface)] IProductLibrary ipProductLibrary, [In, MarshalAs(UnmanagedType.Interface)] IPCatInfoExtension ipPCatInfoExtension, [In, MarshalAs(UnmanagedType.Interface)] IPCatProductCollection ipProductCollection, [MarshalAs(UnmanagedType.BStr), In] string bstrCheckoutLocation, [In] bool vblnOverWrite);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IMVPCommand.Initialize([In, MarshalAs(UnmanagedType.Interface)] IProductLibrary ipProductLibrary, [MarshalAs(UnmanagedType.Interface), In] IPCatInfoExtension ipPCatInfoExtension, [MarshalAs(UnmanagedType.Interface), In] IPCatProductCollection ipPCatProduct, [In] productionCheckinResolveOptions enumResolveConflicts, [MarshalAs(UnmanagedType.BStr), In] string bstrComment, [In] bool blnOverWriteVersion, [In] bool blnKeepCheckedOut, [In] bool blnKeepLocalCopy);
     }
 
     /// <summary>
@@ -111,42 +113,47 @@ namespace ESRI.Production.Engine
         /// SpecialName marks these as property accessors, so languages that read metadata see
         /// properties rather than methods; removing it changes how callers bind.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern UID ID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern string Creator
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string CreationDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Editor
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsEqual([MarshalAs(UnmanagedType.Interface), In] ICDBObject pCDBObject);
         /// <summary>
         /// ToolID, OriginID and DestID are read-write UIDs naming the tool and the two ends of the
         /// relationship; the setters take a UID interface, not a Guid struct.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ToolID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_ToolID([MarshalAs(UnmanagedType.Interface), In] UID pUID);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_OriginID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_OriginID([MarshalAs(UnmanagedType.Interface), In] UID pUID);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_DestID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_DestID([MarshalAs(UnmanagedType.Interface), In] UID pUID);
+        public virtual extern UID ToolID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+            [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern UID OriginID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+            [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
+        public virtual extern UID DestID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+            [param: MarshalAs(UnmanagedType.Interface)] set;
+        }
     }
 
    /// <summary>
@@ -161,8 +168,10 @@ namespace ESRI.Production.Engine
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            get;
+        }
         /// <summary>
         /// Item takes an int index; its base and the behaviour out of range are set by native code,
         /// and an out-of-range failure shows up as a COMException.
@@ -289,37 +298,43 @@ namespace ESRI.Production.Engine
         }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool ICDBToolVersion.IsEqual([MarshalAs(UnmanagedType.Interface), In] ICDBObject pCDBObject);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ID();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Creator();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CreationDate();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Editor();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_LastMod();
+        public virtual extern UID ID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+        public virtual extern string Creator
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string CreationDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string Editor
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        public virtual extern string LastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsEqual([MarshalAs(UnmanagedType.Interface), In] ICDBObject pCDBObject);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern tagCDBVersionData get_Version();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_Version([In] tagCDBVersionData tCDBVersionData);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_VersionDate();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_VersionDate([MarshalAs(UnmanagedType.BStr), In] string sVersionDate);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Comment();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_Comment([MarshalAs(UnmanagedType.BStr), In] string sComment);
+        public virtual extern tagCDBVersionData Version
+        {
+            get;
+            set;
+        }
+        public virtual extern string VersionDate
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        public virtual extern string Comment
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern cdbVOCompare CompareToVersion([MarshalAs(UnmanagedType.Interface), In] ICDBVersion pCDBVersion);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -327,34 +342,35 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetVersionString();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern UID get_ToolID();
+        public virtual extern UID ToolID
+        {
+            [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
         /// <summary>
         /// ToolLastMod is kept separately from the version's own LastMod, which is read-only, and
         /// it can be set.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ToolLastMod();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_ToolLastMod([In, MarshalAs(UnmanagedType.BStr)] string sLastMod);
+        public virtual extern string ToolLastMod
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
         /// <summary>
         /// CompareTo takes an ICDBToolVersion, while CompareToVersion takes the wider ICDBVersion;
         /// the two are separate native entries.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern cdbVOCompare CompareTo([MarshalAs(UnmanagedType.Interface), In] ICDBToolVersion pCDBToolVersion);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ComponentName();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_ComponentName([MarshalAs(UnmanagedType.BStr), In] string strComponentName);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Extension();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_Extension([In, MarshalAs(UnmanagedType.BStr)] string strExtension);
+        public virtual extern string ComponentName
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        public virtual extern string Extension
+        {
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
     }
 
     /// <summary>
@@ -369,8 +385,10 @@ namespace ESRI.Production.Engine
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern int get_Count();
+        public virtual extern int Count
+        {
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ICDBToolVersion Item([In] int lIndex);

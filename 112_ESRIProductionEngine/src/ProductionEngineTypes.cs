@@ -412,6 +412,23 @@ namespace ESRI.Production.Engine
         productionDPCurrentUserArcGISSettingsDir = 26,
         productionDPWorkflowManagerInstallDir = 27,
         productionDPArcGISServerInstallDir = 28,
+        // Names the parts built on this engine (077, 078, 080, 082) pass; written from those callers.
+        AllUsersTemplatesDir = 29,
+        ELEMENT_METADATA_XML_FOLDER = 30,
+        XMLSupportDotDat = 31,
+        commonApplicationData = 32,
+        corporateExternalProductionsPath = 33,
+        dotnet = 34,
+        gisIinstallationDirectory = 35,
+        localMixedExternalProductionsPath = 36,
+        pdpDefaultTools = 37,
+        pdpResources = 38,
+        prodDefaultBinDirEsri = 39,
+        productionAppDirectory = 40,
+        productionDirPath_RevData = 41,
+        productionDirectory = 42,
+        productionDirectoryConfig = 43,
+        productionDirectoryPathJavaLooksModelConfigurationFiles = 44,
     }
 
     [Guid("8ECFE137-452E-4E96-8527-6E84AC96DBD4")]

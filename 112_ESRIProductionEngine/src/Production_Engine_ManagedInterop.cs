@@ -82,7 +82,7 @@ namespace ESRI.Production.Engine {
   /// <summary>
   /// Provides support for event handling that uses a delegate
   /// </summary>
-  internal sealed class IProductionDataEvents_EventProvider: IProductionDataEvents_Event, IDisposable
+  internal sealed partial class IProductionDataEvents_EventProvider: IProductionDataEvents_Event, IDisposable
   {
     private WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -536,7 +536,7 @@ namespace ESRI.Production.Engine {
   /// <summary>
   /// Provides support for event handling that uses a delegate
   /// </summary>
-  internal sealed class IProductionInfoExtensionEvents_EventProvider: IProductionInfoExtensionEvents_Event, IDisposable
+  internal sealed partial class IProductionInfoExtensionEvents_EventProvider: IProductionInfoExtensionEvents_Event, IDisposable
   {
     private WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -686,7 +686,7 @@ namespace ESRI.Production.Engine {
   /// <summary>
   /// Provides support for event handling that uses a delegate
   /// </summary>
-  internal sealed class IFBEnvironmentEvents_EventProvider: IFBEnvironmentEvents_Event, IDisposable
+  internal sealed partial class IFBEnvironmentEvents_EventProvider: IFBEnvironmentEvents_Event, IDisposable
   {
     private WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;

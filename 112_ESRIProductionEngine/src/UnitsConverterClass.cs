@@ -1,3 +1,5 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -25,5 +27,8 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Initialize([In] [MarshalAs(UnmanagedType.Interface)] IUnitConversionsCollection ipUnitConversionsCollection, [In] int lDefaultConversionID);
+		[DispId(4)]
+		extern void IUnitsConverter.Initialize([In][MarshalAs(UnmanagedType.Interface)]UnitConversionsCollection ipUnitConversionsCollection,
+		                [In]int lDefaultConversionID);
 	}
 }

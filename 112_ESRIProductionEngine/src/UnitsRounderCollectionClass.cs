@@ -1,3 +1,5 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -29,5 +31,7 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IUnitsRounder FindRounder([In] int lID);
+		[DispId(1)]
+		extern void IUnitsRounderCollection.Add([In]int lID, [In][MarshalAs(UnmanagedType.Interface)] UnitsRounder ipRounder);
 	}
 }

@@ -1,3 +1,6 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -123,5 +126,49 @@ namespace ESRI.PLTS.Framework.COM
 		extern cdbVOCompare ICKBToolVersion.CompareToVersionData([In] tagCDBVersionData tCDBVersionData);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern cdbVOCompare CompareTo([In][MarshalAs(UnmanagedType.Interface)] ICKBToolVersion pCKBToolVersion);
+		[DispId(1610678274)]
+		public virtual extern string CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678273)]
+		public virtual extern string Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678275)]
+		public virtual extern string Editor { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610678272)]
+		public virtual extern UID ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(1610678276)]
+		public virtual extern string LastMod { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610743812)]
+		public virtual extern string Comment
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [return: MarshalAs(UnmanagedType.BStr)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [param: In]
+		    [param: MarshalAs(UnmanagedType.BStr)]
+		    set;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string GetVersionString();
+		[DispId(1610743808)]
+		public virtual extern ESRI.Production.Engine.tagCDBVersionData Version
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [param: In]
+		    set;
+		}
+		[DispId(1610743810)]
+		public virtual extern string VersionDate
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [return: MarshalAs(UnmanagedType.BStr)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [param: In]
+		    [param: MarshalAs(UnmanagedType.BStr)]
+		    set;
+		}
 	}
 }

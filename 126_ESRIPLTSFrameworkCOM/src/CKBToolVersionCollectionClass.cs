@@ -1,3 +1,6 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -20,5 +23,11 @@ namespace ESRI.PLTS.Framework.COM
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ICKBToolVersion Item([In] int lIndex);
+		[DispId(1610678272)]
+		public virtual extern int Count
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

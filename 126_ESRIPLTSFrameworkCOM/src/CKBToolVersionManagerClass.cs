@@ -1,3 +1,6 @@
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -44,5 +47,41 @@ namespace ESRI.PLTS.Framework.COM
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void UpdateToolVersion([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID pToolID, [In] tagCDBVersionData tNewVersionData);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CreateTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string ID
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Initialize([In, MarshalAs(UnmanagedType.Interface)] IProductEnvironment pProductEnvironment);
+		public virtual extern string Name
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Refresh([In] bool bRecycle);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Reinitialize();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void RemoveTables([MarshalAs(UnmanagedType.Interface), In] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Shutdown();
+		public virtual extern string SolutionName
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void UpgradeTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [MarshalAs(UnmanagedType.BStr), In] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern tagCDBVersionData Version
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Clear();
+		[DispId(0x60020001)]
+		public virtual extern bool IsEditable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x60020000)]
+		public virtual extern string LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -1,3 +1,7 @@
+using System.Runtime.CompilerServices;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.InteropServices;
 
@@ -163,6 +167,34 @@ namespace ESRI.PLTS.Framework.COM
 		/// so callers must check it.
 		/// </summary>
 		public extern virtual cdbUpgradeError Upgrade([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.Geodatabase.IWorkspace pCKBWorkspace, [MarshalAs(UnmanagedType.Interface), In] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CreateTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string ID
+		{
+		    get;
+		}
+		public virtual extern string Name
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Reinitialize();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void RemoveTables([MarshalAs(UnmanagedType.Interface), In] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string SolutionName
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void UpgradeTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [MarshalAs(UnmanagedType.BStr), In] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern tagCDBVersionData Version
+		{
+		    get;
+		}
+		[DispId(0x60020001)]
+		public virtual extern bool IsEditable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x60020000)]
+		public virtual extern string LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -265,6 +297,22 @@ namespace ESRI.PLTS.Framework.COM
 			[param: MarshalAs(UnmanagedType.BStr), In]
 			set;
 		}
+		[DispId(1610678274)]
+		public virtual extern string CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678273)]
+		public virtual extern string Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678275)]
+		public virtual extern string Editor { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610678272)]
+		public virtual extern UID ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(1610678276)]
+		public virtual extern string LastMod { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x60020001)]
+		public virtual extern string Alias { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(0x60020003)]
+		public virtual extern string Description { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(0x60020000)]
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -284,6 +332,12 @@ namespace ESRI.PLTS.Framework.COM
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual IMTMaskingRule Item([In] int lIndex);
+		[DispId(1610678272)]
+		public virtual extern int Count
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 
 	/// <summary>
@@ -365,5 +419,33 @@ namespace ESRI.PLTS.Framework.COM
 		public extern virtual cdbVOCompare Compare([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.Geodatabase.IWorkspace pCKBWorkspace, [MarshalAs(UnmanagedType.Interface), In] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, out uint iUpgradeCount);
 
 		public extern virtual cdbUpgradeError Upgrade([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.Geodatabase.IWorkspace pCKBWorkspace, [MarshalAs(UnmanagedType.Interface), In] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CreateTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string ID
+		{
+		    get;
+		}
+		public virtual extern string Name
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Reinitialize();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void RemoveTables([MarshalAs(UnmanagedType.Interface), In] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string SolutionName
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void UpgradeTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [MarshalAs(UnmanagedType.BStr), In] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern tagCDBVersionData Version
+		{
+		    get;
+		}
+		[DispId(0x60020001)]
+		public virtual extern bool IsEditable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x60020000)]
+		public virtual extern string LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

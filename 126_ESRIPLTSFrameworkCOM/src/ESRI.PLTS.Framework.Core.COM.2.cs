@@ -1,5 +1,9 @@
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.esriSystem;
 namespace ESRI.PLTS.Framework.COM
 {
+    using ESRI.Production.Engine;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
@@ -260,6 +264,46 @@ namespace ESRI.PLTS.Framework.COM
         extern pcatEntryCompare IPCatAOI.CompareTo([In, MarshalAs(UnmanagedType.Interface)] IPCatEntry ipPCatEntry);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IPCatAOI CopyAOI([In, MarshalAs(UnmanagedType.BStr)] string sNewName);
+        [DispId(1610678274)]
+        public virtual extern string CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(1610678273)]
+        public virtual extern string Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(1610678275)]
+        public virtual extern string Editor { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610678272)]
+        public virtual extern UID ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(1610678276)]
+        public virtual extern string LastMod { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x60020001)]
+        public virtual extern string Alias { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x60020003)]
+        public virtual extern string Description { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x60020000)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(1610809345)]
+        public virtual extern IPCatID PCatID { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(1610809344)]
+        public virtual extern IPCatEntry ParentEntry { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(1610809348)]
+        public virtual extern ESRI.Production.Engine.ICKBFileCollection RelatedFiles { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(1610809346)]
+        public virtual extern bool Visible { get; [param: In] set; }
+        [DispId(0x6009000e)]
+        public virtual extern IPCatEntryType AOIType { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(0x6009000c)]
+        public virtual extern double CompilationScale { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(0x60090008)]
+        public virtual extern double MapScale { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(0x60090000)]
+        public virtual extern IPCatInstance ParentInstance { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x6009000a)]
+        public virtual extern double ReferenceScale { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(0x60090006)]
+        public virtual extern IGeometry Shape { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(0x60090004)]
+        public virtual extern bool UseData { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(0x60090002)]
+        public virtual extern bool Verified { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
     }
 
     /// <summary>
@@ -284,5 +328,7 @@ namespace ESRI.PLTS.Framework.COM
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IPCatAOI Item([In] int lIndex);
+        [DispId(1610678272)]
+        public virtual extern int Count { get; }
     }
 }

@@ -1,3 +1,4 @@
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -10,6 +11,7 @@ using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.ArcGIS.esriSystem;
 namespace ESRI.PLTS.Framework.COM
 {
+#if OTHER_VERSION_OF_095_112
 	/// <summary>
 	/// FCanCreate marks this coclass as creatable, so "new PNClassVersionQueryClass()" creates the
 	/// native object through COM; the GUID must match the registered native class.
@@ -130,7 +132,9 @@ namespace ESRI.PLTS.Framework.COM
 			set;
 		}
 	}
+#endif
 
+#if OTHER_VERSION_OF_095_112
 	[Guid("35D18023-8080-4E1E-BCD4-B8B0B999FBAF"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
 	public class PNClassVersionQueryCollectionClass : PNClassVersionQueryCollection, ICDBObjectCollection, IPNClassVersionQueryCollection
 	{
@@ -148,7 +152,9 @@ namespace ESRI.PLTS.Framework.COM
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IPNClassVersionQuery Item([In] int lIndex);
 	}
+#endif
 
+#if OTHER_VERSION_OF_095_112
 	/// <summary>
 	/// This manager exposes ICDBManager and ICDBUpgrade as public virtual members, while the same
 	/// names on IPNClassVersionQueryManager are implemented explicitly; both routes are separate
@@ -287,6 +293,7 @@ namespace ESRI.PLTS.Framework.COM
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IPNClassVersionQueryCollection GetClassVersionQueriesByTypes([MarshalAs(UnmanagedType.Interface), In] IPCatEntryType ipSeriesType, [MarshalAs(UnmanagedType.Interface), In] IPCatEntryType ipProductType, [MarshalAs(UnmanagedType.Interface), In] IPCatEntryType ipInstanceType, [MarshalAs(UnmanagedType.Interface), In] IPCatEntryType ipAOIType);
 	}
+#endif
 
 	/// <summary>
 	/// Unlike the class-version types, this coclass has no FCanCreate flag, so it cannot be built
@@ -336,6 +343,16 @@ namespace ESRI.PLTS.Framework.COM
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern bool IPNCustomObject.IsEqual([MarshalAs(UnmanagedType.Interface), In] ICDBObject pCDBObject);
+		[DispId(1610678274)]
+		public virtual extern string CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678273)]
+		public virtual extern string Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678275)]
+		public virtual extern string Editor { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610678272)]
+		public virtual extern UID ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(1610678276)]
+		public virtual extern string LastMod { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>
@@ -353,6 +370,12 @@ namespace ESRI.PLTS.Framework.COM
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IPNCustomObject Item([In] int i);
+		[DispId(1610678272)]
+		public virtual extern int Count
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 
 	/// <summary>
@@ -465,5 +488,33 @@ namespace ESRI.PLTS.Framework.COM
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void DeleteCustomObjectByClass([MarshalAs(UnmanagedType.Interface), In] IPCatClass ipPCatClass);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CreateTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string ID
+		{
+		    get;
+		}
+		public virtual extern string Name
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Reinitialize();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void RemoveTables([MarshalAs(UnmanagedType.Interface), In] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string SolutionName
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void UpgradeTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [MarshalAs(UnmanagedType.BStr), In] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern tagCDBVersionData Version
+		{
+		    get;
+		}
+		[DispId(0x60020001)]
+		public virtual extern bool IsEditable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x60020000)]
+		public virtual extern string LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

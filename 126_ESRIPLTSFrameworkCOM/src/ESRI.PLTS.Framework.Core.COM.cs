@@ -1,3 +1,4 @@
+using ESRI.Production.Engine;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using System;
@@ -106,7 +107,7 @@ namespace ESRI.PLTS.Framework.COM
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1)]
-		public virtual extern void AddMapping([In][MarshalAs(UnmanagedType.Interface)] Mapping ipMapping);
+		public virtual extern void AddMapping([In][MarshalAs(UnmanagedType.Interface)] IMapping ipMapping);
 	}
 
 	/// <summary>
@@ -166,6 +167,16 @@ namespace ESRI.PLTS.Framework.COM
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern bool IMLEntry.IsEqual([In][MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
+		[DispId(1610678274)]
+		public virtual extern string CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678273)]
+		public virtual extern string Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678275)]
+		public virtual extern string Editor { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610678272)]
+		public virtual extern UID ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(1610678276)]
+		public virtual extern string LastMod { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	[ComImport]
@@ -186,6 +197,12 @@ namespace ESRI.PLTS.Framework.COM
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IMLEntry Item([In] int lIndex);
+		[DispId(1610678272)]
+		public virtual extern int Count
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 
 	/// <summary>
@@ -303,6 +320,34 @@ namespace ESRI.PLTS.Framework.COM
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern cdbUpgradeError Upgrade([In][MarshalAs(UnmanagedType.Interface)] IWorkspace pCKBWorkspace, [In][MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [In][MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void CreateTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string ID
+		{
+		    get;
+		}
+		public virtual extern string Name
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Reinitialize();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void RemoveTables([MarshalAs(UnmanagedType.Interface), In] IProductionWorkspace ipProductionWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern string SolutionName
+		{
+		    get;
+		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void UpgradeTables([In, MarshalAs(UnmanagedType.Interface)] IProductionWorkspace ipProductionWorkspace, [MarshalAs(UnmanagedType.BStr), In] string bstrConfigKeywords, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipGPMessages);
+		public virtual extern tagCDBVersionData Version
+		{
+		    get;
+		}
+		[DispId(0x60020001)]
+		public virtual extern bool IsEditable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x60020000)]
+		public virtual extern string LastMod { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -429,6 +474,49 @@ namespace ESRI.PLTS.Framework.COM
 			[param: MarshalAs(UnmanagedType.Interface)]
 			set;
 		}
+		[DispId(1610678274)]
+		public virtual extern string CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678273)]
+		public virtual extern string Creator { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(1610678275)]
+		public virtual extern string Editor { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610678272)]
+		public virtual extern UID ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(1610678276)]
+		public virtual extern string LastMod { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(1610743812)]
+		public virtual extern UID DestID
+		{
+		    [return: MarshalAs(UnmanagedType.Interface)]
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [param: In]
+		    [param: MarshalAs(UnmanagedType.Interface)]
+		    set;
+		}
+		[DispId(1610743810)]
+		public virtual extern UID OriginID
+		{
+		    [return: MarshalAs(UnmanagedType.Interface)]
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [param: In]
+		    [param: MarshalAs(UnmanagedType.Interface)]
+		    set;
+		}
+		[DispId(1610743808)]
+		public virtual extern UID ToolID
+		{
+		    [return: MarshalAs(UnmanagedType.Interface)]
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    [param: In]
+		    [param: MarshalAs(UnmanagedType.Interface)]
+		    set;
+		}
 	}
 
 	/// <summary>
@@ -448,5 +536,11 @@ namespace ESRI.PLTS.Framework.COM
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IMLRelationship Item([In] int lIndex);
+		[DispId(1610678272)]
+		public virtual extern int Count
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

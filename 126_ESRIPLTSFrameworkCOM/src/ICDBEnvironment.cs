@@ -1,4 +1,5 @@
 using ESRI.ArcGIS.Geodatabase;
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;

@@ -1,3 +1,4 @@
+using ESRI.Production.Engine;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -399,50 +400,6 @@ namespace ESRI.PLTS.Framework.COM
         }
 
 
-        /// <summary>
-        /// This interface inherits from IComponent but does not declare that interface's members
-        /// again. Only the seven methods shown here are bound, in order, to the vtable slots that
-        /// follow the inherited interface.
-        /// </summary>
-        [System.Runtime.InteropServices.ComImport()]
-        [System.Runtime.InteropServices.GuidAttribute("6058310F-A574-459B-A08C-2DB0E8E61E19")]
-        [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(384)))]
-        [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-        public interface IEnvironment : IComponent {
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void Store();
-
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void Cancel();
-
-                /// <summary>
-                /// Initialize receives the product environment. Store, Cancel and Shutdown come
-                /// before it in the vtable.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void Initialize([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IProductEnvironment pProductEnvironment);
-
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void Shutdown();
-
-                /// <summary>
-                /// bRecycle is marshalled as a bool using the default rules for COM interfaces.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void Refresh([System.Runtime.InteropServices.InAttribute()] bool bRecycle);
-
-                /// <summary>
-                /// The CLSID is passed as a string, not as a Guid. The caller must format it in the
-                /// form the native side expects.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-                IComponent FindComponentByCLSID([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sComponentCLSID);
-
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-                IComponent FindComponentByName([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sComponentName);
-        }
 
     /// <summary>
     /// This interface contains implementation specific details and adds error information to the error collection.
@@ -484,22 +441,6 @@ namespace ESRI.PLTS.Framework.COM
                 void SaveToFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string FilePath);
         }
 
-    /// <summary>
-    /// This interface defines an extension array.
-    /// </summary>
-        [System.Runtime.InteropServices.ComImport()]
-        [System.Runtime.InteropServices.GuidAttribute("BD575850-A89C-4673-AE11-A83DFA4EFA17")]
-        [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
-        [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-        public interface IExtensionArray
-        {
-                /// <summary>
-                /// TypeLibType 256 marks this interface as OLE Automation-compatible only. Unlike
-                /// its neighbours, it is not flagged non-extensible.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void AddExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IExtension ipExtension);
-        }
 
     /// <summary>
     /// This interface represents a feature class array.
@@ -660,57 +601,6 @@ namespace ESRI.PLTS.Framework.COM
                 }
         }
 
-        /// <summary>
-        /// There is no InterfaceType attribute here, so the interface is dual. TypeLibType 4288 is
-        /// dispatchable, dual and non-extensible. Late-bound callers use the explicit DispIds 2, 3
-        /// and 4.
-        /// </summary>
-        [System.Runtime.InteropServices.ComImport()]
-        [System.Runtime.InteropServices.GuidAttribute("0777D800-9329-4078-9E1C-3636674DE6AF")]
-        [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
-        public interface IFieldToConversionMappingCollection {
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                [System.Runtime.InteropServices.DispIdAttribute(2)]
-                void Add([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.PLTS.Framework.COM.IFieldToConversionMapping ipFieldToConversionMapping);
 
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                [System.Runtime.InteropServices.DispIdAttribute(3)]
-                [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-                ESRI.PLTS.Framework.COM.IFieldToConversionMapping Item([System.Runtime.InteropServices.InAttribute()] int lIndex);
-
-                /// <summary>
-                /// The result is another collection of the same type, not a single mapping. More
-                /// than one mapping can match the same source field name.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                [System.Runtime.InteropServices.DispIdAttribute(4)]
-                [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-                ESRI.PLTS.Framework.COM.IFieldToConversionMappingCollection FindBySourceFieldName([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sFieldName);
-        }
-
-    /// <summary>
-    /// Persist dynamic properties for an object.
-    /// </summary>
-        [System.Runtime.InteropServices.GuidAttribute("9D7C32F1-B679-4B5D-913A-B70E93C4904E")]
-        [System.Runtime.InteropServices.ComImport()]
-        [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-        [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(384)))]
-        public interface IDBPropertySet {
-
-                /// <summary>
-                /// The value is marshalled as a VARIANT, and eType records its field type next to
-                /// the name.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                void Add([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrName, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object varObject, [System.Runtime.InteropServices.InAttribute()] ESRI.ArcGIS.Geodatabase.esriFieldType eType);
-
-                /// <summary>
-                /// The type is looked up by a 32-bit index. The result is an esriFieldType enum
-                /// value.
-                /// </summary>
-                [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-                ESRI.ArcGIS.Geodatabase.esriFieldType ValueTypeByIndex([System.Runtime.InteropServices.InAttribute()]  int lngIndex);
-            
-        }
 
 }

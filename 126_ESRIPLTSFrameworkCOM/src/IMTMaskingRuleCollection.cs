@@ -1,5 +1,6 @@
 namespace ESRI.PLTS.Framework.COM
 {
+	using ESRI.Production.Engine;
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
@@ -12,7 +13,7 @@ namespace ESRI.PLTS.Framework.COM
 	[Guid("707DA8E8-DF15-43A4-B5D7-DC04A8F69A59")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FNonExtensible)]
-	public interface IMTMaskingRuleCollection : ESRI.PLTS.Framework.COM.ICDBObjectCollection
+	public interface IMTMaskingRuleCollection : ESRI.Production.Engine.ICDBObjectCollection
 	{
 		[DispId(1610678272)]
 		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }

@@ -1,5 +1,6 @@
 namespace ESRI.PLTS.Framework.COM
 {
+	using ESRI.Production.Engine;
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
@@ -13,7 +14,7 @@ namespace ESRI.PLTS.Framework.COM
 	[Guid("84EAC7E3-430C-481B-8CB5-3E360743A968")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FNonExtensible)]
-	public interface IMTMaskingRuleManager : ESRI.PLTS.Framework.COM.ICDBManager
+	public interface IMTMaskingRuleManager : ESRI.Production.Engine.ICDBManager
 	{
 		[DispId(1610678272)]
 		string ID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }

@@ -1,4 +1,5 @@
 namespace ESRI.PLTS.Framework.COM {
+    using ESRI.Production.Engine;
     using System;
     using System.Runtime.InteropServices;
 
@@ -7,6 +8,7 @@ namespace ESRI.PLTS.Framework.COM {
     using ESRI.ArcGIS.Display;
     using ESRI.ArcGIS.Geodatabase;
     using ESRI.ArcGIS.esriSystem;
+    using ESRI.ArcGIS.GeoDatabaseDistributed;
 
 
     /// <summary>
@@ -550,14 +552,14 @@ namespace ESRI.PLTS.Framework.COM {
         /// tagRECT is returned by value as a blittable struct. Its layout must match the native
         /// RECT, which is four 32-bit integers.
         /// </summary>
-        ESRI.ArcGIS.Display.tagRECT PageLayout_GetDeviceFrame([In, MarshalAs(UnmanagedType.Interface)] IPageLayout pPageLayout, [In] System.Double dDeviceResolution);
-        ESRI.ArcGIS.Display.tagRECT ActiveView_GetDeviceFrame([In, MarshalAs(UnmanagedType.Interface)] IActiveView activeView);
+        ESRI.ArcGIS.esriSystem.tagRECT PageLayout_GetDeviceFrame([In, MarshalAs(UnmanagedType.Interface)] IPageLayout pPageLayout, [In] System.Double dDeviceResolution);
+        ESRI.ArcGIS.esriSystem.tagRECT ActiveView_GetDeviceFrame([In, MarshalAs(UnmanagedType.Interface)] IActiveView activeView);
         System.Double ActiveView_GetDeviceResolution([In, MarshalAs(UnmanagedType.Interface)] IActiveView activeView);
-        ESRI.ArcGIS.Display.tagRECT MapFrame_GetDeviceFrame([In, MarshalAs(UnmanagedType.Interface)] IPageLayout pPageLayout, [In, MarshalAs(UnmanagedType.Interface)] IMapFrame pMapFrame, [In] System.Double dDeviceResolution);
+        ESRI.ArcGIS.esriSystem.tagRECT MapFrame_GetDeviceFrame([In, MarshalAs(UnmanagedType.Interface)] IPageLayout pPageLayout, [In, MarshalAs(UnmanagedType.Interface)] IMapFrame pMapFrame, [In] System.Double dDeviceResolution);
         /// <summary>
         /// deviceFrame crosses by value as a tagRECT, and the resolution crosses as a 32-bit int.
         /// </summary>
-        void Display_Setup([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay pDisplay, [In] ESRI.ArcGIS.Display.tagRECT deviceFrame, [In] int iResolution);
+        void Display_Setup([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay pDisplay, [In] ESRI.ArcGIS.esriSystem.tagRECT deviceFrame, [In] int iResolution);
         [return: MarshalAs(UnmanagedType.Interface)]
         ESRI.ArcGIS.Display.IDisplayTransformation ActiveView_GetDisplayTransformation([In, MarshalAs(UnmanagedType.Interface)] IActiveView activeView);
 
@@ -612,6 +614,113 @@ namespace ESRI.PLTS.Framework.COM {
         void DoEvents([In, ComAliasName("stdole.OLE_HANDLE")] int olehWnd);
         void Workspace_StopEditingVersioned([In, MarshalAs(UnmanagedType.Interface)] IWorkspaceEdit ipEditWorkspace);
 
+        void Display_FlashGeometry2(IActiveView ipActiveView, IGeometry ipGeometry, int iFlashCount);
+        void Display_ZoomToGeometry2(IDisplay ipDisplay, IGeometry ipGeometry, double dblScaleRatio);
+        void Display_PanToGeometry(IDisplay ipDisplay, IGeometry ipGeometry);
+        UID ProductLibrary_CreateCKBFile(IProductionWorkspace ipProductionWorkspace, string strFilename, string strDescription, string strComment, string strFileLocation, string strMetadata, UID ipAssociatedID);
+        bool ProductLibrary_CheckoutCKBFile(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID, string sFileName, string sCheckoutLocation, bool blnOverwrite);
+        bool ProductLibrary_CheckinCKBFile(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID, string sFileName, string sCheckoutLocation, string sMetadata);
+        bool ProductLibrary_GetFileToDisk(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID, string sFileName, string sCheckoutLocation, bool blnOverwrite);
+        string ProductLibrary_GetEntryPathByID(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID);
+        UID ProductLibrary_GetIDByEntryPath(IProductionWorkspace ipProductionWorkspace, string strEntryPath);
+        void Upgrade_ReplaceDataModelVersion(IProductionWorkspace ipProductionWorkspace, UID ipModelVersionID, tagCDBVersionData tNewVersion, string strSchemaXml);
+        IBSTRArray Upgrade_GetRelatedModelVersions(IProductionWorkspace ipProductionWorkspace, string strModelName);
+        void ProductLibrary_CreateWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IBSTRArray ipSupportedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        void ProductLibrary_UpgradeWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        void ProductLibrary_RemoveWorkspace(IWorkspace ipWorkspace, string strOwner, IBSTRArray ipRemovedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        void ProductionDatabase_CreateWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IBSTRArray ipSupportedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        void ProductionDatabase_UpgradeWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        void ProductionDatabase_RemoveWorkspace(IWorkspace ipWorkspace, string strOwner, IBSTRArray ipRemovedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        IBSTRArray ProductionWorkspace_GetSupportedSolutions(IWorkspace ipWorkspace, string strOwner, productionDataWorkspaceType eWorkspaceType);
+        void Object_PopulateGFIDFields(IObject pObject, IStringArray guidFields);
+        bool Dataset_CanReplicate(IDataset ipDataset, esriReplicaAccessType enumAccessType);
+        bool Dataset_HasGlobalId(IDataset ipDataset);
+        void Dataset_IsVersioned(IDataset ipDataset, out bool blnIsVersioned, out bool blnIsMovingEditsToBase);
+        bool Dataset_IsWritable(IDataset ipDataset);
+        IDatasetName Dataset_FindMatchingDataset(IWorkspaceDatasetCache ipCache, IDataset ipDataset, string QualifiedName, string UnQualifiedName);
+        IGPReplicaDataset Features_ToGPReplicaDataset(object objFeatures);
+        IName Features_ToName(object objFeatures);
+        IGDSExportOptions GDSExportOptions_Create(esriGDSExportFormat enumExportFormat, bool blnCompressed, bool blnBinaryGeometry);
+        IGeoDataServer GeoDataServer_InitWithWorkspaceName(IWorkspaceName ipWorkspaceName);
+        IGPReplicaDescription GPReplicaDescription_Create(IGPReplicaDatasets ipDatasets, esriReplicaModelType enumModelType, bool blnSingleGeneration, IGeometry ipFilterGeometry, esriSpatialRelEnum enumFilterSpatialRel);
+        IGPReplicaOptions GPReplicaOptions_Create(esriReplicaAccessType enumReplicaType, esriReplicaReconcilePolicyType enumChildReconcilePolicy, esriReplicaReconcilePolicyType enumParentReconcilePolicy, bool blnChildIsFirstSender, bool blnRegisterReplicaOnly);
+        void ReplicaDescription_ApplyFilters(IReplicaDescription ipReplicaDesc, IName ipName, IGeometry ipFilterGeometry, esriSpatialRelEnum enumFilterSpatialRel, string strDefQuery, ISelectionSet ipSelSet);
+        IReplicaDescription ReplicaDescription_Create(IEnumName ipEnumName, IWorkspaceName ipChildWkspName, bool blnReuseSchema, esriDataExtractionType enumDataExtractType, esriReplicaModelType enumModelType);
+        IWorkspace Workspace_OpenFromFile(string strFilePath);
+        IBSTRArray Workspace_GetAllOwners(IWorkspace ipWorkspace);
+        IWorkspace ImportFromXML(string bstrXMLPath);
+        IWorkspace CreateWorkspace(string bstrXMLPath);
+        bool Workspace_IsConnectedAsAdmin(IWorkspace ipWorkspace);
+        bool Workspace_IsConnectedAsAdmin2(IWorkspace ipWorkspace, string strConfigKeyword);
+        void Workspace_ImportSchema(IWorkspace ipWorkspace, string bstrFilePath, bool bSchemaOnly, string bstrConfigKeyword);
+        bool Workspace_DatasetExists(IWorkspace ipWorkspace, string strDatasetName);
+        IBSTRArray Workspace_GetAllSchemaOwners(IWorkspace ipWorkspace);
+        string Dataset_GetDatasetOwner(IDataset ipDataset);
+        void Geometry_SetNonSimpleZs(IGeometry ipGeometry, double dblZ);
+        IBSTRArray DataModelVersion_GetFileList(IProductLibrary ipProductLibrary, string stringDataModelName, string stringDataModelVersion);
+        IBSTRArray DataModelVersion_GetFileListByID(IProductLibrary ipProductLibrary, UID ipUID);
+        void DataModel_DeleteFileByID(IProductLibrary ipProductLibrary, UID ipModelID, string stringFileName);
+        void DataModelVersion_DeleteFileByID(IProductLibrary ipProductLibrary, UID ipModelVersionID, string stringFileName);
+        void DataModel_ReplaceFile(IProductLibrary ipProductLibrary, UID ipUID, string stringExistingFileName, string stringNewFileName);
+        void DataModelVersion_ReplaceFile(IProductLibrary ipProductLibrary, UID ipUID, string stringExistingFileName, string stringNewFileName);
+        void AddEntryFileRelationship(IProductEnvironment ipProductEnvironment, IPCatEntry ipPcatEntry, ICKBFile ipCKBFile);
+        void DataModel_GetFileToDisk(IProductLibrary ipProductLibrary, UID ipModelID, string strFilename, string strFolderPath, bool blnOverwrite);
+        void DataModelVersion_GetFileToDisk(IProductLibrary ipProductLibrary, UID ipModelVersionID, string strFilename, string strFolderPath, bool blnOverwrite);
+        string DataModel_GetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelID, string strFileName);
+        void DataModel_SetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelID, string strFileName, string strMetadata);
+        string DataModelVersion_GetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelVersionID, string strFileName);
+        void DataModelVersion_SetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelVersionID, string strFileName, string strMetadata);
+        ICDBObject ProductLibrary_GetProductLibraryObjectByID(IProductLibrary ipProductLibrary, UID ipEntryID);
+        ICDBObject ProductLibrary_GetProductLibraryObjectByPath(IProductLibrary ipProductLibrary, string strEntryPath);
+        IProductLibraryObjectCollection ProductLibrary_GetChildObjectsByPath(IProductLibrary ipProductLibrary, string strEntryPath);
+        string ProductLibrary_CreatePCatProduct(IProductLibrary ipProductLibrary, IPCatSeries ipParentSeries, string strProductName, string sDescription, bool bVisible, string sProductCode, string sBarcode, string sReferenceCode, string strMXD, string strXML, IPCatEntryType ipPCatEntryType);
+        string ProductLibrary_CreatePCatInstance(IProductLibrary ipProductLibrary, IPCatProduct ipParentProduct, string strInstanceName, string sDescription, bool bVisible, double dRotation, ICKBSpatialRef ipCKBSpatialRef, string strDatabase, IPCatEntryType ipPCatEntryType);
+        string ProductLibrary_CreatePCatAOI(IProductLibrary ipProductLibrary, IPCatInstance ipParentInstance, string strAoiName, string sDescription, bool bVisible, bool bVerified, bool bUseData, IGeometry ipGeometry, double dMapScale, double dReferenceScale, double dCompilationScale, IPCatEntryType ipPCatEntryType);
+        void ProductLibrary_CheckInItems(IProductLibrary ipProductLibrary, IBSTRArray ipPLPathCollection, bool blnKeepLocalCopy, bool blnKeepCheckedOut, bool blnOverWriteCurrentVersion, tagCDBVersionData tVersion, string strCheckinComments, bool flagAllOrNothing, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        productionUserPrivilege ProductLibrary_GetObjectPermissionsForCurrentUser(IProductLibrary ipProductLibrary, IProductLibraryObject ipPLObject);
+        productionUserPrivilege ProductLibrary_GetDatabasePermissionsForCurrentUser(IProductLibrary ipProductLibrary);
+        void SetProductionProperties(string strPLWorkspacePath, string strPLUserName, string strPDWorkspacePath, string strPDUserName, string strDataModel, string strDataModelVersion, string strProductClass, string strProductClassVersion);
+        void ProductLibrary_ReSourceLayers(IProductLibrary ipProductLibrary, IPCatProduct ipPCatProduct);
+        void ProductLibrary_DeleteFileByPath(IProductLibrary ipProductLibrary, string strFilePath);
+        string ProductLibrary_GetFullPath(string strParentPath, string strObjectName);
+        void ProductLibrary_AddFiles(IProductLibrary ipProductLibrary, string strParentPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        void ProductLibrary_MoveFiles(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        void ProductLibrary_CopyFiles(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        void ProductLibrary_CopyFilesAsLink(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        void ProductLibrary_DeleteFiles(IProductLibrary ipProductLibrary, string strParentPath, IBSTRArray ipFileNames, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        IEnumFileConflicts ProductLibrary_IdentifyFileConflicts(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IBSTRArray ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        IEnumFileConflicts ProductLibrary_IdentifyAddFileConflicts(IProductLibrary ipProductLibrary, string strTargetPath, IBSTRArray ipFilePaths, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        bool ProductLibrary_IsSchemaLocked(IProductEnvironment ipProductEnvironment, IBSTRArray ipTableList);
+        IBSTRArray ProductLibrary_GetSupportedSolutions(IProductLibrary ipProductLibrary);
+        bool ProductLibrary_IsSolutionSupported(IProductLibrary ipProductLibrary, string strSolution);
+        ICKBModelVersion ProductLibrary_GetCKBModelVersionById(IProductLibrary ipProductLibrary, UID pUID);
+        IBSTRArray DataModel_GetFileListByID(IProductLibrary ipProductLibrary, UID ipUID);
+        IBSTRArray DataModel_GetFileList(IProductLibrary ipProductLibrary, string stringDataModelName);
+        void ProductionDatabase_ReinitializeAll(IProductLibrary ipProductLibrary);
+        void ProductionData_AddPersistentProductionDatabase(IProductionDataManager ipDataManager, IWorkspace ipWorkspace, string strOwner);
+        void ProductionData_RemovePersistentProductionDatabase(IProductionDataManager ipDataManager, IWorkspace ipWorkspace, string strOwner);
+        IBSTRArray ProductionDatabase_GetSupportedSolutions(IProductionDatabase ipProductionDatabase);
+        bool ProductionDatabase_IsSolutionSupported(IProductionDatabase ipProductionDatabase, string strSolution);
+        UID ProductionDatabase_GetActiveModelVersionID(IProductionDatabase ipProductionDatabase);
+        ICKBModelVersion ProductionDatabase_GetActiveModelVersion(IProductionDatabase ipProductionDatabase, IProductLibrary ipProductLibrary);
+        void ProductionDatabase_UpdateDataModelVersions(IProductLibrary ipProductLibrary, IProductionDatabase ipProductionDatabase);
+        ICDRModelVersionCollection ProductionDatabase_GetSupportedModelVersions(IProductLibrary ipProductLibrary, IProductionDatabase ipProductionDatabase);
+        void ProductionDatabase_SetActiveModelVersion(IProductionDatabase ipProductionDatabase, IProductLibrary ipProductLibrary, ICKBModelVersion ipCKBModelVersion);
+        void ProductionDatabase_InitializeActiveModelVersion(IProductLibrary ipProductLibrary, IProductionDatabase ipProductionDatabase);
+        string GetVersion();
+        string GetNamespace();
+        string GetDirectoryPath(productionDirectoryPath enumDirectoryPath);
+        string GetFilePath(productionFilePath enumFilePath);
+        string GetBuildNumber(productionSolutionName enumSolutionName);
+        string GetRealVersion(productionSolutionName enumSolutionName);
+        string GetCurrentUICulture();
+        void String_ConvertStringToDate(String strDate);
+        IWorkspace Map_SelectWorkspace(IMap ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
+        IWorkspace Maps_SelectWorkspace(IMaps ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
+        IWorkspace Workspaces_SelectWorkspace(ISet ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
+        bool Workspace_HasReplica(IWorkspace ipWorkspace);
+        ISet Array_CreateSet(IArray ipArray);
+        IArray Set_CreateArray(ISet ipSet);
     }
 
 }

@@ -32,7 +32,7 @@ public sealed class ICoordinateToolEvents_SinkHelper : ICoordinateToolEvents
 /// <summary>
 /// The event source interface (event provider) for the CoordinateTool event source.
 /// </summary>
-internal sealed class ICoordinateToolEvents_EventProvider : ICoordinateToolEvents_Event, IDisposable
+internal sealed partial class ICoordinateToolEvents_EventProvider : ICoordinateToolEvents_Event, IDisposable
 {
     /// <summary>
     /// The interface connection point.

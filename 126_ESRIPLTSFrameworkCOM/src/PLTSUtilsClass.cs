@@ -1,3 +1,6 @@
+using System;
+using ESRI.ArcGIS.GeoDatabaseDistributed;
+using ESRI.Production.Engine;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.DataSourcesGDB;
@@ -837,5 +840,228 @@ namespace ESRI.PLTS.Framework.COM
         public virtual extern void DoEvents([In, ComAliasName("stdole.OLE_HANDLE")] int olehWnd);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Workspace_StopEditingVersioned([In, MarshalAs(UnmanagedType.Interface)] IWorkspaceEdit ipEditWorkspace);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        extern ESRI.ArcGIS.Geoprocessing.IGPParameter IPLTSUtils.GPParameter_Create([In, MarshalAs(UnmanagedType.BStr)] System.String bstrName,
+                                                                   [In, MarshalAs(UnmanagedType.BStr)] System.String bstrDisplayName,
+                                                                   [In] ESRI.ArcGIS.Geoprocessing.esriGPParameterDirection paramDirection,
+                                                                   [In] ESRI.ArcGIS.Geoprocessing.esriGPParameterType paramType,
+                                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPDataType ipGPDataType,
+                                                                   [In] System.Boolean boolEnabled);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        extern ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem IPLTSUtils.SpatialReference_CreateGeographicCoordinateSystem([In] ESRI.ArcGIS.Geometry.esriSRGeoCSType eType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Display_FlashGeometry2(IActiveView ipActiveView, IGeometry ipGeometry, int iFlashCount);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Display_ZoomToGeometry2(IDisplay ipDisplay, IGeometry ipGeometry, double dblScaleRatio);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Display_PanToGeometry(IDisplay ipDisplay, IGeometry ipGeometry);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern UID ProductLibrary_CreateCKBFile(IProductionWorkspace ipProductionWorkspace, string strFilename, string strDescription, string strComment, string strFileLocation, string strMetadata, UID ipAssociatedID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ProductLibrary_CheckoutCKBFile(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID, string sFileName, string sCheckoutLocation, bool blnOverwrite);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ProductLibrary_CheckinCKBFile(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID, string sFileName, string sCheckoutLocation, string sMetadata);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ProductLibrary_GetFileToDisk(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID, string sFileName, string sCheckoutLocation, bool blnOverwrite);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ProductLibrary_GetEntryPathByID(IProductionWorkspace ipProductionWorkspace, UID ipPCatEntryID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern UID ProductLibrary_GetIDByEntryPath(IProductionWorkspace ipProductionWorkspace, string strEntryPath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Upgrade_ReplaceDataModelVersion(IProductionWorkspace ipProductionWorkspace, UID ipModelVersionID, tagCDBVersionData tNewVersion, string strSchemaXml);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray Upgrade_GetRelatedModelVersions(IProductionWorkspace ipProductionWorkspace, string strModelName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_CreateWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IBSTRArray ipSupportedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_UpgradeWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_RemoveWorkspace(IWorkspace ipWorkspace, string strOwner, IBSTRArray ipRemovedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_CreateWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IBSTRArray ipSupportedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_UpgradeWorkspace(IWorkspace ipWorkspace, string strOwner, string strConfig, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_RemoveWorkspace(IWorkspace ipWorkspace, string strOwner, IBSTRArray ipRemovedSolutions, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray ProductionWorkspace_GetSupportedSolutions(IWorkspace ipWorkspace, string strOwner, productionDataWorkspaceType eWorkspaceType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Object_PopulateGFIDFields(IObject pObject, IStringArray guidFields);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Dataset_CanReplicate(IDataset ipDataset, esriReplicaAccessType enumAccessType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Dataset_HasGlobalId(IDataset ipDataset);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Dataset_IsVersioned(IDataset ipDataset, out bool blnIsVersioned, out bool blnIsMovingEditsToBase);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Dataset_IsWritable(IDataset ipDataset);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IDatasetName Dataset_FindMatchingDataset(IWorkspaceDatasetCache ipCache, IDataset ipDataset, string QualifiedName, string UnQualifiedName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IGPReplicaDataset Features_ToGPReplicaDataset(object objFeatures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IName Features_ToName(object objFeatures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IGDSExportOptions GDSExportOptions_Create(esriGDSExportFormat enumExportFormat, bool blnCompressed, bool blnBinaryGeometry);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IGeoDataServer GeoDataServer_InitWithWorkspaceName(IWorkspaceName ipWorkspaceName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IGPReplicaDescription GPReplicaDescription_Create(IGPReplicaDatasets ipDatasets, esriReplicaModelType enumModelType, bool blnSingleGeneration, IGeometry ipFilterGeometry, esriSpatialRelEnum enumFilterSpatialRel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IGPReplicaOptions GPReplicaOptions_Create(esriReplicaAccessType enumReplicaType, esriReplicaReconcilePolicyType enumChildReconcilePolicy, esriReplicaReconcilePolicyType enumParentReconcilePolicy, bool blnChildIsFirstSender, bool blnRegisterReplicaOnly);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ReplicaDescription_ApplyFilters(IReplicaDescription ipReplicaDesc, IName ipName, IGeometry ipFilterGeometry, esriSpatialRelEnum enumFilterSpatialRel, string strDefQuery, ISelectionSet ipSelSet);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IReplicaDescription ReplicaDescription_Create(IEnumName ipEnumName, IWorkspaceName ipChildWkspName, bool blnReuseSchema, esriDataExtractionType enumDataExtractType, esriReplicaModelType enumModelType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IWorkspace Workspace_OpenFromFile(string strFilePath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray Workspace_GetAllOwners(IWorkspace ipWorkspace);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IWorkspace ImportFromXML(string bstrXMLPath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IWorkspace CreateWorkspace(string bstrXMLPath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Workspace_IsConnectedAsAdmin(IWorkspace ipWorkspace);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Workspace_IsConnectedAsAdmin2(IWorkspace ipWorkspace, string strConfigKeyword);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Workspace_ImportSchema(IWorkspace ipWorkspace, string bstrFilePath, bool bSchemaOnly, string bstrConfigKeyword);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Workspace_DatasetExists(IWorkspace ipWorkspace, string strDatasetName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray Workspace_GetAllSchemaOwners(IWorkspace ipWorkspace);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string Dataset_GetDatasetOwner(IDataset ipDataset);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Geometry_SetNonSimpleZs(IGeometry ipGeometry, double dblZ);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray DataModelVersion_GetFileList(IProductLibrary ipProductLibrary, string stringDataModelName, string stringDataModelVersion);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray DataModelVersion_GetFileListByID(IProductLibrary ipProductLibrary, UID ipUID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModel_DeleteFileByID(IProductLibrary ipProductLibrary, UID ipModelID, string stringFileName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModelVersion_DeleteFileByID(IProductLibrary ipProductLibrary, UID ipModelVersionID, string stringFileName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModel_ReplaceFile(IProductLibrary ipProductLibrary, UID ipUID, string stringExistingFileName, string stringNewFileName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModelVersion_ReplaceFile(IProductLibrary ipProductLibrary, UID ipUID, string stringExistingFileName, string stringNewFileName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AddEntryFileRelationship(IProductEnvironment ipProductEnvironment, IPCatEntry ipPcatEntry, ICKBFile ipCKBFile);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModel_GetFileToDisk(IProductLibrary ipProductLibrary, UID ipModelID, string strFilename, string strFolderPath, bool blnOverwrite);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModelVersion_GetFileToDisk(IProductLibrary ipProductLibrary, UID ipModelVersionID, string strFilename, string strFolderPath, bool blnOverwrite);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string DataModel_GetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelID, string strFileName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModel_SetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelID, string strFileName, string strMetadata);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string DataModelVersion_GetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelVersionID, string strFileName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void DataModelVersion_SetFileMetadata(IProductLibrary ipProductLibrary, UID ipModelVersionID, string strFileName, string strMetadata);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ICDBObject ProductLibrary_GetProductLibraryObjectByID(IProductLibrary ipProductLibrary, UID ipEntryID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ICDBObject ProductLibrary_GetProductLibraryObjectByPath(IProductLibrary ipProductLibrary, string strEntryPath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IProductLibraryObjectCollection ProductLibrary_GetChildObjectsByPath(IProductLibrary ipProductLibrary, string strEntryPath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ProductLibrary_CreatePCatProduct(IProductLibrary ipProductLibrary, IPCatSeries ipParentSeries, string strProductName, string sDescription, bool bVisible, string sProductCode, string sBarcode, string sReferenceCode, string strMXD, string strXML, IPCatEntryType ipPCatEntryType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ProductLibrary_CreatePCatInstance(IProductLibrary ipProductLibrary, IPCatProduct ipParentProduct, string strInstanceName, string sDescription, bool bVisible, double dRotation, ICKBSpatialRef ipCKBSpatialRef, string strDatabase, IPCatEntryType ipPCatEntryType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ProductLibrary_CreatePCatAOI(IProductLibrary ipProductLibrary, IPCatInstance ipParentInstance, string strAoiName, string sDescription, bool bVisible, bool bVerified, bool bUseData, IGeometry ipGeometry, double dMapScale, double dReferenceScale, double dCompilationScale, IPCatEntryType ipPCatEntryType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_CheckInItems(IProductLibrary ipProductLibrary, IBSTRArray ipPLPathCollection, bool blnKeepLocalCopy, bool blnKeepCheckedOut, bool blnOverWriteCurrentVersion, tagCDBVersionData tVersion, string strCheckinComments, bool flagAllOrNothing, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern productionUserPrivilege ProductLibrary_GetObjectPermissionsForCurrentUser(IProductLibrary ipProductLibrary, IProductLibraryObject ipPLObject);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern productionUserPrivilege ProductLibrary_GetDatabasePermissionsForCurrentUser(IProductLibrary ipProductLibrary);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetProductionProperties(string strPLWorkspacePath, string strPLUserName, string strPDWorkspacePath, string strPDUserName, string strDataModel, string strDataModelVersion, string strProductClass, string strProductClassVersion);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_ReSourceLayers(IProductLibrary ipProductLibrary, IPCatProduct ipPCatProduct);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_DeleteFileByPath(IProductLibrary ipProductLibrary, string strFilePath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ProductLibrary_GetFullPath(string strParentPath, string strObjectName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_AddFiles(IProductLibrary ipProductLibrary, string strParentPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_MoveFiles(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_CopyFiles(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_CopyFilesAsLink(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IEnumFileConflicts ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductLibrary_DeleteFiles(IProductLibrary ipProductLibrary, string strParentPath, IBSTRArray ipFileNames, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IEnumFileConflicts ProductLibrary_IdentifyFileConflicts(IProductLibrary ipProductLibrary, string strSourcePath, string strDestPath, IBSTRArray ipFilesList, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IEnumFileConflicts ProductLibrary_IdentifyAddFileConflicts(IProductLibrary ipProductLibrary, string strTargetPath, IBSTRArray ipFilePaths, ITrackCancel ipTrackCancel, IGPMessages ipGPMessages);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ProductLibrary_IsSchemaLocked(IProductEnvironment ipProductEnvironment, IBSTRArray ipTableList);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray ProductLibrary_GetSupportedSolutions(IProductLibrary ipProductLibrary);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ProductLibrary_IsSolutionSupported(IProductLibrary ipProductLibrary, string strSolution);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ICKBModelVersion ProductLibrary_GetCKBModelVersionById(IProductLibrary ipProductLibrary, UID pUID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray DataModel_GetFileListByID(IProductLibrary ipProductLibrary, UID ipUID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray DataModel_GetFileList(IProductLibrary ipProductLibrary, string stringDataModelName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_ReinitializeAll(IProductLibrary ipProductLibrary);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionData_AddPersistentProductionDatabase(IProductionDataManager ipDataManager, IWorkspace ipWorkspace, string strOwner);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionData_RemovePersistentProductionDatabase(IProductionDataManager ipDataManager, IWorkspace ipWorkspace, string strOwner);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IBSTRArray ProductionDatabase_GetSupportedSolutions(IProductionDatabase ipProductionDatabase);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ProductionDatabase_IsSolutionSupported(IProductionDatabase ipProductionDatabase, string strSolution);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern UID ProductionDatabase_GetActiveModelVersionID(IProductionDatabase ipProductionDatabase);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ICKBModelVersion ProductionDatabase_GetActiveModelVersion(IProductionDatabase ipProductionDatabase, IProductLibrary ipProductLibrary);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_UpdateDataModelVersions(IProductLibrary ipProductLibrary, IProductionDatabase ipProductionDatabase);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ICDRModelVersionCollection ProductionDatabase_GetSupportedModelVersions(IProductLibrary ipProductLibrary, IProductionDatabase ipProductionDatabase);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_SetActiveModelVersion(IProductionDatabase ipProductionDatabase, IProductLibrary ipProductLibrary, ICKBModelVersion ipCKBModelVersion);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ProductionDatabase_InitializeActiveModelVersion(IProductLibrary ipProductLibrary, IProductionDatabase ipProductionDatabase);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetVersion();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetNamespace();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetDirectoryPath(productionDirectoryPath enumDirectoryPath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetFilePath(productionFilePath enumFilePath);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetBuildNumber(productionSolutionName enumSolutionName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetRealVersion(productionSolutionName enumSolutionName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string GetCurrentUICulture();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void String_ConvertStringToDate(String strDate);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IWorkspace Map_SelectWorkspace(IMap ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IWorkspace Maps_SelectWorkspace(IMaps ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IWorkspace Workspaces_SelectWorkspace(ISet ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Workspace_HasReplica(IWorkspace ipWorkspace);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ISet Array_CreateSet(IArray ipArray);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IArray Set_CreateArray(ISet ipSet);
     }
 }

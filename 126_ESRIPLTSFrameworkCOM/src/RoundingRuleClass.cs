@@ -1,3 +1,4 @@
+using ESRI.Production.Engine;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -20,7 +21,7 @@ namespace ESRI.PLTS.Framework.COM
     /// </summary>
     [DispId(1)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    public virtual extern void AddInterval([MarshalAs(UnmanagedType.Interface), In] Interval ipInterval, [In, MarshalAs(UnmanagedType.Interface)] IntervalMappings ipPrimary, [In, MarshalAs(UnmanagedType.Interface)] IntervalMappings ipSecondary, [In] int lConversionID);
+    public virtual extern void AddInterval([MarshalAs(UnmanagedType.Interface), In] IInterval ipInterval, [In, MarshalAs(UnmanagedType.Interface)] IIntervalMappings ipPrimary, [In, MarshalAs(UnmanagedType.Interface)] IIntervalMappings ipSecondary, [In] int lConversionID);
 
     /// <summary>
     /// The index is passed straight to the native object. Its valid range and base are set there,
@@ -29,12 +30,12 @@ namespace ESRI.PLTS.Framework.COM
     [DispId(7)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IntervalMappings get_PrimaryIntervalMappings([In] int index);
+    public virtual extern IIntervalMappings get_PrimaryIntervalMappings([In] int index);
 
     [DispId(8)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IntervalMappings get_SecondaryIntervalMappings([In] int index);
+    public virtual extern IIntervalMappings get_SecondaryIntervalMappings([In] int index);
 
     /// <summary>
     /// Uses the same index as the two mapping getters above, so one index reads the values for one
@@ -43,6 +44,6 @@ namespace ESRI.PLTS.Framework.COM
     [DispId(9)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern UnitConversion get_Primary2SecondaryConversion([In] int index);
+    public virtual extern IUnitConversion get_Primary2SecondaryConversion([In] int index);
   }
 }

@@ -593,7 +593,7 @@ namespace ESRI.ArcGIS.Analyst3D
         }
     }
 
-    internal sealed partial class ITimeDisplayEvents_EventProvider : ITimeDisplayEvents_Event, System.IDisposable
+    internal sealed partial class ITimeDisplayEvents_EventProvider : ESRI.ArcGIS.Display.ITimeDisplayEvents_Event, System.IDisposable
     {
         /// <summary>
         /// Held weakly for the same reason as in the scene graph provider: the provider must not

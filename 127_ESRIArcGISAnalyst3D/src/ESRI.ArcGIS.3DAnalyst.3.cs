@@ -16,6 +16,8 @@ namespace ESRI.ArcGIS.Analyst3D
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class Marker3DSymbolClass : Marker3DSymbol, IMarker3DSymbol, IMarker3DPlacement, esriSystem.IPersist, esriSystem.IPersistStream, esriSystem.IClone, esriSystem.IPropertySupport, IDisplayName, ISymbol, ISymbol3D, IMapLevel, IBillboardDisplay
     {
+        extern double ESRI.ArcGIS.Display.IMarkerSymbol.Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// Each member is an extern InternalCall with no managed body, so every call goes straight
         /// to the native COM object; adding a body or dropping the attribute breaks the forwarding.

@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.Analyst3D
     [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("4C87A8F0-01E3-11D4-AB69-0008C73FD50C")]
     [ComImport()]
-    public class GraphicsLayer3DClass : GraphicsLayer3D, ESRI.ArcGIS.Carto.ILayer, ISceneRendererEvents_Event, ESRI.ArcGIS.Carto.IGraphicsLayer, ESRI.ArcGIS.Carto.IGraphicsContainer, IGraphicsContainer3D, IGraphicsSelection, ESRI.ArcGIS.Carto.ILayerExtensions, ESRI.ArcGIS.Carto.ILayerEvents, ESRI.ArcGIS.Carto.ILayerEffects, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.IPublishLayer, IActiveViewEvents_Event
+    public class GraphicsLayer3DClass : GraphicsLayer3D, ESRI.ArcGIS.Carto.ILayer, ISceneRendererEvents_Event, ESRI.ArcGIS.Carto.IGraphicsLayer, ESRI.ArcGIS.Carto.IGraphicsContainer, IGraphicsContainer3D, IGraphicsSelection, ESRI.ArcGIS.Carto.ILayerExtensions, ESRI.ArcGIS.Carto.ILayerEvents, ESRI.ArcGIS.Carto.ILayerEffects, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.IPublishLayer, ESRI.ArcGIS.Carto.IActiveViewEvents_Event
     {
         public virtual extern string Name
         {

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Analyst3D
 	/// connection point. Every subscription, of any event, gets its own sink helper in one shared
 	/// list. The connection point lives from the first subscription until that list empties.
 	/// </summary>
-	internal sealed class ISceneGraphEventsDisp_EventProvider : ISceneGraphEventsDisp_Event, IDisposable 
+	internal sealed partial class ISceneGraphEventsDisp_EventProvider : ISceneGraphEventsDisp_Event, IDisposable 
 	{
 	  /// <summary>
 	  /// Held weakly so that subscribing does not keep the event source alive.

@@ -16,6 +16,9 @@ namespace ESRI.ArcGIS.Analyst3D
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("95EF6781-3DE4-4F97-84B4-6DB6EF90B67B"), ClassInterface(ClassInterfaceType.None)]
 	public class RasterSurfaceClass : RasterSurface, IRasterSurface, IFunctionalSurface, IFunctionalSurface2, ISurface
 	{
+		[DispId(1610743808)]
+		extern IPolygon ESRI.ArcGIS.Geometry.IFunctionalSurface2.Domain_2 { [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface)] set; }
+
 		/// <summary>
 		/// Binds the surface to one band of the raster. Queries on the surface read that band.
 		/// </summary>

@@ -1,3 +1,4 @@
+using ESRI.Production.Engine;
 using System;
  using ESRI.ArcGIS.esriSystem;
  using System.Runtime.CompilerServices;

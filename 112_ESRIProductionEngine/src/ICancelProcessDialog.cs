@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("E5D04A96-ECC9-49D5-B548-2ECFE0C68C6E"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface ICancelProcessDialog
+    {
+    }
+}

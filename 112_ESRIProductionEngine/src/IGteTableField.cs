@@ -1,0 +1,34 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("3B7C7441-BCE7-4909-AE6A-6C9EF189F4C8"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IGteTableField
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IClone Clone();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Assign([MarshalAs(UnmanagedType.Interface), In] IClone src);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool IsEqual([MarshalAs(UnmanagedType.Interface), In] IClone other);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool IsIdentical([MarshalAs(UnmanagedType.Interface), In] IClone other);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void GetClassID(out Guid pClassID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void IsDirty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Load([MarshalAs(UnmanagedType.Interface), In] IStream pstm);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Save([MarshalAs(UnmanagedType.Interface), In] IStream pstm, [In] int fClearDirty);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void GetSizeMax(out _ULARGE_INTEGER pcbSize);
+    }
+}

@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("E895BEFB-0241-4619-9E44-D93F12FE3259"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IPLTSProcessingErrorCollection
+    {
+    }
+}

@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("406243D1-76E3-4284-8D12-1CC4C6A7DC9D"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IProductionAppProperties
+    {
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Carto;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+
+namespace ESRI.Production.Engine
+{
+	/// <summary>
+	/// Like IProductLibrary, this redeclares every IProductEnvironment member with "new" in the
+	/// base order, so its vtable slots match the native object's layout. Reordering or dropping a
+	/// redeclaration shifts the slots after it and breaks calls that bind by position. Cleanup has
+	/// the same signature as the base method. It only does more work, as its summary states, so
+	/// callers treat the returned name array the same way. Any member added only to this interface
+	/// must be appended after Save to keep the inherited slots in place.
+	/// </summary>
+	[Guid("EC00B651-27DC-451C-ACFA-771A88FC3FAA")]
+	[ComImport()]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation)]
+	public interface IProductionDatabase : IProductEnvironment
+	{
+
+		/// <summary>
+		/// Initializes the Product Database.  This includes verifying the required feature classes
+		/// and tables exist, as well as, the proper schema is in place. If the Product Database doesn't
+		/// have the feature dataset and classes and tables the ArcInfo workspace needs to have the schema,
+		/// the user can optionally have the framework build the schema or raise an exception.
+		/// </summary>
+		/// <param name="sOwnerName">[in] An optional user name to qualify all the tables in the Product Database.</param>
+		/// <param name="pWorkspace">[in] An ArcInfo workspace that contains the Product Database.  The ArcInfo workspace may
+		///                              have to have the Product Database schema depending on the optional paramter sBuildSchema
+		///                              passed in.</param>
+		new void Initialize([In, MarshalAs(UnmanagedType.BStr)] string sOwnerName, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace pWorkspace);
+
+		/// <summary>
+		/// Builds a fully qualified table name in the Product Database.
+		/// </summary>
+		/// <param name="sUnqualifiedTableName">[in] The unqualified table name - this argument should reflect the name used to populate FDOGraphix's table property parameter (e.g. RoadLine, not 'Owner.Roadline').</param>
+		/// <returns>Returns a user-qualified table name based on this workspace's user name.</returns>
+		[return: MarshalAs(UnmanagedType.BStr)]
+		new string BuildQualifiedTableName([In,MarshalAs(UnmanagedType.BStr)] string sUnqualifiedTableName);
+
+		/// <summary>
+		/// Determines whether a specified table exists using a fully qualified table name.
+		/// </summary>
+		/// <param name="sTableName">[in] The fully qualified table name. This name must contain both the name of the owner of the table and the table name itself (For example, admin.roadline).
+		///										 The QualifiedTableName property retrieves this name.</param>
+		/// <returns>True if the table exists, and false if it does not.</returns>
+		new bool TableExists([In,MarshalAs(UnmanagedType.BStr)] string sTableName);
+
+		/// <summary>
+		/// Opens a table using a fully qualified table name.
+		/// </summary>
+		/// <param name="sTableName">[in] The fully qualified table name. This name must contain both the name of the owner of the table and the table name itself (For example, admin.roadline).
+		///										 The QualifiedTableName property retrieves this name.</param>
+		/// <returns>Returns the opened ESRI_Table object.</returns> 
+		[return: MarshalAs(UnmanagedType.Interface)]
+		new ITable OpenTable([In,MarshalAs(UnmanagedType.BStr)] string sTableName);
+
+		/// <summary>
+		/// Refreshes the work session, which refreshes all of the schema components of the Product Database plus refreshes
+		/// all the table managers like the UDEM and PLTS domain definitions, as well as, the application specific object like names for modified data.
+		/// </summary>
+		new void Refresh();
+
+		/// <summary>
+		/// Returns the IComponent interface representing the PLTS product component with the corresponding CLSID passed in. 
+		/// This property is case insensitive - for example 'dlgUDEO.PropertyPage.1' returns the dlgUDEO property page object.
+		/// </summary>
+		/// <param name="sComponentCLSID">[in] String representing the component name</param>
+		/// <returns>IComponent object of the passed in component</returns>     
+		[return: MarshalAs(UnmanagedType.Interface)]
+		new IProductComponent FindComponentByCLSID([In,MarshalAs(UnmanagedType.BStr)] string sComponentCLSID);
+
+		/// <summary>
+		/// Returns the IComponent object representing the PLTS product component corresponding with the component name passed in.
+		/// This property is case insensitive. PLTS component name include the addition of Library and Database by default, 
+		/// so for example, 'UDEO' references the default PropertyPage under Framework Library and 'UDEO Database' references 
+		/// the property page under Framework Database. 
+		/// </summary>
+		/// <param name="sComponentName">[in] String representing the component name</param>
+		/// <returns>IComponent Object of the passed in component</returns>
+		[return: MarshalAs(UnmanagedType.Interface)]
+		new IProductComponent FindComponentByName([In,MarshalAs(UnmanagedType.BStr)] string sComponentName);
+
+		/// <summary>
+		/// Cleans up all the intermediate tables and features from the previous map identification and annotation process in addition
+		/// to cleanup of any collapsed proxies that is contained in read-only tables or legacy map specifically in the
+		/// FD_ProxyMaster, MigrationBelt and MigrationZone featureclasses.
+		/// </summary>
+		/// <param name="pTrackCancel">[in] TrackCancel to enable the cancellation of the cleanup operation.</param>
+		/// <returns>Array of featureclass names that were not cleaned up, due to lack of privileges or other reasons.</returns>
+		[return: MarshalAs(UnmanagedType.Interface)]
+		new IBSTRArray Cleanup([In, MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel);
+
+		/// <summary>
+        /// Called at each time the data model editor is finished, to clear any resources associated with this library.
+		/// </summary>
+		new void Shutdown();
+ 
+		/// <summary>
+		/// Cancels any pending editing operations. If the session does not have edit privileges or edit privileges are lost,
+		/// this property becomes Nothing.
+		/// </summary>
+		new void Cancel();
+
+		/// <summary>
+		/// Explicitly saves any pending editing changes
+		/// </summary>
+		new void Save();
+	}
+
+}

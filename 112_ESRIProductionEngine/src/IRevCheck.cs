@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("A12932EE-A69F-423D-9D64-965E513E1899"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRevCheck
+    {
+    }
+}

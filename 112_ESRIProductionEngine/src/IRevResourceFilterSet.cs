@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("A6DAEE3E-F9FE-44CB-A4BA-32ABD1AD188B"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRevResourceFilterSet
+    {
+    }
+}

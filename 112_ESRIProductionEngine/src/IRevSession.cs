@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("D5231695-9759-4101-9364-97E28661C1C4"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRevSession
+    {
+    }
+}

@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.InteropServices;
+
+namespace ESRI.Production.Engine
+{
+    /// <summary>
+    /// A cache of the datasets of a workspace, searched by name.
+    /// </summary>
+    [Guid("56C92A27-2AE6-4224-94CF-F222A9F56A1E"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IWorkspaceDatasetCache
+    {
+
+    }
+}

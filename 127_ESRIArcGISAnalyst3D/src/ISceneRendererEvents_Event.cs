@@ -1,0 +1,17 @@
+// Written from its callers.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Carto;
+
+namespace ESRI.ArcGIS.Analyst3D
+{
+    [ComVisible(false)]
+    public interface ISceneRendererEvents_Event
+    {
+    }
+}
