@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Packaging;
 using System.Linq;
 using System.Net;
+using JsonException = ESRI.ArcGIS.Mobile.ClientManager.Model.JsonException;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Windows;
@@ -839,7 +840,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager
             var model = values[1] as Models.MapLayerModels.MapLayerModel;
             // Package, mobile server and feature service models live in the operational list;
             // every other source type is removed from the base map list.
-            if (model.SourceType == Models.MapLayerModels.MapLayerModelType.Package || model.SourceType == Models.MapLayerModels.MapLayerModelType.MobileServer || model.SourceType == Models.MapLayerModels.MapLayerModelType.FeatureService)
+            if (model.SourceType == Models.MapLayerModels.MapLayerModelType.MobileCache || model.SourceType == Models.MapLayerModels.MapLayerModelType.MobileServer || model.SourceType == Models.MapLayerModels.MapLayerModelType.FeatureService)
                 prj.OperationMapLayerModels.Remove(model as Models.MapLayerModels.OperationalMapLayerModel);
             else
                 prj.BaseMapLayerModels.Remove(model);

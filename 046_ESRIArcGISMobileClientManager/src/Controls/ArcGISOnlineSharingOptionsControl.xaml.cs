@@ -5,6 +5,7 @@ using System.Windows.Controls;
 
 using ESRI.ArcGIS.Mobile.ClientManager.Models;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;
+using GroupItem = ESRI.ArcGIS.Mobile.ClientManager.Models.GroupItem;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 {

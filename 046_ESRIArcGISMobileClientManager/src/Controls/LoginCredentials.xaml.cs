@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using ESRI.ArcGIS.Mobile.ClientManager.Models;
-using ESRI.ArcGIS.Mobile.ClientManager.Config;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 {

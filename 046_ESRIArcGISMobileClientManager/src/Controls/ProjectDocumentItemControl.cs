@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Schema;
 using ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources;
 using ESRI.ArcGIS.Mobile.ClientManager.Model;
-using ESRI.ArcGIS.Mobile.ClientManager.UI.Helpers;
 using System.Windows.Media;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Controls

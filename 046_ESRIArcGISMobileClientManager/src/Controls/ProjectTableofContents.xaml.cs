@@ -1,3 +1,5 @@
+using ProjectLocalCacheResources = ESRI.ArcGIS.Mobile.ClientManager.Model.ProjectLocalCacheResources;
+using ProjectResourceItem = ESRI.ArcGIS.Mobile.ClientManager.Model.ProjectResourceItem;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,7 +14,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Client.History;
 using ESRI.ArcGIS.Mobile.ClientManager.Extensions;
 using ESRI.ArcGIS.Mobile.ClientManager.Models;
 using ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels;
@@ -218,7 +219,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 			}
 
 
-			if (openFileDialog.ShowDialog(Window.GetWindow(this)) == System.Windows.Forms.DialogResult.OK)
+			if (openFileDialog.ShowDialog(new WindowWrapper(Window.GetWindow(this))) == System.Windows.Forms.DialogResult.OK)
 			{
 				// The layer name comes from the folder, not the file, so two caches in folders
 				// with the same name count as duplicates. The name check ignores case.
@@ -299,7 +300,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 			}
 
 
-			if (openFileDialog.ShowDialog(Window.GetWindow(this)) == System.Windows.Forms.DialogResult.OK)
+			if (openFileDialog.ShowDialog(new WindowWrapper(Window.GetWindow(this))) == System.Windows.Forms.DialogResult.OK)
 			{
 				string path = openFileDialog.FileName;
 				bool tilePackageSelected = path.ToLower().Contains(".tpk");

@@ -1,3 +1,5 @@
+using ProjectLocalCacheResources = ESRI.ArcGIS.Mobile.ClientManager.Model.ProjectLocalCacheResources;
+using ProjectResourceItem = ESRI.ArcGIS.Mobile.ClientManager.Model.ProjectResourceItem;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

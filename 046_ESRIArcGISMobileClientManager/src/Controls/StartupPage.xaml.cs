@@ -46,12 +46,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
     {
       // Subscription is tied to Loaded/Unloaded so the static Settings object does not keep this
       // page alive after removal.
-      Settings.Default.PropertyChanged += new PropertyChangedEventHandler(Default_PropertyChanged);
+      Properties.Settings.Default.PropertyChanged += new PropertyChangedEventHandler(Default_PropertyChanged);
     }
 
     private void UserControl_Unloaded(object sender, RoutedEventArgs e)
     {
-      Settings.Default.PropertyChanged -= new PropertyChangedEventHandler(Default_PropertyChanged);
+      Properties.Settings.Default.PropertyChanged -= new PropertyChangedEventHandler(Default_PropertyChanged);
     }
 
     private void UserControl_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
@@ -77,12 +77,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
       xmlProvider.Source = null;
 
       // An empty RssFeed setting leaves the feed cleared, so no stale items remain shown.
-      if (xmlProvider != null && !string.IsNullOrEmpty(Settings.Default.RssFeed))
+      if (xmlProvider != null && !string.IsNullOrEmpty(Properties.Settings.Default.RssFeed))
       {
         try
         {
           // Update the URL.
-          xmlProvider.Source = new Uri(Settings.Default.RssFeed);
+          xmlProvider.Source = new Uri(Properties.Settings.Default.RssFeed);
         }
         catch (UriFormatException)
         {

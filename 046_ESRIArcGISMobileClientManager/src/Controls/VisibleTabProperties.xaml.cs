@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.ClientManager.Adapters;
 using ESRI.ArcGIS.Mobile.ClientManager.Model;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;

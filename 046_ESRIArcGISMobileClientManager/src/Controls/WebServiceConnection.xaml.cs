@@ -76,10 +76,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
         }
 
         internal static readonly DependencyProperty AvailableItemsProperty = DependencyProperty.Register
-            ("AvailableItems", typeof(ObservableDictionary<string, ServiceInfo>), typeof(WebServiceConnection), new UIPropertyMetadata(new ObservableDictionary<string, ServiceInfo>()));
-        internal ObservableDictionary<string, ServiceInfo> AvailableItems
+            ("AvailableItems", typeof(Model.ObservableDictionary<string, ServiceInfo>), typeof(WebServiceConnection), new UIPropertyMetadata(new Model.ObservableDictionary<string, ServiceInfo>()));
+        internal Model.ObservableDictionary<string, ServiceInfo> AvailableItems
         {
-            get { return (ObservableDictionary<string, ServiceInfo>)GetValue(AvailableItemsProperty); }
+            get { return (Model.ObservableDictionary<string, ServiceInfo>)GetValue(AvailableItemsProperty); }
             set { SetValue(AvailableItemsProperty, value); }
         }
 

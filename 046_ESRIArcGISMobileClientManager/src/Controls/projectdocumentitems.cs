@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Mobile.ClientManager.Controls.GPS;
 using System.Collections.ObjectModel;
 using ESRI.ArcGIS.Mobile.ClientManager.Controls;
 using ESRI.ArcGIS.Mobile.ClientManager.Model;

@@ -38,7 +38,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Converters
             // "Hour".
             if (timeValue == 1)
             {
-                return timeUnitEnumValue == AutoPostTimeUnit.Minute ? Resources.Synchronize_TimeUnitMinute : Resources.Synchronize_TimeUnitHour;
+                return timeUnitEnumValue == AutoPostTimeUnit.Minutes ? Resources.Synchronize_TimeUnitMinute : Resources.Synchronize_TimeUnitHour;
             }
             else
             {

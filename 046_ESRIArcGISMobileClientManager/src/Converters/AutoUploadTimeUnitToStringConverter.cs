@@ -20,7 +20,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Converters
       if (values == null) return null;
 
       double? number = null;
-      AutoUploadTimeUnit timeUnit = AutoUploadTimeUnit.Minute;
+      AutoUploadTimeUnit timeUnit = AutoUploadTimeUnit.Minutes;
 
       // Bindings may arrive in any order; a later value of the same type overrides an earlier one.
       foreach (var value in values)
@@ -38,11 +38,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Converters
       // Only exactly 1 is singular; a missing number, 0 or 1.5 gives the plural text.
       if (number == 1)
       {
-        return timeUnit == AutoUploadTimeUnit.Minute ? Resources.Synchronize_TimeUnitMinute : Resources.Synchronize_TimeUnitHour;
+        return timeUnit == AutoUploadTimeUnit.Minutes ? Resources.Synchronize_TimeUnitMinute : Resources.Synchronize_TimeUnitHour;
       }
       else
       {
-        return timeUnit == AutoUploadTimeUnit.Minute ? Resources.Synchronize_TimeUnitMinutes : Resources.Synchronize_TimeUnitHours;
+        return timeUnit == AutoUploadTimeUnit.Minutes ? Resources.Synchronize_TimeUnitMinutes : Resources.Synchronize_TimeUnitHours;
       }
 
     }

@@ -1,14 +1,11 @@
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
-using ESRI.ArcGIS.Mobile.Styles;
 using ESRI.ArcGIS.Mobile.ClientManager.Model;
 using ESRI.ArcGIS.Mobile.ClientManager.Controls;
 using System;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Client.Transport;
-using ESRI.ArcGIS.Mobile.ClientManager.Controls.Winforms;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Converters

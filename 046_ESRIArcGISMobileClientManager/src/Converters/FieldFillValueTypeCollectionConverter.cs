@@ -6,7 +6,6 @@ using System.Windows.Data;
 using System.Windows;
 
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.ClientManager.ViewModels;
 using ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels;
 using ESRI.ArcGIS.Mobile.ClientManager.Extensions;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
     /// <summary>
     /// Auto fill collection class
     /// </summary>
-    internal sealed class AutoFillCollection : ObservableDictionary<string, FieldFillValueType>
+    internal sealed class AutoFillCollection : Model.ObservableDictionary<string, FieldFillValueType>
     {
         /// <summary>
         /// Created once when the type is first used. The constructor fills every entry, so Instance

@@ -52,7 +52,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
 
         public override string DisplayName
         {
-            get { return Resources.FieldsTabProperties_DisplayName; }
+            get { return Properties.Resources.FieldsTabProperties_DisplayName; }
             // The display name comes from resources, and assignments are ignored.
             set { }
         }
@@ -394,8 +394,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                     validationMessages.Add(new ValidationMessage()
                    {
                        Code = 1007,
-                       Message = string.Format(Resources.IdentityLayer_Required_Message, model.Name),
-                       DetailedMessage = string.Format(Resources.IdentityLayer_Required_Collect_Detail, model.Name, fieldNames.TrimEnd().TrimEnd(new char[] { ',' })),
+                       Message = string.Format(Properties.Resources.IdentityLayer_Required_Message, model.Name),
+                       DetailedMessage = string.Format(Properties.Resources.IdentityLayer_Required_Collect_Detail, model.Name, fieldNames.TrimEnd().TrimEnd(new char[] { ',' })),
                        Status = ValidationStatus.Error
                    });
                    
@@ -433,10 +433,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                     requiredmessages.Add(new ValidationMessage()
                     {
                         Code = 1029,
-                        Message = string.Format(Resources.Fileds_Required_Message, model.Name),
-                        DetailedMessage = string.Format(Resources.Fileds_Required_Detail, model.Name, fieldNames.TrimEnd().TrimEnd(new char[] { ',' })),
+                        Message = string.Format(Properties.Resources.Fileds_Required_Message, model.Name),
+                        DetailedMessage = string.Format(Properties.Resources.Fileds_Required_Detail, model.Name, fieldNames.TrimEnd().TrimEnd(new char[] { ',' })),
                         Status = ValidationStatus.Error,
-                        QuickFixCommands = new List<RelayUICommand>() { new RelayUICommand(Resources.MenuItem_SetFieldsToCollectable, param => Utility.FixValidationErrors(param)) },
+                        QuickFixCommands = new List<RelayUICommand>() { new RelayUICommand(Properties.Resources.MenuItem_SetFieldsToCollectable, param => Utility.FixValidationErrors(param)) },
                         SourceObject = modelFields
                     });
                 }
@@ -484,10 +484,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                     messages.Add(new ValidationMessage()
                    {
                        Code = 1025,
-                       Message = string.Format(Resources.Fields_Caption_Missing_Message, model.Name),
-                       DetailedMessage = string.Format(Resources.Fields_EditCaption_Missing_Detail, model.Name, EditErrormsg.TrimEnd().TrimEnd(new char[] { ',' })),
+                       Message = string.Format(Properties.Resources.Fields_Caption_Missing_Message, model.Name),
+                       DetailedMessage = string.Format(Properties.Resources.Fields_EditCaption_Missing_Detail, model.Name, EditErrormsg.TrimEnd().TrimEnd(new char[] { ',' })),
                        Status = ValidationStatus.Warning,
-                       QuickFixCommands = new List<RelayUICommand>() { new RelayUICommand(Resources.MenuItem_SetFieldCaption, param => Utility.FixValidationErrors(param)) },
+                       QuickFixCommands = new List<RelayUICommand>() { new RelayUICommand(Properties.Resources.MenuItem_SetFieldCaption, param => Utility.FixValidationErrors(param)) },
                        SourceObject = modelEdit
                    });
                 }
@@ -496,10 +496,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                     messages.Add(new ValidationMessage()
                    {
                        Code = 1027,
-                       Message = string.Format(Resources.Fields_Caption_Missing_Message, model.Name),
-                       DetailedMessage = string.Format(Resources.Fields_ViewCaption_Missing_Detail, model.Name, viewErrormsg.TrimEnd().TrimEnd(new char[] { ',' })),
+                       Message = string.Format(Properties.Resources.Fields_Caption_Missing_Message, model.Name),
+                       DetailedMessage = string.Format(Properties.Resources.Fields_ViewCaption_Missing_Detail, model.Name, viewErrormsg.TrimEnd().TrimEnd(new char[] { ',' })),
                        Status = ValidationStatus.Warning,
-                       QuickFixCommands = new List<RelayUICommand>() { new RelayUICommand(Resources.MenuItem_SetFieldCaption, param => Utility.FixValidationErrors(param)) },
+                       QuickFixCommands = new List<RelayUICommand>() { new RelayUICommand(Properties.Resources.MenuItem_SetFieldCaption, param => Utility.FixValidationErrors(param)) },
                        SourceObject = modelView
                    });
                 }
@@ -539,8 +539,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                                 messages.Add(new ValidationMessage()
                                 {
                                     Code = 1045,
-                                    DetailedMessage = string.Format(Resources.Field_Length_Detail, model.Name, field.Name, model.FeatureSource.Columns[field.Name].MaxLength, identityModel.Name, UniqueIDfield.Name, identityModel.FeatureSource.Columns[UniqueIDfield.Name].MaxLength),
-                                    Message = string.Format(Resources.Field_Length_Message, model.Name, field.Name),
+                                    DetailedMessage = string.Format(Properties.Resources.Field_Length_Detail, model.Name, field.Name, model.FeatureSource.Columns[field.Name].MaxLength, identityModel.Name, UniqueIDfield.Name, identityModel.FeatureSource.Columns[UniqueIDfield.Name].MaxLength),
+                                    Message = string.Format(Properties.Resources.Field_Length_Message, model.Name, field.Name),
                                     Status = ValidationStatus.Warning
                                 });
                             }
@@ -555,8 +555,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                                 messages.Add(new ValidationMessage()
                                 {
                                     Code = 1045,
-                                    DetailedMessage = string.Format(Resources.Field_Length_Detail, model.Name, field.Name, model.FeatureSource.Columns[field.Name].MaxLength, identityModel.Name, DisplayNameField.Name, identityModel.FeatureSource.Columns[DisplayNameField.Name].MaxLength),
-                                    Message = string.Format(Resources.Field_Length_Message, model.Name, field.Name),
+                                    DetailedMessage = string.Format(Properties.Resources.Field_Length_Detail, model.Name, field.Name, model.FeatureSource.Columns[field.Name].MaxLength, identityModel.Name, DisplayNameField.Name, identityModel.FeatureSource.Columns[DisplayNameField.Name].MaxLength),
+                                    Message = string.Format(Properties.Resources.Field_Length_Message, model.Name, field.Name),
                                     Status = ValidationStatus.Warning
                                 });
                             }
@@ -586,8 +586,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                 string strFieldName = _nameConverter.Convert(lstFields.SelectedItem, null, null, null) as string;
                 if (!string.IsNullOrEmpty(strFieldName))
                 {
-                    CaptionText = string.Format("{0} {1}", strFieldName, Resources.Captions);
-                    AutoFillText = string.Format("{0} {1}", strFieldName, Resources.Autofill);
+                    CaptionText = string.Format("{0} {1}", strFieldName, Properties.Resources.Captions);
+                    AutoFillText = string.Format("{0} {1}", strFieldName, Properties.Resources.Autofill);
                 }
             }
 

@@ -169,12 +169,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                 {
                     Code = 1001,
                     Status = ValidationStatus.Error,
-                    Message = Resources.Serach_DuplicateName_Message,
-                    DetailedMessage = Resources.Serach_DuplicateName_Detail,
+                    Message = Properties.Resources.Serach_DuplicateName_Message,
+                    DetailedMessage = Properties.Resources.Serach_DuplicateName_Detail,
                     SourceObject = duplicates,
                     QuickFixCommands = new List<RelayUICommand>()
                         {
-                        new RelayUICommand(Resources.MenuItem_Rename_Duplicates, (param) => Utility.FixValidationErrors(param))
+                        new RelayUICommand(Properties.Resources.MenuItem_Rename_Duplicates, (param) => Utility.FixValidationErrors(param))
                         }
                 });
                
@@ -450,7 +450,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
             SearchViewModel viewmodel = new SearchViewModel(search);
             viewmodel.PropertyChanged += new PropertyChangedEventHandler(OnSerachViewModelPropertyChanged);
 
-            viewmodel.Name = Resources.Untitled_Caption;
+            viewmodel.Name = Properties.Resources.Untitled_Caption;
 
             this.Queries.Add(viewmodel);
             // Selecting the new search loads it into the criteria editor at once.

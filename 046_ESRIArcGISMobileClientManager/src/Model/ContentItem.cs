@@ -34,6 +34,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
         public string Owner { get; set; }
         public string Url { get; set; }
         public string ParentFolder { get; set; }
+        public string SpatialReference { get; set; }
+        public System.Windows.Media.ImageSource ThumbnailImageSource { get; set; }
     }
 
     // Represent a folder item
@@ -47,5 +49,6 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
         }
 
         public ObservableCollection<ContentItem> ChildItems { get; private set; }
+        public bool IsGroup { get; set; }
     }
 }

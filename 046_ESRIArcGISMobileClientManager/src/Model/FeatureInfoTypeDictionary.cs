@@ -4,7 +4,6 @@ using System.Linq;
 using ESRI.ArcGIS.Mobile.Client;
 using ESRI.ArcGIS.Mobile.MobileServices;
 using ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources;
-using ESRI.ArcGIS.Mobile.ClientManager.Renderers;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model

@@ -99,6 +99,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
         private static ProjectLocalCacheResources m_instance;
 
         /// <summary>
+        /// The key (project GUID) of the open project's entry; null when no project is open.
+        /// </summary>
+        public string CurrentProjectKey { get; set; }
+
+        /// <summary>
         /// Not synchronized; two threads hitting the first access together can each run Load and
         /// replace the instance.
         /// </summary>

@@ -12,6 +12,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Data;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;
 using ESRI.ArcGIS.Mobile.CatalogServices;
+using ESRI.ArcGIS.Mobile.ClientManager.Model;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Models
 {

@@ -13,6 +13,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
         Modified,
         Deleted,
         Existing,
+        Empty,
         None
     }
 }

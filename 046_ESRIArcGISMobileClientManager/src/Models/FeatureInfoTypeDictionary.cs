@@ -4,6 +4,7 @@ using System.Linq;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;
 using ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
+using ESRI.ArcGIS.Mobile.Client.Tasks.WorkList;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Models
 {

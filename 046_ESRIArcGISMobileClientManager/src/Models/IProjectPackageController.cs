@@ -1,5 +1,4 @@
 using System.IO.Packaging;
-using ESRI.ArcGIS.Mobile.ClientManager.Views;
 using System.ComponentModel;
 using ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels;
 

@@ -9,7 +9,6 @@ using System.Windows.Media.Imaging;
 
 
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.Data;
 using ESRI.ArcGIS.Mobile.Client;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.FeatureCaching;

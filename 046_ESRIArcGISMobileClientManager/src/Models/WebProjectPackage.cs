@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
     using System.Web.Script.Serialization;
     using System.Windows.Data;
     using System.Windows.Media.Imaging;
+    using ESRI.ArcGIS.Mobile.ClientManager.Model;
+    using Utility = ESRI.ArcGIS.Mobile.ClientManager.Utility;
     using ESRI.ArcGIS.Mobile.CatalogServices;
     using ESRI.ArcGIS.Mobile.Client;
     using Properties;

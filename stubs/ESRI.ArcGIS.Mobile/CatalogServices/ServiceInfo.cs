@@ -17,6 +17,16 @@ namespace ESRI.ArcGIS.Mobile.CatalogServices
         public string Url { get; private set; }
 
         /// <summary>
+        /// What the entry is: a folder, or a kind of service.
+        /// </summary>
+        public virtual ServiceInfoType ServiceType { get; set; }
+
+        /// <summary>
+        /// The service's type as the catalog names it (e.g. MapServer, MobileServer).
+        /// </summary>
+        public string ServerType { get; set; }
+
+        /// <summary>
         /// The service's JSON description, set by ServerCatalog.GetServiceItemInfo.
         /// </summary>
         public string Description { get; internal set; }

@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Threading;
+using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.CatalogServices;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization;
@@ -11,6 +13,8 @@ namespace ESRI.ArcGIS.Mobile
     /// <summary>
     /// Keeps a mobile cache as a replica of a feature service: registers the replica with the
     /// service (Url + "/register", "/unregister") and synchronizes its layers with their options.
+    /// CreateReplica makes the cache's schema from the service when it has none, registers it and
+    /// downloads the features of the extent.
     /// </summary>
     public class FeatureServiceReplicaManager : IDisposable
     {
@@ -89,6 +93,81 @@ namespace ESRI.ArcGIS.Mobile
             }
             results.SyncCompleteTime = DateTime.Now;
             return results;
+        }
+
+        private volatile bool _cancelReplica;
+
+        public event EventHandler<AsyncRequestCompletedEventArgs<IDictionary<int, FeatureServiceReplicaResults>>> CreateReplicaAsyncCompleted;
+
+        public IDictionary<int, FeatureServiceReplicaResults> CreateReplica(Envelope extent)
+        {
+            return CreateReplica(extent, null);
+        }
+
+        /// <summary>
+        /// Fills the cache with the features of the extent of each layer that has an option (every
+        /// layer when there are none); the results are by layer id.
+        /// </summary>
+        public IDictionary<int, FeatureServiceReplicaResults> CreateReplica(Envelope extent, IDictionary<int, CreateReplicaOption> layerOptions)
+        {
+            if (MobileCache == null)
+                throw new InvalidOperationException("The replica has no mobile cache.");
+            _cancelReplica = false;
+            if (MobileCache.FeatureSources.Count == 0)
+                _connection.CreateCache(MobileCache);
+            RegisterReplica();
+            Dictionary<int, FeatureServiceReplicaResults> results = new Dictionary<int, FeatureServiceReplicaResults>();
+            foreach (FeatureSource source in MobileCache.FeatureSources)
+            {
+                if (_cancelReplica)
+                    break;
+                if (layerOptions != null && !layerOptions.ContainsKey(source.Id))
+                    continue;
+                FeatureServiceReplicaResults layerResults = new FeatureServiceReplicaResults();
+                layerResults.SyncStartTime = DateTime.Now;
+                FeatureSyncAgent agent = new FeatureSyncAgent(source, _connection);
+                agent.SynchronizationDirection = SyncDirection.DownloadOnly;
+                agent.SynchronizeAttachments = layerOptions != null && layerOptions[source.Id].IncludeAttachments;
+                if (extent != null)
+                    agent.DownloadFilter = new QueryFilter(extent, GeometricRelationshipType.Intersect);
+                FeatureSyncResults syncResults = agent.Synchronize();
+                layerResults.LayerResults[source.Id] = syncResults;
+                layerResults.Exception = syncResults.Exception;
+                layerResults.SyncCompleteTime = DateTime.Now;
+                results[source.Id] = layerResults;
+            }
+            return results;
+        }
+
+        /// <summary>
+        /// Runs CreateReplica on a worker thread and raises CreateReplicaAsyncCompleted.
+        /// </summary>
+        public void CreateReplicaAsync(Envelope extent, IDictionary<int, CreateReplicaOption> layerOptions)
+        {
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                IDictionary<int, FeatureServiceReplicaResults> results = null;
+                Exception error = null;
+                try
+                {
+                    results = CreateReplica(extent, layerOptions);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                EventHandler<AsyncRequestCompletedEventArgs<IDictionary<int, FeatureServiceReplicaResults>>> handler = CreateReplicaAsyncCompleted;
+                if (handler != null)
+                    handler(this, new AsyncRequestCompletedEventArgs<IDictionary<int, FeatureServiceReplicaResults>>(results, error, _cancelReplica, null));
+            });
+        }
+
+        /// <summary>
+        /// Stops a running CreateReplica before its next layer.
+        /// </summary>
+        public void CreateReplicaAsyncCancel()
+        {
+            _cancelReplica = true;
         }
 
         public void Dispose()

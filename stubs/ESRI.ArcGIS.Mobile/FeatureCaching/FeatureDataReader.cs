@@ -106,8 +106,14 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             return Current[ordinal] as byte[];
         }
 
+        /// <summary>
+        /// True once the reader was disposed.
+        /// </summary>
+        public bool IsClosed { get; private set; }
+
         public void Dispose()
         {
+            IsClosed = true;
         }
     }
 }

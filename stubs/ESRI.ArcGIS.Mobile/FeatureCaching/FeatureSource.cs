@@ -50,6 +50,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         #region Description
 
         public MobileCache MobileCache { get; private set; }
+        public Workspace Workspace { get { return MobileCache; } }
         public int Id { get; private set; }
         public string Name { get; set; }
         public GeometryType GeometryType { get; private set; }

@@ -20,6 +20,15 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             Name = name;
         }
 
+        /// <summary>
+        /// A type with its swatch (a blank one when null).
+        /// </summary>
+        public FeatureType(string name, Bitmap swatch, int id, FeatureSource featureSource)
+            : this(featureSource, id, name)
+        {
+            _swatch = swatch;
+        }
+
         public FeatureSource FeatureSource { get; internal set; }
 
         public int Id { get; private set; }

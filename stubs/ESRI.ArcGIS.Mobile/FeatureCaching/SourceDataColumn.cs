@@ -20,6 +20,18 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         public bool Editable { get; set; } = true;
 
         /// <summary>
+        /// True for the column that holds the source's subtype codes.
+        /// </summary>
+        public bool IsSubtype
+        {
+            get
+            {
+                FeatureDataTable table = Table as FeatureDataTable;
+                return table != null && table.FeatureSource != null && string.Equals(table.FeatureSource.SubtypeColumnName, ColumnName, StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
+        /// <summary>
         /// Value rules of the column for a subtype code (0 when there are no subtypes).
         /// </summary>
         /// <summary>

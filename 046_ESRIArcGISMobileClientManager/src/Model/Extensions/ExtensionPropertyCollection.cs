@@ -1,6 +1,5 @@
 using Portable = ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Extraction;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Linq;
 using ESRI.ArcGIS.Mobile.Client;
 using System.ComponentModel;
 using System.Data;
-using ESRI.ArcGIS.Mobile.ClientManager.BusinessLogic;
 
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources

@@ -11,6 +11,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
     using ESRI.ArcGIS.Mobile.Client;
     using ESRI.ArcGIS.Mobile.ClientManager.Extensions;
     using ESRI.ArcGIS.Mobile.FeatureCaching;
+    using Utility = ESRI.ArcGIS.Mobile.ClientManager.Utility;
 
     /// <summary>
     /// Represents the feature source model (UI layer model)
@@ -268,9 +269,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
                 this.FeatureSourceInfo.AllowNew = value;
                 // Turning collection on or off overwrites the collect flag on every field,
                 // replacing any per-field choice.
-                foreach (Field field in this.FeatureSourceInfo.Fields)
+                foreach (Field @field in this.FeatureSourceInfo.Fields)
                 {
-                    field.IsCollectable = value;
+                    @field.IsCollectable = value;
                 }
             }
         }
@@ -295,9 +296,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
                 // Editing and geometry editing are switched together; AllowGeometryEdit can then
                 // be set alone.
                 this.FeatureSourceInfo.AllowGeometryEdit = value;
-                foreach (Field field in this.FeatureSourceInfo.Fields)
+                foreach (Field @field in this.FeatureSourceInfo.Fields)
                 {
-                    field.IsUpdatable = value;
+                    @field.IsUpdatable = value;
                 }
             }
         }
@@ -547,11 +548,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
                 FieldCollection fieldCollection = this.FeatureSourceInfo.GetEditableFields();                
                 FieldModelCollection loggingFieldCollection = new FieldModelCollection(fieldCollection);
 
-                foreach (Field field in fieldCollection)
+                foreach (Field @field in fieldCollection)
                 {
                     foreach (FieldModel fieldModel in this.Fields)
                     {
-                        if (fieldModel.Field.Equals(field))
+                        if (fieldModel.Field.Equals(@field))
                         {
                             loggingFieldCollection.Add(fieldModel);
                             break;
@@ -580,21 +581,21 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
 
                 FieldCollection fieldCollection = new FieldCollection();
                 // Identity fields are limited to fields whose data type is string.
-                foreach (Field field in this.FeatureSourceInfo.Fields)
+                foreach (Field @field in this.FeatureSourceInfo.Fields)
                 {
-                    if (field.DataType == typeof(string))
+                    if (@field.DataType == typeof(string))
                     {
-                        fieldCollection.Add(field);
+                        fieldCollection.Add(@field);
                     }
                 }
 
                 FieldModelCollection identityFieldCollection = new FieldModelCollection(fieldCollection);
 
-                foreach (Field field in fieldCollection)
+                foreach (Field @field in fieldCollection)
                 {
                     foreach (FieldModel fieldModel in this.Fields)
                     {
-                        if (fieldModel.Field.Equals(field))
+                        if (fieldModel.Field.Equals(@field))
                         {
                             identityFieldCollection.Add(fieldModel);
                             break;
@@ -745,7 +746,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
                     ExtendedProperty extendedProperty = Activator.CreateInstance(type) as ExtendedProperty;
                     if (extendedProperty != null)
                     {
-                        extendedProperty.ReadJson(unloadableElement.RawData);
+                        extendedProperty.ReadJson(unloadableElement.RawData as IDictionary<string, object>);
                     }
 
                     // The instance is added even when the cast fails, so the list may then receive
@@ -760,7 +761,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
                         ExtendedProperty extendedProperty = Activator.CreateInstance(type) as ExtendedProperty;
                         if (extendedProperty != null)
                         {
-                            extendedProperty.ReadJson(unloadableElement.RawData);
+                            extendedProperty.ReadJson(unloadableElement.RawData as IDictionary<string, object>);
                         }
 
                         this.FeatureSourceInfo.ExtendedProperties.Add(extendedProperty);

@@ -33,6 +33,11 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
         /// </summary>
         public FeatureAttachmentSyncResults AttachmentSyncResults { get; private set; }
 
+        /// <summary>
+        /// Whether the features' attachments are exchanged too.
+        /// </summary>
+        public bool SynchronizeAttachments { get; set; }
+
         public new FeatureSyncResults Synchronize()
         {
             return (FeatureSyncResults)SynchronizeCore();
@@ -53,7 +58,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
                 request.Add("featureSource", FeatureSource.Name);
                 request.Add("id", FeatureSource.Id);
                 List<DataRow> added = new List<DataRow>(), modified = new List<DataRow>(), deleted = new List<DataRow>();
-                if (SynchronizationDirection != SyncDirection.Download)
+                if (SynchronizationDirection != SyncDirection.Download && SynchronizationDirection != SyncDirection.DownloadOnly)
                 {
                     added = FeatureSource.EditedRows(UploadFilter, EditState.New);
                     modified = FeatureSource.EditedRows(UploadFilter, EditState.Modified);

@@ -49,6 +49,14 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
         /// <summary>
         /// Creates the cache folder and its feature sources from the service's description.
         /// </summary>
+        /// <summary>
+        /// Creates the service's cache (its schema) in the folder at path.
+        /// </summary>
+        public void CreateCache(string path)
+        {
+            CreateCache(new MobileCache(path));
+        }
+
         public void CreateCache(MobileCache mobileCache)
         {
             if (mobileCache == null)

@@ -6,8 +6,10 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
     /// <summary>
     /// Exchanges data of the cache with a mobile service in the chosen direction.
     /// </summary>
-    public abstract class SyncAgent
+    public abstract class SyncAgent : IDisposable
     {
+        private SyncState _state = SyncState.Ready;
+
         protected SyncAgent(MapDocumentConnection connection)
         {
             if (connection == null)
@@ -30,7 +32,47 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
         /// </summary>
         public SyncResults Synchronize()
         {
-            return SynchronizeCore();
+            State = SyncState.Synchronizing;
+            try
+            {
+                return SynchronizeCore();
+            }
+            finally
+            {
+                State = SyncState.Ready;
+            }
+        }
+
+        /// <summary>
+        /// Whether a synchronization is running; StateChanged tells of each change.
+        /// </summary>
+        public SyncState State
+        {
+            get { return _state; }
+            private set
+            {
+                if (_state == value)
+                    return;
+                _state = value;
+                EventHandler handler = StateChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler StateChanged;
+
+        /// <summary>
+        /// Asks a running synchronization to stop between its steps.
+        /// </summary>
+        public void Cancel()
+        {
+            CancellationPending = true;
+        }
+
+        public void Dispose()
+        {
+            StateChanged = null;
         }
 
         protected abstract SyncResults SynchronizeCore();

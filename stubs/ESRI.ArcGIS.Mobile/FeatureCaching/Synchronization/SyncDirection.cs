@@ -5,6 +5,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
     {
         Bidirectional,
         Download,
-        UploadOnly
+        UploadOnly,
+        DownloadOnly
     }
 }

@@ -1,0 +1,35 @@
+namespace ESRI.ArcGIS.Mobile.ClientManager.Models
+{
+    /// <summary>
+    /// A project data source on the web (a portal or a mobile server); its name is its address
+    /// until one is given.
+    /// </summary>
+    public class WebDataSource : ProjectDataSource
+    {
+        public WebDataSource()
+        {
+            this.ResourceType = ProjectDataSourceType.Web;
+        }
+
+        public override string Name
+        {
+            get
+            {
+                if (base.Name == null)
+                    base.Name = this.ResourceLocation;
+                return base.Name;
+            }
+            set
+            {
+                base.Name = value;
+            }
+        }
+
+        public string ParentFolder { get; set; }
+
+        public override object Clone()
+        {
+            return new WebDataSource() { Name = this.Name, ResourceLocation = this.ResourceLocation, ParentFolder = this.ParentFolder };
+        }
+    }
+}
