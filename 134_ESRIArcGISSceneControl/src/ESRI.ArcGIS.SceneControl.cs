@@ -14,7 +14,7 @@ namespace ESRI.ArcGIS.SceneControl
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.SceneControl.ISceneControlEvents" + "\0" + "ESRI.ArcGIS.TOCControl.ITOCBuddyEvents, ESRI.ArcGIS.TOCControl, Version=9.3.0.1770" +
 		", Culture=neutral, PublicKeyToken=8fc3cc631e44ad86" + "\0" + "\0")]
-	public class SceneControlClass : ISceneControlDefault, SceneControl, ISceneControlEvents_Event, ISceneControl, ESRI.ArcGIS.TOCControl.ITOCBuddy, ESRI.ArcGIS.ToolbarControl.IToolbarBuddy, ESRI.ArcGIS.TOCControl.IConnectionPointContainer, ESRI.ArcGIS.TOCControl.IPersistStreamInit, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, ITOCBuddyEvents_Event
+	public class SceneControlClass : ISceneControlDefault, SceneControl, ISceneControlEvents_Event, ISceneControl, ESRI.ArcGIS.Controls.ITOCBuddy, ESRI.ArcGIS.ToolbarControl.IToolbarBuddy, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.ToolbarControl.IPersistStreamInit, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, ITOCBuddyEvents_Event
 	{
 		
 		/// <summary>
@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.SceneControl
 			set;
 		}
 		
-		extern ESRI.ArcGIS.TOCControl.esriControlsBorderStyle ISceneControl.BorderStyle
+		extern ESRI.ArcGIS.ToolbarControl.esriControlsBorderStyle ISceneControl.BorderStyle
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable | System.Runtime.InteropServices.TypeLibFuncFlags.FRequestEdit)]
@@ -77,7 +77,7 @@ namespace ESRI.ArcGIS.SceneControl
 			set;
 		}
 		
-		extern ESRI.ArcGIS.TOCControl.esriControlsAppearance ISceneControl.Appearance
+		extern ESRI.ArcGIS.ToolbarControl.esriControlsAppearance ISceneControl.Appearance
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable | System.Runtime.InteropServices.TypeLibFuncFlags.FRequestEdit)]
@@ -88,7 +88,7 @@ namespace ESRI.ArcGIS.SceneControl
 			set;
 		}
 		
-		extern ESRI.ArcGIS.TOCControl.esriControlsMousePointer ISceneControl.MousePointer
+		extern ESRI.ArcGIS.ToolbarControl.esriControlsMousePointer ISceneControl.MousePointer
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable | System.Runtime.InteropServices.TypeLibFuncFlags.FRequestEdit)]
@@ -314,13 +314,13 @@ namespace ESRI.ArcGIS.SceneControl
 		/// ComSourceInterfaces and subscribe to them.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.TOCControl.IEnumConnectionPoints ppEnum);
+		public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
 		
 		/// <summary>
 		/// The riid is passed by reference because COM expects a pointer to the GUID, not a copy.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.In] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.TOCControl.IConnectionPoint ppCP);
+		public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.In] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void GetClassID(out System.Guid pClassID);
@@ -333,16 +333,16 @@ namespace ESRI.ArcGIS.SceneControl
 		public virtual extern void IsDirty();
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Load([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.TOCControl.IStream pstm);
+		public virtual extern void Load([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm);
 		
 		/// <summary>
 		/// fClearDirty is a COM BOOL carried as int: non-zero clears the dirty flag after saving.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Save([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.TOCControl.IStream pstm, [System.Runtime.InteropServices.In] int fClearDirty);
+		public virtual extern void Save([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [System.Runtime.InteropServices.In] int fClearDirty);
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void GetSizeMax(out ESRI.ArcGIS.TOCControl._ULARGE_INTEGER pCbSize);
+		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pCbSize);
 		
 		/// <summary>
 		/// InitNew and Load are the two ways to initialise the persisted state; a container calls

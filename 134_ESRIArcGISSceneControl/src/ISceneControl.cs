@@ -24,13 +24,13 @@ namespace ESRI.ArcGIS.SceneControl
 		/// the usual appearance properties.
 		/// </summary>
 		[DispId(-504)]
-		ESRI.ArcGIS.TOCControl.esriControlsBorderStyle BorderStyle { [DispId(-504), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-504), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
+		ESRI.ArcGIS.ToolbarControl.esriControlsBorderStyle BorderStyle { [DispId(-504), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-504), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
 		[DispId(-514)]
 		bool Enabled { [DispId(-514), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-514), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
 		[DispId(-520)]
-		ESRI.ArcGIS.TOCControl.esriControlsAppearance Appearance { [DispId(-520), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-520), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
+		ESRI.ArcGIS.ToolbarControl.esriControlsAppearance Appearance { [DispId(-520), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-520), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
 		[DispId(-521)]
-		ESRI.ArcGIS.TOCControl.esriControlsMousePointer MousePointer { [DispId(-521), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-521), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
+		ESRI.ArcGIS.ToolbarControl.esriControlsMousePointer MousePointer { [DispId(-521), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] get; [DispId(-521), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [param: In] set; }
 		[DispId(-522), ComAliasName("stdole.IPictureDisp")]
 		IPictureDisp MouseIcon { [DispId(-522), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] get; [param: In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] [DispId(-522), TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)] set; }
 		[DispId(-515)]

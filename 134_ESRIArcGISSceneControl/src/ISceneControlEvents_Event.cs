@@ -1,0 +1,10 @@
+// Written from its callers.
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.SceneControl
+{
+	[ComVisible(false)]
+	public interface ISceneControlEvents_Event
+	{
+	}
+}
