@@ -304,7 +304,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       }
     }
 
-    public void RaisePostBackEvent(string eventArgument)
+    public virtual void RaisePostBackEvent(string eventArgument)
     {
       // Mimic ICallbackEventHandler behavior
       RaiseCallbackEvent(eventArgument);

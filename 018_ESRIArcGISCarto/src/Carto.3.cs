@@ -102,6 +102,12 @@ namespace ESRI.ArcGIS.Carto
     public virtual extern void Serialize([In, MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void Deserialize([In, MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data);
+      extern int ESRI.ArcGIS.Carto.ILegendGroup.ClassCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+      extern bool ESRI.ArcGIS.Carto.ILegendGroup.Editable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+      extern string ESRI.ArcGIS.Carto.ILegendGroup.Heading { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+      extern bool ESRI.ArcGIS.Carto.ILegendGroup.Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+      extern ESRI.ArcGIS.Carto.ILegendClass ESRI.ArcGIS.Carto.ILegendGroup.get_Class(int Index);
   }
 
   /// <summary>

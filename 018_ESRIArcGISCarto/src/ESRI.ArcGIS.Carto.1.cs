@@ -234,5 +234,8 @@ namespace ESRI.ArcGIS.Carto
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		virtual public extern void Label([In()] [MarshalAs(UnmanagedType.Interface)] IPlacedObject placedObject, out bool cancel);
 		#endregion
+		extern ESRI.ArcGIS.Carto.IFeatureIDSet ESRI.ArcGIS.Carto.IFeatureRenderer.ExclusionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern ESRI.ArcGIS.Display.ISymbol ESRI.ArcGIS.Carto.IFeatureRenderer.get_SymbolByFeature(ESRI.ArcGIS.Geodatabase.IFeature Feature);
 	}
 }

@@ -153,6 +153,8 @@ namespace ESRI.ArcGIS.Carto {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         bool get_RenderPhase([System.Runtime.InteropServices.In()] ESRI.ArcGIS.esriSystem.esriDrawPhase DrawPhase);
+        ESRI.ArcGIS.Display.ISymbol get_SymbolByFeature(ESRI.ArcGIS.Geodatabase.IFeature Feature);
+        ESRI.ArcGIS.Carto.IFeatureIDSet ExclusionSet { set; }
     }
     
     /// <summary>IFeatureRendererUpdate Interface</summary>

@@ -277,6 +277,11 @@ namespace ESRI.ArcGIS.Carto
 
 
     void ClearClasses();
+      bool Visible { get; set; }
+      bool Editable { get; set; }
+      string Heading { get; set; }
+      int ClassCount { get; }
+      ESRI.ArcGIS.Carto.ILegendClass get_Class(int Index);
   }
 
   #endregion

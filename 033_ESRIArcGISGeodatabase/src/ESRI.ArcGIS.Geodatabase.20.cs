@@ -224,6 +224,8 @@ namespace ESRI.ArcGIS.Geodatabase
 			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 			get; }
 	    string AliasName { get; }
+	    int ObjectClassID { get; }
+	    ESRI.ArcGIS.Geodatabase.IEnumRelationshipClass get_RelationshipClasses(ESRI.ArcGIS.Geodatabase.esriRelRole Role);
 	}
 
 	[Guid("6A911226-CEF7-4D30-A24E-2A0A1385A36D")]

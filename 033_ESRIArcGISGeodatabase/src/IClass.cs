@@ -18,5 +18,12 @@ namespace ESRI.ArcGIS.Geodatabase {
 		void AddIndex([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IIndex Index);
 		void DeleteIndex([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IIndex Index);
 	    IFields Fields { get; }
+	    ESRI.ArcGIS.Geodatabase.IIndexes Indexes { get; }
+	    bool HasOID { get; }
+	    string OIDFieldName { get; }
+	    ESRI.ArcGIS.esriSystem.UID CLSID { get; }
+	    ESRI.ArcGIS.esriSystem.UID EXTCLSID { get; }
+	    object Extension { get; }
+	    ESRI.ArcGIS.esriSystem.IPropertySet ExtensionProperties { get; }
 	}
 }

@@ -337,5 +337,6 @@ namespace ESRI.ArcGIS.Geodatabase
   /// </summary>
   bool Move([MarshalAs(UnmanagedType.Interface), In] IWorkspaceName WorkspaceName, [MarshalAs(UnmanagedType.BStr), In] string destinationFolder);
      esriWorkspaceType WorkspaceType { get; }
+     string get_WorkspaceDescription(bool plural);
  }
 }

@@ -352,7 +352,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
                         // The whole block is written back in one assignment so Excel sees a single
                         // range write instead of one per cell.
-                        ExcelHelper.TryRetrySetRangeValue(tableExpand, colVals);
+                        ExcelHelper.TryRetrySetRangeValue(tableExpand, colVals, null);
 
                         // The buffer is cleared only after a successful write; if anything above
                         // throws, the entries stay buffered for a later Flush.

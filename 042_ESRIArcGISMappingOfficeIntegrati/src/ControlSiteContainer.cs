@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using ESRI.ArcGIS.Mapping.OfficeIntegration;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Controls;
 using Office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Excel;

@@ -949,7 +949,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 Excel.Range filteredRange = Range.Rows;
                 // Reapplies the active AutoFilter so hidden rows match the filter again. With no
                 // filter, all rows are unhidden. Errors are swallowed.
-                if (this.ExcelType == ExcelType.ListObject)
+                if (this.ExcelType == ExcelType.Table)
                 {
                     Excel.ListObject listObject = filteredRange.ListObject;
                     Excel.AutoFilter filter = listObject.AutoFilter;
@@ -1137,7 +1137,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     {
                         // Coordinates are rounded to 8 decimals so map values compare equal to the
                         // cell text.
-                        var roundedDouble = str.GetRoundedDouble(8);
+                        var roundedDouble = Scripting.DataTypeHelper.GetRoundedDouble(str, 8);
                         stringBuilder.Append(roundedDouble);
                         stringBuilder.Append(",");
                     }

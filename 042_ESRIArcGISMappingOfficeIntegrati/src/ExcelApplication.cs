@@ -22,6 +22,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             Version2 = 1,
             Version3 = 2,
             Version4 = 3,
+            Private = Version2,
+            Beta = Version3,
+            Release = Version4,
         };
         IntPtr windowHandle;
         /// <summary>

@@ -54,7 +54,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         /// <summary>
         /// Default constructor
         /// </summary>
-        public ExcelCellRange() : base(RangeType.Cell)
+        public ExcelCellRange() : base(RangeType.CellRange)
         {
         }
 
@@ -62,7 +62,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         /// Full Constructor
         /// </summary>
         /// <param name="range">Excel Range for this collection of data</param>
-        public ExcelCellRange(Microsoft.Office.Interop.Excel.Range range, bool useFirstRowAsHeaders) : base(RangeType.Cell,range != null ? range.Worksheet : null)
+        public ExcelCellRange(Microsoft.Office.Interop.Excel.Range range, bool useFirstRowAsHeaders) : base(RangeType.CellRange,range != null ? range.Worksheet : null)
         {
             // Set before Range so that the row initialization run by the Range setter sees the
             // header choice.

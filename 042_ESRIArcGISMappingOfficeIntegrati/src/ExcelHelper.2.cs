@@ -7,16 +7,13 @@ using ExcelTools = Microsoft.Office.Tools.Excel;
 using Office = Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using System.Windows.Controls;
-using ESRI.ArcGIS.Mapping.Interops;
 using Microsoft.Office.Interop.Excel;
-using ESRI.ArcGIS.Client.Project;
 using System.ComponentModel;
 using ESRI.ArcGIS.Mapping.ArcGISOnline;
-using Res = ESRI.ArcGIS.Mapping.OfficeIntegration.ExcelAddin.Resources;
+using Res = ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Resources;
 using Microsoft.Win32;
 using EMF = ESRI.ArcGIS.Client.FeatureService;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Utilities;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {

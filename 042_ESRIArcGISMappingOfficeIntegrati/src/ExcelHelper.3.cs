@@ -183,7 +183,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                         // pvtTable stays null in that case.
                         if (IntersectsPivotTable(((ExcelRangeBase)range).Rows) == null)
                         {
-                            pvtTable = worksheetContainer.Obj.PivotTableWizard(Excel.XlPivotTableSourceType.xlDatabase, range.Rows[System.Type.Missing, System.Type.Missing, Excel.XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing],
+                            pvtTable = worksheetContainer.Obj.PivotTableWizard(Excel.XlPivotTableSourceType.xlDatabase, range.Rows.Address[System.Type.Missing, System.Type.Missing, Excel.XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing],
                                                                         pivotTableSheet.UsedRange, pivotTableName, System.Type.Missing,
                                                                         System.Type.Missing, System.Type.Missing, System.Type.Missing,
                                                                         System.Type.Missing, System.Type.Missing, System.Type.Missing,

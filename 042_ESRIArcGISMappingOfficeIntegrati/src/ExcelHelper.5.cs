@@ -4,14 +4,13 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Shapes;
 using Microsoft.Office.Tools.Excel;
-using ESRI.ArcGIS.Mapping.DataProviders;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 using ESRI.ArcGIS.Client;
 using Microsoft.Office.Interop.Excel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Utils;
+using ApplicationSettings = ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.ApplicationSettings;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {
@@ -416,7 +417,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
             // Try to find a range that intersects with the selection.  First try tables, then named ranges, and finally pivot charts
             List<ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.IRange> rangesByType = new List<ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.IRange>();
-            AddRangeType(rangesByType, RangeType.TableRange, orderedRanges);
+            AddRangeType(rangesByType, RangeType.Table, orderedRanges);
             AddRangeType(rangesByType, RangeType.NamedRange, orderedRanges);
             // Pivot tables come from the unsorted list, so they keep the order in which they were
             // collected.

@@ -60,6 +60,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
       return false;
     }
 
+#if OTHER_VERSION_EXCELHELPER7 // repeats ExcelHelper.2's public IntersectWithSelection(IExcelRange); that one is built
     private static IEnumerable<Microsoft.Office.Interop.Excel.Range> IntersectWithSelection(IExcelRange r1)
     {
       // Both ranges must be on the same worksheet before they are intersected.
@@ -87,6 +88,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         }
       }
     }
+
+#endif
 
     /// <summary>
     /// Yields each visible map that has at least one layer whose range overlaps the current

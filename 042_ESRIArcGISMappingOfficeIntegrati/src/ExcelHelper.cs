@@ -194,7 +194,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     }
                 }
 
-                foreach (Microsoft.Office.Interop.Excel.PivotField field in pivotTable[Type.Missing])
+                foreach (Microsoft.Office.Interop.Excel.PivotField field in pivotTable.get_DataFields(Type.Missing))
                 {
                     Microsoft.Office.Interop.Excel.Range dataRange = field.DataRange;
                     columns.Add(new Column()

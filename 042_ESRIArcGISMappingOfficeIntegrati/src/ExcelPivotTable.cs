@@ -221,7 +221,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                         }
                         // Only columns with an id not seen before get a fresh id, so restored
                         // columns keep their original one.
-                        c.Id = ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Utility.FormatFieldId(ColumnsRange.NextFieldId);
+                        c.Id = Utility.FormatFieldId(ColumnsRange.NextFieldId);
                         args.Added.Add(c);
                     }
                 }

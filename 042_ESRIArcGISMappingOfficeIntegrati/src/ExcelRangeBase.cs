@@ -161,7 +161,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             // The address is captured only once here. After that, Worksheet_Change keeps it
             // current.
             if (Rows != null && lastRowsAddress == null)
-                lastRowsAddress = Rows.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing];
+                lastRowsAddress = Rows.Address[System.Type.Missing, System.Type.Missing, XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing];
         }
         /// <summary>
         /// Initializes the specified workbook.
@@ -383,7 +383,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                         {
                             // During a cut and paste, Excel reports the pasted rows as an insert.
                             // The inserted area is rebuilt from the marquee instead.
-                            if (Globals.ThisAddIn.Mode == ESRI.ArcGIS.Mapping.OfficeIntegration.ExcelCutCopyMode.Cut &&
+                            if (Globals.ThisAddIn.Mode == ExcelCutCopyMode.Cut &&
                                 !String.IsNullOrWhiteSpace(Globals.ThisAddIn.MarqueeAddress))
                             {
                                 Worksheet marqueeWorksheet;
@@ -505,7 +505,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 // be resolved, or when a whole-column edit is ignored.
                 if (Rows != null)
                 {
-                    lastRowsAddress = Rows.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing];
+                    lastRowsAddress = Rows.Address[System.Type.Missing, System.Type.Missing, XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing];
                 }
                 //fire events only if necessary
                 if (args.RowsInserted != null || args.RowsDeleted != null || args.RowsUpdated != null 

@@ -93,7 +93,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             sb.AppendLine(",EXCEL_ROW_INDEX");
             foreach (GraphicThreadSafe graphic in graphics)
             {
-                sb.Append(includedColumnIds.Select(id => graphic.Attributes.ContainsKey(id) ? graphic.Attributes[id].GetWriteableValue(true, CultureInfo.InvariantCulture) : String.Empty).Aggregate((value1, value2) => value1 + "," + value2));
+                sb.Append(includedColumnIds.Select(id => graphic.Attributes.ContainsKey(id) ? ApplicationUtils.GetWriteableValue(graphic.Attributes[id], true, CultureInfo.InvariantCulture) : String.Empty).Aggregate((value1, value2) => value1 + "," + value2));
                 // For example, values "Main St" and "Springfield" for row 7 give the line "Main
                 // St,Springfield,7".
                 sb.AppendLine(string.Format("{0}{1}", ",", graphic.RowIndex));

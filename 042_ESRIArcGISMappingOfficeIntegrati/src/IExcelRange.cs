@@ -11,6 +11,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
     {
         excel.Range Rows { get; }
 
+        excel.Range FirstRow { get; }
+
         ColumnsNamedRange ColumnsRange { get; set; }
 
         string ColumnsRangeId { get; set; }

@@ -6,6 +6,7 @@ using esriClient = ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting;
 using System.Runtime.InteropServices;
+using FieldType = ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting.FieldType;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {
@@ -323,7 +324,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     {
                         // The address is resolved on the worksheet identified by the sheet id, not
                         // on the active sheet.
-                        var range = worksheet.Obj[rangeAddress];
+                        var range = worksheet.Obj.Range[rangeAddress];
 
                         var retVal = new EMFCellRangeLayer(range, firstRowContainsHeaders, id, map);
                         ProcessFields(fields, mappedFields, retVal.Range.Columns);
@@ -395,9 +396,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 case FieldType.esriFieldTypeRaster:
                     return Client.Field.FieldType.Raster;
                 case FieldType.esriFieldTypeSingle:
-                    return Client.Field.FieldType.SmallInteger;
-                case FieldType.esriFieldTypeSmallInteger:
                     return Client.Field.FieldType.Single;
+                case FieldType.esriFieldTypeSmallInteger:
+                    return Client.Field.FieldType.SmallInteger;
                 case FieldType.esriFieldTypeString:
                     return Client.Field.FieldType.String;
                 case FieldType.esriFieldTypeXML:

@@ -222,7 +222,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     else if (progress.Status == LayerProgress.StatusEnum.ShowLookupErrors)
                     {
                         RibbonHelper.ErrorsTabViewModel.ExpandLayerPanel(Layer);
-                        RibbonHelper.ShowHideTaskPane(TaskPaneTabs.LookupErrorsTab);
+                        RibbonHelper.ShowHideTaskPane(TaskPaneTabs.FixLocations);
                     }
                     else if (progress.Status == LayerProgress.StatusEnum.DeleteErrors)
                     {
@@ -320,7 +320,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                             }
                             // The model gets its own copy, so later Clear or AddRange calls on
                             // LookupErrorRows don't change what the errors tab holds.
-                            var info = new LayerErrorsInfo() { Layer = Layer, Errors = new List<LookupErrorRow>(LookupErrorRows) };
+                            var info = new LayerErrorsInfo() { Layer = Layer, Errors = new System.Collections.ObjectModel.ObservableCollection<LookupError>(LookupErrorRows) };
                             model.UpdateLayerErrors(info, Map);
                         }
 

@@ -5,7 +5,6 @@ using ICommand = System.Windows.Input.ICommand;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Resources;
 using System.Drawing;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using ESRI.ArcGIS.Mapping.Core;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {

@@ -35,6 +35,21 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 	{
 		#region Constructor
 
+		/// <summary>
+		/// The maps of one workbook. The workbook gets its id if it has none yet; saving snapshots the maps,
+		/// closing stops their updates.
+		/// </summary>
+		public MapManager(Workbook workbook)
+		{
+			maps = new List<EMFMap>();
+			_snapshotCreateLock = new object();
+			WorkbookId = ExcelHelper.GetEsriWorkbookId(workbook) ?? ExcelHelper.SetEsriWorkbookId(workbook);
+			WorkbookHash = workbook.GetHashCode();
+			var vstoWorkbook = Globals.Factory.GetVstoObject(workbook);
+			vstoWorkbook.BeforeSave += vstoWorkbook_BeforeSave;
+			vstoWorkbook.BeforeClose += vstoWorkbook_BeforeClose;
+		}
+
 		#endregion
 
 		#region Public Properties

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Microsoft.Office.Interop.Excel;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using ESRI.ArcGIS.Mapping.Core;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {

@@ -72,7 +72,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 {
                     // Only hosts whose WorkbookHashCode matches this workbook are disposed; hosts
                     // of other open workbooks share the same global list.
-                    if (mapControlHost.WorkbookHashCode == WorkbookHash) mapControlHost.DisposeHost(keepCopyOfControl: true, disconnectConfigProvider: true, isUnloading: false);
+                    if (mapControlHost.WorkbookHashCode == WorkbookHash) mapControlHost.DisposeHost(deleteMap: false, deleteHost: true, releaseLayerResources: false);
                 }
             }
             catch (Exception)
@@ -326,7 +326,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             {
                 // Removal and moves are applied only if the user answers Yes. With No the
                 // configurations stay as stored.
-                if (ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.RTLHelper.Instance.FormsMessageBox(Migration.Resources.Strings.ChangesOutsideEMO,
+                if (RTLHelper.Instance.FormsMessageBox(Migration.Resources.Strings.ChangesOutsideEMO,
                         Migration.Resources.Strings.ChangesOutsideEMOTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                 {
                     RemoveConfigurations(configurationToBeAdded);

@@ -6,10 +6,11 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.ComponentModel;
 using SysDraw = System.Drawing;
-using Core = Microsoft.Office.Core;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {
+    using Core = Microsoft.Office.Core;
+
     public class PowerPointHelper
     {
         #region Public Properties

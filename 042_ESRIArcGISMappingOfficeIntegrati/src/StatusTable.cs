@@ -307,7 +307,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             var isVisibleCells = isVisData.Value2;
             // Makes WasVis equal to IsVis for all rows, so loading an existing layer raises no
             // visibility changes.
-            ExcelHelper.SetRangeValueWhenReady(null, wasVisData, isVisibleCells);
+            ExcelHelper.SetRangeValueWhenReady(null, wasVisData, isVisibleCells, null);
         }
         //this needs to be called when we change the shapes
         private void InitializeVisibility(int startStatusIndex, int reindexBy)// during row changes

@@ -1,4 +1,5 @@
 using ESRI.ArcGIS.Mapping.ArcGISOnline;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 using System;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration

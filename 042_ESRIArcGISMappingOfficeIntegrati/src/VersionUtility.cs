@@ -190,7 +190,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
                 using (XmlWriter writer = generatorElement.CreateWriter())
                 {
-                    generator.Serialize(writer);
+                    generator.Serialize(writer, new Dictionary<string, string>());
                 }
 
                 // These attributes are removed so that the converted layer no longer holds the old
@@ -294,7 +294,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
                     using (XmlWriter writer = generatorElement.CreateWriter())
                     {
-                        generator.Serialize(writer);
+                        generator.Serialize(writer, new Dictionary<string, string>());
                     }
 
                     ApplyDefaultRendererForPreVersion4Layers(p, GeometryType.Point);
@@ -305,7 +305,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         {
             root.Descendants().Where(p => p.Name.Equals((XName)"{http://schemas.esri.com/arcgis/client/office/2012}ExcelLocalLookupLayer") || p.Name.Equals((XName)"{http://schemas.esri.com/arcgis/client/office/2012}ExcelHostedLookupLayer")).ToList().ForEach(p =>
                 {
-                    GeometryType type = GeometryType.None;
+                    GeometryType type = GeometryType.Unknown;
 
                     p.Name = "{http://schemas.esri.com/arcgis/client/office/2012}" + typeof(ExcelGeoJoinLayer).Name;
 
@@ -370,7 +370,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
                     using (XmlWriter writer = generatorElement.CreateWriter())
                     {
-                        generator.Serialize(writer);
+                        generator.Serialize(writer, new Dictionary<string, string>());
                     }
 
                     p.SetAttributeValue("LookupColumnId", null);
@@ -385,7 +385,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         {
             root.Descendants().Where(p => p.Name == "{http://schemas.esri.com/arcgis/client/office/2012}ExcelGeoJoinLayer").ToList().ForEach(p =>
                 {
-                    GeometryType type = GeometryType.None;
+                    GeometryType type = GeometryType.Unknown;
 
                     IEnumerable<XElement> points = p.Descendants().Where(g => g.Name == "{http://schemas.esri.com/arcgis/client/office/2012}PointsFromCoordinatesGenerator" || g.Name == "{http://schemas.esri.com/arcgis/client/office/2012}GenerateAddressesInfo");
                     // Coordinate and address generators imply points. These layers skip the
@@ -444,7 +444,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         private static void ApplyDefaultRendererForPreVersion4Layers(XElement root, GeometryType type)
         {
             // Layers of unknown geometry, or a null element, are left without a renderer.
-            if (type == GeometryType.None || root == null)
+            if (type == GeometryType.Unknown || root == null)
                 return;
 
             // Before adding a new renderer, check if there is already one added in the "root" XML since "ExcelCoordinatesLayer" could have an embedded renderer
@@ -456,7 +456,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
             IRenderer renderer = null;
 
-            Symbols.Symbol symbol = SymbolsHelper.Instance.GetDefaultSymbolPreVersion4(type);
+            ESRI.ArcGIS.Client.Symbols.Symbol symbol = SymbolsHelper.Instance.GetDefaultSymbolPreVersion4(type);
             if (symbol != null)
             {
                 renderer = new SimpleRenderer() { Symbol = symbol};

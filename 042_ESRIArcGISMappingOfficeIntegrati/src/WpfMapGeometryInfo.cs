@@ -5,9 +5,6 @@ using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Serialization;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 using System.Runtime.Serialization.Json;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Utils;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Rendering;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Properties;
 using System.Windows;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration

@@ -397,7 +397,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
                     if (fl.Range.Type == RangeType.NamedRange)
                         et = ExcelType.NamedRange;
-                    else if (fl.Range.Type == RangeType.Cell)
+                    else if (fl.Range.Type == RangeType.CellRange)
                         et = ExcelType.CellRange;
                     else if (fl.Range.Type == RangeType.PivotTable)
                         et = ExcelType.PivotTable;

@@ -5,7 +5,6 @@ using ESRI.ArcGIS.Client;
 using Microsoft.Office.Interop.Excel;
 using ESRI.ArcGIS.Client.Geometry;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Rendering;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration

@@ -5,11 +5,7 @@ using ESRI.ArcGIS.Client;
 using System.Web.Script.Serialization;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Serialization;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.LocateDataLayerUI;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Properties;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Rendering;
 using ESRI.ArcGIS.Client.Geometry;
-using ESRI.ArcGIS.Client.Esri;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {
@@ -204,7 +200,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 d["alias"] = column.Alias;
                 d["editable"] = false;
                 d["name"] = column.Id;
-                d["type"] = column.FieldType.ToFieldType().ToEnumString();
+                d["type"] = WpfMapImportHelper.ToEnumString(column.FieldType.ToFieldType());
                 fields.Add(d);
             }
             // The synthetic objectId field is appended last and matches objectIdField.

@@ -5,10 +5,6 @@ using System.Web.Script.Serialization;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Serialization;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.LocateDataLayerUI;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Rendering;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.Properties;
-using ESRI.ArcGIS.Client.Esri;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {

@@ -196,6 +196,7 @@ namespace ESRI.ArcGIS.NetworkAnalyst
 
         [MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
+		extern ESRI.ArcGIS.Carto.IFeatureIDSet ESRI.ArcGIS.Carto.IFeatureRenderer.ExclusionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 	
     /// <summary>

@@ -31,9 +31,7 @@ namespace ESRI.ArcGIS.GlobeCore
     public class GlobeServerIPClass : ESRI.ArcGIS.GlobeCore.GlobeServerIP, IAGSServerObject2, IAGSServerObject, IGlobeServer, IGlobeServer2, IGlobeServer3, IGlobeServer4
     {
         // override IAGSServerObject.FullName
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IName get_FullName();
+        public virtual extern IName FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         /// <summary>
         /// The timeout is exposed as separate setter and getter methods instead of a C# property,
@@ -41,16 +39,13 @@ namespace ESRI.ArcGIS.GlobeCore
         /// value. Zero, negative or very large numbers pass to the COM object unchanged, and any
         /// rejection has to come back from that object.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void set_HttpTimeout([In] int secs);
+        public virtual extern int HttpTimeout { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// This class keeps no managed state, so the value read here is whatever the COM object
         /// currently holds. It is not a cached copy of the last set_HttpTimeout call made through
         /// this wrapper.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern int get_HttpTimeout();
 
         // override IGlobeServer.LayerInfos
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

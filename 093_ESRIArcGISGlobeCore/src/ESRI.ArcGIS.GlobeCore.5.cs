@@ -441,10 +441,7 @@ namespace ESRI.ArcGIS.GlobeCore
     /// Property getter marked SpecialName so that it surfaces as the Name property. The string is
     /// returned as a BSTR.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     
     /// <summary>
     /// The initialization data is passed by reference as a VARIANT and may be changed by the

@@ -22,6 +22,11 @@ namespace ESRI.ArcGIS.GlobeCore
           IActiveViewEvents, IConnectionPointContainer, IScreenDisplay, IGlobeStatInfo, ITimeDisplay,
           ITimeDisplay2, IGlobeDisplayUtil, ITimeDisplayEvents_Event
     {
+        extern IScene IViewers3D.Scene { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ISceneViewer IViewers3D.ActiveViewer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool IViewers3D.IsNavigating { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool IViewers3D.GestureEnabled { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ISceneViewer IViewers3D.CurrentViewer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         public virtual extern void RegisterViewer([In][MarshalAs(UnmanagedType.Interface)] ISceneViewer pViewer);
         public virtual extern void UnregisterViewer([In][MarshalAs(UnmanagedType.Interface)] ISceneViewer pViewer);
 
@@ -251,35 +256,23 @@ namespace ESRI.ArcGIS.GlobeCore
         /// The caller's Guid must stay a variable, not a literal.
         /// </summary>
         public virtual extern void FindConnectionPoint([In] ref Guid riid, [MarshalAs(UnmanagedType.Interface)] out IConnectionPoint ppCP);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IDisplayTransformation get_DisplayTransformation();
-        public virtual extern void set_DisplayTransformation([In][MarshalAs(UnmanagedType.Interface)] IDisplayTransformation DisplayTransformation);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IEnvelope get_ClipEnvelope();
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.esriSystem.ISet get_ClipEnvelopes();
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IGeometry get_ClipGeometry();
-        public virtual extern void set_ClipGeometry([In][MarshalAs(UnmanagedType.Interface)] IGeometry Geometry);
-        public virtual extern bool get_SuppressEvents();
-        public virtual extern void set_SuppressEvents([In] bool SuppressEvents);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IDisplayFilter get_Filter();
-        public virtual extern void set_Filter([In][MarshalAs(UnmanagedType.Interface)] IDisplayFilter Filter);
+        public virtual extern IDisplayTransformation DisplayTransformation { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern IEnvelope ClipEnvelope { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern ESRI.ArcGIS.esriSystem.ISet ClipEnvelopes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern IGeometry ClipGeometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool SuppressEvents { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern IDisplayFilter Filter { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// OLE_HANDLE values are declared as 32-bit ints. Handles are carried across the boundary
         /// in that width.
         /// </summary>
-        [return: ComAliasName("esriSystem.OLE_HANDLE")]
-        public virtual extern int get_hPalette();
-        public virtual extern void set_hPalette([In][ComAliasName("esriSystem.OLE_HANDLE")] int hPalette);
+        public virtual extern int hPalette { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// cacheID selects which display cache drawing goes to. It is a short, the same type that
         /// AddCache returns.
         /// </summary>
         public virtual extern void StartDrawing([In][ComAliasName("esriSystem.OLE_HANDLE")] int hDC, [In] short cacheID);
-        [return: ComAliasName("esriSystem.OLE_HANDLE")]
-        public virtual extern int get_hDC();
+        public virtual extern int hDC { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
         public virtual extern void FinishDrawing();
         public virtual extern void Progress([In] int vertexCount);
         public virtual extern void DrawPoint([In][MarshalAs(UnmanagedType.Interface)] IGeometry Point);
@@ -289,42 +282,29 @@ namespace ESRI.ArcGIS.GlobeCore
         public virtual extern void DrawPolygon([In][MarshalAs(UnmanagedType.Interface)] IGeometry polygon);
         public virtual extern void DrawText([In][MarshalAs(UnmanagedType.Interface)] IGeometry shape, [In][MarshalAs(UnmanagedType.BStr)] string Text);
         public virtual extern void SetSymbol([In][MarshalAs(UnmanagedType.Interface)] ISymbol sym);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IIlluminationProps get_IlluminationProps();
-        public virtual extern void set_IlluminationProps([In][MarshalAs(UnmanagedType.Interface)] IIlluminationProps IlluminationProps);
-        public virtual extern void set_hWnd([In][ComAliasName("esriSystem.OLE_HANDLE")] int hWnd);
-        [return: ComAliasName("esriSystem.OLE_HANDLE")]
-        public virtual extern int get_hWnd();
-        [return: ComAliasName("esriSystem.OLE_HANDLE")]
-        public virtual extern int get_WindowDC();
+        public virtual extern IIlluminationProps IlluminationProps { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern int hWnd { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern int WindowDC { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
         /// <summary>
         /// The returned short identifies the new cache. Pass it to RemoveCache, set_ActiveCache or
         /// Invalidate as the cache index.
         /// </summary>
         public virtual extern short AddCache();
         public virtual extern void RemoveCache([In] short cacheID);
-        public virtual extern short get_CacheCount();
+        public virtual extern short CacheCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         public virtual extern void RemoveAllCaches();
         [return: ComAliasName("esriSystem.OLE_HANDLE")]
         public virtual extern int get_CacheMemDC([In] short index);
-        public virtual extern void set_ActiveCache([In] short index);
-        public virtual extern short get_ActiveCache();
-        public virtual extern void set_IsFirstCacheTransparent([In] bool flag);
-        public virtual extern bool get_IsFirstCacheTransparent();
+        public virtual extern short ActiveCache { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool IsFirstCacheTransparent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         public virtual extern void StartRecording();
         public virtual extern void StopRecording();
-        public virtual extern void set_UseScrollbars([In] bool flag);
-        public virtual extern bool get_UseScrollbars();
+        public virtual extern bool UseScrollbars { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         public virtual extern void SetScrollbarHandles([In][ComAliasName("esriSystem.OLE_HANDLE")] int hWndHorzScrollbar, [In][ComAliasName("esriSystem.OLE_HANDLE")] int hWndVertScrollbar);
-        public virtual extern void set_ScaleContents([In] bool flag);
-        public virtual extern bool get_ScaleContents();
-        public virtual extern void set_SuppressResize([In] bool SuppressResize);
-        public virtual extern bool get_SuppressResize();
-        public virtual extern bool get_IsFramed();
-        public virtual extern void set_IsFramed([In] bool flag);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ITrackCancel get_CancelTracker();
-        public virtual extern void set_CancelTracker([In][MarshalAs(UnmanagedType.Interface)] ITrackCancel CancelTracker);
+        public virtual extern bool ScaleContents { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool SuppressResize { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool IsFramed { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern ITrackCancel CancelTracker { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// cacheIndex picks which cache to invalidate. rect limits the area, and erase is passed to
         /// native code unchanged.
@@ -393,8 +373,8 @@ namespace ESRI.ArcGIS.GlobeCore
             [param: MarshalAs(UnmanagedType.Interface)]
             set;
         }
-        public virtual extern esriTimeRelation get_TimeRelation();
-        public virtual extern void set_TimeRelation([In] esriTimeRelation relation);
+        public virtual extern ESRI.ArcGIS.esriSystem.esriTimeRelation get_TimeRelation();
+        public virtual extern void set_TimeRelation([In] ESRI.ArcGIS.esriSystem.esriTimeRelation relation);
 
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IEnumLayer CreateLayerFromGmxXML([In][MarshalAs(UnmanagedType.BStr)] string CachePath);

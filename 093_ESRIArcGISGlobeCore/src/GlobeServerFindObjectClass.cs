@@ -82,9 +82,7 @@ namespace ESRI.ArcGIS.GlobeCore {
 		/// <summary>
 		/// Read-only: there is no setter for Selectable.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern bool get_Selectable();
+		public virtual extern bool Selectable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Select([In] [MarshalAs(UnmanagedType.Interface)] IScreenDisplay pDisplay);

@@ -38,14 +38,8 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// The returned property set is a COM object owned by the native side, and the caller gets
 		/// a reference to it. Changing it may or may not affect the live connection.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IPropertySet get_ConnectionProperties();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IWorkspaceFactory get_WorkspaceFactory();
+		public virtual extern IPropertySet ConnectionProperties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern IWorkspaceFactory WorkspaceFactory { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		/// <summary>
 		/// Enumerates datasets of the requested type only. Because a COM enumerator is returned, a
 		/// workspace with no datasets yields an enumerator that returns nothing from its first
@@ -59,13 +53,8 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IEnumDatasetName get_DatasetNames([In] esriDatasetType DatasetType);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_PathName();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern esriWorkspaceType get_Type();
+		public virtual extern string PathName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern esriWorkspaceType Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool IsDirectory();
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -158,14 +147,8 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ITable OpenRelationshipQuery([In][MarshalAs(UnmanagedType.Interface)] IRelationshipClass relClass, [In] bool joinForward, [In][MarshalAs(UnmanagedType.Interface)] IQueryFilter SrcQueryFilter, [In][MarshalAs(UnmanagedType.Interface)] ISelectionSet SrcSelectionSet, [In][MarshalAs(UnmanagedType.BStr)] string TargetColumns, [In] bool DoNotPushJoinToDB);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern ESRI.ArcGIS.esriSystem.IName get_FullName();
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern ESRI.ArcGIS.esriSystem.IName FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.BStr)]
@@ -183,18 +166,12 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Category();
+		public virtual extern string Category { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IEnumDataset get_Subsets();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IWorkspace get_Workspace();
+		public virtual extern IWorkspace Workspace { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -49,7 +49,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public extern virtual string get_WorkspaceDescription([In] bool plural);
 
-		public extern virtual esriWorkspaceType get_WorkspaceType();
+		public virtual extern esriWorkspaceType WorkspaceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 		/// <summary>
 		/// The copied workspace name comes back only through the out parameter; the bool result

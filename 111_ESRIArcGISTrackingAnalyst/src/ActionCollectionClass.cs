@@ -140,35 +140,15 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		public virtual extern bool ActionNameExists([In] [MarshalAs(UnmanagedType.BStr)] string bstrName);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern double get_Version();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_RulesDescription();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern bool get_ContinueProcessing();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Alias();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void set_Alias([In, MarshalAs(UnmanagedType.BStr)] string pbstrAlias);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Label();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void set_Label([In, MarshalAs(UnmanagedType.BStr)] string pbstrLabel);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Type();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern bool get_IsEnabled();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void set_IsEnabled([In] bool pbvarIsEnabled);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void set_StopProcessing([In] bool pbvarStopProcessing);
+		public virtual extern double Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern string RulesDescription { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern bool ContinueProcessing { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern string Alias { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		public virtual extern string Label { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		public virtual extern string Type { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern bool IsEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		public virtual extern bool StopProcessing { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 		/// <summary>
 		/// The object goes in as IUnknown. pvarReturnedObjects is an in/out VARIANT: the caller's
 		/// value is passed in and replaced by whatever the native side writes back, so pass a
@@ -176,28 +156,18 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Evaluate([In, MarshalAs(UnmanagedType.IUnknown)] object piObject, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object pvarReturnedObjects);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern bool get_StopProcessing();
 		/// <summary>
 		/// These counters come from the native object. ClearCounts resets them through the same
 		/// object, so read them before clearing if they are needed.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern int get_EvaluationCount();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern int get_StopProcessingCount();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern int get_FilteredCount();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern int get_ModifiedCount();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern int get_ProcessedCount();
+		public virtual extern int EvaluationCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern int StopProcessingCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern int FilteredCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern int ModifiedCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern int ProcessedCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void ClearCounts();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern ESRI.ArcGIS.Carto.enumActionCategory get_ActionCategory();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void set_ActionCategory([In] ESRI.ArcGIS.Carto.enumActionCategory pVal);
+		public virtual extern ESRI.ArcGIS.Carto.enumActionCategory ActionCategory { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void GetClassID([Out] out Guid pClassID);
 		/// <summary>

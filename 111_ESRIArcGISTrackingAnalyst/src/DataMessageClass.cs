@@ -20,38 +20,25 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// Reordering, adding or changing a parameter would dispatch calls to the wrong native
         /// method.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_CreationDate();
+        public virtual extern object CreationDate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ID();
+        public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern enumMessageType get_MessageType();
+        public virtual extern enumMessageType MessageType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Priority();
+        public virtual extern int Priority { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Priority is a plain int, and the native object alone decides which values it accepts.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Priority([In] int pVal);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Destination();
+        public virtual extern string Destination { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// The string crosses as a BSTR, so a null managed string arrives as a null BSTR.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Destination([In, MarshalAs(UnmanagedType.BStr)] string pVal);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_ArgumentCount();
+        public virtual extern int ArgumentCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         /// <summary>
         /// The value is passed by ref and marshalled as a VARIANT, so the argument must be a type
@@ -70,15 +57,10 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object getArgument([In] int nIndex);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_DataDefinitionID();
+        public virtual extern string DataDefinitionID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_DataDefinitionID([In, MarshalAs(UnmanagedType.BStr)] string pVal);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_ColumnCount();
+        public virtual extern int ColumnCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         /// <summary>
         /// Columns form an ordered list kept apart from the arguments, with their own count, add

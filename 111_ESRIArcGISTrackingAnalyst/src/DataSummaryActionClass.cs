@@ -51,50 +51,18 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// SpecialName marks get_/set_ pairs as property accessors. Renaming them breaks the
         /// property mapping that callers rely on.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern double get_Version();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_RulesDescription();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern bool get_ContinueProcessing();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Alias();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_Alias([MarshalAs(UnmanagedType.BStr), In] string pbstrAlias);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Label();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_Label([MarshalAs(UnmanagedType.BStr), In] string pbstrLabel);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Type();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern bool get_IsEnabled();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_IsEnabled([In] bool pbvarIsEnabled);
+        public virtual extern double Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string RulesDescription { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern bool ContinueProcessing { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Alias { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string Label { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string Type { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern bool IsEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The stop flag has a setter here, while ContinueProcessing above exposes only a getter.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_StopProcessing([In] bool pbvarStopProcessing);
+        public virtual extern bool StopProcessing { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The VARIANT is passed in and out. Whatever the caller stores in pvarReturnedObjects is
         /// sent to the native side, and the value there after the call may be a different object or
@@ -102,36 +70,18 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Evaluate([MarshalAs(UnmanagedType.IUnknown), In] object piObject, [MarshalAs(UnmanagedType.Struct), In, Out] ref object pvarReturnedObjects);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern bool get_StopProcessing();
         /// <summary>
         /// The counters below are read-only totals. ClearCounts is the one member here that resets
         /// them.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern int get_EvaluationCount();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern int get_StopProcessingCount();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern int get_FilteredCount();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern int get_ModifiedCount();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern int get_ProcessedCount();
+        public virtual extern int EvaluationCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int StopProcessingCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int FilteredCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int ModifiedCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int ProcessedCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ClearCounts();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern ESRI.ArcGIS.Carto.enumActionCategory get_ActionCategory();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern void set_ActionCategory([In] ESRI.ArcGIS.Carto.enumActionCategory pVal);
+        public virtual extern ESRI.ArcGIS.Carto.enumActionCategory ActionCategory { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DefaultAction();
         /// <summary>

@@ -37,8 +37,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// Reports whether the object currently holds a date/time or an interval. Check it before
         /// choosing between get_AsDate and get_AsInterval.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern ESRI.ArcGIS.GeoDatabaseExtensions.enumTemporalOperatorType get_Type();
+        public virtual extern ESRI.ArcGIS.GeoDatabaseExtensions.enumTemporalOperatorType Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Reset();
@@ -69,9 +68,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// Returned as a VARIANT and unboxed into object. Callers must cast the result to the type
         /// they expect.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        public virtual extern object get_AsDate();
+        public virtual extern object AsDate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] get; }
     
         /// <summary>
         /// Converts the stored interval into the requested units and returns it as a VARIANT. The
@@ -84,15 +81,11 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// <summary>
         /// Raw stored value as a VARIANT. Its contents depend on get_Type.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        public virtual extern object get_Value();
+        public virtual extern object Value { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] get; }
     
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern double get_IntervalQuantity();
+        public virtual extern double IntervalQuantity { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern ESRI.ArcGIS.GeoDatabaseExtensions.enumTemporalOperatorUnits get_IntervalUnits();
+        public virtual extern ESRI.ArcGIS.GeoDatabaseExtensions.enumTemporalOperatorUnits IntervalUnits { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     
         /// <summary>
         /// The text is handed to the COM object as a BSTR, and parsing happens there. Failures

@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 	[Guid("F519BE46-3CF4-46CD-AE3F-C06B0BE2C845")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class CoCoordinateConversionActionClass : ICoordinateConversionAction, CoCoordinateConversionAction, IAction, IActionEdit, IServAction, IPersistStream, IClone
+	public class CoCoordinateConversionActionClass : ICoordinateConversionAction, CoCoordinateConversionAction, ESRI.ArcGIS.Carto.IAction, IActionEdit, IServAction, IPersistStream, IClone
 	{
 		
 		//
@@ -62,6 +62,21 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+	    extern ESRI.ArcGIS.Carto.enumActionCategory ESRI.ArcGIS.Carto.IAction.ActionCategory { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+	    extern string ESRI.ArcGIS.Carto.IAction.Alias { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+	    extern bool ESRI.ArcGIS.Carto.IAction.ContinueProcessing { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern int ESRI.ArcGIS.Carto.IAction.EvaluationCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern int ESRI.ArcGIS.Carto.IAction.FilteredCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern bool ESRI.ArcGIS.Carto.IAction.IsEnabled { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+	    extern string ESRI.ArcGIS.Carto.IAction.Label { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+	    extern int ESRI.ArcGIS.Carto.IAction.ModifiedCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern string ESRI.ArcGIS.Carto.IAction.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern int ESRI.ArcGIS.Carto.IAction.ProcessedCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern string ESRI.ArcGIS.Carto.IAction.RulesDescription { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern bool ESRI.ArcGIS.Carto.IAction.StopProcessing { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+	    extern int ESRI.ArcGIS.Carto.IAction.StopProcessingCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern string ESRI.ArcGIS.Carto.IAction.Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    extern double ESRI.ArcGIS.Carto.IAction.Version { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }
 namespace ESRI.ArcGIS.TrackingAnalyst
@@ -88,24 +103,15 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Close();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ProductName();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Description();
+        public virtual extern string ProductName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Initialize([In, MarshalAs(UnmanagedType.Struct)] ref object pInitializationData);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern ESRI.ArcGIS.esriSystem.esriExtensionState get_State();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern ESRI.ArcGIS.esriSystem.esriExtensionState State { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 		/// <summary>
 		/// Setting the state goes through the host's extension manager rules.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void set_State([In] ESRI.ArcGIS.esriSystem.esriExtensionState State);
 		//
 		// Implementation of ITemporalGraphs interface
 		//

@@ -99,7 +99,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 	/// COM coclass.
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("D53BF210-24FB-11D4-B34C-00104BA2ABCC")]
-	public class TADynamicDisplayRefreshControllerClass : TADynamicDisplayRefreshController, ITAUpdateControl, ESRI.ArcGIS.Carto.IActiveViewEvents, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, ESRI.ArcGIS.GlobeCore.IGlobeDisplayEvents, ESRI.ArcGIS.Display.IDynamicMapEvents, ITxDocumentEvents, ESRI.ArcGIS.Display.IDisplayEvents, ITxActiveTrack, ITxHighlightSettings
+	public class TADynamicDisplayRefreshControllerClass : TADynamicDisplayRefreshController, ITAUpdateControl, ESRI.ArcGIS.Carto.IActiveViewEvents, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, ESRI.ArcGIS.GlobeCore.IGlobeDisplayEvents, ESRI.ArcGIS.Display.IDynamicMapEvents, ITxDocumentEvents, ESRI.ArcGIS.Carto.IDisplayEvents, ITxActiveTrack, ITxHighlightSettings
 	{
 		/// <summary>
 		/// Hidden in the type library but still callable; addLayer and removeLayer take the same
@@ -245,7 +245,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// Each call advances the enumerator by one position and returns the ID there.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual int Next();
+		public extern virtual long Next();
 		/// <summary>
 		/// Rewinds so the next call to Next starts from the first ID again.
 		/// </summary>

@@ -49,7 +49,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class LocationTriggerClass : ILocationTrigger, LocationTrigger
+    public class LocationTriggerClass : ESRI.ArcGIS.Carto.ILocationTrigger, LocationTrigger
     {
         /// <summary>
         /// Returns nothing, so any incompatibility between the two geometry types can only surface
@@ -63,6 +63,14 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void EvaluateDataMessage([In, MarshalAs(UnmanagedType.Interface)] IDataMessage piDataMessage);
+        extern string ESRI.ArcGIS.Carto.ILocationTrigger.Description { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int ESRI.ArcGIS.Carto.ILocationTrigger.EventIdColumn { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool ESRI.ArcGIS.Carto.ILocationTrigger.Invertable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern bool ESRI.ArcGIS.Carto.ILocationTrigger.Inverted { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern string ESRI.ArcGIS.Carto.ILocationTrigger.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int ESRI.ArcGIS.Carto.ILocationTrigger.ShapeColumn { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.IFeatureClass ESRI.ArcGIS.Carto.ILocationTrigger.TestFeatureClass { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geometry.IGeometry ESRI.ArcGIS.Carto.ILocationTrigger.TestGeometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 
 

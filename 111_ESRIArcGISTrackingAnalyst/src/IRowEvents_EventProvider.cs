@@ -6,6 +6,8 @@ using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
+using IConnectionPoint = System.Runtime.InteropServices.ComTypes.IConnectionPoint;
+using IConnectionPointContainer = System.Runtime.InteropServices.ComTypes.IConnectionPointContainer;
 
 namespace ESRI.ArcGIS.TrackingAnalyst
 {
@@ -336,9 +338,9 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 			}
 		}
 		
-		private IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
-		private IConnectionPoint m_ConnectionPoint;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		/// <summary>
 		/// Only stores the container. The cast throws InvalidCastException when the object is not a
 		/// connection point container, and no COM call happens until the first add.

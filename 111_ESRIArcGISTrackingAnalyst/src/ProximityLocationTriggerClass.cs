@@ -17,22 +17,14 @@ namespace ESRI.ArcGIS.TrackingAnalyst
     [ComImport, Guid("5EF6EB88-5068-41E1-B2A4-14283A8276BD"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
     public class ProximityLocationTriggerClass : ProximityLocationTrigger, IProximityLocationTrigger, ILocationTrigger, ILocationTriggerAdmin, ISupportErrorInfo
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Description();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         /// <summary>
         /// Check this before setting Inverted; the getter reports whether inversion applies to this
         /// trigger at all.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool get_Invertable();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool get_Inverted();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Inverted([In] bool pVal);
+        public virtual extern bool Invertable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern bool Inverted { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// Column settings take integer field indexes, not names.
         /// </summary>
@@ -48,11 +40,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         public virtual extern void EvaluateFeature([In, MarshalAs(UnmanagedType.Interface)] IFeature piFeature);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void EvaluateDataMessage([In, MarshalAs(UnmanagedType.Interface)] IDataMessage piDataMessage);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_TestGeometry([In, MarshalAs(UnmanagedType.Interface)] IGeometry ppiTestGeometry);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IGeometry get_TestGeometry();
+        public virtual extern IGeometry TestGeometry { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The window handle is passed as a 32-bit OLE_HANDLE, so a 64-bit handle would be
         /// truncated to fit this signature.
@@ -70,5 +58,8 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+        extern int ESRI.ArcGIS.Carto.ILocationTrigger.EventIdColumn { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int ESRI.ArcGIS.Carto.ILocationTrigger.ShapeColumn { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.IFeatureClass ESRI.ArcGIS.Carto.ILocationTrigger.TestFeatureClass { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

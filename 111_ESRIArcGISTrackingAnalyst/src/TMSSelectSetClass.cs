@@ -68,7 +68,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// <param name="OID">An object identifier for a feature you want to select.</param>
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Add([In] int OID);
+		public virtual extern void Add([In] long OID);
 
 		/// <summary>
 		/// Adds a list of object identifiers to a selection set (implementation of ISelectionSet2.AddList).
@@ -78,7 +78,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// <param name="OIDList">A list of object identifiers for the features to be selected.</param>
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void AddList([In] int Count, [In] ref int OIDList);
+		public virtual extern void AddList([In] long Count, [In] ref long OIDList);
 
 		/// <summary>
 		/// Combines two selection sets (implementation of ISelectionSet2.Combine).
@@ -137,7 +137,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// <param name="Count">The number of features to be removed.</param>
 		/// <param name="OIDList">A list of object identifiers of the fatures to be unselected.</param>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void RemoveList([In] int Count, [In] ref int OIDList);
+		public virtual extern void RemoveList([In] long Count, [In] ref long OIDList);
 
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.MakePermanent();
 
 
-		extern int ESRI.ArcGIS.Geodatabase.ISelectionSet2.Count
+		extern long ESRI.ArcGIS.Geodatabase.ISelectionSet2.Count
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -174,7 +174,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 
  
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.Add([In] int OID);
+		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.Add([In] long OID);
 
 
 		/// <summary>
@@ -184,7 +184,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// address.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.AddList([In] int Count, [In] ref int OIDList);
+		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.AddList([In] long Count, [In] ref long OIDList);
 
 
 		/// <summary>
@@ -224,7 +224,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// from OIDList.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.RemoveList([In] int Count, [In] ref int OIDList);
+		extern void ESRI.ArcGIS.Geodatabase.ISelectionSet2.RemoveList([In] long Count, [In] ref long OIDList);
 		/// <summary>
 		/// Updates the selection set based on specified criteria (implementation of ISelectionSet2.Update).
 		/// </summary>

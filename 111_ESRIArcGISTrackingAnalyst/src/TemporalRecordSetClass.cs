@@ -110,14 +110,14 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IFeature CreateFeature();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern IFeature GetFeature(int ID);
+        public virtual extern IFeature GetFeature(long ID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IFeatureCursor GetFeatures(object fids, bool Recycling);
         public virtual extern int FeatureClassID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IFeatureBuffer CreateFeatureBuffer();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int FeatureCount(IQueryFilter QueryFilter);
+        public virtual extern long FeatureCount(IQueryFilter QueryFilter);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IFeatureCursor Search(IQueryFilter filter, bool Recycling);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -234,7 +234,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IRow CreateRow();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern IRow GetRow(int OID);
+        public virtual extern IRow GetRow(long OID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ICursor GetRows(object oids, bool Recycling);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -244,7 +244,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeleteSearchedRows(IQueryFilter QueryFilter);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int RowCount(IQueryFilter QueryFilter);
+        public virtual extern long RowCount(IQueryFilter QueryFilter);
 
         /// <summary>
         /// ITable.Search returns ICursor while the public Search returns IFeatureCursor. Because

@@ -195,9 +195,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		/// <summary>
 		/// SpecialName marks this as the getter of the Count property, which is how callers see it.
 		/// </summary>
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		public virtual extern int get_Count();
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 	}
 

@@ -174,6 +174,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
         public virtual extern object ConvertToSupportedObject([System.Runtime.InteropServices.InAttribute()] ESRI.ArcGIS.esriSystem.elteLixVersion docVersion);
+        extern ESRI.ArcGIS.Carto.IFeatureIDSet ESRI.ArcGIS.Carto.IFeatureRenderer.ExclusionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]

@@ -47,5 +47,6 @@ namespace ESRI.Production.Engine
         ESRI.ArcGIS.Geodatabase.IDomain GetJoinedDomainByIndex([In] int idx);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void InitializeFields([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFields fields);
+        int Count { get; }
     }
 }

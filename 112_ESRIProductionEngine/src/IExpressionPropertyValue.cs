@@ -11,5 +11,8 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("FDE896C8-3AE3-4C1B-8D64-AF9906211C5E"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IExpressionPropertyValue
     {
+        string Name { get; set; }
+        string Description { get; set; }
+        object Value { get; set; }
     }
 }

@@ -439,6 +439,7 @@ namespace ESRI.PLTS.Framework.COM
                 /// </summary>
                 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
                 void SaveToFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string FilePath);
+            int ErrorCount { get; }
         }
 
 

@@ -12,5 +12,6 @@ namespace ESRI.PLTS.Framework.COM
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("6DB25D86-BB70-49FD-902A-4FF5C85DEDFD"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IPLTSError
     {
+        string ErrorString { get; }
     }
 }

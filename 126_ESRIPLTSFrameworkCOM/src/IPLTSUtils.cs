@@ -676,7 +676,7 @@ namespace ESRI.PLTS.Framework.COM {
         string ProductLibrary_CreatePCatProduct(IProductLibrary ipProductLibrary, IPCatSeries ipParentSeries, string strProductName, string sDescription, bool bVisible, string sProductCode, string sBarcode, string sReferenceCode, string strMXD, string strXML, IPCatEntryType ipPCatEntryType);
         string ProductLibrary_CreatePCatInstance(IProductLibrary ipProductLibrary, IPCatProduct ipParentProduct, string strInstanceName, string sDescription, bool bVisible, double dRotation, ICKBSpatialRef ipCKBSpatialRef, string strDatabase, IPCatEntryType ipPCatEntryType);
         string ProductLibrary_CreatePCatAOI(IProductLibrary ipProductLibrary, IPCatInstance ipParentInstance, string strAoiName, string sDescription, bool bVisible, bool bVerified, bool bUseData, IGeometry ipGeometry, double dMapScale, double dReferenceScale, double dCompilationScale, IPCatEntryType ipPCatEntryType);
-        void ProductLibrary_CheckInItems(IProductLibrary ipProductLibrary, IBSTRArray ipPLPathCollection, bool blnKeepLocalCopy, bool blnKeepCheckedOut, bool blnOverWriteCurrentVersion, tagCDBVersionData tVersion, string strCheckinComments, bool flagAllOrNothing, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        void ProductLibrary_CheckInItems(IProductLibrary ipProductLibrary, IBSTRArray ipPLPathCollection, bool blnKeepLocalCopy, bool blnKeepCheckedOut, bool blnOverWriteCurrentVersion, ref tagCDBVersionData tVersion, string strCheckinComments, bool flagAllOrNothing, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
         productionUserPrivilege ProductLibrary_GetObjectPermissionsForCurrentUser(IProductLibrary ipProductLibrary, IProductLibraryObject ipPLObject);
         productionUserPrivilege ProductLibrary_GetDatabasePermissionsForCurrentUser(IProductLibrary ipProductLibrary);
         void SetProductionProperties(string strPLWorkspacePath, string strPLUserName, string strPDWorkspacePath, string strPDUserName, string strDataModel, string strDataModelVersion, string strProductClass, string strProductClassVersion);
@@ -714,7 +714,7 @@ namespace ESRI.PLTS.Framework.COM {
         string GetBuildNumber(productionSolutionName enumSolutionName);
         string GetRealVersion(productionSolutionName enumSolutionName);
         string GetCurrentUICulture();
-        void String_ConvertStringToDate(String strDate);
+        object String_ConvertStringToDate(String strDate);
         IWorkspace Map_SelectWorkspace(IMap ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
         IWorkspace Maps_SelectWorkspace(IMaps ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
         IWorkspace Workspaces_SelectWorkspace(ISet ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);

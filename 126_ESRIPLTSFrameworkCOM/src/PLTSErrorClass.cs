@@ -30,5 +30,6 @@ namespace ESRI.PLTS.Framework.COM
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void Deserialize([In, MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data); // interface IXMLSerialize 
         #endregion
+        public virtual extern string ErrorString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

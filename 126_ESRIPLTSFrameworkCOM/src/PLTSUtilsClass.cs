@@ -974,7 +974,7 @@ namespace ESRI.PLTS.Framework.COM
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern string ProductLibrary_CreatePCatAOI(IProductLibrary ipProductLibrary, IPCatInstance ipParentInstance, string strAoiName, string sDescription, bool bVisible, bool bVerified, bool bUseData, IGeometry ipGeometry, double dMapScale, double dReferenceScale, double dCompilationScale, IPCatEntryType ipPCatEntryType);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ProductLibrary_CheckInItems(IProductLibrary ipProductLibrary, IBSTRArray ipPLPathCollection, bool blnKeepLocalCopy, bool blnKeepCheckedOut, bool blnOverWriteCurrentVersion, tagCDBVersionData tVersion, string strCheckinComments, bool flagAllOrNothing, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        public virtual extern void ProductLibrary_CheckInItems(IProductLibrary ipProductLibrary, IBSTRArray ipPLPathCollection, bool blnKeepLocalCopy, bool blnKeepCheckedOut, bool blnOverWriteCurrentVersion, ref tagCDBVersionData tVersion, string strCheckinComments, bool flagAllOrNothing, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern productionUserPrivilege ProductLibrary_GetObjectPermissionsForCurrentUser(IProductLibrary ipProductLibrary, IProductLibraryObject ipPLObject);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -1050,7 +1050,7 @@ namespace ESRI.PLTS.Framework.COM
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern string GetCurrentUICulture();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void String_ConvertStringToDate(String strDate);
+        public virtual extern object String_ConvertStringToDate(String strDate);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IWorkspace Map_SelectWorkspace(IMap ipMap, int hWndParent, string bstrTitle, bool vblnItalicizeReplica);
         [MethodImpl(MethodImplOptions.InternalCall)]

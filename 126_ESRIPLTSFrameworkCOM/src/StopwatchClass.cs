@@ -15,5 +15,6 @@ namespace ESRI.PLTS.Framework.COM
   {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     public virtual extern void Start();
+    public virtual extern double ElapsedTimeInSeconds { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 }

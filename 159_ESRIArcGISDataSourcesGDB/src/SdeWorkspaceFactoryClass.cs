@@ -53,5 +53,7 @@ namespace ESRI.ArcGIS.DataSourcesGDB
 
 		#endregion
 	    public virtual extern esriWorkspaceType WorkspaceType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		extern string ESRI.ArcGIS.Geodatabase.IWorkspaceFactory.get_WorkspaceDescription(bool plural);
 	}
 }

@@ -6,7 +6,7 @@ Imports System.Linq
 
 Namespace Microsoft.Office.Interop.Excel
 
-    Public Class MemoryListObject
+    Partial Public Class MemoryListObject
         Implements ListObject
 
         Private ReadOnly _sheet As MemoryWorksheet
@@ -72,7 +72,9 @@ Namespace Microsoft.Office.Interop.Excel
 
         Public ReadOnly Property ListColumns As ListColumns Implements ListObject.ListColumns
             Get
-                Return New MemoryListColumns(Enumerable.Range(1, Block.Columns).Select(Function(i) New MemoryListColumn(Me, _sheet, i)))
+                Dim columns As New MemoryListColumns(Enumerable.Range(1, Block.Columns).Select(Function(i) New MemoryListColumn(Me, _sheet, i)))
+                columns.SetTable(Me)
+                Return columns
             End Get
         End Property
 
@@ -81,7 +83,7 @@ Namespace Microsoft.Office.Interop.Excel
         End Sub
     End Class
 
-    Public Class MemoryListObjects
+    Partial Public Class MemoryListObjects
         Inherits List(Of ListObject)
         Implements ListObjects
 
@@ -142,7 +144,7 @@ Namespace Microsoft.Office.Interop.Excel
         End Property
     End Class
 
-    Public Class MemoryListColumns
+    Partial Public Class MemoryListColumns
         Inherits List(Of ListColumn)
         Implements ListColumns
 
@@ -156,10 +158,16 @@ Namespace Microsoft.Office.Interop.Excel
             End Get
         End Property
 
-        Default Public ReadOnly Property Item1(Index As Object) As ListColumn Implements ListColumns.Item
+        Public ReadOnly Property Item1(Index As Object) As ListColumn Implements ListColumns.Item
             Get
                 If TypeOf Index Is String Then Return Me.FirstOrDefault(Function(c) String.Equals(c.Name, CStr(Index), StringComparison.OrdinalIgnoreCase))
                 Return MyBase.Item(Convert.ToInt32(Index) - 1)
+            End Get
+        End Property
+
+        Default Public ReadOnly Property _Default(Index As Object) As ListColumn Implements ListColumns._Default
+            Get
+                Return Item1(Index)
             End Get
         End Property
 

@@ -6,7 +6,7 @@ Imports System.Linq
 
 Namespace Microsoft.Office.Interop.Excel
 
-    Public Class MemoryRange
+    Partial Public Class MemoryRange
         Implements Range
 
         Friend Enum Unit
@@ -56,11 +56,21 @@ Namespace Microsoft.Office.Interop.Excel
         ''' By row and column from the top-left cell (1-based, may reach past the range); with one index, the n-th
         ''' row, column or cell (left to right, then down) by the range's unit.
         ''' </summary>
-        Default Public ReadOnly Property Item(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As Object Implements Range.Item
+        Default Public Property _Default(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As Object Implements Range._Default
+            Get
+                Return Item(RowIndex, ColumnIndex)
+            End Get
+            Set(value As Object)
+                Item(RowIndex, ColumnIndex) = value
+            End Set
+        End Property
+
+        ' Setting a cell (or row, column) reached this way sets its value.
+        Public Property Item(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As Object Implements Range.Item
             Get
                 Dim b = First
                 Dim i = Convert.ToInt32(RowIndex)
-                If ColumnIndex IsNot Nothing Then
+                If Not IsOmitted(ColumnIndex) Then
                     Return Cell(b.Row + i - 1, b.Column + Convert.ToInt32(ColumnIndex) - 1)
                 End If
                 Select Case _unit
@@ -72,7 +82,15 @@ Namespace Microsoft.Office.Interop.Excel
                         Return Cell(b.Row + (i - 1) \ b.Columns, b.Column + (i - 1) Mod b.Columns)
                 End Select
             End Get
+            Set(value As Object)
+                DirectCast(Item(RowIndex, ColumnIndex), MemoryRange).Value2 = value
+            End Set
         End Property
+
+        ''' <summary>An optional argument left out (Nothing, or Type.Missing as the add-ins pass it).</summary>
+        Friend Shared Function IsOmitted(value As Object) As Boolean
+            Return value Is Nothing OrElse TypeOf value Is System.Reflection.Missing
+        End Function
 
         Private Function Cell(row As Integer, column As Integer) As MemoryRange
             Return New MemoryRange(Sheet, New CellBlock(row, column, 1, 1))
@@ -107,6 +125,7 @@ Namespace Microsoft.Office.Interop.Excel
                         Next
                     Next
                 Next
+                Sheet.OnChange(Me)
             End Set
         End Property
 
@@ -225,7 +244,7 @@ Namespace Microsoft.Office.Interop.Excel
 
         Public ReadOnly Property Offset(Optional RowOffset As Object = Nothing, Optional ColumnOffset As Object = Nothing) As Range Implements Range.Offset
             Get
-                Dim dr = If(RowOffset Is Nothing, 0, Convert.ToInt32(RowOffset)), dc = If(ColumnOffset Is Nothing, 0, Convert.ToInt32(ColumnOffset))
+                Dim dr = If(IsOmitted(RowOffset), 0, Convert.ToInt32(RowOffset)), dc = If(IsOmitted(ColumnOffset), 0, Convert.ToInt32(ColumnOffset))
                 Return New MemoryRange(Sheet, Blocks.Select(Function(b) New CellBlock(b.Row + dr, b.Column + dc, b.Rows, b.Columns)).ToList(), _unit)
             End Get
         End Property
@@ -233,7 +252,7 @@ Namespace Microsoft.Office.Interop.Excel
         Public ReadOnly Property Resize(Optional RowSize As Object = Nothing, Optional ColumnSize As Object = Nothing) As Range Implements Range.Resize
             Get
                 Dim b = First
-                Dim rows = If(RowSize Is Nothing, b.Rows, Convert.ToInt32(RowSize)), columns = If(ColumnSize Is Nothing, b.Columns, Convert.ToInt32(ColumnSize))
+                Dim rows = If(IsOmitted(RowSize), b.Rows, Convert.ToInt32(RowSize)), columns = If(IsOmitted(ColumnSize), b.Columns, Convert.ToInt32(ColumnSize))
                 Return New MemoryRange(Sheet, New CellBlock(b.Row, b.Column, rows, columns))
             End Get
         End Property
@@ -241,10 +260,10 @@ Namespace Microsoft.Office.Interop.Excel
         ''' <summary>"$A$1:$B$3" (blocks joined by commas); R1C1 style on request; External adds "[Book]Sheet!".</summary>
         Public ReadOnly Property Address(Optional RowAbsolute As Object = Nothing, Optional ColumnAbsolute As Object = Nothing, Optional ReferenceStyle As XlReferenceStyle = XlReferenceStyle.xlA1, Optional External As Object = Nothing, Optional RelativeTo As Object = Nothing) As String Implements Range.Address
             Get
-                Dim rowAbs = RowAbsolute Is Nothing OrElse Convert.ToBoolean(RowAbsolute)
-                Dim colAbs = ColumnAbsolute Is Nothing OrElse Convert.ToBoolean(ColumnAbsolute)
+                Dim rowAbs = IsOmitted(RowAbsolute) OrElse Convert.ToBoolean(RowAbsolute)
+                Dim colAbs = IsOmitted(ColumnAbsolute) OrElse Convert.ToBoolean(ColumnAbsolute)
                 Dim text = String.Join(",", Blocks.Select(Function(b) If(ReferenceStyle = XlReferenceStyle.xlR1C1, b.ToR1C1(), b.ToA1(rowAbs, colAbs))))
-                If External IsNot Nothing AndAlso Convert.ToBoolean(External) Then
+                If Not IsOmitted(External) AndAlso Convert.ToBoolean(External) Then
                     text = "[" & DirectCast(Sheet.Parent, Workbook).Name & "]" & Sheet.Name & "!" & text
                 End If
                 Return text

@@ -5,7 +5,7 @@ Imports System.Linq
 
 Namespace Microsoft.Office.Interop.Excel
 
-    Public Class MemoryWorkbook
+    Partial Public Class MemoryWorkbook
         Implements Workbook
 
         Private ReadOnly _application As MemoryApplication
@@ -67,7 +67,7 @@ Namespace Microsoft.Office.Interop.Excel
         End Function
     End Class
 
-    Public Class MemorySheets
+    Partial Public Class MemorySheets
         Inherits List(Of Object)
         Implements Sheets
 

@@ -5,7 +5,7 @@ Imports System.Linq
 
 Namespace Microsoft.Office.Interop.Excel
 
-    Public Class MemoryWorksheet
+    Partial Public Class MemoryWorksheet
         Implements Worksheet
 
         Private ReadOnly _workbook As MemoryWorkbook
@@ -77,7 +77,7 @@ Namespace Microsoft.Office.Interop.Excel
         ''' </summary>
         Public ReadOnly Property Range(Cell1 As Object, Optional Cell2 As Object = Nothing) As Range Implements Worksheet.Range
             Get
-                If Cell2 IsNot Nothing Then
+                If Not MemoryRange.IsOmitted(Cell2) Then
                     Dim a = DirectCast(ToRange(Cell1), MemoryRange).Blocks(0), b = DirectCast(ToRange(Cell2), MemoryRange).Blocks(0)
                     Dim r1 = Math.Min(a.Row, b.Row), c1 = Math.Min(a.Column, b.Column)
                     Dim r2 = Math.Max(a.LastRow, b.LastRow), c2 = Math.Max(a.LastColumn, b.LastColumn)
@@ -119,7 +119,7 @@ Namespace Microsoft.Office.Interop.Excel
         ''' <summary>Adds a table over the block; its first row holds the column names.</summary>
         Public Function AddListObject(name As String, reference As String, Optional showTotals As Boolean = False) As MemoryListObject
             Dim table As New MemoryListObject(Me, name, CellBlock.Parse(reference), showTotals)
-            _listObjects.Add(table)
+            _listObjects.Insert(_listObjects.Count, table)
             Return table
         End Function
 

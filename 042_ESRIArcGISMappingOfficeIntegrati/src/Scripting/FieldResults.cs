@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Runtime.Serialization;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Utilities;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
 {

@@ -18,6 +18,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Json;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Resources;
+using ApplicationSettings = ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.ApplicationSettings;
+using AppConfigHelper = ESRI.ArcGIS.Mapping.OfficeIntegration.Core.AppConfigHelper;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
 {
@@ -1026,7 +1028,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
                         // unchanged but still mark the column as aggregated.
                         if (op == "sum")
                         {
-                            column.AggregationType = AggregationOperation.Total;
+                            column.AggregationType = AggregationOperation.Sum;
                         }
                         else if (op == "average")
                         {
@@ -2672,7 +2674,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
 
             // Now bring up the form. 
             object[] args = { viewModel, exportXYView };
-            var form2 = Core.FormFactory.CreateWindowsForm(Core.FormFactory.FormType.WPFUserControl, args, (sender, e) =>
+            var form2 = Core.FormFactory.CreateWindowsForm(Core.FormFactory.FormType.ExportXY, args, (sender, e) =>
             {
                 // Actual Export XY work.
                 viewModel.Completing = true;

@@ -28,6 +28,7 @@ namespace ESRI.PLTS
 			/// </summary>
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			void Start();
+			double ElapsedTimeInSeconds { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 			#endregion
 		}

@@ -10,7 +10,7 @@ using System.Linq;
 using ESRI.Production.Framework;
 using ESRI.Production.Framework.Properties;
 using System.IO;
-using ESRI.Production.Framework.Utilities;
+using ESRI.PLTS.Framework.COM;
 using ESRI.ArcGIS.esriSystem;
 
 
@@ -73,10 +73,10 @@ namespace ESRI.Production.Engine
             String version = ResourceUtilities.GetVersion();
             // Both files sit in the same versioned folder under the user's documents. The XML
             // refers to the stylesheet by relative name only.
-            m_strXMLFileName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ESRI\Production"
-            + version + @"\PerformanceLog.xml";
-            m_strXSLFileName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ESRI\Production"
-            + version + @"\Performance.xsl";
+            m_strXMLFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ESRI", "Production"
+            + version, "PerformanceLog.xml");
+            m_strXSLFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ESRI", "Production"
+            + version, "Performance.xsl");
 
             m_oXmlDocument = null;
 

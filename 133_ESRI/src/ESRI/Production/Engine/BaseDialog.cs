@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using ESRI.Production.Engine;
-using ESRI.Production.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 
 
 

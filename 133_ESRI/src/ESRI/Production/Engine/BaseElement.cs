@@ -5,6 +5,7 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

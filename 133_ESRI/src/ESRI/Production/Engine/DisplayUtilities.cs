@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geometry;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

@@ -1,5 +1,5 @@
 using ESRI.Production.Engine;
-using ESRI.Production.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 
 
 using ESRI.ArcGIS.Geometry;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

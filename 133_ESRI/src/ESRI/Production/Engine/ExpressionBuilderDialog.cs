@@ -405,11 +405,11 @@ namespace ESRI.Production.Engine
             catch (System.ArgumentException ae)
             {
                 // An ArgumentException is reported as a null sample value.
-                rtfExpressionValue.Text = SE_CannotVerifyNullValue + "\n\n" + ae.Message;
+                rtfExpressionValue.Text = ProductionSolutionEngine.SE_CannotVerifyNullValue + "\n\n" + ae.Message;
             }
             catch (Exception ex)
             {
-                rtfExpressionValue.Text = SE_ExpressionVerificationFailure + "\n\n" + ex.Message; 
+                rtfExpressionValue.Text = ProductionSolutionEngine.SE_ExpressionVerificationFailure + "\n\n" + ex.Message; 
             }
 		}
 		private void OnLoadExpressionClick(object sender, System.EventArgs e)

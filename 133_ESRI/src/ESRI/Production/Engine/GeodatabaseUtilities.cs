@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Output;
 using ESRI.ArcGIS.Display;
+using ESRI.PLTS.Framework.COM;
 
 
 namespace ESRI.Production.Engine

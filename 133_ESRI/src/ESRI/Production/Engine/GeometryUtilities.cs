@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Geometry;
-using ESRI.Production.Solution.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Carto;
 using ESRI.Production.Engine;

@@ -2,7 +2,7 @@ using ESRI.ArcGIS.Geoprocessing;
 using ESRI.ArcGIS.Geodatabase;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Production.Solution.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

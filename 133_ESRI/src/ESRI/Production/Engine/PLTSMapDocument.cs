@@ -48,7 +48,7 @@ namespace ESRI.Production.Engine
                 ipObjStream.Stream = storage.OpenStream("Maps") as IStream;
 
                 IDocumentVersion docVersion = ipObjStream as IDocumentVersion;
-                m_version = docVersion.DocumentVersion;
+                m_version = docVersion.get_DocumentVersion();
 
                 IPersistStreamHelper helper = new PersistStreamHelperClass();
                 // The "Maps" stream holds a map count followed by that many persisted objects; a

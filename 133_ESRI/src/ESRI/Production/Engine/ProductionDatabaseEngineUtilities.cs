@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
-using ESRI.Production.Solution.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

@@ -5,8 +5,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Display;
 
-using ESRI.Production.Solution.Engine;
-using ESRI.Production.Solution.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

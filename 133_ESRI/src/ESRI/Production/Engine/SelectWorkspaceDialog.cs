@@ -9,6 +9,7 @@ using System.Diagnostics;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {
@@ -242,7 +243,7 @@ namespace ESRI.Production.Engine
 			// duplicates.
 			for (int i = 0; i < ipMaps.Count; i++)
 			{
-				ipMap = ipMaps.get_Item(i);
+				ipMap = ipMaps[i];
 				FindWorkSpaces(ipMap);
 			}
 		}

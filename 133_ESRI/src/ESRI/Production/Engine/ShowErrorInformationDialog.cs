@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

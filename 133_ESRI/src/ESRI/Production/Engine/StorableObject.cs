@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

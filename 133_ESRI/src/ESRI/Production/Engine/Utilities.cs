@@ -19,6 +19,7 @@ using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.ArcGIS.GeoDatabaseDistributed;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {
@@ -233,9 +234,9 @@ namespace ESRI.Production.Engine
 		// DoEvents - saving and restoring the cursor
 		public static void DoEvents()
 		{
-			Cursor oCursor = Cursor.Current;
+			System.Windows.Forms.Cursor oCursor = System.Windows.Forms.Cursor.Current;
 			Application.DoEvents();
-			Cursor.Current = oCursor;
+			System.Windows.Forms.Cursor.Current = oCursor;
 			oCursor.Dispose();
 		}
 
@@ -1053,13 +1054,13 @@ namespace ESRI.Production.Engine
 					uniqueFileName = String_GetLongPath(startingFileName);
 
 					int iRetryCount = 0;
-					string strPath = Path.GetDirectoryName(uniqueFileName);
-					string strFileNameWOExt = Path.GetFileNameWithoutExtension(uniqueFileName);
-					string strExtension = Path.GetExtension(uniqueFileName);
+					string strPath = System.IO.Path.GetDirectoryName(uniqueFileName);
+					string strFileNameWOExt = System.IO.Path.GetFileNameWithoutExtension(uniqueFileName);
+					string strExtension = System.IO.Path.GetExtension(uniqueFileName);
 					while (File.Exists(uniqueFileName) && (iRetryCount < 1000))
 					{
 						iRetryCount++;
-						uniqueFileName = Path.Combine(strPath, string.Format(@"{0}" + strExtension, strFileNameWOExt + "_" + iRetryCount));
+						uniqueFileName = System.IO.Path.Combine(strPath, string.Format(@"{0}" + strExtension, strFileNameWOExt + "_" + iRetryCount));
 					}
 				}
 			}

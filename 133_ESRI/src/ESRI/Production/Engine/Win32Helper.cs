@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
-using ESRI.Production.Solution.Engine.Interop;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

@@ -1,6 +1,5 @@
 using System;
 
-using ESRI.Production.Engine.Interop;
 using ESRI.Production.Engine;
 
 

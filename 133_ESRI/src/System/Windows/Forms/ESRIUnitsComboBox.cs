@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms; 
 using ESRI.ArcGIS.esriSystem;
+using ESRI.Production.Engine;
 
 namespace System.Windows.Forms
 {

@@ -31,7 +31,7 @@ namespace System.Windows.Forms
 				return;
 			}
 
-            ESRI.Production.Engine.IPLTSUtils ipUtil = new ESRI.Production.Engine.PLTSUtilsClass();
+            ESRI.PLTS.Framework.COM.IPLTSUtils ipUtil = new ESRI.PLTS.Framework.COM.PLTSUtilsClass();
             // The intersection is taken against the already filtered set, so fields dropped by an
             // earlier filter do not come back.
             IFields ipCommonFields = ipUtil.Fields_GetCommonFieldSubset(m_ipFieldStorage, ipFields);
@@ -50,7 +50,7 @@ namespace System.Windows.Forms
 		/// </summary>
 		public void SetFields(IFields ipFields, bool blnAllowString, bool blnAllowNumeric, bool blnAllowBlob, bool blnAllowDate, bool blnAllowGlobalID, bool blnAllowGUID, bool blnAllowXML, bool blnAllowRaster)
 		{	
-			IFieldsEdit ipFieldStorageEdit = new Fields();
+			IFieldsEdit ipFieldStorageEdit = new FieldsClass();
 			this.Items.Clear();
 
 			for(int i = 0; i < ipFields.FieldCount; i++)
@@ -177,7 +177,7 @@ namespace System.Windows.Forms
 			try
 			{
 				int i = m_ipFieldStorage.FindField(SelectedItem.ToString());
-				ipField = m_ipFieldStorage.Field[i];
+				ipField = m_ipFieldStorage.get_Field(i);
 			}
 			catch(Exception)
 			{}

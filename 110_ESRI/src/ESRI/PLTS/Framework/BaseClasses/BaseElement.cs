@@ -81,7 +81,7 @@ namespace ESRI.PLTS.Framework.BaseClasses
 							// cannot change along with the envelope.
 							fixedPoint = (IPoint)((IClone)m_ipBuildGeometry.Envelope.LowerLeft).Clone();
 							break;
-						case esriAnchorPointEnum.esriBottomMidpoint :
+						case esriAnchorPointEnum.esriBottomMidPoint :
 							// A midpoint anchor starts from the envelope centroid, then one
 							// coordinate is replaced with the matching edge.
 							fixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
@@ -93,18 +93,18 @@ namespace ESRI.PLTS.Framework.BaseClasses
 						case esriAnchorPointEnum.esriCenterPoint :
 							fixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 							break;
-						case esriAnchorPointEnum.esriLeftMidpoint :
+						case esriAnchorPointEnum.esriLeftMidPoint :
 							fixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 							fixedPoint.X = m_ipBuildGeometry.Envelope.LowerLeft.X;
 							break;
-						case esriAnchorPointEnum.esriRightMidpoint :
+						case esriAnchorPointEnum.esriRightMidPoint :
 							fixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 							fixedPoint.X = m_ipBuildGeometry.Envelope.LowerRight.X;
 							break;
 						case esriAnchorPointEnum.esriTopLeftCorner :
 							fixedPoint = (IPoint)((IClone)m_ipBuildGeometry.Envelope.UpperLeft).Clone();
 							break;
-						case esriAnchorPointEnum.esriTopMidpoint :
+						case esriAnchorPointEnum.esriTopMidPoint :
 							fixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 							fixedPoint.Y = m_ipBuildGeometry.Envelope.UpperRight.Y;
 							break;
@@ -189,7 +189,7 @@ namespace ESRI.PLTS.Framework.BaseClasses
 							case esriAnchorPointEnum.esriBottomLeftCorner :
 								newFixedPoint = (IPoint)((IClone)m_ipBuildGeometry.Envelope.LowerLeft).Clone();
 								break;
-							case esriAnchorPointEnum.esriBottomMidpoint :
+							case esriAnchorPointEnum.esriBottomMidPoint :
 								newFixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 								newFixedPoint.Y = m_ipBuildGeometry.Envelope.LowerLeft.Y;
 								break;
@@ -199,18 +199,18 @@ namespace ESRI.PLTS.Framework.BaseClasses
 							case esriAnchorPointEnum.esriCenterPoint :
 								newFixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 								break;
-							case esriAnchorPointEnum.esriLeftMidpoint :
+							case esriAnchorPointEnum.esriLeftMidPoint :
 								newFixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 								newFixedPoint.X = m_ipBuildGeometry.Envelope.LowerLeft.X;
 								break;
-							case esriAnchorPointEnum.esriRightMidpoint :
+							case esriAnchorPointEnum.esriRightMidPoint :
 								newFixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 								newFixedPoint.X = m_ipBuildGeometry.Envelope.LowerRight.X;
 								break;
 							case esriAnchorPointEnum.esriTopLeftCorner :
 								newFixedPoint = (IPoint)((IClone)m_ipBuildGeometry.Envelope.UpperLeft).Clone();
 								break;
-							case esriAnchorPointEnum.esriTopMidpoint :
+							case esriAnchorPointEnum.esriTopMidPoint :
 								newFixedPoint = ((IArea)m_ipBuildGeometry.Envelope).Centroid;
 								newFixedPoint.Y = m_ipBuildGeometry.Envelope.UpperRight.Y;
 								break;

@@ -19,7 +19,7 @@ namespace ESRI.PLTS.Framework.Dialogs
         /// One form instance lives as long as this object, so the where clause and cancel state
         /// carry over between SelectRows calls.
         /// </summary>
-        private QueryBuilderDialogForm m_ipForm = new QueryBuilderDialogForm();
+        private ESRI.Production.Engine.QueryBuilderDialogForm m_ipForm = new ESRI.Production.Engine.QueryBuilderDialogForm();
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
         public QueryBuilderDialog()

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using ESRI.PLTS.Framework;
 using ESRI.PLTS.Framework.BaseClasses;
 using ESRI.PLTS.Framework.Diagnostics;
-using ESRI.PLTS.Framework.Core;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geometry;

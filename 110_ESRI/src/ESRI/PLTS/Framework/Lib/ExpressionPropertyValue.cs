@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using BaseClasses = ESRI.PLTS.Framework.BaseClasses ;
-using ESRI.PLTS.Framework.Core ;
 using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.PLTS.Framework.Lib

@@ -39,7 +39,7 @@ namespace ESRI.PLTS.Framework.Lib
 				ipOStream.Stream = ipOStorage.OpenStream("Maps") as ESRI.ArcGIS.esriSystem.IStream;
 			
 				//Set the document version.
-				m_version = (ipOStream as IDocumentVersion).DocumentVersion;
+				m_version = (ipOStream as IDocumentVersion).get_DocumentVersion();
 
 				//Create the COM PersistStreamHelper
 				ipPersistStreamHelper = new ESRI.PLTS.Framework.COM.PersistStreamHelperClass();

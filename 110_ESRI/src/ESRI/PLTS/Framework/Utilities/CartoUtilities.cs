@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Output;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.PLTS.Framework.COM;
-using ESRI.PLTS.Framework.Core;
 using ESRI.PLTS.Framework.Utilities;
 
 namespace ESRI.PLTS.Framework.Utilities

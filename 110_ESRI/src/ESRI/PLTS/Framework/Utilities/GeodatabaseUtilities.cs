@@ -508,7 +508,7 @@ namespace ESRI.PLTS.Framework.Utilities {
         /// eContainerType selects which feature classes are listed. The two methods below list
         /// feature-dataset and stand-alone classes without taking a container type.
         /// </summary>
-        public static ESRI.PLTS.Framework.COM.IFeatureClassArray Workspace_GetFeatureClasses(ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, ESRI.PLTS.Framework.COM.pltsFeatureClassContainerType eContainerType) {
+        public static ESRI.PLTS.Framework.COM.IFeatureClassArray Workspace_GetFeatureClasses(ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, ESRI.Production.Engine.pltsFeatureClassContainerType eContainerType) {
             return m_ipUtils.Workspace_GetFeatureClasses(ipWorkspace, eContainerType);
         }
         
@@ -524,7 +524,7 @@ namespace ESRI.PLTS.Framework.Utilities {
         /// Name-based counterpart of Workspace_GetFeatureClasses. It returns name objects rather
         /// than opened classes.
         /// </summary>
-        public static ESRI.PLTS.Framework.COM.IFeatureClassNameArray Workspace_GetFeatureClassNames(ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, ESRI.PLTS.Framework.COM.pltsFeatureClassContainerType eContainerType) {
+        public static ESRI.PLTS.Framework.COM.IFeatureClassNameArray Workspace_GetFeatureClassNames(ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, ESRI.Production.Engine.pltsFeatureClassContainerType eContainerType) {
             return m_ipUtils.Workspace_GetFeatureClassNames(ipWorkspace, eContainerType);
         }
         

@@ -197,9 +197,9 @@ namespace ESRI.PLTS.Framework.Utilities
 
 		static public void DoEvents()
 		{
-			Cursor oOldCursor = Cursor.Current;
+			System.Windows.Forms.Cursor oOldCursor = System.Windows.Forms.Cursor.Current;
 			Application.DoEvents();
-			Cursor.Current = oOldCursor;
+			System.Windows.Forms.Cursor.Current = oOldCursor;
 			// The comment's reasoning applies: the current cursor object is disposed after being
 			// restored.
 			oOldCursor.Dispose();	//we like this line since if we don't then memory used by the

@@ -65,6 +65,14 @@ namespace ESRI.Production.Engine.BaseClasses
 		#endregion
 		
 		#region IFBGeometryInterpreter Members
+		/// <summary>
+		/// The feature-builder environment the host hands in; the property and point builders read it.
+		/// </summary>
+		public IFBEnvironment Environment
+		{
+			set { m_oFBEnvironment = value; }
+		}
+
 		public string Name
 		{
 			get

@@ -1,0 +1,12 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.Geodatabase
+{
+    [ComImport, Guid("C6395436-AE5A-47E3-9C6A-BE7C7E5F70E1"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IWorkspace2
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Written from its callers.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.TrackingAnalyst
+{
+    [ComVisible(false)]
+    public interface _IPlugInEvents_Event
+    {
+    }
+}

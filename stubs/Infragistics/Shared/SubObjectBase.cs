@@ -1,0 +1,9 @@
+// Stands in for the control suite's sub-object base (Infragistics.Shared): an object owned by a control that
+// carries a user tag.
+namespace Infragistics.Shared
+{
+    public abstract class SubObjectBase
+    {
+        public object Tag { get; set; }
+    }
+}

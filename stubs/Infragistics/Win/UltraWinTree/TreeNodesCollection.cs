@@ -1,0 +1,71 @@
+// Stands in for the control suite's node collection (Infragistics.Win.UltraWinTree.TreeNodesCollection): a typed
+// view over a WinForms TreeNodeCollection.
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinTree
+{
+    public class TreeNodesCollection : IEnumerable<UltraTreeNode>
+    {
+        private readonly TreeNodeCollection m_oNodes;
+
+        internal TreeNodesCollection(TreeNodeCollection oNodes)
+        {
+            m_oNodes = oNodes;
+        }
+
+        public int Count
+        {
+            get { return m_oNodes.Count; }
+        }
+
+        public UltraTreeNode this[int index]
+        {
+            get { return (UltraTreeNode)m_oNodes[index]; }
+        }
+
+        public UltraTreeNode this[string key]
+        {
+            get { return m_oNodes[key] as UltraTreeNode; }
+        }
+
+        public UltraTreeNode Add(UltraTreeNode oNode)
+        {
+            m_oNodes.Add(oNode);
+            oNode.OnAddedToTree();
+            return oNode;
+        }
+
+        public UltraTreeNode Add(string key, string text)
+        {
+            return Add(new UltraTreeNode(key, text));
+        }
+
+        public void Remove(UltraTreeNode oNode)
+        {
+            m_oNodes.Remove(oNode);
+        }
+
+        public void Clear()
+        {
+            m_oNodes.Clear();
+        }
+
+        public bool Contains(UltraTreeNode oNode)
+        {
+            return m_oNodes.Contains(oNode);
+        }
+
+        public IEnumerator<UltraTreeNode> GetEnumerator()
+        {
+            foreach (TreeNode oNode in m_oNodes)
+                yield return (UltraTreeNode)oNode;
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the script control's error object interface (MSScript.Error).
+namespace MSScript
+{
+    public interface Error : IScriptError
+    {
+    }
+}
