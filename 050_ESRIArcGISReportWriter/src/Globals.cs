@@ -97,6 +97,7 @@ namespace ESRI.ArcGIS.ReportWriter
 
     #region static properties
     static private string rwFuncGetLeftChars = "ESRIGetLeftChars";
+    static private string rwFuncDateFormat = "ESRIDateFormat";
     internal static bool IsRightToLeft
     {
       get { return RTLHelper.IsRightToLeft; }
@@ -105,6 +106,11 @@ namespace ESRI.ArcGIS.ReportWriter
     {
       get { return rwFuncGetLeftChars; }
       set { rwFuncGetLeftChars = value; }
+    }
+    internal static string RWFuncDateFormat
+    {
+      get { return rwFuncDateFormat; }
+      set { rwFuncDateFormat = value; }
     }
     static NumberFormatInfo persistNumberFormatInfo = null;
     /// <summary>

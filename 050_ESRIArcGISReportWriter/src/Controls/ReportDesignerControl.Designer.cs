@@ -30,7 +30,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
             this.arPropertyGrid = new global::ESRI.ArcGIS.ReportWriter.Controls.DesignerWrappers.DesignerPropertyGrid();
             this.propertiesLabel = new global::System.Windows.Forms.Label();
             this.splitterReportExplorerPropertyGrid = new global::System.Windows.Forms.Splitter();
-            this.arReportExplorer = new global::DataDynamics.ActiveReports.Design.ReportExplorer();
+            this.arReportExplorer = new global::DataDynamics.ActiveReports.Design.ReportExplorer.ReportExplorer();
             this.arDesigner = new global::DataDynamics.ActiveReports.Design.Designer();
             this.pnlToolbox = new global::System.Windows.Forms.Panel();
             this.arStatus = new global::System.Windows.Forms.StatusStrip();
@@ -230,7 +230,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
         private global::System.Windows.Forms.Splitter splitterProperties;
         private global::System.Windows.Forms.Splitter splitterToolbox;
         private global::System.Windows.Forms.Panel pnlProperties;
-        private global::DataDynamics.ActiveReports.Design.ReportExplorer arReportExplorer;
+        private global::DataDynamics.ActiveReports.Design.ReportExplorer.ReportExplorer arReportExplorer;
         private global::System.Windows.Forms.Panel pnlToolbox;
         private global::System.Windows.Forms.StatusStrip arStatus;
         private global::System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;

@@ -1,6 +1,5 @@
 using System;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.ActiveReport3;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Export.Pdf;
 

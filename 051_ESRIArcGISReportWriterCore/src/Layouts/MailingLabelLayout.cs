@@ -1,5 +1,4 @@
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.ActiveReport3;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Export.Pdf;
 
@@ -197,7 +196,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Layouts
             report.PageSettings.Margins.Top = this.reportInfo.MailingLabelStyle.MarginTop;
             report.PageSettings.Margins.Bottom = this.reportInfo.MailingLabelStyle.MarginBottom;
 
-            if (this.reportInfo.PaperOrientation == esriReportPaperOrientation.esriReportPortrait)
+            if (this.reportInfo.PaperOrientation == esriPaperOrientation.Portrait)
             {
                 report.PageSettings.Orientation = PageOrientation.Portrait;
                 // Example: paper width 8.5 with 0.25 margins on each side gives a print width of

@@ -110,7 +110,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Layouts
             report.PageSettings.Margins.Top = 0.5f; // 0.5 inch
             report.PageSettings.Margins.Bottom = 1; // 1 inch
 
-            if (reportInfo.PaperOrientation == FeatureReport.Orientation.portrait)
+            if (reportInfo.PaperOrientation == esriPaperOrientation.Portrait)
             {
                 report.PageSettings.Orientation = PageOrientation.Portrait;
                 report.PrintWidth = report.PageSettings.PaperWidth - report.PageSettings.Margins.Left - report.PageSettings.Margins.Right;

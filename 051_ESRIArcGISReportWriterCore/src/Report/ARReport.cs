@@ -35,6 +35,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
         private Dictionary<IDomain, Dictionary<object, string>> m_dictDomainDicts; // Temporary domain dictionaries for the current report. Cleared at end of run.
         private ITrackCancel m_trackCancel;
         private bool m_isSubreport;
+        public bool IsDirty { get; set; }
         private string m_parentBookmark = "";  // Passed from ARReport to SubReport when 1) I'm a SubReport and 2) this is ALSO a SubReport. NOTE:We don't track hierarchy
         private bool disposed = false;
         private ReportPictureManager _reportPictureManager = new ReportPictureManager();

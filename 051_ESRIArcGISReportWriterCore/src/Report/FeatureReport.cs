@@ -500,10 +500,10 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
 				ArrayList numericFields = new ArrayList();
 				for (int i = 0; i < m_arReportFields.Count; i++)
 				{
-					ReportField field = m_arReportFields[i] as ReportField;
-					if (field != null && field.IsNumeric)
+					ReportField @field = m_arReportFields[i] as ReportField;
+					if (@field != null && @field.IsNumeric)
 					{
-						numericFields.Add(field);
+						numericFields.Add(@field);
 					}
 				}
 				return numericFields;
@@ -1102,7 +1102,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
 					// skipped.
 					if (layerIndex > -1)
 					{
-						pField = pTableFields.get_Field(layerIndex);
+						pField = pTableFields[layerIndex];
 					}
 				}
 				else

@@ -74,7 +74,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
 
         public ReportField Field
         {
-            get { return field; }
+            get { return this.field; }
             // The current format is checked again against the new field. A format that no longer
             // fits the field's type falls back to Normal.
             set

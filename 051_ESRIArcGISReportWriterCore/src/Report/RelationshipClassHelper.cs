@@ -360,7 +360,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       IFeatureDataset fd = null;
       try { fd = relationshipClass.FeatureDataset; }
       catch (Exception) { }
-      featureDataset = GetDatasetHelper(fd);
+      featureDataset = GetDatasetHelper(fd as IDataset);
 
       forwardPathLabel = relationshipClass.ForwardPathLabel;
       isAttributed = relationshipClass.IsAttributed;

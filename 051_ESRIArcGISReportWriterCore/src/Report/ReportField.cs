@@ -517,13 +517,13 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
             // they only get the text formats. Each range relies on the enum order of
             // esriGroupingFormat.
             if (IsText || HasDomains)
-                return (format >= esriGroupingFormat.First && format <= esriGroupingFormat.Middle);
+                return (format >= esriGroupingFormat.TextOneChar && format <= esriGroupingFormat.TextFiveChar);
 
             if (IsNumeric)
-                return (format >= esriGroupingFormat.IntervalBased && format <= esriGroupingFormat.RangeBased);
+                return (format >= esriGroupingFormat.NumberTen && format <= esriGroupingFormat.NumberTenThousand);
 
             if (IsDate)
-                return (format >= esriGroupingFormat.Yearly && format <= esriGroupingFormat.DayOfWeek);
+                return (format >= esriGroupingFormat.DateYear && format <= esriGroupingFormat.DateMinute);
 
             return false;
         }

@@ -43,8 +43,8 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
     /// </summary>
     public ReportField Field
     {
-      get { return field; }
-      set { field = value; }
+      get { return this.field; }
+      set { this.field = value; }
     }
 
     /// <summary>

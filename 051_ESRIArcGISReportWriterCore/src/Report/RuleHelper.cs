@@ -14,7 +14,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
     private int category;
     private string helpstring = "";
     private int iD;
-    private ESRI.ArcGIS.Geodatabase.esriRuleType type = ESRI.ArcGIS.Geodatabase.esriRuleType.esriRTUnknown;
+    private ESRI.ArcGIS.Geodatabase.esriRuleType type = 0;
 
     #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataObject = System.Object;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.ActiveReport3;
 
 namespace ESRI.ArcGIS.ReportWriter.Core.Report
 {

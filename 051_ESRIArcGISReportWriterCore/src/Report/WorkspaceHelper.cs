@@ -174,7 +174,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
     /// </summary>
     /// <param name="compare">Workspace to match its values</param>
     /// <returns>A bitwise flag holding matching information</returns>
-    public MatchFlags MatchValue(ESRI.ArcGIS.Geodatabase.Workspace compare)
+    public MatchFlags MatchValue(WorkspaceHelper compare)
     {
       MatchFlags result = MatchFlags.None;
 
