@@ -16,6 +16,7 @@ namespace ESRI.ArcGIS.Controls
     {
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_ItemCount();
+        extern int ESRI.ArcGIS.SystemUI.IMenuDef.ItemCount { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// pos ranges from 0 to ItemCount minus 1; itemDef is filled in by the callee, not
         /// returned.
@@ -25,8 +26,10 @@ namespace ESRI.ArcGIS.Controls
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_Caption();
+        extern string ESRI.ArcGIS.SystemUI.IMenuDef.Caption { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_Name();
+        extern string ESRI.ArcGIS.SystemUI.IMenuDef.Name { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     }
 }

@@ -19,6 +19,7 @@ namespace ESRI.ArcGIS.Controls {
 		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
 		[return: ComAliasName("esriSystem.OLE_HANDLE")]
 		public virtual extern int get_hWnd();
+		extern int ESRI.ArcGIS.SystemUI.IToolControl.hWnd { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnFocus([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.SystemUI.ICompletionNotify complete);
 		[MethodImpl(MethodImplOptions.InternalCall)]

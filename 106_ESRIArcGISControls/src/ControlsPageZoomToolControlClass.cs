@@ -53,6 +53,7 @@ namespace ESRI.ArcGIS.Controls
         /// </summary>
         [return: ComAliasName("esriSystem.OLE_HANDLE")]
         public virtual extern int get_hWnd();
+        extern int ESRI.ArcGIS.SystemUI.IToolControl.hWnd { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// The completion notifier is passed as a COM interface pointer.
         /// </summary>

@@ -170,7 +170,15 @@ namespace ESRI.ArcGIS.Controls {
     [System.Runtime.InteropServices.GuidAttribute("C864E7B1-C5BA-42BB-9C2F-D311F218C55B")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IMapControlDefault {
+    public interface IMapControlDefault : IMapControl4 {
+
+        [System.Runtime.InteropServices.DispId(-501)]
+        new uint BackColor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [System.Runtime.InteropServices.DispId(4)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        ESRI.ArcGIS.Carto.ILayer get_Layer([System.Runtime.InteropServices.In()] int index);
         
         /// <summary>
         /// -552 is the standard OLE DISPID_ABOUTBOX value, which containers use to show the

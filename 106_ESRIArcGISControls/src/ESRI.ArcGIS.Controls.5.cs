@@ -17,6 +17,7 @@ namespace ESRI.ArcGIS.Controls
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern int get_ItemCount();
+		extern int ESRI.ArcGIS.SystemUI.IToolBarDef.ItemCount { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
 		/// <summary>
 		/// pos indexes items from zero up to get_ItemCount; itemDef is filled in by the COM side
@@ -28,9 +29,11 @@ namespace ESRI.ArcGIS.Controls
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string get_Name();
+		extern string ESRI.ArcGIS.SystemUI.IToolBarDef.Name { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string get_Caption();
+		extern string ESRI.ArcGIS.SystemUI.IToolBarDef.Caption { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 	}
 }

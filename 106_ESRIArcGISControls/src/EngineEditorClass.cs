@@ -277,6 +277,7 @@ namespace ESRI.ArcGIS.Controls
 		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string get_Name();
+		extern string ESRI.ArcGIS.esriSystem.IExtension.Name { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 
 		#endregion
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Carto;
 
 namespace ESRI.ArcGIS.Controls
 {

@@ -26,6 +26,7 @@ namespace ESRI.ArcGIS.Controls {
         [System.Runtime.CompilerServices.SpecialName()]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string get_Name();
+        extern string ESRI.ArcGIS.esriSystem.IExtension.Name { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
         
         /// <summary>
         /// The initialization data is passed by reference as a VARIANT, so the native side may

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+using ESRI.ArcGIS.Carto;
+
 namespace ESRI.ArcGIS.Controls
 {
 
@@ -42,7 +44,7 @@ public sealed class ISelectionEvents_SinkHelper : ESRI.ArcGIS.Carto.ISelectionEv
 /// gets its own sink and its own Advise call. All sinks share one connection point and one list.
 /// Every add and remove locks on this instance, so they never interleave.
 /// </summary>
-internal sealed class ISelectionEvents_EventProvider : ISelectionEvents_Event, System.IDisposable
+internal sealed partial class ISelectionEvents_EventProvider : ISelectionEvents_Event, System.IDisposable
 {
     private System.WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -190,7 +192,7 @@ public sealed class IEngineNetworkAnalystEnvironmentEvents_SinkHelper : IEngineN
 /// Same scheme as the selection provider, for two events. Sinks for both events share one list and
 /// one connection point.
 /// </summary>
-internal sealed class IEngineNetworkAnalystEnvironmentEvents_EventProvider : IEngineNetworkAnalystEnvironmentEvents_Event, System.IDisposable
+internal sealed partial class IEngineNetworkAnalystEnvironmentEvents_EventProvider : IEngineNetworkAnalystEnvironmentEvents_Event, System.IDisposable
 {
     private System.WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -388,7 +390,7 @@ public sealed class IEngineNAWindowEvents_SinkHelper : IEngineNAWindowEvents
 /// Same scheme for four events, all on one list and one connection point. The connection closes
 /// only when no sink of any of the four remains.
 /// </summary>
-internal sealed class IEngineNAWindowEvents_EventProvider : IEngineNAWindowEvents_Event, System.IDisposable
+internal sealed partial class IEngineNAWindowEvents_EventProvider : IEngineNAWindowEvents_Event, System.IDisposable
 {
     private System.WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -661,7 +663,7 @@ public sealed class IEngineNAWindowEventsEx_SinkHelper : IEngineNAWindowEventsEx
 /// Same single-event scheme as the selection provider. Every added context-menu handler gets its
 /// own sink and its own Advise call.
 /// </summary>
-internal sealed class IEngineNAWindowEventsEx_EventProvider : IEngineNAWindowEventsEx_Event, System.IDisposable
+internal sealed partial class IEngineNAWindowEventsEx_EventProvider : IEngineNAWindowEventsEx_Event, System.IDisposable
 {
     private System.WeakReference m_wkConnectionPointContainer;
     private System.Collections.ArrayList m_aEventSinkHelpers;

@@ -191,6 +191,14 @@ namespace ESRI.ArcGIS.Controls
 			get;
 		}
 
+		[DispId(-501)]
+		extern uint IMapControlDefault.BackColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(4)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		extern ESRI.ArcGIS.Carto.ILayer IMapControlDefault.get_Layer([In] int index);
+
 		/// <summary>
 		/// BackColor carries an OLE_COLOR in a plain int, and the alias keeps that meaning in the
 		/// type library.

@@ -5,6 +5,7 @@ namespace ESRI.ArcGIS.MapControl
 	using System.Windows.Forms;
 	using ESRI.ArcGIS.esriSystem;
 	using ESRI.ArcGIS.TOCControl;
+	using ESRI.ArcGIS.Controls;
 
 	/// <summary>
 	/// Arguments for a mouse-down notification. The fields are public and writable, but OnOleDrop

@@ -8,6 +8,7 @@ namespace ESRI.ArcGIS.MapControl
     using System.Runtime.CompilerServices;
     using System.ComponentModel;
     using System.Windows.Forms;
+    using ESRI.ArcGIS.Controls;
 
     /// <summary>
     /// This CLSID and the string passed to the base constructor must name the same COM class.
@@ -115,7 +116,7 @@ namespace ESRI.ArcGIS.MapControl
         [DispId(-521)]
         [System.ComponentModel.Bindable(BindableSupport.Yes)]
         [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual ESRI.ArcGIS.TOCControl.esriControlsMousePointer MousePointer
+        public virtual ESRI.ArcGIS.Controls.esriControlsMousePointer MousePointer
         {
             get
             {
@@ -157,7 +158,7 @@ namespace ESRI.ArcGIS.MapControl
         [DispId(-504)]
         [System.ComponentModel.Bindable(BindableSupport.Yes)]
         [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual ESRI.ArcGIS.TOCControl.esriControlsBorderStyle BorderStyle
+        public virtual ESRI.ArcGIS.Controls.esriControlsBorderStyle BorderStyle
         {
             get
             {
@@ -196,7 +197,7 @@ namespace ESRI.ArcGIS.MapControl
         [DispId(-520)]
         [System.ComponentModel.Bindable(BindableSupport.Yes)]
         [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual ESRI.ArcGIS.TOCControl.esriControlsAppearance Appearance
+        public virtual ESRI.ArcGIS.Controls.esriControlsAppearance Appearance
         {
             get
             {
