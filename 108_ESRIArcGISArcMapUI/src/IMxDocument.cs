@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.ArcMapUI
 
 		void UpdateContents();
 
+		IActiveView ActiveView { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
 		void InsertObject();
 
 		/// <summary>

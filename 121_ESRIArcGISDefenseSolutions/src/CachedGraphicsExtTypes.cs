@@ -37,6 +37,7 @@ namespace ESRI.ArcGIS.DefenseSolutions
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface ICachedGraphicLayer2
 	{
+		moleSymbologyStandardEnum SymbologyStandard { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Refresh();
 		/// <summary>

@@ -180,6 +180,8 @@ namespace ESRI.ArcGIS.DefenseSolutions
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IAttributeLabel FindLabel([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        public virtual extern ESRI.ArcGIS.Carto.IFeatureLayer FeatureLayer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        public virtual extern moleSymbologyStandardEnum SymbologyStandard { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>

@@ -587,5 +587,53 @@ namespace ESRI.ArcGIS.DefenseSolutions
         public virtual extern void Rotate([MarshalAs(UnmanagedType.Interface)] IPoint Origin, double rotationAngle);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2a)]
         public virtual extern void Transform(esriTransformDirection direction, [MarshalAs(UnmanagedType.Interface)] ITransformation transformation);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.AddGeometries(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In()] IGeometry[] newGeometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.InsertGeometries(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), In()] IGeometry[] newGeometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.QueryGeometries(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), Out()] IGeometry[] geometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.SetGeometries(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In()] IGeometry[] newGeometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.AddPoints(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.AddWKSPoints(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In, ComAliasName("WKSPoint")] WKSPoint[] pointStructures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.InsertPoints(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("WKSPoint")] WKSPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.QueryPoints(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] IPoint[] Points);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("WKSPoint")] WKSPoint[] pointStructures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.ReplacePoints(int Index, int comingIn, int goingAway, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.SetPoints(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("WKSPoint")] WKSPoint[] pointStructures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPolygon2.GetConnectedComponents(int numComponentsRequested, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] IPolygon[] components);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPolygon2.GetOutermostComponents(int numComponentsRequested, out int numComponentsReturned, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] IPolygon[] components, out bool moreComponentsExist);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPolygon2.QueryExteriorRingsEx(int numExteriorRingsRequested, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] IRing[] exteriorRings);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPolygon2.QueryInteriorRingsEx([MarshalAs(UnmanagedType.Interface)] IRing exteriorRing, int numInteriorRingsRequested, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] IRing[] interiorRings);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.AddSegments(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] ISegment[] newSegments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.InsertSegments(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] ISegment[] newSegments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.QuerySegments(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] ISegment[] segments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.SetSegments(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] ISegment[] newSegments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern IEnumGeometry ITopologicalOperator2.ConstructBuffers(
+			[In, MarshalAs(UnmanagedType.I4)] 
+			int numBuffers, 
+			[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In]
+			double[] distances);
     }
 }

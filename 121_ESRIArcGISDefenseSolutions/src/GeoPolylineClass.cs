@@ -1172,5 +1172,47 @@ namespace ESRI.ArcGIS.DefenseSolutions
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void TouchCut([In] [MarshalAs(UnmanagedType.Interface)] IPolyline pCutter, [MarshalAs(UnmanagedType.Interface)] out IGeometry ppLeftGeom, [MarshalAs(UnmanagedType.Interface)] out IGeometry ppRightGeom);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.AddGeometries(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In()] IGeometry[] newGeometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.InsertGeometries(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), In()] IGeometry[] newGeometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.QueryGeometries(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), Out()] IGeometry[] geometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IGeometryCollection.SetGeometries(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In()] IGeometry[] newGeometries);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.AddPoints(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.AddWKSPoints(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In, ComAliasName("WKSPoint")] WKSPoint[] pointStructures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.InsertPoints(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.InsertWKSPoints(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("WKSPoint")] WKSPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.QueryPoints(int Index, int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] IPoint[] Points);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.QueryWKSPoints(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), ComAliasName("WKSPoint")] WKSPoint[] pointStructures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.ReplacePoints(int Index, int comingIn, int goingAway, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.SetPoints(int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In] IPoint[] newPoints);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPointCollection.SetWKSPoints(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), ComAliasName("WKSPoint")] WKSPoint[] pointStructures);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void IPolyline3.TouchCut([MarshalAs(UnmanagedType.Interface)] IPolyline pCutter, [MarshalAs(UnmanagedType.Interface)] ref IGeometry ppLeftGeom, [MarshalAs(UnmanagedType.Interface)] ref IGeometry ppRightGeom);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.AddSegments(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] ISegment[] newSegments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.InsertSegments(int Index, int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] ISegment[] newSegments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.QuerySegments(int Index, int Count, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] ISegment[] segments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISegmentCollection.SetSegments(int Count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] ISegment[] newSegments);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern IEnumGeometry ITopologicalOperator2.ConstructBuffers(
+			[In, MarshalAs(UnmanagedType.I4)] 
+			int numBuffers, 
+			[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0), In]
+			double[] distances);
     }
 }

@@ -13,5 +13,6 @@ namespace ESRI.ArcGIS.DefenseSolutions
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		void Clear();
+		int Number { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 	}
 }

@@ -1112,5 +1112,9 @@ namespace ESRI.ArcGIS.DefenseSolutions
         extern void ITableSelection.Clear();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ITableSelection.SelectionChanged();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern IRow ITable.GetRow([In] long OID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern long ITable.RowCount([In, MarshalAs(UnmanagedType.Interface)] IQueryFilter QueryFilter);
     }
 }

@@ -270,6 +270,7 @@ namespace ESRI.ArcGIS.DefenseSolutions
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetProgID();
         #endregion
+        public virtual extern ESRI.ArcGIS.esriSystem.ISet GraphicDefSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
     /// <summary>
     /// This is the second renderer wrapper, with the same interface list as the class above except
@@ -522,5 +523,6 @@ namespace ESRI.ArcGIS.DefenseSolutions
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetProgID();
         #endregion
+        public virtual extern ESRI.ArcGIS.esriSystem.ISet GraphicDefSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

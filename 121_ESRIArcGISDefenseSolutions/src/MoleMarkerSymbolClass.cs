@@ -226,5 +226,7 @@ namespace ESRI.ArcGIS.DefenseSolutions
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CreateMarkerSymbolFromFile([In] esriIPictureType Type, [In] [MarshalAs(UnmanagedType.BStr)] string fileName);
+        public virtual extern string SymbolID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        public virtual extern double TextSize { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
     }
 }

@@ -177,5 +177,6 @@ namespace ESRI.ArcGIS.DefenseSolutions
 		public virtual extern string GetProgID();
 
 		#endregion
+        public virtual extern ESRI.ArcGIS.esriSystem.ISet GraphicDefSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

@@ -401,6 +401,7 @@ namespace ESRI.ArcGIS.DefenseSolutions
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetProgID();
         #endregion
+        public virtual extern ESRI.ArcGIS.esriSystem.ISet GraphicDefSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 
     /// <summary>
@@ -507,5 +508,6 @@ namespace ESRI.ArcGIS.DefenseSolutions
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetProgID();
         #endregion
+        public virtual extern ESRI.ArcGIS.esriSystem.ISet GraphicDefSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

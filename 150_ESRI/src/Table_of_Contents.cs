@@ -14,7 +14,7 @@ public class Table_of_Contents
 
     private shapefile_list shapefile_listField;
 
-    private extension[] extension_listField;
+    private @extension[] extension_listField;
 
     /// <remarks/>
     public file_header file_header
@@ -58,7 +58,7 @@ public class Table_of_Contents
 
     /// <remarks/>
     [System.Xml.Serialization.XmlArrayItemAttribute("extension", IsNullable = false)]
-    public extension[] extension_list
+    public @extension[] extension_list
     {
         get
         {

@@ -25,5 +25,11 @@ namespace ESRI.ArcGIS.esriSystem
 		/// RemoveAll leaves an empty array that can be reused.
 		/// </summary>
 		public virtual extern void RemoveAll();
+
+		public virtual extern int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.IUnknown)]
+		public virtual extern object get_Element([In] int Index);
 	}
 }

@@ -12,5 +12,8 @@ namespace ESRI.ArcGIS.esriSystem
         void Insert([In] int Index, [In, MarshalAs(UnmanagedType.IUnknown)] object unk);
         void Remove([In] int Index);
         void RemoveAll();
+        int Count { get; }
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        object get_Element([In] int Index);
     }
 }

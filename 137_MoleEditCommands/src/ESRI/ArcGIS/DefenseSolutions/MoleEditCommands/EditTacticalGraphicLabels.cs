@@ -120,11 +120,11 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
             this.txtProperty = new Microsoft.VisualBasic.Compatibility.VB6.TextBoxArray(this.components);
             this.Frame1.SuspendLayout();
             this.Frame5.SuspendLayout();
-            this.imgPreview.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgPreview)).BeginInit();
             this.PreviewPopup.SuspendLayout();
-            this.cboProperty.BeginInit();
-            this.lblProperty.BeginInit();
-            this.txtProperty.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboProperty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblProperty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtProperty)).BeginInit();
             base.SuspendLayout();
             this.Frame1.BackColor = SystemColors.Control;
             this.Frame1.Controls.Add(this._txtProperty_7);
@@ -436,11 +436,11 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
             this.Frame1.ResumeLayout(false);
             this.Frame1.PerformLayout();
             this.Frame5.ResumeLayout(false);
-            this.imgPreview.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgPreview)).EndInit();
             this.PreviewPopup.ResumeLayout(false);
-            this.cboProperty.EndInit();
-            this.lblProperty.EndInit();
-            this.txtProperty.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboProperty)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblProperty)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtProperty)).EndInit();
             base.ResumeLayout(false);
         }
 

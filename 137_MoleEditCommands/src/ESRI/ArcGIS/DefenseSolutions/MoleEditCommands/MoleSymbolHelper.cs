@@ -5,10 +5,6 @@ using System.Drawing;
 
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.ADF;
-using ESRI.ArcGIS.ADF.BaseClasses;
-using ESRI.ArcGIS.ADF.CATIDs;
-using ESRI.ArcGIS.ADF.COMSupport;
 using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Carto;
@@ -282,7 +278,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
                 // Closing the ring is not enough when few points are used, because the result can
                 // self-intersect. It is simplified only when the topology check reports it as not
                 // simple.
-                ITopologicalOperator aTopOp = aPointCollection as ITopologicalOperator;
+                ITopologicalOperator2 aTopOp = aPointCollection as ITopologicalOperator2;
                 if (aTopOp != null)
                 {
                     if (!aTopOp.IsSimple)
@@ -397,7 +393,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
             while (aLayer != null)
             {
                 // is it a FeatureLayer and on?
-                if (aLayer is ICachedGraphicFeatureLayer && aLayer.Visible == true)
+                if (aLayer is ICachedGraphicFeatureLayer && ((ILayer2)aLayer).Visible == true)
                 {
                     ICachedGraphicFeatureLayer cgfl = aLayer as ICachedGraphicFeatureLayer;
                     // Matches by reference, so the wrapper's feature layer must be the very object
@@ -653,7 +649,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
             static public int getIndexFromEnum(Type type, Enum en)
             {
                 int returnIndex = 0;
-                Array enumValues = Enum.GetValues(type);
+                System.Array enumValues = Enum.GetValues(type);
                 foreach (Enum candidate in enumValues)
                 {
                     // An enum's hash code is its underlying value, so this compares values, not
@@ -670,7 +666,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
 
             static public Enum getEnumFromIndex(Type type, int index)
             {
-                Array enumValues = Enum.GetValues(type);
+                System.Array enumValues = Enum.GetValues(type);
                 return (Enum)enumValues.GetValue(index);
             }
 
@@ -679,7 +675,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
                 int returnIndex = 0;
                 string retString = "NOT FOUND";
                 bool returnBool = false;
-                Array enumValues = Enum.GetValues(type);
+                System.Array enumValues = Enum.GetValues(type);
                 foreach (Enum candidate in enumValues)
                 {
                     // Each enum member's underlying value is expected to be the character code of
@@ -710,7 +706,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
                 int index = 0;
                 char retChar = '-';
                 string compString = enumString.Replace(' ', '_');
-                Array enumValues = Enum.GetValues(type);
+                System.Array enumValues = Enum.GetValues(type);
                 foreach (Enum candidate in enumValues)
                 {
                     if (candidate.ToString() == compString)
@@ -727,7 +723,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
             {
                 int index = 0;
                 string compString = enumString.Replace(' ', '_');
-                Array enumValues = Enum.GetValues(type);
+                System.Array enumValues = Enum.GetValues(type);
                 foreach (Enum candidate in enumValues)
                 {
                     if (candidate.ToString() == compString)
