@@ -17,7 +17,7 @@ namespace ESRI.ArcGIS.Catalog
     [ComSourceInterfaces("ESRI.ArcGIS.Catalog.IGxCatalogEventsDisp\0ESRI.ArcGIS.Catalog.IGxCatalogEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("BDBBB40C-D0B2-11D1-AED9-080009EC734B")]
-	public class GxCatalogClass : GxCatalog, IGxCatalog, IGxCatalogEventsDisp_Event, IGxCatalogWorkspace, IGxCatalogDefaultDatabase, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxFile, ESRI.ArcGIS.SystemUI.IComPropertySheetEvents, ESRI.ArcGIS.Display.IConnectionPointContainer, IGxObjectFactories, IGxPasteTargetHelper, IGxDataElement, IGxDataElementHelper, IGxObjectSort, IGxCatalogEvents_Event
+	public class GxCatalogClass : GxCatalog, IGxCatalog, IGxCatalogEventsDisp_Event, IGxCatalogWorkspace, IGxCatalogDefaultDatabase, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxFile, ESRI.ArcGIS.Framework.IComPropertySheetEvents, ESRI.ArcGIS.Display.IConnectionPointContainer, IGxObjectFactories, IGxPasteTargetHelper, IGxDataElement, IGxDataElementHelper, IGxObjectSort, IGxCatalogEvents_Event
 	{
 		/// <summary>
 		/// This parameterless Close differs from Close(bool) further down only by signature, and
