@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using ESRI.ArcGIS.ADF.IMS.Utility;
 
 namespace ESRI.ArcGIS.ADF.IMS
 {

@@ -10,7 +10,6 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
     using ADF.Web;
     using csn = ESRI.ArcGIS.ADF.IMS.Carto;
     using adf = ESRI.ArcGIS.ADF.Web;
-    using csndataSets = ESRI.ArcGIS.ADF.IMS.DataSets;
     using csngeometry = ESRI.ArcGIS.ADF.IMS.Geometry;
     using csnspatialref = ESRI.ArcGIS.ADF.IMS.SpatialReference;
 

@@ -130,7 +130,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 
             // create couple list which holds controls
             List<Control> hostControls = new List<Control>();
-            List<WebControl> urlControls = new List<WebControl>();
+            List<System.Web.UI.WebControls.WebControl> urlControls = new List<System.Web.UI.WebControls.WebControl>();
 
             List<Control> textErrControls = new List<Control>();
             List<Control> urlErrControls = new List<Control>();
@@ -393,7 +393,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             string hostControlsArray = sb.ToString().TrimEnd(charTrim);
 
             sb = new StringBuilder();
-            foreach (WebControl control in urlControls)
+            foreach (System.Web.UI.WebControls.WebControl control in urlControls)
             {
                 if (control != null)
                 {
@@ -455,7 +455,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             WebResourceLocation webResourceLocation = new WebResourceLocation(Page);
             webResourceLocation.UseEmbeddedResources = UseDefaultWebResources;
             webResourceLocation.WebLocation = base.WebResourceLocation;
-            progressBar.Src = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.PreProgress, webResourceLocation);
+            progressBar.Src = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.ProgressBar, webResourceLocation);
 
             progressBar.Style.Add(HtmlTextWriterStyle.Visibility, "hidden");
             tCel.Controls.Add(progressBar);

@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 			DataSourceInfo info = new DataSourceInfo(this.DataSourceDefinition, ESRI.ArcGIS.ADF.Identity.FromString(this.Identity), dataSourceType);
 			retTree.Data = info;
 			retTree.Text = this.DataSourceDefinition;
-			retTree.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.ImsDataSource,
+			retTree.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.DataSource,
 				webResourceLocation);
 			retTree.ExpandedImage = retTree.CollapsedImage;
 
@@ -73,14 +73,14 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 			IGISResource resource = null;
 			switch (resourceInfo.Type)
 			{
-				case ResourceType.MapResource:
+				case ResourceType.Map:
 				{
 					IMapResource mapResource = new MapResource(name, this);
 					mapResource.ResourceDefinition = resourceInfo.ResourceDefinition;
 					resource = mapResource;
 					break;
 				}
-				case ResourceType.Geocoder:
+				case ResourceType.Geocode:
 				{
 					IGeocodeResource geocodeResource = 
 						new GeocodeResource(name, this);
@@ -171,17 +171,17 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 
 					foreach (string serv_str in services_str)
 					{
-						if (type == ResourceType.MapResource)
+						if (type == ResourceType.Map)
 						{
 							TreeNode<ResourceInfo> serviceNode = new TreeNode<ResourceInfo>();
-							serviceNode.Data = new ResourceInfo(serv_str, ResourceType.MapResource, false, true);
-							serviceNode.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.Service,
+							serviceNode.Data = new ResourceInfo(serv_str, ResourceType.Map, false, true);
+							serviceNode.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.MapResource,
 								webResourceLocation);
 							serviceNode.ExpandedImage = serviceNode.CollapsedImage;
 							serviceNode.Text = serv_str;
 							services.Add(serviceNode);
 						}
-						else if (type == ResourceType.Geocoder)
+						else if (type == ResourceType.Geocode)
 						{
 							// The shared connection is retargeted to each service in turn before
 							// opening it, so the service name must be set before building the
@@ -201,8 +201,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 										TreeNode<ResourceInfo> serviceNode = new TreeNode<ResourceInfo>();
 										// Geocoder definitions take the form "layer@service", one
 										// per feature layer that has a geocoder.
-										serviceNode.Data = new ResourceInfo(String.Format("{0}@{1}", fLayer.Name, serv_str), ResourceType.Geocoder, false, true);
-										serviceNode.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.Locator,
+										serviceNode.Data = new ResourceInfo(String.Format("{0}@{1}", fLayer.Name, serv_str), ResourceType.Geocode, false, true);
+										serviceNode.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.GeocodeResource,
 											webResourceLocation);
 										serviceNode.ExpandedImage = serviceNode.CollapsedImage;
 										serviceNode.Text = String.Format("{0} ({1})", serv_str, fLayer.Name);

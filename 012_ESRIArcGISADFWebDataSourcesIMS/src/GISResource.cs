@@ -437,7 +437,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             }
 
             if ((this.ValidationInterval == ValidationInterval.Always) ||
-                ((this.ValidationInterval == ValidationInterval.Once) && (firstValidationForTheSession)))
+                ((this.ValidationInterval == ValidationInterval.OncePerSession) && (firstValidationForTheSession)))
             {
                 // connect to server and do a get image xml
                 IMSServerConnection serverConnection = ServerConnection;

@@ -293,6 +293,26 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 			return ReverseGeocode(location, bReturnIntersection, null);
 		}
 
+		/// <summary>
+		/// The IMS geocoder matches addresses only; it has no reverse geocoding.
+		/// </summary>
+		public List<GeocodeNS.AddressValue> ReverseGeocode(GeometryNS.Point location, bool bReturnIntersection, Dictionary<string, object> propMods)
+		{
+			throw new NotSupportedException(ResourceUtility.GetResourceString("DatasourceExceptionMethodOrOperationIsNotImplemented"));
+		}
+
+		/// <summary>
+		/// The settings this functionality matches candidates with.
+		/// </summary>
+		public Dictionary<string, object> GetLocatorProperties()
+		{
+			Dictionary<string, object> properties = new Dictionary<string, object>();
+			properties["MinCandidateScore"] = this.minCandidateScore;
+			properties["MinMatchScore"] = this.minMatchScore;
+			properties["ShowAllCandidates"] = this.showAllCandidates;
+			return properties;
+		}
+
 		private string key
 		{
 			get

@@ -300,7 +300,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             // drawn as its own separate image.
             AcetateLayer layer = new AcetateLayer();
             layer.DrawSeparately = true;
-            GeometryElement gel = new GeometryElement(AcetateUnits.ImageUnits);
+            GeometryElement gel = new GeometryElement(AcetateUnits.Pixel);
             gel.Element = new ESRI.ArcGIS.ADF.IMS.Geometry.Point(1, 1);
             gel.Symbol = new SimpleMarkerSymbol(Color.Black, 1);
             gel.Symbol.Transparency = 100;
@@ -620,7 +620,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             if (operation == "GetCopyrightText")
                 return false;
 
-            if (operation == "GetScale" && MapView.MapService.Type == ServiceType.ArcMap)
+            if (operation == "GetScale" && MapView.MapService.Type == ServiceType.ArcMapServer)
                 return false;
 
             return true;
@@ -660,7 +660,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
         #region Muted Methods
         public Envelope GetMapExtent()
         {
-            UI.Map map = WebControl as UI.Map;
+            UI.WebControls.Map map = WebControl as UI.WebControls.Map;
             if (map == null)
                 return null;
             return map.Extent;
@@ -672,7 +672,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
         {
             width = -1;
             height = -1;
-            UI.Map map = WebControl as UI.Map;
+            UI.WebControls.Map map = WebControl as UI.WebControls.Map;
             if (map == null)
                 return;
             width = map.ViewWidth;
@@ -687,7 +687,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
         public LayerInfoBase[] GetLayerInfos(bool getFields)
         {
             List<LayerInfoBase> layerInfos = new List<LayerInfoBase>();
-            if (MapResource.MapView.MapService.Type == ServiceType.ArcMap)
+            if (MapResource.MapView.MapService.Type == ServiceType.ArcMapServer)
             {
                 XmlDocument axlDoc = GetArcMapServiceLayerInfo(MapResource.MapView, getFields);
                 layerInfos = GetArcMapServiceLayerInfo(axlDoc);
@@ -703,7 +703,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
         public LayerInfoBase GetLayerInfo(string layerID, bool getFields)
         {
             LayerInfoBase layerInfo = null;
-            if (MapResource.MapView.MapService.Type == ServiceType.ArcMap)
+            if (MapResource.MapView.MapService.Type == ServiceType.ArcMapServer)
             {
                 XmlDocument axlDoc = GetArcMapServiceLayerInfo(MapResource.MapView, getFields);
                 layerInfo = GetArcMapServiceLayerInfo(layerID, axlDoc);

@@ -136,7 +136,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                 // The service info document is fetched once per instance, on the first layer of a
                 // Map-type service, and reused for every later layer. It is not serialized, so a
                 // deserialized instance fetches it again.
-                if (mapView.MapService.Type == ESRI.ArcGIS.ADF.IMS.ServiceType.Map && axlDoc == null)
+                if (mapView.MapService.Type == ESRI.ArcGIS.ADF.IMS.ServiceType.ArcMapServer && axlDoc == null)
                     axlDoc = getArcMapServerServiceInfo(mapView);
                 tl = getTocLayer(l, mapView, swatchGenerator, ref parentLayerId);
 
@@ -333,13 +333,13 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                 {
                     // Server legend images are used only when there is no client-side renderer and
                     // the service is of Map type. Otherwise the layer gets no symbols.
-                    if (mapView.MapService.Type == ESRI.ArcGIS.ADF.IMS.ServiceType.Map)
+                    if (mapView.MapService.Type == ESRI.ArcGIS.ADF.IMS.ServiceType.ArcMapServer)
                         GetArcMapTocImage(mapView, ref tocLayer, ref parentLayerId);
                 }
             }
             else if (layer is ESRI.ArcGIS.ADF.IMS.Carto.Layer.ImageLayer)
             {
-                if (mapView.MapService.Type == ESRI.ArcGIS.ADF.IMS.ServiceType.Map)
+                if (mapView.MapService.Type == ESRI.ArcGIS.ADF.IMS.ServiceType.ArcMapServer)
                     GetArcMapTocImage(mapView, ref tocLayer, ref parentLayerId);
             }
             return tocLayer;
@@ -437,10 +437,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                                             if (tocNode.Name.Equals("TOCGROUP"))
                                             {
                                                 TocSymbolGroup group = new TocSymbolGroup();
-                                                // The symbol group takes the layer's ID and name.
+                                                // The symbol group takes the layer's name.
                                                 // The TOCGROUP heading, if any, is added as a first
                                                 // symbol with no image.
-                                                group.ID = layerId;
                                                 group.Heading = layerName;
 
                                                 string heading = string.Empty;
@@ -618,7 +617,6 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                                         if (tocNode.Name.Equals("TOCGROUP"))
                                         {
                                             TocSymbolGroup group = new TocSymbolGroup();
-                                            group.ID = layerId;
                                             group.Heading = layerName;
 
                                             string heading = string.Empty;

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.Geometry;
-using ESRI.ArcGIS.ADF.Web.DataSources.IMS.Helpers;
 
 using Geometry = ESRI.ArcGIS.ADF.Web.Geometry.Geometry;
 using Envelope = ESRI.ArcGIS.ADF.Web.Geometry.Envelope;
@@ -18,7 +17,6 @@ using MapView = ESRI.ArcGIS.ADF.IMS.Carto.MapView;
 using ESRI.ArcGIS.ADF.IMS.Carto.Layer;
 using ADFFeatureType = ESRI.ArcGIS.ADF.Web.FeatureType;
 using AdfEnvelope = ESRI.ArcGIS.ADF.IMS.Geometry.Envelope;
-using ESRI.ArcGIS.ADF.Utilities;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 {

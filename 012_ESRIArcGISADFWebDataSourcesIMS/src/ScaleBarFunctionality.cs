@@ -81,15 +81,15 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             acetateLayer.SeparateImageWidth = this.ImageDescriptor.Width;
             acetateLayer.SeparateImageHeight = this.ImageDescriptor.Height;
             // The anchor is the left edge at the full image height, in image units.
-            IMS.Display.AcetateElement.ScaleBar scaleBar = new IMS.Display.AcetateElement.ScaleBar(new IMS.Geometry.Point(0, acetateLayer.SeparateImageHeight), AcetateUnits.Image);
+            IMS.Display.AcetateElement.ScaleBar scaleBar = new IMS.Display.AcetateElement.ScaleBar(new IMS.Geometry.Point(0, acetateLayer.SeparateImageHeight), AcetateUnits.Pixel);
             scaleBar.Alignment = default(Alignment);
             scaleBar.Precision = 2;
             scaleBar.MapUnits = ims_mapView.MapService.Units;
             // Units not listed here leave the scale bar's own default units in place.
             switch (Format.BarUnits)
             {
-                case ScaleBarUnits.Centimeters:
-                    scaleBar.ScaleBarUnits = IMS.Display.AcetateElement.ScaleBarUnits.Centimeters;
+                case ScaleBarUnits.Feet:
+                    scaleBar.ScaleBarUnits = IMS.Display.AcetateElement.ScaleBarUnits.Feet;
                     break;
                 case ScaleBarUnits.Kilometers:
                     scaleBar.ScaleBarUnits = IMS.Display.AcetateElement.ScaleBarUnits.Kilometers;
@@ -108,7 +108,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             // Leaves a 25 unit margin, e.g. a 200 wide image gives a bar 175 long; widths under 25
             // give zero or a negative length.
             scaleBar.Length = this.ImageDescriptor.Width - 25;
-            scaleBar.LengthUnits = ScaleBarLengthUnits.Document;
+            scaleBar.LengthUnits = ScaleBarLengthUnits.Pixel;
             scaleBar.Antialiasing = false;
             scaleBar.Width = Format.BarHeight;
             MapResource res = GetMapResource();
@@ -123,11 +123,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                     res.MapInformation.DefaultSpatialReference.CoordinateSystem as Web.SpatialReference.IDDefinitionSpatialReferenceInfo;
                 if (null != id && ProjectionEngineCodeRanges.IsGeographic(id.ID))
                 {
-                    scaleBar.Mode = ScaleBarMode.Geographic;
+                    scaleBar.Mode = ScaleBarMode.Geodesic;
                 }
                 else if (res.MapInformation.DefaultSpatialReference.CoordinateSystem.ToString().Trim().StartsWith("GEOGCS"))
                 {
-                    scaleBar.Mode = ScaleBarMode.Geographic;
+                    scaleBar.Mode = ScaleBarMode.Geodesic;
                 }
             }
 

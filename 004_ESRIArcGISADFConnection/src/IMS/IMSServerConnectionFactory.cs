@@ -5,7 +5,7 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS
 {
     /// <summary>
     /// Makes IMS connections for Connection: an http(s) connection string gives an HTTPConnection acting as the
-    /// identity, anything else "host[:port]" gives a TCPConnection (port 5300 when none is named).
+    /// identity, anything else "host[:port]" or "host[@port]" gives a TCPConnection (port 5300 when none is named).
     /// </summary>
     [Serializable]
     [Obsolete("The assembly containing this class is obsolete.  Reference the ESRI.ArcGIS.ADF.Connection.Core assembly instead.")]
@@ -33,7 +33,7 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS
 
             int port = DefaultPort;
             string host = connectionString;
-            int colon = connectionString.LastIndexOf(':');
+            int colon = connectionString.LastIndexOfAny(new char[] { ':', '@' });
             if (colon > 0)
             {
                 host = connectionString.Substring(0, colon);

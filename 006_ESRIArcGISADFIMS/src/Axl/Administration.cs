@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 	/// Each method returns a single AXL request as a string; only the add-service request reads
 	/// anything from disk.
 	/// </summary>
-	internal class Administration
+	internal class AdminRequests
 	{
 		public static string CreateStartServiceRequest(string serviceName)
 		{

@@ -1178,6 +1178,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer{
     public Multiband this[int index]{
       get{return m_array[index] as Multiband;}
     }
+
+    protected override bool NameExists(string name){
+      throw new NotSupportedException();
+    }
     #endregion
   }
 }
@@ -1193,16 +1197,16 @@ namespace ESRI.ArcGIS.ADF.IMS.Administration{
     /// Start a service
     /// </summary>
     public static void StartService(string host, int port, string serviceName, string user, string password){
-      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.Administration.CreateStartServiceRequest(serviceName);
-      System.Net.Sockets.Socket socket = ESRI.ArcGIS.ADF.IMS.Axl.Utility.TcpConnect(host, port);
+      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.AdminRequests.CreateStartServiceRequest(serviceName);
+      System.Net.Sockets.Socket socket = Utility.TcpConnect(host, port);
       Utility.SendAdminRequest(socket, user, password, requestBuffer);
     }
     /// <summary>
     /// Stop a service
     /// </summary>
     public static void StopService(string host, int port, string serviceName, string user, string password){
-      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.Administration.CreateStopServiceRequest(serviceName);
-      System.Net.Sockets.Socket socket = ESRI.ArcGIS.ADF.IMS.Axl.Utility.TcpConnect(host, port);
+      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.AdminRequests.CreateStopServiceRequest(serviceName);
+      System.Net.Sockets.Socket socket = Utility.TcpConnect(host, port);
       Utility.SendAdminRequest(socket, user, password, requestBuffer);
 
     }
@@ -1211,16 +1215,16 @@ namespace ESRI.ArcGIS.ADF.IMS.Administration{
     /// </summary>
     /// <seealso cref="ServiceParameters"/>
     public static void AddService(string host, int port, ServiceParameters serviceParams, string user, string password){
-      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.Administration.CreateAddServiceRequest(serviceParams);
-      System.Net.Sockets.Socket socket = ESRI.ArcGIS.ADF.IMS.Axl.Utility.TcpConnect(host, port);
+      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.AdminRequests.CreateAddServiceRequest(serviceParams);
+      System.Net.Sockets.Socket socket = Utility.TcpConnect(host, port);
       Utility.SendAdminRequest(socket, user, password, requestBuffer);
     }
     /// <summary>
     /// Remove a service
     /// </summary>
     public static void RemoveService(string host, int port, string serviceName, string user, string password){
-      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.Administration.CreateRemoveServiceRequest(serviceName);
-      System.Net.Sockets.Socket socket = Axl.Utility.TcpConnect(host, port);
+      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.AdminRequests.CreateRemoveServiceRequest(serviceName);
+      System.Net.Sockets.Socket socket = Utility.TcpConnect(host, port);
       Utility.SendAdminRequest(socket, user, password, requestBuffer);
 
     }
@@ -1228,8 +1232,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Administration{
     /// Save the running state of the service to the configuration file.
     /// </summary>
     public static void Save(string host, int port, string user, string password){
-      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.Administration.CreateSaveRequest();
-      System.Net.Sockets.Socket socket = Axl.Utility.TcpConnect(host, port);
+      string requestBuffer = ESRI.ArcGIS.ADF.IMS.Axl.AdminRequests.CreateSaveRequest();
+      System.Net.Sockets.Socket socket = Utility.TcpConnect(host, port);
       Utility.SendAdminRequest(socket, user, password, requestBuffer);
     }
     #endregion

@@ -3,11 +3,9 @@ using System.Xml;
 
 using ESRI.ArcGIS.ADF.Connection.IMS;
 using ESRI.ArcGIS.ADF.IMS.Administration;
-using ESRI.ArcGIS.ADF.IMS.Arcmap;
 using ESRI.ArcGIS.ADF.IMS.Axl.Serializer;
 using ESRI.ArcGIS.ADF.IMS.Carto;
 using ESRI.ArcGIS.ADF.IMS.Carto.Layer;
-using ESRI.ArcGIS.ADF.IMS.Common;
 using ESRI.ArcGIS.ADF.IMS.SpatialReference;
 using Environment = ESRI.ArcGIS.ADF.IMS.Administration.Environment;
 

@@ -8,7 +8,6 @@ using ESRI.ArcGIS.ADF.IMS.Administration;
 using ESRI.ArcGIS.ADF.IMS.Carto.Layer;
 using ESRI.ArcGIS.ADF.IMS.Carto;
 using ESRI.ArcGIS.ADF.IMS.Geometry;
-using ESRI.ArcGIS.ADF.IMS.Symbology;
 using ESRI.ArcGIS.ADF.IMS.SpatialReference;
 using ESRI.ArcGIS.ADF.IMS.Axl.Serializer;
 
@@ -132,7 +131,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 			getFeaturesElm.SetAttribute("skipfeatures", skipFeatures.ToString().ToLower());
 
 			// A data frame name is only sent for Geography services, and only when one is set.
-			if (this.featureLayer.MapView.MapService.Type == ServiceType.Geography && this.featureLayer.MapView.DataFrameName != string.Empty)
+			if (this.featureLayer.MapView.MapService.Type == ServiceType.ArcMapServer && this.featureLayer.MapView.DataFrameName != string.Empty)
 				getFeaturesElm.SetAttribute("dataframe", this.featureLayer.MapView.DataFrameName);
 
 			request.AppendChild(getFeaturesElm);

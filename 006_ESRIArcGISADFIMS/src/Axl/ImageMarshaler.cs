@@ -318,15 +318,15 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 		{
 			switch (format)
 			{
-				case ImageFormat.Gif:
+				case ImageFormat.GIF:
 					return "gif";
-				case ImageFormat.Png8:
+				case ImageFormat.PNG8:
 					return "png8";
-				case ImageFormat.Png24:
+				case ImageFormat.PNG24:
 				// Png32 is requested as png24.
-				case ImageFormat.Png32:
+				case ImageFormat.PNG32:
 					return "png24";
-				case ImageFormat.Jpg:
+				case ImageFormat.JPG:
 					return "jpg";
 				default:
 					// An unmapped format yields an empty type attribute.

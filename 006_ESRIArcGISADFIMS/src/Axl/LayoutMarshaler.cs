@@ -3,7 +3,6 @@ using System.Xml;
 using System.Drawing;
 using ESRI.ArcGIS.ADF.IMS.Geometry;
 using ESRI.ArcGIS.ADF.IMS.Carto;
-using ESRI.ArcGIS.ADF.IMS.Catalog;
 using ESRI.ArcGIS.ADF.IMS.Geocode;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.IMS.Administration;

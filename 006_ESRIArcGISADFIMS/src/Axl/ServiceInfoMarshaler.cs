@@ -7,7 +7,6 @@ using ESRI.ArcGIS.ADF.IMS.Carto;
 using ESRI.ArcGIS.ADF.IMS.Carto.Layer;
 using ESRI.ArcGIS.ADF.IMS.Geocode;
 using ESRI.ArcGIS.ADF.IMS.Geometry;
-using ESRI.ArcGIS.ADF.IMS.Symbology;
 using ESRI.ArcGIS.ADF.IMS.Axl.Serializer;
 
 namespace ESRI.ArcGIS.ADF.IMS.Axl
@@ -114,7 +113,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 
 			// if any of the layers in the map service are geocodable, then do a second geocode:GET_SERVICE_INFO
 			// request to the ArcIMS server.
-			if (loadExtensions && hasAtLeastOneGeocodableLayer && mapService.Type != ServiceType.Geography)
+			if (loadExtensions && hasAtLeastOneGeocodableLayer && mapService.Type != ServiceType.ArcMapServer)
 			{
 				// marshal over the second GET_SERVICE_INFO request.
 				string response2 = connection.Send(request, "Geocode");

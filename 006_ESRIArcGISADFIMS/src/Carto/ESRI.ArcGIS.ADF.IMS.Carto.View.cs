@@ -180,7 +180,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto
 			{
 				// ImageDescriptor is checked for null before it is stored. The pixel-based zoom
 				// and pan read its width and height.
-				ESRI.ArcGIS.ADF.IMS.RangeValidator.VerifyNonNull(value);
+				ESRI.ArcGIS.ADF.RangeValidator.VerifyNonNull(value);
 				this.imageDescriptor = value;
 
 			}
@@ -243,11 +243,11 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto
 			// For Absolutes, verify correct ranges, Relative can be positive or negative
 			if (scaleFactor > 0) 
 			{
-				ESRI.ArcGIS.ADF.IMS.RangeValidator.Validate(1, scaleFactor);
+				ESRI.ArcGIS.ADF.RangeValidator.Validate(1, scaleFactor);
 			} 
 			else if (scaleFactor < 0) 
 			{
-				ESRI.ArcGIS.ADF.IMS.RangeValidator.Validate(double.MinValue, -1, scaleFactor);
+				ESRI.ArcGIS.ADF.RangeValidator.Validate(double.MinValue, -1, scaleFactor);
 			}
 
 			// Zoom and pan (not this line) keep a positive factor at 1 or more and a negative one

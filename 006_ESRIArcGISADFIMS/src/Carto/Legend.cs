@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.IMS.Display.Renderer;
-using ESRI.ArcGIS.ADF.Web.Carto;
 
 namespace ESRI.ArcGIS.ADF.IMS.Carto
 {

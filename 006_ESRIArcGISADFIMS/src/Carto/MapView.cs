@@ -72,7 +72,7 @@ public class MapView : View
 
 		DataFrame dataFrame = null;
 
-		if (MapService.Type == ESRI.ArcGIS.ADF.IMS.MapServiceType.ArcMap && MapService.GetDataFrames() != null && MapService.Layers == null)
+		if (MapService.Type == ServiceType.ArcMapServer && MapService.GetDataFrames() != null && MapService.Layers == null)
 		{
 
 			if(MapService.DataFrames.Count > 0)
@@ -95,7 +95,7 @@ public class MapView : View
 
 		DataFrame dataFrame = null;
 		
-		if(MapServiceType.ArcMap==mapService.Type){
+		if(ServiceType.ArcMapServer==mapService.Type){
 			if(MapService.GetDataFrames() != null){
 				if(dataFrameName != string.Empty && dataFrameName != null){
 					dataFrame = MapService.DataFrames[dataFrameName];

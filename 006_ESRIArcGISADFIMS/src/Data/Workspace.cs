@@ -1,5 +1,4 @@
 using System;
-using ESRI.ArcGIS.ADF.Web.DataSources; 
 
 namespace ESRI.ArcGIS.ADF.IMS.Data
 {

@@ -44,5 +44,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Geocode
 			
 			return gifs;
 		}
+
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

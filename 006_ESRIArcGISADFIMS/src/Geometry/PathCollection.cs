@@ -38,5 +38,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Geometry
 			
 			return points;
 		}
+
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

@@ -72,10 +72,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Geometry
 			reader.MoveToContent();  //just to be save
 
 			string sXmlSpatialRef = reader.ReadElementContentAsString();
-			this.SpatialReference = (Utility.DeserializeXml( sXmlSpatialRef, typeof(ESRI.ArcGIS.ADF.IMS.SpatialReference.SpatialReference) ) as ESRI.ArcGIS.ADF.IMS.SpatialReference.SpatialReference);
+			this.SpatialReference = (ESRI.ArcGIS.ADF.Utility.DeserializeXml( sXmlSpatialRef, typeof(ESRI.ArcGIS.ADF.IMS.SpatialReference.SpatialReference) ) as ESRI.ArcGIS.ADF.IMS.SpatialReference.SpatialReference);
 
 			sXmlSpatialRef = reader.ReadElementContentAsString();
-			paths = (Utility.DeserializeXml( sXmlSpatialRef, typeof(PathCollection) ) as PathCollection);
+			paths = (ESRI.ArcGIS.ADF.Utility.DeserializeXml( sXmlSpatialRef, typeof(PathCollection) ) as PathCollection);
 		}
 
 
@@ -90,12 +90,12 @@ namespace ESRI.ArcGIS.ADF.IMS.Geometry
 			// Each child holds nested XML as escaped text, which ReadXml hands back to
 			// Utility.DeserializeXml.
 			writer.WriteStartElement("SpatialRef");
-			data = Utility.SerializeXml(this.SpatialReference);
+			data = ESRI.ArcGIS.ADF.Utility.SerializeXml(this.SpatialReference);
 			writer.WriteString(data);
 			writer.WriteEndElement();
 
 			writer.WriteStartElement("PathCollection");
-			writer.WriteString(Utility.SerializeXml(paths));
+			writer.WriteString(ESRI.ArcGIS.ADF.Utility.SerializeXml(paths));
 			writer.WriteEndElement();
 		}
 

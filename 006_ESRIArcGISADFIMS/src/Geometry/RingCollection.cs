@@ -82,5 +82,9 @@ namespace ESRI.ArcGIS.ADF.IMS.Geometry
 		}
 		#endregion
 
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

@@ -4,28 +4,13 @@ using System.Drawing;
 
 using ESRI.ArcGIS.ADF.Connection.IMS;
 using ESRI.ArcGIS.ADF.IMS.Administration;
-using ESRI.ArcGIS.ADF.IMS.Arcmap;
 using ESRI.ArcGIS.ADF.IMS.Carto;
 using ESRI.ArcGIS.ADF.IMS.Carto.Layer;
-using ESRI.ArcGIS.ADF.IMS.Common;
-using ESRI.ArcGIS.ADF.IMS.Data.Field;
 using ESRI.ArcGIS.ADF.IMS.Display;
 using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.ChartRenderer;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.DotDensity;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.DotDensity.Mode;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.Graduated;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.Graduated.Method;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.Graduated.Size;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.SimpleRenderer;
-using ESRI.ArcGIS.ADF.IMS.Display.AcetateElement.RendererElement.Unique;
 using ESRI.ArcGIS.ADF.IMS.Display.Symbol;
-using ESRI.ArcGIS.ADF.IMS.Display.Symbol.Text;
-using ESRI.ArcGIS.ADF.IMS.Display.Symbol.Barcode;
 using ESRI.ArcGIS.ADF.IMS.Geometry;
 using ESRI.ArcGIS.ADF.IMS.SpatialReference;
-using ESRI.ArcGIS.ADF.IMS.Web;
 using ESRI.ArcGIS.ADF.Web;
 using Environment = ESRI.ArcGIS.ADF.IMS.Administration.Environment;
 
@@ -99,21 +84,21 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 				ScaleBar sb = ace as ScaleBar;
 				// COORDSYS is written only for map units, and it goes before the SCALEBAR child.
 				// Pixel positions carry no coordinate system.
-				if(sb.Location.SpatialReference != null && sb.Units == AcetateUnits.Map)
+				if(sb.Location.SpatialReference != null && sb.Units == AcetateUnits.Database)
 					retElem.AppendChild(xmlDoc.ImportNode(SpatialReferenceSerializer.WriteAxl(sb.Location.SpatialReference, "COORDSYS"), true));
 				retElem.AppendChild(xmlDoc.ImportNode(ScaleBarToAxl(sb,imageHeight), true));
 			}
 			else if (ace is NorthArrow)
 			{
 				var north = ace as NorthArrow;
-				if(north.Location.SpatialReference != null && north.Units == AcetateUnits.Map)
+				if(north.Location.SpatialReference != null && north.Units == AcetateUnits.Database)
 					retElem.AppendChild(xmlDoc.ImportNode(SpatialReferenceSerializer.WriteAxl(north.Location.SpatialReference, "COORDSYS"), true));
 				retElem.AppendChild(xmlDoc.ImportNode(NorthArrowToAxl(north ,imageHeight), true));
 			}
 			else if (ace is TextElement)
 			{
 				TextElement te = ace as TextElement;
-				if (te.Location.SpatialReference != null && te.Units == AcetateUnits.Map)
+				if (te.Location.SpatialReference != null && te.Units == AcetateUnits.Database)
 					retElem.AppendChild(xmlDoc.ImportNode(SpatialReferenceSerializer.WriteAxl(te.Location.SpatialReference, "COORDSYS"), true));
 				retElem.AppendChild(xmlDoc.ImportNode(TextElementToAxl(te, imageHeight), true));
 			}
@@ -126,7 +111,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 					// returned for this element.
 					throw new Exception("GeometryElement.Element cannot be null.");
 				}
-				if (ge.Element.SpatialReference != null && ge.Units == AcetateUnits.Map)
+				if (ge.Element.SpatialReference != null && ge.Units == AcetateUnits.Database)
 					retElem.AppendChild(xmlDoc.ImportNode(SpatialReferenceSerializer.WriteAxl(ge.Element.SpatialReference, "COORDSYS"), true));
 
 				Display.Symbol.Symbol sym = ge.Symbol;
@@ -218,7 +203,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 		{
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlElement retElem = xmlDoc.CreateElement("SCALEBAR");
-			if (ace.Units == AcetateUnits.Map)
+			if (ace.Units == AcetateUnits.Database)
 				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + ace.Location.Y.ToString()));
 			else
 			{
@@ -241,26 +226,26 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 				{
 					retElem.SetAttribute("fontsize", ace.Font.Size.ToString());
 				}
-				if (ace.Font.Style != SymbolFont.FontStyle.Regular)
+				if (ace.Font.Style != FontStyle.Regular)
 				{
 					retElem.SetAttribute("fontstyle", ace.Font.Style.ToString().ToLower());
 				}
 			}
 				
 			
-			if (ace.MapUnits != ScaleBarLabelMapUnits.Degrees) retElem.SetAttribute("mapunits", ace.MapUnits.ToString().ToLower());
+			if (ace.MapUnits != MapUnits.Degrees) retElem.SetAttribute("mapunits", ace.MapUnits.ToString().ToLower());
 			if (ace.Mode != ScaleBarMode.Cartesian) retElem.SetAttribute("mode", ace.Mode.ToString().ToLower());
 			if (ace.TextOutlineColor != Color.Empty) retElem.SetAttribute("outline", AxlHelper.ColorToRgbString(ace.TextOutlineColor));
 			// overlap is written only when false.
 			if (ace.AllowLabelOverlap == false) retElem.SetAttribute("overlap", ace.AllowLabelOverlap.ToString().ToLower());
 
 			if (ace.Precision != 0) retElem.SetAttribute("precision", ace.Precision.ToString());
-			if (ace.ScaleBarUnits != ScaleUnits.Miles) retElem.SetAttribute("scaleunits", ace.ScaleBarUnits.ToString().ToLower());
+			if (ace.ScaleBarUnits != Display.AcetateElement.ScaleBarUnits.Miles) retElem.SetAttribute("scaleunits", ace.ScaleBarUnits.ToString().ToLower());
 			if (ace.TextTransparency != 0) retElem.SetAttribute("texttransparency", AxlHelper.ToAxlTransparenctyString(ace.TextTransparency));
 			if (ace.Round != 0) retElem.SetAttribute("round", ace.Round.ToString());
 			// Length goes to screenlength for MapUnits and to distance for ScaleBarUnits. Any
 			// other LengthUnits value writes neither attribute.
-			if (ace.LengthUnits == ScaleBarLengthUnits.MapUnits)
+			if (ace.LengthUnits == ScaleBarLengthUnits.Pixel)
 				retElem.SetAttribute("screenlength", ace.Length.ToString());
 			else if (ace.LengthUnits == ScaleBarLengthUnits.ScaleBarUnits)
 				retElem.SetAttribute("distance", ace.Length.ToString());
@@ -274,7 +259,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 		{
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlElement retElem = xmlDoc.CreateElement("NORTHARROW");
-			if (ace.Units == AcetateUnits.Map)
+			if (ace.Units == AcetateUnits.Database)
 				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + ace.Location.Y.ToString()));
 			else
 			{
@@ -298,7 +283,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 		{
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlElement retElem = xmlDoc.CreateElement("TEXT");
-			if (ace.Units == AcetateUnits.Map)
+			if (ace.Units == AcetateUnits.Database)
 				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + ace.Location.Y.ToString()));
 			else
 			{

@@ -119,7 +119,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 				}
 				// Attribute is the default search order, so the attribute is written only for
 				// other values.
-				if (filter.SearchOrder != SearchOrder.Attribute)
+				if (filter.SearchOrder != SearchOrder.AttributeFirst)
 				{
 					spatialQueryElement.SetAttribute("searchorder", filter.SearchOrder.ToString().ToLower());
 				}

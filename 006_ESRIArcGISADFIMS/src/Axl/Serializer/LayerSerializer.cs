@@ -174,7 +174,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
                     // The renderer is read only for non-AXL service types. Its changed state is
                     // cleared so WriteAxl does not send the service's own renderer back as an
                     // override.
-                    if(serviceType != ServiceType.AXL)
+                    if(serviceType != ServiceType.ArcMapServer)
                     {
                         fLay.Renderer = RendererSerializer.ReadAxl(axl);
                         if(fLay.Renderer != null)

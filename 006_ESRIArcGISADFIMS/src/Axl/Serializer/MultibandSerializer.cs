@@ -6,7 +6,6 @@ using ESRI.ArcGIS.ADF.IMS.Administration;
 using ESRI.ArcGIS.ADF.IMS.Carto;
 using ESRI.ArcGIS.ADF.IMS.Carto.Layer;
 using ESRI.ArcGIS.ADF.IMS.Geometry;
-using ESRI.ArcGIS.ADF.IMS.Symbology;
 
 namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 {

@@ -912,7 +912,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: FontStyle
 			if( axl.GetAttribute( "fontstyle" ) != String.Empty )
-				sym.Font.Style = (System.Drawing.FontStyle)Enum.Parse( typeof( System.Drawing.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
+				sym.Font.Style = (ESRI.ArcGIS.ADF.IMS.FontStyle)Enum.Parse( typeof( ESRI.ArcGIS.ADF.IMS.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
 
 			// Flag: Background color
 			if( axl.GetAttribute( "blockout" ) != String.Empty )
@@ -951,7 +951,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: FontStyle
 			if( axl.GetAttribute( "fontstyle" ) != String.Empty )
-				sym.Font.Style = (System.Drawing.FontStyle)Enum.Parse( typeof( System.Drawing.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
+				sym.Font.Style = (ESRI.ArcGIS.ADF.IMS.FontStyle)Enum.Parse( typeof( ESRI.ArcGIS.ADF.IMS.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
 
 			// Flag: ShieldType
 			if( axl.GetAttribute( "type" ) != String.Empty )
@@ -1001,7 +1001,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: FontStyle
 			if( axl.GetAttribute( "fontstyle" ) != String.Empty )
-				sym.Font.Style = (System.Drawing.FontStyle)Enum.Parse( typeof( System.Drawing.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
+				sym.Font.Style = (ESRI.ArcGIS.ADF.IMS.FontStyle)Enum.Parse( typeof( ESRI.ArcGIS.ADF.IMS.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
 
 			// Flag: Shadow color
 			if( axl.GetAttribute( "shadow" ) != String.Empty )
@@ -1112,7 +1112,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: FontStyle
 			if( axl.GetAttribute( "fontstyle" ) != String.Empty )
-				sym.Font.Style = (System.Drawing.FontStyle)Enum.Parse( typeof( System.Drawing.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
+				sym.Font.Style = (ESRI.ArcGIS.ADF.IMS.FontStyle)Enum.Parse( typeof( ESRI.ArcGIS.ADF.IMS.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
 
 			// Flag: Background color
 			if( axl.GetAttribute( "backcolor" ) != String.Empty )
@@ -1345,7 +1345,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: FontStyle
 			if( axl.GetAttribute( "fontstyle" ) != String.Empty )
-				sym.Font.Style = (System.Drawing.FontStyle)Enum.Parse( typeof( System.Drawing.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
+				sym.Font.Style = (ESRI.ArcGIS.ADF.IMS.FontStyle)Enum.Parse( typeof( ESRI.ArcGIS.ADF.IMS.FontStyle ), axl.GetAttribute( "fontstyle" ), true );
 
 			// Flag: Outline color
 			if( axl.GetAttribute( "outline" ) != String.Empty )

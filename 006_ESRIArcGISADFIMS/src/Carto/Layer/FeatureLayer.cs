@@ -21,7 +21,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         Filter filter;
         Buffer buffer;
         FeatureType type;
-        Renderer.Renderer renderer;
+        Renderer renderer;
         Dataset dataset;
         Envelope fullExtent;
         bool isSelectionLayer;//use the attribute treat feature layer as selection
@@ -125,7 +125,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
                 // Cloned so the new layer's renderer can change without touching the source; the
                 // Renderer setter throws if this layer is already on an ArcMapService view, but
                 // here it has no view yet.
-                this.Renderer = fromLayer.renderer.Clone() as Renderer.Renderer;
+                this.Renderer = fromLayer.renderer.Clone() as Renderer;
             }
             if (fromLayer.geocoder != null)
             {
@@ -162,7 +162,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
             }
             if (fromLayer.Renderer != null)
             {
-                this.Renderer = fromLayer.renderer.Clone() as Renderer.Renderer;
+                this.Renderer = fromLayer.renderer.Clone() as Renderer;
             }
             if (fromLayer.geocoder != null)
             {
@@ -194,7 +194,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
             }
             if (fromLayer.Renderer != null)
             {
-                this.Renderer = fromLayer.renderer.Clone() as Renderer.Renderer;
+                this.Renderer = fromLayer.renderer.Clone() as Renderer;
             }
             if (fromLayer.geocoder != null)
             {
@@ -311,14 +311,14 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// <summary>
         /// Renderer object  defning the renderer instructions for how to display this layer
         /// </summary>
-        public Renderer.Renderer Renderer
+        public Renderer Renderer
         {
             set
             {
                 // Renderers of ArcMapService layers belong to the service; setting one there
                 // throws and leaves the old renderer in place.
                 if ((this.MapView != null) && (this.MapView.MapService != null) &&
-                    (this.MapView.MapService.Type == ServiceType.ArcMapService))
+                    (this.MapView.MapService.Type == ServiceType.ArcMapServer))
                 {
                     string message = "Cannot set the renderer of an ArcMapService layer.";
                     throw new System.Exception(message);
@@ -584,7 +584,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// highlights the selected features.</param>
         /// <param name="newLayerID">The id for the returned feature layer</param>
         /// <returns>The selection layer.</returns>
-        public FeatureLayer CreateSelectionLayer(Point point, double expandPercentage, Renderer.Renderer selectionRenderer, string newLayerID)
+        public FeatureLayer CreateSelectionLayer(Point point, double expandPercentage, Renderer selectionRenderer, string newLayerID)
         {
             // Builds the same expanded envelope as Identify, but as a polygon ring so it can serve
             // as a selection geometry.
@@ -613,7 +613,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// highlights the selected features.</param>
         /// <param name="newLayerID">The id for the returned feature layer</param>
         /// <returns>The selection layer.</returns>
-        public FeatureLayer CreateSelectionLayer(Geometry.Geometry geometry, Renderer.Renderer selectionRenderer, string newLayerID)
+        public FeatureLayer CreateSelectionLayer(Geometry.Geometry geometry, Renderer selectionRenderer, string newLayerID)
         {
             Filter filter = new Filter();
             filter.Geometry = geometry;
@@ -636,7 +636,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// highlights the selected features.</param>
         /// <param name="newLayerID">The id for the returned feature layer</param>
         /// <returns>The selection layer.</returns>
-        public FeatureLayer CreateSelectionLayer(Filter filter, Renderer.Renderer selectionRenderer, string newLayerID)
+        public FeatureLayer CreateSelectionLayer(Filter filter, Renderer selectionRenderer, string newLayerID)
         {
             // No buffer, so only the features matching the filter are shown.
             FeatureLayer selectionLayer = new FeatureLayer(this, filter, (Buffer)null, newLayerID);
@@ -661,7 +661,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// highlights the buffered features.</param>
         /// <param name="newLayerID">The id for the returned feature layer</param>
         /// <returns>The buffer layer.</returns>
-        public FeatureLayer CreateBufferLayer(Filter filter, DisplayBuffer displayBuffer, Renderer.Renderer bufferRenderer, string newLayerID)
+        public FeatureLayer CreateBufferLayer(Filter filter, DisplayBuffer displayBuffer, Renderer bufferRenderer, string newLayerID)
         {
             FeatureLayer bufferLayer = new FeatureLayer(this, filter, displayBuffer, newLayerID);
             // Buffer layers are marked as selection layers too, so they are treated the same way
@@ -686,7 +686,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// highlights the buffered features.</param>
         /// <param name="newLayerID">The id for the returned feature layer</param>
         /// <returns>The buffer layer.</returns>
-        public FeatureLayer CreateBufferSelectionLayer(Filter filter, SelectionBuffer selectionBuffer, Renderer.Renderer selectionRenderer, string newLayerID)
+        public FeatureLayer CreateBufferSelectionLayer(Filter filter, SelectionBuffer selectionBuffer, Renderer selectionRenderer, string newLayerID)
         {
             FeatureLayer bufferSelectionLayer = new FeatureLayer(this, filter, selectionBuffer, newLayerID);
             bufferSelectionLayer.IsSelectionLayer = true;
@@ -734,7 +734,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
             {
                 // The Renderer setter marks the copy changed and throws if this layer sits on an
                 // ArcMapService view.
-                fl.Renderer = this.renderer.Clone() as Renderer.Renderer;
+                fl.Renderer = this.renderer.Clone() as Renderer;
                 if (!this.Renderer.IsChanged)
                 {
                     // If we're copying an unchanged renderer, we need to make the

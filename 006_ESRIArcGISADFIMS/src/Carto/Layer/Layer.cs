@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using System.Globalization;
 
 using ESRI.ArcGIS.ADF.Web;
-using ESRI.ArcGIS.ADF.Diagnostics;
-using ESRI.ArcGIS.ADF.Web.Display.Map;
 
 namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 {

@@ -178,7 +178,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 				layer.MapView = mapView;
 				// For ArcMap services, a later check overwrites the message from an earlier one,
 				// so only the last failing rule is reported.
-				if (mapView.MapService != null && mapView.MapService.Type == ServiceType.Arcmap)
+				if (mapView.MapService != null && mapView.MapService.Type == ServiceType.ArcMapServer)
 				{
 					string msg = string.Empty;
 					if (layer is ImageLayer)
@@ -461,6 +461,11 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 				lyrCol.Add(this[i].Clone() as Layer);
 			
 			return lyrCol;
+		}
+
+		protected override bool NameExists(string name)
+		{
+			return this[name] != null;
 		}
 	}
 

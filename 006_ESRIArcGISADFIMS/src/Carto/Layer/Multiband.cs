@@ -53,5 +53,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 		{
 			get { return (double)m_array[index]; }
 		}
+
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

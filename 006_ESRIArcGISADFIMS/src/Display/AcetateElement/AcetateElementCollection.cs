@@ -44,5 +44,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.AcetateElement
         }
 
 		#endregion
+
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Xml.Schema;
 using ESRI.ArcGIS.ADF.IMS.Geometry;
-using ESRI.ArcGIS.ADF.IMS.Utility;
 using Point = ESRI.ArcGIS.ADF.IMS.Geometry.Point;
 
 namespace ESRI.ArcGIS.ADF.IMS.Display.AcetateElement
@@ -210,7 +209,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.AcetateElement
                 // The location is stored as an XML string inside the element text and deserialized
                 // separately into a Point.
                 attribValue = reader.ReadElementContentAsString();
-                this.location = Utility.Utility.DeserializeXml(attribValue, typeof(Point)) as Point;
+                this.location = ESRI.ArcGIS.ADF.Utility.DeserializeXml(attribValue, typeof(Point)) as Point;
             }
             // Advances past the closing tag so the caller's reader sits after this element.
             reader.Read();
@@ -236,7 +235,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.AcetateElement
             writer.WriteStartElement("NorthArrowLocation");
             // Element order and names must match what ReadXml expects, because it looks only for
             // NorthArrowLocation immediately after the start element.
-            writer.WriteString(Utility.Utility.SerializeXml(this.location));
+            writer.WriteString(ESRI.ArcGIS.ADF.Utility.SerializeXml(this.location));
             writer.WriteEndElement();
         }
         #endregion

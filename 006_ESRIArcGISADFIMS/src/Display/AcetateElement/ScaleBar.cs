@@ -271,10 +271,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.AcetateElement
 				this.scaleBarUnits = (ScaleBarUnits)Enum.Parse(typeof(ScaleBarUnits),units,true);
 			// Only "Cartesian" maps back to Cartesian; any other mode, LineRuler included, loads
 			// as Numeric. A missing attribute throws.
-			this.mode = reader.GetAttribute("scaleBarMode").Equals("Cartesian") ? ScaleBarMode.Cartesian : ScaleBarMode.Numeric;
+			this.mode = reader.GetAttribute("scaleBarMode").Equals("Cartesian") ? ScaleBarMode.Cartesian : ScaleBarMode.Geodesic;
 			// Compares with "Pixel", while the writer emits the enum name, so this only matches if
 			// ToString produces exactly that.
-			this.lengthUnits = reader.GetAttribute("scaleBarLengthUnits").Equals("Pixel") ? ScaleBarLengthUnits.Pixels :
+			this.lengthUnits = reader.GetAttribute("scaleBarLengthUnits").Equals("Pixel") ? ScaleBarLengthUnits.Pixel :
 				ScaleBarLengthUnits.ScaleBarUnits;
 			// Moves past the start element's attributes to reach the child elements.
 			reader.Read();

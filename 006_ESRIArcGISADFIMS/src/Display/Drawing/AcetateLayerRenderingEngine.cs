@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using ImageFormat = System.Drawing.Imaging.ImageFormat;
 using System.Web;
 using System.Web.SessionState;
 using ESRI.ArcGIS.ADF.IMS.Display;
@@ -143,7 +144,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Drawing
 
 			if (!useMimeData)
 			{
-				fileName = Path.Combine(physicalDirectory, fileName);
+				fileName = System.IO.Path.Combine(physicalDirectory, fileName);
 				// Adds the format's extension when missing, so "a" becomes "a.png".
 				if (!fileName.EndsWith("." + imageFormat.ToString().ToLower()))
 				{

@@ -9,11 +9,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Renderer
     {
         #region private fields
         /// <summary>
-        /// Both weights start as null and stay unset unless assigned, so consumers must handle a
-        /// missing weight.
+        /// Both weights start as None.
         /// </summary>
-        private Weight featureweight = null;
-        private Weight labelweight = null;
+        private Weight featureweight;
+        private Weight labelweight;
         /// <summary>
         /// This default instance is shared by shallow copies; SimpleLabelRenderer.Clone replaces it
         /// with its own copy.
@@ -22,7 +21,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Renderer
         private LabelOccurrencePreference labelOccurrencePreference;
         private string labelField = string.Empty;
         private double labelBufferRatio = 0;
-        private LineLabelPosition lineLabelPosition = null;
+        private LineLabelPosition lineLabelPosition;
         /// <summary>
         /// Stored by reference with no copy, so changing the array's elements later does not set
         /// isChanged.

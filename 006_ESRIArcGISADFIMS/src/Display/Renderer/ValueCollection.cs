@@ -86,5 +86,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Renderer
 			base.Clear();
 			isChanged = true;
 		}
+
+		protected override bool NameExists(string name)
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

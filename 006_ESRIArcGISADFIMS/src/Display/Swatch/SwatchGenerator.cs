@@ -4,6 +4,7 @@ using System.IO;
 using System.Web.SessionState;
 using System.Drawing;
 using System.Drawing.Imaging;
+using ImageFormat = System.Drawing.Imaging.ImageFormat;
 
 using ESRI.ArcGIS.ADF.IMS.Display.Renderer;
 using ESRI.ArcGIS.ADF.IMS.Display.Symbol;

@@ -36,8 +36,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Symbol
 		/// </summary>
 		public string Field
 		{
-			get { return field; }
-			set { isChanged = true; field = value; }
+			get { return this.field; }
+			set { isChanged = true; this.field = value; }
 		}
 
 		/// <summary>

@@ -136,7 +136,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Symbol
 			set
 			{
 				isChanged = true;
-				ESRI.ArcGIS.ADF.IMS.Administration.RangeValidator.Validate(0,value);
+				ESRI.ArcGIS.ADF.RangeValidator.Validate(0,value);
 				this.boundaryWidth = value;
 			}
 		}
@@ -152,7 +152,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Symbol
 			set
 			{
 				isChanged = true;
-				ESRI.ArcGIS.ADF.IMS.Administration.RangeValidator.Validate(2,value);
+				ESRI.ArcGIS.ADF.RangeValidator.Validate(2,value);
 				this.fillInterval = value;
 			}
 		}
@@ -219,7 +219,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Symbol
 			{
 				isChanged = true;
 				// The value is checked against the range 0 to 100 before it is stored.
-				ESRI.ArcGIS.ADF.IMS.Administration.RangeValidator.Validate(0d, 100d, value);
+				ESRI.ArcGIS.ADF.RangeValidator.Validate(0d, 100d, value);
 				boundaryTransparency = value;
 			}
 		}

@@ -1,0 +1,121 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using ESRI.ArcGIS.ADF.Web;
+using ESRI.ArcGIS.ADF.Web.DataSources;
+using ESRI.ArcGIS.ADF.Web.DataSources.IMS;
+using ESRI.ArcGIS.ADF.Web.Geometry;
+using ImsStandIn;
+using Xunit;
+using Point = ESRI.ArcGIS.ADF.Web.Geometry.Point;
+
+namespace WebDataSourcesIMS.Tests
+{
+    /// <summary>
+    /// The IMS data source driven the way the resource managers and map controls drive it, against the
+    /// stand-in IMS server on 127.0.0.1 (the data source definition names its URL).
+    /// </summary>
+    public class ImsDataSourceTests : IDisposable
+    {
+        private readonly ImsServer server = new ImsServer();
+
+        public ImsDataSourceTests()
+        {
+            ImsService world = new ImsService("World", -20, 30, 40, 60);
+            ImsLayer cities = new ImsLayer("0", "Cities", "NAME", "12", "POP", "4");
+            cities.Add(2.35, 48.86, "Paris", "2148000");
+            cities.Add(-0.13, 51.51, "London", "8982000");
+            cities.Add(13.40, 52.52, "Berlin", "3645000");
+            world.Layers.Add(cities);
+            server.Services.Add(world);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+        }
+
+        // As a map resource manager does: data source from its definition, a resource for the chosen
+        // service, display settings, then the functionality the map control asks for.
+        private MapResource CreateResource(out MapFunctionality map)
+        {
+            GISDataSource dataSource = new GISDataSource("ims", server.ServletUrl);
+            dataSource.LoadState(new Hashtable());
+            dataSource.Initialize();
+
+            MapResource resource = (MapResource)dataSource.CreateResource(new ResourceInfo("World", ResourceType.Map, false, true), "Map1");
+            DisplaySettings settings = new DisplaySettings();
+            settings.ImageDescriptor = new ImageDescriptor(ImageFormat.PNG24, 200, 100, 96);
+            resource.DisplaySettings = settings;
+            resource.Initialize();
+
+            map = (MapFunctionality)resource.CreateFunctionality(typeof(IMapFunctionality), "map");
+            resource.Functionalities.Add(map);
+            map.Initialize();
+            return resource;
+        }
+
+        [Fact]
+        public void MapResourceDrawsTheServiceAndQueriesALayer()
+        {
+            MapFunctionality map;
+            MapResource resource = CreateResource(out map);
+            Assert.Equal(-20.0, resource.MapInformation.DefaultExtent.XMin);
+
+            MapImage image = map.DrawExtent(new Envelope(0, 45, 20, 55));
+            Assert.Equal(new[] { 0.0, 45.0, 20.0, 55.0 }, new[] { image.ImageExtent.XMin, image.ImageExtent.YMin, image.ImageExtent.XMax, image.ImageExtent.YMax });
+            using (Bitmap bmp = new Bitmap(new MemoryStream(new WebClient().DownloadData(image.Url))))
+            {
+                Assert.Equal(200, bmp.Width);
+                Assert.Equal(100, bmp.Height);
+                // Paris at (2.35, 48.86): 10 pixels per degree from the top left corner (0, 55)
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(24, 61).ToArgb());
+            }
+
+            QueryFunctionality query = (QueryFunctionality)resource.CreateFunctionality(typeof(IQueryFunctionality), "query");
+            resource.Functionalities.Add(query);
+            QueryFilter filter = new QueryFilter();
+            filter.WhereClause = "POP > 3000000";
+            filter.ReturnADFGeometries = true;
+            DataTable big = query.Query("map", "0", filter);
+            Assert.Equal(new[] { "London", "Berlin" }, big.Rows.Cast<DataRow>().Select(r => (string)r["NAME"]).ToArray());
+            Multipoint berlin = Assert.IsType<Multipoint>(big.Rows[1]["ADF Geometry"]);
+            Assert.Equal(13.40, berlin.Points[0].X);
+        }
+
+        [Fact]
+        public void LayerVisibilityGoesIntoTheNextDraw()
+        {
+            MapFunctionality map;
+            CreateResource(out map);
+            map.SetLayerVisibility("0", false);
+            Assert.False(map.GetLayerVisibility("0"));
+
+            MapImage image = map.DrawExtent(new Envelope(0, 45, 20, 55));
+            Assert.Contains("<LAYERDEF id=\"0\" visible=\"false\"", server.LastRequest);
+            using (Bitmap bmp = new Bitmap(new MemoryStream(new WebClient().DownloadData(image.Url))))
+                Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(24, 61).ToArgb());
+        }
+
+        [Fact]
+        public void IdentifyTurnsThePixelToleranceIntoAMapEnvelope()
+        {
+            MapFunctionality map;
+            MapResource resource = CreateResource(out map);
+            map.DrawExtent(new Envelope(0, 45, 20, 55));
+            QueryFunctionality query = (QueryFunctionality)resource.CreateFunctionality(typeof(IQueryFunctionality), "query");
+            resource.Functionalities.Add(query);
+
+            // 200 pixels across 60 degrees (the service extent): 3 pixels are 0.9 degrees
+            DataTable[] found = query.Identify("map", new Point(3, 49.5), 3, IdentifyOption.AllLayers, null);
+            Assert.Equal("Paris", Assert.Single(Assert.Single(found).Rows.Cast<DataRow>())["NAME"]);
+            Assert.Empty(query.Identify("map", new Point(3.5, 49.5), 3, IdentifyOption.AllLayers, null).SelectMany(t => t.Rows.Cast<DataRow>()));
+
+            Assert.Throws<NotSupportedException>(() => query.Identify("map", new Envelope(0, 0, 1, 1), 3, IdentifyOption.AllLayers, null));
+        }
+    }
+}
