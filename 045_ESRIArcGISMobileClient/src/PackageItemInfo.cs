@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using System.Windows.Media.Imaging;
+using System.Xml.Serialization;
 
 namespace ESRI.ArcGIS.Mobile.Client
 {
@@ -15,9 +18,63 @@ namespace ESRI.ArcGIS.Mobile.Client
         private string m_title = string.Empty;
         private string m_description = string.Empty;
         private string m_lastModifiedTime = string.Empty;
+        private bool m_isModified;
         public PackageItemInfo()
         {
             m_title = string.Empty;
+            GUID = Guid.NewGuid().ToString();
+        }
+
+        /// <summary>
+        /// Identifies the project; a new item gets a new one, a read item keeps the stored one.
+        /// </summary>
+        public string GUID { get; set; }
+
+        public string Name { get; set; }
+
+        public string Type { get; set; }
+
+        /// <summary>
+        /// The coordinate system string of the project's map.
+        /// </summary>
+        public string SpatialReference { get; set; }
+
+        /// <summary>
+        /// Path of the thumbnail inside the package.
+        /// </summary>
+        public string ThumbnailName { get; set; }
+
+        public DateTime LastModified { get; set; }
+
+        /// <summary>
+        /// The thumbnail; held untyped so the WinForms client, which never shows it, runs where
+        /// the WPF assemblies are absent.
+        /// </summary>
+        [XmlIgnore]
+        public BitmapSource ThumbnailImageSource
+        {
+            get { return (BitmapSource)m_thumbnailImageSource; }
+            set { m_thumbnailImageSource = value; }
+        }
+
+        private object m_thumbnailImageSource;
+
+        /// <summary>
+        /// True once the item was changed since it was read or saved; a change is reported as
+        /// IsDirty.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsModified
+        {
+            get { return m_isModified; }
+            set
+            {
+                if (m_isModified != value)
+                {
+                    m_isModified = value;
+                    RaisePropertyChanged("IsDirty");
+                }
+            }
         }
 
         public string Title

@@ -53,6 +53,8 @@ namespace ESRI.ArcGIS.Mobile.Client
         private const string m_ampfile = "esriinfo/project/project.amp";
         private const string PackageMobileCachePath = "esriinfo/mobilecaches/";
         private const string PackageWinExtensionsPath = "esriinfo/extensions/wince/";
+        private const string PackageExtensionsPath = "esriinfo/extensions/";
+        private const string PackageThumbnailFile = "esriinfo/thumbnail/thumbnail.jpg";
 
         private static char[] m_invalidFilenameCharacters;
 
@@ -2573,6 +2575,54 @@ namespace ESRI.ArcGIS.Mobile.Client
             }
         }
 
+
+        /// <summary>
+        /// Extracts a package the way the desktop project manager lays a project out: the project
+        /// file, its item info and its thumbnail side by side in outputPath ("name.amp",
+        /// "name.iteminfo.xml", "name.thumbnail.jpg"); with extractAll also the mobile caches
+        /// (each in its folder) and the extensions of every platform. iteminfoPath is where the
+        /// item info goes.
+        /// </summary>
+        internal static void ExtractPackage(string packagePath, string outputPath, out string iteminfoPath, bool extractAll)
+        {
+            string projectName = System.IO.Path.GetFileNameWithoutExtension(packagePath);
+            string ampPath = Path.Combine(outputPath, string.Format("{0}{1}", projectName, MobileProjectExtension));
+            iteminfoPath = Path.Combine(outputPath, projectName + ".iteminfo.xml");
+            string thumbnailPath = Path.Combine(outputPath, projectName + ".thumbnail.jpg");
+            Directory.CreateDirectory(outputPath);
+
+            using (ZipFile packageFile = ZipFile.Read(packagePath))
+            {
+                foreach (ZipEntry entry in packageFile)
+                {
+                    string entryName = System.Uri.UnescapeDataString(entry.FileName);
+                    string outputFilePath = null;
+                    string subpath = null;
+
+                    if (entryName == m_ampfile)
+                        outputFilePath = ampPath;
+                    else if (entryName == m_itemInfofile)
+                        outputFilePath = iteminfoPath;
+                    else if (entryName == PackageThumbnailFile)
+                        outputFilePath = thumbnailPath;
+                    else if (extractAll && !entry.IsDirectory && entryName.ToLower().StartsWith(PackageMobileCachePath))
+                        subpath = entryName.Substring(PackageMobileCachePath.Length);
+                    else if (extractAll && !entry.IsDirectory && entryName.ToLower().StartsWith(PackageExtensionsPath))
+                        subpath = "extensions/" + entryName.Substring(PackageExtensionsPath.Length);
+
+                    if (subpath != null)
+                    {
+                        if (ContainsParentReference(subpath.Replace('/', '\\')))
+                            continue;
+                        outputFilePath = Path.Combine(outputPath, subpath.Replace('/', Path.DirectorySeparatorChar));
+                        Directory.CreateDirectory(Path.GetDirectoryName(outputFilePath));
+                    }
+
+                    if (outputFilePath != null)
+                        WriteEntryToFile(entry, outputFilePath);
+                }
+            }
+        }
 
         /// <summary>
         /// Treats a path as escaping its root if any backslash-separated segment is "..", ignoring

@@ -7,3 +7,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyFileVersion("1.0.0.0")]
 [assembly: ComVisible(false)]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ESRI.ArcGIS.Mobile.Client.Tests")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ESRI.ArcGIS.Mobile.ClientManager")]

@@ -528,7 +528,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
 
             if (e.PropertyName == "ViewCaption")
             {
-                this.ctlAddCriteria.RaisFieldsChanged("Fields");
+                this.ctlAddCriteria.RaisePropertyChanged("Fields");
             }
 
             if (e.PropertyName == "Queryable")
@@ -635,7 +635,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
             }
 
             this.queryList.SelectedIndex = 0;
-            this.ctlAddCriteria.RaisFieldsChanged("Fields");
+            this.ctlAddCriteria.RaisePropertyChanged("Fields");
         }
 
         private void UpdateLayerQueries()

@@ -2,7 +2,6 @@ using System.Data;
 
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Client.Resources;
 using ESRI.ArcGIS.Mobile.Geometries;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures

@@ -22,7 +22,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         /// <summary>- A user-defined custom extent.</summary>
 		Custom,
         /// <summary>- The extent of the feature type from which the search was launched.</summary>
-		FeatureType
+		FeatureType,
+        /// <summary>- The whole layer: the name the project editor uses for the feature type's extent.</summary>
+		EntireLayer = FeatureType
 	};
 
     /// <summary>Represents a search.</summary>

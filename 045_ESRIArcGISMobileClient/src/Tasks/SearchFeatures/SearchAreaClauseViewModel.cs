@@ -1,6 +1,5 @@
 using ESRI.ArcGIS.Mobile.SpatialReferences;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
-using ESRI.ArcGIS.Mobile.Client.Resources;
 using ESRI.ArcGIS.Mobile.Geometries;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
+using System.Xml;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
@@ -15,9 +17,133 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         private SearchResultsPage _searchResultsPage;
         private readonly List<Search> _savedSearches = new List<Search>();
 
+        private readonly SearchFeaturesTaskViewModel _viewModel = new SearchFeaturesTaskViewModel();
+        private string _savedSearchesXml;
+
         public SearchFeaturesTask()
         {
             Name = Properties.Resources.SearchFeatures;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// The task's picture in the project editor; held untyped so the WinForms client runs
+        /// where the WPF assemblies are absent.
+        /// </summary>
+        public System.Windows.Media.ImageSource ImageSource
+        {
+            get { return (System.Windows.Media.ImageSource)_imageSource; }
+            set { _imageSource = value; }
+        }
+
+        private object _imageSource;
+
+        /// <summary>
+        /// The saved searches as the project holds them (a "Searches" XML element or a JSON
+        /// array), kept as text until the layers they refer to are at hand.
+        /// </summary>
+        public string SavedSearchesXml
+        {
+            get { return _savedSearchesXml; }
+            set
+            {
+                if (_savedSearchesXml == value)
+                    return;
+                _savedSearchesXml = value;
+                RaisePropertyChanged("SavedSearchesXml");
+            }
+        }
+
+        /// <summary>
+        /// The saved searches as view models, for the project editor.
+        /// </summary>
+        public SearchFeaturesTaskViewModel ViewModel
+        {
+            get { return _viewModel; }
+        }
+
+        /// <summary>
+        /// Reads the task's name and description and keeps its Searches element as text in
+        /// SavedSearchesXml.
+        /// </summary>
+        public override void ReadXml(XmlReader reader)
+        {
+            if (reader == null)
+                throw new ArgumentNullException("reader");
+
+            string name = reader.GetAttribute("name");
+            if (name != null)
+                Name = name;
+            string description = reader.GetAttribute("description");
+            if (description != null)
+                Description = description;
+
+            if (reader.IsEmptyElement)
+            {
+                reader.Read();
+                return;
+            }
+            reader.Read();
+            while (reader.NodeType != XmlNodeType.EndElement && !reader.EOF)
+            {
+                if (reader.NodeType == XmlNodeType.Element && reader.Name == "Searches")
+                    SavedSearchesXml = reader.ReadOuterXml();
+                else
+                    reader.Skip();
+            }
+            reader.Read();
+        }
+
+        /// <summary>
+        /// Reads the task's name and description and keeps its searches array as JSON text in
+        /// SavedSearchesXml.
+        /// </summary>
+        public override void ReadJson(IDictionary<string, object> readData)
+        {
+            base.ReadJson(readData);
+            object searches;
+            if (readData.TryGetValue("searches", out searches) && searches != null)
+                SavedSearchesXml = new ESRI.ArcGIS.Mobile.JsonSerializer.JavaScriptSerializer().Serialize(searches);
+        }
+
+        /// <summary>
+        /// Writes the task and the given searches (the view model's saved searches when null).
+        /// </summary>
+        public void WriteXml(XmlWriter writer, IEnumerable<SearchViewModel> searches)
+        {
+            base.WriteXml(writer);
+            writer.WriteStartElement("Searches");
+            foreach (SearchViewModel search in searches ?? _viewModel.SavedSearches)
+            {
+                writer.WriteStartElement("Search");
+                search.Search.WriteXml(writer, (string)null);
+                writer.WriteEndElement();
+            }
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Writes the task and the given searches (the view model's saved searches when null).
+        /// </summary>
+        public void WriteJson(IDictionary<string, object> writeData, IEnumerable<SearchViewModel> searches)
+        {
+            base.WriteJson(writeData);
+            List<object> list = new List<object>();
+            foreach (SearchViewModel search in searches ?? _viewModel.SavedSearches)
+            {
+                Dictionary<string, object> searchData = new Dictionary<string, object>();
+                search.Search.WriteJson(searchData, (string)null);
+                list.Add(searchData);
+            }
+            writeData["searches"] = list;
         }
 
         /// <summary>

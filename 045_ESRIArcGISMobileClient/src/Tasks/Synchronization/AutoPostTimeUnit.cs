@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
-using ESRI.ArcGIS.Mobile.Client.Tasks.Download;
 using ESRI.ArcGIS.Mobile.MobileServices;
-using System.Windows.Controls;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
 {

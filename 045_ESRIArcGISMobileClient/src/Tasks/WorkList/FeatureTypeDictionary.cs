@@ -36,6 +36,38 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.WorkList
             }
         }
 
+        /// <summary>
+        /// The sources whose feature types are held.
+        /// </summary>
+        public IEnumerable<FeatureSource> Keys
+        {
+            get { return m_featureTypes.Keys; }
+        }
+
+        /// <summary>
+        /// The feature type of a row, as held for its source.
+        /// </summary>
+        public FeatureType GetFeatureType(FeatureDataRow row)
+        {
+            FeatureType featureType = row.FeatureType;
+            if (featureType == null || row.FeatureSource == null)
+                return featureType;
+            foreach (FeatureType held in this[row.FeatureSource])
+            {
+                if (held.Id == featureType.Id)
+                    return held;
+            }
+            return featureType;
+        }
+
+        /// <summary>
+        /// The feature type of the reader's current row.
+        /// </summary>
+        public FeatureType GetFeatureType(FeatureDataReader reader)
+        {
+            return GetFeatureType(reader.GetFeatureDataRow());
+        }
+
         public int SwatchSize
         {
             get { return m_swatchSize; }

@@ -9,6 +9,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using ESRI.ArcGIS.Mobile.Client;
 using ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures;
+using ESRI.ArcGIS.Mobile.FeatureCaching;
+using Condition = ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures.Condition;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
 {
@@ -41,7 +43,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
         /// <summary>
         /// Returns a list of visible fields
         /// </summary>
-        public List<KeyValuePair<DataColumn, string>> Fields
+        public List<KeyValuePair<SourceDataColumn, string>> Fields
         {
             get
             {
@@ -72,7 +74,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
            
             // Selected items are the KeyValuePair entries from Fields, so the key is the column
             // and the value is the display text shown by the combo.
-            DataColumn column = ((KeyValuePair<DataColumn, string>)this.cmbFields.SelectedItem).Key;
+            SourceDataColumn column = ((KeyValuePair<SourceDataColumn, string>)this.cmbFields.SelectedItem).Key;
             DataTable domainValues = this.SearchViewModel.GetCodedValues(column);
 
             // Coded-value and date fields always have a selection, so Add can be enabled at once.
@@ -134,7 +136,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                       
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
-            DataColumn dataColumn = ((KeyValuePair<DataColumn, string>)this.cmbFields.SelectedItem).Key;
+            SourceDataColumn dataColumn = ((KeyValuePair<SourceDataColumn, string>)this.cmbFields.SelectedItem).Key;
             
             // SelectedItem is unboxed before this check, so an empty selection would already have
             // thrown.
@@ -205,7 +207,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        private void RaisePropertyChanged(string propertyName)
+        internal void RaisePropertyChanged(string propertyName)
         {
             if (this.PropertyChanged != null)
                 this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
@@ -242,7 +244,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
         {
             if (this.cmbFields.SelectedItem == null) return;
 
-            DataColumn dataColumn = ((KeyValuePair<DataColumn, string>)this.cmbFields.SelectedItem).Key;
+            SourceDataColumn dataColumn = ((KeyValuePair<SourceDataColumn, string>)this.cmbFields.SelectedItem).Key;
             
             if (dataColumn == null) return;
             
