@@ -227,5 +227,13 @@ namespace ESRI.ArcObjects.Core {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OnSaveEdits();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.esriSystem.IExtension.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.esriSystem.IPersistStream.Load([In, MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.esriSystem.IStream pstm);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.esriSystem.IPersistStream.Save([In, MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.esriSystem.IStream pstm, [In] int fClearDirty);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents.OnContextMenu([In]int x, [In]int y);
     }
 }

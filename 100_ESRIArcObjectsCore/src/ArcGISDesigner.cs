@@ -5,37 +5,6 @@ namespace ESRI.ArcObjects.Core
 {
 
 	/// <summary>
-	///  The standard methods, properties, enumerated types, coclasses, and their interfaces
-	///   that are used for an extension.
-	/// </summary>
-	[ComImport(), TypeLibType((short)2), ClassInterface((short)0), Guid("03FB6AFF-E277-40A6-8824-A670EE542718")]
-	public class GNetExtensionClass : GNetExtension, IExtension, IGNetExtension
-	{
-		/// <summary>
-		///  Start up routine for the extension
-		/// </summary>
-		/// <param name="initializationData">
-		///  A parameter that is usually equal to the ArcMap.Application, ArcCatalog.Application, 
-		///   ArcReaderCommandBars.Application, or MapControl.Object.
-		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Startup([In, MarshalAs(UnmanagedType.Struct)] ref object initializationData);
-		/// <summary>
-		///  The shut down routine for the extension.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Shutdown();
-		/// <summary>
-		///  When Show is true, extension windows are shown; when Show is false, the windows are hidden.
-		/// </summary>
-		/// <param name="Show">
-		///  The parameters used for an extensions.
-		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void ShowWindow([In] bool Show);
-	}
-
-	/// <summary>
 	///  A base property page provided with ArcGIS.
 	/// </summary>
 	[ComImport(), TypeLibType((short)2), ClassInterface((short)0), Guid("B24F1EC1-A3AA-4AF1-8FB9-1D187CF3089A")]
@@ -316,6 +285,25 @@ namespace ESRI.ArcObjects.Core
 		/// </returns>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool QueryCancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -330,7 +318,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pPageSite">
 		///  Pointer to the property page callback interface.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void SetPageSite([In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
 		/// <summary>
 		///  The Activate method. Creates the property page dialog box.
@@ -344,12 +332,12 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="bModal">
 		///  Indicates whether the page is as a modal dialog box (TRUE) or not (FALSE).
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Activate([In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
 		/// <summary>
 		///  The Deactivate method. Destroys the property page dialog box.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Deactivate();
 		/// <summary>
 		///  The GetPageInfo method. Returns information about the property page.
@@ -357,7 +345,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pPageInfo">
 		///  Pointer to a PROPPAGEINFO structure that this method fills with data.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
 		/// <summary>
 		///  The SetObjects method. Provides an array of IUnknown pointers (objects) to the property page.
@@ -368,7 +356,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="ppUnk">
 		///  Pointer to an array of IUnknown pointers.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
 		/// <summary>
 		///  The Show method. Shows or hides the property page.
@@ -376,7 +364,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="nCmdShow">
 		///  Either SW_SHOW or SW_HIDE.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Show([In] uint nCmdShow);
 		/// <summary>
 		///  The Move method. Resizes and repositions the property page dialog box within the parent window.
@@ -384,17 +372,17 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pRect">
 		///  Pointer to a RECT structure containing the size (in pixels) and position of the property page dialog box, relative to the parent window.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Move([In] ref tagRECT pRect);
 		/// <summary>
 		///  The IsPageDirty method. Determines whether any changes have been made to the page since IPropertyPage::SetObjects was called, potentially enabling an Apply command button.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void IsPageDirty();
 		/// <summary>
 		///  The Apply method. Applies the changes currently selected within the page.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Apply();
 		/// <summary>
 		///  The Help method. Provides a file name and context ID so that the page can provide help.
@@ -402,7 +390,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pszHelpDir">
 		///  Pointer to a fully qualified path to a file containing online help information.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
 		/// <summary>
 		///  The TranslateAccelerator method. Called by the activation object to allow the page to handle an accelerator keystroke.
@@ -410,142 +398,161 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pMsg">
 		///  Message to be translated by this method.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
 		/// <summary>
 		/// The Applies method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
 		/// <summary>
 		/// Same wrapper as on the other pages. Like the rest of this group, it has no managed body:
 		/// the runtime forwards the call to the IPropertyPageContext slot of the COM object named
 		/// by this class's Guid.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
 		/// <summary>
 		/// The QueryObject method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
 		/// <summary>
 		/// The GetHelpFile method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string GetHelpFile([In] int controlID);
 		/// <summary>
 		/// The GetHelpId method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern int GetHelpId([In] int controlID);
 		/// <summary>
 		/// The Cancel method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Cancel();
 		/// <summary>
 		/// The parameterless Activate returns an OLE_HANDLE, the page's window handle as an int. It
 		/// must stay distinct from the three-argument IPropertyPage.Activate, which takes a parent
 		/// window, rectangle and modal flag and returns nothing.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
 		public virtual extern int Activate();
 		/// <summary>
 		/// Explicit because public Deactivate() belongs to IPropertyPage, so this slot is reachable
 		/// only through an IComPropertyPage reference.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Deactivate();
 		/// <summary>
 		/// The ISet overload sits beside the object overload from IPropertyPageContext. Passing a
 		/// value typed as object binds to the other one, so keep the argument typed as ISet to
 		/// reach this slot.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		/// The ISet overload is distinct from IPropertyPage.SetObjects(count, ref object), so both
 		/// can be public. The IComPropertyPage2 version below is still explicit.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		/// Parameterless Show serves IComPropertyPage. Show(uint) is the IPropertyPage form that
 		/// takes an SW_ show command.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Show();
 		/// <summary>
 		/// Hide has no IPropertyPage counterpart. Showing or hiding through IPropertyPage goes
 		/// through Show(uint) instead.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Hide();
 		/// <summary>
 		/// The Apply method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Apply();
 		/// <summary>
 		/// The Cancel method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Cancel();
 		/// <summary>
 		/// Explicit IComPropertyPage2 slot. The public Activate() returning an int already serves
 		/// IComPropertyPage, so this one is reachable only through an IComPropertyPage2 reference.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
 		extern int IComPropertyPage2.Activate();
 		/// <summary>
 		/// Reachable only through an IComPropertyPage2 reference, for the same reason as
 		/// IComPropertyPage.Deactivate above.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Deactivate();
 		/// <summary>
 		/// The public Applies(ISet) answers to IComPropertyPage, so IComPropertyPage2 needs its own
 		/// slot with the same signature.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern bool IComPropertyPage2.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		/// Explicit for the same reason as Applies: the public SetObjects(ISet) is bound to
 		/// IComPropertyPage.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		/// IComPropertyPage2 keeps its own Show slot. The public Show() is the IComPropertyPage
 		/// one.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Show();
 		/// <summary>
 		/// IComPropertyPage2 keeps its own Hide slot, separate from the public Hide().
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Hide();
 		/// <summary>
 		/// The Apply method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Apply();
 		/// <summary>
 		/// The Cancel method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Cancel();
 		/// <summary>
 		/// The QueryCancel method.
 		///  </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool QueryCancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -560,7 +567,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pPageSite">
 		///  The interface.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void SetPageSite([In, MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
 		/// <summary>
 		///  The IPropertyPage method.
@@ -574,12 +581,12 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="bModal">
 		///  The variable determining whether the appearance of the window is modal.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Activate([In, ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
 		/// <summary>
 		///  The IPropertyPage method.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Deactivate();
 		/// <summary>
 		///  The IPropertyPage method.
@@ -587,7 +594,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pPageInfo">
 		///  The tagPROPPAGEINFO interface.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
 		/// <summary>
 		///  The IPropertyPage method.
@@ -598,7 +605,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="ppUnk">
 		///  The array of objects.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void SetObjects([In] uint cObjects, [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
 		/// <summary>
 		///  The IPropertyPage method.
@@ -606,7 +613,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="nCmdShow">
 		///  The state in which to show the page.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Show([In] uint nCmdShow);
 		/// <summary>
 		///  The IPropertyPage method.
@@ -614,17 +621,17 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pRect">
 		///  The reference for the tagRECT interface.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Move([In] ref tagRECT pRect);
 		/// <summary>
 		///  The IPropertyPage method.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void IsPageDirty();
 		/// <summary>
 		///  The IPropertyPage method.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Apply();
 		/// <summary>
 		///  The IPropertyPage method.
@@ -632,7 +639,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pszHelpDir">
 		///  The directory of the help files.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
 		/// <summary>
 		///  The IPropertyPage method.
@@ -640,7 +647,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="pMsg">
 		///  The message to translate.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
 		/// <summary>
 		///  The IPropertyPageContext method.
@@ -651,7 +658,7 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Returns the dimensions and characteristics of the object to display.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Struct)] object unkArray);
 		/// <summary>
 		///  The IPropertyPageContext method.
@@ -662,7 +669,7 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Returns the specified object.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object CreateCompatibleObject([In, MarshalAs(UnmanagedType.Struct)] object kind);
 		/// <summary>
@@ -671,7 +678,7 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="theObject">
 		///  A reference to the query object.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void QueryObject([In, MarshalAs(UnmanagedType.Struct)] object theObject);
 		/// <summary>
 		///  The IPropertyPageContext method.
@@ -682,7 +689,7 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Returns the name of the help file.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string GetHelpFile([In] int controlID);
 		/// <summary>
@@ -694,12 +701,12 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Returns the help ID of the control.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern int GetHelpId([In] int controlID);
 		/// <summary>
 		///  The IPropertyPageContext method.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Cancel();
 		/// <summary>
 		///  The IComPropertyPage2 method.
@@ -707,7 +714,7 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  The specified integer.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
 		public virtual extern int Activate();
 		/// <summary>
@@ -716,7 +723,7 @@ namespace ESRI.ArcObjects.Core
 		/// other way from the two classes above. This Deactivate is still explicit because public
 		/// Deactivate() belongs to IPropertyPage.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Deactivate();
 		/// <summary>
 		///  The IComPropertyPage2 method.
@@ -727,7 +734,7 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Whether the page applies to the set of objects.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		///  The IComPropertyPage2 method.
@@ -735,27 +742,27 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="Objects">
 		///  The ISet.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		///  The IComPropertyPage2 method.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Show();
 		/// <summary>
 		///  The IComPropertyPage2 method.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Hide();
 		/// <summary>
 		/// Apply through IComPropertyPage2. The public Apply() is the IPropertyPage one.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Apply();
 		/// <summary>
 		/// Cancel through IComPropertyPage2. The public Cancel() is the IPropertyPageContext one.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage2.Cancel();
 		/// <summary>
 		///  The IComPropertyPage method.
@@ -763,14 +770,14 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Returns a specified window handle.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
 		extern int IComPropertyPage.Activate();
 		/// <summary>
 		/// Explicit IComPropertyPage.Deactivate. Unlike the other two pages, here IComPropertyPage
 		/// is the interface that is reached only by casting.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Deactivate();
 		/// <summary>
 		///  The IComPropertyPage method.
@@ -781,7 +788,7 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Whether the page applies to the set of objects.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern bool IComPropertyPage.Applies([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		///  The IComPropertyPage method.
@@ -789,31 +796,31 @@ namespace ESRI.ArcObjects.Core
 		/// <param name="Objects">
 		///  The array of objects.
 		/// </param>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.SetObjects([In, MarshalAs(UnmanagedType.Interface)] ISet Objects);
 		/// <summary>
 		/// On this page the public Show() serves IComPropertyPage2, so IComPropertyPage gets this
 		/// explicit slot.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Show();
 		/// <summary>
 		/// The public Hide() serves IComPropertyPage2, so IComPropertyPage needs this explicit
 		/// slot.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Hide();
 		/// <summary>
 		/// Apply through an IComPropertyPage reference only. Its name is shared with the public
 		/// IPropertyPage.Apply and the IComPropertyPage2 slot.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Apply();
 		/// <summary>
 		/// Cancel through an IComPropertyPage reference only. The public Cancel() belongs to
 		/// IPropertyPageContext.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void IComPropertyPage.Cancel();
 		/// <summary>
 		///  The IComPropertyPage2 method.
@@ -821,8 +828,27 @@ namespace ESRI.ArcObjects.Core
 		/// <returns>
 		///  Returns a value of cancel true or false.
 		/// </returns>
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool QueryCancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 }

@@ -154,6 +154,15 @@ namespace ESRI.ArcObjects.Core
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresFF([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref double inMeasures, ref double outMeasures);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresFI([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref double inMeasures, ref int outMeasures);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresIF([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref int inMeasures, ref double outMeasures);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresII([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref int inMeasures, ref int outMeasures);
     }
 
     /// <summary>
@@ -166,133 +175,152 @@ namespace ESRI.ArcObjects.Core
     [ClassInterface(ClassInterfaceType.None)]
     public class Pre70CoveragePropertyPageClass : Pre70CoveragePropertyPage, IPropertyPage, IPropertyPageContext, IComPropertyPage, IComPropertyPage2
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetPageSite([In] [MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
 
         /// <summary>
         /// IPropertyPage.Activate, overloaded by parameters against the parameterless Activate that
         /// returns a handle. Keep both signatures distinct or the overloads collide.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Activate([In] [ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Deactivate();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
 
         /// <summary>
         /// The object pointer is marshaled through a single ref object, and cObjects tells the
         /// native side how many to expect.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetObjects([In] uint cObjects, [In] [MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Show([In] uint nCmdShow);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Move([In] ref tagRECT pRect);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsPageDirty();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Apply();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Help([In] [MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
 
         /// <summary>
         /// unkArray is marshaled as a VARIANT, unlike the ISet overload of Applies that serves
         /// IComPropertyPage.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Struct)] object unkArray);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object CreateCompatibleObject([In] [MarshalAs(UnmanagedType.Struct)] object kind);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void QueryObject([In] [MarshalAs(UnmanagedType.Struct)] object theObject);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetHelpFile([In] int controlID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int GetHelpId([In] int controlID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
 
         /// <summary>
         /// The return value is an OLE_HANDLE carried as int.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
         public virtual extern int Activate();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Deactivate();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetObjects([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Show();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Hide();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Apply();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Cancel();
 
         /// <summary>
         /// IComPropertyPage2 repeats the IComPropertyPage members. These explicit stubs fill its
         /// slots while the public ones serve the first interface.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
         extern int IComPropertyPage2.Activate();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Deactivate();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern bool IComPropertyPage2.Applies([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.SetObjects([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Show();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Hide();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Apply();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Cancel();
 
         /// <summary>
         /// Returns a bool that the page reports on whether a cancel may proceed.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool QueryCancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>
@@ -308,57 +336,57 @@ namespace ESRI.ArcObjects.Core
         /// <summary>
         /// The success flag comes back through out ok rather than as the return value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CreateRamp(out bool ok);
 
         /// <summary>
         /// SpecialName marks the accessor pair so that languages which support indexed properties
         /// can expose PresetColor as one. C# calls these methods directly.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [SpecialName]
         public virtual extern void set_PresetColor([In] int Index, [In] [MarshalAs(UnmanagedType.Interface)] IColor Color);
 
         /// <summary>
         /// Index selects which preset slot is read. Its valid range is set by the native object.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [SpecialName]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IColor get_PresetColor([In] int Index);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IClone Clone();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Assign([In] [MarshalAs(UnmanagedType.Interface)] IClone src);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out Guid pClassID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IPersistStream.GetClassID(out Guid pClassID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsDirty();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Load([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm);
 
         /// <summary>
         /// Same COM BOOL convention for fClearDirty as in the transformation class.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Save([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
     }
 }

@@ -105,6 +105,25 @@ namespace ESRI.ArcObjects.Core
         extern void IComPropertyPage.Apply();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -113,188 +132,97 @@ namespace ESRI.ArcObjects.Core
     [ClassInterface(ClassInterfaceType.None)]
     public class GeneralRelationshipClassPropertyPageClass : GeneralRelationshipClassPropertyPage, IPropertyPage, IPropertyPageContext, IComPropertyPage, IComPropertyPage2
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetPageSite([In] [MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Activate([In] [ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Deactivate();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetObjects([In] uint cObjects, [In] [MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Show([In] uint nCmdShow);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Move([In] ref tagRECT pRect);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsPageDirty();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Apply();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Help([In] [MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Struct)] object unkArray);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object CreateCompatibleObject([In] [MarshalAs(UnmanagedType.Struct)] object kind);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void QueryObject([In] [MarshalAs(UnmanagedType.Struct)] object theObject);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetHelpFile([In] int controlID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int GetHelpId([In] int controlID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
         public virtual extern int Activate();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Deactivate();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetObjects([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Show();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Hide();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Apply();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Cancel();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
         extern int IComPropertyPage2.Activate();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Deactivate();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern bool IComPropertyPage2.Applies([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.SetObjects([In] [MarshalAs(UnmanagedType.Interface)] ISet Objects);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Show();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Hide();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Apply();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IComPropertyPage2.Cancel();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool QueryCancel();
-    }
-    
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [ComImport()]
-    [Guid("E0F10B7C-EB7C-11D2-9F47-00C04F8ED1C4")]
-    [ClassInterface(ClassInterfaceType.None)]
-    public class GenericLocatorStyleClass : GenericLocatorStyle, ILocator, ILocatorStyle, IPropertySet, IClone, ISupportErrorInfo
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object GetProperty([In] [MarshalAs(UnmanagedType.BStr)] string Name);
-        /// <summary>
-        /// names and Values are VARIANTs that hold arrays. The two arrays are matched by position,
-        /// so Values must have the same length and order as names.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetProperties([In] [MarshalAs(UnmanagedType.Struct)] object names, [MarshalAs(UnmanagedType.Struct)] out object Values);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetAllProperties([MarshalAs(UnmanagedType.Struct)] out object names, [MarshalAs(UnmanagedType.Struct)] out object Values);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void SetProperty([In] [MarshalAs(UnmanagedType.BStr)] string Name, [In] [MarshalAs(UnmanagedType.Struct)] object Value);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void SetProperties([In] [MarshalAs(UnmanagedType.Struct)] object names, [In] [MarshalAs(UnmanagedType.Struct)] object Values);
-        /// <summary>
-        /// This IsEqual compares property sets. The overload taking IClone comes from the IClone
-        /// interface.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IPropertySet PropertySet);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void RemoveProperty([In] [MarshalAs(UnmanagedType.BStr)] string Name);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IClone Clone();
-        /// <summary>
-        /// Assign copies state from src into this existing object. Clone returns a new object.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Assign([In] [MarshalAs(UnmanagedType.Interface)] IClone src);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
-        /// <summary>
-        /// IsIdentical is the IClone identity test, as opposed to the value comparison done by
-        /// IsEqual.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
-        /// <summary>
-        /// Fails with an exception when errors raised through riid do not carry rich error info.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
-    }
-    
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [ComImport()]
-    [Guid("4B043FA1-7906-11D2-A084-0000F8775BF9")]
-    [ClassInterface(ClassInterfaceType.None)]
-    public class GenericWindowClass : GenericWindow, IGenericWindow
-    {
-        /// <summary>
-        /// The position comes back as edges, not a size. For example, 10, 20, 110, 70 gives a
-        /// window 100 wide and 50 high.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryPosition(out int Left, out int Top, out int Right, out int bottom);
-        /// <summary>
-        /// Right and Bottom are edges, so pass Left plus width rather than the width itself.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void PutPosition([In] int Left, [In] int Top, [In] int Right, [In] int bottom);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Show([In] bool Show);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Refresh();
-    }
-    
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [ComImport()]
-    [Guid("5F0A6DA5-E0E7-11D3-8118-00C04F686238")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces("ESRI.ArcObjects.Core.IFeatureProgress\0\0")]
-    public class GeoDBDataTransferClass : GeoDBDataTransfer, IGeoDBDataTransfer, IFeatureProgress_Event, IConnectionPointContainer
-    {
-        /// <summary>
-        /// Builds the name mapping from the source names to the target. The returned bool reports a
-        /// condition in the mappings. Inspect `to` before calling Transfer.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool GenerateNameMapping([In] [MarshalAs(UnmanagedType.Interface)] IEnumName from, [In] [MarshalAs(UnmanagedType.Interface)] IName toName, [MarshalAs(UnmanagedType.Interface)] out IEnumNameMapping to);
-        /// <summary>
-        /// Transfer consumes a mapping produced by GenerateNameMapping. Progress is raised as
-        /// IFeatureProgress events while it runs.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Transfer([In] [MarshalAs(UnmanagedType.Interface)] IEnumNameMapping from, [In] [MarshalAs(UnmanagedType.Interface)] IName toName);
-        /// <summary>
-        /// Counts the objects a Transfer with the same mapping would handle. It is useful for
-        /// sizing a progress range before the copy starts.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int NumberObjectsToTransfer([In] [MarshalAs(UnmanagedType.Interface)] IEnumNameMapping from);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void EnumConnectionPoints([MarshalAs(UnmanagedType.Interface)] out IEnumConnectionPoints ppEnum);
-        /// <summary>
-        /// Connection points let native sinks subscribe directly. Managed code usually subscribes
-        /// through the event interface instead.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void FindConnectionPoint([In] ref Guid riid, [MarshalAs(UnmanagedType.Interface)] out IConnectionPoint ppCP);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -303,37 +231,37 @@ namespace ESRI.ArcObjects.Core
     [ClassInterface(ClassInterfaceType.None)]
     public class GeoTransformationOperationSetClass : GeoTransformationOperationSet, IGeoTransformationOperationSet, ISupportErrorInfo
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Set([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation Transformation);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Set([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation Transformation);
         /// <summary>
         /// Looks up an entry by its pair of from and to coordinate systems. Direction and
         /// Transformation come back through out parameters.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Get([MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pFromGCS, [MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pToGCS, [ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] out esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] out IGeoTransformation Transformation);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Get([MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pFromGCS, [MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pToGCS, [ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] out esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] out IGeoTransformation Transformation);
         /// <summary>
         /// Reports whether this exact transformation is stored with this direction.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Find([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GT);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Remove([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation Transformation);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool Find([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation GT);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Remove([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] IGeoTransformation Transformation);
         /// <summary>
         /// Removes by the coordinate-system pair rather than by transformation object.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RemoveByKey([MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pFromGCS, [MarshalAs(UnmanagedType.Interface)] IGeographicCoordinateSystem pToGCS);
         /// <summary>
         /// Call Reset before the first Next to start the walk from the beginning. Changing the set
         /// during a walk leaves the position undefined from the caller's view.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Next([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] out esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] out IGeoTransformation GT);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Next([ComAliasName("ESRI.ArcGIS.Geometry.esriTransformDirection")] out esriTransformDirection Direction, [MarshalAs(UnmanagedType.Interface)] out IGeoTransformation GT);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Reset();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAll();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
     }
 }

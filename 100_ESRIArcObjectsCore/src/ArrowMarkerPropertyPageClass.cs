@@ -12,12 +12,12 @@ namespace ESRI.ArcObjects.Core
 	[ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[Guid("C0D90BC0-1A8F-11D2-978A-0080C7E04196")]
 	[ComImport]
-	public class ArrowMarkerPropertyPageClass : ArrowMarkerPropertyPage, ESRI.ArcObjects.Core.IPropertyPage, ESRI.ArcObjects.Core.IPropertyPageContext, ESRI.ArcObjects.Core.ISymbolPropertyPage, ESRI.ArcObjects.Core.IComPropertyPage2, ESRI.ArcObjects.Core.IComPropertyPage
+	public class ArrowMarkerPropertyPageClass : ArrowMarkerPropertyPage, ESRI.ArcGIS.Framework.IPropertyPage, ESRI.ArcGIS.Framework.IPropertyPageContext, ESRI.ArcObjects.Core.ISymbolPropertyPage, ESRI.ArcGIS.Framework.IComPropertyPage2, ESRI.ArcGIS.Framework.IComPropertyPage
 	{
 		// Interface: IPropertyPage
 
 		public virtual extern void SetPageSite(
-			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertyPageSite pPageSite);
+			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Framework.IPropertyPageSite pPageSite);
 
 		/// <summary>
 		/// OLE activation takes a parent window and rectangle, while the parameterless Activate
@@ -85,10 +85,10 @@ namespace ESRI.ArcObjects.Core
 		extern void IComPropertyPage2.Deactivate();
 
 		public virtual extern bool Applies(
-			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 		public virtual extern void SetObjects(
-			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 		public virtual extern void Show();
 
@@ -103,22 +103,41 @@ namespace ESRI.ArcObjects.Core
 		// Explicit interface definitions for IComPropertyPage
 
 		[return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
-		extern int ESRI.ArcObjects.Core.IComPropertyPage.Activate();
+		extern int ESRI.ArcGIS.Framework.IComPropertyPage.Activate();
 
-		extern void ESRI.ArcObjects.Core.IComPropertyPage.Deactivate();
+		extern void ESRI.ArcGIS.Framework.IComPropertyPage.Deactivate();
 
-		extern bool ESRI.ArcObjects.Core.IComPropertyPage.Applies(
-			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+		extern bool ESRI.ArcGIS.Framework.IComPropertyPage.Applies(
+			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
-		extern void ESRI.ArcObjects.Core.IComPropertyPage.SetObjects(
-			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+		extern void ESRI.ArcGIS.Framework.IComPropertyPage.SetObjects(
+			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
-		extern void ESRI.ArcObjects.Core.IComPropertyPage.Show();
+		extern void ESRI.ArcGIS.Framework.IComPropertyPage.Show();
 
-		extern void ESRI.ArcObjects.Core.IComPropertyPage.Hide();
+		extern void ESRI.ArcGIS.Framework.IComPropertyPage.Hide();
 
-		extern void ESRI.ArcObjects.Core.IComPropertyPage.Apply();
+		extern void ESRI.ArcGIS.Framework.IComPropertyPage.Apply();
 
-		extern void ESRI.ArcObjects.Core.IComPropertyPage.Cancel();
+		extern void ESRI.ArcGIS.Framework.IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

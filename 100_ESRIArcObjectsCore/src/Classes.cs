@@ -5,145 +5,6 @@ namespace ESRI.ArcObjects.Core
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// No managed code backs any member here. ComImport makes the runtime create the object through
-    /// COM using this Guid, and ClassInterfaceType.None generates no class interface, so callers
-    /// reach it through the listed interfaces. Changing the Guid binds the class to a different COM
-    /// class.
-    /// </summary>
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport, Guid("8C25C472-2030-11D2-A28C-080009B6F22B"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class MoveImageFeedbackClass : MoveImageFeedback, IMoveImageFeedback, IMoveImageFeedback2
-    {
-        /// <summary>
-        /// InternalCall with MethodCodeType.Runtime leaves the body to the runtime, which forwards
-        /// the call to the COM vtable slot. The order in which members are declared here must match
-        /// that interface's slot order.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Start([In, MarshalAs(UnmanagedType.Interface)] IPoint Anchor);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void ClearImage();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void IMoveImageFeedback2.Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void IMoveImageFeedback2.MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void IMoveImageFeedback2.Start([In, MarshalAs(UnmanagedType.Interface)] IPoint Anchor);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void IMoveImageFeedback2.ClearImage();
-        /// <summary>
-        /// The "_2" suffix keeps this getter from clashing with the write-only
-        /// IMoveImageFeedback2.Display setter declared below.
-        /// </summary>
-        public virtual extern IDisplay Display_2 { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
-        /// <summary>
-        /// Symbol is reachable only through an IMoveImageFeedback2 reference, because the property
-        /// is implemented explicitly.
-        /// </summary>
-        extern ISymbol IMoveImageFeedback2.Symbol
-        {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            [return: MarshalAs(UnmanagedType.Interface)]
-            get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            [param: In, MarshalAs(UnmanagedType.Interface)]
-            set;
-        }
-        /// <summary>
-        /// Display and Bounds have setters only here, so the class itself offers no way to read
-        /// back what was assigned.
-        /// </summary>
-        extern IScreenDisplay IMoveImageFeedback2.Display { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
-        extern IEnvelope IMoveImageFeedback2.Bounds { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
-    }
-
-    /// <summary>
-    /// The Guid, ComImport and ClassInterface attributes follow the same rules as on
-    /// MoveImageFeedbackClass. Only the attribute order differs, and that order has no effect.
-    /// </summary>
-    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("7A8276C8-5483-11D1-B6CF-080009B996CC"), ClassInterface(ClassInterfaceType.None)]
-    public class MoveLineFeedbackClass : MoveLineFeedback, IMoveLineFeedback
-    {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        /// <summary>
-        /// Both arguments are marshaled as COM interface pointers, so any object passed in must
-        /// expose IPolyline and IPoint through COM.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Start([In, MarshalAs(UnmanagedType.Interface)] IPolyline Polyline, [In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        /// <summary>
-        /// The result comes back as a COM interface pointer wrapped in a runtime callable wrapper,
-        /// and may be null if the native side returns none.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPolyline Stop();
-    }
-
-    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("29D782C8-2429-11D3-9F36-00C04F6BDD7F"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class MovePointFeedbackClass : MovePointFeedback, IMovePointFeedback
-    {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        /// <summary>
-        /// This Start takes two IPoint arguments where the line and polygon versions take a shape
-        /// plus a point. Mixing up the argument order here gives no compile-time error.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Start([In, MarshalAs(UnmanagedType.Interface)] IPoint Point, [In, MarshalAs(UnmanagedType.Interface)] IPoint clickPoint);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPoint Stop();
-    }
-
-    [Guid("7A8276CA-5483-11D1-B6CF-080009B996CC"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
-    public class MovePolygonFeedbackClass : MovePolygonFeedback, IMovePolygonFeedback
-    {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Start([In, MarshalAs(UnmanagedType.Interface)] IPolygon Polygon, [In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IPolygon Stop();
-    }
-
-    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("B8F39F30-867D-4CA7-8D26-1CEEAF530601")]
-    public class MoveTextFeedbackClass : MoveTextFeedback, IMoveTextFeedback
-    {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Refresh([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void MoveTo([In, MarshalAs(UnmanagedType.Interface)] IPoint Point);
-        /// <summary>
-        /// ReferenceScale is passed as a plain double, so the compiler performs no range or unit
-        /// check on it.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void FollowShape([In, MarshalAs(UnmanagedType.Interface)] IGeometry featureGeometry, [In] double ReferenceScale);
-        /// <summary>
-        /// The eight parameters are passed positionally to the native method. Reordering them would
-        /// still compile while sending values into the wrong native arguments. Constraint travels
-        /// as the esriMoveTextConstraints enum's integer value.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Start([In, MarshalAs(UnmanagedType.Interface)] IGeometry textGeometry, [In] double LabelWidth, [In] double LabelHeight, [In] double ReferenceScale, [In, MarshalAs(UnmanagedType.Interface)] IPoint Point, [In] double Offset, [In] bool Parallel, [In, ComAliasName("ESRI.ArcObjects.Core.esriMoveTextConstraints")] esriMoveTextConstraints Constraint);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IGeometry Stop();
-    }
-
-    /// <summary>
     /// This page implements several property-page interfaces that share member names. The public
     /// members bind to the first interface whose signature matches, and the duplicates are
     /// implemented explicitly further down.
@@ -230,37 +91,25 @@ namespace ESRI.ArcObjects.Core
         extern void IComPropertyPage.Apply();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
-    /// <summary>
-    /// Unlike the classes above, this one has no TypeLibType FCanCreate flag.
-    /// </summary>
-    [ComImport, Guid("BF3DD473-A408-4014-B913-69A31AF6115D"), ClassInterface(ClassInterfaceType.None)]
-    public class MultiItemClass : MultiItem, IMultiItem
-    {
-        /// <summary>
-        /// The hook is passed as an IDispatch pointer, so the object supplied must support
-        /// late-bound dispatch.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int OnPopup([In, MarshalAs(UnmanagedType.IDispatch)] object hook);
-        /// <summary>
-        /// SpecialName together with the get_ prefix marks these as accessors of indexed COM
-        /// properties. Renaming them would break that binding. The bitmap comes back as a 32-bit
-        /// OLE_HANDLE.
-        /// </summary>
-        [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern int get_ItemBitmap([In] int Index);
-        /// <summary>
-        /// Index is passed to the native side unchecked here, and any bounds checking happens on
-        /// the native side.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void OnItemClick([In] int Index);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern bool get_ItemChecked([In] int Index);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern bool get_ItemEnabled([In] int Index);
-    }
 }

@@ -52,7 +52,7 @@ namespace ESRI.ArcObjects.Core {
       /// <summary>
       /// Pixel bounds are passed as an IEnvelope interface pointer in both directions.
       /// </summary>
-      extern ESRI.ArcObjects.Core.IEnvelope IExporter2.PixelBounds {
+      extern ESRI.ArcGIS.Geometry.IEnvelope IExporter2.PixelBounds {
           [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
           [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
           get;

@@ -34,5 +34,7 @@ namespace ESRI.ArcObjects.Core {
       /// </summary>
       [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void AddControlPoint([System.Runtime.InteropServices.In()] double xDigitizer, [System.Runtime.InteropServices.In()] double yDigitizer, [System.Runtime.InteropServices.In()] double xMap, [System.Runtime.InteropServices.In()] double yMap);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.esriSystem.IExtension.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
   }
 }

@@ -16,7 +16,7 @@ namespace ESRI.ArcObjects.Core {
         /// The only member of this class; it is handed to the native thread manager unchanged, with
         /// no managed logic of its own.
         /// </summary>
-        [System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnShutdown();
     }
 }

@@ -30,6 +30,6 @@ namespace ESRI.ArcObjects.Core {
         /// <returns>Enumeration of EIDInfo structures</returns>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IEnumEIDInfo CreateEnumEIDInfo([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnumNetEID netEIDs);
+        public virtual extern ESRI.ArcObjects.Core.IEnumEIDInfo CreateEnumEIDInfo([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IEnumNetEID netEIDs);
     }
 }

@@ -17,7 +17,7 @@ namespace ESRI.ArcObjects.Core {
         /// value.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void StartEditing([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IWorkspace Workspace);
+        public virtual extern void StartEditing([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace Workspace);
         
         /// <summary>
         /// saveChanges chooses whether the session's edits are written or discarded on stop. The
@@ -64,27 +64,27 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IExtension FindExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.UID extensionID);
+        public virtual extern ESRI.ArcGIS.esriSystem.IExtension FindExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID extensionID);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IGeometry CreateSearchShape([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        public virtual extern ESRI.ArcGIS.Geometry.IGeometry CreateSearchShape([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IEnumFeature SearchSelection([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        public virtual extern ESRI.ArcGIS.Geodatabase.IEnumFeature SearchSelection([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         /// <summary>
         /// hDC is a device-context handle carried as a 32-bit OLE_HANDLE alias, not as an IntPtr.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void InvertAgent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint loc, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+        public virtual extern void InvertAgent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint loc, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
         
         /// <summary>
         /// This and the following IEditor2 members are explicit interface implementations. They are
         /// reachable only through an IEditor2-typed reference, not through EditorClass itself.
         /// </summary>
-        extern ESRI.ArcObjects.Core.AppRef ESRI.ArcObjects.Core.IEditor2.Parent {
+        extern ESRI.ArcGIS.Framework.AppRef ESRI.ArcObjects.Core.IEditor2.Parent {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -95,25 +95,25 @@ namespace ESRI.ArcObjects.Core {
             get;
         }
         
-        extern ESRI.ArcObjects.Core.IMap ESRI.ArcObjects.Core.IEditor2.Map {
+        extern ESRI.ArcGIS.Carto.IMap ESRI.ArcObjects.Core.IEditor2.Map {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
         
-        extern ESRI.ArcObjects.Core.IScreenDisplay ESRI.ArcObjects.Core.IEditor2.Display {
+        extern ESRI.ArcGIS.Display.IScreenDisplay ESRI.ArcObjects.Core.IEditor2.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
         
-        extern ESRI.ArcObjects.Core.IWorkspace ESRI.ArcObjects.Core.IEditor2.EditWorkspace {
+        extern ESRI.ArcGIS.Geodatabase.IWorkspace ESRI.ArcObjects.Core.IEditor2.EditWorkspace {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
         
-        extern ESRI.ArcObjects.Core.IWorkspace ESRI.ArcObjects.Core.IEditor2.ScratchWorkspace {
+        extern ESRI.ArcGIS.Geodatabase.IWorkspace ESRI.ArcObjects.Core.IEditor2.ScratchWorkspace {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -125,7 +125,7 @@ namespace ESRI.ArcObjects.Core {
         /// one, and code holding IEditor2 calls this one.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IEditor2.StartEditing([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IWorkspace Workspace);
+        extern void ESRI.ArcObjects.Core.IEditor2.StartEditing([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace Workspace);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ESRI.ArcObjects.Core.IEditor2.StopEditing([System.Runtime.InteropServices.InAttribute()] bool saveChanges);
@@ -154,7 +154,7 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ESRI.ArcObjects.Core.IEditor2.DelayEvents([System.Runtime.InteropServices.InAttribute()] bool delay);
         
-        extern ESRI.ArcObjects.Core.IEnumFeature ESRI.ArcObjects.Core.IEditor2.EditSelection {
+        extern ESRI.ArcGIS.Geodatabase.IEnumFeature ESRI.ArcObjects.Core.IEditor2.EditSelection {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -167,7 +167,7 @@ namespace ESRI.ArcObjects.Core {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        extern ESRI.ArcObjects.Core.IExtension ESRI.ArcObjects.Core.IEditor2.FindExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.UID extensionID);
+        extern ESRI.ArcGIS.esriSystem.IExtension ESRI.ArcObjects.Core.IEditor2.FindExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID extensionID);
         
         extern int ESRI.ArcObjects.Core.IEditor2.TaskCount {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -200,22 +200,22 @@ namespace ESRI.ArcObjects.Core {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        extern ESRI.ArcObjects.Core.IGeometry ESRI.ArcObjects.Core.IEditor2.CreateSearchShape([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        extern ESRI.ArcGIS.Geometry.IGeometry ESRI.ArcObjects.Core.IEditor2.CreateSearchShape([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        extern ESRI.ArcObjects.Core.IEnumFeature ESRI.ArcObjects.Core.IEditor2.SearchSelection([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        extern ESRI.ArcGIS.Geodatabase.IEnumFeature ESRI.ArcObjects.Core.IEditor2.SearchSelection([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IEditor2.InvertAgent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint loc, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
+        extern void ESRI.ArcObjects.Core.IEditor2.InvertAgent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint loc, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
         
-        extern ESRI.ArcObjects.Core.IAnchorPoint ESRI.ArcObjects.Core.IEditor2.SelectionAnchor {
+        extern ESRI.ArcGIS.Display.IAnchorPoint ESRI.ArcObjects.Core.IEditor2.SelectionAnchor {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
         
-        extern ESRI.ArcObjects.Core.IPoint ESRI.ArcObjects.Core.IEditor2.Location {
+        extern ESRI.ArcGIS.Geometry.IPoint ESRI.ArcObjects.Core.IEditor2.Location {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -232,7 +232,7 @@ namespace ESRI.ArcObjects.Core {
         /// allowUndo is passed straight to the component along with the point.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void AddPoint([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point, [System.Runtime.InteropServices.InAttribute()] bool allowUndo);
+        public virtual extern void AddPoint([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point, [System.Runtime.InteropServices.InAttribute()] bool allowUndo);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RefreshSketch();
@@ -266,7 +266,7 @@ namespace ESRI.ArcObjects.Core {
         /// so the type library keeps the enum name on get and set.
         /// </summary>
         [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
-        extern ESRI.ArcObjects.Core.esriGeometryType ESRI.ArcObjects.Core.IEditSketch2.GeometryType {
+        extern ESRI.ArcGIS.Geometry.esriGeometryType ESRI.ArcObjects.Core.IEditSketch2.GeometryType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriGeometryType")]
             get;
@@ -280,7 +280,7 @@ namespace ESRI.ArcObjects.Core {
         /// Setting Geometry hands the component an interface pointer, so the managed caller and the
         /// sketch then refer to the same COM object.
         /// </summary>
-        extern ESRI.ArcObjects.Core.IGeometry ESRI.ArcObjects.Core.IEditSketch2.Geometry {
+        extern ESRI.ArcGIS.Geometry.IGeometry ESRI.ArcObjects.Core.IEditSketch2.Geometry {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -291,7 +291,7 @@ namespace ESRI.ArcObjects.Core {
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IEditSketch2.AddPoint([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point, [System.Runtime.InteropServices.InAttribute()] bool allowUndo);
+        extern void ESRI.ArcObjects.Core.IEditSketch2.AddPoint([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point, [System.Runtime.InteropServices.InAttribute()] bool allowUndo);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ESRI.ArcObjects.Core.IEditSketch2.RefreshSketch();
@@ -302,7 +302,7 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ESRI.ArcObjects.Core.IEditSketch2.FinishSketchPart();
         
-        extern ESRI.ArcObjects.Core.IPoint ESRI.ArcObjects.Core.IEditSketch2.LastPoint {
+        extern ESRI.ArcGIS.Geometry.IPoint ESRI.ArcObjects.Core.IEditSketch2.LastPoint {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -316,13 +316,13 @@ namespace ESRI.ArcObjects.Core {
         /// them sends the notification to the component.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void VertexAdded([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        public virtual extern void VertexAdded([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void VertexDeleted([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        public virtual extern void VertexDeleted([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void VertexMoved([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        public virtual extern void VertexMoved([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         /// <summary>
         /// initializationData is a VARIANT passed by reference, so the component may write a value
@@ -363,17 +363,17 @@ namespace ESRI.ArcObjects.Core {
         /// data is a VARIANT whose contents depend on phase. Envelope is the area being refreshed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void ViewRefreshed([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IActiveView View, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriViewDrawPhase")] ESRI.ArcObjects.Core.esriViewDrawPhase phase, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object data, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnvelope Envelope);
+        public virtual extern void ViewRefreshed([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IActiveView View, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriViewDrawPhase")] ESRI.ArcGIS.Carto.esriViewDrawPhase phase, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object data, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnvelope Envelope);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void AfterDraw([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriViewDrawPhase")] ESRI.ArcObjects.Core.esriViewDrawPhase phase);
+        public virtual extern void AfterDraw([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriViewDrawPhase")] ESRI.ArcGIS.Carto.esriViewDrawPhase phase);
         
         /// <summary>
         /// Index is a 16-bit short here, so item positions above 32767 cannot be expressed through
         /// this call.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void AfterItemDraw([System.Runtime.InteropServices.InAttribute()] short Index, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcObjects.Core.esriDrawPhase phase);
+        public virtual extern void AfterItemDraw([System.Runtime.InteropServices.InAttribute()] short Index, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcGIS.esriSystem.esriDrawPhase phase);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void FocusMapChanged();
@@ -386,7 +386,7 @@ namespace ESRI.ArcObjects.Core {
         /// through the caller's reference. The bool reports whether a snap occurred.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool SnapPoint([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Point);
+        public virtual extern bool SnapPoint([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ClearSnapAgents();
@@ -405,10 +405,10 @@ namespace ESRI.ArcObjects.Core {
         /// SubType is passed through to the component with the layer.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetCurrentLayer([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IFeatureLayer Layer, [System.Runtime.InteropServices.InAttribute()] int SubType);
+        public virtual extern void SetCurrentLayer([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IFeatureLayer Layer, [System.Runtime.InteropServices.InAttribute()] int SubType);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEditable([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IFeatureLayer Layer);
+        public virtual extern bool IsEditable([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IFeatureLayer Layer);
         
         /// <summary>
         /// SpecialName and the get_ prefix let this method act as the getter of an indexed
@@ -417,7 +417,7 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.UID get_ExtensionCLSID([System.Runtime.InteropServices.InAttribute()] int Index);
+        public virtual extern ESRI.ArcGIS.esriSystem.UID get_ExtensionCLSID([System.Runtime.InteropServices.InAttribute()] int Index);
         
         /// <summary>
         /// nameOrID is marshaled as a VARIANT, so either a string name or an identifier object can
@@ -425,7 +425,7 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IExtension FindExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object nameOrID);
+        public virtual extern ESRI.ArcGIS.esriSystem.IExtension FindExtension([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object nameOrID);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CreateAccelerators();
@@ -438,7 +438,7 @@ namespace ESRI.ArcObjects.Core {
         public virtual extern void GetClassID(out System.Guid pClassID);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IPersistStream.GetClassID(out System.Guid pClassID);
+        extern void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(out System.Guid pClassID);
         
         /// <summary>
         /// IsDirty is bound with a void return. Any success HRESULT therefore yields no value, and
@@ -452,13 +452,13 @@ namespace ESRI.ArcObjects.Core {
         /// component.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm);
+        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm);
         
         /// <summary>
         /// fClearDirty is an int BOOL, so any nonzero value means true, not just 1.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.InAttribute()] int fClearDirty);
+        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [System.Runtime.InteropServices.InAttribute()] int fClearDirty);
         
         /// <summary>
         /// pcbSize is the upper bound in bytes that Save may write, returned as a 64-bit unsigned
@@ -473,73 +473,8 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([System.Runtime.InteropServices.InAttribute()] ref System.Guid riid);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.esriSystem.IExtension.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     }
     
-    /// <summary>
-    /// An element collection.
-    /// </summary>
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    [System.Runtime.InteropServices.GuidAttribute("CE8F3972-E9BE-11D1-A232-080009B6F22B")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ElementCollectionClass : ESRI.ArcObjects.Core.ElementCollection, IElementCollection, IPersist, IPersistStream {
-        
-        /// <summary>
-        /// LinkedFeatureID is marked Optional, yet C# still requires an argument because the
-        /// parameter has no default value.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Add([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IElement Element, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.Optional] int LinkedFeatureID);
-        
-        /// <summary>
-        /// Element and LinkedFeatureID are both out values. Index is positional, and an
-        /// out-of-range value fails in the component as a COMException.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryItem([System.Runtime.InteropServices.InAttribute()] int Index, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IElement Element, [System.Runtime.InteropServices.Optional] out int LinkedFeatureID);
-        
-        /// <summary>
-        /// Clear empties the collection in one call.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Clear();
-        
-        /// <summary>
-        /// Remove identifies the entry by the element's interface pointer, not by index or
-        /// LinkedFeatureID.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Remove([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IElement Element);
-        
-        /// <summary>
-        /// The public GetClassID serves IPersist, and the explicit one serves IPersistStream.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetClassID(out System.Guid pClassID);
-        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IPersistStream.GetClassID(out System.Guid pClassID);
-        
-        /// <summary>
-        /// With a void return, a success HRESULT of either kind reads the same to the caller.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void IsDirty();
-        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm);
-        
-        /// <summary>
-        /// Save writes the collection to the IStream. fClearDirty follows BOOL rules, where any
-        /// nonzero value is true.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.InAttribute()] int fClearDirty);
-        
-        /// <summary>
-        /// The returned size is an upper bound for what Save writes, in bytes.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-    }
 }

@@ -35,12 +35,12 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="plibNewPosition">Out</param>
 			/// <remarks>Seek Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void RemoteSeek([System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._LARGE_INTEGER dlibMove, [System.Runtime.InteropServices.In] System.UInt32 dwOrigin, out ESRI.ArcObjects.Core._ULARGE_INTEGER plibNewPosition);
+			public virtual extern void RemoteSeek([System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._LARGE_INTEGER dlibMove, [System.Runtime.InteropServices.In] System.UInt32 dwOrigin, out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER plibNewPosition);
 
 	        /// <param name="libNewSize">In</param>
 			/// <remarks>SetSize Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void SetSize([System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._ULARGE_INTEGER libNewSize);
+			public virtual extern void SetSize([System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._ULARGE_INTEGER libNewSize);
 
 	        /// <param name="pstm">In</param>
 			/// <param name="cb">In</param>
@@ -48,7 +48,7 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="pcbWritten">Out</param>
 			/// <remarks>RemoteCopyTo Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void RemoteCopyTo([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._ULARGE_INTEGER cb, out ESRI.ArcObjects.Core._ULARGE_INTEGER pcbRead, out ESRI.ArcObjects.Core._ULARGE_INTEGER pcbWritten);
+			public virtual extern void RemoteCopyTo([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._ULARGE_INTEGER cb, out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbRead, out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbWritten);
 
 	        /// <param name="grfCommitFlags">In</param>
 			/// <remarks>Commit Method</remarks>
@@ -64,27 +64,27 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="dwLockType">In</param>
 			/// <remarks>LockRegion Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void LockRegion([System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._ULARGE_INTEGER libOffset, [System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._ULARGE_INTEGER cb, [System.Runtime.InteropServices.In] System.UInt32 dwLockType);
+			public virtual extern void LockRegion([System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._ULARGE_INTEGER libOffset, [System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._ULARGE_INTEGER cb, [System.Runtime.InteropServices.In] System.UInt32 dwLockType);
 
 	        /// <param name="libOffset">In</param>
 			/// <param name="cb">In</param>
 			/// <param name="dwLockType">In</param>
 			/// <remarks>UnlockRegion Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void UnlockRegion([System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._ULARGE_INTEGER libOffset, [System.Runtime.InteropServices.In] ESRI.ArcObjects.Core._ULARGE_INTEGER cb, [System.Runtime.InteropServices.In] System.UInt32 dwLockType);
+			public virtual extern void UnlockRegion([System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._ULARGE_INTEGER libOffset, [System.Runtime.InteropServices.In] ESRI.ArcGIS.esriSystem._ULARGE_INTEGER cb, [System.Runtime.InteropServices.In] System.UInt32 dwLockType);
 
 	        /// <param name="pstatstg">Out</param>
 			/// <param name="grfStatFlag">In</param>
 			/// <remarks>Stat Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Stat(out ESRI.ArcObjects.Core.tagSTATSTG pstatstg, [System.Runtime.InteropServices.In] System.UInt32 grfStatFlag);
+			public virtual extern void Stat(out ESRI.ArcGIS.esriSystem.tagSTATSTG pstatstg, [System.Runtime.InteropServices.In] System.UInt32 grfStatFlag);
 
 	    /// <summary>
 	    /// The clone is handed back as an IStream interface; the caller owns that new reference and
 	    /// should release it through the interop runtime when finished.
 	    /// </summary>
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-	    public virtual extern void Clone([System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IStream ppstm);
+	    public virtual extern void Clone([System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IStream ppstm);
 
 	        /// <param name="FileName">In</param>
 			/// <remarks>SaveToFile Method</remarks>
@@ -113,7 +113,7 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.Guid("4EA3E4EA-9DFA-11D3-A6CB-0008C7D3AE50")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class FileSystemQueryClass : ESRI.ArcObjects.Core.FileSystemQuery, ESRI.ArcObjects.Core.IQuery, ESRI.ArcObjects.Core.IXmlQuery, ESRI.ArcObjects.Core.IArcIMSQuery, ESRI.ArcObjects.Core.IFindDialogSettings
+    public class FileSystemQueryClass : ESRI.ArcObjects.Core.FileSystemQuery, ESRI.ArcGIS.Catalog.IQuery, ESRI.ArcObjects.Core.IXmlQuery, ESRI.ArcObjects.Core.IArcIMSQuery, ESRI.ArcObjects.Core.IFindDialogSettings
     {
 
 		    /// <param name="Index">In</param>
@@ -123,7 +123,7 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="Tag">Out</param>
 			/// <remarks>GetFieldQuery Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void GetFieldQuery([System.Runtime.InteropServices.In] System.Int32 Index, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldType")] out ESRI.ArcObjects.Core.esriFindFieldType Type, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldOperator")] out ESRI.ArcObjects.Core.esriFindFieldOperator op, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] out System.String Value, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] out System.String Tag);
+			public virtual extern void GetFieldQuery([System.Runtime.InteropServices.In] System.Int32 Index, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldType")] out ESRI.ArcGIS.Catalog.esriFindFieldType Type, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldOperator")] out ESRI.ArcGIS.Catalog.esriFindFieldOperator op, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] out System.String Value, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] out System.String Tag);
 
 	        /// <param name="Type">In</param>
 			/// <param name="op">In</param>
@@ -131,17 +131,17 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="Tag">In</param>
 			/// <remarks>AddFieldQuery Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void AddFieldQuery([System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldType")] ESRI.ArcObjects.Core.esriFindFieldType Type, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldOperator")] ESRI.ArcObjects.Core.esriFindFieldOperator op, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] System.String Value, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] System.String Tag);
+			public virtual extern void AddFieldQuery([System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldType")] ESRI.ArcGIS.Catalog.esriFindFieldType Type, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriFindFieldOperator")] ESRI.ArcGIS.Catalog.esriFindFieldOperator op, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] System.String Value, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] System.String Tag);
 
 	        /// <param name="pPropertySet">In</param>
 			/// <remarks>Load Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Load([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertySet pPropertySet);
+			public virtual extern void Load([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet pPropertySet);
 
 	        /// <param name="pPropertySet">In</param>
 			/// <remarks>Save Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Save([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertySet pPropertySet);
+			public virtual extern void Save([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet pPropertySet);
 
 	        /// <remarks>BuildExpressions Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -153,6 +153,21 @@ namespace ESRI.ArcObjects.Core
 			[return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
 			public virtual extern System.String GetExpression([System.Runtime.InteropServices.In] System.Int32 Index);
 
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.Catalog.IQuery.NameOfQuery { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        extern string global::ESRI.ArcGIS.Catalog.IQuery.DatasetName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        extern bool global::ESRI.ArcGIS.Catalog.IQuery.IsCaseSensitive { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern ESRI.ArcGIS.Geodatabase.INativeType global::ESRI.ArcGIS.Catalog.IQuery.DatasetType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope global::ESRI.ArcGIS.Catalog.IQuery.Envelope { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope global::ESRI.ArcGIS.Catalog.IQuery.NativeEnvelope { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        extern global::ESRI.ArcGIS.Catalog.esriFindEnvelopeOperator global::ESRI.ArcGIS.Catalog.IQuery.EnvelopeOperator { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern global::ESRI.ArcGIS.Catalog.esriFindDateType global::ESRI.ArcGIS.Catalog.IQuery.DateType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern global::ESRI.ArcGIS.Catalog.esriFindDateOperator global::ESRI.ArcGIS.Catalog.IQuery.DateOperator { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern string global::ESRI.ArcGIS.Catalog.IQuery.Date1 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        extern string global::ESRI.ArcGIS.Catalog.IQuery.Date2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Catalog.IQuery.NumFieldQueries { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.esriSystem.UID global::ESRI.ArcGIS.Catalog.IQuery.ClassID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.esriSystem.IPropertySet global::ESRI.ArcGIS.Catalog.IQuery.EngineProperties { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 
 	/// <summary>
@@ -163,7 +178,7 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcObjects.Core.ISearchEngineEvents\0\0")]
     [System.Runtime.InteropServices.Guid("D18306A4-9D3C-11D3-A6CB-0008C7D3AE50")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class FileSystemXmlSearchEngineClass : ESRI.ArcObjects.Core.FileSystemXmlSearchEngine, ESRI.ArcObjects.Core.ISearchEngine, ESRI.ArcObjects.Core.ISearchEngineEvents_Event, ESRI.ArcObjects.Core.ISearchEngineProperties, ESRI.ArcObjects.Core.IFileSystemQuery, ESRI.ArcObjects.Core.IConnectionPointContainer
+    public class FileSystemXmlSearchEngineClass : ESRI.ArcObjects.Core.FileSystemXmlSearchEngine, ESRI.ArcObjects.Core.ISearchEngine, ESRI.ArcObjects.Core.ISearchEngineEvents_Event, ESRI.ArcObjects.Core.ISearchEngineProperties, ESRI.ArcObjects.Core.IFileSystemQuery, ESRI.ArcGIS.Display.IConnectionPointContainer
     {
 
 	    /// <summary>
@@ -192,23 +207,23 @@ namespace ESRI.ArcObjects.Core
 	    /// implementation.
 	    /// </summary>
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-	    public virtual extern void Load([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertySet pPropertySet);
+	    public virtual extern void Load([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet pPropertySet);
 
 	        /// <param name="pPropertySet">In</param>
 			/// <remarks>Save Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Save([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertySet pPropertySet);
+			public virtual extern void Save([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet pPropertySet);
 
 	        /// <param name="ppEnum">Out</param>
 			/// <remarks>EnumConnectionPoints Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IEnumConnectionPoints ppEnum);
+			public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
 
 	        /// <param name="riid">In</param>
 			/// <param name="ppCP">Out</param>
 			/// <remarks>FindConnectionPoint Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.In] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IConnectionPoint ppCP);
+			public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.In] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
 
 	}
 
@@ -219,20 +234,20 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.Guid("94B95E30-79AA-11D2-9828-0080C7E04196")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class FillPropertiesPropertyPageClass : ESRI.ArcObjects.Core.FillPropertiesPropertyPage, ESRI.ArcObjects.Core.IPropertyPage, ESRI.ArcObjects.Core.IPropertyPageContext, ESRI.ArcObjects.Core.ISymbolPropertyPage, ESRI.ArcObjects.Core.IComPropertyPage2, ESRI.ArcObjects.Core.IComPropertyPage
+    public class FillPropertiesPropertyPageClass : ESRI.ArcObjects.Core.FillPropertiesPropertyPage, ESRI.ArcGIS.Framework.IPropertyPage, ESRI.ArcGIS.Framework.IPropertyPageContext, ESRI.ArcObjects.Core.ISymbolPropertyPage, ESRI.ArcGIS.Framework.IComPropertyPage2, ESRI.ArcGIS.Framework.IComPropertyPage
     {
 
 		    /// <param name="pPageSite">In</param>
 			/// <remarks>SetPageSite Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void SetPageSite([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertyPageSite pPageSite);
+			public virtual extern void SetPageSite([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Framework.IPropertyPageSite pPageSite);
 
 	        /// <param name="hWndParent">In</param>
 			/// <param name="pRect">In</param>
 			/// <param name="bModal">In</param>
 			/// <remarks>Activate Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Activate([System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref ESRI.ArcObjects.Core._RemotableHandle hWndParent, [System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagRECT pRect, [System.Runtime.InteropServices.In] System.Int32 bModal);
+			public virtual extern void Activate([System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref ESRI.ArcGIS.Framework._RemotableHandle hWndParent, [System.Runtime.InteropServices.In] ref ESRI.ArcGIS.esriSystem.tagRECT pRect, [System.Runtime.InteropServices.In] System.Int32 bModal);
 
 	    /// <summary>
 	    /// This parameterless Deactivate is the public one; the IComPropertyPage2 form is declared
@@ -245,7 +260,7 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="pPageInfo">Out</param>
 			/// <remarks>GetPageInfo Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void GetPageInfo(out ESRI.ArcObjects.Core.tagPROPPAGEINFO pPageInfo);
+			public virtual extern void GetPageInfo(out ESRI.ArcGIS.Framework.tagPROPPAGEINFO pPageInfo);
 
 	        /// <param name="cObjects">In</param>
 			/// <param name="ppUnk">In</param>
@@ -261,7 +276,7 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="pRect">In</param>
 			/// <remarks>Move Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Move([System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagRECT pRect);
+			public virtual extern void Move([System.Runtime.InteropServices.In] ref ESRI.ArcGIS.esriSystem.tagRECT pRect);
 
 	    /// <summary>
 	    /// Declared void, so any dirty or clean status the native side gives can only surface
@@ -286,7 +301,7 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="pMsg">In</param>
 			/// <remarks>TranslateAccelerator Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void TranslateAccelerator([System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagMSG pMsg);
+			public virtual extern void TranslateAccelerator([System.Runtime.InteropServices.In] ref ESRI.ArcGIS.Framework.tagMSG pMsg);
 
 	        /// <param name="unkArray">In</param>
 			/// <remarks>Applies Method</remarks>
@@ -341,12 +356,12 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="Objects">In</param>
 			/// <remarks>Applies Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern System.Boolean Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			public virtual extern System.Boolean Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	        /// <param name="Objects">In</param>
 			/// <remarks>SetObjects Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			public virtual extern void SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	    /// <summary>
 	    /// The public Show takes no arguments, unlike the IPropertyPage Show that takes nCmdShow;
@@ -401,12 +416,12 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="Objects">In</param>
 			/// <remarks>Applies Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			extern System.Boolean IComPropertyPage.Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			extern System.Boolean IComPropertyPage.Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	        /// <param name="Objects">In</param>
 			/// <remarks>SetObjects Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			extern void IComPropertyPage.SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			extern void IComPropertyPage.SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	    /// <summary>
 	    /// Explicit IComPropertyPage form; it is kept apart from the public Show so that calls
@@ -434,6 +449,25 @@ namespace ESRI.ArcObjects.Core
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 	    extern void IComPropertyPage.Cancel();
 
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>
@@ -443,20 +477,20 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.Guid("204034D1-F6EA-11D0-83AD-080009B996CC")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class FillShapeElementPropertyPageClass : ESRI.ArcObjects.Core.FillShapeElementPropertyPage, ESRI.ArcObjects.Core.IPropertyPage, ESRI.ArcObjects.Core.IPropertyPageContext, ESRI.ArcObjects.Core.IComPropertyPage, ESRI.ArcObjects.Core.IComPropertyPage2
+    public class FillShapeElementPropertyPageClass : ESRI.ArcObjects.Core.FillShapeElementPropertyPage, ESRI.ArcGIS.Framework.IPropertyPage, ESRI.ArcGIS.Framework.IPropertyPageContext, ESRI.ArcGIS.Framework.IComPropertyPage, ESRI.ArcGIS.Framework.IComPropertyPage2
     {
 
 		    /// <param name="pPageSite">In</param>
 			/// <remarks>SetPageSite Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void SetPageSite([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertyPageSite pPageSite);
+			public virtual extern void SetPageSite([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Framework.IPropertyPageSite pPageSite);
 
 	        /// <param name="hWndParent">In</param>
 			/// <param name="pRect">In</param>
 			/// <param name="bModal">In</param>
 			/// <remarks>Activate Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Activate([System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref ESRI.ArcObjects.Core._RemotableHandle hWndParent, [System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagRECT pRect, [System.Runtime.InteropServices.In] System.Int32 bModal);
+			public virtual extern void Activate([System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref ESRI.ArcGIS.Framework._RemotableHandle hWndParent, [System.Runtime.InteropServices.In] ref ESRI.ArcGIS.esriSystem.tagRECT pRect, [System.Runtime.InteropServices.In] System.Int32 bModal);
 
 	    /// <summary>
 	    /// Public Deactivate for this page; unlike the fill-properties page, here the explicit
@@ -469,7 +503,7 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="pPageInfo">Out</param>
 			/// <remarks>GetPageInfo Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void GetPageInfo(out ESRI.ArcObjects.Core.tagPROPPAGEINFO pPageInfo);
+			public virtual extern void GetPageInfo(out ESRI.ArcGIS.Framework.tagPROPPAGEINFO pPageInfo);
 
 	        /// <param name="cObjects">In</param>
 			/// <param name="ppUnk">In</param>
@@ -485,7 +519,7 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="pRect">In</param>
 			/// <remarks>Move Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Move([System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagRECT pRect);
+			public virtual extern void Move([System.Runtime.InteropServices.In] ref ESRI.ArcGIS.esriSystem.tagRECT pRect);
 
 	    /// <summary>
 	    /// Declared void, so dirty status can only surface through the HRESULT handling, not as a
@@ -509,7 +543,7 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="pMsg">In</param>
 			/// <remarks>TranslateAccelerator Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void TranslateAccelerator([System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagMSG pMsg);
+			public virtual extern void TranslateAccelerator([System.Runtime.InteropServices.In] ref ESRI.ArcGIS.Framework.tagMSG pMsg);
 
 	        /// <param name="unkArray">In</param>
 			/// <remarks>Applies Method</remarks>
@@ -561,12 +595,12 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="Objects">In</param>
 			/// <remarks>Applies Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern System.Boolean Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			public virtual extern System.Boolean Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	        /// <param name="Objects">In</param>
 			/// <remarks>SetObjects Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			public virtual extern void SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	    /// <summary>
 	    /// Parameterless Show, an overload alongside the nCmdShow form from IPropertyPage.
@@ -608,12 +642,12 @@ namespace ESRI.ArcObjects.Core
 	        /// <param name="Objects">In</param>
 			/// <remarks>Applies Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			extern System.Boolean IComPropertyPage2.Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			extern System.Boolean IComPropertyPage2.Applies([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	        /// <param name="Objects">In</param>
 			/// <remarks>SetObjects Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			extern void IComPropertyPage2.SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+			extern void IComPropertyPage2.SetObjects([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
 
 	    /// <summary>
 	    /// Explicit IComPropertyPage2 Show, reached only through that interface.
@@ -645,6 +679,25 @@ namespace ESRI.ArcObjects.Core
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 	    public virtual extern System.Boolean QueryCancel();
 
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -654,7 +707,7 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.Guid("C2EAB0A1-9C06-11D1-A1C6-080009B6F22B")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class FillSymbolStyleGalleryClassClass : ESRI.ArcObjects.Core.FillSymbolStyleGalleryClass, ESRI.ArcObjects.Core.IStyleGalleryClass
+    public class FillSymbolStyleGalleryClassClass : ESRI.ArcObjects.Core.FillSymbolStyleGalleryClass, ESRI.ArcGIS.Display.IStyleGalleryClass
     {
 
 		    /// <param name="galleryItem">In</param>
@@ -662,7 +715,7 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="rectangle">In</param>
 			/// <remarks>Preview Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void Preview([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.IUnknown)] object galleryItem, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] System.Int32 hDC, [System.Runtime.InteropServices.In] ref ESRI.ArcObjects.Core.tagRECT rectangle);
+			public virtual extern void Preview([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.IUnknown)] object galleryItem, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] System.Int32 hDC, [System.Runtime.InteropServices.In] ref ESRI.ArcGIS.esriSystem.tagRECT rectangle);
 
 	        /// <param name="galleryItem">In, Out</param>
 			/// <param name="listener">In</param>
@@ -670,7 +723,7 @@ namespace ESRI.ArcObjects.Core
 			/// <param name="ok">Out</param>
 			/// <remarks>EditProperties Method</remarks>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			public virtual extern void EditProperties([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.IUnknown)] ref object galleryItem, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IComPropertySheetEvents listener, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] System.Int32 hWnd, out System.Boolean ok);
+			public virtual extern void EditProperties([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.IUnknown)] ref object galleryItem, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Framework.IComPropertySheetEvents listener, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] System.Int32 hWnd, out System.Boolean ok);
 
 	}
 

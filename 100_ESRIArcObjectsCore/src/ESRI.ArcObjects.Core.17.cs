@@ -6,52 +6,9 @@ namespace ESRI.ArcObjects.Core
 {
 	#region IElement
 
-	/// <summary>
-	/// The GUID is this interface's COM identity and must stay exactly as written. InterfaceType 1
-	/// makes it an IUnknown-based interface, so calls bind by vtable slot, not by name. Declaration
-	/// order here is slot order, so reordering, inserting or removing members shifts every later
-	/// call onto the wrong native method.
-	/// </summary>
-	[ComImport, Guid("9B001319-9ED7-11D0-859E-0800091A2A72"), TypeLibType((short)0x100), InterfaceType((short)1)]
-	public interface IElement
-	{
-		/// <summary>
-		/// InternalCall with the Runtime code type means there is no managed body. The runtime
-		/// forwards each call through the COM vtable.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void QueryBounds([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] IEnvelope Bounds);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void QueryOutline([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] IPolygon Outline);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		bool HitTest([In] double X, [In] double Y, [In] double Tolerance);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Draw([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Activate([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Deactivate();
-	}
-
 	#endregion
 
 	#region IElementCollection
-
-	/// <summary>
-	/// Members are declared in slot order. The attribute order on this line has no effect.
-	/// </summary>
-	[ComImport, InterfaceType((short)1), Guid("CE8F3971-E9BE-11D1-A232-080009B6F22B"), TypeLibType((short)0x100)]
-	public interface IElementCollection
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Add([In, MarshalAs(UnmanagedType.Interface)] IElement Element, [In, Optional] int LinkedFeatureID);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void QueryItem([In] int Index, [MarshalAs(UnmanagedType.Interface)] out IElement Element, [Optional] out int LinkedFeatureID);
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Clear();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void Remove([In, MarshalAs(UnmanagedType.Interface)] IElement Element);
-	}
 
 	#endregion
 
@@ -65,86 +22,13 @@ namespace ESRI.ArcObjects.Core
 
 	#region IElementEditVertices
 
-	[ComImport, InterfaceType((short)1), TypeLibType((short)0x100), Guid("86F32B62-7667-11D2-A2D3-080009B6F22B")]
-	public interface IElementEditVertices
-	{
-		/// <summary>
-		/// The tracker comes back as a COM interface pointer, not as a copy.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		ISelectionTracker GetMoveVerticesSelectionTracker();
-	}
-
 	#endregion
 
 	#region IElementProperties2
 
-	/// <summary>
-	/// Properties take a getter slot and then a setter slot, which is why the DispIds step by two.
-	/// </summary>
-	[ComImport, InterfaceType((short)1), TypeLibType((short)0x100), Guid("7D019A0D-F450-48FE-8A78-A2F0CB8EF3A4")]
-	public interface IElementProperties2
-	{
-		[DispId(0x60010000)]
-		string Name
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[param: In, MarshalAs(UnmanagedType.BStr)]
-			set;
-		}
-
-		[DispId(0x60010002)]
-		string Type
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[param: In, MarshalAs(UnmanagedType.BStr)]
-			set;
-		}
-
-		[DispId(0x60010004)]
-		bool AutoTransform
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[param: In]
-			set;
-		}
-
-		[DispId(0x60010006)]
-		object CustomProperty
-		{
-			// UnmanagedType.Struct on an object marshals it as a VARIANT. Values must therefore be
-			// VARIANT-compatible types.
-			[return: MarshalAs(UnmanagedType.Struct)]
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[param: MarshalAs(UnmanagedType.Struct), In]
-			set;
-		}
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		bool CanRotate();
-	}
-
 	#endregion
 
 	#region IElementEditCallout
-
-	[ComImport, InterfaceType((short)1), TypeLibType((short)0x100), Guid("B6C88D50-E8B6-11D4-8408-0080C79F0371")]
-	public interface IElementEditCallout
-	{
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		ISelectionTracker GetMoveTextSelectionTracker();
-	}
 
 	#endregion
 

@@ -7,86 +7,12 @@ namespace ESRI.ArcObjects.Core
 {
 
 	[ComImport]
-	[Guid("ABAB1C4B-49A8-11D1-9AA6-080009EC734B")]
-	[TypeLibType(256)]
-	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IObjects
-	{
-		/// <summary>
-		/// classFilter is a UID, so counting can be restricted to objects of one class.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		int Count([In][MarshalAs(UnmanagedType.Interface)] UID classFilter);
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Insert([In] int Index, [In][MarshalAs(UnmanagedType.IUnknown)] object pObject, [In][MarshalAs(UnmanagedType.Interface)] UID CLSID);
-
-		/// <summary>
-		/// Remove takes a start Index and a Count of entries, not a single item.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Remove([In] int Index, [In] int Count);
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.IUnknown)]
-		object Get([In] int Index);
-
-		/// <summary>
-		/// Set returns an object as well as taking one, so the caller receives a reference from the
-		/// replaced slot.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		[return: MarshalAs(UnmanagedType.IUnknown)]
-		object Set([In] int Index, [In][MarshalAs(UnmanagedType.IUnknown)] object pObject, [In][MarshalAs(UnmanagedType.Interface)] UID CLSID);
-	}
-
-	[ComImport]
 	[Guid("7461DF2B-6389-11D2-AAAF-00C04FA37849")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IOleDBFDOHelper
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void AttachWorkspace([In][MarshalAs(UnmanagedType.Interface)] IWorkspace pWorkspace);
-	}
-
-	[ComImport]
-	[Guid("F8FB5E03-546F-11D1-86EA-0000F8751720")]
-	[TypeLibType(256)]
-	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[ComConversionLoss]
-	public interface IOleFrame
-	{
-		/// <summary>
-		/// The OLE document is passed as a raw pointer, so the caller keeps it valid for the
-		/// duration of the call.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void CreateOleClientItem(IntPtr oleDocument);
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Open();
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Edit();
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Hide();
-
-		/// <summary>
-		/// The bool reports the outcome of the properties dialog.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		bool EditProperties();
-	}
-
-	[ComImport]
-	[Guid("1A082F15-C06F-11D2-9F22-00C04F6BC8DD")]
-	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType(256)]
-	public interface IOlePictureElement
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void ImportPicture([In][MarshalAs(UnmanagedType.Interface)][ComAliasName("stdole.IPictureDisp")] IPictureDisp pictureDisp);
 	}
 
 	[ComImport]
@@ -117,82 +43,6 @@ namespace ESRI.ArcObjects.Core
 	}
 
 	[ComImport]
-	[Guid("80A807AB-7BB9-11D0-87EC-080009EC732A")]
-	[TypeLibType(256)]
-	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IOperation
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Do();
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Undo();
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Redo();
-	}
-
-	[ComImport]
-	[Guid("303EE675-3087-11D2-94C9-080009EEBECB")]
-	[TypeLibType(256)]
-	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IOperationStack
-	{
-		[DispId(1610678272)]
-		int Count
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-			get;
-		}
-
-		[DispId(1610678273)]
-		IOperation this[[In] int Index]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-			[return: MarshalAs(UnmanagedType.Interface)]
-			get;
-		}
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Reset();
-
-		/// <summary>
-		/// Do takes the operation to run and record on the stack, which Undo and Redo then walk.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Do([In][MarshalAs(UnmanagedType.Interface)] IOperation operation);
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Undo();
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Redo();
-
-		[DispId(1610678278)]
-		IOperation UndoOperation
-		{
-			// TypeLibFunc(64) marks this accessor as hidden in the type library; it stays callable
-			// from .NET.
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-			[TypeLibFunc(64)]
-			[return: MarshalAs(UnmanagedType.Interface)]
-			get;
-		}
-
-		[DispId(1610678279)]
-		IOperation RedoOperation
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-			[TypeLibFunc(64)]
-			[return: MarshalAs(UnmanagedType.Interface)]
-			get;
-		}
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Remove([In] int Index);
-	}
-
-	[ComImport]
 	[Guid("2B8765EC-8808-474C-8FD3-869D08DF20F6")]
 	[TypeLibType(256)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -200,25 +50,6 @@ namespace ESRI.ArcObjects.Core
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void Cleanup();
-	}
-
-	[ComImport]
-	[Guid("9C0520C1-A0D8-11D2-A2FE-080009B6F22B")]
-	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	[TypeLibType(256)]
-	public interface IOverflowGraphicsContainer
-	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void DeleteAllOverflowElements();
-
-		/// <summary>
-		/// The element passed must be one that was added through AddOverflowElement.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void DeleteOverflowElement([In][MarshalAs(UnmanagedType.Interface)] IElement pElement);
-
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void AddOverflowElement([In][MarshalAs(UnmanagedType.Interface)] IElement pElement);
 	}
 
 	[ComImport]

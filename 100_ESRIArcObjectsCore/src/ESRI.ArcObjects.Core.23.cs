@@ -87,74 +87,6 @@ namespace ESRI.ArcObjects.Core {
     }
 
     [TypeLibType((short)0x100)]
-    [Guid("B9F1CFD7-2C2F-11D3-BBAC-000000000000")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface ISqlInvalidCharacterDictionary {
-        /// <summary>
-        /// Each property takes two vtable slots, getter first, so the declaration order of get and
-        /// set matters.
-        /// </summary>
-        [DispId(0x60050200)]
-        string InvalidChars {
-			// Strings cross as BSTR in both directions.
-			[return: MarshalAs(UnmanagedType.BStr)]
-            get;
-			[param: In]
-			[param: MarshalAs(UnmanagedType.BStr)]
-            set;
-        }
-        [DispId(0x60050202)]
-        string InvalidStartingChars {
-			[return: MarshalAs(UnmanagedType.BStr)]
-            get;
-			[param: In]
-			[param: MarshalAs(UnmanagedType.BStr)]
-            set;
-        }
-    }
-
-    [TypeLibType((short)0x100)]
-    [Guid("764F1A3D-3E8B-11D2-AAE0-00C04FA33C20")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface ISqlKeywordDictionary {
-        /// <summary>
-        /// Only a setter is declared, so the name is write-only from managed code.
-        /// </summary>
-        [DispId(0x60050200)]
-        string Name {
-            [param: In]
-            [param: MarshalAs(UnmanagedType.BStr)]
-            set;
-        }
-        /// <summary>
-        /// The count is returned through the ref parameter even though the parameter is marked In.
-        /// </summary>
-        void Count([In] ref int reservedWordCount);
-        void Add([In] [MarshalAs(UnmanagedType.BStr)] string reservedWord);
-        void Remove([In] [MarshalAs(UnmanagedType.BStr)] string reservedWord);
-        void Reset();
-        void Empty();
-        /// <summary>
-        /// A bool return in COM interop marshals as VARIANT_BOOL by default.
-        /// </summary>
-        bool FindKeyword([In] [MarshalAs(UnmanagedType.BStr)] string keyword);
-    }
-
-    [TypeLibType((short)0x100)]
-    [Guid("CF008475-88BC-11D2-AE6A-080009EC732A")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStartupDialog {
-        /// <summary>
-        /// OLE_HANDLE is declared as a 32-bit int here, so window handles must fit in 32 bits when
-        /// passed.
-        /// </summary>
-        void DoModal([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentHWnd);
-    }
-
-    [TypeLibType((short)0x100)]
     [Guid("1C538193-8806-489C-8A79-4B54C8C18B37")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComImport]
@@ -165,44 +97,6 @@ namespace ESRI.ArcObjects.Core {
 			[param: MarshalAs(UnmanagedType.Interface)]
             set;
         }
-    }
-
-    [TypeLibType((short)0x100)]
-    [Guid("19F99C8B-A089-11D0-9CC9-00805F74D243")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComImport]
-    public interface IStreetNetwork : INetwork {
-        /// <summary>
-        /// Property slots come before the two methods below. The DispIds ascend in the same order.
-        /// </summary>
-        [DispId(0x60050200)]
-        esriNetworkStatus status {
-            get;
-        }
-        [DispId(0x60050201)]
-        int JunctionCount {
-            get;
-        }
-        [DispId(0x60050202)]
-        int EdgeCount {
-            get;
-        }
-        [DispId(0x60050203)]
-        int TurnCount {
-            get;
-        }
-        [DispId(0x60050204)]
-        int MaxDegree {
-            get;
-        }
-        [DispId(0x60050205)]
-        int MaxTurn {
-            get;
-        }
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IForwardStar CreateForwardStar([In] bool honorState, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pJunctionWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pFromToEdgeWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight pToFromEdgeWeight, [In] [MarshalAs(UnmanagedType.Interface)] INetWeight turnWeight);
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IEnumNetEID CreateNetBrowser([In] esriElementType ElementType);
     }
 
     [Guid("FCB6BF34-475D-11D2-9932-0000F80372B4")]

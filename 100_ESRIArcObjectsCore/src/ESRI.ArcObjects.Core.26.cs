@@ -4,132 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcObjects.Core
 {
-    /// <summary>
-    /// The Guid is the class identifier used to create the native object, so changing it makes
-    /// construction fail or bind to a different component. With ClassInterfaceType.None no class
-    /// interface is generated, so callers reach members only through the interfaces listed on the
-    /// class.
-    /// </summary>
-    [Guid("ED830EED-C211-11D2-BABE-00C04FA33C20")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
-    [ComImport]
-    public class JunctionFlagDisplayClass : JunctionFlagDisplay, IFlagDisplay, IJunctionFlagDisplay, IFeatureDraw
-    {
-        /// <summary>
-        /// The runtime supplies the InternalCall body and forwards the call to the native object,
-        /// so giving it a managed body breaks the forwarding. symbolInstalled tells the call
-        /// whether Symbol is already set up on Display.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Draw([In] [ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] esriDrawPhase drawPhase, [In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] ISymbol Symbol, [In] bool symbolInstalled, [In] [MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, [In] esriDrawStyle DrawStyle);
-    }
-
-    /// <summary>
-    /// Persistence members come from IPersistStream and copying members come from IClone. Each is
-    /// declared once because no other listed interface repeats the signature.
-    /// </summary>
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("01004145-0D1C-11D2-A26F-080009B6F22B")]
-    [TypeLibType(2)]
-    [ComImport]
-    public class LabelEngineLayerPropertiesClass : LabelEngineLayerProperties, IAnnotateProperties, IAnnotateLayerProperties, ILabelEngineLayerProperties, IAnnotateLayerTransformationProperties, IPersistStream, IClone
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetClassID(out Guid pClassID);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void IsDirty();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Load([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm);
-
-        /// <summary>
-        /// fClearDirty is an integer flag rather than bool; a non-zero value asks the object to
-        /// reset its dirty state after writing.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Save([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-
-        /// <summary>
-        /// Returns a new native object as IClone, so callers cast it back to the interface they
-        /// need.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IClone Clone();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Assign([In] [MarshalAs(UnmanagedType.Interface)] IClone src);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
-    }
-
-    [Guid("4C90DE7B-CB77-11D2-9F34-00C04F6BC6A5")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
-    [ComImport]
-    public class LabelStyleClass : LabelStyle, ILabelStyle, IPersistStream, IPersist, IClone
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetClassID(out Guid pClassID);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void IsDirty();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Load([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Save([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-
-        /// <summary>
-        /// An explicit implementation is reachable only through an IPersist reference. Removing it
-        /// leaves that interface member unimplemented.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPersist.GetClassID(out Guid pClassID);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IClone Clone();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Assign([In] [MarshalAs(UnmanagedType.Interface)] IClone src);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
-    }
-
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("4C90DE79-CB77-11D2-9F34-00C04F6BC6A5")]
-    [TypeLibType(2)]
-    [ComImport]
-    public class LabelStyleGalleryClassClass : LabelStyleGalleryClass, IStyleGalleryClass
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Preview([In] [MarshalAs(UnmanagedType.IUnknown)] object galleryItem, [In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] ref tagRECT rectangle);
-
-        /// <summary>
-        /// galleryItem is passed by ref, so after the call the caller's variable may refer to a
-        /// different object than the one passed in. ok reports the outcome of the edit.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void EditProperties([In] [MarshalAs(UnmanagedType.IUnknown)] ref object galleryItem, [In] [MarshalAs(UnmanagedType.Interface)] IComPropertySheetEvents listener, [In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd, out bool ok);
-    }
 
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(2)]
@@ -233,6 +107,25 @@ namespace ESRI.ArcObjects.Core
         extern void IComPropertyPage.Apply();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
     [ClassInterface(ClassInterfaceType.None)]
@@ -245,21 +138,21 @@ namespace ESRI.ArcObjects.Core
         /// The style is passed as IUnknown, so any COM object is accepted at compile time. The bool
         /// result reports whether the selector took it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool AddStyle([In] [MarshalAs(UnmanagedType.IUnknown)] object Style);
         /// <summary>
         /// Index selects a previously added style. The result comes back as an untyped IUnknown
         /// reference.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         public virtual extern object GetStyle([In] int Index);
         /// <summary>
         /// This call blocks until the dialog closes. parentHWnd is a 32-bit window handle.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool DoModal([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentHWnd);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnApply();
     }
 
@@ -269,20 +162,20 @@ namespace ESRI.ArcObjects.Core
     [ComImport]
     public class LatLonFormatClass : LatLonFormat, INumberFormat, INumericFormat, INumberFormatOperations, ILatLonFormat, ILatLonFormat2, IClone, IPersist, IPersistStream
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ValueToString([In] double Value);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern double StringToValue([In] [MarshalAs(UnmanagedType.BStr)] string str);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern double Increment([In] double Value);
 
         /// <summary>
         /// The value is split into whole degrees and minutes, with seconds as the fractional part.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetDMS([In] double Value, out int degrees, out int minutes, out double seconds);
 
         /// <summary>
@@ -291,9 +184,9 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         extern bool ILatLonFormat2.ShowDirections
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: In]
             set;
         }
@@ -302,60 +195,60 @@ namespace ESRI.ArcObjects.Core
         /// This duplicates the public GetDMS so that the ILatLonFormat2 contract is satisfied as
         /// well as ILatLonFormat.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ILatLonFormat2.GetDMS([In] double Value, out int degrees, out int minutes, out double seconds);
 
         extern bool ILatLonFormat2.ShowZeroMinutes
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: In]
             set;
         }
 
         extern bool ILatLonFormat2.ShowZeroSeconds
         {
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
-            [MethodImpl(MethodImplOptions.InternalCall)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: In]
             set;
         }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IClone Clone();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Assign([In] [MarshalAs(UnmanagedType.Interface)] IClone src);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
 
         /// <summary>
         /// The public GetClassID serves IPersist, and the explicit one below serves IPersistStream.
         /// Both signatures must stay because each interface requires its own entry.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out Guid pClassID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void IPersistStream.GetClassID(out Guid pClassID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void IsDirty();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Load([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Save([In] [MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
     }
 }

@@ -21,185 +21,6 @@ namespace ESRI.ArcObjects.Core
 	}
 
 	/// <summary>
-	/// The Guid must stay equal to the native class id. Every member is InternalCall extern, so the
-	/// runtime routes each call to the COM vtable and none of them has a managed body.
-	/// </summary>
-	[Guid("533D88F5-0A1A-11D2-B27F-0000F878229E")]
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComImport()][TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class LineDecorationClass : LineDecoration, ILineDecoration, IPersistStream, IPersist, IClone
-	{
-		//ILineDecoration
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void AddElement([In][MarshalAs(UnmanagedType.Interface)] ILineDecorationElement lineDecorationElement);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void DeleteElement([In]int Index);
-		/// <summary>
-		/// The element to move is named by reference, not by its current index. Only the target
-		/// position is an index.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void MoveElement([In][MarshalAs(UnmanagedType.Interface)] ILineDecorationElement Element,[In]int toIndex);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void ClearElements();
-		/// <summary>
-		/// The caller creates the polygon, and the call fills it in for the given device context
-		/// and transformation.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void QueryBoundary([In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC,[In][MarshalAs(UnmanagedType.Interface)] ITransformation Transform, [In][MarshalAs(UnmanagedType.Interface)] IGeometry LineGeometry, [In][MarshalAs(UnmanagedType.Interface)] IPolygon Boundary);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Draw([In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC,[In][MarshalAs(UnmanagedType.Interface)] ITransformation Transform, [In][MarshalAs(UnmanagedType.Interface)] IGeometry LineGeometry);
-		//IPersist
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void GetClassID(out Guid pClassID);
-		//IPersistStream
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void IsDirty();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Load([In][MarshalAs(UnmanagedType.Interface)] IStream pstm);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Save([In][MarshalAs(UnmanagedType.Interface)] IStream pstm,[In]int fClearDirty);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-		/// <summary>
-		/// This explicit IPersist entry and the public GetClassID above bind to the same native
-		/// method. Keep both, so that callers through either interface reach it.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		extern void IPersist.GetClassID(out Guid pClassID);
-		//IClone
-		[MethodImpl(MethodImplOptions.InternalCall)][return:MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IClone Clone();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Assign([In][MarshalAs(UnmanagedType.Interface)] IClone src);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool IsEqual([In][MarshalAs(UnmanagedType.Interface)] IClone other);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
-	}
-
-	/// <summary>
-	/// The Guid must match the native line element class. Each interface listed here is answered by
-	/// the native object, and casting to one of them performs a COM QueryInterface.
-	/// </summary>
-	[Guid("8AB7FBE1-D871-11D0-8389-080009B996CC")]
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComImport()][TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class LineElementClass : LineElement, IElement, IElementProperties, IElementProperties2, ILineElement, IGraphicElement, IBoundsProperties, IElementEditVertices, ITransform2D, IPropertySupport, IPersistStream, IClone
-	{
-		//IElement
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void QueryBounds([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] IEnvelope Bounds);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void QueryOutline([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] IPolygon Outline);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool HitTest([In] double X, [In] double Y, [In] double Tolerance);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Draw([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In] [MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Activate([In] [MarshalAs(UnmanagedType.Interface)] IDisplay Display);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Deactivate();
-		/// <summary>
-		/// These are implemented explicitly, so they are reachable only through an
-		/// IElementProperties2 reference. Strings cross as BSTRs.
-		/// </summary>
-		extern string IElementProperties2.Name
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[param: In]
-			[param: MarshalAs(UnmanagedType.BStr)]
-			set;
-		}
-		//IElementProperties2
-		extern string IElementProperties2.Type
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[param: In]
-			[param: MarshalAs(UnmanagedType.BStr)]
-			set;
-		}
-		extern bool IElementProperties2.AutoTransform
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[param: In]
-			set;
-		}
-		/// <summary>
-		/// The value is marshalled as a VARIANT, so only types that a VARIANT can carry survive the
-		/// round trip.
-		/// </summary>
-		extern object IElementProperties2.CustomProperty
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[return: MarshalAs(UnmanagedType.Struct)]
-			get;
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[param: In]
-			[param: MarshalAs(UnmanagedType.Struct)]
-			set;
-		}
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool CanRotate();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern ISelectionTracker GetMoveVerticesSelectionTracker();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Move(double dx, double dy);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void MoveVector([MarshalAs(UnmanagedType.Interface)] ILine v);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Scale([MarshalAs(UnmanagedType.Interface)] IPoint Origin, double sx, double sy);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Rotate([MarshalAs(UnmanagedType.Interface)] IPoint Origin, double RotationAngle);
-		//ITransform2D
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Transform([ComAliasName("ESRI.ArcObjects.Core.esriTransformDirection")] esriTransformDirection Direction,[MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
-		//IPropertySupport
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool Applies([In][MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool CanApply([In][MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-		/// <summary>
-		/// The object passed in and the object returned both cross as raw IUnknown pointers, with
-		/// no interface query on the managed side.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return:MarshalAs(UnmanagedType.IUnknown)]
-		public virtual extern object Apply([In][MarshalAs(UnmanagedType.IUnknown)] object NewObject);
-		//IPersist
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void GetClassID(out Guid pClassID);
-		//IPersistStream
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void IsDirty();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Load([In][MarshalAs(UnmanagedType.Interface)] IStream pstm);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Save([In][MarshalAs(UnmanagedType.Interface)] IStream pstm,[In]int fClearDirty);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-		//IClone
-		[MethodImpl(MethodImplOptions.InternalCall)][return:MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IClone Clone();
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Assign([In][MarshalAs(UnmanagedType.Interface)] IClone src);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool IsEqual([In][MarshalAs(UnmanagedType.Interface)] IClone other);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
-	}
-
-	/// <summary>
 	/// The page exposes three property page contracts. IPropertyPage and IComPropertyPage both
 	/// define Activate, Deactivate, Apply and Show, so the overlapping members are split between
 	/// public and explicit forms below.
@@ -308,5 +129,24 @@ namespace ESRI.ArcObjects.Core
 		extern void IComPropertyPage2.Cancel();
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool QueryCancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

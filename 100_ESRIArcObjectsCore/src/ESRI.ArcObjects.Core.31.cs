@@ -7,76 +7,6 @@ using System.Runtime.InteropServices;
 namespace ESRI.ArcObjects.Core
 {
     #region Class MarkerFillSymbolClass
-    /// <summary>
-    /// The Guid is the native class ID, so `new MarkerFillSymbolClass()` creates the native fill
-    /// symbol through COM. Changing it would bind the wrapper to a different native class, or to
-    /// none.
-    /// </summary>
-    [Guid("7914E608-C892-11D0-8BB6-080009EE4E41")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [ComImport]
-    public class MarkerFillSymbolClass : ESRI.ArcObjects.Core.MarkerFillSymbol, IMarkerFillSymbol, IMapLevel, ISymbol, IPropertySupport, IFillProperties, IPersistStream, IPersist, IClone, IDisplayName
-    {
-        /// <summary>
-        /// hDC is a 32-bit OLE_HANDLE passed as int. Transformation is handed to the native symbol
-        /// for the drawing that follows.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void SetupDC([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void ResetDC();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Draw([In, MarshalAs(UnmanagedType.Interface)] IGeometry Geometry);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void QueryBoundary([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation displayTransform, [In, MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, [In, MarshalAs(UnmanagedType.Interface)] IPolygon Boundary);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool Applies([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool CanApply([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-        [return: MarshalAs(UnmanagedType.IUnknown)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual object Apply([In, MarshalAs(UnmanagedType.IUnknown)] object NewObject);
-        /// <summary>
-        /// This public GetClassID serves IPersistStream. The explicit IPersist.GetClassID further
-        /// down covers the same-named member on the second interface, so both interfaces map to the
-        /// native method.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void GetClassID(out Guid pClassID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void IsDirty();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Load([In, MarshalAs(UnmanagedType.Interface)] IStream pstm);
-        /// <summary>
-        /// fClearDirty is an int flag rather than a bool, matching the native signature. Nonzero
-        /// and zero must be passed as the native side expects.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Save([In, MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-        /// <summary>
-        /// This is an explicit implementation because IPersistStream already claims the public
-        /// GetClassID with an identical signature. C# allows only one public member per signature.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPersist.GetClassID(out Guid pClassID);
-        /// <summary>
-        /// Clone returns a new native object behind IClone. Assign copies src into this one.
-        /// IsEqual and IsIdentical compare against another IClone.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public extern virtual IClone Clone();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Assign([In, MarshalAs(UnmanagedType.Interface)] IClone src);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
-
-    }
 
     #endregion
 
@@ -191,74 +121,30 @@ namespace ESRI.ArcObjects.Core
         extern void IComPropertyPage.Apply();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
     #endregion
 
     #region Class MarkerLineSymbolClass
-    /// <summary>
-    /// The class ID of the native marker line symbol. Its member layout matches
-    /// MarkerFillSymbolClass, but it adds ICartographicLineSymbol and ILineProperties in place of
-    /// IFillProperties.
-    /// </summary>
-    [Guid("7914E5FD-C892-11D0-8BB6-080009EE4E41")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [ComImport]
-    public class MarkerLineSymbolClass : ESRI.ArcObjects.Core.MarkerLineSymbol, IMarkerLineSymbol, ICartographicLineSymbol, IMapLevel, ISymbol, ILineProperties, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName
-    {
-        /// <summary>
-        /// SetupDC binds the symbol to a device context and transformation. Draw then renders onto
-        /// that context, and ResetDC releases the binding.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void SetupDC([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void ResetDC();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Draw([In, MarshalAs(UnmanagedType.Interface)] IGeometry Geometry);
-        /// <summary>
-        /// QueryBoundary writes the drawn outline of Geometry into the caller-supplied Boundary
-        /// polygon rather than returning a new one. Boundary must therefore be an existing object.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void QueryBoundary([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation displayTransform, [In, MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, [In, MarshalAs(UnmanagedType.Interface)] IPolygon Boundary);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool Applies([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool CanApply([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-        /// <summary>
-        /// Apply returns an IUnknown as object. Callers cast it to the interface they need.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.IUnknown)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual object Apply([In, MarshalAs(UnmanagedType.IUnknown)] object NewObject);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void GetClassID(out Guid pClassID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void IsDirty();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Load([In, MarshalAs(UnmanagedType.Interface)] IStream pstm);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Save([In, MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-        /// <summary>
-        /// This is explicit for the same reason as in MarkerFillSymbolClass: IPersistStream's
-        /// GetClassID already holds the public signature.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPersist.GetClassID(out Guid pClassID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public extern virtual IClone Clone();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void Assign([In, MarshalAs(UnmanagedType.Interface)] IClone src);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
-    }
 
     #endregion
 

@@ -6,7 +6,7 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("ESRI.ArcObjects.Core.IMetadataEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("055B2B99-F2C9-11d2-9FC1-00C04F8ED211")]
-    public partial class MetadataExtensionClass : ESRI.ArcObjects.Core.MetadataExtension, ESRI.ArcObjects.Core.IExtension, ESRI.ArcObjects.Core.IMetadataEvents_Event, ESRI.ArcObjects.Core.IMetadataHelper, ESRI.ArcObjects.Core.IPersistStream, ESRI.ArcObjects.Core.IConnectionPointContainer
+    public partial class MetadataExtensionClass : ESRI.ArcObjects.Core.MetadataExtension, ESRI.ArcGIS.esriSystem.IExtension, ESRI.ArcObjects.Core.IMetadataEvents_Event, ESRI.ArcGIS.CatalogUI.IMetadataHelper, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Display.IConnectionPointContainer
     {
         
         /// <summary>
@@ -31,7 +31,7 @@ namespace ESRI.ArcObjects.Core
         /// native side as a null pointer, and how that is handled is decided there.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Refresh([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGxObject ipObject);
+        public virtual extern void Refresh([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Catalog.IGxObject ipObject);
         
         /// <summary>
         /// This has the same signature as IPersistStream.GetClassID. One public member therefore
@@ -52,14 +52,14 @@ namespace ESRI.ArcObjects.Core
         /// position. Data written by Save must be read back by Load in the same order.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm);
+        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm);
         
         /// <summary>
         /// fClearDirty is an int standing for a COM BOOL. Any nonzero value counts as true, not
         /// only 1.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.InAttribute()] int fClearDirty);
+        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [System.Runtime.InteropServices.InAttribute()] int fClearDirty);
         
         /// <summary>
         /// The size is returned in the _ULARGE_INTEGER struct, an unsigned 64-bit value.
@@ -73,14 +73,16 @@ namespace ESRI.ArcObjects.Core
         /// managed handler attaches to an IMetadataEvents_Event event.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IEnumConnectionPoints ppEnum);
+        public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
         
         /// <summary>
         /// riid is passed by ref because the COM signature takes a pointer to the interface id. An
         /// id that matches no connection point fails in native code and throws.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.InAttribute()] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IConnectionPoint ppCP);
+        public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.InAttribute()] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.esriSystem.IExtension.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     }
     
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("ESRI.ArcObjects.Core.ISearchEngineEvents\0\0")]
@@ -88,7 +90,7 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public partial class MetadataServiceEngineClass : ESRI.ArcObjects.Core.MetadataServiceEngine, ESRI.ArcObjects.Core.IConnectionPointContainer, ESRI.ArcObjects.Core.ISearchEngineEvents_Event, ESRI.ArcObjects.Core.ISearchEngine, ESRI.ArcObjects.Core.ISearchEngineProperties
+    public partial class MetadataServiceEngineClass : ESRI.ArcObjects.Core.MetadataServiceEngine, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcObjects.Core.ISearchEngineEvents_Event, ESRI.ArcObjects.Core.ISearchEngine, ESRI.ArcObjects.Core.ISearchEngineProperties
     {
         
         /// <summary>
@@ -96,10 +98,10 @@ namespace ESRI.ArcObjects.Core
         /// class. Subscribing to ISearchEngineEvents_Event goes through them.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IEnumConnectionPoints ppEnum);
+        public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.InAttribute()] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IConnectionPoint ppCP);
+        public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.InAttribute()] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
         
         /// <summary>
         /// The name says the search runs asynchronously, so results and completion would arrive
@@ -128,190 +130,12 @@ namespace ESRI.ArcObjects.Core
         /// settings are read from, or written into, the set the caller supplies.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertySet pPropertySet);
+        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet pPropertySet);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertySet pPropertySet);
+        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet pPropertySet);
     }
     
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.GuidAttribute("C10124EE-3648-445E-A16B-9D2755FBD690")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public partial class MetadataSynchronizerClass : ESRI.ArcObjects.Core.MetadataSynchronizer, ESRI.ArcObjects.Core.IMetadataSynchronizer, ESRI.ArcObjects.Core.IMetadataSynchronizerManager
-    {
-        
-        /// <summary>
-        /// The value is sent as a VARIANT and itemDesc as a BSTR. A null string reaches native code
-        /// as a null BSTR.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Update([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IXmlPropertySet pPropertySet, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string itemDesc, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
-        
-        /// <summary>
-        /// This returns an interface pointer, or null if native code returns none. Index is a plain
-        /// int, and the valid range is checked only on the native side.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IMetadataSynchronizer GetSynchronizer([System.Runtime.InteropServices.InAttribute()] int Index);
-        
-        /// <summary>
-        /// This uses the same Index space as GetSynchronizer and GetEnabled. Enabled is a bool
-        /// converted to the COM boolean form by the default marshalling.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetEnabled([System.Runtime.InteropServices.InAttribute()] int Index, [System.Runtime.InteropServices.InAttribute()] bool Enabled);
-        
-        /// <summary>
-        /// This reads back the flag set by SetEnabled for the same Index.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool GetEnabled([System.Runtime.InteropServices.InAttribute()] int Index);
-    }
-    
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.GuidAttribute("35F4D526-895D-4F85-B97F-1A3B84C629AD")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public partial class MgrsGridClass : ESRI.ArcObjects.Core.MgrsGrid, ESRI.ArcObjects.Core.IMapGrid, ESRI.ArcObjects.Core.IMgrsGrid, ESRI.ArcObjects.Core.IGridLadderLabels, ESRI.ArcObjects.Core.IPersistStream, ESRI.ArcObjects.Core.IPersist, ESRI.ArcObjects.Core.IClone, ESRI.ArcObjects.Core.IGraphicsComposite
-    {
-        
-        /// <summary>
-        /// This Query/Set pair and the two pairs below each take the four sides in the order left,
-        /// top, right, bottom. Swapping arguments silently changes the wrong side.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryLabelVisibility(out bool leftVis, out bool topVis, out bool rightVis, out bool bottomVis);
-        
-        /// <summary>
-        /// Every call sets all four sides. To change one side, query the current values first and
-        /// pass the others back unchanged.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetLabelVisibility([System.Runtime.InteropServices.InAttribute()] bool leftVis, [System.Runtime.InteropServices.InAttribute()] bool topVis, [System.Runtime.InteropServices.InAttribute()] bool rightVis, [System.Runtime.InteropServices.InAttribute()] bool bottomVis);
-        
-        /// <summary>
-        /// The tick pair follows the same left, top, right, bottom order as the label pair.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QueryTickVisibility(out bool leftVis, out bool topVis, out bool rightVis, out bool bottomVis);
-        
-        /// <summary>
-        /// Every call replaces the visibility on all four sides.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetTickVisibility([System.Runtime.InteropServices.InAttribute()] bool leftVis, [System.Runtime.InteropServices.InAttribute()] bool topVis, [System.Runtime.InteropServices.InAttribute()] bool rightVis, [System.Runtime.InteropServices.InAttribute()] bool bottomVis);
-        
-        /// <summary>
-        /// The sub-tick pair follows the same side order as the label and tick pairs.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void QuerySubTickVisibility(out bool leftVis, out bool topVis, out bool rightVis, out bool bottomVis);
-        
-        /// <summary>
-        /// Every call replaces the visibility on all four sides.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetSubTickVisibility([System.Runtime.InteropServices.InAttribute()] bool leftVis, [System.Runtime.InteropServices.InAttribute()] bool topVis, [System.Runtime.InteropServices.InAttribute()] bool rightVis, [System.Runtime.InteropServices.InAttribute()] bool bottomVis);
-        
-        /// <summary>
-        /// Defaults are derived from the map frame passed in, so a grid should get the frame it
-        /// will be drawn in.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetDefaults([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame);
-        
-        /// <summary>
-        /// The generated graphics are placed into the container passed in. The caller owns that
-        /// container.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GenerateGraphics([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGraphicsContainer GraphicsContainer);
-        
-        /// <summary>
-        /// hDC is an OLE_HANDLE carried as an int, and PixelBounds is passed by ref because COM
-        /// takes a pointer to the RECT. dpi and the bounds describe the output device, so they
-        /// should match the device that Draw later renders to.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void PrepareForOutput([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.InAttribute()] int dpi, [System.Runtime.InteropServices.InAttribute()] ref tagRECT PixelBounds, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame);
-        
-        /// <summary>
-        /// This draws against the given display and frame. It is meant to follow PrepareForOutput
-        /// for the same frame.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Draw([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame);
-        
-        /// <summary>
-        /// This public member satisfies IPersistStream.GetClassID. IPersist gets its own explicit
-        /// member below because both interfaces declare the same signature.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetClassID(out System.Guid pClassID);
-        
-        /// <summary>
-        /// As with the extension, the dirty result exists only in the HRESULT, and success codes do
-        /// not throw.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void IsDirty();
-        
-        /// <summary>
-        /// This reads state in the format that Save writes.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Load([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm);
-        
-        /// <summary>
-        /// fClearDirty is a COM BOOL, so any nonzero value counts as true.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Save([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.InAttribute()] int fClearDirty);
-        
-        /// <summary>
-        /// The maximum size is returned as an unsigned 64-bit struct.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-        
-        /// <summary>
-        /// This explicit implementation is reached only through an IPersist reference. It routes to
-        /// the same native object as the public GetClassID.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IPersist.GetClassID(out System.Guid pClassID);
-
-        /// <summary>
-        /// This returns a new native object as IClone. Cast it to IMgrsGrid or IMapGrid to use it
-        /// as a grid.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IClone Clone();
-        
-        /// <summary>
-        /// src is copied into this object. It must be a type the native side accepts, otherwise the
-        /// call fails and throws.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Assign([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IClone src);
-        
-        /// <summary>
-        /// IsEqual and IsIdentical are separate native calls, with the distinction decided by
-        /// native code. Neither one is managed reference equality.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEqual([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IClone other);
-        
-        /// <summary>
-        /// This is a separate native comparison from IsEqual above.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool IsIdentical([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IClone other);
-    }
-
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("205733E3-0C63-4DC9-A3C5-A44397FA881F")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -325,14 +149,14 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcObjects.Core.IMapGrid Create([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame MapFrame);
+        public virtual extern ESRI.ArcGIS.Carto.IMapGrid Create([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame MapFrame);
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("B6021439-7B2E-4CDF-906A-DD0AF5E6C6D8")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public partial class MgrsGridPropertyPageClass : ESRI.ArcObjects.Core.MgrsGridPropertyPage, ESRI.ArcObjects.Core.IPropertyPage, ESRI.ArcObjects.Core.IPropertyPageContext, ESRI.ArcObjects.Core.IComPropertyPage2, ESRI.ArcObjects.Core.IComPropertyPage
+    public partial class MgrsGridPropertyPageClass : ESRI.ArcObjects.Core.MgrsGridPropertyPage, ESRI.ArcGIS.Framework.IPropertyPage, ESRI.ArcGIS.Framework.IPropertyPageContext, ESRI.ArcGIS.Framework.IComPropertyPage2, ESRI.ArcGIS.Framework.IComPropertyPage
     {
         
         /// <summary>
@@ -342,7 +166,7 @@ namespace ESRI.ArcObjects.Core
         /// so which one runs depends on the interface type the caller holds.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetPageSite([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPropertyPageSite pPageSite);
+        public virtual extern void SetPageSite([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Framework.IPropertyPageSite pPageSite);
         
         /// <summary>
         /// hWndParent is a wireHWND passed as a _RemotableHandle by ref, and bModal is a COM BOOL
@@ -441,20 +265,20 @@ namespace ESRI.ArcObjects.Core
         /// IPropertyPage Deactivate.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage2.Deactivate();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage2.Deactivate();
         
         /// <summary>
         /// This overload takes an ISet of the objects being edited and returns whether the page can
         /// handle them.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool Applies([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+        public virtual extern bool Applies([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
         
         /// <summary>
         /// This sets the ISet of objects that the page will edit.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetObjects([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+        public virtual extern void SetObjects([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Show();
@@ -467,14 +291,14 @@ namespace ESRI.ArcObjects.Core
         /// IPropertyPage.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage2.Apply();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage2.Apply();
         
         /// <summary>
         /// This is reached only through IComPropertyPage2. The public Cancel serves
         /// IComPropertyPageContext.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage2.Cancel();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage2.Cancel();
         
         /// <summary>
         /// When this returns false, the native page is asking for the cancel to be refused.
@@ -488,27 +312,46 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")]
-        extern int ESRI.ArcObjects.Core.IComPropertyPage.Activate();
+        extern int ESRI.ArcGIS.Framework.IComPropertyPage.Activate();
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage.Deactivate();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage.Deactivate();
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern bool ESRI.ArcObjects.Core.IComPropertyPage.Applies([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+        extern bool ESRI.ArcGIS.Framework.IComPropertyPage.Applies([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage.SetObjects([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISet Objects);
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage.SetObjects([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ISet Objects);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage.Show();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage.Show();
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage.Hide();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage.Hide();
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage.Apply();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage.Apply();
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IComPropertyPage.Cancel();
+        extern void ESRI.ArcGIS.Framework.IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[System.Runtime.InteropServices.In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [System.Runtime.InteropServices.DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface), System.Runtime.InteropServices.In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [System.Runtime.InteropServices.DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [System.Runtime.InteropServices.DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([System.Runtime.InteropServices.In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -247,167 +247,17 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([global::System.Runtime.InteropServices.In()] ref System.Guid riid);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresFF([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref double inMeasures, ref double outMeasures);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresFI([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref double inMeasures, ref int outMeasures);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresIF([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref int inMeasures, ref double outMeasures);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geometry.ITransformation.TransformMeasuresII([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] global::ESRI.ArcGIS.Geometry.esriTransformDirection Direction, int cMeasures, ref int inMeasures, ref int outMeasures);
     }
     
-    /// <summary>
-    /// This class holds monitor white, red, green and blue points. Each point is set and read as an
-    /// X, Y pair of doubles.
-    /// </summary>
-    [global::System.Runtime.InteropServices.GuidAttribute("9DB25FE0-3C75-11D2-AAF6-00C04FA334B3")]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public class MonitorSettingsClass : MonitorSettings, IMonitorSettings
-    {
-        
-        /// <summary>
-        /// X and Y are marked [In], so their values are copied into the native object.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetWhitePoint([global::System.Runtime.InteropServices.In()] double X, [global::System.Runtime.InteropServices.In()] double Y);
-        
-        /// <summary>
-        /// The out parameters always overwrite the caller's variables, even if they were never set
-        /// before.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetWhitePoint(out double X, out double Y);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetRedPoint([global::System.Runtime.InteropServices.In()] double X, [global::System.Runtime.InteropServices.In()] double Y);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetRedPoint(out double X, out double Y);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetGreenPoint([global::System.Runtime.InteropServices.In()] double X, [global::System.Runtime.InteropServices.In()] double Y);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetGreenPoint(out double X, out double Y);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetBluePoint([global::System.Runtime.InteropServices.In()] double X, [global::System.Runtime.InteropServices.In()] double Y);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetBluePoint(out double X, out double Y);
-    }
-    
-    /// <summary>
-    /// The class attributes list IMouseCursor before MouseCursor, unlike the other classes here.
-    /// Interface order affects only the declaration, not the calls.
-    /// </summary>
-    [global::System.Runtime.InteropServices.GuidAttribute("DCAB4344-69D0-492A-9468-9A89A8E9B571")]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public class MouseCursorClass : IMouseCursor, MouseCursor
-    {
-        
-        /// <summary>
-        /// cursorID is an object marshaled as UnmanagedType.Struct, which sends it to native code
-        /// as a VARIANT. Any value the COM VARIANT conversion accepts can therefore be passed.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetCursor([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object cursorID);
-    }
-    
-    [global::System.Runtime.InteropServices.GuidAttribute("A8BECDF3-90DD-4452-8DF9-37D8577C8C94")]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public class MoveCurvedTextFeedbackClass : MoveCurvedTextFeedback, IMoveCurvedTextFeedback
-    {
-        
-        /// <summary>
-        /// hDC is an OLE_HANDLE carried in a 32-bit int. A device-context handle that does not fit
-        /// in 32 bits cannot be passed here.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Refresh([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void MoveTo([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Point);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void FollowShape([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IGeometry featureGeometry, [global::System.Runtime.InteropServices.In()] double ReferenceScale);
-        
-        /// <summary>
-        /// Start takes the starting point, reference scale, cursor point, offset, constraint and
-        /// flipped flag in this order. These set up the drag before later MoveTo and Stop calls.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Start([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint FromPoint, [global::System.Runtime.InteropServices.In()] double ReferenceScale, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint cursorPoint, [global::System.Runtime.InteropServices.In()] double Offset, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.esriMoveTextConstraints")] esriMoveTextConstraints Constraint, [global::System.Runtime.InteropServices.In()] bool flipped);
-        
-        /// <summary>
-        /// Stop returns the resulting geometry as an IGeometry interface.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IGeometry Stop();
-    }
-    
-    [global::System.Runtime.InteropServices.GuidAttribute("9BF56F83-4F36-11D1-B6CD-080009B996CC")]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public class MoveEnvelopeFeedbackClass : MoveEnvelopeFeedback, IMoveEnvelopeFeedback
-    {
-        
-        /// <summary>
-        /// hDC is passed as a 32-bit OLE_HANDLE, as in the other feedback classes.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Refresh([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void MoveTo([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Point);
-        
-        /// <summary>
-        /// Start receives the envelope to move and the point it is moved from.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Start([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IEnvelope Envelope, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Point);
-        
-        /// <summary>
-        /// Stop returns the moved envelope as an IEnvelope interface.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern IEnvelope Stop();
-    }
-    
-    [global::System.Runtime.InteropServices.GuidAttribute("521B9DF4-0166-11D2-A254-080009B6F22B")]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public class MoveGeometryFeedbackClass : MoveGeometryFeedback, IMoveGeometryFeedback
-    {
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Refresh([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
-        
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void MoveTo([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Point);
-        
-        /// <summary>
-        /// Start takes only an anchor point. The geometries to drag are supplied separately through
-        /// AddGeometry.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Start([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Anchor);
-        
-        /// <summary>
-        /// Each call adds one geometry to the set that MoveTo drags.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void AddGeometry([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IGeometry Geometry);
-        
-        /// <summary>
-        /// ClearGeometry empties the set built up by AddGeometry.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void ClearGeometry();
-    }
 }
 
 #pragma warning restore 1591

@@ -253,6 +253,10 @@ namespace ESRI.ArcObjects.Core
       [In, MarshalAs(UnmanagedType.Interface)] IEnvelope Envelope);
 
       #endregion
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern double global::ESRI.ArcGIS.Display.ITextSymbol.Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)]
+        extern object global::ESRI.ArcGIS.esriSystem.IPropertySupport.get_Current([In] [MarshalAs(UnmanagedType.IUnknown)] object pUnk);
    }
 
    /// <summary>
@@ -268,41 +272,11 @@ namespace ESRI.ArcObjects.Core
       /// TextSymbol is passed by ref in and out, so the dialog can hand back a different symbol
       /// object; hWnd is the parent window handle as an int.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern bool EditTextSymbol([In, Out, MarshalAs(UnmanagedType.Interface)] 
       ref ITextSymbol TextSymbol, [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd);
    }
   
-   /// <summary>
-   /// Wrapper for the style gallery class that previews and edits text symbol gallery items.
-   /// </summary>
-   [ComImport()]
-   [Guid("C2EAB0A4-9C06-11D1-A1C6-080009B6F22B")]
-   [ClassInterface(ClassInterfaceType.None)]
-   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-   public class TextSymbolStyleGalleryClassClass : TextSymbolStyleGalleryClass, 
-      IStyleGalleryClass
-   {
-       /// <summary>
-       /// rectangle is passed by ref only to match the native signature; it is marked In and is
-       /// read, not written.
-       /// </summary>
-       [MethodImpl(MethodImplOptions.InternalCall)]
-       public virtual extern void Preview([In, 
-      MarshalAs(UnmanagedType.IUnknown)] object galleryItem, [In, 
-      ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] 
-      ref tagRECT rectangle);
-       /// <summary>
-       /// galleryItem is by ref so the edited item can be replaced; ok reports whether the edit was
-       /// accepted.
-       /// </summary>
-       [MethodImpl(MethodImplOptions.InternalCall)]
-       public virtual extern void EditProperties([In, 
-      MarshalAs(UnmanagedType.IUnknown)] ref object galleryItem, [In, 
-      MarshalAs(UnmanagedType.Interface)] IComPropertySheetEvents listener, [In, 
-      ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd, out bool ok);
-   }
- 
    /// <summary>
    /// Wrapper for the native TIFF exporter.
    /// </summary>
@@ -319,29 +293,29 @@ namespace ESRI.ArcObjects.Core
       /// FinishExporting must follow to complete the file.
       /// </summary>
       [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern int StartExporting();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void FinishExporting();
 
       extern string IExporter2.Name
       {
          [return: MarshalAs(UnmanagedType.BStr)]
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
       }
 
       extern string IExporter2.Filter
       {
          [return: MarshalAs(UnmanagedType.BStr)]
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
       }
 
       extern string IExporter2.FileExtension
       {
          [return: MarshalAs(UnmanagedType.BStr)]
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
       }
 
@@ -352,9 +326,9 @@ namespace ESRI.ArcObjects.Core
       extern IEnvelope IExporter2.PixelBounds
       {
          [return: MarshalAs(UnmanagedType.Interface)]
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          [param: In, MarshalAs(UnmanagedType.Interface)]
          set;
       }
@@ -362,9 +336,9 @@ namespace ESRI.ArcObjects.Core
       extern string IExporter2.ExportFileName
       {
          [return: MarshalAs(UnmanagedType.BStr)]
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          [param: In, MarshalAs(UnmanagedType.BStr)]
          set;
       }
@@ -374,18 +348,18 @@ namespace ESRI.ArcObjects.Core
       /// </summary>
       extern short IExporter2.Resolution
       {
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          [param: In]
          set;
       }
 
       extern bool IExporter2.ClipToGraphicExtent
       {
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          get;
-         [MethodImpl(MethodImplOptions.InternalCall)]
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
          [param: In]
          set;
       }
@@ -395,16 +369,16 @@ namespace ESRI.ArcObjects.Core
       /// each interface needs its own slot.
       /// </summary>
       [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern int IExporter2.StartExporting();
 
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IExporter2.FinishExporting();
 
       /// <summary>
       /// Cleanup comes from IOutputCleanup.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Cleanup();
    }
 
@@ -419,7 +393,7 @@ namespace ESRI.ArcObjects.Core
    public class TiffExporterPropertyPageClass : TiffExporterPropertyPage, IPropertyPage, 
       IComPropertyPage, IComPropertyPage2, IPropertyPageContext
    {
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void SetPageSite([In, 
       MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
       /// <summary>
@@ -427,109 +401,128 @@ namespace ESRI.ArcObjects.Core
       /// Activate further down belongs to IComPropertyPage and returns the page window handle
       /// instead.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Activate([In, 
       ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, 
       [In] ref tagRECT pRect, [In] int bModal);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Deactivate();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
       /// <summary>
       /// ppUnk is by ref to reach the first element of a native array holding cObjects pointers.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void SetObjects([In] uint cObjects, 
       [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Show([In] uint nCmdShow);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Move([In] ref tagRECT pRect);
       /// <summary>
       /// Declared void like IsDirty above; a clean page is not returned as a value.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void IsPageDirty();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Apply();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Help([In, MarshalAs(UnmanagedType.LPWStr)] 
       string pszHelpDir);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
       [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern int Activate();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage.Deactivate();
       /// <summary>
       /// The ISet overloads serve IComPropertyPage; the object overload further down takes a
       /// VARIANT array and serves IPropertyPageContext.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern bool Applies([In, 
       MarshalAs(UnmanagedType.Interface)] ISet Objects);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void SetObjects([In, 
       MarshalAs(UnmanagedType.Interface)] ISet Objects);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Show();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Hide();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage.Apply();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void Cancel();
       /// <summary>
       /// IComPropertyPage2 repeats the IComPropertyPage members and needs separate explicit slots
       /// even though they share the native behavior.
       /// </summary>
       [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern int IComPropertyPage2.Activate();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage2.Deactivate();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern bool IComPropertyPage2.Applies([In, 
       MarshalAs(UnmanagedType.Interface)] ISet Objects);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage2.SetObjects([In, 
       MarshalAs(UnmanagedType.Interface)] ISet Objects);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage2.Show();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage2.Hide();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage2.Apply();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IComPropertyPage2.Cancel();
       /// <summary>
       /// QueryCancel lets the page refuse a cancel; Cancel should only run after it returns true.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern bool QueryCancel();
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern bool Applies([In, 
       MarshalAs(UnmanagedType.Struct)] object unkArray);
       /// <summary>
       /// kind and the return value cross as VARIANTs, so any COM-compatible type may be passed.
       /// </summary>
       [return: MarshalAs(UnmanagedType.Struct)]
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern object CreateCompatibleObject([In, 
       MarshalAs(UnmanagedType.Struct)] object kind);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern void QueryObject([In, 
       MarshalAs(UnmanagedType.Struct)] object theObject);
       [return: MarshalAs(UnmanagedType.BStr)]
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern string GetHelpFile([In] int controlID);
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       public virtual extern int GetHelpId([In] int controlID);
       /// <summary>
       /// Explicit so it does not clash with the public Cancel from IComPropertyPage.
       /// </summary>
-      [MethodImpl(MethodImplOptions.InternalCall)]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
       extern void IPropertyPageContext.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
    }
 }

@@ -130,142 +130,25 @@ namespace ESRI.ArcObjects.Core
         extern void IComPropertyPage.Apply();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IComPropertyPage.Cancel();
-    }
-
-    /// <summary>
-    /// Both IPersistStream and IPersist declare GetClassID. The public method serves the first, and
-    /// the explicit one further down serves IPersist.
-    /// </summary>
-    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("7914E600-C892-11D0-8BB6-080009EE4E41"), ComImport]
-    public class CharacterMarkerSymbolClass : CharacterMarkerSymbol, ICharacterMarkerSymbol, IMapLevel, ISymbol, ICartographicMarkerSymbol, ISymbolRotation, IMarkerMask, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName
-    {
-        /// <summary>
-        /// The hDC is passed as a 32-bit OLE_HANDLE.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void SetupDC([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation Transformation);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ResetDC();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Draw([In, MarshalAs(UnmanagedType.Interface)] IGeometry Geometry);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryBoundary([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation displayTransform, [MarshalAs(UnmanagedType.Interface), In] IGeometry Geometry, [MarshalAs(UnmanagedType.Interface), In] IPolygon Boundary);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryMarkerMask([In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ITransformation Transform, [MarshalAs(UnmanagedType.Interface), In] IGeometry Geometry, [MarshalAs(UnmanagedType.Interface), In] IPolygon Boundary);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Applies([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CanApply([In, MarshalAs(UnmanagedType.IUnknown)] object pUnk);
-        [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IUnknown)]
-        public virtual extern object Apply([In, MarshalAs(UnmanagedType.IUnknown)] object NewObject);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetClassID(out Guid pClassID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void IsDirty();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Load([In, MarshalAs(UnmanagedType.Interface)] IStream pstm);
-        /// <summary>
-        /// fClearDirty is a COM BOOL int, where a nonzero value asks the object to reset its dirty
-        /// state after saving.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Save([In, MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
-        /// <summary>
-        /// The size comes back in a _ULARGE_INTEGER struct, which is an unsigned 64-bit value.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-        /// <summary>
-        /// This explicit implementation is required because IPersistStream already occupies the
-        /// public GetClassID name.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPersist.GetClassID(out Guid pClassID);
-
-        /// <summary>
-        /// The clone comes back typed as IClone, so it has to be cast back to the symbol interface
-        /// before use.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IClone Clone();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Assign([In, MarshalAs(UnmanagedType.Interface)] IClone src);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool IsIdentical([MarshalAs(UnmanagedType.Interface), In] IClone other);
-    }
-
-    /// <summary>
-    /// This renderer implements IBasicOverposterEvents, so the labeling engine can call back into
-    /// it through Label.
-    /// </summary>
-    [ClassInterface(ClassInterfaceType.None), Guid("4F17939A-C490-11D3-9F7A-00C04F6BC709"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
-    public class ChartRendererClass : ChartRenderer, IChartRenderer, IRendererFields, IDataExclusion, IDataNormalization, IFeatureRenderer, IIdentify, ILegendInfo, IPersistStream, IPersist, IPieChartRenderer, IBarrierProperties2, IBasicOverposterEvents
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void CreateLegend();
-        /// <summary>
-        /// get_/set_ with SpecialName form an indexed FieldAlias property, where Index selects a
-        /// field in the order fields were added.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName][return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_FieldAlias([In] int Index);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_FieldAlias([In] int Index, [In, MarshalAs(UnmanagedType.BStr)] string Name);
-        /// <summary>
-        /// Alias is marked Optional, so callers may omit it and the interop layer supplies the
-        /// missing-argument value.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void AddField([MarshalAs(UnmanagedType.BStr), In] string Name, [MarshalAs(UnmanagedType.BStr), In, Optional] string Alias);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DeleteField([MarshalAs(UnmanagedType.BStr), In] string Name);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ClearFields();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CanRender([In, MarshalAs(UnmanagedType.Interface)] IFeatureClass featClass, [MarshalAs(UnmanagedType.Interface), In] IDisplay Display);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void PrepareFilter([In, MarshalAs(UnmanagedType.Interface)] IFeatureClass fc, [In, MarshalAs(UnmanagedType.Interface)] IQueryFilter QueryFilter);
-        /// <summary>
-        /// drawPhase should be one the renderer reports through get_RenderPhase. trackCancel lets a
-        /// long draw be interrupted.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Draw([In, MarshalAs(UnmanagedType.Interface)] IFeatureCursor Cursor, [In, ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] esriDrawPhase drawPhase, [In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern bool get_RenderPhase([In, ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] esriDrawPhase drawPhase);
-        [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IArray Identify([In, MarshalAs(UnmanagedType.Interface)] IGeometry pGeom);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetClassID(out Guid pClassID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void IsDirty();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Load([In, MarshalAs(UnmanagedType.Interface)] IStream pstm);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Save([In, MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
-        /// <summary>
-        /// This explicit implementation serves IPersist, because the public GetClassID serves
-        /// IPersistStream.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void IPersist.GetClassID(out Guid pClassID);
-
-        /// <summary>
-        /// pBarriers is a caller-supplied collection that the native side adds barrier geometries
-        /// to.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryBarriers([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [MarshalAs(UnmanagedType.Interface), In] IGeometryCollection pBarriers, [MarshalAs(UnmanagedType.Interface), In] IEnvelope Extent, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel trackCancel);
-        /// <summary>
-        /// Cancel is an out flag that the handler sets to tell the placement engine whether to
-        /// cancel.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Label([MarshalAs(UnmanagedType.Interface), In] IPlacedObject placedObject, out bool Cancel);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
     [ClassInterface(ClassInterfaceType.None), Guid("901DB0F2-F538-11D3-8247-0080C79F0371"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
@@ -276,7 +159,7 @@ namespace ESRI.ArcObjects.Core
         /// different IChartSymbol than the one passed in. The bool result reports the editor's
         /// outcome, and hWnd is the parent window as a 32-bit handle.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool EditChartSymbol([MarshalAs(UnmanagedType.Interface), In, Out] ref IChartSymbol Symbol, [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd);
     }
 }

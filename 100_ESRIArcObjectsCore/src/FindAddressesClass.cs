@@ -8,14 +8,14 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
     [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
     [System.Runtime.InteropServices.Guid("E9C42254-1DD4-11D3-9F53-00C04F8ED1C4")]
-    public class FindAddressesClass : ESRI.ArcObjects.Core.FindAddresses, ESRI.ArcObjects.Core.IFinder, ESRI.ArcObjects.Core.ILocatorExtensionEvents {
+    public class FindAddressesClass : ESRI.ArcObjects.Core.FindAddresses, ESRI.ArcGIS.ArcMapUI.IFinder, ESRI.ArcObjects.Core.ILocatorExtensionEvents {
         
         /// <summary>
         /// Must run before the other finder calls. The callback passed here is how the panel
         /// reports back to its host.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void InitializeControl([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.AppRef pApplication, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IFindPanelEvents pFindEventsCallBack);
+        public virtual extern void InitializeControl([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Framework.AppRef pApplication, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.ArcMapUI.IFindPanelEvents pFindEventsCallBack);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UpdateControl();
@@ -32,7 +32,7 @@ namespace ESRI.ArcObjects.Core {
         /// Results are delivered through the callback argument, not through a return value.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Find([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IFindCallBack pFindCallBack);
+        public virtual extern void Find([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.ArcMapUI.IFindCallBack pFindCallBack);
         
         /// <summary>
         /// Stop ends a running Find. NewSearch resets the panel for a fresh query.
@@ -48,7 +48,7 @@ namespace ESRI.ArcObjects.Core {
         /// refer to the locator extension's own lists.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void LocatorAdded([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Category, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ILocator Locator, [System.Runtime.InteropServices.In()] int Index);
+        public virtual extern void LocatorAdded([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Category, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.ILocator Locator, [System.Runtime.InteropServices.In()] int Index);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void LocatorRemoved([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Category, [System.Runtime.InteropServices.In()] int Index);

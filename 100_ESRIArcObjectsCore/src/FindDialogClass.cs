@@ -7,7 +7,7 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
     [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
     [System.Runtime.InteropServices.Guid("AD0B37A9-D396-11D3-A6F3-0008C7D3AE50")]
-    public class FindDialogClass : ESRI.ArcObjects.Core.FindDialog, ESRI.ArcObjects.Core.IFindDialog, ESRI.ArcObjects.Core.ISearchEngineEvents, ESRI.ArcObjects.Core.IGxSelectionEvents, ESRI.ArcObjects.Core.IDllThreadManager {
+    public class FindDialogClass : ESRI.ArcObjects.Core.FindDialog, ESRI.ArcObjects.Core.IFindDialog, ESRI.ArcObjects.Core.ISearchEngineEvents, ESRI.ArcGIS.Catalog.IGxSelectionEvents, ESRI.ArcObjects.Core.IDllThreadManager {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Show([System.Runtime.InteropServices.In()] bool bShow);
@@ -16,13 +16,13 @@ namespace ESRI.ArcObjects.Core {
         /// Initialize and DoSearch both take a query. StopSearch cancels a search that is running.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void DoSearch([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IQuery pQuery);
+        public virtual extern void DoSearch([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Catalog.IQuery pQuery);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void StopSearch();
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Initialize([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IQuery pQuery);
+        public virtual extern void Initialize([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Catalog.IQuery pQuery);
         
         /// <summary>
         /// Engines are reached by index. GetSearchEngine expects indices from zero up to the count
@@ -40,7 +40,7 @@ namespace ESRI.ArcObjects.Core {
         /// found.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void ObjectFound([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGxObject anObject, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Location);
+        public virtual extern void ObjectFound([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Catalog.IGxObject anObject, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Location);
         
         /// <summary>
         /// Finished, failed and canceled are separate ways a search can end. The dialog is told
@@ -62,7 +62,7 @@ namespace ESRI.ArcObjects.Core {
         /// The initiator is passed by reference as a variant, following the COM event signature.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void OnSelectionChanged([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGxSelection Selection, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object initiator);
+        public virtual extern void OnSelectionChanged([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Catalog.IGxSelection Selection, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object initiator);
         
         /// <summary>
         /// Shutdown hook from the DLL thread manager.

@@ -8,8 +8,8 @@ namespace ESRI.ArcObjects.Core
     /// Wrapper for a file-type filter that raises IGxFileFilterEvents and can be persisted to a
     /// stream.
     /// </summary>
-    [ComImport, Guid("BDBBB415-D0B2-11D1-AED9-080009EC734B"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComSourceInterfaces("ESRI.ArcObjects.Core.IGxFileFilterEvents\0\0")]
-    public class GxFileFilterClass : ESRI.ArcObjects.Core.GxFileFilter, IGxFileFilter, ESRI.ArcObjects.Core.IGxFileFilterEvents_Event, IPersistStream
+    [ComImport, Guid("BDBBB415-D0B2-11D1-AED9-080009EC734B"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComSourceInterfaces("ESRI.ArcGIS.Catalog.IGxFileFilterEvents\0\0")]
+    public class GxFileFilterClass : ESRI.ArcObjects.Core.GxFileFilter, IGxFileFilter, ESRI.ArcGIS.Catalog.IGxFileFilterEvents_Event, IPersistStream
     {
         /// <summary>
         /// Returns whether a file path passes the filter's registered types.
@@ -48,6 +48,8 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([MarshalAs(UnmanagedType.Interface), In] IStream pstm, [In] int fClearDirty);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetSizeMax(out ESRI.ArcObjects.Core._ULARGE_INTEGER pcbSize);
+        public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
+        // Members of interfaces the class lists, as their declaring library has them.
+        public virtual extern event IGxFileFilterEvents_OnDefinitionChangedEventHandler OnDefinitionChanged;
     }
 }

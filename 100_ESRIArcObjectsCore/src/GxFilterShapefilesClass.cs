@@ -31,5 +31,7 @@ namespace ESRI.ArcObjects.Core {
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CanSaveObject([In][MarshalAs(UnmanagedType.Interface)] IGxObject Location, [In][MarshalAs(UnmanagedType.BStr)] string newObjectName, [In][Out] ref bool objectAlreadyExists);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.Geodatabase.INativeType.Description {[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -55,5 +55,8 @@ public class GxNewDatabaseClass : GxNewDatabase, IGxBasicObject, IGxNewDatabase,
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void Invoke ( [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParentWnd);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Catalog.IGxObjectProperties.GetPropByIndex([In] int Index, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pName, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object pValue);
 }
 }

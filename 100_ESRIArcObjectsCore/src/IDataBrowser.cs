@@ -12,21 +12,21 @@ namespace ESRI.ArcObjects.Core
     public interface IDataBrowser
     {
         [DispId(0x60030000)]
-        ESRI.ArcObjects.Core.IEnumWorkspace Databases { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Geodatabase.IEnumWorkspace Databases { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Indexer exposed under the name "workspaces"; the path is sent as a BSTR.
         /// </summary>
         [IndexerName("workspaces"), DispId(0x60030001)]
-        ESRI.ArcObjects.Core.IEnumWorkspace this[[In, MarshalAs(UnmanagedType.BStr)] string Path] { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Geodatabase.IEnumWorkspace this[[In, MarshalAs(UnmanagedType.BStr)] string Path] { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Parameterized property getters declared as methods, because C# properties cannot take
         /// arguments; SpecialName keeps the COM property binding.
         /// </summary>
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IEnumDataset get_Datasets([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IWorkspace Workspace);
+        ESRI.ArcGIS.Geodatabase.IEnumDataset get_Datasets([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace Workspace);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IEnumFeatureClass get_featureClasses([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDataset Dataset);
+        ESRI.ArcGIS.Geodatabase.IEnumFeatureClass get_featureClasses([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IDataset Dataset);
     }
 }

@@ -19,32 +19,32 @@ namespace ESRI.ArcObjects.Core
         [DispId(0x60030001)]
         bool EXRelatedObjects { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x60030002)]
-        ESRI.ArcObjects.Core.IEnumName EXSourceData { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.esriSystem.IEnumName EXSourceData { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(0x60030003)]
-        ESRI.ArcObjects.Core.IEnvelope EXCurrentExtent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geometry.IEnvelope EXCurrentExtent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// Selected graphic and query geometry are separate sources for the spatial filter;
         /// EXSpatialConstraint tells which one applies.
         /// </summary>
         [DispId(0x60030004)]
-        ESRI.ArcObjects.Core.IGeometry EXSelectedGraphic { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geometry.IGeometry EXSelectedGraphic { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(0x60030005)]
-        ESRI.ArcObjects.Core.IGeometry EXQueryGeometry { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geometry.IGeometry EXQueryGeometry { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// Spatial relation used with the query geometry to select source features.
         /// </summary>
         [DispId(0x60030006)]
-        ESRI.ArcObjects.Core.esriSpatialRelEnum EXSpatialRelation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Geodatabase.esriSpatialRelEnum EXSpatialRelation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x60030007)]
-        ESRI.ArcObjects.Core.IReplicaDescription EXDescription { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Geodatabase.IReplicaDescription EXDescription { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x60030008)]
-        ESRI.ArcObjects.Core.IWorkspaceName EXWorkspaceName { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Geodatabase.IWorkspaceName EXWorkspaceName { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x60030009)]
         bool EXReuseSchema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x6003000a), ComAliasName("ESRI.ArcObjects.Core.esriCOSpatialConstraint")]
         ESRI.ArcObjects.Core.esriCOSpatialConstraint EXSpatialConstraint { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("ESRI.ArcObjects.Core.esriCOSpatialConstraint")] get; }
         [DispId(0x6003000b)]
-        ESRI.ArcObjects.Core.IWorkspace EXSourceWorkspace { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geodatabase.IWorkspace EXSourceWorkspace { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(0x6003000c), ComAliasName("ESRI.ArcObjects.Core.esriPostCheckOutOption")]
         ESRI.ArcObjects.Core.esriPostCheckOutOption EXPostExtractOption { [return: ComAliasName("ESRI.ArcObjects.Core.esriPostCheckOutOption")] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
@@ -53,7 +53,7 @@ namespace ESRI.ArcObjects.Core
         [DispId(0x6003000d)]
         string EXMXDocumentLocation { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x6003000e)]
-        ESRI.ArcObjects.Core.ISpatialReference EXOutputSpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geometry.ISpatialReference EXOutputSpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// Clears the captured settings so the getters no longer hold values from a previous dialog
         /// session.

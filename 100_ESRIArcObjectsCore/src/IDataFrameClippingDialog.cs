@@ -15,6 +15,6 @@ namespace ESRI.ArcObjects.Core
         /// how the dialog was closed.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        bool DoModal([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGraphicsContainer pContainer, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentWindow);
+        bool DoModal([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IGraphicsContainer pContainer, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentWindow);
     }
 }

@@ -19,28 +19,28 @@ namespace ESRI.ArcObjects.Core
 		/// Each handler is invoked directly with no try/catch, so an exception it throws propagates
 		/// back into the calling component.
 		/// </summary>
-		public void OnFinishMove(global::ESRI.ArcObjects.Core.IPoint A_1)
+		public void OnFinishMove(global::ESRI.ArcGIS.Geometry.IPoint A_1)
 		{
 			// Raise the event only if there are some subscribers
 			if (m_OnFinishMoveDelegate != null)
 			{
-				this.m_OnFinishMoveDelegate((global::ESRI.ArcObjects.Core.IPoint) A_1);
+				this.m_OnFinishMoveDelegate((global::ESRI.ArcGIS.Geometry.IPoint) A_1);
 			}
 		}
-		public void OnMove(global::ESRI.ArcObjects.Core.IPoint A_1)
+		public void OnMove(global::ESRI.ArcGIS.Geometry.IPoint A_1)
 		{
 			// Raise the event only if there are some subscribers
 			if (m_OnMoveDelegate != null)
 			{
-				this.m_OnMoveDelegate((global::ESRI.ArcObjects.Core.IPoint) A_1);
+				this.m_OnMoveDelegate((global::ESRI.ArcGIS.Geometry.IPoint) A_1);
 			}
 		}
-		public void OnBeginMove(global::ESRI.ArcObjects.Core.IPoint A_1)
+		public void OnBeginMove(global::ESRI.ArcGIS.Geometry.IPoint A_1)
 		{
 			// Raise the event only if there are some subscribers
 			if (m_OnBeginMoveDelegate != null)
 			{
-				this.m_OnBeginMoveDelegate((global::ESRI.ArcObjects.Core.IPoint) A_1);
+				this.m_OnBeginMoveDelegate((global::ESRI.ArcGIS.Geometry.IPoint) A_1);
 			}
 		}
 		internal IEditToolEvents_SinkHelper()

@@ -2,7 +2,7 @@ namespace ESRI.ArcObjects.Core {
     using System;
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using tagRECT = ESRI.ArcObjects.Core.tagRECT;
+    using tagRECT = ESRI.ArcGIS.esriSystem.tagRECT;
     /// <summary>
     /// Count is declared before Next, so its getter takes the first slot.
     /// </summary>

@@ -12,7 +12,7 @@ namespace ESRI.ArcObjects.Core
     /// any member shifts every later slot and calls the wrong native method.
     /// </summary>
     [Guid("F78B2A38-89C4-11D4-9F9F-00C04F6BC8E8"), ComImport, TypeLibType((short) 0x100), InterfaceType(ComInterfaceType.InterfaceIsDual), ComConversionLoss]
-    public interface IGeographicCoordinateSystem2 : ESRI.ArcObjects.Core.IGeographicCoordinateSystem
+    public interface IGeographicCoordinateSystem2 : ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem
     {
         /// <summary>
         /// DispIds group members by the interface they come from (0x6001 block, 0x6002 block,

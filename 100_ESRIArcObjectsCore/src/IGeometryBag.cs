@@ -11,21 +11,21 @@ namespace ESRI.ArcObjects.Core {
     [Guid("B5B8CDA0-9D24-11D3-810D-0080C75E8A71")]
     [TypeLibType(((short)(TypeLibTypeFlags.FOleAutomation)))]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IGeometryBag : ESRI.ArcObjects.Core.IGeometry {
+    public interface IGeometryBag : ESRI.ArcGIS.Geometry.IGeometry {
         /// <summary>
         /// The IGeometry members are repeated with new in slot order, ending at
         /// GeoNormalizeFromLongitude. ProjectEx is not declared here.
         /// </summary>
         [DispId(1610678272)]
         [ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
-        new ESRI.ArcObjects.Core.esriGeometryType GeometryType {
+        new ESRI.ArcGIS.Geometry.esriGeometryType GeometryType {
             [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryType")]
             get;
         }
         
         [DispId(1610678273)]
         [ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
-        new ESRI.ArcObjects.Core.esriGeometryDimension Dimension {
+        new ESRI.ArcGIS.Geometry.esriGeometryDimension Dimension {
             [return: ComAliasName("ESRI.ArcObjects.Core.esriGeometryDimension")]
             get;
         }

@@ -101,5 +101,8 @@ namespace ESRI.ArcObjects.Core
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern void IGxRemoteConnection.Disconnect();
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Catalog.IGxObjectProperties.GetPropByIndex([In] int Index, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pName, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object pValue);
 	}
 }

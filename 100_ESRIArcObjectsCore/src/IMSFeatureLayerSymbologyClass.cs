@@ -18,5 +18,8 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Symbolize([In] [MarshalAs(UnmanagedType.Interface)] IFeatureLayer FeatureLayer);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern bool global::ESRI.ArcGIS.Carto.IFeatureLayerSymbology.this[[In][MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Carto.IFeatureLayer FeatureLayer] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern double global::ESRI.ArcGIS.Carto.IFeatureLayerSymbology.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

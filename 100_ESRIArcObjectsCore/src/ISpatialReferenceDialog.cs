@@ -18,7 +18,7 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference DoModalCreate([In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        ESRI.ArcGIS.Geometry.ISpatialReference DoModalCreate([In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
         
         /// <summary>
         /// Read-only flags lock the coordinate page and a single shared domain page;
@@ -26,6 +26,6 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference DoModalEdit([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference inputSpatialReference, [In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] bool coordPageReadOnly, [In()] bool domainPageReadOnly, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        ESRI.ArcGIS.Geometry.ISpatialReference DoModalEdit([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference inputSpatialReference, [In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] bool coordPageReadOnly, [In()] bool domainPageReadOnly, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
     }
 }

@@ -14,7 +14,7 @@ namespace ESRI.ArcObjects.Core {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference DoModalCreate([In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        ESRI.ArcGIS.Geometry.ISpatialReference DoModalCreate([In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
         
         /// <summary>
         /// Note the argument order: the M domain flag comes before the Z domain flag, the reverse
@@ -22,6 +22,6 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference DoModalEdit([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference inputSpatialReference, [In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] bool coordPageReadOnly, [In()] bool xyDomainPageReadOnly, [In()] bool mDomainPageReadOnly, [In()] bool zDomainPageReadOnly, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        ESRI.ArcGIS.Geometry.ISpatialReference DoModalEdit([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference inputSpatialReference, [In()] bool hasXY, [In()] bool HasZ, [In()] bool HasM, [In()] bool coordPageReadOnly, [In()] bool xyDomainPageReadOnly, [In()] bool mDomainPageReadOnly, [In()] bool zDomainPageReadOnly, [In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
     }
 }

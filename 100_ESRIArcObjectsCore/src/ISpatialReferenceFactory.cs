@@ -17,7 +17,7 @@ namespace ESRI.ArcObjects.Core {
         /// parsing any text that follows.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void CreateESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string spatRefInfo, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcObjects.Core.ISpatialReference SpatialReference, out int cBytesRead);
+        void CreateESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string spatRefInfo, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference, out int cBytesRead);
         
         /// <summary>
         /// prj is the projection definition text itself; the FromPRJFile variant takes a path
@@ -25,14 +25,14 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference CreateESRISpatialReferenceFromPRJ([MarshalAs(UnmanagedType.BStr)] string prj);
+        ESRI.ArcGIS.Geometry.ISpatialReference CreateESRISpatialReferenceFromPRJ([MarshalAs(UnmanagedType.BStr)] string prj);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference CreateESRISpatialReferenceFromPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile);
+        ESRI.ArcGIS.Geometry.ISpatialReference CreateESRISpatialReferenceFromPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void ExportESRISpatialReferenceToPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile, [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference SpatialReference);
+        void ExportESRISpatialReferenceToPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile, [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference);
         
         /// <summary>
         /// The int codes in these Create methods are native type identifiers and are passed through
@@ -40,15 +40,15 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IUnit CreateUnit(int unitType);
+        ESRI.ArcGIS.Geometry.IUnit CreateUnit(int unitType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpheroid CreateSpheroid(int spheroidType);
+        ESRI.ArcGIS.Geometry.ISpheroid CreateSpheroid(int spheroidType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IDatum CreateDatum(int datumType);
+        ESRI.ArcGIS.Geometry.IDatum CreateDatum(int datumType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -60,45 +60,45 @@ namespace ESRI.ArcObjects.Core {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IParameter CreateParameter(int parameterType);
+        ESRI.ArcGIS.Geometry.IParameter CreateParameter(int parameterType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType);
+        ESRI.ArcGIS.Geometry.IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType);
+        ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ITransformation CreateGeoTransformation(int gTransformationType);
+        ESRI.ArcGIS.Geometry.ITransformation CreateGeoTransformation(int gTransformationType);
         
         /// <summary>
         /// Each CreatePredefined method returns an ISet collection rather than an array.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedProjections();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedProjections();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedLinearUnits();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedLinearUnits();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedDatums();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedDatums();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedAngularUnits();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedAngularUnits();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedPrimeMeridians();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedPrimeMeridians();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedSpheroids();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedSpheroids();
     }
 }

@@ -15,30 +15,30 @@ namespace ESRI.ArcObjects.Core {
     public interface ISpatialReferenceFactory2 : ESRI.ArcObjects.Core.ISpatialReferenceFactory {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void CreateESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string spatRefInfo, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcObjects.Core.ISpatialReference SpatialReference, out int cBytesRead);
+        void CreateESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string spatRefInfo, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference, out int cBytesRead);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference CreateESRISpatialReferenceFromPRJ([MarshalAs(UnmanagedType.BStr)] string prj);
+        ESRI.ArcGIS.Geometry.ISpatialReference CreateESRISpatialReferenceFromPRJ([MarshalAs(UnmanagedType.BStr)] string prj);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference CreateESRISpatialReferenceFromPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile);
+        ESRI.ArcGIS.Geometry.ISpatialReference CreateESRISpatialReferenceFromPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void ExportESRISpatialReferenceToPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile, [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.ISpatialReference SpatialReference);
-        
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IUnit CreateUnit(int unitType);
+        void ExportESRISpatialReferenceToPRJFile([MarshalAs(UnmanagedType.BStr)] string prjFile, [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpheroid CreateSpheroid(int spheroidType);
+        ESRI.ArcGIS.Geometry.IUnit CreateUnit(int unitType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IDatum CreateDatum(int datumType);
+        ESRI.ArcGIS.Geometry.ISpheroid CreateSpheroid(int spheroidType);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcGIS.Geometry.IDatum CreateDatum(int datumType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -50,50 +50,50 @@ namespace ESRI.ArcObjects.Core {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IParameter CreateParameter(int parameterType);
+        ESRI.ArcGIS.Geometry.IParameter CreateParameter(int parameterType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType);
+        ESRI.ArcGIS.Geometry.IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType);
+        ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ITransformation CreateGeoTransformation(int gTransformationType);
+        ESRI.ArcGIS.Geometry.ITransformation CreateGeoTransformation(int gTransformationType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedProjections();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedProjections();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedLinearUnits();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedLinearUnits();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedDatums();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedDatums();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedAngularUnits();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedAngularUnits();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedPrimeMeridians();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedPrimeMeridians();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedSpheroids();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedSpheroids();
         
         /// <summary>
         /// New members start here, after all the base slots.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet CreatePredefinedGeographicTransformations();
+        ESRI.ArcGIS.esriSystem.ISet CreatePredefinedGeographicTransformations();
         
         /// <summary>
         /// Builds a whole spatial reference from one integer identifier, without choosing projected
@@ -101,7 +101,7 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISpatialReference CreateSpatialReference(int srID);
+        ESRI.ArcGIS.Geometry.ISpatialReference CreateSpatialReference(int srID);
         
         /// <summary>
         /// Sits beside CreatePredefinedGeographicTransformations with a different verb; both are
@@ -109,6 +109,6 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.ISet GetPredefinedGeographicTransformations();
+        ESRI.ArcGIS.esriSystem.ISet GetPredefinedGeographicTransformations();
     }
 }

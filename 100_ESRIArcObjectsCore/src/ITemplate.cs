@@ -19,7 +19,7 @@ namespace ESRI.ArcObjects.Core
         /// symbol.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Setup([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] Core.ITransformation Transformation, [In] [MarshalAs(UnmanagedType.Interface)] Core.ILineSymbol lineSym);
+        void Setup([In] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] [MarshalAs(UnmanagedType.Interface)] ITransformation Transformation, [In] [MarshalAs(UnmanagedType.Interface)] ILineSymbol lineSym);
         /// <summary>
         /// Each pattern element is a mark and gap pair, and both come back through out parameters.
         /// </summary>
@@ -40,10 +40,10 @@ namespace ESRI.ArcObjects.Core
         /// variable.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNextPoint([In] [MarshalAs(UnmanagedType.Interface)] Core.IPoint pPoint, [In] ref double pAngle);
+        void QueryNextPoint([In] [MarshalAs(UnmanagedType.Interface)] IPoint pPoint, [In] ref double pAngle);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryNextLine([In] [MarshalAs(UnmanagedType.Interface)] Core.IGeometry pGeometry);
+        void QueryNextLine([In] [MarshalAs(UnmanagedType.Interface)] IGeometry pGeometry);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Reset();
     }

@@ -56,14 +56,14 @@ namespace ESRI.ArcObjects.Core {
     /// before custom settings, since it may overwrite them.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void SetDefaults([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame) ;
+    public virtual extern void SetDefaults([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame) ;
     
     /// <summary>
     /// Turns the grid into graphic elements added to the given container, so the result no longer
     /// depends on this grid's later settings.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void GenerateGraphics([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGraphicsContainer GraphicsContainer) ;
+    public virtual extern void GenerateGraphics([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IGraphicsContainer GraphicsContainer) ;
     
     /// <summary>
     /// hDC is an OLE_HANDLE carried as a 32-bit int, and PixelBounds is passed by ref only to match
@@ -71,14 +71,14 @@ namespace ESRI.ArcObjects.Core {
     /// Draw for the same device and dpi.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void PrepareForOutput([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.In()] int dpi, [System.Runtime.InteropServices.In()] ref ESRI.ArcObjects.Core.tagRECT PixelBounds, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame) ;
+    public virtual extern void PrepareForOutput([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.In()] int dpi, [System.Runtime.InteropServices.In()] ref ESRI.ArcGIS.esriSystem.tagRECT PixelBounds, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame) ;
     
     /// <summary>
     /// Draws onto the display within the given map frame; output sized for one dpi should be
     /// prepared again by PrepareForOutput when the device changes.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame) ;
+    public virtual extern void Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame) ;
     
     /// <summary>
     /// Indexed getter for a column label, marshalled as a BSTR; SpecialName marks it as the
@@ -118,41 +118,41 @@ namespace ESRI.ArcObjects.Core {
     /// x/y label order.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void QueryCellExtent([System.Runtime.InteropServices.In()] int Row, [System.Runtime.InteropServices.In()] int column, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnvelope Extent) ;
+    public virtual extern void QueryCellExtent([System.Runtime.InteropServices.In()] int Row, [System.Runtime.InteropServices.In()] int column, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnvelope Extent) ;
     
     /// <summary>
     /// Explicit IMapGrid implementations repeat the public members so that calls made through that
     /// interface reach the same native slots; keep both sets' signatures identical.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.QueryLabelVisibility(out bool leftVis, out bool topVis, out bool rightVis, out bool bottomVis) ;
+    extern void IMapGrid.QueryLabelVisibility([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool leftVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool topVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool rightVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool bottomVis) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IMapGrid.SetLabelVisibility([System.Runtime.InteropServices.In()] bool leftVis, [System.Runtime.InteropServices.In()] bool topVis, [System.Runtime.InteropServices.In()] bool rightVis, [System.Runtime.InteropServices.In()] bool bottomVis) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.QueryTickVisibility(out bool leftVis, out bool topVis, out bool rightVis, out bool bottomVis) ;
+    extern void IMapGrid.QueryTickVisibility([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool leftVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool topVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool rightVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool bottomVis) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IMapGrid.SetTickVisibility([System.Runtime.InteropServices.In()] bool leftVis, [System.Runtime.InteropServices.In()] bool topVis, [System.Runtime.InteropServices.In()] bool rightVis, [System.Runtime.InteropServices.In()] bool bottomVis) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.QuerySubTickVisibility(out bool leftVis, out bool topVis, out bool rightVis, out bool bottomVis) ;
+    extern void IMapGrid.QuerySubTickVisibility([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool leftVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool topVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool rightVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool bottomVis) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IMapGrid.SetSubTickVisibility([System.Runtime.InteropServices.In()] bool leftVis, [System.Runtime.InteropServices.In()] bool topVis, [System.Runtime.InteropServices.In()] bool rightVis, [System.Runtime.InteropServices.In()] bool bottomVis) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.SetDefaults([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame) ;
+    extern void IMapGrid.SetDefaults([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.GenerateGraphics([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGraphicsContainer GraphicsContainer) ;
+    extern void IMapGrid.GenerateGraphics([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IGraphicsContainer GraphicsContainer) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.PrepareForOutput([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.In()] int dpi, [System.Runtime.InteropServices.In()] ref ESRI.ArcObjects.Core.tagRECT PixelBounds, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame) ;
+    extern void IMapGrid.PrepareForOutput([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.In()] int dpi, [System.Runtime.InteropServices.In()] ref ESRI.ArcGIS.esriSystem.tagRECT PixelBounds, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    extern void IMapGrid.Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapFrame pMapFrame) ;
+    extern void IMapGrid.Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapFrame pMapFrame) ;
     
     /// <summary>
     /// IPersistStream members; the class id written here lets a stream record which class to create
@@ -173,20 +173,20 @@ namespace ESRI.ArcObjects.Core {
     /// position.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void Load([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm) ;
+    public virtual extern void Load([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm) ;
     
     /// <summary>
     /// fClearDirty is a COM BOOL carried as int: nonzero clears the dirty flag once the save
     /// finishes.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void Save([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.In()] int fClearDirty) ;
+    public virtual extern void Save([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [System.Runtime.InteropServices.In()] int fClearDirty) ;
     
     /// <summary>
     /// The upper size bound comes back as a 64-bit unsigned struct, not as a managed long.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void GetSizeMax(out ESRI.ArcObjects.Core._ULARGE_INTEGER pcbSize) ;
+    public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IPersist.GetClassID(out System.Guid pClassID) ;
@@ -196,22 +196,29 @@ namespace ESRI.ArcObjects.Core {
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.ArcObjects.Core.IClone Clone() ;
+    public virtual extern ESRI.ArcGIS.esriSystem.IClone Clone() ;
     
     /// <summary>
     /// Copies the settings of src into this existing object instead of creating a new one.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void Assign([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IClone src) ;
+    public virtual extern void Assign([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone src) ;
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern bool IsEqual([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IClone other) ;
+    public virtual extern bool IsEqual([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other) ;
     
     /// <summary>
     /// IsEqual compares values, while IsIdentical asks whether both wrappers refer to the same
     /// native object.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern bool IsIdentical([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IClone other) ;
+    public virtual extern bool IsIdentical([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other) ;
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Carto.IIndexGrid.QueryLabelVisibility([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool leftVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool topVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool rightVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool bottomVis);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Carto.IIndexGrid.QueryTickVisibility([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool leftVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool topVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool rightVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool bottomVis);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Carto.IIndexGrid.QuerySubTickVisibility([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool leftVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool topVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool rightVis, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool bottomVis);
   }
 }

@@ -13,7 +13,7 @@ namespace ESRI.ArcObjects.Core
 	/// </summary>
 	[Guid("7A3F91DD-B9E3-11D1-8756-0000F8751720")]
 	[ClassInterface(ClassInterfaceType.None)]
-	[ComSourceInterfaces("ESRI.ArcObjects.Core.IMapSurroundEvents\0\0")]
+	[ComSourceInterfaces("ESRI.ArcGIS.Carto.IMapSurroundEvents\0\0")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport()]
 	public class MarkerNorthArrowClass : MarkerNorthArrow, INorthArrow, IMapSurroundEvents_Event, IMarkerNorthArrow, IMapSurround, IQuerySize, IBoundsProperties, IConnectionPointContainer, IGraphicsComposite, IPropertySupport, IPersistStream, IPersist, IClone, ITransformEvents
@@ -120,5 +120,9 @@ namespace ESRI.ArcObjects.Core
 		public virtual extern void RotationUpdated([MarshalAs(UnmanagedType.Interface)] IDisplayTransformation sender);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void UnitsUpdated([MarshalAs(UnmanagedType.Interface)] IDisplayTransformation sender);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)]
+        extern object global::ESRI.ArcGIS.esriSystem.IPropertySupport.get_Current([In] [MarshalAs(UnmanagedType.IUnknown)] object pUnk);
+        extern global::ESRI.ArcGIS.Carto.IMap global::ESRI.ArcGIS.Carto.IMapSurround.Map { [return: MarshalAs(UnmanagedType.Interface)]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.Interface)]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -10,7 +10,7 @@ namespace ESRI.ArcObjects.Core
     /// matching _Event interface in the implements list. ClassInterface None means no automatic
     /// class interface is generated, so callers reach members only through the listed interfaces.
     /// </summary>
-    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("ESRI.ArcObjects.Core.IDocumentEventsDisp\0ESRI.ArcObjects.Core.IDocumentEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("006B1AFE-C66C-11D0-B94C-080009EE4E51")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("ESRI.ArcGIS.ArcMapUI.IDocumentEventsDisp\0ESRI.ArcObjects.Core.IDocumentEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("006B1AFE-C66C-11D0-B94C-080009EE4E51")]
     public class MxDocumentClass : IDocument, MxDocument, IDocumentEventsDisp_Event, IMxDocument, IDocumentDirty, IDocumentDirty2, IPropertySupport, IChangeLayout, IDocumentDefaultSymbols, IContentsViewEdit, IDataGraphs, IDocumentDatasets, IDocumentInfo, IReportUnitFormat, IPersist, IDocumentEvents_Event
     {
         /// <summary>
@@ -102,5 +102,37 @@ namespace ESRI.ArcObjects.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out Guid pClassID);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern global::ESRI.ArcGIS.Carto.IActiveView global::ESRI.ArcGIS.ArcMapUI.IMxDocument.ActiveView { [return: MarshalAs(UnmanagedType.Interface)]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.Interface)]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)]
+        extern object global::ESRI.ArcGIS.esriSystem.IPropertySupport.get_Current([In] [MarshalAs(UnmanagedType.IUnknown)] object pUnk);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_ActiveViewChanged(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_ActiveViewChangedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_ActiveViewChanged(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_ActiveViewChangedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_MapsChanged(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_MapsChangedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_MapsChanged(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_MapsChangedEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_OnContextMenu(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_OnContextMenuEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_OnContextMenu(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_OnContextMenuEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_NewDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_NewDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_NewDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_NewDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_OpenDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_OpenDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_OpenDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_OpenDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_BeforeCloseDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_BeforeCloseDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_BeforeCloseDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_BeforeCloseDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_CloseDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_CloseDocumentEventHandler A_1);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_CloseDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_CloseDocumentEventHandler A_1);
     }
 }

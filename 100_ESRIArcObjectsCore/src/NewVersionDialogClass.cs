@@ -18,5 +18,9 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool DoModal();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.GeoDatabaseUI.INewVersionDialog.VersionName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern string global::ESRI.ArcGIS.GeoDatabaseUI.INewVersionDialog.VersionDescription { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern global::ESRI.ArcGIS.Geodatabase.esriVersionAccess global::ESRI.ArcGIS.GeoDatabaseUI.INewVersionDialog.VersionAccess { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

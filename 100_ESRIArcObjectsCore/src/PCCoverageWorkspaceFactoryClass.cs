@@ -106,5 +106,9 @@ namespace ESRI.ArcObjects.Core
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IWorkspace OpenFromString([In][MarshalAs(UnmanagedType.BStr)]string connectStr, [In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]int hWnd);
 
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern string global::ESRI.ArcGIS.Geodatabase.IWorkspaceFactory.get_WorkspaceDescription(bool plural);
+        extern global::ESRI.ArcGIS.Geodatabase.esriWorkspaceType global::ESRI.ArcGIS.Geodatabase.IWorkspaceFactory.WorkspaceType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -28,6 +28,6 @@ namespace ESRI.ArcObjects.Core {
         /// FALSE if the user cancelled the dialog. TRUE if not.
         /// </returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool DoModal([In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPage pPage);
+        public virtual extern bool DoModal([In()] [ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IPage pPage);
     }
 }

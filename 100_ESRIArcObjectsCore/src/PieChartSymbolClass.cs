@@ -67,5 +67,7 @@ namespace ESRI.ArcObjects.Core
         public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern double global::ESRI.ArcGIS.Display.IMarkerSymbol.Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -7,7 +7,7 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("D1DF4991-55AD-49E2-A546-B3B50F87CCED")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PixelBlockClass : ESRI.ArcObjects.Core.PixelBlock, ESRI.ArcObjects.Core.IPixelBlock {
+    public class PixelBlockClass : ESRI.ArcGIS.DataSourcesRaster.PixelBlock, ESRI.ArcGIS.Geodatabase.IPixelBlock {
         /// <summary>
         /// SpecialName lets this accessor pair stand for an indexed SafeArray property keyed by
         /// plane, which C# cannot declare by name.
@@ -36,5 +36,11 @@ namespace ESRI.ArcObjects.Core {
                         [System.Runtime.InteropServices.In()] int plane, 
                         [System.Runtime.InteropServices.In()] int X, 
                         [System.Runtime.InteropServices.In()] int Y);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern global::ESRI.ArcGIS.Geodatabase.rstPixelType global::ESRI.ArcGIS.Geodatabase.IPixelBlock.this[[System.Runtime.InteropServices.In] int plane] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: System.Runtime.InteropServices.In]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Geodatabase.IPixelBlock.Planes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Geodatabase.IPixelBlock.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Geodatabase.IPixelBlock.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Geodatabase.IPixelBlock.BytesPerPixel { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -53,5 +53,9 @@ namespace ESRI.ArcObjects.Core
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void QueryBarriers([In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] IGeometryCollection pBarriers, [In, MarshalAs(UnmanagedType.Interface)] IEnvelope Extent, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern ESRI.ArcGIS.Display.ISymbol global::ESRI.ArcGIS.Carto.IFeatureRenderer.get_SymbolByFeature(ESRI.ArcGIS.Geodatabase.IFeature Feature);
+        extern ESRI.ArcGIS.Carto.IFeatureIDSet global::ESRI.ArcGIS.Carto.IFeatureRenderer.ExclusionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
   }
 }

@@ -29,5 +29,8 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool CanSaveObject([In, MarshalAs(UnmanagedType.Interface)] IGxObject Location, [In, MarshalAs(UnmanagedType.BStr)] string newObjectName, [In, Out] ref bool objectAlreadyExists);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool global::ESRI.ArcGIS.Catalog.IGxObjectFilter.CanChooseObject([In, MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Catalog.IGxObject Object, [In, Out] ref global::ESRI.ArcGIS.Catalog.esriDoubleClickResult result);
 	}
 }

@@ -8,8 +8,8 @@ namespace ESRI.ArcObjects.Core
     /// Progress events arrive through connection points; the events interface is the source, and
     /// the two trailing nulls end the source list.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("168D1FB6-FE34-4AD7-A011-541A3FCCB92C"), ComSourceInterfaces("ESRI.ArcObjects.Core.IRepairConnectivityProgressEvents\0\0"), ComImport]
-    public class RepairConnectivityProgressClass : RepairConnectivityProgress, IConnectionPointContainer, ESRI.ArcObjects.Core.IRepairConnectivityProgressEvents_Event, IRepairConnectivityProgress
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("168D1FB6-FE34-4AD7-A011-541A3FCCB92C"), ComSourceInterfaces("ESRI.ArcGIS.Geodatabase.IRepairConnectivityProgressEvents\0\0"), ComImport]
+    public class RepairConnectivityProgressClass : RepairConnectivityProgress, IConnectionPointContainer, ESRI.ArcGIS.Geodatabase.IRepairConnectivityProgressEvents_Event, IRepairConnectivityProgress
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void EnumConnectionPoints([MarshalAs(UnmanagedType.Interface)] out IEnumConnectionPoints ppEnum);

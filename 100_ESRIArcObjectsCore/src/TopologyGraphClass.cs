@@ -132,5 +132,24 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool HitTestSelection(int whichElements, [MarshalAs(UnmanagedType.Interface)] IPoint QueryPoint, double searchRadius, [MarshalAs(UnmanagedType.Interface)] IPoint hitPoint, ref double hitDistance, [MarshalAs(UnmanagedType.Interface)] ref ITopologyElement hitElement);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.HitTest([In] int whichElements, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint QueryPoint, [In] double searchRadius, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint hitPoint, out double hitDistance, [MarshalAs(UnmanagedType.Interface)] out global::ESRI.ArcGIS.Geodatabase.ITopologyElement hitElement);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.SetParentSelected([MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IFeatureClass FeatureClass, long OID, bool selected);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
+        extern ESRI.ArcGIS.Geometry.IGeometry global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.GetParentGeometry([MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IFeatureClass FeatureClass, long OID);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
+        extern global::ESRI.ArcGIS.Geodatabase.IEnumTopologyNode global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.GetParentNodes([MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IFeatureClass FeatureClass, long OID);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
+        extern global::ESRI.ArcGIS.Geodatabase.IEnumTopologyEdge global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.GetParentEdges([MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IFeatureClass FeatureClass, long OID);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.HitTestSelection([In] int whichElements, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint QueryPoint, [In] double searchRadius, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint hitPoint, out double hitDistance, [MarshalAs(UnmanagedType.Interface)] out global::ESRI.ArcGIS.Geodatabase.ITopologyElement hitElement);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.BuildFromPolygon([MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPolygon Extent, bool preserveSelection);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.DetermineNodeDegree();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.Geodatabase.ITopologyGraph.MergeSelectedEdges();
     }
 }

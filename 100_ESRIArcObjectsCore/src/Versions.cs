@@ -152,6 +152,25 @@ namespace ESRI.ArcObjects.Core
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 
   [ComImport]
@@ -164,115 +183,134 @@ namespace ESRI.ArcObjects.Core
     /// The members mirror the element page above in the same order and with the same signatures.
     /// This keeps both classes usable through the same interfaces.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void SetPageSite([In][MarshalAs(UnmanagedType.Interface)] IPropertyPageSite pPageSite);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Activate([In][ComAliasName("ESRI.ArcObjects.Core.wireHWND")] ref _RemotableHandle hWndParent, [In] ref tagRECT pRect, [In] int bModal);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Deactivate();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void GetPageInfo(out tagPROPPAGEINFO pPageInfo);
 
     /// <summary>
     /// This follows the same contract as the element page: pass the count and a reference to the
     /// first IUnknown.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void SetObjects([In] uint cObjects, [In][MarshalAs(UnmanagedType.IUnknown)] ref object ppUnk);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Show([In] uint nCmdShow);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Move([In] ref tagRECT pRect);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void IsPageDirty();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Apply();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Help([In][MarshalAs(UnmanagedType.LPWStr)] string pszHelpDir);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void TranslateAccelerator([In] ref tagMSG pMsg);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
     public virtual extern int Activate();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage2.Deactivate();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Applies([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void SetObjects([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Show();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Hide();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage2.Apply();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Cancel();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool QueryCancel();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Applies([In][MarshalAs(UnmanagedType.Struct)] object unkArray);
 
     [return: MarshalAs(UnmanagedType.Struct)]
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern object CreateCompatibleObject([In][MarshalAs(UnmanagedType.Struct)] object kind);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void QueryObject([In][MarshalAs(UnmanagedType.Struct)] object theObject);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetHelpFile([In] int controlID);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern int GetHelpId([In] int controlID);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IPropertyPageContext.Cancel();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")]
     extern int IComPropertyPage.Activate();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.Deactivate();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern bool IComPropertyPage.Applies([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.SetObjects([In][MarshalAs(UnmanagedType.Interface)] ISet Objects);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.Show();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.Hide();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.Apply();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IComPropertyPage.Cancel();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 
   [ComImport]
@@ -285,10 +323,10 @@ namespace ESRI.ArcObjects.Core
     /// The style is passed as IUnknown. The bool result is reported by the selector itself, not by
     /// marshalling.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool AddStyle([In][MarshalAs(UnmanagedType.IUnknown)] object Style);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.IUnknown)]
     public virtual extern object GetStyle([In] int Index);
 
@@ -296,36 +334,15 @@ namespace ESRI.ArcObjects.Core
     /// The call blocks until the dialog closes. parentHWnd is a 32-bit OLE_HANDLE, and true is
     /// returned only when the selector reports acceptance.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool DoModal([In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int parentHWnd);
 
     /// <summary>
     /// This is the IComPropertySheetEvents callback. It lets the selector act as the listener
     /// handed to EditProperties on a style gallery class.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void OnApply();
-  }
-
-  [ComImport]
-  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-  [ClassInterface(ClassInterfaceType.None)]
-  [GuidAttribute("61F8CCCF-1813-11D2-87A2-0000F8751720")]
-  public class ScaleTextStyleGalleryClassClass : ScaleTextStyleGalleryClass, IStyleGalleryClass
-  {
-    /// <summary>
-    /// hDC is a device context handle given as a 32-bit OLE_HANDLE. The rectangle is passed by ref
-    /// only for marshalling and is marked In.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void Preview([In][MarshalAs(UnmanagedType.IUnknown)] object galleryItem, [In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [In] ref tagRECT rectangle);
-
-    /// <summary>
-    /// galleryItem is by ref so that the item may be replaced. ok carries the outcome out
-    /// separately from the HRESULT.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void EditProperties([In][MarshalAs(UnmanagedType.IUnknown)] ref object galleryItem, [In][MarshalAs(UnmanagedType.Interface)] IComPropertySheetEvents listener, [In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd, out bool ok);
   }
 
   [ComImport]
@@ -334,40 +351,45 @@ namespace ESRI.ArcObjects.Core
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   public class ScaleTrackerClass : ScaleTracker, IScaleTracker
   {
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Refresh();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void OnMouseDown();
 
     /// <summary>
     /// The point is in map coordinates. Mouse handlers are meant to run in order: OnMouseDown, then
     /// OnMouseMove, then OnMouseUp.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void OnMouseMove([MarshalAs(UnmanagedType.Interface)] IPoint mapPoint);
 
     /// <summary>
     /// The bool comes from the tracker and reports its own handling of the mouse-up.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool OnMouseUp();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool OnKeyDown([In] int keyCode);
 
     /// <summary>
     /// This Deactivate returns a bool, unlike the property page ones. Callers should read its
     /// result.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Deactivate();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void AddGeometry([In][MarshalAs(UnmanagedType.Interface)] IGeometry Geometry);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void ClearGeometry();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern ESRI.ArcGIS.Display.IScreenDisplay global::ESRI.ArcGIS.Display.IScaleTracker.Display { [param: System.Runtime.InteropServices.InAttribute()] 			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern System.Int32 global::ESRI.ArcGIS.Display.IScaleTracker.Cursor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.ComAliasName("esriSystem.OLE_HANDLE")] get; }
+        extern ESRI.ArcGIS.Geometry.IPoint global::ESRI.ArcGIS.Display.IScaleTracker.Origin { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; 			[param: System.Runtime.InteropServices.InAttribute()] 			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern System.Double global::ESRI.ArcGIS.Display.IScaleTracker.ScaleFactor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 
   [ComImport]
@@ -379,76 +401,76 @@ namespace ESRI.ArcObjects.Core
     /// <summary>
     /// newBounds is not marked In, so the toolkit can write the computed bounds into that envelope.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void QueryBounds([In][MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)] IEnvelope oldBounds, [MarshalAs(UnmanagedType.Interface)] IEnvelope newBounds);
 
     /// <summary>
     /// Changed reports whether the toolkit altered anything while fitting to Bounds.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void FitToBounds([In][MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)] IEnvelope Bounds, out bool Changed);
 
     /// <summary>
     /// This passes a flag to the scale bar that turns the delay of its events on or off.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void DelayEvents([In] bool delay);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Refresh();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Draw([In][MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In][MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel, [In][MarshalAs(UnmanagedType.Interface)] IEnvelope Bounds);
 
     /// <summary>
     /// Both sizes are in points and are read and written. The values passed in can be overwritten
     /// with the computed size.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void QuerySize([In][Out] ref double widthPoints, [In][Out] ref double heightPoints);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void EnumConnectionPoints([MarshalAs(UnmanagedType.Interface)] out IEnumConnectionPoints ppEnum);
 
     /// <summary>
     /// riid is by ref only because COM takes a GUID pointer. ppCP receives the connection point for
     /// that event interface.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void FindConnectionPoint([In] ref System.Guid riid, [MarshalAs(UnmanagedType.Interface)] out IConnectionPoint ppCP);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void GetClassID(out System.Guid pClassID);
 
     /// <summary>
     /// As with IsPageDirty, a void signature means clean and dirty both return normally.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void IsDirty();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Load([In][MarshalAs(UnmanagedType.Interface)] IStream pstm);
 
     /// <summary>
     /// fClearDirty is a Win32 BOOL as int, so any nonzero value clears the dirty flag after saving.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Save([In][MarshalAs(UnmanagedType.Interface)] IStream pstm, [In] int fClearDirty);
 
     /// <summary>
     /// _ULARGE_INTEGER holds the 64-bit upper bound on the bytes Save may write.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
 
     /// <summary>
     /// IPersistStream inherits GetClassID from IPersist. This explicit slot lets the same call
     /// satisfy IPersist directly.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     extern void IPersist.GetClassID(out System.Guid pClassID);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern IClone Clone();
 
@@ -456,17 +478,19 @@ namespace ESRI.ArcObjects.Core
     /// src is expected to be a compatible IClone. The toolkit decides what counts as compatible and
     /// raises any failure as an exception.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Assign([In][MarshalAs(UnmanagedType.Interface)] IClone src);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool IsEqual([In][MarshalAs(UnmanagedType.Interface)] IClone other);
 
     /// <summary>
     /// IsIdentical and IsEqual are separate calls. The distinction between them is defined by the
     /// toolkit, not here.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern global::ESRI.ArcGIS.Carto.IMap global::ESRI.ArcGIS.Carto.IMapSurround.Map { [return: MarshalAs(UnmanagedType.Interface)]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.Interface)]  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
   }
 }

@@ -29,14 +29,14 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public extern virtual ESRI.ArcObjects.Core.IEnumIDs get_IDs([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IConflictClass conflictClass);
+        public extern virtual ESRI.ArcGIS.Geodatabase.IEnumIDs get_IDs([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IConflictClass conflictClass);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern virtual void Reset();
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public extern virtual ITable FindTable([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IConflictClass conflictClass, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
+        public extern virtual ITable FindTable([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IConflictClass conflictClass, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
         
         /// <summary>
         /// This explicit IConflictsWindow2 implementation is reachable only through an
@@ -63,7 +63,7 @@ namespace ESRI.ArcObjects.Core {
             get;
         }
         
-        extern ESRI.ArcObjects.Core.IConflictClass ESRI.ArcObjects.Core.IConflictsWindow2.CurrentClass {
+        extern ESRI.ArcGIS.Geodatabase.IConflictClass ESRI.ArcObjects.Core.IConflictsWindow2.CurrentClass {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -78,7 +78,7 @@ namespace ESRI.ArcObjects.Core {
         /// Index is passed to the native indexer unchanged. Its valid range is whatever the native
         /// object accepts, and no managed bounds check is made here.
         /// </summary>
-        extern ESRI.ArcObjects.Core.IConflictClass ESRI.ArcObjects.Core.IConflictsWindow2.this[[System.Runtime.InteropServices.In()] int Index] {
+        extern ESRI.ArcGIS.Geodatabase.IConflictClass ESRI.ArcObjects.Core.IConflictsWindow2.this[[System.Runtime.InteropServices.In()] int Index] {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -93,10 +93,10 @@ namespace ESRI.ArcObjects.Core {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        extern ITable ESRI.ArcObjects.Core.IConflictsWindow2.FindTable([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IConflictClass conflictClass, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
+        extern ITable ESRI.ArcObjects.Core.IConflictsWindow2.FindTable([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IConflictClass conflictClass, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void RemoveClass([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IConflictClass conflictClass);
+        public extern virtual void RemoveClass([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IConflictClass conflictClass);
         
         /// <summary>
         /// The symbol accessors are keyed by esriVersion, so each version has its own getter and
@@ -105,7 +105,7 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public extern virtual ESRI.ArcObjects.Core.IMarkerSymbol get_MarkerSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
+        public extern virtual ESRI.ArcGIS.Display.IMarkerSymbol get_MarkerSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
         
         /// <summary>
         /// The symbol is passed as a COM interface pointer, so the native side holds a reference to
@@ -113,25 +113,25 @@ namespace ESRI.ArcObjects.Core {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
-        public extern virtual void set_MarkerSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMarkerSymbol Symbol);
+        public extern virtual void set_MarkerSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IMarkerSymbol Symbol);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public extern virtual ESRI.ArcObjects.Core.ILineSymbol get_LineSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
+        public extern virtual ESRI.ArcGIS.Display.ILineSymbol get_LineSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
-        public extern virtual void set_LineSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ILineSymbol Symbol);
+        public extern virtual void set_LineSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.ILineSymbol Symbol);
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public extern virtual ESRI.ArcObjects.Core.IFillSymbol get_FillSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
+        public extern virtual ESRI.ArcGIS.Display.IFillSymbol get_FillSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers);
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
-        public extern virtual void set_FillSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IFillSymbol Symbol);
+        public extern virtual void set_FillSymbol([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriVersion vers, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IFillSymbol Symbol);
         
         /// <summary>
         /// UnmanagedType.Struct on an object marshals initializationData as a VARIANT. Because it
@@ -142,6 +142,8 @@ namespace ESRI.ArcObjects.Core {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern virtual void Shutdown();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.esriSystem.IExtension.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     }
     
     /// <summary>
@@ -160,24 +162,24 @@ namespace ESRI.ArcObjects.Core {
         /// pairs.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void DefineFromControlPoints(int numDisplacementPoints, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=0)] ESRI.ArcObjects.Core.IPoint[] fromDisplacementPoints, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=0)] ESRI.ArcObjects.Core.IPoint[] toDisplacementPoints, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnumGeometry identifyLinks, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnvelope Extent);
+        public extern virtual void DefineFromControlPoints(int numDisplacementPoints, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=0)] ESRI.ArcGIS.Geometry.IPoint[] fromDisplacementPoints, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=0)] ESRI.ArcGIS.Geometry.IPoint[] toDisplacementPoints, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnumGeometry identifyLinks, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnvelope Extent);
         
         /// <summary>
         /// The feature cursor and the trackCancel object are passed as interface pointers.
         /// Iteration and cancellation therefore run against the caller's live objects.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void Transform([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IFeatureCursor FeatureCursor, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ITrackCancel trackCancel);
+        public extern virtual void Transform([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeatureCursor FeatureCursor, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel trackCancel);
         
         /// <summary>
         /// The geometry is passed by interface reference and the method returns void, so the result
         /// can only be seen through the object that was passed in.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void TransformShape([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGeometry Geometry);
+        public extern virtual void TransformShape([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Geometry);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void TransformElement([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IElement Element);
+        public extern virtual void TransformElement([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IElement Element);
         
         /// <summary>
         /// The error for one control point is returned through an out double. The caller's variable
@@ -190,176 +192,5 @@ namespace ESRI.ArcObjects.Core {
         public extern virtual void GetRMSError(out double toError);
     }
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.GuidAttribute("CE41C50E-9DF9-11D2-AADE-000000000000")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ContinuousTabStyleClass : ESRI.ArcObjects.Core.ContinuousTabStyle, IIndexGridTabStyle, IGridLabel, IGridLabel2, IGridLabelExport, IPersistStream {
-        /// <summary>
-        /// labelValue is marshalled as a BSTR, so a managed string becomes a length-prefixed COM
-        /// string for this call.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void PrepareDraw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string labelValue, [System.Runtime.InteropServices.In()] double tabWidthPage, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis);
-        
-        /// <summary>
-        /// This SpecialName getter/setter pair exposes a COM property indexed by grid axis. Each
-        /// axis has its own horizontal flag.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.CompilerServices.SpecialName()]
-        public extern virtual bool get_LabelAlignment([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.CompilerServices.SpecialName()]
-        public extern virtual void set_LabelAlignment([System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis, [System.Runtime.InteropServices.In()] bool Horizontal);
-        
-        /// <summary>
-        /// Extent has no In attribute, but an interface pointer passed by value still lets the
-        /// callee update only the envelope object passed. The callee cannot substitute a different
-        /// one.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void QueryTextExtent([System.Runtime.InteropServices.In()] double labelValue, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Location, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnvelope Extent);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void Draw([System.Runtime.InteropServices.In()] double labelValue, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Location, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display);
-        
-        /// <summary>
-        /// OLE_HANDLE is carried as a 32-bit int. The rectangle is passed by ref, so the native
-        /// side reads the caller's struct in place and can write back to it.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void Preview([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.In()] ref ESRI.ArcObjects.Core.tagRECT rectangle);
-        
-        extern string ESRI.ArcObjects.Core.IGridLabel2.DisplayName {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
-            get;
-        }
-        
-        /// <summary>
-        /// This C# indexer maps to a COM property that takes the map grid as its argument.
-        /// </summary>
-        extern bool ESRI.ArcObjects.Core.IGridLabel2.this[[System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IMapGrid grid] {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            get;
-        }
-        
-        /// <summary>
-        /// EditObject is marshalled as a raw IUnknown, so any COM object can be passed. Its actual
-        /// interfaces are decided by the native side.
-        /// </summary>
-        extern object ESRI.ArcObjects.Core.IGridLabel2.EditObject {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)]
-            get;
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [param: System.Runtime.InteropServices.In()]
-            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)]
-            set;
-        }
-        
-        /// <summary>
-        /// The font travels as the OLE Automation IFontDisp from stdole. Callers need a COM font
-        /// object, not a System.Drawing font.
-        /// </summary>
-        [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.IFontDisp")]
-        extern stdole.IFontDisp ESRI.ArcObjects.Core.IGridLabel2.Font {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-            [return: System.Runtime.InteropServices.ComAliasNameAttribute("stdole.IFontDisp")]
-            get;
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [param: System.Runtime.InteropServices.In()]
-            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-            [param: System.Runtime.InteropServices.ComAliasNameAttribute("stdole.IFontDisp")]
-            set;
-        }
-        
-        extern ESRI.ArcObjects.Core.IColor ESRI.ArcObjects.Core.IGridLabel2.Color {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-            get;
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [param: System.Runtime.InteropServices.In()]
-            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-            set;
-        }
-        
-        extern double ESRI.ArcObjects.Core.IGridLabel2.LabelOffset {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            get;
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [param: System.Runtime.InteropServices.In()]
-            set;
-        }
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IGridLabel2.QueryTextExtent([System.Runtime.InteropServices.In()] double labelValue, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Location, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IEnvelope Extent);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IGridLabel2.Draw([System.Runtime.InteropServices.In()] double labelValue, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Location, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcObjects.Core.IGridLabel2.Preview([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC, [System.Runtime.InteropServices.In()] ref ESRI.ArcObjects.Core.tagRECT rectangle);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public extern virtual ESRI.ArcObjects.Core.IElement CreateElement([System.Runtime.InteropServices.In()] double labelValue, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IPoint Location, [System.Runtime.InteropServices.In()] ESRI.ArcObjects.Core.esriGridAxisEnum axis, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display);
-        
-        /// <summary>
-        /// The IPersistStream members follow the COM persistence contract: GetClassID reports the
-        /// CLSID written alongside the saved data, and Load reads what Save wrote.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void GetClassID(out System.Guid pClassID);
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void IsDirty();
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void Load([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm);
-        
-        /// <summary>
-        /// fClearDirty is a COM BOOL carried as int. Any nonzero value asks the object to clear its
-        /// dirty state after saving.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void Save([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.In()] int fClearDirty);
-        
-        /// <summary>
-        /// pcbSize is the ULARGE_INTEGER upper bound on the bytes that Save would write.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void GetSizeMax(out ESRI.ArcObjects.Core._ULARGE_INTEGER pcbSize);
-    }
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.GuidAttribute("32716F54-8B17-4960-945C-FED966B032E9")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ConvertFDOAnnoToCoverageAnnoClass : ESRI.ArcObjects.Core.ConvertFDOAnnoToCoverageAnno, IConvertFDOAnnoToCoverageAnno {
-        /// <summary>
-        /// ConvertAnnotation takes no arguments, so any input it works on has to be set up through
-        /// other calls before this one.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual void ConvertAnnotation();
-    }
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.GuidAttribute("759F7B9C-E07D-11D1-AA87-00C04FA374BD")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class CoordinateDialogClass : ESRI.ArcObjects.Core.CoordinateDialog, ICoordinateDialog {
-        /// <summary>
-        /// Title is marshalled as a BSTR, and hWnd is an OLE_HANDLE passed as a 32-bit int. The
-        /// bool result is the dialog's outcome, and numDecs is forwarded to the native dialog
-        /// unchanged.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public extern virtual bool DoModal([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Title, [System.Runtime.InteropServices.In()] double initialX, [System.Runtime.InteropServices.In()] double initialY, [System.Runtime.InteropServices.In()] int numDecs, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hWnd);
-    }
 }
 #pragma warning restore 1591

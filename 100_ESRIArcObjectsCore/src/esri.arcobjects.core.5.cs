@@ -11,7 +11,7 @@ namespace ESRI.ArcObjects.Core
 	[System.Runtime.InteropServices.TypeLibType((System.Int16)2)]
 	[System.Runtime.InteropServices.Guid("E0F384B5-E0C1-11D2-9B30-00C04FA33299")]
 	[System.Runtime.InteropServices.ClassInterface((System.Int16)0)]
-	public class CadFeatureLayerFactoryClass : ESRI.ArcObjects.Core.CadFeatureLayerFactory, ESRI.ArcObjects.Core.ILayerFactory
+	public class CadFeatureLayerFactoryClass : ESRI.ArcObjects.Core.CadFeatureLayerFactory, ESRI.ArcGIS.Carto.ILayerFactory
 	{
 		
 		/// <summary>
@@ -21,7 +21,7 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-		public virtual extern ESRI.ArcObjects.Core.IEnumLayer LoadLayers();
+		public virtual extern ESRI.ArcGIS.Carto.IEnumLayer LoadLayers();
 		
 		/// <summary>
 		/// inputObject is marshaled as IUnknown, so the declared type does not restrict what a
@@ -29,7 +29,7 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-		public virtual extern ESRI.ArcObjects.Core.IEnumLayer Create([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object inputObject);
+		public virtual extern ESRI.ArcGIS.Carto.IEnumLayer Create([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object inputObject);
 	}
 
 	/// <summary>
@@ -42,7 +42,7 @@ namespace ESRI.ArcObjects.Core
 	[System.Runtime.InteropServices.TypeLibType((System.Int16)2)]
 	[System.Runtime.InteropServices.Guid("E299ADBD-A5C3-11D2-9B10-00C04FA33299")]
 	[System.Runtime.InteropServices.ClassInterface((System.Int16)0)]
-	public class CadLayerClass : ESRI.ArcObjects.Core.CadLayer, ESRI.ArcObjects.Core.ILayer, ESRI.ArcObjects.Core.ICadLayer, ESRI.ArcObjects.Core.ICadDrawingLayers, ESRI.ArcObjects.Core.ICadTransformations, ESRI.ArcObjects.Core.ICad3DRenderMode, ESRI.ArcObjects.Core.IConnectionPointContainer, ESRI.ArcObjects.Core.IGeoDataset, ESRI.ArcObjects.Core.IPersistStream, ESRI.ArcObjects.Core.IDataLayer, ESRI.ArcObjects.Core.IDataLayer2, ESRI.ArcObjects.Core.IDisplayAdmin, ESRI.ArcObjects.Core.IIdentify, ESRI.ArcObjects.Core.ILayerInfo, ESRI.ArcObjects.Core.ILayerEffects, ESRI.ArcObjects.Core.ILayerPosition, ESRI.ArcObjects.Core.ILayerExtensions, ESRI.ArcObjects.Core.IPublishLayer
+	public class CadLayerClass : ESRI.ArcObjects.Core.CadLayer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcObjects.Core.ICadLayer, ESRI.ArcGIS.DataSourcesFile.ICadDrawingLayers, ESRI.ArcGIS.DataSourcesFile.ICadTransformations, ESRI.ArcObjects.Core.ICad3DRenderMode, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.IDataLayer, ESRI.ArcGIS.Carto.IDataLayer2, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Carto.IIdentify, ESRI.ArcGIS.Carto.ILayerInfo, ESRI.ArcGIS.Carto.ILayerEffects, ESRI.ArcGIS.Carto.ILayerPosition, ESRI.ArcGIS.Carto.ILayerExtensions, ESRI.ArcGIS.Carto.IPublishLayer
 	{
 		
 		/// <summary>
@@ -50,7 +50,7 @@ namespace ESRI.ArcObjects.Core
 		/// marshaled as interface pointers.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcObjects.Core.esriDrawPhase drawPhase, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ITrackCancel trackCancel);
+		public virtual extern void Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcGIS.esriSystem.esriDrawPhase drawPhase, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel trackCancel);
 		
 		/// <summary>
 		/// This is an explicit implementation, so it can be reached only through an ICadLayer
@@ -73,7 +73,7 @@ namespace ESRI.ArcObjects.Core
 		get;
 		}
 		
-		extern ESRI.ArcObjects.Core.IEnvelope ESRI.ArcObjects.Core.ICadLayer.AreaOfInterest
+		extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcObjects.Core.ICadLayer.AreaOfInterest
 		{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -151,7 +151,7 @@ namespace ESRI.ArcObjects.Core
 		/// This has a setter only, so the spatial reference can be assigned through ICadLayer but
 		/// not read back through this property.
 		/// </summary>
-		extern ESRI.ArcObjects.Core.ISpatialReference ESRI.ArcObjects.Core.ICadLayer.SpatialReference
+		extern ESRI.ArcGIS.Geometry.ISpatialReference ESRI.ArcObjects.Core.ICadLayer.SpatialReference
 		{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[param: System.Runtime.InteropServices.In()]
@@ -165,7 +165,7 @@ namespace ESRI.ArcObjects.Core
 		/// class type binds to the public method.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		extern void ESRI.ArcObjects.Core.ICadLayer.Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcObjects.Core.esriDrawPhase drawPhase, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.ITrackCancel trackCancel);
+		extern void ESRI.ArcObjects.Core.ICadLayer.Draw([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] ESRI.ArcGIS.esriSystem.esriDrawPhase drawPhase, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel trackCancel);
 		
 		/// <summary>
 		/// SpecialName marks these as the accessors of an indexed COM property. C# cannot declare
@@ -197,31 +197,31 @@ namespace ESRI.ArcObjects.Core
 		/// are ignored. Two source and two target points together define the transform.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void GetFromToTransform([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcObjects.Core.WKSPoint fromPoint1, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcObjects.Core.WKSPoint fromPoint2, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcObjects.Core.WKSPoint toPoint1, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcObjects.Core.WKSPoint toPoint2);
+		public virtual extern void GetFromToTransform([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcGIS.esriSystem.WKSPoint fromPoint1, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcGIS.esriSystem.WKSPoint fromPoint2, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcGIS.esriSystem.WKSPoint toPoint1, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcGIS.esriSystem.WKSPoint toPoint2);
 		
 		/// <summary>
 		/// The points are passed by ref with In so each struct is marshaled as a pointer to the
 		/// callee. The In attribute means changes made by the callee are not copied back.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void SetFromToTransform([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcObjects.Core.WKSPoint fromPoint1, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcObjects.Core.WKSPoint fromPoint2, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcObjects.Core.WKSPoint toPoint1, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcObjects.Core.WKSPoint toPoint2);
+		public virtual extern void SetFromToTransform([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcGIS.esriSystem.WKSPoint fromPoint1, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcGIS.esriSystem.WKSPoint fromPoint2, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcGIS.esriSystem.WKSPoint toPoint1, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcGIS.esriSystem.WKSPoint toPoint2);
 		
 		/// <summary>
 		/// This returns the transform as a source point, a target point, a rotation angle and a
 		/// scale. All four are out parameters that the callee assigns.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void GetTransformation([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcObjects.Core.WKSPoint from, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcObjects.Core.WKSPoint to, out double Angle, out double Scale);
+		public virtual extern void GetTransformation([System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcGIS.esriSystem.WKSPoint from, [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] out ESRI.ArcGIS.esriSystem.WKSPoint to, out double Angle, out double Scale);
 		
 		/// <summary>
 		/// This is the counterpart of GetTransformation, taking the same four values as inputs. The
 		/// points are passed by reference with In, as in SetFromToTransform.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void SetTransformation([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcObjects.Core.WKSPoint from, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcObjects.Core.WKSPoint to, [System.Runtime.InteropServices.In()] double Angle, [System.Runtime.InteropServices.In()] double Scale);
+		public virtual extern void SetTransformation([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcGIS.esriSystem.WKSPoint from, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("ESRI.ArcObjects.Core.WKSPoint")] ref ESRI.ArcGIS.esriSystem.WKSPoint to, [System.Runtime.InteropServices.In()] double Angle, [System.Runtime.InteropServices.In()] double Scale);
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IEnumConnectionPoints ppEnum);
+		public virtual extern void EnumConnectionPoints([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IEnumConnectionPoints ppEnum);
 		
 		/// <summary>
 		/// riid is passed by ref only so that it is marshaled as a pointer, as the COM signature
@@ -229,7 +229,7 @@ namespace ESRI.ArcObjects.Core
 		/// receives the connection point for that interface.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.In()] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcObjects.Core.IConnectionPoint ppCP);
+		public virtual extern void FindConnectionPoint([System.Runtime.InteropServices.In()] ref System.Guid riid, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Display.IConnectionPoint ppCP);
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void GetClassID(out System.Guid pClassID);
@@ -241,21 +241,21 @@ namespace ESRI.ArcObjects.Core
 		/// This reads layer state from pstm. The stream must hold data written by a matching Save.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Load([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm);
+		public virtual extern void Load([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm);
 		
 		/// <summary>
 		/// fClearDirty is an int standing in for a COM BOOL. Any nonzero value asks the object to
 		/// reset its dirty state after writing to pstm.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void Save([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IStream pstm, [System.Runtime.InteropServices.In()] int fClearDirty);
+		public virtual extern void Save([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [System.Runtime.InteropServices.In()] int fClearDirty);
 		
 		/// <summary>
 		/// This reports an upper bound on the bytes Save would write, returned as a ULARGE_INTEGER
 		/// struct.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern void GetSizeMax(out ESRI.ArcObjects.Core._ULARGE_INTEGER pcbSize);
+		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
 		
 		/// <summary>
 		/// Connect is declared twice, here as public and again as the explicit IDataLayer2.Connect
@@ -263,13 +263,13 @@ namespace ESRI.ArcObjects.Core
 		/// IName passed to the connection attempt.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern bool Connect([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IName pOptRepairName);
+		public virtual extern bool Connect([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IName pOptRepairName);
 		
 		/// <summary>
 		/// This is an IName property reached only through IDataLayer2. Both the get and set
 		/// directions marshal the value as a COM interface pointer.
 		/// </summary>
-		extern ESRI.ArcObjects.Core.IName ESRI.ArcObjects.Core.IDataLayer2.DataSourceName
+		extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Carto.IDataLayer2.DataSourceName
 		{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -284,20 +284,20 @@ namespace ESRI.ArcObjects.Core
 		/// This is an IDataLayer2 indexer keyed by an IName, returning a bool. It is reached only
 		/// through an IDataLayer2 reference.
 		/// </summary>
-		extern bool ESRI.ArcObjects.Core.IDataLayer2.this[[System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IName Name]
+		extern bool ESRI.ArcGIS.Carto.IDataLayer2.this[[System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IName Name]
 		{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		get;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		extern bool ESRI.ArcObjects.Core.IDataLayer2.Connect([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IName pOptRepairName);
+		extern bool ESRI.ArcGIS.Carto.IDataLayer2.Connect([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IName pOptRepairName);
 		
 		/// <summary>
 		/// This is a BSTR property on IDataLayer2, reached only through an explicit IDataLayer2
 		/// reference.
 		/// </summary>
-		extern string ESRI.ArcObjects.Core.IDataLayer2.RelativeBase
+		extern string ESRI.ArcGIS.Carto.IDataLayer2.RelativeBase
 		{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
@@ -312,14 +312,14 @@ namespace ESRI.ArcObjects.Core
 		public virtual extern void Disconnect();
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		public virtual extern bool InWorkspace([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IWorkspace Workspace);
+		public virtual extern bool InWorkspace([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace Workspace);
 		
 		/// <summary>
 		/// pGeom is the geometry to identify against. The result comes back as an IArray interface.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-		public virtual extern ESRI.ArcObjects.Core.IArray Identify([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcObjects.Core.IGeometry pGeom);
+		public virtual extern ESRI.ArcGIS.esriSystem.IArray Identify([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry pGeom);
 		
 		/// <summary>
 		/// ext is marshaled as a raw IUnknown, so any COM object can be passed without a specific
@@ -337,6 +337,26 @@ namespace ESRI.ArcObjects.Core
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void PrepareForPublishing();
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern string global::ESRI.ArcGIS.Carto.ILayer.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()][param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.DataSourcesFile.ICadDrawingLayers.get_DrawingLayerCount();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern string global::ESRI.ArcGIS.DataSourcesFile.ICadDrawingLayers.get_DrawingLayerName(int index);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool global::ESRI.ArcGIS.DataSourcesFile.ICadTransformations.get_EnableTransformations();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.DataSourcesFile.ICadTransformations.set_EnableTransformations(bool enabled);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern string global::ESRI.ArcGIS.DataSourcesFile.ICadTransformations.get_WorldFileName();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.DataSourcesFile.ICadTransformations.set_WorldFileName(string FilePath);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern global::ESRI.ArcGIS.DataSourcesFile.esriCadTransform global::ESRI.ArcGIS.DataSourcesFile.ICadTransformations.get_TransformMode();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void global::ESRI.ArcGIS.DataSourcesFile.ICadTransformations.set_TransformMode(global::ESRI.ArcGIS.DataSourcesFile.esriCadTransform mode);
+        extern ESRI.ArcGIS.Geometry.ISpatialReference global::ESRI.ArcGIS.Geodatabase.IGeoDataset.SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope global::ESRI.ArcGIS.Geodatabase.IGeoDataset.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 
 	/// <summary>
@@ -347,12 +367,12 @@ namespace ESRI.ArcObjects.Core
 	[System.Runtime.InteropServices.TypeLibType((System.Int16)2)]
 	[System.Runtime.InteropServices.Guid("E299ADC3-A5C3-11D2-9B10-00C04FA33299")]
 	[System.Runtime.InteropServices.ClassInterface((System.Int16)0)]
-	public class CadLayerFactoryClass : ESRI.ArcObjects.Core.CadLayerFactory, ESRI.ArcObjects.Core.ILayerFactory
+	public class CadLayerFactoryClass : ESRI.ArcObjects.Core.CadLayerFactory, ESRI.ArcGIS.Carto.ILayerFactory
 	{
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-		public virtual extern ESRI.ArcObjects.Core.IEnumLayer LoadLayers();
+		public virtual extern ESRI.ArcGIS.Carto.IEnumLayer LoadLayers();
 		
 		/// <summary>
 		/// inputObject is marshaled as IUnknown and the result comes back as an IEnumLayer, as in
@@ -360,7 +380,7 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-		public virtual extern ESRI.ArcObjects.Core.IEnumLayer Create([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object inputObject);
+		public virtual extern ESRI.ArcGIS.Carto.IEnumLayer Create([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object inputObject);
 	}
 }
 #pragma warning restore 1591

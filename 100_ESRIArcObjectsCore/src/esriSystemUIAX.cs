@@ -175,6 +175,25 @@ namespace ESRI.ArcObjects.Core
 		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
 		public virtual extern bool QueryCancel();
 		#endregion
+        // Members of interfaces the class lists, as their declaring library has them.
+        extern int global::ESRI.ArcGIS.Framework.IPropertyPageContext.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.get_HelpContextID([In] int controlID);
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage.Height { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.this[[In] int controlID] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.Title { [return: MarshalAs(UnmanagedType.BStr)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Priority { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Width { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern int global::ESRI.ArcGIS.Framework.IComPropertyPage2.Height { [DispId(1610678277), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern global::ESRI.ArcGIS.Framework.IComPropertyPageSite global::ESRI.ArcGIS.Framework.IComPropertyPage2.PageSite { [param: MarshalAs(UnmanagedType.Interface), In] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool global::ESRI.ArcGIS.Framework.IComPropertyPage2.IsPageDirty { [DispId(1610678279), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string global::ESRI.ArcGIS.Framework.IComPropertyPage2.HelpFile { [DispId(1610678280), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 	#endregion
 }
@@ -189,273 +208,35 @@ namespace ESRI.ArcObjects.Core
 	#endregion
 
 	#region GxFilterAnnotationFeatureClassesClass
-	/// <summary>
-	/// GxFilterAnnotationFeatureClassesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "02B8C7CB-2D83-11D3-9F9F-00C04F6BC6A5" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterAnnotationFeatureClassesClass : GxFilterAnnotationFeatureClasses, IGxObjectFilter
-	{
-		#region Methods
-		/// <summary>
-		/// Every filter class below shares these three members from IGxObjectFilter. Object is the
-		/// catalog item being tested, and a null reference is passed to the native side unchanged.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		/// <summary>
-		/// The result argument is both read and written. The native filter can replace the caller's
-		/// double-click outcome, so callers must pass an initialized value and read it back after
-		/// the call.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		/// <summary>
-		/// objectAlreadyExists is in/out. The native side may set it to report that newObjectName
-		/// is already taken at Location. The returned bool and this flag answer different questions
-		/// and should both be checked.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterBasicTypesClass
-	/// <summary>
-	/// GxFilterBasicTypesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "52F78821-299B-11D3-9F5B-00C04F6BC69E" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterBasicTypesClass : GxFilterBasicTypes, IGxObjectFilter
-	{
-		#region Methods
-		/// <summary>
-		/// Guid selects the native class that `new` creates because of FCanCreate. Changing it
-		/// would make this wrapper create a different native object while keeping the same managed
-		/// name.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterCadAnnotationClassesClass
-	/// <summary>
-	/// GxFilterCadAnnotationClassesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "059C25ED-C7DD-11D4-9BCE-00C04FA33299" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterCadAnnotationClassesClass : GxFilterCadAnnotationClasses, IGxObjectFilter
-	{
-		#region Methods
-		/// <summary>
-		/// ClassInterfaceType.None means only the listed interfaces are exposed. No automatic class
-		/// interface is generated, so every member must come from IGxObjectFilter.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterCadDrawingDatasetsClass
-	/// <summary>
-	/// GxFilterCadDrawingDatasetsClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "B4EAA08B-2B4F-11D3-9B38-00C04FA33299" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterCadDrawingDatasetsClass : GxFilterCadDrawingDatasets, IGxObjectFilter
-	{
-		#region Methods
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterCadFeatureClassesClass
-	/// <summary>
-	/// GxFilterCadFeatureClassesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "71048673-CACF-11D4-A25E-444553547777" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterCadFeatureClassesClass : GxFilterCadFeatureClasses, IGxObjectFilter
-	{
-		#region Methods
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterContainersClass
-	/// <summary>
-	/// GxFilterContainersClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "7EB9E472-3A09-489E-9AFB-93AFB1B17881" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterContainersClass : GxFilterContainers, IGxObjectFilter
-	{
-		#region Methods
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterCoverageAnnotationClassesClass
-	/// <summary>
-	/// GxFilterCoverageAnnotationClassesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "CAE94A9F-5FBA-11D3-9FBD-00C04F6BC78E" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterCoverageAnnotationClassesClass : GxFilterCoverageAnnotationClasses, IGxObjectFilter
-	{
-		#region Methods
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterCoverageFeatureClassesClass
-	/// <summary>
-	/// GxFilterCoverageFeatureClassesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "29652E4D-E65E-11D3-A682-0008C7D3AE8D" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterCoverageFeatureClassesClass : GxFilterCoverageFeatureClasses, IGxObjectFilter, INativeType
-	{
-		#region Methods
-		/// <summary>
-		/// This class and GxFilterCoveragesClass also list INativeType. That interface has no
-		/// members declared here, so its calls reach the native object only through the interface
-		/// itself.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterCoveragesClass
-	/// <summary>
-	/// GxFilterCoveragesClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "31EFC1A3-E655-11D3-A682-0008C7D3AE8D" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterCoveragesClass : GxFilterCoverages, IGxObjectFilter, INativeType
-	{
-		#region Methods
-		/// <summary>
-		/// Same three-member contract as the other filters. Only the CLSID in Guid decides which
-		/// native filtering rule runs.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterDatasetsAndLayersClass
-	/// <summary>
-	/// GxFilterDatasetsAndLayersClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "701C66DB-1DD1-11D3-9F56-00C04F6BC69E" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterDatasetsAndLayersClass : GxFilterDatasetsAndLayers, IGxObjectFilter
-	{
-		#region Methods
-		/// <summary>
-		/// newObjectName is marshaled as a BSTR. An empty managed string and a null one arrive as
-		/// different values on the native side.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 
 	#region GxFilterDatasetsClass
-	/// <summary>
-	/// GxFilterDatasetsClass
-	/// </summary>
-	[ClassInterface( ClassInterfaceType.None )]
-	[Guid( "B9EA9FD9-1AB7-11D3-9F55-00C04F6BC69E" )]
-	[ComImport]
-	[TypeLibType( TypeLibTypeFlags.FCanCreate )]
-	public class GxFilterDatasetsClass : GxFilterDatasets, IGxObjectFilter
-	{
-		#region Methods
-		/// <summary>
-		/// As with every filter here, a false return from CanChooseObject can still come with an
-		/// updated result value. Read result regardless of the return.
-		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanDisplayObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanChooseObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Object, [In, Out, ComAliasName( "ESRI.ArcObjects.Core.esriDoubleClickResult" )] ref esriDoubleClickResult result );
-		[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.InternalCall )]
-		public virtual extern bool CanSaveObject( [In, MarshalAs( UnmanagedType.Interface )] IGxObject Location, [In, MarshalAs( UnmanagedType.BStr )] string newObjectName, [In, Out] ref bool objectAlreadyExists );
-		#endregion
-	}
 	#endregion
 }

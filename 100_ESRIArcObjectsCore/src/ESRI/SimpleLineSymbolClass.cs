@@ -90,6 +90,9 @@ namespace ESRI
 			public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
+        // Members of interfaces the class lists, as their declaring library has them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)]
+        extern object global::ESRI.ArcGIS.esriSystem.IPropertySupport.get_Current([In] [MarshalAs(UnmanagedType.IUnknown)] object pUnk);
 		}
 	}
 }

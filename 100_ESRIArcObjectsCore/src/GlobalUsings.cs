@@ -1,0 +1,19 @@
+// Types of the other object model libraries that this library's own declarations use.
+global using ESRI.ArcGIS.esriSystem;
+global using ESRI.ArcGIS.Geometry;
+global using ESRI.ArcGIS.SystemUI;
+global using ESRI.ArcGIS.Display;
+global using ESRI.ArcGIS.Geodatabase;
+global using ESRI.ArcGIS.Carto;
+global using ESRI.ArcGIS.Framework;
+global using ESRI.ArcGIS.Catalog;
+global using ESRI.ArcGIS.ArcMapUI;
+global using ESRI.ArcGIS.Location;
+global using ESRI.ArcGIS.GeoDatabaseDistributed;
+global using ESRI.ArcGIS.DataSourcesRaster;
+global using ESRI.ArcGIS.NetworkAnalysis;
+global using ESRI.ArcGIS.Output;
+global using ESRI.ArcGIS.GISClient;
+global using ESRI.ArcGIS.DataSourcesFile;
+global using ESRI.ArcGIS.GeoDatabaseUI;
+global using ESRI.ArcGIS.CartoUI;

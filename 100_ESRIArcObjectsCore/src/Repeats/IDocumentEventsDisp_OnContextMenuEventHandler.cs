@@ -1,0 +1,9 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System.Runtime.InteropServices;
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate bool IDocumentEventsDisp_OnContextMenuEventHandler(
+                [System.Runtime.InteropServices.In] int X,
+                [System.Runtime.InteropServices.In] int Y);
+}

@@ -1,0 +1,8 @@
+namespace ESRI.ArcObjects.Core
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+  [ComVisible(false)]
+  public delegate void IReplicaProgress_StartupEventHandler(esriReplicaProgress rProgress);
+}

@@ -1,0 +1,14 @@
+// Written from its callers; GUID of its class.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+    [ComImport]
+    [Guid("34D91291-B971-11D2-BABD-00C04FA33C20")]
+    [CoClass(typeof(FindAncestorsTaskClass))]
+    public interface FindAncestorsTask : ITraceTask
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Written from its callers; GUID of its class.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+    [ComImport]
+    [Guid("15C4C081-A886-11D1-AC59-0080C7EC5C96")]
+    [CoClass(typeof(FormattedTextPropertyPageClass))]
+    public interface FormattedTextPropertyPage : IPropertyPage
+    {
+    }
+}

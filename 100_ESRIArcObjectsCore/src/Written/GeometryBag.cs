@@ -1,0 +1,14 @@
+// Written from its callers; GUID of its class.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+    [ComImport]
+    [Guid("10B5F5C0-3781-11D2-BCC5-0000F875BCCE")]
+    [CoClass(typeof(GeometryBagClass))]
+    public interface GeometryBag : IGeometry
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Written from its callers.
+using System;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+    [ComVisible(false)]
+    public delegate void ITopologyExtensionEvents_OnCurrentTopologyChangedEventHandler();
+}

@@ -1,0 +1,14 @@
+// Written from its callers; GUID of its class.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcObjects.Core
+{
+    [ComImport]
+    [Guid("7E4F471D-8E54-11D2-AAD8-000000000000")]
+    [CoClass(typeof(LatLonFormatClass))]
+    public interface LatLonFormat : INumberFormat
+    {
+    }
+}
