@@ -28,6 +28,13 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
         }
 
         /// <summary>
+        /// Creates the catalog of the server named by the data source, without user info.
+        /// </summary>
+        public static Catalog Create(string dataSource, Identity identity, string token, string xmlNamespaceSubstitute) {
+            return Create(dataSource, identity, token, null, xmlNamespaceSubstitute, false);
+        }
+
+        /// <summary>
         /// Creates the catalog of the server named by the data source.
         /// </summary>
         public static Catalog Create(string dataSource, Identity identity, string token, string userInfo, string xmlNamespaceSubstitute) {

@@ -9,5 +9,37 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
     [Serializable]
     public partial class GDSData
     {
+        private string uRLField;
+        private esriGDSTransportType transportTypeField;
+        private bool compressedField;
+        private byte[] embeddedDataField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public string URL
+        {
+            get { return this.uRLField; }
+            set { this.uRLField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public esriGDSTransportType TransportType
+        {
+            get { return this.transportTypeField; }
+            set { this.transportTypeField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public bool Compressed
+        {
+            get { return this.compressedField; }
+            set { this.compressedField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, DataType="base64Binary")]
+        public byte[] EmbeddedData
+        {
+            get { return this.embeddedDataField; }
+            set { this.embeddedDataField = value; }
+        }
     }
 }

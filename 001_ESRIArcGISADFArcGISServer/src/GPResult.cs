@@ -9,5 +9,23 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
     [Serializable]
     public partial class GPResult
     {
+        private GPValue[] valuesField;
+        private JobMessage[] messagesField;
+
+        [XmlArray(Form=XmlSchemaForm.Unqualified)]
+        [XmlArrayItem(Form=XmlSchemaForm.Unqualified)]
+        public GPValue[] Values
+        {
+            get { return this.valuesField; }
+            set { this.valuesField = value; }
+        }
+
+        [XmlArray(Form=XmlSchemaForm.Unqualified)]
+        [XmlArrayItem(Form=XmlSchemaForm.Unqualified)]
+        public JobMessage[] Messages
+        {
+            get { return this.messagesField; }
+            set { this.messagesField = value; }
+        }
     }
 }

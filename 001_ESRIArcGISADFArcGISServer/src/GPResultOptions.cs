@@ -9,5 +9,29 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
     [Serializable]
     public partial class GPResultOptions
     {
+        private bool densifyFeaturesField;
+        private bool densifyFeaturesSpecifiedField;
+        private SpatialReference spatialReferenceField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public bool DensifyFeatures
+        {
+            get { return this.densifyFeaturesField; }
+            set { this.densifyFeaturesField = value; }
+        }
+
+        [XmlIgnore]
+        public bool DensifyFeaturesSpecified
+        {
+            get { return this.densifyFeaturesSpecifiedField; }
+            set { this.densifyFeaturesSpecifiedField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public SpatialReference SpatialReference
+        {
+            get { return this.spatialReferenceField; }
+            set { this.spatialReferenceField = value; }
+        }
     }
 }

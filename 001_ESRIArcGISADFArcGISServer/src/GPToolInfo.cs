@@ -49,5 +49,14 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
             get { return this.extentField; }
             set { this.extentField = value; }
         }
+        private GPParameterInfo[] parameterInfoField;
+
+        [XmlArray(Form=XmlSchemaForm.Unqualified)]
+        [XmlArrayItem(Form=XmlSchemaForm.Unqualified)]
+        public GPParameterInfo[] ParameterInfo
+        {
+            get { return this.parameterInfoField; }
+            set { this.parameterInfoField = value; }
+        }
     }
 }

@@ -12,6 +12,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
     /// </summary>
     [DesignerCategoryAttribute("code")]
     [WebServiceBindingAttribute(Name="GeocodeServerBinding", Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [XmlInclude(typeof(Geometry))]
     public class GeocodeServerProxy : System.Web.Services.Protocols.SoapHttpClientProtocol, IHttpProxy {
 
         private Identity _identity;
@@ -137,6 +138,41 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
         public GeocodeServerProxy(string url)
         {
             this.Url = url;
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public RecordSet FindAddressCandidates([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] PropertySet Address, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] PropertySet PropMods) {
+            object[] results = this.Invoke("FindAddressCandidates", new object[] {Address, PropMods});
+            return ((RecordSet)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PropertySet GeocodeAddress([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] PropertySet Address, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] PropertySet PropMods) {
+            object[] results = this.Invoke("GeocodeAddress", new object[] {Address, PropMods});
+            return ((PropertySet)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public Fields GetAddressFields() {
+            object[] results = this.Invoke("GetAddressFields", new object[0]);
+            return ((Fields)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PropertySet GetLocatorProperties() {
+            object[] results = this.Invoke("GetLocatorProperties", new object[0]);
+            return ((PropertySet)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PropertySet ReverseGeocode([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] Point Location, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool ReturnIntersection, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] PropertySet PropMods) {
+            object[] results = this.Invoke("ReverseGeocode", new object[] {Location, ReturnIntersection, PropMods});
+            return ((PropertySet)(results[0]));
         }
     }
 }

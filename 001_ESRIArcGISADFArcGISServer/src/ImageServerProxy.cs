@@ -138,5 +138,33 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
         {
             this.Url = url;
         }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public ImageResult ExportImage([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] GeoImageDescription GeoImageDescription, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] ImageType ImageType) {
+            object[] results = this.Invoke("ExportImage", new object[] {GeoImageDescription, ImageType});
+            return ((ImageResult)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public MapImage ExportScaledImage([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] GeoImageDescription GeoImageDescription, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] ImageType ImageType) {
+            object[] results = this.Invoke("ExportScaledImage", new object[] {GeoImageDescription, ImageType});
+            return ((MapImage)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public ImageServiceInfo GetServiceInfo() {
+            object[] results = this.Invoke("GetServiceInfo", new object[0]);
+            return ((ImageServiceInfo)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public decimal GetVersion() {
+            object[] results = this.Invoke("GetVersion", new object[0]);
+            return ((decimal)(results[0]));
+        }
     }
 }

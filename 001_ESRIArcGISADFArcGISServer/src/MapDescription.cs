@@ -33,5 +33,47 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
             get { return this.spatialReferenceField; }
             set { this.spatialReferenceField = value; }
         }
+        private double rotationField;
+        private FillSymbol backgroundSymbolField;
+        private Color transparentColorField;
+        private LayerDescription[] layerDescriptionsField;
+        private StandaloneTableDescription[] standaloneTableDescriptionsField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public double Rotation
+        {
+            get { return this.rotationField; }
+            set { this.rotationField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public FillSymbol BackgroundSymbol
+        {
+            get { return this.backgroundSymbolField; }
+            set { this.backgroundSymbolField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public Color TransparentColor
+        {
+            get { return this.transparentColorField; }
+            set { this.transparentColorField = value; }
+        }
+
+        [XmlArray(Form=XmlSchemaForm.Unqualified)]
+        [XmlArrayItem(Form=XmlSchemaForm.Unqualified)]
+        public LayerDescription[] LayerDescriptions
+        {
+            get { return this.layerDescriptionsField; }
+            set { this.layerDescriptionsField = value; }
+        }
+
+        [XmlArray(Form=XmlSchemaForm.Unqualified)]
+        [XmlArrayItem(Form=XmlSchemaForm.Unqualified)]
+        public StandaloneTableDescription[] StandaloneTableDescriptions
+        {
+            get { return this.standaloneTableDescriptionsField; }
+            set { this.standaloneTableDescriptionsField = value; }
+        }
     }
 }

@@ -49,5 +49,13 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
             get { return this.mapScaleField; }
             set { this.mapScaleField = value; }
         }
+        private string imageURLField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public string ImageURL
+        {
+            get { return this.imageURLField; }
+            set { this.imageURLField = value; }
+        }
     }
 }

@@ -274,7 +274,8 @@ namespace ESRI.ArcGIS.ADF.Web
         {
             VSUNKNOWN = 0,
             VS2005 = 1,
-            VS2008 = 2
+            VS2008 = 2,
+            VS2003 = 3
         }
         #endregion
         /// <summary>

@@ -423,7 +423,11 @@ namespace ESRI.ArcGIS.ADF.Web
       ToolbarImages,
       Images,
       Styles,
-      Root
+      Root,
+      JavaScriptFilesDirectory = JavaScript,
+      ADFFrameworkClientScriptsLocation = JavaScript,
+      WebResourcePath = Images,
+      Relative = Root
     }
 
     /// <summary>

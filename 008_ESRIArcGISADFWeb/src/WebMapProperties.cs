@@ -25,7 +25,11 @@ namespace ESRI.ArcGIS.ADF.Web
         WindowsNT = 3,
         Windows2000 = 4,
         WindowsXP = 5,
-        Windows2K3 = 6
+        Windows2K3 = 6,
+        Windows = 7,
+        Unix = 8,
+        MacOSX = 9,
+        MacOS = 10
     }
 
     [Serializable]
@@ -35,7 +39,8 @@ namespace ESRI.ArcGIS.ADF.Web
         Line = 1,
         Polygon = 2,
         Unknown = 3,
-        None = 4
+        None = 4,
+        Table = 5
     }
 
     /// <summary>
@@ -72,7 +77,14 @@ namespace ESRI.ArcGIS.ADF.Web
         PNG32 = 10,
         SVG = 11,
         SVGZ = 12,
-        TIF = 13
+        TIF = 13,
+        PNG = 14,
+        PNG256 = 15,
+        AGG = 16,
+        BIP = 17,
+        BSQ = 18,
+        LYR = 19,
+        NATIVE = 20
     }
 
     /// <summary>

@@ -13,6 +13,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
     private string category;
     private string help;
     private ESRI.ArcGIS.ADF.Web.Geometry.Envelope extent;
+    private GPParameterInfo[] parameterInfo;
 
     public string Name
     {
@@ -42,6 +43,12 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
     {
       get { return extent; }
       set { extent = value; }
+    }
+
+    public GPParameterInfo[] ParameterInfo
+    {
+      get { return parameterInfo; }
+      set { parameterInfo = value; }
     }
   }
 }

@@ -12,6 +12,15 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPRasterDataLayer))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPFeatureGraphicsLayer))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPMapResourceDefinition))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPString))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPLong))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPDouble))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPBoolean))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPDate))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPLinearUnit))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPMultiValue))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPRasterData))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GPDataTable))]
     public abstract class GPValue {
     }
 }

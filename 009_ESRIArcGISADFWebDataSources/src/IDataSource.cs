@@ -112,6 +112,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
 
         ///<summary>Never validate.</summary>
         Never,
+
+        ///<summary>Validate on every initialization.</summary>
+        Always,
     }
 
     ///<summary>Represents an ArcGIS Server resource.  The resource maintains the connection to ArcGIS Server

@@ -25,4 +25,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
         ///<summary>Gets or sets the display settings of the map.</summary>
         DisplaySettings DisplaySettings { get; set; }
     }
+
+    ///<summary>Extends IGISResource for a geoprocessing resource, whose tasks run through its geoprocessing functionality.</summary>
+    public interface IGeoprocessingResource : IGISResource
+    {
+    }
 }

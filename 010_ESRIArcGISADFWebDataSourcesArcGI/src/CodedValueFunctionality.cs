@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web;
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
-using ESRI.ArcGIS.ADF.Web.DomainObjects;
 using ESRI.ArcGIS.ADF.Web.Display;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
@@ -58,9 +57,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         /// afterwards.
         /// </summary>
         [NonSerialized]
-        private WebControl _webControl = null;
+        private System.Web.UI.WebControls.WebControl _webControl = null;
         [XmlIgnore]
-        public WebControl WebControl
+        public System.Web.UI.WebControls.WebControl WebControl
         {
             get { return _webControl; }
             set { _webControl = value; }

@@ -1120,7 +1120,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     return esriIdentifyOption.esriIdentifyAllLayers;
                     
                 case ESRI.ArcGIS.ADF.Web.IdentifyOption.TopMostLayer:
-                    return esriIdentifyOption.esriIdentifyTopMostLayer;
+                    return esriIdentifyOption.esriIdentifyTopmost;
                     
                 case ESRI.ArcGIS.ADF.Web.IdentifyOption.VisibleLayers:
                     return esriIdentifyOption.esriIdentifyVisibleLayers;
@@ -1139,14 +1139,14 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         {
             switch (findOption)
             {
-                case ESRI.ArcGIS.ADF.Web.FindOption.FindAnyField:
-                    return esriFindOption.esriFindAnyField;
+                case ESRI.ArcGIS.ADF.Web.FindOption.AllLayers:
+                    return esriFindOption.esriFindAllLayers;
 
-                case ESRI.ArcGIS.ADF.Web.FindOption.ContainsField:
-                    return esriFindOption.esriFindContainsField;
+                case ESRI.ArcGIS.ADF.Web.FindOption.VisibleLayers:
+                    return esriFindOption.esriFindVisibleLayers;
 
                 default:
-                    return esriFindOption.esriFindContainsField;
+                    return esriFindOption.esriFindVisibleLayers;
             }
         }
 
@@ -1207,10 +1207,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         {
             switch (order)
             {
-                case SearchOrder.SpatialThenAttribute:
+                case SearchOrder.Spatial:
                     return esriSearchOrder.esriSearchOrderSpatial;
 
-                case SearchOrder.AttributeThenSpatial:
+                case SearchOrder.Attribute:
                     return esriSearchOrder.esriSearchOrderAttribute;
 
                 default:
@@ -1682,7 +1682,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 						}
                     }
 					textMarkerSymbol.Character = Convert.ToChar(characterValue);
-                    textMarkerSymbol.RotateMethod = RotateMethod.Map;
+                    textMarkerSymbol.RotateMethod = RotateMethod.Geographic;
                     textMarkerSymbol.Transparency = DrawingUtility.FromAlpha(textMarkerSymbol.Font.Color.A);
                     return textMarkerSymbol;
                 }
@@ -1705,7 +1705,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                             simpleLineSymbol.Type = LineType.Dash;
                             break;
                         case esriSimpleLineStyle.esriSLSDashDotDot:
-                            simpleLineSymbol.Type = LineType.DashDotDot;
+                            simpleLineSymbol.Type = LineType.Dash_Dot_Dot;
                             break;
                         case esriSimpleLineStyle.esriSLSDot:
                             simpleLineSymbol.Type = LineType.Dot;
@@ -1730,16 +1730,16 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         switch (agsSymbol.Style)
                         {
                             case esriSimpleFillStyle.esriSFSDiagonalCross:
-                                simpleFillSymbol.FillType = PolygonFillType.DiagonalCross;
+                                simpleFillSymbol.FillType = PolygonFillType.DiagCross;
                                 break;
                             case esriSimpleFillStyle.esriSFSForwardDiagonal:
-                                simpleFillSymbol.FillType = PolygonFillType.ForwardDiagonal;
+                                simpleFillSymbol.FillType = PolygonFillType.FDiagonal;
                                 break;
                             case esriSimpleFillStyle.esriSFSHorizontal:
                                 simpleFillSymbol.FillType = PolygonFillType.Horizontal;
                                 break;
                             case esriSimpleFillStyle.esriSFSBackwardDiagonal:
-                                simpleFillSymbol.FillType = PolygonFillType.BackwardsDiagonal;
+                                simpleFillSymbol.FillType = PolygonFillType.BDiagonal;
                                 break;
                             case esriSimpleFillStyle.esriSFSVertical:
                                 simpleFillSymbol.FillType = PolygonFillType.Vertical;
@@ -1762,7 +1762,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                                 simpleFillSymbol.BoundaryType = LineType.Dash;
                                 break;
                             case esriSimpleLineStyle.esriSLSDashDotDot:
-                                simpleFillSymbol.BoundaryType = LineType.DashDotDot;
+                                simpleFillSymbol.BoundaryType = LineType.Dash_Dot_Dot;
                                 break;
                             case esriSimpleLineStyle.esriSLSDot:
                                 simpleFillSymbol.BoundaryType = LineType.Dot;
@@ -1795,7 +1795,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     textSymbol.Font.Color = ToSystemColor(agsTS.Color);
                     textSymbol.Transparency = DrawingUtility.FromAlpha(textSymbol.Font.Color.A);
                     textSymbol.Angle = agsTS.Angle;
-                    textSymbol.RotateMethod = RotateMethod.Map;
+                    textSymbol.RotateMethod = RotateMethod.Geographic;
                     textSymbol.ShadowColor = ToSystemColor(agsTS.ShadowColor);
                     textSymbol.Text = agsTS.Text;
                     textSymbol.Font.Name = agsTS.FontName;
@@ -1859,11 +1859,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     if (Double.IsNaN(lastClassBreakValue))
                     {
                         lastClassBreakValue = classBreaksRenderer.MinimumValue;
-                        valueRange.Bounds = RangeBounds.Inclusive;
+                        valueRange.Bounds = RangeBounds.All;
                     }
                     else
                     {
-                        valueRange.Bounds = RangeBounds.MaxInclusive;
+                        valueRange.Bounds = RangeBounds.Upper;
                     }
                     valueRange.MinValue = lastClassBreakValue;
                     valueRange.MaxValue = classInfo.ClassMaximumValue;
@@ -2279,10 +2279,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             gpInfo.Category = info.Category;
             gpInfo.ChoiceList = info.ChoiceList;
             gpInfo.DataType = info.DataType;
-            gpInfo.Direction = info.Direction;
+            gpInfo.Direction = (GPParameterDirection)info.Direction;
             gpInfo.DisplayName = info.DisplayName;
             gpInfo.Name = info.Name;
-            gpInfo.ParamType = info.ParamType;
+            gpInfo.ParamType = (GPParameterType)info.ParamType;
             gpInfo.Value = pValue;
 
             if (gpInfo.DataType == "GPRecordSet")
@@ -2394,7 +2394,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 			{
 				JobMessage msg = new JobMessage();
 				msg.MessageDesc = values[i].MessageDesc;
-				msg.MessageType = values[i].MessageType;
+				msg.MessageType = (JobMessageType)values[i].MessageType;
 				agpVals[i] = msg;
 			}
 			return agpVals;

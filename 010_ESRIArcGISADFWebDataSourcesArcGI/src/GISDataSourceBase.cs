@@ -579,7 +579,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             {
                 node = new FolderNode<ResourceInfo>();
                 node.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.Folder, webResourceLocation);
-                node.ExpandedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.OpenFolder, webResourceLocation);
+                node.ExpandedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.FolderOpen, webResourceLocation);
                 node.Text = folderName;
                 node.Populated = populated;
                 tree.Nodes.Insert(index, node);
@@ -646,7 +646,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             if (node == null)
             {
                 node = new TreeNode<ResourceInfo>();
-                node.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.Map, webResourceLocation);
+                node.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.MapResource, webResourceLocation);
                 node.ExpandedImage = node.CollapsedImage;
                 node.Text = serviceNodeName;
                 
@@ -687,17 +687,17 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         else
                         {
                             this.addResourceNode(tree, new ResourceInfo(MapResourceBase.ToResourceDefinition(serviceName, availableDataFrame),
-                                ResourceType.Map, true, true), webResourceLocation, DataSourceDiscoveryImage.Map, serviceName, null);
+                                ResourceType.Map, true, true), webResourceLocation, DataSourceDiscoveryImage.MapResource, serviceName, null);
                         }
                     }
                     break;
                 case ResourceType.Geocode:
                     this.addResourceNode(tree, new ResourceInfo(serviceName, type, false, true), webResourceLocation,
-                        DataSourceDiscoveryImage.Geocode, serviceName, null);
+                        DataSourceDiscoveryImage.GeocodeResource, serviceName, null);
                     break;
                 case ResourceType.Geoprocessing:
                     this.addResourceNode(tree, new ResourceInfo(serviceName, type, false, true), webResourceLocation,
-                        DataSourceDiscoveryImage.GeoProcessing, serviceName, null);
+                        DataSourceDiscoveryImage.GeoprocessingResource, serviceName, null);
                     break;
             }            
         }
@@ -755,7 +755,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                             string version = Converter.GetMessageVersion(catalog).ToString();
                             if (version == elteLixVersion.elteLixVersion83.ToString() || 
                                 version == elteLixVersion.elteLixVersion90.ToString() ||
-                                version == elteLixVersion.elteLixVersion91.ToString())
+                                version == "elteLixVersion91")
                             {
                                 useExtendMethod = true;
                             }
@@ -817,7 +817,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             DataSourceInfo dataSourceInfo = new DataSourceInfo(DataSourceDefinition, ESRI.ArcGIS.ADF.Identity.FromString(this.Identity), DataSourceType);
             tree.Data  = dataSourceInfo;
             tree.Text = DataSourceDefinition;
-            tree.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.Datasource, webResourceLocation);
+            tree.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.DataSource, webResourceLocation);
             tree.ExpandedImage = tree.CollapsedImage;
 
             return tree;
@@ -868,7 +868,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                             TreeNode<ResourceInfo> node = createResourceNode(new ResourceInfo(
                                 MapResourceBase.ToResourceDefinition(serviceDescriptions[i].Name, availableDataFrames[0]),
                                 ResourceType.Map, true, true),
-                                webResourceLocation, DataSourceDiscoveryImage.Map, serviceDescriptions[i].Name,
+                                webResourceLocation, DataSourceDiscoveryImage.MapResource, serviceDescriptions[i].Name,
                                 out tempName);
                             // Flat mode is used for folder contents. folder must be non-null here,
                             // and the folder part of the name returned by createResourceNode is
@@ -909,13 +909,13 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         ResourceInfo tempResInfo = new ResourceInfo(imageResDef.ToString(), ResourceType.Map, true, true);
                         if (tree != null)
                         {
-                            addResourceNode(tree, tempResInfo, webResourceLocation, DataSourceDiscoveryImage.ImageMap, serviceDescriptions[i].Name, null);
+                            addResourceNode(tree, tempResInfo, webResourceLocation, DataSourceDiscoveryImage.ImageMapResource, serviceDescriptions[i].Name, null);
                         }
                         else
                         {
                             string tempName;
                             TreeNode<ResourceInfo> node = createResourceNode(tempResInfo,
-                                webResourceLocation, DataSourceDiscoveryImage.ImageMap, serviceDescriptions[i].Name,
+                                webResourceLocation, DataSourceDiscoveryImage.ImageMapResource, serviceDescriptions[i].Name,
                                 out tempName);
                             folder.Nodes.Add(node);
                         }
@@ -931,7 +931,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                             string tempName;
                             TreeNode<ResourceInfo> node = createResourceNode(new ResourceInfo(serviceDescriptions[i].Name, ResourceType.Geocode,
                                 false, true),
-                                webResourceLocation, DataSourceDiscoveryImage.Geocode, serviceDescriptions[i].Name,
+                                webResourceLocation, DataSourceDiscoveryImage.GeocodeResource, serviceDescriptions[i].Name,
                                 out tempName);
                             folder.Nodes.Add(node);
                         }
@@ -946,7 +946,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         {
                             string tempName;
                             TreeNode<ResourceInfo> node = createResourceNode(new ResourceInfo(serviceDescriptions[i].Name, ResourceType.Geoprocessing, false, true), 
-                                webResourceLocation, DataSourceDiscoveryImage.GeoProcessing, serviceDescriptions[i].Name,
+                                webResourceLocation, DataSourceDiscoveryImage.GeoprocessingResource, serviceDescriptions[i].Name,
                                 out tempName);
                             folder.Nodes.Add(node);
                         }

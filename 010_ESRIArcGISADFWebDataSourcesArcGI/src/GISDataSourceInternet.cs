@@ -37,7 +37,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         public override IGISResource CreateResource(ResourceInfo resourceInfo, string name)
         {
             IGISResource resource = null;
-            if (resourceInfo.Type == ResourceType.MapResource &&
+            if (resourceInfo.Type == ResourceType.Map &&
                 ImageResourceBase.IsImageResourceDefinition(resourceInfo.ResourceDefinition))
             {
                 IMapResource imgResource = new ImageResourceInternet(name, this);

@@ -53,10 +53,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 
 		public override void Validate()
 		{
-			if (ValidationInterval == ValidationInterval.DoNotValidate)
+			if (ValidationInterval == ValidationInterval.Never)
 				return;
-			if (ValidationInterval == ValidationInterval.ValidateEachRequest || 
-				(ValidationInterval == ValidationInterval.ValidateDependingOnAppState && firstValidationForTheSession))
+			if (ValidationInterval == ValidationInterval.Always || 
+				(ValidationInterval == ValidationInterval.OncePerSession && firstValidationForTheSession))
 			{
 				// The validation call runs under the shorter validation timeout; the previous
 				// timeout is restored only if the call returns, since a throw skips the restore.

@@ -8,9 +8,7 @@ using System.Web.UI.WebControls;
 using System.Xml.Serialization;
 
 using ESRI.ArcGIS.ADF;
-using ESRI.ArcGIS.ADF.Connection.WebServices;
 using ESRI.ArcGIS.ADF.ArcGISServer;
-using ESRI.ArcGIS.ADF.Web.UI.WebControls.MapInformation;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 {

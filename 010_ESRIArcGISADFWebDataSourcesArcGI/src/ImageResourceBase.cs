@@ -304,8 +304,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         /// <returns></returns>
         public override bool SupportsFunctionality(Type functionalityType)
         {
-            if (functionalityType == typeof(ESRI.ArcGIS.ADF.Web.IMapFunctionality) ||
-                functionalityType == typeof(ESRI.ArcGIS.ADF.Web.IMapTocFunctionality))
+            if (functionalityType == typeof(ESRI.ArcGIS.ADF.Web.DataSources.IMapFunctionality) ||
+                functionalityType == typeof(ESRI.ArcGIS.ADF.Web.DataSources.IMapTocFunctionality))
             {
                 return true;
             }
@@ -320,12 +320,12 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         /// <returns></returns>
         public override IGISFunctionality CreateFunctionality(Type functionalityType, string functionalityName)
         {
-            if (functionalityType == typeof(ESRI.ArcGIS.ADF.Web.IMapFunctionality))
+            if (functionalityType == typeof(ESRI.ArcGIS.ADF.Web.DataSources.IMapFunctionality))
             {
                 ImageMapFunctionality functionality = new ImageMapFunctionality(functionalityName, this);
                 return functionality;
             }
-            if (functionalityType == typeof(ESRI.ArcGIS.ADF.Web.IMapTocFunctionality))
+            if (functionalityType == typeof(ESRI.ArcGIS.ADF.Web.DataSources.IMapTocFunctionality))
             {
                 ImageMapTocFunctionality functionality = new ImageMapTocFunctionality(functionalityName, this);
                 return functionality;

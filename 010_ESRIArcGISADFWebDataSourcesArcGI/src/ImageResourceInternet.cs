@@ -57,10 +57,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 		/// </summary>
 		public override void Validate()
 		{
-			if (ValidationInterval == ValidationInterval.DoNotValidate)
+			if (ValidationInterval == ValidationInterval.Never)
 				return;
-			if (ValidationInterval == ValidationInterval.ValidateEachRequest || 
-				(ValidationInterval == ValidationInterval.ValidateDependingOnAppState && firstValidationForTheSession))
+			if (ValidationInterval == ValidationInterval.Always || 
+				(ValidationInterval == ValidationInterval.OncePerSession && firstValidationForTheSession))
 			{
 				// GetVersion is used as a cheap availability probe under the validation timeout;
 				// if it throws, the original timeout is not restored.

@@ -206,7 +206,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             EnvelopeN env = ESRI.ArcGIS.ADF.ArcGISServer.Converter.FromAdfEnvelope(value);
             if (env.SpatialReference == null)
                 env.SpatialReference = this.MapDescription.SpatialReference;
-            MapDescription.MapArea.Extent = env;
+            ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent = env;
         }
         #endregion
 
@@ -239,7 +239,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         {
             // The scale is computed for a temporary extent and image size, so the current extent,
             // width and height are captured first and put back once the server returns.
-            ESRI.ArcGIS.ADF.ArcGISServer.EnvelopeN oldExtent = MapDescription.MapArea.Extent as ESRI.ArcGIS.ADF.ArcGISServer.EnvelopeN;
+            ESRI.ArcGIS.ADF.ArcGISServer.EnvelopeN oldExtent = ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent as ESRI.ArcGIS.ADF.ArcGISServer.EnvelopeN;
             setExtent(extent);
             int oldWidth = this.DisplaySettings.ImageDescriptor.Width;
             int oldHeight = this.DisplaySettings.ImageDescriptor.Height;
@@ -256,7 +256,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             // so asking for a scale has no effect on the next draw.
             this.DisplaySettings.ImageDescriptor.Width = oldWidth;
             this.DisplaySettings.ImageDescriptor.Height = oldHeight;
-            MapDescription.MapArea.Extent = oldExtent;
+            ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent = oldExtent;
             return scale;
         }
 
@@ -277,7 +277,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     return (Units)Enum.Parse(typeof(Units), u2);
                 }
                 else
-                    return Units.UNKNOWN_UNITS;
+                    return Units.Unknown;
             }
         }
 
@@ -363,11 +363,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             ESRI.ArcGIS.ADF.ArcGISServer.FillSymbol oldBackgroundSymbol = null;
             // The extent is swapped for the requested one only for this export, and the old one is
             // put back after the image is converted.
-            ESRI.ArcGIS.ADF.ArcGISServer.Envelope oldExtent = MapDescription.MapArea.Extent;
+            ESRI.ArcGIS.ADF.ArcGISServer.Envelope oldExtent = ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent;
 
             ESRI.ArcGIS.ADF.ArcGISServer.EnvelopeN saveExtentToDraw = ESRI.ArcGIS.ADF.ArcGISServer.Converter.FromAdfEnvelope(extentToDraw);
             saveExtentToDraw.SpatialReference = MapDescription.SpatialReference;
-            MapDescription.MapArea.Extent = saveExtentToDraw;
+            ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent = saveExtentToDraw;
             // The transparent color and background symbol are saved and restored only when state
             // is maintained. Without state, the values set below stay on the resource's
             // MapDescription after the draw.
@@ -408,7 +408,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                 MapDescription.TransparentColor = oldAGSTransparentColor;
                 MapDescription.BackgroundSymbol = oldBackgroundSymbol;
             }
-            MapDescription.MapArea.Extent = oldExtent;
+            ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent = oldExtent;
 
             return mapImage;
         }
@@ -1058,7 +1058,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             if (map == null || map.ViewWidth < 1 || map.ViewHeight < 1)
                 return;
             // The map's envelope is stored without a spatial reference here, unlike in setExtent.
-            MapDescription.MapArea.Extent = ESRI.ArcGIS.ADF.ArcGISServer.Converter.FromAdfEnvelope(map.Extent);
+            ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent = ESRI.ArcGIS.ADF.ArcGISServer.Converter.FromAdfEnvelope(map.Extent);
             DisplaySettings.ImageDescriptor.Width = map.ViewWidth;
             DisplaySettings.ImageDescriptor.Height = map.ViewHeight;
         }

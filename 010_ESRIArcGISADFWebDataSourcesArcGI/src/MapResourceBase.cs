@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.Display;
 using ESRI.ArcGIS.ADF.ArcGISServer;
-using ESRI.ArcGIS.ADF.Web.Services;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 {
@@ -54,7 +53,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         /// <summary>
         /// Get the TileCacheInfo from the service.
         /// </summary>
-        public abstract TileCacheInfo TileCacheInfoFromServer
+        public abstract ESRI.ArcGIS.ADF.ArcGISServer.TileCacheInfo TileCacheInfoFromServer
         {
             get;
         }

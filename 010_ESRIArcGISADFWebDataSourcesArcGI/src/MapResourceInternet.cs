@@ -126,7 +126,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                 return;
             }
             if (ValidationInterval == ValidationInterval.Always ||
-                ((ValidationInterval == ValidationInterval.FirstTime) && firstValidationForTheSession))
+                ((ValidationInterval == ValidationInterval.OncePerSession) && firstValidationForTheSession))
             {
                 // The timeout is lowered only for the check; if GetMapCount throws, it is not
                 // restored and validEarlier stays unchanged.
@@ -316,7 +316,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         /// <summary>
         /// This property is for internal use only
         /// </summary>
-        public override TileCacheInfo TileCacheInfoFromServer
+        public override ESRI.ArcGIS.ADF.ArcGISServer.TileCacheInfo TileCacheInfoFromServer
         {
             get
             {
@@ -430,7 +430,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         private class RequiresInitCachedProps
         {
             public MapServerInfo MapServerInfo;
-            public TileCacheInfo TileCacheInfoFromServer;
+            public ESRI.ArcGIS.ADF.ArcGISServer.TileCacheInfo TileCacheInfoFromServer;
             public DateTime ExpiryTime;
             public void Initialize(MapResourceInternet mr, string key)
             {
@@ -450,7 +450,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         // A cache description that is not fused leaves the tile info null. If the
                         // call fails, the fused cache is checked directly.
                         CacheDescriptionInfo cdi = mr.MapServerProxy.GetCacheDescriptionInfo(mr.DataFrame);
-                        if (cdi != null && cdi.ServiceType == esriCachedMapServiceType.esriCachedMapServiceTypeFused)
+                        if (cdi != null && cdi.ServiceType == esriCachedMapServiceType.esriSingleFusedMapCache)
                         {
                             this.TileCacheInfoFromServer = cdi.TileCacheInfo;
                         }

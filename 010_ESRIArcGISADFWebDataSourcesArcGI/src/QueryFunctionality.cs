@@ -499,7 +499,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                 case ESRI.ArcGIS.ADF.ArcGISServer.esriGeometryType.esriGeometryPoint:
                     return ESRI.ArcGIS.ADF.Web.FeatureType.Point == featureTypes;
                 case ESRI.ArcGIS.ADF.ArcGISServer.esriGeometryType.esriGeometryPolyline:
-                    return ESRI.ArcGIS.ADF.Web.FeatureType.Polyline == featureTypes;
+                    return ESRI.ArcGIS.ADF.Web.FeatureType.Line == featureTypes;
                 case ESRI.ArcGIS.ADF.ArcGISServer.esriGeometryType.esriGeometryPolygon:
                     return ESRI.ArcGIS.ADF.Web.FeatureType.Polygon == featureTypes;
                 default:

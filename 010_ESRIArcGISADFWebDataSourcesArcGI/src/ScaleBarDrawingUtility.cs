@@ -15,7 +15,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 			// The bitmap width is taken from the descriptor's Dpi, so the bar is one inch wide at
 			// that resolution; the height comes from the descriptor.
 			int svgWidth = imageDescriptor.Dpi;
-			Graphics g = null;
+			System.Drawing.Graphics g = null;
 			Bitmap output = GdiUtility.CreateBlankBitmap(out g, Color.Transparent, svgWidth, imageDescriptor.Height);
 			GdiUtility.SetupGraphics(ref g);
 

@@ -862,7 +862,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                             break;
 
                         case "JPEG":
-                            webImageFormat = WebImageFormat.JPEG;
+                            webImageFormat = WebImageFormat.JPG;
                             break;
                     }
                 }

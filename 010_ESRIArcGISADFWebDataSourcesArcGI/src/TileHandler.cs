@@ -8,7 +8,6 @@ using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
-using ESRI.ArcGIS.ADF.Web.UI.WebControls.ArcGISServer;
 
 #endregion
 
@@ -56,7 +55,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 		/// the ImageFormat getter rebuilds it from webImageFormat.
 		/// </summary>
 		[NonSerialized] 
-		private ImageFormat imageFormat;
+		private System.Drawing.Imaging.ImageFormat imageFormat;
 
         /// <summary>
         /// Gets or sets the cached tile format.
@@ -130,7 +129,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 			}
 		}	
 			
-		public ImageFormat ImageFormat
+		public System.Drawing.Imaging.ImageFormat ImageFormat
 		{
 			get
             {

@@ -14,12 +14,10 @@ using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.Connection;
-using ESRI.ArcGIS.ADF.Connection.WMS;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.Geometry;
-using ESRI.ArcGIS.ADF.Web.Display.Geometry;
 using ESRI.ArcGIS.ADF.Web.Display.Drawing;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
@@ -309,7 +307,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
             // The single child node stands for the whole service as a map resource, labelled with
             // the definition string.
             node.Data = new ResourceInfo(DataSourceDefinition, ResourceType.Map, false, true);
-            node.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.Server, webResourceLocation);
+            node.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.MapResource, webResourceLocation);
             node.ExpandedImage = node.CollapsedImage;
             node.Text = DataSourceDefinition;
             result.Nodes.Add(node);
@@ -318,7 +316,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
             result.Data = info;
             // The root shows the fixed type label, while the child shows the service definition.
             result.Text = dataSourceType;
-            result.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.OGCService, webResourceLocation);
+            result.CollapsedImage = DataSourceDiscoveryUtility.GetImage(DataSourceDiscoveryImage.DataSource, webResourceLocation);
             result.ExpandedImage = result.CollapsedImage;
 
             // A temporary resource with a fresh GUID name is built only to check the service URL.

@@ -96,7 +96,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
 
         [NonSerialized]
         [XmlIgnore]
-        private WebControl webControl;
+        private System.Web.UI.WebControls.WebControl webControl;
 
         private string name;
 
@@ -207,7 +207,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
         /// <summary>
         /// Gets or sets the Web Control that will be assigned to the PrivateMapWebControl
         /// </summary>
-        public WebControl WebControl { get { return this.webControl; } set { this.webControl = value; } }
+        public System.Web.UI.WebControls.WebControl WebControl { get { return this.webControl; } set { this.webControl = value; } }
 
         /// <summary>
         /// Getting or setting the extent on the Map functionality will change what is being returned

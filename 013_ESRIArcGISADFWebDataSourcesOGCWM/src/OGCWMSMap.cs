@@ -125,7 +125,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
 
 		private string resourceDefinition = string.Empty;
 
-		private ImageDescriptor MapImageDescription = new ImageDescriptor(ImageFormat.jpg, 600, 300);
+		private ImageDescriptor MapImageDescription = new ImageDescriptor(ImageFormat.JPG, 600, 300);
 		private string MapOutputImageType = "image/gif";
 
 		private string websiteUrl = "http://localhost/";

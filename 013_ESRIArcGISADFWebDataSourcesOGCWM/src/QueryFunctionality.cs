@@ -11,7 +11,6 @@ using System.Collections;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.Display.Renderer;
 using ESRI.ArcGIS.ADF.Web.Geometry;
-using ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService.API;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;
 using System.IO;
 using ESRI.ArcGIS.ADF.Web.SpatialReference;
 

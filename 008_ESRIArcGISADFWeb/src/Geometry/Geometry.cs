@@ -109,5 +109,31 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 			env.SpatialReference = polygon.SpatialReference;
 			return env;
 		}
+
+		/// <summary>
+		/// Returns the smallest envelope holding any geometry: a copy of an envelope, a point's zero-size envelope,
+		/// or the envelope of a multipoint, polyline or polygon; null for null.
+		/// </summary>
+		public static Envelope GetMinimumEnclosingEnvelope(Geometry geometry)
+		{
+			if (geometry == null)
+				return null;
+			if (geometry is Envelope)
+				return (Envelope)((Envelope)geometry).Clone();
+			if (geometry is Point)
+			{
+				Point point = (Point)geometry;
+				Envelope env = new Envelope(point.X, point.Y, point.X, point.Y);
+				env.SpatialReference = point.SpatialReference;
+				return env;
+			}
+			if (geometry is Multipoint)
+				return GetMinimumEnclosingEnvelope((Multipoint)geometry);
+			if (geometry is Polyline)
+				return GetMinimumEnclosingEnvelope((Polyline)geometry);
+			if (geometry is Polygon)
+				return GetMinimumEnclosingEnvelope((Polygon)geometry);
+			throw new ArgumentException(geometry.GetType().Name, "geometry");
+		}
 	}
 }

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
-using ESRI.ArcGIS.ADF.Web.VSDesignHelpers;
 using ESRI.ArcGIS.ADF.Web;
 
 namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Design
@@ -462,18 +461,18 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Design
             // resources accept both map and image services.
             if (m_contextInstance is MapResourceItem)
             {
-                resourceType = ResourceType.MapResource;
+                resourceType = ResourceType.Map;
                 serviceTypes.Add("MapServer");
                 serviceTypes.Add("ImageServer");
             }
             else if (m_contextInstance is GeocodeResourceItem)
             {
-                resourceType = ResourceType.GeocodeLocator;
+                resourceType = ResourceType.Geocode;
                 serviceTypes.Add("GeocodeServer");
             }
             else if (m_contextInstance is GeoprocessingResourceItem)
             {
-                resourceType = ResourceType.GeoprocessingResource;
+                resourceType = ResourceType.Geoprocessing;
                 serviceTypes.Add("GPServer");
             }
 
@@ -628,21 +627,21 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Design
 
             // The help topic depends on the resource type and, for map resources, on the selected
             // service type. With nothing selected, the map service topic is shown.
-            if (resourceType == ResourceType.GeocodeLocator)
+            if (resourceType == ResourceType.Geocode)
             {
                 if (isInternet)
                     VSUtility.DisplayMSHelp2(null, "ms-help://ESRI.EDNv10.0/NET_Server/5437dc74-e870-462f-a8d6-dc2891507fa1.htm");
                 else
                     VSUtility.DisplayMSHelp2(null, "ms-help://ESRI.EDNv10.0/NET_Server/5437dc74-e870-462f-a8d6-dc2891507fa1.htm");
             }
-            else if (resourceType == ResourceType.GeoprocessingResource)
+            else if (resourceType == ResourceType.Geoprocessing)
             {
                 if (isInternet)
                     VSUtility.DisplayMSHelp2(null, "ms-help://ESRI.EDNv10.0/NET_Server/6cc0f73a-50d2-4832-83c8-5e81da9afd7a.htm");
                 else
                     VSUtility.DisplayMSHelp2(null, "ms-help://ESRI.EDNv10.0/NET_Server/6cc0f73a-50d2-4832-83c8-5e81da9afd7a.htm");
             }
-            else if (resourceType == ResourceType.MapResource)
+            else if (resourceType == ResourceType.Map)
             {
                 ServiceTag tag = (this.treeService.SelectedNode == null) ? null : this.treeService.SelectedNode.Tag as ServiceTag;
                 if ((tag == null) || (tag.Type == "MapServer"))
@@ -694,11 +693,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Design
             // value until Leave corrects the text.
             if (Int32.TryParse(tbQuality.Text, out value) && value >= 0 && value <= 100)
             {
-                tbQuality.ForeColor = Color.Black;
+                tbQuality.ForeColor = System.Drawing.Color.Black;
                 sliderQuality.Value = value;
             }
             else
-                tbQuality.ForeColor = Color.Red;
+                tbQuality.ForeColor = System.Drawing.Color.Red;
         }
 
         private void sliderQuality_Scroll(object sender, EventArgs e)
@@ -847,17 +846,17 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Design
         {
             // Geocode and geoprocessing resources have no properties, so the form collapses
             // whatever is selected.
-            if (this.resourceType == ResourceType.GeocodeLocator)
+            if (this.resourceType == ResourceType.Geocode)
             {
                 this.setPanelVisibility("GeocodeServer");
                 return;
             }
-            else if (this.resourceType == ResourceType.GeoprocessingResource )
+            else if (this.resourceType == ResourceType.Geoprocessing )
             {
                 this.setPanelVisibility("GPServer");
                 return;
             }
-            else if (this.resourceType == ResourceType.MapResource)
+            else if (this.resourceType == ResourceType.Map)
             {
                 //setup the properties
                 if ((this.treeService.SelectedNode == null) || (this.treeService.SelectedNode.Tag == null))

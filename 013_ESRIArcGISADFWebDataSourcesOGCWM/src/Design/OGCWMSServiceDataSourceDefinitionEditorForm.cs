@@ -259,6 +259,19 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService.Design
     #region IDesignEditorForm Members
 
     /// <summary>
+    /// Takes the current definition (the service address) into the address box; the load event
+    /// then fetches its layers.
+    /// </summary>
+    public void Initialize(object contextInstance, object value)
+    {
+      this.dataSourceDefinition = value as string;
+      if (!string.IsNullOrEmpty(this.dataSourceDefinition))
+      {
+        this.txtWMSSite.Text = this.dataSourceDefinition;
+      }
+    }
+
+    /// <summary>
     /// Always true for this editor.
     /// </summary>
     public bool PropertyInUse

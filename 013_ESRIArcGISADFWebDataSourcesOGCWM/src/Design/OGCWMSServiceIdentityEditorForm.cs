@@ -9,10 +9,8 @@ using System.ComponentModel.Design;
 
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.Connection;
-using ESRI.ArcGIS.ADF.Connection.WMS;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.Display.Drawing;
-using ESRI.ArcGIS.ADF.Web.Display.Geometry;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.Geometry;

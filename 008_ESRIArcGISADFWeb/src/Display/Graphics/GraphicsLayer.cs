@@ -68,6 +68,8 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Graphics
             : base(tableName)
         {
             Columns.AddRange(columns);
+            // Callers without an id column of their own pass null and get a generated one.
+            if (graphicsIdColumnName == null) graphicsIdColumnName = string.Empty;
             graphicsIDColumn = Columns[graphicsIdColumnName];
             if (graphicsIDColumn == null)
             {

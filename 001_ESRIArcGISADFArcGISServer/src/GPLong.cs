@@ -1,0 +1,21 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    using System;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [Serializable]
+    public partial class GPLong : GPValue
+    {
+        private int valueField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public int Value
+        {
+            get { return this.valueField; }
+            set { this.valueField = value; }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    using System;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [Serializable]
+    public partial class HsvColor : Color
+    {
+        private short hueField;
+        private byte saturationField;
+        private byte valueField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public short Hue
+        {
+            get { return this.hueField; }
+            set { this.hueField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public byte Saturation
+        {
+            get { return this.saturationField; }
+            set { this.saturationField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public byte Value
+        {
+            get { return this.valueField; }
+            set { this.valueField = value; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    using System;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [Serializable]
+    public partial class RelatedRecord
+    {
+        private string nameField;
+        private PropertySet propertiesField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public string Name
+        {
+            get { return this.nameField; }
+            set { this.nameField = value; }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public PropertySet Properties
+        {
+            get { return this.propertiesField; }
+            set { this.propertiesField = value; }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    using System;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [XmlInclude(typeof(MarkerSymbol))]
+    [XmlInclude(typeof(LineSymbol))]
+    [XmlInclude(typeof(FillSymbol))]
+    [XmlInclude(typeof(TextSymbol))]
+    [Serializable]
+    public abstract partial class Symbol
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.ArcGISServer
+{
+    using System;
+    using System.Xml.Serialization;
+
+    [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
+    [Serializable]
+    public enum rstResamplingTypes
+    {
+        RSP_NearestNeighbor,
+        RSP_BilinearInterpolation,
+        RSP_CubicConvolution,
+        RSP_Majority,
+    }
+}

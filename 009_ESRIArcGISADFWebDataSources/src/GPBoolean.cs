@@ -1,0 +1,25 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.ADF.Web.DataSources
+{
+  using System.Xml.Serialization;
+
+    /// <summary>
+    /// Describes a geoprocessing boolean value.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.esri.com/schemas/ArcGIS/9.2")]
+    public class GPBoolean : GPValue {
+
+        private bool valueField;
+
+        public bool Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}
