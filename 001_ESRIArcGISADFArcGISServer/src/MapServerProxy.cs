@@ -141,6 +141,13 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
 
         [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public QueryResult QueryRelatedRecords([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string MapName, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] int SourceTableID, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] FIDSet SourceFIDSet, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] RelateDescription RelateDescription) {
+            object[] results = this.Invoke("QueryRelatedRecords", new object[] {MapName, SourceTableID, SourceFIDSet, RelateDescription});
+            return ((QueryResult)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string GetDefaultMapName() {
             object[] results = this.Invoke("GetDefaultMapName", new object[0]);
             return ((string)(results[0]));

@@ -7,6 +7,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
 
     [XmlType(Namespace="http://www.esri.com/schemas/ArcGIS/10.0")]
     [XmlInclude(typeof(RecordSet))]
+    [XmlInclude(typeof(RelatedRecordSet))]
     [Serializable]
     public partial class QueryResult
     {

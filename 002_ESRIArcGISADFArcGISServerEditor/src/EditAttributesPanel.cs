@@ -13,6 +13,7 @@ using System.Xml.Schema;
 using System.Runtime.InteropServices;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using ResourceUtility = ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
@@ -556,10 +557,10 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 int count = fields.FieldCount;
                 for (int i = 0; i < count; i++)
                 {
-                    IField field = fields.get_Field(i);
-                    if (field.Editable)
+                    IField @field = fields.get_Field(i);
+                    if (@field.Editable)
                     {
-                        switch (field.Type)
+                        switch (@field.Type)
                         {
                             case esriFieldType.esriFieldTypeDate:
                             case esriFieldType.esriFieldTypeDouble:
@@ -567,7 +568,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                             case esriFieldType.esriFieldTypeSingle:
                             case esriFieldType.esriFieldTypeSmallInteger:
                             case esriFieldType.esriFieldTypeString:
-                                featureDataTable.Columns.Add(field.Name, typeof(string));
+                                featureDataTable.Columns.Add(@field.Name, typeof(string));
                                 break;
                             default:
                                 // esriFieldTypeOID, esriFieldTypeGeometry, esriFieldTypeBlob, esriFieldTypeRaster,
@@ -619,10 +620,10 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 int count = fields.FieldCount;
                 for (int i = 0; i < count; i++)
                 {
-                    IField field = fields.get_Field(i);
+                    IField @field = fields.get_Field(i);
 
-                    if (featureDataTable.Columns.Contains(field.Name))
-                        row[field.Name] = feature.get_Value(i).ToString();
+                    if (featureDataTable.Columns.Contains(@field.Name))
+                        row[@field.Name] = feature.get_Value(i).ToString();
                 }
 
                 featureDataTable.Rows.Add(row);

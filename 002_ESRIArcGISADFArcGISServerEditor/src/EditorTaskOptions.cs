@@ -1,12 +1,9 @@
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using ESRI.ArcGIS.ADF.ArcGISServer.Editor;
 using System.Web.UI;
-using ESRI.ArcGIS.ADF.ArcGISServer.GPServer;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using System.Web.UI.WebControls;
 using System.Windows.Forms.Design;
-using ESRI.ArcGIS.ADF.Web.Managers;
-using ESRI.ArcGIS.ADF.ConnectionInfo;
 using System.Web;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor

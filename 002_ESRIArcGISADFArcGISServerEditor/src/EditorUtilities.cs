@@ -12,13 +12,15 @@ using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.Web;
-using ESRI.ArcGIS.ADF.Web.Services;
 using ESRI.ArcGIS.ADF.Connection;
 using ESRI.ArcGIS.ADF.Web.Display.Symbol;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF.Web.Display.Renderer;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
+using Page = System.Web.UI.Page;
+using Map = ESRI.ArcGIS.ADF.Web.UI.WebControls.Map;
+using MapFunctionality = ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.MapFunctionality;
 using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;
 using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Local;
 using ESRI.ArcGIS.ADF.Web.DataSources.Graphics;
@@ -29,6 +31,8 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Location;
 using ESRI.ArcGIS.esriSystem;
+using MapInformation = ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.MapInformation;
+using Array = System.Array;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {

@@ -12,9 +12,13 @@ using System.Drawing.Imaging;
 using ESRI.ArcGIS.ADF.Web;
 using System.Collections.Generic;
 using System.Web.UI;
+using Page = System.Web.UI.Page;
 using System.Web;
 using ESRI.ArcGIS.Geometry;
 using System;
+using ResourceUtility = ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility;
+using WebControl = ESRI.ArcGIS.ADF.Web.UI.WebControls.WebControl;
+using ImageFormat = System.Drawing.Imaging.ImageFormat;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {

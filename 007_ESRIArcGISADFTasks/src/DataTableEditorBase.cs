@@ -13,6 +13,7 @@ using System.Web;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF.Web.DataSources.Graphics;
+using ResourceUtility = ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility;
 
 namespace ESRI.ArcGIS.ADF.Tasks
 {

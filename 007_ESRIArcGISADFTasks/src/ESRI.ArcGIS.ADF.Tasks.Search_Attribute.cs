@@ -78,7 +78,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
         /// Gets or sets the find option.
         ///</summary>
         [Browsable(true)]
-        [DefaultValue(FindOption.AnyPartOfStringAll)]
+        [DefaultValue(FindOption.AllLayers)]
         [PersistenceMode(PersistenceMode.Attribute)]
         [ResCategoryAttribute("SearchTask")]
         [ResDescriptionAttribute("FindOption")]
@@ -88,7 +88,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
             {
                 object obj = StateManager.GetProperty("findOption");
                 if (obj != null) return (FindOption)obj;
-                else return FindOption.AnyPartOfStringAll;
+                else return FindOption.AllLayers;
             }
             set
             {
@@ -382,7 +382,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
             // Any missing part of the key means the feature type cannot be looked up, so
             // Unspecified is returned.
             if ((fieldsDef.managerId == "") || (fieldsDef.resourceId == "") || (fieldsDef.layerId == ""))
-                return FeatureType.Unspecified;
+                return FeatureType.Unknown;
 
             MapResourceManager manager;
             MapResourceItem mapResourceInstance;
@@ -393,7 +393,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                 if (layerInfo != null)
                     return layerInfo.FeatureType;
             }
-            return FeatureType.Unspecified;
+            return FeatureType.Unknown;
         }
 
         internal LayerFormat GetDefaultLayerFormat(string layerKey)

@@ -13,6 +13,8 @@ using System.Web.UI.WebControls.WebParts;
     using ESRI.ArcGIS.ADF.Web.UI.WebControls;
     using ESRI.ArcGIS.ADF.Web.DataSources.Graphics;
     using ESRI.ArcGIS.ADF.Web.Geometry;
+    using ResourceUtility = ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility;
+    using Converter = ESRI.ArcGIS.ADF.Web.UI.WebControls.Converter;
 
     /// <summary>
     /// Edits a FeatureGraphicsLayer through the list and toolbar UI of the base editor and shows

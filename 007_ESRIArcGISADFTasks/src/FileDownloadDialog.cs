@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.ComponentModel.Design;
 using System.ComponentModel;
 using ESRI.ArcGIS.ADF.Web;
-using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Geoprocessing;
 using System.IO;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
 using ESRI.ArcGIS.ADF.Web.DataSources.Graphics;

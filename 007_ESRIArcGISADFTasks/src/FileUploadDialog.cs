@@ -229,7 +229,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
 
         private static string getAspxFileName(string outputFileName)
         {
-            string extension = Path.GetExtension(outputFileName);
+            string extension = System.IO.Path.GetExtension(outputFileName);
             if (string.IsNullOrEmpty(extension))
             {
                 return outputFileName + ".aspx";
@@ -253,7 +253,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
             string fileName = Guid.NewGuid().ToString("N") + ".tmp";
 
             // create a physical path for the temporary file
-            string filePath = Path.Combine(outputDirectory, fileName);
+            string filePath = System.IO.Path.Combine(outputDirectory, fileName);
 
             return filePath;
         }

@@ -680,7 +680,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
 
             if (table != null && table.Rows.Count > 0)
             {
-                GraphicsLayer layer = Converter.ToGraphicsLayer(table, null, this.Renderer, this.HighlightRenderer, this.ResultsSelected);
+                GraphicsLayer layer = ESRI.ArcGIS.ADF.Web.Converter.ToGraphicsLayer(table, null, this.Renderer, this.HighlightRenderer, this.ResultsSelected);
                 if (layer != null && layer.Rows.Count > 0)
                 {
                     layer.RenderOnClient = this.ShowResultsAsMapTips;

@@ -12,6 +12,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.Design.WebControls;
 using System.Web.UI.WebControls;
+using CompositeControl = ESRI.ArcGIS.ADF.Web.UI.WebControls.CompositeControl;
 
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;

@@ -411,7 +411,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                             }
                         }
                     }
-                    image = mdu.Print(printingEnv, (int)mapScreenWidth, (int)mapScreenHeight, (int)PrintResolution,ESRI.ArcGIS.ADF.Web.WebImageFormat.PNG, out extraParams); 
+                    image = mdu.Print(printingEnv, (int)mapScreenWidth, (int)mapScreenHeight, (int)PrintResolution,ESRI.ArcGIS.ADF.Web.WebImageFormat.PNG24, out extraParams); 
                 }
                 finally
                 {
@@ -466,7 +466,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                             // overlaid bitmap is attached as PNG data so it replaces the URL
                             // below.
                             if (image != null && !string.IsNullOrEmpty(image.Url) && image.MimeData == null)
-                                image.MimeData = new ESRI.ArcGIS.ADF.Web.MimeData(Converter.ToByteArray(mapImage, System.Drawing.Imaging.ImageFormat.Png), ESRI.ArcGIS.ADF.Web.WebImageFormat.PNG);
+                                image.MimeData = new ESRI.ArcGIS.ADF.Web.MimeData(Converter.ToByteArray(mapImage, System.Drawing.Imaging.ImageFormat.Png), ESRI.ArcGIS.ADF.Web.WebImageFormat.PNG24);
                         }
                         ESRI.ArcGIS.ADF.Web.MimeData mimeData;
                         if (image != null)

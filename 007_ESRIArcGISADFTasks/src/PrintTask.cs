@@ -899,7 +899,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                     serializer.Serialize(WidthSettings), ddlMapWidth.ClientID, txtTitle.ClientID, appPath);
 
                 script.AppendFormat(",\"legendSettings\":{0},\"continueString\":\"{1}\",\"popUpBlockerMsg\":\"{2}\",\"mapCopyrightTextID\":\"{3}\"",
-                    serializer.Serialize(LegendSettings), ResourceUtility.GetStringResource("TocLegendContinuePhrase"), ResourceUtility.GetStringResource("PrintTaskPopupError"), MapCopyrightText);
+                    serializer.Serialize(LegendSettings), ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility.GetStringResource("TocLegendContinuePhrase"), ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility.GetStringResource("PrintTaskPopupError"), MapCopyrightText);
                 
                 script.AppendFormat("}}, null, null, $get('{0}'));", container.ClientID);
                 script.AppendLine("});");

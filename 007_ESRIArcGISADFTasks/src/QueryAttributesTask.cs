@@ -1,4 +1,5 @@
-using System;using System.Collections;using System.Collections.Generic;using System.Collections.Specialized;using System.ComponentModel;using System.Data;using System.Drawing;using System.Drawing.Design;using System.Web;using System.Web.UI;using System.Web.UI.HtmlControls;using System.Web.UI.WebControls;using ESRI.ArcGIS.ADF.Web;using ESRI.ArcGIS.ADF.Web.DataSources;using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;using ESRI.ArcGIS.ADF.Web.Display.Graphics;using ESRI.ArcGIS.ADF.Web.UI.WebControls;using ESRI.ArcGIS.ADF.Web.Utilities;
+using System;using System.Collections;using System.Collections.Generic;using System.Collections.Specialized;using System.ComponentModel;using System.Data;using System.Drawing;using System.Drawing.Design;using System.Web;using System.Web.UI;using System.Web.UI.HtmlControls;using System.Web.UI.WebControls;using ESRI.ArcGIS.ADF.Web;using ESRI.ArcGIS.ADF.Web.DataSources;using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;using ESRI.ArcGIS.ADF.Web.Display.Graphics;using ESRI.ArcGIS.ADF.Web.UI.WebControls;
+using WebControl = System.Web.UI.WebControls.WebControl;
 namespace ESRI.ArcGIS.ADF.Tasks {
   [ToolboxData("<{0}:QueryAttributesTask runat=\"server\" Width=\"200px\" Transparency=\"35\" BackColor=\"White\" TitleBarColor=\"WhiteSmoke\" TitleBarSeparatorLine=\"False\" TitleBarHeight=\"20px\" BorderColor=\"LightSteelBlue\" BorderStyle=\"Outset\" BorderWidth=\"1px\" Font-Names=\"Verdana\" Font-Size=\"8pt\" ForeColor=\"Black\"> </{0}:QueryAttributesTask>")]
   [ToolboxBitmap(typeof(QueryAttributesTask))]
@@ -328,7 +329,7 @@ namespace ESRI.ArcGIS.ADF.Tasks {
 
           if (entry.InputValidationMode == InputValidationMode.Range)
           {
-            RangeValidator rv = new RangeValidator();
+            System.Web.UI.WebControls.RangeValidator rv = new System.Web.UI.WebControls.RangeValidator();
             rv.ControlToValidate = tb.ID;
             rv.Text = "*";
             rv.ErrorMessage = entry.ErrorMessage;
@@ -505,7 +506,7 @@ namespace ESRI.ArcGIS.ADF.Tasks {
           LayerFormat format = GetLayerFormat();
           // When the results convert to a graphics layer, the format is applied to the graphics;
           // otherwise it is applied to the plain table.
-          GraphicsLayer graphics = Converter.ToGraphicsLayer(results, System.Drawing.Color.Empty, FeatureSelectionColor, FeatureHighlightColor, ResultsSelected);
+          GraphicsLayer graphics = ESRI.ArcGIS.ADF.Web.Converter.ToGraphicsLayer(results, System.Drawing.Color.Empty, FeatureSelectionColor, FeatureHighlightColor, ResultsSelected);
           if (graphics != null)
           {
             if (format != null)

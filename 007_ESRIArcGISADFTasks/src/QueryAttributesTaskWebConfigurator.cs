@@ -11,6 +11,8 @@ using System.Web.Script.Serialization;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using CompositeControl = ESRI.ArcGIS.ADF.Web.UI.WebControls.CompositeControl;
+using QueryFunctionality = ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.QueryFunctionality;
 using System.Xml.Serialization;
 using AjaxControlToolkit;
 using ESRI.ArcGIS.ADF.Web;
@@ -484,15 +486,10 @@ namespace ESRI.ArcGIS.ADF.Tasks
             ddlMapResource.ID = "ddlMapResource";
             ddlMapResource.Style.Add("width", "200px");
             cell.Controls.Add(ddlMapResource);
-            row = new TableRow()
-            {
-                // add some white space so the first drop down list doesn't get cutoff on IE7 and the 2 drop down lists line up nicely.
-                // even though it doesn't need it on chrome.
-                Style = 
-                    {
-                        {HtmlTextWriterStyle.PaddingBottom, "20px"}
-                    }
-            };
+            row = new TableRow();
+            // add some white space so the first drop down list doesn't get cutoff on IE7 and the 2 drop down lists line up nicely.
+            // even though it doesn't need it on chrome.
+            row.Style[HtmlTextWriterStyle.PaddingBottom] = "20px";
             layout.Rows.Add(row);
             cell = new TableCell();
             row.Cells.Add(cell);

@@ -23,7 +23,7 @@ using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.DataSources.Graphics;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design;
-using ESRI.ArcGIS.ADF.Web.UI.WebControls.ToolConfiguration;
+using LayerFormatEditor = ESRI.ArcGIS.ADF.Web.UI.WebControls.LayerFormatEditor;
 
 #endregion
 

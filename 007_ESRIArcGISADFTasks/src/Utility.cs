@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using WebControl = System.Web.UI.WebControls.WebControl;
 using ESRI.ArcGIS.ADF.Web.Display.Renderer;
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using System.Drawing;

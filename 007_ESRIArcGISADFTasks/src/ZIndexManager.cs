@@ -2,8 +2,6 @@ using System.Web;
 using System.Web.UI;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
-using ESRI.ArcGIS.ADF.Connection.WebServices;
-using ESRI.ArcGIS.ADF.Connection.WebServices.Gp;
 using System.Xml.Serialization;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Tools;
 using System.Drawing.Design;

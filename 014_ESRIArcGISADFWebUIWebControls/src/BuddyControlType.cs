@@ -14,6 +14,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 		/// <summary>
 		/// Page Layout
 		/// </summary>
-		PageLayout = 1
+		PageLayout = 1,
+		/// <summary>
+		/// The toolbar acts on no buddy control (its items act on their own).
+		/// </summary>
+		None = 2
 	};
 }

@@ -218,6 +218,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       System.Collections.Generic.List<System.Web.Script.Serialization.JavaScriptConverter> converters = new System.Collections.Generic.List<System.Web.Script.Serialization.JavaScriptConverter>(1);
       converters.Add(new ESRI.ArcGIS.ADF.Web.UI.WebControls.Common.JsonConverters.JsonCallbackResultConverter());
       converters.Add(new ESRI.ArcGIS.ADF.Web.UI.WebControls.Common.JsonConverters.JsonGeometryConverter());
+			serializer.RegisterConverters(converters);
 			serializer.Serialize(this, sb);
 			return sb.ToString();
 		}

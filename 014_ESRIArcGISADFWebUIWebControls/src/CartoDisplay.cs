@@ -80,7 +80,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         [ResCategory("WebControlCategoryImageOutput")]
         [ResDescription("ImageFormat")]
         [Bindable(false)]
-        [DefaultValue(WebImageFormat.Jpg)]
+        [DefaultValue(WebImageFormat.JPG)]
         public virtual WebImageFormat ImageFormat
         {
             get
@@ -88,7 +88,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 object o = StateManager.GetProperty("imgfmt");
                 if (o != null)
                     return (WebImageFormat)Enum.Parse(typeof(WebImageFormat), o.ToString());
-                return WebImageFormat.Jpg;
+                return WebImageFormat.JPG;
             }
             set
             {
@@ -226,7 +226,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// Hide Font from Properties
         /// </summary>
         [Browsable(false)]
-        public override FontInfo Font
+        public override System.Web.UI.WebControls.FontInfo Font
         {
             get
             {

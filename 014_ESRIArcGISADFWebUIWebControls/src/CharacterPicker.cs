@@ -218,7 +218,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             FontFamily[] fontFamilies = fonts.Families;
             for (int i = 0; i < fontFamilies.Length; i++)
             {
-                if (fontFamilies[i].IsStyleAvailable(FontStyle.Regular))
+                if (fontFamilies[i].IsStyleAvailable(System.Drawing.FontStyle.Regular))
                 {
                     cbFonts.Items.Add(fontFamilies[i].Name);
                 }

@@ -12,7 +12,6 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
   using System.Globalization;
   using System.Web.UI;
   using System.Web.UI.WebControls;
-  using ESRI.ArcGIS.ADF.Web.Serialization;
 
   /// <summary>
   /// Displays copyright text on a map. 

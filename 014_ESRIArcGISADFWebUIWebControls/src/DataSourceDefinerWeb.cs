@@ -109,7 +109,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             get
             {
                 object target = StateManager.GetProperty("target");
-                return (target != null) ? (string)target : DataSourceDiscoveryTarget.DataSource.ToString();
+                return (target != null) ? (string)target : DataSourceDiscoveryTarget.WebApplication.ToString();
             }
             set
             {

@@ -109,7 +109,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                         // The preview is always a 200 by 200 PNG, whatever display settings the
                         // resource carries.
                         mapFunctionality.DisplaySettings = new DisplaySettings();
-                        mapFunctionality.DisplaySettings.ImageDescriptor = new ImageDescriptor(ImageFormat.PNG, 200, 200);
+                        mapFunctionality.DisplaySettings.ImageDescriptor = new ImageDescriptor(ImageFormat.PNG24, 200, 200);
                         // With ReturnMimeData off the drawn image is expected as a URL; the MIME
                         // path below is only the alternative when no URL comes back.
                         mapFunctionality.DisplaySettings.ImageDescriptor.ReturnMimeData = false;

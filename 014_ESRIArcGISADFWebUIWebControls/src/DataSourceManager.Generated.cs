@@ -7,7 +7,6 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.DataSources;
-using ESRI.ArcGIS.ADF.Web.DataSources.Geometry;
 using ESRI.ArcGIS.ADF.Web.DataSources.Graphics;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF.Web.Display.Graphics;
@@ -164,13 +163,13 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       IDataSourceDiscovery dsd = datasource as IDataSourceDiscovery;
       if (dsd != null)
       {
-        ResourceType resType = ResourceType.Unknown;
-        // Any resource type other than these two strings is passed to discovery as Unknown.
+        ResourceType resType = ResourceType.Map;
+        // Any resource type other than these two strings is passed to discovery as Map.
         switch (resourceType)
         {
           case "Geocode": resType = ResourceType.Geocode;
             break;
-          case "Geoprocessing": resType = ResourceType.GeoProcessing;
+          case "Geoprocessing": resType = ResourceType.Geoprocessing;
             break;
         }
 

@@ -133,14 +133,13 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             string configPath;
             errors = new List<string>();
-            // The files must exist under the install folder's "DotNet" subfolder. Without an
-            // install folder the method throws rather than returning errors.
+            // The files are read from the install folder's "DotNet" subfolder; where no install
+            // folder is registered (no registry here) they are read from the application's own folder.
             string arcGISInstallDirectory = ESRI.ArcGIS.ADF.Utility.GetArcGISInstallDir();
             if (arcGISInstallDirectory == null)
-            {
-                throw new Exception(ResourceUtility.GetStringResource("DataSourceConfigExceptionUnableToRetrieveArcGISInstallDirectoryFromRegistry"));
-            }
-            configPath = System.IO.Path.Combine(arcGISInstallDirectory, "DotNet");
+                configPath = AppDomain.CurrentDomain.BaseDirectory;
+            else
+                configPath = System.IO.Path.Combine(arcGISInstallDirectory, "DotNet");
             string[] files = System.IO.Directory.GetFiles(configPath, "ESRI.ArcGIS.ADF.Web.DataSources.*.config");
             for (int i = 0; i < files.Length; i++)
             {

@@ -17,7 +17,6 @@ using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
-using ESRI.ArcGIS.ADF.Web.UISupportClasses;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 {
@@ -337,7 +336,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
             this.progressImage = new System.Web.UI.WebControls.Image();
             this.progressImage.ImageUrl = ResourceUtility.GetImage("callbackActivityIndicator.gif",
-                (CompositeControl)this, typeof(ESRI.ArcGIS.ADF.Web.UI.WebControls.Navigation.ActivityIndicatorNode),
+                (CompositeControl)this, typeof(ActivityIndicatorNode),
                 "Runtime");
             // Shown by client script while a callback is running.
             this.progressImage.Style[HtmlTextWriterStyle.Display] = "none"; //hide the image by default on Load
@@ -505,11 +504,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 float y = (height / 2) - characterSize.Height / 2;
                 g.Clear(System.Drawing.Color.White);
                 g.DrawString(character, font, new SolidBrush(Color.Black), x, y);
-                bitmap.Save(stream, ImageFormat.Bmp);
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
                 // GetBuffer returns the whole internal buffer, which can be longer than the bytes
                 // actually written.
                 byte[] bytes = stream.GetBuffer();
-                MimeData mimeData = new MimeData(bytes, WebImageFormat.Bmp);
+                MimeData mimeData = new MimeData(bytes, WebImageFormat.BMP);
                 string key = Guid.NewGuid().ToString();
                 mimeData.StoreMimeInSession(key);
                 string mimeUrl = MimeData.GetMimeUrl(key, 1, false, true);
@@ -589,12 +588,12 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             if (_fontStrings == null)
             {
                 InstalledFontCollection installedFontCollection = new InstalledFontCollection();
-                StringCollection installedFonts = new StringCollection();
+                System.Collections.Specialized.StringCollection installedFonts = new System.Collections.Specialized.StringCollection();
                 foreach (FontFamily fontFamily in installedFontCollection.Families)
                 {
                     // Families without a Regular style are skipped, because the Font constructors
                     // used here ask for the regular style.
-                    if(fontFamily.IsStyleAvailable(FontStyle.Regular))
+                    if(fontFamily.IsStyleAvailable(System.Drawing.FontStyle.Regular))
                         installedFonts.Add(fontFamily.Name);
                 }
                 _fontStrings = new string[installedFonts.Count];

@@ -49,7 +49,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             layoutTable.CellPadding = layoutTable.CellSpacing = 2;
             // Older Internet Explorer (major version below 7) gets a fixed 250-pixel table width;
             // other browsers size the table to its content.
-            bool isOldInternetExplorer = Utility.GetBrowserName(Page) == BrowserName.IE && Page.Request.Browser.MajorVersion < 7;
+            bool isOldInternetExplorer = Utility.GetBrowserName(Page) == BrowserName.InternetExplorer && Page.Request.Browser.MajorVersion < 7;
             if (isOldInternetExplorer)
             {
                 layoutTable.Width = new Asp.Unit(250);

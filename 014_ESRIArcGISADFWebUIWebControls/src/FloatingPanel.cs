@@ -1498,7 +1498,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_CloseButton");
             // Internet Explorer below version 7 gets the blank image plus an AlphaImageLoader
             // filter so PNG transparency shows; other browsers use the image directly.
-            if (!DesignMode && Utility.GetBrowserName(Page) == BrowserName.IE && Page.Request.Browser.MajorVersion < 7)
+            if (!DesignMode && Utility.GetBrowserName(Page) == BrowserName.InternetExplorer && Page.Request.Browser.MajorVersion < 7)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Src, blankImage);
                 string _propString = "progid:DXImageTransform.Microsoft.AlphaImageLoader(src='" + closeImage + "')";
@@ -1524,7 +1524,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             string _currentDockImage = Docked ? dockedImage : undockedImage;
             // Dock Button Image
             writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_DockButton");
-            if (!DesignMode && Utility.GetBrowserName(Page) == BrowserName.IE && Page.Request.Browser.MajorVersion < 7)
+            if (!DesignMode && Utility.GetBrowserName(Page) == BrowserName.InternetExplorer && Page.Request.Browser.MajorVersion < 7)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Src, blankImage);
                 string _propString = "progid:DXImageTransform.Microsoft.AlphaImageLoader(src='" + _currentDockImage + "')";
@@ -1548,7 +1548,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             // Expand Button Image
             writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_ExpandButton");
             string _currentExpandImage = Expanded ? expandedImage : collapsedImage;
-            if (!DesignMode && Utility.GetBrowserName(Page) == BrowserName.IE && Page.Request.Browser.MajorVersion < 7)
+            if (!DesignMode && Utility.GetBrowserName(Page) == BrowserName.InternetExplorer && Page.Request.Browser.MajorVersion < 7)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Src, blankImage);
                 string _propString = "progid:DXImageTransform.Microsoft.AlphaImageLoader(src='" + _currentExpandImage + "')";

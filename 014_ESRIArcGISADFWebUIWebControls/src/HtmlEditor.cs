@@ -133,7 +133,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 			editorIFrame.Attributes["scrolling"] = "yes";
             // IE before version 7 gets no src on the iframe, so the editor page is not loaded from
             // the server for those browsers.
-            bool isIE6 = Utility.GetBrowserName(Page) == BrowserName.IE && (Page.Request.Browser.MajorVersion < 7);
+            bool isIE6 = Utility.GetBrowserName(Page) == BrowserName.InternetExplorer && (Page.Request.Browser.MajorVersion < 7);
             if(!isIE6)
                 editorIFrame.Attributes["src"] = Page.ResolveClientUrl(GetHtmlEditorUrl());
 			editorContainerDiv.Controls.Add(editorIFrame);

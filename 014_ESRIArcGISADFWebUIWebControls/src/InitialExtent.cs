@@ -14,6 +14,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 		/// <summary>
 		/// Full
 		/// </summary>
-		Full = 1
+		Full = 1,
+		/// <summary>
+		/// The resource's default extent, also when the map already has an extent
+		/// </summary>
+		ForceDefault = 2
 	}
 }

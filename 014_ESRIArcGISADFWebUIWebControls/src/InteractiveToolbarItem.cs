@@ -333,7 +333,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 { 
                     string currentClientAction = ViewState["cta"] as string ;
                     currentClientAction = currentClientAction == null ? "" : currentClientAction ;
-                    CustomClientToolActionEditor ccta = new CustomClientToolActionEditor();
+                    Design.CustomClientToolActionEditor ccta = new Design.CustomClientToolActionEditor();
                     if (isClientActionCustom(parent, currentClientAction))
                     {
                         ccta.txtCustomAction.Text = currentClientAction;

@@ -78,7 +78,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         // Only renderers that can write themselves as JSON are accepted, because ToJson casts the
         // renderer to IJsonSerializable without checking.
         if (value != null && !(value is IJsonSerializable))
-          throw new NotSupportedException(string.Format(ResourceUtility.GetResourceString("IJsonSerializableNotSupported"), value.GetType().Name));
+          throw new NotSupportedException(string.Format(ESRI.ArcGIS.ADF.Web.ResourceUtility.GetResourceString("IJsonSerializableNotSupported"), value.GetType().Name));
         this.renderer = value;
       }
     }
@@ -95,7 +95,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       set
       {
         if (value != null && !(value is IJsonSerializable))
-          throw new NotSupportedException(string.Format(ResourceUtility.GetResourceString("IJsonSerializableNotSupported"), value.GetType().Name));
+          throw new NotSupportedException(string.Format(ESRI.ArcGIS.ADF.Web.ResourceUtility.GetResourceString("IJsonSerializableNotSupported"), value.GetType().Name));
         this.highlightRenderer = value;
       }
     }
@@ -381,7 +381,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             // Polylines are created with 0 in the third argument and other non-point types with
             // 50.
-            FeatureSymbol symbol = FeatureSymbol.Create(featureType, Color.Aqua, featureType == FeatureType.Polyline ? 0 : 50) as FeatureSymbol;
+            FeatureSymbol symbol = FeatureSymbol.Create(featureType, Color.Aqua, featureType == FeatureType.Line ? 0 : 50) as FeatureSymbol;
             return new SimpleRenderer(symbol);
         }
     }
@@ -408,7 +408,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         }
         else
         {
-            FeatureSymbol symbol = FeatureSymbol.Create(featureType, Color.Red, featureType == FeatureType.Polyline ? 0 : 50) as FeatureSymbol;
+            FeatureSymbol symbol = FeatureSymbol.Create(featureType, Color.Red, featureType == FeatureType.Line ? 0 : 50) as FeatureSymbol;
             return new SimpleRenderer(symbol);
         }
     }

@@ -8,7 +8,6 @@ using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Collections.Specialized;
-using ESRI.ArcGIS.ADF.Web.Resources;
 using System.Web.UI.WebControls;
 using System.Drawing.Design;
 using System.Web.UI.Design.WebControls;

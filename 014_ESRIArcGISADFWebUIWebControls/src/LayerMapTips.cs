@@ -233,7 +233,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 					sf.SubFields = new StringCollection(LayerFormat.MapTipsFields.ToArray());
 					sf.WhereClause = this.WhereClause;
 					sf.ReturnADFGeometries = true;
-					sf.SearchOrder = SearchOrder.SpatialIndex;
+					sf.SearchOrder = SearchOrder.Spatial;
 
 
 					dt = qf.Query( null, layerID, sf ) as DataTable;

@@ -34,7 +34,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             mainTable.CellPadding = mainTable.CellSpacing = 2;
             // Only IE versions below 7 get a fixed 250-pixel table width; other browsers size the
             // table to its content.
-            bool isIE6 = Utility.GetBrowserName(Page) == BrowserName.MSIE && Page.Request.Browser.MajorVersion < 7;
+            bool isIE6 = Utility.GetBrowserName(Page) == BrowserName.InternetExplorer && Page.Request.Browser.MajorVersion < 7;
             if (isIE6)
             {
                 mainTable.Width = new Unit(250);

@@ -395,7 +395,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
       if (mapImage == null)
       {
-        mapImage = DataNotAvailableDrawingUtility.DrawMapImage(ImageWidth, ImageHeight, mf.Resource.Name, DataNotAvailableReason.DrawError);
+        mapImage = DataNotAvailableDrawingUtility.DrawMapImage(ImageWidth, ImageHeight, mf.Resource.Name, 0);
         mapImage.ImageExtent = drawExtent;
       }
       Extent = mapImage.ImageExtent;
@@ -405,7 +405,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         if (mapImage.MimeData != null)
         {
           string key = Guid.NewGuid().ToString();
-          url = MimeData.GetMimeUrl(key, MimeDataStorage.Session, false, true);
+          url = MimeData.GetMimeUrl(key, 1, false, true);
           this.Page.Session.Add(key, mapImage.MimeData);
         }
       }

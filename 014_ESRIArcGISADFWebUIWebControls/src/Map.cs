@@ -2122,7 +2122,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         object obj = StateManager.GetProperty("isIE6");
         if (obj == null)
         {
-          bool isie6 = Utility.GetBrowserName(Page) == BrowserName.IE &&
+          bool isie6 = Utility.GetBrowserName(Page) == BrowserName.InternetExplorer &&
             Page.Request.Browser.MajorVersion < 7;
           obj = isie6;
         }

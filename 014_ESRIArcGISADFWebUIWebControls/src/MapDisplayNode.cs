@@ -106,7 +106,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
     /// <summary>
     /// The type if features that are in this node's output derived from TaskResult
     /// </summary>
-    public ESRI.ArcGIS.ADF.Web.UI.WebControls.FeatureType FeatureType
+    public ESRI.ArcGIS.ADF.Web.FeatureType FeatureType
     {
       get
       {
@@ -128,11 +128,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       // Any feature type other than Line or Point falls back to the polygon name.
       switch (featureType)
       {
-        case ESRI.ArcGIS.ADF.Web.UI.WebControls.FeatureType.Line:
+        case ESRI.ArcGIS.ADF.Web.FeatureType.Line:
           return LINE_RESOURCE;
-        case ESRI.ArcGIS.ADF.Web.UI.WebControls.FeatureType.Point:
+        case ESRI.ArcGIS.ADF.Web.FeatureType.Point:
           return POINT_RESOURCE;
-        case ESRI.ArcGIS.ADF.Web.UI.WebControls.FeatureType.Polygon:
+        case ESRI.ArcGIS.ADF.Web.FeatureType.Polygon:
           return POLYGON_RESOURCE;
         default:
           return POLYGON_RESOURCE;
@@ -194,7 +194,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       ds.ImageDescriptor.TransparentColor = Color.FromArgb(254, 254, 254);
       ds.ImageDescriptor.TransparentBackground = true;
       ds.ImageDescriptor.ReturnMimeData = true;
-      ds.ImageDescriptor.ImageFormat = ImageFormat.Png24;
+      ds.ImageDescriptor.ImageFormat = ImageFormat.PNG24;
       ds.DisplayInTableOfContents = false;
       ds.EnableDynamicTiling = false;
       return ds;
@@ -276,7 +276,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         graphics.Clear(Color.White);
         graphics.DrawImageUnscaled(symbolSwatch, 0, 0);
         graphics.Dispose();
-        tocSymbol.Image.MimeData = GdiUtility.GetMimeFromBitmap(background, ImageFormat.Png24);
+        tocSymbol.Image.MimeData = GdiUtility.GetMimeFromBitmap(background, ImageFormat.PNG24);
         if (HttpContext.Current != null && HttpContext.Current.Session != null)
         {
           // The old session entry under that MimeID is removed before the new image is stored
@@ -412,7 +412,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         TocLayer SwatchLayer = GraphicsLayer.GetTocLayer(Layer, new SwatchInfo(10,10,taskResults.Page.Session));
         int depth = 1;
         // Only IE versions below 7 get a depth of 2 and the white-backed swatch handling.
-        bool isIE6 = Utility.GetBrowserName(taskResults.Page)==BrowserName.IE && taskResults.Page.Request.Browser.MajorVersion < 7;
+        bool isIE6 = Utility.GetBrowserName(taskResults.Page)==BrowserName.InternetExplorer && taskResults.Page.Request.Browser.MajorVersion < 7;
         if (isIE6)
         {
           depth = 2;

@@ -1052,7 +1052,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
           // In the direct path, transparency is applied only to PNG output.
           if (mapFunctionality.DisplaySettings.Transparency > 0f
-            && mapFunctionality.DisplaySettings.ImageDescriptor.ImageFormat == ImageFormat.PNG)
+            && mapFunctionality.DisplaySettings.ImageDescriptor.ImageFormat == ImageFormat.PNG24)
             mi = applyTransparencyAndCreateOutputImage(mapImage, null, mapFunctionality.DisplaySettings.Transparency, outImageFilename,
               extent, ESRI.ArcGIS.ADF.Web.Converter.ToMicrosoftImageFormat(mapFunctionality.DisplaySettings.ImageDescriptor.ImageFormat), forBlending);
           if (!this.UseMimeData) //write to file
@@ -1086,7 +1086,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       // The decoded bitmap must match the requested width, height and dpi. The dpi is compared
       // with the horizontal resolution only.
       if (image.Height != imageDescriptor.Height || image.Width != imageDescriptor.Width
-        || !Comparer.Equals(image.HorizontalResolution, imageDescriptor.Dpi, 0)) //NOTE THAT DRAWING UTILITY SAYS MIMEDATA - we do a check for gdi+ here
+        || !ESRI.ArcGIS.ADF.Web.Comparer.Equals(image.HorizontalResolution, imageDescriptor.Dpi, 0)) //NOTE THAT DRAWING UTILITY SAYS MIMEDATA - we do a check for gdi+ here
         throw new Exception(ResourceUtility.GetStringResource("ImageIncorrect"));
     }
 
@@ -1195,7 +1195,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
           OutputDirectory, WindowsIdentity.GetCurrent().Name);
         throw new Exception(msg);
       }
-      string imageFileName = Path.GetFileName(outImageFilename);
+      string imageFileName = System.IO.Path.GetFileName(outImageFilename);
       string url = ResolvedUrl;
       // Joins the resolved URL and the file name with exactly one slash.
       if (!url.EndsWith("/"))

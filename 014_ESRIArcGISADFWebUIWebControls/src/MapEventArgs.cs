@@ -49,7 +49,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             m_ptMap = p;
             // The screen point comes from the map point through the map's current map-to-image
             // transform, which is why the base constructor receives 0,0.
-            m_pt = m_ptMap.ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage));
+            m_pt = m_ptMap.ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen));
             // The caller's Point object is kept as is and has its spatial reference overwritten.
             m_ptMap.SpatialReference = sender.SpatialReference;
         }
@@ -110,8 +110,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 // The raw string is kept so ToString gives back exactly what the client sent.
                 m_coords = lineString;
 
-                m_beginPoint = m_beginPointMap.ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage));
-                m_endPoint = m_endPointMap.ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage));
+                m_beginPoint = m_beginPointMap.ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen));
+                m_endPoint = m_endPointMap.ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen));
                               
             }
             else
@@ -177,7 +177,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 m_pts = new System.Drawing.Point[m_ptsMap.Length];
                 for (int i = 0; i < m_ptsMap.Length; i++)
                 {
-                    m_pts[i] = m_ptsMap[i].ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage));
+                    m_pts[i] = m_ptsMap[i].ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen));
                 }
                 m_coords = vectorString;
            }
@@ -257,7 +257,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             m_pts = new System.Drawing.Point[m_polygon.Rings[0].Points.Count];
             for (int j = 0; j < m_polygon.Rings[0].Points.Count; j++)
             {
-                m_pts[j] = m_polygon.Rings[0].Points[j].ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage));
+                m_pts[j] = m_polygon.Rings[0].Points[j].ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen));
             }
             
             // Need to set the SpatialReference of the new polygon to that of its parent ajax:map            
@@ -314,7 +314,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             m_pts = new System.Drawing.Point[m_polyline.Paths[0].Points.Count];
             for (int j = 0; j < m_polyline.Paths[0].Points.Count; j++)
             {
-                m_pts[j] = m_polyline.Paths[0].Points[j].ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage));
+                m_pts[j] = m_polyline.Paths[0].Points[j].ToScreenPoint(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen));
             }
 
             // Need to set the SpatialReference of the new polyline to that of its parent ajax:map
@@ -349,7 +349,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <param name="toolName">tool name</param>
         /// <param name="mapExtent">map extent</param>
         public MapRectangleEventArgs(Map sender, string toolName, ESRI.ArcGIS.ADF.Web.Geometry.Envelope mapExtent) :
-            base(sender, toolName, mapExtent.ToScreenRectangle(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.MapToImage)))
+            base(sender, toolName, mapExtent.ToScreenRectangle(sender.GetTransformationParams(ESRI.ArcGIS.ADF.Web.Geometry.TransformationDirection.ToScreen)))
         {
             m_mapExtent = mapExtent;
 

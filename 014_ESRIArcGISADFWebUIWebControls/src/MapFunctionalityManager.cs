@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ESRI.ArcGIS.ADF.Web.SessionStorage;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 {
@@ -49,14 +48,14 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <summary>
         /// State manager for the MapFunctionalityManager
         /// </summary>
-        public ESRI.ArcGIS.ADF.Web.SessionStorage.StateManager StateManager
+        public StateManager StateManager
         {
             get
             {
                 return _stateManager;
             }
         }
-        private ESRI.ArcGIS.ADF.Web.SessionStorage.StateManager _stateManager;
+        private StateManager _stateManager;
 
         /// <summary>
         /// Map that owns this MapFunctionalityManager instance

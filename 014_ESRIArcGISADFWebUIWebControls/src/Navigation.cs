@@ -169,7 +169,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 object f = StateManager.GetProperty("imgt");
                 return (f != null) 
                     ? (WebImageFormat) Enum.Parse(typeof(WebImageFormat), f.ToString()) 
-                    : WebImageFormat.Png24;
+                    : WebImageFormat.PNG24;
             }
             set
             {
@@ -234,7 +234,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         }
 
         [Browsable(false)]
-        public override FontInfo Font
+        public override System.Web.UI.WebControls.FontInfo Font
         {
             get
             {
@@ -350,7 +350,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
                 // In Firefox the image is wrapped in a relative div so an absolute overlay can sit
                 // above it, letting the parent div receive the mouse events used for panning.
-                if (Utility.GetBrowserName(this.Page) == BrowserName.Firefox)
+                if (Utility.GetBrowserName(this.Page) == BrowserName.Mozilla)
                 {
                     // Wrap the image in a div and add an overlay div
                     // above the image to prevent firing mouse events there
@@ -367,8 +367,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     // AlphaImageLoader filter works correct only for PNG and GIF images.
                     // Otherwise export it using user specified ImageType (which is correct for those who wants to use JPG images).
                     if (this.DisplayImageUrl.EndsWith(".png") ||  
-                        this.ImageFormat == WebImageFormat.Png24 || 
-                        this.ImageFormat == WebImageFormat.Png32)
+                        this.ImageFormat == WebImageFormat.PNG24 || 
+                        this.ImageFormat == WebImageFormat.PNG32)
                     {
                         // Properly render image in the common way to have mouse event attached to it.
                         string blankImageURL = Utility.GetImageResourceURL(typeof(Navigation), Page, "ESRI.ArcGIS.ADF.Web.UI.WebControls.Runtime.images.blank.gif");
@@ -432,7 +432,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 }
                 
                 // Finish the overlay div covering the image above.
-                if (Utility.GetBrowserName(this.Page) == BrowserName.Firefox)
+                if (Utility.GetBrowserName(this.Page) == BrowserName.Mozilla)
                 {
                     // The overlay covers the whole wrapper div and must be written before the
                     // wrapper is closed.

@@ -10,8 +10,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using AjaxControlToolkit;
 using ESRI.ArcGIS.ADF.Web;
-using ESRI.ArcGIS.ADF.Web.Display.GraphicsLayers;
-using ESRI.ArcGIS.ADF.Web.Display.Symbols;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design;

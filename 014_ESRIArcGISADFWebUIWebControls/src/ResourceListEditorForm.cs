@@ -15,7 +15,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
     /// Lists the map resources of a MapResourceManager with their layers as a checkbox tree. Value
     /// is a comma-separated list of leaf layer IDs.
     /// </summary>
-    internal class ResourceListEditorForm : Form
+    public class ResourceListEditorForm : Form
     {
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOK;

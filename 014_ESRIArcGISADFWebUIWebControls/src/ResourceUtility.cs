@@ -12,15 +12,15 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <summary>
         /// Shared by all callers and created on first use, with no locking.
         /// </summary>
-        private static ResourceManager _ResourceManager = null;
+        private static System.Resources.ResourceManager _ResourceManager = null;
 
-        public static ResourceManager GetResourceManager()
+        public static System.Resources.ResourceManager GetResourceManager()
         {
             if (_ResourceManager == null)
             {
                 Type type = typeof(ResourceUtility);
                 string fileName = type.Namespace + ".Resources.Resources";
-                _ResourceManager = new ResourceManager(fileName, type.Module.Assembly);
+                _ResourceManager = new System.Resources.ResourceManager(fileName, type.Module.Assembly);
             }
 
             return _ResourceManager;
@@ -30,11 +30,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// A new ResourceManager is built on every call, so callers should keep the result rather
         /// than call repeatedly.
         /// </summary>
-        public static ResourceManager GetResourceManager(string resFileName)
+        public static System.Resources.ResourceManager GetResourceManager(string resFileName)
         {
             Type type = typeof(ResourceUtility);
             string fileName = type.Namespace + ".Resources." + resFileName;
-            ResourceManager resourceReader = new ResourceManager(fileName, type.Module.Assembly);
+            System.Resources.ResourceManager resourceReader = new System.Resources.ResourceManager(fileName, type.Module.Assembly);
             return resourceReader;
         }
 
@@ -203,7 +203,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <summary>
         /// Caches one manager per base name, and the entry is added without any locking.
         /// </summary>
-        static private Dictionary<string, ResourceManager> resourceMgrs = new Dictionary<string, ResourceManager>();
+        static private Dictionary<string, System.Resources.ResourceManager> resourceMgrs = new Dictionary<string, System.Resources.ResourceManager>();
 
         // Because these localized strings are designed to go through to the client, we stamp them
         // to be resources, assuming the control in question is embedding the strings.
@@ -215,7 +215,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
         public static string GetString(string baseName, string name, Type type)
         {
-            ResourceManager resMgr = null;
+            System.Resources.ResourceManager resMgr = null;
 
             if (resourceMgrs.ContainsKey(baseName))
             {
@@ -223,7 +223,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             }
             else
             {
-                resMgr = new ResourceManager(baseName, type.Module.Assembly);
+                resMgr = new System.Resources.ResourceManager(baseName, type.Module.Assembly);
                 resourceMgrs[baseName] = resMgr;
             }
 

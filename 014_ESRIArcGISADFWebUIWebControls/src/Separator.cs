@@ -211,7 +211,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             // In a V orientation the separator is a cell whose height matches the toolbar and
             // whose width is Size. Otherwise it is a row whose width matches the toolbar and whose
             // height is Size.
-            if (toolbar.Orientation == Orientation.V)
+            if (toolbar.Orientation == Orientation.Vertical)
             {
                 if (String.IsNullOrEmpty(DefaultImage))
                 {

@@ -18,7 +18,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <summary>
         /// Shows the task activity indicator in the task results container.
         /// </summary>
-        InTaskResultsContainer
+        InTaskResultsContainer,
+        /// <summary>
+        /// Next to the task's submit button.
+        /// </summary>
+        Button
     }
 
 }

@@ -350,7 +350,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     resN = listResolution[i + 1];
                 }
 
-                if (Comparer.ResolutionsEqual(valResolution, res))
+                if (ESRI.ArcGIS.ADF.Web.Comparer.ResolutionsEqual(valResolution, res))
                 {
                     inRet = listResolution[i];
                     exactMatch = true;
@@ -359,7 +359,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 if ((valResolution > res) && ((valResolution < resN) || (i == listResolution.Count - 1)))
                 {
                     inRet = res;
-                    if (Comparer.ResolutionsEqual(valResolution, resN))
+                    if (ESRI.ArcGIS.ADF.Web.Comparer.ResolutionsEqual(valResolution, resN))
                     {
                         inRet = resN;
                         exactMatch = true;
@@ -388,7 +388,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             int levelIndex = -1;
             for (int i = 0; i < tileInfo.LodInfos.Length; i++)
             {
-                if (Comparer.ResolutionsEqual(matchingResolution, tileInfo.LodInfos[i].Resolution))
+                if (ESRI.ArcGIS.ADF.Web.Comparer.ResolutionsEqual(matchingResolution, tileInfo.LodInfos[i].Resolution))
                 {
                     levelIndex = i;
                     break;

@@ -12,7 +12,6 @@ using System.Collections;
 using ESRI.ArcGIS.ADF.Web;
 using System.IO;
 using ESRI.ArcGIS.ADF.Web.DataSources;
-using ESRI.ArcGIS.ADF.Web.Display.GraphicsLayers;
 using ESRI.ArcGIS.ADF;
 using System.ComponentModel.Design;
 using System.Collections.Generic;

@@ -151,7 +151,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// </summary>
         //! <exclude />
         [Browsable(false)]
-        public override FontInfo Font
+        public override System.Web.UI.WebControls.FontInfo Font
         {
             get 
             {
@@ -650,7 +650,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             // and XLarge becomes XXLarge. Other sizes, including the default Smaller, are left as
             // is. The change is made to the live style objects, which are later saved in state, so
             // the same size may be raised again on each render.
-            if (BrowserName != BrowserName.Netscape && BrowserName != BrowserName.Unknown)
+            if (BrowserName != BrowserName.NetscapeNavigator && BrowserName != BrowserName.Other)
             {
                 // For Mozilla - we auto matically increase the font size
                 System.Web.UI.WebControls.Style state = null;
@@ -1584,7 +1584,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 string strArcGISInstallDir =
                             ESRI.ArcGIS.ADF.Utility.GetArcGISInstallDir();
 
-                imageUrl = Path.Combine(strArcGISInstallDir,
+                imageUrl = System.IO.Path.Combine(strArcGISInstallDir,
                     AdfScriptsFolder + esriImage);
             }
             else

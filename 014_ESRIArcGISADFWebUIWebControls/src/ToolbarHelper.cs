@@ -81,7 +81,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
 			// A horizontal toolbar opens one row here, which RenderEnd closes. A vertical toolbar
 			// opens no row here.
-			if (toolbar.Orientation == ToolbarOrientation.Horizontal)
+			if (toolbar.Orientation == Orientation.Horizontal)
 			{
 				builder.Append(">\n");
 				switch (toolbar.ToolbarStyle)
@@ -117,7 +117,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 		public static void RenderEnd(ToolbarBase toolbar, bool inDesignMode, StringBuilder builder)
 		{
 			// The row closed here exists only in horizontal orientation, matching RenderBeginning.
-			if (toolbar.Orientation == ToolbarOrientation.Horizontal)
+			if (toolbar.Orientation == Orientation.Horizontal)
 			{
 				builder.Append(" </tr>\n");
 			}

@@ -20,6 +20,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 		/// <summary>
 		/// Text Only
 		/// </summary>
-		TextOnly = 2
+		TextOnly = 2,
+
+		/// <summary>
+		/// Images only, laid out as a compact pop-out strip.
+		/// </summary>
+		Flyout = 3
 	}
 }

@@ -516,7 +516,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
             // Set the parent of our nodes, in case we got them fromm viewstate
             Nodes.setParent(this as ITreeViewPlusNodeContainer);
-            Nodes.setTreeViewPlus(this as ITreeViewPlusNodeContainer);
+            Nodes.setTreeViewPlus(this);
         }
 
         /// <summary>

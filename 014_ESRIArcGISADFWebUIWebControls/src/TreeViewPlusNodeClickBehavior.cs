@@ -27,6 +27,12 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <summary>
         /// Node should not be clickable.  No Behavior
         /// </summary>
-        None = 4
+        None = 4,
+        Navigate = 5,
+        Select = Selectable,
+        SelectionOnly = Selectable,
+        PerformNoAction = None,
+        DoNothing = None,
+        CollapseOnly = ExpandCollapse
 	}
 }

@@ -11,7 +11,6 @@ using System.Web.UI.HtmlControls;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using ESRI.ArcGIS.ADF.Web.DataSources.Portal;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 {

@@ -246,7 +246,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             // ToLower.
             if (useragent == null)
             {
-                return BrowserName.IE;
+                return BrowserName.InternetExplorer;
             }
             // Matching is case-insensitive because the agent is lowercased once here. The order of
             // the checks matters: Opera agents may also contain "msie", so Opera is tested first.
@@ -257,11 +257,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             }
             else if (sid.IndexOf("msie") != -1 && sid.IndexOf("opera") == -1)
             {
-                return BrowserName.IE;
+                return BrowserName.InternetExplorer;
             }
             else if (sid.IndexOf("netscape") != -1)
             {
-                return BrowserName.Netscape;
+                return BrowserName.NetscapeNavigator;
             }
             else
             {
@@ -269,11 +269,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 // at index 1 is reported as Gecko, including agents with no "gecko" at all.
                 if (sid.IndexOf("gecko") != 1)
                 {
-                    return BrowserName.Gecko;
+                    return BrowserName.Mozilla;
                 }
                 else
                 {
-                    return BrowserName.Firefox;
+                    return BrowserName.Mozilla;
                 }
             }
         }
@@ -283,9 +283,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             // The random name has its dot replaced so the caller's extension is the only
             // extension. "ab12cd34.xyz" with ".png" becomes "ab12cd34_xyz.png" inside the folder.
-            string filename = Path.GetRandomFileName();
+            string filename = System.IO.Path.GetRandomFileName();
             filename = filename.Replace(".", "_");
-            filename = Path.Combine(folder, filename);
+            filename = System.IO.Path.Combine(folder, filename);
             filename += extension;
             return filename;
         }
@@ -409,9 +409,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <returns>The location of the toolbar client scripts. In this instance it will be the location in the WebResource.axd Handler</returns>
         internal static string GetToolbarClientScriptsLocation(HttpContext context)
         {
-            // Path.Combine joins with a backslash if the scripts location lacks a trailing
+            // System.IO.Path.Combine joins with a backslash if the scripts location lacks a trailing
             // separator.
-            string webResourceUrl = Path.Combine(GetClientScriptsLocation(), "Toolbar/ArcGIS/");
+            string webResourceUrl = System.IO.Path.Combine(GetClientScriptsLocation(), "Toolbar/ArcGIS/");
             return webResourceUrl;
         }
 

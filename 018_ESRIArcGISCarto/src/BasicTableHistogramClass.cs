@@ -13,6 +13,10 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class BasicTableHistogramClass : BasicTableHistogram, IBasicHistogram, ITableHistogram, ITableHistogram2, IDataNormalization, esriSystem.IStatisticsResults
 	{
+        public virtual extern ESRI.ArcGIS.Geodatabase.ITable Table { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern string Field { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// Both arrays arrive as VARIANTs boxed into object; callers cast to double[] and int[].
 		/// </summary>

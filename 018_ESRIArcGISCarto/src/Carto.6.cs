@@ -14,6 +14,16 @@ namespace ESRI.ArcGIS.Carto
     [System.Runtime.InteropServices.Guid("C3346D29-B2BC-11D1-8817-080009EC732A")]
     public class UniqueValueRendererClass : ESRI.ArcGIS.Carto.UniqueValueRenderer, ESRI.ArcGIS.Carto.IUniqueValueRenderer, ESRI.ArcGIS.Carto.IUniqueValueRenderer2, ESRI.ArcGIS.Carto.IFeatureRenderer, ESRI.ArcGIS.Carto.IFeatureRendererUpdate, ESRI.ArcGIS.Carto.ILevelRenderer, ESRI.ArcGIS.Carto.ILegendInfo, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.Carto.IRendererClasses, ESRI.ArcGIS.Carto.IRotationRenderer, ESRI.ArcGIS.Carto.IRotationRenderer2, ESRI.ArcGIS.Carto.ISizeRenderer, ESRI.ArcGIS.Carto.ITransparencyRenderer, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Carto.ILookupSymbol, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IXMLVersionSupport, ESRI.ArcGIS.Carto.IExportSupport, ESRI.ArcGIS.Carto.ILookupLegendClass
     {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] public virtual extern void set_Field([System.Runtime.InteropServices.In] int Index, [System.Runtime.InteropServices.In] string Field);
+
+        public virtual extern bool UseDefaultSymbol { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern int FieldCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.ISymbol DefaultSymbol { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern string ColorScheme { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// SpecialName marks this as the setter half of an indexed property, so the get_/set_ pair
         /// is exposed to other languages as one property keyed by Index.

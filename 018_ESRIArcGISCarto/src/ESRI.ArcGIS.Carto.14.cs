@@ -94,6 +94,8 @@ namespace ESRI.ArcGIS.Carto
 		void Save([In] bool bUseRelativePaths = true, [In] bool bCreateThumnbail = true);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SaveAs([In, MarshalAs(UnmanagedType.BStr)] string sDocument, [In] bool bUseRelativePaths = true, [In] bool bCreateThumnbail = true);
+        int MapCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Carto.IActiveView ActiveView { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 	[ComImport()]

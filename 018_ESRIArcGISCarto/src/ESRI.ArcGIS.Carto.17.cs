@@ -131,6 +131,7 @@ namespace ESRI.ArcGIS.Carto
         void DelayEvents(bool delay);
         void Refresh();
         void Draw([MarshalAs(UnmanagedType.Interface)] IDisplay Display, [MarshalAs(UnmanagedType.Interface)] ITrackCancel TrackCancel, [MarshalAs(UnmanagedType.Interface)] IEnvelope Bounds);
+        IMap Map { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
     /// <summary>
     /// This is the outgoing event interface. Its three methods must keep this order for

@@ -224,6 +224,7 @@ namespace ESRI.ArcGIS.Carto
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+        extern ESRI.ArcGIS.Carto.IMap ESRI.ArcGIS.Carto.IMapSurround.Map { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 	}
 
 	/// <summary>
@@ -237,6 +238,8 @@ namespace ESRI.ArcGIS.Carto
 	[Guid("DD94D76F-836D-11D0-87EC-080009EC732A")]
 	public class PageClass : Page, IPage, IPageEvents_Event, IFrameProperties, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IClone
 	{
+        extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.Carto.IPage.PrintableBounds { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// The size is reported in the page's current units.
 		/// </summary>

@@ -149,6 +149,7 @@ namespace ESRI.ArcGIS.Carto {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		ESRI.ArcGIS.Geodatabase.IEnumRelationshipClass FindRelationshipClasses([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IObjectClass objectClass, [System.Runtime.InteropServices.In()] ESRI.ArcGIS.Geodatabase.esriRelRole Role);
+        ESRI.ArcGIS.Geodatabase.IEnumRelationshipClass RelationshipClasses { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 	[System.Runtime.InteropServices.ComImport()]

@@ -356,6 +356,9 @@ namespace ESRI.ArcGIS.Carto {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([In()] ref System.Guid riid);
+        extern ESRI.ArcGIS.Geometry.IGeometry ESRI.ArcGIS.Geodatabase.ISpatialFilter.Geometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.esriSpatialRelEnum ESRI.ArcGIS.Geodatabase.ISpatialFilter.SpatialRel { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern string ESRI.ArcGIS.Geodatabase.ISpatialFilter.GeometryField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
     
     /// <summary>

@@ -11,6 +11,8 @@ namespace ESRI.ArcGIS.Carto
 	[Guid("194B1607-2E96-44D1-A93E-B6E43AAD3B07")]
 	public class IMSSubLayerClass : IMSSubLayer, IIMSSubLayer, ILayer, IPublishLayer, ILayerGeneralProperties
 	{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -41,6 +43,7 @@ namespace ESRI.ArcGIS.Carto
 		extern bool IIMSSubLayer.CanIdentify { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
 		extern ESRI.ArcGIS.Carto.IACLayer IIMSSubLayer.IMSLayer { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		extern bool IIMSSubLayer.SymbologyUpdated { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 	
 	/// <summary>

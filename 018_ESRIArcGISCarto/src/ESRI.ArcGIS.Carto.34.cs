@@ -130,6 +130,8 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport]
 	public class CacheRasterDatasetNameClass : CacheRasterDatasetName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Geodatabase.IDatasetName, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, ESRI.ArcGIS.esriSystem.IClassID, ESRI.ArcGIS.esriSystem.IName
 	{
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		#region IPersist Members
 
 		/// <summary>

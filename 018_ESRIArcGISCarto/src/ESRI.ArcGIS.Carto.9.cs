@@ -195,6 +195,8 @@ namespace ESRI.ArcGIS.Carto
 	[System.Runtime.InteropServices.ComImport]
 	public class GraphicsSubLayerClass : ESRI.ArcGIS.Carto.GraphicsSubLayer, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcGIS.Carto.IGraphicsLayer, ESRI.ArcGIS.Carto.IGraphicsLayerScale, ESRI.ArcGIS.Carto.IGraphicsContainer, ESRI.ArcGIS.Carto.IBarrierProperties, ESRI.ArcGIS.Carto.IBarrierProperties2, ESRI.ArcGIS.Carto.ILayerEvents, ESRI.ArcGIS.Carto.ILayerGeneralProperties, ESRI.ArcGIS.Carto.ILayerInfo
 	{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -288,6 +290,7 @@ namespace ESRI.ArcGIS.Carto
 		public virtual extern  void QueryBarriers([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometryCollection pBarriers, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnvelope Extent, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel TrackCancel);
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern  void VisibilityChanged([System.Runtime.InteropServices.In] bool currentState);
+        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }
 #pragma warning restore 1591

@@ -29,6 +29,9 @@ public interface IDataLayer
     //     True if the attempt to connect was successful.
     [MethodImpl(MethodImplOptions.InternalCall)]
     bool Connect([In][MarshalAs(UnmanagedType.Interface)] IName pOptRepairName);
+        ESRI.ArcGIS.esriSystem.IName DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
 }
 
 

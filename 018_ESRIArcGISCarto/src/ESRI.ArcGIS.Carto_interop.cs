@@ -13,6 +13,8 @@ namespace ESRI.ArcGIS.Carto{
 /// marshalling attributes must match the native vtables exactly or calls land on the wrong slot.
 /// </summary>
 [ComImport, ClassInterface(ClassInterfaceType.None), Guid("FE308F38-BDCA-11D1-A523-0000F8774F0F"), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0"), TypeLibType((short)2)]public class TinLayerClass:TinLayer, ITinLayer2, ILayerEvents_Event, ILayer, IGeoDataset, ILegendInfo, IPersistStream, ILayerInfo, IIdentify, IDisplayAdmin, IDisplayFilterManager, ILayerEffects, ILayerFields, ITableFields, IDataLayer, IDataLayer2, ESRI.ArcGIS.Display.IConnectionPointContainer, ILayerDrawingProperties, ILayerPosition, ILayerExtensions, IPublishLayer, ILayerGeneralProperties{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -97,12 +99,25 @@ extern string IDataLayer2.RelativeBase{[MethodImpl(MethodImplOptions.InternalCal
     // IGeoDataset members, as the interface declares them.
     extern ESRI.ArcGIS.Geometry.ISpatialReference IGeoDataset.SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     extern ESRI.ArcGIS.Geometry.IEnvelope IGeoDataset.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
-[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void PrepareForPublishing();}
+[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void PrepareForPublishing();        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Carto.IDataLayer.DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
+}
 /// <summary>
 /// Wrapper for the tile service layer coclass; the same vtable-order rule as the surface layer
 /// applies to every member below.
 /// </summary>
 [ComImport, Guid("61C743A1-8317-416A-8317-10964DADC6AD"), ClassInterface(ClassInterfaceType.None), TypeLibType((short)2), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0")]public class WMTSLayerClass:WMTSLayer, IWMTSLayer, ILayerEvents_Event, ILayer, IGeoDataset, IPersistStream, ILayerDrawingProperties, ILayerEffects, ILayerInfo, ILayerGeneralProperties, ILayerExtensions, IDisplayTable, IDataset, IDataLayer, ILegendInfo, ILayerPosition, IDisplayAdmin2, IPublishLayer, ISecureLayer, ISecureLayer2{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        extern ESRI.ArcGIS.Geodatabase.ISelectionSet ESRI.ArcGIS.Carto.IDisplayTable.DisplaySelectionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Geodatabase.ITable DisplayTable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -172,7 +187,12 @@ extern string IDataset.Name{[MethodImpl(MethodImplOptions.InternalCall)][return:
     extern ESRI.ArcGIS.esriSystem.IName IDataset.FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     extern string ESRI.ArcGIS.Geodatabase.IDataset.Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     extern ESRI.ArcGIS.Geodatabase.IWorkspace ESRI.ArcGIS.Geodatabase.IDataset.Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
-[MethodImpl(MethodImplOptions.InternalCall)]extern void ISecureLayer2.ClearPassword(bool bForceReconnect);}
+[MethodImpl(MethodImplOptions.InternalCall)]extern void ISecureLayer2.ClearPassword(bool bForceReconnect);        public virtual extern ESRI.ArcGIS.esriSystem.IName DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
+}
 /// <summary>
 /// Values are HRESULTs in the FACILITY_ITF range, written unchecked because they exceed
 /// int.MaxValue; they are only meaningful next to the interface that raised them.

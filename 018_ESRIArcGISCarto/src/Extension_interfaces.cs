@@ -161,6 +161,10 @@ namespace ESRI.ArcGIS.Carto
         double get_Break([In] int Index);
 
         void set_Break([In] int Index, [In] double Value);
+            int BreakCount { get; [param: In] set; }
+            string Field { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+            double MinimumBreak { get; [param: In] set; }
+            void set_Symbol([In] int Index, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Display.ISymbol Symbol);
     }
     #endregion
     #region IColorRampSymbol2

@@ -148,5 +148,6 @@ namespace ESRI.ArcGIS.Carto
 			) ;
 		#endregion UnsupportedIPersistStreamMembers
 
+        public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

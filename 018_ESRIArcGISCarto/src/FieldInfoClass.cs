@@ -22,6 +22,8 @@ namespace ESRI.ArcGIS.Carto
         , IPersistStream
         , IPersist
 	{
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] extern string ESRI.ArcGIS.Geodatabase.IFieldInfo.get_AsString([System.Runtime.InteropServices.In] object value);
+
 
 		#region UnsupportedIFieldInfoMembers
 

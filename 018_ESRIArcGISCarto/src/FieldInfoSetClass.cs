@@ -19,6 +19,10 @@ namespace ESRI.ArcGIS.Carto
         : FieldInfoSet
         , IFieldInfoSet
 	{
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] extern ESRI.ArcGIS.Geodatabase.IFieldInfo ESRI.ArcGIS.Carto.IFieldInfoSet.get_FieldInfo([System.Runtime.InteropServices.In] int Index);
+
+        extern int ESRI.ArcGIS.Carto.IFieldInfoSet.Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 
 		#region UnsupportedIFieldInfoSetMembers
 

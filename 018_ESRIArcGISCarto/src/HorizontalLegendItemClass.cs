@@ -413,5 +413,6 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern void ILegendItem3.ChangeFlowDirection(bool RightToLeft);
+        public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

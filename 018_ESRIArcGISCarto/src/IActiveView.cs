@@ -75,5 +75,8 @@ namespace ESRI.ArcGIS.Carto
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void GetContextMenu([In] double x, [In] double y, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.UID clsidMenu);
 	    IMap FocusMap { get; set; }
-	}
+	        ESRI.ArcGIS.Geometry.IEnvelope Extent { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            IGraphicsContainer GraphicsContainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            ESRI.ArcGIS.Display.IScreenDisplay ScreenDisplay { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
 }

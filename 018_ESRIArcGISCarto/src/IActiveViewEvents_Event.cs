@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Carto
     [ComVisible(false)]
     public interface IActiveViewEvents_Event
     {
+        event IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
     }
 }

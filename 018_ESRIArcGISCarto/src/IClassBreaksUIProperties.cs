@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("5CBA3E04-2D0E-45F4-85F2-0D17E16B9AB4"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IClassBreaksUIProperties
     {
+            string ColorRamp { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 }

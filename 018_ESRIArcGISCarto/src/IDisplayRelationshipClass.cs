@@ -18,5 +18,6 @@ namespace ESRI.ArcGIS.Carto
 		/// exception from the call.
 		/// </summary>
 		void DisplayRelationshipClass([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IRelationshipClass relClass, [ System.Runtime.InteropServices.InAttribute()] esriJoinType JoinType);
-	}
+	        ESRI.ArcGIS.Geodatabase.IRelationshipClass RelationshipClass { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
 }

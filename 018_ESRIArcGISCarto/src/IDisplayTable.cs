@@ -26,5 +26,7 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		ISelectionSet SelectDisplayTable([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IQueryFilter pQueryFilter, [ System.Runtime.InteropServices.InAttribute()] esriSelectionType selType, [ System.Runtime.InteropServices.InAttribute()] esriSelectionOption selOption, [ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IWorkspace pSelWorkspace);
-	}
+	        ESRI.ArcGIS.Geodatabase.ITable DisplayTable { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geodatabase.ISelectionSet DisplaySelectionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    }
 }

@@ -14,5 +14,6 @@ namespace ESRI.ArcGIS.Carto
     {
         string Name { get; set; }
         string Type { get; set; }
+        object CustomProperty { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] set; }
     }
 }

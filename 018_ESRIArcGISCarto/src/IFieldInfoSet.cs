@@ -28,5 +28,7 @@ namespace ESRI.ArcGIS.Carto
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Remove([In][MarshalAs(UnmanagedType.BStr)] string FieldName);
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFieldInfo get_FieldInfo([System.Runtime.InteropServices.In] int Index);
     }
 }

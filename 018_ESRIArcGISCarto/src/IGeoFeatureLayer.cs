@@ -89,7 +89,8 @@ namespace ESRI.ArcGIS.Carto
 		bool ScaleSymbols { get; set;}
 
 		IFeatureCursor SearchDisplayFeatures(IQueryFilter queryFilter, bool recycling);
-	}
+	        IFeatureRenderer Renderer { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 
 	#pragma warning restore 1591
 }

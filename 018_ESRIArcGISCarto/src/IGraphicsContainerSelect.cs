@@ -53,5 +53,7 @@ namespace ESRI.ArcGIS.Carto
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool ElementSelected([In, MarshalAs(UnmanagedType.Interface)] IElement Element);
+            int ElementSelectionCount { get; }
+            IEnumElement SelectedElements { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -89,6 +89,9 @@ namespace ESRI.ArcGIS.Carto
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ESRI.ArcGIS.Carto.ILayer get_Layer([In] int Index);
 	    string Name { get; set; }
+        IGraphicsLayer BasicGraphicsLayer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        ISelection FeatureSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        int SelectionCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>

@@ -15,5 +15,6 @@ namespace ESRI.ArcGIS.Carto
         /// The field order is given through an IFieldInfoSet passed as a COM interface.
         /// </summary>
         void SetFieldOrder([In, MarshalAs(UnmanagedType.Interface)] IFieldInfoSet FieldInfoSet);
+        ESRI.ArcGIS.Carto.IFieldInfoSet FieldInfos { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

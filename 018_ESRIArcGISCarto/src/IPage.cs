@@ -35,5 +35,6 @@ namespace ESRI.ArcGIS.Carto
 		void DrawPrintableArea([MarshalAs(UnmanagedType.Interface), In] IDisplay Display);
 		void DrawBorder([MarshalAs(UnmanagedType.Interface), In] IDisplay Display);
 		void PrinterChanged([MarshalAs(UnmanagedType.Interface), In] IPrinter Printer);
+        ESRI.ArcGIS.Geometry.IEnvelope PrintableBounds { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

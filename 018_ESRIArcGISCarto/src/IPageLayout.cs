@@ -19,5 +19,6 @@ namespace ESRI.ArcGIS.Carto
 		void FocusNextMapFrame();
 		void FocusPreviousMapFrame();
 		void ReplaceMaps([MarshalAs(UnmanagedType.Interface), In] IMaps maps);
+        ESRI.ArcGIS.Carto.IPage Page { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

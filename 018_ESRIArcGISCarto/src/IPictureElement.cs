@@ -16,5 +16,6 @@ namespace ESRI.ArcGIS.Carto
 		/// The name is passed as a BSTR file path.
 		/// </summary>
 		void ImportPictureFromFile([MarshalAs(UnmanagedType.BStr), In] string Name);
+		bool SavePictureInDocument { get; [param: In] set; }
 	}
 }

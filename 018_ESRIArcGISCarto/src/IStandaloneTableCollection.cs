@@ -17,5 +17,7 @@ namespace ESRI.ArcGIS.Carto
         void AddStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable Table);
         void RemoveStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable Table);
         void RemoveAllStandaloneTables();
+        int StandaloneTableCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IStandaloneTable get_StandaloneTable([System.Runtime.InteropServices.In] int Index);
     }
 }

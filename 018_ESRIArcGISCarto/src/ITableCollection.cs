@@ -26,5 +26,7 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void RemoveAllTables();
+        int TableCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.ITable get_Table([System.Runtime.InteropServices.In] int Index);
 	}
 }

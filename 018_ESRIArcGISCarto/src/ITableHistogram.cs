@@ -35,5 +35,7 @@ namespace ESRI.ArcGIS.Carto
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         double get_StandardDeviation();
+            string Field { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+            ESRI.ArcGIS.Geodatabase.ITable Table { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Carto
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface ITableSelection
 	{
+		ESRI.ArcGIS.Geodatabase.ISelectionSet SelectionSet { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void AddRow([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IRow Row);
 		

@@ -81,5 +81,10 @@ namespace ESRI.ArcGIS.Carto
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName()]
         bool get_UsesFilter();
+            string ColorScheme { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+            ESRI.ArcGIS.Display.ISymbol DefaultSymbol { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            int FieldCount { get; [param: In] set; }
+            bool UseDefaultSymbol { get; [param: In] set; }
+            void set_Field([In] int Index, [In, MarshalAs(UnmanagedType.BStr)] string Field);
     }
 }

@@ -18,6 +18,26 @@ namespace ESRI.ArcGIS.Carto
 	[ComSourceInterfaces("ESRI.ArcGIS.Carto.IActiveViewEvents\0ESRI.ArcGIS.Carto.IMapEvents\0ESRI.ArcGIS.Display.IDynamicMapEvents, ESRI.ArcGIS.Display, Version=10.3.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
 	public class MapClass : Map, IMap, IActiveViewEvents_Event, IBasicMap, IBasicMap2, IMapBarriers, IMapBarriers2, IActiveView, IViewManager, IViewRefresh, IGraphicsContainer, IGraphicsContainerSelect, ESRI.ArcGIS.Display.IConnectionPointContainer, IPersistStream, IPersist, IMapBookmarks, IMapBookmarks2, ISelectionEvents, IDisplayEvents, ITransformEvents, ITableCollection, IStandaloneTableCollection, IDisplayAdmin, IMapAdmin, IMapAdmin2, IMapAdmin3, IMapAdmin4, IRelationshipClassCollection, IMapGeographicTransformations, IMapCache, ILayerMasking, ILevelMasking, IMxdContents, IMapOverposter, IMapLayers, IDynamicMap, IMapLayers2, IMapClipOptions, IMapAutoExtentOptions, IMapTimeDisplay, IMapTimeDisplay2, IServiceLayerCredits, IMapEvents_Event, IDynamicMapEvents_Event
 	{
+        extern ESRI.ArcGIS.Geodatabase.IEnumRelationshipClass ESRI.ArcGIS.Carto.IRelationshipClassCollection.RelationshipClasses { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] extern ESRI.ArcGIS.Geodatabase.ITable ESRI.ArcGIS.Carto.ITableCollection.get_Table([System.Runtime.InteropServices.In] int Index);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] extern IStandaloneTable IStandaloneTableCollection.get_StandaloneTable([System.Runtime.InteropServices.In] int Index);
+
+        extern int ESRI.ArcGIS.Carto.IStandaloneTableCollection.StandaloneTableCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern int ESRI.ArcGIS.Carto.ITableCollection.TableCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Carto.IEnumElement SelectedElements { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern int ElementSelectionCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay ScreenDisplay { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Carto.IGraphicsContainer GraphicsContainer { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Geometry.IEnvelope Extent { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		extern int IMap.LayerCount
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -1139,5 +1159,9 @@ namespace ESRI.ArcGIS.Carto
 		extern ESRI.ArcGIS.Carto.IActiveView IMxdContents.ActiveView { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	    extern IMap IActiveView.FocusMap { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	    extern string IMap.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern IGraphicsLayer ESRI.ArcGIS.Carto.IMap.BasicGraphicsLayer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ISelection ESRI.ArcGIS.Carto.IMap.FeatureSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern int ESRI.ArcGIS.Carto.IMap.SelectionCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
 	}
 }

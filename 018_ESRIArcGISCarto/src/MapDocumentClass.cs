@@ -23,6 +23,10 @@ using ESRI.ArcGIS.Display;
 [ClassInterface((short)0)]
 public class MapDocumentClass : MapDocument, IMapDocument
 {
+        extern ESRI.ArcGIS.Carto.IActiveView ESRI.ArcGIS.Carto.IMapDocument.ActiveView { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern int ESRI.ArcGIS.Carto.IMapDocument.MapCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 	
 	public virtual extern bool get_IsPresent([In, MarshalAs(UnmanagedType.BStr)] String sDocument);
 	

@@ -20,6 +20,18 @@ namespace ESRI.ArcGIS.Carto {
     [ComImport]
     [ComSourceInterfaces("ESRI.ArcGIS.Carto.IActiveViewEvents\0\0")]
     public partial class PageLayoutClass : PageLayout, IPageLayout, IActiveViewEvents_Event, IPageLayout2, IPageLayout3, IActiveView, IViewManager, IViewRefresh, IGraphicsContainer, IGraphicsContainerSelect, IGraphicSnapEnvironment, IGraphicSnapEnvironment2, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, IPageEvents, ISelectionEvents, ESRI.ArcGIS.Display.ITransformEvents, ESRI.ArcGIS.Display.IDisplayAdmin, IMxdContents, IPageLayoutExtensions, IServiceLayerCredits {
+        extern ESRI.ArcGIS.Carto.IPage ESRI.ArcGIS.Carto.IPageLayout.Page { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Carto.IEnumElement SelectedElements { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern int ElementSelectionCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay ScreenDisplay { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Carto.IGraphicsContainer GraphicsContainer { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Geometry.IEnvelope Extent { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual void ZoomToWidth();
 
@@ -567,5 +579,6 @@ namespace ESRI.ArcGIS.Carto {
         extern ESRI.ArcGIS.Carto.IMap IMxdContents.Map { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.Carto.IActiveView IMxdContents.ActiveView { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         public virtual extern IMap FocusMap { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
     }
 }

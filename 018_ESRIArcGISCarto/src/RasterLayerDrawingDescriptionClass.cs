@@ -33,5 +33,6 @@ namespace ESRI.ArcGIS.Carto
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPersist.GetClassID(out Guid pClassID);
 
+        public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

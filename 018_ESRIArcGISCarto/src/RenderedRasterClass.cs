@@ -261,5 +261,11 @@ namespace ESRI.ArcGIS.Carto
 
         // IRaster members, as the interface declares them.
         extern ESRI.ArcGIS.Geodatabase.rstResamplingTypes ESRI.ArcGIS.Geodatabase.IRaster.ResampleMethod { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)] [param: System.Runtime.InteropServices.In] set; }
+
+        extern int ESRI.ArcGIS.DataSourcesRaster.IRasterProps.Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int ESRI.ArcGIS.DataSourcesRaster.IRasterProps.Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.DataSourcesRaster.IRasterProps.Extent { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.rstPixelType ESRI.ArcGIS.DataSourcesRaster.IRasterProps.PixelType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int ESRI.ArcGIS.DataSourcesRaster.IRasterBandCollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -172,5 +172,6 @@ namespace ESRI.ArcGIS.Carto
         public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
+        extern ESRI.ArcGIS.Carto.IMap ESRI.ArcGIS.Carto.IMapSurround.Map { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
     }
 }

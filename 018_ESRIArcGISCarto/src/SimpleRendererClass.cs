@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, Guid("F3435801-5779-11D0-98BF-00805F7CED21"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class SimpleRendererClass : ISimpleRenderer, SimpleRenderer, IFeatureRenderer, ILevelRenderer, IPropertySupport, ILegendInfo, IPersistStream, IPersist, IRotationRenderer, IRotationRenderer2, ISizeRenderer, ITransparencyRenderer, IDisplayAdmin, ILookupSymbol, IXMLSerialize, IXMLVersionSupport, IExportSupport
     {
+        public virtual extern ESRI.ArcGIS.Display.ISymbol Symbol { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// Applies, CanApply and Apply take and return raw IUnknown, so any COM object can be
         /// passed, and the result of Apply must be cast by the caller.

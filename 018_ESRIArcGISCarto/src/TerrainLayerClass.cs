@@ -10,6 +10,8 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("5C7C19DD-D2F0-4A31-9C70-F87E3A203C28"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TerrainLayerClass : TerrainLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ITerrainLayer, ITerrainLayer2, ILayer, ILayerInfo, IIdentify, ILayerExtensions, ILayerPosition, ESRI.ArcGIS.Display.IDisplayFilterManager, ILayerEffects, IDataLayer, IDataLayer2, ILayerDrawSetup, ESRI.ArcGIS.Geodatabase.IWorkspaceEvents2, ESRI.ArcGIS.esriSystem.IPersistStream, ILayerGeneralProperties, ILegendInfo, ESRI.ArcGIS.GeoDatabaseExtensions.ITerrainEditEvents, ESRI.ArcGIS.Display.IConnectionPointContainer, ILayerFields, ESRI.ArcGIS.Geodatabase.ITableFields
 	{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -524,5 +526,10 @@ namespace ESRI.ArcGIS.Carto
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern int ESRI.ArcGIS.Geodatabase.ITableFields.FindField([In, MarshalAs(UnmanagedType.BStr)] string FieldName);
+        extern bool ESRI.ArcGIS.Carto.ILayer.Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Carto.IDataLayer.DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
 	}
 }

@@ -20,6 +20,8 @@ namespace ESRI.ArcGIS.Carto
     ]
     public class TerrainPointAttributeRendererClass : TerrainPointAttributeRenderer, ITinColorRampRenderer, IClassBreaksUIProperties, ITerrainRenderer, ITerrainRenderer2, ITerrainAttributeRenderer, IPropertySupport, ILegendInfo, IPersistStream, IPersist, IDataSampling
     {
+        public virtual extern string ColorRamp { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         //-----------------------------------------------------------------------------------
         //IClassBreaksUIProperties Implementation
         //-----------------------------------------------------------------------------------

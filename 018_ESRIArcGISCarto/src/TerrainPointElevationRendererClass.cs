@@ -20,6 +20,8 @@ namespace ESRI.ArcGIS.Carto
     ]
     public class TerrainPointElevationRendererClass : TerrainPointElevationRenderer, ITinColorRampRenderer, IClassBreaksUIProperties, ITinIllumination, ITerrainRenderer, ITerrainRenderer2, ILegendInfo, IPersistStream, IPersist, IDataSampling
     {
+        public virtual extern string ColorRamp { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         //-----------------------------------------------------------------------------------
         //IClassBreaksUIProperties Implementation
         //-----------------------------------------------------------------------------------

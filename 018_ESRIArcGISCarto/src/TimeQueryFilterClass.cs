@@ -17,6 +17,8 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TimeQueryFilterClass : TimeQueryFilter, ESRI.ArcGIS.Geodatabase.ITimeQueryFilter, ESRI.ArcGIS.Geodatabase.ISpatialFilter, ESRI.ArcGIS.Geodatabase.IQueryFilter, ESRI.ArcGIS.Geodatabase.IQueryFilter2, ESRI.ArcGIS.Geodatabase.IQueryFilterDefinition, ESRI.ArcGIS.Geodatabase.IQueryFilterDefinition2, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IXMLVersionSupport, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
 	{
+        extern ESRI.ArcGIS.Geodatabase.esriSearchOrder ESRI.ArcGIS.Geodatabase.ISpatialFilter.SearchOrder { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		//
 		// ITimeQueryFilter Methods
 		//
@@ -338,5 +340,8 @@ namespace ESRI.ArcGIS.Carto
 		extern esriSystem.ITimeValue ESRI.ArcGIS.Geodatabase.ITimeQueryFilter.TimeValue { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 		extern esriSystem.ITimeReference ESRI.ArcGIS.Geodatabase.ITimeQueryFilter.OutputTimeReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 		extern esriSystem.esriTimeRelation ESRI.ArcGIS.Geodatabase.ITimeQueryFilter.TimeRelation { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In] set; }
+        extern ESRI.ArcGIS.Geometry.IGeometry ESRI.ArcGIS.Geodatabase.ISpatialFilter.Geometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.esriSpatialRelEnum ESRI.ArcGIS.Geodatabase.ISpatialFilter.SpatialRel { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+		extern string ESRI.ArcGIS.Geodatabase.ISpatialFilter.GeometryField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -24,6 +24,8 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TinNodeElevationRendererClass : TinNodeElevationRenderer, ITinColorRampRenderer, ITinRenderer, ITerrainRenderer, IDatasetRenderer, ILegendInfo, IPersistStream, IPersist, IClassBreaksUIProperties, IDataSampling
 	{
+        public virtual extern string ColorRamp { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		#region Overridden Class Methods
 
 		/// <summary>

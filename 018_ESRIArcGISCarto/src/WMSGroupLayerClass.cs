@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Carto
 	[Guid("F677BA62-7CA7-400A-9C59-62930A282CEB")]
 	public class WMSGroupLayerClass : WMSGroupLayer, IWMSGroupLayer, ILayerEvents_Event, ICompositeLayer, ICompositeLayer2, ILayer, ILayer2, ILayerPosition, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, IIdentify, IIdentify2, ESRI.ArcGIS.Display.IConnectionPointContainer, IPublishLayer, ILayerDrawingProperties, ILayerGeneralProperties, IIdentifyGroup
 	{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -167,5 +169,6 @@ namespace ESRI.ArcGIS.Carto
         extern int ICompositeLayer.Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern ILayer ICompositeLayer.get_Layer(int Index);
+        extern bool ESRI.ArcGIS.Carto.ILayer.Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -17,6 +17,8 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport]
 	public class WMSLayerClass : WMSLayer, IWMSLayer, ILayerEvents_Event, ILayer, IPublishLayer, ILayerGeneralProperties, IIdentify, ILayerSymbologyExtents
 	{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern string ESRI.ArcGIS.Carto.ILayer.Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -44,5 +46,6 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void ExpandRegionForSymbols([In, MarshalAs(UnmanagedType.Interface)] IDisplay pDisplay, [In, MarshalAs(UnmanagedType.Interface)] IGeometry pRegion);
+        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

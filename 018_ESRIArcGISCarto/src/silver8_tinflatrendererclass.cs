@@ -34,6 +34,8 @@ namespace ESRI.ArcGIS.Carto
 	[Guid("EBB7311B-99F8-11D2-81ED-00104BC4CD03")]
 	public class TinElevationRendererClass : TinElevationRenderer, ITinColorRampRenderer, ITinRenderer, ITerrainRenderer, IDatasetRenderer, ITinIllumination, ILegendInfo, IPersistStream, IPersist, IClassBreaksUIProperties, IDataSampling
 	{
+        public virtual extern string ColorRamp { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// Label, Description and Break are indexed properties exposed as get_/set_ pairs;
 		/// SpecialName keeps the accessor names the COM interop layer maps.

@@ -28,6 +28,11 @@ namespace CaseUI.CaseUICommon {
         public const short NOT_A_WEIGHTTYPE_NAME = -1;
         public const string NOT_A_WEIGHTTYPE_CONSTANT = "Invalid Value";
         public const string NULL_CLSID = "{00000000-0000-0000-0000-000000000000}";
+        // Root-origin and sink fields a model's network classes carry; IDs compare in upper case.
+        public const string ROOTORIGIN_FIELDID = "ROOTORIGIN";
+        public const string ROOTORIGIN_FIELDNAME = "RootOrigin";
+        public const string SINK_FIELDID = "SINK";
+        public const string SINK_FIELDNAME = "Sink";
         /// <summary>
         /// Field-name error codes. FieldErrorConstToFieldErrorName returns the names of these
         /// constants as text.

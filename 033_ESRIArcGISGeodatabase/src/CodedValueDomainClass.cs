@@ -133,6 +133,15 @@ namespace ESRI.ArcGIS.Geodatabase
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 	    public virtual extern string get_Name(int Index);
 	    extern int ICodedValueDomain.CodeCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern string ESRI.ArcGIS.Geodatabase.IDomain.Name { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+
+        extern esriFieldType IDomain.FieldType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern esriMergePolicyType IDomain.MergePolicy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string IDomain.Owner { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern esriSplitPolicyType IDomain.SplitPolicy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern esriDomainType IDomain.Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        extern string IDomain.Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 	}
 
 }

@@ -18,6 +18,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class DEParcelDatasetClass : DEParcelDataset, IDEDataset, IDEGeoDataset, IDEParcelDataset, IDataElement, IMetadata, IGPValue, IClone, IXMLSerialize, IPersistStream, IGPDescribe, IDocumentVersionSupportGEN
 	{
+		extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 		#region IDEParcelDataset Implementations
 
 		/// <summary>

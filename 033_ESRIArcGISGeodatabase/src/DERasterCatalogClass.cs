@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ClassInterface(ClassInterfaceType.None)]
 	public class DERasterCatalogClass : IDERasterCatalog, DERasterCatalog, IDEFeatureClass, IDETable, IDEGdbFeatureClass, IDEGdbTable, IDEEditorTracking, IDEGeoDataset, IDEDataset2, IDataElement, IMetadata, IGPValue, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IPersistStream, IGPDescribe
 	{
+		extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 		#region IDERasterCatalog Implementation
 		/// <summary>
 		/// Explicit implementations, so these properties are reachable only through an

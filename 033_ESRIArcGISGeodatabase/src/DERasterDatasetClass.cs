@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ClassInterface(ClassInterfaceType.None)]
 	public class DERasterDatasetClass : IDERasterDataset, DERasterDataset, IDERasterDatasetEx, IDEGeoDataset, IDEDataset2, IDataElement, IMetadata, IGPValue, IGPDescribe, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IPersistStream
 	{
+		extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 		#region IDERasterDataset Implementation
 
 		/// <summary>

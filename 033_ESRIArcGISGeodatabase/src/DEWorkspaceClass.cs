@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class DEWorkspaceClass : DEWorkspace, IDEWorkspace3, IDataElement, IMetadata, IGPValue, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IPersistStream, IGPDescribe
 	{
+		extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 		/// <summary>
 		/// Each extern member forwards to the native implementation, and the member order follows
 		/// the interface layouts, so members must not be reordered or removed.

@@ -12,6 +12,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class DiagramDatasetClass : DiagramDataset, IDataset, IDiagramDataset, IDiagramDatasetCore, IArchivableObject, IDiagramDatasetUpgrade
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool CanCopy();
 

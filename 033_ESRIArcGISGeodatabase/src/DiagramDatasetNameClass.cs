@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class DiagramDatasetNameClass : DiagramDatasetName, ESRI.ArcGIS.esriSystem.IName, IDatasetName, IDiagramDatasetName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream
 	{
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// NameString is a write/read accessor pair backed by the native name object.
 		/// </summary>

@@ -217,6 +217,7 @@ namespace ESRI.ArcGIS.Geodatabase
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         void set_EmbeddedData([In] ref byte[] Data);
+        string URL { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
     /// <summary>
     /// The editor on the client machine will require pointers to an instance

@@ -262,5 +262,9 @@ namespace ESRI.ArcGIS.Geodatabase
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RemoveGlobalIDList([System.Runtime.InteropServices.InAttribute()] int Count, [System.Runtime.InteropServices.InAttribute()] string[] globalIDList);
         #endregion
+
+        extern int ESRI.ArcGIS.Geodatabase.ISelectionSet.Count { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IEnumIDs ESRI.ArcGIS.Geodatabase.ISelectionSet.IDs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.Geodatabase.ITable ESRI.ArcGIS.Geodatabase.ISelectionSet.Target { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -41,6 +41,7 @@ public class ThumbnailInfoClass :
     /// <summary>Supported by the object to resolve interfaces.</summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void set_EmbeddedData([System.Runtime.InteropServices.In] ref byte[] Data);
+    public virtual extern string URL { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
     #endregion
     /// <summary>Supported by the object to resolve interfaces.</summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -24,6 +24,24 @@ namespace ESRI.ArcGIS.Geodatabase
           IDatasetEditInfo,
           IRelClassSchemaEdit
     {
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        extern ESRI.ArcGIS.Geodatabase.esriRelCardinality ESRI.ArcGIS.Geodatabase.IRelationshipClass.Cardinality { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern ESRI.ArcGIS.Geodatabase.IFeatureDataset ESRI.ArcGIS.Geodatabase.IRelationshipClass.FeatureDataset { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern bool ESRI.ArcGIS.Geodatabase.IRelationshipClass.IsComposite { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern ESRI.ArcGIS.Geodatabase.esriRelNotification ESRI.ArcGIS.Geodatabase.IRelationshipClass.Notification { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern int ESRI.ArcGIS.Geodatabase.IRelationshipClass.RelationshipClassID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern ESRI.ArcGIS.Geodatabase.IEnumRule ESRI.ArcGIS.Geodatabase.IRelationshipClass.RelationshipRules { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern string ESRI.ArcGIS.Geodatabase.IRelationshipClass.BackwardPathLabel { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern string ESRI.ArcGIS.Geodatabase.IRelationshipClass.ForwardPathLabel { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         #region IRelationshipClass Members
 
         /// <summary>
@@ -420,6 +438,15 @@ namespace ESRI.ArcGIS.Geodatabase
         extern bool ESRI.ArcGIS.Geodatabase.IClass.HasOID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         extern ESRI.ArcGIS.Geodatabase.IIndexes ESRI.ArcGIS.Geodatabase.IClass.Indexes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IClass.OIDFieldName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IObjectClass ESRI.ArcGIS.Geodatabase.IRelationshipClass.OriginClass { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IObjectClass ESRI.ArcGIS.Geodatabase.IRelationshipClass.DestinationClass { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern string IRelationshipClass.DestinationForeignKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern string IRelationshipClass.DestinationPrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern bool IRelationshipClass.IsAttributed { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string IRelationshipClass.OriginForeignKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern string IRelationshipClass.OriginPrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
     }
 
     #endregion

@@ -118,6 +118,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class UnknownDatasetNameClass : UnknownDatasetName, ESRI.ArcGIS.esriSystem.IName, IDatasetName
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// The set_ and get_ pair with SpecialName are the accessors of a read-write COM property.
         /// The string crosses as a BSTR in both directions.

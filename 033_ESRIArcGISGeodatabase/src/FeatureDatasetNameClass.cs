@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport()]
     public class FeatureDatasetNameClass : FeatureDatasetName, IName, IDatasetName, IFeatureDatasetName, IFeatureDatasetName2, IDatasetContainerName, IPersist, IPersistStream, IMetadata, IMetadataEdit, INativeTypeInfo, ISQLPrivilege
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// get_/set_NameString are the accessors of the IName NameString property, surfaced as
         /// plain methods.
@@ -92,5 +94,7 @@ namespace ESRI.ArcGIS.Geodatabase
         extern ESRI.ArcGIS.Geodatabase.IWorkspaceName IDatasetName.WorkspaceName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         extern ESRI.ArcGIS.Geodatabase.IEnumDatasetName IDatasetName.SubsetNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         public virtual extern int SQLPrivileges { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern IEnumDatasetName IFeatureDatasetName.GeometricNetworkNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

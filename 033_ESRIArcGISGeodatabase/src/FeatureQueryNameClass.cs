@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport()]
     public class FeatureQueryNameClass : FeatureQueryName, IName, IDatasetName, IFeatureClassName, IQueryName, IQueryName2, IPersist, IPersistStream
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_NameString();

@@ -128,6 +128,10 @@ namespace ESRI.ArcGIS.Geodatabase
 	    bool Editable { get; }
 	    bool IsNullable { get; }
 	    string Name { get; }
+	    IDomain Domain { [return: MarshalAs(UnmanagedType.Interface)] get; }
+	    int Length { get; }
+	    bool Required { get; }
+	    bool DomainFixed { get; }
 	}
 
 	/// <summary>
@@ -152,6 +156,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// </summary>
 		void ValidateField([In] int FieldIndex, [In, MarshalAs(UnmanagedType.Interface)] IFields inputFields, [Out, MarshalAs(UnmanagedType.Interface)] out IEnumFieldError error, [Out, MarshalAs(UnmanagedType.Interface)] out IFields fixedFields);
 		#endregion
+		IWorkspace ValidateWorkspace { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 	}
 
 	/// <summary>
@@ -166,33 +171,33 @@ namespace ESRI.ArcGIS.Geodatabase
 		#region Property accessors
 		
 		[DispId(1610678272)]
-		string Name{ [return: MarshalAs(UnmanagedType.BStr)] get;}
+		string Name{ [return: MarshalAs(UnmanagedType.BStr)] get; set;}
 		[DispId(1610678273)]
-		string AliasName{ [return: MarshalAs(UnmanagedType.BStr)] get;}
+		string AliasName{ [return: MarshalAs(UnmanagedType.BStr)] get; set;}
 		[DispId(1610678274)]
-		esriFieldType Type{ get;}
+		esriFieldType Type{ get; set;}
 		[DispId(1610678275)]
-		IDomain Domain{ [return: MarshalAs(UnmanagedType.Interface)] get;}
+		IDomain Domain{ [return: MarshalAs(UnmanagedType.Interface)] get; set;}
 		[DispId(1610678276)]
-		object DefaultValue{ [return: MarshalAs(UnmanagedType.Struct)] get;}
+		object DefaultValue{ [return: MarshalAs(UnmanagedType.Struct)] get; set;}
 		[DispId(1610678277)]
-		int Length{ get;}
+		int Length{ get; set;}
 		[DispId(1610678278)]
-		int Precision{ get;}
+		int Precision{ get; set;}
 		[DispId(1610678279)]
-		int Scale{ get;}
+		int Scale{ get; set;}
 		[DispId(1610678280)]
-		bool IsNullable{ get;}
+		bool IsNullable{ get; set;}
 		[DispId(1610678281)]
-		IGeometryDef GeometryDef{ [return: MarshalAs(UnmanagedType.Interface)] get;}
+		IGeometryDef GeometryDef{ [return: MarshalAs(UnmanagedType.Interface)] get; set;}
 		[DispId(1610678282)]
 		int VarType{ get;}
 		[DispId(1610678283)]
-		bool DomainFixed{ get;}
+		bool DomainFixed{ get; set;}
 		[DispId(1610678284)]
-		bool Required{ get;}
+		bool Required{ get; set;}
 		[DispId(1610678285)]
-		bool Editable{ get;}
+		bool Editable{ get; set;}
 		#endregion
 		#region Custom Interface Members
 		
@@ -204,6 +209,11 @@ namespace ESRI.ArcGIS.Geodatabase
 		[DispId(1610678287)]
 		IRasterDef RasterDef{ [return: MarshalAs(UnmanagedType.Interface)] get;}
 		#endregion
+
+        bool IsNullable_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int Length_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int Precision_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int Scale_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 
 	/// <summary>

@@ -10,6 +10,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class GeometricNetworkNameClass : GeometricNetworkName, ESRI.ArcGIS.esriSystem.IName, IDatasetName, IGeometricNetworkName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, IMetadata, IMetadataEdit, INativeTypeInfo
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// The setter and getter are SpecialName accessors of one NameString property. Both carry
         /// the string as a BSTR.

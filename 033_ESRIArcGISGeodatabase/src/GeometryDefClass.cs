@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Geodatabase
 {
     /// <summary>
@@ -32,6 +34,8 @@ namespace ESRI.ArcGIS.Geodatabase
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
         }
         extern int IGeometryDefEdit.GridCount
         {
@@ -102,5 +106,11 @@ namespace ESRI.ArcGIS.Geodatabase
         extern ESRI.ArcGIS.Geometry.ISpatialReference IGeometryDef.SpatialReference { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern bool IGeometryDef.HasZ { get; }
         extern bool IGeometryDef.HasM { get; }
+
+        extern ESRI.ArcGIS.Geometry.esriGeometryType IGeometryDefEdit.GeometryType_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IGeometryDefEdit.GridCount_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool IGeometryDefEdit.HasM_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool IGeometryDefEdit.HasZ_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geometry.ISpatialReference IGeometryDefEdit.SpatialReference_2 { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -40,5 +40,8 @@ namespace ESRI.ArcGIS.Geodatabase
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         void AlterClassExtensionProperties([In, MarshalAs(UnmanagedType.Interface)] IPropertySet classExtensionProperties);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void AddGlobalID([In, MarshalAs(UnmanagedType.BStr)] string FieldName);
     }
 }

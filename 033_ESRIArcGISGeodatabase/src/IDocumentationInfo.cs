@@ -20,5 +20,6 @@ namespace ESRI.ArcGIS.Geodatabase
 
 		[SpecialName]
 		void set_EmbeddedData([In] ref byte[] Data);
+		string URL { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

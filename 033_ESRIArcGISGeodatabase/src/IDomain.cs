@@ -20,5 +20,14 @@ namespace ESRI.ArcGIS.Geodatabase
         /// Value is marshalled as a VARIANT because the domain checks values of any field type.
         /// </summary>
         bool MemberOf([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Value);
+        string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+
+        esriFieldType FieldType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        esriMergePolicyType MergePolicy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Owner { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        esriSplitPolicyType SplitPolicy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        esriDomainType Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 }

@@ -66,5 +66,12 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// Returns the class ID and subtype code stored at Index.
 		/// </summary>
 		void GetJunctionInfo([In] int Index, out int ClassID, out int SubtypeCode);
+
+        int DefaultJunctionClassID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int DefaultJunctionSubtypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int FromEdgeClassID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int FromEdgeSubtypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int ToEdgeClassID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int ToEdgeSubtypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 }

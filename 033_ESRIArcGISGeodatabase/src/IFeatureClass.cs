@@ -162,5 +162,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	    string ShapeFieldName { get; }
 	    esriGeometryType ShapeType { get; }
 	    esriFeatureType FeatureType { get; }
+        IField AreaField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        IField LengthField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

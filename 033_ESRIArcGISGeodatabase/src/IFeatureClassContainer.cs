@@ -24,5 +24,6 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][SpecialName][return: MarshalAs(UnmanagedType.Interface)]
 		IFeatureClass get_ClassByName([In, MarshalAs(UnmanagedType.BStr)] string Name);
+		IEnumFeatureClass Classes { [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -11,5 +11,6 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("BF4DEFEF-B5F8-47CB-980C-3F75F45D2980"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IFeatureDatasetName
     {
+        IEnumDatasetName GeometricNetworkNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

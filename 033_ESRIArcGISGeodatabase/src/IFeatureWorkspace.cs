@@ -35,5 +35,12 @@ namespace ESRI.ArcGIS.Geodatabase
         [return: MarshalAs(UnmanagedType.Interface)]
         IFeatureDataset OpenFeatureQuery([In][MarshalAs(UnmanagedType.BStr)] string QueryName, [In][MarshalAs(UnmanagedType.Interface)] IQueryDef QueryDef);
         IFeatureDataset CreateFeatureDataset(string Name, ISpatialReference SpatialReference);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IRelationshipClass CreateRelationshipClass([In, MarshalAs(UnmanagedType.BStr)] string relClassName, [In, MarshalAs(UnmanagedType.Interface)] IObjectClass OriginClass, [In, MarshalAs(UnmanagedType.Interface)] IObjectClass DestinationClass, [In, MarshalAs(UnmanagedType.BStr)] string forwardLabel, [In, MarshalAs(UnmanagedType.BStr)] string backwardLabel, [In] esriRelCardinality Cardinality, [In] esriRelNotification Notification, [In] bool IsComposite, [In] bool IsAttributed, [In, MarshalAs(UnmanagedType.Interface)] IFields relAttrFields, [In, MarshalAs(UnmanagedType.BStr)] string OriginPrimaryKey, [In, MarshalAs(UnmanagedType.BStr)] string destPrimaryKey, [In, MarshalAs(UnmanagedType.BStr)] string OriginForeignKey, [In, MarshalAs(UnmanagedType.BStr)] string destForeignKey);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IFeatureDataset OpenFeatureDataset([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 }

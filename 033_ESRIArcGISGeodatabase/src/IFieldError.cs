@@ -11,5 +11,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("C8075E9D-88F0-4230-AA32-F617BB0D3931"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IFieldError
     {
+        esriFieldNameErrorType FieldError { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int FieldIndex { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

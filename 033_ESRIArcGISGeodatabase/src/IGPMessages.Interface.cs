@@ -54,5 +54,6 @@ namespace ESRI.ArcGIS.Geodatabase
         [return: MarshalAs(UnmanagedType.Interface)]
         IGPMessage GetMessage([In] int Index);
         int Count { get; }
+        esriGPMessageSeverity MaxSeverity { get; }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 namespace ESRI.ArcGIS.Geodatabase
 {
 
@@ -67,5 +68,8 @@ INetworkFeature get_NetworkFeature([In, MarshalAs(UnmanagedType.Interface)] INet
 void SpliceSimpleJunction([In, MarshalAs(UnmanagedType.Interface)] ISimpleJunctionFeature Junction, [In] int junctionEID, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Geometry, [In] bool forceConnectivity);
 [TypeLibFunc(TypeLibFuncFlags.FHidden)]
 void AddJunctionWithSubsumption([In, MarshalAs(UnmanagedType.Interface)] ISimpleJunctionFeature Junction, [In] int junctionEID, [In, MarshalAs(UnmanagedType.Interface)] ISimpleJunctionFeature subsumedJunction);
+
+        INetwork Network { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IFeatureClass OrphanJunctionFeatureClass { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 }
 }

@@ -21,7 +21,7 @@ new esriGeometryType GeometryType { get; }
 /// from 0 to GridCount - 1.
 /// </summary>
 [IndexerName("GridSize"), DispId(1610678274)]
-new double this[[In] int Index] { get; }
+new double this[[In] int Index] { get; set; }
 [DispId(1610678275)]
 new int GridCount { get; }
 [DispId(1610678276)]
@@ -30,5 +30,11 @@ new ISpatialReference SpatialReference { [return: MarshalAs(UnmanagedType.Interf
 new bool HasZ { get; }
 [DispId(1610678278)]
 new bool HasM { get; }
+
+        ESRI.ArcGIS.Geometry.esriGeometryType GeometryType_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        int GridCount_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference_2 { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        bool HasZ_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        bool HasM_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
 }
 }

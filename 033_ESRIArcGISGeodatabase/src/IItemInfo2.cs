@@ -247,5 +247,9 @@ namespace ESRI.ArcGIS.Geodatabase
 			[param: MarshalAs(UnmanagedType.Interface)]
 			set;
 		}
+
+		double MinScale { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+		double MaxScale { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

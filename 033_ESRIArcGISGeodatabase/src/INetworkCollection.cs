@@ -24,5 +24,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		IGeometricNetwork CreateGeometricNetwork([In, MarshalAs(UnmanagedType.BStr)] string Name, [In] esriNetworkType NetworkType, [In] bool buildNormalizedTables);
+
+        int GeometricNetworkCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }

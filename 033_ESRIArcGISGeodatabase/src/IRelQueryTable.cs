@@ -11,5 +11,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("32E8D352-8CD4-4CD7-82B8-EDFE6A53DF49"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRelQueryTable
     {
+            ITable DestinationTable { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            ITable SourceTable { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -21,6 +21,7 @@ namespace ESRI.ArcGIS.Geodatabase
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     void InitDefaultValues();
+        int SubtypeCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 
 }

@@ -27,5 +27,8 @@ namespace ESRI.ArcGIS.Geodatabase
         /// RemoveList takes the same count and first-element pattern as AddList.
         /// </summary>
         void RemoveList([In] long Count, [In] ref long OIDList);
+        int Count { get; }
+        IEnumIDs IDs { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ITable Target { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

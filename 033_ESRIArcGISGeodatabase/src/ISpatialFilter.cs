@@ -23,5 +23,9 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// property setter cannot carry.
 		/// </summary>
 		void set_GeometryEx([In(), MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, [In()] bool A_2);
-	}
+		IGeometry Geometry { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+		esriSpatialRelEnum SpatialRel { get; [param: In] set; }
+		string GeometryField { get; set; }
+	        esriSearchOrder SearchOrder { get; [param: In] set; }
+    }
 }

@@ -1,6 +1,7 @@
 namespace ESRI.ArcGIS.Geodatabase
 {
    using System.Runtime.InteropServices;
+   using System.Runtime.CompilerServices;
 
    /// <summary>
    /// COM import of the native subtypes contract; the GUID must match the registered interface and
@@ -27,5 +28,9 @@ namespace ESRI.ArcGIS.Geodatabase
        int SubtypeFieldIndex { get; }
        string SubtypeFieldName { get; set; }
        IEnumSubtype Subtypes { get; }
+
+        int DefaultSubtypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void set_DefaultValue([In] int SubtypeCode, [In, MarshalAs(UnmanagedType.BStr)] string FieldName, [In, MarshalAs(UnmanagedType.Struct)] object Value);
    }
 }

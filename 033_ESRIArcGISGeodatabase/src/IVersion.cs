@@ -29,5 +29,6 @@ namespace ESRI.ArcGIS.Geodatabase
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IVersion CreateVersion([In, MarshalAs(UnmanagedType.BStr)] string newName);
+        void RefreshVersion();
     }
 }

@@ -18,4 +18,5 @@ public interface IVersionedWorkspace
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Compress();
+    IEnumVersionInfo Versions { [return: MarshalAs(UnmanagedType.Interface)] get; }
 }

@@ -11,5 +11,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void RefreshExtent();
+        ESRI.ArcGIS.Geodatabase.ITable EventTable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -11,6 +11,8 @@ namespace ESRI.ArcGIS.Geodatabase {
   [ComImport]
   public class MemoryRelationshipClassNameClass : ESRI.ArcGIS.Geodatabase.MemoryRelationshipClassName, ESRI.ArcGIS.esriSystem.IName, ESRI.ArcGIS.Geodatabase.IDatasetName, ESRI.ArcGIS.Geodatabase.IRelationshipClassName, ESRI.ArcGIS.Geodatabase.IMemoryRelationshipClassName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream
   {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
     /// <summary>
     /// SpecialName marks these as the accessor pair of the NameString property on IName.
     /// </summary>

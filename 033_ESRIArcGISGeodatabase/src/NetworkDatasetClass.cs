@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	Guid("5F1F09D6-571A-4B71-8DDE-DDA40C2A61BB")]
 	public class NetworkDatasetClass : NetworkDataset, IDatasetComponent2, IFeatureClassContainer, INetworkDataset, INetworkBuild, INetworkQuery, IDataset, IDatasetEdit, IDatasetEditInfo, ISchemaLock, IVersionedObject, IDatasetAnalyze, IGeoDataset, IGeoDatasetSchemaEdit, IMetadata, IMetadataEdit, INativeTypeInfo, ISupportErrorInfo
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// SpecialName marks the get_ methods as property accessors, so callers see indexed
 		/// properties such as ClassByID rather than plain methods.
@@ -143,5 +145,6 @@ namespace ESRI.ArcGIS.Geodatabase
 		extern ESRI.ArcGIS.esriSystem.IName IDataset.FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	    public virtual extern string Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	    public virtual extern IWorkspace Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IEnumFeatureClass ESRI.ArcGIS.Geodatabase.IFeatureClassContainer.Classes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	Guid("8167FE6A-E992-4ECB-B6AE-E5DFE4655247")]
 	public class NetworkDatasetNameClass : NetworkDatasetName, INetworkDatasetName, IName, IDatasetName, IDatasetName2, IPersist, IPersistStream, IMetadata, IMetadataEdit, INativeTypeInfo
 	{
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// NameString is set and read as a BSTR, and the pair of accessors forms one property.
 		/// </summary>

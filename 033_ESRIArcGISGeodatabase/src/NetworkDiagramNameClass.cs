@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NetworkDiagramNameClass : NetworkDiagramName, IName, IDatasetName, INetworkDiagramName, IPersist, IPersistStream
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         public virtual extern void set_NameString([In] [MarshalAs(UnmanagedType.BStr)] string NameString);

@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class ParcelDatasetClass : ParcelDataset, IConnectionPointContainer, IDataset, IGeoDataset, IParcelDataset, IParcelDatasetSchemaEdit, IDatasetComponent, IDatasetEdit, ISchemaLock, IVersionedObject, IMetadata, IMetadataEdit
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		#region ParcelDataset Members
 
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class RelationshipClassNameClass : RelationshipClassName, ESRI.ArcGIS.esriSystem.IName, IDatasetName, IRelationshipClassName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, IMetadata, IMetadataEdit, INativeTypeInfo, ISQLPrivilege
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// The SpecialName pair set_NameString and get_NameString is exposed as plain methods, not
         /// as a C# property, so callers must invoke them directly.

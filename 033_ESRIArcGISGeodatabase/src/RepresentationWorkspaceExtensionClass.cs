@@ -138,5 +138,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[return: MarshalAs(UnmanagedType.Interface)]
 		extern ESRI.ArcGIS.esriSystem.IEnumBSTR IWorkspaceExtension2.get_PrivateDatasetNames([In] esriDatasetType dtype);
 		extern ESRI.ArcGIS.esriSystem.IEnumBSTR IWorkspaceExtension2.DataDictionaryTableNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool get_FeatureClassHasRepresentations(IFeatureClass FeatureClass);
 	}
 }

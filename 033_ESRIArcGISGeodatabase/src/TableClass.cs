@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class TableClass : Table, ITable, IClass, ITableCapabilities, IDataset, IDatasetEdit, IDatasetEditInfo, IDatasetAnalyze, ISchemaLock
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern int FindField([In][MarshalAs(UnmanagedType.BStr)] string Name);
 

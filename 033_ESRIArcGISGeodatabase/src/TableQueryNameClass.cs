@@ -12,6 +12,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [ClassInterface(ClassInterfaceType.None), Guid("81CAA5D8-90C5-11D3-9F7B-00C04F6BC886"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class TableQueryNameClass : TableQueryName, IName, IDatasetName, IQueryName, IQueryName2, IPersist, IPersistStream
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_NameString([In, MarshalAs(UnmanagedType.BStr)] string NameString);
 

@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ClassInterface(ClassInterfaceType.None), Guid("73B80FC3-FF33-11D1-A549-0000F8774F0F")]
 	[ComSourceInterfaces(typeof(ISurfaceIntersectionEvents))]
 	public class TinClass : ESRI.ArcGIS.Geodatabase.Tin, IDataset, ESRI.ArcGIS.Geodatabase.ISurfaceIntersectionEvents_Event, IGeoDataset, IGeoDatasetSchemaEdit, IMetadata, IMetadataEdit, ITin, INativeTypeInfo, ISupportErrorInfo, ITinAdvanced, ITinAdvanced2, ITinAdvanced3, ITinNodeCollection, IFunctionalSurface, IFunctionalSurface3, ISurface, ITinSurface, ITinSurface2, ITinSurface3, ITinEdit, ITinEdit2, ITinSelection, ITinFeatureEdit, ITinClock, ITinNodeInfo, ITinEditErrorLog {
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// All members below follow one rule: an extern InternalCall method in a ComImport class is
 		/// bound to a vtable slot of the interface it implements. Its parameter order, types and

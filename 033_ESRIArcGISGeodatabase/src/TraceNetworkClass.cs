@@ -11,6 +11,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [Guid("787461BC-FAB1-496C-9FE9-22E07C40C058"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class TraceNetworkClass : TraceNetwork, IDataset, IDatasetComponent2, IFeatureClassContainer, IGeoDataset, IGeoDatasetSchemaEdit, IDatasetEdit, IDatasetEditInfo, ISchemaLock, IDatasetAnalyze, IMetadata, IMetadataEdit, INativeTypeInfo, IArchivableObject, IDatasetMigration, IVersionedObject, IBaseNetwork, IBaseNetworkDefinition, IBaseNetworkTopology, IBaseNetworkAssociation, INetworkTraceConfiguration, ITraceNetwork
     {
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CanCopy();
 
@@ -195,5 +197,6 @@ namespace ESRI.ArcGIS.Geodatabase
         extern ESRI.ArcGIS.esriSystem.IName IDataset.FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         public virtual extern string Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         public virtual extern IWorkspace Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IEnumFeatureClass ESRI.ArcGIS.Geodatabase.IFeatureClassContainer.Classes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

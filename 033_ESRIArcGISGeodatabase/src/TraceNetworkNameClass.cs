@@ -13,6 +13,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class TraceNetworkNameClass : TraceNetworkName, ITraceNetworkName, ESRI.ArcGIS.esriSystem.IName, IDatasetName, IDatasetName2, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, IMetadata, IMetadataEdit, INativeTypeInfo
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// The NameString accessors are written as explicit get_/set_ methods instead of a
         /// property. Any marshaled string crosses the boundary as a BStr and is copied on each

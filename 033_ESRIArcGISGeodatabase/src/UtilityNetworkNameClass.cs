@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.Geodatabase
         ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, 
         IMetadata, IMetadataEdit, INativeTypeInfo
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_NameString([In, MarshalAs(UnmanagedType.BStr)] string NameString);

@@ -20,6 +20,10 @@ namespace ESRI.ArcGIS.Geodatabase
         IObjectClassInfo2, IFeatureClass, IGeoDataset, IEventSource, IXYEventSource, IVirtualTable, 
         IObjectClassSchemaEvents_Event
     {
+        extern ESRI.ArcGIS.Geodatabase.ITable ESRI.ArcGIS.Geodatabase.IXYEventSource.EventTable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         // IDataset
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CanCopy();
@@ -368,5 +372,11 @@ namespace ESRI.ArcGIS.Geodatabase
         extern int ESRI.ArcGIS.Geodatabase.IObjectClass.ObjectClassID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern ESRI.ArcGIS.Geodatabase.IEnumRelationshipClass ESRI.ArcGIS.Geodatabase.IObjectClass.get_RelationshipClasses(ESRI.ArcGIS.Geodatabase.esriRelRole Role);
+
+        extern int ISubtypes.DefaultSubtypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISubtypes.set_DefaultValue([In] int SubtypeCode, [In, MarshalAs(UnmanagedType.BStr)] string FieldName, [In, MarshalAs(UnmanagedType.Struct)] object Value);
+        public virtual extern IField AreaField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern IField LengthField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Geodatabase
     public class XYEventSourceNameClass : XYEventSourceName, IName, IDatasetName, IFeatureClassName, 
         IXYEventSourceName, IPersistStream, ISupportErrorInfo
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         // IName
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]

@@ -17,6 +17,10 @@ namespace ESRI.ArcGIS.Geodatabase
 		esriConfigurationKeywordNetworkDataset,
 		esriConfigurationKeywordTerrain,
 		esriConfigurationKeywordMosaic,
-		esriConfigurationKeywordUtilityNetwork
+		esriConfigurationKeywordUtilityNetwork,
+		// Written from its callers: the keyword types the production framework lists.
+		esriConfigurationKeywordTypeDatabase = 8,
+		esriConfigurationKeywordTable = 9,
+		esriCKTStorage = 10
 	}
 }

@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Geodatabase
 {
 	/// <summary>
@@ -23,6 +25,7 @@ namespace ESRI.ArcGIS.Geodatabase
         
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void ValidateField([System.Runtime.InteropServices.InAttribute()] int FieldIndex, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFields inputFields, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Geodatabase.IEnumFieldError error, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.Geodatabase.IFields fixedFields);
+		public virtual extern ESRI.ArcGIS.Geodatabase.IWorkspace ValidateWorkspace { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 	}
 	[System.Runtime.InteropServices.GuidAttribute("F94F7534-9FDF-11D0-BEC7-00805F7C4268")]
 	[System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -68,6 +71,8 @@ namespace ESRI.ArcGIS.Geodatabase
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern string ESRI.ArcGIS.Geodatabase.IFieldEdit.AliasName
@@ -75,12 +80,16 @@ namespace ESRI.ArcGIS.Geodatabase
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern ESRI.ArcGIS.Geodatabase.esriFieldType ESRI.ArcGIS.Geodatabase.IFieldEdit.Type
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern ESRI.ArcGIS.Geodatabase.IDomain ESRI.ArcGIS.Geodatabase.IFieldEdit.Domain
@@ -88,6 +97,8 @@ namespace ESRI.ArcGIS.Geodatabase
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		/// <summary>
@@ -99,30 +110,40 @@ namespace ESRI.ArcGIS.Geodatabase
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern int ESRI.ArcGIS.Geodatabase.IFieldEdit.Length
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern int ESRI.ArcGIS.Geodatabase.IFieldEdit.Precision
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern int ESRI.ArcGIS.Geodatabase.IFieldEdit.Scale
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern bool ESRI.ArcGIS.Geodatabase.IFieldEdit.IsNullable
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern ESRI.ArcGIS.Geodatabase.IGeometryDef ESRI.ArcGIS.Geodatabase.IFieldEdit.GeometryDef
@@ -130,6 +151,8 @@ namespace ESRI.ArcGIS.Geodatabase
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		/// <summary>
@@ -146,18 +169,24 @@ namespace ESRI.ArcGIS.Geodatabase
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern bool ESRI.ArcGIS.Geodatabase.IFieldEdit.Required
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		extern bool ESRI.ArcGIS.Geodatabase.IFieldEdit.Editable
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
 		}
         
 		/// <summary>
@@ -263,6 +292,17 @@ namespace ESRI.ArcGIS.Geodatabase
 	    extern bool IField.IsNullable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	    extern bool IField.Editable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	    extern string IField.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+		extern ESRI.ArcGIS.Geodatabase.IDomain ESRI.ArcGIS.Geodatabase.IField.Domain { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		extern int ESRI.ArcGIS.Geodatabase.IField.Length { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern bool ESRI.ArcGIS.Geodatabase.IField.Required { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern bool ESRI.ArcGIS.Geodatabase.IField.DomainFixed { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern bool IFieldEdit.IsNullable_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IFieldEdit.Length_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IFieldEdit.Precision_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IFieldEdit.Scale_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string IModelInfo.ModelName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 	}
 	[System.Runtime.InteropServices.GuidAttribute("189B4C13-FD52-4A9D-8D7B-7ED5D9385E90")]
 	[System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]

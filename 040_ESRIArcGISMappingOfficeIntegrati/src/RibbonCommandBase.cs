@@ -19,6 +19,15 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
 
         // constructor
         /// <summary>
+        /// A command whose label, tips and image come from its overrides (commands that change them with their state).
+        /// </summary>
+        /// <param name="id">command id</param>
+        public RibbonCommandBase(string id)
+            : this(id, null, null, null)
+        {
+        }
+
+        /// <summary>
         /// Construct the abstract ribbon command
         /// </summary>
         /// <param name="id">command id</param>

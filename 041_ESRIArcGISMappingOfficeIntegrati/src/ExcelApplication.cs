@@ -4,7 +4,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 {
     using Excel = Microsoft.Office.Interop.Excel;
 
-    public class ExcelApplication : ESRI.ArcGIS.Mapping.OfficeIntegration.Core.OfficeApplication
+    public class ExcelApplication : ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.OfficeApplication
     {
         /// <summary>
         /// The constructor sets Current itself, so the new object need not be kept here.

@@ -114,7 +114,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 					return r1;
 				// Excel's Intersect returns null when the ranges do not overlap; ranges on
 				// different sheets make it throw, which the empty catch turns into a null result.
-				return Globals.ThisAddIn.Application.Intersect((object)r2, (object)r1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+				return Globals.ThisAddIn.Application.Intersect(r2, r1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 			}
 			catch
 			{
@@ -172,12 +172,12 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 			// layer can produce several intersections.
 			foreach (Range r2 in (Globals.ThisAddIn.Application.Selection as Range))
 			{
-				Range tmpRange = ExcelHelper.Intersect(r1.Range, r2);
+				Range tmpRange = ExcelHelper.Intersect(r1.Rows, r2);
 				if (tmpRange != null)
 				{
 					// The test is on the whole layer range, not on the intersection, so a layer
 					// with any non-blank cell passes even when the selected part is blank.
-					if (ExcelHelper.HasNonEmptyData(r1.Range))
+					if (ExcelHelper.HasNonEmptyData(r1.Rows))
 						yield return tmpRange;
 				}
 			}
@@ -361,7 +361,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 				return r2;
 			if (r2 == null)
 				return r1;
-			return Globals.ThisAddIn.Application.Union((object)r2, (object)r1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+			return Globals.ThisAddIn.Application.Union(r2, r1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 		}
 
 		/// <summary>

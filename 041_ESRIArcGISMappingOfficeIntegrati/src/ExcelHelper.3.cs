@@ -174,7 +174,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                         // overlap an existing pivot table.
                         if (IntersectsPivotTable(((ExcelRangeBase)range).Rows) == null)
                         {
-                            pivotTable = sourceWorksheet.Obj.PivotTableWizard(Microsoft.Office.Interop.Excel.XlPivotTableSourceType.xlDatabase, range.Rows[Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing], resultWorksheet.UsedRange,
+                            pivotTable = sourceWorksheet.Obj.PivotTableWizard(Microsoft.Office.Interop.Excel.XlPivotTableSourceType.xlDatabase, range.Rows.Address[Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing], resultWorksheet.UsedRange,
                                                           pivotTableName, Type.Missing, Type.Missing,
                                                           Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                           Type.Missing,

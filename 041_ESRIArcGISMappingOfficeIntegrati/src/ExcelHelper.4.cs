@@ -261,7 +261,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 				{
 					return null;
 				}
-				Excel.ListObject table = ws.ListObjects.Item[tableName];
+				Excel.ListObject table = ws.ListObjects[tableName];
 				if (table != null)
 				{
 					return table;

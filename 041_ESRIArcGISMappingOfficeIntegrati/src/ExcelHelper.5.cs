@@ -4,24 +4,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Geoenrichment;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Utils;
 using Microsoft.Office.Interop.Excel;
 using System.Text.RegularExpressions;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Properties;
 using System.Reflection;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Geoenrichment.Json;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.DataProviders.Spatial;
 using ESRI.ArcGIS.Mapping.EUEI;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Utils;
-using BingGeocoder;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.DataProviders.Geoenrichment;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.UIElements;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Settings;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Core.DataProviders.Raster;
 
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel

@@ -1,5 +1,4 @@
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
-using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Events;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Collections;
@@ -9,7 +8,7 @@ using WF = System.Windows.Forms;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 {
-    public abstract class ExcelRangeBase : RangeBase, IExcelRange
+    public abstract partial class ExcelRangeBase : RangeBase, IExcelRange
     {
         private string lastRowsAddress;
         private Worksheet _worksheet;
@@ -111,7 +110,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             // current.
             if (this.Rows != null && lastRowsAddress == null)
             {
-                lastRowsAddress = this.Rows.get_Address(Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                lastRowsAddress = this.Rows.get_Address(System.Type.Missing, System.Type.Missing, XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing);
             }
         }
 
@@ -217,8 +216,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
         /// <summary>
         /// This event is called after a range has changed. No data has been changed in Excel at this point.
         /// </summary>
-        public event EventHandler<ESRI.ArcGIS.Mapping.OfficeIntegration.Core.RangeChangedArgs> RangeChanged;
-        protected void OnRangeChanged(ESRI.ArcGIS.Mapping.OfficeIntegration.Core.RangeChangedArgs args)
+        public event EventHandler<RangeChangedArgs> RangeChanged;
+        protected void OnRangeChanged(RangeChangedArgs args)
         {
             if (RangeChanged != null)
             {
@@ -229,8 +228,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
         /// <summary>
         /// This event is called after a range has changed. No data has been changed in Excel at this point.
         /// </summary>
-        public event EventHandler<ESRI.ArcGIS.Mapping.OfficeIntegration.Core.RangeChangedArgs> EntireRangeChanged;
-        protected void OnEntireRangeChanged(ESRI.ArcGIS.Mapping.OfficeIntegration.Core.RangeChangedArgs args)
+        public event EventHandler<RangeChangedArgs> EntireRangeChanged;
+        protected void OnEntireRangeChanged(RangeChangedArgs args)
         {
             if (this.EntireRangeChanged != null)
             {
@@ -271,7 +270,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                 // lastRowsAddress holds the address saved after the previous change. Resolving it
                 // again gives the cells at the old location, which are compared in size and
                 // position with Rows as Excel has now adjusted it.
-                Microsoft.Office.Interop.Excel.Range previousRows = Worksheet.Range[lastRowsAddress, Type.Missing];
+                Microsoft.Office.Interop.Excel.Range previousRows = Worksheet.Range[lastRowsAddress, System.Type.Missing];
                 if (previousRows != null && this.Rows != null)
                 {
                     int rowCount = this.Rows.Count;
@@ -326,7 +325,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                                     // own sheet, matched by sheet name.
                                     if (marqueeWorksheet != null && !string.IsNullOrWhiteSpace(marqueeAddress) && marqueeWorksheet.Name == this._worksheet.Name)
                                     {
-                                        Microsoft.Office.Interop.Excel.Range marqueeRange = marqueeWorksheet.Range[marqueeAddress, Type.Missing];
+                                        Microsoft.Office.Interop.Excel.Range marqueeRange = marqueeWorksheet.Range[marqueeAddress, System.Type.Missing];
                                         if (marqueeRange != null)
                                         {
                                             // This is the last cell in the first column of the
@@ -378,7 +377,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                                 ExcelHelper.GetWorksheetFromAddress(Globals.ThisAddIn.MarqueeAddress, out sheet, out address);
                                 if (sheet != null && !string.IsNullOrWhiteSpace(address))
                                 {
-                                    changedArgs.MarqueeRange = sheet.Range[address, Type.Missing];
+                                    changedArgs.MarqueeRange = sheet.Range[address, System.Type.Missing];
                                     changedArgs.RowsDeletedByRowIds = target.Areas;
                                     return;
                                 }
@@ -425,7 +424,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                                     ExcelHelper.GetWorksheetFromAddress(Globals.ThisAddIn.MarqueeAddress, out sheet, out address);
                                     if (sheet != null && !string.IsNullOrWhiteSpace(address))
                                     {
-                                        changedArgs.MarqueeRange = sheet.Range[address, Type.Missing];
+                                        changedArgs.MarqueeRange = sheet.Range[address, System.Type.Missing];
                                     }
                                 }
 
@@ -447,7 +446,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                     // The address is refreshed even when there are no subscribers or nothing was
                     // found. Without this, the next change would be compared against a stale
                     // layout.
-                    lastRowsAddress = this.Rows.get_Address(Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                    lastRowsAddress = this.Rows.get_Address(System.Type.Missing, System.Type.Missing, XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing);
                 }
 
                 // A shift by itself is enough to raise the event.
@@ -459,7 +458,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             }
         }
 
-        void ColumnsRange_ColumnsChanged(object sender, ESRI.ArcGIS.Mapping.OfficeIntegration.Core.RangeChangedArgs e)
+        void ColumnsRange_ColumnsChanged(object sender, RangeChangedArgs e)
         {
             // Only column insertions from the columns range are forwarded, narrowed to the part
             // that overlaps this range's rows.

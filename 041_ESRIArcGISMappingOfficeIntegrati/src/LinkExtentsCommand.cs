@@ -125,7 +125,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                 var linkExtentsView = new LinkExtentsView(linkExtentsViewModel);
                 // Runs when the dialog is confirmed: the chosen map becomes the source extent for
                 // the others.
-                var frmLinkExtents = FormFactory.CreateWindowsForm(FormFactory.FormType.OkCancel, new object[] { linkExtentsViewModel, linkExtentsView}, (el, u) =>
+                var frmLinkExtents = FormFactory.CreateWindowsForm(FormFactory.FormType.LinkExtents, new object[] { linkExtentsViewModel, linkExtentsView}, (el, u) =>
                 {
                     MapMgr.AreMapExtentsLinked = true;
                     var mapToLink = Globals.ThisAddIn.GlobalGetMapFromId(linkExtentsViewModel.SelectedMap.Id);
@@ -152,7 +152,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                     // The fixed name lets this form be found among open forms.
                     frmLinkExtents.Name = "__LinkExtentsForm__";
                     frmLinkExtents.Text = Strings.LinkExtentsDisabledLabel;
-                    frmLinkExtents.Show(true, false);
+                    frmLinkExtents.ShowDialog();
                 }
             }
         }

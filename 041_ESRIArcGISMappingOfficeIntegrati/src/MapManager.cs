@@ -68,6 +68,26 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             get { return maps.Where(m => m.MapControl != null); }
         }
 
+        /// <summary>
+        /// The maps of one workbook. The workbook gets its id if it has none yet; saving snapshots the pinned maps
+        /// and revives them after, closing stops their updates.
+        /// </summary>
+        public MapManager(Microsoft.Office.Interop.Excel.Workbook workbook)
+        {
+            maps = new List<EMFMap>();
+            snaps = new List<SnapMap>();
+            restoreMaps = new List<SnapMap>();
+            WorkbookId = ExcelHelper.GetEsriWorkbookId(workbook) ?? ExcelHelper.SetEsriWorkbookId(workbook);
+            WorkbookHash = workbook.GetHashCode();
+            var vstoWorkbook = GetVSTOWorkbook(workbook);
+            if (vstoWorkbook != null)
+            {
+                vstoWorkbook.BeforeSave += vstoWorkbook_BeforeSave;
+                vstoWorkbook.AfterSave += vstoWorkbook_AfterSave;
+                vstoWorkbook.BeforeClose += vstoWorkbook_BeforeClose;
+            }
+        }
+
         [HandleProcessCorruptedStateExceptions]
         private Microsoft.Office.Tools.Excel.Workbook GetVSTOWorkbook(Microsoft.Office.Interop.Excel.Workbook workbook)
         {

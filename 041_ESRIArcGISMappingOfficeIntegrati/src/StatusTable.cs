@@ -241,7 +241,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 
             object isVisData = isVisColumnRange.Value2;
 
-            ExcelHelper.SetRangeValueWhenReady(null, wasVisColumnRange, isVisData);
+            ExcelHelper.SetRangeValueWhenReady(null, wasVisColumnRange, isVisData, null);
         }
 
         /// <summary>

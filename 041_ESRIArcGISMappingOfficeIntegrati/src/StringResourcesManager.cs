@@ -5,7 +5,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
     /// <summary>
     /// Helper class to access string resources for the OfficeIntegration.Excel assembly.
     /// </summary>
-    public class StringResourcesManager : ESRI.ArcGIS.Mapping.OfficeIntegration.Core.StringResourcesManagerBase
+    public class StringResourcesManager : ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.StringResourcesManagerBase
     {
         /// <summary>
         /// Creates a new StringResourcesManager instance.

@@ -2,6 +2,7 @@ using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
 using System;
+using esriCATIDs;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;

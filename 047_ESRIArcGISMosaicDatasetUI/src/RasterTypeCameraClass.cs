@@ -1,6 +1,7 @@
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
 using System;
+using esriCATIDs;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.DataSourcesRaster;
@@ -180,10 +181,10 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             {
                 if (page.konComboBox.SelectedIndex == 0)
                 {
-                    pFCam.DistortionMethod = esriRasterKonradyType.esriRKTUSGS;
+                    pFCam.DistortionMethod = esriRasterKonradyType.esriRasterKonradyUSGS;
                 }
                 else
-                    pFCam.DistortionMethod = esriRasterKonradyType.esriRKTESRI;
+                    pFCam.DistortionMethod = esriRasterKonradyType.esriRasterKonradyESRI;
             }
 
             // Only the selected distortion model's parameters are written. The other model's
@@ -503,7 +504,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                     break;
             }
 
-            if (pFCam.DistortionMethod == esriRasterKonradyType.esriRKTUSGS)
+            if (pFCam.DistortionMethod == esriRasterKonradyType.esriRasterKonradyUSGS)
             {
                 page.konComboBox.Text = Resource.RasterType_KonradyUSGS;
             }

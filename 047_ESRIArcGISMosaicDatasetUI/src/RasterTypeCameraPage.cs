@@ -281,7 +281,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
               // steps must stay in this order.
               fXformClass.PutDistortionTable(radDist, radDistortion);
 
-              object outKonrady = fXformClass.KonradyParameters;
+              object outKonrady = ((IFrameXform2)fXformClass).KonradyParameters;
               double[] outKonradyAsDouble = new double[5];
               // The cast throws InvalidCastException unless the parameters come back as a double
               // array. Only the first three entries are shown, as K0, K1 and K2.

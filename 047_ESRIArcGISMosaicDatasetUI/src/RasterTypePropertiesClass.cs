@@ -1,4 +1,5 @@
 using System;
+using esriCATIDs;
 using System.Collections.Generic;
 
 using ESRI.ArcGIS.DataSourcesRaster;
@@ -115,19 +116,19 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
               esriRasterStretchType stretchType = new esriRasterStretchType();
               if (stretchMethodStr.CompareTo("None") == 0)
               {
-                  stretchType = esriRasterStretchType.esriStretchNone;
+                  stretchType = esriRasterStretchType.esriRasterStretchNone;
               }
               if (stretchMethodStr.CompareTo("Minimum-Maximum") == 0)
               {
-                  stretchType = esriRasterStretchType.esriStretchMinimumMaximum;
+                  stretchType = esriRasterStretchType.esriRasterStretchMinimumMaximum;
               }
               if (stretchMethodStr.CompareTo("Standard Deviations") == 0)
               {
-                  stretchType = esriRasterStretchType.esriStretchStdDev;
+                  stretchType = esriRasterStretchType.esriRasterStretchStandardDeviation;
               }
               if (stretchMethodStr.CompareTo("Percent Clip") == 0)
               {
-                  stretchType = esriRasterStretchType.esriStretchPercentClip;
+                  stretchType = esriRasterStretchType.esriRasterStretchPercentMinimumMaximum;
               }
               propSet.SetProperty("StretchType", stretchType);
               // Read from the check box state, so it is always written when the stretch group is
@@ -207,13 +208,13 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
               method = esriPansharpeningType.esriPansharpeningIHS;
           else if (sMethod.CompareTo("Gram-Schmidt") == 0)
               method = esriPansharpeningType.esriPansharpeningGramSchmidt;
-          esriRasterFilterTypeEnum rft = esriRasterFilterTypeEnum.esriFilterSharpen;
+          esriRasterFilterTypeEnum rft = esriRasterFilterTypeEnum.esriRasterFilterSharpen;
           if (sRFT.CompareTo("Sharpen") == 0)
-              rft = esriRasterFilterTypeEnum.esriFilterSharpen;
+              rft = esriRasterFilterTypeEnum.esriRasterFilterSharpen;
           else if (sRFT.CompareTo("Sharpen More") == 0)
-              rft = esriRasterFilterTypeEnum.esriFilterSharpen2;
+              rft = esriRasterFilterTypeEnum.esriRasterFilterSharpen2;
           else if (sRFT.CompareTo("None") == 0)
-              rft = esriRasterFilterTypeEnum.esriFilterTypeNone;
+              rft = esriRasterFilterTypeEnum.esriRasterFilterNone;
           propSet.SetProperty("Weights", dArrayOfWeights);
           propSet.SetProperty("PansharpeningType", method);
          
@@ -538,19 +539,19 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
           esriRasterStretchType stretchType = new esriRasterStretchType();
           if (stretchMethodStr.CompareTo("None") == 0)
           {
-              stretchType = esriRasterStretchType.esriStretchNone;
+              stretchType = esriRasterStretchType.esriRasterStretchNone;
           }
           if (stretchMethodStr.CompareTo("Minimum-Maximum") == 0)
           {
-              stretchType = esriRasterStretchType.esriStretchMinimumMaximum;
+              stretchType = esriRasterStretchType.esriRasterStretchMinimumMaximum;
           }
           if (stretchMethodStr.CompareTo("Standard Deviations") == 0)
           {
-              stretchType = esriRasterStretchType.esriStretchStdDev;
+              stretchType = esriRasterStretchType.esriRasterStretchStandardDeviation;
           }
           if (stretchMethodStr.CompareTo("Percent Clip") == 0)
           {
-              stretchType = esriRasterStretchType.esriStretchPercentClip;
+              stretchType = esriRasterStretchType.esriRasterStretchPercentMinimumMaximum;
           }
           proSet.SetProperty("StretchType", stretchType);
           proSet.SetProperty("EstimateStatsHistogram", System.Convert.ToBoolean(m_RasterTypePropertiesPage.estimateStatsCheckBox.Checked));
@@ -584,7 +585,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
           {
               // Min and max are saved only for a min-max or percent clip stretch; a value that
               // does not parse drops just that group.
-              if (stretchType == esriRasterStretchType.esriStretchMinimumMaximum)
+              if (stretchType == esriRasterStretchType.esriRasterStretchMinimumMaximum)
               {
                   string strMinVal = m_RasterTypePropertiesPage.minVal.Text;
                   string strMaxVal = m_RasterTypePropertiesPage.maxVal.Text;
@@ -598,7 +599,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
 
           try
           {
-              if (stretchType == esriRasterStretchType.esriStretchPercentClip)
+              if (stretchType == esriRasterStretchType.esriRasterStretchPercentMinimumMaximum)
               {
                   string strPercentClipMinVal = m_RasterTypePropertiesPage.percentClipMinVal.Text;
                   string strPercentClipMaxVal = m_RasterTypePropertiesPage.percentClipMaxVal.Text;
@@ -646,13 +647,13 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
               method = esriPansharpeningType.esriPansharpeningIHS;
           else if (sMethod.CompareTo("Gram-Schmidt") == 0)
               method = esriPansharpeningType.esriPansharpeningGramSchmidt;
-          esriRasterFilterTypeEnum rft = esriRasterFilterTypeEnum.esriFilterSharpen;
+          esriRasterFilterTypeEnum rft = esriRasterFilterTypeEnum.esriRasterFilterSharpen;
           if (sRFT.CompareTo("Sharpen") == 0)
-              rft = esriRasterFilterTypeEnum.esriFilterSharpen;
+              rft = esriRasterFilterTypeEnum.esriRasterFilterSharpen;
           else if (sRFT.CompareTo("Sharpen More") == 0)
-              rft = esriRasterFilterTypeEnum.esriFilterSharpen2;
+              rft = esriRasterFilterTypeEnum.esriRasterFilterSharpen2;
           else if (sRFT.CompareTo("None") == 0)
-              rft = esriRasterFilterTypeEnum.esriFilterTypeNone;
+              rft = esriRasterFilterTypeEnum.esriRasterFilterNone;
           proSet.SetProperty("Weights", dArrayOfWeights);
           proSet.SetProperty("PansharpeningType", method);
          
@@ -1355,19 +1356,19 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
       {
           // A stretch type that matches none of the four known values shows as "None".
           esriRasterStretchType rType = (esriRasterStretchType)stretchType;
-          if (rType == esriRasterStretchType.esriStretchNone)
+          if (rType == esriRasterStretchType.esriRasterStretchNone)
           {
               stretchMethodStr = "None";
           }
-          if (rType == esriRasterStretchType.esriStretchMinimumMaximum)
+          if (rType == esriRasterStretchType.esriRasterStretchMinimumMaximum)
           {
               stretchMethodStr = "Minimum-Maximum";
           }
-          if (rType == esriRasterStretchType.esriStretchStdDev)
+          if (rType == esriRasterStretchType.esriRasterStretchStandardDeviation)
           {
               stretchMethodStr = "Standard Deviations";
           }
-          if (rType == esriRasterStretchType.esriStretchPercentClip)
+          if (rType == esriRasterStretchType.esriRasterStretchPercentMinimumMaximum)
           {
               stretchMethodStr = "Percent Clip";
           }
@@ -1522,9 +1523,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
           esriRasterFilterTypeEnum rftEnum = (esriRasterFilterTypeEnum)rft;
           // Any filter type other than the two sharpen kinds shows as "None".
           string rftStr = "None";
-          if (rftEnum == esriRasterFilterTypeEnum.esriFilterSharpen)
+          if (rftEnum == esriRasterFilterTypeEnum.esriRasterFilterSharpen)
               rftStr = "Sharpen";
-          else if (rftEnum == esriRasterFilterTypeEnum.esriFilterSharpen2)
+          else if (rftEnum == esriRasterFilterTypeEnum.esriRasterFilterSharpen2)
               rftStr = "Sharpen More";
 
           m_RasterTypePropertiesPage.kernelMethod.SelectedValue = rftStr;
@@ -1911,7 +1912,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             // into the set shown on the page, overriding any stretch type read above.
             if(resetStretchType)
             {
-                esriRasterStretchType s1 = esriRasterStretchType.esriStretchStdDev;
+                esriRasterStretchType s1 = esriRasterStretchType.esriRasterStretchStandardDeviation;
 
                 double num = 2.5;
                 object oteType = (object)s1;

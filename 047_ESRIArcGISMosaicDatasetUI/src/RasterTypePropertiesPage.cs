@@ -692,6 +692,37 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
         {
             m_dirtyFlag = true;
         }
+
+        /// <summary>
+        /// The two folder buttons of the elevation group browse for a raster and put its full
+        /// name into the text box beside them; a cancelled browse leaves the text as it was.
+        /// </summary>
+        private void averagefromdembutton_Click(object sender, System.EventArgs e)
+        {
+            string demPath = BrowseRasterDataset();
+            if (demPath != null)
+                averagefromdemtextbox.Text = demPath;
+        }
+
+        private void EditBrokenLinkCmdBtn_Click_1(object sender, System.EventArgs e)
+        {
+            string demPath = BrowseRasterDataset();
+            if (demPath != null)
+                demMethod.Text = demPath;
+        }
+
+        private string BrowseRasterDataset()
+        {
+            IEnumGxObject ipSelectedObjects;
+            ShowRasterDatasetBrowser(this.Handle.ToInt32(), out ipSelectedObjects);
+            if (ipSelectedObjects == null)
+                return null;
+            ipSelectedObjects.Reset();
+            IGxObject ipGxObject = ipSelectedObjects.Next();
+            if (ipGxObject == null)
+                return null;
+            return ipGxObject.FullName;
+        }
         #endregion
         
         /// <summary>
@@ -724,6 +755,21 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             IPnt pCellSize = new PntClass();
             pCellSize.SetCoords(dWidth / nWidth, dHeight / nHeight);
             pRasterInfo.CellSize = pCellSize;
+        }
+
+        /// <summary>
+        /// Puts the transform on the dataset's native raster info, the same way ClearGeodataXform
+        /// puts the identity there.
+        /// </summary>
+        private void AppendGeodataXform(IGeodataXform pXform, IRasterDataset pDataset)
+        {
+            IFunctionRasterDataset pFDataset = (IFunctionRasterDataset)pDataset;
+            if (pFDataset == null)
+                return;
+            IRasterInfoFunctionArguments pRIFuncArgs = (IRasterInfoFunctionArguments)pFDataset.Arguments;
+            if (pRIFuncArgs == null)
+                return;
+            UpdateRasterInfoXform(pRIFuncArgs.RasterInfo, pXform);
         }
 
         private void ClearGeodataXform(IRasterDataset pDataset)

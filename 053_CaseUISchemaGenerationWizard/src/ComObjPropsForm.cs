@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
-using SchemaGenerationWizard;
+using CaseUI.SchemaGenerationWizard;
 #endregion
 
 namespace CaseUI.SchemaGenerationWizard
@@ -2346,14 +2346,14 @@ namespace CaseUI.SchemaGenerationWizard
 
                 IDatasetName dsName = null;
                 IName pName = null;
-                stdole.IUnknown Obj = null;
+                object Obj = null;
 
                 dsName = CompatObjCl.Find(frm.SelectedObjectName) as IDatasetName;
                 pName = dsName as IName;
                 // Open can fail or return a non-table object. Both cases leave the model without a
                 // new existing table: the catch below clears it, and the check below returns
                 // early.
-                Obj = pName.Open() as stdole.IUnknown;
+                Obj = pName.Open() as object;
 
                 if (!(Obj is ITable))
                 {
@@ -2822,8 +2822,8 @@ namespace CaseUI.SchemaGenerationWizard
                 // boxes hold.
                 if (miWSType == esriWorkspaceType.esriLocalDatabaseWorkspace)
                 {
-                    geomDef.GridCount = 1;
-                    geomDef.set_GridSize(0, Convert.ToDouble(_txtGridSize_0.Text));
+                    geomDef.GridCount_2 = 1;
+                    geomDef[0] = Convert.ToDouble(_txtGridSize_0.Text);
                 }
                 else
                 {
@@ -2835,21 +2835,21 @@ namespace CaseUI.SchemaGenerationWizard
                     // 10 / 30 / 90 gives GridCount 3.
                     if (NewGSize[1] == 0)
                     {
-                        geomDef.GridCount = 1;
-                        geomDef.set_GridSize(0, NewGSize[0]);
+                        geomDef.GridCount_2 = 1;
+                        geomDef[0] = NewGSize[0];
                     }
                     else if (NewGSize[2] == 0)
                     {
-                        geomDef.GridCount = 2;
-                        geomDef.set_GridSize(0, NewGSize[0]);
-                        geomDef.set_GridSize(1, NewGSize[1]);
+                        geomDef.GridCount_2 = 2;
+                        geomDef[0] = NewGSize[0];
+                        geomDef[1] = NewGSize[1];
                     }
                     else
                     {
-                        geomDef.GridCount = 3;
-                        geomDef.set_GridSize(0, NewGSize[0]);
-                        geomDef.set_GridSize(1, NewGSize[1]);
-                        geomDef.set_GridSize(2, NewGSize[2]);
+                        geomDef.GridCount_2 = 3;
+                        geomDef[0] = NewGSize[0];
+                        geomDef[1] = NewGSize[1];
+                        geomDef[2] = NewGSize[2];
                     }
                 }
             }
@@ -3272,16 +3272,16 @@ namespace CaseUI.SchemaGenerationWizard
                     case 1:
                         // "0.##########" keeps up to ten decimals and drops trailing zeros. For
                         // example, 2.50 shows as "2.5" and 1000.0 as "1000".
-                        _txtGridSize_0.Text = geomDef.get_GridSize(0).ToString("0.##########");
+                        _txtGridSize_0.Text = geomDef[0].ToString("0.##########");
                         break;
                     case 2:
-                        _txtGridSize_0.Text = geomDef.get_GridSize(0).ToString("0.##########");
-                        _txtGridSize_1.Text = geomDef.get_GridSize(1).ToString("0.##########");
+                        _txtGridSize_0.Text = geomDef[0].ToString("0.##########");
+                        _txtGridSize_1.Text = geomDef[1].ToString("0.##########");
                         break;
                     case 3:
-                        _txtGridSize_0.Text = geomDef.get_GridSize(0).ToString("0.##########");
-                        _txtGridSize_1.Text = geomDef.get_GridSize(1).ToString("0.##########");
-                        _txtGridSize_2.Text = geomDef.get_GridSize(2).ToString("0.##########");
+                        _txtGridSize_0.Text = geomDef[0].ToString("0.##########");
+                        _txtGridSize_1.Text = geomDef[1].ToString("0.##########");
+                        _txtGridSize_2.Text = geomDef[2].ToString("0.##########");
                         break;
                 }
                 if (geomDef.SpatialReference is IUnknownCoordinateSystem)
@@ -3407,16 +3407,16 @@ namespace CaseUI.SchemaGenerationWizard
                     switch (geomDef.GridCount)
                     {
                         case 1:
-                            _txtGridSize_0.Text = geomDef.get_GridSize(0).ToString("0.##########");
+                            _txtGridSize_0.Text = geomDef[0].ToString("0.##########");
                             break;
                         case 2:
-                            _txtGridSize_0.Text = geomDef.get_GridSize(0).ToString("0.##########");
-                            _txtGridSize_1.Text = geomDef.get_GridSize(1).ToString("0.##########");
+                            _txtGridSize_0.Text = geomDef[0].ToString("0.##########");
+                            _txtGridSize_1.Text = geomDef[1].ToString("0.##########");
                             break;
                         case 3:
-                            _txtGridSize_0.Text = geomDef.get_GridSize(0).ToString("0.##########");
-                            _txtGridSize_1.Text = geomDef.get_GridSize(1).ToString("0.##########");
-                            _txtGridSize_2.Text = geomDef.get_GridSize(2).ToString("0.##########");
+                            _txtGridSize_0.Text = geomDef[0].ToString("0.##########");
+                            _txtGridSize_1.Text = geomDef[1].ToString("0.##########");
+                            _txtGridSize_2.Text = geomDef[2].ToString("0.##########");
                             break;
                     }
                     if (geomDef.SpatialReference is IUnknownCoordinateSystem)
@@ -3567,7 +3567,7 @@ namespace CaseUI.SchemaGenerationWizard
             //Populate combobox
             cboConfigKeyword.Items.Add("<unspecified>");
 
-            pDictionary = GConstants.GetCKs(esriConfigurationKeywordType.esriCKTVector);
+            pDictionary = GConstants.GetCKs(esriConfigurationKeywordType.esriConfigurationKeywordTable);
 
             foreach (KeyValuePair<string, string> kvp in pDictionary)
             {
@@ -3724,7 +3724,7 @@ namespace CaseUI.SchemaGenerationWizard
                     if (newSpatRef != null)
                     {
                         geomDef = umlfeaCls.ShapeField.FieldDefinition.GeometryDef as IGeometryDefEdit;
-                        geomDef.SpatialReference = newSpatRef;
+                        geomDef.SpatialReference_2 = newSpatRef;
 
                         // The general tab is refilled so the spatial reference name and the M/Z
                         // domain boxes reflect the new object.
@@ -4130,7 +4130,7 @@ namespace CaseUI.SchemaGenerationWizard
                     if ((int)GConstants.DefAction(mpTable.ModelName, false, mbDisplayEditWarn) == DEFACTION_CONFIRMED)
                     {
                         IGeometryDefEdit pEditGeometryDef = field.GeometryDef as IGeometryDefEdit;
-                        pEditGeometryDef.HasM = chkHasM.Checked;
+                        pEditGeometryDef.HasM_2 = chkHasM.Checked;
                         mbDDLChanges = true;
                     }
                     else
@@ -4175,7 +4175,7 @@ namespace CaseUI.SchemaGenerationWizard
                     if ((int)GConstants.DefAction(mpTable.ModelName, false, mbDisplayEditWarn) == DEFACTION_CONFIRMED)
                     {
                         IGeometryDefEdit pEditGeometryDef = field.GeometryDef as IGeometryDefEdit;
-                        pEditGeometryDef.HasZ = chkHasZ.Checked;
+                        pEditGeometryDef.HasZ_2 = chkHasZ.Checked;
                         mbDDLChanges = true;
                     }
                     else

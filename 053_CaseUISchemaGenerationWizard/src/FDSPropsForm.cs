@@ -203,7 +203,7 @@ namespace CaseUI.SchemaGenerationWizard
                     else if (pSR is IProjectedCoordinateSystem)
                     {
                         pPCS = (IProjectedCoordinateSystem) pSR;
-                        pSRI = pSR;
+                        pSRI = (ISpatialReferenceInfo)pSR;
                         txtSRDesc.Text = txtSRDesc.Text + "Projected Coordinate System:" + "\n";
                         // This call also appends the underlying geographic system's section, so
                         // the domain info comes after both.
@@ -214,7 +214,7 @@ namespace CaseUI.SchemaGenerationWizard
                     //It's Unknown - Name/Alias
                     else
                     {
-                        pSRI = pSR;
+                        pSRI = (ISpatialReferenceInfo)pSR;
                         txtSRDesc.Text = txtSRDesc.Text + "Unknown Coordinate System:" + "\n";
                         UpdateSRInfo(ref pSRI);
                         UpdateDomainInfo(ref pSR);
@@ -226,21 +226,21 @@ namespace CaseUI.SchemaGenerationWizard
                     // It's GCS - Name/Alias
                     if (pSR is IGeographicCoordinateSystem)
                     {
-                        pSRI = pSR;
+                        pSRI = (ISpatialReferenceInfo)pSR;
                         txtSRDesc.Text = txtSRDesc.Text + "Geographic Coordinate System:" + "\n";
                         txtSRDesc.Text = txtSRDesc.Text + " Name: " + pSRI.Name + "\n" + "\n";
                     }
                     //It's a PCS - we want the name of the PCS and GCS.
                     else if (pSR is IProjectedCoordinateSystem)
                     {
-                        pSRI = pSR;
+                        pSRI = (ISpatialReferenceInfo)pSR;
                         txtSRDesc.Text = txtSRDesc.Text + "Projected Coordinate System:" + "\n";
                         txtSRDesc.Text = txtSRDesc.Text + " Name: " + pSRI.Name + "\n" + "\n";
                         // Unlike the detailed path, this reads the geographic system's name
                         // without a null check; an exception lands in the catch below.
                         pPCS = (IProjectedCoordinateSystem) pSR;
                         pGCS = pPCS.GeographicCoordinateSystem;
-                        pSRI = pGCS;
+                        pSRI = (ISpatialReferenceInfo)pGCS;
                         txtSRDesc.Text = txtSRDesc.Text + "Geographic Coordinate System:" + "\n";
                         txtSRDesc.Text = txtSRDesc.Text + " Name: " + pSRI.Name + "\n" + "\n";
                     }
@@ -310,7 +310,7 @@ namespace CaseUI.SchemaGenerationWizard
                     }
                 }
 
-                Array.Clear(parameter, 0, parameter.Length);
+                System.Array.Clear(parameter, 0, parameter.Length);
 
                 pLinearUnit = null;
                 pLinearUnit = pPCS.CoordinateUnit;
@@ -417,15 +417,15 @@ namespace CaseUI.SchemaGenerationWizard
         {
             try
             {
-                double dYFO, dXFO, dXYUnit;
-                double dMFO, dMMaxXY, dMmin, dMUnit;
-                double dZFO, dZMaxXY, dZmin, dZUnit;
+                double dYFO = 0, dXFO = 0, dXYUnit = 0;
+                double dMFO = 0, dMMaxXY, dMmin, dMUnit = 0;
+                double dZFO = 0, dZMaxXY, dZmin, dZUnit = 0;
                 double dMaxX = 0, dMaxY = 0, dMinX = 0, dMinY = 0;
                 
                 if (pSR.HasXYPrecision())
                 {
                     pSR.GetDomain(out dMinX, out dMaxX, out dMinY, out dMaxY);
-                    pSR.GetFalseOriginAndUnits(out dXFO, out dYFO, out dXYUnit);
+                    pSR.GetFalseOriginAndUnits(ref dXFO, ref dYFO, ref dXYUnit);
                     //print pretty
                     txtSRDesc.Text = txtSRDesc.Text + "\n";
                     txtSRDesc.Text = txtSRDesc.Text + "X/Y Domain:" + "\n";
@@ -441,7 +441,7 @@ namespace CaseUI.SchemaGenerationWizard
                 if (pSR.HasMPrecision())
                 {
                     pSR.GetMDomain(out dMmin, out dMMaxXY);
-                    pSR.GetMFalseOriginAndUnits(out dMFO, out dMUnit);
+                    pSR.GetMFalseOriginAndUnits(ref dMFO, ref dMUnit);
                     //print pretty
                     txtSRDesc.Text = txtSRDesc.Text + "M Domain:" + "\n";
                     txtSRDesc.Text = txtSRDesc.Text + " Min: " + dMmin + "\n";
@@ -454,7 +454,7 @@ namespace CaseUI.SchemaGenerationWizard
                 if (pSR.HasZPrecision())
                 {
                     pSR.GetZDomain(out dZmin, out dZMaxXY);
-                    pSR.GetZFalseOriginAndUnits(out dZFO, out dZUnit);
+                    pSR.GetZFalseOriginAndUnits(ref dZFO, ref dZUnit);
                     //print pretty
                     txtSRDesc.Text = txtSRDesc.Text + "Z Domain:" + "\n";
                     txtSRDesc.Text = txtSRDesc.Text + " Min: " + dZmin + "\n";

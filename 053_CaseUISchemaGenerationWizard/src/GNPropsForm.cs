@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.Catalog;
-using ESRI.ArcGIS.ArcCatalog;
 using ESRI.ArcGIS.CaseTools;
 using ESRI.ArcGIS.Geodatabase;
 using CaseUI.CaseUICommon;
@@ -270,7 +269,7 @@ namespace CaseUI.SchemaGenerationWizard
 			// All targets that can accept CKs have a default CK!
 			this.cboConfigKeyword.Items.Add("<unspecified>");
 			
-            mpCurrWorkspaceCKs = GConstants.GetCKs(ESRI.ArcGIS.Geodatabase.esriConfigurationKeywordType.esriGDBGeometricNetworkConfigurationKeyword);
+            mpCurrWorkspaceCKs = GConstants.GetCKs(ESRI.ArcGIS.Geodatabase.esriConfigurationKeywordType.esriConfigurationKeywordNetwork);
 			foreach(KeyValuePair<string, string> pCurrWorkspaceCK_loopVariable in mpCurrWorkspaceCKs)
 			{
 				pCurrWorkspaceCK = pCurrWorkspaceCK_loopVariable;

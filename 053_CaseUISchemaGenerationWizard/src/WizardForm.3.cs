@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ESRI.ArcGIS.ArcCatalog;
 using ESRI.ArcGIS.CaseTools;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.Framework;
@@ -43,7 +42,7 @@ namespace CaseUI.SchemaGenerationWizard
 								mpRepFact.Refresh();
 								LoadRepModels();
 							}
-							else if ((int) GetModelType() == (int) ModelType.mtUML)
+							else if ((int) GetModelType() == (int) ModelType.mtXmi)
 							{
 								if (ParseUtilities.Exists(txtDatabase.Text) == false)
 								{
@@ -639,8 +638,8 @@ namespace CaseUI.SchemaGenerationWizard
 						// locked here, not those inside a feature dataset.
 						if (!(pURelationshipClass.ExistingRelationshipClass == null) & pURelationshipClass.Parent is IUWorkspace)
 						{
-							stdole.IUnknown pObject;
-							pObject = pURelationshipClass as stdole.IUnknown;
+							object pObject;
+							pObject = pURelationshipClass as object;
 
 							// Only the shared lock result decides; the exclusive lock is then
 							// requested without looking at its result. The same order is used for
@@ -825,8 +824,8 @@ namespace CaseUI.SchemaGenerationWizard
 						// classes.
 						if (CaseUI.CaseUICommon.ConversionUtils.IsFeatureClass(pUTable) == false & !(pUTable.ExistingTable == null))
 						{
-							stdole.IUnknown pObject;
-							pObject = pUTable as stdole.IUnknown;
+							object pObject;
+							pObject = pUTable as object;
 							if (ChangeLockForObject(ref pObject, esriSchemaLock.esriSharedSchemaLock))
 							{
 								ChangeLockForObject(ref pObject, esriSchemaLock.esriExclusiveSchemaLock);
@@ -945,7 +944,7 @@ namespace CaseUI.SchemaGenerationWizard
 				openFileDialog.FileName = txtDatabase.Text;
 			}
 
-			if (GetModelType() == ModelType.mtUML)
+			if (GetModelType() == ModelType.mtXmi)
 			{
 				openFileDialog.Title = "Open XMI File";
 				openFileDialog.Filter = "XMI File(*.xml)|*.xml";

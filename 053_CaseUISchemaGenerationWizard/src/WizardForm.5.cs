@@ -96,7 +96,7 @@ namespace CaseUI.SchemaGenerationWizard
                 // CreateRelationshipClass skips any class whose origin or destination lacks
                 // IObjClassPtr.
                 pRCs = pFDS as IURelationshipClasses;
-                stdole.IUnknown pParent = null;
+                object pParent = null;
                 if (pRCs.RelationshipClassCount > 0)
                 {
                     LogOperation("\nCreating relationship classes in feature dataset: " + pFDS.Name + "\n");
@@ -107,7 +107,7 @@ namespace CaseUI.SchemaGenerationWizard
                             pRC = pRCs.get_RelationshipClass(i);
                             // Passing the feature dataset as parent makes CreateRelationshipClass
                             // create the class inside this dataset's relationship class container.
-                            pParent = pFDS as stdole.IUnknown;
+                            pParent = pFDS as object;
                             CreateRelationshipClass(ref pRC, ref pParent);
                         }
                         catch
@@ -323,7 +323,7 @@ namespace CaseUI.SchemaGenerationWizard
             IUFeatureDataset pFDS = null;
             IURelationshipClasses pWSRCs = null;
             IURelationshipClass pRC = null;
-            stdole.IUnknown pParent = null;
+            object pParent = null;
             int i = 0;
 
             try
@@ -410,7 +410,7 @@ namespace CaseUI.SchemaGenerationWizard
                         pRC = pWSRCs.get_RelationshipClass(i);
                         // Passing the workspace as parent sends CreateRelationshipClass down the
                         // mpFWS path, with no dataset container.
-                        pParent = GConstants.g_pModel.Workspace as stdole.IUnknown;
+                        pParent = GConstants.g_pModel.Workspace as object;
                         try
                         {
                             CreateRelationshipClass(ref pRC, ref pParent);
@@ -535,7 +535,7 @@ namespace CaseUI.SchemaGenerationWizard
                             {
                                 pNJCRuleIntfce.DefaultJunction = true;
                             }
-                            pRuleIntfce = pNJCRuleIntfce;
+                            pRuleIntfce = (IRule)pNJCRuleIntfce;
                             pValidIntfce.AddRule(pRuleIntfce);
                         }
                         else if (!GConstants.IsPropertySet(pJR.EdgeSubtype.Table.PropertySet, "IObjClassPtr") | !GConstants.IsPropertySet(pJR.JunctionSubtype.Table.PropertySet, "IObjClassPtr"))
@@ -620,7 +620,7 @@ namespace CaseUI.SchemaGenerationWizard
         /// and only gains new fields and rules. Any other existing class is deleted and recreated.
         /// If the delete fails, the existing class is kept and rules are still added to it.
         /// </summary>
-        private void CreateRelationshipClass(ref IURelationshipClass pRC, ref stdole.IUnknown pParent)
+        private void CreateRelationshipClass(ref IURelationshipClass pRC, ref object pParent)
         {
             IUFeatureDataset pFDS = null;
             IRelationshipClass pRelClass = null;

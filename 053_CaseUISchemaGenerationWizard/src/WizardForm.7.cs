@@ -7,7 +7,7 @@ using ESRI.ArcGIS.CaseTools;
 using ESRI.ArcGIS.Geodatabase;
 using CaseUI.CaseUICommon;
 using ESRI.ArcGIS.Catalog;
-using ESRI.ArcGIS.DatasourcesGDB;
+using ESRI.ArcGIS.DataSourcesGDB;
 
 
 namespace CaseUI.SchemaGenerationWizard
@@ -478,7 +478,7 @@ namespace CaseUI.SchemaGenerationWizard
 
                 for (i = 0; i <= pGeomDef.GridCount - 1; i++)
                 {
-                    sGrids = sGrids + sIndent + "  Grid(" + System.Convert.ToString(i) + ") = " + System.Convert.ToString(pGeomDef.get_GridSize(i)) + "\n";
+                    sGrids = sGrids + sIndent + "  Grid(" + System.Convert.ToString(i) + ") = " + System.Convert.ToString(pGeomDef[i]) + "\n";
                 }
 
                 ReportGrids = sGrids;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using ESRI.ArcGIS.ArcCatalog;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Framework;

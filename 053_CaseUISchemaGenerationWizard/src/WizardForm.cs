@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
-using ESRI.ArcGIS.CaseUICommon;
-using ESRI.ArcGIS.ArcCatalog;
+using CaseUI.CaseUICommon;
 
 using ESRI.ArcGIS.CaseTools;
 using Microsoft.Win32;
@@ -41,7 +40,7 @@ namespace CaseUI.SchemaGenerationWizard
     /// KTYPE_FILE_GDB is 0 and KTYPE_SDE_GDB is 1. miTargetType starts as KTYPE_FILE_GDB because an
     /// enum field defaults to its zero member.
     /// </summary>
-    public enum TargetType
+    public enum TargetGdbType
     {
       KTYPE_FILE_GDB,
       KTYPE_SDE_GDB

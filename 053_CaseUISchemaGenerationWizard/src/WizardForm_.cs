@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using stdole;
-using ESRI.ArcGIS.ArcCatalog;
 using ESRI.ArcGIS.CaseTools;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.esriSystem;
@@ -45,13 +44,13 @@ namespace CaseUI.SchemaGenerationWizard
 			}
 			// An 802 model aimed at a workspace is not loaded here. Step 3 picks the target
 			// feature dataset and loads the model against it.
-			if ((this.SelectedModelVersion()==esriUMLModelVersion.esriUMLModelVersion_802 & miTargetType==TargetType.ttWorkspace))
+			if ((this.SelectedModelVersion()==esriUMLModelVersion.esriUMLModelVersion802 & miTargetType==TargetType.ttWorkspace))
 			{
 				nAltStep = (short)3;
 			}
 			else
 			{
-				if ((this.SelectedModelVersion()==esriUMLModelVersion.esriUMLModelVersion_802 & miTargetType==TargetType.ttFeatureDataset))
+				if ((this.SelectedModelVersion()==esriUMLModelVersion.esriUMLModelVersion802 & miTargetType==TargetType.ttFeatureDataset))
 				{
 					if (!mbModelAlreadyLoaded)
 					{
@@ -194,7 +193,7 @@ namespace CaseUI.SchemaGenerationWizard
 				//
 				// The code assumes the object modeler has modified the names of feature classes
 				// and geometric networks properly.
-				if (GConstants.g_pModel.Version==esriUMLModelVersion.esriUMLModelVersion_802)
+				if (GConstants.g_pModel.Version==esriUMLModelVersion.esriUMLModelVersion802)
 				{
 					// If user is not planning to evolve a workspace, nothing really to be checked.
 					return returnValue;
@@ -335,7 +334,7 @@ namespace CaseUI.SchemaGenerationWizard
 			//***********************************end of function
 		}
 		
-		private void AssignCK(ref IUnknown pUnk, string sCK)
+		private void AssignCK(ref object pUnk, string sCK)
 		{
 			try
 			{
@@ -391,7 +390,7 @@ namespace CaseUI.SchemaGenerationWizard
 						pGeometricNetwork.ConfigurationKeyword = sCK;
 					}
 				}
-				else if (GConstants.CKExists(sCK, pTable != null ? esriConfigurationKeywordType.esriCKTTable : esriConfigurationKeywordType.esriCKTGeometricNetwork))
+				else if (GConstants.CKExists(sCK, pTable != null ? esriConfigurationKeywordType.esriConfigurationKeywordTable : esriConfigurationKeywordType.esriConfigurationKeywordNetwork))
 				{
 					if (pTable != null)
 					{
@@ -469,7 +468,7 @@ namespace CaseUI.SchemaGenerationWizard
 						if (pGeometricNetwork.ExistingGeometricNetwork==null)
 						{
 							pPropSet = pGeometricNetwork.PropertySet;
-							IUnknown pUnk = pGeometricNetwork as IUnknown;
+							object pUnk = pGeometricNetwork as object;
 							if (GConstants.IsPropertySet(pPropSet, "PrevCK"))
 							{
 								AssignCK(ref pUnk, System.Convert.ToString(GConstants.PropertyValue(pPropSet, "PrevCK")));
@@ -490,7 +489,7 @@ namespace CaseUI.SchemaGenerationWizard
 			try
 			{
 				IPropertySet pPSTable = pTable.PropertySet;
-				IUnknown pUnk = pTable as IUnknown;
+				object pUnk = pTable as object;
 				if (GConstants.IsPropertySet(pPSTable, "PrevCK"))
 				{
 					AssignCK(ref pUnk, System.Convert.ToString(GConstants.PropertyValue(pPSTable, "PrevCK")));
@@ -502,15 +501,15 @@ namespace CaseUI.SchemaGenerationWizard
 					ISpatialReference pSR = GConstants.PropertyValue(pPSTable, "PrevSR") as ISpatialReference;
 					if (pSR!=null)
 					{
-						pGDefEdit.SpatialReference = pSR;
+						pGDefEdit.SpatialReference_2 = pSR;
 					}
 					// The count is set before the sizes, which are read back from PrevGSize0 up to
 					// PrevGSize(count-1). A kept count of 3 reads PrevGSize0, PrevGSize1 and
 					// PrevGSize2.
-					pGDefEdit.GridCount = System.Convert.ToInt32(GConstants.PropertyValue(pPSTable, "PrevGCount"));
+					pGDefEdit.GridCount_2 = System.Convert.ToInt32(GConstants.PropertyValue(pPSTable, "PrevGCount"));
 					for (int j = 0; j <= System.Convert.ToInt32(GConstants.PropertyValue(pPSTable, "PrevGCount")) - 1; j++)
 					{
-						pGDefEdit.set_GridSize(j, System.Convert.ToDouble(GConstants.PropertyValue(pPSTable, "PrevGSize" + System.Convert.ToString(j))));
+						pGDefEdit[j] = System.Convert.ToDouble(GConstants.PropertyValue(pPSTable, "PrevGSize" + System.Convert.ToString(j)));
 					}
 				}
 			}
@@ -605,7 +604,7 @@ namespace CaseUI.SchemaGenerationWizard
 					pPSTable.SetProperty("PrevGCount", pGeoDef.GridCount); // object reference
 					for (int j = 0; j <= pGeoDef.GridCount - 1; j++)
 					{
-						pPSTable.SetProperty("PrevGSize" + System.Convert.ToString(j), pGeoDef.get_GridSize(j)); // object reference
+						pPSTable.SetProperty("PrevGSize" + System.Convert.ToString(j), pGeoDef[j]); // object reference
 					}
 
 				}
@@ -670,7 +669,7 @@ namespace CaseUI.SchemaGenerationWizard
 						pGeometricNetwork = pGNs.get_GeometricNetwork(j);
 						if (pGeometricNetwork != null && pGeometricNetwork.ExistingGeometricNetwork==null)
 						{
-							IUnknown pUnk = pGeometricNetwork as IUnknown;
+							object pUnk = pGeometricNetwork as object;
 							AssignCK(ref pUnk, pWSDefaults.GeometricNetworkConfigurationKeyword);
 						}
 					}
@@ -687,7 +686,7 @@ namespace CaseUI.SchemaGenerationWizard
 		{
 			IUWorkspaceDefaults pWSDefaults = GConstants.g_pModel.Workspace as IUWorkspaceDefaults;
 
-			IUnknown pUnk = pTable as IUnknown;
+			object pUnk = pTable as object;
 			// Every new table, feature class or not, gets the feature class keyword default.
 			AssignCK(ref pUnk, pWSDefaults.FeatureClassConfigurationKeyword);
 
@@ -703,27 +702,27 @@ namespace CaseUI.SchemaGenerationWizard
 			// targets get every default grid level.
 			if (GConstants.g_pModel.Workspace.TargetWorkspace.Type== esriWorkspaceType.esriLocalDatabaseWorkspace)
 			{
-				pGDefEdit.GridCount = 1;
-				pGDefEdit.set_GridSize(0, pWSDefaults.get_GridSize(0));
+				pGDefEdit.GridCount_2 = 1;
+				pGDefEdit[0] = pWSDefaults.get_GridSize(0);
 			}
 			else
 			{
-				pGDefEdit.GridCount = pWSDefaults.GridCount;
+				pGDefEdit.GridCount_2 = pWSDefaults.GridCount;
 				for (int i = 0; i <= pWSDefaults.GridCount - 1; i++)
 				{
-					pGDefEdit.set_GridSize(i, pWSDefaults.get_GridSize(i));
+					pGDefEdit[i] = pWSDefaults.get_GridSize(i);
 				}
 			}
 
 			if (pFDS==null)
 			{
-				pGDefEdit.SpatialReference = (ISpatialReference)pWSDefaults.SpatialReference;
+				pGDefEdit.SpatialReference_2 = (ISpatialReference)pWSDefaults.SpatialReference;
 				return ;
 			}
 			// Feature classes in a dataset that already exists keep their spatial reference.
 			if (pFDS.ExistingFeatureDataset==null)
 			{
-				pGDefEdit.SpatialReference = (ISpatialReference)pWSDefaults.SpatialReference;
+				pGDefEdit.SpatialReference_2 = (ISpatialReference)pWSDefaults.SpatialReference;
 			}
 		}
 
@@ -844,7 +843,7 @@ namespace CaseUI.SchemaGenerationWizard
 			{
 				short Index = 0;
 
-				Button myButton = eventSender as Button;
+				System.Windows.Forms.Button myButton = eventSender as System.Windows.Forms.Button;
 				switch (myButton.Name)
 				{
 					case "_cmdNav_0":

@@ -228,7 +228,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
     }
 
     //We need to change locks in batch
-    private bool ChangeLockForObject(ref stdole.IUnknown pObj, ESRI.ArcGIS.Geodatabase.esriSchemaLock lockType)
+    private bool ChangeLockForObject(ref object pObj, ESRI.ArcGIS.Geodatabase.esriSchemaLock lockType)
     {
         bool function_ReturnValue = false;
         try
@@ -315,7 +315,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
             uTable = features.get_FeatureClass(i) as ESRI.ArcGIS.CaseTools.IUTable;
             if (uTable.ExistingTable != null)
             {
-                stdole.IUnknown paramObject1 = uTable as stdole.IUnknown;
+                object paramObject1 = uTable as object;
                 if (!ChangeLockForObject(ref paramObject1, lockType))
                 {
                     sProblemObjName = uTable.ModelName;
@@ -336,7 +336,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
                 uRelClass = rels.get_RelationshipClass(i) as ESRI.ArcGIS.CaseTools.IURelationshipClass;
                 if (uRelClass.ExistingRelationshipClass != null)
                 {
-                    stdole.IUnknown paramObject2 = uRelClass as stdole.IUnknown;
+                    object paramObject2 = uRelClass as object;
 
                     if (!ChangeLockForObject(ref paramObject2, lockType))
                     {
@@ -362,7 +362,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
                 // so the ownership check runs only for changed domains that have a peer.
                 if (uDomain.ExistingDomain != null && UmlDomainHasChanges(ref uDomain) && ConnUserIsDomainOwner(ref uDomain))
                 {
-                    stdole.IUnknown paramObject3 = uDomain as stdole.IUnknown;
+                    object paramObject3 = uDomain as object;
 
                     if (!ChangeLockForObject(ref paramObject3, lockType))
                     {
@@ -388,21 +388,21 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
         //Gives back the locks already acquired
         foreach (ESRI.ArcGIS.CaseTools.IUDomain domain in pDomObjectsArrayList)
         {
-            stdole.IUnknown paramObject3 = domain as stdole.IUnknown;
+            object paramObject3 = domain as object;
 
             ChangeLockForObject(ref paramObject3, lockTypeToBack);
         }
 
         foreach (ESRI.ArcGIS.CaseTools.IURelationshipClass relClass in pRelObjectsArrayList)
         {
-            stdole.IUnknown paramObject2 = relClass as stdole.IUnknown;
+            object paramObject2 = relClass as object;
 
             ChangeLockForObject(ref paramObject2, lockTypeToBack);
         }
 
         foreach (ESRI.ArcGIS.CaseTools.IUFeatureClass feature in pObjectsArrayList)
         {
-            stdole.IUnknown paramObject1 = feature as stdole.IUnknown;
+            object paramObject1 = feature as object;
 
             ChangeLockForObject(ref paramObject1, lockTypeToBack);
         }
@@ -434,7 +434,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
                 uTable = features.get_FeatureClass(i) as ESRI.ArcGIS.CaseTools.IUTable;
                 if (uTable.ExistingTable != null)
                 {
-                    stdole.IUnknown paramObject1 = uTable as stdole.IUnknown;
+                    object paramObject1 = uTable as object;
 
                     ChangeLockForObject(ref paramObject1, lockType);
                 }
@@ -446,7 +446,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
                 uRelClass = rels.get_RelationshipClass(i) as ESRI.ArcGIS.CaseTools.IURelationshipClass;
                 if (uRelClass.ExistingRelationshipClass != null)
                 {
-                    stdole.IUnknown paramObject2 = uRelClass as stdole.IUnknown;
+                    object paramObject2 = uRelClass as object;
 
                     ChangeLockForObject(ref paramObject2, lockType);
                 }
@@ -458,7 +458,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
                 uDomain = uDomains.get_Domain(i) as ESRI.ArcGIS.CaseTools.IUDomain;
                 if (uDomain.ExistingDomain != null)
                 {
-                    stdole.IUnknown paramObject3 = uDomain as stdole.IUnknown;
+                    object paramObject3 = uDomain as object;
 
                     ChangeLockForObject(ref paramObject3, lockType);
                 }
@@ -548,7 +548,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
             if (FeatureDatasetIsSelected(fds) & fds.ExistingFeatureDataset != null)
             {
                 ESRI.ArcGIS.Geodatabase.esriSchemaLock lockType = ESRI.ArcGIS.Geodatabase.esriSchemaLock.esriSharedSchemaLock;
-                stdole.IUnknown paramObject = fds as stdole.IUnknown;
+                object paramObject = fds as object;
                 ChangeLockForObject(ref paramObject, lockType);
             }
         }
@@ -580,7 +580,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
             if (FeatureDatasetIsSelected(fds) && fds.ExistingFeatureDataset != null)
             {
                 ESRI.ArcGIS.Geodatabase.esriSchemaLock lockType = ESRI.ArcGIS.Geodatabase.esriSchemaLock.esriExclusiveSchemaLock;
-                stdole.IUnknown paramObject = fds as stdole.IUnknown;
+                object paramObject = fds as object;
                 if (!ChangeLockForObject(ref paramObject, lockType))
                 {
                     sProblemObjName = fds.Name;
@@ -602,7 +602,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
         foreach (ESRI.ArcGIS.CaseTools.IUFeatureDataset lockedFds in oCol)
         {
             ESRI.ArcGIS.Geodatabase.esriSchemaLock lockType = ESRI.ArcGIS.Geodatabase.esriSchemaLock.esriSharedSchemaLock;
-            stdole.IUnknown paramObject = lockedFds as stdole.IUnknown;
+            object paramObject = lockedFds as object;
             ChangeLockForObject(ref paramObject, lockType);
         }
         return function_ReturnValue;

@@ -4,12 +4,10 @@ using System.Text;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
-using ESRI.ArcGIS.ArcCatalog;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CaseTools;
 using Microsoft.Win32;
 using ESRI.ArcGIS.CatalogUI;
-using CaseUI.CreateMissingFeatureClasses;
 using CaseUI.CaseUICommon;
 using ESRI.ArcGIS.esriSystem;
 
@@ -156,7 +154,7 @@ namespace CaseUI.SchemaGenerationWizard
             IWorkspaceConfiguration pConfigKeywords = null;
             pConfigKeywords = g_pModel.Workspace.TargetWorkspace as IWorkspaceConfiguration;
             mcFCCKs = ConfigurationKeywords(pConfigKeywords, esriConfigurationKeywordType.esriConfigurationKeywordTable);
-            mcGNCKs = ConfigurationKeywords(pConfigKeywords, esriConfigurationKeywordType.esriConfigurationKeywordGeometricNetwork);
+            mcGNCKs = ConfigurationKeywords(pConfigKeywords, esriConfigurationKeywordType.esriConfigurationKeywordNetwork);
 
         }
 
@@ -177,7 +175,7 @@ namespace CaseUI.SchemaGenerationWizard
                 case esriConfigurationKeywordType.esriConfigurationKeywordTable:
                     colCKs = mcFCCKs;
                     break;
-                case esriConfigurationKeywordType.esriConfigurationKeywordGeometricNetwork:
+                case esriConfigurationKeywordType.esriConfigurationKeywordNetwork:
                     colCKs = mcGNCKs;
                     break;
             }
@@ -551,7 +549,7 @@ namespace CaseUI.SchemaGenerationWizard
                     // The first grid level is checked against the largest size the extent allows.
                     // MaxGridSize returns -1 when no extent is known, and then the upper-bound
                     // checks are skipped.
-                    if ((bHasExtent && pGeomDef.get_GridSize(0) > d))
+                    if ((bHasExtent && pGeomDef[0] > d))
                     {
                         bGridSizeInvalid = true;
                     }
@@ -561,7 +559,7 @@ namespace CaseUI.SchemaGenerationWizard
                         // Each level must be at least three times the one below it. For example,
                         // with level 0 at 100, level 1 must be 300 or more, and with a third
                         // level, level 2 must be 900 or more.
-                        if (pGeomDef.get_GridSize(1) < pGeomDef.get_GridSize(0) * 3)
+                        if (pGeomDef[1] < pGeomDef[0] * 3)
                         {
                             bGridSizeInvalid = true;
                         }
@@ -571,20 +569,20 @@ namespace CaseUI.SchemaGenerationWizard
                             // size above the domain limit, and the error kind is reset to match
                             // it.
                             enGridSizeError = GridSizeError.gsTooBigForXYDomain;
-                            bGridSizeInvalid = bHasExtent && pGeomDef.get_GridSize(1) > d;
+                            bGridSizeInvalid = bHasExtent && pGeomDef[1] > d;
                         }
                     }
                     else if (pGeomDef.GridCount == 3)
                     {
                         enGridSizeError = GridSizeError.gsNot3TimesBigger;
-                        if (pGeomDef.get_GridSize(1) < pGeomDef.get_GridSize(0) * 3 || pGeomDef.get_GridSize(2) < pGeomDef.get_GridSize(1) * 3)
+                        if (pGeomDef[1] < pGeomDef[0] * 3 || pGeomDef[2] < pGeomDef[1] * 3)
                         {
                             bGridSizeInvalid = true;
                         }
                         else
                         {
                             enGridSizeError = GridSizeError.gsTooBigForXYDomain;
-                            bGridSizeInvalid = (bHasExtent && pGeomDef.get_GridSize(1) > d) || (bHasExtent && pGeomDef.get_GridSize(2) > d);
+                            bGridSizeInvalid = (bHasExtent && pGeomDef[1] > d) || (bHasExtent && pGeomDef[2] > d);
                         }
                     }
                 }

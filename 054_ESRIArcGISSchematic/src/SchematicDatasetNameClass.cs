@@ -20,6 +20,8 @@ namespace ESRI.ArcGIS.Schematic
 	public class SchematicDatasetNameClass : SchematicDatasetName, IName, IDatasetName, ISchematicDatasetName, IPersist, IPersistStream, 
 		IMetadata, IMetadataEdit, INativeTypeInfo, ISQLPrivilege
 	{
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		extern int ESRI.ArcGIS.Geodatabase.ISQLPrivilege.SQLPrivileges { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
 		extern string ESRI.ArcGIS.Geodatabase.IDatasetName.Category { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }

@@ -17,6 +17,8 @@ public interface SchematicInMemoryFeatureNode : ISchematicInMemoryFeatureNode, I
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 public class SchematicInMemoryFeatureNodeClass : SchematicInMemoryFeatureNode, ISchematicInMemoryFeatureNode, ISchematicInMemoryFeatureRotation, ISchematicInMemoryFeatureNodeFlags, ISchematicInMemoryFeatureNodeGeometry, ESRI.ArcGIS.Geodatabase.IRow, ESRI.ArcGIS.Geodatabase.IObject, ESRI.ArcGIS.Geodatabase.IRowBuffer, ESRI.ArcGIS.Geodatabase.IFeature, ISchematicObject, ISchematicFeature, ISchematicInMemoryObject, ISchematicInMemoryFeature, ISchematicInMemoryFeatureBoundingBox, ISchematicInMemoryFeaturePrimaryAssociation, ESRI.ArcGIS.Geodatabase.IFeatureDraw, ESRI.ArcGIS.Geodatabase.IFeatureBuffer, ESRI.ArcGIS.Geodatabase.IRowEvents, ESRI.ArcGIS.Geodatabase.IRowCompare, ESRI.ArcGIS.Geodatabase.IRelatedObjectEvents, ESRI.ArcGIS.Geodatabase.IRowChanges, ESRI.ArcGIS.Geodatabase.IRowSubtypes, ESRI.ArcGIS.Geodatabase.IRowEdit, ESRI.ArcGIS.Geodatabase.IValidate, ESRI.ArcGIS.Geodatabase.IFeatureChanges, ESRI.ArcGIS.Geodatabase.IFeatureEvents, ESRI.ArcGIS.Geodatabase.IFeatureEdit, ESRI.ArcGIS.Geodatabase.IFeatureSimplify
 {
+        extern int ESRI.ArcGIS.Geodatabase.IRowSubtypes.SubtypeCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 	/// <summary>
 	/// Method for storing the row.
 	/// </summary>

@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.Schematic
     [Guid("2336A883-0A1F-4B6E-BDD1-FD7A07BFCE9B"), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class SchematicInMemoryFeatureSubLinkClass : SchematicInMemoryFeatureSubLink, ISchematicInMemoryFeatureSubLink, ISchematicInMemoryFeatureLink, ISchematicInMemoryFeatureSubLinkGeometry, IRow, IObject, IRowBuffer, IFeature, ISchematicObject, ISchematicFeature, ISchematicInMemoryObject, ISchematicInMemoryFeature, ISchematicInMemoryFeatureBoundingBox, ISchematicInMemoryFeaturePrimaryAssociation, IFeatureDraw, IFeatureBuffer, IRowEvents, IRowCompare, IRelatedObjectEvents, IRowChanges, IRowSubtypes, IRowEdit, IValidate, IFeatureChanges, IFeatureEvents, IFeatureEdit, IFeatureSimplify
     {
+        extern int ESRI.ArcGIS.Geodatabase.IRowSubtypes.SubtypeCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// Links this in-memory feature to a geodatabase object as its primary association. The
         /// object is passed as a COM interface pointer, so the native side sees the same instance

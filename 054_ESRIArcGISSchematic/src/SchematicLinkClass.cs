@@ -22,6 +22,8 @@ namespace ESRI.ArcGIS.Schematic
 		ISchematicLink, ISchematicElementRelation, ESRI.ArcGIS.Geodatabase.IValidate, ISchematicElementAssociation,
 		ISchematicElementAssociationContainer, ISchematicElementAssociatedObject
 	{
+        extern int ESRI.ArcGIS.Geodatabase.IRowSubtypes.SubtypeCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// Public virtual members resolve both this class's own surface and any interface slot with
 		/// the same signature not given an explicit implementation below; IFeature, IObject, IRow,

@@ -204,5 +204,6 @@ namespace ESRI.ArcGIS.Schematic
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+        extern int ESRI.ArcGIS.esriSystem.IMemoryBlobStream.Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

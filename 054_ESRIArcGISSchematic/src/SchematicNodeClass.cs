@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.Schematic
 	[Guid("23f1f464-739b-4fc6-b92b-5d69cbf282b0")]
 	public class SchematicNodeClass : ESRI.ArcGIS.Schematic.SchematicNode, ESRI.ArcGIS.Schematic.ISchematicFeature, ESRI.ArcGIS.Geodatabase.IFeature, ESRI.ArcGIS.Geodatabase.IFeatureBuffer, ESRI.ArcGIS.Geodatabase.IFeatureEdit, ESRI.ArcGIS.Geodatabase.IFeatureEdit2, ESRI.ArcGIS.Geodatabase.IFeatureDraw, ESRI.ArcGIS.Geodatabase.IFeatureEvents, ESRI.ArcGIS.Geodatabase.IFeatureChanges, ESRI.ArcGIS.Geodatabase.IFeatureSimplify, ESRI.ArcGIS.Geodatabase.IObject, ESRI.ArcGIS.Schematic.ISchematicObject, ESRI.ArcGIS.Geodatabase.IRelatedObjectEvents, ESRI.ArcGIS.Geodatabase.IRow, ESRI.ArcGIS.Geodatabase.IRowBuffer, ESRI.ArcGIS.Geodatabase.IRowCompare, ESRI.ArcGIS.Geodatabase.IRowChanges, ESRI.ArcGIS.Geodatabase.IRowSubtypes, ESRI.ArcGIS.Geodatabase.IRowEdit, ESRI.ArcGIS.Geodatabase.IRowEvents, ESRI.ArcGIS.Schematic.ISchematicElement, ESRI.ArcGIS.Schematic.ISchematicNode, ESRI.ArcGIS.Schematic.ISchematicInitialPosition, ESRI.ArcGIS.Schematic.ISchematicElementRelation, ESRI.ArcGIS.Geodatabase.IValidate, ESRI.ArcGIS.Schematic.ISchematicElementAssociation, ESRI.ArcGIS.Schematic.ISchematicElementAssociationContainer, ESRI.ArcGIS.Schematic.ISchematicElementAssociatedObject
 	{
+        extern int ESRI.ArcGIS.Geodatabase.IRowSubtypes.SubtypeCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// InternalCall tells the runtime to route the call to the COM object instead of looking
 		/// for IL. A managed body here would never run.

@@ -12,6 +12,7 @@ namespace ESRI.ArcGIS.SearchCore
     using System.Collections.Generic;
     using System.IO;
     using ESRI.ArcGIS.Geometry;
+    using Path = System.IO.Path;
     using System.Web;
     using Occur = Lucene.Net.Search.BooleanClause.Occur;
 

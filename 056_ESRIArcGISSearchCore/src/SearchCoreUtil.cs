@@ -38,6 +38,7 @@ using Lucene.Net.Analysis;
 
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geometry;
+using Path = System.IO.Path;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.Search;
 

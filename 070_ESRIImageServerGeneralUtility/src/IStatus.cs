@@ -75,6 +75,12 @@ namespace ESRI.ImageServer.GeneralUtility
 			Information = 0,
 			Warning = 1,
 			Error = 2,
+			/// <summary>
+			/// Other names callers use for the same three kinds.
+			/// </summary>
+			Info = Information, INFORMATION = Information, StatusInformation = Information, eStatusMessage = Information, sTypeOk = Information, MsgBox = Information,
+			warning = Warning, StatusWarning = Warning, StatusTypeWarning = Warning,
+			error = Error, ERROR = Error, stError = Error, StatusError = Error, StatusTypeError = Error, statusFailed = Error, Failure = Error, Critical = Error, CriticalError = Error,
 		}
 	}
 }

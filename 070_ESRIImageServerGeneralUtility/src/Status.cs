@@ -51,6 +51,14 @@ namespace ESRI.ImageServer.GeneralUtility
 			return true;
 		}
 
+		/// <summary>
+		/// <para>Appends a status item with no source and no details.</para>
+		/// </summary>
+		public virtual bool Append(long ID, string message)
+		{
+			return Append(ID, message, "", "");
+		}
+
 		public virtual bool Append(long ID)
 		{
 			return Append(ID, "", "", "");
@@ -88,6 +96,14 @@ namespace ESRI.ImageServer.GeneralUtility
 		{
 			myItems.Insert(0, NewItem(ID, message, source, details));
 			return true;
+		}
+
+		/// <summary>
+		/// <para>Puts a status item with no source and no details first.</para>
+		/// </summary>
+		public virtual bool Prepend(long ID, string message)
+		{
+			return Prepend(ID, message, "", "");
 		}
 
 		public virtual bool Prepend(IStatusItem statusItem)

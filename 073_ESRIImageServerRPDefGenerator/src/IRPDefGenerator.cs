@@ -11,6 +11,17 @@ namespace ESRI.ImageServer.RPDefGenerator
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IRPDefGenerator
     {
+        /// <summary>
+        /// The kind of image service a generator makes RPDefs for; the service definition stores it as its
+        /// integer value in text.
+        /// </summary>
+        enum ServiceType
+        {
+            Greyscale = 0,
+            Multispectral = 1,
+            Custom = 2
+        }
+
         /// <summary>  
         /// Initializes the generator by specifying the image service definition file path.
         /// A name and file path of the RPDef file generator can be specified via rpDefGenName and

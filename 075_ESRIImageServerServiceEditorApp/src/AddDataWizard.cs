@@ -12,11 +12,11 @@ using System.Windows.Forms;
 using System.Xml;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Carto;
-using ESRI.ImageServer.TablePropertiesDefinition;
 using ESRI.ImageServer.TableDefWindowController;
 using System.IO;
 using ESRI.ArcGIS.esriSystem;
 using Microsoft.VisualBasic;
+using Path = System.IO.Path;
 
 
 namespace ESRI.ImageServer.ServiceEditorApp

@@ -208,7 +208,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 			    IFeatureClass pFFeatureClass = FLayer.FeatureClass;   
                 // The footprint count is taken before anything is added. If it is zero, the map
                 // later zooms to the area of interest of the new data.
-                featureCountBefore = pFFeatureClass.FeatureCount(null);
+                featureCountBefore = (int)pFFeatureClass.FeatureCount(null);
 
                 var rasterEditor = (RasterEditor)General.GetApplication().GetWorkSpace().RasterEditor;    
 

@@ -13,7 +13,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ImageServer.GeneralUtility ;
-using ESRI.ImageServer.Mml2;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using ESRI.ArcGIS.Editor;
@@ -86,6 +85,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
         private Map myMapEvents
         {
             [DebuggerNonUserCode()]get { return _myMapEvents; }
+            [DebuggerNonUserCode()]set { _myMapEvents = value; }
         }
 
         public Map MxMapEvents
@@ -96,7 +96,23 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
         public IMxDocument MxDocumentEvents
         {
-            get { return (IMxDocument)(object)myCloseDocHandler; }
+            get { return myMXDocumentEvents; }
+            set
+            {
+                if (myMXDocumentEvents != null)
+                {
+                    myMXDocumentEvents.remove_CloseDocument(myCloseDocHandler);
+                    myMXDocumentEvents.remove_BeforeCloseDocument(myBeforeCloseDocHandler);
+                    myMXDocumentEvents.remove_ActiveViewChanged(myActiveViewChangedHandler);
+                }
+                myMXDocumentEvents = (MxDocument)value;
+                if (myMXDocumentEvents != null)
+                {
+                    myMXDocumentEvents.add_CloseDocument(myCloseDocHandler);
+                    myMXDocumentEvents.add_BeforeCloseDocument(myBeforeCloseDocHandler);
+                    myMXDocumentEvents.add_ActiveViewChanged(myActiveViewChangedHandler);
+                }
+            }
         }
 
         public uiTargetCtrl TargetLayerCtrl

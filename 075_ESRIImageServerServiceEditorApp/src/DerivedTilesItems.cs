@@ -18,6 +18,7 @@ using ESRI.ImageServer.RPDefGenerator;
 using ESRI.ImageServer.ServiceEditor;
 using System.Collections;
 using System.Runtime.InteropServices;
+using Array = System.Array;
 namespace ESRI.ImageServer.ServiceEditorApp
 {
     [CLSCompliant(false)]
@@ -713,7 +714,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 				for (int myCount = 0; myCount<=myFeatureCount - 1; myCount++)
 				{
-					int myFullRecordID = myEnumIDs.Next(); //'Gets the next OBJECTID for which raster tile information is required
+					int myFullRecordID = (int)myEnumIDs.Next(); //'Gets the next OBJECTID for which raster tile information is required
                     // The table is cleared for each record, so only the last record's fields are
                     // used for the new feature.
                     myStoredFields.Clear();

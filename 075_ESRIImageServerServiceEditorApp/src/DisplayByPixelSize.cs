@@ -196,7 +196,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 // this file.
                 pDocument.Save(strXadefPath);
 
-                SelectByPixelSize pSelPixelSize = new SelectByPixelSize();
+                ESRI.ImageServer.ServiceEditorUI.SelectByPixelSize pSelPixelSize = new ESRI.ImageServer.ServiceEditorUI.SelectByPixelSize();
                 pSelPixelSize.Caption = "Display By Pixel Size";
                 pSelPixelSize.Show();
 

@@ -1070,12 +1070,12 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				double dblAoiWidth = 0;
 				double dblPixelLen = 0;
 
-				IDisplay pDisplay = theMxDocument.ActiveView.ScreenDisplay;
+				IDisplay pDisplay = (IDisplay)theMxDocument.ActiveView.ScreenDisplay;
 				// The fitted bounds are cloned so that projecting the envelope to the service
 				// spatial reference does not alter the display's own bounds.
 				IEnvelope pGeomEnv = (IEnvelope) ((IClone) pDisplay.DisplayTransformation.FittedBounds).Clone();
 				//get the screen rectangle dimension
-				tagRECT pScreenRect = pDisplay.DisplayTransformation.DeviceFrame;
+				tagRECT pScreenRect = pDisplay.DisplayTransformation.get_DeviceFrame();
 				//set the projection to service SRS to be used on calculating Pixel Size
 				//and final Area of Interest
 				pGeomEnv.Project(theServiceSRS);

@@ -54,13 +54,13 @@ namespace ESRI.ImageServer.ServiceEditorApp
         [ComRegisterFunction()]
         static public void Reg(string regKey)
         {
-            CATIDs.MxCommands.Register(regKey);
+            ESRI.ArcGIS.Utility.CATIDs.MxCommands.Register(regKey);
         }
 
         [ComUnregisterFunction()]
         static public void UnReg(string regKey)
         {
-            CATIDs.MxCommands.Unregister(regKey);
+            ESRI.ArcGIS.Utility.CATIDs.MxCommands.Unregister(regKey);
         }
 
         #endregion
@@ -536,7 +536,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
             try
             {
-                if (Strings.Compare(this.myProgressor.Message, e.ProgressText, false) != 0)
+                if (string.Compare(this.myProgressor.Message, e.ProgressText, false) != 0)
                 {
                     this.myProgressor.Message = e.ProgressText;
                     General.LoggingForm.SetText(e.ProgressText);

@@ -23,10 +23,9 @@ using ESRI.ArcGIS.DataSourcesFile;
 
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ImageServer.ISClient;
-using ESRI.ImageServer.ISDefClient;
 using ESRI.ImageServer.CommonControls;
-using ESRI.ImageServer.Mml2;
 using ESRI.ImageServer.ServiceEditor;
+using IImageService = ESRI.ImageServer.ServiceEditor.IImageService;
 
 namespace ESRI.ImageServer.ServiceEditorApp
 {
@@ -93,10 +92,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		private string myISDefServiceProperties;
 
 		private string myFilePath;
-		private string myFullName;
+		internal string myFullName;
 		private bool myEditMode;
 		private bool myPreviewLeaveOn;
-		private IEnvelope myPreviousEnvelope;
+		internal IEnvelope myPreviousEnvelope;
 		private IStatusBar myStatusbar;
 		private IStepProgressor myProgressor;
 
@@ -440,7 +439,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 					return false;
 				}
 
-				tagRECT rc = mxDocument.ActiveView.ScreenDisplay.DisplayTransformation.DeviceFrame;
+				tagRECT rc = mxDocument.ActiveView.ScreenDisplay.DisplayTransformation.get_DeviceFrame();
 				// Abs keeps the size positive whatever the rectangle's orientation. For example,
 				// left 10 and right 810 give a width of 800.
 				long nWidth = Math.Abs(rc.right - rc.left);
@@ -448,7 +447,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 				// Uses myPreviousEnvelope, so StoreLastExtent or AddPreviewLayer must have filled
 				// it first, or the AOI is the empty envelope created in the constructor.
-				myIISDefImageService.SetAoi(ArcUtility.GeneratePolygon(myPreviousEnvelope), Convert.ToUInt32(nWidth), Convert.ToUInt32(nHeight));
+				myIISDefImageService.SetAoi(ServiceEditor.ArcUtility.GeneratePolygon(myPreviousEnvelope), Convert.ToUInt32(nWidth), Convert.ToUInt32(nHeight));
 
 				return true;
 			}
@@ -607,7 +606,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		{
 			set
 			{
-				m_LayerContainer.SpatialReference = value;
+				m_LayerContainer.ILayer_SpatialReference = value;
 			}
 		}
 

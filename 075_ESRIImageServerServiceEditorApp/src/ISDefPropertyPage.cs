@@ -14,6 +14,14 @@ namespace ESRI.ImageServer.ServiceEditorApp
       [CLSCompliant(false), Guid("B6807268-1B63-3C79-8C13-EC2579215F1E")]
       public partial class ISDefPropertyPage : ESRI.ArcGIS.Framework.IComPropertyPage
       {
+        int ESRI.ArcGIS.Framework.IComPropertyPage.Height { get { return get_Height(); } }
+        string ESRI.ArcGIS.Framework.IComPropertyPage.HelpFile { get { return get_HelpFile(); } }
+        bool ESRI.ArcGIS.Framework.IComPropertyPage.IsPageDirty { get { return get_IsPageDirty(); } }
+        ESRI.ArcGIS.Framework.IComPropertyPageSite ESRI.ArcGIS.Framework.IComPropertyPage.PageSite { set { set_PageSite(value); } }
+        int ESRI.ArcGIS.Framework.IComPropertyPage.Priority { get { return get_Priority(); } set { set_Priority(value); } }
+        string ESRI.ArcGIS.Framework.IComPropertyPage.Title { get { return get_Title(); } set { set_Title(value); } }
+        int ESRI.ArcGIS.Framework.IComPropertyPage.Width { get { return get_Width(); } }
+
           #region Constructor
       
           /// <summary>

@@ -15,6 +15,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
     [CLSCompliant(false)]
     public class ImageServiceMenu : IMenuDef, IRootLevelMenu
     {
+        string IMenuDef.Caption { get { return get_Caption(); } }
+        int IMenuDef.ItemCount { get { return get_ItemCount(); } }
+        string IMenuDef.Name { get { return get_Name(); } }
+
         [ComRegisterFunction()]
         public static void Reg(string regKey) 
         {

@@ -11,6 +11,12 @@ namespace ESRI.ImageServer.ServiceEditorApp
 	[Guid("97864B02-1780-3604-A1F2-F7DC175AFB21")]
 	public class ImageServiceMenuItems : IMultiItem
 	{
+        string IMultiItem.Caption { get { return get_Caption(); } }
+        int IMultiItem.HelpContextID { get { return get_HelpContextID(); } }
+        string IMultiItem.HelpFile { get { return get_HelpFile(); } }
+        string IMultiItem.Message { get { return get_Message(); } }
+        string IMultiItem.Name { get { return get_Name(); } }
+
 		//	IMultiItem Members
 		[ComRegisterFunction()]
 		public static void Reg(string regKey) 

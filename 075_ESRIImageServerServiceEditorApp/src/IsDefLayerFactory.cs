@@ -278,16 +278,16 @@ namespace ESRI.ImageServer.ServiceEditorApp
         }
 
         /// <param name="pClassID"> The class ID.</param>
-        public void GetClassID(ref  Guid pClassID) { pClassID = default(Guid); }
+        public void GetClassID(out Guid pClassID) { pClassID = default(Guid); }
 
         /// <summary>
         /// The explicit interface member forwards to the public method, so both paths return the
         /// empty Guid.
         /// </summary>
-        void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(ref Guid pClassID) { GetClassID(ref pClassID); }
+        void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(out Guid pClassID) { GetClassID(out pClassID); }
 
         /// <param name="pcbSize"> Buffer to contain the size in bytes of the stream needed to save the object</param>
-        public void GetSizeMax(ref  _ULARGE_INTEGER pcbSize) { }
+        public void GetSizeMax(out _ULARGE_INTEGER pcbSize) { pcbSize = default(_ULARGE_INTEGER); }
 
         /// <summary>
         /// Clears the dirty flag in the stream.

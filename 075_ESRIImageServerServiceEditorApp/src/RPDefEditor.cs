@@ -22,9 +22,9 @@ using ESRI.ImageServer.ServiceEditor;
 using ESRI.ImageServer.RPDefGenerator;
 using ESRI.ImageServer.ServiceEditorUI;
 using ESRI.ImageServer.ISGlobal;
-using ESRI.ImageServer.Mml2;
 using ESRI.ImageServer.TableDefWindowController;
-using ESRI.ImageServer.TablePropertiesDefinition;
+using IApplication = ESRI.ArcGIS.Framework.IApplication;
+using IStatus = ESRI.ImageServer.GeneralUtility.IStatus;
 
 namespace ESRI.ImageServer.ServiceEditorApp
 {

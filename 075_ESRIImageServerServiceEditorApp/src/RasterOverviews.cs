@@ -13,6 +13,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
 	[CLSCompliant(false)]
 	public class RasterOverviews : IMenuDef, IRootLevelMenu
 	{
+        string IMenuDef.Caption { get { return get_Caption(); } }
+        int IMenuDef.ItemCount { get { return get_ItemCount(); } }
+        string IMenuDef.Name { get { return get_Name(); } }
+
         #region Status Codes
         public ImageServer.GeneralUtility.Status Status;
         #endregion

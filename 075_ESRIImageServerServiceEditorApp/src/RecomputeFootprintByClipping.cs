@@ -304,7 +304,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     {
                         // The count is passed along so the removal can report on it. False from
                         // here makes the caller append the service status.
-                        if (!(myCmdRemoveRaster.RemoveSelectedRaster(ref theImageService, pFSel.SelectionSet.Count)))
+                        if (!(myCmdRemoveRaster.RemoveRasterDialog(ref theImageService, pFSel.SelectionSet.Count)))
                         {
                             return false;
                             

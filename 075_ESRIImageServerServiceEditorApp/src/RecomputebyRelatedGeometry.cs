@@ -9,12 +9,14 @@ using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using ESRI.ArcGIS.esriSystem;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
 using ESRI.ImageServer.ServiceEditor;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ImageServer.GeneralUtility;
+using Array = System.Array;
 
 
 namespace ESRI.ImageServer.ServiceEditorApp

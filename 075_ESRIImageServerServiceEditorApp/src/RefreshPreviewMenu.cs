@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Utility.Errors;
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Catalog;
@@ -65,13 +64,13 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		public RefreshPreviewMenu()
 		{
             Status = new ESRI.ImageServer.GeneralUtility.Status();
-			ESRI.ImageServer.GeneralUtility.General.LoadResourceTable();
+			ESRI.ImageServer.ServiceEditorApp.General.LoadResourceTable();
 
-			m_caption = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("RefreshPreviewMenu.Caption");
-            m_category = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("CommandCatagory");
-            m_message = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("RefreshPreviewMenu.message");
-            m_toolTip = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("RefreshPreviewMenu.toolTip");
-            m_name = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("RefreshPreviewMenu.Name");
+			m_caption = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("RefreshPreviewMenu.Caption");
+            m_category = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("CommandCatagory");
+            m_message = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("RefreshPreviewMenu.message");
+            m_toolTip = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("RefreshPreviewMenu.toolTip");
+            m_name = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("RefreshPreviewMenu.Name");
 
 			string[] bitmapResourceNames = GetType().Assembly.GetManifestResourceNames();
 			if (bitmapResourceNames.GetLength(0) > 0)
@@ -84,15 +83,15 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		
 			// The hook is cast before the type test below, so a hook that is not an IApplication
 			// throws here rather than being skipped.
-			ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;
+			ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;
 			
 			{
 				if (hook is IApplication)
 				{
-					ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;
+					ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;
 					// The document is cached only here, so OnClick depends on OnCreate having run
 					// with an application hook.
-					myMxDoc = (IMxDocument)ESRI.ImageServer.GeneralUtility.General.ArcApp.Document;
+					myMxDoc = (IMxDocument)ESRI.ImageServer.ServiceEditorApp.General.ArcApp.Document;
 				}
 			}
 
@@ -102,7 +101,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		{
             try
             {
-                ISDefLayer ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                ISDefLayer ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 if (ISDefLayer == null) return;
                 // Only an image server layer preview is refreshed; any other preview layer type is
                 // left untouched.

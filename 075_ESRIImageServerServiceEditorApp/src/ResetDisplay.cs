@@ -53,9 +53,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		public ResetDisplay()
 		{
             Status = new ESRI.ImageServer.GeneralUtility.Status();
-			ESRI.ImageServer.GeneralUtility.General.LoadResourceTable();
+			ESRI.ImageServer.ServiceEditorApp.General.LoadResourceTable();
 
-			m_caption = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("ResetDisplay.Caption");
+			m_caption = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("ResetDisplay.Caption");
             m_category = General.ResourceTable.GetValue("CommandCatagory");
             // The message, tooltip and name come from the ResetSelection resource keys, so these
             // texts match the ResetSelection command.
@@ -71,7 +71,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 		public override void OnCreate(object hook)
 		{
-			ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;		
+			ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;		
 		}
 
 		public override void OnClick()
@@ -81,7 +81,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 Status.Clear(this.GetType().ToString() + ".OnClick");
                 ISDefLayer ISDefLayer;
                 // Without a context service definition, the command does nothing.
-                if (ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer == null) return; else ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                if (ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer == null) return; else ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 // Both casts assume the footprint layer is a feature layer; any other type throws
                 // and reaches the message box below.
                 IFeatureLayer footprintFeatureLayer = (IFeatureLayer)ISDefLayer.FootprintLayer;
@@ -91,7 +91,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 // An empty expression removes the filter, so no footprint stays hidden by an
                 // earlier query.
                 featureLayerDefinition.DefinitionExpression = ""; //Clear definition expression
-                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.GeneralUtility.General.GetAppRef().Document;
+                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef().Document;
                 if (mxDoc != null)
                 {
                     // A full refresh is needed because the set of drawn features changes, not only

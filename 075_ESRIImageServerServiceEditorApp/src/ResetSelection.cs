@@ -50,9 +50,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		public ResetSelection()
 		{
             Status = new ESRI.ImageServer.GeneralUtility.Status();
-			ESRI.ImageServer.GeneralUtility.General.LoadResourceTable();
+			ESRI.ImageServer.ServiceEditorApp.General.LoadResourceTable();
 
-			m_caption = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("ResetSelection.Caption");
+			m_caption = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("ResetSelection.Caption");
             m_category = General.ResourceTable.GetValue("CommandCatagory");
             m_message = General.ResourceTable.GetValue("ResetSelection.message");
             m_toolTip = General.ResourceTable.GetValue("ResetSelection.tooltip");
@@ -66,7 +66,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 		public override void OnCreate(object hook)
 		{
-			ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;		
+			ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;		
 		}
 
 		public override void OnClick()
@@ -76,11 +76,11 @@ namespace ESRI.ImageServer.ServiceEditorApp
             {
                 Status.Clear(this.GetType().ToString() + ".OnClick");
                 ISDefLayer ISDefLayer;
-                if (ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer == null) return; else ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                if (ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer == null) return; else ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 // The value is not used, but the cast still throws if the footprint layer is not a
                 // feature layer, which aborts the command.
                 IFeatureLayer footprintFeatureLayer = (IFeatureLayer)ISDefLayer.FootprintLayer;
-                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.GeneralUtility.General.GetAppRef().Document;
+                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef().Document;
                 if (mxDoc != null)
                 {
                     mxDoc.ActiveView.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null); // Get the footprints off the view before clearing the selection

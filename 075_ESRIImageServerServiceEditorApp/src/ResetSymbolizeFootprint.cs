@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Utility.Errors;
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Carto;
@@ -78,7 +77,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
         public override void OnCreate(object hook)
         {
-            ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;
+            ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;
         }
 
         public override void OnClick()
@@ -86,12 +85,12 @@ namespace ESRI.ImageServer.ServiceEditorApp
             try
             {
                 if (General.GetApplication().ContextISDefLayer == null) return;
-                ISDefLayer ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                ISDefLayer ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 Symbology symbology = new Symbology();
                 // The first flag set and the others clear selects the footprint symbol; the
                 // seamline command passes the flags in a different order.
                 symbology.SetDefaultSymbology(ISDefLayer, true, false, false);
-                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.GeneralUtility.General.GetAppRef().Document;
+                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef().Document;
                 if (mxDoc != null)
                 {
                     // The table of contents is refreshed so the legend shows the new symbol as

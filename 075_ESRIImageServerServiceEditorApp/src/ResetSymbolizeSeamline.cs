@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Utility.Errors;
 using ESRI.ImageServer.GeneralUtility;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Carto;
@@ -75,7 +74,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
         }
         public override void OnCreate(object hook)
         {
-            ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;
+            ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;
         }
 
         public override void OnClick()
@@ -83,12 +82,12 @@ namespace ESRI.ImageServer.ServiceEditorApp
             try
             {
                 if (General.GetApplication().ContextISDefLayer == null) return;
-                ISDefLayer ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                ISDefLayer ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 Symbology symbology = new Symbology();
                 // Only the second flag is set, so only the seamline symbol is reset and the
                 // footprint symbol is kept.
                 symbology.SetDefaultSymbology(ISDefLayer, false, true, false);
-                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.GeneralUtility.General.GetAppRef().Document;
+                IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef().Document;
                 if (mxDoc != null)
                 {
                     // The contents view at index 0 is refreshed so the legend matches the restored

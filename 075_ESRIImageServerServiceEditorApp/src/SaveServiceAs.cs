@@ -779,7 +779,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                         if (!(Operators.CompareString(_with7.get_Field(FieldCount).Name.ToLower(), "Shape".ToLower(), false) == 0 | Operators.CompareString(_with7.get_Field(FieldCount).Name.ToLower(), "FID".ToLower(), false) == 0))
                         {
                             theTempField = _with7.get_Field(FieldCount);
-                            ArcUtility.AddField(theSelectFieldsList, theTempField.Name, theTempField.Type, theTempField.Length, theTempField.Precision);
+                            ServiceEditor.ArcUtility.AddField(theSelectFieldsList, theTempField.Name, theTempField.Type, theTempField.Length, theTempField.Precision);
                         }
                     }
                 }
@@ -790,7 +790,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 }
                 // A failed creation is reported, but the method goes on. The open below then
                 // throws and returns false through the outer handler.
-                if (!ArcUtility.CreateShapeFile(TheDynamicFootPrintFilePath, theSelectFieldsList, theSpatialReference))
+                if (!ServiceEditor.ArcUtility.CreateShapeFile(TheDynamicFootPrintFilePath, theSelectFieldsList, theSpatialReference))
                 {
                     Status.Append((int)SaveServiceAs.StatusID.FailedToCopyFootprint, string.Format( General.ResourceTable.GetValue("SaveServiceAs.FailedToCreateFootprint")), "CopySelectionSets", "");
                     General.ReportStatus(Status, General.ResourceTable.GetValue("ServiceEditorTitle"), IStatus.StatusType.ERROR, true, true);
@@ -802,7 +802,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 TheFootPrintFilePath = OpenService.FootprintFilePath;
                 IFeatureLayer theFeatureLayer = null;
                 IStatus theOpenStatus = null;
-                theFeatureLayer = (FeatureLayer)ArcUtility.OpenShapeFile(TheFootPrintFilePath, CurrentISDefLayer.ImageService.GetServiceSrs(), ref theOpenStatus);
+                theFeatureLayer = (FeatureLayer)ServiceEditor.ArcUtility.OpenShapeFile(TheFootPrintFilePath, CurrentISDefLayer.ImageService.GetServiceSrs(), ref theOpenStatus);
                 theFootprintDataset = (IDataset)((IFeatureLayer)theFeatureLayer).FeatureClass;
                 TargetWorkspace = theFootprintDataset.Workspace;
                 workspaceEdit = (IWorkspaceEdit)TargetWorkspace;
@@ -815,7 +815,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 var _with9 = (IFeatureSelection)Raster;
                 theEIDs = _with9.SelectionSet.IDs;
                 theEIDs.Reset();
-                iRowCunt = theEIDs.Next();
+                iRowCunt = (int)theEIDs.Next();
                 // The ID enumerator returns a negative value when it is done. An empty selection
                 // writes no rows but still counts as success.
                 while (iRowCunt >= 0)
@@ -824,7 +824,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     // their attribute values and geometry are copied field by field by name.
                     TheFC = (IFeatureBuffer)((IFeatureLayer)Raster).FeatureClass.GetFeature(Conversions.ToInteger(iRowCunt));
                     FeatureFeaturesWritten = Conversions.ToInteger(theFCursor.InsertFeature(TheFC));
-                    iRowCunt = theEIDs.Next();
+                    iRowCunt = (int)theEIDs.Next();
                 }
                 theFCursor.Flush();
 				
@@ -909,7 +909,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                         if (!(Operators.CompareString(_with10.get_Field(iFieldCnt).Name.ToLower(), "Shape".ToLower(), false) == 0 | Operators.CompareString(_with10.get_Field(iFieldCnt).Name.ToLower(), "FID".ToLower(), false) == 0))
                         {
                             theTempField = _with10.get_Field(iFieldCnt);
-                            ArcUtility.AddField(theSelectFieldsList, theTempField.Name, theTempField.Type, theTempField.Length, theTempField.Precision);
+                            ServiceEditor.ArcUtility.AddField(theSelectFieldsList, theTempField.Name, theTempField.Type, theTempField.Length, theTempField.Precision);
                         }
                     }
                 }
@@ -922,7 +922,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 // The file name is the seamline file name, although the variable name says
                 // footprint.
                 theDynamicFootPrintFilePath = Path.Combine(theServiceDefinition, Conversions.ToString(cSeamLineFileName));
-                if (!ArcUtility.CreateShapeFile(theDynamicFootPrintFilePath, theSelectFieldsList, theSpatialReference))
+                if (!ServiceEditor.ArcUtility.CreateShapeFile(theDynamicFootPrintFilePath, theSelectFieldsList, theSpatialReference))
                 {
                     Status.Append((int)SaveServiceAs.StatusID.FailedToCopyFootprint, string.Format( General.ResourceTable.GetValue("SaveServiceAs.FailedToCreateFootprint")), "CopySelectionSets", "");
                     General.ReportStatus(Status, General.ResourceTable.GetValue("ServiceEditorTitle"), IStatus.StatusType.ERROR, true, true);
@@ -935,11 +935,11 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 theFeatureLayer = new FeatureLayer();
 
                 IStatus theOpenStatus = null;
-                theFeatureLayer = (FeatureLayer)ArcUtility.OpenShapeFile(theFootPrintFilePath, theImageService.GetServiceSrs(), ref theOpenStatus);
+                theFeatureLayer = (FeatureLayer)ServiceEditor.ArcUtility.OpenShapeFile(theFootPrintFilePath, theImageService.GetServiceSrs(), ref theOpenStatus);
 
                 theSeamlineFilePath = Path.Combine(theServiceDefinition, Conversions.ToString(cSeamLineFileName));
                 theOpenStatus = null;
-                thePolyLayer = (FeatureLayer)ArcUtility.OpenShapeFile(theSeamlineFilePath, theImageService.GetServiceSrs(), ref theOpenStatus);
+                thePolyLayer = (FeatureLayer)ServiceEditor.ArcUtility.OpenShapeFile(theSeamlineFilePath, theImageService.GetServiceSrs(), ref theOpenStatus);
 
                 theFootprintDataset = (IDataset)((IFeatureLayer)thePolyLayer).FeatureClass;
                 TargetWorkspace = theFootprintDataset.Workspace;
@@ -1044,7 +1044,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 if (System.IO.File.Exists(theFootprintSource))
 				{
                     IStatus theOpenStatus = Status;
-                    RasterFC = (FeatureLayer)ArcUtility.OpenShapeFile(theFootprintSource, currentImageService.GetServiceSrs(), ref theOpenStatus);
+                    RasterFC = (FeatureLayer)ServiceEditor.ArcUtility.OpenShapeFile(theFootprintSource, currentImageService.GetServiceSrs(), ref theOpenStatus);
                     // The open replaces the shared Status object with the one it returns.
                     Status = (ESRI.ImageServer.GeneralUtility.Status)theOpenStatus;
 				}
@@ -1266,7 +1266,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				}
 
 				IStatus theOpenStatus = Status;
-				theRasterBoundary = (FeatureLayer)ArcUtility.OpenShapeFile(theFootPrintFilePath, null, ref theOpenStatus);
+				theRasterBoundary = (FeatureLayer)ServiceEditor.ArcUtility.OpenShapeFile(theFootPrintFilePath, null, ref theOpenStatus);
 				// The open replaces the shared Status object with the one it returns.
 				Status = (ESRI.ImageServer.GeneralUtility.Status)theOpenStatus;
 
@@ -1274,7 +1274,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 				TheQryFilter.WhereClause = "";
 
-				RasterCount = theRasterBoundary.FeatureClass.FeatureCount(TheQryFilter);
+				RasterCount = (int)theRasterBoundary.FeatureClass.FeatureCount(TheQryFilter);
 
 				GetRasterDatasetCount = true;
 			}

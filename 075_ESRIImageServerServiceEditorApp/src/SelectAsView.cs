@@ -57,9 +57,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		public SelectAsView()
 		{
             Status = new ESRI.ImageServer.GeneralUtility.Status();
-			ESRI.ImageServer.GeneralUtility.General.LoadResourceTable();
+			ESRI.ImageServer.ServiceEditorApp.General.LoadResourceTable();
 
-			m_caption = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("SelectAsView.Caption");
+			m_caption = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("SelectAsView.Caption");
             m_category = General.ResourceTable.GetValue("CommandCatagory");
             m_message = General.ResourceTable.GetValue("SelectAsView.message");
             m_toolTip = General.ResourceTable.GetValue("SelectAsView.tooltip");
@@ -73,7 +73,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 		public override void OnCreate(object hook)
 		{
-			ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;		
+			ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;		
 		}
 
 		public override void OnClick()
@@ -85,7 +85,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 if (General.GetApplication().ContextISDefLayer == null) return;
                 if (General.GetApplication().ContextISDefLayer.FootprintLayer == null) return;
                 ISDefLayer ISDefLayer;
-                ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 if (ISDefLayer != null)
                 {
                     IFeatureLayer footprintFeatureLayer = (IFeatureLayer)ISDefLayer.FootprintLayer;
@@ -93,7 +93,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     double DisplayPS = 0;
 
                     ISpatialFilter filter = new SpatialFilterClass();
-                    IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.GeneralUtility.General.GetAppRef().Document;
+                    IMxDocument mxDoc = (IMxDocument)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef().Document;
                     // The view extent and pixel size are calculated in the service's spatial
                     // reference, so the filter geometry matches the footprints. A null extent ends
                     // the command without changing the selection.

@@ -49,9 +49,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
 		public SelectByAttribute()
 		{
             Status = new ESRI.ImageServer.GeneralUtility.Status();
-			ESRI.ImageServer.GeneralUtility.General.LoadResourceTable();
+			ESRI.ImageServer.ServiceEditorApp.General.LoadResourceTable();
 
-			m_caption = ESRI.ImageServer.GeneralUtility.General.ResourceTable.GetValue("SelectByAttribute.Caption");
+			m_caption = ESRI.ImageServer.ServiceEditorApp.General.ResourceTable.GetValue("SelectByAttribute.Caption");
             m_category = General.ResourceTable.GetValue("CommandCatagory");
             m_message = General.ResourceTable.GetValue("SelectByAttribute.message");
             m_toolTip = General.ResourceTable.GetValue("SelectByAttribute.tooltip");
@@ -65,7 +65,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 		public override void OnCreate(object hook)
 		{
-			ESRI.ImageServer.GeneralUtility.General.ArcApp = (IApplication)hook;		
+			ESRI.ImageServer.ServiceEditorApp.General.ArcApp = (IApplication)hook;		
 		}
 
 		public override void OnClick()
@@ -75,9 +75,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 Status.Clear(this.GetType().ToString() + ".OnClick");
                 ISDefLayer ISDefLayer;
                 // Without a context service definition, the dialog is never shown.
-                if (ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer == null) return; else ISDefLayer = ESRI.ImageServer.GeneralUtility.General.GetApplication().ContextISDefLayer;
+                if (ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer == null) return; else ISDefLayer = ESRI.ImageServer.ServiceEditorApp.General.GetApplication().ContextISDefLayer;
                 IQueryAttributes queAttributes = new QueryAttributesClass();
-                queAttributes.Application = (object)ESRI.ImageServer.GeneralUtility.General.GetAppRef();
+                queAttributes.Application = (object)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef();
                 // When the user presses OK, the dialog selects the matching features itself, so no
                 // selection code is needed here.
                 queAttributes.SelectFeaturesInLayerOnOK = true;
@@ -85,7 +85,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 if (ISDefLayer.FootprintLayer != null) queAttributes.Layer = ISDefLayer.FootprintLayer;
                 // Passing the application window handle makes the dialog modal to the main window,
                 // so this call blocks until the dialog closes.
-                queAttributes.DoModal((int)ESRI.ImageServer.GeneralUtility.General.GetAppRef().hWnd);
+                queAttributes.DoModal((int)ESRI.ImageServer.ServiceEditorApp.General.GetAppRef().hWnd);
             }
             catch (System.Exception)
             {

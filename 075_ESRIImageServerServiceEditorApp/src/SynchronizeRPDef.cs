@@ -17,7 +17,6 @@ using Microsoft.VisualBasic;
 using System.Xml;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ImageServer.ServiceEditorUI;
-using ESRI.ImageServer.Mml2;
 
 
 

@@ -13,6 +13,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
 	[CLSCompliant(false)]
 	public class Optimize : IMenuDef, IRootLevelMenu
 	{
+        string IMenuDef.Caption { get { return get_Caption(); } }
+        int IMenuDef.ItemCount { get { return get_ItemCount(); } }
+        string IMenuDef.Name { get { return get_Name(); } }
+
 		public Optimize()
 		{
 		}

@@ -385,7 +385,7 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 
                 // The count comes from a separate query from the cursor, so rows added between the
                 // two can leave the cursor short and NextRow can return null.
-                m_intElementCount = ipElementTable.RowCount(pQFilter);
+                m_intElementCount = (int)ipElementTable.RowCount(pQFilter);
                 ICursor cursor = ipElementTable.Search(pQFilter, false);
                 m_ipElementNames = new StoredElementName[m_intElementCount];
                 for (int i = 0; i < m_intElementCount; i++)

@@ -431,7 +431,7 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 
                 // The count and the cursor are separate queries, so a change in between can make
                 // NextRow return null.
-                m_intCategoryCount = ipCategoryTable.RowCount(pQFilter);
+                m_intCategoryCount = (int)ipCategoryTable.RowCount(pQFilter);
                 ICursor cursor = ipCategoryTable.Search(pQFilter, false);
                 m_ipCategories = new Category[m_intCategoryCount];
                 for (int i = 0; i < m_intCategoryCount; i++)

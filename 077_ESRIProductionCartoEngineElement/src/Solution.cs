@@ -271,7 +271,7 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 				ipQueryFilter.WhereClause = "SOLUTION_ID = " + lngSolution_ID;
 				// The count is taken before the cursor opens. If rows change in between, NextRow
 				// can return null and the loop fails.
-				m_intProductCount = ipProductTable.RowCount(ipQueryFilter);
+				m_intProductCount = (int)ipProductTable.RowCount(ipQueryFilter);
 				ICursor ipCursor = ipProductTable.Search(ipQueryFilter, false);
 				
 				m_ipProducts = new Product[m_intProductCount];

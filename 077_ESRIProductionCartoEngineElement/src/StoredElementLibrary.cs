@@ -103,7 +103,7 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                 // The count is taken before the cursor is read. If rows are added in between, the
                 // extra rows are ignored; if rows are removed, NextRow returns null and the loop
                 // fails.
-                m_intSolutionCount = ipSolutionTable.RowCount(ipQueryFilter);
+                m_intSolutionCount = (int)ipSolutionTable.RowCount(ipQueryFilter);
 
                 ICursor ipCursor = ipSolutionTable.Search(ipQueryFilter, false);
                 m_ipSolutions = new Solution[m_intSolutionCount];

@@ -4,6 +4,7 @@ using ESRI.Production.Engine;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Carto;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 {

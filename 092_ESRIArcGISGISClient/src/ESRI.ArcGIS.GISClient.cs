@@ -81,6 +81,8 @@ namespace ESRI.ArcGIS.GISClient {
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AGSServerConnectionNameClass : AGSServerConnectionName, IAGSServerConnectionName, IAGSServerConnectionName2, ESRI.ArcGIS.esriSystem.IName, ESRI.ArcGIS.esriSystem.IPersistStream {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// ConnectionProperties and ConnectionType exist only on IAGSServerConnectionName2.
         /// ConnectionType has a getter alone, so it cannot be assigned from managed code.
@@ -160,6 +162,8 @@ namespace ESRI.ArcGIS.GISClient {
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AGSServerObjectNameClass : AGSServerObjectName, IAGSServerObjectName, IAGSServerObjectName2, IAGSServerObjectName3, ESRI.ArcGIS.esriSystem.IName, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.esriSystem.IPersistStream {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// IAGSServerObjectName2 and IAGSServerObjectName3 each declare Name, Type, URL and
         /// AGSServerConnectionName. The class implements both sets explicitly, one per vtable, so

@@ -119,6 +119,8 @@ namespace ESRI.ArcGIS.GISClient {
     [Guid("98B0E997-F21D-4195-8E06-F9CD2AD97165")]
     [ClassInterface(ClassInterfaceType.None)]
     public class WMSConnectionNameClass : WMSConnectionName, IWMSConnectionName, ESRI.ArcGIS.esriSystem.IName {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         
         /// <summary>
         /// Returns the object as IUnknown; callers cast it to the interface they need. The cancel
@@ -253,6 +255,8 @@ namespace ESRI.ArcGIS.GISClient {
     [Guid("93B061BB-DB92-4E90-9927-48C031B33FE8")]
     [ClassInterface(ClassInterfaceType.None)]
     public class WMTSConnectionNameClass : WMTSConnectionName, IWMTSConnectionName, ESRI.ArcGIS.esriSystem.IName {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IUnknown)]

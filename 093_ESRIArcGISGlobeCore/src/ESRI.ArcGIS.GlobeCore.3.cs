@@ -170,6 +170,8 @@ namespace ESRI.ArcGIS.GlobeCore
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_Alias();
 
+        extern string ESRI.ArcGIS.Geoprocessing.IGPFunctionFactory.Alias { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
         /// <summary>
         /// The function name is passed as a BSTR. GetFunctionName takes the same key and returns a
         /// name object rather than the function itself.

@@ -624,5 +624,6 @@ namespace ESRI.ArcGIS.GlobeCore
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
     }
 }

@@ -136,6 +136,8 @@ namespace ESRI.ArcGIS.GlobeCore
     [System.Runtime.InteropServices.GuidAttribute("EB2E11DD-269D-4E07-B61A-31C7667F0167")]
     public class GlobeLayerClass : ESRI.ArcGIS.GlobeCore.GlobeLayer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcGIS.GlobeCore.IGlobeLayer, ESRI.ArcGIS.Carto.ILayerExtensions, ESRI.ArcGIS.Carto.ILayerEvents, ESRI.ArcGIS.Carto.ILayerEffects, ESRI.ArcGIS.Carto.IDataLayer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.IPublishLayer, ESRI.ArcGIS.Carto.ILayerInfo
     {
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 
         /// <summary>
         /// The get_ and set_ pairs carry SpecialName, so interface properties map onto them. The
@@ -423,6 +425,9 @@ namespace ESRI.ArcGIS.GlobeCore
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         [return: System.Runtime.InteropServices.ComAliasNameAttribute("esriSystem.OLE_HANDLE")]
         public virtual extern int get_LargeSelectedImage();
+        extern bool ESRI.ArcGIS.Carto.ILayer.Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Carto.IDataLayer.DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern short ESRI.ArcGIS.Carto.ILayerEffects.Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>

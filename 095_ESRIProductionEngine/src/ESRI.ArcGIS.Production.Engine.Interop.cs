@@ -258,6 +258,8 @@ namespace ESRI.Production.Engine
     [return: MarshalAs(UnmanagedType.Interface)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     IPCatSolution Item([In] int lIndex);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatSolution get_Item(int lIndex);
   }
 
   /// <summary>

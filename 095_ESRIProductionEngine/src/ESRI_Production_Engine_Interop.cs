@@ -14,7 +14,9 @@ namespace ESRI.Production.Engine
         cdbVOCDifferent = -2,
         cdbVOCOlder = -1,
         cdbVOCEqual = 0,
-        cdbVOCNewer = 1
+        cdbVOCNewer = 1,
+        // The same values under the names the desktop framework uses.
+        cdbEqual = cdbVOCEqual
     }
 
     [Guid("74A7CE15-39A1-409C-9AFB-874588324E9C")]
@@ -27,7 +29,23 @@ namespace ESRI.Production.Engine
         ckbCTFileGDB = 2,
         ckbCTPersonalSDE = 3,
         ckbCTWorkgroupSDE = 4,
-        ckbCTEnterpriseSDE = 5
+        ckbCTEnterpriseSDE = 5,
+        // The same values under the names the desktop framework uses.
+        ckbConnectionTypePD = ckbCTPersonalGDB,
+        ckbConnectionTypeFGDB = ckbCTFileGDB,
+        ckbConnectionTypeSDE = ckbCTEnterpriseSDE,
+        ckbConnectionTypeMDF = ckbCTPersonalSDE,
+        ckbConnectionTypeMD = ckbCTWorkgroupSDE,
+        ckbAccessConnection = ckbCTPersonalGDB,
+        ckbFileConnection = ckbCTFileGDB,
+        ckbConnectionFile = ckbCTFileGDB,
+        ckbConnectionInstance = ckbCTEnterpriseSDE,
+        ckbSQLExpressMSDEConnection = ckbCTPersonalSDE,
+        ckbSQLExpressINFConnection = ckbCTWorkgroupSDE,
+        ckbSQLExpressOracleConnection = ckbCTEnterpriseSDE,
+        ckbConnectionDataSource = 6,
+        ckbConnectionLibrary = 7,
+        ckbConnectionMisc = 8
     }
 
     [Guid("013A551C-E8C8-4ED5-8F91-12475DFAB88F")]
@@ -43,7 +61,19 @@ namespace ESRI.Production.Engine
         ckbDTTable = 10,
         ckbDTRelationshipClass = 11,
         ckbDTRelationshipClassNoTable = 12,
-        ckbDTRasterDataset = 17
+        ckbDTRasterDataset = 17,
+        // The same values under the names the desktop framework uses.
+        ckbDatasetType_FeatureDataset = ckbDTFeatureDataset,
+        ckbDatasetType_FeatureClass = ckbDTFeatureClass,
+        ckbDatasetType_Topology = ckbDTTopology,
+        ckbDatasetType_Table = ckbDTTable,
+        ckbDatasetType_RelClass = ckbDTRelationshipClass,
+        ckbDatasetType_Raster = ckbDTRasterDataset,
+        // The same values under the names the desktop framework uses.
+        ckbDTAnnotationClass = 18,
+        ckbDatasetTypeDVOF = 19,
+        ckbDatasetTypeOperationType = 20,
+        ckbDatasetTypeSymbol = 21
     }
 
     [Guid("E38492F1-3BB5-40F0-9D67-E6F5A04AD2A9")]
@@ -55,7 +85,10 @@ namespace ESRI.Production.Engine
         /// </summary>
         ckbFTOther = -1,
         ckbFTSimple = 0,
-        ckbFTAnnotation = 1
+        ckbFTAnnotation = 1,
+        // The same values under the names the desktop framework uses.
+        ckbFeatureType_Simple = ckbFTSimple,
+        ckbFeatureType_Annotation = ckbFTAnnotation
     }
 
     [Guid("FEEEC471-F125-4F1D-8842-D6D832126414")]
@@ -63,7 +96,30 @@ namespace ESRI.Production.Engine
     {
         ckbFSOther = 0,
         ckbFSIn = 1,
-        ckbFSOut = 2
+        ckbFSOut = 2,
+        // The checked-in (versioned) and checked-out (non-versioned) states under the names the custom steps use.
+        ckbFileStatusVersioned = ckbFSIn,
+        ckbFileStatusNonVersioned = ckbFSOut,
+        // The same values under the names the desktop framework uses.
+        ckbFileStatusIn = ckbFSIn,
+        ckbFileStatusCKedIn = ckbFSIn,
+        ckbFileStatusOut = ckbFSOut,
+        ckbFileStatusCKedOut = ckbFSOut,
+        ckbFileStatusCheckedOut = ckbFSOut,
+        ckbfsOut = ckbFSOut,
+        ckbFileStatusOther = ckbFSOther,
+        FileStatus_Other = ckbFSOther,
+        ckbFileStatusNormal = 3,
+        ckbfsLocal = 4,
+        FileStatus_InLocalRepository = 5,
+        FileStatus_OpenInLocalRepository = 6,
+        ckbFileStatusAssociate = 7,
+        ckbStatusLinked = 8,
+        // The same values under the names the desktop framework uses.
+        ckbFileStCheckedIn = ckbFSIn,
+        ckbFileStCheckedOut = ckbFSOut,
+        ckbFileCheckedOut = ckbFSOut,
+        mxdCheckedOutForUpdate = 9
     }
 
     [Guid("8B836114-8170-4510-B635-D4745AD6CB82")]
@@ -89,7 +145,11 @@ namespace ESRI.Production.Engine
         ckbShapeTypeOther = -1,
         ckbShapeTypePoint = 0,
         ckbShapeTypePolyline = 1,
-        ckbShapeTypePolygon = 2
+        ckbShapeTypePolygon = 2,
+        // The same values under the names the desktop framework uses.
+        ckbShapeType_Point = ckbShapeTypePoint,
+        ckbShapeType_Polyline = ckbShapeTypePolyline,
+        ckbShapeType_Polygon = ckbShapeTypePolygon
     }
 
     [Guid("791A8984-CB68-4DBE-9884-4349BE65EAE5")]
@@ -104,7 +164,11 @@ namespace ESRI.Production.Engine
         pcatECSibling = 2,
         pcatECDescendant = 3,
         pcatECRelated = 4,
-        pcatECUnrelated = 5
+        pcatECUnrelated = 5,
+        // The same values under the names the desktop framework uses.
+        pcatEntryAncestor = pcatECAncestor,
+        pcatSameEntry = pcatECSame,
+        pcatEntryDescendant = pcatECDescendant
     }
 
     [Guid("189CACD2-DC0C-4853-AD78-22D8A8F5DD00")]
@@ -124,7 +188,61 @@ namespace ESRI.Production.Engine
         pcatELProducts = 7,
         pcatELDataModels = 8,
         pcatELDataModel = 9,
-        pcatELDataModelVersion = 10
+        pcatELDataModelVersion = 10,
+        // The same values under the names the desktop framework uses.
+        pcatEntrySolution = pcatELSolution,
+        pcatEntryClass = pcatELClass,
+        pcatEntrySeries = pcatELSeries,
+        pcatEntryProduct = pcatELProduct,
+        pcatEntryInstance = pcatELInstance,
+        pcatEntryAOI = pcatELAOI,
+        pcatEntryLevelSolution = pcatELSolution,
+        pcatEntryLevelClass = pcatELClass,
+        pcatEntryLevelSeries = pcatELSeries,
+        pcatEntryLevelProduct = pcatELProduct,
+        pcatEntryLevelInstance = pcatELInstance,
+        pcatEntryLevelAOI = pcatELAOI,
+        pcatEntryLevelOther = pcatELOther,
+        pcatEntryLevelUnknown = 11,
+        pcatEntryLevelCommodity = 12,
+        pcatEntryLevelDataLevel = 13,
+        pcatEntryLevelPCAT = 14,
+        pcatEntryLevelPLTS = 15,
+        // The same values under the names the desktop framework uses.
+        PCATENTRY_AOI = pcatELAOI,
+        PCATENTRY_CLASS = pcatELClass,
+        PCATENTRY_INSTANCE = pcatELInstance,
+        PCATENTRY_PRODUCT = pcatELProduct,
+        PCATENTRY_SERIES = pcatELSeries,
+        PCATENTRY_SOLUTION = pcatELSolution,
+        epclAOI = pcatELAOI,
+        epclInstance = pcatELInstance,
+        epclProduct = pcatELProduct,
+        epclSeries = pcatELSeries,
+        pcatAOILevel = pcatELAOI,
+        pcatClassLevel = pcatELClass,
+        pcatInstanceLevel = pcatELInstance,
+        pcatProductLevel = pcatELProduct,
+        pcatSeriesLevel = pcatELSeries,
+        pcatLevelSeries = pcatELSeries,
+        pcatInstance = pcatELInstance,
+        pcatSolution = pcatELSolution,
+        pcatEntryLevelAOIType = pcatELAOI,
+        pcatEntryLevelInstanceType = pcatELInstance,
+        pcatEntryLevelProductType = pcatELProduct,
+        pcatEntryLevelSeriesType = pcatELSeries,
+        ple_AOI = pcatELAOI,
+        ple_Class = pcatELClass,
+        ple_Instance = pcatELInstance,
+        ple_Product = pcatELProduct,
+        ple_Series = pcatELSeries,
+        ple_Solution = pcatELSolution,
+        ple_Model = pcatELDataModel,
+        ple_ModelVersion = pcatELDataModelVersion,
+        pcatEntryLevelGeneric = pcatELOther,
+        pcatEntryLevelUndefined = 16,
+        pcatEntryLevel6 = pcatELAOI,
+        pcatFeature = 17
     }
 
     [Guid("BF97A560-5B65-432D-8866-652233C823EF")]
@@ -135,7 +253,19 @@ namespace ESRI.Production.Engine
         /// </summary>
         pcatPLCreate = 0,
         pcatPLEdit = 1,
-        pcatPLRead = 2
+        pcatPLRead = 2,
+        // The same values under the names the desktop framework uses.
+        pcatPermission_Create = pcatPLCreate,
+        pcatPermission_Edit = pcatPLEdit,
+        pcatPermission_Read = pcatPLRead,
+        pcatPermissionLevelNone = 3,
+        pcatPermissionLevelReadWrite = 4,
+        pcatPermissionLevelWrite = 5,
+        pcatPermissionLimitedWrite = 6,
+        pcatPermissionFullControl = 7,
+        // The same values under the names the desktop framework uses.
+        pcatPermissionLevelCurator = pcatPermissionFullControl,
+        pcatPermissionLevelUser = pcatPermissionLevelReadWrite
     }
 
     [Guid("BBB6A9A0-25A5-4132-A787-6519FCFB6F44")]
@@ -155,7 +285,44 @@ namespace ESRI.Production.Engine
         productionDWTNewerProductLibrary = 6,
         productionDWTNotProductLibrary = 7,
         productionDWTProductionDatabaseMissingComponents = 8,
-        productionDWTProductLibraryMissingComponents = 9
+        productionDWTProductLibraryMissingComponents = 9,
+        // The same states under the names the engine's owner and extension dialogs use.
+        UpToDateProductionDB = productionDWTProductionDatabase,
+        OutOfDateProductionDB = productionDWTOutOfDateProductionDatabase,
+        UnsupportedProductionDB = productionDWTNewerProductionDatabase,
+        NotProductionDB = productionDWTNotProductionDatabase,
+        UpToDateWithMissingExtensions = productionDWTProductionDatabaseMissingComponents,
+        productionLibrary = productionDWTProductLibrary,
+        productionDataNStar2 = productionDWTProductLibrary,
+        productionDataNStar1 = productionDWTOutOfDateProductLibrary,
+        productionDataNoCopyPermission = productionDWTNewerProductLibrary,
+        productionDataNStar0 = productionDWTNotProductLibrary,
+        productionDataMissingGDBExtensions = productionDWTProductLibraryMissingComponents,
+        // The kinds and states a workspace's environment information reports (IProductEnvironmentInfo.WorkspaceType,
+        // IProductionDataWorkspace.WorkspaceType), under the names the desktop framework uses.
+        productionDataWorkspaceTypeNoProductLibrary = 10,
+        productionDataWorkspaceTypeNoProductionDatabase = 11,
+        productionDataWorkspaceTypeOutOfDate = 12,
+        productionDataWorkspaceTypeUnsupported = 13,
+        productionDataWorkspaceTypeMissingExtensions = 14,
+        productionDataWorkspaceTypeMissingExtension = 15,
+        productionDataWorkspaceTypeFile = 16,
+        productionDataWorkspaceTypeSDE = 17,
+        productionDataWorkspaceTypeDCGDB = 18,
+        productionWorkspaceTypeSdeConnectionFile = 19,
+        productionWorkspaceTypeSdeCustom = 20,
+        pLibrary = 21,
+        pdwtNone = 22,
+        pdwtValid = 23,
+        pdwtOutOfDate = 24,
+        pdwtUnsupported = 25,
+        pdwtMissingExtensions = 26,
+        productionDataForeign = 27,
+        productionDataOffline = 28,
+        productionDataProject = 29,
+        productionDataProduction = 30,
+        productionDataProductionFamily = 31,
+        productionLegacyDataWorkspace = 32
     }
 
     public enum productionObjectType
@@ -194,7 +361,11 @@ namespace ESRI.Production.Engine
         productionUPViewer = 1,
         productionUPEditor = 2,
         productionUPCreator = 3,
-        productionUPAdmin = 4
+        productionUPAdmin = 4,
+        // The same values under the names the desktop framework uses.
+        productionUserPrivilegeNormal = productionUPEditor,
+        productionUserPrivilegeDataReviewer = 5,
+        productionUserPrivilegeFullControl = productionUPAdmin
     }
 
     [Guid("DCE5A4C4-689A-4A4E-9B0E-C7BAAD00023A")]

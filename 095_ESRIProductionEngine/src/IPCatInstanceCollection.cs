@@ -37,5 +37,7 @@ namespace ESRI.Production.Engine
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.Interface)]
       IPCatInstance Item([In] int lIndex);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatInstance get_Item(int lIndex);
    }
 }

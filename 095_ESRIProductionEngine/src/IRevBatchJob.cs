@@ -38,5 +38,10 @@ namespace ESRI.Production.Engine
         void Serialize([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Deserialize([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
+        int Count { get; }
+        IRevBatchJobInfo Info { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IResourceRegistry RegisteredResource { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IRevCheck get_RevCheck([In] int Index);
     }
 }

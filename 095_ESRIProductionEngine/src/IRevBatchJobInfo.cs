@@ -34,5 +34,6 @@ namespace ESRI.Production.Engine
         bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
+        string BatchJobVersion { [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("10AF117A-89DC-4AD4-94FF-5F1C8D985059"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevResourceName
     {
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -95,5 +95,8 @@ namespace ESRI.Production.Engine
         void OnUndoEditOperation();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnRedoEditOperation();
+        bool BeingEdited { get; }
+        bool InEditOperation { get; }
+        void StartEditing([In] bool withUndoRedo);
     }
 }

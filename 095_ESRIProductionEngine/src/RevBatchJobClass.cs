@@ -82,5 +82,10 @@ namespace ESRI.Production.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Deserialize([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
         #endregion
+        extern int ESRI.Production.Engine.IRevBatchJob.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.Production.Engine.IRevBatchJobInfo ESRI.Production.Engine.IRevBatchJob.Info { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.Production.Engine.IResourceRegistry ESRI.Production.Engine.IRevBatchJob.RegisteredResource { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern ESRI.Production.Engine.IRevCheck ESRI.Production.Engine.IRevBatchJob.get_RevCheck(int Index);
     }
 }

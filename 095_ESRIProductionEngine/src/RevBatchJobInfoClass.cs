@@ -82,5 +82,6 @@ namespace ESRI.Production.Engine
 		public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
 
 		#endregion
+        extern string ESRI.Production.Engine.IRevBatchJobInfo.BatchJobVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -145,5 +145,9 @@ namespace ESRI.Production.Engine
         public virtual extern event _IRevTableEvents2_OnBeforeStopEditOperationEventHandler OnBeforeStopEditOperation;
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void IRevTable.OnAbortEditOperation();
+        extern bool ESRI.Production.Engine.IRevTable.BeingEdited { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool ESRI.Production.Engine.IRevTable.InEditOperation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.Production.Engine.IRevTable.StartEditing(bool withUndoRedo);
     }
 }

@@ -64,5 +64,8 @@ namespace ESRI.Production.Engine
         public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+        extern object ESRI.Production.Engine.IRevResource.Resource { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        extern ESRI.Production.Engine.reviewerResourceType ESRI.Production.Engine.IRevResource.ResourceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string ESRI.Production.Engine.IRevResourceName.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -246,6 +246,16 @@ namespace ESRI.ArcGIS.Display {
     [Guid("BEB8709B-C0B4-11D0-8379-080009B996CC")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AlgorithmicColorRampClass : AlgorithmicColorRamp, IAlgorithmicColorRamp, IClone, IPersist, IPersistStream, IXMLSerialize {
+        public virtual extern ESRI.ArcGIS.Display.IEnumColors Colors { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern int Size { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.IColor ToColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.IColor FromColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.esriColorRampAlgorithm Algorithm { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 
         /// <summary>
         /// ok is set by the native side to report whether the ramp could be built; check it before

@@ -14,6 +14,11 @@ namespace ESRI.ArcGIS.Display
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DisplayTransformationClass : DisplayTransformation, ESRI.ArcGIS.Geometry.ITransformationGEN, ITransformEvents_Event, IDisplayTransformation, IDisplayTransformationAdmin, IDisplayTransformationScales, IRasterOutputSettings, IOutputRasterSettings, ESRI.ArcGIS.Geometry.ITransformation, IConnectionPointContainer, IDelayEvents
     {
+        public virtual extern double Rotation { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Geometry.IEnvelope FittedBounds { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+
         #region ITransformationGEN implementations
         // implementation for transforming multiple measures
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -201,5 +206,6 @@ namespace ESRI.ArcGIS.Display
         #endregion
         public virtual extern ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         public virtual extern ESRI.ArcGIS.esriSystem.esriUnits Units { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern ESRI.ArcGIS.Geometry.IEnvelope VisibleBounds { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -110,6 +110,10 @@ namespace ESRI.ArcGIS.Display
 	[ClassInterface(ClassInterfaceType.None)]
 	public class MultiLayerFillSymbolClass : MultiLayerFillSymbol, IMultiLayerFillSymbol, IMapLevel, ISymbol, ILayerVisible, ILayerColorLock, IPropertySupport, IPersistStream, IPersist, IClone, ILayerTags
 	{
+        public virtual extern ESRI.ArcGIS.Display.ILineSymbol Outline { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.IColor Color { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		#region Methods
 
 		#region IMultiLayerFillSymbol Methods
@@ -297,6 +301,10 @@ namespace ESRI.ArcGIS.Display
 	[ClassInterface(ClassInterfaceType.None)]
 	public class MultiLayerLineSymbolClass : MultiLayerLineSymbol, IMultiLayerLineSymbol, IMapLevel, ISymbol, ILayerVisible, ILayerColorLock, IPropertySupport, IPersistStream, IPersist, IClone, ILayerTags
 	{
+        public virtual extern double Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.IColor Color { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		#region Methods
 
 		#region IMultiLayerLineSymbol Methods

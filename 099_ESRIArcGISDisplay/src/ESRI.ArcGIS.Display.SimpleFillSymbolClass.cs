@@ -16,6 +16,12 @@ namespace ESRI.ArcGIS.Display
 	[ComImport()]
 	public class SimpleFillSymbolClass : SimpleFillSymbol, ESRI.ArcGIS.Display.ISimpleFillSymbol, ESRI.ArcGIS.Display.IMapLevel, ESRI.ArcGIS.Display.ISymbol, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.Display.IDisplayName, ESRI.ArcGIS.esriSystem.IXMLSerialize
 	{
+        public virtual extern ESRI.ArcGIS.Display.ILineSymbol Outline { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.IColor Color { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ESRI.ArcGIS.Display.esriSimpleFillStyle Style { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// The device context is passed as an int handle; SetupDC and ResetDC bracket Draw and
 		/// QueryBoundary calls on that context.

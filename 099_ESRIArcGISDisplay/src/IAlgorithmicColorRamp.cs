@@ -12,5 +12,8 @@ namespace ESRI.ArcGIS.Display
         /// it.
         /// </summary>
         void CreateRamp(out bool ok);
+            esriColorRampAlgorithm Algorithm { get; [param: In] set; }
+            IColor FromColor { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            IColor ToColor { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

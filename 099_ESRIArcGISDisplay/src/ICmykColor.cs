@@ -17,5 +17,9 @@ namespace ESRI.ArcGIS.Display
 		/// </summary>
 		void SetCIELAB([In] double l, [In] double a, [In] double b);
 		void GetCIELAB(out double l, out double a, out double b);
+		int Cyan { get; [param: In] set; }
+		int Magenta { get; [param: In] set; }
+		int Yellow { get; [param: In] set; }
+		int Black { get; [param: In] set; }
 	}
 }

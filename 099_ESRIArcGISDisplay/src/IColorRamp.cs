@@ -16,5 +16,7 @@ namespace ESRI.ArcGIS.Display
 		/// Success comes back through ok; check it before using the ramp.
 		/// </summary>
 		void CreateRamp(out bool ok);
-	}
+	        int Size { get; [param: In] set; }
+            IEnumColors Colors { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
 }

@@ -154,5 +154,8 @@ namespace ESRI.ArcGIS.Display
                     [System.Runtime.InteropServices.In] double pointDistance);
         ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference { get; set; }
         ESRI.ArcGIS.esriSystem.esriUnits Units { get; set; }
+            ESRI.ArcGIS.Geometry.IEnvelope FittedBounds { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            double Rotation { get; [param: In] set; }
+        ESRI.ArcGIS.Geometry.IEnvelope VisibleBounds { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -28,6 +28,9 @@ namespace ESRI.ArcGIS.Display
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void GetCIELAB(out System.Double l, out System.Double a, out System.Double b);
 		#endregion
-	}
+	        int Red { get; [param: In] set; }
+            int Green { get; [param: In] set; }
+            int Blue { get; [param: In] set; }
+    }
 	#endregion
 }

@@ -10,5 +10,6 @@ namespace ESRI.ArcGIS.Display
     [ComImport, Guid("747473BE-BBCA-4AEB-9071-79FB3C08F8C2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ISimpleFillSymbol : IFillSymbol
     {
+            esriSimpleFillStyle Style { get; [param: In] set; }
     }
 }

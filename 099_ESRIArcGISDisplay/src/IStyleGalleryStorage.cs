@@ -10,5 +10,6 @@ namespace ESRI.ArcGIS.Display
     [ComImport, Guid("E2BF37E5-A02D-43D4-B6EA-1C0D43BB8F4C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IStyleGalleryStorage
     {
+            void AddFile([In, MarshalAs(UnmanagedType.BStr)] string Path);
     }
 }

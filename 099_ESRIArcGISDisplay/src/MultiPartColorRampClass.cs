@@ -14,6 +14,10 @@ namespace ESRI.ArcGIS.Display
     [ClassInterface(ClassInterfaceType.None), Guid("BEB87099-C0B4-11D0-8379-080009B996CC")]
     public class MultiPartColorRampClass : MultiPartColorRamp, IMultiPartColorRamp, IClone, IPersist, IPersistStream, IXMLSerialize
     {
+        public virtual extern ESRI.ArcGIS.Display.IEnumColors Colors { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern int Size { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// Ramps are joined in the order they are added, and their positions are the indexes used
         /// by get_Ramp, set_Ramp and RemoveRamp.

@@ -95,5 +95,7 @@ namespace ESRI.ArcObjects.Core
         extern bool global::ESRI.ArcGIS.Catalog.IGxPasteTarget.CanPaste([In] [MarshalAs(UnmanagedType.Interface)] global::ESRI.ArcGIS.esriSystem.IEnumName names, [In, Out] ref bool moveOperation);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void global::ESRI.ArcGIS.Geodatabase.IMetadata.Synchronize([In] global::ESRI.ArcGIS.Geodatabase.esriMetadataSyncAction action, [In] int interval);
+
+        extern string ESRI.ArcGIS.Catalog.IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

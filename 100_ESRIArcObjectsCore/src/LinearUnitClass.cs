@@ -188,5 +188,8 @@ namespace ESRI.ArcObjects.Core
 		public virtual extern void InterfaceSupportsErrorInfo(
 			[In] 
 			ref System.Guid riid);
+
+        extern double ESRI.ArcGIS.Geometry.ILinearUnit.MetersPerUnit { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string ESRI.ArcGIS.Geometry.ILinearUnit.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -182,6 +182,7 @@ namespace ESRI.ArcObjects.Core {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IGeometry ConvexHull();
+        public virtual extern IGeometry Boundary { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// resultDimension selects which dimension of the overlap is returned, so the same inputs
         /// can yield different shape types.

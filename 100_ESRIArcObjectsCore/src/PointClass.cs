@@ -528,6 +528,7 @@ namespace ESRI.ArcObjects.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern IGeometry ConvexHull();
+        public virtual extern IGeometry Boundary { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         /// <summary>
         /// resultDimension tells the native side which dimension of output to produce. The same

@@ -44,6 +44,8 @@ namespace ESRI.ArcObjects.Core
 	[System.Runtime.InteropServices.ClassInterface((System.Int16)0)]
 	public class CadLayerClass : ESRI.ArcObjects.Core.CadLayer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcObjects.Core.ICadLayer, ESRI.ArcGIS.DataSourcesFile.ICadDrawingLayers, ESRI.ArcGIS.DataSourcesFile.ICadTransformations, ESRI.ArcObjects.Core.ICad3DRenderMode, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.IDataLayer, ESRI.ArcGIS.Carto.IDataLayer2, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Carto.IIdentify, ESRI.ArcGIS.Carto.ILayerInfo, ESRI.ArcGIS.Carto.ILayerEffects, ESRI.ArcGIS.Carto.ILayerPosition, ESRI.ArcGIS.Carto.ILayerExtensions, ESRI.ArcGIS.Carto.IPublishLayer
 	{
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		
 		/// <summary>
 		/// drawPhase, Display and trackCancel are all input-only. Display and trackCancel are

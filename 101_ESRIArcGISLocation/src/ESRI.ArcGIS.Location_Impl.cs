@@ -241,6 +241,8 @@ namespace ESRI.ArcGIS.Location
     [SuppressMessage("Microsoft.Maintainability", "CA1502", Justification = "Generated code")]
     public class RouteMeasureLocatorNameClass : ESRI.ArcGIS.Location.RouteMeasureLocatorName, ESRI.ArcGIS.esriSystem.IName, ILocatorName, IRouteLocatorName, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// A name object describes a locator without opening it. Set its properties first, then
         /// call Open to get the locator itself.

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace ESRI.ArcGIS.ArcMapUI
@@ -56,6 +57,10 @@ namespace ESRI.ArcGIS.ArcMapUI
 		/// </summary>
 		public extern virtual int OffsetPosition([In]int offsetValue);
 
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.MinRange { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.MaxRange { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.Position { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.StepValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 
 	/// <summary>
@@ -121,6 +126,10 @@ namespace ESRI.ArcGIS.ArcMapUI
 
 		public extern virtual int OffsetPosition([In]int offsetValue);
 
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.MinRange { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.MaxRange { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.Position { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int ESRI.ArcGIS.esriSystem.IStepProgressor.StepValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 
 	[ComImport()]

@@ -33,5 +33,10 @@ namespace ESRI.ArcGIS.ArcMapUI
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.Interface)]
 		IContentsView get_ContentsView([In] int Index);
-	}
+	        ESRI.ArcGIS.Carto.IMap FocusMap { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            ESRI.ArcGIS.Carto.IMaps Maps { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            ESRI.ArcGIS.Carto.IPageLayout PageLayout { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            IContentsView CurrentContentsView { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        ESRI.ArcGIS.SystemUI.IOperationStack OperationStack { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    }
 }

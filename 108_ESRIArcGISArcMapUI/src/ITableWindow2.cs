@@ -151,5 +151,6 @@ namespace ESRI.ArcGIS.ArcMapUI
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ITableWindow FindViaStandaloneTable([In] [MarshalAs(UnmanagedType.Interface)] IStandaloneTable pStandaloneTable);
+            ESRI.ArcGIS.Carto.ILayer Layer { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -258,6 +258,14 @@ namespace ESRI.ArcGIS.ArcMapUI
 		}
 		
 		/// <summary>Declaration for property Layer.</summary>
+		extern ESRI.ArcGIS.Carto.ILayer ITableWindow2.Layer {[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In, MarshalAs(UnmanagedType.Interface)]
+			set;
+		}
+		
+		/// <summary>Declaration for property Layer.</summary>
 		extern ESRI.ArcGIS.Carto.ILayer ITableWindow3.Layer {[MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.Interface)]
 			get;[MethodImpl(MethodImplOptions.InternalCall)]

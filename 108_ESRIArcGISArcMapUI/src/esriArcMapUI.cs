@@ -71,8 +71,11 @@ namespace ESRI.ArcGIS.ArcMapUI
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[System.Runtime.InteropServices.Guid("C22579D6-BC17-11D0-8667-0000F8751720")]
-	public class ElementNewOperationClass : ESRI.ArcGIS.ArcMapUI.ElementNewOperation, ESRI.ArcGIS.Carto.IElementOperation, ESRI.ArcGIS.SystemUI.IOperation
+	public class ElementNewOperationClass : ESRI.ArcGIS.ArcMapUI.ElementNewOperation, ESRI.ArcGIS.Carto.IElementOperation, ESRI.ArcGIS.SystemUI.IOperation, ESRI.ArcGIS.ArcMapUI.IElementNewOperation
 	{
+		extern string ESRI.ArcGIS.ArcMapUI.IElementNewOperation.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+		extern ESRI.ArcGIS.Carto.IEnumElement ESRI.ArcGIS.ArcMapUI.IElementNewOperation.Elements { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
 		public virtual extern string get_MenuString();

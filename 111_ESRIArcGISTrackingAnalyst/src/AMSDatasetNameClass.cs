@@ -13,6 +13,8 @@ namespace ESRI.ArcGIS.TrackingAnalyst {
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class AMSDatasetNameClass : AMSDatasetName, ESRI.ArcGIS.GeoDatabaseExtensions.IAMSDatasetName, ESRI.ArcGIS.esriSystem.IName, ESRI.ArcGIS.Geodatabase.IDatasetName, ESRI.ArcGIS.Geodatabase.ITableName, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IDocumentVersionSupportGEN, ESRI.ArcGIS.Geodatabase.IFeatureClassName {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 
         /// <summary>
         /// Each get_/set_ pair marked SpecialName is the accessor of a property on an implemented

@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 	[ComImport]
 	public class AMSWorkspaceClass : AMSWorkspace, IWorkspaceProperties, ITxDiagnostics, IWorkspace, IAMSWorkspace, IFeatureWorkspace, IDataset, ESRI.ArcGIS.GeoDatabaseExtensions.ITemporalWorkspaceStatistics, ESRI.ArcGIS.GeoDatabaseExtensions.ITemporalWorkspaceStatistics2, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// Grouped workspace property lookup. PropertyType is an int whose meaning depends on
 		/// propertyGroup, so the pair must come from the same group.

@@ -234,5 +234,6 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Update([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.Geodatabase.IQueryFilter QueryFilter, [In] bool Recycling, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Geodatabase.ICursor Cursor);
+        extern ESRI.ArcGIS.Geodatabase.ITable ESRI.ArcGIS.Geodatabase.ISelectionSet.Target { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -315,5 +315,7 @@ namespace ESRI.Production.Engine
 			[In, MarshalAs(UnmanagedType.Interface)] IPCatInstance pPCatInstance,
 			[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
 
+        extern ESRI.Production.Engine.ICKBFile ESRI.Production.Engine.IPCatProduct.MXD { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.Production.Engine.IPCatInstanceCollection ESRI.Production.Engine.IPCatProduct.RelatedInstances { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -51,6 +51,8 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		extern int IPCatInstanceCollection.Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 		#endregion
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern IPCatInstance get_Item(int lIndex);
 	}
 
 	/// <summary>

@@ -393,6 +393,7 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void GetSizeMax(out _ULARGE_INTEGER pcbSize);
+        extern object ESRI.ArcGIS.Carto.IElementProperties.CustomProperty { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] set; }
 	}
 }
 

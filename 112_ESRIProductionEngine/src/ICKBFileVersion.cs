@@ -24,5 +24,12 @@ namespace ESRI.Production.Engine
         cdbVOCompare CompareToVersionData([In] tagCDBVersionData tCDBVersionData);
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetVersionString();
+            ESRI.Production.Engine.ICKBFile File { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        int FileSize { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        bool Published { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        string GetFileName();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        bool GetLocalCopy(string bstrPath, ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel);
     }
 }

@@ -12,5 +12,9 @@ namespace ESRI.Production.Engine
     public interface ICKBFileVersionCollection
     {
         int Count { get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void Add(ICKBFileVersion pCKBFileVersion);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        ICKBFileVersion Item(int lIndex);
     }
 }

@@ -93,5 +93,6 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         ICKBModelVersion CreateModelVersion([In] tagCDBVersionData oCDBVersionData, [In, MarshalAs(UnmanagedType.BStr)] string sVersionDate, [In, MarshalAs(UnmanagedType.BStr)] string sComment, [In] ckbSchemaType eCKBSchemaType, [In, MarshalAs(UnmanagedType.Interface)] ICKBFile pCKBFile);
         void DeleteModelVersion([In, MarshalAs(UnmanagedType.Interface)] ICKBModelVersion pCKBModelVersion);
+        ICKBFileCollection RelatedFiles { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

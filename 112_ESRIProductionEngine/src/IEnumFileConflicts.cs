@@ -11,5 +11,11 @@ namespace ESRI.Production.Engine
     public interface IEnumFileConflicts
     {
 
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IFileConflictInfo Next();
+        void Reset();
+        int ConflictCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IFileConflictInfo Item(string bstrFilename);
     }
 }

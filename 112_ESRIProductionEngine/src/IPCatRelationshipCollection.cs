@@ -12,5 +12,7 @@ namespace ESRI.Production.Engine
     public interface IPCatRelationshipCollection
     {
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatRelationship Item(int lIndex);
     }
 }

@@ -65,5 +65,11 @@ namespace ESRI.Production.Engine
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatRelationship GetPCatRelationshipByModelAndClassVersion(ICKBModelVersion pCKBModelVersion, IPCatClassVersion pPCatClassVersion);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatRelationshipCollection GetPCatRelationshipsByClassVersion(IPCatClassVersion pPCatClassVersion);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatRelationshipCollection GetPCatRelationshipsByModelVersion(ICKBModelVersion pCKBModelVersion);
     }
 }

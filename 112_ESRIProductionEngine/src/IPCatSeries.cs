@@ -9,7 +9,7 @@ using ESRI.ArcGIS.Geodatabase;
 namespace ESRI.Production.Engine
 {
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("AF449386-6D8C-424B-AF7D-71966FFBD46C"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-    public interface IPCatSeries
+    public interface IPCatSeries : IPCatEntry
     {
         UID ID
         {
@@ -97,5 +97,13 @@ namespace ESRI.Production.Engine
         bool IsVisibleForUser([MarshalAs(UnmanagedType.Interface), In] ICKBUser pCKBUser, [MarshalAs(UnmanagedType.Interface), In] IPCatPermissionManager pPermissionManager);
         [MethodImpl(MethodImplOptions.InternalCall)]
         pcatEntryCompare CompareTo([MarshalAs(UnmanagedType.Interface), In] IPCatEntry ipPCatEntry);
+        IPCatProductCollection RelatedProducts { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ICKBFile TemplateMXD { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatProduct GetProductByName(string sName);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        IPCatProduct CreateProduct(string sName, string sDescription, bool bVisible, string sProductCode, string sBarcode, string sReferenceCode, IPCatEntryType pPCatEntryType, ICKBFile pMXD, ICKBFile pXML);
+        IPCatClass ParentClass { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        IPCatEntryType SeriesType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

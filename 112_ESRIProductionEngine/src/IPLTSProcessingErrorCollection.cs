@@ -11,5 +11,9 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("E895BEFB-0241-4619-9E44-D93F12FE3259"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IPLTSProcessingErrorCollection
     {
+        int ErrorCount { get; }
+        IEnumBSTR Errors { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        int WarningCount { get; }
+        IEnumBSTR Warnings { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

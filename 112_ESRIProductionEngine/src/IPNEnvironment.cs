@@ -36,5 +36,10 @@ namespace ESRI.Production.Engine
 	
 		[return: MarshalAs(UnmanagedType.Interface)]
 		IProductComponent FindComponentByName([In,MarshalAs(UnmanagedType.BStr)]  string sComponentName);
+        IPNExtractionExclusionManager PNExtractionExclusionManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        ESRI.ArcGIS.Geodatabase.IWorkspace PNExtractionQueryWorkspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        IPNClassVersionQueryManager PNClassVersionQueryManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        IPNCustomObjectManager PNCustomObjectManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        IPNExtractionQueryManager PNExtractionQueryManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -60,5 +60,6 @@ namespace ESRI.Production.Engine
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		bool IsEqual([In] [MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
+        IPCatClassVersionDatasetRelationship ClassVersionDataset { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

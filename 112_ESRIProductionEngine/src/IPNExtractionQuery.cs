@@ -81,5 +81,6 @@ namespace ESRI.Production.Engine
 			[param: MarshalAs(UnmanagedType.Interface)]
 			set;
 		}
+        bool Override { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

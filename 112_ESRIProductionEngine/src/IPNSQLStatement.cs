@@ -15,5 +15,6 @@ namespace ESRI.Production.Engine
         void Deserialize([In, MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Serialize([In, MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data);
+        IPLTSSQLStatement SQLStatement { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -110,6 +110,14 @@ namespace ESRI.Production.Engine
 		/// Explicitly saves any pending editing changes
 		/// </summary>
 		new void Save();
+        IWorkspace Workspace { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        void Save([In, MarshalAs(UnmanagedType.Interface)] ITrackCancel ipTrackCancel, [In, MarshalAs(UnmanagedType.Interface)] IGPMessages ipMessages);
+        IProductionComponentManager ComponentManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        ICDBObject CurrentCDBEntry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        IFrameworkExtension Extension { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        string Owner { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        ICDBToolVersionManager ToolVersionManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        IProductLibraryEventManager ProductLibraryEventManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 
 }

@@ -11,5 +11,9 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("76E2F48C-22C7-416D-9AA9-3978AFD67670"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IProductLibraryEventManager
     {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void AttachGPMessages(ESRI.ArcGIS.Geodatabase.IGPMessages ipGPMessages);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void DetachGPMessages();
     }
 }

@@ -19,5 +19,7 @@ namespace ESRI.Production.Engine
     IProductLibraryObject GetChildByID([In][MarshalAs(UnmanagedType.Interface)] UID ipChildID);
     [return: MarshalAs(UnmanagedType.Interface)]
     IProductLibraryObjectCollection GetAllChildObjects();
+        IProductLibraryObjectInfo ObjectInfo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        string Path { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

@@ -41,5 +41,6 @@ namespace ESRI.Production.Engine
     [return: MarshalAs(UnmanagedType.Interface)]
     IBSTRArray Cleanup([In][MarshalAs(UnmanagedType.Interface)] ITrackCancel ipTrackCancel);
     void Shutdown();
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

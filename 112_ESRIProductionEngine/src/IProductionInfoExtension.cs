@@ -14,5 +14,8 @@ namespace ESRI.Production.Engine
   {
     [return: MarshalAs(UnmanagedType.BStr)]
     string GetInstancePath([In][MarshalAs(UnmanagedType.Interface)] IMap ipMap);
+        ESRI.ArcGIS.esriSystem.UID PCatEntryID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        string PCatEntryPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        IBSTRArray PCatInstancesList { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
   }
 }

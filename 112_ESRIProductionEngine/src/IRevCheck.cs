@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("A12932EE-A69F-423D-9D64-965E513E1899"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevCheck
     {
+        IRevResourceCollection ResourceCollection { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("A6DAEE3E-F9FE-44CB-A4BA-32ABD1AD188B"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevResourceFilterSet
     {
+        void AppendFilter([In, MarshalAs(UnmanagedType.Interface)] IRevResourceFilter ipFilter);
     }
 }

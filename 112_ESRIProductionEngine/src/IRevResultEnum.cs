@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("5C2C02A5-64E9-4CB8-9AE6-DDE94BFF0B66"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevResultEnum
     {
+        int Count { get; }
     }
 }

@@ -11,5 +11,9 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("D5231695-9759-4101-9364-97E28661C1C4"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevSession
     {
+        IRevTable RevTable { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        int SessionID { get; }
+        string SessionName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        IRevTableWriter TableWriter { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

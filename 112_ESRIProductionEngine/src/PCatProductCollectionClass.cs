@@ -51,5 +51,9 @@ namespace ESRI.Production.Engine
 		public virtual extern IPCatProduct Item([In] int lIndex);
 
 		public virtual extern void Add([In, MarshalAs(UnmanagedType.Interface)] IPCatProduct pPCatProduct);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern ESRI.Production.Engine.IPCatProduct ESRI.Production.Engine.IPCatProductCollection.Item(int lIndex);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern IPCatProduct get_Item(int lIndex);
 	}
 }

@@ -305,5 +305,6 @@ namespace ESRI.Production.Engine
 		extern string IPCatEntry.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		extern string IPCatEntry.Alias { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr), In] set; }
 		extern string IPCatEntry.Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr), In] set; }
+        extern ESRI.Production.Engine.IPCatProductCollection ESRI.Production.Engine.IPCatSeries.RelatedProducts { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -35,5 +35,9 @@ namespace ESRI.Production.Engine
 		extern int IPCatSeriesCollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
 		extern IPCatEntry IPCatSeriesCollection.Entry([In] int lIndex);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern ESRI.Production.Engine.IPCatSeries ESRI.Production.Engine.IPCatSeriesCollection.Item(int lIndex);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern IPCatSeries get_Item(int lIndex);
 	}
 }

@@ -42,5 +42,7 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IPCatSolution Item([In] int lIndex);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern IPCatSolution get_Item(int lIndex);
     }
 }

@@ -36,6 +36,10 @@ namespace ESRI.Production.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
+        IPNEditObject EditExtension { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        object Implementer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        object InstancePopulator { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        object Publisher { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>

@@ -246,5 +246,10 @@ namespace ESRI.Production.Engine
             get;
         }
         public virtual extern event IPNEvents_OnPNChangeEventHandler OnPNChange;
+        public virtual extern IPNExtractionExclusionManager PNExtractionExclusionManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern ESRI.ArcGIS.Geodatabase.IWorkspace PNExtractionQueryWorkspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern IPNClassVersionQueryManager PNClassVersionQueryManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern IPNCustomObjectManager PNCustomObjectManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern IPNExtractionQueryManager PNExtractionQueryManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -51,5 +51,6 @@ namespace ESRI.Production.Engine
         extern string IPNExtractionExclusion.LastMod { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool IPNExtractionExclusion.IsEqual([In, MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
+        public virtual extern IPCatClassVersionDatasetRelationship ClassVersionDataset { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

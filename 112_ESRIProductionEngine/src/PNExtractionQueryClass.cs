@@ -136,5 +136,6 @@ namespace ESRI.Production.Engine
             [param: In, MarshalAs(UnmanagedType.Interface)]
             set;
         }
+        public virtual extern bool Override { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

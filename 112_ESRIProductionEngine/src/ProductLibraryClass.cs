@@ -150,6 +150,9 @@ namespace ESRI.Production.Engine
         }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern cdbUpgradeError ICDBUpgrade.Upgrade([MarshalAs(UnmanagedType.Interface), In] IWorkspace pCKBWorkspace, [In, MarshalAs(UnmanagedType.Interface)] ICDBToolVersionManager pCDBToolVersionManager, [In] bool bIsCKB, [MarshalAs(UnmanagedType.Interface), In] ITrackCancel pTrackCancel);
+        extern ESRI.ArcGIS.Geodatabase.IWorkspace ESRI.Production.Engine.IProductLibrary.Workspace { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ESRI.Production.Engine.IProductLibrary.Save(ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel, ESRI.ArcGIS.Geodatabase.IGPMessages ipMessages);
     }
 
 }

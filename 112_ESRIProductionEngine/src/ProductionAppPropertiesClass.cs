@@ -42,5 +42,9 @@ namespace ESRI.Production.Engine
         {
             [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
         }
+        extern IProductLibraryObjectInfo IProductionAppPropertiesAdmin.CurrentItem { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern IProductionDataWorkspace IProductionAppPropertiesAdmin.CurrentDataWorkspace { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.esriSystem.UID IProductionAppPropertiesAdmin.CurrentProductID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string IProductionAppPropertiesAdmin.CurrentProductPath { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

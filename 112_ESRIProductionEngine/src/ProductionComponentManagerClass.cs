@@ -83,5 +83,6 @@ namespace ESRI.Production.Engine
     public virtual extern IBSTRArray Cleanup([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void Shutdown();
+        public virtual extern int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

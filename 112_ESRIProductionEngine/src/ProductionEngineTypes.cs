@@ -275,6 +275,10 @@ namespace ESRI.Production.Engine
         pltsFCCTFeatureDataset = 0,
         pltsFCCTWorkspace = 1,
         pltsFCCTFeatureDatasetAndWorkspace = 2,
+        /// <summary>
+        /// Every feature class of the workspace, as pltsFCCTFeatureDatasetAndWorkspace.
+        /// </summary>
+        pltsAllFC = 2,
     }
 
     [Guid("77526670-BBF9-46AF-A0C5-7575E38DB627")]
@@ -481,6 +485,16 @@ namespace ESRI.Production.Engine
         productionFCTLinkedTargetFile = 6,
         productionFCTLinkedSourceFile = 7,
         productionFCTLinkedBothFiles = 8,
+        // The same values under the names the desktop framework uses.
+        productionFileConflictNoConflict = productionFCTNoConflict,
+        productionFileConflictExisting = productionFCTFileExists,
+        productionFileConflictExistingControl = productionFCTControlFile,
+        productionFileConflictExistingInstance = productionFCTInstanceDatabase,
+        productionFileConflictCheckedOut = productionFCTFileCheckedOut,
+        productionFileConflictContentEqual = productionFCTSameFile,
+        productionFileConflictExistingLink = productionFCTLinkedTargetFile,
+        productionFileConflictSrcLink = productionFCTLinkedSourceFile,
+        productionFileConflictBothLink = productionFCTLinkedBothFiles
     }
 
     [Guid("7D38C572-5692-459D-0A6E-13C96248E3A5")]
@@ -500,6 +514,9 @@ namespace ESRI.Production.Engine
         productionPTNoProgression = 1,
         productionPTContinuousProgression = 2,
         productionPTStepProgression = 3,
+        // The same values under the names the desktop framework uses.
+        productionStepProgressor = productionPTStepProgression,
+        productionProgressorTypeDoubleProgressor = 4
     }
 
     [Guid("DD6CA257-0789-4DF6-BB63-B5417BC57AE8")]

@@ -13,5 +13,9 @@ namespace ESRI.Production.Engine {
         cdbUEAccessError = 1,
         cdbUENone = 0,
         cdbUEUnknown = 0x63,
+        // The same values under the names the desktop framework uses.
+        cdbUpgradeError_CantModify = cdbUEAccessError,
+        cdbUpgradeError_InvalidWorkspace = 2,
+        cdbUpgradeError_UpgradeFailure = 3
     }
 }

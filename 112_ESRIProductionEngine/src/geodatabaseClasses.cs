@@ -67,6 +67,8 @@ namespace ESRI.Production.Engine {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern IPCatClass Item([System.Runtime.InteropServices.In()] int lIndex);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern IPCatClass get_Item(int lIndex);
     }
     
     /// <summary>

@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Catalog {
   /// <summary>
   /// CoClass lets callers write new GxRasterFileSystemFactory(), and the runtime creates
@@ -81,6 +83,8 @@ namespace ESRI.ArcGIS.Catalog {
   [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
   public class GxRemoteDatabaseFolderClass : GxRemoteDatabaseFolder, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxObjectProperties, IGxPasteTarget, IGxCachedObjects, IGxRemoteDatabaseFolder, IGxRemoteContainer, IGxDataElement, IGxDataElementHelper, IGxRootObjectSortPriority {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
     
     /// <summary>
     /// Attach hands the object its parent and catalog. Call it before members that walk the tree,
@@ -196,6 +200,8 @@ namespace ESRI.ArcGIS.Catalog {
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void RetrieveDEBaseProperties([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Out()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
   }
 
   /// <summary>
@@ -206,6 +212,8 @@ namespace ESRI.ArcGIS.Catalog {
   [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
   public class GxReportClass : GxReport, IGxObject, IGxObjectUI, IGxObjectEdit, IGxFile, IGxThumbnail, global::ESRI.ArcGIS.Geodatabase.IMetadata, global::ESRI.ArcGIS.Geodatabase.IMetadataEdit, IGxObjectInternalName, global::ESRI.ArcGIS.Geodatabase.INativeTypeInfo, IGxObjectProperties, IGxDataElement, IGxDataElementHelper {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Attach([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IGxObject Parent, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IGxCatalog pCatalog);
@@ -299,6 +307,8 @@ namespace ESRI.ArcGIS.Catalog {
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void RetrieveDEBaseProperties([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Out()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
   }
 
   /// <summary>
@@ -331,6 +341,8 @@ namespace ESRI.ArcGIS.Catalog {
   [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
   public class GxSDCDatasetClass : GxSDCDataset, IGxDataset, IGxObject, IGxObjectUI, IGxCachedObjects, IGxObjectEdit, IGxObjectContainer, IGxPasteTarget, global::ESRI.ArcGIS.Geodatabase.IMetadata, global::ESRI.ArcGIS.Geodatabase.IMetadataEdit, IGxThumbnail, global::ESRI.ArcGIS.Geodatabase.INativeTypeInfo, IGxObjectInternalName, IGxObjectProperties, IGxDataElement, IGxDataElementHelper {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
     
     /// <summary>
     /// Attach before use and Detach when finished, as for the folder and the report.
@@ -429,5 +441,7 @@ namespace ESRI.ArcGIS.Catalog {
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void RetrieveDEBaseProperties([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Out()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::ESRI.ArcGIS.Geodatabase.IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
   }
 }

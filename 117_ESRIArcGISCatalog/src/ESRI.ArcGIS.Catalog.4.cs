@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Catalog
         [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
         public class SearchResultsRootClass : SearchResultsRoot, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxFile, IGxCachedObjects, IGxObjectProperties, IGxRootObjectStartupProperties
         {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
             /// <summary>
             /// Every extern member here has no managed body. InternalCall with
             /// MethodCodeType.Runtime makes the runtime forward each call to the matching member of
@@ -94,6 +96,8 @@ namespace ESRI.ArcGIS.Catalog
 
             // IGxRootObjectStartupProperties members, as the interface declares them.
             extern bool IGxRootObjectStartupProperties.Enabled { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         }
 
         /// <summary>

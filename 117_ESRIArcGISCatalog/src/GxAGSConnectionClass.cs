@@ -16,6 +16,8 @@ namespace ESRI.ArcGIS.Catalog
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GxAGSConnectionClass : GxAGSConnection, IGxObject, IGxObjectContainer, IGxAGSConnection, INativeTypeInfo, IGxObjectEdit, IGxObjectProperties, IGxObjectUI, IGxObjectWizard, IGxPasteTarget, IGxRemoteConnection
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		#region IGxObject Members
 		/// <summary>
 		/// Attaches the GxAGSConnection to its parent and to the Catalog.
@@ -239,5 +241,6 @@ namespace ESRI.ArcGIS.Catalog
 		extern void IGxRemoteConnection.Disconnect();
 		#endregion
 
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

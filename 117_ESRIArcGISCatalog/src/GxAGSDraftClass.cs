@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Catalog
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GxAGSDraftClass : GxAGSDraft, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSDraft, IGxItemInfo
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		#region IGxObject Members
 
 		/// <summary>
@@ -115,5 +117,6 @@ namespace ESRI.ArcGIS.Catalog
 		public virtual extern void SetProperty([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.Struct)] object value);
 		#endregion
 
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -16,6 +16,8 @@ namespace ESRI.ArcGIS.Catalog
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GxAGSDraftFolderClass : GxAGSDraftFolder, IGxObject, IGxObjectContainer, IGxAGSDraftFolder, INativeTypeInfo, IGxObjectEdit, IGxObjectProperties, IGxObjectUI, IGxPasteTarget
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		#region IGxObject Members
 
 		/// <summary>
@@ -176,5 +178,6 @@ namespace ESRI.ArcGIS.Catalog
 		public virtual extern bool Paste([In][MarshalAs(UnmanagedType.Interface)] IEnumName names, [In][Out] ref bool moveOperation);
 		#endregion
 
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Catalog
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GxAGSFeatureServerClass : GxAGSFeatureServer, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSObject, IGxAGSObject2, IGxAGSObject3, IGxItemInfo, IGxAGSFeatureServer, IGxLayerSource
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		#region IGxObject Members
 
 		/// <summary>
@@ -239,5 +241,6 @@ namespace ESRI.ArcGIS.Catalog
 
 		#endregion
 
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

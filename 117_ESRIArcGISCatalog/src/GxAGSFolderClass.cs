@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Catalog
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GxAGSFolderClass : GxAGSFolder, IGxObject, IGxObjectContainer, IGxAGSFolder, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, IGxObjectEdit, IGxObjectProperties, IGxObjectUI, IGxObjectWizard, IGxPasteTarget, IGxRemoteConnection
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// The extern members must stay in the same order and keep the same signatures as the
 		/// native interfaces. The runtime dispatches them by vtable slot, so a changed signature
@@ -110,5 +112,7 @@ namespace ESRI.ArcGIS.Catalog
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Disconnect();
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.Catalog
     [ComImport]
     public class GxAGSGeoprocessingClass : GxAGSGeoprocessing, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSObject, IGxAGSObject2, IGxAGSObject3, IGxItemInfo, IGxAGSGeoprocessing, IGxThumbnail, IMetadata, IMetadataEdit
     {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
         /// Attach must be called before the entry is used in the tree; Detach releases the parent
         /// and catalog links.
@@ -88,5 +90,7 @@ namespace ESRI.ArcGIS.Catalog
         /// it.
         /// </summary>
         extern string IGxAGSObject3.ServerObjectType { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -18,6 +18,8 @@ namespace ESRI.ArcGIS.Catalog
     [ClassInterface(ClassInterfaceType.None)]
     public class GxAGSGlobeClass : GxAGSGlobe, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSObject, IGxAGSObject2, IGxAGSObject3, IGxItemInfo, IGxAGSGlobe, IGxLayerSource, IGxObjectContainer, IGxThumbnail, IMetadata, IMetadataEdit
     {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Attach([In, MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In, MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
         /// <summary>
@@ -91,5 +93,7 @@ namespace ESRI.ArcGIS.Catalog
         /// ServerObjectType is only reachable through IGxAGSObject3.
         /// </summary>
         extern string IGxAGSObject3.ServerObjectType { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

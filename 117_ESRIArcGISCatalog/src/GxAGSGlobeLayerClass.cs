@@ -15,6 +15,8 @@ namespace ESRI.ArcGIS.Catalog
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class GxAGSGlobeLayerClass : GxAGSGlobeLayer, IGxObject, IGxObjectEdit, IGxObjectUI, IGxAGSGlobeLayer, IGxLayerSource, IGxObjectContainer
     {
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Attach([In, MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In, MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -45,5 +47,7 @@ namespace ESRI.ArcGIS.Catalog
         public virtual extern IGxObject AddChild([In, MarshalAs(UnmanagedType.Interface)] IGxObject child);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeleteChild([In, MarshalAs(UnmanagedType.Interface)] IGxObject child);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -23,6 +23,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ClassInterface(ClassInterfaceType.None)]
 	public class GxAGSImageClass : GxAGSImage, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSObject, IGxAGSObject2, IGxAGSObject3, IGxItemInfo, IGxAGSImage, IGxAGSImage2, IGxLayerSource, IGxThumbnail, IMetadata, IMetadataEdit
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// Parent and pCatalog are passed as COM interface pointers without managed checks.
 		/// </summary>
@@ -204,6 +206,8 @@ namespace ESRI.ArcGIS.Catalog
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -216,6 +220,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ClassInterface(ClassInterfaceType.None)]
 	public class GxAGSLocatorClass : GxAGSLocator, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSObject, IGxAGSObject2, IGxAGSObject3, IGxItemInfo, IGxAGSLocator, IGxThumbnail, IMetadata, IMetadataEdit
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Attach([In] [MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In] [MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
 
@@ -355,6 +361,8 @@ namespace ESRI.ArcGIS.Catalog
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 
 	/// <summary>
@@ -367,6 +375,8 @@ namespace ESRI.ArcGIS.Catalog
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GxAGSMapClass : GxAGSMap, IGxObject, IGxObjectEdit, IGxObjectUI, IGxObjectProperties, IGxAGSObject, IGxAGSObject2, IGxAGSObject3, IGxItemInfo, IGxAGSMap, IGxLayerSource, IGxThumbnail, IMetadata, IMetadataEdit
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Attach([In] [MarshalAs(UnmanagedType.Interface)] IGxObject Parent, [In] [MarshalAs(UnmanagedType.Interface)] IGxCatalog pCatalog);
 
@@ -506,5 +516,7 @@ namespace ESRI.ArcGIS.Catalog
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -16,6 +16,8 @@ namespace ESRI.ArcGIS.Catalog
     [Guid("83EEE9B8-0CB1-11D3-9B35-00C04FA33299")]
 	public class GxCadDatasetClass : GxCadDataset, IGxDataset, IGxObject, IGxObjectUI, IGxPasteTarget, IGxCachedObjects, IGxObjectEdit, IMetadata, IMetadataEdit, IGxThumbnail, IGxObjectContainer, IGxObjectProperties, IGxObjectInternalName, INativeTypeInfo, IGxDataElement, IGxDataElementHelper
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// Each extern InternalCall member has no managed body; the runtime forwards the call to
 		/// the native COM object, so no logic can be added here.
@@ -131,5 +133,7 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RetrieveDEBaseProperties([In, Out, MarshalAs(UnmanagedType.Interface)] IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

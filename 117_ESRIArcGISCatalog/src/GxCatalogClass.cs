@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.Catalog
     [Guid("BDBBB40C-D0B2-11D1-AED9-080009EC734B")]
 	public class GxCatalogClass : GxCatalog, IGxCatalog, IGxCatalogEventsDisp_Event, IGxCatalogWorkspace, IGxCatalogDefaultDatabase, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxFile, ESRI.ArcGIS.Framework.IComPropertySheetEvents, ESRI.ArcGIS.Display.IConnectionPointContainer, IGxObjectFactories, IGxPasteTargetHelper, IGxDataElement, IGxDataElementHelper, IGxObjectSort, IGxCatalogEvents_Event
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// This parameterless Close differs from Close(bool) further down only by signature, and
 		/// only that other overload takes a save choice, so pick the overload deliberately.
@@ -176,5 +178,7 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RetrieveDEBaseProperties([In, Out, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

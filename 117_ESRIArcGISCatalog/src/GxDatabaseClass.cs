@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 namespace ESRI.ArcGIS.Catalog
 {
 	/// <summary>
@@ -28,6 +29,8 @@ namespace ESRI.ArcGIS.Catalog
 		ESRI.ArcGIS.Catalog.IGxDataElement,
 		ESRI.ArcGIS.Catalog.IGxDataElementHelper
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// The public Disconnect here and the explicit IGxDatabase2 and IGxRemoteConnection
 		/// versions below are separate slots. Which native entry runs depends on the interface the
@@ -240,5 +243,7 @@ namespace ESRI.ArcGIS.Catalog
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void RetrieveDEBaseProperties(
 			[In, Out, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 namespace ESRI.ArcGIS.Catalog
 {
 	/// <summary>
@@ -9,6 +10,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("89648B3E-8469-489F-9745-D7A1D365E082"), ClassInterface(ClassInterfaceType.None)]
 	public class GxDatabaseServerFolderClass : ESRI.ArcGIS.Catalog.GxDatabaseServerFolder, ESRI.ArcGIS.Catalog.IGxObject, ESRI.ArcGIS.Catalog.IGxObjectUI, ESRI.ArcGIS.Catalog.IGxObjectContainer, ESRI.ArcGIS.Catalog.IGxObjectEdit, ESRI.ArcGIS.Catalog.IGxObjectProperties, ESRI.ArcGIS.Catalog.IGxCachedObjects, ESRI.ArcGIS.Catalog.IGxRootObjectSortPriority
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// Attach and Detach bracket this folder's membership in a catalog. Parent and catalog
 		/// cross as COM interfaces without being copied.
@@ -81,5 +84,7 @@ namespace ESRI.ArcGIS.Catalog
 		public virtual extern void LoadCachedObjects();
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void ReleaseCachedObjects();
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

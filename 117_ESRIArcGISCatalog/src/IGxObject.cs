@@ -25,5 +25,8 @@ namespace ESRI.ArcGIS.Catalog
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Refresh();
+
+    string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        ESRI.ArcGIS.esriSystem.IName InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

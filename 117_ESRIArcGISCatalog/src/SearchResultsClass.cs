@@ -16,6 +16,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport()]
 	public class SearchResultsClass : SearchResults, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxObjectSort, IGxFile, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ISearchResults, IGxCachedObjects, IGxObjectProperties
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 
 		// IGxObject Methods
 
@@ -116,5 +118,7 @@ namespace ESRI.ArcGIS.Catalog
 		public virtual extern object GetProperty([In][MarshalAs(UnmanagedType.BStr)]string Name);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SetProperty([In][MarshalAs(UnmanagedType.BStr)]string Name, [In][MarshalAs(UnmanagedType.Struct)]object value);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

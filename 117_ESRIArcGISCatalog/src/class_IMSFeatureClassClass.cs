@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.Catalog
 {
 	/// <summary>
@@ -11,6 +13,8 @@ namespace ESRI.ArcGIS.Catalog
 	[System.Runtime.InteropServices.Guid("7CC18907-AA8E-4E9B-A01D-A7B6AE3038DA")]
 	public class IMSFeatureClassClass : IMSFeatureClass, IGxObjectUI, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, IGxCachedObjects, IGxDataset, IGxObject, IGxObjectContainer, IGxObjectEdit, IGxObjectInternalName, IGxObjectProperties, IGxPasteTarget, IGxThumbnail, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// Every member is extern with InternalCall, so the call goes straight to the COM object;
 		/// changing a signature or its marshalling breaks the vtable contract.
@@ -142,5 +146,7 @@ namespace ESRI.ArcGIS.Catalog
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void OnBehaviorChanged();
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

@@ -26,6 +26,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport]
 	public class GxStreetMapDatasetClass : GxStreetMapDataset, IGxDataset, IGxObject, IGxObjectUI, IGxCachedObjects, IGxObjectEdit, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, IGxThumbnail, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, IGxObjectInternalName, IGxObjectProperties, IGxDataElement, IGxDataElementHelper
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// Binds this item into the catalog tree under Parent. Pair each Attach with a later Detach
 		/// so the native side can drop its references to the parent and catalog.
@@ -139,6 +141,8 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RetrieveDEBaseProperties([MarshalAs(UnmanagedType.Interface), In, Out] IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }
 
@@ -185,6 +189,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport]
 	public class GxTaskServicesConnectionClass : GxTaskServicesConnection, IGxObject, IGxObjectUI, IGxObjectContainer, IGxTaskServicesConnection, IGxRemoteContainer
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Attach([MarshalAs(UnmanagedType.Interface), In] IGxObject Parent, [MarshalAs(UnmanagedType.Interface), In] IGxCatalog pCatalog);
 
@@ -204,6 +210,8 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void DeleteChild([MarshalAs(UnmanagedType.Interface), In] IGxObject child);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }
 
@@ -219,6 +227,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport]
 	public class GxTaskServicesFolderClass : GxTaskServicesFolder, IGxObject, IGxObjectUI, IGxObjectContainer, IGxTaskServicesFolder, IGxRemoteContainer
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Attach([MarshalAs(UnmanagedType.Interface), In] IGxObject Parent, [MarshalAs(UnmanagedType.Interface), In] IGxCatalog pCatalog);
 
@@ -234,6 +244,8 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void DeleteChild([MarshalAs(UnmanagedType.Interface), In] IGxObject child);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }
 
@@ -249,6 +261,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport]
 	public class GxTaskServicesRootFolderClass : GxTaskServicesRootFolder, IGxObject, IGxObjectUI, IGxObjectContainer, IGxTaskServicesRootFolder, IGxRemoteContainer, IGxRootObjectSortPriority
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Attach([MarshalAs(UnmanagedType.Interface), In] IGxObject Parent, [MarshalAs(UnmanagedType.Interface), In] IGxCatalog pCatalog);
 
@@ -264,6 +278,8 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void DeleteChild([MarshalAs(UnmanagedType.Interface), In] IGxObject child);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }
 
@@ -280,6 +296,8 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport]
 	public class GxTextFileClass : GxTextFile, IGxCachedObjects, IGxDataset, IGxFile, IGxFileSetup, IGxObject, IGxObjectEdit, IGxObjectInternalName, IGxObjectProperties, IGxObjectUI, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents, IGxTextFile, IGxDataElement, IGxDataElementHelper
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void LoadCachedObjects();
 
@@ -392,6 +410,8 @@ namespace ESRI.ArcGIS.Catalog
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void RetrieveDEBaseProperties([MarshalAs(UnmanagedType.Interface), In, Out] IDataElement dataElement);
+
+        extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }
 

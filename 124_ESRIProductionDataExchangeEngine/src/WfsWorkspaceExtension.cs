@@ -75,3 +75,13 @@ public class WfsWorkspaceExtensionClass : WfsWorkspaceExtension, IWorkspaceExten
   public extern virtual void Shutdown();
 }
 }
+// Written from its callers; GUID generated here.
+namespace ESRI.Production.DataExchange.Engine
+{
+[ComImport]
+[Guid("8BD23E3C-EB7C-408A-A987-F21B1D9BE3C1")]
+[CoClass(typeof(WfsWorkspaceExtensionClass))]
+public interface WfsWorkspaceExtension : IWorkspaceExtension
+{
+}
+}

@@ -24,5 +24,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool ApplyFilter([In, MarshalAs(UnmanagedType.Interface)] IItemURI pItemURI);
         #endregion class members
+
+        extern bool IItemURIFilter.SupportsOrthorectification { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -17,5 +17,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RecommendedNumThreads(ref int pRecommendedNumThreads);
+
+        extern ESRI.ArcGIS.Geodatabase.ISelectionSet ISelectionParameters.SelectionSet { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

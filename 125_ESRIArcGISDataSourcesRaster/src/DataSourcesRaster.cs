@@ -1,6 +1,7 @@
 namespace ESRI.ArcGIS.DataSourcesRaster
 {
     using System.Runtime.InteropServices;
+    using System.Runtime.CompilerServices;
     
     
     /// <summary>
@@ -268,6 +269,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         /// </returns>
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ESRI.ArcGIS.esriSystem.IEnumVariantSimple Crawl([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+
+        extern string IDataSourceCrawler.Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
     
     /// <summary>

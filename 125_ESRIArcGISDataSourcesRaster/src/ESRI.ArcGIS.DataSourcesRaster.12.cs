@@ -125,6 +125,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     }
     #endregion MinNamespaceSupported
     #endregion Virtual Methods
+
+        extern IRasterInfo IRasterInfoFunctionArguments.RasterInfo { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
   }
 
   /// <summary>

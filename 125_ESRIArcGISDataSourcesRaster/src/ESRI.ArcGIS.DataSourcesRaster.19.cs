@@ -57,6 +57,11 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         public virtual extern bool CanBuild([In, MarshalAs(UnmanagedType.Struct)] object vtDataSource);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Validate();
+
+        extern string ITableBuilder.GroupField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern string ITableBuilder.NameField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern string ITableBuilder.RasterField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern string ITableBuilder.TagField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     /// <summary>
@@ -122,6 +127,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         public virtual extern void Construct([MarshalAs(UnmanagedType.Interface), In] IPropertySet props);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Update([MarshalAs(UnmanagedType.Interface), In] IPropertySet props);
+
+        extern string IDataSourceCrawler.Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     /// <summary>

@@ -12,6 +12,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     [ClassInterface(ClassInterfaceType.None), ComImport(), Guid("EB07E8CC-EE78-438A-A2C1-BA80455ACB02"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class FunctionRasterDatasetNameClass : FunctionRasterDatasetName, ESRI.ArcGIS.esriSystem.IName, ESRI.ArcGIS.Geodatabase.IDatasetName, IFunctionRasterDatasetName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IXMLVersionSupport, IRasterKeyProperties
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// Strings cross as BSTR in both directions; the marshaler allocates and frees the native
         /// copy, so callers never free it themselves.
@@ -157,6 +159,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void RecommendedNumThreads(ref int pRecommendedNumThreads);
         #endregion
+
+        extern ESRI.ArcGIS.Geodatabase.ISelectionSet ISelectionParameters.SelectionSet { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
     [ClassInterface(ClassInterfaceType.None), ComImport(), Guid("FFA21592-9238-4402-98F6-0253312512DD"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -169,6 +173,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ESRI.ArcGIS.esriSystem.IEnumVariantSimple Crawl([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel pTrackCancel);
+
+        extern string IDataSourceCrawler.Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     [ClassInterface(ClassInterfaceType.None), ComImport(), Guid("212F1227-8E51-4545-A7B9-18C5C1531E63"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -275,6 +281,12 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         extern ESRI.ArcGIS.esriSystem.IStringArray IRasterFunctionArguments2.Names { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IVariantArray IRasterFunctionArguments2.Values { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IStringArray IRasterFunctionArguments2.FileList { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
+        extern double IGeometricFunctionArguments.ConstantZ { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool IGeometricFunctionArguments.CorrectGeoid { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object IGeometricFunctionArguments.DEM { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        extern double IGeometricFunctionArguments.ZFactor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double IGeometricFunctionArguments.ZOffset { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
 }

@@ -140,5 +140,9 @@ public interface IRasterFunctionVariable
     /// code decides which interface to query for.
     /// </summary>
     void Resolve([In][MarshalAs(UnmanagedType.IUnknown)] object pArgumentValues);
+
+    string Name { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+    object Value { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+    bool IsDataset { get; set; }
 }
 }

@@ -419,6 +419,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
                 [System.Runtime.InteropServices.In()] int iBand, 
                 [System.Runtime.InteropServices.In()] int iColumn, 
                 [System.Runtime.InteropServices.In()] int iRow);
+
+        ESRI.ArcGIS.Geodatabase.IRasterColormap Colormap { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In()] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
         #endregion
     }
 
@@ -559,6 +561,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void AppendBands([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IRasterBandCollection Bands);
+
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
     
     /// <summary>

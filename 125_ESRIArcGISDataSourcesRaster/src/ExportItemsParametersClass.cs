@@ -305,6 +305,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     [MethodImpl(MethodImplOptions.InternalCall)]
 	public virtual extern void RecommendedNumThreads(ref int pRecommendedNumThreads);
     #endregion
+
+        extern ESRI.ArcGIS.Geodatabase.ISelectionSet ISelectionParameters.SelectionSet { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
   }
   #endregion
 }

@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.DataSourcesRaster {
     /// <summary>
     /// ComImport ties this class to the native class whose id is in the Guid below. Creating it
@@ -131,6 +133,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster {
         [System.Runtime.CompilerServices.SpecialName()]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string get_MinNamespaceSupported();
+
+        extern ESRI.ArcGIS.esriSystem.IPropertySet IRasterBuilder.Properties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
     /// <summary>
     /// This is a second ComImport wrapper in the same file. The Guid must stay the registered class

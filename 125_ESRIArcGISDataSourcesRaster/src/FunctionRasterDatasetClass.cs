@@ -23,6 +23,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 	]
 	public class FunctionRasterDatasetClass : FunctionRasterDataset, IFunctionRasterDataset, IFunctionRasterDataset2, IMultidimensionalRasterDataset, IRasterDataset, IRasterDataset2, IRasterDataset3, IDataset, IGeoDataset, IGeoDataset2, IRasterBandCollection, IItemPaths, INativeTypeInfo, IMetadata, IMetadataEdit, ITemporaryDataset, IRasterDatasetContainer, IPersist, IPersistStream
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		/// <summary>
 		/// Public Init and the explicit IFunctionRasterDataset2.Init below share one signature.
 		/// Both must keep identical marshaling, because each maps to its own interface slot and a
@@ -546,6 +548,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		public virtual extern void AppendBands([In, MarshalAs(UnmanagedType.Interface)] IRasterBandCollection Bands);
 		
+		extern int IRasterBandCollection.Count { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+		
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IStringArray GetPaths();
@@ -685,5 +689,10 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		extern ESRI.ArcGIS.esriSystem.IName IDataset.FullName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	    extern IWorkspace IDataset.Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	    extern string IDataset.Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        extern object IFunctionRasterDataset.Arguments { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        extern IRasterFunction IFunctionRasterDataset.Function { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.esriSystem.IPropertySet IFunctionRasterDataset.Properties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern IRasterInfo IFunctionRasterDataset.RasterInfo { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

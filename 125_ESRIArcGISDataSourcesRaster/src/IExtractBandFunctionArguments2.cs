@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 namespace ESRI.ArcGIS.DataSourcesRaster
 {
 	/// <summary>
@@ -48,5 +49,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		/// </summary>
 		new void Init([In()] [MarshalAs(UnmanagedType.BStr)] string sBandCombination);
 		#endregion
+
+        ESRI.ArcGIS.esriSystem.IStringArray BandNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        ESRI.ArcGIS.esriSystem.IDoubleArray BandWavelengths { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 	}
 }

@@ -12,5 +12,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("616C8ED2-CA5F-46EC-9287-CC93C30DB1B8"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IFileCrawler
     {
+        string Path { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        bool Recurse { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -14,5 +14,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool ApplyFilter([In, MarshalAs(UnmanagedType.Interface)] IItemURI pItemURI);
+
+        bool SupportsOrthorectification { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("62104DFC-5EC3-462E-8656-EBECA82C6F6D"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IMosaicDataset
     {
+        ESRI.ArcGIS.Geodatabase.IFeatureClass Catalog { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7905A9D2-6AC9-4323-903B-7881C73FCE84"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRasterBuilder
     {
+        ESRI.ArcGIS.esriSystem.IPropertySet Properties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -12,5 +12,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("1D31CE87-2C50-4F04-8C5F-52D7A0D76BB2"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRasterWorkspace
     {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ESRI.ArcGIS.Geodatabase.IRasterDataset OpenRasterDataset([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 }

@@ -59,5 +59,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         public virtual extern bool CanBuild([In, MarshalAs(UnmanagedType.Struct)] object vtDataSource);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Validate();
+
+        extern ESRI.ArcGIS.esriSystem.IPropertySet IRasterBuilder.Properties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -60,5 +60,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Validate();
+
+        extern string IMatchATBuilder.CameraFile { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 using ESRI.ArcGIS;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
@@ -119,5 +120,9 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		public extern virtual void InterfaceSupportsErrorInfo([In] ref Guid riid);
 		#endregion
 
+        extern int IRasterProps.Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IRasterProps.Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IRasterProps.Extent { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.rstPixelType IRasterProps.PixelType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 }

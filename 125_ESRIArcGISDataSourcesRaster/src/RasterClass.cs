@@ -1,5 +1,6 @@
 namespace ESRI.ArcGIS.DataSourcesRaster {
     using System.Runtime.InteropServices;
+    using System.Runtime.CompilerServices;
     
     
     /// <summary>
@@ -303,5 +304,12 @@ namespace ESRI.ArcGIS.DataSourcesRaster {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Flush();
+
+        extern int IRasterProps.Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IRasterProps.Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IRasterProps.Extent { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Geodatabase.rstPixelType IRasterProps.PixelType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IRasterBandCollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geodatabase.IRasterColormap IRaster2.Colormap { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

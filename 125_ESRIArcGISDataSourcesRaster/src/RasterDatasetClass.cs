@@ -16,6 +16,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class RasterDatasetClass: ESRI.ArcGIS.DataSourcesRaster.RasterDataset, ESRI.ArcGIS.Geodatabase.IRasterDataset, ESRI.ArcGIS.Geodatabase.IRasterDataset2, ESRI.ArcGIS.Geodatabase.IRasterDataset3, ESRI.ArcGIS.Geodatabase.IRasterDatasetEdit, ESRI.ArcGIS.Geodatabase.IRasterDatasetEdit2, ESRI.ArcGIS.Geodatabase.IRasterDatasetEdit3, ESRI.ArcGIS.Geodatabase.IDataset, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Geodatabase.IGeoDatasetSchemaEdit, ESRI.ArcGIS.Geodatabase.IGeoDatasetSchemaEdit2, IRasterBandCollection, IRasterPyramid, IRasterPyramid2, IRasterPyramid3, IRasterPyramid4, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, ITemporaryDataset, ESRI.ArcGIS.Geodatabase.IDatasetAnalyze, ESRI.ArcGIS.Geodatabase.IDatasetFileStat, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, IWorldFileExport, IWorldFileExport2, IRasterDatasetJukebox, ESRI.ArcGIS.Geodatabase.ISaveAs, ESRI.ArcGIS.Geodatabase.ISaveAs2, IRawBlocks
 	{
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		#region IRasterDataset Implementation
 		/// <summary>
 		/// Every member here is extern with no body. With ComImport, the runtime forwards each call
@@ -364,6 +366,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		public extern virtual void AppendBand(IRasterBand Element);
 
 		public extern virtual void AppendBands(IRasterBandCollection Bands);
+
+		extern int IRasterBandCollection.Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
 		public extern virtual void Create();
 

@@ -197,5 +197,9 @@ namespace ESRI.ArcGIS.DataSourcesRaster {
 		[SpecialName]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string get_MinNamespaceSupported();
+
+        extern object IRasterFunctionTemplate.Arguments { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        extern IRasterFunction IRasterFunctionTemplate.Function { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern ESRI.ArcGIS.esriSystem.IArray IRasterFunctionTemplate.Variables { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

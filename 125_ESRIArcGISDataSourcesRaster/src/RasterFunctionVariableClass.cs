@@ -64,5 +64,9 @@ namespace ESRI.ArcGIS.DataSourcesRaster {
 		[SpecialName]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string get_MinNamespaceSupported();
+
+        extern bool IRasterFunctionVariable.IsDataset { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string IRasterFunctionVariable.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        extern object IRasterFunctionVariable.Value { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 	}
 }

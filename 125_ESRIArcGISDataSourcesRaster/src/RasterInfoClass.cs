@@ -446,5 +446,12 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 			[return: MarshalAs(UnmanagedType.BStr)]
 			get;
 		}
+
+        extern ESRI.ArcGIS.Geodatabase.IPnt IRasterInfo.CellSize { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IRasterInfo.Extent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern ESRI.ArcGIS.Geodatabase.IGeodataXform IRasterInfo.GeodataXform { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern int IRasterInfo.Height { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.Geometry.IEnvelope IRasterInfo.NativeExtent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern int IRasterInfo.Width { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

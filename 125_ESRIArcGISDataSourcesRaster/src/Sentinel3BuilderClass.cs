@@ -129,5 +129,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 			[return: MarshalAs(UnmanagedType.BStr)]
 			get;
 		}
+
+        extern ESRI.ArcGIS.esriSystem.IPropertySet IRasterBuilder.Properties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 using ESRI.ArcGIS.Geodatabase;
 
 #pragma warning disable 1591
@@ -24,6 +25,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern bool ApplyFilter([In, MarshalAs(UnmanagedType.Interface)] IItemURI pItemURI);
+
+        extern bool IItemURIFilter.SupportsOrthorectification { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 	#endregion
 }

@@ -330,5 +330,7 @@ namespace ESRI.PLTS.Framework.COM
         public virtual extern IPCatAOI Item([In] int lIndex);
         [DispId(1610678272)]
         public virtual extern int Count { get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern IPCatAOI get_Item(int lIndex);
     }
 }

@@ -13,5 +13,6 @@ namespace ESRI.PLTS.Framework.COM
     public interface IPLTSError
     {
         string ErrorString { get; }
+        pltsEnumErrorType Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

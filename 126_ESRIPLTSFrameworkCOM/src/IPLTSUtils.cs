@@ -721,6 +721,8 @@ namespace ESRI.PLTS.Framework.COM {
         bool Workspace_HasReplica(IWorkspace ipWorkspace);
         ISet Array_CreateSet(IArray ipArray);
         IArray Set_CreateArray(ISet ipSet);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        byte[] System_LoadPNGDataFromResource(int hBitmap);
     }
 
 }

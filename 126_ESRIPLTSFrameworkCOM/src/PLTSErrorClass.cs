@@ -31,5 +31,6 @@ namespace ESRI.PLTS.Framework.COM
         extern public virtual void Deserialize([In, MarshalAs(UnmanagedType.Interface)] IXMLSerializeData data); // interface IXMLSerialize 
         #endregion
         public virtual extern string ErrorString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern pltsEnumErrorType Type { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

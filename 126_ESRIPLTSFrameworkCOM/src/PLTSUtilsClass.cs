@@ -1063,5 +1063,7 @@ namespace ESRI.PLTS.Framework.COM
         public virtual extern ISet Array_CreateSet(IArray ipArray);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IArray Set_CreateArray(ISet ipSet);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern byte[] System_LoadPNGDataFromResource(int hBitmap);
     }
 }

@@ -30,5 +30,7 @@ namespace ESRI.PLTS.Framework.COM
     [return: MarshalAs(UnmanagedType.Interface)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     public virtual extern ISelectionSet get_SelectionSet([In] int lIndex);
+        public virtual extern ESRI.ArcGIS.Geometry.IGeometry SelectionGeometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern asfSelectionOption UserChoice { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
   }
 }

@@ -83,5 +83,6 @@ namespace ESRI.PLTS.Framework.COM
 
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     public virtual extern bool IsIdentical([MarshalAs(UnmanagedType.Interface), In] IClone other);
+        public virtual extern int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

@@ -21,5 +21,8 @@ namespace ESRI.PLTS.Framework.COM {
         asfSOWithinExtent = 0x40,
         asfSOWithinFeature = 0x80,
         asfSOWithinGraphic = 0x100,
+        // The same values under the names the desktop framework uses.
+        asfSOAll = 0x1FF,
+        asfSOFullDatabaseUseDef = asfSOFullDatabase | asfSODefinitionQuery
     }
 }

@@ -13,5 +13,11 @@ namespace ESRI.PLTS.Framework.COM {
         pltsEnumErrorType_Error = 4,
         pltsEnumErrorType_Message = 1,
         pltsEnumErrorType_Warning = 2,
+        // The same values under the names the desktop framework uses.
+        PLTS_Error_Kind_Error = pltsEnumErrorType_Error,
+        enumPLTSGeneralError = pltsEnumErrorType_Error,
+        // The same values under the names the desktop framework uses.
+        error = pltsEnumErrorType_Error,
+        Error = pltsEnumErrorType_Error
     }
 }

@@ -475,5 +475,6 @@ namespace ESRI.ArcGIS.Analyst3D
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void PrepareForPublishing();
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
     }
 }

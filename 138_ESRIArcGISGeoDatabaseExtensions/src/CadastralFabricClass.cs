@@ -29,6 +29,8 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
             ESRI.ArcGIS.Geodatabase.IMetadataEdit, 
             ICadastralFabricSchemaEdit
         {
+        extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
             // IConnectionPointContainer Methods
             
             [MethodImpl(MethodImplOptions.InternalCall)]

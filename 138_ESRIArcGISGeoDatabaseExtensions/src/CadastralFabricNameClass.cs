@@ -22,6 +22,8 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions {
     ICadastralFabricName, IName, IDatasetName, IDatasetName2, IPersist, 
     IPersistStream, IMetadata, IMetadataEdit, INativeTypeInfo, 
     IDocumentVersionSupportGEN {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
     #region Implementation for ICadastralFabricName
     #region Implementation for IName
     /// <summary>

@@ -12,6 +12,8 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("4CED9311-6566-44F6-B135-657D6F48143E"), ClassInterface(ClassInterfaceType.None)]
     public class TerrainNameClass : TerrainName, ESRI.ArcGIS.esriSystem.IName, ESRI.ArcGIS.Geodatabase.IDatasetName, ITerrainName, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.INativeTypeInfo
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
         /// <summary>
         /// SpecialName marks get_/set_ pairs as property accessors. Renaming them or dropping the
         /// attribute would change how they bind to the interface properties.

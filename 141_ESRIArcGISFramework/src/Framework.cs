@@ -41,6 +41,14 @@ namespace ESRI.ArcGIS.Framework
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AppRefClass : IApplication, AppRef
     {
+        public virtual extern int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.Framework.ICommandItem CurrentTool { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IStatusBar StatusBar { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        public virtual extern ESRI.ArcGIS.Framework.IDocument Document { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         /// <summary>
         /// bShow is an optional VARIANT passed by reference, so a caller may omit it. The result
         /// also comes back as a VARIANT object.

@@ -83,5 +83,9 @@ namespace ESRI.ArcGIS.Framework
         void Shutdown();
 
 		#endregion
-	}
+	        ESRI.ArcGIS.Framework.IDocument Document { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            ESRI.ArcGIS.esriSystem.IStatusBar StatusBar { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            ESRI.ArcGIS.Framework.ICommandItem CurrentTool { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            int hWnd { get; }
+    }
 }

@@ -47,5 +47,6 @@ namespace ESRI.ArcGIS.Framework
         void Dock([In] esriDockFlags dockFlags, [In, MarshalAs(UnmanagedType.Interface), Optional] ICommandBar referenceBar);
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsVisible();
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

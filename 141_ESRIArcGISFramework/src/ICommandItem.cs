@@ -16,5 +16,7 @@ namespace ESRI.ArcGIS.Framework
         void Execute();
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Refresh();
+        string Caption { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        ESRI.ArcGIS.SystemUI.ICommand Command { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

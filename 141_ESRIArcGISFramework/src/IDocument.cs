@@ -9,5 +9,7 @@ namespace ESRI.ArcGIS.Framework
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("C7864497-7263-4585-B6E1-21FD2AE306BB"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IDocument
     {
+            ICommandBars CommandBars { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            IAcceleratorTable Accelerators { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

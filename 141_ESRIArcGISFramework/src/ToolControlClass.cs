@@ -229,7 +229,9 @@ namespace ESRI.ArcGIS.Framework
 		esriDockFloat = 0x20,
 		esriDockToggle = 0x40,
 		esriDockTabbed = 0x80,
-		esriDockUnPinned = 0x100
+		esriDockUnPinned = 0x100,
+		// Written from its callers: keep the window where it is.
+		esriDockNoChange = 0x200
 	}
 
 	[Guid("2DFF5E55-4C11-11D2-8D3C-080009EE4E51")]

@@ -14,5 +14,7 @@ namespace ESRI.ImageServer.ISGlobal
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020000)]
         string GetSpecialFolderPath([In] SpecialFolderNameEnum folderName);
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        bool Initialize();
     }
 }

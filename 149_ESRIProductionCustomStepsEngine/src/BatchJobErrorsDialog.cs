@@ -6,7 +6,6 @@ using ESRI.Production.Engine;
 
 using Infragistics.Win.UltraWinTree;
 
-using ESRI.Production.CustomSteps.Engine.Interop;
 
 namespace ESRI.Production.CustomSteps.Engine
 {

@@ -8,7 +8,6 @@ using ESRI.ArcGIS.Geodatabase;
   using ESRI.ArcGIS.Geometry;
   using ESRI.ArcGIS.DataSourcesGDB;
   using ESRI.Production.Engine;
-  using ESRI.Production.Engine.Interop;
 
   
 

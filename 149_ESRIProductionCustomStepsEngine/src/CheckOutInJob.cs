@@ -5,7 +5,6 @@ using System;
 
 
 
-  using ESRI.Production.CustomSteps.Engine.Interop;
 
 
 namespace ESRI.Production.CustomSteps.Engine

@@ -7,7 +7,6 @@ using System.Text;
 
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.JTX;
-using ESRI.Production.Solution.Engine;
 
 using stdole;
 using ESRI.Production.CustomSteps.Engine;

@@ -10,8 +10,6 @@ namespace ESRI.Production.CustomSteps.Engine
   using ESRI.ArcGIS.JTX;
   using ESRI.ArcGIS.JTX.CommonUtilities;
   using ESRI.ArcGIS.Geodatabase;
-  using ESRI.Production.Engine.Interop;
-  using ESRI.Production.Internal.Engine;
   using ESRI.ArcGIS.Geometry;
   using ESRI.ArcGIS.DataSourcesGDB;
 

@@ -5,13 +5,15 @@ namespace ESRI.Production.CustomSteps.Engine
     public enum productionSyncDirection
     {
         FromProductToJob = 0,
-        FromJobToProduct = 1
+        FromJobToProduct = 1,
+        productionSyncDirectionFromProduct = FromProductToJob
     }
 
     public enum productionSyncOption
     {
         AllFiles = 0,
-        NewFilesOnly = 1
+        NewFilesOnly = 1,
+        productionSyncOptionReplace = AllFiles
     }
 
     public class StepException : System.Exception

@@ -500,7 +500,7 @@ namespace ESRI.Production.CustomSteps.Engine
                 // The job ID is an int, so concatenating it into the where clause cannot inject
                 // SQL text.
                 qf.WhereClause = "JOB_ID = " + jobID;
-                int iCount = ipTable.RowCount(qf);
+                int iCount = (int)ipTable.RowCount(qf);
                 if (iCount > 0) 
                 {
                     return true;
@@ -895,6 +895,65 @@ namespace ESRI.Production.CustomSteps.Engine
             return true;
         }
 
+
+        /// <summary>
+        /// Checks the job's product out of the product library to sCheckoutLocation and records the location in
+        /// the job's link row, where check-in reads it. Returns false if the link row or the product is missing
+        /// or the check-out fails.
+        /// </summary>
+        public bool CheckoutFromProductLibrary(IJTXDatabase2 ipJTXDatabase, int jobID, string sCheckoutLocation)
+        {
+            ITable ipTable = null;
+            if (GetProductXrefTable(ipJTXDatabase, out ipTable) == false)
+            {
+                MessageBox.Show(CustomStepsResource.ErrorNoXrefTables, CustomStepsResource.PLCheckOutStep, MessageBoxButtons.OK);
+                return false;
+            }
+
+            IFields pFields = ipTable.Fields;
+            IQueryFilter pQueryFilter = new QueryFilterClass();
+            pQueryFilter.WhereClause = "JOB_ID = " + jobID;
+            ICursor pCursor = ipTable.Search(pQueryFilter, false);
+            IRow pRow = pCursor.NextRow();
+
+            if (pRow == null)
+            {
+                MessageBox.Show(CustomStepsResource.ErrNoProductLinkedToJob, CustomStepsResource.PLCheckOutStep);
+                return false;
+            }
+
+            string sPLConnection = pRow.get_Value(pFields.FindField("PL_CONNECTION")).ToString();
+            string sSolution = pRow.get_Value(pFields.FindField("SOLUTION")).ToString();
+            string sClass = pRow.get_Value(pFields.FindField("CLASS")).ToString();
+            string sSeries = pRow.get_Value(pFields.FindField("SERIES")).ToString();
+            string sProduct = pRow.get_Value(pFields.FindField("PRODUCT")).ToString();
+
+            try
+            {
+                GetProductLibrary(ipJTXDatabase, sPLConnection);
+                IPCatEnvironment ipPCatEnvironment;
+                m_ipProductLibrary.FindComponentByName("CKBFileManager");
+                ipPCatEnvironment = m_ipProductLibrary.FindComponentByCLSID("{4077DC44-49C8-4FE8-A11A-80188AA9E806}") as IPCatEnvironment;
+
+                string sPath = sSolution + "::" + sClass + "::" + sSeries + "::" + sProduct;
+                IPCatEntry cPCatEntry = ipPCatEnvironment.GetPCatEntryByPath(sPath);
+
+                IProductEntry productEntry = cPCatEntry as IProductEntry;
+                IGPMessages gpMessages = new GPMessagesClass();
+                productEntry.CheckOut(sCheckoutLocation, false, null, gpMessages);
+                m_ipProductLibrary.Save(null, null);
+
+                pRow.set_Value(pFields.FindField("LOCATION"), sCheckoutLocation);
+                pRow.Store();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, CustomStepsResource.PLCheckOutStep);
+                return false;
+            }
+
+            return true;
+        }
 
         #region Synchronize
 

@@ -8,7 +8,6 @@ using ESRI.ArcGIS.JTX;
 using System.Runtime.InteropServices;
 
 using System.Windows.Forms;
-using ESRI.Production.CustomSteps.Engine.Interop;
 using ESRI.Production.CustomSteps.Engine;
 namespace ESRI.Production.CustomSteps.Engine {
     [Guid("bad7a82a-dfd4-4716-b677-dfa080de6b77")]

@@ -13,6 +13,8 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.DataSourcesGDB;
+using ESRI.PLTS.Framework.COM;
+using Path = System.IO.Path;
 namespace ESRI.Production.CustomSteps.Engine
 {
 

@@ -14,5 +14,6 @@ namespace ESRI.ArcGIS.esriSystem
 	{
 		[return: MarshalAs(UnmanagedType.IUnknown)]
 		object Open();
+        string NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -19,5 +19,8 @@ namespace ESRI.ArcGIS.esriSystem
         void ShowProgressAnimation([In] [MarshalAs(UnmanagedType.BStr)] string Message, [In] [MarshalAs(UnmanagedType.BStr)] string animationPath);
         void PlayProgressAnimation([In] bool playAnim);
         void HideProgressAnimation();
+            IStepProgressor ProgressBar { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            IAnimationProgressor ProgressAnimation { [return: MarshalAs(UnmanagedType.Interface)] get; }
+            void set_Message([In] int pane, [In] [MarshalAs(UnmanagedType.BStr)] string Message);
     }
 }

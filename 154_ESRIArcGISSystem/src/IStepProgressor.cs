@@ -19,5 +19,9 @@ namespace ESRI.ArcGIS.esriSystem
 
         // Members the ArcMapUI classes implement explicitly.
         string Message { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        int MinRange { get; set; }
+        int MaxRange { get; set; }
+        int Position { get; set; }
+        int StepValue { get; set; }
     }
 }

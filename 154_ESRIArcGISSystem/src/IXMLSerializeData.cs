@@ -17,5 +17,10 @@ namespace ESRI.ArcGIS.esriSystem
         string GetString(int Index);
         string TypeName { get; set; }
         string TypeNamespaceURI { get; set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void AddBoolean(string Name, bool Value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        bool GetBoolean(int Index);
+        string[] Properties { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -8,5 +8,6 @@ namespace ESRI.ArcGIS.esriSystem
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("381698C9-AB53-41A4-A488-A6940F701700"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IXMLWriter
     {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] void WriteTo([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IStream outputStream);
     }
 }

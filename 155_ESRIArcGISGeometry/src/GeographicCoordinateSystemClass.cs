@@ -10,6 +10,7 @@ namespace ESRI.ArcGIS.Geometry
     public class GeographicCoordinateSystemClass : GeographicCoordinateSystem, IGeographicCoordinateSystem, ISpatialReference
     {
         extern int ESRI.ArcGIS.Geometry.ISpatialReference.FactoryCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string ESRI.ArcGIS.Geometry.ISpatialReference.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem.HasXYPrecision();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -44,5 +45,24 @@ namespace ESRI.ArcGIS.Geometry
         extern void ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem.SetMDomain( double inMMin, double inMMax);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.IGeographicCoordinateSystem.Changed();
+
+        extern IAngularUnit IGeographicCoordinateSystem.CoordinateUnit { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern IDatum IGeographicCoordinateSystem.Datum { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern IPrimeMeridian IGeographicCoordinateSystem.PrimeMeridian { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISpatialReference.GetMDomain(out double outMMin, out double outMMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISpatialReference.GetZDomain(out double outZMin, out double outZMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISpatialReference.SetMDomain([In] double inMMin, [In] double inMMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISpatialReference.SetZDomain([In] double inZMin, [In] double inZMax);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool ESRI.ArcGIS.Geometry.ISpatialReference.HasMPrecision();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool ESRI.ArcGIS.Geometry.ISpatialReference.HasXYPrecision();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool ESRI.ArcGIS.Geometry.ISpatialReference.HasZPrecision();
+        public virtual extern string Alias { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

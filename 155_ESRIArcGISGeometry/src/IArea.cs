@@ -10,5 +10,6 @@ namespace ESRI.ArcGIS.Geometry
     public interface IArea
     {
         IPoint Centroid { get; }
+        double Area { get; }
     }
 }

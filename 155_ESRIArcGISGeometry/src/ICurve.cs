@@ -46,6 +46,8 @@ public interface ICurve : IGeometry
 
     void GeoNormalizeFromLongitude(double Longitude);
 
+    double Length { get; }
+
     /// <summary>
     /// The Query methods write into a point the caller has already created; the In marshaling
     /// passes only the interface reference, and the callee changes the object behind it.
@@ -77,6 +79,8 @@ public interface ICurve : IGeometry
     void GetSubcurve(double fromDistance, double toDistance, bool asRatio, [MarshalAs(UnmanagedType.Interface)] out ICurve outSubcurve);
 
     void ReverseOrientation();
+
+    bool IsClosed { get; }
     IPoint FromPoint { get; set; }
     IPoint ToPoint { get; set; }
 }

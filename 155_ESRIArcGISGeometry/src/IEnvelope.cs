@@ -107,4 +107,6 @@ public interface IEnvelope : IGeometry
     double XMin { get; set; }
     double YMax { get; set; }
     double YMin { get; set; }
+    double Width { get; set; }
+    double Height { get; set; }
 }

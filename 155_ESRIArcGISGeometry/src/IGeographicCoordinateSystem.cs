@@ -1,5 +1,6 @@
 // Moved from part 100, whose file also holds types of other libraries; the declaration is unchanged apart from qualifiers.
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 
 namespace ESRI.ArcGIS.Geometry
 {
@@ -68,5 +69,9 @@ namespace ESRI.ArcGIS.Geometry
         /// Call this after changing settings so that the change is announced to the component.
         /// </summary>
         void Changed();
+
+        IAngularUnit CoordinateUnit { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IDatum Datum { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IPrimeMeridian PrimeMeridian { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

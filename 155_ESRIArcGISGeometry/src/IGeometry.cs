@@ -17,6 +17,7 @@ namespace ESRI.ArcGIS.Geometry
         void GeoNormalizeFromLongitude(double Longitude);
         IEnvelope Envelope { get; }
         esriGeometryType GeometryType { get; }
+        esriGeometryDimension Dimension { get; }
         bool IsEmpty { get; }
         ISpatialReference SpatialReference { get; set; }
     }

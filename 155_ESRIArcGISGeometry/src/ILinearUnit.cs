@@ -9,5 +9,7 @@ namespace ESRI.ArcGIS.Geometry
     [ComImport, Guid("1D11ECC6-67B8-466C-B4CB-5870E11DB8AA"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ILinearUnit
     {
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        double MetersPerUnit { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

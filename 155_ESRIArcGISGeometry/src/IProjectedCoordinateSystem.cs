@@ -79,5 +79,9 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         void set_CentralMeridian([In] bool inDegrees, double CentralMeridian);
+
+        ILinearUnit CoordinateUnit { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IGeographicCoordinateSystem GeographicCoordinateSystem { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IProjection Projection { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

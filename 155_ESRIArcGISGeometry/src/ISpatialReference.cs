@@ -10,5 +10,22 @@ namespace ESRI.ArcGIS.Geometry
     public interface ISpatialReference
     {
         int FactoryCode { get; }
+        string Name { get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void GetMDomain(out double outMMin, out double outMMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void GetZDomain(out double outZMin, out double outZMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SetMDomain([In] double inMMin, [In] double inMMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SetZDomain([In] double inZMin, [In] double inZMax);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        bool HasMPrecision();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        bool HasXYPrecision();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        bool HasZPrecision();
+        string Alias { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -11,5 +11,8 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IGeographicCoordinateSystem CreateGeographicCoordinateSystem([In] int gcsType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IProjectedCoordinateSystem CreateProjectedCoordinateSystem([In] int pcsType);
     }
 }

@@ -60,6 +60,7 @@ namespace ESRI.ArcGIS.Geometry
         extern void ESRI.ArcGIS.Geometry.IGeometry.GeoNormalizeFromLongitude(double Longitude);
         extern IEnvelope ESRI.ArcGIS.Geometry.IGeometry.Envelope { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern esriGeometryType ESRI.ArcGIS.Geometry.IGeometry.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern esriGeometryDimension ESRI.ArcGIS.Geometry.IGeometry.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern bool ESRI.ArcGIS.Geometry.IGeometry.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern ISpatialReference ESRI.ArcGIS.Geometry.IGeometry.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -115,6 +116,7 @@ namespace ESRI.ArcGIS.Geometry
         extern void ESRI.ArcGIS.Geometry.ICurve.GeoNormalize();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.ICurve.GeoNormalizeFromLongitude(double Longitude);
+        extern double ESRI.ArcGIS.Geometry.ICurve.Length { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.ICurve.QueryFromPoint( IPoint from);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -131,6 +133,7 @@ namespace ESRI.ArcGIS.Geometry
         extern void ESRI.ArcGIS.Geometry.ICurve.GetSubcurve(double fromDistance, double toDistance, bool asRatio, out ICurve outSubcurve);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.ICurve.ReverseOrientation();
+        extern bool ESRI.ArcGIS.Geometry.ICurve.IsClosed { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern IPoint ESRI.ArcGIS.Geometry.ICurve.FromPoint { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern IPoint ESRI.ArcGIS.Geometry.ICurve.ToPoint { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern esriGeometryType ESRI.ArcGIS.Geometry.IPath.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] get; }

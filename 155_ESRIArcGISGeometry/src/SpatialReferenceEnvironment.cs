@@ -7,7 +7,7 @@ using ESRI.ArcGIS.esriSystem;
 namespace ESRI.ArcGIS.Geometry
 {
     [ComImport, Guid("2C646338-D53B-411A-8A72-A0A68FAC752F"), CoClass(typeof(SpatialReferenceEnvironmentClass))]
-    public interface SpatialReferenceEnvironment
+    public interface SpatialReferenceEnvironment : ISpatialReferenceFactory
     {
     }
 }

@@ -12,5 +12,8 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IGeographicCoordinateSystem CreateGeographicCoordinateSystem([In] int gcsType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IProjectedCoordinateSystem CreateProjectedCoordinateSystem([In] int pcsType);
     }
 }

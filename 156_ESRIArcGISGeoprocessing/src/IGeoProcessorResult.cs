@@ -13,5 +13,7 @@ namespace ESRI.ArcGIS.Geoprocessing
         esriJobStatus Status { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         int MaxSeverity { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         int MessageCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int GetSeverity([In] int Index);
     }
 }

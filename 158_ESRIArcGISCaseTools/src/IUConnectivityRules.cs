@@ -16,5 +16,9 @@ namespace ESRI.ArcGIS.CaseTools
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IUConnectivityRule get_ConnectivityRule([In] int Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IUConnectivityRule get_ConnectivityRuleByID([In, MarshalAs(UnmanagedType.BStr)] string ID);
     }
 }

@@ -16,5 +16,7 @@ namespace ESRI.ArcGIS.CaseTools
         IUSubtype ToEdgeSubtype { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         IEnumUSubtype Junctions { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        IUSubtype DefaultJunction { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

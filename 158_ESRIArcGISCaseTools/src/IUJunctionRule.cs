@@ -14,5 +14,11 @@ namespace ESRI.ArcGIS.CaseTools
         IUSubtype EdgeSubtype { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         IUSubtype JunctionSubtype { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        bool DefaultJunction { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int EdgeMaxCardinality { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int EdgeMinCardinality { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int JunctionMaxCardinality { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int JunctionMinCardinality { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -14,5 +14,9 @@ namespace ESRI.ArcGIS.CaseTools
         IUGeometricNetwork GeometricNetwork { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         bool IsOrphanJunction { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        ESRI.ArcGIS.Geodatabase.esriNetworkClassAncillaryRole AncillaryRole { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        IUField AncillaryRoleField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IUField EnabledField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -12,5 +12,9 @@ namespace ESRI.ArcGIS.CaseTools
     public interface IUSubtype
     {
         IUTable Table { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        int Code { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -10,5 +10,8 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("2E11BB22-0180-429E-A1AB-C3CB8878A5E3"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ITableControl
     {
+            void EditChanged();
+            void Redraw();
+            void RemoveAndReloadCache();
     }
 }

@@ -95,5 +95,7 @@ namespace ESRI.ArcGIS.Geoprocessing
                 : esriGPMessageSeverity.esriGPMessageSeverityInformative;
             return new GPMessageItem(severity, 0, "");
         }
+
+        esriGPMessageSeverity IGPMessages.MaxSeverity { get { return MaxSeverity; } }
     }
 }

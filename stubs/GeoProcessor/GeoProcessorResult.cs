@@ -29,5 +29,10 @@ namespace ESRI.ArcGIS.Geoprocessing
         {
             get { return Messages.Items.Count; }
         }
+
+        public int GetSeverity(int Index)
+        {
+            return (int)Messages.Items[Index].Severity;
+        }
     }
 }

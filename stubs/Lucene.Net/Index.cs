@@ -51,7 +51,8 @@ namespace Lucene.Net.Index
                 throw new IOException("no index in " + directory);
             List<IndexedDocument> docs = new List<IndexedDocument>();
             XmlDocument xml = new XmlDocument();
-            xml.Load(path);
+            using (FileStream stream = File.OpenRead(path))
+                xml.Load(stream);
             foreach (XmlElement d in xml.DocumentElement.SelectNodes("doc"))
             {
                 IndexedDocument doc = new IndexedDocument();

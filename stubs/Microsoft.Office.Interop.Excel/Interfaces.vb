@@ -13,17 +13,19 @@ Namespace Microsoft.Office.Interop.Excel
     Public Delegate Sub AppEvents_SheetSelectionChangeEventHandler(Sh As Object, Target As Range)
     Public Delegate Sub WorkbookEvents_BeforeSaveEventHandler(SaveAsUI As Boolean, ByRef Cancel As Boolean)
     Public Delegate Sub WorkbookEvents_BeforeCloseEventHandler(ByRef Cancel As Boolean)
+    Public Delegate Sub WorkbookEvents_AfterSaveEventHandler(Success As Boolean)
     Public Delegate Sub WorkbookEvents_SheetCalculateEventHandler(Sh As Object)
     Public Delegate Sub DocEvents_ChangeEventHandler(Target As Range)
+    Public Delegate Sub DocEvents_CalculateEventHandler()
 
     <ComImport, Guid("6a9e4a94-eb63-4f7e-a2f9-16bdd0e73932"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
     Public Interface Application
         ReadOnly Property Application As Application
         ReadOnly Property Workbooks As Workbooks
         ReadOnly Property ActiveWorkbook As Workbook
-        <Dynamic> ReadOnly Property ActiveSheet As Object
+        <Dynamic> ReadOnly Property ActiveSheet As <Dynamic> Object
         ReadOnly Property ActiveWindow As Window
-        <Dynamic> ReadOnly Property Selection As Object
+        <Dynamic> ReadOnly Property Selection As <Dynamic> Object
         Property ReferenceStyle As XlReferenceStyle
         Property CutCopyMode As XlCutCopyMode
         Property DisplayAlerts As Boolean
@@ -34,12 +36,23 @@ Namespace Microsoft.Office.Interop.Excel
         ReadOnly Property Hwnd As Integer
         ReadOnly Property WorksheetFunction As WorksheetFunction
         Function Intersect(Arg1 As Range, Arg2 As Range, Optional Arg3 As Object = Nothing, Optional Arg4 As Object = Nothing, Optional Arg5 As Object = Nothing, Optional Arg6 As Object = Nothing, Optional Arg7 As Object = Nothing, Optional Arg8 As Object = Nothing, Optional Arg9 As Object = Nothing, Optional Arg10 As Object = Nothing, Optional Arg11 As Object = Nothing, Optional Arg12 As Object = Nothing, Optional Arg13 As Object = Nothing, Optional Arg14 As Object = Nothing, Optional Arg15 As Object = Nothing, Optional Arg16 As Object = Nothing, Optional Arg17 As Object = Nothing, Optional Arg18 As Object = Nothing, Optional Arg19 As Object = Nothing, Optional Arg20 As Object = Nothing, Optional Arg21 As Object = Nothing, Optional Arg22 As Object = Nothing, Optional Arg23 As Object = Nothing, Optional Arg24 As Object = Nothing, Optional Arg25 As Object = Nothing, Optional Arg26 As Object = Nothing, Optional Arg27 As Object = Nothing, Optional Arg28 As Object = Nothing, Optional Arg29 As Object = Nothing, Optional Arg30 As Object = Nothing) As Range
-        Function Union(Arg1 As Range, Arg2 As Range) As Range
+        Function Union(Arg1 As Range, Arg2 As Range, Optional Arg3 As Object = Nothing, Optional Arg4 As Object = Nothing, Optional Arg5 As Object = Nothing, Optional Arg6 As Object = Nothing, Optional Arg7 As Object = Nothing, Optional Arg8 As Object = Nothing, Optional Arg9 As Object = Nothing, Optional Arg10 As Object = Nothing, Optional Arg11 As Object = Nothing, Optional Arg12 As Object = Nothing, Optional Arg13 As Object = Nothing, Optional Arg14 As Object = Nothing, Optional Arg15 As Object = Nothing, Optional Arg16 As Object = Nothing, Optional Arg17 As Object = Nothing, Optional Arg18 As Object = Nothing, Optional Arg19 As Object = Nothing, Optional Arg20 As Object = Nothing, Optional Arg21 As Object = Nothing, Optional Arg22 As Object = Nothing, Optional Arg23 As Object = Nothing, Optional Arg24 As Object = Nothing, Optional Arg25 As Object = Nothing, Optional Arg26 As Object = Nothing, Optional Arg27 As Object = Nothing, Optional Arg28 As Object = Nothing, Optional Arg29 As Object = Nothing, Optional Arg30 As Object = Nothing) As Range
+        ReadOnly Property Dialogs As Dialogs
         Sub [Goto](Optional Reference As Object = Nothing, Optional Scroll As Object = Nothing)
         Function InputBox(Prompt As String, Optional Title As Object = Nothing, Optional [Default] As Object = Nothing, Optional Left As Object = Nothing, Optional Top As Object = Nothing, Optional HelpFile As Object = Nothing, Optional HelpContextID As Object = Nothing, Optional Type As Object = Nothing) As <Dynamic> Object
         Event WorkbookOpen As AppEvents_WorkbookOpenEventHandler
         Event WorkbookBeforeClose As AppEvents_WorkbookBeforeCloseEventHandler
         Event SheetSelectionChange As AppEvents_SheetSelectionChangeEventHandler
+    End Interface
+
+    <ComImport, Guid("2a193b7e-4c2f-4e1e-834f-97267f3a1241"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
+    Public Interface Dialogs
+        Default ReadOnly Property Item(Index As XlBuiltInDialog) As Dialog
+    End Interface
+
+    <ComImport, Guid("b9f05c8f-e1c3-451d-8fab-004daef3707d"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
+    Public Interface Dialog
+        Function Show(Optional Arg1 As Object = Nothing, Optional Arg2 As Object = Nothing) As Boolean
     End Interface
 
     <ComImport, Guid("b4cbb9ab-37f7-47d1-97f6-24c6a8d715bf"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
@@ -67,7 +80,7 @@ Namespace Microsoft.Office.Interop.Excel
         ReadOnly Property FullName As String
         ReadOnly Property Worksheets As Sheets
         ReadOnly Property Sheets As Sheets
-        <Dynamic> ReadOnly Property ActiveSheet As Object
+        <Dynamic> ReadOnly Property ActiveSheet As <Dynamic> Object
         ReadOnly Property Names As Names
         ReadOnly Property CustomDocumentProperties As DocumentProperties
         ReadOnly Property CustomXMLParts As CustomXMLParts
@@ -84,14 +97,14 @@ Namespace Microsoft.Office.Interop.Excel
     Public Interface Sheets
         Inherits IEnumerable
         ReadOnly Property Count As Integer
-        <Dynamic> Default ReadOnly Property Item(Index As Object) As Object
+        <Dynamic> Default ReadOnly Property Item(Index As Object) As <Dynamic> Object
         Function Add(Optional Before As Object = Nothing, Optional After As Object = Nothing, Optional Count As Object = Nothing, Optional Type As Object = Nothing) As <Dynamic> Object
     End Interface
 
     <ComImport, Guid("da55cc0a-ada8-4fa9-831f-3f7cc5bd8c3d"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
     Public Interface _Worksheet
         ReadOnly Property Application As Application
-        <Dynamic> ReadOnly Property Parent As Object
+        <Dynamic> ReadOnly Property Parent As <Dynamic> Object
         Property Name As String
         ReadOnly Property Index As Integer
         Property Visible As XlSheetVisibility
@@ -106,8 +119,8 @@ Namespace Microsoft.Office.Interop.Excel
         ReadOnly Property CustomProperties As CustomProperties
         ReadOnly Property AutoFilter As AutoFilter
         Property DisplayRightToLeft As Boolean
-        <Dynamic> ReadOnly Property Previous As Object
-        <Dynamic> ReadOnly Property [Next] As Object
+        <Dynamic> ReadOnly Property Previous As <Dynamic> Object
+        <Dynamic> ReadOnly Property [Next] As <Dynamic> Object
         Sub Activate()
         Sub Delete()
         Sub Move(Optional Before As Object = Nothing, Optional After As Object = Nothing)
@@ -120,6 +133,7 @@ Namespace Microsoft.Office.Interop.Excel
     Public Interface Worksheet
         Inherits _Worksheet
         Event Change As DocEvents_ChangeEventHandler
+        Event Calculate As DocEvents_CalculateEventHandler
     End Interface
 
     <ComImport, Guid("17c2e48d-2ba9-412e-b072-2819c7dede91"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
@@ -127,16 +141,17 @@ Namespace Microsoft.Office.Interop.Excel
         Inherits IEnumerable
         ReadOnly Property Application As Application
         ReadOnly Property Worksheet As Worksheet
-        <Dynamic> ReadOnly Property Parent As Object
-        <Dynamic> Default Property _Default(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As Object
+        <Dynamic> ReadOnly Property Parent As <Dynamic> Object
+        <Dynamic> Default Property _Default(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As <Dynamic> Object
         <Dynamic> Property Item(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As Object
-        <Dynamic> Property Value2 As Object
+        <Dynamic> Property Value2 As <Dynamic> Object
         <Dynamic> Property Value(Optional RangeValueDataType As Object = Nothing) As Object
-        <Dynamic> ReadOnly Property Text As Object
-        <Dynamic> Property NumberFormat As Object
-        <Dynamic> Property NumberFormatLocal As Object
-        <Dynamic> Property FormulaR1C1 As Object
-        <Dynamic> Property Hidden As Object
+        <Dynamic> ReadOnly Property Text As <Dynamic> Object
+        <Dynamic> Property NumberFormat As <Dynamic> Object
+        <Dynamic> Property NumberFormatLocal As <Dynamic> Object
+        <Dynamic> Property FormulaR1C1 As <Dynamic> Object
+        <Dynamic> ReadOnly Property HasFormula As <Dynamic> Object
+        <Dynamic> Property Hidden As <Dynamic> Object
         Property ID As String
         ReadOnly Property Row As Integer
         ReadOnly Property Column As Integer
@@ -215,7 +230,7 @@ Namespace Microsoft.Office.Interop.Excel
     <ComImport, Guid("eba14b1f-0b48-403a-aea9-cc67ffc77b44"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
     Public Interface ListObject
         Property Name As String
-        <Dynamic> ReadOnly Property Parent As Object
+        <Dynamic> ReadOnly Property Parent As <Dynamic> Object
         ReadOnly Property Range As Range
         ReadOnly Property HeaderRowRange As Range
         ReadOnly Property DataBodyRange As Range
@@ -284,7 +299,7 @@ Namespace Microsoft.Office.Interop.Excel
     <ComImport, Guid("e9122c81-55f5-482e-bb66-4cb5616bdae4"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
     Public Interface Name
         Property Name As String
-        <Dynamic> ReadOnly Property RefersTo As Object
+        <Dynamic> ReadOnly Property RefersTo As <Dynamic> Object
         ReadOnly Property RefersToRange As Range
         Property Visible As Boolean
         Sub Delete()
@@ -300,7 +315,7 @@ Namespace Microsoft.Office.Interop.Excel
     <ComImport, Guid("d00ca7f1-fe53-4e01-a615-190bc614fe76"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)>
     Public Interface CustomProperty
         Property Name As String
-        <Dynamic> Property Value As Object
+        <Dynamic> Property Value As <Dynamic> Object
         Sub Delete()
     End Interface
 
@@ -323,7 +338,7 @@ Namespace Microsoft.Office.Interop.Excel
         Property Height As Single
         Property Visible As MsoTriState
         Property LockAspectRatio As MsoTriState
-        <Dynamic> Property Placement As Object
+        <Dynamic> Property Placement As <Dynamic> Object
         ReadOnly Property TextFrame As TextFrame
         Sub Delete()
     End Interface
@@ -334,6 +349,7 @@ Namespace Microsoft.Office.Interop.Excel
         ReadOnly Property TableRange1 As Range
         ReadOnly Property TableRange2 As Range
         ReadOnly Property RowFields(Optional Index As Object = Nothing) As PivotFields
+        ReadOnly Property ColumnFields(Optional Index As Object = Nothing) As PivotFields
         ReadOnly Property DataFields(Optional Index As Object = Nothing) As PivotFields
         Function PivotFields(Optional Index As Object = Nothing) As <Dynamic> Object
         Function GetPivotData(Optional DataField As Object = Nothing, Optional Field1 As Object = Nothing, Optional Item1 As Object = Nothing, Optional Field2 As Object = Nothing, Optional Item2 As Object = Nothing, Optional Field3 As Object = Nothing, Optional Item3 As Object = Nothing, Optional Field4 As Object = Nothing, Optional Item4 As Object = Nothing, Optional Field5 As Object = Nothing, Optional Item5 As Object = Nothing, Optional Field6 As Object = Nothing, Optional Item6 As Object = Nothing, Optional Field7 As Object = Nothing, Optional Item7 As Object = Nothing, Optional Field8 As Object = Nothing, Optional Item8 As Object = Nothing, Optional Field9 As Object = Nothing, Optional Item9 As Object = Nothing, Optional Field10 As Object = Nothing, Optional Item10 As Object = Nothing, Optional Field11 As Object = Nothing, Optional Item11 As Object = Nothing, Optional Field12 As Object = Nothing, Optional Item12 As Object = Nothing, Optional Field13 As Object = Nothing, Optional Item13 As Object = Nothing, Optional Field14 As Object = Nothing, Optional Item14 As Object = Nothing) As Range
@@ -349,7 +365,7 @@ Namespace Microsoft.Office.Interop.Excel
     Public Interface PivotField
         Property Name As String
         Property Caption As String
-        <Dynamic> Property Orientation As Object
+        <Dynamic> Property Orientation As <Dynamic> Object
         Property [Function] As XlConsolidationFunction
         ReadOnly Property DataRange As Range
         ReadOnly Property LabelRange As Range

@@ -34,10 +34,12 @@ Namespace Microsoft.Office.Interop.Excel
             End Get
         End Property
 
-        ''' <summary>No window here: the handle is zero.</summary>
+        ''' <summary>The handle of Excel's main window the host hands in; zero (no window) when it hands none.</summary>
+        Public Property MainWindowHandle As Integer
+
         Public ReadOnly Property Hwnd As Integer Implements Application.Hwnd
             Get
-                Return 0
+                Return MainWindowHandle
             End Get
         End Property
 
@@ -54,6 +56,15 @@ Namespace Microsoft.Office.Interop.Excel
             target.Sheet.Activate()
             SelectRange(target)
         End Sub
+
+        ''' <summary>What the user does in the next Save As dialog: True saves, False (when not set) cancels.</summary>
+        Public Property SaveAsDialogAnswer As Boolean
+
+        Public ReadOnly Property Dialogs As Dialogs Implements Application.Dialogs
+            Get
+                Return New MemoryDialogs(Me)
+            End Get
+        End Property
 
         ''' <summary>What the user answers the next input box with (False, Excel's answer to Cancel, when not set).</summary>
         Public Property InputBoxAnswer As Object
@@ -123,6 +134,40 @@ Namespace Microsoft.Office.Interop.Excel
         ' How many of the cells are not empty.
         Public Function CountA(Arg1 As Object) As Double Implements WorksheetFunction.CountA
             Return DirectCast(Arg1, MemoryRange).AllValues().Count(Function(v) v IsNot Nothing)
+        End Function
+    End Class
+
+''' <summary>Excel's built-in dialogs; each answers as the user is set to answer it.</summary>
+    Public Class MemoryDialogs
+        Implements Dialogs
+
+        Private ReadOnly _application As MemoryApplication
+
+        Public Sub New(application As MemoryApplication)
+            _application = application
+        End Sub
+
+        Default Public ReadOnly Property Item(Index As XlBuiltInDialog) As Dialog Implements Dialogs.Item
+            Get
+                Return New MemoryDialog(_application, Index)
+            End Get
+        End Property
+    End Class
+
+    Public Class MemoryDialog
+        Implements Dialog
+
+        Private ReadOnly _application As MemoryApplication
+        Private ReadOnly _kind As XlBuiltInDialog
+
+        Public Sub New(application As MemoryApplication, kind As XlBuiltInDialog)
+            _application = application
+            _kind = kind
+        End Sub
+
+        ''' <summary>True when the user confirms the dialog.</summary>
+        Public Function Show(Optional Arg1 As Object = Nothing, Optional Arg2 As Object = Nothing) As Boolean Implements Dialog.Show
+            Return _kind = XlBuiltInDialog.xlDialogSaveAs AndAlso _application.SaveAsDialogAnswer
         End Function
     End Class
 

@@ -52,7 +52,7 @@ Namespace Microsoft.Office.Interop.Excel
         End Function
 
         ''' <summary>The areas of both ranges together (both on one sheet).</summary>
-        Public Function Union(Arg1 As Range, Arg2 As Range) As Range Implements Application.Union
+        Public Function Union(Arg1 As Range, Arg2 As Range, Optional Arg3 As Object = Nothing, Optional Arg4 As Object = Nothing, Optional Arg5 As Object = Nothing, Optional Arg6 As Object = Nothing, Optional Arg7 As Object = Nothing, Optional Arg8 As Object = Nothing, Optional Arg9 As Object = Nothing, Optional Arg10 As Object = Nothing, Optional Arg11 As Object = Nothing, Optional Arg12 As Object = Nothing, Optional Arg13 As Object = Nothing, Optional Arg14 As Object = Nothing, Optional Arg15 As Object = Nothing, Optional Arg16 As Object = Nothing, Optional Arg17 As Object = Nothing, Optional Arg18 As Object = Nothing, Optional Arg19 As Object = Nothing, Optional Arg20 As Object = Nothing, Optional Arg21 As Object = Nothing, Optional Arg22 As Object = Nothing, Optional Arg23 As Object = Nothing, Optional Arg24 As Object = Nothing, Optional Arg25 As Object = Nothing, Optional Arg26 As Object = Nothing, Optional Arg27 As Object = Nothing, Optional Arg28 As Object = Nothing, Optional Arg29 As Object = Nothing, Optional Arg30 As Object = Nothing) As Range Implements Application.Union
             Dim a = DirectCast(Arg1, MemoryRange), b = DirectCast(Arg2, MemoryRange)
             If a.Sheet IsNot b.Sheet Then Throw New ArgumentException("The ranges lie on different sheets.")
             Return New MemoryRange(a.Sheet, a.Blocks.Concat(b.Blocks).ToList())

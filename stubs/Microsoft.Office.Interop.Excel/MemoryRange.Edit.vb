@@ -24,6 +24,20 @@ Namespace Microsoft.Office.Interop.Excel
             End Set
         End Property
 
+        ''' <summary>True when every cell holds a formula, False when none does, Nothing when some do.</summary>
+        Public ReadOnly Property HasFormula As Object Implements Range.HasFormula
+            Get
+                Dim withFormula = 0, cells = 0
+                ForEachCell(Sub(r, c)
+                                cells += 1
+                                If Sheet.GetFormula(r, c) IsNot Nothing Then withFormula += 1
+                            End Sub)
+                If withFormula = 0 Then Return False
+                If withFormula = cells Then Return True
+                Return Nothing
+            End Get
+        End Property
+
         ''' <summary>The top-left cell's formula (its value when it has none); setting keeps the formula in every cell.</summary>
         Public Property FormulaR1C1 As Object Implements Range.FormulaR1C1
             Get

@@ -69,7 +69,8 @@ Namespace Microsoft.Office.Interop.Excel
         Public Property Item(RowIndex As Object, Optional ColumnIndex As Object = Nothing) As Object Implements Range.Item
             Get
                 Dim b = First
-                Dim i = Convert.ToInt32(RowIndex)
+                ' An omitted row index with a column index means the range's first row.
+                Dim i = If(IsOmitted(RowIndex) AndAlso Not IsOmitted(ColumnIndex), 1, Convert.ToInt32(RowIndex))
                 If Not IsOmitted(ColumnIndex) Then
                     Return Cell(b.Row + i - 1, b.Column + Convert.ToInt32(ColumnIndex) - 1)
                 End If
@@ -129,7 +130,18 @@ Namespace Microsoft.Office.Interop.Excel
             End Set
         End Property
 
-        Public Property Value(Optional RangeValueDataType As Object = Nothing) As Object Implements Range.Value
+        ' The interface's Value takes an optional data type; the add-ins read it without one, also through late
+        ' binding, which finds this plain property on the range.
+        Public Property Value As Object
+            Get
+                Return Value2
+            End Get
+            Set(newValue As Object)
+                Value2 = newValue
+            End Set
+        End Property
+
+        Private Property ValueOfType(Optional RangeValueDataType As Object = Nothing) As Object Implements Range.Value
             Get
                 Return Value2
             End Get
@@ -258,7 +270,14 @@ Namespace Microsoft.Office.Interop.Excel
         End Property
 
         ''' <summary>"$A$1:$B$3" (blocks joined by commas); R1C1 style on request; External adds "[Book]Sheet!".</summary>
-        Public ReadOnly Property Address(Optional RowAbsolute As Object = Nothing, Optional ColumnAbsolute As Object = Nothing, Optional ReferenceStyle As XlReferenceStyle = XlReferenceStyle.xlA1, Optional External As Object = Nothing, Optional RelativeTo As Object = Nothing) As String Implements Range.Address
+        ''' <summary>The absolute A1 address, as the add-ins read it without arguments, also through late binding.</summary>
+        Public ReadOnly Property Address As String
+            Get
+                Return AddressIn()
+            End Get
+        End Property
+
+        Private ReadOnly Property AddressIn(Optional RowAbsolute As Object = Nothing, Optional ColumnAbsolute As Object = Nothing, Optional ReferenceStyle As XlReferenceStyle = XlReferenceStyle.xlA1, Optional External As Object = Nothing, Optional RelativeTo As Object = Nothing) As String Implements Range.Address
             Get
                 Dim rowAbs = IsOmitted(RowAbsolute) OrElse Convert.ToBoolean(RowAbsolute)
                 Dim colAbs = IsOmitted(ColumnAbsolute) OrElse Convert.ToBoolean(ColumnAbsolute)

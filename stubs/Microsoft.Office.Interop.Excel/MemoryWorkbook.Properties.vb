@@ -15,6 +15,7 @@ Namespace Microsoft.Office.Interop.Excel
         Public Event SheetCalculate As WorkbookEvents_SheetCalculateEventHandler Implements Workbook.SheetCalculate
 
         Public Sub CalculateSheet(sheet As MemoryWorksheet)
+            sheet.OnCalculate()
             RaiseEvent SheetCalculate(sheet)
         End Sub
 

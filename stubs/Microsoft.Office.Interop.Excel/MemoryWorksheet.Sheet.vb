@@ -24,6 +24,13 @@ Namespace Microsoft.Office.Interop.Excel
             RaiseEvent Change(target)
         End Sub
 
+        ' Raised when the workbook recalculates the sheet (MemoryWorkbook.CalculateSheet).
+        Public Event Calculate As DocEvents_CalculateEventHandler Implements Worksheet.Calculate
+
+        Friend Sub OnCalculate()
+            RaiseEvent Calculate()
+        End Sub
+
         Public ReadOnly Property Shapes As Shapes Implements Worksheet.Shapes
             Get
                 Return _shapes

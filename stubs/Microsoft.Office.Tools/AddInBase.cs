@@ -22,6 +22,18 @@ namespace Microsoft.Office.Tools
             Startup?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Called by the host when it loads the add-in's ribbon; the add-in gives its ribbon object.</summary>
+        protected virtual object CreateRibbonExtensibilityObject()
+        {
+            return null;
+        }
+
+        /// <summary>What the host does when it loads the add-in's ribbon.</summary>
+        public object LoadRibbon()
+        {
+            return CreateRibbonExtensibilityObject();
+        }
+
         /// <summary>What the host does when it unloads the add-in.</summary>
         public void OnShutdown()
         {

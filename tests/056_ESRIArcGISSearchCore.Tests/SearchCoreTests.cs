@@ -88,5 +88,52 @@ namespace SearchCoreTests
             Assert.Equal(new[] { "Airports", "Rivers", "Roads", null }, SortedTitles(false));
             Assert.Equal(new[] { "Roads", "Rivers", "Airports", null }, SortedTitles(true));
         }
+
+        private static IndexSearcher CatalogIndex()
+        {
+            RAMDirectory dir = new RAMDirectory();
+            IndexWriter writer = new IndexWriter(dir, new StandardAnalyzer(), true, IndexWriter.MaxFieldLength.UNLIMITED);
+            string[][] items =
+            {
+                new[] { "Roads", "File Geodatabase Feature Class", "Data Vector Feature Class" },
+                new[] { "Roads map", "Map Document", "Map mxd" },
+                new[] { "Buffer roads", "Tool", "Geoprocessing Tool" },
+                new[] { "Roads package", "Geoprocessing Package", "gpk" },
+            };
+            foreach (string[] item in items)
+            {
+                Document doc = new Document();
+                doc.Add(new Field("title", item[0], Field.Store.YES, Field.Index.ANALYZED));
+                doc.Add(new Field("type", item[1], Field.Store.YES, Field.Index.ANALYZED));
+                doc.Add(new Field("typekeywords", item[2], Field.Store.YES, Field.Index.ANALYZED));
+                writer.AddDocument(doc);
+            }
+            writer.Close();
+            return new IndexSearcher(dir, true);
+        }
+
+        private static string[] TitlesFound(IndexSearcher searcher, SearchContextType context)
+        {
+            // the search window appends the context's filter to what the user typed
+            string text = "roads AND " + new SearchContext().BuildSearchFilter(context);
+            Query query = new QueryParser("title", new StandardAnalyzer()).Parse(text);
+            ScoreDoc[] docs = searcher.Search(query, 10).scoreDocs;
+            string[] titles = new string[docs.Length];
+            for (int i = 0; i < docs.Length; i++)
+                titles[i] = searcher.Doc(docs[i].doc).Get("title");
+            Array.Sort(titles);
+            return titles;
+        }
+
+        [Fact]
+        public void TheContextFilterKeepsOnlyItemsOfItsKind()
+        {
+            IndexSearcher searcher = CatalogIndex();
+
+            Assert.Equal(new[] { "Roads" }, TitlesFound(searcher, SearchContextType.eSearchData));
+            Assert.Equal(new[] { "Roads map" }, TitlesFound(searcher, SearchContextType.eSearchMap));
+            Assert.Equal(new[] { "Buffer roads", "Roads package" }, TitlesFound(searcher, SearchContextType.eSearchTool));
+            Assert.Equal(new[] { "Roads", "Roads map" }, TitlesFound(searcher, SearchContextType.eSearchDataMap));
+        }
     }
 }

@@ -51,6 +51,7 @@ namespace ESRI.Production.Engine.Tests
         object ESRI.ArcGIS.Geodatabase.ITable.Extension { get { throw new NotSupportedException(); } }
         string ESRI.ArcGIS.Geodatabase.IDataset.Category { get { throw new NotSupportedException(); } }
         string ESRI.ArcGIS.Geodatabase.IDataset.Name { get { return m_oRows.TableName; } }
+        string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { get { return m_oRows.TableName; } set { throw new NotSupportedException(); } }
         string ESRI.ArcGIS.Geodatabase.ITable.OIDFieldName { get { return "OBJECTID"; } }
         void ESRI.ArcGIS.Geodatabase.IClass.AddField(ESRI.ArcGIS.Geodatabase.IField Field) { throw new NotSupportedException(); }
         void ESRI.ArcGIS.Geodatabase.IClass.AddIndex(ESRI.ArcGIS.Geodatabase.IIndex Index) { throw new NotSupportedException(); }
@@ -142,5 +143,9 @@ namespace ESRI.Production.Engine.Tests
         bool ESRI.ArcGIS.Geodatabase.IField.Editable { get { throw new NotSupportedException(); } }
         bool ESRI.ArcGIS.Geodatabase.IField.IsNullable { get { throw new NotSupportedException(); } }
         string ESRI.ArcGIS.Geodatabase.IField.Name { get { return m_strName; } }
+        ESRI.ArcGIS.Geodatabase.IDomain ESRI.ArcGIS.Geodatabase.IField.Domain { get { throw new NotSupportedException(); } }
+        int ESRI.ArcGIS.Geodatabase.IField.Length { get { throw new NotSupportedException(); } }
+        bool ESRI.ArcGIS.Geodatabase.IField.Required { get { throw new NotSupportedException(); } }
+        bool ESRI.ArcGIS.Geodatabase.IField.DomainFixed { get { throw new NotSupportedException(); } }
     }
 }

@@ -8,8 +8,6 @@ using System.Reflection;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design;
-using ESRI.ArcGIS.ADF.Web.AXL;
-using ESRI.ArcGIS.ADF.Web.XmlSerialization;
 using ESRI.ArcGIS.ADF.ArcGISServer;
 using ESRI.ArcGIS.Carto;
 

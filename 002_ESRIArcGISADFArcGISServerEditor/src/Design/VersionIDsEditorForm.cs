@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ESRI.ArcGIS.ADF.ArcGISServer; //StringList
 using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;
-using EnvironmentTask = ESRI.ArcGIS.ADF.Web.UI.WebControls.EnvironmentTask;
-using ResourceList = ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceList;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web;
 using System.Web.UI;
@@ -306,10 +304,10 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Design
 				// early returns that skip the Clear below.
 				lbVersions.Items.Add(EditorUtilities.GetStringResource("VersionIDsEditorFormFindingVersions"));
 				StringList availableVersions = new StringList();
-				Map map = (Utility.FindControl(editor.Map, editor.Page) as Map);
+				Map map = (ESRI.ArcGIS.ADF.Web.UI.WebControls.Utility.FindControl(editor.Map, editor.Page) as Map);
 				if (map != null)
 				{
-					mapResourceManager = (Utility.FindControl(map.MapResourceManager, map.Page) as MapResourceManager);
+					mapResourceManager = (ESRI.ArcGIS.ADF.Web.UI.WebControls.Utility.FindControl(map.MapResourceManager, map.Page) as MapResourceManager);
 					if (mapResourceManager != null)
 					{
 						if (!mapResourceManager.Initialized)
@@ -353,10 +351,10 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Design
 				if (availableVersions.Count > 0)
 				{
 					//List available versions and added versions
-					IEnumerator<string> e = availableVersions.GetEnumerator();
-					while (e.MoveNext())
+					IEnumerator<string> versions = availableVersions.GetEnumerator();
+					while (versions.MoveNext())
 					{
-						string s = e.Current;
+						string s = versions.Current;
 						// Versions already stored on the task start in the chosen list. A stored
 						// ID the service no longer reports appears in neither list, so pressing OK
 						// drops it.
@@ -414,7 +412,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Design
 				// Set the Property using SetDesignTimeProperty which can identify
 				// the 'real' item being edited if this is a complex or composite
 				// control with sub controls.
-				Utility.SetDesignTimeProperty(editor, propertyDescriptors, "VersionIDs", VersionIDs);
+				ESRI.ArcGIS.ADF.Web.UI.WebControls.Utility.SetDesignTimeProperty(editor, propertyDescriptors, "VersionIDs", VersionIDs);
 			}
 			catch
 			{

@@ -2,7 +2,6 @@ using System;
 
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Tools;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
-using ESRI.ArcGIS.ADF.Web.UI.WebControls.Tasks;
 using System.Web.UI;
 using ESRI.ArcGIS.ADF.Web.Geometry;
 
@@ -30,7 +29,7 @@ namespace ESRI.ArcGIS.ADF.Tasks.Geoprocessing
       if (map == null)
         return;
 
-      Geometry geom = null;
+      ESRI.ArcGIS.ADF.Web.Geometry.Geometry geom = null;
       // The drawn shape must match the layer's feature type; any other type leaves geom null and
       // nothing is added.
       switch (featureTool.GraphicsLayer.FeatureType)
@@ -39,15 +38,15 @@ namespace ESRI.ArcGIS.ADF.Tasks.Geoprocessing
           MapPointEventArgs pntArgs = args as MapPointEventArgs;
           // If the event args are not the expected point args, pntArgs is null and this line
           // throws.
-          geom = (Geometry)pntArgs.MapPoint;
+          geom = (ESRI.ArcGIS.ADF.Web.Geometry.Geometry)pntArgs.MapPoint;
           break;
-        case ESRI.ArcGIS.ADF.Web.FeatureType.Polyline:
+        case ESRI.ArcGIS.ADF.Web.FeatureType.Line:
           MapPolylineEventArgs polylineArgs = args as MapPolylineEventArgs;
-          geom = (Geometry)polylineArgs.MapPolyline;
+          geom = (ESRI.ArcGIS.ADF.Web.Geometry.Geometry)polylineArgs.MapPolyline;
           break;
         case ESRI.ArcGIS.ADF.Web.FeatureType.Polygon:
           MapPolygonEventArgs polygonArgs = args as MapPolygonEventArgs;
-          geom = (Geometry)polygonArgs.MapPolygon;
+          geom = (ESRI.ArcGIS.ADF.Web.Geometry.Geometry)polygonArgs.MapPolygon;
           break;
       }
 

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms.Design;
 using System.Web.UI;
 using System.ComponentModel.Design;
-using ESRI.ArcGIS.ADF.Web.UI.Design;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
 {

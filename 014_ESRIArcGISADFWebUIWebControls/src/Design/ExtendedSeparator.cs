@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Windows.Forms;
-using ESRI.ArcGIS.ADF.Design.Toolbar;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
 {

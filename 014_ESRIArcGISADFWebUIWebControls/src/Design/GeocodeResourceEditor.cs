@@ -34,7 +34,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
       id = propDesc.GetValue(pContext.Instance) as string;
       pPage = control.Page;
 
-      pResMgr = Utility.FindControl(id, pPage) as GeocodeResourceManager;
+      pResMgr = ESRI.ArcGIS.ADF.Web.UI.WebControls.Utility.FindControl(id, pPage) as GeocodeResourceManager;
       if (pResMgr == null)
         return;
 

@@ -1,5 +1,4 @@
 using System.Web.UI.Design;
-using ESRI.ArcGIS.ADF.Web.DataSources.Geocode;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Web.UI.Design.WebControls;

@@ -8,9 +8,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
     using System.Xml.Serialization;
 
     using ESRI.ArcGIS.ADF.Web;
-    using ESRI.ArcGIS.ADF.Web.Display.Extended;
     using ESRI.ArcGIS.ADF.Web.Geometry;
-    using ESRI.ArcGIS.ADF.Web.Serialization;
+    using ResourceUtility = ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility;
 
     #endregion
 

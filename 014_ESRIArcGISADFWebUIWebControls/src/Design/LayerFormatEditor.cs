@@ -388,7 +388,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
         {
             // Picks the message explaining why symbols cannot be set; it is shown only when no
             // geometries are returned.
-            if (featureType == FeatureType.AttributedOnly)
+            if (featureType == FeatureType.Table)
             {
                 this.lblNoGeometry.Text = ResourceUtility.GetStringResource("NoGeometryColumnError");
             }

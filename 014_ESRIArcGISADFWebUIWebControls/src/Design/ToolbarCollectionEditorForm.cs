@@ -5,7 +5,6 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
 	using System.Collections;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-    using mshtml;
 
     /// <summary>
     /// Form to manage the tools/commands/dropdownbox for the Toolbar.

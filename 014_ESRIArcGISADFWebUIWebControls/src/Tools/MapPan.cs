@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.ADF.Web.UI.WebControls.Runtime.Tools;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Tools
 {

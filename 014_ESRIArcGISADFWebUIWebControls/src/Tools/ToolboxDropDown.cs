@@ -19,7 +19,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Tools
 
         #region Actions
 
-        public void ServerAction(ESRI.ArcGIS.ADF.Web.UI.WebControls.ToolbarItemInfo info)
+        public void ServerAction(ESRI.ArcGIS.ADF.Web.UI.WebControls.Tools.ToolbarItemInfo info)
         {
             // Stops at the first item whose Name equals info.Name, using a case-sensitive ordinal
             // comparison. A null info.Name throws.

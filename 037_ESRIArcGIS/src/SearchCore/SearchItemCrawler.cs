@@ -7,6 +7,7 @@ using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
+using Path = System.IO.Path;
 
 namespace ESRI.ArcGIS.SearchCore
 {

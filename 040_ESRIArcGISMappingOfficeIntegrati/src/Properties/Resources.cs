@@ -30,6 +30,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core.Properties
 
         public static Bitmap Help32 { get { return new Bitmap(32, 32); } }
 
+        public static Bitmap LightBulb { get { return new Bitmap(32, 32); } }
+
         public static Bitmap lock32 { get { return new Bitmap(32, 32); } }
 
         public static Bitmap lockOpen32 { get { return new Bitmap(32, 32); } }

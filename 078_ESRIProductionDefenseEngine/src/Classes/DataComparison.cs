@@ -169,8 +169,8 @@ namespace ESRI.Production.Defense.Engine.Classes
                                     // The base workspace's unqualified name is used to look up and
                                     // open the test class, so classes are paired by name alone.
                                     if (
-                                        ipTestWorkspace2.NameExists[esriDatasetType.esriDTFeatureClass,
-                                            GetUnqualifiedTableName(ipBaseWorkspace2, pDatasetName)])
+                                        ipTestWorkspace2.get_NameExists(esriDatasetType.esriDTFeatureClass,
+                                            GetUnqualifiedTableName(ipBaseWorkspace2, pDatasetName)))
                                     {
                                         IFeatureClass ipBaseFeatures =
                                             ipBaseFeatureWorkspace.OpenFeatureClass(GetUnqualifiedTableName(
@@ -241,8 +241,8 @@ namespace ESRI.Production.Defense.Engine.Classes
                                     IDatasetName pDatasetName = pFeatureClassName as IDatasetName;
                                     IWorkspaceName pRefWorkspaceName = pDatasetName.WorkspaceName;
                                     if (
-                                        !ipBaseWorkspace2.NameExists[esriDatasetType.esriDTFeatureClass,
-                                            GetUnqualifiedTableName(ipTestWorkspace2, pDatasetName)])
+                                        !ipBaseWorkspace2.get_NameExists(esriDatasetType.esriDTFeatureClass,
+                                            GetUnqualifiedTableName(ipTestWorkspace2, pDatasetName)))
                                     {
                                         string sStorageFile = Path.Combine(sDir,
                                             GetUnqualifiedTableName(ipTestWorkspace2,
@@ -465,8 +465,8 @@ namespace ESRI.Production.Defense.Engine.Classes
                         writer.WriteLine(sStringOut);
                     }
 
-                    IDataset lTestFeatureDataSet = ipTestFeatureClass.FeatureDataset;
-                    IDataset lBaseFeatureDataSet = ipBaseFeatureClass.FeatureDataset;
+                    IDataset lTestFeatureDataSet = (IDataset)ipTestFeatureClass.FeatureDataset;
+                    IDataset lBaseFeatureDataSet = (IDataset)ipBaseFeatureClass.FeatureDataset;
                     // A class outside any feature dataset has a null FeatureDataset, which gives
                     // "". Two standalone classes therefore count as matching.
                     string sTestFDS = GetUnqualifiedTableName((IDataset)(ipTestFeatureClass.FeatureDataset));
@@ -555,17 +555,17 @@ namespace ESRI.Production.Defense.Engine.Classes
                         // Shape length and area fields are skipped by name, in both the underscore
                         // and dotted forms, so these geometry-derived fields are never reported as
                         // missing.
-                        if ((!ipBaseFields.Field[i].Name.Equals("SHAPE_Length")) &
-                            (!ipBaseFields.Field[i].Name.Equals("SHAPE_Area")) &
-                            (!ipBaseFields.Field[i].Name.Equals("SHAPE.area")) &
-                            (!ipBaseFields.Field[i].Name.Equals("SHAPE.len")))
+                        if ((!ipBaseFields.get_Field(i).Name.Equals("SHAPE_Length")) &
+                            (!ipBaseFields.get_Field(i).Name.Equals("SHAPE_Area")) &
+                            (!ipBaseFields.get_Field(i).Name.Equals("SHAPE.area")) &
+                            (!ipBaseFields.get_Field(i).Name.Equals("SHAPE.len")))
                         {
                             // FindField returns a negative index when the name is absent.
-                            int iIndex = ipTestFields.FindField(ipBaseFields.Field[i].Name);
+                            int iIndex = ipTestFields.FindField(ipBaseFields.get_Field(i).Name);
                             if (iIndex < 0)
                             {
                                 sStringOut = "\"true\", \"Fields\", \"Field does not exist in Test Feature Class\", \"" +
-                                             ipBaseFields.Field[i].Name +
+                                             ipBaseFields.get_Field(i).Name +
                                              "\", \"\", -1";
                                 writer.WriteLine(sStringOut);
                             }
@@ -586,16 +586,16 @@ namespace ESRI.Production.Defense.Engine.Classes
                     IFields ipTestFields = ipTestFeatureClass.Fields;
                     for (int i = 0; i < ipTestFields.FieldCount; i++)
                     {
-                        if ((!ipTestFields.Field[i].Name.Equals("SHAPE_Length")) &
-                            (!ipTestFields.Field[i].Name.Equals("SHAPE_Area")) &
-                            (!ipTestFields.Field[i].Name.Equals("SHAPE.area")) &
-                            (!ipTestFields.Field[i].Name.Equals("SHAPE.len")))
+                        if ((!ipTestFields.get_Field(i).Name.Equals("SHAPE_Length")) &
+                            (!ipTestFields.get_Field(i).Name.Equals("SHAPE_Area")) &
+                            (!ipTestFields.get_Field(i).Name.Equals("SHAPE.area")) &
+                            (!ipTestFields.get_Field(i).Name.Equals("SHAPE.len")))
                         {
-                            int iIndex = ipBaseFields.FindField(ipTestFields.Field[i].Name);
+                            int iIndex = ipBaseFields.FindField(ipTestFields.get_Field(i).Name);
                             if (iIndex < 0)
                             {
                                 sStringOut = "\"true\", \"Fields\", \"Field does not exist in Base Feature Class\", \"" +
-                                             ipTestFields.Field[i].Name +
+                                             ipTestFields.get_Field(i).Name +
                                              "\", \"\", -1";
                                 writer.WriteLine(sStringOut);
                             }

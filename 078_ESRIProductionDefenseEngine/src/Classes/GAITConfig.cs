@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.XPath;
 using ESRI.ArcGIS.Geoprocessing;
 using System.IO;
+using ESRI.Production.Defense.Engine.Interop;
 
 namespace ESRI.Production.Defense.Engine.Classes
 {

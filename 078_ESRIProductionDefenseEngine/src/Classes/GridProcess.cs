@@ -5,6 +5,7 @@ using ESRI.Production.Engine;
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using ESRI.Production.Defense.Engine.Interop;
 
 namespace ESRI.Production.Defense.Engine.Classes
 {

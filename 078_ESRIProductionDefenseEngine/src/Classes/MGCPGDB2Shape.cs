@@ -13,6 +13,8 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.ConversionTools;
 
 using ESRI.Production.Defense.Framework;
+using Array = System.Array;
+using ESRI.Production.Defense.Engine.Interop;
 
 namespace ESRI.Production.Defense.Engine.Classes
 {
@@ -543,7 +545,7 @@ namespace ESRI.Production.Defense.Engine.Classes
                 return;
 
             //check feature count
-            int iShapefileFeatureCount = ipShapefileFC.FeatureCount(null);
+            int iShapefileFeatureCount = (int)ipShapefileFC.FeatureCount(null);
             // An empty shapefile has nothing to convert.
             if (iShapefileFeatureCount < 1)
                 return;
@@ -1083,7 +1085,7 @@ namespace ESRI.Production.Defense.Engine.Classes
                                     blnSelectedFeatures = true;
                                     IEnumIDs oIDArray = oInitialSelectionSet.IDs;
                                     oIDArray.Reset();
-                                    int iCurrentID = oIDArray.Next();
+                                    int iCurrentID = (int)oIDArray.Next();
 
                                     //---Get feature in question...
                                     IFeature oRFeature = ipFeatureClass.GetFeature(iCurrentID);
@@ -1139,7 +1141,7 @@ namespace ESRI.Production.Defense.Engine.Classes
                                     blnSelectedFeatures = true;
                                     IEnumIDs oIDArray = oInitialSelectionSet.IDs;
                                     oIDArray.Reset();
-                                    int iCurrentID = oIDArray.Next();
+                                    int iCurrentID = (int)oIDArray.Next();
 
                                     //---Get feature in question...
                                     IFeature oRFeature = ipFeatureClass.GetFeature(iCurrentID);
@@ -1302,7 +1304,7 @@ namespace ESRI.Production.Defense.Engine.Classes
                     {
                         IEnumIDs oIDArray = oInitialSelectionSet.IDs;
                         oIDArray.Reset();
-                        int iCurrentID = oIDArray.Next();
+                        int iCurrentID = (int)oIDArray.Next();
 
                         //---Get feature in question...
                         IFeature oRFeature = ipFeatureClass.GetFeature(iCurrentID);
@@ -1356,7 +1358,7 @@ namespace ESRI.Production.Defense.Engine.Classes
                     {
                         IEnumIDs oIDArray = oInitialSelectionSet.IDs;
                         oIDArray.Reset();
-                        int iCurrentID = oIDArray.Next();
+                        int iCurrentID = (int)oIDArray.Next();
 
                         //---Get feature in question...
                         IFeature oRFeature = ipFeatureClass.GetFeature(iCurrentID);

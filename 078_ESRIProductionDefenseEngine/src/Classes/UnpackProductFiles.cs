@@ -8,6 +8,8 @@ using System.IO.Compression;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
+using ESRI.Production.Defense.Engine.Interop;
+using ZipArchive = System.IO.Compression.ZipArchive;
 
 
 namespace ESRI.Production.Defense.Engine.Classes

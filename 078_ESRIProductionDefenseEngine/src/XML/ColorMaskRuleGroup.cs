@@ -2,6 +2,7 @@ using ESRI.ArcGIS.esriSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ESRI.Production.Defense.Engine.Interop;
 
 namespace ESRI.Production.Defense.Engine.XML
 {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Xml.XPath;
 using System.Runtime.InteropServices;
 using System.Xml;
+using ESRI.Production.Defense.Engine.Interop;
 namespace ESRI.Production.Defense.Engine.XML
 {
     /// <summary>

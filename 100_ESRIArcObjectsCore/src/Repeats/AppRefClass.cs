@@ -52,5 +52,8 @@ namespace ESRI.ArcObjects.Core
     public virtual extern IExtension FindExtensionByCLSID([In][MarshalAs(UnmanagedType.Interface)] UID ExtensionCLSID);
     [DispId(1610743829)]
     public virtual extern void Shutdown();
+        public virtual extern ESRI.ArcGIS.Framework.IDocument Document { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern ESRI.ArcGIS.esriSystem.IStatusBar StatusBar { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern int hWnd { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

@@ -169,5 +169,7 @@ namespace ESRI.ArcObjects.Core
         public virtual extern IArray Find([In, MarshalAs(UnmanagedType.BStr)] string Search, [In] bool Contains, [MarshalAs(UnmanagedType.Struct), In] object Fields, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void PrepareForPublishing();
+        public virtual extern bool Selectable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -713,5 +713,6 @@ namespace ESRI.ArcObjects.Core {
         /// </param>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnitsUpdated([MarshalAs(UnmanagedType.Interface)] ESRI.ArcObjects.Core.IDisplayTransformation sender);
+        public virtual extern ESRI.ArcGIS.Geometry.IEnvelope Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

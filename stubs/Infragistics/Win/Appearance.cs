@@ -11,7 +11,55 @@ namespace Infragistics.Win
 
         public Color BackColor { get; set; } = Color.Empty;
 
+        public Color BorderColor { get; set; } = Color.Empty;
+
+        /// <summary>
+        /// The second colour of a gradient background (BackGradientStyle).
+        /// </summary>
+        public Color BackColor2 { get; set; } = Color.Empty;
+
+        public GradientStyle BackGradientStyle { get; set; } = GradientStyle.Default;
+
+        public GradientAlignment BackGradientAlignment { get; set; } = GradientAlignment.Default;
+
+        /// <summary>
+        /// The designer's marker for resource-applied appearances; kept as set.
+        /// </summary>
+        public string ForceApplyResources { get; set; }
+
         public TextTrimming TextTrimming { get; set; } = TextTrimming.Default;
+
+        public FontData FontData { get; } = new FontData();
+
+        /// <summary>
+        /// The image drawn beside the text (an Image).
+        /// </summary>
+        public object Image { get; set; }
+
+        public VAlign TextVAlign { get; set; } = VAlign.Default;
+
+        /// <summary>
+        /// TextVAlign by name, as the designer writes it ("Top", "Middle", "Bottom").
+        /// </summary>
+        public string TextVAlignAsString
+        {
+            get { return TextVAlign.ToString(); }
+            set { TextVAlign = (VAlign)System.Enum.Parse(typeof(VAlign), value, true); }
+        }
+
+        /// <summary>
+        /// The framework content alignment for a control's text, from TextVAlign and the given horizontal part.
+        /// </summary>
+        internal System.Drawing.ContentAlignment ContentAlignment(System.Drawing.ContentAlignment eDefault)
+        {
+            switch (TextVAlign)
+            {
+                case VAlign.Top: return System.Drawing.ContentAlignment.TopLeft;
+                case VAlign.Middle: return System.Drawing.ContentAlignment.MiddleLeft;
+                case VAlign.Bottom: return System.Drawing.ContentAlignment.BottomLeft;
+                default: return eDefault;
+            }
+        }
 
         /// <summary>
         /// The framework trimming this appearance asks for, used where a control draws its own text.

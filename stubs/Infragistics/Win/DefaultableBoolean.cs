@@ -5,6 +5,10 @@ namespace Infragistics.Win
     {
         Default = 0,
         True = 1,
-        False = 2
+        False = 2,
+        /// <summary>
+        /// The same as False, under the name some settings use.
+        /// </summary>
+        No = False
     }
 }

@@ -9,6 +9,9 @@ namespace Infragistics.Win
         Inset = 3,
         Raised = 4,
         Dotted = 5,
-        Dashed = 6
+        Dashed = 6,
+        Etched = 7,
+        InsetSoft = 8,
+        RaisedSoft = 9
     }
 }

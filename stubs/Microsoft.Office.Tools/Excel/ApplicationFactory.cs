@@ -34,6 +34,12 @@ namespace Microsoft.Office.Tools.Excel
             return ((BookItem)GetVstoObject(workbook)).RaiseBeforeClose();
         }
 
+        /// <summary>What the host does after it has saved the workbook (or failed to).</summary>
+        public void RaiseAfterSave(Native.Workbook workbook, bool success)
+        {
+            ((BookItem)GetVstoObject(workbook)).RaiseAfterSave(success);
+        }
+
         public bool HasVstoObject(Native._Worksheet worksheet)
         {
             SheetItem item;
@@ -85,6 +91,13 @@ namespace Microsoft.Office.Tools.Excel
             public event Native.WorkbookEvents_BeforeSaveEventHandler BeforeSave;
 
             public event Native.WorkbookEvents_BeforeCloseEventHandler BeforeClose;
+
+            public event Native.WorkbookEvents_AfterSaveEventHandler AfterSave;
+
+            public void RaiseAfterSave(bool success)
+            {
+                AfterSave?.Invoke(success);
+            }
 
             public bool RaiseBeforeSave(bool saveAsUI)
             {

@@ -30,6 +30,8 @@ namespace Microsoft.Office.Tools.Excel
         event Native.WorkbookEvents_BeforeSaveEventHandler BeforeSave;
 
         event Native.WorkbookEvents_BeforeCloseEventHandler BeforeClose;
+
+        event Native.WorkbookEvents_AfterSaveEventHandler AfterSave;
     }
 
     /// <summary>A sheet's ranges by reference ("A1", "A1:B3", a name).</summary>

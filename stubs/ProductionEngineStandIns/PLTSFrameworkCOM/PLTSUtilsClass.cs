@@ -222,6 +222,7 @@ namespace ESRI.PLTS.Framework.COM
         bool ESRI.PLTS.Framework.COM.IPLTSUtils.Table_IsFieldEditable(ESRI.ArcGIS.Geodatabase.ITable ipTable, string sFieldName) { throw EngineStandIns.StandInRoot.NotInStandIn(); }
         bool ESRI.PLTS.Framework.COM.IPLTSUtils.Map_HasLayer(ESRI.ArcGIS.Carto.IMap ipMap, ESRI.ArcGIS.Carto.ILayer ipLayer) { throw EngineStandIns.StandInRoot.NotInStandIn(); }
         bool ESRI.PLTS.Framework.COM.IPLTSUtils.FeatureClass_IsMAware(ESRI.ArcGIS.Geodatabase.IFeatureClass ipFeatureClass) { throw EngineStandIns.StandInRoot.NotInStandIn(); }
+        byte[] ESRI.PLTS.Framework.COM.IPLTSUtils.System_LoadPNGDataFromResource(int hBitmap) { throw EngineStandIns.StandInRoot.NotInStandIn(); }
         bool ESRI.PLTS.Framework.COM.IPLTSUtils.ExtensionManager_IsExtensionEnabled(ESRI.ArcGIS.esriSystem.IExtensionManager ipExtensionManager, string strCLSIDorName) { throw EngineStandIns.StandInRoot.NotInStandIn(); }
         bool ESRI.PLTS.Framework.COM.IPLTSUtils.FeatureLayer_IsGDBLayer(ESRI.ArcGIS.Carto.IFeatureLayer ipFLayer) { throw EngineStandIns.StandInRoot.NotInStandIn(); }
         void ESRI.PLTS.Framework.COM.IPLTSUtils.Page_GetScaleRatio(ESRI.ArcGIS.Carto.IPage ipFromPage, ESRI.ArcGIS.Carto.IPage ipToPage, out double pdblHeightRatio, out double pdblWidthRatio) { throw EngineStandIns.StandInRoot.NotInStandIn(); }

@@ -32,6 +32,100 @@ namespace ESRI.Production.Engine
 
         public virtual void SetLongProperty(string strCategory, string strProperty, int lValue)
         {
+            Store(strCategory, strProperty, lValue.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public virtual void SetBooleanProperty(string strCategory, string strProperty, bool bValue)
+        {
+            Store(strCategory, strProperty, bValue.ToString());
+        }
+
+        public virtual string GetStringProperty(string strCategory, string strProperty)
+        {
+            return Value(strCategory, strProperty);
+        }
+
+        public virtual void SetStringProperty(string strCategory, string strProperty, string strValue)
+        {
+            Store(strCategory, strProperty, strValue);
+        }
+
+        /// <summary>
+        /// Adds a setting with its value; the type name (e.g. "System.Boolean") is not kept.
+        /// </summary>
+        public virtual void AddProperty(string strCategory, string strProperty, string strValue, string strType)
+        {
+            Store(strCategory, strProperty, strValue);
+        }
+
+        public virtual bool DoesFolderExist(string strFolder)
+        {
+            XDocument oDoc = Load();
+            return oDoc.Root.Elements("Folder").Any(e => (string)e.Attribute("Path") == strFolder)
+                || oDoc.Root.Elements("Property").Any(e => (string)e.Attribute("Category") == strFolder);
+        }
+
+        public virtual void AddFolder(string strFolder)
+        {
+            AddFolderPath(strFolder);
+        }
+
+        public virtual void AddFolderPath(string strFolderPath)
+        {
+            XDocument oDoc = Load();
+            if (!oDoc.Root.Elements("Folder").Any(e => (string)e.Attribute("Path") == strFolderPath))
+            {
+                oDoc.Root.Add(new XElement("Folder", new XAttribute("Path", strFolderPath)));
+                oDoc.Save(FileName);
+            }
+        }
+
+        public virtual uint get_PropertyCount(string strFolder)
+        {
+            return (uint)(Load().Root.Elements("Property").Count(e => (string)e.Attribute("Category") == strFolder)
+                + m_oBlobs.Keys.Count(k => k.Item1 == strFolder));
+        }
+
+        /// <summary>
+        /// Object (blob) settings live in memory only: the stand-in can't persist an engine object.
+        /// </summary>
+        public virtual void GetPropertyByIndex(uint lIndex, out string strTitle, out string strValueType, out ESRI.ArcGIS.esriSystem.IPersist ipPersist, out string strModify)
+        {
+            var oEntry = m_oBlobs.ElementAt((int)lIndex);
+            strTitle = oEntry.Key.Item2;
+            strValueType = "Blob";
+            ipPersist = oEntry.Value;
+            strModify = string.Empty;
+        }
+
+        public virtual object GetBlobProperty(string strFolder, string strProperty)
+        {
+            ESRI.ArcGIS.esriSystem.IPersist ipPersist;
+            return m_oBlobs.TryGetValue(Tuple.Create(strFolder, strProperty), out ipPersist) ? ipPersist : null;
+        }
+
+        public virtual void SetBlobProperty(string strFolder, string strProperty, ESRI.ArcGIS.esriSystem.IPersist ipPersist)
+        {
+            m_oBlobs[Tuple.Create(strFolder, strProperty)] = ipPersist;
+        }
+
+        public virtual void DeleteProperty(string strFolder, string strProperty)
+        {
+            m_oBlobs.Remove(Tuple.Create(strFolder, strProperty));
+            XDocument oDoc = Load();
+            XElement oProperty = Find(oDoc, strFolder, strProperty);
+            if (oProperty != null)
+            {
+                oProperty.Remove();
+                oDoc.Save(FileName);
+            }
+        }
+
+        private static readonly System.Collections.Generic.Dictionary<Tuple<string, string>, ESRI.ArcGIS.esriSystem.IPersist> m_oBlobs =
+            new System.Collections.Generic.Dictionary<Tuple<string, string>, ESRI.ArcGIS.esriSystem.IPersist>();
+
+        private static void Store(string strCategory, string strProperty, string strValue)
+        {
             XDocument oDoc = Load();
             XElement oProperty = Find(oDoc, strCategory, strProperty);
             if (oProperty == null)
@@ -39,7 +133,7 @@ namespace ESRI.Production.Engine
                 oProperty = new XElement("Property", new XAttribute("Category", strCategory), new XAttribute("Name", strProperty));
                 oDoc.Root.Add(oProperty);
             }
-            oProperty.SetAttributeValue("Value", lValue.ToString(CultureInfo.InvariantCulture));
+            oProperty.SetAttributeValue("Value", strValue);
             oDoc.Save(FileName);
         }
 

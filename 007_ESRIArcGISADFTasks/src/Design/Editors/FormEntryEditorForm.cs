@@ -361,7 +361,7 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
         {
             // Int32.Parse throws if layerID is not a whole number. A null iqf also fails here,
             // although the sample-values button tolerates one.
-            XmlDocument layerInfo = CodedValuesUtility.GetLayerInfo((iqf as IGISFunctionality).Resource, Int32.Parse(this.layerID));
+            ESRI.ArcGIS.ADF.ArcGISServer.MapTableInfo layerInfo = CodedValuesUtility.GetLayerInfo((iqf as IGISFunctionality).Resource, Int32.Parse(this.layerID));
             codedNames = CodedValuesUtility.GetCodedNames(layerInfo, cmbAssociatedField.Text, (((iqf as IGISFunctionality).Resource as IGISResource) as MapResourceBase));
             // The coded-values option is offered, and turned on, only when the field has at least
             // one coded name.

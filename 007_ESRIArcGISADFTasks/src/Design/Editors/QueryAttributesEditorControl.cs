@@ -443,7 +443,7 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
                     string text = null;
 
                     // Check if Sub Type Field has to be used for all queries on this layer.
-                    LayerInfo layerInfo = CodedValuesUtility.GetLayerInfo(resource, Int32.Parse(LayerID));
+                    ESRI.ArcGIS.ADF.ArcGISServer.MapTableInfo layerInfo = CodedValuesUtility.GetLayerInfo(resource, Int32.Parse(LayerID));
                     bool useSubtype = CodedValuesUtility.RequiresSubtypeFieldInQuery(layerInfo, entry.AssociatedField, resource as MapResourceBase);
 
                     if (entry.UseCodedValueDomain && useSubtype != false)

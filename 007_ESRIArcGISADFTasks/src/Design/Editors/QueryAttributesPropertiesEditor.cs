@@ -9,10 +9,10 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
   using System.Web.UI.WebControls.WebParts;
 
   using ESRI.ArcGIS.ADF.Web;
-  using ESRI.ArcGIS.ADF.Web.Design;
   using ESRI.ArcGIS.ADF.Web.UI.WebControls;
   using ESRI.ArcGIS.ADF.Web.DataSources;
   using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design;
+  using Utility = ESRI.ArcGIS.ADF.Tasks.Utility;
 
   /// <summary>
   /// Design-time dialog that loads a QueryAttributesTask's settings into the form and writes them

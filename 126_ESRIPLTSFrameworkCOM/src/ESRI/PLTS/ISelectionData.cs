@@ -53,6 +53,8 @@ namespace ESRI.PLTS
 			[return: MarshalAs(UnmanagedType.Interface)]
 			ISelectionSet get_SelectionSet([In]  int lIndex);
 			#endregion
+        ESRI.ArcGIS.Geometry.IGeometry SelectionGeometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        asfSelectionOption UserChoice { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 		}
 
 		#endregion

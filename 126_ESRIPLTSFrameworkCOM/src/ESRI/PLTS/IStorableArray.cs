@@ -44,6 +44,7 @@ namespace ESRI.PLTS
 			IPersist GetItem([In]  int intIndex);
 
 			#endregion
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		}
 
 		#endregion

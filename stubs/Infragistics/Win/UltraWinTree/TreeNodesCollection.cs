@@ -10,9 +10,35 @@ namespace Infragistics.Win.UltraWinTree
     {
         private readonly TreeNodeCollection m_oNodes;
 
-        internal TreeNodesCollection(TreeNodeCollection oNodes)
+        private readonly UltraTreeNode m_oParentNode;
+
+        internal TreeNodesCollection(TreeNodeCollection oNodes) : this(oNodes, null)
+        {
+        }
+
+        internal TreeNodesCollection(TreeNodeCollection oNodes, UltraTreeNode oParentNode)
         {
             m_oNodes = oNodes;
+            m_oParentNode = oParentNode;
+        }
+
+        /// <summary>
+        /// The node these nodes are under; null for the tree's root nodes.
+        /// </summary>
+        public UltraTreeNode ParentNode
+        {
+            get { return m_oParentNode; }
+        }
+
+        public void AddRange(UltraTreeNode[] oNodes)
+        {
+            foreach (UltraTreeNode oNode in oNodes)
+                Add(oNode);
+        }
+
+        public bool Exists(string key)
+        {
+            return m_oNodes.ContainsKey(key);
         }
 
         public int Count
@@ -40,6 +66,13 @@ namespace Infragistics.Win.UltraWinTree
         public UltraTreeNode Add(string key, string text)
         {
             return Add(new UltraTreeNode(key, text));
+        }
+
+        public UltraTreeNode Insert(int index, UltraTreeNode oNode)
+        {
+            m_oNodes.Insert(index, oNode);
+            oNode.OnAddedToTree();
+            return oNode;
         }
 
         public void Remove(UltraTreeNode oNode)

@@ -1,5 +1,8 @@
 // Stands in for the control suite's tree node (Infragistics.Win.UltraWinTree.UltraTreeNode): a WinForms
-// TreeNode with typed child nodes and a settable Selected flag.
+// TreeNode with typed child nodes, a settable Selected flag, its own node settings (Override), images shown left
+// of the text (LeftImages), an expanded flag and a check state.
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
@@ -9,9 +12,127 @@ namespace Infragistics.Win.UltraWinTree
         private readonly TreeNodesCollection m_oNodes;
         private bool m_blnSelectWhenAdded;
 
+        private Override m_oOverride;
+        private readonly LeftImagesCollection m_oLeftImages;
+        private bool m_blnExpandWhenAdded;
+
         public UltraTreeNode()
         {
-            m_oNodes = new TreeNodesCollection(base.Nodes);
+            m_oNodes = new TreeNodesCollection(base.Nodes, this);
+            m_oLeftImages = new LeftImagesCollection(ApplySettings);
+        }
+
+        public Override Override
+        {
+            get
+            {
+                if (m_oOverride == null)
+                    m_oOverride = new Override(ApplySettings);
+                return m_oOverride;
+            }
+        }
+
+        /// <summary>
+        /// The images drawn left of the text; the tree shows the first.
+        /// </summary>
+        public LeftImagesCollection LeftImages
+        {
+            get { return m_oLeftImages; }
+        }
+
+        public bool Expanded
+        {
+            get { return TreeView != null ? IsExpanded : m_blnExpandWhenAdded; }
+            set
+            {
+                if (TreeView == null)
+                    m_blnExpandWhenAdded = value;
+                else if (value)
+                    Expand();
+                else
+                    Collapse();
+            }
+        }
+
+        public CheckState CheckedState
+        {
+            get { return Checked ? CheckState.Checked : CheckState.Unchecked; }
+            set { Checked = value == CheckState.Checked; }
+        }
+
+        private bool m_blnEnabled = true;
+
+        /// <summary>
+        /// A disabled node is drawn greyed and can't be checked or selected.
+        /// </summary>
+        public bool Enabled
+        {
+            get { return m_blnEnabled; }
+            set
+            {
+                m_blnEnabled = value;
+                ForeColor = value ? System.Drawing.Color.Empty : System.Drawing.SystemColors.GrayText;
+            }
+        }
+
+        public bool HasNodes
+        {
+            get { return base.Nodes.Count > 0; }
+        }
+
+        public bool IsActive
+        {
+            get { return TreeView != null && TreeView.SelectedNode == this; }
+        }
+
+        /// <summary>
+        /// The collection this node is in: its parent's nodes, or the tree's root nodes.
+        /// </summary>
+        public TreeNodesCollection ParentNodesCollection
+        {
+            get
+            {
+                if (Parent != null)
+                    return Parent.Nodes;
+                return Control != null ? Control.Nodes : null;
+            }
+        }
+
+        public void CollapseAll()
+        {
+            Collapse(false);
+        }
+
+        public void BringIntoView()
+        {
+            EnsureVisible();
+        }
+
+        /// <summary>
+        /// Shows the node's settings and first left image in its tree.
+        /// </summary>
+        private void ApplySettings()
+        {
+            UltraTree oTree = Control;
+            if (oTree == null)
+                return;
+            Image oImage = m_oLeftImages.Count > 0 ? m_oLeftImages[0] : null;
+            int index = oTree.ImageIndexOf(oImage);
+            ImageIndex = index;
+            SelectedImageIndex = index;
+            if (m_oOverride != null)
+            {
+                if (m_oOverride.NodeStyle == NodeStyle.CheckBox || m_oOverride.NodeStyle == NodeStyle.CheckBoxTriState || m_oOverride.NodeStyle == NodeStyle.OptionButton)
+                    oTree.CheckBoxes = true;
+                Appearance oAppearance = m_oOverride.NodeAppearance;
+                if (!oAppearance.ForeColor.IsEmpty)
+                    ForeColor = oAppearance.ForeColor;
+                if (!oAppearance.BackColor.IsEmpty)
+                    BackColor = oAppearance.BackColor;
+                Font oFont = oAppearance.FontData.Apply(oTree.Font);
+                if (oFont != null && !oFont.Equals(oTree.Font))
+                    NodeFont = oFont;
+            }
         }
 
         public UltraTreeNode(string key, string text) : this()
@@ -64,6 +185,15 @@ namespace Infragistics.Win.UltraWinTree
 
         internal void OnAddedToTree()
         {
+            ApplySettings();
+            if (m_blnExpandWhenAdded)
+            {
+                m_blnExpandWhenAdded = false;
+                Expand();
+            }
+            foreach (TreeNode oChild in base.Nodes)
+                if (oChild is UltraTreeNode)
+                    ((UltraTreeNode)oChild).OnAddedToTree();
             if (m_blnSelectWhenAdded && TreeView != null)
             {
                 m_blnSelectWhenAdded = false;

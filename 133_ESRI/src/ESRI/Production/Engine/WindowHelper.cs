@@ -114,6 +114,30 @@ namespace ESRI.Production.Engine
         private static extern bool NativeShowWindow(IntPtr hWnd, int nCmdShow);
 
         /// <summary>
+        /// The width of a sizable window's border, in pixels.
+        /// </summary>
+        public static int GetSystemWindowBorderWidth()
+        {
+            return System.Windows.Forms.SystemInformation.FrameBorderSize.Width;
+        }
+
+        /// <summary>
+        /// The height of a sizable window's border, in pixels.
+        /// </summary>
+        public static int GetSystemWindowBorderHeight()
+        {
+            return System.Windows.Forms.SystemInformation.FrameBorderSize.Height;
+        }
+
+        /// <summary>
+        /// The height of a window's title bar, in pixels.
+        /// </summary>
+        public static int GetSystemWindowTitleBarHeight()
+        {
+            return System.Windows.Forms.SystemInformation.CaptionHeight;
+        }
+
+        /// <summary>
         /// Replaces the window's styles with eStyle.
         /// </summary>
         public static void SetWindowStyle(IntPtr hWnd, WindowStyles eStyle)

@@ -10,6 +10,10 @@ namespace ESRI.Production.Engine
     public enum pltsCoordSysType
     {
         pltsUndefinedCoordSys = 0,
-        PLTSCoordSys = 1
+        PLTSCoordSys = 1,
+        // Written from its callers: the coordinate system kinds a spatial reference chooser offers.
+        PLTSCoordSys_Geographical = 2,
+        PLTSCoordSys_Projected = 3,
+        PLTSCoordSys_Both = 4
     }
 }

@@ -404,7 +404,7 @@ namespace ESRI.ArcGIS.ADF.XmlGen
         }
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            if (Utility.IsDesignMode(Site))
+            if (ESRI.ArcGIS.ADF.Web.UI.WebControls.Utility.IsDesignMode(Site))
                 RenderDesignTimeHTML(writer);
             else
                 RenderRuntimeHTML(writer);

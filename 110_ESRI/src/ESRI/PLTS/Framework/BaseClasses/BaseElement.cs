@@ -1109,5 +1109,6 @@ namespace ESRI.PLTS.Framework.BaseClasses
         }
 
         #endregion
+        object ESRI.ArcGIS.Carto.IElementProperties.CustomProperty { get { return m_oCustomProperty; } set { m_oCustomProperty = value; } }
     }
 }

@@ -1,0 +1,9 @@
+namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Tools
+{
+    /// <summary>
+    /// Server action of a toolbar command that works on a map: the toolbar calls ServerAction with the item's info.
+    /// </summary>
+    public interface IMapServerCommandAction : IServerAction
+    {
+    }
+}

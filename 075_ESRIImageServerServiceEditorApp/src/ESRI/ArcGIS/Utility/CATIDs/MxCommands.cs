@@ -1,0 +1,23 @@
+// Written from its callers; GUID generated here.
+using System;
+
+namespace ESRI.ArcGIS.Utility.CATIDs
+{
+    /// <summary>
+    /// The component category of the commands, menus and tools of the desktop map application.
+    /// </summary>
+    public static class MxCommands
+    {
+        public static readonly Guid CATID = new Guid("eaa05388-5474-443e-aed3-376477644d2b");
+
+        public static void Register(string regKey)
+        {
+            CategoryRegistration.Register(regKey, CATID);
+        }
+
+        public static void Unregister(string regKey)
+        {
+            CategoryRegistration.Unregister(regKey, CATID);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stands in for a dialog of the maker's service editor UI library, which is not here: it keeps what the caller
+// sets and, having no form to show, answers as a cancelled dialog (0 or false) with a note in Status.
+using System;
+
+namespace ESRI.ImageServer.ServiceEditorUI
+{
+    public class NewImageServiceWizard : Wizard
+    {
+    }
+}

@@ -1,0 +1,17 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7D4992AB-C8C4-44ED-A8EB-C63C659B2E58"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRevUtils
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IRevBatchJob ValidateBatchJob([In, MarshalAs(UnmanagedType.Interface)] IRevBatchJob ipBatchJob, [In] bool bUpdateResources, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationErrors);
+    }
+}

@@ -1,0 +1,8 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.esriSystem
+{
+    public enum elteLixUri
+    {
+        elteLixWebsite = 0,
+    }
+}

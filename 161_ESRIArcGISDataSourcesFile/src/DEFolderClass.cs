@@ -1,0 +1,23 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.ArcGIS.DataSourcesFile
+{
+    [ComImport, Guid("F3425412-ED6D-41F9-8D9E-5009412FE0D6"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class DEFolderClass : DEFolder, IGPValue
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool IsEmpty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Empty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetAsText();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IGPMessage SetAsText([In, MarshalAs(UnmanagedType.BStr)] string text);
+    }
+}

@@ -1,0 +1,20 @@
+// Stands in for the control suite's grid band (Infragistics.Win.UltraWinGrid.UltraGridBand): the column layout of
+// one level of the grid's data.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGridBand
+    {
+        public UltraGridBand(string key, int parentIndex)
+        {
+            Key = key;
+            ParentIndex = parentIndex;
+            Columns = new ColumnsCollection();
+        }
+
+        public string Key { get; private set; }
+
+        public int ParentIndex { get; private set; }
+
+        public ColumnsCollection Columns { get; private set; }
+    }
+}

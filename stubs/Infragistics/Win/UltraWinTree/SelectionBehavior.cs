@@ -1,0 +1,11 @@
+// Stands in for the control suite's tree selection choice (Infragistics.Win.UltraWinTree.SelectionBehavior).
+namespace Infragistics.Win.UltraWinTree
+{
+    public enum SelectionBehavior
+    {
+        Default = 0,
+        OnlyOne = 1,
+        Extended = 2,
+        None = 3
+    }
+}

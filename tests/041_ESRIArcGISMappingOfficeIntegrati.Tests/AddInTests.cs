@@ -1,0 +1,59 @@
+using System.Linq;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Resources;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Scripting;
+using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
+using Microsoft.Office.Interop.Excel;
+using Xunit;
+
+namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Tests
+{
+    /// <summary>
+    /// The add-in as the host runs it: started on the in-memory Excel, its ribbon buttons answered and clicked
+    /// through the ribbon's callbacks, the sign-in reported by the map page, and a map window added.
+    /// </summary>
+    public class AddInTests
+    {
+        [Fact]
+        public void MapsAreAddedOnlyOnceTheUserHasSignedIn()
+        {
+            WpfFrameworkShim.Install();
+            var app = new MemoryApplication();
+            // Excel's main window, which the add-in's floating maps are owned by.
+            var excelWindow = new System.Windows.Forms.Form();
+            app.MainWindowHandle = excelWindow.Handle.ToInt32();
+            var book = app.AddWorkbook("Book1");
+            book.AddWorksheet("Sheet1");
+            var addIn = new ThisAddIn(app);
+            addIn.OnStartup();
+            var manager = addIn.ActiveWorkbookMapManager;
+            Assert.NotNull(manager.WorkbookId);
+
+            // The WPF-hosting buttons (getting started, map arrangement) need WPF, not here: the ribbon is made with
+            // the sign-in and add-map buttons, as the add-in's ribbon holds them.
+            var ribbon = new ExcelRibbon(new IRibbonCommand[] { new ExcelLoginCommand("SignIn"), new AddMapControlCommand("AddMap") });
+            Assert.Equal(Strings.SignInLabel, ribbon.GetLabel("SignIn"));
+            Assert.False(ribbon.GetEnabled("AddMap"));
+            ribbon.OnAction("AddMap");
+            Assert.Empty(manager.Maps);
+
+            // The sign-in page in its own window reports the signed-in user.
+            addIn.CreateSignInMap();
+            Assert.True(addIn.IsSignInActive);
+            new ScriptingHelper(null, manager).OnSigninSuccess("{\"Username\":\"jdoe\",\"FullName\":\"J. Doe\"}", "token-1");
+            Assert.False(addIn.IsSignInActive);
+            Assert.Equal("token-1", addIn.UserManager.SignedInCredential);
+            Assert.Equal(Strings.SignOutLabel, ribbon.GetLabel("SignIn"));
+
+            Assert.True(ribbon.GetEnabled("AddMap"));
+            ribbon.OnAction("AddMap");
+            var map = manager.Maps.Single();
+            Assert.NotNull(map.FloatingMap);
+            Assert.Equal(MapUtilities.EMFAppUrl, map.WebBrowser.Address);
+            Assert.Same(map, map.WebBrowser.ObjectForScripting.Map);
+            Assert.Equal(map.Id, addIn.MapIdLastFocus);
+            map.FloatingMap.CanCloseForm = true;
+            map.FloatingMap.Close();
+            excelWindow.Dispose();
+        }
+    }
+}

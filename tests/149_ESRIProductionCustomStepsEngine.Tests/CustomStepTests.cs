@@ -1,0 +1,129 @@
+using System;
+using System.Windows.Forms;
+using ESRI.ArcGIS.JTX;
+using Xunit;
+
+namespace ESRI.Production.CustomSteps.Engine.Tests
+{
+    public class CustomStepTests : IDisposable
+    {
+        private readonly HostDatabase m_oDatabase = new HostDatabase();
+
+        public CustomStepTests()
+        {
+            JTXHost.Clear();
+            JTXHost.ActiveDatabase = m_oDatabase;
+        }
+
+        public void Dispose()
+        {
+            JTXHost.Clear();
+        }
+
+        /// <summary>
+        /// The workflow engine creates the step, hands it its database and executes it: without a licence for the
+        /// step's extension (no licence server answers here) Execute throws before the step's own work starts.
+        /// </summary>
+        [Fact]
+        public void Execute_WithoutLicence_ThrowsBeforeTheStepRuns()
+        {
+            IJTXCustomStep step = new CheckInProduct();
+            step.OnCreate(m_oDatabase);
+            object[] argv = new object[0];
+            IJTXCustomStepFeedback feedback = null;
+
+            Assert.ThrowsAny<Exception>(() => step.Execute(7, 1, ref argv, ref feedback));
+
+            Assert.Equal(0, m_oDatabase.WorkspaceRequests);
+            Assert.Equal(0, m_oDatabase.Jobs.JobRequests);
+        }
+
+        /// <summary>
+        /// The step-type editor of the check-out step shows the stored folder and rebuilds the arguments from the
+        /// controls on OK.
+        /// </summary>
+        [Fact]
+        public void CheckOutEditor_PresetsTheStoredFolderAndRebuildsTheArgumentsOnOK()
+        {
+            bool bDefineOnJob = true;
+            string strShownFolder = null;
+            DialogDriver.OnShown<CheckOutInStepType>(form =>
+            {
+                bDefineOnJob = DialogDriver.Find<CheckBox>(form, "chkDefineOnJob").Checked;
+                strShownFolder = DialogDriver.Find<TextBox>(form, "txtOutputLocation").Text;
+                DialogDriver.Find<TextBox>(form, "txtOutputLocation").Text = "/data/out";
+                DialogDriver.Find<CheckBox>(form, "chkUpdateOnJob").Checked = false;
+                DialogDriver.Find<Button>(form, "btnOK").PerformClick();
+            });
+
+            object[] argsOut = new CheckOutProduct().InvokeEditor(0, new object[] { "/CheckOutLocation:/data/in" });
+
+            Assert.False(bDefineOnJob);
+            Assert.Equal("/data/in", strShownFolder);
+            Assert.Equal(new object[] { "/CheckOutLocation:/data/out", "/UpdateCheckOutLocation:False" }, argsOut);
+        }
+
+        /// <summary>
+        /// The identify-product step-type editor: UpdateJobAOI is stored only when the box is cleared, and Cancel
+        /// keeps the step type's arguments.
+        /// </summary>
+        [Fact]
+        public void IdentifyProductEditor_StoresUpdateJobAOIOnlyWhenClearedAndKeepsArgumentsOnCancel()
+        {
+            DialogDriver.OnShown<IdentifyProductInStepType>(form =>
+            {
+                DialogDriver.Find<CheckBox>(form, "chkUpdateJobAOI").Checked = false;
+                DialogDriver.Find<Button>(form, "btnOK").PerformClick();
+            });
+            object[] argsCleared = new IdentifyProduct().InvokeEditor(0, new object[0]);
+
+            bool bShownChecked = true;
+            DialogDriver.OnShown<IdentifyProductInStepType>(form =>
+            {
+                bShownChecked = DialogDriver.Find<CheckBox>(form, "chkUpdateJobAOI").Checked;
+                DialogDriver.Find<Button>(form, "btnCancel").PerformClick();
+            });
+            object[] argsStored = new object[] { "/UpdateJobAOI:False" };
+            object[] argsCancelled = new IdentifyProduct().InvokeEditor(0, argsStored);
+
+            Assert.Equal(new object[] { "/UpdateJobAOI:False" }, argsCleared);
+            Assert.False(bShownChecked);
+            Assert.Same(argsStored, argsCancelled);
+        }
+
+        [Fact]
+        public void ValidateArguments_AcceptsOnlyTheStepsArgumentNames()
+        {
+            IdentifyProduct step = new IdentifyProduct();
+            object[] good = new object[] { "/ProductLibrary:PL", "/Product:Sheet 1", "/UpdateJobAOI:False" };
+            object[] unknown = new object[] { "/Product:Sheet 1", "/Scale:50000" };
+
+            Assert.True(step.ValidateArguments(ref good));
+            Assert.False(step.ValidateArguments(ref unknown));
+        }
+
+        /// <summary>
+        /// The token parser the workflow engine calls on step arguments: session-name arguments stay untouched; a
+        /// [REVSESSION:ID] token whose lookup fails is logged and kept; other tokens are left alone.
+        /// </summary>
+        [Fact]
+        public void TokenParser_KeepsSessionNamesAndUnresolvedTokensAndLogsTheFailedLookup()
+        {
+            IJTXTokenParser parser = new ReviewerTokenParser();
+            IJTXJob job = new HostJob(12);
+
+            string strSessionName = parser.Parse("/SessionName:[REVSESSION:ID]", m_oDatabase, job, null);
+            string strArgument = parser.Parse("/Session:[revsession:id] in [JOB:ID]", m_oDatabase, job, null);
+
+            Assert.Equal("/SessionName:[REVSESSION:ID]", strSessionName);
+            Assert.Equal("/Session:[revsession:id] in [JOB:ID]", strArgument);
+            Assert.Single(m_oDatabase.LoggedMessages);
+            Assert.True(parser.CanTranslateToken("[ANY]"));
+
+            string[] tokens, descriptions;
+            ((IJTXTokenParser2)parser).GetSupportedTokens2(m_oDatabase, out tokens, out descriptions);
+            Assert.Equal(new[] { "[REVSESSION:ID]" }, tokens);
+            Assert.Equal(tokens.Length, descriptions.Length);
+        }
+    }
+}
