@@ -60,6 +60,15 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
             set { this.transparentColorField = value; }
         }
 
+        private Color selectionColorField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified)]
+        public Color SelectionColor
+        {
+            get { return this.selectionColorField; }
+            set { this.selectionColorField = value; }
+        }
+
         [XmlArray(Form=XmlSchemaForm.Unqualified)]
         [XmlArrayItem(Form=XmlSchemaForm.Unqualified)]
         public LayerDescription[] LayerDescriptions

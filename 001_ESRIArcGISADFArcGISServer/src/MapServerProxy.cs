@@ -296,6 +296,13 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer {
 
         [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public FIDSet QueryFeatureIDs([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string MapName, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] int LayerID, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] QueryFilter QueryFilter) {
+            object[] results = this.Invoke("QueryFeatureIDs", new object[] {MapName, LayerID, QueryFilter});
+            return ((FIDSet)(results[0]));
+        }
+
+        [SoapDocumentMethodAttribute("", RequestNamespace="http://www.esri.com/schemas/ArcGIS/10.0", ResponseNamespace="http://www.esri.com/schemas/ArcGIS/10.0", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: XmlElementAttribute("Result", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public QueryResult QueryFeatureData2([XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string MapName, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] LayerDescription LayerDescription, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] QueryFilter QueryFilter, [XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] QueryResultOptions QueryResultOptions) {
             object[] results = this.Invoke("QueryFeatureData2", new object[] {MapName, LayerDescription, QueryFilter, QueryResultOptions});
             return ((QueryResult)(results[0]));

@@ -50,7 +50,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         /// </summary>
         public IField Field
         {
-            get { return field; }
+            get { return this.field; }
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using ESRI.ArcGIS.Location;
 using ESRI.ArcGIS.Server;
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using esriDatasetType = ESRI.ArcGIS.Geodatabase.esriDatasetType;
     internal class ChangeVersion 
     {
         /// <summary>

@@ -27,6 +27,7 @@ using ESRI.ArcGIS.ADF.XmlGen;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using esriFieldType = ESRI.ArcGIS.Geodatabase.esriFieldType;
 	#region EditAttributesPanel Class
     /// <summary>
     /// EditAttributesPanel is the panel that allows for attribute editing of features

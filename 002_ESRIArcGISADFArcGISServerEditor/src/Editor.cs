@@ -33,6 +33,7 @@ using MapFunctionality = ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.MapFunctio
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using Color = System.Drawing.Color;
     /// <summary>
     /// Server-side composite control for the editor task: builds the layer list, toolbars and
     /// editor panels, answers the task's callbacks and emits the client components. Most per-user

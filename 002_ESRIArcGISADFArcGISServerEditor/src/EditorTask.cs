@@ -11,6 +11,7 @@ using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using Color = System.Drawing.Color;
     /// <summary>
     /// The editor task: a task panel that edits the features of a map resource of a GIS server local (DCOM)
     /// connection. MapResource names the map and resource ("map::resource"); EditableLayers and VersionIDs limit

@@ -26,6 +26,7 @@ using AjaxControlToolkit;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using Color = System.Drawing.Color;
     /// <summary> 
     /// EditorTaskWebConfigurator. Class that presents the user inferface to configure the EditorTask control. 
     /// </summary>

@@ -36,6 +36,10 @@ using Array = System.Array;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using SimpleMarkerSymbol = ESRI.ArcGIS.ADF.Web.Display.Symbol.SimpleMarkerSymbol;
+    using SimpleLineSymbol = ESRI.ArcGIS.ADF.Web.Display.Symbol.SimpleLineSymbol;
+    using SimpleRenderer = ESRI.ArcGIS.ADF.Web.Display.Renderer.SimpleRenderer;
+    using esriGeometryType = ESRI.ArcGIS.Geometry.esriGeometryType;
 	#region EditorUtilities
 
 	// provides utility methods for the editor operations
@@ -242,10 +246,10 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                             // are discarded, and a failure skips the layer.
                             try
                             {
-                                wsProps.get_Property(esriWorkspacePropertyGroupType.esriWorkspacePropertyGroup,
-                                    (int)esriWorkspaceProperty.esriWorkspaceHasEditSessions);
-                                wsProps.get_Property(esriWorkspacePropertyGroupType.esriWorkspacePropertyGroup,
-                                    (int)esriWorkspaceProperty.esriWorkspaceServerVersion);
+                                IWorkspaceProperty hasEditSessions = wsProps[esriWorkspacePropertyGroupType.esriWorkspacePropertyGroup,
+                                    (int)esriWorkspaceProperty.esriWorkspaceHasEditSessions];
+                                IWorkspaceProperty serverVersion = wsProps[esriWorkspacePropertyGroupType.esriWorkspacePropertyGroup,
+                                    (int)esriWorkspaceProperty.esriWorkspaceServerVersion];
                             }
                             catch
                             {
@@ -1858,7 +1862,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         // refresh the given active map selection set, return all valid FIDs, causes an extra roundtrip for attributes retrieval..
         static internal int[] ValidateSelectionSet(ESRI.ArcGIS.ADF.ArcGISServer.Editor.Editor Editor)
         {
-            ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.MapFunctionality functionality = Editor.getFunctionalityFromMap();
+            Editor.getFunctionalityFromMap();
             LayerDescription description = EditorUtilities.GetLayerDescription(Editor.MapFunctionality, Editor.SelectedLayerID);
             if (description == null || description.SelectionFeatures == null ||
                 description.SelectionFeatures.Length == 0)

@@ -22,6 +22,9 @@ using ImageFormat = System.Drawing.Imaging.ImageFormat;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 {
+    using esriGeometryType = ESRI.ArcGIS.Geometry.esriGeometryType;
+    using esriImageFormat = ESRI.ArcGIS.Carto.esriImageFormat;
+    using esriImageReturnType = ESRI.ArcGIS.Carto.esriImageReturnType;
     internal class FeaturePalette
     {
         #region Member variables
@@ -390,7 +393,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 tr = tblResults.Rows[0];
                 tc = tr.Cells[0];
                 // The cell border follows the editor control's own border color.
-                tc.Style.Add(HtmlTextWriterStyle.BorderColor, System.Drawing.ColorTranslator.ToHtml(((WebControl)this.editor).BorderColor));
+                tc.Style.Add(HtmlTextWriterStyle.BorderColor, System.Drawing.ColorTranslator.ToHtml(((System.Web.UI.WebControls.WebControl)this.editor).BorderColor));
             }
 
             string enableSnapTipsScript = string.Format("$find('{0}')._enableSnapTips();",this.editor.ClientID);
@@ -441,7 +444,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 byte[] bytes = new byte[memoryStream.Length];
                 memoryStream.Read(bytes, 0, (int)memoryStream.Length);
 
-                MimeData mimeData = new MimeData(bytes, WebImageFormat.Gif);
+                MimeData mimeData = new MimeData(bytes, WebImageFormat.GIF);
 
                 // A new GUID keys each image in session state, so every call adds a new entry; the
                 // URL carries the same key so the image can be found when it is requested.

@@ -10,6 +10,8 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         private System.Web.UI.WebControls.HiddenField m_hiddenSnapTol;
         private System.Web.UI.WebControls.HiddenField m_hiddenSelTol;
         private System.Web.UI.WebControls.HiddenField m_hiddenSelLim;
+        // The default snapping and selection tolerance, in pixels.
+        private const int DEF_TOLERANCE = 6;
         public SettingsOptions(EditorTaskWebConfigurator configurator) : base(configurator) { }
 
         /// <summary>

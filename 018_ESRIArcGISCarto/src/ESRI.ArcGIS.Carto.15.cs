@@ -490,6 +490,8 @@ namespace ESRI.ArcGIS.Carto
     [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IMapLayerInfos
     {
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Remove([In] int Index);
 
@@ -501,6 +503,8 @@ namespace ESRI.ArcGIS.Carto
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Insert([In] int Index, [In] [MarshalAs(UnmanagedType.Interface)] IMapLayerInfo MapLayerInfo);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapLayerInfo get_Element([System.Runtime.InteropServices.In] int Index);
     }
 
 }

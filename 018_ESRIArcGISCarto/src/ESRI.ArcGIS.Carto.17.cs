@@ -59,6 +59,9 @@ namespace ESRI.ArcGIS.Carto
         void RemoveAll();
         void Add([MarshalAs(UnmanagedType.Interface)] IMapServerLegendClass LegendClass);
         void Insert(int Index, [MarshalAs(UnmanagedType.Interface)] IMapServerLegendClass LegendClass);
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapServerLegendClass get_Element([System.Runtime.InteropServices.In] int Index);
     }
     /// <exclude />
     [ComImport]
@@ -71,6 +74,9 @@ namespace ESRI.ArcGIS.Carto
         void RemoveAll();
         void Add([MarshalAs(UnmanagedType.Interface)] IMapServerLegendGroup group);
         void Insert(int Index, [MarshalAs(UnmanagedType.Interface)] IMapServerLegendGroup group);
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapServerLegendGroup get_Element([System.Runtime.InteropServices.In] int Index);
     }
     /// <exclude />
     [ComImport]
@@ -83,6 +89,9 @@ namespace ESRI.ArcGIS.Carto
         void RemoveAll();
         void Add([MarshalAs(UnmanagedType.Interface)] IMapServerLegendInfo info);
         void Insert(int Index, [MarshalAs(UnmanagedType.Interface)] IMapServerLegendInfo info);
+        int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IMapServerLegendInfo get_Element([System.Runtime.InteropServices.In] int Index);
     }
     /// <exclude />
     [ComImport]

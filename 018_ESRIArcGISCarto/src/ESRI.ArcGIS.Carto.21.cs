@@ -415,5 +415,6 @@ namespace ESRI.ArcGIS.Carto {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern byte[] MimeData { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.SafeArray, SafeArraySubType = System.Runtime.InteropServices.VarEnum.VT_UI1)] get; }
     }
 }

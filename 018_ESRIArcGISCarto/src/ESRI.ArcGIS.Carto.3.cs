@@ -972,5 +972,6 @@ namespace ESRI.ArcGIS.Carto
         public virtual extern bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
         extern bool ESRI.ArcGIS.Carto.IFeatureLayer.Selectable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         extern string ESRI.ArcGIS.Carto.IFeatureLayerDefinition.DefinitionExpression { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+		public virtual extern ESRI.ArcGIS.Geodatabase.esriJoinType JoinType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

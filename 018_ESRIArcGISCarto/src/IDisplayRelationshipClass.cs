@@ -19,5 +19,6 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		void DisplayRelationshipClass([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IRelationshipClass relClass, [ System.Runtime.InteropServices.InAttribute()] esriJoinType JoinType);
 	        ESRI.ArcGIS.Geodatabase.IRelationshipClass RelationshipClass { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geodatabase.esriJoinType JoinType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -17,5 +17,6 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.Interface)]
 		IGeometry get_Geometry([MarshalAs(UnmanagedType.Interface), In] IEnvelope Bounds);
+		ESRI.ArcGIS.Geometry.IGeometry Geometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -86,5 +86,9 @@ namespace ESRI.ArcGIS.Carto
             int FieldCount { get; [param: In] set; }
             bool UseDefaultSymbol { get; [param: In] set; }
             void set_Field([In] int Index, [In, MarshalAs(UnmanagedType.BStr)] string Field);
+        int ValueCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        string FieldDelimiter { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string get_Field([System.Runtime.InteropServices.In] int Index);
     }
 }

@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport]
 	public class MapServerInfoClass : MapServerInfo, IMapServerInfo, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, IMapServerTimeInfo
 	{
+		public virtual extern IMapLayerInfos MapLayerInfos { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
 		/// <summary>
 		/// Serialize and Deserialize must stay symmetric for XML round trips.
 		/// </summary>

@@ -76,5 +76,7 @@ namespace ESRI.ArcGIS.Carto
 		extern void IPersist.GetClassID(out Guid pClassID);
 		#endregion
 		#endregion
+		public virtual extern ESRI.ArcGIS.Carto.IImageResult SymbolImage { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		public virtual extern string Label { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 	}
 }

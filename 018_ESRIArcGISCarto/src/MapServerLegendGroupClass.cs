@@ -70,5 +70,6 @@ namespace ESRI.ArcGIS.Carto
 		extern void IPersist.GetClassID(out Guid pClassID);
 		#endregion
 		#endregion
+		public virtual extern ESRI.ArcGIS.Carto.IMapServerLegendClasses Classes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

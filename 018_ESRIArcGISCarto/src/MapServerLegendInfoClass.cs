@@ -69,5 +69,8 @@ namespace ESRI.ArcGIS.Carto
 		extern void IPersist.GetClassID(out Guid pClassID);
 		#endregion
 		#endregion
+		public virtual extern int LayerID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		public virtual extern string LayerName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+		public virtual extern ESRI.ArcGIS.Carto.IMapServerLegendGroups LegendGroups { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}
 }

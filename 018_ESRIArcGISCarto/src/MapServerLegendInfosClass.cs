@@ -99,5 +99,8 @@ namespace ESRI.ArcGIS.Carto
 		extern void IPersist.GetClassID(out Guid pClassID);
 		#endregion
 		#endregion
+		public virtual extern int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] public virtual extern ESRI.ArcGIS.Carto.IMapServerLegendInfo get_Element([System.Runtime.InteropServices.In] int Index);
 	}
 }

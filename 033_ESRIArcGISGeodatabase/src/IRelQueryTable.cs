@@ -13,5 +13,6 @@ namespace ESRI.ArcGIS.Geodatabase
     {
             ITable DestinationTable { [return: MarshalAs(UnmanagedType.Interface)] get; }
             ITable SourceTable { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geodatabase.IRelationshipClass RelationshipClass { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

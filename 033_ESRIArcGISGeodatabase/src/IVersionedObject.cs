@@ -15,5 +15,6 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// properties.
 		/// </summary>
 		void GetVersionRegistrationInfo(out bool isRegistered, out bool isMovingEditsToBase);
+		bool IsRegisteredAsVersioned { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

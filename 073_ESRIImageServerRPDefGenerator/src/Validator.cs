@@ -23,7 +23,7 @@ namespace ESRI.ImageServer.RPDefGenerator
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("043E2494-DE83-454d-AA41-526730E820CF")]
     [ProgId("ESRI.ImageServer.RPDefGenerator.Validator")]
-    public class Validator : PropertyStatusSupport, IValidator
+    public partial class Validator : PropertyStatusSupport, IValidator
     {
         #region Public Members
 
@@ -392,12 +392,12 @@ namespace ESRI.ImageServer.RPDefGenerator
         /// Returns the working documents as they stand. These are null if no validation has
         /// assigned them.
         /// </summary>
-        public override IRPDefDocument GetUpdatedRasterDocument()
+        public virtual IRPDefDocument GetUpdatedRasterDocument()
         {
             return myRPDefDoc;
         }
 
-        public override IISDefDocument GetUpdatedServiceDocument()
+        public virtual IISDefDocument GetUpdatedServiceDocument()
         {
             return myISDefDocument;
         }
@@ -406,12 +406,12 @@ namespace ESRI.ImageServer.RPDefGenerator
         /// Footprint and seamline GML are in the target SRS. Both are null until a transform has
         /// produced them.
         /// </summary>
-        public override string GetTransformedFootprint()
+        public virtual string GetTransformedFootprint()
         {
             return myTransformedFootprintGml;
         }
 
-        public override string GetTransformedSeamline()
+        public virtual string GetTransformedSeamline()
         {
             return myTransformedSeamlineGml;
         }

@@ -30,7 +30,7 @@ namespace ESRI.Production.Engine
 		bool IsEqual([In][MarshalAs(UnmanagedType.Interface)] ICDBObject pCDBObject);
 
 		[DispId(1610743808)]
-		string Name { [return:MarshalAs(UnmanagedType.BStr)] get;}
+		string Name { [return:MarshalAs(UnmanagedType.BStr)] get; [param:In][param: MarshalAs(UnmanagedType.BStr)] set;}
 
 		[DispId(1610743809)]
 		string Alias

@@ -1,12 +1,12 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID and further members taken from the original declaration in part 100.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace ESRI.ArcGIS.Display
 {
-    [ComImport, Guid("92BE4A96-808C-4E53-8B88-8C00A4E0777A"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class CmykColorClass : CmykColor, ICmykColor, IColor
+    [ComImport, Guid("7EE9C497-D123-11D0-8383-080009B996CC"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class CmykColorClass : CmykColor, ICmykColor, IColor, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream
     {
         public virtual extern int RGB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         public virtual extern int CMYK { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
@@ -21,5 +21,26 @@ namespace ESRI.ArcGIS.Display
         public virtual extern int Magenta { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         public virtual extern int Yellow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         public virtual extern int Black { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.ArcGIS.esriSystem.IClone Clone();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Assign([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone src);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetClassID(out Guid pClassID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(out Guid pClassID);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IsDirty();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Save([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IStream pstm, [In] int fClearDirty);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
     }
 }

@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID and further members taken from the original declaration in part 100.
 using System;
 using System.Runtime.InteropServices;
 
@@ -7,8 +7,10 @@ namespace ESRI.ArcGIS.Display
     /// <summary>
     /// A color ramp of random colors.
     /// </summary>
-    [ComImport, Guid("8CF8C8F8-A40D-4E48-ADDE-FACCFFD5FE50"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("BEB87095-C0B4-11D0-8379-080009B996CC"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IRandomColorRamp : IColorRamp
     {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void CreateRamp(out bool ok);
     }
 }

@@ -333,6 +333,8 @@ namespace ESRI.ArcObjects.Core
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class PresetColorRampClass : PresetColorRamp, IPresetColorRamp, IClone, IPersist, IPersistStream
     {
+        extern ESRI.ArcGIS.Display.IEnumColors ESRI.ArcGIS.Display.IColorRamp.Colors { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern int ESRI.ArcGIS.Display.IColorRamp.Size { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The success flag comes back through out ok rather than as the return value.
         /// </summary>

@@ -11,6 +11,7 @@ namespace ESRI.ArcObjects.Core
     [ComImport, Guid("72F77DE8-122A-11D3-9F31-00C04F79927C"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CoverageFeatureClassNameClass : CoverageFeatureClassName, IName, ICoverageFeatureClassName, IDatasetName, IDatasetNameFileStat, IFeatureClassName, IMetadata, IMetadataEdit, INativeTypeInfo, ITableName, IModelInfo, IObjectClassName, ITopologyClassName
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         /// <summary>
         /// The result comes back untyped. Casting it to the wanted interface performs a
         /// QueryInterface and throws InvalidCastException if unsupported.

@@ -11,6 +11,7 @@ namespace ESRI.ArcObjects.Core
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("1E921C72-122F-11D3-9F31-00C04F79927C"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CoverageNameClass : CoverageName, IName, ICoverageName, IDatasetName, IDatasetNameFileStat, IFeatureDatasetName, IMetadata, IMetadataEdit, INativeTypeInfo, IFeatureDatasetName2
     {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         /// <summary>
         /// The opened dataset comes back as a plain IUnknown-marshalled object. A cast to the
         /// needed interface performs the QueryInterface and throws InvalidCastException if the

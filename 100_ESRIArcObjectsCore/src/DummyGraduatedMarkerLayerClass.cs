@@ -10,6 +10,7 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
     [System.Runtime.InteropServices.GuidAttribute("238CCD1A-7FBC-11D2-87DC-0000F8751720")]
     public class DummyGraduatedMarkerLayerClass : ESRI.ArcObjects.Core.DummyGraduatedMarkerLayer, ILayer, ILegendInfo {
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// <para>Draws the Layer.</para>

@@ -9,6 +9,7 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
     public class DummyLayerClass : ESRI.ArcObjects.Core.DummyLayer, ILayer, ILegendInfo {
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// <para>Draws the Layer.</para>

@@ -45,13 +45,6 @@ namespace ESRI.ArcObjects.Core
         IRandomAccessCursor GetRandomRows([MarshalAs(UnmanagedType.BStr), In] string SubFields, [In] bool recycle);
     }
 
-    [ComImport, TypeLibType(256), InterfaceType(1), Guid("BEB87095-C0B4-11D0-8379-080009B996CC")]
-    public interface IRandomColorRamp : IColorRamp
-    {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void CreateRamp(out bool ok);
-    }
-
     [ComImport, Guid("3297E9C5-93A1-11D2-9F33-00C04F8ED1D7"), InterfaceType(1), TypeLibType(256)]
     public interface IRasterAnalysisEnvironment : IGeoAnalysisEnvironment
     {

@@ -11,6 +11,8 @@ namespace ESRI.ArcObjects.Core
     [ComImport, Guid("BDBBB41A-D0B2-11D1-AED9-080009EC734B"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
     public class GxDiskConnectionClass : GxDiskConnection, IGxDiskConnection, IGxObject, IGxObjectEdit, IGxObjectContainer, IGxObjectInternalName, IGxObjectProperties, IGxObjectUI, IGxPasteTarget, IGxCachedObjects, IGxFile, IGxFolder, IMetadata, IMetadataEdit, INativeTypeInfo
     {
+        extern string ESRI.ArcGIS.Catalog.IGxFile.Path { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         /// <summary>
         /// Parent and catalogue are handed to the native object here, so it should be attached
         /// before container or refresh calls rely on them.

@@ -14,6 +14,7 @@ namespace ESRI.ArcObjects.Core
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class IMSConnectionsFolderClass : IMSConnectionsFolder, IGxObject, IGxObjectContainer, IGxPasteTarget, IFileName, IGxObjectUI, IGxRemoteContainer
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 
 		/// <summary>
 		/// The Attach, Detach and Refresh signatures must match IGxObject exactly, because these

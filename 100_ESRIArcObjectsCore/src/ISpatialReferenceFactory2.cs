@@ -12,7 +12,7 @@ namespace ESRI.ArcObjects.Core {
     [Guid("1F050200-DA7F-11D3-9F60-00C04F6BDD7F")]
     [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISpatialReferenceFactory2 : ESRI.ArcObjects.Core.ISpatialReferenceFactory {
+    public interface ISpatialReferenceFactory2 : ESRI.ArcGIS.Geometry.ISpatialReferenceFactory {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         void CreateESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string spatRefInfo, [MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference, out int cBytesRead);
@@ -42,11 +42,11 @@ namespace ESRI.ArcObjects.Core {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IPrimeMeridian CreatePrimeMeridian(int primeMeridianType);
+        ESRI.ArcGIS.Geometry.IPrimeMeridian CreatePrimeMeridian(int primeMeridianType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.ArcObjects.Core.IProjection CreateProjection(int projectionType);
+        ESRI.ArcGIS.Geometry.IProjection CreateProjection(int projectionType);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -22,6 +22,10 @@ namespace ESRI.ArcObjects.Core
 	[ComImport()]
 	public class LinearUnitClass : LinearUnit, ILinearUnit, IUnit, ILinearUnitEdit, ISpatialReferenceInfo, IClone, IPersist, IPersistStream, IESRISpatialReference, ISupportErrorInfo
 	{
+        extern string ESRI.ArcGIS.Geometry.ISpatialReferenceInfo.Abbreviation { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geometry.ISpatialReferenceInfo.Alias { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geometry.ISpatialReferenceInfo.Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geometry.ISpatialReferenceInfo.Remarks { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
 		// The following accessors wrap the properties of IUnit members
 
 		extern string IUnit.Name

@@ -11,6 +11,10 @@ namespace ESRI.ArcObjects.Core
     [ComImport, Guid("2FDE4861-D8FE-48CD-B526-A5E565771B06"), ClassInterface(ClassInterfaceType.None)]
     public class MxStatusBarClass : MxStatusBar, IStatusBar
     {
+        extern ESRI.ArcGIS.esriSystem.IAnimationProgressor ESRI.ArcGIS.esriSystem.IStatusBar.ProgressAnimation { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        extern ESRI.ArcGIS.esriSystem.IStepProgressor ESRI.ArcGIS.esriSystem.IStatusBar.ProgressBar { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ESRI.ArcGIS.esriSystem.IStatusBar.set_Message(int pane, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Message);
         /// <summary>
         /// The bar runs from min to max and advances by Step on each StepProgressBar call. For
         /// example, min 0, max 100 and Step 10 reach the end after ten steps.

@@ -10,6 +10,7 @@ namespace ESRI.ArcObjects.Core {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ShortcutNameClass : ShortcutName, IName, IFileName, IShortcutName, IPersistStream {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         
         /// <summary>
         /// Returns an IUnknown as object. Callers cast it to the interface they need.

@@ -15,6 +15,12 @@ namespace ESRI.ArcObjects.Core {
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     public class TopologyLayerClass : TopologyLayer, ILayer, IDataLayer, IDataLayer2, ITopologyLayer, ITopologyErrorSelection, IGeoDataset, ILayerDrawingProperties, IPersistStream, ILegendInfo, ILayerPosition, IDisplayAdmin, IDisplayFilterManager, ILayerEffects, ILayerInfo, IPublishLayer {
+        extern ESRI.ArcGIS.Geodatabase.ITopology ESRI.ArcGIS.Carto.ITopologyLayer.Topology { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        extern short ESRI.ArcGIS.Carto.ILayerEffects.Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Carto.IDataLayer.DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool ESRI.ArcGIS.Carto.IDataLayer.get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Draw([In, ComAliasName("ESRI.ArcObjects.Core.esriDrawPhase")] esriDrawPhase drawPhase, [In, MarshalAs(UnmanagedType.Interface)] IDisplay Display, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel);

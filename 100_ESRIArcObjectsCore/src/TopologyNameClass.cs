@@ -14,6 +14,7 @@ namespace ESRI.ArcObjects.Core {
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     public class TopologyNameClass : TopologyName, IName, IPersistStream, IDatasetName, ITopologyName, INativeTypeInfo, IMetadata, IMetadataEdit {
+        extern string ESRI.ArcGIS.esriSystem.IName.NameString { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         
         /// <summary>
         /// Open returns an untyped IUnknown. Callers must cast it to the interface they need.

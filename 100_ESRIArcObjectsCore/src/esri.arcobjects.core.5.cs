@@ -44,6 +44,11 @@ namespace ESRI.ArcObjects.Core
 	[System.Runtime.InteropServices.ClassInterface((System.Int16)0)]
 	public class CadLayerClass : ESRI.ArcObjects.Core.CadLayer, ESRI.ArcGIS.Carto.ILayer, ESRI.ArcObjects.Core.ICadLayer, ESRI.ArcGIS.DataSourcesFile.ICadDrawingLayers, ESRI.ArcGIS.DataSourcesFile.ICadTransformations, ESRI.ArcObjects.Core.ICad3DRenderMode, ESRI.ArcGIS.Display.IConnectionPointContainer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Carto.IDataLayer, ESRI.ArcGIS.Carto.IDataLayer2, ESRI.ArcGIS.Display.IDisplayAdmin, ESRI.ArcGIS.Carto.IIdentify, ESRI.ArcGIS.Carto.ILayerInfo, ESRI.ArcGIS.Carto.ILayerEffects, ESRI.ArcGIS.Carto.ILayerPosition, ESRI.ArcGIS.Carto.ILayerExtensions, ESRI.ArcGIS.Carto.IPublishLayer
 	{
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Carto.IDataLayer.DataSourceName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool ESRI.ArcGIS.Carto.IDataLayer.get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
+        extern short ESRI.ArcGIS.Carto.ILayerEffects.Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern bool ESRI.ArcGIS.Carto.ILayer.Visible { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         extern bool ESRI.ArcGIS.Carto.ILayer.Valid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
 		

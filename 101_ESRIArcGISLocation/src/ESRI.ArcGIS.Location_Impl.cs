@@ -424,6 +424,7 @@ namespace ESRI.ArcGIS.Location
         [SuppressMessage("Microsoft.Maintainability", "CA1502", Justification = "Generated code")]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([In] ref System.Guid riid);
+        extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Geodatabase.IRouteLocatorName.RouteFeatureClassName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>

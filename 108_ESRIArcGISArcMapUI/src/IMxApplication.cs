@@ -1,4 +1,4 @@
-// Shape as the copy in part 100 (IMxApplication.cs), with the members callers here use (none).
+// Shape and members as the original in part 100 (IMxApplication.cs).
 using System;
 using System.Runtime.InteropServices;
 
@@ -13,5 +13,39 @@ namespace ESRI.ArcGIS.ArcMapUI
 	[TypeLibType(256)]
 	public interface IMxApplication
 	{
+		[DispId(1610678272)]
+		ESRI.ArcGIS.Output.IPrinter Printer
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			set;
+		}
+
+		[DispId(1610678274)]
+		ESRI.ArcGIS.Output.IPaper Paper
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[DispId(1610678275)]
+		IAppDisplay Display
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[DispId(1610678276)]
+		ESRI.ArcGIS.Carto.ISelectionEnvironment SelectionEnvironment
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		void Export();
+
+		void CopyToClipboard();
 	}
 }

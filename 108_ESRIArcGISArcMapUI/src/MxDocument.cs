@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID of its class, taken from the original declaration in part 100.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.ArcMapUI
     /// <summary>
     /// The document of the desktop map application, with its document events.
     /// </summary>
-    [ComImport, Guid("ABB71AD7-EE52-4617-9A30-7BA7ADF9E740")]
+    [ComImport, Guid("006B1AFE-C66C-11D0-B94C-080009EE4E51")]
     public interface MxDocument : IMxDocument, IDocumentEvents_Event
     {
     }

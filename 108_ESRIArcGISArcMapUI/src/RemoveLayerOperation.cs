@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID of its class, taken from the original declaration in part 100.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.ArcMapUI
     /// <summary>
     /// The undoable operation of removing a layer from the map.
     /// </summary>
-    [ComImport, Guid("EB7137DB-98BC-4F94-97E4-363914C33FD9")]
+    [ComImport, Guid("A231C0E3-0BDB-11D4-9FEA-00C04F6BC78E")]
     public interface RemoveLayerOperation : IOperation
     {
     }

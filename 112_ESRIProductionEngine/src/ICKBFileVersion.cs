@@ -31,5 +31,7 @@ namespace ESRI.Production.Engine
         string GetFileName();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         bool GetLocalCopy(string bstrPath, ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void Restore(ESRI.ArcGIS.esriSystem.ITrackCancel ipTrackCancel);
     }
 }

@@ -29,5 +29,7 @@ namespace ESRI.ArcGIS.Catalog
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Save();
+
+    string Path { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
   }
 }

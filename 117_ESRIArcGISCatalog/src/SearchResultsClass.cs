@@ -82,6 +82,8 @@ namespace ESRI.ArcGIS.Catalog
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Save();
 
+		public virtual extern string Path { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern IPropertySet get_Metadata();

@@ -323,6 +323,8 @@ namespace ESRI.ArcGIS.Catalog
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Save();
 
+		public virtual extern string Path { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
 		/// <summary>
 		/// Takes four OLE_HANDLE bitmap handles as 32-bit ints, for the small, small-selected,
 		/// large and large-selected images.

@@ -74,6 +74,7 @@ namespace ESRI.ArcGIS.Framework
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void Move([In] int Left, [In] int Top, [In] int Width = 0, [In] int Height = 0);
         public virtual extern int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern ICommandItem this[[In] int Index] { [return: MarshalAs(UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         public virtual extern string Caption { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         public virtual extern ESRI.ArcGIS.SystemUI.ICommand Command { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}

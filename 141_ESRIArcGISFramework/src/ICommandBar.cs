@@ -48,5 +48,6 @@ namespace ESRI.ArcGIS.Framework
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsVisible();
         int Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        ICommandItem this[[In] int Index] { [return: MarshalAs(UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -10,5 +10,7 @@ namespace ESRI.ArcGIS.esriSystem
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ExportToVariant([MarshalAs(UnmanagedType.Struct)] out object Value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ImportFromVariant([In, MarshalAs(UnmanagedType.Struct)] object Value);
     }
 }

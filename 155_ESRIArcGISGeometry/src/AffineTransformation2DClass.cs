@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID taken from the original declaration in part 100.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -6,7 +6,7 @@ using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.ArcGIS.Geometry
 {
-    [ComImport, Guid("45056A24-6D30-4107-8D1E-FD531FA9F9C0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("6FA1A8D6-D264-11D2-9F29-00C04F6BDD7F"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class AffineTransformation2DClass : IAffineTransformation2D, ITransformation
     {
         [MethodImpl(MethodImplOptions.InternalCall)] extern void ITransformation.TransformMeasuresFF([System.Runtime.InteropServices.ComAliasName("esriTransformDirection")] esriTransformDirection Direction, int cMeasures, ref double inMeasures, ref double outMeasures);

@@ -54,6 +54,8 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ISpatialReference.GetZDomain(out double outZMin, out double outZMax);
         [MethodImpl(MethodImplOptions.InternalCall)]
+        extern void ISpatialReference.GetDomain(out double XMin, out double XMax, out double YMin, out double YMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ISpatialReference.SetMDomain([In] double inMMin, [In] double inMMax);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ISpatialReference.SetZDomain([In] double inZMin, [In] double inZMax);

@@ -34,5 +34,7 @@ namespace ESRI.ArcGIS.Geometry {
         void RemoveGeometries(int Index, int Count);
         
         void GeometriesChanged();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry get_Geometry(int Index);
     }
 }

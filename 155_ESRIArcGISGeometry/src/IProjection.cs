@@ -1,13 +1,28 @@
-// Written from its callers; GUID generated here.
-using System;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-using ESRI.ArcGIS.esriSystem;
-namespace ESRI.ArcGIS.Geometry
-{
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("EBE3D7A9-7F0D-4EC0-A1ED-31D0D1D905F4"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-    public interface IProjection
-    {
-        string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+namespace ESRI.ArcGIS.Geometry {
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// Inherits ISpatialReferenceInfo, so its slots precede these two; keep this order to match the
+    /// native vtable.
+    /// </summary>
+    [ComImport()]
+    [Guid("0AE32400-1DD2-11B2-BF4D-08002022F573")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IProjection : ISpatialReferenceInfo {
+        
+        /// <summary>
+        /// The array must hold at least 16 elements, which SizeConst fixes as the marshalled
+        /// length; the defaults are written into it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void GetDefaultParameters([MarshalAs(UnmanagedType.LPArray, SizeConst=16, SizeParamIndex=0)] IParameter[] parameters);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(((short)(1)))]
+        void ProjectionImpl([ComAliasName("ESRI.ArcObjects.Core.esriProjectionImplHandle")] ref int ProjectionImpl);
     }
 }

@@ -51,5 +51,7 @@ namespace ESRI.ArcGIS.Geometry
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		void SynchronizeEmptyAttributes();
 		void SegmentsChanged();
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISegment get_Segment(int Index);
 	}
 }

@@ -17,6 +17,8 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         void GetZDomain(out double outZMin, out double outZMax);
         [MethodImpl(MethodImplOptions.InternalCall)]
+        void GetDomain(out double XMin, out double XMax, out double YMin, out double YMax);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         void SetMDomain([In] double inMMin, [In] double inMMax);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SetZDomain([In] double inZMin, [In] double inZMax);

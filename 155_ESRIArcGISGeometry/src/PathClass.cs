@@ -201,5 +201,7 @@ namespace ESRI.ArcGIS.Geometry
         extern bool ESRI.ArcGIS.esriSystem.IClone.IsEqual( IClone other);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool ESRI.ArcGIS.esriSystem.IClone.IsIdentical( IClone other);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] public virtual extern ESRI.ArcGIS.Geometry.ISegment get_Segment(int Index);
     }
 }

@@ -3,5 +3,7 @@ namespace ESRI.ArcGIS.Geometry
 {
     public enum esriNonSimpleReasonEnum
     {
+        esriNonSimpleSelfIntersections,
+        esriNonSimpleUnclosedRing,
     }
 }

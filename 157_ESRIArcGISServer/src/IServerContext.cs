@@ -13,5 +13,11 @@ namespace ESRI.ArcGIS.Server
         [return: MarshalAs(UnmanagedType.IUnknown)] object CreateObject([In, MarshalAs(UnmanagedType.BStr)] string CLSID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ReleaseContext();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)] object GetObject([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SetObject([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.IUnknown)] object obj);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Remove([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 }

@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID taken from the original declaration in part 100.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -7,7 +7,7 @@ using ESRI.ArcGIS.Geodatabase;
 
 namespace ESRI.ArcGIS.DataSourcesFile
 {
-	[Guid("8EDA7AB6-15C6-4819-860B-9769A630EB8A")]
+	[Guid("A06ADB96-D95C-11D1-AA81-00C04FA33A15")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]

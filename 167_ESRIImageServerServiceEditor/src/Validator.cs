@@ -8,18 +8,20 @@ namespace ESRI.ImageServer.ServiceEditor
     public class Validator : PropertyStatusSupport
     {
         private ServiceEditorWorkspace myWorkspace;
+        private ESRI.ImageServer.RPDefGenerator.Validator myRPDefValidator;
 
         public Validator(ServiceEditorWorkspace workspace)
         {
             myWorkspace = workspace;
+            myRPDefValidator = new ESRI.ImageServer.RPDefGenerator.Validator();
         }
 
         /// <summary>
-        /// The RPDef generator's validator; it is not built here.
+        /// The RPDef generator's validator that checks each raster; callers set its options.
         /// </summary>
         public object RPDefValidator
         {
-            get { return null; }
+            get { return myRPDefValidator; }
         }
 
         public int ValidateRaster(string filePath)

@@ -13,6 +13,7 @@ namespace DataDynamics.ActiveReports
     public class ActiveReport3 : Component
     {
         public class FetchEventArgs : EventArgs { public bool EOF = true; }
+        public enum ReportState { Ready, Running, Completed }
         public delegate void FetchEventHandler(object sender, FetchEventArgs eArgs);
         public delegate void ParameterUIClosedHandler(object sender, EventArgs e);
 
@@ -42,6 +43,12 @@ namespace DataDynamics.ActiveReports
         public int MaxPages { get; set; }
         public bool ShowParameterUI { get; set; } = true;
         public string Version { get { return "3"; } }
+        public ReportState State { get; private set; }
+        public Image Watermark { get; set; }
+        public string WatermarkPrintOnPages { get; set; } = "";
+        public SizeModes WatermarkSizeMode { get; set; }
+        public PictureAlignment WatermarkAlignment { get; set; } = PictureAlignment.Center;
+        public LayoutAction LayoutAction { get; set; } = LayoutAction.MoveLayout | LayoutAction.NextRecord | LayoutAction.PrintSection;
 
         public event EventHandler ReportStart;
         public event EventHandler ReportEnd;
@@ -74,6 +81,7 @@ namespace DataDynamics.ActiveReports
         {
             Document.Pages.Clear();
             cancelled = false;
+            State = ReportState.Running;
             if (ReportStart != null) ReportStart(this, EventArgs.Empty);
             if (DataInitialize != null) DataInitialize(this, EventArgs.Empty);
             ArrayList headers = new ArrayList(), footers = new ArrayList();
@@ -113,10 +121,11 @@ namespace DataDynamics.ActiveReports
                 if (++guard > 1000000) break;
             }
             if (!any && NoData != null) NoData(this, EventArgs.Empty);
-            if (cancelled) { Document.Pages.Clear(); if (PrintAborted != null) PrintAborted(this, EventArgs.Empty); return; }
+            if (cancelled) { Document.Pages.Clear(); State = ReportState.Completed; if (PrintAborted != null) PrintAborted(this, EventArgs.Empty); return; }
             if (any) for (int i = footers.Count - 1; i >= 0; i--) w.Print((Section)footers[i]);
             w.Print(rf);
             w.Finish();
+            State = ReportState.Completed;
             if (ReportEnd != null) ReportEnd(this, EventArgs.Empty);
         }
 

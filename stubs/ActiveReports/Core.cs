@@ -20,6 +20,7 @@ namespace DataDynamics.ActiveReports
     public enum VerticalTextAlignment { Top, Middle, Bottom }
     public enum LayoutAction { MoveLayout = 1, NextRecord = 2, PrintSection = 4 }
     public enum NewPage { None, Before, After, BeforeAfter }
+    public enum NewColumn { None, Before, After, BeforeAfter }
     public enum GroupKeepTogether { None, FirstDetail, All }
     public enum RepeatStyle { None, OnPage, OnColumn, All, OnPageIncludeNoDetail }
     public enum PageOrientation { Default, Portrait, Landscape }
@@ -83,6 +84,10 @@ namespace DataDynamics.ActiveReports
         public bool MultiLine { get; set; } = true;
         public string OutputFormat { get; set; } = "";
         public string HyperLink { get; set; }
+        public bool RightToLeft { get; set; }
+        public float LineSpacing { get; set; }
+        public float CharacterSpacing { get; set; }
+        public int Angle { get; set; }
     }
 
     public class Label : TextControlBase
@@ -121,6 +126,7 @@ namespace DataDynamics.ActiveReports
         public Color LineColor { get; set; } = Color.Black;
         public float LineWeight { get; set; } = 1f;
         public LineStyle LineStyle { get; set; }
+        public float RoundingRadius { get; set; }
     }
 
     public class Picture : ARControl
@@ -133,6 +139,8 @@ namespace DataDynamics.ActiveReports
         public float LineWeight { get; set; }
         public LineStyle LineStyle { get; set; }
         public string HyperLink { get; set; }
+        public string Title { get; set; } = "";
+        public string Description { get; set; } = "";
     }
 
     public class PageBreak : ARControl { public bool Enabled { get; set; } = true; }
@@ -190,7 +198,7 @@ namespace DataDynamics.ActiveReports
         public bool KeepTogether { get; set; }
         public Color BackColor { get; set; } = Color.Transparent;
         public NewPage NewPage { get; set; }
-        public int NewColumn { get; set; }
+        public NewColumn NewColumn { get; set; }
         public LayoutAction LayoutAction { get; set; } = LayoutAction.MoveLayout | LayoutAction.NextRecord | LayoutAction.PrintSection;
         public object Tag { get; set; }
         public ActiveReport3 Report { get; internal set; }
@@ -223,8 +231,14 @@ namespace DataDynamics.ActiveReports
         public RepeatStyle RepeatStyle { get; set; }
         public bool UnderlayNext { get; set; }
         public bool ColumnGroupKeepTogether { get; set; }
+        public bool ColumnLayout { get; set; } = true;
     }
-    public class GroupFooter : Section { public override SectionType Type { get { return SectionType.GroupFooter; } } }
+    public class GroupFooter : Section
+    {
+        public override SectionType Type { get { return SectionType.GroupFooter; } }
+        public bool PrintAtBottom { get; set; }
+        public bool ColumnLayout { get; set; } = true;
+    }
 
     public class SectionCollection : CollectionBase
     {

@@ -28,6 +28,7 @@ namespace DataDynamics.ActiveReports.Toolbar
     }
 
     public class Button : Tool { public bool Pressed { get; set; } }
+    public class CheckButton : Button { public System.Windows.Forms.CheckState CheckState { get; set; } }
     public class Separator : Tool { }
 
     public class ToolsCollection : CollectionBase
@@ -57,7 +58,7 @@ namespace DataDynamics.ActiveReports.Toolbar
 
 namespace DataDynamics.ActiveReports.Viewer
 {
-    public enum ViewType { Normal, Continuous, Multipage }
+    public enum ViewType { Normal, Continuous, Multipage, SinglePage = Normal }
 
     public class ReportViewerSettings
     {

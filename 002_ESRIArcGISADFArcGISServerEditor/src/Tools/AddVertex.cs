@@ -140,7 +140,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                             leftSeg.QueryPointAndDistance(esriSegmentExtension.esriNoExtension, testPoint, false, pt, ref segmentDist, ref distFromStart, ref rightToLeft);
                             // The split is only used to obtain the point at that distance; the
                             // original segment in the part is not replaced.
-                            segment.SplitAtDistance(segmentDist, false, out newSegments[0], out newSegments[1]);
+                            segment.SplitAtDistance(segmentDist, false, ref newSegments[0], ref newSegments[1]);
 
                             ptCol = geom as IPointCollection4;
                             // The end of the first half is the new vertex location on the segment.
@@ -157,7 +157,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                             selectedFeature.Store();
 
 
-                            cutFeatures.Add(selectedFeature.OID);
+                            cutFeatures.Add((int)selectedFeature.OID);
                         }
                         selectedFeature = featureCursor.NextFeature();
                     }

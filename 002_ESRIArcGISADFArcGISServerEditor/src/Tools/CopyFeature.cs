@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
 {
+    using esriFieldType = ESRI.ArcGIS.Geodatabase.esriFieldType;
     /// <summary>
     /// ToolAction for copying features on a map server layer.
     /// </summary>
@@ -76,11 +77,11 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                             }
                         }
                         feature2.Store();
-                        int newFid = feature2.OID;
+                        int newFid = (int)feature2.OID;
                         newFids.Add(newFid);
                         // Dictionary.Add throws on a repeated source OID, which would abort the
                         // whole operation.
-                        features.Add(feature1.OID, newFid);
+                        features.Add((int)feature1.OID, newFid);
 
                         feature1 = cursor.NextFeature();
                     }

@@ -144,7 +144,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                 newFeature.Store();
 
                 // Read after Store, as the OID is assigned when the row is written.
-                this.featureID = newFeature.OID;
+                this.featureID = (int)newFeature.OID;
 
                 StopEditOperation();
                 
@@ -158,7 +158,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
             }
 
             List<int> createdFeature = new List<int>();
-            createdFeature.Add(newFeature.OID);
+            createdFeature.Add((int)newFeature.OID);
 
             // Refresh with the new OID so the map redraws and the new feature is selected.
             Refresh(createdFeature, true);

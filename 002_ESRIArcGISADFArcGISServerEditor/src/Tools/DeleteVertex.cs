@@ -108,7 +108,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                         madeEdits = true;
                         currFtr.Shape = currGeo;
                         currFtr.Store();
-                        bufferOIDs.Add(currFtr.OID);
+                        bufferOIDs.Add((int)currFtr.OID);
                     }
 
                     currFtr = ftrCursor.NextFeature();
@@ -119,7 +119,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                 // The edit operation is aborted and the map refreshed, so the display matches the
                 // state after rollback.
                 AbortEditOperation(ex);
-                EditorUtilities.RefreshMap(Editor);
+                EditorUtilities.RefreshMap(Editor, null);
                 return;
             }
 

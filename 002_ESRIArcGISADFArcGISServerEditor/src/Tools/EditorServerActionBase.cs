@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
 {
+    using LayerDescription = ESRI.ArcGIS.ADF.ArcGISServer.LayerDescription;
     using ESRI.ArcGIS.Carto;
     using ESRI.ArcGIS.Geodatabase;
     using esriGeom = ESRI.ArcGIS.Geometry;

@@ -88,7 +88,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                 editor = task.Editor;
             if (editor == null)
             {
-                EditorUtilities.ReturnErrorMessage(toolbar, EditorUtilities.GetStringResource("ServerToolActionCouldNotFindEditorTask"));
+                EditorUtilities.ReturnErrorMessage((WebControl)toolbar, EditorUtilities.GetStringResource("ServerToolActionCouldNotFindEditorTask"));
                 return false;
             }
 

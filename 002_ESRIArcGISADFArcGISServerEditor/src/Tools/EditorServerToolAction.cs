@@ -9,6 +9,7 @@ using ESRI.ArcGIS.Server;
 
 namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
 {
+    using Converter = ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.Local.Converter;
     /// <summary>
     /// Abstract base class for server tools. The key here is to call ServerAction(args).
     /// This method will initialize EditorServerActionBase and call EditorServerAction

@@ -38,7 +38,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
             // other geometry type gives null here.
             ILine moveVector = this.Geometry as ILine;			
 			
-			IMapDescription mapDescription = this.Editor.MapFunctionality.MapDescription;
+			var mapDescription = this.Editor.MapFunctionality.MapDescription;
 			int[] fids = this.LayerDescription.SelectionFeatures;
 			// With no selection nothing is edited and no refresh happens.
 			if(fids != null && fids.Length > 0)

@@ -86,7 +86,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                             feature.Shape = updateGeo;
                             feature.Store();
                             hasUpdated = true;
-                            updatedFeatures.Add(feature.OID);
+                            updatedFeatures.Add((int)feature.OID);
                         }
                         feature = updateCursor.NextFeature();
                     }

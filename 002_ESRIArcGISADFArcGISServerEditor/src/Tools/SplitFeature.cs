@@ -103,7 +103,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                             for (int i = 0; i < newFeats.Count; i++)
                             {
                                 IFeature feature = newFeats.Next() as IFeature;
-                                newIDs.Add(feature.OID);
+                                newIDs.Add((int)feature.OID);
                             }
                         }
 

@@ -65,7 +65,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                         //If the cut left a trimmed part, keep it as the feature's shape
                         if (!trimLeftSide.IsEmpty)
                         {
-                            features.Add(f.OID);
+                            features.Add((int)f.OID);
                             f.Shape = trimLeftSide;
                             f.Store();
                             hasSomeChanged = true;

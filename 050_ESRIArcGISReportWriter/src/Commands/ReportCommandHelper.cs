@@ -178,7 +178,7 @@ namespace ESRI.ArcGIS.ReportWriter.Commands
         {
             // The table extent is also used whenever an extent is already set, not only in Table
             // mode.
-            if (file.DatasetMode == DatasetModes.Table ||
+            if (file.DatasetMode == DatasetModes.Extent ||
                 file.Extent != null)
             {
                 // If the source item is not an ITable, the cast passes null to GetTableExtent.

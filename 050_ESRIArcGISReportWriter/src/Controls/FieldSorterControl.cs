@@ -44,18 +44,18 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
 
                     if (fieldCombo != null)
                     {
-                        ReportField field = fieldCombo.SelectedItem as ReportField;
+                        ReportField @field = fieldCombo.SelectedItem as ReportField;
                         GroupField groupField = fieldCombo.SelectedItem as GroupField;
 
                         if (groupField != null)
-                            field = groupField.Field;
+                            @field = groupField.Field;
 
-                        if ((pos >= 0) && (field != null))
+                        if ((pos >= 0) && (@field != null))
                         {
                             ComboBox sortCombo = sortListView.GetEmbeddedControl(i, 1) as ComboBox;
 
-                            field.SortAscending = true;
-                            field.SortAscending = (sortCombo != null) ? (sortCombo.SelectedIndex == 0) : true;
+                            @field.SortAscending = true;
+                            @field.SortAscending = (sortCombo != null) ? (sortCombo.SelectedIndex == 0) : true;
 
                             // Group rows get their direction updated but are not returned and do
                             // not use up a SortIndex.
@@ -63,8 +63,8 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
                             {
                                 // Indexes run consecutively over the filled user rows; for
                                 // example, rows A, none, B give A=0 and B=1.
-                                field.SortIndex = pos++;
-                                sortList.Add(field);
+                                @field.SortIndex = pos++;
+                                sortList.Add(@field);
                             }
                         }
                     }
@@ -82,13 +82,13 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
 
                 // The items must be ReportField. They fill rows from row 0 in order, and a row
                 // without a field combo does not advance pos.
-                foreach (ReportField field in value)
+                foreach (ReportField @field in value)
                 {
                     ComboBox fieldCombo = sortListView.GetEmbeddedControl(pos, 0) as ComboBox;
 
                     if (fieldCombo != null)
                     {
-                        fieldCombo.SelectedItem = field;
+                        fieldCombo.SelectedItem = @field;
                         pos++;
                     }
                 }

@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
     /// category, description, editor, converter and read-only state.
     /// </summary>
     [ComVisible(false)]
-    class PropGridProperty
+    public class PropGridProperty
     {
         private string name;
         private Type type;

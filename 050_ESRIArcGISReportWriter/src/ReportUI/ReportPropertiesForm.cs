@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Collections;
 using ESRI.ArcGIS.ReportWriter.Utilities;
 using ESRI.ArcGIS.ReportWriter.ReportWizard;
-using ESRI.ArcGIS.ReportWriter.Dialogs;
 using ESRI.ArcGIS.ReportWriter.Core.Report;
 using ESRI.ArcGIS.ReportWriter.Core;
-using ESRI.ArcGIS.ReportWriter.Configuration;
 
 
 namespace ESRI.ArcGIS.ReportWriter.ReportUI
@@ -116,7 +114,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
 
                 // The extent is recomputed from the selected table only in UseContent mode and
                 // cleared for every other mode.
-                if (reportInfo.DatasetMode == DatasetModes.UseContent)
+                if (reportInfo.DatasetMode == DatasetModes.Extent)
                     reportInfo.Extent = ESRI.ArcGIS.ReportWriter.Utilities.LayerHelperUI.GetTableExtent(reportInfo.Application, reportInfo.SelectedItem as ESRI.ArcGIS.Geodatabase.ITable);
                 else
                     reportInfo.Extent = null;

@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
             //
             // Set RTL support properties
             //
-            ESRI.ArcGIS.ReportWriter.Core.RTLHelper.SetRightToLeftProperties(this);
+            ESRI.ArcGIS.ReportWriter.RTLHelper.SetRightToLeftProperties(this);
             //
             SetControlsState();
         }

@@ -80,7 +80,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
 
 
 
-            ESRI.ArcGIS.ReportWriter.Core.RTLHelper.SetRightToLeftProperties(this);
+            ESRI.ArcGIS.ReportWriter.RTLHelper.SetRightToLeftProperties(this);
 
             LoadWindowSettings();
             UpdateTitleBar();

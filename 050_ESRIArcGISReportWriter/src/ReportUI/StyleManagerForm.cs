@@ -32,7 +32,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
             //
             // Set RTL support properties
             //
-            ESRI.ArcGIS.ReportWriter.Core.RTLHelper.SetRightToLeftProperties(this);
+            ESRI.ArcGIS.ReportWriter.RTLHelper.SetRightToLeftProperties(this);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
             //
             // Set RTL support properties
             //
-            ESRI.ArcGIS.ReportWriter.Core.RTLHelper.SetRightToLeftProperties(this);
+            ESRI.ArcGIS.ReportWriter.RTLHelper.SetRightToLeftProperties(this);
         }
         ////////////////////////////////////////////////////////////////////////
 

@@ -300,13 +300,13 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
             //Set the correct rbn for the dataset mode.
             switch (m_dsMode)
             {
-                case ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.SelectedRows:
+                case ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.Selection:
                     rdoSelectedset.Checked = true;
                     break;
                 case ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.DefinitionQuery:
                     rdoDefinitionQuery.Checked = true;
                     break;
-                case ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.ExtentRows:
+                case ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.Extent:
                     rdoExtent.Checked = true;
                     break;
                 case ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.All:
@@ -323,11 +323,11 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
         private void SaveDataSetMode()
         {
             if (rdoSelectedset.Checked)
-                m_dsMode = ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.SelectedRows;
+                m_dsMode = ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.Selection;
             else if (rdoDefinitionQuery.Checked)
                 m_dsMode = ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.DefinitionQuery;
             else if (rdoExtent.Checked)
-                m_dsMode = ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.ExtentRows;
+                m_dsMode = ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.Extent;
             else
                 m_dsMode = ESRI.ArcGIS.ReportWriter.Core.Report.DatasetModes.All;
         }

@@ -278,7 +278,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
                     if (item != null)
                         return item.GroupingFormat;
                     else
-                        return esriGroupingFormat.esriItemGroupingFormatNone;
+                        return esriGroupingFormat.Normal;
                 }
             }
 
@@ -311,12 +311,12 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
                 // detect that the field's current format was not listed.
                 intervalCombo.Items.Clear();
 
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatNone, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatDefault, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatIncludeFirst, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatIncludeFirstLast, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatDistinct, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatDistinctLineSeparated, selected);
+                AddFormat(esriGroupingFormat.Normal, selected);
+                AddFormat(esriGroupingFormat.TextOneChar, selected);
+                AddFormat(esriGroupingFormat.TextTwoChar, selected);
+                AddFormat(esriGroupingFormat.TextThreeChar, selected);
+                AddFormat(esriGroupingFormat.TextFourChar, selected);
+                AddFormat(esriGroupingFormat.TextFiveChar, selected);
 
                 // Index 0 is always None, so an unknown format falls back to no grouping.
                 if (intervalCombo.SelectedIndex == -1)
@@ -327,14 +327,14 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
             {
                 intervalCombo.Items.Clear();
 
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatNone, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByYear, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByQuarter, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByHalfYear, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByMonth, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByWeek, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByDay, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByHours, selected);
+                AddFormat(esriGroupingFormat.Normal, selected);
+                AddFormat(esriGroupingFormat.DateYear, selected);
+                AddFormat(esriGroupingFormat.DateQuarter, selected);
+                AddFormat(esriGroupingFormat.DateMonth, selected);
+                AddFormat(esriGroupingFormat.DateWeek, selected);
+                AddFormat(esriGroupingFormat.DateDay, selected);
+                AddFormat(esriGroupingFormat.DateHour, selected);
+                AddFormat(esriGroupingFormat.DateMinute, selected);
 
                 if (intervalCombo.SelectedIndex == -1)
                     intervalCombo.SelectedIndex = 0;
@@ -344,14 +344,14 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
             {
                 intervalCombo.Items.Clear();
 
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatNone, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatByRange, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatRangeByArea, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatRounded1, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatRounded2, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatRounded3, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatRounded4, selected);
-                AddFormat(esriGroupingFormat.esriItemGroupingFormatRounded5, selected);
+                AddFormat(esriGroupingFormat.Normal, selected);
+                AddFormat(esriGroupingFormat.NumberTen, selected);
+                AddFormat(esriGroupingFormat.NumberFifty, selected);
+                AddFormat(esriGroupingFormat.NumberOneHundred, selected);
+                AddFormat(esriGroupingFormat.NumberFiveHundred, selected);
+                AddFormat(esriGroupingFormat.NumberOneThousand, selected);
+                AddFormat(esriGroupingFormat.NumberFiveThousand, selected);
+                AddFormat(esriGroupingFormat.NumberTenThousand, selected);
 
                 if (intervalCombo.SelectedIndex == -1)
                     intervalCombo.SelectedIndex = 0;

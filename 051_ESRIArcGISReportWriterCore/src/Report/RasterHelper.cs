@@ -54,6 +54,43 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
             }
         }
 
+        /// <summary>
+        /// The picture a raster field holds in a row: an image value as it is, or the bytes of an
+        /// encoded image (PNG, JPEG, BMP...) decoded; null for anything else.
+        /// </summary>
+        public Image GetRasterBitmap(object fieldValue)
+        {
+            Image image = fieldValue as Image;
+            if (image != null)
+            {
+                return image;
+            }
+
+            byte[] bytes = fieldValue as byte[];
+            if (bytes == null || bytes.Length == 0)
+            {
+                return null;
+            }
+
+            try
+            {
+                using (System.IO.MemoryStream stream = new System.IO.MemoryStream(bytes))
+                {
+                    using (Image decoded = Image.FromStream(stream))
+                    {
+                        LoadDPIFactors();
+                        Bitmap bitmap = new Bitmap(decoded);
+                        bitmap.SetResolution(_dpiX, _dpiY);
+                        return bitmap;
+                    }
+                }
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
         private void LoadDPIFactors()
         {
             if (this._dpiX != -1)

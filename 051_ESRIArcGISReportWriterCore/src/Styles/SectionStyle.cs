@@ -652,7 +652,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Styles
             {
                 // The shared GenericSansSerif family is never disposed; only a family created here
                 // is.
-                if (bDispose)
+                if (bDispose && (font == null || font.FontFamily != fontFamily))
                     fontFamily.Dispose();
             }
 

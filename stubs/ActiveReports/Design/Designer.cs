@@ -81,6 +81,9 @@ namespace DataDynamics.ActiveReports.Design
         public CommandBarItemCollection Items { get; } = new CommandBarItemCollection();
         public Size Size { get; set; } = new Size(200, 24);
         public string Text { get; set; } = "";
+        public string Name { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public bool LineBreak { get; set; }
     }
 
     public class CommandBarCollection : CollectionBase
@@ -102,6 +105,9 @@ namespace DataDynamics.ActiveReports.Design
         public event EventHandler Changed;
         public int UndoCount { get { return undo.Count; } }
         public int RedoCount { get { return redo.Count; } }
+        // The step the next undo or redo goes back to, by its place in the history; empty when there is none.
+        public string UndoDescription(int index) { return index < 0 || index >= undo.Count ? "" : "Step " + (index + 1); }
+        public string RedoDescription(int index) { return index < 0 || index >= redo.Count ? "" : "Step " + (undo.Count + redo.Count - index); }
         internal void Push(string state) { undo.Push(state); redo.Clear(); OnChanged(); }
         internal string Undo(string current) { if (undo.Count == 0) return null; redo.Push(current); string s = undo.Pop(); OnChanged(); return s; }
         internal string Redo(string current) { if (redo.Count == 0) return null; undo.Push(current); string s = redo.Pop(); OnChanged(); return s; }
@@ -124,13 +130,39 @@ namespace DataDynamics.ActiveReports.Design
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
+    // One band of the design surface: the section it shows, drawn in the section's color and height.
+    public class SectionDesignControl : Control
+    {
+        public SectionDesignControl(Section section)
+        {
+            Section = section;
+            Name = section.Name;
+            Text = section.Name;
+            Dock = DockStyle.Top;
+            Height = Math.Max(1, (int)Math.Round(section.Height * 96));
+            BackColor = section.BackColor != Color.Transparent ? section.BackColor : Color.White;
+        }
+        public Section Section { get; private set; }
+    }
+
     public class Designer : UserControl
     {
         private ActiveReport3 report = new ActiveReport3();
         private string licence;
+        private readonly Panel surface = new Panel { Name = "DesignSurface", Dock = DockStyle.Fill, AutoScroll = true };
+
+        // Lays the edited report's sections out on the design surface, top to bottom.
+        private void LayoutSurface()
+        {
+            surface.Controls.Clear();
+            if (report == null) return;
+            for (int i = report.Sections.Count - 1; i >= 0; i--)
+                surface.Controls.Add(new SectionDesignControl(report.Sections[i]));
+        }
 
         public Designer()
         {
+            Controls.Add(surface);
             Selection = new SelectionCollection(this);
             CommandBarManager = new CommandBarManager();
             CommandBarManager.CommandBars.Add(new CommandBar(CommandBarManager, CommandBarStyle.Menu));
@@ -140,7 +172,7 @@ namespace DataDynamics.ActiveReports.Design
         public ActiveReport3 Report
         {
             get { return report; }
-            set { report = value; IsDirty = false; if (LayoutChanged != null) LayoutChanged(this, new LayoutChangedArgs(LayoutChangeType.PropertyChanged, "")); }
+            set { report = value; IsDirty = false; LayoutSurface(); if (LayoutChanged != null) LayoutChanged(this, new LayoutChangedArgs(LayoutChangeType.PropertyChanged, "")); }
         }
         public SelectionCollection Selection { get; private set; }
         public UndoManager UndoManager { get; } = new UndoManager();
@@ -191,7 +223,9 @@ namespace DataDynamics.ActiveReports.Design.ReportExplorer
     public class ReportExplorer : UserControl
     {
         public DataDynamics.ActiveReports.Design.Designer ReportDesigner { get; set; }
-        public ActiveReport3 Report { get { return ReportDesigner == null ? null : ReportDesigner.Report; } }
+        private ActiveReport3 report;
+        // The report whose sections and fields are listed: the one set here, else the designer's.
+        public ActiveReport3 Report { get { return report ?? (ReportDesigner == null ? null : ReportDesigner.Report); } set { report = value; } }
         public bool FieldsVisible { get; set; } = true;
         public bool ParametersVisible { get; set; } = true;
         public bool ReportSettingsVisible { get; set; } = true;

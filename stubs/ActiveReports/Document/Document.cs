@@ -102,6 +102,8 @@ namespace DataDynamics.ActiveReports.Document
 
     public class Document : IDisposable
     {
+        public Document() { }
+        public Document(string name) { Name = name; }
         public PagesCollection Pages { get; } = new PagesCollection();
         public bool CacheToDisk { get; set; }
         public string Name { get; set; }

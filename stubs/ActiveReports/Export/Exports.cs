@@ -21,6 +21,22 @@ namespace DataDynamics.ActiveReports.Export
     {
         public void Export(Doc document, string filePath) { using (Stream s = File.Create(filePath)) Export(document, s); }
         public abstract void Export(Doc document, Stream stream);
+        public void Export(Doc document, string filePath, string pageRange) { using (Stream s = File.Create(filePath)) Export(document, s, pageRange); }
+
+        // Exports only the pages of the range ("1,3-5"; pages counted from 1); an empty range exports all.
+        public void Export(Doc document, Stream stream, string pageRange)
+        {
+            if (string.IsNullOrEmpty(pageRange)) { Export(document, stream); return; }
+            Doc part = new Doc(document.Name);
+            foreach (string piece in pageRange.Split(','))
+            {
+                string[] ends = piece.Split('-');
+                int first = int.Parse(ends[0].Trim()), last = ends.Length > 1 ? int.Parse(ends[1].Trim()) : first;
+                for (int i = first; i <= last && i <= document.Pages.Count; i++)
+                    if (i >= 1) part.Pages.Insert(part.Pages.Count, document.Pages[i - 1]);
+            }
+            Export(part, stream);
+        }
         internal static string Escape(string s) { return System.Security.SecurityElement.Escape(s ?? ""); }
     }
 }

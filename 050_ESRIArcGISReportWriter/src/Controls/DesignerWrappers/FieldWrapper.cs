@@ -25,7 +25,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls.DesignerWrappers
         [Browsable(false)]
         public override object WrappedObject
         {
-            get { return field; }
+            get { return this.field; }
         }
 
         protected override void InitializeProperties()

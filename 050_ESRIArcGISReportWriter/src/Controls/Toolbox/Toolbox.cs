@@ -70,4 +70,74 @@ namespace ESRI.ArcGIS.ReportWriter.Controls.Toolbox
         Right,
         Bottom,
     }
+    /// <summary>
+    /// The report designer's toolbox: one group with the report controls. Clicking a tool makes it
+    /// the item the designer that uses this toolbox places next.
+    /// </summary>
+    internal class Toolbox : ToolboxGroupListbar
+    {
+        private ToolboxGroup controlsGroup;
+        private ToolboxButton reportInfoTool;
+        private ToolboxButton subReportTool;
+
+        public Toolbox()
+        {
+            controlsGroup = new ToolboxGroup();
+            controlsGroup.Text = ESRI.ArcGIS.ReportWriter.Properties.Resources.toolboxCategoryName;
+            Groups.Add(controlsGroup);
+
+            AddTool("Label", typeof(DataDynamics.ActiveReports.Label));
+            AddTool("TextBox", typeof(DataDynamics.ActiveReports.TextBox));
+            AddTool("Picture", typeof(DataDynamics.ActiveReports.Picture));
+            AddTool("Line", typeof(DataDynamics.ActiveReports.Line));
+            AddTool("Shape", typeof(DataDynamics.ActiveReports.Shape));
+            AddTool("PageBreak", typeof(DataDynamics.ActiveReports.PageBreak));
+            reportInfoTool = AddTool("ReportInfo", typeof(DataDynamics.ActiveReports.ReportInfo));
+            subReportTool = AddTool("SubReport", typeof(DataDynamics.ActiveReports.SubReport));
+
+            ToolClick += new ToolClickEventHandler(OnToolClick);
+        }
+
+        public void ShowReportInfoControl(bool show)
+        {
+            reportInfoTool.Visible = show;
+        }
+
+        public void ShowSubReportControl(bool show)
+        {
+            subReportTool.Visible = show;
+        }
+
+        private ToolboxButton AddTool(string text, System.Type controlType)
+        {
+            ToolboxButton button = new ToolboxButton();
+            button.Text = text;
+            button.Tag = controlType;
+            controlsGroup.Tools.Add(button);
+            return button;
+        }
+
+        private void OnToolClick(object sender, ToolboxToolClickEventArgs e)
+        {
+            DataDynamics.ActiveReports.Design.Designer designer = FindDesigner(FindForm());
+            if (designer != null && e.Tool != null)
+                designer.ToolBoxItem = e.Tool.Tag;
+        }
+
+        private DataDynamics.ActiveReports.Design.Designer FindDesigner(System.Windows.Forms.Control parent)
+        {
+            if (parent == null)
+                return null;
+            foreach (System.Windows.Forms.Control control in parent.Controls)
+            {
+                DataDynamics.ActiveReports.Design.Designer designer = control as DataDynamics.ActiveReports.Design.Designer;
+                if (designer != null && designer.Toolbox == this)
+                    return designer;
+                designer = FindDesigner(control);
+                if (designer != null)
+                    return designer;
+            }
+            return null;
+        }
+    }
 }

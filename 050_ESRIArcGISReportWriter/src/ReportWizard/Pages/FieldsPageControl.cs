@@ -670,7 +670,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
 					reportInfo.DefinitionExpression = optionsForm.DefinitionExpression;
 					// An extent is worked out only for the selected-set mode. Any other mode
 					// clears it.
-					reportInfo.Extent = (reportInfo.DatasetMode == DatasetModes.DatasetModeSelectedSet) ? LayerHelperUI.GetTableExtent(reportInfo.Application, reportInfo.SelectedItem as ESRI.ArcGIS.Geodatabase.ITable) : null;
+					reportInfo.Extent = (reportInfo.DatasetMode == DatasetModes.Extent) ? LayerHelperUI.GetTableExtent(reportInfo.Application, reportInfo.SelectedItem as ESRI.ArcGIS.Geodatabase.ITable) : null;
 				}
 			}
 		}

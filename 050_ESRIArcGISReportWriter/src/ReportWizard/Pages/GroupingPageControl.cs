@@ -165,7 +165,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
             btnGroupDown.ImageList = arrowImages;
 
             // In right-to-left layout the add and remove images swap.
-            if (ESRI.ArcGIS.ReportWriter.Core.RTLHelper.IsRightToLeft)
+            if (ESRI.ArcGIS.ReportWriter.RTLHelper.IsRightToLeft)
             {
                 btnGroupAdd.ImageIndex = 1;
                 btnGroupRemove.ImageIndex = 0;
@@ -270,7 +270,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
             if (rField != null)
             {
                 // clear all grouping info
-                rField.GroupingFormat = esriGroupingFormat.esriGFByUnique;
+                rField.GroupingFormat = esriGroupingFormat.Normal;
                 rField.GroupingIndex = -1;
                 rField.SortAscending = true;
                 rField.SortIndex = -1;

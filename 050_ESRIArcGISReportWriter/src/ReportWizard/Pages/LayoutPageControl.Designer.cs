@@ -74,31 +74,31 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
             // report layout
             if (rdoLayoutBlock.Checked)
             {
-                reportInfo.Layout = esriReportLayout.esriBlockLayout;
+                reportInfo.Layout = esriReportLayout.Block;
             }
             else if (rdoLayoutOutline.Checked)
             {
-                reportInfo.Layout = esriReportLayout.esriOutlineLayout;
+                reportInfo.Layout = esriReportLayout.Outline;
             }
             else if (rdoLayoutMailingLabel.Checked)
             {
-                reportInfo.Layout = esriReportLayout.esriMailingLabelLayout;
+                reportInfo.Layout = esriReportLayout.MailingLabel;
                 reportInfo.MailingLabelStyle = (comboMailingLabelStyles.SelectedItem as MailingLabelStyle);
                 ESRI.ArcGIS.ReportWriter.Properties.Settings.Default.defaultMailingLabelStyleName = comboMailingLabelStyles.SelectedItem.ToString();
             }
             else
             {
-                reportInfo.Layout = esriReportLayout.esriSteppedLayout;
+                reportInfo.Layout = esriReportLayout.Stepped;
             }
 
             // paper orientation
             if (rdoLayoutPortrait.Checked)
             {
-                reportInfo.PaperOrientation = esriPaperOrientation.esriOrientationPortrait;
+                reportInfo.PaperOrientation = esriPaperOrientation.Portrait;
             }
             else
             {
-                reportInfo.PaperOrientation = esriPaperOrientation.esriOrientationLandscape;
+                reportInfo.PaperOrientation = esriPaperOrientation.Landscape;
             }
 
             // size field to page
@@ -112,12 +112,12 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
                 return;
             }
 
-            rdoLayoutBlock.Checked = (reportInfo.Layout == esriReportLayout.esriBlockLayout);
-            rdoLayoutOutline.Checked = (reportInfo.Layout == esriReportLayout.esriOutlineLayout);
-            rdoLayoutStepped.Checked = (reportInfo.Layout == esriReportLayout.esriSteppedLayout);
-            rdoLayoutMailingLabel.Checked = (reportInfo.Layout == esriReportLayout.esriMailingLabelLayout);
-            rdoLayoutPortrait.Checked = (reportInfo.PaperOrientation == esriPaperOrientation.esriOrientationPortrait);
-            rdoLayoutLandscape.Checked = (reportInfo.PaperOrientation == esriPaperOrientation.esriOrientationLandscape);
+            rdoLayoutBlock.Checked = (reportInfo.Layout == esriReportLayout.Block);
+            rdoLayoutOutline.Checked = (reportInfo.Layout == esriReportLayout.Outline);
+            rdoLayoutStepped.Checked = (reportInfo.Layout == esriReportLayout.Stepped);
+            rdoLayoutMailingLabel.Checked = (reportInfo.Layout == esriReportLayout.MailingLabel);
+            rdoLayoutPortrait.Checked = (reportInfo.PaperOrientation == esriPaperOrientation.Portrait);
+            rdoLayoutLandscape.Checked = (reportInfo.PaperOrientation == esriPaperOrientation.Landscape);
             chkLayoutAutoFitFields.Checked = reportInfo.AdjustFieldsToPage;
 
             if (rdoLayoutMailingLabel.Checked)

@@ -42,6 +42,35 @@ namespace Infragistics.Win.UltraWinTree
             set { SelectedNode = value; }
         }
 
+        private UIElementBorderStyle m_eBorderStyle = UIElementBorderStyle.Default;
+
+        /// <summary>
+        /// The border drawn around the tree: none, a flat line, or a 3D border for the inset, raised and etched
+        /// styles.
+        /// </summary>
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return m_eBorderStyle; }
+            set
+            {
+                m_eBorderStyle = value;
+                switch (value)
+                {
+                    case UIElementBorderStyle.None:
+                        base.BorderStyle = System.Windows.Forms.BorderStyle.None;
+                        break;
+                    case UIElementBorderStyle.Solid:
+                    case UIElementBorderStyle.Dotted:
+                    case UIElementBorderStyle.Dashed:
+                        base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                        break;
+                    default:
+                        base.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+                        break;
+                }
+            }
+        }
+
         private UIElement m_oElementUnderMouse;
         private readonly ColumnSettings m_oColumnSettings = new ColumnSettings();
 

@@ -26,6 +26,11 @@ namespace ESRI.Production.Engine
         /// </summary>
         private Dictionary<string, bool> m_ReadOnlyPropertiesDictionary = new Dictionary<string, bool>();
 
+        public DynamicWrapper(object Obj, bool blnReadOnly)
+            : this(Obj, blnReadOnly, false)
+        {
+        }
+
         public DynamicWrapper(object Obj, bool blnReadOnly, bool blnAssumeBrowsableAttribute)
         {
             m_IncomingDesc = Obj;

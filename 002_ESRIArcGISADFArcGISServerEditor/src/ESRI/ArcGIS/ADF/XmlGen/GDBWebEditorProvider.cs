@@ -47,8 +47,8 @@ namespace ESRI.ArcGIS.ADF.XmlGen
 
             public string Field
             {
-                get { return field; }
-                set { field = value; }
+                get { return this.field; }
+                set { this.field = value; }
             }
 
             private string val;

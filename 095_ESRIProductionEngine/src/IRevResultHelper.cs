@@ -1,0 +1,17 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.Production.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("1F6820C4-7AA6-4551-8325-DC61E63E024C"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRevResultHelper
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void AddFeatureResultProperties2([In, MarshalAs(UnmanagedType.Interface)] IRevResult pRevResult, [In, MarshalAs(UnmanagedType.Interface)] IGeometry pGeometry, [In, MarshalAs(UnmanagedType.Interface)] IRevResource pRevResource);
+    }
+}

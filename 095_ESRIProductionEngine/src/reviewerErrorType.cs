@@ -1,0 +1,16 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ESRI.Production.Engine
+{
+    [Guid("5714F403-2C3D-426F-8E1A-A5BDE899F4CA")]
+    public enum reviewerErrorType
+    {
+        reviewerNone = 0,
+        reviewerPoint = 1,
+        reviewerLine = 2,
+        reviewerArea = 3,
+    }
+}

@@ -1,0 +1,8 @@
+// Stands in for the image server's native name/value map (command arguments, variables), a native type that managed code only holds
+// pointers to; it has no members here because the engine that fills it is not on this machine.
+namespace ESRI.ImageServer.Global
+{
+    public struct NameValueMap
+    {
+    }
+}

@@ -1,0 +1,244 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using System.Xml;
+using DataDynamics.ActiveReports;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.ReportWriter.Core.Report;
+using ESRI.ArcGIS.ReportWriter.Core.Styles;
+using Xunit;
+
+namespace ESRI.ArcGIS.ReportWriter.Tests
+{
+    public class ReportWriterTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "rw050-" + Guid.NewGuid().ToString("N"));
+
+        public ReportWriterTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private static KeyValuePair<string, esriFieldType> F(string name, esriFieldType type)
+        {
+            return new KeyValuePair<string, esriFieldType>(name, type);
+        }
+
+        private static StandInTable Parcels()
+        {
+            StandInTable table = new StandInTable("Parcels",
+                F("OBJECTID", esriFieldType.esriFieldTypeOID),
+                F("OWNER", esriFieldType.esriFieldTypeString),
+                F("AREA", esriFieldType.esriFieldTypeDouble));
+            table.AddRow(1, "Baker", 12.5);
+            table.AddRow(2, "Adams", 3.0);
+            table.AddRow(3, "Clark", 40.25);
+            return table;
+        }
+
+        // A definition file as the report writer saves one: the report, its data source, fields, style and layout.
+        private string WriteDefinition(string path)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
+            using (XmlWriter w = XmlWriter.Create(path, settings))
+            {
+                w.WriteStartElement("Report");
+                w.WriteAttributeString("Version", "2.0");
+                w.WriteAttributeString("Name", "Parcels by owner");
+                w.WriteAttributeString("Layer", "False");
+                w.WriteAttributeString("TOCField", "OWNER");
+                w.WriteAttributeString("DatasetMode", ((int)DatasetModes.DefinitionQuery).ToString());
+                w.WriteAttributeString("DefExpression", "AREA > 10");
+                w.WriteAttributeString("StartingPageNumber", "3");
+                w.WriteStartElement("DataSource");
+                w.WriteAttributeString("Name", "Parcels");
+                w.WriteAttributeString("BrowseName", "Parcels");
+                w.WriteAttributeString("Type", ((int)esriDatasetType.esriDTTable).ToString());
+                w.WriteAttributeString("FullName", "Parcels");
+                w.WriteStartElement("Workspace");
+                w.WriteAttributeString("WorkspaceType", "1");
+                w.WriteAttributeString("PathName", "/data/city.gdb");
+                w.WriteStartElement("Property");
+                w.WriteAttributeString("Name", "DATABASE");
+                w.WriteAttributeString("Value", "/data/city.gdb");
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteStartElement("SourceFields");
+                foreach (KeyValuePair<string, esriFieldType> f in new[] { F("OBJECTID", esriFieldType.esriFieldTypeOID), F("OWNER", esriFieldType.esriFieldTypeString), F("AREA", esriFieldType.esriFieldTypeDouble) })
+                {
+                    w.WriteStartElement("Field");
+                    w.WriteAttributeString("Name", f.Key);
+                    w.WriteAttributeString("SafeName", f.Key);
+                    w.WriteAttributeString("Type", ((int)f.Value).ToString());
+                    w.WriteAttributeString("SortAsc", (f.Key != "AREA").ToString());
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+                w.WriteStartElement("ReportFields");
+                foreach (string name in new[] { "OWNER", "AREA" })
+                {
+                    w.WriteStartElement("Field");
+                    w.WriteAttributeString("Name", name);
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+                w.WriteStartElement("SortFields");
+                w.WriteStartElement("Field");
+                w.WriteAttributeString("Name", "AREA");
+                w.WriteEndElement();
+                w.WriteEndElement();
+                ReportStyle style = new ReportStyle();
+                style.Name = "Blue rows";
+                style.Detail.BackColor = Color.LightBlue;
+                style.Detail.AlternateFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Italic);
+                style.Serialize(w);
+                w.WriteStartElement("ActiveReportsLayout");
+                w.WriteAttributeString("Version", "3.1");
+                w.WriteElementString("Section", "Detail");
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return path;
+        }
+
+        [Fact]
+        public void DefinitionFileSavesAndLoadsBack()
+        {
+            string first = WriteDefinition(Path.Combine(dir, "parcels.rdf"));
+            string second = Path.Combine(dir, "parcels-saved.rdf");
+
+            using (ReportDefinitionFile file = new ReportDefinitionFile())
+            {
+                Assert.True(file.LoadReport(first));
+                Assert.True(file.SaveReport(second));
+            }
+
+            using (ReportDefinitionFile file = new ReportDefinitionFile())
+            {
+                Assert.True(file.LoadReport(second));
+                Assert.Equal("Parcels by owner", file.ReportName);
+                Assert.False(file.IsLayer);
+                Assert.Equal("OWNER", file.TOCFieldName);
+                Assert.Equal(DatasetModes.DefinitionQuery, file.DatasetMode);
+                Assert.Equal("AREA > 10", file.DefinitionExpression);
+                Assert.Equal(3, file.StartingPageNumber);
+                Assert.Equal(new[] { "OWNER", "AREA" }, new List<string>(file.ReportFields.Keys).ToArray());
+                Assert.Single(file.SortFields);
+                Assert.Equal("AREA", file.SortFields[0].Name);
+                Assert.False(file.SortFields[0].SortAscending);
+                Assert.Equal("Blue rows", file.ReportStyle.Name);
+                Assert.Equal(Color.LightBlue.ToArgb(), file.ReportStyle.Detail.BackColor.ToArgb());
+                Assert.Contains("ActiveReportsLayout", new StreamReader(file.LayoutStream, System.Text.Encoding.Unicode).ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void DefinitionFileKeepsUnknownDatasetModeAsAll()
+        {
+            string path = WriteDefinition(Path.Combine(dir, "mode.rdf"));
+            string xml = File.ReadAllText(path).Replace("DatasetMode=\"2\"", "DatasetMode=\"x\"");
+            File.WriteAllText(path, xml);
+            using (ReportDefinitionFile file = new ReportDefinitionFile())
+            {
+                Assert.True(file.LoadReport(path));
+                Assert.Equal(DatasetModes.All, file.DatasetMode);
+            }
+        }
+
+        [Fact]
+        public void FeatureReportTakesItsFieldsFromTheTable()
+        {
+            using (FeatureReport report = new FeatureReport(null))
+            {
+                report.SelectedItem = Parcels();
+                Assert.True(report.IsSelectedTable);
+                Assert.Equal("Parcels", report.SelectedItemName);
+                Assert.Equal(new[] { "OBJECTID", "OWNER", "AREA" }, Names(report.SourceFields));
+                report.ReportFields.Add(report.SourceFields[1]);
+                report.ReportFields.Add(report.SourceFields[2]);
+                Assert.Equal(new[] { "AREA" }, Names(report.NumericReportFields));
+            }
+        }
+
+        private static string[] Names(ArrayList fields)
+        {
+            List<string> names = new List<string>();
+            foreach (ReportField f in fields)
+                names.Add(f.Name);
+            return names.ToArray();
+        }
+
+        [Fact]
+        public void ReportRefusesToStartWithoutItsLicence()
+        {
+            using (FeatureReport info = new FeatureReport(null))
+            {
+                info.SelectedItem = Parcels();
+                Exception e = Xunit.Record.Exception(() => new ARReport(info));
+                Assert.IsAssignableFrom<CryptographicException>(e is System.Reflection.TargetInvocationException ? e.InnerException : e);
+            }
+        }
+
+        [Fact]
+        public void UserStylesSaveToStylesXmlAndApplyToAReport()
+        {
+            DesktopHost.Bind();
+            ReportStylesManager manager = new ReportStylesManager();
+            manager.Load();
+            ReportStyle style = (ReportStyle)manager.SystemStyles.Styles[0].Clone();
+            style.Name = "Khaki rows";
+            style.Detail.BackColor = Color.Khaki;
+            style.PageHeader.LineBelow = true;
+            manager.UserStyles.Styles.Add(style);
+            Assert.True(manager.Save());
+            Assert.True(File.Exists(Globals.UserStylesFolder + "Styles.xml"));
+
+            ReportStylesManager reloaded = new ReportStylesManager();
+            reloaded.Load();
+            ReportStyle khaki = reloaded.UserStyles.Styles.Find(s => s.Name == "Khaki rows");
+            Assert.NotNull(khaki);
+            Assert.True(khaki.UserStyle);
+
+            ActiveReport3 report = new ActiveReport3();
+            PageHeader header = new PageHeader { Height = 0.3f };
+            Detail detail = new Detail { Height = 0.25f };
+            detail.Controls.Add(new DataDynamics.ActiveReports.TextBox { Name = "txtOWNER", DataField = "OWNER", Width = 2f, Height = 0.2f });
+            report.Sections.Add(header);
+            report.Sections.Add(detail);
+            khaki.Apply(report);
+
+            Assert.Equal(Color.Khaki.ToArgb(), detail.BackColor.ToArgb());
+            Assert.Contains(header.Controls.Cast<ARControl>(), c => c is Line);
+            Assert.DoesNotContain(detail.Controls.Cast<ARControl>(), c => c is Line);
+
+            reloaded.UserStyles.Styles.Remove(khaki);
+            Assert.True(reloaded.Save());
+        }
+
+        [Fact]
+        public void WizardOpensOnItsFirstPage()
+        {
+            DesktopHost.Bind();
+            using (ReportWizard.ReportWizard wizard = new ReportWizard.ReportWizard(null))
+            {
+                wizard.Show();
+                Application.DoEvents();
+                Assert.True(wizard.Visible);
+                Assert.Equal(6, wizard.WizardControl.Pages.Count);
+                Assert.Equal(0, wizard.WizardControl.PageIndex);
+                wizard.Close();
+            }
+        }
+    }
+}
