@@ -220,6 +220,7 @@ namespace ESRI.ArcGIS.DefenseSolutions
         {
             [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;
         }
+        extern object ESRI.ArcGIS.Carto.IAttributeTable.AttributeTable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Several interfaces declare a FindField with the same signature. This public one is the
         /// one reached through the class itself, and the explicit versions below serve

@@ -75,6 +75,35 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
 
+        /// <summary>
+        /// The node's caption; node classes of the parts override it.
+        /// </summary>
+        public new virtual string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; }
+        }
+
+        /// <summary>
+        /// Whether the node may be selected; node classes of the parts override it.
+        /// </summary>
+        public virtual bool IsSelectable
+        {
+            get { return m_blnEnabled; }
+        }
+
+        /// <summary>
+        /// Releases what the node holds: runs OnDispose, which node classes of the parts override.
+        /// </summary>
+        public void Dispose()
+        {
+            OnDispose();
+        }
+
+        protected virtual void OnDispose()
+        {
+        }
+
         public bool HasNodes
         {
             get { return base.Nodes.Count > 0; }

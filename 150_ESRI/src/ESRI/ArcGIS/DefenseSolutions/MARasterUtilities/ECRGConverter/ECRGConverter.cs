@@ -12,6 +12,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
+using Array = System.Array;
 
 namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
 {

@@ -381,7 +381,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.GPFunctions
                                                                             intersectEnv.XMax + ", " + intersectEnv.YMax + ")");
                 Object valobj = feature.get_Value(feature.Table.FindField("NAME"));
                 string valname = valobj as string;
-                int oid = feature.OID;
+                int oid = (int)feature.OID;
                 int seriesField = feature.Table.FindField("SERIES");
                 int prodField = feature.Table.FindField("PRODUCT");
                 int dtedField = feature.Table.FindField("DTED_TYPE");
@@ -457,7 +457,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.GPFunctions
         {
             Object valobj = feature.get_Value(feature.Table.FindField("NAME"));
             string valname = valobj as string;
-            int oid = feature.OID;
+            int oid = (int)feature.OID;
 
             System.Diagnostics.Trace.WriteLine("Copying feature = " + oid + " : " + valname);
             IDataset inDataSet = inputFeatureClass as IDataset;

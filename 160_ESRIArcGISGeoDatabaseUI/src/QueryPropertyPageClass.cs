@@ -1,10 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using ESRI.ArcObjects;
-using ESRI.ArcObjects.Core;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Framework;
+using ESRI.ArcGIS.Geodatabase;
 using stdole;
-namespace ESRI.ArcObjects.Core {
+namespace ESRI.ArcGIS.GeoDatabaseUI {
 	/// <summary>
 	/// Wrapper for the native query property page; it implements both the OLE IPropertyPage
 	/// contract and the toolkit's IComPropertyPage pair, which share member names.
@@ -49,6 +50,11 @@ namespace ESRI.ArcObjects.Core {
 		extern ITable IQueryPropertyPage2.Table { [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.Interface)]set; }
 		extern string IQueryPropertyPage2.Expression { [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)]set; }
 		extern IQueryFilter IQueryPropertyPage2.QueryFilter { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]get; }
+
+		extern string IQueryPropertyPage.ExpressionLabel { [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)]set; }
+		extern ITable IQueryPropertyPage.Table { [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.Interface)]set; }
+		extern string IQueryPropertyPage.Expression { [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)]set; }
+		extern IQueryFilter IQueryPropertyPage.QueryFilter { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]get; }
 
 		extern ITableDataCallback IQueryPropertyPage2.Callback { [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.Interface)]set; }
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -1,9 +1,9 @@
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.esriSystem
 {
       /// <summary>
-      /// One query per product code; the answer is a plain bool.
+      /// One query per product code; the answer is a plain bool. DefaultProduct is the product the machine runs by default.
       /// </summary>
       [ComImport]
       [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -12,5 +12,7 @@ namespace ESRI.ArcObjects.Core
       public interface IESRILicenseInfo
       {
           bool IsLicensed([In] esriProductCode ProductCode);
+
+          esriProductCode DefaultProduct { get; }
       }
 }

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Catalog
 {
 	/// <summary>
 	/// Shares its GUID with the class below so that "new" on this interface creates the COM class.

@@ -3,12 +3,12 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.GeoDatabaseUI
 {
     [ComImport]
-    [Guid("F4D4AB04-9454-4814-93D6-DE001DA6A90A")]
+    [Guid("E89DD8BE-D006-407A-BACD-91AFF5E2EBC5")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IQueryPropertyPage
+    public interface ITableDataCallback
     {
     }
 }
