@@ -15,7 +15,7 @@ namespace ESRI.ReviewerServer.Container
                                                          InterceptorReference[] interceptors)
         {
             var list = new List<InterceptorReference> {InterceptorReference.ForType<ExceptionLoggingInterceptor>()};
-            foreach (var ir in model.Interceptors)
+            foreach (InterceptorReference ir in model.Interceptors)
             {
                 list.Add(ir);
             }

@@ -7,6 +7,7 @@ using ESRI.ReviewerServer.Framework;
 using ESRI.ReviewerServer.Framework.Engine.BatchValidation;
 using ESRI.ReviewerServer.Framework.Engine.Utilities;
 using System.IO;
+using Path = System.IO.Path;
 
 namespace ESRI.ReviewerServer.BatchValidation.Server
 {

@@ -12,6 +12,7 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.SOESupport;
 using ESRI.ReviewerServer.Framework;
 using ESRI.ReviewerServer.Framework.Engine.Utilities;
+using Array = System.Array;
 
 namespace ESRI.ReviewerServer.BatchValidation.Server
 {

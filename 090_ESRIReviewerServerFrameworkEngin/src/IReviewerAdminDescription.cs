@@ -17,7 +17,9 @@ namespace ESRI.ReviewerServer.Framework.Engine
         Batch_Job_Status = 5,
         Batch_Job_Run_Context = 6,
         Life_Cycle_Status = 7,
-        Life_Cycle_Phase = 8
+        Life_Cycle_Phase = 8,
+        LifecycleStatus = Life_Cycle_Status,
+        LifecyclePhase = Life_Cycle_Phase
     }
 
     /// <summary>

@@ -1,4 +1,4 @@
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using System;
 
 namespace ESRI.ReviewerServer.Framework.Engine

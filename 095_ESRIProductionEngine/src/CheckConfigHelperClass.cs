@@ -13,5 +13,13 @@ namespace ESRI.Production.Engine
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class CheckConfigHelperClass : CheckConfigHelper, ICheckConfigHelper
 	{
-	}
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddResourcesToCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] IRevResourceCollection ipResources);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] public virtual extern string GetCheckNotesFromCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern int GetCheckSeverityFromCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IRevResourceCollection GetResourcesFromCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig);
+    }
 }

@@ -13,5 +13,6 @@ namespace ESRI.Production.Engine
     {
         [return: MarshalAs(UnmanagedType.Interface)]
         ISet GetUniqueResources();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void ExportIntoOtherRegistry([In, MarshalAs(UnmanagedType.Interface)] IResourceRegistry ipOtherRegistry);
     }
 }

@@ -40,7 +40,7 @@ namespace ESRI.Production.Engine
         void Deserialize([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
         int Count { get; }
         IRevBatchJobInfo Info { [return: MarshalAs(UnmanagedType.Interface)] get; }
-        IResourceRegistry RegisteredResource { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IResourceRegistry RegisteredResource { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevCheck get_RevCheck([In] int Index);
     }

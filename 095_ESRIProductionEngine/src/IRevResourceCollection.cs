@@ -15,5 +15,7 @@ namespace ESRI.Production.Engine
         IEnumBSTR SecondaryResourceKeys { [return: MarshalAs(UnmanagedType.Interface)] get; }
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevResource GetSecondaryResource([In, MarshalAs(UnmanagedType.BStr)] string bstrKey);
+        IResourceRegistry RegisteredResources { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void RemoveAll();
     }
 }

@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("223AABC5-02BB-4863-A8EE-BF143830290F"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevResourceContainer
     {
+        IRevResourceFilterSet CurrentFilterSet { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -12,5 +12,6 @@ namespace ESRI.Production.Engine
     public interface IRevResourceName
     {
         string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string Location { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -13,5 +13,7 @@ namespace ESRI.Production.Engine
     [Guid("D9DFD866-980E-4080-8981-367D69BE65A4")]
     public interface IRevResourceSummaryCollection
     {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void AddRevResourceSummary([In] [MarshalAs(UnmanagedType.Interface)] IRevResourceSummary ipRevResourceSummary);
     }
 }

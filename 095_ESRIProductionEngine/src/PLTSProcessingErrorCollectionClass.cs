@@ -15,5 +15,11 @@ namespace ESRI.Production.Engine
         public virtual extern IEnumBSTR Errors { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         public virtual extern int WarningCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         public virtual extern IEnumBSTR Warnings { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddError([In, MarshalAs(UnmanagedType.BStr)] string bstrError);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddWarning([In, MarshalAs(UnmanagedType.BStr)] string bstrWarning);
+
+        public virtual extern bool IsFatalError { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
     }
 }

@@ -84,8 +84,10 @@ namespace ESRI.Production.Engine
         #endregion
         extern int ESRI.Production.Engine.IRevBatchJob.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern ESRI.Production.Engine.IRevBatchJobInfo ESRI.Production.Engine.IRevBatchJob.Info { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        extern ESRI.Production.Engine.IResourceRegistry ESRI.Production.Engine.IRevBatchJob.RegisteredResource { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.Production.Engine.IResourceRegistry ESRI.Production.Engine.IRevBatchJob.RegisteredResource { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern ESRI.Production.Engine.IRevCheck ESRI.Production.Engine.IRevBatchJob.get_RevCheck(int Index);
+
+        [DispId(0x60020000)] public virtual extern int DeprecatedCheckCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -13,5 +13,7 @@ namespace ESRI.Production.Engine
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddFeatureResultProperties2([In, MarshalAs(UnmanagedType.Interface)] IRevResult pRevResult, [In, MarshalAs(UnmanagedType.Interface)] IGeometry pGeometry, [In, MarshalAs(UnmanagedType.Interface)] IRevResource pRevResource);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddRowResultProperties([In, MarshalAs(UnmanagedType.Interface)] IRevResult ipResult, [In, MarshalAs(UnmanagedType.Interface)] IRevResource ipResource);
     }
 }

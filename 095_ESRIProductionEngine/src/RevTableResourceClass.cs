@@ -67,5 +67,9 @@ namespace ESRI.Production.Engine
         extern object ESRI.Production.Engine.IRevResource.Resource { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         extern ESRI.Production.Engine.reviewerResourceType ESRI.Production.Engine.IRevResource.ResourceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern string ESRI.Production.Engine.IRevResourceName.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern IRevResourceFilterSet CurrentFilterSet { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 }

@@ -11,5 +11,9 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("E5D04A96-ECC9-49D5-B548-2ECFE0C68C6E"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ICancelProcessDialog
     {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        bool Continue();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void SetMessage([In, MarshalAs(UnmanagedType.BStr)] string sMessage);
     }
 }

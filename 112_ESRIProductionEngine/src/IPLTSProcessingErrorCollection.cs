@@ -15,5 +15,8 @@ namespace ESRI.Production.Engine
         IEnumBSTR Errors { [return: MarshalAs(UnmanagedType.Interface)] get; }
         int WarningCount { get; }
         IEnumBSTR Warnings { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void AddError([In, MarshalAs(UnmanagedType.BStr)] string bstrError);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void AddWarning([In, MarshalAs(UnmanagedType.BStr)] string bstrWarning);
+        bool IsFatalError { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In] set; }
     }
 }

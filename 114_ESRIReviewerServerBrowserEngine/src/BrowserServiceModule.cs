@@ -457,17 +457,17 @@ namespace ESRI.ReviewerServer.Browser.Engine
             {
                 // Column names are compared upper-cased, so the match ignores the case the
                 // database reports.
-                if (sessionRow.Fields.Field[i].Name.ToUpper() == "SESSIONID")
+                if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "SESSIONID")
                 {
-                    sessionId = Convert.ToInt32(sessionRow.Value[i]);
+                    sessionId = Convert.ToInt32(sessionRow.get_Value(i));
                 }
-                else if (sessionRow.Fields.Field[i].Name.ToUpper() == "SESSIONNAME")
+                else if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "SESSIONNAME")
                 {
-                    sessionName = Convert.ToString(sessionRow.Value[i]);
+                    sessionName = Convert.ToString(sessionRow.get_Value(i));
                 }
-                else if (sessionRow.Fields.Field[i].Name.ToUpper() == "USERNAME")
+                else if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "USERNAME")
                 {
-                    userName = Convert.ToString(sessionRow.Value[i]);
+                    userName = Convert.ToString(sessionRow.get_Value(i));
                 }
             }
         }
@@ -483,56 +483,56 @@ namespace ESRI.ReviewerServer.Browser.Engine
             {
                 // Strips the table qualifier the join adds to column names, so fields from either
                 // table match one case label.
-                switch (_reviewerSchema.ExtractFieldName(fieldsList.Field[i].Name, "REVBATCHRUNTABLE,REVCHECKRUNTABLE").ToLower())
+                switch (_reviewerSchema.ExtractFieldName(fieldsList.get_Field(i).Name, "REVBATCHRUNTABLE,REVCHECKRUNTABLE").ToLower())
                 {
                     case "id":
-                        currentBatchRunResult.batchRunId = batchRunRow.Value[i] as string;
+                        currentBatchRunResult.batchRunId = batchRunRow.get_Value(i) as string;
                         break;
                     case "runcontext":
                         // DBNull values are skipped, leaving the field at its default, e.g. 0 for
                         // counts from a row with no check runs.
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
-                            currentBatchRunResult.batchRunContext = (int)batchRunRow.Value[i];
+                            currentBatchRunResult.batchRunContext = (int)batchRunRow.get_Value(i);
                         }
                         break;
                     case "endtime":
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
                             // Keeps the stored ticks and only marks the kind as UTC; no time zone
                             // conversion happens.
-                            currentBatchRunResult.batchRunEndTime = new DateTime(((DateTime)batchRunRow.Value[i]).Ticks, DateTimeKind.Utc);
+                            currentBatchRunResult.batchRunEndTime = new DateTime(((DateTime)batchRunRow.get_Value(i)).Ticks, DateTimeKind.Utc);
                         }
                         break;
                     case "batchjobfile":
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
-                            currentBatchRunResult.batchJobFile = batchRunRow.Value[i] as string;
+                            currentBatchRunResult.batchJobFile = batchRunRow.get_Value(i) as string;
                         }
                         break;
                     case "starttime":
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
                             // Same UTC tagging as the end time: ticks unchanged, kind set to UTC.
-                            currentBatchRunResult.batchRunStartTime = new DateTime(((DateTime)batchRunRow.Value[i]).Ticks, DateTimeKind.Utc);
+                            currentBatchRunResult.batchRunStartTime = new DateTime(((DateTime)batchRunRow.get_Value(i)).Ticks, DateTimeKind.Utc);
                         }
                         break;
                     case "status":
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
-                            currentBatchRunResult.batchRunStatus = (int)batchRunRow.Value[i];
+                            currentBatchRunResult.batchRunStatus = (int)batchRunRow.get_Value(i);
                         }
                         break;
                     case "totalresults":
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
-                            currentBatchRunResult.totalResults = (int)batchRunRow.Value[i];
+                            currentBatchRunResult.totalResults = (int)batchRunRow.get_Value(i);
                         }
                         break;
                     case "totalvalidated":
-                        if (!(batchRunRow.Value[i] is DBNull))
+                        if (!(batchRunRow.get_Value(i) is DBNull))
                         {
-                            currentBatchRunResult.totalValidated = (int)batchRunRow.Value[i];
+                            currentBatchRunResult.totalValidated = (int)batchRunRow.get_Value(i);
                         }
                         break;
                 }

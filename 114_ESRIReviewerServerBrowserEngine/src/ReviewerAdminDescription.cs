@@ -22,16 +22,16 @@ namespace ESRI.ReviewerServer.Browser.Engine
             // null.
             for (int i = 0; i < adminRow.Fields.FieldCount; i++)
             {
-                switch (adminRow.Fields.Field[i].Name.ToUpper())
+                switch (adminRow.Fields.get_Field(i).Name.ToUpper())
                 {
                     case "DESCRIPTIONTYPECODE":
-                        descriptionType = System.Convert.ToInt32(adminRow.Value[i]);
+                        descriptionType = System.Convert.ToInt32(adminRow.get_Value(i));
                         break;
                     case "DESCRIPTIONSTRING":
-                        descriptionString = System.Convert.ToString(adminRow.Value[i]);
+                        descriptionString = System.Convert.ToString(adminRow.get_Value(i));
                         break;
                     case "DESCRIPTIONCODE":
-                        descriptionCode = System.Convert.ToInt32(adminRow.Value[i]);
+                        descriptionCode = System.Convert.ToInt32(adminRow.get_Value(i));
                         break;
                 }
             }

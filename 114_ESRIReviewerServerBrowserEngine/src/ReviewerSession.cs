@@ -39,21 +39,21 @@ namespace ESRI.ReviewerServer.Browser.Engine
             // null.
             for (int i = 0; i < sessionRow.Fields.FieldCount; i++)
             {
-                if (sessionRow.Fields.Field[i].Name.ToUpper() == "SESSIONID")
+                if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "SESSIONID")
                 {
-                    sessionId = Convert.ToInt32(sessionRow.Value[i]);
+                    sessionId = Convert.ToInt32(sessionRow.get_Value(i));
                 }
-                else if (sessionRow.Fields.Field[i].Name.ToUpper() == "SESSIONNAME")
+                else if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "SESSIONNAME")
                 {
-                    sessionName = Convert.ToString(sessionRow.Value[i]);
+                    sessionName = Convert.ToString(sessionRow.get_Value(i));
                 }
-                else if (sessionRow.Fields.Field[i].Name.ToUpper() == "USERNAME")
+                else if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "USERNAME")
                 {
-                    userName = Convert.ToString(sessionRow.Value[i]);
+                    userName = Convert.ToString(sessionRow.get_Value(i));
                 }
-                else if (sessionRow.Fields.Field[i].Name.ToUpper() == "VERSIONNAME")
+                else if (sessionRow.Fields.get_Field(i).Name.ToUpper() == "VERSIONNAME")
                 {
-                    versionName = Convert.ToString(sessionRow.Value[i]);
+                    versionName = Convert.ToString(sessionRow.get_Value(i));
                 }
             }
         }

@@ -4,7 +4,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using ESRI.ReviewerServer.Framework;
 
 using ESRI.ReviewerServer.Framework.Container;

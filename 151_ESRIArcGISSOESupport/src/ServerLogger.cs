@@ -85,7 +85,15 @@ namespace ESRI.ArcGIS.SOESupport
     [SuppressMessage("Microsoft.Portability", "CA1901:PInvokeDeclarationsShouldBePortable", MessageId = "esriSystem.XmlPropertySetClass.#WriteStream(System.Runtime.InteropServices.ComTypes.IStream,System.Boolean,System.Boolean)", Justification = "Uses IPersistStream, which is not supported on Linux or 64 bit, but this code does not exist for other platforms. ")]
     private IServerEnvironment GetServerEnvironment()
     {
-      IEnvironmentManager environmentManager = new EnvironmentManagerClass();
+      IEnvironmentManager environmentManager = null;
+      try
+      {
+        environmentManager = new EnvironmentManagerClass();
+      }
+      catch
+      {
+      }
+
       if (environmentManager != null)
       {
         UID uid = new UIDClass();

@@ -10,5 +10,11 @@ namespace ESRI.ArcGIS.esriSystem
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ReadFrom([In, MarshalAs(UnmanagedType.Interface)] IStream inputStream);
+        string NamespaceURI { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        bool HasElementChildren { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+        bool IsLastChild { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void OpenElement();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void NextElement();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void CloseElement();
     }
 }

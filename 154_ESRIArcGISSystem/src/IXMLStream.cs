@@ -13,5 +13,6 @@ namespace ESRI.ArcGIS.esriSystem
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string SaveToString();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void LoadFromFile([In, MarshalAs(UnmanagedType.BStr)] string fileName);
     }
 }

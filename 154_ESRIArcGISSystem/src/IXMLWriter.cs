@@ -9,5 +9,7 @@ namespace ESRI.ArcGIS.esriSystem
     public interface IXMLWriter
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] void WriteTo([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IStream outputStream);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void WriteStartTag([In, MarshalAs(UnmanagedType.BStr)] string localName, [In, MarshalAs(UnmanagedType.BStr)] string uri, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet attributes, [In, MarshalAs(UnmanagedType.Interface)] IXMLNamespaces namespaces, [In] bool isEmpty);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void WriteEndTag();
     }
 }

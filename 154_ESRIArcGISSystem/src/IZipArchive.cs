@@ -21,5 +21,6 @@ namespace ESRI.ArcGIS.esriSystem
 		IEnumBSTR GetFileNames();
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void CloseArchive();
-	}
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void Extract([In, MarshalAs(UnmanagedType.BStr)] string targetDir);
+    }
 }

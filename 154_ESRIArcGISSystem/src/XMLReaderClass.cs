@@ -10,5 +10,17 @@ namespace ESRI.ArcGIS.esriSystem
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ReadFrom([In, MarshalAs(UnmanagedType.Interface)] IStream inputStream);
+
+        public virtual extern string NamespaceURI { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern bool HasElementChildren { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern bool IsLastChild { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void OpenElement();
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void NextElement();
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void CloseElement();
     }
 }

@@ -13,5 +13,7 @@ namespace ESRI.ArcGIS.esriSystem
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string SaveToString();
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void LoadFromFile([In, MarshalAs(UnmanagedType.BStr)] string fileName);
     }
 }

@@ -10,5 +10,9 @@ namespace ESRI.ArcGIS.esriSystem
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void WriteTo([In, MarshalAs(UnmanagedType.Interface)] IStream outputStream);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void WriteStartTag([In, MarshalAs(UnmanagedType.BStr)] string localName, [In, MarshalAs(UnmanagedType.BStr)] string uri, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet attributes, [In, MarshalAs(UnmanagedType.Interface)] IXMLNamespaces namespaces, [In] bool isEmpty);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void WriteEndTag();
     }
 }

@@ -15,5 +15,7 @@ namespace ESRI.ArcGIS.esriSystem
         public virtual extern IEnumBSTR GetFileNames();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CloseArchive();
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void Extract([In, MarshalAs(UnmanagedType.BStr)] string targetDir);
     }
 }

@@ -58,7 +58,7 @@ namespace ESRI.ReviewerServer.Container.ConfigurationManager
 					// For example "A\B\C" gives the folder folder\A\B.
 					foreach (var token in keyTokens.Reverse().Skip(1).Reverse())
 					{
-						location.Append(pathDelimiter);
+						location.Append(Path.DirectorySeparatorChar);
 						location.Append(token);
 					}
 
@@ -81,7 +81,7 @@ namespace ESRI.ReviewerServer.Container.ConfigurationManager
 		internal static void Load(string path, TableCacheCollection _TableCollection)
 		{
 			// keep track of the count of tokens in the file path - used to know how deep into the config tree are file is
-			var startpathCount = path.Split(pathDelimiter[0]).Count();
+			var startpathCount = path.Split(Path.DirectorySeparatorChar).Count();
 			// Ensure directory exists
 			if (!Directory.Exists(path))
 				Directory.CreateDirectory(path);
@@ -90,7 +90,7 @@ namespace ESRI.ReviewerServer.Container.ConfigurationManager
 			foreach (var file in Directory.GetFiles(path, "*"+fileExtension, SearchOption.AllDirectories))
 			{
                 // get all of the special characters out of the path to the config folder
-                var splitPath = file.Split(pathDelimiter[0]);
+                var splitPath = file.Split(Path.DirectorySeparatorChar);
 				// split the path by our converted characters - they represent tokens
 				var pathTokens = splitPath.Reverse().Skip(1).Reverse().ToArray();
 				
@@ -139,7 +139,7 @@ namespace ESRI.ReviewerServer.Container.ConfigurationManager
 		{
             // The path is built by plain concatenation, so a folder that ends in a backslash gives
             // a doubled delimiter.
-            return path + pathDelimiter + name + fileExtension;
+            return path + Path.DirectorySeparatorChar + name + fileExtension;
 		}
 	}
 }

@@ -11,6 +11,17 @@ namespace ESRI.ReviewerServer.Framework.Container
     Debug,
     Info,
     Warn,
-    Error
+    Error,
+
+    // Names other callers use for the same levels.
+    Verbose = Trace,
+    esriLogLevelDebug = Debug,
+    Infomation = Info,
+    esriLogLevelInformation = Info,
+    Warning = Warn,
+    Errors = Error,
+    esriLogLevelFatal = Error,
+    // Messages that must get through every level filter go out at the highest level.
+    Always = Error
   }
 }

@@ -51,7 +51,7 @@ namespace ESRI.ReviewerServer.Framework.Utils
     /// <param name="enumValue"></param>
     /// <param name="ignoreCase"></param>
     /// <returns></returns>
-    public static T? ParseEnum<T>(string enumValue, bool ignoreCase = false) where T : struct
+    public static T? ParseEnum<T>(this string enumValue, bool ignoreCase = false) where T : struct
     {
       try
       {

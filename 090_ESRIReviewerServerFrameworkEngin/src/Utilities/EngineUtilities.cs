@@ -9,7 +9,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.Utilities
   using ESRI.ArcGIS.Geometry;
   using ESRI.ArcGIS.Geodatabase;
 
-  using ESRI.Reviewer.Public.Engine;
+  using ESRI.Production.Engine;
 
   using ESRI.ReviewerServer.Framework.Engine.Filters;
 
@@ -235,7 +235,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.Utilities
     /// <param name="jsonObject">The JsonObject to encode. May not be null.</param>
     /// <param name="outputformat">The encoding mechanism to use. Acceptable values are only 'json' and 'html'.</param>
     /// <returns>The encoded string.</returns>
-    public static byte[] EncodeJsonToByteArray(JsonObject jsonObject, string outputformat)
+    public static byte[] EncodeJsonToByteArray(this JsonObject jsonObject, string outputformat)
     {
       // Null or empty format defaults to JSON.
       if (string.IsNullOrEmpty(outputformat))

@@ -17,7 +17,7 @@ namespace ESRI.ArcGIS.SOESupport.SOI
     {
       switch (requestType)
       {
-        case SoapRequestType.String:
+        case SoapRequestType.Xml:
           // The message is converted immediately, so the request holds the converted body, not the
           // IMessage.
           return new SoapStringRequest() { Body = SoapSOIHelper.ConvertMessageToStringRequest(inRequest) };

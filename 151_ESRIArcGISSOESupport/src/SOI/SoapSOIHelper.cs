@@ -258,7 +258,7 @@ namespace ESRI.ArcGIS.SOESupport.SOI
     public static byte[] ConvertMessageToBinaryRequest(IMessage iMessage)
     {
       MemoryBlobStream memoryBlobStream = new MemoryBlobStreamClass();
-      ((IDocumentVersion)memoryBlobStream).DocumentVersion = elteLixVersion.elteLixVersionCurrent;
+      ((ESRI.ArcGIS.Carto.IDocumentVersion)memoryBlobStream).set_DocumentVersion(elteLixVersion.elteLixVersionCurrent);
       ((IPersistStream)iMessage).Save((IStream)memoryBlobStream, -1);
 
       object v;
@@ -288,10 +288,5 @@ namespace ESRI.ArcGIS.SOESupport.SOI
   public enum SoapRequestType
   {
     Xml = 0, Binary = 1
-  }
-
-  public class SoapStringRequest : SoapRequest
-  {
-    public String Body { get; set; }
   }
 }

@@ -13,6 +13,7 @@ using ESRI.ReviewerServer.Framework;
 using ESRI.ReviewerServer.Framework.Container;
 using ESRI.ReviewerServer.Framework.Engine.Utilities;
 using ESRI.ReviewerServer.Framework.Utils;
+using ServerUtilities = ESRI.ReviewerServer.Framework.Utils.ServerUtilities;
 
 namespace ESRI.ReviewerServer
 {
