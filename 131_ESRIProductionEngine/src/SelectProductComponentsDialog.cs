@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Production.Solution.Engine;
+using ESRI.PLTS.Framework.COM;
 #endregion
 
 namespace ESRI.Production.Engine

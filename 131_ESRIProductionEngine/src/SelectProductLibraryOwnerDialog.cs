@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Engine
 {

@@ -22,7 +22,6 @@ using ESRI.ArcGISExplorer.Internal;
 
 using ESRI.ArcGISExplorer.Mapping;
 
-using ESRI.DADF;
 
 
 

@@ -28,7 +28,7 @@ namespace ESRI.ArcGISExplorer.Data
             // Captures the building thread; every later entry through EntryPoint must come from
             // this same thread.
             _threadId = (uint)AppDomain.GetCurrentThreadId();
-            Internal.Environment.Init();
+            ESRI.ArcGISExplorer.Internal.Environment.Init();
             ComHelpers.CheckSTAThread();
         }
 

@@ -6,7 +6,6 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 
 using ESRI.ArcGISExplorer.Internal;
-using Mmc = ESRI.ArcGISExplorer.Metadata.Common;
 
 namespace ESRI.ArcGISExplorer.Data
 {
@@ -27,7 +26,7 @@ namespace ESRI.ArcGISExplorer.Data
 		{
 			// Records the creating thread so EntryPoint can reject calls from any other thread.
 			_threadId = (uint)AppDomain.GetCurrentThreadId();
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			// The environment is initialised before the apartment check, so an object built on the
 			// wrong apartment has still set up the environment before failing.
 			ComHelpers.CheckSTAThread();
@@ -92,7 +91,7 @@ namespace ESRI.ArcGISExplorer.Data
 		private protected void OnConstruction()
 		{
 			_threadId = (uint)AppDomain.GetCurrentThreadId();
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			ComHelpers.CheckSTAThread();
 		}
 

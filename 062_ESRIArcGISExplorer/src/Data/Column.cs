@@ -2,8 +2,6 @@ namespace ESRI.ArcGISExplorer.Data
 {
     using ESRI.ArcGISExplorer;
     using ESRI.ArcGISExplorer.Internal;
-    using ESRI.ArcGISExplorer.Mobile;
-    using ESRI.ArcGISExplorer.Mobile.Compatibility;
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 
 #pragma warning disable 1591
 
 namespace ESRI.ArcGISExplorer.Data
 {
-  unsafe public sealed partial class ColumnCollection : IEnumerable<Column>, Internal.IDisposableWrapper
+  unsafe public sealed partial class ColumnCollection : IEnumerable<Column>, ESRI.ArcGISExplorer.Internal.IDisposableWrapper
   {
     /// <summary>
     /// Builds a standalone collection: the native object is created at once rather than lazily,
@@ -53,12 +54,12 @@ namespace ESRI.ArcGISExplorer.Data
     /// Only sets the disposed flag; the cached interface pointers are left as they are, so every
     /// later entry point must check Disposed first.
     /// </summary>
-    void Internal.IDisposableWrapper.OnReleased()
+    void ESRI.ArcGISExplorer.Internal.IDisposableWrapper.OnReleased()
     {
       this._core.Disposed = true;
     }
 
-    string Internal.IDisposableWrapper.GetDescriptor()
+    string ESRI.ArcGISExplorer.Internal.IDisposableWrapper.GetDescriptor()
     {
       return this.GetType().Name;
     }
@@ -202,7 +203,7 @@ namespace ESRI.ArcGISExplorer.Data
     {
       // TableHandle is tested through its own boolean conversion; an unset handle means the
       // collection has no parent table yet.
-      if (!this._parentTable)
+      if (this._parentTable.op_Implicit() == null)
       {
         throw new ExplorerException("This ColumnCollection is not yet associated with a Table");
       }
@@ -232,9 +233,9 @@ namespace ESRI.ArcGISExplorer.Data
       return this.GetEnumeratorNonGeneric();
     }
 
-    private Internal.ColumnCollectionCore _core;
+    private ESRI.ArcGISExplorer.Internal.ColumnCollectionCore _core;
 
-    private readonly Internal.TableHandle _parentTable = new Internal.TableHandle();
+    private readonly ESRI.ArcGISExplorer.Internal.TableHandle _parentTable = new ESRI.ArcGISExplorer.Internal.TableHandle();
 
     internal bool HasGeometry { get { return _hasGeometry; } }
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using esriGeoDatabaseDistributed;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 #pragma warning disable 1591
 
@@ -7,7 +8,7 @@ namespace ESRI.ArcGISExplorer.Data
 {
   [InternalUseOnly]
   [EditorBrowsable(EditorBrowsableState.Never)]
-  unsafe public sealed partial class DataFileData : Internal.IDisposableWrapper
+  unsafe public sealed partial class DataFileData : ESRI.ArcGISExplorer.Internal.IDisposableWrapper
   {
     /// <summary>
     /// The only constructor: a DataFileData must be built around an existing native object, because
@@ -35,13 +36,13 @@ namespace ESRI.ArcGISExplorer.Data
       this._core.SetIUnknown(this, pUnk);
     }
 
-    void Internal.IDisposableWrapper.OnReleased()
+    void ESRI.ArcGISExplorer.Internal.IDisposableWrapper.OnReleased()
     {
       // Only marks the core as disposed; the cached IGDSData pointer is not cleared.
       this._core.Disposed = true;
     }
 
-    string Internal.IDisposableWrapper.GetDescriptor()
+    string ESRI.ArcGISExplorer.Internal.IDisposableWrapper.GetDescriptor()
     {
       return this.GetType().Name;
     }
@@ -109,7 +110,7 @@ namespace ESRI.ArcGISExplorer.Data
       return this._pwIGDSData;
     }
 
-    private Internal.DataFileDataCore _core;
+    private ESRI.ArcGISExplorer.Internal.DataFileDataCore _core;
 
     // storage for the cached interface.
     unsafe private esriGeoDatabaseDistributed.IGDSData* _pwFieldIGDSData;
@@ -120,7 +121,7 @@ namespace ESRI.ArcGISExplorer.Data
     /// </summary>
     internal void Construct()
     {
-      throw new Internal.InternalException("GDSData is null");
+      throw new InternalException("GDSData is null");
     }
 
     internal void Destroy() { }

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.IO;
 
 using ESRI.ArcGISExplorer.Internal;
-using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
 using Environment = ESRI.ArcGISExplorer.Internal.Environment;
 
 namespace ESRI.ArcGISExplorer.Data

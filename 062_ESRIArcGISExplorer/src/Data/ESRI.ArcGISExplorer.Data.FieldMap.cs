@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Data
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using ESRI.ArcGISExplorer.Internal;
-using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
 using Environment = ESRI.ArcGISExplorer.Internal.Environment;
 
 namespace ESRI.ArcGISExplorer.Data

@@ -46,13 +46,13 @@ namespace ESRI.ArcGISExplorer.Data
 			this._core.SetIUnknown(this, pUnk);
 		}
 
-		void Internal.IDisposableWrapper.OnReleased()
+		void ESRI.ArcGISExplorer.Internal.IDisposableWrapper.OnReleased()
 		{
 			// Called when the native object is released; the core's setter accepts only true.
 			this._core.Disposed = true;
 		}
 
-		string Internal.IDisposableWrapper.GetDescriptor()
+		string ESRI.ArcGISExplorer.Internal.IDisposableWrapper.GetDescriptor()
 		{
 			return this.GetType().Name;
 		}
@@ -189,7 +189,7 @@ namespace ESRI.ArcGISExplorer.Data
 		{
 			// A Row cannot be built lazily; it must arrive with a pointer. An unattached Row
 			// therefore throws here instead of constructing.
-			throw new Internal.InternalException("Row is null");
+			throw new InternalException("Row is null");
 		}
 
 		internal void Destroy()
@@ -387,7 +387,7 @@ namespace ESRI.ArcGISExplorer.Data
         }
 	}
 
-	internal class ColumnHelpers
+	internal partial class ColumnHelpers
 	{
 		// Methods
 		public ColumnHelpers()

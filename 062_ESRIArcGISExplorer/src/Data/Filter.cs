@@ -28,7 +28,7 @@ namespace ESRI.ArcGISExplorer.Data
             // The thread id is captured first, so EntryPoint can tell a never-constructed instance
             // (id 0) from a call on the wrong thread.
             _threadId = GetCurrentThreadId();
-            Internal.Environment.Init();
+            ESRI.ArcGISExplorer.Internal.Environment.Init();
             ComHelpers.CheckSTAThread();
         }
 

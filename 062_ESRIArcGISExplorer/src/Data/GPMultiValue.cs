@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using ESRI.ArcGISExplorer.Internal;
-using esriGeoprocessing = ESRI.ArcGISExplorer.ESInterop.esriGeoprocessor;
 using msclr;
 
 namespace ESRI.ArcGISExplorer.Data

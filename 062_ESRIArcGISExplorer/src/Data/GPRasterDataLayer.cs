@@ -5,7 +5,7 @@ namespace ESRI.ArcGISExplorer.Data
 {
 	[EditorBrowsable(EditorBrowsableState.Never)]
 	[InternalUseOnly]
-	public sealed class GPRasterDataLayer
+	public sealed partial class GPRasterDataLayer
 	{
 		private uint _threadId;
 		private GPDataFile _layerPackage;

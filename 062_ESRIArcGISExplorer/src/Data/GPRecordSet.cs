@@ -1,4 +1,5 @@
 using System;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Data
 {

@@ -1,11 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Data
 {
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 	[InternalUseOnly]
-	public sealed class GPRecordSetLayer : IDisposable
+	public sealed partial class GPRecordSetLayer : IDisposable
 	{
 		[DllImport("kernel32.dll")]
 		private static extern uint GetCurrentThreadId();

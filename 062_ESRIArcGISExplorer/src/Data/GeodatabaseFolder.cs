@@ -12,7 +12,7 @@ namespace ESRI.ArcGISExplorer.Data
 
         private void OnConstruction()
         {
-            Internal.Environment.Init();
+            ESRI.ArcGISExplorer.Internal.Environment.Init();
             // This runs on every construction, so a folder built off a single-threaded apartment
             // thread is checked at once.
             ComHelpers.CheckSTAThread();

@@ -20,7 +20,7 @@ namespace ESRI.ArcGISExplorer.Data
         {
 
             _threadId = GetCurrentThreadId();
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			ComHelpers.CheckSTAThread();
         }
 

@@ -1,3 +1,4 @@
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 namespace ESRI.ArcGISExplorer.Data
 {
 

@@ -7,7 +7,7 @@ using esriGeoDatabase;
 
 namespace ESRI.ArcGISExplorer.Data
 {
-    internal class RowCollectionEnumerator : IEnumerator<Row>
+    internal partial class RowCollectionEnumerator : IEnumerator<Row>
     {
         private readonly TableHandle _table;
         private readonly CursorHandle _cursor;

@@ -4,13 +4,13 @@ namespace ESRI.ArcGISExplorer.Data
     using System.Collections;
     using System.Collections.Generic;
 
-    internal class RowValueCollectionEnumerator : IEnumerator, IDisposable
+    internal partial class RowValueCollectionEnumerator : IEnumerator, IDisposable
     {
         private Row _row;
         private int _index;
         private ColumnCollection _fields;
 
-        public virtual object Current
+        public virtual unsafe object Current
         {
             get
             {

@@ -4,7 +4,6 @@ using System.Runtime;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.GUI;
 using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Data
@@ -39,7 +38,7 @@ namespace ESRI.ArcGISExplorer.Data
 		private protected void OnConstruction()
 		{
 			_threadId = Module1.GetCurrentThreadId();
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			ComHelpers.CheckSTAThread();
 		}
 
@@ -447,7 +446,7 @@ namespace ESRI.ArcGISExplorer.Data
 		{
 			// This is static and has no instance to check, so the environment setup and the STA
 			// check run here directly.
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			ComHelpers.CheckSTAThread();
 			ServiceConnectionProperties serviceConnectionProperties = XmlHelper.FromXml<ServiceConnectionProperties>(xml);
 

@@ -3,9 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ESRI.ArcGISExplorer.Data.Query;
 
-using Mmc = ESRI.ArcGISExplorer.Metadata.Common;
 using esriSystem;
 using esriGeoDatabase;
 using ESRI.ArcGISExplorer.Internal;
@@ -65,7 +63,7 @@ namespace ESRI.ArcGISExplorer.Data
 		private protected void OnConstruction()
 		{
 			_threadId = (uint)AppDomain.GetCurrentThreadId();
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			ComHelpers.CheckSTAThread();
 		}
 
@@ -258,7 +256,7 @@ namespace ESRI.ArcGISExplorer.Data
 		private protected void OnConstruction()
 		{
 			_threadId = (uint)AppDomain.GetCurrentThreadId();
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
 			ComHelpers.CheckSTAThread();
 		}
 

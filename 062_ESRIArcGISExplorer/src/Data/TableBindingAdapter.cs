@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ESRI.ArcGISExplorer.Geometry;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Data
 {

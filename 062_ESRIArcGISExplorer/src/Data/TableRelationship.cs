@@ -18,7 +18,7 @@ namespace ESRI.ArcGISExplorer.Data
 		{
 			// Environment set-up and the STA thread check run before the names helper wraps the
 			// native pointers.
-			Internal.Environment.Init();
+			ESRI.ArcGISExplorer.Internal.Environment.Init();
             ComHelpers.CheckSTAThread();
 		}
 

@@ -5,10 +5,7 @@ namespace ESRI.ArcGISExplorer.Geometry
     using System.Xml.Schema;
     using System.Xml.Serialization;
 
-    using ESRI.ArcGISExplorer.ComponentModel;
     using ESRI.ArcGISExplorer.Internal;
-    using ESRI.ArcGISExplorer.Internal.GeometrySystem;
-    using ESRI.ArcGISExplorer.Utility;
 
     public sealed partial class CoordinateSystem : IDisposableWrapper, IXmlSerializable
     {

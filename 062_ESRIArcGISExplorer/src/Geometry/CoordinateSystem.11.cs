@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.ArcGISExplorer.Runtime;
 using System.ComponentModel;
 using System.Runtime.ConstrainedExecution;
 using System.Diagnostics.CodeAnalysis;

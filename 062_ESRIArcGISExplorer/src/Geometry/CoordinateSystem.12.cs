@@ -9,7 +9,6 @@ namespace ESRI.ArcGISExplorer.Geometry
     using ESRI.ArcGISExplorer;
     using ESRI.ArcGISExplorer.Internal;
 
-    [XmlSchemaProvider("GetXmlSchema")]
     public sealed partial class CoordinateSystem : IDisposableWrapper, IXmlSerializable
     {
         public static partial class ProjectedCoordinateSystems

@@ -1,14 +1,9 @@
 using System;
-using ESRI.ArcGIS.Geometry;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml.XPath;
-using ESRI.ArcGISExplorer.Extensibility;
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.ArcGISExplorer.Internal.Extensibility;
-using ESRI.ArcGISExplorer.Layers;
-using ESRI.ArcGISExplorer.Util;
 using System.ComponentModel;
 
 #pragma warning disable 1591

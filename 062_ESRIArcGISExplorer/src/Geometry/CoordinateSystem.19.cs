@@ -8,7 +8,6 @@ using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {
-    [XmlSchemaProvider("GetXmlSchema")]
     public sealed partial class CoordinateSystem : IDisposableWrapper, IXmlSerializable
     {
         public static partial class ProjectedCoordinateSystems

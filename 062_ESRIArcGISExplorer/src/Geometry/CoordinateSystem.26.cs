@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using ESRI.ArcGISExplorer.Internal;
-using Utility = ESRI.ArcGISExplorer.Internal.Utility;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Layers;
 
 
 namespace ESRI.ArcGISExplorer.Geometry

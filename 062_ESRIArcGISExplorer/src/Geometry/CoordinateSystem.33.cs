@@ -3,35 +3,31 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using ESRI.ArcGISExplorer.Internal;
-using Token  = ESRI.ArcGISExplorer.Internal.AGSTokens;
 #endregion
 
 
 namespace ESRI.ArcGISExplorer.Geometry
 {
 	#region CoordinateSystem
-	[XmlSchemaProvider("GetXmlSchema")]
 	public sealed partial class CoordinateSystem: IDisposableWrapper, IXmlSerializable
 	{
         /// <summary>
         /// Groups the predefined projected coordinate systems. Each entry is a static property that
         /// hands back a coordinate system built from a fixed integer code.
         /// </summary>
-        public static class ProjectedCoordinateSystems
+        public static partial class ProjectedCoordinateSystems
         {
             /// <summary>
             /// Holds the U.S. State Plane zones, grouped by datum and unit in nested classes.
             /// </summary>
-            public static class StatePlane
+            public static partial class StatePlane
             {
                 /// <summary>
                 /// Hidden from the editor and marked obsolete as a whole, so any use of the class
                 /// raises a compiler warning. Its members carry their own attributes, so each one
                 /// also names its replacement.
                 /// </summary>
-                [EditorBrowsable(EditorBrowsableState.Never)]
-                [System.Obsolete("This class contains only obsolete CoordinateSystems, and/or obsolete nested classes.")]
-                public static class NAD1983HARN
+                public static partial class NAD1983HARN
                 {
                     /// <summary>
                     /// Every property in this class follows the same pattern. It is hidden from

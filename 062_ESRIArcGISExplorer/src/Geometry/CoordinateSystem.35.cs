@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.ArcGISExplorer.Properties;
-using ESRI.ArcGISExplorer.Utility;
 
 namespace ESRI.ArcGISExplorer.Geometry {
     public sealed partial class CoordinateSystem : IDisposableWrapper, IXmlSerializable {

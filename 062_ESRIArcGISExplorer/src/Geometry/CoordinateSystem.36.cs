@@ -1,7 +1,6 @@
 namespace ESRI.ArcGISExplorer.Geometry
 {
 	using ESRI.ArcGISExplorer;
-	using ESRI.ArcGISExplorer.Geodatabase;
 	using ESRI.ArcGISExplorer.Internal;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;

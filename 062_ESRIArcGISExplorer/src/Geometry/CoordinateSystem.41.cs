@@ -1,8 +1,6 @@
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using ESRI.ArcGISExplorer.Internal.Number;
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.ArcGISExplorer.Internal.ArcGIS;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {

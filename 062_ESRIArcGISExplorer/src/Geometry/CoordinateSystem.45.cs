@@ -3,8 +3,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.DADF.Core.Cpp;
-using ESRI.DADF.Core;
 
 
 namespace ESRI.ArcGISExplorer.Geometry

@@ -167,6 +167,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32349);
 						}
 					}
+#if false // repeat: the same properties are built from CoordinateSystem.45.cs
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone4N
@@ -191,6 +192,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32304);
 						}
 					}
+#endif
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone50N
@@ -371,6 +373,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32359);
 						}
 					}
+#if false // repeat: the same properties are built from CoordinateSystem.45.cs
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone5N
@@ -389,6 +392,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32305);
 						}
 					}
+#endif
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone60N
@@ -413,6 +417,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32360);
 						}
 					}
+#if false // repeat: the same properties are built from CoordinateSystem.45.cs
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone6N
@@ -485,6 +490,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32309);
 						}
 					}
+#endif
 
 					public static partial class NorthernHemisphere
 					{

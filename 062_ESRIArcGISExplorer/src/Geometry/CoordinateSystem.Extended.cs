@@ -10,7 +10,7 @@ namespace ESRI.ArcGISExplorer.Geometry
         /// <summary>
         /// Well-known coordinate systems for the Geographic Coordinate System definitions by area.
         /// </summary>
-        public static class GeographicCoordinateSystems
+        public static partial class GeographicCoordinateSystems
         {
 
 #region SouthAmerica
@@ -18,7 +18,7 @@ namespace ESRI.ArcGISExplorer.Geometry
             /// <summary>
             /// South America Gegraphic Coordinate Systems
             /// </summary>
-            public static class SouthAmerica
+            public static partial class SouthAmerica
             {
                 /// <summary>
                 /// CoordinateSystem for Aratu that is based on a Well-known ID of 4208.
@@ -472,12 +472,12 @@ namespace ESRI.ArcGISExplorer.Geometry
             /// <summary>
             /// Solar System Gegraphic Coordinate Systems
             /// </summary>
-            public static class SolarSystem
+            public static partial class SolarSystem
             {
                 /// <summary>
                 /// Neptune Coordinate Systems
                 /// </summary>
-                public static class Neptune
+                public static partial class Neptune
                 {
                     /// <summary>
                     /// CoordinateSystem for Thalassa2000 that is based on a Well-known ID of 104967.
@@ -508,7 +508,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                 /// <summary>
                 /// Pluto Coordinate Systems
                 /// </summary>
-                public static class Pluto
+                public static partial class Pluto
                 {
                     /// <summary>
                     /// CoordinateSystem for Charon2000 that is based on a Well-known ID of 104970.
@@ -539,7 +539,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                 /// <summary>
                 /// Saturn Coordinate Systems
                 /// </summary>
-                public static class Saturn
+                public static partial class Saturn
                 {
                     /// <summary>
                     /// CoordinateSystem for Atlas2000 that is based on a Well-known ID of 104926.
@@ -758,7 +758,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                 /// <summary>
                 /// Uranus Coordinate Systems
                 /// </summary>
-                public static class Uranus
+                public static partial class Uranus
                 {
                     /// <summary>
                     /// CoordinateSystem for Ariel2000 that is based on a Well-known ID of 104945.
@@ -943,7 +943,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                 /// <summary>
                 /// Venus Coordinate Systems
                 /// </summary>
-                public static class Venus
+                public static partial class Venus
                 {
                     /// <summary>
                     /// CoordinateSystem for Venus1985 that is based on a Well-known ID of 104901.
@@ -978,7 +978,7 @@ namespace ESRI.ArcGISExplorer.Geometry
             /// <summary>
             /// Spheroid Based Gegraphic Coordinate Systems
             /// </summary>
-            public static class SpheroidBased
+            public static partial class SpheroidBased
             {
                 /// <summary>
                 /// CoordinateSystem for Airy 1830 that is based on a Well-known ID of 4001.
@@ -1667,7 +1667,7 @@ namespace ESRI.ArcGISExplorer.Geometry
             /// <summary>
             /// World Gegraphic Coordinate Systems
             /// </summary>
-            public static class World
+            public static partial class World
             {
                 /// <summary>
                 /// CoordinateSystem for ITRF 1988 that is based on a Well-known ID of 104115.
@@ -1891,19 +1891,19 @@ namespace ESRI.ArcGISExplorer.Geometry
         /// <summary>
         /// Well-known coordinate systems for the Projected Coordinate System definitions by area.
         /// </summary>
-        public static class ProjectedCoordinateSystems
+        public static partial class ProjectedCoordinateSystems
         {
 
 #region Continental
             /// <summary>
             /// Continental Area Projected Coordinate Systems
             /// </summary>
-            public static class Continental
+            public static partial class Continental
             {
                 /// <summary>
                 /// Africa Continental Area Projected Coordinate Systems
                 /// </summary>
-                public static class Africa
+                public static partial class Africa
                 {
                     /// <summary>
                     /// CoordinateSystem for Africa Albers Equal Area Conic that is based on a Well-known ID of 102022.
@@ -1969,7 +1969,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                 /// <summary>
                 /// Asia Continental Area Projected Coordinate Systems
                 /// </summary>
-                public static class Asia
+                public static partial class Asia
                 {
                     /// <summary>
                     /// CoordinateSystem for Asia Lambert Conformal Conic that is based on a Well-known ID of 102012.
@@ -2022,7 +2022,7 @@ namespace ESRI.ArcGISExplorer.Geometry
             /// <summary>
             /// ARC Equalarc Second Projected Coordinate Systems
             /// </summary>
-            public static class ARCEqualarcSecond
+            public static partial class ARCEqualarcSecond
             {
                 /// <summary>
                 /// CoordinateSystem for WGS 84 ARC System Zone 01 that is based on a Well-known ID of 102421.

@@ -15,7 +15,6 @@ namespace ESRI.ArcGISExplorer.Geometry
     using System.Xml;
     using System.Xml.Schema;
     using System.Xml.Serialization;
-    using esriFramework;
     using esriGeoDatabase;
     using esriGeometry;
 

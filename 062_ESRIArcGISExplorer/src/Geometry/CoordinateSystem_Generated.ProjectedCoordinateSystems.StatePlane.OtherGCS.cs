@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using ESRI.ArcGISExplorer.Internal;
 using IFormat = System.IFormatProvider;
-using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {

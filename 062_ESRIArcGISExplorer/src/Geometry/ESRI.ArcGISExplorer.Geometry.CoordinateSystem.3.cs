@@ -2,9 +2,9 @@ namespace ESRI.ArcGISExplorer.Geometry
 {
   public sealed partial class CoordinateSystem
   {
-    public  static class ProjectedCoordinateSystems
+    public  static partial class ProjectedCoordinateSystems
     {
-      public  static class UTM
+      public  static partial class UTM
       {
         /// <summary>
         /// Everything in this class stays only so that code already written against it keeps
@@ -15,9 +15,7 @@ namespace ESRI.ArcGISExplorer.Geometry
         /// also carries its own attribute, so the warning can name the group that entry moved to,
         /// or say it is no longer valid.
         /// </summary>
-        [System.Obsolete(@"This class contains only obsolete CoordinateSystems, and/or obsolete nested classes.")]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public  static class OtherGCS
+        public  static partial class OtherGCS
         {
           /// <summary>
           /// Every entry here has the same shape: hidden, marked obsolete with its own message, and

@@ -3,6 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Globalization;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {

@@ -1,5 +1,6 @@
 using ESRI.ArcGISExplorer.Data;
 using System;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {

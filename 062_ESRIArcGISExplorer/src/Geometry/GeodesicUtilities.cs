@@ -4,9 +4,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 
   using ESRI.ArcGISExplorer.Internal;
 
-  using esriGeometry = ESRI.ArcGISExplorer.Internal.Geometry;
-  using esriGeoAnalyst = ESRI.ArcGISExplorer.Internal.GeoAnalyst;
-  using esriGeodatabase = ESRI.ArcGISExplorer.Internal.Geodatabase;
+  using esriGeodatabase = global::esriGeoDatabase;
 
   /// <summary>
   /// Provides methods to perform common geodesic operations.

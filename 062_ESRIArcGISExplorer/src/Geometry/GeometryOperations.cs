@@ -6,14 +6,12 @@ namespace ESRI.ArcGISExplorer.Geometry
 
   using ESRI.ArcGISExplorer.Internal;
 
-  using esriGeoAnalyst = ESRI.ArcGISExplorer.Internal.GeoAnalyst;
-  using esriGeodatabase = ESRI.ArcGISExplorer.Internal.Geodatabase;
-  using esriGeometry = ESRI.ArcGISExplorer.Internal.Geometry;
+  using esriGeodatabase = global::esriGeoDatabase;
 
     /// <summary>
     /// Provides methods to perform operations on geometries.
     /// </summary>
-    public static class GeometryOperations
+    public static partial class GeometryOperations
     {
         /// <summary>
         /// This is shared static state with no synchronization. It is read and written through

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {

@@ -6,7 +6,6 @@ namespace ESRI.ArcGISExplorer.Geometry
 
   using ESRI.ArcGISExplorer.Internal;
 
-  using esriGeometry = ESRI.ArcGISExplorer.Internal.Geometry;
 
   /// <summary>
   /// Represents the connection of surface patches.

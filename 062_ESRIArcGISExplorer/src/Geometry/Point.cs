@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
-using esriGeometry = ESRI.ArcGIS.Geometry;
 
 namespace ESRI.ArcGISExplorer.Geometry
 {

@@ -14,7 +14,6 @@ namespace ESRI.ArcGISExplorer.Geometry
 
   using ESRI.ArcGISExplorer.Internal;
 
-  using esriGeometry = ESRI.ArcGISExplorer.Internal.Geometry;
 
   /// <summary>
   /// Represents a geometry made up of one or more contours.

@@ -1667,6 +1667,7 @@ namespace ESRI.ArcGISExplorer.Geometry
         /// </summary>
         public static partial class WGS1972
         {
+#if false // repeat: the same properties are built from CoordinateSystem.45.cs
           /// <summary>
           /// 32210, "WGS_1972_UTM_Zone_10N" <br/>
           /// Authority: EPSG, Code: 32210
@@ -1717,6 +1718,7 @@ namespace ESRI.ArcGISExplorer.Geometry
               return CoordSys;
             }
           }
+#endif
         }
       }
     }

@@ -2698,7 +2698,7 @@ namespace ESRI.ArcGISExplorer.Geometry
             str = null;
             switch (nameOptions)
             {
-                case UnitNameOptions.Brief:
+                case UnitNameOptions.Simple:
                     str = this.GetDisplayName(true, false);
                     break;
 
@@ -2717,7 +2717,7 @@ namespace ESRI.ArcGISExplorer.Geometry
             str = null;
             switch (nameOptions)
             {
-                case UnitNameOptions.Brief:
+                case UnitNameOptions.Simple:
                     str = this.GetDisplayName(true, true);
                     break;
 

@@ -2,12 +2,11 @@ using System;
 using System.Runtime;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.GUI;
 using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Internal
 {
-	internal class ConnectionTestWrapper : IDisposableWrapper
+	internal partial class ConnectionTestWrapper : IDisposableWrapper
 	{
 		private unsafe ArcGISFileHelperLib.IConnectionTest* _ptr;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Runtime;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Data;
-using ESRI.ArcGISExplorer.GUI;
 using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Internal

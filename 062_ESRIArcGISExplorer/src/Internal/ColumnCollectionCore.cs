@@ -37,7 +37,7 @@ namespace ESRI.ArcGISExplorer.Internal
       {
         // A null pointer would leave the wrapper looking unattached, so lazy construction would
         // run again instead of using the object given.
-        throw new Internal.InternalException("Trying to initialise a WrapperCore with a null IUnknown*");
+        throw new InternalException("Trying to initialise a WrapperCore with a null IUnknown*");
       }
 
       // the pointer should not already be set
@@ -45,7 +45,7 @@ namespace ESRI.ArcGISExplorer.Internal
       {
         // The pointer is set only once; rebinding would leave WrapperMap pointing this object at a
         // wrapper that no longer matches it.
-        throw new Internal.InternalException("Trying to set the IUnknown* on a WrapperCore which already has an IUnknown*");
+        throw new InternalException("Trying to set the IUnknown* on a WrapperCore which already has an IUnknown*");
       }
 
       // set the fields
@@ -91,7 +91,7 @@ namespace ESRI.ArcGISExplorer.Internal
         if (value != true)
         {
           // Disposal cannot be undone; the only allowed value is true.
-          throw new Internal.InternalException("Disposed flag set to false.");
+          throw new InternalException("Disposed flag set to false.");
         }
         _disposed = value;
       }

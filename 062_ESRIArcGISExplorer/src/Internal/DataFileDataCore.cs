@@ -37,7 +37,7 @@ namespace ESRI.ArcGISExplorer.Internal
       {
         // A null pointer would leave the data wrapper unattached, and lazy construction always
         // throws for this type.
-        throw new Internal.InternalException("Trying to initialise a WrapperCore with a null IUnknown*");
+        throw new InternalException("Trying to initialise a WrapperCore with a null IUnknown*");
       }
 
       // the pointer should not already be set
@@ -45,7 +45,7 @@ namespace ESRI.ArcGISExplorer.Internal
       {
         // The pointer is bound only once, which keeps the WrapperMap entry for this object
         // matching its wrapper.
-        throw new Internal.InternalException("Trying to set the IUnknown* on a WrapperCore which already has an IUnknown*");
+        throw new InternalException("Trying to set the IUnknown* on a WrapperCore which already has an IUnknown*");
       }
 
       // set the fields
@@ -90,7 +90,7 @@ namespace ESRI.ArcGISExplorer.Internal
         if (value != true)
         {
           // Disposal is one-way; setting the flag to false is refused.
-          throw new Internal.InternalException("Disposed flag set to false.");
+          throw new InternalException("Disposed flag set to false.");
         }
         _disposed = value;
       }

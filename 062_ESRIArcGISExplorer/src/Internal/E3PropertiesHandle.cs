@@ -1,6 +1,3 @@
-using ESRI.DADF.ComponentModel;
-using ESRI.DADF.Diagnostics;
-using ESRI.DADF.Resources;
 
 using esriE3;
 

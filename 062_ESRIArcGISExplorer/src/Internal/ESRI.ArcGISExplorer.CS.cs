@@ -175,10 +175,10 @@ namespace ESRI.ArcGISExplorer.Internal
         {
         }
 
-        public AddressLocator()
+        public unsafe AddressLocator()
         {
-            _ipLocator = new LocatorWrapper(0);
-            _ipLocWorkspace = new LocatorWorkspaceWrapper(0);
+            _ipLocator = new LocatorWrapper(null);
+            _ipLocWorkspace = new LocatorWorkspaceWrapper(null);
             _description = "";
             OnConstruction();
             _inputFields = new List<string>();

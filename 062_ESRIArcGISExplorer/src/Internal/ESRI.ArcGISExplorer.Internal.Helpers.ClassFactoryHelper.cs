@@ -1,4 +1,3 @@
-using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
 
 namespace ESRI.ArcGISExplorer.Internal
 {

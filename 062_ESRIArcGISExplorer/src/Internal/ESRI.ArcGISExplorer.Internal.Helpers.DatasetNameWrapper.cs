@@ -1,5 +1,4 @@
 using System;
-using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
 
 namespace ESRI.ArcGISExplorer.Internal
 {

@@ -1125,7 +1125,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Internal helper functions supporting managed wrappers. Not for public use.
     /// </summary>
-    internal static class ComHelpers
+    internal static partial class ComHelpers
     {
         public static void CheckSTAThread()
         {
@@ -1159,7 +1159,7 @@ namespace ESRI.ArcGISExplorer.Internal
 
     ********************************************/
 
-    class WrapperFactory
+    partial class WrapperFactory
     {
         public unsafe static ESRI.ArcGISExplorer.Data.GPRecordSetLayer Create(esriGeoprocessing.IGPFeatureRecordSetLayer* pointer)
         {

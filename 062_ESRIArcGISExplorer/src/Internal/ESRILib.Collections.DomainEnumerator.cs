@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
 
 namespace ESRI.ArcGISExplorer.Internal
 {

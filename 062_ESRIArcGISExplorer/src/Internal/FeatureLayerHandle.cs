@@ -6,7 +6,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Holds the layer's IFeatureLayer pointer; null means not connected or already released.
     /// </summary>
-    internal class FeatureLayerHandle : IDisposableWrapper
+    internal partial class FeatureLayerHandle : IDisposableWrapper
     {
         private unsafe esriCarto.IFeatureLayer* _ptr;
         private bool _disposed;

@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using esriGeoprocessing = ESRI.ArcGISExplorer.ESInterop.esriGeoprocessor;
-using ESRI.ArcGISExplorer.ESInterop;
 using ESRI.ArcGISExplorer.Internal;
 using msclr;
 

@@ -2,7 +2,7 @@ namespace ESRI.ArcGISExplorer.Internal
 {
     using System.Runtime.CompilerServices;
 
-    internal class FeatureRendererHandle : IDisposableWrapper
+    internal partial class FeatureRendererHandle : IDisposableWrapper
     {
         private unsafe esriCarto.IFeatureRenderer* _ptr;
         private bool _disposed;

@@ -1,5 +1,4 @@
 using System.Security.Permissions;
-using esriGeoprocessing = ESRI.ArcGISExplorer.ESInterop.esriGeoprocessor;
 
 
 #region IGPMultiValue SmartPointer

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using esriGeoprocessing = ESRI.ArcGISExplorer.ESInterop.esriGeoprocessor;
 
 namespace ESRI.ArcGISExplorer.Internal
 {

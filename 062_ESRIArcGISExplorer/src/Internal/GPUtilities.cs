@@ -1,6 +1,4 @@
 using System;
-using esriGeoDatabase = ESRI.ArcGISExplorer.ESInterop.esriGeoDatabase; 
-using esriGeoprocessing = ESRI.ArcGISExplorer.ESInterop.esriGeoprocessor;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
 using System.ComponentModel;
@@ -8,7 +6,7 @@ using System.ComponentModel;
 namespace ESRI.ArcGISExplorer.Internal
 {
     [InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)]
-    class GPUtilities
+    partial class GPUtilities
     {
 		private GPUtilities() 
 		{

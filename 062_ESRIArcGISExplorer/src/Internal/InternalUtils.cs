@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.GUI;
 using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Internal

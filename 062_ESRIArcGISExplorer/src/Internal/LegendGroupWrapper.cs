@@ -9,7 +9,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// Holds a native legend group pointer; it only ever holds null or an assigned pointer, and
     /// release clears it so it is not used after it is freed.
     /// </summary>
-    internal class LegendGroupWrapper : IDisposableWrapper
+    internal partial class LegendGroupWrapper : IDisposableWrapper
     {
         public unsafe LegendGroupWrapper()
         {

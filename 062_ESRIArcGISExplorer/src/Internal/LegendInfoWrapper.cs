@@ -8,7 +8,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Wraps a native ILegendInfo pointer, which stays null until it is assigned.
     /// </summary>
-    internal class LegendInfoWrapper : IDisposableWrapper
+    internal partial class LegendInfoWrapper : IDisposableWrapper
     {
         public unsafe LegendInfoWrapper()
         {

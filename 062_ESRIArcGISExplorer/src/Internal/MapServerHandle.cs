@@ -5,7 +5,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Holds an IMapServer pointer that is null until assigned and null again after release.
     /// </summary>
-    internal class MapServerHandle : IDisposableWrapper
+    internal partial class MapServerHandle : IDisposableWrapper
     {
         private unsafe esriCarto.IMapServer* _ptr;
         private bool _disposed;

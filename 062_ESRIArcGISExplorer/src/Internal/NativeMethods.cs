@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace ESRI.ArcGISExplorer.Internal
 {
-    internal static class NativeMethods
+    internal static partial class NativeMethods
     {
         /// <summary>
         /// Returns the Win32 id of the calling OS thread; the wrappers compare it against the id

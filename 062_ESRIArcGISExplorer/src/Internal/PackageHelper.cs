@@ -65,7 +65,7 @@ namespace ESRI.ArcGISExplorer.Internal
 
     [InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public sealed class PackageHelper
+    public sealed partial class PackageHelper
     {
         private protected uint _threadId;
         private protected readonly PackageHelperRef _iPackageHelper;

@@ -9,7 +9,7 @@ namespace ESRI.ArcGISExplorer.Internal
 /// want to manipulate for any pop-up tail.  You will not need to create a new
 /// pop-up tail as one already exists with each Note.  If the Note does not
 /// already have a pop-up tail, none can be created by any method or property.</remarks>
-internal unsafe class PopupTailHandle : IDisposableWrapper
+internal unsafe partial class PopupTailHandle : IDisposableWrapper
 {
 	/// <summary>
 	/// Native pop-up tail pointer; cleared and marked disposed when released.

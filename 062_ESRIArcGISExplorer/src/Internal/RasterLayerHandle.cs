@@ -7,7 +7,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Holds the native raster layer pointer; RasterLayer releases it in Disconnect.
     /// </summary>
-    internal class RasterLayerHandle : IDisposableWrapper
+    internal partial class RasterLayerHandle : IDisposableWrapper
     {
         private unsafe esriCarto.IRasterLayer* _ptr;
         private bool _disposed;

@@ -17,14 +17,14 @@ namespace ESRI.ArcGISExplorer.Internal
         public SerializationCoordinateSystemHelper(string coordinateSystem)
         {
             // Capture before assigning; otherwise the previous coordinate system is lost.
-            _oldCoordinateSystem = ESRI.ArcGISExplorer.Environment.CurrentCoordinateSystem;
-            ESRI.ArcGISExplorer.Environment.CurrentCoordinateSystem = coordinateSystem;
+            _oldCoordinateSystem = ESRI.ArcGISExplorer.Internal.Environment.CurrentCoordinateSystem;
+            ESRI.ArcGISExplorer.Internal.Environment.CurrentCoordinateSystem = coordinateSystem;
         }
 
 
         private void RestoreCoordinateSystem()
         {
-            ESRI.ArcGISExplorer.Environment.CurrentCoordinateSystem = _oldCoordinateSystem;
+            ESRI.ArcGISExplorer.Internal.Environment.CurrentCoordinateSystem = _oldCoordinateSystem;
         }
         protected virtual void Dispose(bool disposing)
         {

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using ESRI.ArcGISExplorer;
-using ESRI.ArcGISExplorer.Server;
-using ESRI.ArcGISExplorer.Portal;
-using ESRI.ArcGISExplorer.ExceptionManager;
 using System.Runtime.InteropServices;
 using System.Windows;
 

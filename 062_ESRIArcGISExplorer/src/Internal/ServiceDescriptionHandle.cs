@@ -1,6 +1,6 @@
 namespace ESRI.ArcGISExplorer.Internal
 {
-  internal unsafe class ServiceDescriptionHandle : IDisposableWrapper
+  internal unsafe partial class ServiceDescriptionHandle : IDisposableWrapper
   {
     private esriGISClient.IIMSServiceDescription* _ptr = null;
     private bool _disposed;

@@ -6,7 +6,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Holds an ISimpleRenderer pointer that is null until assigned and null again after release.
     /// </summary>
-    internal class SimpleRendererHandle : IDisposableWrapper
+    internal partial class SimpleRendererHandle : IDisposableWrapper
     {
         private unsafe esriCarto.ISimpleRenderer* _ptr;
         private bool _disposed;

@@ -1,7 +1,7 @@
 namespace ESRI.ArcGISExplorer.Internal
 {
     /// <exclude/>
-    internal unsafe class SymbolPointerHandle : IDisposableWrapper
+    internal unsafe partial class SymbolPointerHandle : IDisposableWrapper
 	{
 		/// <summary>
 		/// Clearing the pointer makes the implicit truth test report false after release.

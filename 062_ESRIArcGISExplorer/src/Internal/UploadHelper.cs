@@ -12,7 +12,7 @@ namespace ESRI.ArcGISExplorer.Internal
         protected uint     _threadId;
         readonly UploaderWrapper _iUploadHelper;
 
-		private void ReleaseWrapper()
+		private unsafe void ReleaseWrapper()
 		{
 			this._iUploadHelper.op_Assign(null);
 		}

@@ -1,6 +1,6 @@
 namespace ESRI.ArcGISExplorer.Internal
 {
-	internal class WmsLayerDescriptionWrapper : IDisposableWrapper
+	internal partial class WmsLayerDescriptionWrapper : IDisposableWrapper
 	{
 		private unsafe esriGISClient.IWMSLayerDescription* _ptr;
 		private bool _disposed;

@@ -9,7 +9,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// Same pattern as the plain legend group wrapper, but it holds the WMS-specific legend group
     /// interface.
     /// </summary>
-    internal class WmsLegendGroupWrapper : IDisposableWrapper
+    internal partial class WmsLegendGroupWrapper : IDisposableWrapper
     {
         public unsafe WmsLegendGroupWrapper()
         {

@@ -1,8 +1,6 @@
 using System;
-using ESRI.ArcGIS.Geometry;
-using ESRI.ArcExplorer.Core;
 using ESRI.ArcGISExplorer.Geometry;
-
+using esriGeometry;
 
 
 namespace ESRI.ArcGISExplorer.Internal

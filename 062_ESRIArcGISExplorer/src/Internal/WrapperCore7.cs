@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
 
-using ESRI.ArcGISExplorer.ESInterop;
-using esriGeoDatabase = ESRI.ArcGISExplorer.ESInterop.esriGeoDatabase;
 using RecordSet = ESRI.ArcGISExplorer.Data.Internal.RecordSet;
 
 namespace ESRI.ArcGISExplorer.Internal

@@ -17,7 +17,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <exclude />
     [InternalUseOnly]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)] 
-    public class XmlHelper
+    public partial class XmlHelper
     {
         /// <summary>
         /// The constructor is private and every member is static, so the class is never

@@ -25,7 +25,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// Wraps a native graphic tracker symbol pointer. The pointer starts null and is cleared again
     /// when the wrapper is released.
     /// </summary>
-    internal class GraphicTrackerSymbolHandle: ESRI.ArcGISExplorer.Internal.IDisposableWrapper //IGraphicTrackerSymbol
+    internal partial class GraphicTrackerSymbolHandle: ESRI.ArcGISExplorer.Internal.IDisposableWrapper //IGraphicTrackerSymbol
     {
         /// <summary>
         /// Called when the wrapper is released. Clearing the pointer and setting the flag lets
@@ -55,7 +55,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// <summary>
     /// Wraps the native graphic tracker pointer that GraphicCentral uses to draw graphics.
     /// </summary>
-    internal class GraphicTrackerHandle: ESRI.ArcGISExplorer.Internal.IDisposableWrapper //IGraphicTracker
+    internal partial class GraphicTrackerHandle: ESRI.ArcGISExplorer.Internal.IDisposableWrapper //IGraphicTracker
     {
         unsafe void IDisposableWrapper.OnReleased()
         {

@@ -64,7 +64,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     /// Represents a node in a KML file. Similar, but not equivalent, to a layer in a GIS.
     /// Not thread safe.
     /// </summary>
-    public sealed class KmlNode : MapItem, IMapItemParent
+    public sealed partial class KmlNode : MapItem, IMapItemParent
     {
         #region Internal
         

@@ -529,6 +529,11 @@ namespace ESRI.ArcGISExplorer.Mapping
 				EntryPoint();				
 				return _basemap;
 			}
+			set
+			{
+				EntryPoint();
+				_basemap = value;
+			}
 		}
 
 		/// <summary>Gets an enumerable object to enumerate the descendants of the Map.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 namespace ESRI.ArcGISExplorer.Mapping
 {
 	internal enum NavigatorLocalizedString

@@ -314,7 +314,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                             // If table is null and user name is not saved, throw an authentication exception.
                             if (table == null && !_dataSourceProperties.ArcSDEConnectionProperties.IsUsernamePasswordSaved)
                             {
-                                throw new AuthenticationException("");
+                                throw new System.Security.Authentication.AuthenticationException("");
                             }
                         }
                         else
@@ -323,7 +323,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                         }
                         break;
 
-                    case DataSourceType.File:
+                    case DataSourceType.InMemory:
                         // An in-memory table takes priority. Otherwise a record set, if present,
                         // overrides a recordset layer, because it is assigned last.
                         table = _dataSourceProperties.InMemoryTable;
@@ -345,7 +345,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                         table = Data.Table.OpenFileGeodatabaseTable(_dataSourceProperties.Path, _dataSourceProperties.DatasetName);
                         break;
 
-                    case DataSourceType.Shapefile:
+                    case DataSourceType.File:
                         _ = Table;
                         table = Data.Table.OpenShapefile(_dataSourceProperties.Path);
                         break;

@@ -567,6 +567,12 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _visible;
             }
+            set
+            {
+                EntryPoint();
+                _visible = value;
+                UpdateGraphicInView();
+            }
         }
 
 		[XmlIgnore]

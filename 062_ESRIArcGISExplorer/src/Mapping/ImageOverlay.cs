@@ -7,7 +7,7 @@ using ESRI.ArcGISExplorer.Internal;
 using System.IO;
 namespace ESRI.ArcGISExplorer.Mapping
 {
-    public sealed class ImageOverlay : MapItem, IDisposable
+    public sealed partial class ImageOverlay : MapItem, IDisposable
     {
         #region Private Variables
         private Bitmap _bitmap = null;

@@ -37,6 +37,11 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _layerCachePolicy;
             }
+            set
+            {
+                EntryPoint();
+                _layerCachePolicy = value;
+            }
         }
 
         #endregion

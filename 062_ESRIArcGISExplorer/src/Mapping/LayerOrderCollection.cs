@@ -241,12 +241,12 @@ namespace ESRI.ArcGISExplorer.Mapping
 			}
 			// Layers leave the old view before the handle is replaced and are added to the new one
 			// after, so no view keeps layers it no longer owns. A null pointer only detaches.
-			if (this._iE3MapControl.op_Implicit() != null)
+			if (this._iE3MapControl)
 			{
 				this.RemoveLayersFromView();
 			}
 			this._iE3MapControl.Assign(pE3MapControl);
-			if (this._iE3MapControl.op_Implicit() != null)
+			if (this._iE3MapControl)
 			{
 				this.AddLayersToView();
 			}
@@ -411,7 +411,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 		private void SyncDrawIndices()
 		{
 			// With no map control attached, the indices are left as they are.
-			if (this._iE3MapControl.op_LogicalNot())
+			if (!this._iE3MapControl)
 			{
 				return;
 			}

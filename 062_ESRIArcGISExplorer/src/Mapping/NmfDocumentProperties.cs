@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.ArcGISExplorer.Rendering;
 using System.Xml.Serialization;
 
 namespace ESRI.ArcGISExplorer.Mapping

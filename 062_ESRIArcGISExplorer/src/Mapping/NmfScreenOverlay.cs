@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using ESRI.ArcGISExplorer.Internal;
-using ESRI.ArcGISExplorer.Rendering;
 using System.Xml.Serialization;
-using ESRI.ArcGISExplorer.Util;
 
 namespace ESRI.ArcGISExplorer.Mapping
 {

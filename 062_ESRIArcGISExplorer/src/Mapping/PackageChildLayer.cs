@@ -2,14 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using ESRI.ArcGIS.Carto;
-using esriCarto = ESRI.ArcGIS.Carto;
 using ESRI.ArcGISExplorer.Internal;
 
-using ESRI.DADF.Core;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Geodatabase;
 using System.ComponentModel;
 namespace ESRI.ArcGISExplorer.Mapping
 {
@@ -49,7 +45,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         }
         private readonly NativeLayerHandle _iLayer = new NativeLayerHandle();
 
-        internal unsafe PackageChildLayer(ESRI.ArcGIS.Carto.ILayer* pLayer, PackageLayer lpkLayer)
+        internal unsafe PackageChildLayer(esriCarto.ILayer* pLayer, PackageLayer lpkLayer)
         {   
             OnConstruction();
             // Both constructors route through Init, so the setup lives in one place; the
@@ -63,7 +59,7 @@ namespace ESRI.ArcGISExplorer.Mapping
             _iLayer = new NativeLayerHandle();           
            
             OnConstruction();
-            Init(default(ESRI.ArcGIS.Carto.ILayer*), null);
+            Init(default(esriCarto.ILayer*), null);
         }
 
         /// <inheritdoc cref="IMapItem.Visible"/>

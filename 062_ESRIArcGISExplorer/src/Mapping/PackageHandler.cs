@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Collections.ObjectModel;
-using esriCarto = ESRI.ArcGIS.Carto;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Internal;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Internal;
 using Environment = ESRI.ArcGISExplorer.Internal.Environment;

@@ -293,7 +293,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 targetPoint = note.Graphic.Geometry.GetLabelPoint();
                 mapDisplay = note.GetMapDisplay();
 
-                if (note.Graphic.Placement3D == Placement3D.fixedOnSurface
+                if (note.Graphic.Placement3D == Placement3D.AttachToSurface
                     && mapDisplay != null)
                 {
                     targetPoint.Z = mapDisplay.GetSurfaceElevation(targetPoint) * mapDisplay.Settings.VerticalExaggeration;

@@ -5,7 +5,6 @@ using esriCarto;
 using System.Drawing;
 using System.IO;
 using System.Xml.Serialization;
-using ESRI.ArcGISExplorer.Mapping.Serialization;
 using System.ComponentModel;
 
 namespace ESRI.ArcGISExplorer.Mapping

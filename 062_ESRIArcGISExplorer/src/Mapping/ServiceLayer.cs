@@ -13,10 +13,8 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 
 //esriCarto
-using esriCarto = ESRI.ArcGIS.Carto;
-using esriCore = ESRI.ArcGIS.Core;
-using esriDisplay = ESRI.ArcGIS.Display;
-using esriGeom = ESRI.ArcGIS.Geometry;
+using esriCore = global::esriSystem;
+using esriGeom = global::esriGeometry;
 
 
 namespace ESRI.ArcGISExplorer.Mapping
@@ -728,7 +726,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 // Before the service type is known, for example while deserializing, the
                 // properties are only stored; for an image service they are pushed to the layer
                 // and its cache is fully refreshed.
-                if (_connectionProperties.ServiceType == ServiceType.Undefined)
+                if (_connectionProperties.ServiceType == ServiceType.Unknown)
                 {
                     _imageServerLayerProperties = value;
                 }

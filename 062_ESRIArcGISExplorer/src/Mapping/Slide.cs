@@ -10,8 +10,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Rendering;
-using ESRI.ArcGISExplorer.Tasking;
 
 namespace ESRI.ArcGISExplorer.Mapping
 {

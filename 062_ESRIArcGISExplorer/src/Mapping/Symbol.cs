@@ -1454,7 +1454,7 @@ namespace ESRI.ArcGISExplorer.Mapping
       Symbol symbol = null;
       // Any status other than Success returns null with the status set. The caller decides whether
       // that is an error.
-      if (status == SymbolCacheStatus.Success)
+      if (status == SymbolCacheStatus.Ok)
       {
         Bitmap bitmap = cacheEntry.Bitmap;
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Collections;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
+using InternalUseOnlyAttribute = ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute;
 
 namespace ESRI.ArcGISExplorer.Mapping
 {
@@ -16,7 +17,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     /// Do not use this class as a general purpose file cache.
     /// </summary>
     [InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)]
-    public sealed class SymbolCache
+    public sealed partial class SymbolCache
     {
         /// <summary>
         /// Gets the name of a symbol from a url or a file path.

@@ -11,7 +11,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     ///</summary>
     [EditorBrowsable(EditorBrowsableState.Never),
     InternalUseOnly]
-    public sealed class SymbolCacheEntry
+    public sealed partial class SymbolCacheEntry
     {
 		#region Private Fields
 		private string _name = null; 

@@ -4,14 +4,11 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Windows.Forms;
 
-using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 
-using ESRI.DADF.Core;
-using ESRI.DADF.Localization;
 using System.Drawing;
 using System.ComponentModel;
 using Point = ESRI.ArcGISExplorer.Geometry.Point;

@@ -4,7 +4,6 @@ namespace msclr
 {
     namespace _detail
     {
-        using esriGeoDatabase = ESRI.ArcGISExplorer.Internal.ESRILib.esriGeoDatabase;
 
         /// <summary>
         /// Holds a native COM handle to an IEnumDomain.

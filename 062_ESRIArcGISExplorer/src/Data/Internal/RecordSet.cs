@@ -1,9 +1,7 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using ESRI.ArcGISExplorer.ESInterop;
 using ESRI.ArcGISExplorer.Internal;
-using esriGeoDatabase = ESRI.ArcGISExplorer.ESInterop.esriGeoDatabase;
 
 namespace ESRI.ArcGISExplorer.Data.Internal
 {

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using ESRI.ArcGISExplorer.ESInterop;
-using esriGeoDatabase = ESRI.ArcGISExplorer.ESInterop.esriGeoDatabase;
 using ESRI.ArcGISExplorer.Internal;
 using msclr;
 

@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+// Opaque native type: the managed code only passes pointers to it.
+namespace esriGeoDatabase {
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct IFeatureDatasetName {
+    long _opaque;
+}
+} // namespace esriGeoDatabase

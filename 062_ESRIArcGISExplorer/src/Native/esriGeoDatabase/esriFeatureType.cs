@@ -1,0 +1,8 @@
+// Native enumeration: only the values the managed code names.
+namespace esriGeoDatabase {
+internal enum esriFeatureType {
+    esriFTAnnotation,
+    esriFTDimension,
+    esriFTSimple,
+}
+} // namespace esriGeoDatabase

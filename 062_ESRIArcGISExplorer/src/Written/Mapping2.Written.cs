@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using ESRI.ArcGISExplorer.Controls;
+using ESRI.ArcGISExplorer.Internal;
+
+// Rest of the map item classes: adding items to the native display and drawing them there runs in
+// the native half; an item not shown on a display has nothing to update.
+
+namespace ESRI.ArcGISExplorer.Mapping
+{
+    public sealed partial class Graphic
+    {
+        // A graphic is drawn through the graphic tracker of the display its collection is on.
+        private void UpdateGraphicInView()
+        {
+            if (_graphicCentral != null)
+                throw NativeHalf.NotAvailable();
+        }
+
+        internal void RemoveGraphicFromView()
+        {
+            if (_graphicCentral != null)
+                throw NativeHalf.NotAvailable();
+        }
+
+        internal void UpdateZ()
+        {
+            if (_graphicCentral != null)
+                throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public sealed partial class ImageOverlay
+    {
+        internal void AddToView(MapDisplay mapDisplay, ImageOverlayType overlayType)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+
+        internal void RemoveFromView(MapDisplay mapDisplay)
+        {
+            if (mapDisplay != null)
+                throw NativeHalf.NotAvailable();
+        }
+
+        internal void UpdateNativeDrawIndex()
+        {
+            throw NativeHalf.NotAvailable();
+        }
+
+        private void FitToWindow(MapControl mapControl, bool keepAspect)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public sealed partial class LayerOrderCollection
+    {
+        private void AddLayer(Layer layer)
+        {
+            if (_iE3MapControl)
+                throw NativeHalf.NotAvailable();
+        }
+
+        private void AddLayersToView()
+        {
+            if (_iE3MapControl)
+                throw NativeHalf.NotAvailable();
+        }
+
+        private void RemoveLayerFromView(Layer layer)
+        {
+            if (_iE3MapControl)
+                throw NativeHalf.NotAvailable();
+        }
+
+        private void Move(Layer layer, int index, bool updateView)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public sealed partial class Map
+    {
+        internal void SetMapDisplay(MapDisplay mapDisplay, GraphicCollectionInternal graphics)
+        {
+            _mapDisplay = mapDisplay;
+            _graphicsInternal = graphics;
+        }
+
+        private void UpdateLayerForTransformationChange(ESRI.ArcGISExplorer.Geometry.GeographicTransformation transformation, Layer layer)
+        {
+            if (_mapDisplay != null)
+                throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public partial class KmlLayer
+    {
+        public string Path
+        {
+            get { throw NativeHalf.NotAvailable(); }
+            set { throw NativeHalf.NotAvailable(); }
+        }
+
+        public MapItem FindNodeByPath(string path)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public sealed partial class NmfDocument
+    {
+        public static NmfDocument LoadFromFile(string path)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+
+        private static void AddErrorNode(System.Xml.XmlElement element, int lineNumber)
+        {
+            AddErrorNode(element != null ? element.Name : string.Empty, string.Empty, lineNumber);
+        }
+    }
+
+    public sealed partial class Symbol
+    {
+        private void DrawToHdc(IntPtr hdc, int width, int height, int margin)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public sealed partial class SymbolProperties
+    {
+        internal SymbolProperties Clone()
+        {
+            throw NativeHalf.NotAvailable();
+        }
+
+        private void MakeSimpleISymbol() { throw NativeHalf.NotAvailable(); }
+        private void MakeImageMarkerSymbol() { throw NativeHalf.NotAvailable(); }
+        private void SetISymbolColor(Color color) { throw NativeHalf.NotAvailable(); }
+        private void SetISymbolOutlineColor(Color color) { throw NativeHalf.NotAvailable(); }
+        private void SetISymbolSize(double size) { throw NativeHalf.NotAvailable(); }
+        private double GetISymbolSize() { throw NativeHalf.NotAvailable(); }
+        private Color GetISymbolColor() { throw NativeHalf.NotAvailable(); }
+        private Color GetISymbolOutlineColor() { throw NativeHalf.NotAvailable(); }
+    }
+
+    public sealed partial class SymbolCache
+    {
+        internal static SymbolCacheEntry Download(Uri uri, string name, bool inMySymbols, out SymbolCacheStatus status)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    public sealed partial class SymbolCacheEntry
+    {
+        internal static SymbolCacheEntry Load(string file)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+
+        internal void Delete()
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+}
+
+namespace ESRI.ArcGISExplorer.Mapping
+{
+    public sealed partial class KmlNode
+    {
+        public ESRI.ArcGISExplorer.Geometry.Point TargetLocation
+        {
+            get { throw NativeHalf.NotAvailable(); }
+        }
+    }
+}
+
+namespace ESRI.ArcGISExplorer.Internal
+{
+    using esriGeoDatabase;
+
+    public sealed partial class PackageHelper
+    {
+        public bool IsPackage(string path) { throw NativeHalf.NotAvailable(); }
+        public int UnpackPackage(string path, string packageId, PackageCallbackImpl callbackImpl) { throw NativeHalf.NotAvailable(); }
+        public PackageType GetPackageType(string path) { throw NativeHalf.NotAvailable(); }
+        public string GetUnpackedLayer(int index) { throw NativeHalf.NotAvailable(); }
+        public string GetPackageInfoLocation() { throw NativeHalf.NotAvailable(); }
+    }
+
+    internal unsafe partial class DatasetNamesHelper
+    {
+        private void Null()
+        {
+            ITable* dataset = _dataset;
+            IDatasetName* name = _name;
+            _dataset = null;
+            _name = null;
+            if (dataset != null) NativeCom.Release(dataset);
+            if (name != null) NativeCom.Release(name);
+        }
+
+        private static string GetNameString(IDatasetName* name)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    internal unsafe partial class RasterNamesHelper
+    {
+        private void Null()
+        {
+            IRasterDataset* dataset = _dataset;
+            IRasterDatasetName* name = _name;
+            _dataset = null;
+            _name = null;
+            if (dataset != null) NativeCom.Release(dataset);
+            if (name != null) NativeCom.Release(name);
+        }
+
+        private static string GetNameString(IRasterDatasetName* name)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+
+    internal unsafe partial class RelationshipNamesHelper
+    {
+        private void Destructor()
+        {
+            esriGeoDatabase.IRelationshipClass* dataset = _dataset;
+            esriGeoDatabase.IRelationshipClassName* name = _name;
+            _dataset = null;
+            _name = null;
+            if (dataset != null) NativeCom.Release(dataset);
+            if (name != null) NativeCom.Release(name);
+        }
+
+        private static string GetNameString(esriGeoDatabase.IRelationshipClassName* name)
+        {
+            throw NativeHalf.NotAvailable();
+        }
+    }
+}
+
+namespace msclr._detail
+{
+    internal unsafe partial class IndexesScope
+    {
+        private void Null()
+        {
+            esriGeoDatabase.IIndexes* p = ptr;
+            ptr = null;
+            if (p != null) NativeCom.Release(p);
+        }
+    }
+}
+
+namespace ESRI.ArcGISExplorer.Threading
+{
+    public sealed partial class BackgroundWorker
+    {
+        /// <summary>
+        /// Starts the work on the shell's native thread pool.
+        /// </summary>
+        public void RunWorkerAsync(object argument)
+        {
+            Internal.Environment.Init();
+            throw NativeHalf.NotAvailable();
+        }
+    }
+}
