@@ -110,6 +110,7 @@ extern string IDataLayer2.RelativeBase{[MethodImpl(MethodImplOptions.InternalCal
 /// applies to every member below.
 /// </summary>
 [ComImport, Guid("61C743A1-8317-416A-8317-10964DADC6AD"), ClassInterface(ClassInterfaceType.None), TypeLibType((short)2), ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents\0\0")]public class WMTSLayerClass:WMTSLayer, IWMTSLayer, ILayerEvents_Event, ILayer, IGeoDataset, IPersistStream, ILayerDrawingProperties, ILayerEffects, ILayerInfo, ILayerGeneralProperties, ILayerExtensions, IDisplayTable, IDataset, IDataLayer, ILegendInfo, ILayerPosition, IDisplayAdmin2, IPublishLayer, ISecureLayer, ISecureLayer2{
+    extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
         extern ESRI.ArcGIS.Geodatabase.ISelectionSet ESRI.ArcGIS.Carto.IDisplayTable.DisplaySelectionSet { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }

@@ -201,5 +201,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object ConvertToSupportedObject([In] elteLixVersion docVersion);
 		#endregion
-	}
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

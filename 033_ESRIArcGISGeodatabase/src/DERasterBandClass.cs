@@ -125,5 +125,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void GetSizeMax(out _ULARGE_INTEGER pcbSize);
 		#endregion
-	}
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

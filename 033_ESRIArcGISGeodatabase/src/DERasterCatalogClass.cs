@@ -190,5 +190,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object Describe([In, MarshalAs(UnmanagedType.BStr)] string Name);
 		#endregion
-	}
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

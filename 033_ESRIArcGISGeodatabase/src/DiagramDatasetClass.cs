@@ -12,6 +12,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComImport]
 	public class DiagramDatasetClass : DiagramDataset, IDataset, IDiagramDataset, IDiagramDatasetCore, IArchivableObject, IDiagramDatasetUpgrade
 	{
+	    extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -314,6 +314,8 @@ namespace ESRI.ArcGIS.Geodatabase
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Flush();
+
+		public virtual extern IFields Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	/// <summary>

@@ -40,6 +40,7 @@ namespace ESRI.ArcGIS.Geodatabase
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     extern int IFeatureCursor.FindField([In, MarshalAs(UnmanagedType.BStr)] string Name);
+    extern IFields ICursor.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     extern IFields IFeatureCursor.Fields
     {
       [MethodImpl(MethodImplOptions.InternalCall)]

@@ -35,5 +35,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Flush();
+		
+		IFields Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -15,5 +15,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Synchronize([In] esriMetadataSyncAction action, [In] int interval);
-	}
+        ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

@@ -19,4 +19,5 @@ public interface IVersionedWorkspace
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Compress();
     IEnumVersionInfo Versions { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    IVersion DefaultVersion { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 }

@@ -23,6 +23,11 @@ public interface IWorkspace
     IEnumDatasetName get_DatasetNames([In] esriDatasetType DatasetType);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    IEnumDataset get_Datasets([In] esriDatasetType DatasetType);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
     bool IsDirectory();
 
     [MethodImpl(MethodImplOptions.InternalCall)]

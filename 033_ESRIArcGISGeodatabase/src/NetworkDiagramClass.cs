@@ -21,6 +21,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [ClassInterface(ClassInterfaceType.None)]
     public class NetworkDiagramClass : NetworkDiagram, IDataset, IGeoDataset, INetworkDiagram, INetworkDiagramCore, INetworkDiagramEdit, INetworkDiagramFlags, IRow, IRowEdit, IRowBuffer, IRowEvents, IRowCompare, IRowSubtypes, IRowChanges, IValidate, IRelatedObjectEvents, IObject, IFeature, IFeatureDraw, IFeatureEdit, IFeatureEdit2, IFeatureBuffer, IFeatureChanges, IFeatureEvents, IFeatureSimplify, IFeatureSimplify2, IFeatureProject
     {
+        extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
         extern int ESRI.ArcGIS.Geodatabase.IRowSubtypes.SubtypeCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }

@@ -36,6 +36,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern void Flush();
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern int IFeatureCursor.FindField([In][MarshalAs(UnmanagedType.BStr)] string Name);
+		extern IFields ICursor.Fields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		extern IFields IFeatureCursor.Fields
 		{
 			[return: MarshalAs(UnmanagedType.Interface)]

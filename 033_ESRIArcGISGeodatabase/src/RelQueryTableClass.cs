@@ -15,6 +15,7 @@ namespace ESRI.ArcGIS.Geodatabase
 	[ComSourceInterfaces("ESRI.ArcGIS.Geodatabase.IObjectClassEvents\0\0")]
 	public class RelQueryTableClass : RelQueryTable, IDataset, IObjectClassEvents_Event, IClass, ITable, IObjectClass, IFeatureClass, ITableCapabilities, ESRI.ArcGIS.Display.IConnectionPointContainer, IRelQueryTable, IRelQueryTableSettings, IRelQueryTableInfo, IVirtualTable, IRelQueryTableManage
 	{
+	    extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
         public virtual extern ESRI.ArcGIS.Geodatabase.ITable SourceTable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }

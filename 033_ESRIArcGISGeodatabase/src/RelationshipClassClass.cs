@@ -13,6 +13,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport()]
     public class RelationshipClassClass : RelationshipClass, IRelationshipClass, IDataset, IRelationshipClass2, IRelClassSchemaEdit
     {
+        extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
         extern ESRI.ArcGIS.Geodatabase.esriRelCardinality ESRI.ArcGIS.Geodatabase.IRelationshipClass.Cardinality { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }

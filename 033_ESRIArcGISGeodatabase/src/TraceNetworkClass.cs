@@ -11,6 +11,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [Guid("787461BC-FAB1-496C-9FE9-22E07C40C058"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class TraceNetworkClass : TraceNetwork, IDataset, IDatasetComponent2, IFeatureClassContainer, IGeoDataset, IGeoDatasetSchemaEdit, IDatasetEdit, IDatasetEditInfo, ISchemaLock, IDatasetAnalyze, IMetadata, IMetadataEdit, INativeTypeInfo, IArchivableObject, IDatasetMigration, IVersionedObject, IBaseNetwork, IBaseNetworkDefinition, IBaseNetworkTopology, IBaseNetworkAssociation, INetworkTraceConfiguration, ITraceNetwork
     {
+        extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -199,5 +200,7 @@ namespace ESRI.ArcGIS.Geodatabase
         public virtual extern IWorkspace Workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         extern ESRI.ArcGIS.Geodatabase.IEnumFeatureClass ESRI.ArcGIS.Geodatabase.IFeatureClassContainer.Classes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         public virtual extern bool IsRegisteredAsVersioned { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -9,6 +9,7 @@ namespace ESRI.ArcGIS.Geodatabase
 
         public class UtilityNetworkClass : ESRI.ArcGIS.Geodatabase.UtilityNetwork, IUtilityNetworkGEN, ESRI.ArcGIS.Geodatabase.IDataset, ESRI.ArcGIS.Geodatabase.IDatasetComponent2, ESRI.ArcGIS.Geodatabase.IFeatureClassContainer, ESRI.ArcGIS.Geodatabase.IGeoDataset, ESRI.ArcGIS.Geodatabase.IGeoDatasetSchemaEdit, ESRI.ArcGIS.Geodatabase.IDatasetEdit, ESRI.ArcGIS.Geodatabase.IDatasetEditInfo, ESRI.ArcGIS.Geodatabase.ISchemaLock, ESRI.ArcGIS.Geodatabase.IDatasetAnalyze, ESRI.ArcGIS.Geodatabase.IMetadata, ESRI.ArcGIS.Geodatabase.IMetadataEdit, ESRI.ArcGIS.Geodatabase.INativeTypeInfo, ESRI.ArcGIS.Geodatabase.IArchivableObject, ESRI.ArcGIS.Geodatabase.IDatasetMigration, ESRI.ArcGIS.Geodatabase.IVersionedObject, ESRI.ArcGIS.Geodatabase.IBaseNetwork, ESRI.ArcGIS.Geodatabase.IBaseNetworkDefinition, ESRI.ArcGIS.Geodatabase.IBaseNetworkTopology, ESRI.ArcGIS.Geodatabase.IBaseNetworkAssociation, ESRI.ArcGIS.Geodatabase.INetworkTraceConfiguration, ESRI.ArcGIS.Geodatabase.IUtilityNetworkCore, ESRI.ArcGIS.Geodatabase.IUtilityNetworkDefinition, ESRI.ArcGIS.Geodatabase.IUtilityNetworkCoreRule, ESRI.ArcGIS.Geodatabase.IUtilityNetworkAssociation, ESRI.ArcGIS.Geodatabase.IUtilityNetworkSubnetwork
         {
+            extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
             /// <summary>
@@ -446,5 +447,7 @@ namespace ESRI.ArcGIS.Geodatabase
             extern string IDataset.Category { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         extern ESRI.ArcGIS.Geodatabase.IEnumFeatureClass ESRI.ArcGIS.Geodatabase.IFeatureClassContainer.Classes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
             public virtual extern bool IsRegisteredAsVersioned { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
-        }
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+    }
 }

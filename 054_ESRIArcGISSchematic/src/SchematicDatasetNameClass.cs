@@ -112,5 +112,7 @@ namespace ESRI.ArcGIS.Schematic
 		public virtual extern void Grant([In][MarshalAs(UnmanagedType.BStr)]string UserName, [In]int privileges, [In]bool withGrant);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Revoke([In][MarshalAs(UnmanagedType.BStr)]string UserName, [In]int privileges);
-	}
+
+        extern ESRI.ArcGIS.esriSystem.IPropertySet ESRI.ArcGIS.Geodatabase.IMetadata.Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

@@ -21,8 +21,11 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.GISClient;
 using ESRI.ArcGIS.SearchCore;
+using SearchCore = ESRI.ArcGIS.SearchCore;
+using Point = System.Drawing.Point;
+using Path = System.IO.Path;
 
-namespace ESRI.ArcGIS.SearchControl
+namespace ESRI.ArcGISExplorer.SearchControl
 {
     public partial class SearchWindowControl : UserControl, ISearchWindow
     {

@@ -27,8 +27,9 @@ using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.SearchCore;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.ArcGlobe;
+using Array = System.Array;
 
-namespace ESRI.ArcGIS.SearchControl
+namespace ESRI.ArcGISExplorer.SearchControl
 {
     public partial class SearchWindowControl : UserControl, ISearchWindow
     {

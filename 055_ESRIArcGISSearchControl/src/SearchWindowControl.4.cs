@@ -23,11 +23,11 @@ using ESRI.ArcGIS.Analyst3D;
 using ESRI.ArcGIS.Geoprocessing;
 using ESRI.ArcGIS.Search;
 using ESRI.ArcGIS.SearchCore;
-using ESRI.ArcGIS.SearchControl.Properties;
+using ESRI.ArcGISExplorer.SearchControl.Properties;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.SystemUI;
 
-namespace ESRI.ArcGIS.SearchControl
+namespace ESRI.ArcGISExplorer.SearchControl
 { 
     public partial class SearchWindowControl : UserControl,ISearchWindow
     {

@@ -39,7 +39,7 @@ using System.Net;
 using ESRI.ArcGIS.DataSourcesRaster;
 using System.Web.Script.Serialization;
 
-namespace ESRI.ArcGIS.SearchControl
+namespace ESRI.ArcGISExplorer.SearchControl
 {
 	public partial class SearchWindowControl : UserControl, ISearchWindow
 	{     
@@ -455,7 +455,7 @@ namespace ESRI.ArcGIS.SearchControl
             #endregion
 
             #region Constructor
-            public CatalogItemHandler(ESRI.ArcGIS.SearchControl.SearchWindowControl ownerWindow)
+            public CatalogItemHandler(ESRI.ArcGISExplorer.SearchControl.SearchWindowControl ownerWindow)
             {
                 _myOwner = ownerWindow;
             }
@@ -566,7 +566,7 @@ namespace ESRI.ArcGIS.SearchControl
 
                 // The sort field doubles as a resource name whose value is the menu label. An
                 // unknown name runs the search without updating the menu.
-                string actionStr = ESRI.ArcGIS.SearchControl.Properties.Resources.ResourceManager.GetString(sortField);
+                string actionStr = ESRI.ArcGISExplorer.SearchControl.Properties.Resources.ResourceManager.GetString(sortField);
                 if (string.IsNullOrEmpty(actionStr))
                 {
                     DoSearch(searchText, contextType);
@@ -586,11 +586,11 @@ namespace ESRI.ArcGIS.SearchControl
                             menuItem.Checked = false;
                         if (menuItem.Text.ToLower() == actionStr.ToLower()) menuItem.Checked = true;
                         // The A-to-Z and Z-to-A items are disabled while sorting by relevance.
-                        if (menuItem.Text.ToLower() == ESRI.ArcGIS.SearchControl.Properties.Resources.DescendingZToA.ToLower() || menuItem.Text.ToLower() == ESRI.ArcGIS.SearchControl.Properties.Resources.AscendingAToZ.ToLower())
-                            menuItem.Enabled = (actionStr.ToLower() == ESRI.ArcGIS.SearchControl.Properties.Resources.Relevance.ToLower()) ? false : true;
+                        if (menuItem.Text.ToLower() == ESRI.ArcGISExplorer.SearchControl.Properties.Resources.DescendingZToA.ToLower() || menuItem.Text.ToLower() == ESRI.ArcGISExplorer.SearchControl.Properties.Resources.AscendingAToZ.ToLower())
+                            menuItem.Enabled = (actionStr.ToLower() == ESRI.ArcGISExplorer.SearchControl.Properties.Resources.Relevance.ToLower()) ? false : true;
 
-                        if (menuItem.Text.ToLower() == ESRI.ArcGIS.SearchControl.Properties.Resources.DescendingZToA.ToLower() && reverse != 0) menuItem.Checked = true;
-                        if (menuItem.Text.ToLower() == ESRI.ArcGIS.SearchControl.Properties.Resources.AscendingAToZ.ToLower() && reverse == 0) menuItem.Checked = true;
+                        if (menuItem.Text.ToLower() == ESRI.ArcGISExplorer.SearchControl.Properties.Resources.DescendingZToA.ToLower() && reverse != 0) menuItem.Checked = true;
+                        if (menuItem.Text.ToLower() == ESRI.ArcGISExplorer.SearchControl.Properties.Resources.AscendingAToZ.ToLower() && reverse == 0) menuItem.Checked = true;
                     }
                 }
 
@@ -987,9 +987,9 @@ namespace ESRI.ArcGIS.SearchControl
                     ((HttpWebRequest)wr).Credentials = this.Credentials;
                 }
 
-                if (this.cookie_container != null)
+                if (cookie_container != null)
                 {
-                    ((HttpWebRequest)wr).CookieContainer = this.cookie_container;
+                    ((HttpWebRequest)wr).CookieContainer = cookie_container;
                 }
                 ((HttpWebRequest)wr).AllowAutoRedirect = false;
 

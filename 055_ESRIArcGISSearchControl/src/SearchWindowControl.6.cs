@@ -12,7 +12,7 @@ using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.SearchCore;
 using ESRI.ArcGIS.DataSourcesRaster;
 
-namespace ESRI.ArcGIS.SearchControl
+namespace ESRI.ArcGISExplorer.SearchControl
 {
     public partial class SearchWindowControl : System.Windows.Forms.UserControl, ISearchWindow
     {

@@ -9,7 +9,7 @@ using System.IO;
 using System.Linq;
 
 using ESRI.ArcGIS.SearchCore;
-using ESRI.ArcGIS.SearchControl.Properties;
+using ESRI.ArcGISExplorer.SearchControl.Properties;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
@@ -27,11 +27,13 @@ using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.ArcScene;
 using AnnotationFeatureClass = ESRI.ArcGIS.Geodatabase.IAnnotationFeatureClass;
 using Projection = ESRI.ArcGIS.Geometry.IProjection;
+using Point = System.Drawing.Point;
+using Cursor = System.Windows.Forms.Cursor;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.GeoprocessingUI;
 using ESRI.ArcGIS.Search;
 
-namespace ESRI.ArcGIS.SearchControl
+namespace ESRI.ArcGISExplorer.SearchControl
 {
     public partial class SearchWindowControl : UserControl, ISearchWindow
     {

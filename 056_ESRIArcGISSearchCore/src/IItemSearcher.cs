@@ -11,6 +11,11 @@ namespace ESRI.ArcGIS.SearchCore
         {
             get;
         }
+        ISearchSpatialFilter SpatialFilter
+        {
+            get;
+            set;
+        }
         bool Search(string searchText);
         List<int> QueryResultIDs(int spliceStartIndex, int nItems);
         List<Dictionary<string, object>> QueryResults(List<int> documentIDs, List<string> fieldNames);

@@ -11,6 +11,8 @@ namespace ESRI.ArcGIS.SearchCore
         eSearchData,
         eSearchMap,
         eSearchTool,
-        eSearchImage
+        eSearchImage,
+        // The name the desktop search window uses.
+        FilterByAll = eSearchAll
     }
 }

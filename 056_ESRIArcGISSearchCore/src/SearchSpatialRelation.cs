@@ -8,6 +8,11 @@ namespace ESRI.ArcGIS.SearchCore
         esriSearchSpatialIntersects,
         esriSearchSpatialDisjoint,
         esriSearchSpatialWithin,
-        esriSearchSpatialEqual
+        esriSearchSpatialEqual,
+        // The names the desktop search window uses.
+        Overlapping = esriSearchSpatialIntersects,
+        Contains = esriSearchSpatialContains,
+        EsriSpatialRelNear,
+        EsriSpatialRelWithin = esriSearchSpatialWithin
     }
 }

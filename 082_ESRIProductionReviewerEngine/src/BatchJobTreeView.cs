@@ -1,17 +1,15 @@
-using ESRI.ArcGIS.esriSystem;
+﻿using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Engine;
 using ESRI.Production.Engine;
-using ESRI.Production.Solution.Engine;
 using Infragistics.Win.UltraWinTree;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System;
-using mIPI = ESRI.Production.Internal.Engine.Interop;
 namespace ESRI.Production.Reviewer.Engine
 {
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -292,7 +290,7 @@ namespace ESRI.Production.Reviewer.Engine
 
                 BatchJobGroupUltraTreeNode ultBJNode = new BatchJobGroupUltraTreeNode(ipBatchJob, sGroup, true);
                 batchNode.Add(ultBJNode);
-                int newIndex = this.Nodes.Add(ultBJNode);
+                this.Nodes.Add(ultBJNode); int newIndex = ultBJNode.Index;
                 if (m_bUseCheckBoxes)
                 {
                     Nodes[newIndex].Override.NodeStyle = NodeStyle.CheckBox;
@@ -569,10 +567,7 @@ namespace ESRI.Production.Reviewer.Engine
                 ultBJNode.Override.NodeStyle = NodeStyle.Standard;
                 ultBJNode.Text = sUnCleanNode;
                 ultBJNode.Key = sUnCleanNode;
-                // The empty slot is inserted first and then filled, which keeps the default node
-                // at the top of the tree.
-                this.Nodes.Insert(0);
-                this.Nodes[0] = ultBJNode;
+                this.Nodes.Insert(0, ultBJNode);
 
                 // Ticking the new default node raises AfterCheck. The suppress flag stops that
                 // event from marking the default node dirty again and going back into

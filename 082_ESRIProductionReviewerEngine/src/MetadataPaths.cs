@@ -1,6 +1,8 @@
 using System.IO;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
+using IPLTSUtils = ESRI.PLTS.Framework.COM.IPLTSUtils;
+using PLTSUtilsClass = ESRI.PLTS.Framework.COM.PLTSUtilsClass;
 using System;
 
 namespace ESRI.Production.Reviewer.Engine

@@ -291,7 +291,7 @@ namespace ESRI.Production.Reviewer.Engine
             ipResultSpec.ErrorClass = reviewerErrorClass.reviewerFeatureError;
             // Every result from this check carries the fixed error type 777 and the feature error
             // class, whatever the metadata problem is.
-            ipResultSpec.ErrorType = 777;
+            ipResultSpec.ErrorType = (reviewerErrorType)777;
 			ipResultSpec.RevStatus = m_sRevStatus;
 			ipResultSpec.SourceConfig = m_ipRevCheckConfig;
 			ipResultSpec.Notes = m_sNotes;

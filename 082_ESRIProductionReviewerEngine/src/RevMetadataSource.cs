@@ -1,6 +1,10 @@
-using System;
+﻿using System;
 using System.Runtime.InteropServices;
 using ESRI.Production.Engine;
+using PLTSUtils = ESRI.PLTS.Framework.COM.PLTSUtils;
+using CloneHelper = ESRI.PLTS.Framework.COM.CloneHelper;
+using ICloneHelper = ESRI.PLTS.Framework.COM.ICloneHelper;
+using IPLTSUtils = ESRI.PLTS.Framework.COM.IPLTSUtils;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using System.IO;
@@ -524,6 +528,16 @@ namespace ESRI.Production.Reviewer.Engine
         #endregion
 
         #region IPersistStream Implementation
+
+        public void GetSizeMax(out _ULARGE_INTEGER pcbSize)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public void IsDirty()
+        {
+            throw new System.NotSupportedException();
+        }
 
         public void Load(IStream pstm)
         {

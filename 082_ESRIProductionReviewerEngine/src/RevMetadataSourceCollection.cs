@@ -1,9 +1,11 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
+using CloneHelper = ESRI.PLTS.Framework.COM.CloneHelper;
+using ICloneHelper = ESRI.PLTS.Framework.COM.ICloneHelper;
 
 namespace ESRI.Production.Reviewer.Engine
 {
@@ -189,6 +191,16 @@ namespace ESRI.Production.Reviewer.Engine
         #endregion
 
         #region IPersistStream Implementation
+
+        public void GetSizeMax(out _ULARGE_INTEGER pcbSize)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public void IsDirty()
+        {
+            throw new System.NotSupportedException();
+        }
 
         public void Load(IStream pstm)
         {

@@ -14,6 +14,8 @@ using ESRI.ArcGIS.GeoDatabaseExtensions;
 using ESRI.ArcGIS.esriSystem;
 
 using ESRI.Production.Engine;
+using IPLTSUtils = ESRI.PLTS.Framework.COM.IPLTSUtils;
+using PLTSUtilsClass = ESRI.PLTS.Framework.COM.PLTSUtilsClass;
 
 namespace ESRI.Production.Reviewer.Engine
 {

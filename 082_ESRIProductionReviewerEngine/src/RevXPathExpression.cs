@@ -3,6 +3,8 @@ using System.Text;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
+using ICloneHelper = ESRI.PLTS.Framework.COM.ICloneHelper;
+using CloneHelperClass = ESRI.PLTS.Framework.COM.CloneHelperClass;
 
 namespace ESRI.Production.Reviewer.Engine
 {

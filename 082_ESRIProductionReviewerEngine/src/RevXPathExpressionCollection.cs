@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using ESRI.ArcGIS.esriSystem;
 using System.Runtime.InteropServices;
 using ESRI.Production.Engine;
+using ICloneHelper = ESRI.PLTS.Framework.COM.ICloneHelper;
+using CloneHelperClass = ESRI.PLTS.Framework.COM.CloneHelperClass;
 
 namespace ESRI.Production.Reviewer.Engine
 {

@@ -378,7 +378,7 @@ namespace ESRI.Production.Reviewer.Engine
 			// status do not change m_RevResultSpec.
 			IClone cloneSpec = (IClone)m_RevResultSpec;
 			resultSpecification = (IRevResultSpecification)cloneSpec.Clone();
-			resultSpecification.ErrorType = (int)errorType;
+			resultSpecification.ErrorType = (reviewerErrorType)(int)errorType;
 			resultSpecification.Parameters = parameters;
 			resultSpecification.RevStatus = revStatus;
 

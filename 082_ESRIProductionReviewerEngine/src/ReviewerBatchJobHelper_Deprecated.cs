@@ -5,7 +5,6 @@ using System.Xml;
 using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.Production.Solution.Engine;
 using ESRI.Production.Engine;
 
 namespace ESRI.Production.Reviewer.Engine

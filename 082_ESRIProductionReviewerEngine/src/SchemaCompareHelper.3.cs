@@ -8,7 +8,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geoprocessing;
 using ESRI.Production.Engine;
-using ESRI.Production.Schema;
 using ESRI.Production.Reviewer.Engine;
 namespace ESRI.Production.Reviewer.Engine
 {

@@ -6,8 +6,6 @@ using System.Xml.Linq;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Production.Reviewer.Engine.Interop;
-using ESRI.Production.Engine.Interop;
 
 namespace ESRI.Production.Reviewer.Engine
 {

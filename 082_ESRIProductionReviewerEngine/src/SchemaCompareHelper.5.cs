@@ -8,11 +8,6 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geoprocessing;
 using ESRI.Production.Engine;
-using ESRI.Production.Internal.Engine;
-using ESRI.Production.Solution.Engine;
-using ESRI.Production.Solution.Engine.Interop;
-using ESRI.Production.Reviewer.Engine.Interop;
-using ESRI.Production.Reviewer.Engine.Interop.Dispatcher;
 
 namespace ESRI.Production.Reviewer.Engine
 {

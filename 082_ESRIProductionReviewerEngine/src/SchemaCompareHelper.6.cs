@@ -1,15 +1,9 @@
 using System;
-using ESRI.Production.Systems;
 using ESRI.Production.Engine;
-using ESRI.Production.SolutionManager;
-using ESRI.Production.Schema;
-using ESRI.Production.Geodatabase;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geometry;
-using ESRI.ArcGIS.ADF;
-using ESRI.ArcGIS.ADF.COMSupport;
 using System.Windows.Forms;
 
 namespace ESRI.Production.Reviewer.Engine

@@ -11,10 +11,6 @@ using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.Production.Reviewer.Engine
 {
-    [ProgId("ReviewerEngine.DotNet.SchemaCompareHelper")]
-    [Guid("C0D9B507-C169-433F-80EE-0DEF915B091D")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
     public partial class SchemaCompareHelper : ISchemaCompareHelper
     {
 

@@ -24,5 +24,10 @@ namespace ESRI.Production.Engine
         void DeleteRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In] bool bDeleteResults);
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevSessionNameEnum GetRevSessionNames([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace);
+        bool WorkspaceContainsSessions([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.BStr)] string bstrSessionName, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IRevSession LoadRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser);
     }
 }

@@ -98,5 +98,8 @@ namespace ESRI.Production.Engine
         bool BeingEdited { get; }
         bool InEditOperation { get; }
         void StartEditing([In] bool withUndoRedo);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IEditResults UpdateStatus([In] reviewerLifeCycleStatus eStatus, [In, MarshalAs(UnmanagedType.BStr)] string bstrWhereClause, [In, MarshalAs(UnmanagedType.BStr)] string bstrTechnician, [In, MarshalAs(UnmanagedType.BStr)] string bstrNotes, [In] bool bVerify, [In] bool bReturnUpdated);
     }
 }

@@ -13,5 +13,9 @@ namespace ESRI.Production.Engine
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AppendFilter([In, MarshalAs(UnmanagedType.Interface)] IRevResourceFilter ipFilter);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void Reset();
+
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IRevResourceFilter Next();
     }
 }

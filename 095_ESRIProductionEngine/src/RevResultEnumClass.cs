@@ -12,5 +12,7 @@ namespace ESRI.Production.Engine
     public class RevResultEnumClass : RevResultEnum, IRevResultEnum
     {
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Append([In, MarshalAs(UnmanagedType.Interface)] IRevResult ipResult);
     }
 }

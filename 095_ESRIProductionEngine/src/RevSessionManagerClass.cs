@@ -27,5 +27,11 @@ namespace ESRI.Production.Engine
         public virtual extern void DeleteRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In] bool bDeleteResults);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IRevSessionNameEnum GetRevSessionNames([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool WorkspaceContainsSessions([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.BStr)] string bstrSessionName, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IRevSession LoadRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser);
     }
 }

@@ -149,5 +149,8 @@ namespace ESRI.Production.Engine
         extern bool ESRI.Production.Engine.IRevTable.InEditOperation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void ESRI.Production.Engine.IRevTable.StartEditing(bool withUndoRedo);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IEditResults UpdateStatus([In] reviewerLifeCycleStatus eStatus, [In, MarshalAs(UnmanagedType.BStr)] string bstrWhereClause, [In, MarshalAs(UnmanagedType.BStr)] string bstrTechnician, [In, MarshalAs(UnmanagedType.BStr)] string bstrNotes, [In] bool bVerify, [In] bool bReturnUpdated);
     }
 }

@@ -13,5 +13,7 @@ namespace ESRI.Production.Engine
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IRevBatchJob ValidateBatchJob(IRevBatchJob ipBatchJob, bool bUpdateResources, IPropertySet ipValidationErrors);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IRevBatchJob GetDefaultBatchJob([In, MarshalAs(UnmanagedType.Interface)] IResourceRegistry ipRegistry, [In, MarshalAs(UnmanagedType.Struct)] object defaultCheckTypes);
     }
 }

@@ -9,5 +9,6 @@ namespace ESRI.Production.Engine
     public enum reviewerErrorClass
     {
         reviewerNativeError = 0,
+        reviewerFeatureError,
     }
 }

@@ -12,5 +12,11 @@ namespace ESRI.Production.Engine
         reviewerPoint = 1,
         reviewerLine = 2,
         reviewerArea = 3,
+        reviewerCustomCheck,
+        reviewerMissingMetadata,
+        flagError,
+        // Names the reviewer engine library (104) uses.
+        revErrorGeneral,
+        revErrorMissingMetadata,
     }
 }

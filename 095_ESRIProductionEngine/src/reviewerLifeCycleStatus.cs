@@ -8,17 +8,17 @@ namespace ESRI.Production.Engine
     [Guid("DC313940-9E5D-4AE3-A248-DDB0E55DADC9")]
     public enum reviewerLifeCycleStatus
     {
-        reviewerLifecyclePredicted = 0,
-        reviewerLifecycleOpen = 1,
-        reviewerLifecycleReviewed = 2,
-        reviewerLifecycleInspected = 3,
-        reviewerLifecycleErrorMarked = 4,
-        reviewerLifecycleErrorShipped = 5,
-        reviewerLifecycleFixed = 6,
-        reviewerLifecycleProcessed = 7,
-        reviewerLifecycleValidated = 8,
-        reviewerLifecycleVerified = 9,
-        reviewerLifecycleRequiresUserChange = 10,
-        reviewerLifecycleDeleted = 11,
+        reviewerLifecyclePredicted = 1,
+        reviewerLifecycleProcessed = 2,
+        reviewerLifecycleReviewed = 3,
+        reviewerLifecycleFixed = 4,
+        reviewerLifecycleVerified = 5,
+        reviewerLifecycleValidated = 6,
+        reviewerLifecycleOpen = 7,
+        reviewerLifecycleInspected = 8,
+        reviewerLifecycleRequiresUserChange = 9,
+        reviewerLifecycleErrorMarked = 10,
+        reviewerLifecycleErrorShipped = 11,
+        reviewerLifecycleDeleted = 12,
     }
 }

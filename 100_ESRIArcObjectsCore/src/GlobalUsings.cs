@@ -17,3 +17,4 @@ global using ESRI.ArcGIS.GISClient;
 global using ESRI.ArcGIS.DataSourcesFile;
 global using ESRI.ArcGIS.GeoDatabaseUI;
 global using ESRI.ArcGIS.CartoUI;
+global using ESRI.ArcGIS.CatalogUI;

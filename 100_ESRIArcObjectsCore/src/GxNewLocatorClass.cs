@@ -12,6 +12,7 @@ namespace ESRI.ArcObjects.Core
 [TypeLibType(TypeLibTypeFlags.FCanCreate)]
 [ComImport()]
 public class GxNewLocatorClass : GxNewLocator, IGxObject, IGxObjectUI, IGxObjectEdit, IGxObjectProperties, IGxNewLocator, IGxDatabaseExtensionCompare {
+    extern ESRI.ArcGIS.Catalog.IGxObject ESRI.ArcGIS.Catalog.IGxObject.Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     /// <summary>
     /// Connects the entry to its parent object and catalog; must come before catalog operations

@@ -14,6 +14,7 @@ namespace ESRI.ArcObjects.Core
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class IMSConnectionsFolderClass : IMSConnectionsFolder, IGxObject, IGxObjectContainer, IGxPasteTarget, IFileName, IGxObjectUI, IGxRemoteContainer
 	{
+	    extern ESRI.ArcGIS.Catalog.IGxObject ESRI.ArcGIS.Catalog.IGxObject.Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 
 		/// <summary>

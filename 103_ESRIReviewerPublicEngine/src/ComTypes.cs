@@ -106,6 +106,31 @@ namespace ESRI.Reviewer.Public.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetResourceProperty([In] [MarshalAs(UnmanagedType.BStr)] string bstrKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.Production.Engine.IConstructableResourceFilter GetDefaultFilter();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RemoveAllFilters();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AddFilterSet([In] [MarshalAs(UnmanagedType.Interface)] IRevResourceFilterSet ipFilterSet);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Reset();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        public virtual extern object Next();
+
+        public virtual extern object Resource { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+
+        public virtual extern reviewerResourceType ResourceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>
@@ -285,6 +310,31 @@ namespace ESRI.Reviewer.Public.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.Production.Engine.IConstructableResourceFilter GetDefaultFilter();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RemoveAllFilters();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AddFilterSet([In] [MarshalAs(UnmanagedType.Interface)] IRevResourceFilterSet ipFilterSet);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Reset();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        public virtual extern object Next();
+
+        public virtual extern object Resource { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+
+        public virtual extern reviewerResourceType ResourceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>
@@ -341,6 +391,10 @@ namespace ESRI.Reviewer.Public.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
+
+        public virtual extern IRevResultSpecification RevErrorSpecification { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        public virtual extern IPropertySet ResultProperties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     /// <summary>
@@ -424,5 +478,7 @@ namespace ESRI.Reviewer.Public.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] IClone other);
+
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

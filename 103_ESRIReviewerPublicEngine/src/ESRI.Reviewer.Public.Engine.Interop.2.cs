@@ -328,5 +328,7 @@ namespace ESRI.Reviewer.Public.Engine {
         reviewerECSamplingError = 8,
 
         reviewerECMetadataError = 9,
+        // Names the reviewer engine library (104) uses.
+        ReviewerQAQC,
     }
 }

@@ -9,7 +9,7 @@ namespace ESRI.Reviewer.Public.Engine
     /// Routes each managed event subscription to the COM connection point of one native check-run
     /// table, holding one sink helper per subscribed delegate.
     /// </summary>
-    internal sealed class _IRevCheckRunTableEvents_EventProvider : _IRevCheckRunTableEvents_Event, IDisposable
+    internal sealed partial class _IRevCheckRunTableEvents_EventProvider : _IRevCheckRunTableEvents_Event, IDisposable
     {
         /// <summary>
         /// Held weakly so this provider does not keep the native table alive; Init casts Target

@@ -22,11 +22,6 @@ namespace ESRI.Reviewer.Engine
         NotValidated
     }
 
-    /// <summary>
-    /// Delegate to call notify the BatchJob object that the batch job TreeView is dirty
-    /// </summary>
-    /// <param name="state"></param>
-    public delegate void BatchJobTreeViewDirtyStateChange(BatchValidateTreeViewStatus state);
     #endregion
 
     #region IBatchJobNodeValidator

@@ -6,7 +6,6 @@ using ESRI.ArcGIS.Geodatabase;
 using System.Drawing;
 using System.ComponentModel;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Engine.Interop;
 using ESRI.ArcGIS.esriSystem;
 using Infragistics.Win;
 
@@ -145,7 +144,7 @@ namespace ESRI.Reviewer.Engine
 
             m_ipBJInfoEnum = null;
             m_ipBJInfoEnum = new ESRI.Reviewer.Public.Engine.BatchJobInfoEnumClass();
-            m_ipUtils = new ESRI.Reviewer.Public.Engine.RevUtilsClass();
+            m_ipUtils = new ESRI.Production.Engine.RevUtilsClass();
         }
 
         public bool RequireValidation

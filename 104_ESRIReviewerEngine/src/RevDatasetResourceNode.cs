@@ -10,8 +10,6 @@ using ESRI.ArcGIS.GeoDatabaseExtensions;
 
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Engine.Interop;
-using ESRI.Reviewer.Public.Engine.Interop;
 
 namespace ESRI.Reviewer.Engine
 {

@@ -133,8 +133,8 @@ namespace ESRI.Reviewer.Engine
             m_bExportMetadata = false;
 
             m_ipResourceTypeEnum = new ResourceTypeEnumClass();
-            m_ipResourceTypeEnum.Append(ESRI.Reviewer.Public.Engine.reviewerResourceType.WorkspaceResource, "WorkspaceResource");
-            m_ipResourceTypeEnum.Append(ESRI.Reviewer.Public.Engine.reviewerResourceType.FolderResource, "FolderResource");
+            m_ipResourceTypeEnum.Append(ESRI.Production.Engine.reviewerResourceType.WorkspaceResource, "WorkspaceResource");
+            m_ipResourceTypeEnum.Append(ESRI.Production.Engine.reviewerResourceType.FolderResource, "FolderResource");
 
             m_sName = ReviewerEngineDotNet.MetadataCheckName;
             m_sCategory = ReviewerEngineDotNet.MetadataCheckCategory;
@@ -168,7 +168,7 @@ namespace ESRI.Reviewer.Engine
             get { return m_sCategory; }
         }
 
-        public ESRI.Reviewer.Public.Engine.IRevCheckConfig Config
+        public ESRI.Production.Engine.IRevCheckConfig Config
         {
             get { return m_ipRevCheckConfig; }
         }
@@ -192,7 +192,7 @@ namespace ESRI.Reviewer.Engine
         /// Uses a throwaway error collection, so callers get only the pass or fail result and not
         /// the reasons.
         /// </summary>
-        public bool IsResourceCollectionCompatible(ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection)
+        public bool IsResourceCollectionCompatible(ESRI.Production.Engine.IRevResourceCollection ipResourceCollection)
         {
             if (ipResourceCollection == null)
                 throw new ArgumentNullException();
@@ -215,7 +215,7 @@ namespace ESRI.Reviewer.Engine
         /// <summary>
         /// The getter rebuilds the collection from the config each time instead of caching it.
         /// </summary>
-        public ESRI.Reviewer.Public.Engine.IRevResourceCollection ResourceCollection
+        public ESRI.Production.Engine.IRevResourceCollection ResourceCollection
         {
             get
             {
@@ -253,7 +253,7 @@ namespace ESRI.Reviewer.Engine
         /// is configured. SetupConfig must have run first, because the validator reads the fields
         /// it fills.
         /// </summary>
-        public int Run(ICancelProcessDialog ipCancelProcessDialog, IPropertySet ipEnvironProps, IPLTSProcessingErrorCollection ProcErrors, ESRI.Reviewer.Public.Engine.IRevResultEnum ipResultEnum)
+        public int Run(ICancelProcessDialog ipCancelProcessDialog, IPropertySet ipEnvironProps, IPLTSProcessingErrorCollection ProcErrors, ESRI.Production.Engine.IRevResultEnum ipResultEnum)
         {
             if (ipCancelProcessDialog != null)
             {
@@ -324,7 +324,7 @@ namespace ESRI.Reviewer.Engine
         /// NullReferenceException with a message naming it. On Server it returns right after
         /// RefreshName, leaving the fields at their defaults.
         /// </summary>
-        public void SetupConfig(ESRI.Reviewer.Public.Engine.IRevCheckConfig revCheckConfig)
+        public void SetupConfig(ESRI.Production.Engine.IRevCheckConfig revCheckConfig)
         {
             if (revCheckConfig == null)
                 throw new ArgumentNullException();
@@ -424,7 +424,7 @@ namespace ESRI.Reviewer.Engine
         /// Collects every problem found instead of stopping at the first, and returns null for a
         /// null config. On Server it returns an empty collection.
         /// </summary>
-        public IPLTSProcessingErrorCollection ValidateConfig(ESRI.Reviewer.Public.Engine.IRevCheckConfig revCheckConfig)
+        public IPLTSProcessingErrorCollection ValidateConfig(ESRI.Production.Engine.IRevCheckConfig revCheckConfig)
         {
             if (revCheckConfig == null)
                 return null;

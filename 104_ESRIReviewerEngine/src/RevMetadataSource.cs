@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Engine.Interop;
 
 namespace ESRI.Reviewer.Engine
 {

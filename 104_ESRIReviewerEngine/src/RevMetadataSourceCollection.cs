@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Engine.Interop;
 
 namespace ESRI.Reviewer.Engine
 {

@@ -8,8 +8,6 @@ using ESRI.ArcGIS.Geometry;
 
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Engine.Interop;
-using ESRI.Reviewer.Public.Engine.Interop;
 
 namespace ESRI.Reviewer.Engine
 {

@@ -6,8 +6,6 @@ using ESRI.ArcGIS.esriSystem;
 
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Engine.Interop;
-using ESRI.Reviewer.Public.Engine.Interop;
 
 
 namespace ESRI.Reviewer.Engine

@@ -41,7 +41,7 @@ namespace ESRI.Reviewer.Engine
 
         private string m_sCheckName = "";
 
-        private ESRI.Reviewer.Public.Engine.reviewerErrorType m_eRevErrorType = Public.Engine.reviewerErrorType.revNoError;
+        private ESRI.Production.Engine.reviewerErrorType m_eRevErrorType = ESRI.Production.Engine.reviewerErrorType.revNoError;
 
         private string m_sRevStatus = "";
 
@@ -75,7 +75,7 @@ namespace ESRI.Reviewer.Engine
             set { m_sCheckName = value; }
         }
 
-        public ESRI.Reviewer.Public.Engine.reviewerErrorType ErrorType
+        public ESRI.Production.Engine.reviewerErrorType ErrorType
         {
             get { return m_eRevErrorType; }
             set { m_eRevErrorType = value; }
@@ -156,7 +156,7 @@ namespace ESRI.Reviewer.Engine
             {
                 // Enum values are stored as plain integers, so renumbering either enum changes how
                 // saved checks load.
-                m_eRevErrorType = (ESRI.Reviewer.Public.Engine.reviewerErrorType)data.GetInteger(iRevErrorTypeItemIndex);
+                m_eRevErrorType = (ESRI.Production.Engine.reviewerErrorType)data.GetInteger(iRevErrorTypeItemIndex);
             }
 
             // deserialize RevMetadataCheckType
@@ -298,7 +298,7 @@ namespace ESRI.Reviewer.Engine
                 m_sRevStatus = (string)ipHelper.ReadString(pstm);
 
                 // deserialize RevErrorType
-                m_eRevErrorType = (ESRI.Reviewer.Public.Engine.reviewerErrorType)ipHelper.ReadInt32(pstm);
+                m_eRevErrorType = (ESRI.Production.Engine.reviewerErrorType)ipHelper.ReadInt32(pstm);
 
                 // deserialize RevMetadataCheckType
                 m_eRevMetadataCheckType = (revMetaDataCheckType)ipHelper.ReadInt32(pstm);

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Collections;
-using Infragistics.Documents.Excel;
+using Infragistics.Excel;
 using Infragistics.Win.UltraWinTree;
 using System.Linq;
 using ESRI.ArcGIS.Carto;

@@ -3,8 +3,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Carto;
 
-using ESRI.Reviewer.RevEngLib;
-using ESRI.Reviewer.Engine.Interop;
 
 namespace ESRI.Reviewer.Engine
 {

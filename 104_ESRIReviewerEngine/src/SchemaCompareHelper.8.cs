@@ -14,7 +14,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 
 using ESRI.Reviewer.Interop;
-using ESRI.Reviewer.Public.Interop;
 
 namespace ESRI.Reviewer.Engine
 {

@@ -17,6 +17,6 @@ namespace ESRI.ArcGIS.Controls
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGlobeHookHelper
     {
-
+        object Hook { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
     }
 }

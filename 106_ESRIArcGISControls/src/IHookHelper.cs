@@ -17,6 +17,9 @@ namespace ESRI.ArcGIS.Controls
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IHookHelper
     {
+        object Hook { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        IActiveView ActiveView { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IMap FocusMap { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
     }
 }

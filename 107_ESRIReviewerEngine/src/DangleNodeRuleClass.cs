@@ -13,7 +13,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("F3A2EDE0-F110-4111-BE50-70E8748D7A2E")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class DangleNodeRuleClass : DangleNodeRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class DangleNodeRuleClass : DangleNodeRule, ESRI.Production.Engine.IRevRule
     {
         #region Public Properties
 

@@ -13,7 +13,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("AA315787-2924-4AB3-924D-7D43A8517B9D")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class DifferentZAtIntersectionRuleClass : DifferentZAtIntersectionRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class DifferentZAtIntersectionRuleClass : DifferentZAtIntersectionRule, ESRI.Production.Engine.IRevRule
     {
         #region Public Properties
 

@@ -9,7 +9,7 @@ namespace ESRI.Reviewer.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class TableToTableQueryRuleClass : TableToTableQueryRule, ESRI.Reviewer.Public.Engine.IRevRule
+	public class TableToTableQueryRuleClass : TableToTableQueryRule, ESRI.Production.Engine.IRevRule
 	{
 	    /// <summary>
 	    /// Extern members on a ComImport class are dispatched by interface slot, not by name. Keep
@@ -45,9 +45,9 @@ namespace ESRI.Reviewer.Engine
 	    /// The native rule, not this wrapper, decides which kinds it accepts.
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig,
+	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig,
 	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment,
-	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string Name
 	    {
@@ -68,7 +68,7 @@ namespace ESRI.Reviewer.Engine
 	    /// Marshal.ReleaseComObject on it to release the native enumerator before garbage
 	    /// collection does.
 	    /// </summary>
-	    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+	    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
 	    {
 	        [MethodImpl(MethodImplOptions.InternalCall)]
 	        [return: MarshalAs(UnmanagedType.Interface)]
@@ -80,12 +80,12 @@ namespace ESRI.Reviewer.Engine
 	    /// This wrapper adds no checks of its own.
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection,
-	                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection,
+	                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig,
-	                                                    [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig,
+	                                                    [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string CheckTitleString
 	    {
@@ -107,7 +107,7 @@ namespace ESRI.Reviewer.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class UnnecessaryBoundaryRuleClass : UnnecessaryBoundaryRule, ESRI.Reviewer.Public.Engine.IRevRule
+	public class UnnecessaryBoundaryRuleClass : UnnecessaryBoundaryRule, ESRI.Production.Engine.IRevRule
 	{
 	    public virtual extern string ConfigName
 	    {
@@ -135,9 +135,9 @@ namespace ESRI.Reviewer.Engine
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.InternalCall)]
 	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate,
-                                            [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig,
+                                            [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig,
 	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment,
-	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string Name
 	    {
@@ -153,7 +153,7 @@ namespace ESRI.Reviewer.Engine
 	        get;
 	    }
 
-	    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+	    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
 	    {
 	        [MethodImpl(MethodImplOptions.InternalCall)]
 	        [return: MarshalAs(UnmanagedType.Interface)]
@@ -161,12 +161,12 @@ namespace ESRI.Reviewer.Engine
 	    }
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection,
-	                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection,
+	                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig,
-	                                                    [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig,
+	                                                    [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string CheckTitleString
 	    {
@@ -187,7 +187,7 @@ namespace ESRI.Reviewer.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class UnnecessaryNodeRuleClass : UnnecessaryNodeRule, ESRI.Reviewer.Public.Engine.IRevRule
+	public class UnnecessaryNodeRuleClass : UnnecessaryNodeRule, ESRI.Production.Engine.IRevRule
 	{
 	    public virtual extern string ConfigName
 	    {
@@ -210,9 +210,9 @@ namespace ESRI.Reviewer.Engine
 	    }
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig,
+	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig,
 	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment,
-	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string Name
 	    {
@@ -228,7 +228,7 @@ namespace ESRI.Reviewer.Engine
 	        get;
 	    }
 
-	    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+	    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
 	    {
 	        [MethodImpl(MethodImplOptions.InternalCall)]
 	        [return: MarshalAs(UnmanagedType.Interface)]
@@ -240,10 +240,10 @@ namespace ESRI.Reviewer.Engine
 	    /// so anything the native rule adds to it is visible to the caller afterwards.
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string CheckTitleString
 	    {
@@ -264,7 +264,7 @@ namespace ESRI.Reviewer.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class ValidVertexCountRuleClass : ValidVertexCountRule, ESRI.Reviewer.Public.Engine.IRevRule
+	public class ValidVertexCountRuleClass : ValidVertexCountRule, ESRI.Production.Engine.IRevRule
 	{
 	    public virtual extern string ConfigName
 	    {
@@ -291,9 +291,9 @@ namespace ESRI.Reviewer.Engine
 	    /// change the native dispatch that other COM callers see.
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig,
+	    public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig,
 	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment,
-	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	                                        [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    public virtual extern string Name
 	    {
@@ -309,7 +309,7 @@ namespace ESRI.Reviewer.Engine
 	        get;
 	    }
 
-	    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+	    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
 	    {
 	        [MethodImpl(MethodImplOptions.InternalCall)]
 	        [return: MarshalAs(UnmanagedType.Interface)]
@@ -317,11 +317,11 @@ namespace ESRI.Reviewer.Engine
 	    }
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection,
-	                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection,
+	                                                   [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    [MethodImpl(MethodImplOptions.InternalCall)]
-	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+	    public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
 	    /// <summary>
 	    /// The setter and getter pass through the native object, so a value that was set is stored

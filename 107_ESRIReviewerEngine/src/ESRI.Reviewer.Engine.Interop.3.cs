@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine {
     [System.Runtime.InteropServices.GuidAttribute("EBDA8A20-B55F-4CFB-B25C-4C285C05DD2E")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PathClosesItselfRuleClass : PathClosesItselfRule, ESRI.Reviewer.Public.Engine.IRevRule {
+    public class PathClosesItselfRuleClass : PathClosesItselfRule, ESRI.Production.Engine.IRevRule {
         
         // IRevRule
         public virtual extern string ConfigName {
@@ -49,9 +49,9 @@ namespace ESRI.Reviewer.Engine {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Validate(
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object ipUnknownToValidate, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, 
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         public virtual extern string Name {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -73,7 +73,7 @@ namespace ESRI.Reviewer.Engine {
         /// Read after Validate; the enumeration comes from the native object, so it reflects that
         /// object's most recent run.
         /// </summary>
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults {
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -85,8 +85,8 @@ namespace ESRI.Reviewer.Engine {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleResources(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         /// <summary>
         /// Same pattern as CompatibleResources, applied to the check configuration instead of the
@@ -94,8 +94,8 @@ namespace ESRI.Reviewer.Engine {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleParameters(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         /// <summary>
         /// Title text the engine shows for this check; settable, marshalled as a BSTR both ways.
@@ -269,7 +269,7 @@ namespace ESRI.Reviewer.Engine {
     [System.Runtime.InteropServices.GuidAttribute("6AE5EB9B-8E72-45E7-A6A9-6491E6E7870A")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PolygonHasHolesRuleClass : PolygonHasHolesRule, ESRI.Reviewer.Public.Engine.IRevRule {
+    public class PolygonHasHolesRuleClass : PolygonHasHolesRule, ESRI.Production.Engine.IRevRule {
         
         // IRevRule
         public virtual extern string ConfigName {
@@ -299,9 +299,9 @@ namespace ESRI.Reviewer.Engine {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Validate(
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object ipUnknownToValidate, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, 
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         public virtual extern string Name {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -315,7 +315,7 @@ namespace ESRI.Reviewer.Engine {
             get;
         }
         
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults {
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -323,13 +323,13 @@ namespace ESRI.Reviewer.Engine {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleResources(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleParameters(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         public virtual extern string CheckTitleString {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -350,7 +350,7 @@ namespace ESRI.Reviewer.Engine {
     [System.Runtime.InteropServices.GuidAttribute("037A943A-77EE-4362-AC7B-85497E9B53A5")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PolygonRingClosedRuleClass : PolygonRingClosedRule, ESRI.Reviewer.Public.Engine.IRevRule {
+    public class PolygonRingClosedRuleClass : PolygonRingClosedRule, ESRI.Production.Engine.IRevRule {
         
         // IRevRule
         public virtual extern string ConfigName {
@@ -380,9 +380,9 @@ namespace ESRI.Reviewer.Engine {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Validate(
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object ipUnknownToValidate, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, 
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         public virtual extern string Name {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -396,7 +396,7 @@ namespace ESRI.Reviewer.Engine {
             get;
         }
         
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults {
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -404,13 +404,13 @@ namespace ESRI.Reviewer.Engine {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleResources(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleParameters(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, 
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         
         public virtual extern string CheckTitleString {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

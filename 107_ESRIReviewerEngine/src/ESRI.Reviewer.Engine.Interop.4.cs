@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("2559fb04-6574-454e-b405-4861e66f53d5")]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class PolygonSliverRuleClass : PolygonSliverRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class PolygonSliverRuleClass : PolygonSliverRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// Every member is extern and dispatched to the COM object through vtable slots, so member
@@ -38,7 +38,7 @@ namespace ESRI.Reviewer.Engine
         /// The fourth argument collects problems found during validation; the return value alone
         /// does not carry the reasons a check failed.
         /// </summary>
-        public virtual extern bool Validate([MarshalAs(UnmanagedType.IUnknown)] [In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([MarshalAs(UnmanagedType.IUnknown)] [In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         public virtual extern string Name
         {
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -52,13 +52,13 @@ namespace ESRI.Reviewer.Engine
         /// <summary>
         /// Filled by the most recent Validate call, so read it after Validate on the same instance.
         /// </summary>
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
-        public virtual extern bool CompatibleResources([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
-        public virtual extern bool CompatibleParameters([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         public virtual extern string CheckTitleString
         {
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -130,7 +130,7 @@ namespace ESRI.Reviewer.Engine
         /// Problems are reported through the collection argument instead of a return value, so pass
         /// a collection and inspect it afterwards.
         /// </summary>
-        public virtual extern void ValidateRegularExpressions([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipErrorCollection);
+        public virtual extern void ValidateRegularExpressions([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipErrorCollection);
         public virtual extern void GetClassID(out Guid pClassID);
         extern void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(out Guid pClassID);
         public virtual extern void IsDirty();
@@ -154,7 +154,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("e9f4ba60-58dc-4198-be3b-9bd8d4dcd148")]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class RegularExpressionRuleClass : RegularExpressionRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class RegularExpressionRuleClass : RegularExpressionRule, ESRI.Production.Engine.IRevRule
     {
         public virtual extern string ConfigName
         {
@@ -170,7 +170,7 @@ namespace ESRI.Reviewer.Engine
             [param: MarshalAs(UnmanagedType.BStr)] [param: In]
             set;
         }
-        public virtual extern bool Validate([MarshalAs(UnmanagedType.IUnknown)] [In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([MarshalAs(UnmanagedType.IUnknown)] [In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         public virtual extern string Name
         {
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -181,13 +181,13 @@ namespace ESRI.Reviewer.Engine
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
-        public virtual extern bool CompatibleResources([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
-        public virtual extern bool CompatibleParameters([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         public virtual extern string CheckTitleString
         {
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -211,7 +211,7 @@ namespace ESRI.Reviewer.Engine
         /// Reads settings from a property set saved in the older layout and writes them into the
         /// supplied current configuration, which the caller creates beforehand.
         /// </summary>
-        public virtual extern void Update_9_2_ToCurrent([MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipOldConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate);
+        public virtual extern void Update_9_2_ToCurrent([MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipOldConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevCheckConfig ipConfigToUpdate);
     }
 
     /// <summary>
@@ -249,6 +249,6 @@ namespace ESRI.Reviewer.Engine
         /// Same upgrade contract as the adjacent vertex check: the old property set is input only
         /// and the config argument receives the result.
         /// </summary>
-        public virtual extern void Update_9_2_ToCurrent([MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipOldConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate);
+        public virtual extern void Update_9_2_ToCurrent([MarshalAs(UnmanagedType.Interface)] [In] ESRI.ArcGIS.esriSystem.IPropertySet ipOldConfig, [MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IRevCheckConfig ipConfigToUpdate);
     }
 }

@@ -103,7 +103,7 @@ namespace ESRI.Reviewer.Engine
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum GetDifferencesAsReviewerResults([In()] [MarshalAs(UnmanagedType.BStr)] string bstrTableName, [In()] ESRI.Reviewer.Engine.reviewerDifferenceType enumDifferenceTypes, [In()] ESRI.Reviewer.Engine.reviewerConflictLevel enumConflictLevel, [In()] bool vblnConflictsOnly, [In()] bool vblnIncludeGeometry, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter ipQueryFilter);
+        public virtual extern ESRI.Production.Engine.IRevResultEnum GetDifferencesAsReviewerResults([In()] [MarshalAs(UnmanagedType.BStr)] string bstrTableName, [In()] ESRI.Reviewer.Engine.reviewerDifferenceType enumDifferenceTypes, [In()] ESRI.Reviewer.Engine.reviewerConflictLevel enumConflictLevel, [In()] bool vblnConflictsOnly, [In()] bool vblnIncludeGeometry, [In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter ipQueryFilter);
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ namespace ESRI.Reviewer.Engine
     /// The interface definition for the interop event '_IRevEngineExtensionEvents_OnStartSessionEventHandler'.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _IRevEngineExtensionEvents_OnStartSessionEventHandler([MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevSession ipRevSession);
+    public delegate void _IRevEngineExtensionEvents_OnStartSessionEventHandler([MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevSession ipRevSession);
 
     /// <summary>
     /// The interface definition for the interop event '_IRevEngineExtensionEvents_OnStopSessionEventHandler'.

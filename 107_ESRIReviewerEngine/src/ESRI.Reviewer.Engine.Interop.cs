@@ -12,7 +12,7 @@ namespace ESRI.Reviewer.Engine
   /// </summary>
   [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("46576364-301C-457E-9C31-502FD9F130DB")]
   [ComImport]
-  public class DuplicateGeometryRuleClass : DuplicateGeometryRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class DuplicateGeometryRuleClass : DuplicateGeometryRule, ESRI.Production.Engine.IRevRule
   {
     /// <summary>
     /// Every extern member here has no managed body; the runtime forwards each call to the
@@ -44,7 +44,7 @@ namespace ESRI.Reviewer.Engine
     /// into ipCompatible, and the bool is the native result.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -61,7 +61,7 @@ namespace ESRI.Reviewer.Engine
     /// LastResults is read-only here. It hands back the native result enumeration as an interface,
     /// so read it after Validate.
     /// </summary>
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.Interface)]
@@ -72,13 +72,13 @@ namespace ESRI.Reviewer.Engine
     /// collection if the reasons are needed.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     /// <summary>
     /// CompatibleParameters checks ipConfig before any Validate call that uses it. Failures go into
     /// ipCompatible.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     /// <summary>
     /// CheckTitleString is read and written as a BSTR, like ConfigName and ParamKey.
     /// </summary>
@@ -99,7 +99,7 @@ namespace ESRI.Reviewer.Engine
   /// </summary>
   [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("8C60C272-E995-4612-8085-82C3A81AAD3D")]
   [ComImport]
-  public class DuplicateVertexRuleClass : DuplicateVertexRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class DuplicateVertexRuleClass : DuplicateVertexRule, ESRI.Production.Engine.IRevRule
   {
     public virtual extern string ConfigName
     {
@@ -124,7 +124,7 @@ namespace ESRI.Reviewer.Engine
     /// configuration, an environment property set, and a collection that receives problems.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -137,16 +137,16 @@ namespace ESRI.Reviewer.Engine
       [return: MarshalAs(UnmanagedType.BStr)]
       get;
     }
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.Interface)]
       get;
     }
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string CheckTitleString
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -164,7 +164,7 @@ namespace ESRI.Reviewer.Engine
   /// </summary>
   [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("EBCCAC60-8D51-49CA-A26A-7B21CBFDEC8D")]
   [ComImport]
-  public class EmptyGeometryRuleClass : EmptyGeometryRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class EmptyGeometryRuleClass : EmptyGeometryRule, ESRI.Production.Engine.IRevRule
   {
     public virtual extern string ConfigName
     {
@@ -189,7 +189,7 @@ namespace ESRI.Reviewer.Engine
     /// differs.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -202,16 +202,16 @@ namespace ESRI.Reviewer.Engine
       [return: MarshalAs(UnmanagedType.BStr)]
       get;
     }
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.Interface)]
       get;
     }
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string CheckTitleString
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -228,7 +228,7 @@ namespace ESRI.Reviewer.Engine
   /// </summary>
   [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("34736899-7066-4839-8A5C-08401E885F3D")]
   [ComImport]
-  public class EnvelopeIsEmptyRuleClass : EnvelopeIsEmptyRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class EnvelopeIsEmptyRuleClass : EnvelopeIsEmptyRule, ESRI.Production.Engine.IRevRule
   {
     public virtual extern string ConfigName
     {
@@ -252,7 +252,7 @@ namespace ESRI.Reviewer.Engine
     /// Validate uses the same COM signature and reporting through ipCompatible as the other rules.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool Validate([MarshalAs(UnmanagedType.IUnknown), In] object ipUnknownToValidate, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] IPropertySet ipValidationEnvironment, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -265,16 +265,16 @@ namespace ESRI.Reviewer.Engine
       [return: MarshalAs(UnmanagedType.BStr)]
       get;
     }
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.Interface)]
       get;
     }
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleResources([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleParameters([MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IRevCheckConfig ipConfig, [MarshalAs(UnmanagedType.Interface), In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string CheckTitleString
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -292,7 +292,7 @@ namespace ESRI.Reviewer.Engine
   /// </summary>
   [Guid("6BEB5EDD-5810-4F5C-B6F4-43232CD33878"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [ComImport]
-  public class EvaluateExtentRuleClass : EvaluateExtentRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class EvaluateExtentRuleClass : EvaluateExtentRule, ESRI.Production.Engine.IRevRule
   {
     public virtual extern string ConfigName
     {
@@ -317,7 +317,7 @@ namespace ESRI.Reviewer.Engine
     /// as in the other rules.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
@@ -330,7 +330,7 @@ namespace ESRI.Reviewer.Engine
       [return: MarshalAs(UnmanagedType.BStr)]
       get;
     }
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
     {
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.Interface)]
@@ -341,9 +341,9 @@ namespace ESRI.Reviewer.Engine
     /// differs.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public extern virtual bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public extern virtual bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string CheckTitleString
     {
       [MethodImpl(MethodImplOptions.InternalCall)]

@@ -92,7 +92,7 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection Initialize([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In] bool vblnCreateIfNotFound);
+        public virtual extern global::ESRI.Production.Engine.IPLTSProcessingErrorCollection Initialize([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In] bool vblnCreateIfNotFound);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -124,11 +124,11 @@ namespace ESRI.Reviewer.Engine
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::ESRI.Reviewer.Public.Engine.IRevTable GetRevTable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
+        public virtual extern global::ESRI.Production.Engine.IRevTable GetRevTable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::ESRI.Reviewer.Public.Engine.IRevCheckRunTable GetCheckRunTable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
+        public virtual extern global::ESRI.Production.Engine.IRevCheckRunTable GetCheckRunTable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
 
         /// <summary>
         /// The second argument is an error collection that the caller supplies and the native side
@@ -136,7 +136,7 @@ namespace ESRI.Reviewer.Engine
         /// still change.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool CheckPermissions([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipRevWorkspace, [In, MarshalAs(UnmanagedType.Interface)] global::ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipPermissionErrors);
+        public virtual extern bool CheckPermissions([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipRevWorkspace, [In, MarshalAs(UnmanagedType.Interface)] global::ESRI.Production.Engine.IPLTSProcessingErrorCollection ipPermissionErrors);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsReviewerWorkspace([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
@@ -175,7 +175,7 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::ESRI.Reviewer.Public.Engine.RevBatchRunTable GetBatchRunTable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
+        public virtual extern global::ESRI.Production.Engine.RevBatchRunTable GetBatchRunTable([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace);
 
         /// <summary>
         /// Messages from the rollback are written to the IGPMessages object that the caller

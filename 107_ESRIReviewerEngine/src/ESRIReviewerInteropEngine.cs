@@ -12,7 +12,7 @@ namespace ESRI.Reviewer.Engine {
   [global::System.Runtime.InteropServices.GuidAttribute("51275059-FF09-4EFE-ABE3-286190912766")]
   [global::System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-  public class RevSamplingCheckClass : ESRI.Reviewer.Engine.RevSamplingCheck, ESRI.Reviewer.Public.Engine.IRevCheck {
+  public partial class RevSamplingCheckClass : ESRI.Reviewer.Engine.RevSamplingCheck, ESRI.Reviewer.Public.Engine.IRevCheck {
 
     /// <summary>
     /// SpecialName together with the get_ prefix makes this accessor the getter of the Name-style
@@ -53,7 +53,7 @@ namespace ESRI.Reviewer.Engine {
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevCheckConfig get_Config() ;
+    public virtual extern ESRI.Production.Engine.IRevCheckConfig get_Config() ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
@@ -64,17 +64,17 @@ namespace ESRI.Reviewer.Engine {
     public virtual extern int Run(
                 [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.ICancelProcessDialog ipCancelProcessDialog, 
                 [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipEnvironProps, 
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ProcErrors, 
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResultEnum ipResultEnum) ;
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ProcErrors, 
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResultEnum ipResultEnum) ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void SetupConfig(
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig iprevCheckConfig) ;
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig iprevCheckConfig) ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ValidateConfig(
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig iprevCheckConfig) ;
+    public virtual extern ESRI.Production.Engine.IPLTSProcessingErrorCollection ValidateConfig(
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig iprevCheckConfig) ;
     
     /// <summary>
     /// The hook is marshaled as IDispatch, not IUnknown. Any object assigned through the setter
@@ -93,12 +93,12 @@ namespace ESRI.Reviewer.Engine {
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResourceCollection get_ResourceCollection() ;
+    public virtual extern ESRI.Production.Engine.IRevResourceCollection get_ResourceCollection() ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
     public virtual extern void set_ResourceCollection(
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection pipResourceCollection) ;
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection pipResourceCollection) ;
     
     /// <summary>
     /// The check takes a candidate collection as an argument, so a caller can test compatibility
@@ -106,12 +106,12 @@ namespace ESRI.Reviewer.Engine {
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool IsResourceCollectionCompatible(
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection) ;
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection) ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.Reviewer.Public.Engine.IResourceTypeEnum get_ResourceTypeEnum() ;
+    public virtual extern ESRI.Production.Engine.IResourceTypeEnum get_ResourceTypeEnum() ;
   }
   
   /// <summary>
@@ -150,7 +150,7 @@ namespace ESRI.Reviewer.Engine {
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Update_9_2_ToCurrent(
                     [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipOldConfig, 
-                    [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate) ;
+                    [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfigToUpdate) ;
   }
   
   /// <summary>
@@ -206,7 +206,7 @@ namespace ESRI.Reviewer.Engine {
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Validate(
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevSession TargetSession, 
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevSession TargetSession, 
                 [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string QueryString, 
                 [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] out ESRI.ArcGIS.esriSystem.IStringArray ErrorArray) ;
     
@@ -255,7 +255,7 @@ namespace ESRI.Reviewer.Engine {
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Update_9_2_ToCurrent(
                     [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipOldConfig, 
-                    [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfigToUpdate) ;
+                    [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfigToUpdate) ;
   }
   
   /// <summary>
@@ -266,11 +266,11 @@ namespace ESRI.Reviewer.Engine {
   [global::System.Runtime.InteropServices.GuidAttribute("2583B05C-7B28-4FF8-B576-13CAC669541E")]
   [global::System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-  public class RevTopologyResourceClass : ESRI.Reviewer.Engine.RevTopologyResource, ESRI.Reviewer.Public.Engine.IRevResource, ESRI.Reviewer.Public.Engine.IRevResourceContainer, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.Reviewer.Public.Engine.IRevResourceName {
+  public partial class RevTopologyResourceClass : ESRI.Reviewer.Engine.RevTopologyResource, ESRI.Production.Engine.IRevResource, ESRI.Production.Engine.IRevResourceContainer, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.Production.Engine.IRevResourceName {
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-    public virtual extern ESRI.Reviewer.Public.Engine.reviewerResourceType get_ResourceType() ;
+    public virtual extern ESRI.Production.Engine.reviewerResourceType get_ResourceType() ;
     
     /// <summary>
     /// The resource is marshaled as a bare IUnknown and surfaces as object. The caller must cast it
@@ -292,7 +292,7 @@ namespace ESRI.Reviewer.Engine {
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.Reviewer.Public.Engine.IConstructableResourceFilter GetDefaultFilter() ;
+    public virtual extern ESRI.Production.Engine.IConstructableResourceFilter GetDefaultFilter() ;
     
     /// <summary>
     /// This clears the filter sets that were added through AddFilterSet.
@@ -302,12 +302,12 @@ namespace ESRI.Reviewer.Engine {
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void AddFilterSet(
-                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceFilterSet ipFilterSet) ;
+                [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceFilterSet ipFilterSet) ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResourceFilterSet get_CurrentFilterSet() ;
+    public virtual extern ESRI.Production.Engine.IRevResourceFilterSet get_CurrentFilterSet() ;
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Reset() ;

@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine
     [ComImport]
     [CoClass(typeof(EvaluateIntersectionCountRuleClass))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public interface EvaluateIntersectionCountRule : ESRI.Reviewer.Public.Engine.IRevRule
+    public interface EvaluateIntersectionCountRule : ESRI.Production.Engine.IRevRule
     {
     }
 
@@ -24,7 +24,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("F2D59109-3D02-4E9F-9D67-BBD8A348C4CF")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class EvaluateIntersectionCountRuleClass : EvaluateIntersectionCountRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class EvaluateIntersectionCountRuleClass : EvaluateIntersectionCountRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// ClassInterface None means no .NET class interface is generated, so COM clients reach
@@ -56,7 +56,7 @@ namespace ESRI.Reviewer.Engine
         /// evaluate it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string Name
         {
@@ -76,7 +76,7 @@ namespace ESRI.Reviewer.Engine
         /// Returned as a COM interface pointer, so the results object stays owned by the native
         /// side.
         /// </summary>
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -84,14 +84,14 @@ namespace ESRI.Reviewer.Engine
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// Checks the configuration before Validate runs. Problems are added to the error
         /// collection passed in rather than thrown.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// BStr marshalling copies each string across the boundary, so changing the returned string

@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine
     [ComImport]
     [CoClass(typeof(EvaluateLineLengthRuleClass))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public interface EvaluateLineLengthRule : ESRI.Reviewer.Public.Engine.IRevRule
+    public interface EvaluateLineLengthRule : ESRI.Production.Engine.IRevRule
     {
     }
 
@@ -23,7 +23,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("A4367C32-1CF1-4D53-B748-8CAD65CBAA84")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class EvaluateLineLengthRuleClass : EvaluateLineLengthRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class EvaluateLineLengthRuleClass : EvaluateLineLengthRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// Marked InternalCall, so each accessor is dispatched to the COM object; this class only
@@ -55,7 +55,7 @@ namespace ESRI.Reviewer.Engine
         /// decides whether it applies.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string Name
         {
@@ -74,7 +74,7 @@ namespace ESRI.Reviewer.Engine
         /// <summary>
         /// Handed back as a COM interface, not as a .NET collection.
         /// </summary>
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -86,14 +86,14 @@ namespace ESRI.Reviewer.Engine
         /// passed in.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// Checks the configuration before validation and reports problems through the collection
         /// passed in.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string CheckTitleString
         {

@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine
     [ComImport]
     [CoClass(typeof(EvaluatePartCountRuleClass))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public interface EvaluatePartCountRule : ESRI.Reviewer.Public.Engine.IRevRule
+    public interface EvaluatePartCountRule : ESRI.Production.Engine.IRevRule
     {
     }
 
@@ -23,7 +23,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("AE2B0949-9A17-4BFA-8527-C7BD3B1141C6")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class EvaluatePartCountRuleClass : EvaluatePartCountRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class EvaluatePartCountRuleClass : EvaluatePartCountRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// With ClassInterface None, COM sees these members only through IRevRule and the rule
@@ -54,7 +54,7 @@ namespace ESRI.Reviewer.Engine
         /// object can be supplied, and the config and environment are passed as COM interfaces.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string Name
         {
@@ -70,7 +70,7 @@ namespace ESRI.Reviewer.Engine
             get;
         }
 
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -82,14 +82,14 @@ namespace ESRI.Reviewer.Engine
         /// bool.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// Reports parameter problems by adding them to the supplied collection and also returns a
         /// bool.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// Strings are marshalled as BSTR both ways, so each call copies the text across the

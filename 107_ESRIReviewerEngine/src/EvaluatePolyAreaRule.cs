@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine
     [ComImport]
     [CoClass(typeof(EvaluatePolyAreaRuleClass))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public interface EvaluatePolyAreaRule : ESRI.Reviewer.Public.Engine.IRevRule
+    public interface EvaluatePolyAreaRule : ESRI.Production.Engine.IRevRule
     {
     }
 
@@ -23,7 +23,7 @@ namespace ESRI.Reviewer.Engine
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("3CF69A89-B7BE-4639-AD8D-ACA2D71DE5B2")]
-    public class EvaluatePolyAreaRuleClass : EvaluatePolyAreaRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class EvaluatePolyAreaRuleClass : EvaluatePolyAreaRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// Every accessor is an extern InternalCall, so this class only mirrors the COM layout and
@@ -54,7 +54,7 @@ namespace ESRI.Reviewer.Engine
         /// object can be passed and the native side decides whether it can be evaluated.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string Name
         {
@@ -73,7 +73,7 @@ namespace ESRI.Reviewer.Engine
         /// <summary>
         /// Passed back as a COM interface pointer.
         /// </summary>
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -85,14 +85,14 @@ namespace ESRI.Reviewer.Engine
         /// the overall outcome.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// Problems with the configuration go into the supplied error collection; the bool return
         /// gives the overall outcome.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string CheckTitleString
         {

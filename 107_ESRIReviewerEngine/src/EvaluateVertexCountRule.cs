@@ -11,7 +11,7 @@ namespace ESRI.Reviewer.Engine
     [ComImport]
     [CoClass(typeof(EvaluateVertexCountRuleClass))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public interface EvaluateVertexCountRule : ESRI.Reviewer.Public.Engine.IRevRule
+    public interface EvaluateVertexCountRule : ESRI.Production.Engine.IRevRule
     {
     }
 
@@ -23,7 +23,7 @@ namespace ESRI.Reviewer.Engine
     [Guid("600E5FE1-D799-4C2A-A80B-6D3908B0E490")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class EvaluateVertexCountRuleClass : EvaluateVertexCountRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public class EvaluateVertexCountRuleClass : EvaluateVertexCountRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// ClassInterface None limits COM callers to the declared interfaces.
@@ -53,7 +53,7 @@ namespace ESRI.Reviewer.Engine
         /// .NET, checks what kind of object it is.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         public virtual extern string Name
         {
@@ -69,7 +69,7 @@ namespace ESRI.Reviewer.Engine
             get;
         }
 
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults
+        public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -80,14 +80,14 @@ namespace ESRI.Reviewer.Engine
         /// Errors found in the resources are added to the supplied collection rather than thrown.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// Errors found in the configuration are added to the supplied collection rather than
         /// thrown.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
         /// <summary>
         /// BSTR marshalling copies the text on each get and set.

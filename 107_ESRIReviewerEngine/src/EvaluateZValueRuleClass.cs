@@ -13,7 +13,7 @@ namespace ESRI.Reviewer.Engine
   [ClassInterface(ClassInterfaceType.None)]
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [ComImport]
-  public class EvaluateZValueRuleClass : EvaluateZValueRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class EvaluateZValueRuleClass : EvaluateZValueRule, ESRI.Production.Engine.IRevRule
   {
     /// <summary>
     /// Getter and setter both marshal as BSTR, and both attributes have to stay aligned with the
@@ -25,19 +25,19 @@ namespace ESRI.Reviewer.Engine
     /// The object to check is passed as IUnknown, and incompatibilities are added to ipCompatible.
     /// The return value reports whether validation succeeded.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool Validate([In][MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool Validate([In][MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
     public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
     /// <summary>
     /// Returns the results of the most recent validation, so read it after calling Validate.
     /// </summary>
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
-    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleResources([In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleResources([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     /// <summary>
     /// Checks the configuration parameters before validation. Reasons for a rejection are added to
     /// ipCompatible, not thrown.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleParameters([In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleParameters([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)] set; }
   }
 }

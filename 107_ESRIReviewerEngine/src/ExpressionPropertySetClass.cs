@@ -27,5 +27,16 @@ namespace ESRI.Reviewer.Engine
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] public virtual extern IExpressionPropertyValue GetValueByIndex([In] int idx);
     [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void Clear();
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void InitializeRow([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IRow row);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void ReplaceRow([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IRow row);
+    [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] public virtual extern ESRI.ArcGIS.Geodatabase.IDomain GetDomainByName([In][MarshalAs(UnmanagedType.BStr)] string Name);
+    [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] public virtual extern ESRI.ArcGIS.Geodatabase.IDomain GetDomainByIndex([In] int idx);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetFieldAlias([In][MarshalAs(UnmanagedType.BStr)] string fieldName, [In][MarshalAs(UnmanagedType.BStr)] string aliasName);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void InitializeJoinedRow([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IRow row, [In][MarshalAs(UnmanagedType.Interface)] IPLTSJoinedRowDomains pDomains);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddJoinedRow([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IRow row);
+    [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] public virtual extern ESRI.ArcGIS.Geodatabase.IDomain GetJoinedDomainByName([In][MarshalAs(UnmanagedType.BStr)] string Name);
+    [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] public virtual extern ESRI.ArcGIS.Geodatabase.IDomain GetJoinedDomainByIndex([In] int idx);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void InitializeFields([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFields fields);
+    public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 }

@@ -14,7 +14,7 @@ namespace ESRI.Reviewer.Engine
   [ClassInterface(ClassInterfaceType.None)]
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [ComImport]
-  public class GeoOnGeoRuleClass : GeoOnGeoRule, ESRI.Reviewer.Public.Engine.IRevRule
+  public class GeoOnGeoRuleClass : GeoOnGeoRule, ESRI.Production.Engine.IRevRule
   {
     /// <summary>
     /// Strings cross the boundary as BSTRs; the MarshalAs attributes on getter and setter must stay
@@ -27,16 +27,16 @@ namespace ESRI.Reviewer.Engine
     /// during validation are reported through the ipCompatible collection, and the bool result is
     /// the pass or fail flag.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool Validate([In][MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool Validate([In][MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
     public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
-    public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+    public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
     /// <summary>
     /// Checks that the supplied resources fit this rule before it runs, adding reasons for any
     /// mismatch to ipCompatible.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleResources([In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
-    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleParameters([In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleResources([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
+    [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool CompatibleParameters([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
     public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)] set; }
   }
 }

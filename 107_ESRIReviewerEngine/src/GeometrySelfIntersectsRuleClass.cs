@@ -17,7 +17,7 @@ namespace ESRI.Reviewer.Engine
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("357BBA0C-9488-4220-9EB6-D08FCB3E4671")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class GeometrySelfIntersectsRuleClass : GeometrySelfIntersectsRule, ESRI.Reviewer.Public.Engine.IRevRule
+    public partial class GeometrySelfIntersectsRuleClass : GeometrySelfIntersectsRule, ESRI.Production.Engine.IRevRule
     {
         /// <summary>
         /// Accessor pairs keep the get_/set_ form because they map one-to-one onto the COM property
@@ -38,7 +38,7 @@ namespace ESRI.Reviewer.Engine
         /// returned bool and any errors added to ipCompatible are the only outputs visible here.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool Validate([In, MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_Name();
@@ -50,11 +50,11 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResultEnum get_LastResults();
+        public virtual extern ESRI.Production.Engine.IRevResultEnum get_LastResults();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleResources([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipCompatible);
+        public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_CheckTitleString();

@@ -63,7 +63,7 @@ namespace ESRI.Reviewer.Engine
     public interface IBatchJobGroup
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void AppendConfig([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevCheckConfig ipRevCheckConfig);
+        void AppendConfig([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig);
         /// <summary>
         /// Call Reset before the first Next so enumeration starts from the first appended config.
         /// </summary>
@@ -71,7 +71,7 @@ namespace ESRI.Reviewer.Engine
         void Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        ESRI.Reviewer.Public.Engine.IRevCheckConfig Next();
+        ESRI.Production.Engine.IRevCheckConfig Next();
     }
 
     /// <summary>

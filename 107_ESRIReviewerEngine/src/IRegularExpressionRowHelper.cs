@@ -35,6 +35,6 @@ namespace ESRI.Reviewer.Engine
 		/// non-null collection.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		void ValidateRegularExpressions([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipErrorCollection);
+		void ValidateRegularExpressions([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipErrorCollection);
 	}
 }

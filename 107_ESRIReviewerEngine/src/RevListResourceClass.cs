@@ -19,13 +19,13 @@ namespace ESRI.Reviewer.Engine
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("4566B4C5-6EB6-4279-8D12-347AC7745A5F")]
-    public class RevListResourceClass : RevListResource, ESRI.Reviewer.Public.Engine.IRevListResource, ESRI.Reviewer.Public.Engine.IRevResource, ESRI.Reviewer.Public.Engine.IRevResourceContainer, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.Reviewer.Public.Engine.IRevResourceName
+    public class RevListResourceClass : RevListResource, ESRI.Production.Engine.IRevListResource, ESRI.Production.Engine.IRevResource, ESRI.Production.Engine.IRevResourceContainer, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IClone, ESRI.Production.Engine.IRevResourceName
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void AddResource([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResource Resource);
+        public virtual extern void AddResource([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResource Resource);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void RemoveResource([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResource Resource);
+        public virtual extern void RemoveResource([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResource Resource);
 
         /// <summary>
         /// Number of resources the native container reports. Only a getter is declared.
@@ -37,9 +37,9 @@ namespace ESRI.Reviewer.Engine
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Exists([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResource Resource);
+        public virtual extern bool Exists([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResource Resource);
 
-        public virtual extern ESRI.Reviewer.Public.Engine.reviewerResourceType ResourceType
+        public virtual extern ESRI.Production.Engine.reviewerResourceType ResourceType
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
@@ -61,19 +61,19 @@ namespace ESRI.Reviewer.Engine
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.Reviewer.Public.Engine.IConstructableResourceFilter GetDefaultFilter();
+        public virtual extern ESRI.Production.Engine.IConstructableResourceFilter GetDefaultFilter();
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAllFilters();
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void AddFilterSet([In, MarshalAs(UnmanagedType.Interface)] ESRI.Reviewer.Public.Engine.IRevResourceFilterSet ipFilterSet);
+        public virtual extern void AddFilterSet([In, MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceFilterSet ipFilterSet);
 
         /// <summary>
         /// Getter only; the filter set is replaced through AddFilterSet or cleared through
         /// RemoveAllFilters.
         /// </summary>
-        public virtual extern ESRI.Reviewer.Public.Engine.IRevResourceFilterSet CurrentFilterSet
+        public virtual extern ESRI.Production.Engine.IRevResourceFilterSet CurrentFilterSet
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]

@@ -29,6 +29,11 @@ namespace ESRI.Reviewer.Engine
         /// ones.
         /// </summary>
         reviewerSMUnknown = 4,
+        // Further names the engine library (104) uses.
+        rvwsmAutoCalculate = reviewerSMCalculate,
+        rvwsmNumber = reviewerSMNumber,
+        rvwsmPercentage = reviewerSMPercentage,
+        rvwsmUseGrid = reviewerSMGrid,
     }
 
     [Guid("E29B7686-7C92-4FD1-AFBB-1612A3E17CE0")]

@@ -27,5 +27,7 @@ namespace ESRI.ArcGIS.ArcMapUI
 		void Refresh([In, MarshalAs(UnmanagedType.Struct)] object item);
 		void AddToSelectedItems([In, MarshalAs(UnmanagedType.Struct)] object item);
 		void RemoveFromSelectedItems([In, MarshalAs(UnmanagedType.Struct)] object item);
+		string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+		bool Visible { get; [param: In] set; }
 	}
 }

@@ -36,6 +36,7 @@ namespace ESRI.ArcGIS.ArcMapUI
 	        ESRI.ArcGIS.Carto.IMap FocusMap { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
             ESRI.ArcGIS.Carto.IMaps Maps { [return: MarshalAs(UnmanagedType.Interface)] get; }
             ESRI.ArcGIS.Carto.IPageLayout PageLayout { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+            int ContentsViewCount { get; }
             IContentsView CurrentContentsView { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         ESRI.ArcGIS.SystemUI.IOperationStack OperationStack { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }

@@ -27,6 +27,8 @@ namespace ESRI.ArcGIS.ArcMapUI {
         public virtual extern void Activate([In][ComAliasName("stdole.OLE_HANDLE")] int parentHWnd, [In][MarshalAs(UnmanagedType.Interface)] IMxDocument Document);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Deactivate();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh([In][MarshalAs(UnmanagedType.Struct)] object item);
         [MethodImpl(MethodImplOptions.InternalCall)]

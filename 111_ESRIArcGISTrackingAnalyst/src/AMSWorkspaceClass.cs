@@ -19,6 +19,7 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 	[ComImport]
 	public class AMSWorkspaceClass : AMSWorkspace, IWorkspaceProperties, ITxDiagnostics, IWorkspace, IAMSWorkspace, IFeatureWorkspace, IDataset, ESRI.ArcGIS.GeoDatabaseExtensions.ITemporalWorkspaceStatistics, ESRI.ArcGIS.GeoDatabaseExtensions.ITemporalWorkspaceStatistics2, ESRI.ArcGIS.esriSystem.ISupportErrorInfo
 	{
+	    extern ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern string ESRI.ArcGIS.Geodatabase.IDataset.BrowseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
 		/// <summary>

@@ -12,5 +12,7 @@ namespace ESRI.Production.Engine
     public interface IRevResourceFilterSet
     {
         void AppendFilter([In, MarshalAs(UnmanagedType.Interface)] IRevResourceFilter ipFilter);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void Reset();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] IRevResourceFilter Next();
     }
 }

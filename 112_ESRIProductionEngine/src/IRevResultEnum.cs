@@ -12,5 +12,7 @@ namespace ESRI.Production.Engine
     public interface IRevResultEnum
     {
         int Count { get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Append([In, MarshalAs(UnmanagedType.Interface)] IRevResult ipResult);
     }
 }

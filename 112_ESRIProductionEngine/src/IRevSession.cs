@@ -15,5 +15,11 @@ namespace ESRI.Production.Engine
         int SessionID { get; }
         string SessionName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         IRevTableWriter TableWriter { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string UserName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        IWorkspace ReviewerTableWorkspace { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IStringArray DefaultCheckTypes { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        bool CreateGeometryError { get; [param: In] set; }
+        reviewerWriteDuplicatesOptions WriteDuplicates { get; [param: In] set; }
     }
 }

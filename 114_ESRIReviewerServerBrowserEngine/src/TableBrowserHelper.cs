@@ -444,7 +444,7 @@ namespace ESRI.ReviewerServer.Browser.Engine
         private void SubGeometries(IList<IReviewerResult> lstReviewerResult, IFeatureWorkspace iFeatureWorkspace, IReviewerSchema revSchema)
         {
             //Query the subGeometries for the query result, linking them by LinkGUID.
-            IList<object> LinkGuids = lstReviewerResult.Select(revResult => revResult.Id).ToList();
+            IList<object> LinkGuids = lstReviewerResult.Select(revResult => (object)revResult.Id).ToList();
 
             IList<IRevFilter> lst = new List<IRevFilter>();
             lst.Add(new RevFilterAttributeList("LinkGUID", LinkGuids));

@@ -255,7 +255,7 @@ namespace ESRI.ReviewerServer.Browser.Engine
 
                 RevResultSpecificationClass resultSpec = new RevResultSpecificationClass();
                 resultSpec.ErrorClass = reviewerErrorClass.reviewerNativeError;
-                resultSpec.ErrorType = errorType;
+                resultSpec.ErrorType = (reviewerErrorType)errorType;
 
                 resultSpec.RevStatus = reviewerResult.ReviewStatus;
                 resultSpec.Severity = reviewerResult.Severity.Value;
@@ -361,7 +361,7 @@ namespace ESRI.ReviewerServer.Browser.Engine
 
                 RevResultSpecificationClass resultSpec = new RevResultSpecificationClass();
                 resultSpec.ErrorClass = reviewerErrorClass.reviewerNativeError;
-                resultSpec.ErrorType = errorType;
+                resultSpec.ErrorType = (reviewerErrorType)errorType;
 
                 resultSpec.RevStatus = reviewerResult.ReviewStatus;
                 resultSpec.Severity = reviewerResult.Severity.Value;

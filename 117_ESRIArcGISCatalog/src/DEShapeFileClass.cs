@@ -153,7 +153,7 @@ namespace ESRI.ArcGIS.Catalog
 		 #region "ESRI.ArcGIS.Geodatabase.IGPDescribe Methods"
 		 public extern virtual object Describe ([In] [MarshalAs(UnmanagedType.BStr)]string Name);
 		 #endregion
-		
 
-	}
+        extern ESRI.ArcGIS.esriSystem.IPropertySet ESRI.ArcGIS.Geodatabase.IMetadata.Metadata { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+    }
 }

@@ -15,6 +15,7 @@ namespace ESRI.ArcGIS.Catalog
         [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
         public class SearchResultsRootClass : SearchResultsRoot, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxFile, IGxCachedObjects, IGxObjectProperties, IGxRootObjectStartupProperties
         {
+            extern ESRI.ArcGIS.Catalog.IGxObject ESRI.ArcGIS.Catalog.IGxObject.Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
             /// <summary>

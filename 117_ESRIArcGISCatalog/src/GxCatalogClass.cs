@@ -19,6 +19,8 @@ namespace ESRI.ArcGIS.Catalog
     [Guid("BDBBB40C-D0B2-11D1-AED9-080009EC734B")]
 	public class GxCatalogClass : GxCatalog, IGxCatalog, IGxCatalogEventsDisp_Event, IGxCatalogWorkspace, IGxCatalogDefaultDatabase, IGxObject, IGxObjectUI, IGxObjectContainer, IGxObjectEdit, IGxPasteTarget, IGxFile, ESRI.ArcGIS.Framework.IComPropertySheetEvents, ESRI.ArcGIS.Display.IConnectionPointContainer, IGxObjectFactories, IGxPasteTargetHelper, IGxDataElement, IGxDataElementHelper, IGxObjectSort, IGxCatalogEvents_Event
 	{
+	    extern ESRI.ArcGIS.Catalog.IGxSelection ESRI.ArcGIS.Catalog.IGxCatalog.Selection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+	    extern ESRI.ArcGIS.Catalog.IGxObject ESRI.ArcGIS.Catalog.IGxObject.Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
 		/// <summary>

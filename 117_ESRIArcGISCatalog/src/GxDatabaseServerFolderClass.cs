@@ -10,6 +10,7 @@ namespace ESRI.ArcGIS.Catalog
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("89648B3E-8469-489F-9745-D7A1D365E082"), ClassInterface(ClassInterfaceType.None)]
 	public class GxDatabaseServerFolderClass : ESRI.ArcGIS.Catalog.GxDatabaseServerFolder, ESRI.ArcGIS.Catalog.IGxObject, ESRI.ArcGIS.Catalog.IGxObjectUI, ESRI.ArcGIS.Catalog.IGxObjectContainer, ESRI.ArcGIS.Catalog.IGxObjectEdit, ESRI.ArcGIS.Catalog.IGxObjectProperties, ESRI.ArcGIS.Catalog.IGxCachedObjects, ESRI.ArcGIS.Catalog.IGxRootObjectSortPriority
 	{
+	    extern ESRI.ArcGIS.Catalog.IGxObject ESRI.ArcGIS.Catalog.IGxObject.Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
 		/// <summary>

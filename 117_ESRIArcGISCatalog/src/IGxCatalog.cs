@@ -12,6 +12,8 @@ namespace ESRI.ArcGIS.Catalog
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("96C723A9-063E-414B-9DE9-BBB43B3BA92D"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IGxCatalog
     {
+        IGxSelection Selection { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Close();
 

@@ -27,6 +27,7 @@ namespace ESRI.ArcGIS.Catalog
     void Refresh();
 
     string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    IGxObject Parent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         ESRI.ArcGIS.esriSystem.IName InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
   }
 }

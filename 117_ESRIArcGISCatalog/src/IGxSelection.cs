@@ -12,5 +12,8 @@ namespace ESRI.ArcGIS.Catalog
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("828BC1EE-526B-49F8-8E12-701EC9EFEAFA"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IGxSelection
     {
+        IGxObject Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        IGxObject FirstObject { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -22,16 +22,8 @@ namespace ESRI.Production.Reviewer.Engine
     /// The runtime supplies every extern body and forwards the call to the COM object. A failing
     /// HRESULT is thrown as an exception rather than returned.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ConfigName();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_ConfigName([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ParamKey();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_ParamKey([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+    public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+    public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
     /// <summary>
     /// A failed HRESULT is raised as an exception before any bool exists, so false only ever comes
@@ -43,15 +35,9 @@ namespace ESRI.Production.Reviewer.Engine
           [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
           [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment,
           [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_GUID();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IRevResultEnum get_LastResults();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    public virtual extern IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool CompatibleResources(
       [In, MarshalAs(UnmanagedType.Interface)] IRevResourceCollection ipResourceCollection,
@@ -65,11 +51,7 @@ namespace ESRI.Production.Reviewer.Engine
     /// The getter and setter pair are the two accessors of one COM property and must stay matched
     /// to the interface.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_CheckTitleString();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_CheckTitleString([In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
+    public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
   }
 }

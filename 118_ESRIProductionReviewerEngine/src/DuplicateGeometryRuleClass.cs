@@ -22,25 +22,15 @@ namespace ESRI.Production.Reviewer.Engine
         /// The returned BSTR is copied into a managed string and then freed by the marshaler, so
         /// the caller owns no native memory.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ConfigName();
+        public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
         /// <summary>
         /// The marshaler allocates a BSTR that lives only for the duration of the call. A null
         /// string arrives as a null BSTR.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ConfigName(
-            [In, MarshalAs(UnmanagedType.BStr)] string psUUID);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ParamKey();
+        public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ParamKey(
-            [In, MarshalAs(UnmanagedType.BStr)] string psUUID);
 
         /// <summary>
         /// ipUnknownToValidate travels as a bare IUnknown pointer, so any COM object can be passed
@@ -53,17 +43,11 @@ namespace ESRI.Production.Reviewer.Engine
             [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment,
             [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_GUID();
+        public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IRevResultEnum get_LastResults();
+        public virtual extern IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CompatibleResources(
@@ -75,12 +59,7 @@ namespace ESRI.Production.Reviewer.Engine
             [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
             [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CheckTitleString();
+        public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_CheckTitleString(
-            [In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
     }
 }

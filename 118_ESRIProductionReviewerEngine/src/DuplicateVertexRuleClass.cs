@@ -18,16 +18,8 @@ namespace ESRI.Production.Reviewer.Engine
     [Guid("8C60C272-E995-4612-8085-82C3A81AAD3D")]
     public class DuplicateVertexRuleClass : DuplicateVertexRule, IRevRule
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ConfigName();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ConfigName([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ParamKey();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ParamKey([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+        public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
         /// <summary>
         /// Interface arguments are passed as COM pointers and are not copied. A null argument is
@@ -39,15 +31,9 @@ namespace ESRI.Production.Reviewer.Engine
                       [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
                       [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment,
                       [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_GUID();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IRevResultEnum get_LastResults();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// [In] applies to the pointer only. The collection object itself is shared with the COM
         /// side, which can change it.
@@ -62,10 +48,6 @@ namespace ESRI.Production.Reviewer.Engine
         public virtual extern bool CompatibleParameters(
                         [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
                         [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_CheckTitleString();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_CheckTitleString([In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
+        public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -19,23 +19,15 @@ namespace ESRI.Production.Reviewer.Engine
 		/// COM interface that declares this member, so each signature must match the native
 		/// interface exactly.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ConfigName();
+		public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
 		/// <summary>
 		/// The string is marshalled as a BSTR. The parameter name is kept as declared, and changing
 		/// it only affects callers that use named arguments.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ConfigName([In] [MarshalAs(UnmanagedType.BStr)] string psUUID);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ParamKey();
+		public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ParamKey([In] [MarshalAs(UnmanagedType.BStr)] string psUUID);
 
 		/// <summary>
 		/// The validation result comes back as a bool. Problems found during validation are
@@ -45,21 +37,15 @@ namespace ESRI.Production.Reviewer.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool Validate([In] [MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Name();
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_GUID();
+		public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
 		/// <summary>
 		/// This returns the native result enumeration from the most recent run. Read it only after
 		/// Validate has been called.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual ESRI.Production.Engine.IRevResultEnum get_LastResults();
+		public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		/// <summary>
 		/// This and CompatibleParameters report any incompatibility through the supplied error
@@ -71,12 +57,8 @@ namespace ESRI.Production.Reviewer.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CompatibleParameters([In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_CheckTitleString();
+		public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_CheckTitleString([In] [MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
 	}
 
 	/// <summary>
@@ -89,34 +71,20 @@ namespace ESRI.Production.Reviewer.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	public class PolygonSliverRuleClass : PolygonSliverRule, ESRI.Production.Engine.IRevRule
 	{
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ConfigName();
+		public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ConfigName([In] [MarshalAs(UnmanagedType.BStr)] string psUUID);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ParamKey();
+		public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ParamKey([In] [MarshalAs(UnmanagedType.BStr)] string psUUID);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool Validate([In] [MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Name();
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_GUID();
+		public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual ESRI.Production.Engine.IRevResultEnum get_LastResults();
+		public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CompatibleResources([In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
@@ -124,12 +92,8 @@ namespace ESRI.Production.Reviewer.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CompatibleParameters([In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_CheckTitleString();
+		public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_CheckTitleString([In] [MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
 	}
 
 	/// <summary>
@@ -294,34 +258,20 @@ namespace ESRI.Production.Reviewer.Engine
 	[ClassInterface(ClassInterfaceType.None)]
 	public class RegularExpressionRuleClass : RegularExpressionRule, ESRI.Production.Engine.IRevRule
 	{
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ConfigName();
+		public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ConfigName([In] [MarshalAs(UnmanagedType.BStr)] string psUUID);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ParamKey();
+		public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_ParamKey([In] [MarshalAs(UnmanagedType.BStr)] string psUUID);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool Validate([In] [MarshalAs(UnmanagedType.IUnknown)] object ipUnknownToValidate, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet ipValidationEnvironment, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Name();
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_GUID();
+		public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public extern virtual ESRI.Production.Engine.IRevResultEnum get_LastResults();
+		public virtual extern ESRI.Production.Engine.IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CompatibleResources([In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
@@ -329,12 +279,8 @@ namespace ESRI.Production.Reviewer.Engine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool CompatibleParameters([In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig ipConfig, [In] [MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_CheckTitleString();
+		public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_CheckTitleString([In] [MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
 	}
 
 	/// <summary>

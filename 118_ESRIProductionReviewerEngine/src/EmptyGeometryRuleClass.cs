@@ -18,17 +18,9 @@ namespace ESRI.Production.Reviewer.Engine
   [Guid("EBCCAC60-8D51-49CA-A26A-7B21CBFDEC8D")]
   public class EmptyGeometryRuleClass : EmptyGeometryRule, IRevRule
   {
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ConfigName();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_ConfigName([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+    public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
    
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ParamKey();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_ParamKey([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+    public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
     /// <summary>
     /// Validate and both Compatible methods take the same error collection type, so one collection
@@ -40,15 +32,9 @@ namespace ESRI.Production.Reviewer.Engine
         [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
         [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment,
         [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_GUID();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IRevResultEnum get_LastResults();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    public virtual extern IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool CompatibleResources(
       [In, MarshalAs(UnmanagedType.Interface)] IRevResourceCollection ipResourceCollection,
@@ -57,14 +43,10 @@ namespace ESRI.Production.Reviewer.Engine
     public virtual extern bool CompatibleParameters(
         [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
         [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_CheckTitleString();
+    public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     /// <summary>
     /// The title goes over as a temporary BSTR that is freed after the call. Under COM rules the
     /// callee must copy it if it keeps it.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_CheckTitleString([In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
   }
 }

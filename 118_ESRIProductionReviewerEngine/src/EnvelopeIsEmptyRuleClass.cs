@@ -22,16 +22,8 @@ namespace ESRI.Production.Reviewer.Engine
     /// Returned strings are fresh managed copies. A null BSTR comes back as null, so check for null
     /// before use.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ConfigName();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_ConfigName([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ParamKey();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_ParamKey([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
+    public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+    public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
     /// <summary>
     /// On a failed HRESULT the runtime throws and no bool is produced, so code that catches the
@@ -43,15 +35,9 @@ namespace ESRI.Production.Reviewer.Engine
         [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
         [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationEnvironment,
         [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_GUID();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IRevResultEnum get_LastResults();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+    public virtual extern IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool CompatibleResources(
       [In, MarshalAs(UnmanagedType.Interface)] IRevResourceCollection ipResourceCollection,
@@ -60,10 +46,6 @@ namespace ESRI.Production.Reviewer.Engine
     public virtual extern bool CompatibleParameters(
         [In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig,
         [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_CheckTitleString();
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void set_CheckTitleString([In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
+    public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
   }
 }

@@ -24,31 +24,17 @@ namespace ESRI.Production.Reviewer.Engine {
 		/// Strings cross as BStr in both directions. Each get_/set_ pair is one COM property shown
 		/// as accessor methods.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_ConfigName();
+		public virtual extern string ConfigName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void set_ConfigName([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_ParamKey();
+		public virtual extern string ParamKey { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void set_ParamKey([In, MarshalAs(UnmanagedType.BStr)] string psUUID);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_GUID();
+		public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern IRevResultEnum get_LastResults();
+		public virtual extern IRevResultEnum LastResults { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		/// <summary>
 		/// Reports whether the resource collection suits this rule. Any incompatibility is added to
@@ -60,11 +46,7 @@ namespace ESRI.Production.Reviewer.Engine {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool CompatibleParameters([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig, [In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipCompatible);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_CheckTitleString();
+		public virtual extern string CheckTitleString { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void set_CheckTitleString([In, MarshalAs(UnmanagedType.BStr)] string pbstrCheckTitle);
 	}
 }

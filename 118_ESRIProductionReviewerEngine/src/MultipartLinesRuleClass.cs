@@ -6,7 +6,6 @@ namespace ESRI.Production.Reviewer.Engine {
     using ESRI.ArcGIS.Geodatabase;
     using ESRI.ArcGIS.esriSystem;
     using ESRI.Production.Engine;
-    using ESRI.Production.Solution.Engine;
     
     
     /// <summary>

@@ -2,7 +2,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
-using ESRI.Production.Solution.Engine;
 
 using System;
 using System.Runtime.CompilerServices;

@@ -2,7 +2,6 @@ namespace ESRI.Production.Reviewer.Engine
 {
    using ESRI.ArcGIS.Geodatabase;
    using ESRI.ArcGIS.Geometry;
-   using ESRI.Production.Solution.Engine;
    using ESRI.ArcGIS.esriSystem;
    using System;
    using System.Runtime.InteropServices;
@@ -20,7 +19,11 @@ namespace ESRI.Production.Reviewer.Engine
       reviewerITETopoRuleType = 8,
       reviewerITETopoPoint = 16,
       reviewerITETopoPolyLine = 32,
-      reviewerITETopoPolygon = 64
+      reviewerITETopoPolygon = 64,
+      reviewerITETopoUnknown = reviewerITEUnknown,
+      reviewerITETopoShape = reviewerITEShape,
+      reviewerITETopoTopologyRule = reviewerITETopoRule,
+      reviewerITETopoTopologyRuleType = reviewerITETopoRuleType
    }
    
    [Guid("2148CAAA-8A2D-4C50-95BA-FF19E16A48F3")]
@@ -71,7 +74,11 @@ namespace ESRI.Production.Reviewer.Engine
       /// Unknown is last, so valid methods run 0 to 3 and a new method placed after it does not
       /// renumber them.
       /// </summary>
-      reviewerSMUnknown
+      reviewerSMUnknown,
+      rvwsmNumber = reviewerSMNumber,
+      rvwsmPercentage = reviewerSMPercentage,
+      rvwsmAutoCalculate = reviewerSMCalculate,
+      rvwsmUseGrid = reviewerSMGrid
    }
    
    [Guid("E29B7686-7C92-4FD1-AFBB-1612A3E17CE0")]

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices; 
 using ESRI.ArcGIS.esriSystem;
@@ -25,18 +25,27 @@ namespace ESRI.Production.Reviewer.Engine
     /// interface it implements, so the signature and marshaling must match that interface exactly
     /// or the call lands on the wrong native slot.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern ESRI.Production.Engine.reviewerResourceType get_ResourceType();
+    public virtual extern ESRI.Production.Engine.reviewerResourceType ResourceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern object Resource { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.IUnknown)] set; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    public virtual extern ESRI.Production.Engine.IConstructableResourceFilter GetDefaultFilter();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void RemoveAllFilters();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void AddFilterSet([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceFilterSet ipFilterSet);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Reset();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.IUnknown)]
-    public virtual extern object get_Resource();
+    public virtual extern object Next();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern void set_Resource([In][MarshalAs(UnmanagedType.IUnknown)] object pipResource);
 
     /// <summary>
     /// This public GetClassID serves IPersist. The explicit IPersistStream version below is a
@@ -98,25 +107,13 @@ namespace ESRI.Production.Reviewer.Engine
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Location();
+    public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_FullName();
+    public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IWorkspaceName2 get_WorkspaceName();
+    public virtual extern IWorkspaceName2 WorkspaceName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [Guid("527ac61a-305f-4aaf-b128-4adf6f4ee7b4")]
@@ -132,18 +129,27 @@ namespace ESRI.Production.Reviewer.Engine
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void Associate([In] int lOID, [In][MarshalAs(UnmanagedType.Interface)] IFeatureClass ipFC);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern ESRI.Production.Engine.reviewerResourceType get_ResourceType();
+    public virtual extern ESRI.Production.Engine.reviewerResourceType ResourceType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern object Resource { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.IUnknown)] set; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    public virtual extern ESRI.Production.Engine.IConstructableResourceFilter GetDefaultFilter();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void RemoveAllFilters();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void AddFilterSet([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceFilterSet ipFilterSet);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern void Reset();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.IUnknown)]
-    public virtual extern object get_Resource();
+    public virtual extern object Next();
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern void set_Resource([In][MarshalAs(UnmanagedType.IUnknown)] object pipResource);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetClassID(out Guid pClassID);
@@ -182,25 +188,13 @@ namespace ESRI.Production.Reviewer.Engine
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Location();
+    public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_FullName();
+    public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern IWorkspaceName2 get_WorkspaceName();
+    public virtual extern IWorkspaceName2 WorkspaceName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [Guid("51275059-ff09-4efe-abe3-286190912766")]
@@ -213,45 +207,21 @@ namespace ESRI.Production.Reviewer.Engine
     /// <summary>
     /// The check's descriptive values are read-only here: only getters are declared for them.
     /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_SelectionDialogGUID();
+    public virtual extern string SelectionDialogGUID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Name();
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Description();
+    public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_PropertyPage();
+    public virtual extern string PropertyPage { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_ID();
+    public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_HelpFile();
+    public virtual extern string HelpFile { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern ESRI.Production.Engine.IRevCheckConfig get_Config();
+    public virtual extern ESRI.Production.Engine.IRevCheckConfig Config { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_Category();
+    public virtual extern string Category { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
     /// <summary>
     /// Run receives a cancel dialog, environment properties, an error collection and a result
@@ -272,23 +242,11 @@ namespace ESRI.Production.Reviewer.Engine
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern ESRI.Production.Engine.IPLTSProcessingErrorCollection ValidateConfig([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevCheckConfig iprevCheckConfig);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.IDispatch)]
-    public virtual extern object get_ApplicationHook();
+    public virtual extern object ApplicationHook { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.IDispatch)] set; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern void set_ApplicationHook([In][MarshalAs(UnmanagedType.IDispatch)] object pipHook);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern ESRI.Production.Engine.IRevResourceCollection get_ResourceCollection();
+    public virtual extern ESRI.Production.Engine.IRevResourceCollection ResourceCollection { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] [param: MarshalAs(UnmanagedType.Interface)] set; }
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    public virtual extern void set_ResourceCollection([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection pipResourceCollection);
 
     /// <summary>
     /// The compatibility test is done natively; the managed side only passes the collection
@@ -297,10 +255,7 @@ namespace ESRI.Production.Reviewer.Engine
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsResourceCollectionCompatible([In][MarshalAs(UnmanagedType.Interface)] ESRI.Production.Engine.IRevResourceCollection ipResourceCollection);
 
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern ESRI.Production.Engine.IResourceTypeEnum get_ResourceTypeEnum();
+    public virtual extern ESRI.Production.Engine.IResourceTypeEnum ResourceTypeEnum { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [Guid("8df045e2-38dd-4001-88b7-4046f0e203a7")]

@@ -318,5 +318,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string get_MinNamespaceSupported();
-	}
+
+        extern ESRI.ArcGIS.esriSystem.IPropertySet ESRI.ArcGIS.Geodatabase.IMetadata.Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

@@ -11,5 +11,8 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("99CCDC59-A3F5-43D7-BB5C-52713009E8FD"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ICadastralFabric
     {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ITable get_CadastralTable([In] esriCadastralFabricTable Table);
     }
 }

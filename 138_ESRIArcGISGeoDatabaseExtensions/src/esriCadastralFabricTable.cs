@@ -21,6 +21,9 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 		esriCFTVectors,
 		esriCFTJobObjects,
 		esriCFTLevels,
-		esriCFTAccuracy
+		esriCFTAccuracy,
+		// The names another version gives the adjustment levels and vectors tables.
+		esriCFTAdjustmentLevels = esriCFTLevels,
+		esriCFTAdjustmentVectors = esriCFTVectors
 	}
 }

@@ -367,6 +367,17 @@ namespace ESRI.ArcGIS.Framework
     public class ToolClass : Tool, ICommand, ITool
     {
       
+      extern bool ICommand.Enabled { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+      extern bool ICommand.Checked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+      extern string ICommand.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+      extern string ICommand.Caption { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+      extern string ICommand.Tooltip { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+      extern string ICommand.Message { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+      extern string ICommand.HelpFile { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+      extern int ICommand.HelpContextID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+      extern int ICommand.Bitmap { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
+      extern string ICommand.Category { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+      
       [MethodImpl(MethodImplOptions.InternalCall)]
       [SpecialName]
       public extern virtual bool get_Enabled();

@@ -1,13 +1,14 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID of its class.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Geometry;
 
 namespace ESRI.ArcGIS.CatalogUI
 {
-    [ComImport, Guid("511A5706-F4E4-4170-8340-3794CD21E1C1"), CoClass(typeof(SpatialReferenceDialogClass))]
-    public interface SpatialReferenceDialog : ISpatialReferenceDialog2
+    [ComImport]
+    [Guid("16688541-54C4-11D2-AAD3-00C04FA33A15")]
+    [CoClass(typeof(SpatialReferenceDialogClass))]
+    public interface SpatialReferenceDialog : ISpatialReferenceDialog
     {
     }
 }

@@ -1,17 +1,41 @@
-// Written from its callers; GUID generated here.
-using System;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Geometry;
-
 namespace ESRI.ArcGIS.CatalogUI
 {
-    [ComImport, Guid("FBE447EE-FD44-4076-81A6-222E7A5E401A"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class SpatialReferenceDialogClass : SpatialReferenceDialog, ISpatialReferenceDialog2, ISpatialReferenceDialog3
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using ESRI.ArcGIS.Geometry;
+
+    /// <summary>
+    /// Wrapper for a modal dialog that creates or edits a spatial reference.
+    /// </summary>
+    [ComImport, ClassInterface((short) 0), TypeLibType((short) 2), Guid("16688541-54C4-11D2-AAD3-00C04FA33A15")]
+    public class SpatialReferenceDialogClass : SpatialReferenceDialog, ISpatialReferenceDialog, ISpatialReferenceDialog2, ISpatialReferenceDialog3
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        /// <summary>
+        /// hParent is an OLE_HANDLE passed as int and owns the modal dialog; hasXY, HasZ and HasM
+        /// choose which parts of the reference the dialog covers.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ISpatialReference DoModalCreate([In] bool hasXY, [In] bool HasZ, [In] bool HasM, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        /// <summary>
+        /// coordPageReadOnly and domainPageReadOnly lock those dialog pages; inputSpatialReference
+        /// is the reference being edited.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ISpatialReference DoModalEdit([In, MarshalAs(UnmanagedType.Interface)] ISpatialReference inputSpatialReference, [In] bool hasXY, [In] bool HasZ, [In] bool HasM, [In] bool coordPageReadOnly, [In] bool domainPageReadOnly, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        /// <summary>
+        /// Explicit ISpatialReferenceDialog2 member reaches the same native create dialog as the
+        /// public DoModalCreate.
+        /// </summary>
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ESRI.ArcGIS.Geometry.ISpatialReference DoModalEdit([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference spatialReference, [In] bool hasXYPrecision, [In] bool hasZPrecision, [In] bool hasMPrecision, [In] bool isXYEditable, [In] bool isZEditable, [In] bool isMEditable, [In] bool isOnlyOnePage, [In] int hWnd);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        extern ISpatialReference ISpatialReferenceDialog2.DoModalCreate([In] bool hasXY, [In] bool HasZ, [In] bool HasM, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
+        /// <summary>
+        /// ISpatialReferenceDialog2 overload that splits the domain lock into XY, M and Z flags,
+        /// passed in that order before hParent.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern ISpatialReference DoModalEdit([In, MarshalAs(UnmanagedType.Interface)] ISpatialReference inputSpatialReference, [In] bool hasXY, [In] bool HasZ, [In] bool HasM, [In] bool coordPageReadOnly, [In] bool xyDomainPageReadOnly, [In] bool mDomainPageReadOnly, [In] bool zDomainPageReadOnly, [In, ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] int hParent);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ESRI.ArcGIS.Geometry.ISpatialReference DoModalEdit3([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference spatialReference, [In] bool hasZ, [In] int hWnd);

@@ -1,12 +1,33 @@
 <%@ Page Language="C#" %>
 <%@ Register Assembly="ESRI.ArcGIS.ADF.Web.UI.WebControls" Namespace="ESRI.ArcGIS.ADF.Web.UI.WebControls" TagPrefix="esri" %>
 <%@ Import Namespace="System.Drawing" %>
+<%@ Import Namespace="System.Xml" %>
 <%@ Import Namespace="ESRI.ArcGIS.ADF.Web.DataSources" %>
 <%@ Import Namespace="ESRI.ArcGIS.ADF.Web.Display.Graphics" %>
 <%@ Import Namespace="ESRI.ArcGIS.ADF.Web.Display.Renderer" %>
 <%@ Import Namespace="ESRI.ArcGIS.ADF.Web.Display.Symbol" %>
 
 <script runat="server">
+    // Map resources of the servers the example's Program started (GIS server, IMS, WMS on 127.0.0.1): it writes
+    // their definitions to MapResources.xml beside this page; without that file the page has its graphics resource only.
+    protected void Page_PreInit(object sender, EventArgs e)
+    {
+        string path = Server.MapPath("MapResources.xml");
+        if (!System.IO.File.Exists(path))
+            return;
+        XmlDocument doc = new XmlDocument();
+        doc.Load(path);
+        foreach (XmlElement entry in doc.DocumentElement.SelectNodes("Resource"))
+        {
+            MapResourceItem item = new MapResourceItem();
+            item.Name = entry.GetAttribute("Name");
+            item.Definition = new GISResourceItemDefinition(entry.GetAttribute("Definition"));
+            item.DisplaySettings = (ESRI.ArcGIS.ADF.Web.DisplaySettings)System.ComponentModel.TypeDescriptor.GetProperties(item)["DisplaySettings"]
+                .Converter.ConvertFromInvariantString(entry.GetAttribute("DisplaySettings"));
+            MapResourceManager1.ResourceItems.Add(item);
+        }
+    }
+
     // The graphics resource starts empty: on first use it gets a layer of two points, as a page that
     // shows its own graphics would add them.
     protected void MapResourceManager1_ResourceInit(object sender, EventArgs e)

@@ -2,8 +2,9 @@
  * Stand-in for the GIS engine's native core library "RuntimeCoreNet200_8_2.dll", which the
  * wrappers of part 132 (RuntimeCoreNet.GeneratedWrappers) call through P/Invoke. The real engine
  * is not served; this library exports only the entry points that the program 128_EsriTestApp
- * reaches (runtime start-up, a point from x/y, a linear unit from its WKID) and does their plain
- * work from the input.
+ * reaches (runtime start-up, a point from x/y, a linear unit from its WKID) and those a query's
+ * parameters reach (where clause, object ids as an observed vector of elements), and does their
+ * plain work from the input.
  *
  * Conventions, as the wrappers read them:
  *  - every call ends with a "void **out_error" argument; it is set to NULL on success and to an
@@ -257,3 +258,204 @@ EXPORT double CoreRT_LinearUnit_toMeters(linear_unit *u, double value, void **ou
 }
 
 EXPORT void CoreRT_Unit_destroy(linear_unit *u, void **out_error) { free(u); ok(out_error); }
+
+/* ---- elements ------------------------------------------------------------------------- */
+
+/* An element holds one value with its CoreElementType; the stand-in carries 64-bit integers
+ * (what a query's object ids hold). Every handle handed out is the receiver's to destroy. */
+enum { ELEMENT_TYPE_INT64 = 33 };
+
+typedef struct {
+    int32_t type;
+    int64_t int64_value;
+} stub_element;
+
+static stub_element *element_copy(const stub_element *e)
+{
+    stub_element *c = (stub_element *)malloc(sizeof(stub_element));
+    if (c && e) *c = *e;
+    return c;
+}
+
+EXPORT void *CoreRT_Element_fromInt64(int64_t value, void **out_error)
+{
+    stub_element *e = (stub_element *)calloc(1, sizeof(stub_element));
+    if (!e) { set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return NULL; }
+    e->type = ELEMENT_TYPE_INT64;
+    e->int64_value = value;
+    ok(out_error);
+    return e;
+}
+
+EXPORT int64_t CoreRT_Element_getValueAsInt64(stub_element *e, void **out_error)
+{
+    if (!e) { set_error(out_error, ERROR_NULL_PTR, "The element is null."); return 0; }
+    if (e->type != ELEMENT_TYPE_INT64) { set_error(out_error, ERROR_INVALID_ARGUMENT, "Invalid argument: the element does not hold a 64-bit integer."); return 0; }
+    ok(out_error);
+    return e->int64_value;
+}
+
+EXPORT int32_t CoreRT_Element_getObjectType(stub_element *e, void **out_error) { ok(out_error); return e ? e->type : 0; }
+EXPORT void CoreRT_Element_destroy(stub_element *e, void **out_error) { free(e); ok(out_error); }
+
+/* ---- vectors -------------------------------------------------------------------------- */
+
+/* The vector's items belong to its owner (e.g. query parameters); each handle handed out is a
+ * view of them that the wrapper destroys. Insertions and removals are reported to the listener
+ * set on the vector, each with an element of its own, as the engine does. */
+typedef void (*vector_changed_callback)(void *target, int64_t position, void *element);
+
+typedef struct {
+    stub_element **items;
+    int64_t size, capacity;
+    vector_changed_callback added, removed;
+    void *added_target, *removed_target;
+} vector_data;
+
+typedef struct { vector_data *data; } stub_vector;
+
+static stub_vector *vector_view(vector_data *data, void **out_error)
+{
+    stub_vector *v = (stub_vector *)malloc(sizeof(stub_vector));
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return NULL; }
+    v->data = data;
+    ok(out_error);
+    return v;
+}
+
+static void vector_data_free(vector_data *d)
+{
+    int64_t i;
+    if (!d) return;
+    for (i = 0; i < d->size; i++) free(d->items[i]);
+    free(d->items);
+    free(d);
+}
+
+EXPORT void CoreRT_Vector_destroy(stub_vector *v, void **out_error) { free(v); ok(out_error); }
+
+EXPORT int64_t CoreRT_Vector_getSize(stub_vector *v, void **out_error)
+{
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "The vector is null."); return 0; }
+    ok(out_error);
+    return v->data->size;
+}
+
+EXPORT void *CoreRT_Vector_at(stub_vector *v, int64_t position, void **out_error)
+{
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "The vector is null."); return NULL; }
+    if (position < 0 || position >= v->data->size) { set_error(out_error, ERROR_INVALID_ARGUMENT, "Invalid argument: the position is out of range."); return NULL; }
+    ok(out_error);
+    return element_copy(v->data->items[position]);
+}
+
+EXPORT void CoreRT_Vector_insert(stub_vector *v, int64_t position, stub_element *value, void **out_error)
+{
+    vector_data *d;
+    if (!v || !value) { set_error(out_error, ERROR_NULL_PTR, "The vector or element is null."); return; }
+    d = v->data;
+    if (position < 0 || position > d->size) { set_error(out_error, ERROR_INVALID_ARGUMENT, "Invalid argument: the position is out of range."); return; }
+    if (d->size == d->capacity) {
+        int64_t capacity = d->capacity ? d->capacity * 2 : 8;
+        stub_element **items = (stub_element **)realloc(d->items, (size_t)capacity * sizeof(stub_element *));
+        if (!items) { set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return; }
+        d->items = items;
+        d->capacity = capacity;
+    }
+    memmove(d->items + position + 1, d->items + position, (size_t)(d->size - position) * sizeof(stub_element *));
+    d->items[position] = element_copy(value);
+    d->size++;
+    ok(out_error);
+    if (d->added) d->added(d->added_target, position, element_copy(value));
+}
+
+EXPORT int64_t CoreRT_Vector_add(stub_vector *v, stub_element *value, void **out_error)
+{
+    int64_t position = v ? v->data->size : 0;
+    CoreRT_Vector_insert(v, position, value, out_error);
+    return position;
+}
+
+EXPORT void CoreRT_Vector_remove(stub_vector *v, int64_t position, void **out_error)
+{
+    vector_data *d;
+    stub_element *removed;
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "The vector is null."); return; }
+    d = v->data;
+    if (position < 0 || position >= d->size) { set_error(out_error, ERROR_INVALID_ARGUMENT, "Invalid argument: the position is out of range."); return; }
+    removed = d->items[position];
+    memmove(d->items + position, d->items + position + 1, (size_t)(d->size - position - 1) * sizeof(stub_element *));
+    d->size--;
+    ok(out_error);
+    if (d->removed) d->removed(d->removed_target, position, removed);
+    else free(removed);
+}
+
+EXPORT void CoreRT_Vector_removeAll(stub_vector *v, void **out_error)
+{
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "The vector is null."); return; }
+    while (v->data->size > 0) {
+        CoreRT_Vector_remove(v, v->data->size - 1, out_error);
+        if (out_error && *out_error) return;
+    }
+    ok(out_error);
+}
+
+EXPORT void CoreRT_Vector_setElementAddedCallback(stub_vector *v, vector_changed_callback callback, void *target, void **out_error)
+{
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "The vector is null."); return; }
+    v->data->added = callback;
+    v->data->added_target = target;
+    ok(out_error);
+}
+
+EXPORT void CoreRT_Vector_setElementRemovedCallback(stub_vector *v, vector_changed_callback callback, void *target, void **out_error)
+{
+    if (!v) { set_error(out_error, ERROR_NULL_PTR, "The vector is null."); return; }
+    v->data->removed = callback;
+    v->data->removed_target = target;
+    ok(out_error);
+}
+
+/* ---- query parameters ------------------------------------------------------------------ */
+
+typedef struct {
+    char *where_clause;
+    vector_data *object_ids;
+} query_parameters;
+
+EXPORT void *CoreRT_QueryParameters_create(void **out_error)
+{
+    query_parameters *q = (query_parameters *)calloc(1, sizeof(query_parameters));
+    if (q) q->object_ids = (vector_data *)calloc(1, sizeof(vector_data));
+    if (!q || !q->object_ids) { free(q); set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return NULL; }
+    q->where_clause = strdup("");
+    ok(out_error);
+    return q;
+}
+
+EXPORT void CoreRT_QueryParameters_destroy(query_parameters *q, void **out_error)
+{
+    if (q) { free(q->where_clause); vector_data_free(q->object_ids); free(q); }
+    ok(out_error);
+}
+
+EXPORT interop_string CoreRT_QueryParameters_getWhereClause(query_parameters *q, void **out_error)
+{
+    if (!q) { interop_string none = { NULL, NULL, 0 }; set_error(out_error, ERROR_NULL_PTR, "The query parameters are null."); return none; }
+    ok(out_error);
+    return make_string(q->where_clause);
+}
+
+EXPORT void CoreRT_QueryParameters_setWhereClause(query_parameters *q, const char *value, void **out_error)
+{
+    if (!q) { set_error(out_error, ERROR_NULL_PTR, "The query parameters are null."); return; }
+    keep_string(&q->where_clause, value ? value : "");
+    ok(out_error);
+}
+
+EXPORT void *CoreRT_QueryParameters_getObjectIds(query_parameters *q, void **out_error)
+{
+    if (!q) { set_error(out_error, ERROR_NULL_PTR, "The query parameters are null."); return NULL; }
+    return vector_view(q->object_ids, out_error);
+}

@@ -7,7 +7,7 @@ using System.Web;
 using System.Web.Hosting;
 using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;
 using ESRIArcGISADFWebUIWebControls.Tests;
-using GisServerDataSource.Tests;
+using StandIns.GisServer;
 using Xunit;
 
 namespace ESRIArcGISADFTasks.Tests

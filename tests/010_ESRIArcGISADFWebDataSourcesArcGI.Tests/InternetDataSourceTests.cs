@@ -9,6 +9,7 @@ using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer;
 using ESRI.ArcGIS.ADF.Web.Geometry;
+using StandIns.GisServer;
 using Xunit;
 
 namespace GisServerDataSource.Tests

@@ -8,6 +8,7 @@ using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.DataSources;
 using ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService;
 using ESRI.ArcGIS.ADF.Web.Geometry;
+using StandIns.Wms;
 using Xunit;
 
 namespace OGCWMSService.Tests

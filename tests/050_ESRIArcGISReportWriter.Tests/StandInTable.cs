@@ -10,6 +10,7 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
     /// </summary>
     internal class StandInTable : ITable, IDataset
     {
+        ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { get { throw new System.NotSupportedException(); } }
         private readonly string name;
         private readonly StandInFields fields;
         private readonly List<IRow> rows = new List<IRow>();
@@ -135,6 +136,7 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
         }
 
         int global::ESRI.ArcGIS.Geodatabase.ICursor.FindField(string Name) { return table.Fields.FindField(Name); }
+        global::ESRI.ArcGIS.Geodatabase.IFields global::ESRI.ArcGIS.Geodatabase.ICursor.Fields { get { return table.Fields; } }
         global::ESRI.ArcGIS.Geodatabase.IRow global::ESRI.ArcGIS.Geodatabase.ICursor.NextRow() { return next < rows.Count ? rows[next++] : null; }
         void global::ESRI.ArcGIS.Geodatabase.ICursor.UpdateRow(global::ESRI.ArcGIS.Geodatabase.IRow Row) { throw new NotSupportedException(); }
         void global::ESRI.ArcGIS.Geodatabase.ICursor.DeleteRow() { throw new NotSupportedException(); }

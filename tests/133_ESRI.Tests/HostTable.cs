@@ -11,6 +11,7 @@ namespace ESRI.Production.Engine.Tests
     /// </summary>
     internal class HostTable : ITable, IDataset
     {
+        ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IDataset.Subsets { get { throw new System.NotSupportedException(); } }
         private readonly DataTable m_oRows;
         private readonly HostFields m_oFields;
         private readonly HostWorkspace m_oWorkspace = new HostWorkspace();
@@ -77,6 +78,7 @@ namespace ESRI.Production.Engine.Tests
     internal class HostWorkspace : IWorkspace, ISQLSyntax
     {
         ESRI.ArcGIS.Geodatabase.IEnumDatasetName ESRI.ArcGIS.Geodatabase.IWorkspace.get_DatasetNames(ESRI.ArcGIS.Geodatabase.esriDatasetType DatasetType) { throw new NotSupportedException(); }
+        ESRI.ArcGIS.Geodatabase.IEnumDataset ESRI.ArcGIS.Geodatabase.IWorkspace.get_Datasets(ESRI.ArcGIS.Geodatabase.esriDatasetType DatasetType) { throw new NotSupportedException(); }
         ESRI.ArcGIS.Geodatabase.IWorkspaceFactory ESRI.ArcGIS.Geodatabase.IWorkspace.WorkspaceFactory { get { throw new NotSupportedException(); } }
         ESRI.ArcGIS.Geodatabase.esriWorkspaceType ESRI.ArcGIS.Geodatabase.IWorkspace.Type { get { throw new NotSupportedException(); } }
         ESRI.ArcGIS.esriSystem.IEnumBSTR ESRI.ArcGIS.Geodatabase.ISQLSyntax.GetKeywords() { throw new NotSupportedException(); }

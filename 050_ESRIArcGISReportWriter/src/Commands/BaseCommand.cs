@@ -32,6 +32,12 @@ namespace ESRI.ArcGIS.ReportWriter.Commands
         public virtual string Message { get { return m_message; } }
         public virtual string Tooltip { get { return m_toolTip; } }
         public virtual Bitmap Bitmap { get { return m_bitmap; } }
+        public virtual bool Checked { get { return false; } }
+        public virtual string HelpFile { get { return null; } }
+        public virtual int HelpContextID { get { return 0; } }
+
+        // The host reads the bitmap as a GDI handle.
+        int ICommand.Bitmap { get { return m_bitmap != null ? m_bitmap.GetHbitmap().ToInt32() : 0; } }
 
         public virtual void OnCreate(object hook)
         {

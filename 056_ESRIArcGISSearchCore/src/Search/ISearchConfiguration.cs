@@ -12,6 +12,13 @@ namespace ESRI.ArcGIS.Search
         {
             get;
         }
+        int ServicesCount
+        {
+            get;
+        }
         void LoadFromFile(string fileName);
+        void SaveToFile(string fileName);
+        ESRI.ArcGIS.GISClient.IAGSServerObjectName get_ServiceName(int index);
+        void AddServiceName(ESRI.ArcGIS.GISClient.IAGSServerObjectName serviceName);
     }
 }

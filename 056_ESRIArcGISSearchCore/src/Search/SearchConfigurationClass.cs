@@ -15,7 +15,22 @@ namespace ESRI.ArcGIS.Search
             get;
         }
 
+        public virtual extern int ServicesCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void LoadFromFile(string fileName);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SaveToFile(string fileName);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ESRI.ArcGIS.GISClient.IAGSServerObjectName get_ServiceName(int index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AddServiceName(ESRI.ArcGIS.GISClient.IAGSServerObjectName serviceName);
     }
 }

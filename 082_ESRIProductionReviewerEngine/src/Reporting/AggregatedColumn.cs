@@ -1,10 +1,11 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using ESRI.ArcGIS.Geodatabase;
 
 namespace ESRI.Production.Reviewer.Engine.Reporting
@@ -196,7 +197,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                 // If the Aggregation function is distinct we need to aggregate the data of all
                 // group rows and then calculate the distinct count.
                 int totalGroupCount = ReportRow.Report.RowCount;
-                List<DataRow> dataRows = null;
+                List<System.Data.DataRow> dataRows = null;
                 for (int j = 0; j < totalGroupCount; j++)
                 {
                     Row curGroupRow = ReportRow.Report.Rows(j);
@@ -302,7 +303,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         /// predicate: it keeps one row per distinct value of that field. Every other filter is
         /// translated to a Dynamic LINQ predicate.
         /// </summary>
-        private IEnumerable<DataRow> GetFilteredRows(GroupRow groupRow)
+        private IEnumerable<System.Data.DataRow> GetFilteredRows(GroupRow groupRow)
         {
             // Callers must check HasFilter first, because m_strFilter is dereferenced without a
             // null check.
@@ -318,7 +319,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 
                 string qualifiedName = groupRow.Report.DataSource.GetFullyQualifiedFieldName(fieldName);
                 DataRowComparer comparer = new DataRowComparer(qualifiedName);
-                IEnumerable<DataRow> result = groupRow.Data.Distinct(comparer);
+                IEnumerable<System.Data.DataRow> result = groupRow.Data.Distinct(comparer);
                 return result;
             }
             // The predicate string is cached per column. If the same column is used with a
@@ -333,7 +334,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             // Distinctness is on this column's own data field, and it applies after any filter,
             // including a Distinct(field) filter.
             DataRowComparer comparer = new DataRowComparer(this.QualifiedDataFieldName);
-            IEnumerable<DataRow> filteredRows = null;
+            IEnumerable<System.Data.DataRow> filteredRows = null;
             if (HasFilter)
                 filteredRows = GetFilteredRows(groupRow).Distinct(comparer);
             else
@@ -341,7 +342,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 
             int rowCount = 0;
             string dataFieldName = this.QualifiedDataFieldName;
-            foreach (DataRow row in filteredRows)
+            foreach (System.Data.DataRow row in filteredRows)
             {
                 // Rows whose field is DBNull or null are not counted, so a group where every value
                 // is empty gives 0.
@@ -355,16 +356,16 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         /// Used for report totals over rows pooled from many groups. The caller has already applied
         /// any filter to each group.
         /// </summary>
-        private int GetDistinctCount(List<DataRow> listOfRows)
+        private int GetDistinctCount(List<System.Data.DataRow> listOfRows)
         {
             if (listOfRows == null) throw new ArgumentNullException("listOfRows");
 
             DataRowComparer comparer = new DataRowComparer(this.QualifiedDataFieldName);
-            IEnumerable<DataRow> filteredRows = listOfRows.Distinct(comparer);
+            IEnumerable<System.Data.DataRow> filteredRows = listOfRows.Distinct(comparer);
 
             int rowCount = 0;
             string dataFieldName = this.QualifiedDataFieldName;
-            foreach (DataRow row in filteredRows)
+            foreach (System.Data.DataRow row in filteredRows)
             {
                 if (false == row[dataFieldName] is System.DBNull && row[dataFieldName] != null)
                     rowCount++;
@@ -457,7 +458,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> filteredRows = this.GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> filteredRows = this.GetFilteredRows(ReportRow);
                 // DBNull becomes null so that LINQ Min skips empty values instead of comparing
                 // DBNull with numbers. An empty group or one that is all null gives null.
                 return this.ConvertValue(filteredRows.Min(row => DBNull.Value != row[this.QualifiedDataFieldName] ? row[this.QualifiedDataFieldName] : null));
@@ -472,7 +473,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> filteredRows = this.GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> filteredRows = this.GetFilteredRows(ReportRow);
                 return this.ConvertValue(filteredRows.Max(row => DBNull.Value != row[this.QualifiedDataFieldName] ? row[this.QualifiedDataFieldName] : null));
             }
             else
@@ -486,7 +487,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             int count = 0;
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> filteredRows = this.GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> filteredRows = this.GetFilteredRows(ReportRow);
                 // Count ignores DBNull values, so it counts non-empty values, not rows.
                 count = filteredRows.Count(row => row[this.QualifiedDataFieldName] != DBNull.Value);
             }
@@ -501,7 +502,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> filteredRows = this.GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> filteredRows = this.GetFilteredRows(ReportRow);
                 // Summing as double? means empty values are skipped. A group with all nulls sums
                 // to 0, not null.
                 return this.ConvertValue(filteredRows.Sum(row => DBNull.Value != row[this.QualifiedDataFieldName] ? Convert.ToDouble(row[this.QualifiedDataFieldName]) : (double?)null));
@@ -516,7 +517,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> filteredRows = this.GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> filteredRows = this.GetFilteredRows(ReportRow);
                 // Average over double? excludes nulls from both the sum and the divisor. For
                 // example, 2, null and 4 give 3. All nulls give null.
                 return this.ConvertValue(filteredRows.Average(row => DBNull.Value != row[this.QualifiedDataFieldName] ? Convert.ToDouble(row[this.QualifiedDataFieldName]) : (double?)null));

@@ -122,7 +122,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             try
             {
                 // execute the function and evaluate the parameters as required
-                result = m_ipExpressionParser.EvaluateExpression(m_strFunction, "Calculate", m_ipParameterSet, ESRI.Production.Engine.pltsExpressionType.pltsString);
+                result = m_ipExpressionParser.EvaluateExpression(m_strFunction, "Calculate", m_ipParameterSet, ESRI.Production.Engine.pltsExpressionType.pltsExptJScript);
 
                 // return the converted expression value so that the value returned has the
                 // correct data type for the column.

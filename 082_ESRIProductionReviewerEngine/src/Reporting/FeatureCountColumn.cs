@@ -135,7 +135,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
           if (pTable != null)
           {
             // A null query filter counts every row in the table.
-            iFeatureCount = pTable.RowCount(null);
+            iFeatureCount = (int)pTable.RowCount(null);
             m_dictFeatureCount.Add(strFeatureClassName, iFeatureCount); 
           }
           else
@@ -149,7 +149,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         }
         else
         {
-          iFeatureCount = ipFC.FeatureCount(null);
+          iFeatureCount = (int)ipFC.FeatureCount(null);
 
           //Add the feature class and its count to the dictionary
           m_dictFeatureCount.Add(strFeatureClassName, iFeatureCount);

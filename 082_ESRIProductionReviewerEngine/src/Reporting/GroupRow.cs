@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -15,7 +15,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         private List<Row> m_lstChildRows;
 
         //Thid DataRow object is from table adaptor where the grouped DataRow are stored.
-        private IGrouping<string, DataRow> m_groupedDataRows;
+        private IGrouping<string, System.Data.DataRow> m_groupedDataRows;
 
         /// <summary>
         /// This is the actual grouping information to be displayed.
@@ -235,7 +235,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             get { return m_GroupBy; }
         }
 
-        public IGrouping<string, DataRow> Data
+        public IGrouping<string, System.Data.DataRow> Data
         {
             get { return m_groupedDataRows; }
             set { m_groupedDataRows = value; }

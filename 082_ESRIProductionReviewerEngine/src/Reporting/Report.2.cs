@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Linq;
-using ESRI.Production.Reviewer.Engine.Properties;
 
 namespace ESRI.Production.Reviewer.Engine.Reporting
 {

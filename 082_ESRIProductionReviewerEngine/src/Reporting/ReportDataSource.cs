@@ -5,9 +5,7 @@ using System.Xml.Linq;
 using System.Collections.ObjectModel;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Engine;
-using ESRI.Production.Reviewer.Engine.BusinessObjects;
 using ESRI.Production.Reviewer.Engine.Reporting;
-using ESRI.Production.Internal.Engine.Interop;
 using ESRI.ArcGIS.Carto;
 
 namespace ESRI.Production.Reviewer.Engine.Reporting

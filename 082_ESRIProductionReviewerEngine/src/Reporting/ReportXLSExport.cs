@@ -25,21 +25,21 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             
             if (null == listOfReports)
             {
-                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingNullParameter, "listOfReports"));
+                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNullParameter, "listOfReports"));
             }
             if (null == ipTrackCancel)
             {
-                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingNullParameter, "ipTrackCancel"));
+                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNullParameter, "ipTrackCancel"));
             }
 
             if (null == ipProcessingErrors)
             {
-                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingNullParameter, "ipProcessingErrors"));
+                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNullParameter, "ipProcessingErrors"));
             }
 
             if (0 >= listOfReports.Count())
             {
-                ipProcessingErrors.AddError(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingExportMsg2);
+                ipProcessingErrors.AddError(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingExportMsg2);
                 return;
             }
 
@@ -48,12 +48,12 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             string pathname = System.IO.Path.GetDirectoryName(strFileLocation);
             if(false == System.IO.Directory.Exists(pathname))
             {
-                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingExportInvalidPath, pathname));
+                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingExportInvalidPath, pathname));
             }
 
             if (null != ipTrackCancel.Progressor)
             {                
-                ipTrackCancel.Progressor.Message = ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingExportMsg1;
+                ipTrackCancel.Progressor.Message = ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingExportMsg1;
             }
 
             Infragistics.Excel.Workbook workBook = new Infragistics.Excel.Workbook();
@@ -82,12 +82,12 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         {
             if (null == report)
             {
-                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingNullParameter, "report"));
+                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNullParameter, "report"));
             }
 
             if (null == workBook)
             {
-                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingNullParameter, "workBook"));
+                throw new Exception(string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNullParameter, "workBook"));
             }
 
             var strReportTitle = report.GetProperty("LONGTITLE");
@@ -185,7 +185,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                 Infragistics.Excel.WorksheetMergedCellsRegion qMergeRegion = xlsReportWorksheet.MergedCellsRegions.Add(currentDataTableRow, currentWBColumn, currentDataTableRow, iVisibleColumns);
                 qMergeRegion.CellFormat.Alignment = Infragistics.Excel.HorizontalCellAlignment.Center;
                 qMergeRegion.CellFormat.Font.Bold = Infragistics.Excel.ExcelDefaultableBoolean.True;
-                qMergeRegion.Value = ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingNoData;
+                qMergeRegion.Value = ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNoData;
                 qMergeRegion.CellFormat.TopBorderColor = System.Drawing.Color.White;
                 qMergeRegion.CellFormat.TopBorderStyle = Infragistics.Excel.CellBorderLineStyle.Thin;
                 qMergeRegion.CellFormat.LeftBorderStyle = Infragistics.Excel.CellBorderLineStyle.Thin;
@@ -256,7 +256,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             ipTrackCancel.Reset();
             if (null != ipTrackCancel.Progressor)
             {
-                ipTrackCancel.Progressor.Message = string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingWriteRecords, iRowCount.ToString());
+                ipTrackCancel.Progressor.Message = string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingWriteRecords, iRowCount.ToString());
             }
 
             Row iRow;
@@ -266,7 +266,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             {
                 if(false == ipTrackCancel.Continue())
                 {
-                    ipProcessingErrors.AddError(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingCancelReport);
+                    ipProcessingErrors.AddError(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingCancelReport);
                     break;
                 }
 
@@ -278,7 +278,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 
                 if (null != ipTrackCancel.Progressor)
                 {
-                    ipTrackCancel.Progressor.Message = string.Format(ESRI.Production.Reviewer.Engine.Properties.ReviewerEngineDotNet.ReportingRecordsWritten, iRowIndex.ToString());
+                    ipTrackCancel.Progressor.Message = string.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingRecordsWritten, iRowIndex.ToString());
                 }
 
                 #region write data in the cell

@@ -126,7 +126,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 				{
 					return false;
 				}
-				if (reportRowPosition.reportRPNextRelative == eRowPosition)
+				if (reportRowPosition.reportRPNext == eRowPosition)
 				{
 					return (null != m_Report.Rows(iRowIndex + 1));
 				}
@@ -139,7 +139,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 				{
 					return false;
 				}
-				if (reportRowPosition.reportRPNextRelative == eRowPosition)
+				if (reportRowPosition.reportRPNext == eRowPosition)
 				{
 					return (null != m_ParentRow.ChildRow(iRowIndex + 1));
 				}
@@ -162,7 +162,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 				{
 					return null;
 				}
-				if (eRowPosition == reportRowPosition.reportRPNextRelative)
+				if (eRowPosition == reportRowPosition.reportRPNext)
 				{
 					// At top level, report rows that have a parent are skipped, so only another
 					// top-level row counts as a sibling. The search keeps walking until one is
@@ -196,7 +196,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 				{
 					return null;
 				}
-				if (eRowPosition == reportRowPosition.reportRPNextRelative)
+				if (eRowPosition == reportRowPosition.reportRPNext)
 				{
 					// Under a parent, only the immediately adjacent child is returned.
 					return m_ParentRow.ChildRow(iRowIndex + 1);

@@ -16,7 +16,7 @@ namespace ESRI.Production.Desktop
     public class BaseGridVerifyMultiItemPropertyPageForm : BaseVerifyMultiItemPropertyPageForm
     {
         protected PLTSPropertyGrid m_oPropertyGrid;
-        protected System.Windows.Forms.GroupBox m_oGroupBox;
+        protected internal System.Windows.Forms.GroupBox m_oGroupBox;
         private System.ComponentModel.IContainer components = null;
 
           public BaseGridVerifyMultiItemPropertyPageForm()

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
-using ESRI.Production.Internal.Engine.Interop;
 using ESRI.Production.Engine;
 
 

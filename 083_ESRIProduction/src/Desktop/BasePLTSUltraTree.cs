@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.Geodatabase;
 using Infragistics.Win.UltraWinTree;
 using System.Windows.Forms;

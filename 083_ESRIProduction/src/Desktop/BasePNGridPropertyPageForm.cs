@@ -35,6 +35,17 @@ namespace ESRI.Production.Desktop
 
     #region constructor/destructor
 
+    /// <summary>
+    /// Whether a new catalog entry of this level may take the name: not blank, without leading or trailing
+    /// spaces, and without the characters a catalog path can't hold (the entry's name becomes part of its path).
+    /// </summary>
+    protected bool IsValidName(pcatEntryLevel eLevel, string strName)
+    {
+      if (string.IsNullOrEmpty(strName) || strName.Trim().Length == 0 || strName.Trim() != strName)
+        return false;
+      return strName.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0 && strName.IndexOf(':') < 0;
+    }
+
     public BasePNGridPropertyPageForm()
     {
       // Layout errors are reported rather than thrown, so the page is still created with whatever

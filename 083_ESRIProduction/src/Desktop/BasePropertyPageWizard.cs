@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using IClone = ESRI.ArcGIS.esriSystem.IClone;
 
 namespace ESRI.Production.Desktop

@@ -5,8 +5,9 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.CartoUI;
 using ESRI.Production.Engine;
-using ESRI.ArcGIS.ADF;
 
+using ESRI.ArcGIS.ADF;
+using CATIDs = ESRI.ArcGIS.ADF.CATIDs;
 namespace ESRI.Production.Desktop
 {
     /// <summary>

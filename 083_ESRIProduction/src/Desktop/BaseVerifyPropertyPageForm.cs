@@ -5,6 +5,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Desktop
 {
@@ -66,7 +67,7 @@ namespace ESRI.Production.Desktop
             }
         }
 
-        public virtual IFrameworkError GetError(int intIndex)
+        public virtual IPLTSError GetError(int intIndex)
         {
             return m_ErrorInfo.GetError(intIndex);
         }
@@ -94,6 +95,14 @@ namespace ESRI.Production.Desktop
         public virtual void AddError(string strError)
         {
             m_ErrorInfo.AddError(strError, pltsEnumErrorType.enumPLTSGeneralError, null);
+        }
+
+        /// <summary>
+        /// Adds an error of the given type with no associated XML item.
+        /// </summary>
+        public virtual void AddError(string strError, pltsEnumErrorType type)
+        {
+            m_ErrorInfo.AddError(strError, type, null);
         }
         #endregion
 

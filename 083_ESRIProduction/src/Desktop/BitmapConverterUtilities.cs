@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using Imaging = System.Drawing.Imaging;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Desktop
 {

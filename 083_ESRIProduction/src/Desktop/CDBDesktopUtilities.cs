@@ -15,12 +15,12 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.Production.Engine;
-using ESRI.Production.Engine.Interop;
 
 using ESRI.ArcGIS.Framework;
 using Infragistics.Win.UltraWinTree;
 
 
+using Path = System.IO.Path;
 namespace ESRI.Production.Desktop
 {
 	/// <summary>

@@ -616,9 +616,9 @@ namespace ESRI.Production.Desktop
                                 }
                                 else
                                 {
-                                    if (File.Exists(strFileLocation))
+                                    if (System.IO.File.Exists(strFileLocation))
                                     {
-                                        File.Delete(strFileLocation);
+                                        System.IO.File.Delete(strFileLocation);
                                     }
                                 }
 							}

@@ -126,7 +126,11 @@ namespace ESRI.Production.Desktop
             /// </summary>
             pltsCFSIn,
             pltsCFSOutCurrentUser,
-            pltsCFSOutOtherUser
+            pltsCFSOutOtherUser,
+            // The same values under the names the desktop framework pages use.
+            CHECKED_IN = pltsCFSIn,
+            CHECKED_OUT_TO_YOU = pltsCFSOutCurrentUser,
+            CHECKED_OUT_TO_OTHER = pltsCFSOutOtherUser
         }
 
         /// <summary>
@@ -136,7 +140,10 @@ namespace ESRI.Production.Desktop
         public enum pltsCKBFileIconType
         {
             pltsCFITSmall,
-            pltsCFITLarge
+            pltsCFITLarge,
+            // The same values under the names the desktop framework pages use.
+            SMALL = pltsCFITSmall,
+            LARGE = pltsCFITLarge
         }
         #endregion
 

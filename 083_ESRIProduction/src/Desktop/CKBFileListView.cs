@@ -11,6 +11,7 @@ using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using ESRI.Production.Desktop.ProductLibrary.CKB;
 using Sp = ESRI.Production.Desktop;
 

@@ -46,6 +46,20 @@ namespace ESRI.Production.Desktop
 		}
 
 		/// <summary>
+		/// Returns the chosen catalog object; the dialog used is not handed back.
+		/// </summary>
+		public static ESRI.ArcGIS.Catalog.IGxObject BrowseForObject( 
+			int hWnd, 
+			string sTitle, 
+			string sButtonCaption, 
+			string sStartingLocation,
+			ESRI.ArcGIS.Catalog.IGxObjectFilter ipGxFilter )
+		{
+			ESRI.ArcGIS.CatalogUI.IGxDialog ipDialog;
+			return BrowseForObject( hWnd, sTitle, sButtonCaption, sStartingLocation, ipGxFilter, out ipDialog );
+		}
+
+		/// <summary>
 		/// Returns null when nothing is chosen, when there is no internal name, or when the opened
 		/// object is not a feature class. The returned dialog is not used.
 		/// </summary>
@@ -84,7 +98,7 @@ namespace ESRI.Production.Desktop
 			string sStartingLocation )
 		{
 			// Instantiate GxObjectFilterCollection object
-			ESRI.ArcGIS.Catalog.IGxObjectFilterCollection ipGxOFC = new ESRI.ArcGIS.CatalogUI.GxDialogClass();
+			ESRI.ArcGIS.CatalogUI.IGxObjectFilterCollection ipGxOFC = new ESRI.ArcGIS.CatalogUI.GxDialogClass();
 
 			IGxObjectFilter ipGxFilterPGDBs = new GxFilterPGDBFeatureClassesClass();
 			// The personal geodatabase filter is added as the default. The SDE filter is offered
@@ -190,6 +204,19 @@ namespace ESRI.Production.Desktop
 		{
 			return m_ipDesktopUtils.BrowseForTextFile( hWnd, sTitle, sButtonCaption, sStartingLocation );
 			
+		}
+
+		/// <summary>
+		/// Browses with the filters of the collection (the collection is the browse dialog).
+		/// </summary>
+		public static ESRI.ArcGIS.Catalog.IGxObject BrowseForObjectWithFilterCollection( 
+			int hWnd, 
+			string sTitle, 
+			string sButtonCaption, 
+			string sStartingLocation,
+			ESRI.ArcGIS.CatalogUI.IGxObjectFilterCollection ipGxFilterCollection )
+		{
+			return m_ipDesktopUtils.BrowseForObjectWithFilterCollection( hWnd, sTitle, sButtonCaption, sStartingLocation, ipGxFilterCollection );
 		}
 
 		public static string BrowseForDirectory( 

@@ -17,9 +17,10 @@ namespace ESRI.Production.Desktop
   using ESRI.ArcGIS.Catalog;
   using ESRI.ArcGIS.Display;
   using ESRI.Production.Engine;
+  using ESRI.PLTS.Framework.COM;
   using ESRI.ArcGIS.Carto;
-  using ESRI.ArcGIS.DisplayUI;
   using ESRI.ArcGIS.Editor;
+  using ESRI.ArcGIS.DisplayUI;
     
   /// <summary>
   /// Summary description for DesktopUtilities.

@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Desktop
 {
@@ -200,7 +201,7 @@ namespace ESRI.Production.Desktop
             string file = Path.Combine(strPath, ipCKBFileVersion.File.DisplayName);
             // A file geodatabase is a folder, not a file, so File.Exists alone would miss it.
             bool isTableFolder = DoesFileGdbExist(strPath, ipCKBFileVersion.File);
-            if (File.Exists(file) || isTableFolder)
+            if (System.IO.File.Exists(file) || isTableFolder)
             {
               m_oOverwriteCheckbox.Enabled = true;
               m_oOverwriteCheckbox.Checked = true;
@@ -371,7 +372,7 @@ namespace ESRI.Production.Desktop
             DeleteZipFile(sPath, ipCKBFileVersion.File);
             string file = Path.Combine(sPath, ipCKBFileVersion.File.DisplayName);
             bool isTableFolder = DoesFileGdbExist(sPath, ipCKBFileVersion.File);
-            if (File.Exists(file) || isTableFolder)
+            if (System.IO.File.Exists(file) || isTableFolder)
             {
               m_lstExistingFiles.Add(ipCKBFileVersion);
             }
@@ -490,7 +491,7 @@ namespace ESRI.Production.Desktop
                   SystemUtilities.System_DeleteFile(desiredDestinationFileName);
                 }
 
-                File.Move(currentDestinationFileName, desiredDestinationFileName);
+                System.IO.File.Move(currentDestinationFileName, desiredDestinationFileName);
               }
             }
           }
@@ -612,7 +613,7 @@ namespace ESRI.Production.Desktop
               }
               
               // An item that still exists is treated as locked, and the first one stops the run.
-              if (File.Exists(strSelectedFile) || Directory.Exists(strSelectedFile))
+              if (System.IO.File.Exists(strSelectedFile) || Directory.Exists(strSelectedFile))
               {
                 MessageBox.Show(new Win32Window(this.Handle.ToInt32()), strFile + ":\n" + ProductionSolutionInternalDesktop.CKBFileLocked, ProductionSolutionInternalDesktop.CKBFileOpenCaption,
             		  MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -687,12 +688,12 @@ namespace ESRI.Production.Desktop
               string strFile = oFile.File.DisplayName;
               string strSelectedFile = System.IO.Path.Combine(strPath, strFile);
 
-              if (File.Exists(strSelectedFile))
+              if (System.IO.File.Exists(strSelectedFile))
               {
                 FileStream oFileStream = null;
                 try
                 {
-                  oFileStream = File.OpenWrite(strSelectedFile);
+                  oFileStream = System.IO.File.OpenWrite(strSelectedFile);
                 }
                 catch
                 {

@@ -21,7 +21,7 @@ namespace ESRI.Production.Desktop
     {
         private System.Windows.Forms.Button  OnOK   ;
         private System.Windows.Forms.Button  OnCancel;
-        private ESRI.ArcGIS.Controls.AxMapControl     m_MapControl;
+        private ESRI.ArcGIS.MapControl.AxMapControl    m_MapControl;
         private ESRI.ArcGIS.Controls.AxTOCControl     m_TOCControl;
         private ESRI.ArcGIS.Controls.AxToolbarControl m_ToolBarControl;
         private bool   m_blnShowTOC = true;
@@ -62,7 +62,7 @@ namespace ESRI.Production.Desktop
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FeatureSelectionDialog));
             this.OnOK = new System.Windows.Forms.Button();
             this.OnCancel = new System.Windows.Forms.Button();
-            this.m_MapControl = new ESRI.ArcGIS.Controls.AxMapControl();
+            this.m_MapControl = new ESRI.ArcGIS.MapControl.AxMapControl();
             this.m_TOCControl = new ESRI.ArcGIS.Controls.AxTOCControl();
             this.m_ToolBarControl = new ESRI.ArcGIS.Controls.AxToolbarControl();
             ((System.ComponentModel.ISupportInitialize)(this.m_MapControl)).BeginInit();
@@ -154,7 +154,7 @@ namespace ESRI.Production.Desktop
             }
             //get all the selected features
             ICursor ipCursor = null;
-            ((IFeatureSelection)(m_MapControl.Map.Layer[intLayerIndex])).SelectionSet.Search(null, false, out ipCursor);
+            ((IFeatureSelection)(m_MapControl.Map.get_Layer(intLayerIndex))).SelectionSet.Search(null, false, out ipCursor);
             // The search runs with a null filter over the layer's selection set, so every selected
             // feature is returned; the caller owns the cursor.
             return ipCursor as IFeatureCursor;

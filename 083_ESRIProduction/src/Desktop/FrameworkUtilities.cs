@@ -3,11 +3,9 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 
 using ESRI.ArcGIS.Framework;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.Editor;
 
-using ESRI.Production.Desktop.Interop;
 
 
 namespace ESRI.Production.Desktop

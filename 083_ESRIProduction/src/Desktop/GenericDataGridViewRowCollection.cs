@@ -11,7 +11,7 @@ namespace ESRI.Production.Desktop
     /// <typeparam name="T"></typeparam>
     [ComVisible(false)]
     //This class cannot be COMVisible. One method, getSharedList, is internal.
-    internal class GenericDataGridViewRowCollection<T> : DataGridViewRowCollection
+    public class GenericDataGridViewRowCollection<T> : DataGridViewRowCollection
     {
         /// <summary>
         /// Every Add overload below wraps its input in a GenericDataGridViewRow so the typed

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ESRI.ArcGIS.Desktop.AddIns;
 using ESRI.ArcGIS.Catalog;
 
 using ESRI.ArcGIS.esriSystem;
@@ -115,6 +114,11 @@ namespace ESRI.Production.Desktop
         /// Always appends; duplicates and null are accepted, and a null entry makes Count, IsValid
         /// and Update throw.
         /// </summary>
+        IGenericInfo IInfoCollection.this[int Index]
+        {
+            get { return get_Item(Index); }
+        }
+
         public virtual void put_Item(IGenericInfo ipGenericInfo)
         {
             m_vecGenericInfo.Add(ipGenericInfo);
@@ -127,6 +131,40 @@ namespace ESRI.Production.Desktop
                 return "-";
 
             }
+        }
+
+        /// <summary>
+        /// A collection has no single data source; read its members through IInfoCollection.
+        /// </summary>
+        public override IName DataSourceName
+        {
+            get { throw new NotSupportedException(); }
+            set { throw new NotSupportedException(); }
+        }
+
+        public override string UnQualifiedName
+        {
+            get { throw new NotSupportedException(); }
+        }
+
+        public override ESRI.ArcGIS.Geodatabase.IWorkspace Workspace
+        {
+            get { throw new NotSupportedException(); }
+        }
+
+        public override string WorkspacePath
+        {
+            get { throw new NotSupportedException(); }
+        }
+
+        public override bool ContainsValidDatasource(IName ipName)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void Change(IName ipName)
+        {
+            throw new NotSupportedException();
         }
 
         public override string Source

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ESRI.ArcGIS;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.Framework;

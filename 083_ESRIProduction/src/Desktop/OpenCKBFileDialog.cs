@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using ESRI.Production.Engine;
-using ESRI.Production.Desktop.Interop;
 
 
 namespace ESRI.Production.Desktop

@@ -12,7 +12,6 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
 
 using ESRI.Production.Engine;
-using ESRI.Production.Desktop.Support.ThirdParty.Infragistics; //localization
 
 namespace ESRI.Production.Desktop
 {

@@ -7,6 +7,7 @@ using System.Reflection;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.ADF.BaseClasses;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using ESRI.ArcGIS.Framework;
 using System.Drawing;
 using System.Runtime.InteropServices;

@@ -1,9 +1,7 @@
 using System;
 using ESRI.ArcGIS.ADF.CATIDs;
 using System.Runtime.InteropServices;
-using ESRI.Production.Internal.Engine.Interop;
 using ESRI.Production.Engine;
-using ESRI.Production.Desktop.HelpIDs;
 using ESRI.ArcGIS.CatalogUI;
 
 namespace ESRI.Production.Desktop

@@ -2,7 +2,6 @@ using System;
 
 using ESRI.ArcGIS.ADF.CATIDs;
 using System.Runtime.InteropServices;
-using ESRI.Production.Internal.Engine.Interop;
 using ESRI.Production.Engine;
 
 namespace ESRI.Production.Desktop

@@ -3,11 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
+using Button = System.Windows.Forms.Button;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using CMAPI = ESRI.ArcGIS.Catalog;
 using System.Runtime.InteropServices;
 using System.Collections.Specialized;
 
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 namespace ESRI.Production.Desktop
 {
   #region Class Attributes

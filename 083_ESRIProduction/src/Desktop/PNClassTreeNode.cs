@@ -8,9 +8,6 @@ using ESRI.ArcGIS.SystemUI;
 
 using Infragistics.Win.UltraWinTree;
 
-using ESRI.Production.UI.Framework;
-using ESRI.Production.UI.PropertyPages;
-using ESRI.Production.UI.DialogForms;
 using ESRI.Production.Engine;
 
 namespace ESRI.Production.Desktop

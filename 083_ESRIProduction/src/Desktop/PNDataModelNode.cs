@@ -39,7 +39,7 @@ namespace ESRI.Production.Desktop
                 this.Key = ipCKBModel.ID.Value.ToString();
                 // This relies on the base constructor having already filled
                 // m_AssosiatedCommandList through InitializeContextMenu.
-                InitializeBaseCommand(ipCKBModel, ipProductLibrary);
+                InitializeBaseCommand(ipCKBModel as IPCatEntry, ipProductLibrary);
 
                 if (null == m_oDefaultBitmap)
                 {

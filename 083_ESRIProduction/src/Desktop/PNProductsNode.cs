@@ -4,16 +4,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.CATIDs;
-using ESRI.ArcGIS.ADF.COMSupport;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.DisplayUI;
 using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
@@ -21,11 +18,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.Production.Desktop;
-using ESRI.Production.Desktop.Helpers;
 using ESRI.Production.Engine;
-using ESRI.Production.Internal.Desktop;
-using ESRI.Production.Internal.Desktop.Properties;
-using ListItem = ESRI.Production.Internal.Desktop.ListItem;
 
 namespace ESRI.Production.Desktop
 {

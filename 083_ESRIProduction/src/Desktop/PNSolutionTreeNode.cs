@@ -8,7 +8,6 @@ using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.SystemUI;
 
-using ESRI.Production.Desktop.UserControls; 
   
 using ESRI.Production.Engine;
 

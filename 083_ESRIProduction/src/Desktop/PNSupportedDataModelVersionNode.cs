@@ -4,9 +4,7 @@ using System.Drawing;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.CATIDs;
-using ESRI.ArcGIS.ADF.COMSupport;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
@@ -17,10 +15,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.SystemUI;
-using ESRI.Production.Desktop.Helpers;
-using ESRI.Production.Internal.Desktop;
-using ESRI.Production.Internal.Desktop.Properties;
-using ListItem = ESRI.Production.Internal.Desktop.ListItem;
 
 namespace ESRI.Production.Desktop
 {
@@ -95,9 +89,9 @@ namespace ESRI.Production.Desktop
 
 		public void InitializeBaseCommand()
 		{
-			// Runs after InitializeContextMenu has filled base.o, so this order in the constructor
+			// Runs after InitializeContextMenu has filled base.m_AssosiatedCommandList, so this order in the constructor
 			// matters.
-			foreach (ICommand oCommand in base.o)
+			foreach (ICommand oCommand in base.m_AssosiatedCommandList)
 			{
 				if (oCommand == null)
 					continue;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.CATIDs;
-using ESRI.ArcGIS.ADF.COMSupport;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
@@ -16,10 +14,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.SystemUI;
-using ESRI.Production.Desktop.Helpers;
-using ESRI.Production.Internal.Desktop;
-using ESRI.Production.Internal.Desktop.Properties;
-using ListItem = ESRI.Production.Internal.Desktop.ListItem;
 
 namespace ESRI.Production.Desktop
 {

@@ -18,6 +18,7 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 
+using Point = System.Drawing.Point;
 namespace ESRI.Production.Desktop
 {
     /// <summary>
@@ -2685,6 +2686,70 @@ namespace ESRI.Production.Desktop
             return bRet;
         }
 
+        /// <summary>
+        /// Attaches the handlers UnregisterEventHandlers detaches: product library, catalog entry, catalog, data
+        /// model and production data events, and the document's new-document event.
+        /// </summary>
+        private void RegisterEventHandlers()
+        {
+            try
+            {
+                if (null != m_ipProductLibrary)
+                {
+                    m_ipOnPLChangeEventHandler = new IPLEvents_OnPLWorkspaceChangedEventHandler(PNTreeViewControl_OnCKBChange);
+                    (m_ipProductLibrary as IPLEvents_Event).OnPLWorkspaceChanged += m_ipOnPLChangeEventHandler;
+
+                    m_docEvent = (ArcApplication.Application == null) ? null : ArcApplication.Application.Document as IDocumentEvents_Event;
+                    if (null != m_docEvent)
+                    {
+                        m_newDocumentHandler = new IDocumentEvents_NewDocumentEventHandler(PNTreeViewControl_OnNewDocument);
+                        m_docEvent.add_NewDocument(m_newDocumentHandler);
+                    }
+
+                    m_ipProductLibraryEventManager = m_ipProductLibrary.ProductLibraryEventManager;
+                    if (null != m_ipPCatEnvironment)
+                    {
+                        m_oOnPCatEntryAddEventHandler = new IPCatEntryEvents_AfterEntryAddEventHandler(PNTreeViewControl_AfterEntryAdd);
+                        (m_ipProductLibraryEventManager as IPCatEntryEvents_Event).AfterEntryAdd += m_oOnPCatEntryAddEventHandler;
+                    }
+                    m_oOnPCatEntryChangeEventHandler = new IPCatEntryEvents_AfterEntryChangeEventHandler(PNTreeViewControl_AfterEntryChange);
+                    (m_ipProductLibraryEventManager as IPCatEntryEvents_Event).AfterEntryChange += m_oOnPCatEntryChangeEventHandler;
+                    m_oOnPCatEntryDeleteEventHandler = new IPCatEntryEvents_AfterEntryDeleteEventHandler(PNTreeViewControl_AfterEntryDelete);
+                    (m_ipProductLibraryEventManager as IPCatEntryEvents_Event).AfterEntryDelete += m_oOnPCatEntryDeleteEventHandler;
+
+                    if (null != m_ipPCatEnvironment)
+                    {
+                        m_oOnPCatChangeEventHandler = new IPCatEvents_OnPCatChangeEventHandler(PNTreeViewControl_OnPCatChange);
+                        (m_ipPCatEnvironment as IPCatEvents_Event).OnPCatChange += m_oOnPCatChangeEventHandler;
+                    }
+
+                    m_oDataModelCreated = new IDataModelEvents_OnAfterDataModelCreateEventHandler(PNTreeViewControl_DataModelCreated);
+                    (m_ipProductLibraryEventManager as IDataModelEvents_Event).OnAfterDataModelCreate += m_oDataModelCreated;
+                    m_oDataModelVersionCreated = new IDataModelEvents_OnAfterModelVersionCreateEventHandler(PNTreeViewControl_DataModelVersionCreated);
+                    (m_ipProductLibraryEventManager as IDataModelEvents_Event).OnAfterModelVersionCreate += m_oDataModelVersionCreated;
+                }
+
+                if (null != m_ipProductionDataManager)
+                {
+                    IProductionDataEvents_Event ipDataEvents = m_ipProductionDataManager as IProductionDataEvents_Event;
+                    m_ipOnPDChangeEventHandler = new IProductionDataEvents_OnProductionDataChangedEventHandler(PNTreeViewControl_OnProductionDataChanged);
+                    ipDataEvents.OnProductionDataChanged += m_ipOnPDChangeEventHandler;
+                    m_ipDataWorkspaceAddedEventHandler = new IProductionDataEvents_OnDataWorkspaceAddedEventHandler(PNTreeViewControl_OnDataWorkspaceAdded);
+                    ipDataEvents.OnDataWorkspaceAdded += m_ipDataWorkspaceAddedEventHandler;
+                    m_ipDataWorkspaceRemovedEventHandler = new IProductionDataEvents_OnDataWorkspaceRemovedEventHandler(PNTreeViewControl_OnDataWorkspaceRemoved);
+                    ipDataEvents.OnDataWorkspaceRemoved += m_ipDataWorkspaceRemovedEventHandler;
+                    m_ipActiveDMVChangedEventHandler = new IProductionDataEvents_OnActiveModelVersionChangedEventHandler(PNTreeViewControl_OnActiveModelVersionChanged);
+                    ipDataEvents.OnActiveModelVersionChanged += m_ipActiveDMVChangedEventHandler;
+                    m_ipModelVersionsChangedEventHandler = new IProductionDataEvents_OnDataModelVersionsChangedEventHandler(PNTreeViewControl_OnDataModelVersionsChanged);
+                    ipDataEvents.OnDataModelVersionsChanged += m_ipModelVersionsChangedEventHandler;
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.HandleException(GetType().Namespace, ex);
+            }
+        }
+
         private void UnregisterEventHandlers()
         {
             try
@@ -2705,7 +2770,7 @@ namespace ESRI.Production.Desktop
                     // handler would stay attached in that case.
                     if (null != m_newDocumentHandler && null != m_docEvent)
                     {
-                        m_docEvent.NewDocument -= m_newDocumentHandler;
+                        m_docEvent.remove_NewDocument(m_newDocumentHandler);
                         m_newDocumentHandler = null;
                     }
 

@@ -8,9 +8,7 @@ using System.Transactions;
 using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.CATIDs;
-using ESRI.ArcGIS.ADF.COMSupport;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
@@ -21,9 +19,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.SystemUI;
-using ESRI.Production.Desktop.Helpers;
-using ESRI.Production.Internal.Desktop;
-using ESRI.Production.Internal.Desktop.Properties;
 
 namespace ESRI.Production.Desktop
 {
@@ -207,7 +202,7 @@ namespace ESRI.Production.Desktop
                 ipObjectSet.Add(m_ipProductionDataWorkspace);
             }
 
-            foreach (ESRI.ArcGIS.SystemUI.ICommand oCommand in base.o)
+            foreach (ESRI.ArcGIS.SystemUI.ICommand oCommand in base.m_AssosiatedCommandList)
             {
                 if (oCommand == null)
                     continue;
@@ -232,14 +227,14 @@ namespace ESRI.Production.Desktop
             {
                 // The command list is cleared and the menu rebuilt on every access, so commands
                 // always reflect the current state.
-                if (this.o != null)
-                    this.o.Clear();
+                if (this.m_AssosiatedCommandList != null)
+                    this.m_AssosiatedCommandList.Clear();
                 // The GUID list is filled only before the first menu exists; calling it again
                 // would append duplicate entries.
                 if (m_oPNContextMenu == null)
                     SetCommandGUIDList();
 
-                this.m_oPNContextMenu = PNTreeNodeUtils.CreateMenu(this.n, this.m_AssosiatedCommandGUIDList, out this.o);
+                this.m_oPNContextMenu = PNTreeNodeUtils.CreateMenu(this.m_AssosiatedMenuNameList, this.m_AssosiatedCommandGUIDList, out this.m_AssosiatedCommandList);
                 InitializeBaseCommand();
                 return this.m_oPNContextMenu;
             }

@@ -8,18 +8,17 @@ using System.Resources;
 using ESRI.ArcGIS;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
-using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Controls;
-using ESRI.ArcGIS.AxControls;
 using ESRI.ArcGIS.Framework;
 
 
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 
 namespace ESRI.Production.Desktop

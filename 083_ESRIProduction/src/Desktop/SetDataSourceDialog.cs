@@ -15,7 +15,11 @@ using ESRI.ArcGIS.CatalogUI;
 using ESRI.Production.Engine;
 
 using ESRI.ArcGIS.Framework;
+using Button = System.Windows.Forms.Button;
+using Message = System.Windows.Forms.Message;
 
+using PropertyManager = ESRI.Production.Engine.PropertyManager;
+using IComponentCategoryEnum = System.Runtime.InteropServices.IComponentCategoryEnum;
 namespace ESRI.Production.Desktop
 {
 	/// <summary>
@@ -1026,7 +1030,7 @@ namespace ESRI.Production.Desktop
 
 				IWorkspaceVersionSelectorDialog oWorkspaceVersionSelector = new WorkspaceVersionSelectorDialog();
 				oWorkspaceVersionSelector.Workspace = ipWorkspace as ESRI.ArcGIS.Geodatabase.IVersionedWorkspace;
-				ESRI.Production.Engine.IDialog oDialog = oWorkspaceVersionSelector as ESRI.Production.Engine.IDialog;
+				ESRI.PLTS.Framework.COM.IDialog oDialog = oWorkspaceVersionSelector as ESRI.PLTS.Framework.COM.IDialog;
 
 				oDialog.DoModal(Handle.ToInt32());
 				if (oDialog.WasCanceled)

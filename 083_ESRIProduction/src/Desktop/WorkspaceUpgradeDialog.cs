@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.Production.Desktop
 {

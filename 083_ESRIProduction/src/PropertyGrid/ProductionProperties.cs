@@ -18,6 +18,7 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.Production.Desktop.PropertyGridTypeEditors;
 using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.Framework;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 namespace ESRI.Production.PropertyGrid
 {
     /// <summary>

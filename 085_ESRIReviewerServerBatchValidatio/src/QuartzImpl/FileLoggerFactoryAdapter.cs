@@ -498,6 +498,11 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.QuartzImpl
             get { return new Common.Logging.Simple.NoOpVariablesContext(); }
         }
 
+        public INestedVariablesContext NestedThreadVariablesContext
+        {
+            get { return new Common.Logging.Simple.NoOpNestedVariablesContext(); }
+        }
+
         #endregion
 
         /// <summary>

@@ -163,6 +163,11 @@ namespace ESRI.ReviewerServer.Framework.Engine.BatchValidation
         /// Status could not be determined. Not used by core, but it could be used by external or unscheduled jobs
         /// </summary>
         Unknown,
+        // Names the batch validation module uses.
+        Cancelled = Canceled,
+        Canceling = 7,
+        Pending = Queued,
+        Success = 8,
     }
 
     /// <summary>
@@ -185,6 +190,14 @@ namespace ESRI.ReviewerServer.Framework.Engine.BatchValidation
         /// <summary>
         /// The job was disabled by the system and cannot be edited or resumed 
         /// </summary>
-        Disabled
+        Disabled,
+
+        // Names the batch validation module uses.
+        FINISHED = Finished,
+        Ready = 4,
+        Running = Executing,
+        Completed = Finished,
+        Failed = 5,
+        Not_Scheduled = 6
     }
 }

@@ -102,6 +102,6 @@ namespace ESRI.ArcObjects.Core
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnBehaviorChanged();
 
-
-	}
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
 }

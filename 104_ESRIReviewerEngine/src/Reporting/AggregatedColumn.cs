@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Text;
 
 namespace ESRI.Reviewer.Engine.Reporting
@@ -322,7 +322,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         /// Rows are equal when object.Equals holds for one column's values. All DBNull values
         /// compare equal, so they collapse into one row under Distinct.
         /// </summary>
-        class DataRowComparer: IEqualityComparer<DataRow>
+        class DataRowComparer: IEqualityComparer<System.Data.DataRow>
         {
             private string m_strColumnName;
             public DataRowComparer(string strColumnName)
@@ -337,7 +337,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 return object.Equals(x[this.m_strColumnName], y[this.m_strColumnName]);
             }
 
-            public int GetHashCode(DataRow obj)
+            public int GetHashCode(System.Data.DataRow obj)
             {
                 object value = obj[this.m_strColumnName];
                 return value == null ? 0 : value.GetHashCode();

@@ -11,7 +11,6 @@ using Infragistics.Win;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Internal.Engine;
 
 namespace ESRI.Reviewer.Engine.Reporting
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
@@ -38,7 +38,7 @@ namespace ESRI.Reviewer.Engine.Reporting
     /// <param name="lstReports"></param>
     /// <param name="ipTrackCancel"></param>
     /// <param name="ipProcessingErrors"></param>
-    public void LoadData(System.Collections.Generic.List<Report> lstReports, ITrackCancel ipTrackCancel, ESRI.Reviewer.Public.Engine.IPLTSProcessingErrorCollection ipProcessingErrors)
+    public void LoadData(System.Collections.Generic.List<Report> lstReports, ITrackCancel ipTrackCancel, ESRI.Production.Engine.IPLTSProcessingErrorCollection ipProcessingErrors)
     {
       if (null == lstReports)
       {
@@ -292,7 +292,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         var curSubGroupBy = report.GroupBy(iGroupIndex + 1);
         // Subgroups use the same text-key grouping as the top level, applied only to this group's
         // rows.
-        var lstSubGroups = System.Linq.Dynamic.DynamicQueryable.GroupBy(groupedRows.AsQueryable(), @"get_Item(""" + ((DataColumn)report.Columns(curSubGroupBy.ColumnName)).QualifiedDataFieldName + @""").ToString()", "it");
+        var lstSubGroups = System.Linq.Dynamic.Core.DynamicQueryableExtensions.GroupBy(groupedRows.AsQueryable(), @"get_Item(""" + ((DataColumn)report.Columns(curSubGroupBy.ColumnName)).QualifiedDataFieldName + @""").ToString()", "it");
 
         foreach (IGrouping<string, System.Data.DataRow> curGroup in lstSubGroups)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Drawing;
-using Infragistics.Documents.Excel;
+using Infragistics.Excel;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Reviewer.Public.Engine;
 

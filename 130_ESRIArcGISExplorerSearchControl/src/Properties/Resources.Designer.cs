@@ -1590,5 +1590,86 @@ namespace ESRI.ArcGISExplorer.SearchControl.Properties {
                 return ResourceManager.GetString("ZoomToExtent", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acquisition Date.
+        /// </summary>
+        internal static string AcquisitionDate {
+            get {
+                return ResourceManager.GetString("AcquisitionDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add To Mosaic.
+        /// </summary>
+        internal static string AddToMosaic {
+            get {
+                return ResourceManager.GetString("AddToMosaic", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cloud Cover.
+        /// </summary>
+        internal static string CloudCover {
+            get {
+                return ResourceManager.GetString("CloudCover", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Image Service.
+        /// </summary>
+        internal static string ImageServiceItem {
+            get {
+                return ResourceManager.GetString("ImageServiceItem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mosaic Dataset.
+        /// </summary>
+        internal static string MosaicDataset {
+            get {
+                return ResourceManager.GetString("MosaicDataset", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mosaic Dataset Item.
+        /// </summary>
+        internal static string MosaicDatasetItem {
+            get {
+                return ResourceManager.GetString("MosaicDatasetItem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Raster Catalog.
+        /// </summary>
+        internal static string RasterCatalog {
+            get {
+                return ResourceManager.GetString("RasterCatalog", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Raster Dataset.
+        /// </summary>
+        internal static string RasterDataset {
+            get {
+                return ResourceManager.GetString("RasterDataset", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Raster Product.
+        /// </summary>
+        internal static string RasterProduct {
+            get {
+                return ResourceManager.GetString("RasterProduct", resourceCulture);
+            }
+        }
     }
 }

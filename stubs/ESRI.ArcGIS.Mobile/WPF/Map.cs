@@ -17,6 +17,7 @@ namespace ESRI.ArcGIS.Mobile.WPF
         private readonly SnappingEnvironment _snappingEnvironment;
         private Envelope _extent = new Envelope(-20037508, -20037508, 20037508, 20037508);
         private int _drawingDisabled;
+        private readonly System.Collections.ObjectModel.ObservableCollection<GraphicLayer> _mapGraphicLayers = new System.Collections.ObjectModel.ObservableCollection<GraphicLayer>();
 
         public Map()
         {
@@ -36,6 +37,11 @@ namespace ESRI.ArcGIS.Mobile.WPF
         public SnappingEnvironment SnappingEnvironment
         {
             get { return _snappingEnvironment; }
+        }
+
+        public System.Collections.ObjectModel.ObservableCollection<GraphicLayer> MapGraphicLayers
+        {
+            get { return _mapGraphicLayers; }
         }
 
         public SpatialReference SpatialReference { get; set; }

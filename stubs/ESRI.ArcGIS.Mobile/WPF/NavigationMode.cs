@@ -10,5 +10,8 @@ namespace ESRI.ArcGIS.Mobile.WPF
         Pan,
         ZoomIn,
         ZoomOut,
+        Recenter,
+        Default,
+        Static,
     }
 }

@@ -79,5 +79,12 @@ namespace Infragistics.Win
                 }
             }
         }
+
+        /// <summary>
+        /// The appearance holds no unmanaged resources; kept for callers that release it.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

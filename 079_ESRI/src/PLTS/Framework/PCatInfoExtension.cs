@@ -39,9 +39,9 @@ namespace ESRI.PLTS.Framework
         private IProductionAppProperties m_ipAppProperties;
         private IPCatEnvironment m_ipPCatEnvironment;
 
-        private ESRI.Production.Desktop.IDocumentEvents_OpenDocumentEventHandler m_oOpenDocumentEventHandler;
-        private ESRI.Production.Desktop.IDocumentEvents_NewDocumentEventHandler m_oNewDocumentEventHandler;
-        private ESRI.Production.Desktop.IDocumentEvents_CloseDocumentEventHandler m_oCloseDocumentEventHandler;
+        private ESRI.ArcGIS.ArcMapUI.IDocumentEvents_OpenDocumentEventHandler m_oOpenDocumentEventHandler;
+        private ESRI.ArcGIS.ArcMapUI.IDocumentEvents_NewDocumentEventHandler m_oNewDocumentEventHandler;
+        private ESRI.ArcGIS.ArcMapUI.IDocumentEvents_CloseDocumentEventHandler m_oCloseDocumentEventHandler;
         private IProductionInfoExtensionEvents_OnBeforeDocumentSaveEventHandler m_oBeforeSaveEventHandler;
         private IActiveViewEvents_FocusMapChangedEventHandler m_oFocusMapChangedEventHandler;
 
@@ -102,6 +102,67 @@ namespace ESRI.PLTS.Framework
         }
 
         /// <summary>
+        /// Hooked up by the desktop map application with the application: follows its document (a new or opened
+        /// document starts the product catalog tracking, closing one ends it).
+        /// </summary>
+        public void Startup(ref object initializationData)
+        {
+            try
+            {
+                m_ipApplication = initializationData as IApplication;
+                if (m_ipApplication == null)
+                    return;
+
+                m_oMapDictionary = new Dictionary<IMap, IPCatInstance>();
+                m_oMapIDsCollection = new StringCollection();
+                m_ipMxDoc = m_ipApplication.Document as IMxDocument;
+                if (m_ipMxDoc == null)
+                    return;
+
+                m_oOpenDocumentEventHandler = new ESRI.ArcGIS.ArcMapUI.IDocumentEvents_OpenDocumentEventHandler(PCatInfoExtension_NewDocument);
+                ((ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event)m_ipMxDoc).add_OpenDocument(m_oOpenDocumentEventHandler);
+                m_oNewDocumentEventHandler = new ESRI.ArcGIS.ArcMapUI.IDocumentEvents_NewDocumentEventHandler(PCatInfoExtension_NewDocument);
+                ((ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event)m_ipMxDoc).add_NewDocument(m_oNewDocumentEventHandler);
+                m_oCloseDocumentEventHandler = new ESRI.ArcGIS.ArcMapUI.IDocumentEvents_CloseDocumentEventHandler(PCatInfoExtension_CloseDocument);
+                ((ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event)m_ipMxDoc).add_CloseDocument(m_oCloseDocumentEventHandler);
+            }
+            catch (Exception exc)
+            {
+                ExceptionHandler.HandleException(this.GetType().Namespace, exc);
+            }
+        }
+
+        /// <summary>
+        /// Starts tracking the document: the product library's catalog environment and application properties, the
+        /// document's production information (written before each save), and the page layout's focus map.
+        /// </summary>
+        private void InitializeProductionInfoExtension()
+        {
+            m_ipProductLibrary = CDBDesktopUtilities.GetProductLibrary();
+            if (m_ipProductLibrary != null)
+            {
+                m_ipPCatEnvironment = m_ipProductLibrary.FindComponentByName("PCatEnvironment") as IPCatEnvironment;
+                m_ipAppProperties = m_ipProductLibrary.Extension.ApplicationProperties;
+            }
+
+            UID ipInfoExtensionID = new UIDClass();
+            ipInfoExtensionID.Value = typeof(ProductionInfoExtensionClass).GUID.ToString("B");
+            m_oInfoExtension = m_ipApplication.FindExtensionByCLSID(ipInfoExtensionID) as IProductionInfoExtension;
+            if (m_oInfoExtension != null)
+            {
+                m_oBeforeSaveEventHandler = new IProductionInfoExtensionEvents_OnBeforeDocumentSaveEventHandler(InfoExtension_OnBeforeDocumentSave);
+                ((IProductionInfoExtensionEvents_Event)m_oInfoExtension).OnBeforeDocumentSave += m_oBeforeSaveEventHandler;
+            }
+
+            m_ipPageLayout = m_ipMxDoc.PageLayout as IActiveView;
+            if (m_ipPageLayout != null)
+            {
+                m_oFocusMapChangedEventHandler = new IActiveViewEvents_FocusMapChangedEventHandler(PCatInfoExtension_FocusMapChanged);
+                ((IActiveViewEvents_Event)m_ipPageLayout).FocusMapChanged += m_oFocusMapChangedEventHandler;
+            }
+        }
+
+        /// <summary>
         /// Only detaches handlers that were actually attached; each handler field is null-checked
         /// because subscribing may never have happened.
         /// </summary>
@@ -114,13 +175,13 @@ namespace ESRI.PLTS.Framework
                 if (m_ipMxDoc != null)
                 {
                     if (m_oOpenDocumentEventHandler != null)
-                        ((ESRI.Production.Desktop.IDocumentEvents_Event)m_ipMxDoc).OpenDocument -= m_oOpenDocumentEventHandler;
+                        ((ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event)m_ipMxDoc).remove_OpenDocument(m_oOpenDocumentEventHandler);
 
                     if (m_oNewDocumentEventHandler != null)
-                        ((ESRI.Production.Desktop.IDocumentEvents_Event)m_ipMxDoc).NewDocument -= m_oNewDocumentEventHandler;
+                        ((ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event)m_ipMxDoc).remove_NewDocument(m_oNewDocumentEventHandler);
 
                     if (m_oCloseDocumentEventHandler != null)
-                        ((ESRI.Production.Desktop.IDocumentEvents_Event)m_ipMxDoc).CloseDocument -= m_oCloseDocumentEventHandler;
+                        ((ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event)m_ipMxDoc).remove_CloseDocument(m_oCloseDocumentEventHandler);
                 }
 
                 if (m_ipPageLayout != null)

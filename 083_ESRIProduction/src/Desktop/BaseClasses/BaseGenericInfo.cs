@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Carto;
 using ESRI.Production.Engine;
 using System.Runtime.InteropServices;
-using CommonUtilities = ESRI.Production.Desktop.Utilities.CommonUtilities;
 namespace ESRI.Production.Desktop.BaseClasses
 {
     /// <summary>

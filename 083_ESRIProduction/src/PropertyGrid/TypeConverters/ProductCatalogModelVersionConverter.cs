@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
 using ESRI.Production.PropertyGrid.Wrappers;
-using ESRI.ArcGIS.ADF;
 
 
 namespace ESRI.Production.PropertyGrid.TypeConverters

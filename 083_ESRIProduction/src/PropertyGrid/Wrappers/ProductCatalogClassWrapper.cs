@@ -6,7 +6,6 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Engine;
 using ESRI.Production.PropertyGrid.TypeConverters;
-using ESRI.Production.PropertyGrid.TypeEditors;
 using System.Runtime.InteropServices;
 
 namespace ESRI.Production.PropertyGrid.Wrappers

@@ -6,12 +6,10 @@ using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Ogc;
 using Esri.ArcGISRuntime.Portal;
-using Esri.ArcGISRuntime.Portal.Offline;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Offline;
-using Esri.ArcGISRuntime.Tasks.Tiling;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -7,21 +7,16 @@ using Esri.ArcGISRuntime.Ogc;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.Mapping.Buildings;
 using Esri.ArcGISRuntime.Mapping.Popups;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
-using Esri.ArcGISRuntime.Tasks.Tiling;
 using Esri.ArcGISRuntime.Portal;
 using Esri.ArcGISRuntime.Security;
-using Esri.ArcGISRuntime.Portal.Offline;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.Tasks.GeoAnalytics;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.RealTime;
-using Esri.ArcGISRuntime.Tasks.Query;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

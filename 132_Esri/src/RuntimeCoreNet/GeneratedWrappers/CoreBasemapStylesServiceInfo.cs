@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.ExceptionServices;
-using RuntimeCoreNet.ExceptionServices_Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -61,6 +61,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// it from Interop.PassStringToCore instead of passing a string.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromGARS", ExactSpelling = true)]
+        private static extern unsafe System.IntPtr CoreRT_CoordinateFormatter_fromGARS([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? coordinates, System.IntPtr spatialReference, CoreGARSConversionMode garsConversionMode, System.IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromGeoRef", ExactSpelling = true)]
+        private static extern unsafe System.IntPtr CoreRT_CoordinateFormatter_fromGeoRef([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? coordinates, System.IntPtr spatialReference, System.IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromLatitudeLongitude", ExactSpelling = true)]
+        private static extern unsafe System.IntPtr CoreRT_CoordinateFormatter_fromLatitudeLongitude([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? coordinates, System.IntPtr spatialReference, System.IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromMGRS", ExactSpelling = true)]
+        private static extern unsafe System.IntPtr CoreRT_CoordinateFormatter_fromMGRS([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? coordinates, System.IntPtr spatialReference, CoreMGRSConversionMode mgrsConversionMode, System.IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromUSNG", ExactSpelling = true)]
+        private static extern unsafe System.IntPtr CoreRT_CoordinateFormatter_fromUSNG([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? coordinates, System.IntPtr spatialReference, System.IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromUTM", ExactSpelling = true)]
+        private static extern unsafe System.IntPtr CoreRT_CoordinateFormatter_fromUTM([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? coordinates, System.IntPtr spatialReference, CoreUTMConversionMode utmConversionMode, System.IntPtr* outErrorHandle);
+
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CoordinateFormatter_fromGARS", ExactSpelling = true)]
         internal static extern unsafe System.IntPtr
             CoreRT_CoordinateFormatter_fromGARS_Native(byte* __coordinates_native,
             System.IntPtr

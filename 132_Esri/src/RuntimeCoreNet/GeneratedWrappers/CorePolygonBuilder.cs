@@ -2,7 +2,6 @@
 
 using System;
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

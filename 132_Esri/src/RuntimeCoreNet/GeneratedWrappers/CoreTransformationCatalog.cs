@@ -24,7 +24,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private extern static unsafe CoreInteropString CoreRT_TransformationCatalog_getProjectionEngineDirectory(IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TransformationCatalog_setProjectionEngineDirectory", ExactSpelling = true)]
-        extern internal static unsafe void CoreRT_TransformationCatalog_setProjectionEngineDirectory(byte* __value_native, IntPtr* __outErrorHandle_native);
+        extern internal static unsafe void CoreRT_TransformationCatalog_setProjectionEngineDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string? __value_native, IntPtr* __outErrorHandle_native);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_TransformationCatalog_getTransformation", ExactSpelling = true)]
         private extern static unsafe IntPtr CoreRT_TransformationCatalog_getTransformation(IntPtr inputSpatialReference, IntPtr outputSpatialReference, IntPtr* outErrorHandle);

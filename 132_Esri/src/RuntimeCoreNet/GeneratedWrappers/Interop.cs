@@ -17,6 +17,8 @@ internal static partial class Interop
     internal static IntPtr ManageLifetime(GCHandle handle) => GCHandle.ToIntPtr(handle);
 
     public const string Dll = "RuntimeCoreNet200_8_2.dll";
+    public const string DllName = Dll;
+    public const string RuntimeCoreDll = Dll;
 
     private static CoreErrorHandler? _errorHandler;
 

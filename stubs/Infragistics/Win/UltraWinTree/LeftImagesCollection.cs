@@ -49,5 +49,13 @@ namespace Infragistics.Win.UltraWinTree
         {
             return GetEnumerator();
         }
+
+        /// <summary>
+        /// Lets go of the images (the list is emptied).
+        /// </summary>
+        public void Dispose()
+        {
+            Clear();
+        }
     }
 }

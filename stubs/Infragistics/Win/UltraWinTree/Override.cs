@@ -55,5 +55,25 @@ namespace Infragistics.Win.UltraWinTree
         {
             m_oApply();
         }
+
+        private Appearance m_oActive, m_oExpanded, m_oHotTracking, m_oSelected;
+
+        public Appearance ActiveNodeAppearance { get { return m_oActive ?? (m_oActive = new Appearance()); } set { m_oActive = value; } }
+
+        public Appearance ExpandedNodeAppearance { get { return m_oExpanded ?? (m_oExpanded = new Appearance()); } set { m_oExpanded = value; } }
+
+        public Appearance HotTrackingNodeAppearance { get { return m_oHotTracking ?? (m_oHotTracking = new Appearance()); } set { m_oHotTracking = value; } }
+
+        public Appearance SelectedNodeAppearance { get { return m_oSelected ?? (m_oSelected = new Appearance()); } set { m_oSelected = value; } }
+
+        public SelectType SelectionType { get; set; } = SelectType.Default;
+
+        /// <summary>
+        /// Drops the node's link to these settings; the settings hold no unmanaged resources.
+        /// </summary>
+        public void Dispose()
+        {
+            m_oApply = delegate { };
+        }
     }
 }

@@ -25,5 +25,16 @@ namespace Infragistics.Win.UltraWinTree
                 return (UltraTreeNode)m_oTree.SelectedNode;
             }
         }
+
+        public System.Collections.Generic.IEnumerator<UltraTreeNode> GetEnumerator()
+        {
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
+        }
+
+        public bool Contains(UltraTreeNode oNode)
+        {
+            return oNode != null && m_oTree.SelectedNode == oNode;
+        }
     }
 }

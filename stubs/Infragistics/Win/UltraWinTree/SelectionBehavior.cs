@@ -6,6 +6,8 @@ namespace Infragistics.Win.UltraWinTree
         Default = 0,
         OnlyOne = 1,
         Extended = 2,
-        None = 3
+        None = 3,
+        ExplorerStyle = 4,
+        RowSelect = 5
     }
 }

@@ -100,5 +100,15 @@ namespace Infragistics.Win.UltraWinTree
         {
             return GetEnumerator();
         }
+
+        public UltraTreeNode Add(string key)
+        {
+            return Add(new UltraTreeNode(key));
+        }
+
+        public void RemoveAt(int index)
+        {
+            m_oNodes.RemoveAt(index);
+        }
     }
 }

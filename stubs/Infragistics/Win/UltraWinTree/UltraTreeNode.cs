@@ -104,6 +104,63 @@ namespace Infragistics.Win.UltraWinTree
         {
         }
 
+        public UltraTreeNode(string key) : this()
+        {
+            Name = key;
+        }
+
+        private LeftImagesCollection m_oRightImages;
+
+        /// <summary>
+        /// The images the suite draws right of the text; the stand-in keeps them without drawing.
+        /// </summary>
+        public LeftImagesCollection RightImages
+        {
+            get { return m_oRightImages ?? (m_oRightImages = new LeftImagesCollection(delegate { })); }
+        }
+
+        public void ResetLeftImages()
+        {
+            m_oLeftImages.Clear();
+        }
+
+        public void ResetRightImages()
+        {
+            RightImages.Clear();
+        }
+
+        private bool m_blnVisible = true;
+        private TreeNodesCollection m_oHiddenFrom;
+        private int m_iHiddenIndex;
+
+        /// <summary>
+        /// A hidden node is taken out of its collection and put back at the same place when shown again.
+        /// </summary>
+        public bool Visible
+        {
+            get { return m_blnVisible; }
+            set
+            {
+                if (value == m_blnVisible)
+                    return;
+                m_blnVisible = value;
+                if (!value)
+                {
+                    m_oHiddenFrom = ParentNodesCollection;
+                    if (m_oHiddenFrom != null)
+                    {
+                        m_iHiddenIndex = Index;
+                        m_oHiddenFrom.Remove(this);
+                    }
+                }
+                else if (m_oHiddenFrom != null)
+                {
+                    m_oHiddenFrom.Insert(System.Math.Min(m_iHiddenIndex, m_oHiddenFrom.Count), this);
+                    m_oHiddenFrom = null;
+                }
+            }
+        }
+
         public bool HasNodes
         {
             get { return base.Nodes.Count > 0; }

@@ -157,6 +157,24 @@ namespace ESRI.PLTS.Framework.CDB
             }
         }
 
+        /// <summary>
+        /// Counts the datasets created in the workspace from now on (OnCreateDataset), until StopListening.
+        /// </summary>
+        public void StartListening()
+        {
+            try
+            {
+                if (m_oDatasetNames == null)
+                    m_oDatasetNames = new StringCollection();
+                m_oOnCreateDatasetEventHandler = new IWorkspaceEvents_OnCreateDatasetEventHandler(OnCreateDataset);
+                (m_ipWorkspace as IWorkspaceEvents_Event).add_OnCreateDataset(m_oOnCreateDatasetEventHandler);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.HandleException(GetType().Namespace, ex);
+            }
+        }
+
         public void StopListening()
         {
             try
@@ -164,7 +182,7 @@ namespace ESRI.PLTS.Framework.CDB
                 // Clearing the names first means a later listening pass starts counting from zero,
                 // with no names carried over.
                 m_oDatasetNames.Clear();
-                (m_ipWorkspace as IWorkspaceEvents_Event).OnCreateDataset -= m_oOnCreateDatasetEventHandler;
+                (m_ipWorkspace as IWorkspaceEvents_Event).remove_OnCreateDataset(m_oOnCreateDatasetEventHandler);
                 // Dropping the workspace reference and forcing collection lets the runtime
                 // wrappers for the COM workspace be finalized now rather than whenever the
                 // collector next runs.

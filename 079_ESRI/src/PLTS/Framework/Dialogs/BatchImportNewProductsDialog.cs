@@ -13,6 +13,7 @@ namespace ESRI.PLTS.Framework.Dialogs
     using System.IO;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+using ESRI.PLTS.Framework.COM;
 
     [Guid("be79541e-7318-4306-83e7-4968f756f28e"), ComVisible(true)]
     public class BatchImportNewProductsDialog : BaseDialog, IBatchImportNewProductsDialog, IDialog

@@ -279,16 +279,16 @@ namespace ESRI.PLTS.Framework.Dialogs
                 switch (m_oComboBoxAction.SelectedIndex)
                 {
                     case 0:
-                        ipCommand = new GetLocalCopyCommandClass();
+                        ipCommand = (ICommand)new GetLocalCopyCommandClass();
                         break;
                     case 1:
-                        ipCommand = new CheckOutCommandClass();
+                        ipCommand = (ICommand)new CheckOutCommandClass();
                         break;
                     case 2:
-                        ipCommand = new CheckInCommandClass();
+                        ipCommand = (ICommand)new CheckInCommandClass();
                         break;
                     case 3:
-                        ipCommand = new UndoCheckOutCommandClass();
+                        ipCommand = (ICommand)new UndoCheckOutCommandClass();
                         break;
                 }
                 ipCommand.OnCreate(ArcApplication.Application);

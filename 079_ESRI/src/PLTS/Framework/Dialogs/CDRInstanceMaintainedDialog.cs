@@ -155,7 +155,7 @@ namespace ESRI.PLTS.Framework.Dialogs
 				// create a new list of instance ids
 				List<IPCatInstance> instanceIDs = new List<IPCatInstance>();
 				// get the pcat, product and instances
-				IPCatEnvironment pcat = m_ipProductLibrary.Extension;
+				IPCatEnvironment pcat = m_ipProductLibrary.Extension as IPCatEnvironment;
 				// With "as", a missing component gives null, and the first use below throws into
 				// the handler.
 				IPDEnvironment pdEnv = m_ipProductionDatabase.FindComponentByName("PDEnvironment") as IPDEnvironment;
@@ -476,7 +476,7 @@ namespace ESRI.PLTS.Framework.Dialogs
 				// object for getting the tree node
 				BasePCatTreeNode ipTreeNode = null;
 				//get an instance of productLibrary
-				IPCatEnvironment pcat = m_ipProductLibrary.Extension;
+				IPCatEnvironment pcat = m_ipProductLibrary.Extension as IPCatEnvironment;
 
 				// object for getting pcat instances
 				IPCatInstance ipPCatInstance = null;
@@ -682,7 +682,7 @@ namespace ESRI.PLTS.Framework.Dialogs
 			m_blnWasCanceled = true;
 
 			// get the pcat, product and instances
-			IPCatEnvironment pcat = m_ipProductLibrary.Extension;
+			IPCatEnvironment pcat = m_ipProductLibrary.Extension as IPCatEnvironment;
 			IProductEnvironment pd = m_ipProductionDatabase;
 			IPDEnvironment m_pdEnv = pd.FindComponentByName("PDEnvironment") as IPDEnvironment;
             

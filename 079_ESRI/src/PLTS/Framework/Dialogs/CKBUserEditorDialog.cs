@@ -25,7 +25,9 @@ namespace ESRI.PLTS.Framework.Dialogs
         {
             pltsCRNoChanges = 0,
             pltsCRSuccess = 1,
-            pltsCRError = 2
+            pltsCRError = 2,
+            // The same value under the name the permissions dialog uses.
+            pltsCRNoValuesChanged = pltsCRNoChanges
         }
 
         #endregion

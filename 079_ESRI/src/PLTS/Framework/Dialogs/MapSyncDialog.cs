@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.PLTS.Framework.Dialogs
 {

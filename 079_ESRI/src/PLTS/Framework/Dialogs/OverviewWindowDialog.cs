@@ -8,6 +8,7 @@ using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Geodatabase;
 using Infragistics.Win.UltraWinGrid;
+using Cursor = System.Windows.Forms.Cursor;
 
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;

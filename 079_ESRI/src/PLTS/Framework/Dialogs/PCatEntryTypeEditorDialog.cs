@@ -8,6 +8,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Framework;
 
 using ESRI.ArcGIS.Geodatabase;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.PLTS.Framework.Dialogs
 {

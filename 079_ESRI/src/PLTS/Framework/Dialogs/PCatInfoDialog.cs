@@ -5,8 +5,6 @@ using ESRI.Production.PropertyGrid;
 using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat;
 using ESRI.Production.PropertyGrid.Wrappers;
 using ESRI.Production.Desktop;
-using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.InstructionSet;
-using ESRI.Production.Solution.Desktop;
 using ESRI.ArcGIS.ArcMapUI;
 using System.Runtime.InteropServices;
 

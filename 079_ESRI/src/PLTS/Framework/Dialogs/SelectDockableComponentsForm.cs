@@ -8,6 +8,8 @@ using ESRI.Production.Framework;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.PLTS.Framework.COM;
+using Button = System.Windows.Forms.Button;
 
 
 namespace ESRI.PLTS.Framework.Dialogs   //ESRI.Production.Framework.Desktop
@@ -199,7 +201,7 @@ namespace ESRI.PLTS.Framework.Dialogs   //ESRI.Production.Framework.Desktop
 							strCaption = ipDockableWindow.Name;
 						}
 
-                        ESRI.Production.Engine.ICommandBarName ipT = new ESRI.Production.Engine.CommandBarNameClass();
+                        ESRI.PLTS.Framework.COM.ICommandBarName ipT = new ESRI.PLTS.Framework.COM.CommandBarNameClass();
 						ipT.ID = pUid;
 						ipT.Name = strCaption;
 						m_allToolbars.Add(ipT);
@@ -294,7 +296,7 @@ namespace ESRI.PLTS.Framework.Dialogs   //ESRI.Production.Framework.Desktop
 
 								// For example, a caption of "&Editor" is stored as "Editor".
 								string strCaption = ipItem.Caption.Replace("&","");
-                                ESRI.Production.Engine.ICommandBarName ipT = new ESRI.Production.Engine.CommandBarNameClass();
+                                ESRI.PLTS.Framework.COM.ICommandBarName ipT = new ESRI.PLTS.Framework.COM.CommandBarNameClass();
 								ipT.ID = pUID;
 								ipT.Name = strCaption;
 								m_allToolbars.Add(ipT);

@@ -18,7 +18,7 @@ namespace ESRI.PLTS.Framework.Lib
     {
         private esriDockFlags m_DockingPosition;
         private bool m_bIsReference;
-        private ESRI.Production.Engine.ICommandBarName m_CmdBarName;
+        private ESRI.PLTS.Framework.Lib.ICommandBarName m_CmdBarName;
         /// <summary>
         /// This is written as the format version by Save and Serialize. Readers accept any value of
         /// zero or more, so raising it keeps older readers working.

@@ -7,6 +7,7 @@ using ESRI.Production.Engine;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Desktop;
 using ESRI.Production.PropertyGrid.Wrappers;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 namespace ESRI.PLTS.Framework.PropertyPages
 {
   /// <summary>

@@ -7,13 +7,11 @@ using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
-using ESRI.Production.Engine.Interop;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.Production.PropertyGrid;
 using ESRI.Production.Desktop;
-using ESRI.PLTS.Engine.Interop;
 
 namespace ESRI.PLTS.Framework.PropertyPages
 {

@@ -1,4 +1,7 @@
 using System;
+using PropertyManager = ESRI.Production.Engine.PropertyManager;
+using ComponentCategoryEnumerator = System.Runtime.InteropServices.ComponentCategoryEnumerator;
+using IComponentCategoryEnum = System.Runtime.InteropServices.IComponentCategoryEnum;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -13,8 +13,6 @@ namespace ESRI.PLTS.Framework.PropertyPages
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Catalog;
 
-    using ESRI.Production.Framework.Engine;
-    using ESRI.Production.Controls;
     using ESRI.Production.Desktop;
     using ESRI.Production.Engine;
     using ESRI.Production.PropertyGrid.Wrappers;

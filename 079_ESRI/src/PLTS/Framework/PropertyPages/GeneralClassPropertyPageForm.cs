@@ -2,11 +2,11 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.PLTS.Framework.Properties;
 using ESRI.Production.Desktop;
 using ESRI.Production.Framework;
 using ESRI.Production.PropertyGrid.Wrappers;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.PLTS.Framework.PropertyPages
 {

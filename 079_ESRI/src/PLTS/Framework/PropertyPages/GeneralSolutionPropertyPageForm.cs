@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using ESRI.ArcGIS.esriSystem;
 
 using ESRI.ArcGIS.Geodatabase;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.PLTS.Framework.PropertyPages
 {

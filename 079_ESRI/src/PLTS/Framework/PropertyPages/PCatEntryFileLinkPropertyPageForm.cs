@@ -1,4 +1,5 @@
 using System;
+using Point = System.Drawing.Point;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Framework;
@@ -10,7 +11,6 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using Infragistics.Win.UltraWinTree;
 using System.Drawing;
-using ESRI.Production.Engine.Interop;
 using Infragistics.Win;
 
 namespace ESRI.PLTS.Framework.PropertyPages

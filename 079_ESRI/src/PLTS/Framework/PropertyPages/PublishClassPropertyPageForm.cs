@@ -6,12 +6,12 @@ namespace ESRI.PLTS.Framework.PropertyPages
     using ESRI.ArcGIS.SystemUI;
     using ESRI.Production.Desktop;
     using ESRI.Production.Engine;
-    using ESRI.Production.Solution.Engine;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 
     /// <summary>
     /// Defines the Property Page Form for editing a product class object.

@@ -7,6 +7,7 @@ using ESRI.Production.Engine;
 using ESRI.ArcGIS.Framework;
 using ESRI.Production.Desktop;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.PLTS.Framework.COM;
 
 
 namespace System.Windows.Forms

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 
 namespace System.Windows.Forms
 {

@@ -1,6 +1,4 @@
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Primitives;
-using Esri.ArcGISRuntime.LicenseLevelAttribute;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Geometry;

@@ -16,5 +16,23 @@ namespace Esri.ArcGISRuntime.Geometry
         /// </summary>
         public static Geometry? Boundary(Geometry geometry) =>
             Geometry.CreateFromCore(CoreGeometryEngine.Boundary((geometry ?? throw new System.ArgumentNullException(nameof(geometry))).CoreGeometry));
+
+        /// <summary>
+        /// Gets a copy of a geometry with the given z on every vertex; a null geometry gives null.
+        /// </summary>
+        public static Geometry? SetZ(Geometry? geometry, double z) =>
+            geometry == null ? null : Geometry.CreateFromCore(CoreGeometryEngine.SetZ(geometry.CoreGeometry, z));
+
+        /// <summary>
+        /// Gets a copy of a geometry with the given m on every vertex; a null geometry gives null.
+        /// </summary>
+        public static Geometry? SetM(Geometry? geometry, double m) =>
+            geometry == null ? null : Geometry.CreateFromCore(CoreGeometryEngine.SetM(geometry.CoreGeometry, m));
+
+        /// <summary>
+        /// Gets a copy of a geometry with the given z and m on every vertex; a null geometry gives null.
+        /// </summary>
+        public static Geometry? SetZAndM(Geometry? geometry, double z, double m) =>
+            geometry == null ? null : Geometry.CreateFromCore(CoreGeometryEngine.SetZAndM(geometry.CoreGeometry, z, m));
     }
 }

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
-using Wrl = Esri.ArcGISRuntime.Internal.WrapLists;
 
 #nullable enable
 

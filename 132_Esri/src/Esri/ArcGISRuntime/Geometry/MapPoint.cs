@@ -118,5 +118,16 @@ namespace Esri.ArcGISRuntime.Geometry
                 ? new MapPoint(Read("x"), Read("y"), Read("z"), spatialReference)
                 : new MapPoint(Read("x"), Read("y"), spatialReference);
         }
+
+        /// <summary>
+        /// The coordinates as text, e.g. MapPoint[X=1, Y=2, Z=3]; the spatial reference follows unless excluded.
+        /// </summary>
+        internal string GetAsString(bool excludeSpatialReference)
+        {
+            string zString = HasZ ? string.Format(CultureInfo.InvariantCulture, ", Z={0}", Z) : string.Empty;
+            string mString = HasM ? string.Format(CultureInfo.InvariantCulture, ", M={0}", M) : string.Empty;
+            string srString = !excludeSpatialReference && SpatialReference != null ? ", " + SpatialReference.GetAsString() : string.Empty;
+            return string.Format(CultureInfo.InvariantCulture, "MapPoint[X={0}, Y={1}{2}{3}{4}]", X, Y, zString, mString, srString);
+        }
     }
 }

@@ -7,9 +7,7 @@ using System.Xml.XPath;
 
 
 using ESRI.Production.Framework;
-using ESRI.Production.Internal.Engine.Interop;
 using ESRI.Production.Engine;
-using ESRI.Production.Engine.Interop;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Desktop;
 using ESRI.PLTS.Framework.Dialogs;
@@ -20,6 +18,7 @@ using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat;
 
 using ESRI.ArcGIS.Geometry;
 using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PN;
+using ESRI.PLTS.Framework.COM;
 
 
 namespace ESRI.PLTS.Framework.CDB.PCat

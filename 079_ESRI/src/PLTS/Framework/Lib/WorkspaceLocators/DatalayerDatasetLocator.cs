@@ -76,7 +76,7 @@ namespace ESRI.PLTS.Framework.Lib.WorkspaceLocators
                 IMxDocument mxDoc = (IMxDocument)ipApplication.Document;
                 for (int i = 0; i < mxDoc.Maps.Count; i++)
                 {                
-                    IMap currentMap = mxDoc.Maps.get_Item(i);
+                    IMap currentMap = mxDoc.Maps[i];
                     if (currentMap.LayerCount == 0)
                     {
                         continue;

@@ -76,7 +76,7 @@ namespace ESRI.PLTS.Framework.Lib.WorkspaceLocators
                 //get the standalone tables of each map
                 for (int ii = 0; ii < ipMXDocument.Maps.Count; ii++)
                 {
-                    IMap ipMap = ipMXDocument.Maps.get_Item(ii);
+                    IMap ipMap = ipMXDocument.Maps[ii];
                     IStandaloneTableCollection ipTableCollection = (IStandaloneTableCollection)ipMap;
                     for (int i = 0; i < ipTableCollection.StandaloneTableCount; i++)
                     {

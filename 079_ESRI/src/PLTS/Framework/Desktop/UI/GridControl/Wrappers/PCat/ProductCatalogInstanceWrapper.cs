@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ESRI.Production.Engine.Lib;
 using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.CKB;
 using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PN;
 

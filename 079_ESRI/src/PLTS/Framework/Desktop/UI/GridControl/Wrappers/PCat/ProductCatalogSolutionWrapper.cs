@@ -16,6 +16,7 @@ using ESRI.Production.Framework.PropertyGrid.TypeConverters;
 using ESRI.Production.Framework.PropertyGrid.UITypeEditors;
 using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PN;
 using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.CKB;
+using ESRI.PLTS.Framework.COM;
 
 namespace ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat
 {
@@ -127,7 +128,7 @@ namespace ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat
 
 		// Indicates whether or not the PCat uses network storage.
 		//
-		[TypeConverter(typeof(ProductCatalogSolutionPathTypeConverter))]
+		[TypeConverter(typeof(ProductCatalogSolutionPathConverter))]
 		[PLTSCategory("CatPCatSolution", 2, typeof(ESRI.Production.Framework.FrameworkDesktop))]
 		[PLTSDisplayNameAttribute("DispPCatSolutionUsesNetworkStorage", 2, typeof(ESRI.Production.Framework.FrameworkDesktop))]
 		[PLTSDescription("DescPCatSolutionUsesNetworkStorage", typeof(ESRI.Production.Framework.FrameworkDesktop))]

@@ -1,0 +1,26 @@
+using System.IO;
+using System.Reflection;
+using System.Windows;
+using ESRI.ArcGIS.Mobile.Client.Pages;
+
+namespace ESRI.ArcGIS.Mobile.Client
+{
+  /// <summary>
+  /// The tablet client's start: reads the settings beside the program, creates the application
+  /// object and the main window, and opens the project page.
+  /// </summary>
+  public partial class App : Application
+  {
+    private const string _appSettingsFileName = "ApplicationSettings.xml";
+
+    protected override void OnStartup(StartupEventArgs e)
+    {
+      base.OnStartup(e);
+      string appPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+      MobileApplication application = new MobileApplication(ApplicationSettings.GetSettings(Path.Combine(appPath, _appSettingsFileName)));
+      MainWindow = new MainWindow(application);
+      MainWindow.Show();
+      application.Transition(new OpenProjectPage());
+    }
+  }
+}

@@ -1,0 +1,15 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+
+namespace ESRI.Reviewer.Engine
+{
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("6B816EBB-6F04-4946-A0DF-4A7DE7D7CCF3"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRevWorkspaceDatasetCache
+    {
+    }
+}

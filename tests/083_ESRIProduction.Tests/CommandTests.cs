@@ -1,0 +1,68 @@
+using System;
+using System.ComponentModel;
+using Microsoft.Win32;
+using ESRI.ArcGIS.ADF.CATIDs;
+using ESRI.Production.PropertyGrid.Wrappers;
+using Xunit;
+
+namespace ESRI.Production.Desktop.Tests
+{
+    public class CommandTests
+    {
+        [Fact]
+        public void SetDataSourceCommand_OnCreate_IsEnabledOnlyInTheMapApplication_AndCarriesItsIcon()
+        {
+            var inMap = new BaseSetDataSourceCommand();
+            Assert.False(inMap.Enabled);
+            inMap.OnCreate(new HostMapApplication());
+            Assert.True(inMap.Enabled);
+            Assert.NotEqual(0, inMap.Bitmap);
+
+            var inCatalog = new BaseSetDataSourceCommand();
+            inCatalog.OnCreate(new HostApplication());
+            Assert.False(inCatalog.Enabled);
+        }
+
+        [Fact]
+        public void LicensedMapCommand_StaysDisabled_WhenTheLicenceIsRefused()
+        {
+#pragma warning disable 618
+            var command = new PLTSBaseMxCommand("ESRI.Production.Desktop.SetDataSource.png", "Production Mapping");
+#pragma warning restore 618
+            command.OnCreate(new HostMapApplication());
+
+            Assert.False(command.Enabled);
+        }
+
+        [Fact]
+        public void CommandRegistration_ListsTheClassUnderTheMapAndControlCommandCategories_AndUnregisterRemovesIt()
+        {
+            string strClassKey = "CLSID\\" + Guid.NewGuid().ToString("B");
+            string regKey = "HKEY_CLASSES_ROOT\\" + strClassKey;
+
+            SelectFeaturesByQueryCommand.Reg(regKey);
+            using (RegistryKey oKey = Registry.ClassesRoot.OpenSubKey(strClassKey + "\\Implemented Categories"))
+            {
+                Assert.Contains(MxCommands.CATID.ToString("B"), oKey.GetSubKeyNames());
+                Assert.Contains(ControlsCommands.CATID.ToString("B"), oKey.GetSubKeyNames());
+            }
+
+            SelectFeaturesByQueryCommand.Unreg(regKey);
+            using (RegistryKey oKey = Registry.ClassesRoot.OpenSubKey(strClassKey + "\\Implemented Categories"))
+                Assert.Empty(oKey.GetSubKeyNames());
+            Registry.ClassesRoot.DeleteSubKeyTree(strClassKey, false);
+        }
+
+        [Fact]
+        public void PropertyGrid_ShowsTheCatalogEntryPropertiesUnderTheirResourceNames_InTheirOrder()
+        {
+            PropertyDescriptorCollection oProperties = TypeDescriptor.GetProperties(typeof(ProductCatalogEntryWrapper));
+
+            PropertyDescriptor oName = oProperties["Name"];
+            PropertyDescriptor oAlias = oProperties["Alias"];
+            Assert.Equal("Product catalog entry name", oName.DisplayName.TrimStart('\r'));
+            Assert.Equal("Product catalog entry general", oName.Category.TrimStart('\r'));
+            Assert.True(string.CompareOrdinal(oName.DisplayName, oAlias.DisplayName) < 0);
+        }
+    }
+}
