@@ -164,6 +164,7 @@ namespace ESRI.ArcGIS.Carto
     [ClassInterface(ClassInterfaceType.None)]
     public class ColorRampSymbolClass : ColorRampSymbol, IColorRampSymbol, IColorRampSymbol2, ESRI.ArcGIS.Display.IMapLevel, ESRI.ArcGIS.Display.ISymbol, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IPropertySupport
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         extern ESRI.ArcGIS.Display.IColor IColorRampSymbol2.Color
         {
             [MethodImpl(MethodImplOptions.InternalCall)]

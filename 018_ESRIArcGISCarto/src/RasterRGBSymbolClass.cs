@@ -12,6 +12,7 @@ namespace ESRI.ArcGIS.Carto
 	[ComImport]
 	public class RasterRGBSymbolClass : RasterRGBSymbol, IColorSymbol, Display.IMapLevel, Display.ISymbol, esriSystem.IPersistStream, esriSystem.IClone, esriSystem.IPropertySupport
 	{
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern int get_MapLevel();
 

@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("D41F5487-6B16-42FD-AB61-63A55B519B71"), ClassInterface(ClassInterfaceType.None)]
     public class DERelationshipClassClass : DERelationshipClass, IDERelationshipClassEx2, IDETable, IDEGdbTable5, IDataElement, IDEDataset2, IMetadata, IGPValue, IXMLSerialize, IClone, IPersistStream, IGPDescribe
     {
-        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         /// <summary>
         /// Every member is an InternalCall extern with no managed body; the runtime forwards each
         /// call to the COM object, so the member order and signatures must match the interface

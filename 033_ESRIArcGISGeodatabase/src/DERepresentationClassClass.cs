@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, Guid("ABA829A6-9C55-41EE-8C15-2DAA3821D565"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class DERepresentationClassClass : DERepresentationClass, IDERepresentationClass, IDEDataset, IDataElement, IMetadata, IGPValue, IXMLSerialize, IXMLVersionSupport, IClone, IPersistStream, IGPDescribe, IDocumentVersionSupportGEN
     {
-        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Assign([In, MarshalAs(UnmanagedType.Interface)] IClone src);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -328,6 +328,8 @@ namespace ESRI.ArcGIS.Geodatabase {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Add([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IGPReplica Replica);
         
+        public virtual extern int Count { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
         /// <summary>
         /// Insert takes the position first and then the item. Swapping the arguments does not
         /// compile, because the second parameter is an interface.

@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [Guid("1388334D-11A5-4BC0-8C5E-77F8123DA43B")]
     [ClassInterface(ClassInterfaceType.None)]
     public class DEGeometryServerClass : DEGeometryServer, IDEGeometryServer, IDEServerObject, IDataElement, IMetadata, IGPValue, esriSystem.IXMLSerialize, esriSystem.IClone, esriSystem.IPersistStream, IGPDescribe, esriSystem.IDocumentVersionSupportGEN, esriSystem.IXMLVersionSupport {
-        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         
         /// <summary>
         /// Each extern member here is an InternalCall stub with no managed body; the runtime
@@ -198,7 +198,7 @@ namespace ESRI.ArcGIS.Geodatabase
     [Guid("9ADF8E53-B3FC-4348-B0C1-27BF1A5F5F39")]
     [ClassInterface(ClassInterfaceType.None)]
     public class DEGlobeServerClass : DEGlobeServer, IDEGlobeServer, IDEServerObject, IDataElement, IMetadata, IGPValue, esriSystem.IXMLSerialize, esriSystem.IClone, esriSystem.IPersistStream, IGPDescribe, esriSystem.IDocumentVersionSupportGEN, esriSystem.IXMLVersionSupport {
-        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern string ESRI.ArcGIS.Geodatabase.IDataElement.CatalogPath { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]

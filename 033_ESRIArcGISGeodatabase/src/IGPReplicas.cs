@@ -19,6 +19,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		void RemoveAll();
 		void Add([In][MarshalAs(UnmanagedType.Interface)] IGPReplica Replica);
 		void Insert([In] int Index, [In][MarshalAs(UnmanagedType.Interface)] IGPReplica Replica);
+		int Count { get; }
 	}
 
 }

@@ -40,6 +40,8 @@ namespace ESRI.ArcGIS.GeoDatabaseDistributed
         IGDSData CompareReplicaSchema([In, MarshalAs(UnmanagedType.Interface)] IGDSData relativeReplicaSchemaDoc, [In] esriGDSTransportType TransportType);
 
         void ImportReplicaSchemaChanges([In, MarshalAs(UnmanagedType.Interface)] IGDSData schemaChangesDoc);
+
+        IGPReplicas Replicas { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }
 

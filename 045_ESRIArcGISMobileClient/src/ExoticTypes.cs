@@ -70,6 +70,15 @@ namespace ESRI.ArcGIS.Mobile.Client
                 this.EditCaption = Caption;
         }
 
+        /// <summary>
+        /// An editable field's caption is its edit caption.
+        /// </summary>
+        public override string Caption
+        {
+            get { return EditCaption; }
+            set { EditCaption = value; }
+        }
+
         #region XML Serialization
         public override void ReadXml(XmlReader reader)
         {

@@ -113,6 +113,15 @@ namespace ESRI.ArcGIS.Mobile.Client
     }
 
     /// <summary>
+    /// Gets or sets the field's caption; for a field in general, its view caption.
+    /// </summary>
+    public virtual string Caption
+    {
+      get { return ViewCaption; }
+      set { ViewCaption = value; }
+    }
+
+    /// <summary>
     /// Determines whether the field is viewable.
     /// </summary>
     /// <value>

@@ -3,7 +3,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// <summary>
     /// Base for the tasks listed on the task page; Execute runs when the user picks the task.
     /// </summary>
-    public abstract class Task : Extension
+    public abstract partial class Task : ProjectExtension
     {
         protected Task()
         {

@@ -14,5 +14,7 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevBatchJob ValidateBatchJob([In, MarshalAs(UnmanagedType.Interface)] IRevBatchJob ipBatchJob, [In] bool bUpdateResources, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipValidationErrors);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] IRevBatchJob GetDefaultBatchJob([In, MarshalAs(UnmanagedType.Interface)] IResourceRegistry ipRegistry, [In, MarshalAs(UnmanagedType.Struct)] object defaultCheckTypes);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ExecuteSetCurrentVersion([In, MarshalAs(UnmanagedType.Interface)] IDataset ipDataset);
     }
 }

@@ -15,5 +15,8 @@ namespace ESRI.Production.Engine
         public virtual extern IRevBatchJob ValidateBatchJob(IRevBatchJob ipBatchJob, bool bUpdateResources, IPropertySet ipValidationErrors);
 
         [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IRevBatchJob GetDefaultBatchJob([In, MarshalAs(UnmanagedType.Interface)] IResourceRegistry ipRegistry, [In, MarshalAs(UnmanagedType.Struct)] object defaultCheckTypes);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ExecuteSetCurrentVersion([In, MarshalAs(UnmanagedType.Interface)] IDataset ipDataset);
     }
 }

@@ -18,5 +18,6 @@ namespace ESRI.Production.Engine
         // Names the reviewer engine library (104) uses.
         revErrorGeneral,
         revErrorMissingMetadata,
+        revNoError,
     }
 }

@@ -16,6 +16,7 @@ namespace ESRI.ArcGIS.Display {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class ArrowMarkerSymbolClass : ArrowMarkerSymbol, IArrowMarkerSymbol, IMapLevel, ISymbol, ISymbolRotation, IPersistStream, IPersist, IClone, IDisplayName, IMarkerMask, IPropertySupport {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         /// <summary>
         /// Selects a device context and transformation for later Draw calls. Call it before Draw
@@ -133,6 +134,7 @@ namespace ESRI.ArcGIS.Display {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("5031736A-BD70-11D3-9F79-00C04F6BC709")]
     public class BarChartSymbolClass : BarChartSymbol, ISymbolArray, IChartSymbol, IBarChartSymbol, I3DChartSymbol, IMarkerSymbol, ISymbol, IPersistStream, IPersist, IClone, IMarkerBackgroundSupport {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         /// <summary>
         /// The order in which symbols are added sets the bar order; MoveSymbol changes a position

@@ -108,6 +108,7 @@ namespace ESRI.ArcGIS.Display
     [ComImport()]
     public class LineFillSymbolClass : LineFillSymbol, ILineFillSymbol, IMapLevel, ISymbol, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IClone, IDisplayName
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     
         /// <summary>
         /// SetupDC, Draw and ResetDC work as a sequence on one device context. Draw uses the handle

@@ -13,6 +13,7 @@ namespace ESRI.ArcGIS.Display
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DotDensityFillSymbolClass : DotDensityFillSymbol, IDotDensityFillSymbol, IDotDensityFillSymbol2, IDotDensityMasking, ISymbolArray, IMapLevel, ISymbol, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IClone
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         #region IDotDensityFillSymbol2 members
         /// <summary>
         /// The IDotDensityFillSymbol2 members are implemented explicitly, so they are reachable

@@ -148,6 +148,7 @@ namespace ESRI.ArcGIS.Display
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class CartographicLineSymbolClass : CartographicLineSymbol, ESRI.ArcGIS.Display.ICartographicLineSymbol, ESRI.ArcGIS.Display.IMapLevel, ESRI.ArcGIS.Display.ISymbol, ESRI.ArcGIS.Display.ILineProperties, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.Display.IDisplayName
 	{
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 		/// <summary>
 		/// hDC is a device context handle passed as an int. SetupDC is called before Draw and
 		/// ResetDC after it, so the drawing state selected into the DC is released.
@@ -229,6 +230,7 @@ namespace ESRI.ArcGIS.Display
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class CharacterMarkerSymbolClass : CharacterMarkerSymbol, ESRI.ArcGIS.Display.ICharacterMarkerSymbol, ESRI.ArcGIS.Display.IMapLevel, ESRI.ArcGIS.Display.ISymbol, ESRI.ArcGIS.Display.ICartographicMarkerSymbol, ESRI.ArcGIS.Display.ISymbolRotation, ESRI.ArcGIS.Display.IMarkerMask, ESRI.ArcGIS.esriSystem.IPropertySupport, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.esriSystem.IPersist, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.Display.IDisplayName, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IXMLVersionSupport
 	{
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern  void SetupDC([In, ComAliasName("esriSystem.OLE_HANDLE")] int hDC, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ITransformation Transformation);
 		[MethodImpl(MethodImplOptions.InternalCall)]

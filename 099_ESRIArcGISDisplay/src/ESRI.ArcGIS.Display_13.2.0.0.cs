@@ -303,6 +303,7 @@ namespace ESRI.ArcGIS.Display
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class MarkerFillSymbolClass : MarkerFillSymbol, IMarkerFillSymbol, IMapLevel, ISymbol, IPropertySupport, IFillProperties, IPersistStream, IPersist, IClone, IDisplayName
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         #region ISymbol Members
         /// <summary>
         /// The handle and the transformation set up state that later Draw calls rely on. Call

@@ -18,5 +18,6 @@ namespace ESRI.ArcGIS.Display
         void Draw([In(), MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Geometry);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void QueryBoundary([In(), ComAliasName("esriSystem.OLE_HANDLE")] int hDC, [In(), MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ITransformation displayTransform, [In(), MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Geometry, [In(), MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPolygon boundary);
+        esriRasterOpCode ROP2 { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

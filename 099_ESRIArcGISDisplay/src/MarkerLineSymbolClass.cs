@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.Display
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("7914E5FD-C892-11D0-8BB6-080009EE4E41"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class MarkerLineSymbolClass : MarkerLineSymbol, IMarkerLineSymbol, ICartographicLineSymbol, IMapLevel, ISymbol, ILineProperties, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// None of these externs has a managed body. The runtime forwards each call to the native
         /// object, and a failing HRESULT is raised as a COMException. The device context handle

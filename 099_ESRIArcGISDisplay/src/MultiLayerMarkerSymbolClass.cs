@@ -15,6 +15,7 @@ namespace ESRI.ArcGIS.Display
     [ClassInterface(ClassInterfaceType.None), Guid("7914E5FF-C892-11D0-8BB6-080009EE4E41")]
     public class MultiLayerMarkerSymbolClass : MultiLayerMarkerSymbol, IMultiLayerMarkerSymbol, IMapLevel, ISymbol, ISymbolRotation, IMask, IMarkerMask, IMarkerBackgroundSupport, ILayerVisible, ILayerColorLock, IPropertySupport, IPersistStream, IPersist, IClone, ILayerTags
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddLayer([In, MarshalAs(UnmanagedType.Interface)] IMarkerSymbol markerLayer);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.Display
     [ClassInterface(ClassInterfaceType.None)]
     public class PictureFillSymbolClass : PictureFillSymbol, IPictureFillSymbol, IMapLevel, ISymbol, IFillProperties, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName, IXMLSerialize, IXMLVersionSupport
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The body is supplied by the runtime, which forwards the call to the native object. Each
         /// parameter's marshaling must keep matching the native signature, or the call passes wrong
@@ -129,6 +130,7 @@ namespace ESRI.ArcGIS.Display
     [ClassInterface(ClassInterfaceType.None)]
     public class PictureLineSymbolClass : PictureLineSymbol, IPictureLineSymbol, IMapLevel, ISymbol, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// This loads the picture that is repeated along the line. Unlike the fill and marker
         /// classes, this type declares no XML serialization, so it is persisted only through
@@ -195,6 +197,7 @@ namespace ESRI.ArcGIS.Display
     [Guid("7914E602-C892-11D0-8BB6-080009EE4E41")]
     public class PictureMarkerSymbolClass : PictureMarkerSymbol, IPictureMarkerSymbol, IMapLevel, ISymbol, ICartographicMarkerSymbol, ISymbolRotation, IMarkerMask, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName, IXMLSerialize
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// This loads the marker image from a file. Type has to describe the actual format of the
         /// file named.

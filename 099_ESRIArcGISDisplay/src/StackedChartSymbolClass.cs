@@ -16,6 +16,7 @@ namespace ESRI.ArcGIS.Display
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   public class StackedChartSymbolClass : StackedChartSymbol, ISymbolArray, IChartSymbol, IStackedChartSymbol, I3DChartSymbol, IMarkerSymbol, ISymbol, IMarkerBackgroundSupport, IPersistStream, IPersist, IClone
   {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     /// <summary>
     /// AddSymbol, DeleteSymbol and MoveSymbol refer to a part by the symbol reference itself, not
     /// by a name. toIndex is that part's new position in the array.

@@ -13,6 +13,7 @@ namespace ESRI.ArcObjects.Core
     [ComImport, Guid("7914E5FE-C892-11D0-8BB6-080009EE4E41"), ClassInterface((short) 0), TypeLibType(2)]
     public class SimpleMarkerSymbolClass : SimpleMarkerSymbol, ISimpleMarkerSymbol, IMapLevel, ISymbol, ISymbolRotation, IMarkerMask, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// Every member body is supplied by the runtime and forwards to the native object. A
         /// failing HRESULT surfaces as a COMException, because PreserveSig is not set. Call this

@@ -17,6 +17,7 @@ namespace ESRI.ArcObjects.Core
       IMapLevel, ISymbol, ISymbolRotation, IMask, IPersistStream, IPersist, IClone, 
       IDisplayName, IPropertySupport, ITextParserSupport, IQueryGeometry
    {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
        #region TextSymbol Members
 
        /// <summary>

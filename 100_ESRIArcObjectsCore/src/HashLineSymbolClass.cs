@@ -15,6 +15,7 @@ namespace ESRI.ArcObjects.Core
     [ComImport]
     public class HashLineSymbolClass : HashLineSymbol, IHashLineSymbol, IMapLevel, ISymbol, ICartographicLineSymbol, ILineProperties, IPropertySupport, IPersistStream, IPersist, IClone, IDisplayName
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// SetupDC must come before Draw and be paired with ResetDC afterwards; hDC is a 32-bit int
         /// handle, so it must be a valid device context for the whole drawing sequence.

@@ -11,6 +11,7 @@ namespace ESRI.ArcObjects.Core
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("50317368-BD70-11D3-9F79-00C04F6BC709"), TypeLibType((short) 2)]
     public class PieChartSymbolClass : PieChartSymbol, ISymbolArray, IChartSymbol, IPieChartSymbol, I3DChartSymbol, IMarkerSymbol, ISymbol, IMarkerBackgroundSupport, IPersistStream, IPersist, IClone
     {
+        extern ESRI.ArcGIS.Display.esriRasterOpCode ESRI.ArcGIS.Display.ISymbol.ROP2 { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddSymbol([In, MarshalAs(UnmanagedType.Interface)] ISymbol Symbol);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -43,7 +43,7 @@ namespace ESRI.Reviewer.Engine
         {
         }
 
-        public BatchJobGroupUltraTreeNode(ref ESRI.Reviewer.Public.Engine.ICancelProcessDialog ipDisplay, ESRI.Reviewer.Public.Engine.IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
+        public BatchJobGroupUltraTreeNode(ref ESRI.Reviewer.Public.Engine.ICancelProcessDialog ipDisplay, IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
             : base()
         {
             // The group name is assigned after filling, replacing any name the fill took from the
@@ -53,7 +53,7 @@ namespace ESRI.Reviewer.Engine
             this.m_bRequireValidation = RequireValidation;
         }
 
-        public BatchJobGroupUltraTreeNode(ESRI.Reviewer.Public.Engine.IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
+        public BatchJobGroupUltraTreeNode(IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
             : base()
         {
             SetBatchJobAndGroup(ipBatchJob, sGroupName);
@@ -147,7 +147,7 @@ namespace ESRI.Reviewer.Engine
             return null;
         }
 
-        public void SetBatchJobAndGroup(ESRI.Reviewer.Public.Engine.IRevBatchJob ipNewJob, string sGroupName)
+        public void SetBatchJobAndGroup(IRevBatchJob ipNewJob, string sGroupName)
         {
             if (!m_bDisposed)
             {
@@ -174,7 +174,7 @@ namespace ESRI.Reviewer.Engine
         /// Loads every check in the job, ignoring the group name, and stops early when the dialog
         /// reports cancel.
         /// </summary>
-        public void SetBatchJobAndGroup(ref ESRI.Reviewer.Public.Engine.ICancelProcessDialog ipDisplay, ESRI.Reviewer.Public.Engine.IRevBatchJob ipNewJob, string sGroupName)
+        public void SetBatchJobAndGroup(ref ESRI.Reviewer.Public.Engine.ICancelProcessDialog ipDisplay, IRevBatchJob ipNewJob, string sGroupName)
         {
             if (!m_bDisposed)
             {
@@ -195,7 +195,7 @@ namespace ESRI.Reviewer.Engine
                     {
                         m_sName = "";
                     }
-                    this.Nodes.Add(new RevCheckUltraTreeNode(ipNewJob.get_RevCheck(i), this.m_bRequireValidation));
+                    this.Nodes.Add(new RevCheckUltraTreeNode((IRevCheck)ipNewJob.get_RevCheck(i), this.m_bRequireValidation));
                     if (ipDisplay != null)
                     {
                         brc = ipDisplay.Continue();
@@ -204,7 +204,7 @@ namespace ESRI.Reviewer.Engine
             }
         }
         
-        public void SetBatchJobAndGroup(ESRI.Reviewer.Public.Engine.IRevBatchJob ipNewJob, string sGroupName, bool blnIsDefualtNode)
+        public void SetBatchJobAndGroup(IRevBatchJob ipNewJob, string sGroupName, bool blnIsDefualtNode)
         {
             if (!m_bDisposed)
             {

@@ -259,7 +259,7 @@ namespace ESRI.Reviewer.Engine
                 // group with the same name is already in the tree.
                 UltraTreeNode comrevNode = new BatchJobGroupUltraTreeNode(ipBatchJob, sGroup, true);
                 groups.Add(comrevNode);
-                int index = Nodes.Add(comrevNode);
+                Nodes.Add(comrevNode); int index = comrevNode.Index;
                 if (m_bUseCheckBoxes)
                 {
                     Nodes[index].Override.NodeStyle = Infragistics.Win.UltraWinTree.NodeStyle.CheckBox;
@@ -431,7 +431,7 @@ namespace ESRI.Reviewer.Engine
                                 if (revNode.RevCheck != null)
                                 {
                                     if (!bValidOnly || revNode.Validated)
-                                        batchJob.Add(groupName, revNode.RevCheck);
+                                        batchJob.Add(groupName, (ESRI.Production.Engine.IRevCheck)revNode.RevCheck);
                                 }
                             }
                         }
@@ -472,7 +472,7 @@ namespace ESRI.Reviewer.Engine
                                 if (revNode.RevCheck != null)
                                 {
                                     if (!bValidOnly || revNode.Validated)
-                                        batchJob.Add(groupName, revNode.RevCheck);
+                                        batchJob.Add(groupName, (ESRI.Production.Engine.IRevCheck)revNode.RevCheck);
                                 }
                             }
                         }

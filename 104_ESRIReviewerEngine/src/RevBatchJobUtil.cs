@@ -419,7 +419,7 @@ namespace ESRI.Reviewer.Engine
                 // The temporary name is the current time as a Windows file time, e.g.
                 // 133000000000000000.rbj, in the reviewer temporary folder.
                 string strFileName2 = DateTime.Now.ToFileTime().ToString() + ".rbj";
-                strTempNewFile = Path.Combine(directoryPath, strFileName2);
+                strTempNewFile = System.IO.Path.Combine(directoryPath, strFileName2);
                 XmlWriterSettings wSettings = new XmlWriterSettings();
                 // Output is closed with the writer, so the file is released before it is reopened
                 // below.
@@ -723,7 +723,7 @@ namespace ESRI.Reviewer.Engine
 					{
 						//Make sure each check is unique (the add will fail if a check with 
 						//this keyname already exists)
-						ipBatchJobToUpdate.Add(groupName, pRevCheck);
+						ipBatchJobToUpdate.Add(groupName, (ESRI.Production.Engine.IRevCheck)pRevCheck);
 					}
 				}
 				

@@ -284,9 +284,9 @@ namespace ESRI.Reviewer.Engine
             IRevResultSpecification ipResultSpec = new RevResultSpecificationClass();
             ipResultSpec.CheckName = m_sName;
             ipResultSpec.Parameters = m_sParamString;
-            ipResultSpec.ErrorClass = reviewerErrorClass.ReviewerQAQC;
+            ipResultSpec.ErrorClass = (ESRI.Production.Engine.reviewerErrorClass)reviewerErrorClass.ReviewerQAQC;
             // Fixed error type reported for every metadata result.
-            ipResultSpec.ErrorType = 777;
+            ipResultSpec.ErrorType = (ESRI.Production.Engine.reviewerErrorType)777;
             ipResultSpec.RevStatus = m_sRevStatus;
             ipResultSpec.SourceConfig = m_ipRevCheckConfig;
             ipResultSpec.Notes = m_sNotes;

@@ -216,7 +216,7 @@ namespace ESRI.Reviewer.Engine
 
 			// E.g. width 500 and button 75 put the button at x = 175.
 			int btnStart = (int)(size.Width / 2.0 - this.btnClose.Width);
-			this.btnClose.Location = new Point(btnStart, this.grpSource.Bottom + padding);
+			this.btnClose.Location = new System.Drawing.Point(btnStart, this.grpSource.Bottom + padding);
 
 
 			// Insets the tree by one margin on each side inside the group box.

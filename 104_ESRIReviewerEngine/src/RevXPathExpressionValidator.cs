@@ -405,7 +405,7 @@ public class RevXPathExpressionValidator : IDisposable
 		// shared template or earlier results.
 		ipSpec = (IRevResultSpecification)((IClone)m_RevResultSpec).Clone();
 
-		ipSpec.ErrorType = (int)errorType;
+		ipSpec.ErrorType = errorType;
 		ipSpec.Parameters = parameters;
 		ipSpec.RevStatus = revStatus;
 

@@ -64,5 +64,7 @@ namespace ESRI.ArcGIS.Analyst3D
 		void SetDefaultBackgroundColor([In] float red, [In] float green, [In] float blue);
 
 		void GetDefaultBackgroundColor(out float red, out float green, out float blue);
+
+		ESRI.ArcGIS.Carto.IGraphicsLayer BasicGraphicsLayer { [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -41,6 +41,8 @@ namespace ESRI.ArcGIS.Framework
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AppRefClass : IApplication, AppRef
     {
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
         public virtual extern int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         public virtual extern ESRI.ArcGIS.Framework.ICommandItem CurrentTool { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }

@@ -81,6 +81,8 @@ namespace ESRI.ArcGIS.Framework
         [DispId(1610743829)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Shutdown();
+        [DispId(1610743830)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
 		#endregion
 	        ESRI.ArcGIS.Framework.IDocument Document { [return: MarshalAs(UnmanagedType.Interface)] get; }

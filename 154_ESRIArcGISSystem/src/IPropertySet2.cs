@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace ESRI.ArcGIS.esriSystem
 {
     [ComImport, Guid("49204A8F-DD20-4819-A9DA-C81AFFB35FD4"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IPropertySet2
+    public interface IPropertySet2 : IPropertySet
     {
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Input;
 using ESRI.ArcGIS.Mobile.Client.AttachmentCollectionMethods;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Client.Resources;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
 using ESRI.ArcGIS.Mobile.Client.WebCam;
 using ESRI.ArcGIS.Mobile.Client.Windows;

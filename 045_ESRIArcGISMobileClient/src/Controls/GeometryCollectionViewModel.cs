@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Input;
 using System.Windows.Controls;
 using ESRI.ArcGIS.Mobile.Gps;
-using ESRI.ArcGIS.Mobile.Client.CustomControls;
 
 namespace ESRI.ArcGIS.Mobile.Client.Controls
 {

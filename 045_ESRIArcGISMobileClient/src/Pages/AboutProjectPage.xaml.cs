@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Client.Globalization;
 using ESRI.ArcGIS.Mobile.Client.Windows;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using System.IO;

@@ -8,7 +8,6 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
   using System.Collections.ObjectModel;
   using System.Collections.Generic;
   using System.ComponentModel;
-  using ESRI.ArcGIS.Mobile.Client.Interfaces;
 
   /// <summary>
   /// Application settings window.

@@ -10,7 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Xml;
 using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
-using ESRI.ArcGIS.Mobile.Client.Globalization;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 
 using System.Windows.Markup;

@@ -1,3 +1,4 @@
+using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using System;
 using System.Linq;

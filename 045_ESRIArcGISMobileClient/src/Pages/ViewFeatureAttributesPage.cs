@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Client.Pages.Templates;
 using ESRI.ArcGIS.Mobile.Client.Windows;
 
 namespace ESRI.ArcGIS.Mobile.Client.Pages

@@ -3118,6 +3118,1296 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
             get { return GetString("deletethisattachment"); }
         }
 
+        public static string AboutProject
+        {
+            get { return GetString("AboutProject"); }
+        }
+
+        public static string Add
+        {
+            get { return GetString("Add"); }
+        }
+
+        public static string AddStopUsingAddress
+        {
+            get { return GetString("AddStopUsingAddress"); }
+        }
+
+        public static string AddStopUsingGps
+        {
+            get { return GetString("AddStopUsingGps"); }
+        }
+
+        public static string AddStopUsingIntersection
+        {
+            get { return GetString("AddStopUsingIntersection"); }
+        }
+
+        public static string AddXYLocation
+        {
+            get { return GetString("AddXYLocation"); }
+        }
+
+        public static string Address
+        {
+            get { return GetString("Address"); }
+        }
+
+        public static string AllTypes
+        {
+            get { return GetString("AllTypes"); }
+        }
+
+        public static string AlreadyretrievingAttachmentsfromServer
+        {
+            get { return GetString("AlreadyretrievingAttachmentsfromServer"); }
+        }
+
+        public static string ApplicationSettingsCaption
+        {
+            get { return GetString("ApplicationSettingsCaption"); }
+        }
+
+        public static string ApplicationSettingsNote
+        {
+            get { return GetString("ApplicationSettingsNote"); }
+        }
+
+        public static string ArcGISOnlineErrorNoGroups
+        {
+            get { return GetString("ArcGISOnlineErrorNoGroups"); }
+        }
+
+        public static string ArcGISOnlineNoProjectTitle
+        {
+            get { return GetString("ArcGISOnlineNoProjectTitle"); }
+        }
+
+        public static string ArcGISOnlineNoProjectsFormat
+        {
+            get { return GetString("ArcGISOnlineNoProjectsFormat"); }
+        }
+
+        public static string ArcGISOnlineRetrievingGroupContent
+        {
+            get { return GetString("ArcGISOnlineRetrievingGroupContent"); }
+        }
+
+        public static string ArcGisOnlineGroupsPageNote
+        {
+            get { return GetString("ArcGisOnlineGroupsPageNote"); }
+        }
+
+        public static string ArcGisOnlineGroupsPageTitle
+        {
+            get { return GetString("ArcGisOnlineGroupsPageTitle"); }
+        }
+
+        public static string ArcGisOnlineProjectsPageNote
+        {
+            get { return GetString("ArcGisOnlineProjectsPageNote"); }
+        }
+
+        public static string ArcGisOnlineProjectsPageTitle
+        {
+            get { return GetString("ArcGisOnlineProjectsPageTitle"); }
+        }
+
+        public static string Ascending
+        {
+            get { return GetString("Ascending"); }
+        }
+
+        public static string Auto
+        {
+            get { return GetString("Auto"); }
+        }
+
+        public static string AutoUploadOptionNote
+        {
+            get { return GetString("AutoUploadOptionNote"); }
+        }
+
+        public static string AutoUploadOptionTitle
+        {
+            get { return GetString("AutoUploadOptionTitle"); }
+        }
+
+        public static string ByDistance
+        {
+            get { return GetString("ByDistance"); }
+        }
+
+        public static string ByDistanceFromGps
+        {
+            get { return GetString("ByDistanceFromGps"); }
+        }
+
+        public static string ByEditState
+        {
+            get { return GetString("ByEditState"); }
+        }
+
+        public static string ByFeatureType
+        {
+            get { return GetString("ByFeatureType"); }
+        }
+
+        public static string ByName
+        {
+            get { return GetString("ByName"); }
+        }
+
+        public static string ByTime
+        {
+            get { return GetString("ByTime"); }
+        }
+
+        public static string Cameracannotbedetected
+        {
+            get { return GetString("Cameracannotbedetected"); }
+        }
+
+        public static string CancelCollectAttributesMessage
+        {
+            get { return GetString("CancelCollectAttributesMessage"); }
+        }
+
+        public static string CancelCollectAttributesTitle
+        {
+            get { return GetString("CancelCollectAttributesTitle"); }
+        }
+
+        public static string Capture
+        {
+            get { return GetString("Capture"); }
+        }
+
+        public static string ChooseACollectionMethod
+        {
+            get { return GetString("ChooseACollectionMethod"); }
+        }
+
+        public static string ChooseFolder
+        {
+            get { return GetString("ChooseFolder"); }
+        }
+
+        public static string ClearFilter
+        {
+            get { return GetString("ClearFilter"); }
+        }
+
+        public static string ClearGeometry
+        {
+            get { return GetString("ClearGeometry"); }
+        }
+
+        public static string ClearGeometryQ
+        {
+            get { return GetString("ClearGeometryQ"); }
+        }
+
+        public static string Cleartheexistinggeometry
+        {
+            get { return GetString("Cleartheexistinggeometry"); }
+        }
+
+        public static string ClickOnMapOrUseGPSLocation
+        {
+            get { return GetString("ClickOnMapOrUseGPSLocation"); }
+        }
+
+        public static string CollectAttributes
+        {
+            get { return GetString("CollectAttributes"); }
+        }
+
+        public static string CollectAttributesDescription
+        {
+            get { return GetString("CollectAttributesDescription"); }
+        }
+
+        public static string CollectFeatureTitleFormat
+        {
+            get { return GetString("CollectFeatureTitleFormat"); }
+        }
+
+        public static string CollectGeometry
+        {
+            get { return GetString("CollectGeometry"); }
+        }
+
+        public static string CollectGeometryDescription
+        {
+            get { return GetString("CollectGeometryDescription"); }
+        }
+
+        public static string CollectMethodGpsVertexCaption
+        {
+            get { return GetString("CollectMethodGpsVertexCaption"); }
+        }
+
+        public static string CollectMethodMapCaption
+        {
+            get { return GetString("CollectMethodMapCaption"); }
+        }
+
+        public static string CollectaPortion
+        {
+            get { return GetString("CollectaPortion"); }
+        }
+
+        public static string ColumnErrorInvalidDomain
+        {
+            get { return GetString("ColumnErrorInvalidDomain"); }
+        }
+
+        public static string ColumnErrorInvalidGeometry
+        {
+            get { return GetString("ColumnErrorInvalidGeometry"); }
+        }
+
+        public static string ColumnErrorInvalidStringLength
+        {
+            get { return GetString("ColumnErrorInvalidStringLength"); }
+        }
+
+        public static string ColumnErrorInvalidSubtype
+        {
+            get { return GetString("ColumnErrorInvalidSubtype"); }
+        }
+
+        public static string ColumnErrorInvalidType
+        {
+            get { return GetString("ColumnErrorInvalidType"); }
+        }
+
+        public static string ColumnErrorNullValueNotAllowed
+        {
+            get { return GetString("ColumnErrorNullValueNotAllowed"); }
+        }
+
+        public static string ConfirmCancelAttributeCollectionNote
+        {
+            get { return GetString("ConfirmCancelAttributeCollectionNote"); }
+        }
+
+        public static string ConfirmCancelAttributeCollectionTitle
+        {
+            get { return GetString("ConfirmCancelAttributeCollectionTitle"); }
+        }
+
+        public static string ConfirmOverwriteExistingStopListMessage
+        {
+            get { return GetString("ConfirmOverwriteExistingStopListMessage"); }
+        }
+
+        public static string ConfirmRemoveAllFromWorklistCaption
+        {
+            get { return GetString("ConfirmRemoveAllFromWorklistCaption"); }
+        }
+
+        public static string ConfirmRemoveAllStopsMessage
+        {
+            get { return GetString("ConfirmRemoveAllStopsMessage"); }
+        }
+
+        public static string ConnectToGPS
+        {
+            get { return GetString("ConnectToGPS"); }
+        }
+
+        public static string CoordinateFormatOptionNote
+        {
+            get { return GetString("CoordinateFormatOptionNote"); }
+        }
+
+        public static string CoordinateFormatOptionTitle
+        {
+            get { return GetString("CoordinateFormatOptionTitle"); }
+        }
+
+        public static string CoordinateFormatSettingNote
+        {
+            get { return GetString("CoordinateFormatSettingNote"); }
+        }
+
+        public static string CoordinateFormatSettingTitle
+        {
+            get { return GetString("CoordinateFormatSettingTitle"); }
+        }
+
+        public static string DDDescription
+        {
+            get { return GetString("DDDescription"); }
+        }
+
+        public static string DMMDescription
+        {
+            get { return GetString("DMMDescription"); }
+        }
+
+        public static string DMSDescription
+        {
+            get { return GetString("DMSDescription"); }
+        }
+
+        public static string Default
+        {
+            get { return GetString("Default"); }
+        }
+
+        public static string DefaultDescription
+        {
+            get { return GetString("DefaultDescription"); }
+        }
+
+        public static string DefineaStartPoint
+        {
+            get { return GetString("DefineaStartPoint"); }
+        }
+
+        public static string DeleteAttachments
+        {
+            get { return GetString("DeleteAttachments"); }
+        }
+
+        public static string DeleteAttachmentsPageNote
+        {
+            get { return GetString("DeleteAttachmentsPageNote"); }
+        }
+
+        public static string DeleteProjects
+        {
+            get { return GetString("DeleteProjects"); }
+        }
+
+        public static string DenyCancelAttributeCollectionNote
+        {
+            get { return GetString("DenyCancelAttributeCollectionNote"); }
+        }
+
+        public static string DenyCancelAttributeCollectionTitle
+        {
+            get { return GetString("DenyCancelAttributeCollectionTitle"); }
+        }
+
+        public static string DescGeometryCollectionInProgress
+        {
+            get { return GetString("DescGeometryCollectionInProgress"); }
+        }
+
+        public static string Descending
+        {
+            get { return GetString("Descending"); }
+        }
+
+        public static string DimBaseMap
+        {
+            get { return GetString("DimBaseMap"); }
+        }
+
+        public static string DirectionsPageNote
+        {
+            get { return GetString("DirectionsPageNote"); }
+        }
+
+        public static string DistanceInterval
+        {
+            get { return GetString("DistanceInterval"); }
+        }
+
+        public static string DistanceIntervalNote
+        {
+            get { return GetString("DistanceIntervalNote"); }
+        }
+
+        public static string DistanceUnit
+        {
+            get { return GetString("DistanceUnit"); }
+        }
+
+        public static string DistanceUnitNote
+        {
+            get { return GetString("DistanceUnitNote"); }
+        }
+
+        public static string DownloadAttachments
+        {
+            get { return GetString("DownloadAttachments"); }
+        }
+
+        public static string DownloadAttachmentsPageNote
+        {
+            get { return GetString("DownloadAttachmentsPageNote"); }
+        }
+
+        public static string DownloadingAttachmentsfromServer
+        {
+            get { return GetString("DownloadingAttachmentsfromServer"); }
+        }
+
+        public static string EditAttribute
+        {
+            get { return GetString("EditAttribute"); }
+        }
+
+        public static string EditAttributesDescription
+        {
+            get { return GetString("EditAttributesDescription"); }
+        }
+
+        public static string EditSnappingToleranceNote
+        {
+            get { return GetString("EditSnappingToleranceNote"); }
+        }
+
+        public static string ElevationFormatStringMetric
+        {
+            get { return GetString("ElevationFormatStringMetric"); }
+        }
+
+        public static string ElevationFormatStringUS
+        {
+            get { return GetString("ElevationFormatStringUS"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeAfterADate
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeAfterADate"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeBeforeADate
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeBeforeADate"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNext24Hours
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNext24Hours"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNext48Hours
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNext48Hours"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNextMonth
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNextMonth"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNextWeek
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNextWeek"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNextYear
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangeNextYear"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePast24Hours
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePast24Hours"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePast48Hours
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePast48Hours"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePastMonth
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePastMonth"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePastWeek
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePastWeek"); }
+        }
+
+        public static string ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePastYear
+        {
+            get { return GetString("ElteLixMobileClientTasksSearchFeaturesDateConditionDateRangePastYear"); }
+        }
+
+        public static string End
+        {
+            get { return GetString("End"); }
+        }
+
+        public static string ErrorCreatingProjectDirectoryFormat
+        {
+            get { return GetString("ErrorCreatingProjectDirectoryFormat"); }
+        }
+
+        public static string ErrorCreatingProjectsDirectory
+        {
+            get { return GetString("ErrorCreatingProjectsDirectory"); }
+        }
+
+        public static string ErrorDeletingExistingProjectDirectory
+        {
+            get { return GetString("ErrorDeletingExistingProjectDirectory"); }
+        }
+
+        public static string ErrorDownloadingProject
+        {
+            get { return GetString("ErrorDownloadingProject"); }
+        }
+
+        public static string ErrorExtractingPackage
+        {
+            get { return GetString("ErrorExtractingPackage"); }
+        }
+
+        public static string ErrorInProjectWebServiceMethod
+        {
+            get { return GetString("ErrorInProjectWebServiceMethod"); }
+        }
+
+        public static string ErrorOpeningAttachments
+        {
+            get { return GetString("ErrorOpeningAttachments"); }
+        }
+
+        public static string ErrorReadingGpsInfo
+        {
+            get { return GetString("ErrorReadingGpsInfo"); }
+        }
+
+        public static string ExtendFrom
+        {
+            get { return GetString("ExtendFrom"); }
+        }
+
+        public static string Extentfromportion
+        {
+            get { return GetString("Extentfromportion"); }
+        }
+
+        public static string Extentfromstartpoint
+        {
+            get { return GetString("Extentfromstartpoint"); }
+        }
+
+        public static string FeatureEndEditError
+        {
+            get { return GetString("FeatureEndEditError"); }
+        }
+
+        public static string FeatureSaveEditErrorFormat
+        {
+            get { return GetString("FeatureSaveEditErrorFormat"); }
+        }
+
+        public static string FilterCrewMembers
+        {
+            get { return GetString("FilterCrewMembers"); }
+        }
+
+        public static string FilterFeatures
+        {
+            get { return GetString("FilterFeatures"); }
+        }
+
+        public static string FilterLayers
+        {
+            get { return GetString("FilterLayers"); }
+        }
+
+        public static string FlipHorizontal
+        {
+            get { return GetString("FlipHorizontal"); }
+        }
+
+        public static string FlipVertical
+        {
+            get { return GetString("FlipVertical"); }
+        }
+
+        public static string GPSPositionSettings
+        {
+            get { return GetString("GPSPositionSettings"); }
+        }
+
+        public static string GPSisDisconnected
+        {
+            get { return GetString("GPSisDisconnected"); }
+        }
+
+        public static string GPSisdiconnectedQ
+        {
+            get { return GetString("GPSisdiconnectedQ"); }
+        }
+
+        public static string GeometryCollectionInProgress
+        {
+            get { return GetString("GeometryCollectionInProgress"); }
+        }
+
+        public static string GetData
+        {
+            get { return GetString("GetData"); }
+        }
+
+        public static string GetDataSelectExtentNote
+        {
+            get { return GetString("GetDataSelectExtentNote"); }
+        }
+
+        public static string GpsInfoBarFormat
+        {
+            get { return GetString("GpsInfoBarFormat"); }
+        }
+
+        public static string GpsNotConnected
+        {
+            get { return GetString("GpsNotConnected"); }
+        }
+
+        public static string GpsStreamingOffsetCaption
+        {
+            get { return GetString("GpsStreamingOffsetCaption"); }
+        }
+
+        public static string GpsStreamingOffsetTitle
+        {
+            get { return GetString("GpsStreamingOffsetTitle"); }
+        }
+
+        public static string GpsStreamingSettingsNote
+        {
+            get { return GetString("GpsStreamingSettingsNote"); }
+        }
+
+        public static string GpsStreamingSettingsTitle
+        {
+            get { return GetString("GpsStreamingSettingsTitle"); }
+        }
+
+        public static string Hours
+        {
+            get { return GetString("Hours"); }
+        }
+
+        public static string IdentifyResults
+        {
+            get { return GetString("IdentifyResults"); }
+        }
+
+        public static string Intersection
+        {
+            get { return GetString("Intersection"); }
+        }
+
+        public static string InvalidAttributeValue
+        {
+            get { return GetString("InvalidAttributeValue"); }
+        }
+
+        public static string InvalidAttributeValueCaption
+        {
+            get { return GetString("InvalidAttributeValueCaption"); }
+        }
+
+        public static string InvalidCredentialsEntered
+        {
+            get { return GetString("InvalidCredentialsEntered"); }
+        }
+
+        public static string InvalidDistance
+        {
+            get { return GetString("InvalidDistance"); }
+        }
+
+        public static string InvalidDistanceDescription
+        {
+            get { return GetString("InvalidDistanceDescription"); }
+        }
+
+        public static string InvalidDistanceIntervalValue
+        {
+            get { return GetString("InvalidDistanceIntervalValue"); }
+        }
+
+        public static string InvalidFeatureAttributes
+        {
+            get { return GetString("InvalidFeatureAttributes"); }
+        }
+
+        public static string InvalidIntegerValue
+        {
+            get { return GetString("InvalidIntegerValue"); }
+        }
+
+        public static string InvalidRouteFile
+        {
+            get { return GetString("InvalidRouteFile"); }
+        }
+
+        public static string InvalidTimeIntervalValue
+        {
+            get { return GetString("InvalidTimeIntervalValue"); }
+        }
+
+        public static string InvalidUserIDCaption
+        {
+            get { return GetString("InvalidUserIDCaption"); }
+        }
+
+        public static string InvalidUserIDMessage
+        {
+            get { return GetString("InvalidUserIDMessage"); }
+        }
+
+        public static string KeepGpsInView
+        {
+            get { return GetString("KeepGpsInView"); }
+        }
+
+        public static string Keepgeometry
+        {
+            get { return GetString("Keepgeometry"); }
+        }
+
+        public static string Keeptheexistinggeometry
+        {
+            get { return GetString("Keeptheexistinggeometry"); }
+        }
+
+        public static string LayerVisibility
+        {
+            get { return GetString("LayerVisibility"); }
+        }
+
+        public static string MGRSDescription
+        {
+            get { return GetString("MGRSDescription"); }
+        }
+
+        public static string MapSettingsNote
+        {
+            get { return GetString("MapSettingsNote"); }
+        }
+
+        public static string MapSettingsTitle
+        {
+            get { return GetString("MapSettingsTitle"); }
+        }
+
+        public static string MapclickorGPStodefineastartpoint
+        {
+            get { return GetString("MapclickorGPStodefineastartpoint"); }
+        }
+
+        public static string MapclickorGPStodefineastartpolygon
+        {
+            get { return GetString("MapclickorGPStodefineastartpolygon"); }
+        }
+
+        public static string MaximumPdopValue
+        {
+            get { return GetString("MaximumPdopValue"); }
+        }
+
+        public static string MaximumPdopValueNote
+        {
+            get { return GetString("MaximumPdopValueNote"); }
+        }
+
+        public static string MeasureAreaMapNote
+        {
+            get { return GetString("MeasureAreaMapNote"); }
+        }
+
+        public static string MeasureLengthMapNote
+        {
+            get { return GetString("MeasureLengthMapNote"); }
+        }
+
+        public static string MetricUnitSystem
+        {
+            get { return GetString("MetricUnitSystem"); }
+        }
+
+        public static string Minutes
+        {
+            get { return GetString("Minutes"); }
+        }
+
+        public static string MyContactInfoPageNote
+        {
+            get { return GetString("MyContactInfoPageNote"); }
+        }
+
+        public static string MyContactInfoPageTitle
+        {
+            get { return GetString("MyContactInfoPageTitle"); }
+        }
+
+        public static string NavigationModeNone
+        {
+            get { return GetString("NavigationModeNone"); }
+        }
+
+        public static string NavigationModePan
+        {
+            get { return GetString("NavigationModePan"); }
+        }
+
+        public static string NavigationModeRecenter
+        {
+            get { return GetString("NavigationModeRecenter"); }
+        }
+
+        public static string NavigationModeZoomIn
+        {
+            get { return GetString("NavigationModeZoomIn"); }
+        }
+
+        public static string NavigationModeZoomOut
+        {
+            get { return GetString("NavigationModeZoomOut"); }
+        }
+
+        public static string NewUserNote
+        {
+            get { return GetString("NewUserNote"); }
+        }
+
+        public static string NoFeatures
+        {
+            get { return GetString("NoFeatures"); }
+        }
+
+        public static string NoRoute
+        {
+            get { return GetString("NoRoute"); }
+        }
+
+        public static string NoRouteCouldBeFound
+        {
+            get { return GetString("NoRouteCouldBeFound"); }
+        }
+
+        public static string NotSignedIn
+        {
+            get { return GetString("NotSignedIn"); }
+        }
+
+        public static string Offset
+        {
+            get { return GetString("Offset"); }
+        }
+
+        public static string OffsetLastLocation
+        {
+            get { return GetString("OffsetLastLocation"); }
+        }
+
+        public static string OffsetLastLocationError
+        {
+            get { return GetString("OffsetLastLocationError"); }
+        }
+
+        public static string OffsetLastLocationNote
+        {
+            get { return GetString("OffsetLastLocationNote"); }
+        }
+
+        public static string Ok
+        {
+            get { return GetString("Ok"); }
+        }
+
+        public static string OpenProjectCaption
+        {
+            get { return GetString("OpenProjectCaption"); }
+        }
+
+        public static string OpenProjectNote
+        {
+            get { return GetString("OpenProjectNote"); }
+        }
+
+        public static string Other
+        {
+            get { return GetString("Other"); }
+        }
+
+        public static string OverwriteProjectPrompt
+        {
+            get { return GetString("OverwriteProjectPrompt"); }
+        }
+
+        public static string PackageMissingAmpFile
+        {
+            get { return GetString("PackageMissingAmpFile"); }
+        }
+
+        public static string PageMenuText
+        {
+            get { return GetString("PageMenuText"); }
+        }
+
+        public static string PleaseSpecifyValidStreetmap
+        {
+            get { return GetString("PleaseSpecifyValidStreetmap"); }
+        }
+
+        public static string ProjectExists
+        {
+            get { return GetString("ProjectExists"); }
+        }
+
+        public static string RecollectGeometryDescription
+        {
+            get { return GetString("RecollectGeometryDescription"); }
+        }
+
+        public static string RefineStops
+        {
+            get { return GetString("RefineStops"); }
+        }
+
+        public static string RemoveAllStops
+        {
+            get { return GetString("RemoveAllStops"); }
+        }
+
+        public static string RemoveLastLocation
+        {
+            get { return GetString("RemoveLastLocation"); }
+        }
+
+        public static string RemoveStopFromList
+        {
+            get { return GetString("RemoveStopFromList"); }
+        }
+
+        public static string RequiredFixTypeNote
+        {
+            get { return GetString("RequiredFixTypeNote"); }
+        }
+
+        public static string ResumeStreaming
+        {
+            get { return GetString("ResumeStreaming"); }
+        }
+
+        public static string Route
+        {
+            get { return GetString("Route"); }
+        }
+
+        public static string RoutingSetting
+        {
+            get { return GetString("RoutingSetting"); }
+        }
+
+        public static string RoutingSettingsNote
+        {
+            get { return GetString("RoutingSettingsNote"); }
+        }
+
+        public static string RoutingTaskCaption
+        {
+            get { return GetString("RoutingTaskCaption"); }
+        }
+
+        public static string Save
+        {
+            get { return GetString("Save"); }
+        }
+
+        public static string Savetofile
+        {
+            get { return GetString("Savetofile"); }
+        }
+
+        public static string SearchAreaCurrentExtent
+        {
+            get { return GetString("SearchAreaCurrentExtent"); }
+        }
+
+        public static string SearchAreaCustom
+        {
+            get { return GetString("SearchAreaCustom"); }
+        }
+
+        public static string SearchAreaFullExtent
+        {
+            get { return GetString("SearchAreaFullExtent"); }
+        }
+
+        public static string SecondsInHoursPluralFormat
+        {
+            get { return GetString("SecondsInHoursPluralFormat"); }
+        }
+
+        public static string SecondsInHoursSingularFormat
+        {
+            get { return GetString("SecondsInHoursSingularFormat"); }
+        }
+
+        public static string SecondsInMinutesPluralFormat
+        {
+            get { return GetString("SecondsInMinutesPluralFormat"); }
+        }
+
+        public static string SecondsInMinutesSingularFormat
+        {
+            get { return GetString("SecondsInMinutesSingularFormat"); }
+        }
+
+        public static string SecondsInSecondsPluralFormat
+        {
+            get { return GetString("SecondsInSecondsPluralFormat"); }
+        }
+
+        public static string SecondsInSecondsSingularFormat
+        {
+            get { return GetString("SecondsInSecondsSingularFormat"); }
+        }
+
+        public static string SelectArcGisMobileFolder
+        {
+            get { return GetString("SelectArcGisMobileFolder"); }
+        }
+
+        public static string SelectLayers
+        {
+            get { return GetString("SelectLayers"); }
+        }
+
+        public static string SelectStreetmapDataFolder
+        {
+            get { return GetString("SelectStreetmapDataFolder"); }
+        }
+
+        public static string SetStartLocation
+        {
+            get { return GetString("SetStartLocation"); }
+        }
+
+        public static string SignInErrorTitle
+        {
+            get { return GetString("SignInErrorTitle"); }
+        }
+
+        public static string SignInPageNote
+        {
+            get { return GetString("SignInPageNote"); }
+        }
+
+        public static string SignInPageTitle
+        {
+            get { return GetString("SignInPageTitle"); }
+        }
+
+        public static string SignOut
+        {
+            get { return GetString("SignOut"); }
+        }
+
+        public static string SnappingToleranceNote
+        {
+            get { return GetString("SnappingToleranceNote"); }
+        }
+
+        public static string SnappingToleranceTitle
+        {
+            get { return GetString("SnappingToleranceTitle"); }
+        }
+
+        public static string SnappingToleranceUnitNote
+        {
+            get { return GetString("SnappingToleranceUnitNote"); }
+        }
+
+        public static string SnappingToleranceUnitTitle
+        {
+            get { return GetString("SnappingToleranceUnitTitle"); }
+        }
+
+        public static string SortCrewMembers
+        {
+            get { return GetString("SortCrewMembers"); }
+        }
+
+        public static string SortFeatures
+        {
+            get { return GetString("SortFeatures"); }
+        }
+
+        public static string SpeedFormatStringMetric
+        {
+            get { return GetString("SpeedFormatStringMetric"); }
+        }
+
+        public static string SpeedFormatStringUS
+        {
+            get { return GetString("SpeedFormatStringUS"); }
+        }
+
+        public static string Square
+        {
+            get { return GetString("Square"); }
+        }
+
+        public static string SquareCentimeters
+        {
+            get { return GetString("SquareCentimeters"); }
+        }
+
+        public static string SquareDegrees
+        {
+            get { return GetString("SquareDegrees"); }
+        }
+
+        public static string SquareFeet
+        {
+            get { return GetString("SquareFeet"); }
+        }
+
+        public static string SquareInches
+        {
+            get { return GetString("SquareInches"); }
+        }
+
+        public static string SquareMillimeters
+        {
+            get { return GetString("SquareMillimeters"); }
+        }
+
+        public static string SquareNauticalMiles
+        {
+            get { return GetString("SquareNauticalMiles"); }
+        }
+
+        public static string StopGeometryCollectionandSave
+        {
+            get { return GetString("StopGeometryCollectionandSave"); }
+        }
+
+        public static string StopStreaming
+        {
+            get { return GetString("StopStreaming"); }
+        }
+
+        public static string StreamingMessage
+        {
+            get { return GetString("StreamingMessage"); }
+        }
+
+        public static string Switchcamera
+        {
+            get { return GetString("Switchcamera"); }
+        }
+
+        public static string SynchronizeSettings
+        {
+            get { return GetString("SynchronizeSettings"); }
+        }
+
+        public static string SynchronizeSettingsNote
+        {
+            get { return GetString("SynchronizeSettingsNote"); }
+        }
+
+        public static string TakeAPicture
+        {
+            get { return GetString("TakeAPicture"); }
+        }
+
+        public static string TimeInterval
+        {
+            get { return GetString("TimeInterval"); }
+        }
+
+        public static string TimeIntervalNote
+        {
+            get { return GetString("TimeIntervalNote"); }
+        }
+
+        public static string USCustomaryUnitSystem
+        {
+            get { return GetString("USCustomaryUnitSystem"); }
+        }
+
+        public static string USNGDescription
+        {
+            get { return GetString("USNGDescription"); }
+        }
+
+        public static string Unknown
+        {
+            get { return GetString("Unknown"); }
+        }
+
+        public static string Upload
+        {
+            get { return GetString("Upload"); }
+        }
+
+        public static string UploadSelectLayersNote
+        {
+            get { return GetString("UploadSelectLayersNote"); }
+        }
+
+        public static string UploadTimeIntervalNoteHours
+        {
+            get { return GetString("UploadTimeIntervalNoteHours"); }
+        }
+
+        public static string UploadTimeIntervalNoteMinutes
+        {
+            get { return GetString("UploadTimeIntervalNoteMinutes"); }
+        }
+
+        public static string UploadTimeIntervalTitle
+        {
+            get { return GetString("UploadTimeIntervalTitle"); }
+        }
+
+        public static string ViewFieldCrewTaskDescription
+        {
+            get { return GetString("ViewFieldCrewTaskDescription"); }
+        }
+
+        public static string ViewFieldCrewTaskName
+        {
+            get { return GetString("ViewFieldCrewTaskName"); }
+        }
+
+        public static string WaitingForGpsInfo
+        {
+            get { return GetString("WaitingForGpsInfo"); }
+        }
+
+        public static string ZoomInMapActionMapNote
+        {
+            get { return GetString("ZoomInMapActionMapNote"); }
+        }
+
+        public static string ZoomModeDrag
+        {
+            get { return GetString("ZoomModeDrag"); }
+        }
+
+        public static string ZoomModeZoomBox
+        {
+            get { return GetString("ZoomModeZoomBox"); }
+        }
+
+        public static string ZoomOutMapActionMapNote
+        {
+            get { return GetString("ZoomOutMapActionMapNote"); }
+        }
+
         #endregion
 
         /// <summary>

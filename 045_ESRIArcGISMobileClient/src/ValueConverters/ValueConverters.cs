@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Data;
-using ESRI.ArcGIS.Mobile.WPF.Control.Maps;
 using System.Windows;
-using ESRI.ArcGIS.Mobile.WPF.Control;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization;
 using ESRI.ArcGIS.Mobile.Client;
 

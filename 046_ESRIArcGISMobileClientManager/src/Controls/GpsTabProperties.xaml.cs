@@ -51,11 +51,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
       // Modes other than these two leave both panels as they are.
       switch (mode)
       {
-        case GpsStreamingMode.DistanceBased:
+        case GpsStreamingMode.Distance:
           distancePanel.Visibility = System.Windows.Visibility.Visible;
           timePanel.Visibility = System.Windows.Visibility.Collapsed;
           break;
-        case GpsStreamingMode.TimeBased:
+        case GpsStreamingMode.Time:
           distancePanel.Visibility = System.Windows.Visibility.Collapsed;
           timePanel.Visibility = System.Windows.Visibility.Visible;
           break;

@@ -1,58 +1,31 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media;
-using System.Windows.Media.Imaging;
 using ESRI.ArcGIS.Mobile.ClientManager.Models;
 using ESRI.ArcGIS.Mobile.Geometries;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 {
     /// <summary>
-    /// The project's map tab: a map showing the project, which can outline the project extent and
-    /// the extent of the layer chosen in the table of contents.
+    /// The newer program's side of the project's map tab: the map shows the newer model's project
+    /// and can outline the project extent and the extent of the layer chosen in the table of
+    /// contents. The map itself, its toolbar and the older model's project are in MapControl.xaml.
     /// </summary>
-    public class MapControl : UserControl
+    public partial class MapControl
     {
-        private readonly ESRI.ArcGIS.Mobile.WPF.Map m_map = new ESRI.ArcGIS.Mobile.WPF.Map();
-
-        public MapControl()
-        {
-            Content = m_map;
-        }
-
-        public ESRI.ArcGIS.Mobile.WPF.Map Map
-        {
-            get { return m_map; }
-        }
-
         /// <summary>
-        /// The project the map shows; its saved extent is brought into view when it is set.
+        /// The project (newer model) the map shows; its saved extent is brought into view when it
+        /// is set.
         /// </summary>
-        public ProjectDocument ProjectDocument
+        public ProjectDocument ProjectDocumentModel
         {
-            get { return m_projectDocument; }
+            get { return m_projectDocumentModel; }
             set
             {
-                m_projectDocument = value;
+                m_projectDocumentModel = value;
                 if (value != null && value.CurrentMapExtent != null && !value.CurrentMapExtent.IsEmpty)
-                    m_map.SetExtent(value.CurrentMapExtent);
+                    Map.SetExtent(value.CurrentMapExtent);
             }
         }
 
-        private ProjectDocument m_projectDocument;
-
-        /// <summary>
-        /// A frozen picture of the map at the given size in whole pixels; null while the map is
-        /// not valid.
-        /// </summary>
-        public BitmapSource GetCurrentMapImage(Size size)
-        {
-            if (!m_map.IsValid)
-                return null;
-            RenderTargetBitmap bmp = new RenderTargetBitmap((int)size.Width, (int)size.Height, 96.0d, 96.0d, PixelFormats.Pbgra32);
-            bmp.Render(m_map);
-            return bmp.GetCurrentValueAsFrozen() as BitmapSource;
-        }
+        private ProjectDocument m_projectDocumentModel;
 
         /// <summary>
         /// True while the map tab is the one shown.
@@ -72,13 +45,13 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
         public void ShowProjectExtent()
         {
             IsProjectExtentShown = true;
-            m_map.InvalidateVisual();
+            Map.InvalidateVisual();
         }
 
         public void HideProjectExtent()
         {
             IsProjectExtentShown = false;
-            m_map.InvalidateVisual();
+            Map.InvalidateVisual();
         }
 
         /// <summary>
@@ -93,13 +66,13 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
                 return;
             }
             LayerExtent = extent;
-            m_map.SetExtent(extent);
+            Map.SetExtent(extent);
         }
 
         public void HideLayerExtent()
         {
             LayerExtent = null;
-            m_map.InvalidateVisual();
+            Map.InvalidateVisual();
         }
     }
 }

@@ -129,12 +129,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
             // a project the editor no longer holds.
             if (args.NewValue == null)  //If nothing is selected
             {
-                ESRI.ArcGIS.Mobile.ClientManager.Extensions.ApplicationExtensions.Instance.MapControl.ProjectDocument = null;
+                ESRI.ArcGIS.Mobile.ClientManager.Extensions.ApplicationExtensions.Instance.MapControl.ProjectDocumentModel = null;
                 return;
             }
 
             //Set control project
-            ESRI.ArcGIS.Mobile.ClientManager.Extensions.ApplicationExtensions.Instance.MapControl.ProjectDocument = editControl.SelectedProject;
+            ESRI.ArcGIS.Mobile.ClientManager.Extensions.ApplicationExtensions.Instance.MapControl.ProjectDocumentModel = editControl.SelectedProject;
         }
 
         #endregion

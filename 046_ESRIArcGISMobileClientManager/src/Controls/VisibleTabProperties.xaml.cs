@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
         {
             get
             {
-                return Resources.VisibleTabProperties_DisplayName;
+                return Properties.Resources.VisibleTabProperties_DisplayName;
             }
         }
 

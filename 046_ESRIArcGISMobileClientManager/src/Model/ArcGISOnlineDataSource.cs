@@ -50,7 +50,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
 
             // User name and password are escaped so characters like & or = cannot split the query
             // string.
-            HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Custom.Default.ArcGISOnlineContentServer.ResourceLocation + String.Format("generateToken?f=json&username={0}&password={1}&referer={2}", Uri.EscapeDataString(tokenCredentials.UserName ?? string.Empty), Uri.EscapeDataString(tokenCredentials.Password ?? string.Empty), "http://www.maker.example/portal"));
+            HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Custom.Default.ArcGISOnlineContentServer + String.Format("generateToken?f=json&username={0}&password={1}&referer={2}", Uri.EscapeDataString(tokenCredentials.UserName ?? string.Empty), Uri.EscapeDataString(tokenCredentials.Password ?? string.Empty), "http://www.maker.example/portal"));
 
             // Timeout is in milliseconds: 30 * 1000 is thirty seconds.
             httpWebRequest.Timeout = 30 * 1000;

@@ -5,6 +5,10 @@ using ESRI.ArcGIS.Mobile.Client;
 using ESRI.ArcGIS.Mobile.MobileServices;
 using ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
+using ESRI.ArcGIS.Mobile.FeatureCaching;
+using ESRI.ArcGIS.Mobile.Client.Tasks.WorkList;
+using FeatureLayerInfo = ESRI.ArcGIS.Mobile.Client.FeatureLayerInfo;
+using FeatureLayer = ESRI.ArcGIS.Mobile.MobileServices.FeatureLayer;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model
 {

@@ -180,6 +180,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Properties {
             get { return ResourceManager.GetString("Folder_Caption", resourceCulture); }
         }
 
+        internal static string EditableTabProperties_DisplayName {
+            get { return ResourceManager.GetString("EditableTabProperties_DisplayName", resourceCulture); }
+        }
+
         internal static string GeneralTabProperties_DisplayName {
             get { return ResourceManager.GetString("GeneralTabProperties_DisplayName", resourceCulture); }
         }

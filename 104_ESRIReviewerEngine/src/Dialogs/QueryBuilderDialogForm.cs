@@ -10,6 +10,7 @@ using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Engine.Utilities;
 using System.Globalization;
 using System.Linq;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace ESRI.Reviewer.Engine.Dialogs
 {

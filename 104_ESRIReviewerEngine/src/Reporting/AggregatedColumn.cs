@@ -192,7 +192,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                     int nRows = ReportRow.Report.RowCount;
                     // This stays null when there is no top-level group row, and GetDistinctCount
                     // then throws ArgumentNullException.
-                    List<DataRow> rowListRW = null;
+                    List<System.Data.DataRow> rowListRW = null;
                     for (int i = 0; i < nRows; i++)
                     {
                         Row childRow = ReportRow.Report.Rows(i);
@@ -346,7 +346,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             #endregion
         }
 
-        IEnumerable<DataRow> GetFilteredRows(GroupRow groupRow)
+        IEnumerable<System.Data.DataRow> GetFilteredRows(GroupRow groupRow)
         {
             if (null == groupRow)
             {
@@ -380,7 +380,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 throw new ArgumentNullException("groupRow");
             }
             DataRowComparer dr = new DataRowComparer(QualifiedDataFieldName);
-            IEnumerable<DataRow> filteredList = null;
+            IEnumerable<System.Data.DataRow> filteredList = null;
             if (HasFilter)
             {
                 filteredList = GetFilteredRows(groupRow).Distinct(dr);
@@ -391,7 +391,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             }
             int distinctCount = 0;
             string strColumnName = QualifiedDataFieldName;
-            foreach (DataRow rw in filteredList)
+            foreach (System.Data.DataRow rw in filteredList)
             {
                 // Null and DBNull are not counted. The single DBNull row that survives Distinct
                 // therefore adds nothing. For example, values 1, 1, DBNull, 2 count as 2.
@@ -403,18 +403,18 @@ namespace ESRI.Reviewer.Engine.Reporting
             return distinctCount;
         }
 
-        int GetDistinctCount(List<DataRow> listOfRows)
+        int GetDistinctCount(List<System.Data.DataRow> listOfRows)
         {
             if (null == listOfRows)
             {
                 throw new ArgumentNullException("listOfRows");
             }
             DataRowComparer dr = new DataRowComparer(QualifiedDataFieldName);
-            IEnumerable<DataRow> filteredList = null;
+            IEnumerable<System.Data.DataRow> filteredList = null;
             filteredList = listOfRows.Distinct(dr);
             int distinctCount = 0;
             string strColumnName = QualifiedDataFieldName;
-            foreach (DataRow rw in filteredList)
+            foreach (System.Data.DataRow rw in filteredList)
             {
                 if (!(rw[strColumnName] is DBNull) && null != rw[strColumnName])
                 {
@@ -504,7 +504,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> subsetToInspect = GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> subsetToInspect = GetFilteredRows(ReportRow);
 
                 // DBNull is mapped to null, which the generic LINQ Min over a reference result
                 // skips. An empty or all-null set yields null. The values are compared through
@@ -518,7 +518,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> subsetToInspect = GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> subsetToInspect = GetFilteredRows(ReportRow);
 
                 // Same null handling as Min: DBNull becomes null and is skipped, and an empty or
                 // all-null set yields null.
@@ -532,7 +532,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             int count = 0;
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> subsetToInspect = GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> subsetToInspect = GetFilteredRows(ReportRow);
 
                 // Only DBNull cells are excluded. For example, 3 rows with one DBNull count 2.
                 count = subsetToInspect.Count(row => row[QualifiedDataFieldName] != DBNull.Value);
@@ -547,7 +547,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> subsetToInspect = GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> subsetToInspect = GetFilteredRows(ReportRow);
 
                 // Nullable sum skips nulls. An empty or all-null set sums to 0 rather than null.
                 return ConvertValue(subsetToInspect.Sum(row => DBNull.Value == row[QualifiedDataFieldName] ? null : (Double?)Convert.ToDouble(row[QualifiedDataFieldName])));
@@ -559,7 +559,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         {
             if (this.HasFilter)
             {
-                IEnumerable<DataRow> subsetToInspect = GetFilteredRows(ReportRow);
+                IEnumerable<System.Data.DataRow> subsetToInspect = GetFilteredRows(ReportRow);
 
                 // Nullable average skips nulls. An empty or all-null set yields null, so it never
                 // divides by zero.

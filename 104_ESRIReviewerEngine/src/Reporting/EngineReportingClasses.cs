@@ -753,7 +753,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 IExpressionPropertyValue property = m_ipParameterSet.GetValueByIndex(i);
 
                 //Find the value of each property in the current row
-                object oValue = ReportRow.ColumnValue(property.name);
+                object oValue = ReportRow.ColumnValue(property.Name);
                 // Int64 values, such as object IDs, are converted to double before being passed to
                 // the script engine.
                 if (oValue != null && (typeof(Int64) == oValue.GetType()))
@@ -895,7 +895,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             foreach (String strColumnName in m_lstColumnNames)
             {
                 IExpressionPropertyValue ipProp = new ExpressionPropertyValueClass();
-                ipProp.name = strColumnName;
+                ipProp.Name = strColumnName;
                 ipProp.Description = strColumnName;
 
                 m_ipParameterSet.AddProperty(ipProp);
@@ -971,7 +971,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             {
                 IExpressionPropertyValue ipPropertyValue = m_ipParameterSet.GetValueByIndex(i);
                 String value = ipPropertyValue.Value == null ? "null" : ipPropertyValue.Value.ToString();
-                strParameters = strParameters + ipPropertyValue.name + "=" + value;
+                strParameters = strParameters + ipPropertyValue.Name + "=" + value;
                 strParameters += ",";
             }
 

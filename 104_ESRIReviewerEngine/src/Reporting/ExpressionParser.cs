@@ -113,7 +113,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             for (int nIndex = 0; ipSet != null && nIndex < ipSet.Count; nIndex++)
             {
                 IExpressionPropertyValue ipPropValue = ipSet.GetValueByIndex(nIndex);
-                String strPropName = ipPropValue.name;
+                String strPropName = ipPropValue.Name;
                 if (ipPropValue.Value != null)
                 {
                     this.m_nValueCount++;
@@ -800,7 +800,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 for (int i = 0; i < ipPropertyset.Count; i++)
                 {
                     functionSignature = functionSignature + "[" +
-                            ipPropertyset.GetValueByIndex(i).name + "]";
+                            ipPropertyset.GetValueByIndex(i).Name + "]";
                     if ((i+1) < ipPropertyset.Count)
                     {
                         functionSignature = functionSignature + ", ";

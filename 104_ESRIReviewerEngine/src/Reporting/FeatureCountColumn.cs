@@ -128,7 +128,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                     ITable ipTable = GetTable(ipMap,strFCName);
                     if (null != ipTable)
                     {
-                        nRows = ipTable.RowCount(null);
+                        nRows = (int)ipTable.RowCount(null);
                         // Add cannot collide because the ContainsKey branch above handled cached
                         // names.
                         m_dictFeatureCount.Add(strFCName, nRows);
@@ -146,7 +146,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 }
                 else
                 {
-                    nRows = ipFeatureClass.FeatureCount(null);
+                    nRows = (int)ipFeatureClass.FeatureCount(null);
                     m_dictFeatureCount.Add(strFCName, nRows);
                 }
             }

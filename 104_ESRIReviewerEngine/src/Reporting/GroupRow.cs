@@ -18,7 +18,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         /// <summary>
         /// The group data rows associated with this GroupRow.
         /// </summary>
-        private IGrouping<string, DataRow> m_groupedDataRows;
+        private IGrouping<string, System.Data.DataRow> m_groupedDataRows;
 
         /// <summary>
         /// The GroupBy object this GroupRow represents.
@@ -222,7 +222,7 @@ namespace ESRI.Reviewer.Engine.Reporting
         /// <summary>
         /// Gets or sets the data for this group.
         /// </summary>
-        public IGrouping<string, DataRow> Data
+        public IGrouping<string, System.Data.DataRow> Data
         {
             get { return m_groupedDataRows; }
             set { m_groupedDataRows = value; }

@@ -151,14 +151,14 @@ namespace RuntimeCoreNet
     /// The method implementation for disposing the native object.
     /// </summary>
     /// <include file='core_docs.xml' path='docs/members[@name="CoreDevice"]/PrivateDestroyHandle/*'/>
-    protected override void PrivateDestroyHandle(out IntPtr errorInfoHandle)
+    protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
       // The base device handle is released first; if DxStateHandle is non-zero, the
       // errorInfoHandle from the base call is overwritten by the destroy call's result.
-      base.PrivateDestroyHandle(out errorInfoHandle);
+      base.PrivateDestroyHandle(errorInfoHandle);
       if (DxStateHandle != IntPtr.Zero)
       {
-        CoreRT_DxDevice_destroy(DxStateHandle, out errorInfoHandle);
+        CoreRT_DxDevice_destroy(DxStateHandle, out *errorInfoHandle);
       }
 
       // Cleared unconditionally so a repeated destroy never passes a stale DxState handle to

@@ -1,9 +1,9 @@
-// Stand-in for the mobile GIS SDK: AddVertexSketchTool (ESRI.ArcGIS.Mobile).
+// Stand-in for the mobile GIS SDK: AddVertexSketchTool (ESRI.ArcGIS.Mobile.WinForms; the WPF one is in WPF/).
 using System;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.WinForms;
 
-namespace ESRI.ArcGIS.Mobile
+namespace ESRI.ArcGIS.Mobile.WinForms
 {
     /// <summary>
     /// Map action that adds a vertex to the sketched geometry where the map is tapped (snapped

@@ -35,5 +35,13 @@ namespace ESRI.ArcGIS.Mobile
         Coordinate ToMap(System.Drawing.Point point);
 
         Envelope ToMap(System.Drawing.Rectangle rectangle);
+
+        event EventHandler ExtentChanged;
+
+        Geometry GetExtent();
+
+        void DisableDrawing();
+
+        void EnableDrawing();
     }
 }

@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.Mobile
     /// A data layer drawn by the map, under its graphic layers. The map sets Map when the layer
     /// is added to its MapLayers.
     /// </summary>
-    public abstract class MapLayer : IDisposable
+    public abstract partial class MapLayer : IDisposable
     {
         private bool _visible = true;
 

@@ -6,7 +6,7 @@ namespace ESRI.ArcGIS.Mobile
     /// <summary>
     /// The data layers of a map, drawn first to last.
     /// </summary>
-    public class MapLayerCollection : Collection<MapLayer>
+    public partial class MapLayerCollection : Collection<MapLayer>
     {
         private readonly IMap _map;
 

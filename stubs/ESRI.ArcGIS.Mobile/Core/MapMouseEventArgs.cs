@@ -16,6 +16,11 @@ namespace ESRI.ArcGIS.Mobile
         /// </summary>
         public ESRI.ArcGIS.Mobile.Geometries.Coordinate MapCoordinate { get; private set; }
 
+        /// <summary>
+        /// Set by a WPF sketch tool that has dealt with the event.
+        /// </summary>
+        public bool Handled { get; set; }
+
         public MapMouseEventArgs(System.Windows.Forms.MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta)
         {
         }

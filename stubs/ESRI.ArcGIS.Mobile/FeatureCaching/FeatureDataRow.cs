@@ -139,5 +139,29 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             }
             return true;
         }
+
+        /// <summary>
+        /// Why the column's value is not allowed, NoError when it is.
+        /// </summary>
+        public ColumnErrorCode GetColumnErrorCode(int columnIndex)
+        {
+            DataColumn column = Table.Columns[columnIndex];
+            object value = this[column];
+            if (value == null || value == DBNull.Value)
+                return !column.AllowDBNull && column.Ordinal != Table.FidColumnIndex ? ColumnErrorCode.NullValueNotAllowed : ColumnErrorCode.NoError;
+            if (!column.DataType.IsInstanceOfType(value))
+                return ColumnErrorCode.InvalidColumnType;
+            string text = value as string;
+            if (text != null && column.MaxLength > 0 && text.Length > column.MaxLength)
+                return ColumnErrorCode.InvalidStringLength;
+            IDomain domain = GetDomain(column.ColumnName);
+            CodedValueDomain coded = domain as CodedValueDomain;
+            if (coded != null && coded.GetValue(value) == null)
+                return ColumnErrorCode.InvalidDomainValue;
+            RangeValueDomain range = domain as RangeValueDomain;
+            if (range != null && !range.Contains(value))
+                return ColumnErrorCode.InvalidDomainValue;
+            return ColumnErrorCode.NoError;
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
     /// "exists" when its storage folder does. Opening raises Opened; saved edits raise
     /// FeaturesChanged.
     /// </summary>
-    public class MobileCache : Workspace, IDisposable
+    public partial class MobileCache : Workspace, IDisposable
     {
         private readonly List<FeatureSource> _featureSources = new List<FeatureSource>();
 

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Mobile.MobileServices
     /// A layer of a mobile service held in the cache: a feature source with the service's name
     /// for it. The cache makes its sources as feature layers.
     /// </summary>
-    public class FeatureLayer : FeatureSource
+    public partial class FeatureLayer : FeatureSource, MobileCacheLayer
     {
         public FeatureLayer(MobileCache mobileCache, int id, string name, GeometryType geometryType, IEnumerable<SourceDataColumn> attributeColumns)
             : base(mobileCache, id, name, geometryType, attributeColumns)

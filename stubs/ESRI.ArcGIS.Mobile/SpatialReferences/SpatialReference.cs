@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.Mobile.SpatialReferences
     /// the grid notations (UTM, MGRS, USNG) and degree formats work on that basis; distances
     /// are measured on the WGS 84 sphere.
     /// </summary>
-    public class SpatialReference
+    public partial class SpatialReference
     {
         public const int Wgs84Code = 4326;
         private const double EarthRadius = 6378137.0;

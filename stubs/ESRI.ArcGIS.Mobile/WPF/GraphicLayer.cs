@@ -30,6 +30,11 @@ namespace ESRI.ArcGIS.Mobile.WPF
 
         public Geometry SelectedGeometry { get; set; }
 
+        /// <summary>
+        /// The map the layer was added to (set by the map's MapGraphicLayers).
+        /// </summary>
+        public Map Map { get; internal set; }
+
         public Pen DrawingPen { get; set; }
 
         public Pen SelectionPen { get; set; }

@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.Mobile.WPF
     /// The WPF map control. It keeps its data layers, its extent and its navigation mode;
     /// screen and map coordinates convert through its rendered size.
     /// </summary>
-    public class Map : Control, IMap
+    public partial class Map : Control, IMap
     {
         private readonly MapLayerCollection _mapLayers;
         private readonly SnappingEnvironment _snappingEnvironment;
@@ -25,6 +25,17 @@ namespace ESRI.ArcGIS.Mobile.WPF
             _snappingEnvironment = new SnappingEnvironment(this);
             EnableMouseWheelNavigation = true;
             CurrentNavigationMode = NavigationMode.Pan;
+            _mapGraphicLayers.CollectionChanged += MapGraphicLayers_CollectionChanged;
+        }
+
+        private void MapGraphicLayers_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (e.OldItems != null)
+                foreach (GraphicLayer layer in e.OldItems)
+                    layer.Map = null;
+            if (e.NewItems != null)
+                foreach (GraphicLayer layer in e.NewItems)
+                    layer.Map = this;
         }
 
         public event EventHandler ExtentChanged;

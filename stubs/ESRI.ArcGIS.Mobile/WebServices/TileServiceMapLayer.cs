@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Mobile.WebServices.ArcGISServices.MapServices
     /// A layer showing the tiles of a tiled map service, kept in a local cache directory. The
     /// stand-in fetches no tiles: it holds the service address and cache folder.
     /// </summary>
-    public class TileServiceMapLayer : MapLayer
+    public partial class TileServiceMapLayer : MapLayer
     {
         public TileServiceMapLayer(string url, string cacheDirectory)
         {

@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.WinForms
     /// The map control. It keeps its graphic layers and current map action, and paints the
     /// visible graphic layers.
     /// </summary>
-    public class Map : Control, IMap
+    public partial class Map : Control, IMap
     {
         private readonly MapGraphicLayerCollection _mapGraphicLayers;
         private readonly MapLayerCollection _mapLayers;

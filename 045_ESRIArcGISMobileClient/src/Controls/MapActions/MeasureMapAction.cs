@@ -2,7 +2,6 @@ using System.Windows;
 using ESRI.ArcGIS.Mobile.Client.Properties;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.WPF;
-using ESRI.ArcGIS.Mobile.Client.WPF;
 
 namespace ESRI.ArcGIS.Mobile.Client.Controls.MapActions
 {

@@ -2,7 +2,6 @@ using System.Windows;
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.MobileServices;
-using ESRI.ArcGIS.Mobile.Symbology;
 
 namespace ESRI.ArcGIS.Mobile.Client.Controls.MapActions
 {

@@ -4,10 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using ESRI.ArcGIS.Mobile.Client.Geometries;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
 using ESRI.ArcGIS.Mobile.Client.Controls;
-using ESRI.ArcGIS.Mobile.Client.Extensions.BaseMap;
 using ESRI.ArcGIS.Mobile.Client.Controls.MapActions;
 using ESRI.ArcGIS.Mobile.Geometries;
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
@@ -165,9 +163,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
 		/// Gets a flag indicating if the OK command can execute
 		/// </summary>
 		/// <returns>True if it can execute, false otherwise.</returns>
-		protected override bool CanExecuteOkCommand
+		protected override bool CanExecuteOkCommand()
 		{
-			get { return CanExecuteCommand; }
+			return CanExecuteCommand;
 		}
 		/// <summary>
 		/// Executes the OK command.

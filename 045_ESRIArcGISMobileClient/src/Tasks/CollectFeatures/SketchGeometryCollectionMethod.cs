@@ -1,15 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Media;
 using ESRI.ArcGIS.Mobile;
-using ESRI.ArcGIS.Mobile.Client.Conversion;
 using ESRI.ArcGIS.Mobile.Client.Controls.MapActions;
-using ESRI.ArcGIS.Mobile.Editing;
 using ESRI.ArcGIS.Mobile.Geometries;
-using ESRI.ArcGIS.Mobile.Layers;
-using ESRI.ArcGIS.Mobile.Merge;
-using ESRI.ArcGIS.Mobile.Schema;
-using ESRI.ArcGIS.Mobile.Symbols;
-using ESRI.ArcGIS.Mobile.Utility;
 using ESRI.ArcGIS.Mobile.WPF;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.MapActions;
-using ESRI.ArcGIS.Mobile.Client.Navigation;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.WPF;
 

@@ -196,7 +196,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
         /// It first centers, and then zooms if a non-point geometry still doesn't fit the full
         /// view.
         /// </summary>
-        private void CenterMap(Geometry geometry)
+        private void CenterMap(Geometries.Geometry geometry)
         {
             if ((MobileApplication.Current.Map == null) || (!MobileApplication.Current.Map.IsValid))
             {

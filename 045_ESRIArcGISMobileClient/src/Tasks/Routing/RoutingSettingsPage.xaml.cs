@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using ESRI.ArcGIS.Mobile.Client.Windows;
-using ESRI.ArcGIS.Mobile.Client.Converters;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Routing;
-using ESRI.ArcGIS.Mobile.Client.WPF;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
 {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.MapActions;
-using ESRI.ArcGIS.Mobile.Client.Routing;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.WPF;

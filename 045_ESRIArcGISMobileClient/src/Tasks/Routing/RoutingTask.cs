@@ -8,18 +8,11 @@ using System.Windows.Media;
 
 using ESRI.ArcGIS.Mobile;
 using ESRI.ArcGIS.Mobile.Client;
-using ESRI.ArcGIS.Mobile.Client.Services.Geocoding;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Routing;
-using ESRI.ArcGIS.Mobile.Client.Services.Routing;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Client.Pages;
-using ESRI.ArcGIS.Mobile.Geodatabase;
-using ESRI.ArcGIS.Mobile.Client.Address;
 
-using ESRI.ArcGIS.Mobile.Client.Client.Enums;
 using ESRI.ArcGIS.Mobile.Client.Windows;
-using ESRI.ArcGIS.Mobile.Client.Windows.PageWidgets;
-using ESRI.ArcGIS.Mobile.Services;
 
 using Resources = ESRI.ArcGIS.Mobile.Client.Properties.Resources;
 

@@ -24,7 +24,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         /// <summary>- The extent of the feature type from which the search was launched.</summary>
 		FeatureType,
         /// <summary>- The whole layer: the name the project editor uses for the feature type's extent.</summary>
-		EntireLayer = FeatureType
+		EntireLayer = FeatureType,
+        /// <summary>- The current map extent: the name the older project editor uses.</summary>
+		VisibleMap = CurrentExtent,
+        /// <summary>- The whole layer: the name the older project editor uses.</summary>
+		AllFeatures = FeatureType
 	};
 
     /// <summary>Represents a search.</summary>

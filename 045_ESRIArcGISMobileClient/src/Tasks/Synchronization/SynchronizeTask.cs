@@ -22,7 +22,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
     /// The first update local (cached download) data by querying the server for data that has changed in a specific bounded area. 
     /// The second is to, apply local edits (upload) on the server. 
     /// </summary>
-    public class SynchronizeTask : Task, IDisposable
+    public partial class SynchronizeTask : Task, IDisposable
 	{
 
         private object _autoUploadLock = new object();

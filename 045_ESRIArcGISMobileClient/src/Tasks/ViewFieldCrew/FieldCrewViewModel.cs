@@ -539,7 +539,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
             OnFeaturesChanged(e);
         }
 
-        private void OnFeaturesChanged(ESRI.ArcGIS.Mobile.FeatureCaching.FeaturesChangedEventArgs e)
+        private void OnFeaturesChanged(ESRI.ArcGIS.Mobile.FeaturesChangedEventArgs e)
         {
             if (!MobileApplication.Current.Dispatcher.CheckAccess())
             {

@@ -83,11 +83,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                     ProjectExtension pe = Activator.CreateInstance(extType.ObjectType) as ProjectExtension;
                     if (extType.ObjectType == typeof(FieldCrewLoggingExtension))
                     {
-                        return new FieldCrewLogging.FieldCrewLoggingExtension(pe as ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging.FieldCrewLoggingExtension);
+                        return new Model.Extensions.FieldCrewLoggingExtension(pe as ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging.FieldCrewLoggingExtension);
                     }
                     else
                     {
-                        return new Controls.ExtensionPropertyEditor() { CurrentTask = Activator.CreateInstance(extType.ObjectType) as ProjectExtension };
+                        return new ExtensionPropertyEditor() { CurrentTask = Activator.CreateInstance(extType.ObjectType) as ProjectExtension };
                     }
                 }
             }
@@ -125,11 +125,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                     object obj = serializer.Deserialize(reader);
                     if (extType.ObjectType == typeof(FieldCrewLoggingExtension))
                     {
-                        return new FieldCrewLogging.FieldCrewLoggingExtension(obj as ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging.FieldCrewLoggingExtension);
+                        return new Model.Extensions.FieldCrewLoggingExtension(obj as ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging.FieldCrewLoggingExtension);
                     }
                     else
                     {
-                        return new Controls.ExtensionPropertyEditor() { CurrentTask = obj as ProjectExtension };
+                        return new ExtensionPropertyEditor() { CurrentTask = obj as ProjectExtension };
                     }
                 }
             }

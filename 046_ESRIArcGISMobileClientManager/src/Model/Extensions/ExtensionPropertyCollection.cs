@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using ESRI.ArcGIS.Mobile.Client.Tasks;
+using ExtensionProperty = ESRI.ArcGIS.Mobile.ClientManager.Extensions.ExtensionProperty;
 
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions

@@ -10,6 +10,7 @@ using ESRI.ArcGIS.Mobile.Client.Extensions.SignIn;
 using ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;
 using ESRI.ArcGIS.Mobile.ClientManager.TemplateSelectors;
+using ExtensionProperty = ESRI.ArcGIS.Mobile.ClientManager.Extensions.ExtensionProperty;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
 {

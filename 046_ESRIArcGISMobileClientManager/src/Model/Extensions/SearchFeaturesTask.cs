@@ -14,6 +14,8 @@ using ESRI.ArcGIS.Mobile.Client;
 using ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources;
 using ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures;
 using ESRI.ArcGIS.Mobile.MobileServices;
+using FeatureLayerInfo = ESRI.ArcGIS.Mobile.Client.FeatureLayerInfo;
+using FeatureType = ESRI.ArcGIS.Mobile.FeatureCaching.FeatureType;
 using ESRI.ArcGIS.Mobile.ClientManager.Properties;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions

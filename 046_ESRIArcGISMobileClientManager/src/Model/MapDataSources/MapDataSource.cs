@@ -91,7 +91,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
             if (ESRI.ArcGIS.Mobile.ClientManager.Properties.Custom.Default.ProjectHistory.Count > 0 &&
                 ResourcePath != null)
             {
-                ProjectHistoryCollection historyCollection = ESRI.ArcGIS.Mobile.ClientManager.Properties.Custom.Default.ProjectHistory;
+                // The settings keep the history in its newer form, whose entries carry no saved
+                // credentials; they are read here as entries of this model.
+                ProjectHistoryCollection historyCollection = new ProjectHistoryCollection();
+                foreach (var entry in ESRI.ArcGIS.Mobile.ClientManager.Properties.Custom.Default.ProjectHistory)
+                    historyCollection.Add(new ProjectHistorySource() { Name = entry.Name, Location = entry.Location });
                 var sources =
                     historyCollection.Where(
                         (projectsource) => projectsource.Location.ToLower() == ResourcePath.ToLower()).ToList();

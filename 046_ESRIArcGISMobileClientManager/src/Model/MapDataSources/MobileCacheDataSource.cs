@@ -20,6 +20,9 @@ using MapDocumentConnection = ESRI.ArcGIS.Mobile.MobileServices.MapDocumentConne
 using MobileCacheLayer = ESRI.ArcGIS.Mobile.MobileServices.MobileCacheLayer;
 using SyncAgent = ESRI.ArcGIS.Mobile.MobileServices.SyncAgent;
 using SyncState = ESRI.ArcGIS.Mobile.MobileServices.SyncState;
+using FeatureLayerInfo = ESRI.ArcGIS.Mobile.Client.FeatureLayerInfo;
+using MobileCacheMapLayer = ESRI.ArcGIS.Mobile.MobileServices.MobileCacheMapLayer;
+using MobileCache = ESRI.ArcGIS.Mobile.FeatureCaching.MobileCache;
 
 namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
 {

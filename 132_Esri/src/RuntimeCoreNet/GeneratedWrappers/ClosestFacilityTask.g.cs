@@ -13,6 +13,60 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     internal sealed partial class CoreClosestFacilityTask : CoreWrapperBase, ICoreAPIKeyResource, ICoreLoadable, ICoreResourceable
     {
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setDoneLoadingCallback", Handle);
+            CoreRT_ClosestFacilityTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback", Handle);
+            CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
         GCHandle _weakThisHandle;
         GCHandle _strongDisposerHandle;
         GCHandleDisposer _weakThisHandleDisposer;
@@ -20,8 +74,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged> _weakLoadStatusChangedCallback;
         #region P/Invokes
 
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClosestFacilityTask_createWithGeodatabase", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_ClosestFacilityTask_createWithGeodatabase([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string pathToDatabase, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string networkName, IntPtr* outErrorHandle); // CoreRT_ClosestFacilityTask_createWithGeodatabase
+
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClosestFacilityTask_createWithURL", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_ClosestFacilityTask_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, IntPtr* outErrorHandle); // CoreRT_ClosestFacilityTask_createWithURL
+
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ClosestFacilityTask_setAPIKey", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_ClosestFacilityTask_setAPIKey(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle); // CoreRT_ClosestFacilityTask_setAPIKey
+
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
         private static unsafe partial IntPtr CoreRT_ClosestFacilityTask_createDefaultParametersAsync(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -30,7 +93,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial IntPtr CoreRT_ClosestFacilityTask_createWithDataset(IntPtr dataset, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
         private static unsafe partial CoreInteropString CoreRT_ClosestFacilityTask_getAPIKey(IntPtr thisHandle, IntPtr* outErrorHandle);
@@ -51,19 +114,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial CoreInteropString CoreRT_ClosestFacilityTask_getURL(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_load(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_load(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_retryLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_retryLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
-        static unsafe partial void CoreRT_ClosestFacilityTask_setResourceProvider(IntPtr thisHandle, IntPtr resourceProvider, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_ClosestFacilityTask_setResourceProvider(IntPtr thisHandle, IntPtr resourceProvider, IntPtr* outErrorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2")]
         private static unsafe partial IntPtr CoreRT_ClosestFacilityTask_solveClosestFacilityAsync(IntPtr thisHandle, IntPtr closestFacilityParameters, IntPtr* outErrorHandle);

@@ -6,6 +6,60 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
     internal sealed partial class CoreArcadeEvaluator : CoreWrapperBase, ICoreLoadable {
         /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setDoneLoadingCallback", Handle);
+            CoreRT_ArcadeEvaluator_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback", Handle);
+            CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
         /// A weak handle to this object is the target the native side receives for callbacks, so
         /// registered callbacks never keep the wrapper from being collected.
         /// </summary>
@@ -26,6 +80,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private WeakReference<ICoreCallback_Loadable_DoneLoading>? _weakDoneLoadingCallback;
 
         private WeakReference<ICoreCallback_Loadable_LoadStatusChanged>? _weakLoadStatusChangedCallback;
+
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcadeEvaluator_getAttributesUsingFeatureTableAsync", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_ArcadeEvaluator_getAttributesUsingFeatureTableAsync(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string variableName, IntPtr attributeNameSource, IntPtr* outErrorHandle); // CoreRT_ArcadeEvaluator_getAttributesUsingFeatureTableAsync
+
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcadeEvaluator_getAttributesUsingGeoElementAsync", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_ArcadeEvaluator_getAttributesUsingGeoElementAsync(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string variableName, IntPtr attributeNameSource, IntPtr* outErrorHandle); // CoreRT_ArcadeEvaluator_getAttributesUsingGeoElementAsync
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static unsafe partial void CoreRT_ArcadeEvaluator_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime;
-using Esri.ArcGISRuntime.ExceptionServices;
-using RuntimeCoreNet.ExceptionServices_Internal;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -13,6 +11,60 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	[EditorBrowsable( EditorBrowsableState.Never )]
 	internal sealed partial class CoreBasemapStylesService : CoreWrapperBase, ICoreAPIKeyResource, ICoreLoadable 
 	{
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BasemapStylesService_setDoneLoadingCallback", Handle);
+            CoreRT_BasemapStylesService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BasemapStylesService_setLoadStatusChangedCallback", Handle);
+            CoreRT_BasemapStylesService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
 		#region Members
 
 		/// <summary>

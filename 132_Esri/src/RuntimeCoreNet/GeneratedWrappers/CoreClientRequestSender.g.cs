@@ -8,7 +8,6 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Licensing;
 using Esri.ArcGISRuntime.Location;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Ogc;
@@ -16,10 +15,6 @@ using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Geoprocessing;
 using Esri.ArcGISRuntime.Tasks;
 using Esri.ArcGISRuntime.UI;
-using Esri.ArcGISRuntime.Hydrography;
-using Windows.Foundation;
-using Windows.Security.Cryptography;
-using Windows.UI.Xaml.Media.Imaging;
 
 namespace RuntimeCoreNet.GeneratedWrappers {
     internal sealed class CoreClientRequestSender : CoreWrapperBase {

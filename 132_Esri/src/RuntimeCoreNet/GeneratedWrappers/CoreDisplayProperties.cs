@@ -1,4 +1,3 @@
-using RuntimeCoreNet.StructWrappers;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

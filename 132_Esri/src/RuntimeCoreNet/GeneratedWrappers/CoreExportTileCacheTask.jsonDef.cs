@@ -3,46 +3,64 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text.Json.Serialization;
 using RuntimeCoreNet;
-using RuntimeCoreNet.JSNative.AppContext;
-using RuntimeCoreNet.JSNative.Location;
-using RuntimeCoreNet.JSNative.Map;
-using RuntimeCoreNet.JSNative.NativeControls;
-using RuntimeCoreNet.JSNative.Portal;
-using RuntimeCoreNet.JSNative.RealTime;
-using RuntimeCoreNet.JSNative.Security;
-using RuntimeCoreNet.JSNative.Tasks.Geodatabase;
-using RuntimeCoreNet.JSNative.Tasks.Geoprocessing;
-using RuntimeCoreNet.JSNative.Tasks.NetworkAnalysis;
-using RuntimeCoreNet.JSNative.Tasks.Offline;
-using RuntimeCoreNet.JSNative.Tasks.Query;
-using RuntimeCoreNet.JSNative.Tasks.Route;
-using RuntimeCoreNet.JSNative.Tasks.Tilecache;
-using RuntimeCoreNet.JSNative.Tasks.Vectortile;
-using RuntimeCoreNet.Macros;
-using RuntimeCoreNet.Macros.SchemaGen;
-using RuntimeCoreNet.NetRuntime.AppContext;
-using RuntimeCoreNet.NetRuntime.Geometry;
-using RuntimeCoreNet.NetRuntime.Location;
-using RuntimeCoreNet.NetRuntime.Map;
-using RuntimeCoreNet.NetRuntime.Maps.Popups;
-using RuntimeCoreNet.NetRuntime.NativeControls;
-using RuntimeCoreNet.NetRuntime.Portal;
-using RuntimeCoreNet.NetRuntime.RealTime;
-using RuntimeCoreNet.NetRuntime.Security;
-using RuntimeCoreNet.NetRuntime.Symbology;
-using RuntimeCoreNet.NetRuntime.Tasks.Geodatabase;
-using RuntimeCoreNet.NetRuntime.Tasks.Geoprocessing;
-using RuntimeCoreNet.NetRuntime.Tasks.NetworkAnalysis;
-using RuntimeCoreNet.NetRuntime.Tasks.Offline;
-using RuntimeCoreNet.NetRuntime.Tasks.Query;
-using RuntimeCoreNet.NetRuntime.Tasks.Route;
-using RuntimeCoreNet.NetRuntime.Tasks.Tilecache;
-using RuntimeCoreNet.NetRuntime.Tasks.Vectortile;
-using RuntimeCoreNet.WinUINative.Map;
 namespace RuntimeCoreNet.GeneratedWrappers
 {
     internal sealed partial class CoreExportTileCacheTask : CoreWrapperBase, ICoreAPIKeyResource, ICoreLoadable
     {
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setDoneLoadingCallback", Handle);
+            CoreRT_ExportTileCacheTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setLoadStatusChangedCallback", Handle);
+            CoreRT_ExportTileCacheTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
         /// <summary>
         /// Native code calls this with the GCHandle pointer it was given at registration, not with
         /// a wrapper. So it must be static and cdecl, and it resolves the target itself.
@@ -163,13 +181,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Interop.PassStringToCore can be passed straight through.
         /// </summary>
         [DllImport(LibName, EntryPoint = "CoreRT_ExportTileCacheTask_createWithURL", ExactSpelling = true)]
-        extern unsafe static internal IntPtr PInvokeCreateWithURL(byte* __url_native, IntPtr* __outErrorHandle_native);
+        extern unsafe static internal IntPtr PInvokeCreateWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
 
         [DllImport(LibName, EntryPoint = "CoreRT_ExportTileCacheTask_exportTileCache", ExactSpelling = true)]
-        extern unsafe static internal IntPtr PInvokeExportTileCache(IntPtr __thisHandle_native, IntPtr __parameters_native, byte* __downloadFilePath_native, IntPtr* __outErrorHandle_native);
+        extern unsafe static internal IntPtr PInvokeExportTileCache(IntPtr __thisHandle_native, IntPtr __parameters_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __downloadFilePath_native, IntPtr* __outErrorHandle_native);
 
         [DllImport(LibName, EntryPoint = "CoreRT_ExportTileCacheTask_setAPIKey", ExactSpelling = true)]
-        extern unsafe static internal void PInvokeSetAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        extern unsafe static internal void PInvokeSetAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         // Backing members and constructors
         private System.Runtime.InteropServices.GCHandle _weakThisHandle;
         /// <summary>

@@ -85,15 +85,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback", ExactSpelling = true)]
         private static extern unsafe void CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback(nint __thisHandle_native, delegate* unmanaged[Cdecl]<nint, CoreLoadStatus, void> __callback_native, nint __targetHandle_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ExportVectorTilesTask_createWithURL", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_createWithURL(byte* __url_native, nint* __outErrorHandle_native);
+        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ExportVectorTilesTask_exportStyleResourceCache", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_exportStyleResourceCache(nint __thisHandle_native, byte* __itemResourceCachePath_native, nint* __outErrorHandle_native);
+        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_exportStyleResourceCache(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __itemResourceCachePath_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ExportVectorTilesTask_exportVectorTiles", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_exportVectorTiles(nint __thisHandle_native, nint __parameters_native, byte* __downloadFilePath_native, nint* __outErrorHandle_native);
+        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_exportVectorTiles(nint __thisHandle_native, nint __parameters_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __downloadFilePath_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ExportVectorTilesTask_exportVectorTilesWithItemResourceCache", ExactSpelling = true)]
-        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_exportVectorTilesWithItemResourceCache(nint __thisHandle_native, nint __parameters_native, byte* __vectorTileCachePath_native, byte* __itemResourceCachePath_native, nint* __outErrorHandle_native);
+        internal static extern unsafe nint CoreRT_ExportVectorTilesTask_exportVectorTilesWithItemResourceCache(nint __thisHandle_native, nint __parameters_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __vectorTileCachePath_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __itemResourceCachePath_native, nint* __outErrorHandle_native);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ExportVectorTilesTask_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_ExportVectorTilesTask_setAPIKey(nint __thisHandle_native, byte* __value_native, nint* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_ExportVectorTilesTask_setAPIKey(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, nint* __outErrorHandle_native);
 
         private CoreExportVectorTilesTask(IntPtr handle)
             : base(handle)

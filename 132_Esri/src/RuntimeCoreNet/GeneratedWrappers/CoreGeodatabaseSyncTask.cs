@@ -7,6 +7,60 @@ namespace RuntimeCoreNet.GeneratedWrappers
 {
     internal sealed partial class CoreGeodatabaseSyncTask : CoreWrapperBase, ICoreAPIKeyResource, ICoreLoadable
     {
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setDoneLoadingCallback", Handle);
+            CoreRT_GeodatabaseSyncTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setLoadStatusChangedCallback", Handle);
+            CoreRT_GeodatabaseSyncTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
         // last resort handle on the C# side, to make sure that this 
         // native C interop references are freed when finalized.
 
@@ -65,7 +119,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         // Create functions
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_GeodatabaseSyncTask_createWithURL")]
-        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_createWithURL(byte* __url_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
         // constructor:
         public unsafe CoreGeodatabaseSyncTask(string url) : this (IntPtr.Zero) {
             IntPtr errorHandle;
@@ -124,7 +178,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreInteropString CoreRT_GeodatabaseSyncTask_getAPIKey(IntPtr thisHandle, IntPtr* outErrorHandle);
         // Setter:        
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_GeodatabaseSyncTask_setAPIKey")]
-        internal static extern unsafe void CoreRT_GeodatabaseSyncTask_setAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_GeodatabaseSyncTask_setAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
         // ICoreAPIKeyResource
         public unsafe string APIKey {
             get {
@@ -402,7 +456,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_GeodatabaseSyncTask_exportDeltaAsync")]
-        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_exportDeltaAsync(IntPtr __geodatabase_native, byte* __outputPath_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_exportDeltaAsync(IntPtr __geodatabase_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __outputPath_native, IntPtr* __outErrorHandle_native);
         /// <summary>
         /// Static, so there is no wrapper to keep alive and no strong handle is taken. The trace
         /// therefore carries a zero handle. Only the geodatabase is kept alive across the call.
@@ -419,7 +473,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_GeodatabaseSyncTask_generateGeodatabase")]
-        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_generateGeodatabase(IntPtr __thisHandle_native, IntPtr __parameters_native, byte* __pathToGeodatabaseFile_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_generateGeodatabase(IntPtr __thisHandle_native, IntPtr __parameters_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __pathToGeodatabaseFile_native, IntPtr* __outErrorHandle_native);
         /// <summary>
         /// Returns a job wrapper rather than a task. This and the parameters are kept alive through
         /// the native call, and no strong handle is held, unlike the task-returning methods.
@@ -437,7 +491,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_GeodatabaseSyncTask_importDeltaAsync")]
-        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_importDeltaAsync(IntPtr __geodatabase_native, byte* __inputPath_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_importDeltaAsync(IntPtr __geodatabase_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __inputPath_native, IntPtr* __outErrorHandle_native);
         /// <summary>
         /// Counterpart of ExportDeltaAsync that reads from inputPath, following the same static
         /// rules.

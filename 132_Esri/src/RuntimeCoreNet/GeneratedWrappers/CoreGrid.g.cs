@@ -1,6 +1,3 @@
-using Windows.Win32;
-using Windows.Win32.Foundation;
-using Windows.Win32.System.WinRT;
 using System.Diagnostics.CodeAnalysis;
 
 namespace RuntimeCoreNet.GeneratedWrappers

@@ -6,6 +6,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	// Generated wrapper for internal class OGCFeatureService.
 	internal sealed partial class CoreOGCFeatureService : CoreWrapperBase, ICoreLoadable
 	{
+		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_OGCFeatureService_createWithURL", ExactSpelling = true)]
+		private static extern unsafe IntPtr CoreRT_OGCFeatureService_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, IntPtr* outErrorHandle); // CoreRT_OGCFeatureService_createWithURL
+
 		// properties and constructors
 		private CoreOGCFeatureService(IntPtr handle)
 		: base(handle)

@@ -2,6 +2,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 {
     internal sealed partial class CoreRouteTrackerLogger : CoreWrapperBase
     {
+        [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteTrackerLogger_create", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_RouteTrackerLogger_create(IntPtr routeTracker, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string folder, IntPtr* outErrorHandle); // CoreRT_RouteTrackerLogger_create
+
+        [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteTrackerLogger_setBaselineDatabasePath", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_RouteTrackerLogger_setBaselineDatabasePath(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle); // CoreRT_RouteTrackerLogger_setBaselineDatabasePath
+
+        [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_RouteTrackerLogger_setSessionName", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_RouteTrackerLogger_setSessionName(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle); // CoreRT_RouteTrackerLogger_setSessionName
+
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe void CoreRT_RouteTrackerLogger_destroy(global::System.IntPtr thisHandle, global::System.IntPtr* outErrorHandle);
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]

@@ -8,6 +8,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     internal static partial class CoreS63EnvironmentSettings
     {
+        [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_S63EnvironmentSettings_setCertificatePath", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_S63EnvironmentSettings_setCertificatePath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle); // CoreRT_S63EnvironmentSettings_setCertificatePath
+
+        [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_S63EnvironmentSettings_setHardwareId", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_S63EnvironmentSettings_setHardwareId([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string hwId5, IntPtr* outErrorHandle); // CoreRT_S63EnvironmentSettings_setHardwareId
+
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_S63EnvironmentSettings_getCertificatePath(global::System.IntPtr* outErrorHandle);
         [global::System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_S63EnvironmentSettings_setCertificatePath", ExactSpelling = true)]

@@ -6,6 +6,60 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed unsafe partial class CoreServiceAreaTask : CoreWrapperBase, ICoreAPIKeyResource, ICoreLoadable, ICoreResourceable
     {
         /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setDoneLoadingCallback", Handle);
+            CoreRT_ServiceAreaTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setLoadStatusChangedCallback", Handle);
+            CoreRT_ServiceAreaTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
         /// Weak handle to this wrapper, so native code can refer back to it without keeping it
         /// alive. Its Target turns null once the wrapper is collected, and both native callbacks
         /// check for that.
@@ -364,6 +418,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// ExactSpelling makes the lookup use the entry point name as written, with no A/W suffix
         /// probing.
         /// </summary>
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_createWithGeodatabase", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_ServiceAreaTask_createWithGeodatabase([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string pathToDatabase, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string networkName, IntPtr* outErrorHandle); // CoreRT_ServiceAreaTask_createWithGeodatabase
+
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_createWithURL", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_ServiceAreaTask_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, IntPtr* outErrorHandle); // CoreRT_ServiceAreaTask_createWithURL
+
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_setAPIKey", ExactSpelling = true)]
+        private static extern unsafe void CoreRT_ServiceAreaTask_setAPIKey(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle); // CoreRT_ServiceAreaTask_setAPIKey
+
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_cancelLoad", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe void CoreRT_ServiceAreaTask_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);

@@ -6,6 +6,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
 #nullable enable
   internal static partial class CoreURLUtils
   {
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_URLUtils_convertToHTTPS", ExactSpelling = true)]
+    private static extern unsafe CoreInteropString CoreRT_URLUtils_convertToHTTPS([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, out IntPtr outErrorHandle); // CoreRT_URLUtils_convertToHTTPS
+
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_URLUtils_getServerContext", ExactSpelling = true)]
+    private static extern unsafe CoreInteropString CoreRT_URLUtils_getServerContext([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, out IntPtr outErrorHandle); // CoreRT_URLUtils_getServerContext
+
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_URLUtils_getServerInfoURL", ExactSpelling = true)]
+    private static extern unsafe CoreInteropString CoreRT_URLUtils_getServerInfoURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, out IntPtr outErrorHandle); // CoreRT_URLUtils_getServerInfoURL
+
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_URLUtils_isHTTP", ExactSpelling = true)]
+    private static extern unsafe byte CoreRT_URLUtils_isHTTP([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, out IntPtr outErrorHandle); // CoreRT_URLUtils_isHTTP
+
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_URLUtils_isHTTPS", ExactSpelling = true)]
+    private static extern unsafe byte CoreRT_URLUtils_isHTTPS([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, out IntPtr outErrorHandle); // CoreRT_URLUtils_isHTTPS
+
+    [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_URLUtils_normalize", ExactSpelling = true)]
+    private static extern unsafe CoreInteropString CoreRT_URLUtils_normalize([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, out IntPtr outErrorHandle); // CoreRT_URLUtils_normalize
+
     /// <summary>
     /// Runs the environment hook before the first call to any method of this class, so the native
     /// side is prepared before any URL call.

@@ -12,6 +12,60 @@ using System.Runtime.InteropServices;
 namespace RuntimeCoreNet.GeneratedWrappers {
 internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 {
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setDoneLoadingCallback", Handle);
+            CoreRT_WFSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setLoadStatusChangedCallback", Handle);
+            CoreRT_WFSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
 	#region private members
 
 	/// <summary>
@@ -166,7 +220,7 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	}
 
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WFSService_createWithURL", ExactSpelling = true)]
-	internal static extern unsafe IntPtr CoreRT_WFSService_createWithURL(byte* __url_native, IntPtr* __outErrorHandle_native);
+	internal static extern unsafe IntPtr CoreRT_WFSService_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
 	#endregion Constructors
 
 	#region Public Properties

@@ -7,6 +7,60 @@ namespace RuntimeCoreNet.GeneratedWrappers;
 // Generated automatically.
 internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
 {
+        /// <summary>
+        /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetDoneLoadingCallback(ICoreCallback_Loadable_DoneLoading? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_DoneLoading;
+                _weakDoneLoadingCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDoneLoadingCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setDoneLoadingCallback", Handle);
+            CoreRT_WMTSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the LoadStatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        public unsafe void SetLoadStatusChangedCallback(ICoreCallback_Loadable_LoadStatusChanged? callback)
+        {
+            IntPtr targetHandle = IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateLoadable_LoadStatusChanged;
+                _weakLoadStatusChangedCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakLoadStatusChangedCallback = null;
+            }
+
+            IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setLoadStatusChangedCallback", Handle);
+            CoreRT_WMTSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
     #region Part: AsynchronousCallbackReceiver
 
     // An unmanaged variable handle.
@@ -30,6 +84,12 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
     #region Part: Static Methods
 
     // cancelLoad
+    [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WMTSService_createWithURL", ExactSpelling = true)]
+    private static extern unsafe IntPtr CoreRT_WMTSService_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string url, IntPtr* outErrorHandle); // CoreRT_WMTSService_createWithURL
+
+    [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WMTSService_setURL", ExactSpelling = true)]
+    private static extern unsafe void CoreRT_WMTSService_setURL(IntPtr thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, IntPtr* outErrorHandle); // CoreRT_WMTSService_setURL
+
     [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WMTSService_cancelLoad", ExactSpelling = true)]
     private static unsafe extern void CoreRT_WMTSService_cancelLoad(nint thisHandle, nint* outErrorHandle);
 

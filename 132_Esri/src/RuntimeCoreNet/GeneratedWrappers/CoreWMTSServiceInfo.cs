@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Esri.ArcGISRuntime.Internal.Interop;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {

@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.Mobile.DataProducts.RasterData
     /// A layer over a tile cache folder on the device. The stand-in draws no tiles: it checks
     /// the folder when opened.
     /// </summary>
-    public class TileCacheMapLayer : MapLayer
+    public partial class TileCacheMapLayer : MapLayer
     {
         public TileCacheMapLayer(string path)
         {
@@ -27,6 +27,7 @@ namespace ESRI.ArcGIS.Mobile.DataProducts.RasterData
             if (!Directory.Exists(Path) && !File.Exists(Path))
                 throw new DirectoryNotFoundException(Path);
             IsOpen = true;
+            OnTileCacheOpened();
         }
 
         public void Close()

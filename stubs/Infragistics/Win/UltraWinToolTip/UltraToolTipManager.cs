@@ -9,7 +9,7 @@ namespace Infragistics.Win.UltraWinToolTip
 {
     public class UltraToolTipManager : Component
     {
-        private readonly ToolTip m_oToolTip = new ToolTip();
+        private readonly System.Windows.Forms.ToolTip m_oToolTip = new System.Windows.Forms.ToolTip();
         private readonly Dictionary<Control, UltraToolTipInfo> m_oInfos = new Dictionary<Control, UltraToolTipInfo>();
         private Control m_oShownOn;
 

@@ -8,6 +8,7 @@ namespace Infragistics.Win.UltraWinTree
         Extended = 2,
         None = 3,
         ExplorerStyle = 4,
-        RowSelect = 5
+        RowSelect = 5,
+        SelectSingle = 6
     }
 }

@@ -2,8 +2,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Properties;
-using Esri.ArcGISRuntime.Tasks.Edit;
-using Esri.ArcGISRuntime.Tasks.Query;
 using RuntimeCoreNet;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Http;
-using Esri.ArcGISRuntime.Layers;
 using Esri.ArcGISRuntime.Properties;
 using Esri.ArcGISRuntime.Symbology;
 using RuntimeCoreNet;

@@ -48,5 +48,29 @@ namespace Esri.ArcGISRuntime.Geometry
 
             return a ?? b;
         }
+
+        /// <summary>
+        /// The parts made from lists of points; without a spatial reference given, the first point's
+        /// is used and handed back through spatialReference.
+        /// </summary>
+        internal static List<MutablePart> ConvertPointsToListOfParts(IEnumerable<IEnumerable<MapPoint>?> points, ref SpatialReference? spatialReference)
+        {
+            var parts = points.Select(p => p?.ToList() ?? throw new ArgumentNullException(nameof(points))).ToList();
+            spatialReference ??= parts.SelectMany(p => p).FirstOrDefault(p => p?.SpatialReference != null)?.SpatialReference;
+            var sr = spatialReference;
+            return parts.Select(p => MutablePart.FromPoints(p, sr)).ToList();
+        }
+
+        /// <summary>
+        /// The parts made from lists of segments; without a spatial reference given, the first
+        /// segment's is used and handed back through spatialReference.
+        /// </summary>
+        internal static List<MutablePart> ConvertSegmentsToListOfParts(IEnumerable<IEnumerable<Segment>?> segments, ref SpatialReference? spatialReference)
+        {
+            var parts = segments.Select(s => s?.ToList() ?? throw new ArgumentNullException(nameof(segments))).ToList();
+            spatialReference ??= parts.SelectMany(s => s).FirstOrDefault(s => s?.SpatialReference != null)?.SpatialReference;
+            var sr = spatialReference;
+            return parts.Select(s => MutablePart.FromSegments(s, sr)).ToList();
+        }
     }
 }

@@ -39,6 +39,35 @@ namespace Esri.ArcGISRuntime.Geometry
 
         internal override CoreGeometry CoreGeometry => _coreReference;
 
+        /// <summary>
+        /// The wrapped native multipoint, handed to the builders made from this multipoint.
+        /// </summary>
+        internal CoreMultipoint CoreMultipoint => _coreReference;
+
+        /// <summary>
+        /// The native multipoint of the given points, in the given spatial reference or, when none
+        /// is given, in the first point's (which is then handed back through spatialReference).
+        /// </summary>
+        internal static CoreMultipoint ConstructFromPoints(System.Collections.Generic.IEnumerable<MapPoint> points, ref SpatialReference? spatialReference)
+        {
+            if (points == null)
+            {
+                throw new System.ArgumentNullException(nameof(points));
+            }
+
+            var list = System.Linq.Enumerable.ToList(points);
+            spatialReference ??= System.Linq.Enumerable.FirstOrDefault(list, p => p?.SpatialReference != null)?.SpatialReference;
+
+            var builder = new CoreMultipointBuilder(spatialReference?.CoreSpatialReference!);
+            using var corePoints = builder.Points;
+            foreach (var point in list)
+            {
+                corePoints.AddPoint(point.CorePoint);
+            }
+
+            return (CoreMultipoint)builder.ToGeometry();
+        }
+
         public override Envelope Extent => Envelope.CreateFromCore(_coreReference.Extent, true, SpatialReference);
 
         public override GeometryType GeometryType => GeometryType.Multipoint;

@@ -39,6 +39,11 @@ namespace Esri.ArcGISRuntime.Geometry
 
         internal override CoreGeometry CoreGeometry => _coreReference;
 
+        /// <summary>
+        /// The wrapped native polyline, handed to the builders made from this polyline.
+        /// </summary>
+        internal CorePolyline CorePolyline => _coreReference;
+
         public override Envelope Extent => Envelope.CreateFromCore(_coreReference.Extent, true, SpatialReference);
 
         public override GeometryType GeometryType => GeometryType.Polyline;

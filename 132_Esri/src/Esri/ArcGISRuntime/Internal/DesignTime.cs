@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using System.Runtime.InteropServices.Expando;
 using System.Windows;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Windows.Devices.Geolocation;
-using Windows.Foundation.Metadata;
 
 namespace Esri.ArcGISRuntime.Location
 {

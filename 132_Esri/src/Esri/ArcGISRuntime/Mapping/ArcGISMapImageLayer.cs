@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Holders;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Mapping

@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Holders;
 using Esri.ArcGISRuntime.Mapping.Floor;
 using Esri.ArcGISRuntime.Symbology;
 using RuntimeCoreNet.GeneratedWrappers;

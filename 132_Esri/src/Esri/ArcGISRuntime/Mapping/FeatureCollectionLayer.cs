@@ -3,16 +3,12 @@ using System.Threading;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.LocalServices;
-using Esri.ArcGISRuntime.Portal.Authentication;
 using Esri.ArcGISRuntime.Security;
 using Esri.ArcGISRuntime.Symbology;
 using Esri.ArcGISRuntime.Tasks.Geocoding;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using Esri.ArcGISRuntime.UI;
 using Esri.ArcGISRuntime.UtilityNetworks;
-using Esri.ArcGISRuntime.Data.Query;
-using Esri.ArcGISRuntime.ExceptionServices;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Mapping

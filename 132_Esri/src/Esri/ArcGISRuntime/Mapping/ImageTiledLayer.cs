@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.UnitSystems;
 
 namespace Esri.ArcGISRuntime.Mapping;
 

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
-using Windows.Foundation.Collections;
 using Windows.Storage.Streams;
 
 namespace Esri.ArcGISRuntime.Mapping

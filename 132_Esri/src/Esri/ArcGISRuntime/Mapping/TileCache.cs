@@ -5,7 +5,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.UI;
-using Windows.Foundation.Collections;
 using Windows.Storage.Streams;
 using RuntimeCoreNet.GeneratedWrappers;
 

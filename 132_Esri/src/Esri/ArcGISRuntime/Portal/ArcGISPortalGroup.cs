@@ -8,7 +8,6 @@ namespace Esri.ArcGISRuntime.Portal
   using System.Threading.Tasks;
   using System.Runtime.Serialization;
 
-  using ArcGISRuntime.Utility;
   using ResDictionary = Properties.Resources;
 
   using Utils;

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using System.Text.Json.Serialization;
 using Esri.ArcGISRuntime.Portal.Utils;
-using static Esri.ArcGISRuntime.Portal.LicenseEnumExtensions;
 
 namespace Esri.ArcGISRuntime.Portal
 {

@@ -1,7 +1,6 @@
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet;
 using System.Runtime.CompilerServices;
-using System.Windows.Media;
 
 namespace Esri.ArcGISRuntime.Symbology
 {

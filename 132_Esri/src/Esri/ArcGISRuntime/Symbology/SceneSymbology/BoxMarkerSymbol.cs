@@ -1,4 +1,3 @@
-using System.Windows.Media;
 using RuntimeCoreNet = Esri.ArcGISRuntime.RuntimeCore;
 
 namespace Esri.ArcGISRuntime.Symbology.SceneSymbology

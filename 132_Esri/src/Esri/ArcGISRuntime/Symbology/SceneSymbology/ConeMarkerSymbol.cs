@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using System.Windows.Media;
 using RuntimeCoreNet = Esri.ArcGISRuntime.RuntimeCore;
 
 namespace Esri.ArcGISRuntime.Symbology.SceneSymbology

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Media;
 using RuntimeCoreNet = Esri.ArcGISRuntime.RuntimeCore;
 
 namespace Esri.ArcGISRuntime.Symbology.SceneSymbology

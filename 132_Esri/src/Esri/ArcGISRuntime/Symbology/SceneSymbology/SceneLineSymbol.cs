@@ -1,6 +1,5 @@
 using System.Linq;
 using Res = Esri.ArcGISRuntime.Resources.Strings;
-using System.Windows.Media;
 
 namespace Esri.ArcGISRuntime.Symbology.SceneSymbology
 {

@@ -1,7 +1,6 @@
 using System.Linq;
 using Res = Esri.ArcGISRuntime.Resources.Strings;
 using System.Runtime.CompilerServices;
-using System.Windows.Media;
 using RuntimeCoreNet = Esri.ArcGISRuntime.RuntimeCore;
 using RuntimeCore = Esri.ArcGISRuntime.RuntimeCore;
 

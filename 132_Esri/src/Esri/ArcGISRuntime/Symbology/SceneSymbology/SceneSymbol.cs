@@ -2,8 +2,6 @@ using System;
 using RuntimeCoreNet = Esri.ArcGISRuntime.RuntimeCore;
 using RuntimeCore = Esri.ArcGISRuntime.RuntimeCore;
 using Esri.ArcGISRuntime.Internal;
-using System.Windows.Media;
-using System.Windows.Media.Media3D;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Runtime.Serialization.Json;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Layers;
 using Esri.ArcGISRuntime.Properties;
 using RuntimeCoreNet;
 

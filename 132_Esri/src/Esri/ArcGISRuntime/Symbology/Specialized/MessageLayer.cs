@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Layers;
 using Esri.ArcGISRuntime.Properties;
 using RuntimeCoreNet;
 

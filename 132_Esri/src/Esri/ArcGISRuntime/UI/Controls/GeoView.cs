@@ -28,6 +28,9 @@ using Avalon = System.Windows.Interop;
 
 namespace Esri.ArcGISRuntime.UI.Controls
 {
+  using Grid = System.Windows.Controls.Grid;
+  using HorizontalAlignment = System.Windows.HorizontalAlignment;
+  using VerticalAlignment = System.Windows.VerticalAlignment;
   /// <summary>
   /// Draws and interaction with an <see cref="Esri.ArcGISRuntime.Layers.Layer"/> or an <see cref="Esri.ArcGISRuntime.Layers.LayerCollection"/> as an underlying map or scene on top of
   /// which graphics and other data are displayed.
@@ -257,7 +260,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         {
           _lastDrawStatus = newStatus;
           _propertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(DrawStatus)));
-          DrawStatusChanged?.Invoke(this, new DrawStatusChangedEventArgs((Esri.ArcGISRuntime.UI.Controls.DrawStatus)newStatus));
+          DrawStatusChanged?.Invoke(this, new DrawStatusChangedEventArgs((DrawStatus)newStatus));
         }
       };
       RunOnDispatcher(action);

@@ -22,7 +22,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
     /// <see cref="Esri.ArcGISRuntime.Mapping.Map"/>.
     /// </summary>
     [TemplatePart(Name = "ZoomBox", Type = typeof(FrameworkElement))]
-    [ContentProperty("Map")]
+    [System.Windows.Markup.ContentProperty("Map")]
     public class MapView : GeoView, ICoreCallback_MapView_RotationChanged, ICoreCallback_MapView_ScaleChanged
     {
         FrameworkElement _zoomBoxPart;

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 namespace Esri.ArcGISRuntime.UI.Controls
 {
   /// <summary>Collection of items to render in a map overlay.</summary>
-  public sealed class OverlayItemsCollection : ObservableCollection<object>, IList
+  public sealed class OverlayItemsCollection : ObservableCollection<object>, IList, ICollection<object>
   {
     internal OverlayItemsCollection() : base() { }
 

@@ -11,7 +11,7 @@ using Esri.ArcGISRuntime.Internal;
 namespace Esri.ArcGISRuntime.UI.Controls
 {
   // Implements similar functionality to WPF items control but uses an overlay (or sub overlays)
-  [ContentProperty("Items")]
+  [System.Windows.Markup.ContentProperty("Items")]
   public sealed class OverlayItemsControl : DependencyObject
   {
     #region DependencyProperty ItemsSourceProperty

@@ -19,9 +19,7 @@ using CoreSpaceEffect = RuntimeCoreNet.GeneratedWrappers.CoreSpaceEffect;
 using CoreSceneView = RuntimeCoreNet.GeneratedWrappers.CoreSceneView;
 using CoreDeviceOrientation = RuntimeCoreNet.GeneratedWrappers.CoreDeviceOrientation;
 using CorePoint = RuntimeCoreNet.GeneratedWrappers.CorePoint;
-using CorePointCollection = RuntimeCoreNet.GeneratedWrappers.CorePointCollection;
 using CorePolyline = RuntimeCoreNet.GeneratedWrappers.CorePolyline;
-using CoreGraphicsOverlayCollection = RuntimeCoreNet.GeneratedWrappers.CoreGraphicsOverlayCollection;
 using CoreDrawStatus = RuntimeCoreNet.GeneratedWrappers.CoreDrawStatus;
 using CoreLocationToScreenResult = RuntimeCoreNet.GeneratedWrappers.CoreLocationToScreenResult;
 using CorePulseThread = RuntimeCoreNet.GeneratedWrappers.CorePulseThread;
@@ -61,7 +59,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
     /// </remarks>
     /// <seealso cref="Esri.ArcGISRuntime.Mapping.Scene" />
     /// <seealso cref="Esri.ArcGISRuntime.Mapping.MobileScenePackage" />
-    [ContentProperty("Scene")]
+    [System.Windows.Markup.ContentProperty("Scene")]
     public class SceneView : GeoView
     {
         // Dependency properties

@@ -1,4 +1,3 @@
-using Esri.ArcGISRuntime.DotNetBindingGenerator;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.UI.Editing

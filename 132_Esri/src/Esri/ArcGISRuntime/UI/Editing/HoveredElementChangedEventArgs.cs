@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Esri.ArcGISRuntime.DotNetBindingGenerator;
 
 namespace Esri.ArcGISRuntime.UI.Editing
 {

@@ -1,5 +1,4 @@
 using System;
-using Esri.ArcGISRuntime.DotNetBindingGenerator;
 
 namespace Esri.ArcGISRuntime.UI.Editing
 {

@@ -96,7 +96,7 @@ public abstract class Analysis : INotifyPropertyChanged
 		_inpcHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 	}
 
-	private protected void OnPropertyChangedSyncContext(IEnumerable<string> propertyNames)
+	private protected void OnPropertyChangedSyncContext(params IEnumerable<string> propertyNames)
 	{
 		EventHelper.InvokeSyncContext(_inpcHandler, _context, this, propertyNames);
 	}

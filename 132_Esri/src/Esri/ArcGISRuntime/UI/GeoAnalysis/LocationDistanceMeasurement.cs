@@ -1,6 +1,5 @@
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.HandlesAndCallbacks;
 using RuntimeCoreNet.GeneratedWrappers;
 using System;
 

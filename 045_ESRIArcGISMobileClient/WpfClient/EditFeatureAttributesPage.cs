@@ -1,0 +1,143 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Windows.Controls;
+using ESRI.ArcGIS.Mobile.Client.Controls;
+
+namespace ESRI.ArcGIS.Mobile.Client.Pages
+{
+    /// <summary>
+    /// Page to enter a feature's attributes, with the geometry control that fits the feature
+    /// above them. Ok and Cancel are raised as ClickOk and ClickCancel; the caller ends the edit.
+    /// </summary>
+    public class EditFeatureAttributesPage : MobileApplicationPage
+    {
+        private readonly DockPanel _panel = new DockPanel();
+        private readonly AttributeEditControl _attributeEditControl = new AttributeEditControl();
+        private EditFeatureAttributesViewModel _viewModel;
+
+        public EditFeatureAttributesPage()
+        {
+            DockPanel.SetDock(_attributeEditControl, Dock.Bottom);
+            _panel.Children.Add(_attributeEditControl);
+            Content = _panel;
+
+            BackCommands.Add(new UICommand(Properties.Resources.Cancel, param => OnClickCancel()));
+            ForwardCommands.Add(new UICommand(Properties.Resources.OK, param => OnClickOk()));
+        }
+
+        public EditFeatureAttributesPage(EditFeatureAttributesViewModel viewModel)
+            : this()
+        {
+            EditFeatureAttributesViewModel = viewModel;
+        }
+
+        public event EventHandler ClickOk;
+
+        public event EventHandler ClickCancel;
+
+        /// <summary>
+        /// Raised when the attribute list of the feature is being built.
+        /// </summary>
+        public event EventHandler CreatingFeatureAttributes;
+
+        public EditFeatureAttributesViewModel EditFeatureAttributesViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                if (_viewModel != null)
+                    _viewModel.AttributeEditViewModel.CreatingFeatureAttributes -= AttributeEditViewModel_CreatingFeatureAttributes;
+                _viewModel = value;
+                ShowViewModel();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the feature edited; setting it builds a new view model, null clears the page.
+        /// </summary>
+        public Feature Feature
+        {
+            get { return _viewModel == null ? null : _viewModel.Feature; }
+            set { EditFeatureAttributesViewModel = value == null ? null : new EditFeatureAttributesViewModel(value); }
+        }
+
+        public AttributeEditViewModel AttributeEditViewModel
+        {
+            get { return _viewModel == null ? null : _viewModel.AttributeEditViewModel; }
+        }
+
+        public ObservableCollection<FeatureAttribute> Attributes
+        {
+            get { return _viewModel == null ? null : _viewModel.AttributeEditViewModel.Attributes; }
+        }
+
+        public GeometryEditViewModel GeometryEditViewModel
+        {
+            get { return _viewModel == null ? null : _viewModel.GeometryEditViewModel; }
+        }
+
+        /// <summary>
+        /// The control collecting a new geometry; null when the feature's geometry is edited.
+        /// </summary>
+        public GeometryCollectionControl GeometryCollectionControl { get; private set; }
+
+        /// <summary>
+        /// The control editing the feature's geometry; null when a new geometry is collected.
+        /// </summary>
+        public GeometryEditControl GeometryEditControl { get; private set; }
+
+        private void ShowViewModel()
+        {
+            if (GeometryCollectionControl != null)
+                _panel.Children.Remove(GeometryCollectionControl);
+            if (GeometryEditControl != null)
+                _panel.Children.Remove(GeometryEditControl);
+            GeometryCollectionControl = null;
+            GeometryEditControl = null;
+
+            if (_viewModel == null)
+            {
+                _attributeEditControl.AttributeEditViewModel = null;
+                return;
+            }
+
+            _viewModel.AttributeEditViewModel.CreatingFeatureAttributes += AttributeEditViewModel_CreatingFeatureAttributes;
+            if (_viewModel.GeometryCollectionViewModel != null)
+            {
+                GeometryCollectionControl = new GeometryCollectionControl();
+                GeometryCollectionControl.GeometryCollectionViewModel = _viewModel.GeometryCollectionViewModel;
+                DockPanel.SetDock(GeometryCollectionControl, Dock.Top);
+                _panel.Children.Insert(0, GeometryCollectionControl);
+            }
+            else if (_viewModel.GeometryEditViewModel != null)
+            {
+                GeometryEditControl = new GeometryEditControl();
+                GeometryEditControl.GeometryEditViewModel = _viewModel.GeometryEditViewModel;
+                DockPanel.SetDock(GeometryEditControl, Dock.Top);
+                _panel.Children.Insert(0, GeometryEditControl);
+            }
+            _attributeEditControl.AttributeEditViewModel = _viewModel.AttributeEditViewModel;
+        }
+
+        private void AttributeEditViewModel_CreatingFeatureAttributes(object sender, EventArgs e)
+        {
+            EventHandler handler = CreatingFeatureAttributes;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        private void OnClickOk()
+        {
+            EventHandler handler = ClickOk;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+
+        private void OnClickCancel()
+        {
+            EventHandler handler = ClickCancel;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+    }
+}
