@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// program: GPS behaviour, coordinate and unit display, snapping, the project source and
     /// the last project opened. Changes are reported through PropertyChanged.
     /// </summary>
-    public class ApplicationSettings : INotifyPropertyChanged
+    public partial class ApplicationSettings : INotifyPropertyChanged
     {
         private bool _allowUserModifyGpsSettings = true;
         private bool _allowUserOpenCloseGps = true;

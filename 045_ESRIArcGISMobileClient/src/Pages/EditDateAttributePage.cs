@@ -53,7 +53,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
                 {
                     this.CurrentValue = dataColumnFeatureAttribute.Value;
                     if (dataColumnFeatureAttribute.RangeValueDomain != null)
-                        this.Tip = string.Format(Resources.EditAttributeNumericRangeFormat, dataColumnFeatureAttribute.RangeValueDomain.MinimumValue, dataColumnFeatureAttribute.RangeValueDomain.MaximumValue);
+                        this.Tip = string.Format(Properties.Resources.EditAttributeNumericRangeFormat, dataColumnFeatureAttribute.RangeValueDomain.MinimumValue, dataColumnFeatureAttribute.RangeValueDomain.MaximumValue);
                 }
             }
             else

@@ -18,8 +18,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 		public ProjectSourceSettingsPage()
 		{
 			InitializeComponent();
-			this.Title = Resources.ProjectSourceSettingsTitle;
-			this.Note = Resources.ProjectSourceSettingsNote;
+			this.Title = Properties.Resources.ProjectSourceSettingsTitle;
+			this.Note = Properties.Resources.ProjectSourceSettingsNote;
 			this.ImageSource = MobileApplication.LoadLocalImageResource("DataSourceC72.png");
 			this.BackCommands.Add(CancelCommand);
 			this.ForwardCommands.Add(OkCommand);
@@ -46,7 +46,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 				}
 				else
 				{
-					arcGisServer.Name = Resources.ArcGISServer;
+					arcGisServer.Name = Properties.Resources.ArcGISServer;
 					arcGisServer.Url = string.Empty;
 					arcGisServer.SourceType = PackageSourceType.ArcGISServer;
 				}
@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 				// anything.
 				_projectSourcesList.Add(new ProjectSourceItem
 											{
-												Name = Resources.ArcGISDotCom,
+												Name = Properties.Resources.ArcGISDotCom,
 												Url = "https://www.arcgis.com/sharing",
 												SourceType = PackageSourceType.ArcGISOnline,
 												Image = MobileApplication.LoadLocalImageResource("DownloadProjectArcGISOnline72.png"),
@@ -76,7 +76,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 				}
 				else
 				{
-					arcGisOnlinePortalServer.Name = Resources.ArcGISPortal;
+					arcGisOnlinePortalServer.Name = Properties.Resources.ArcGISPortal;
 					arcGisOnlinePortalServer.Url = string.Empty;
 					arcGisOnlinePortalServer.SourceType = PackageSourceType.ArcGISOnlinePortal;
 				}

@@ -4408,6 +4408,96 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
             get { return GetString("ZoomOutMapActionMapNote"); }
         }
 
+        public static string Area
+        {
+            get { return GetString("Area"); }
+        }
+
+        public static string DownloadData
+        {
+            get { return GetString("DownloadData"); }
+        }
+
+        public static string DownloadSelectLayersNote
+        {
+            get { return GetString("DownloadSelectLayersNote"); }
+        }
+
+        public static string EditAttributeNumericRangeFormat
+        {
+            get { return GetString("EditAttributeNumericRangeFormat"); }
+        }
+
+        public static string Feature
+        {
+            get { return GetString("Feature"); }
+        }
+
+        public static string Geocoding
+        {
+            get { return GetString("Geocoding"); }
+        }
+
+        public static string GeocodingAddress
+        {
+            get { return GetString("GeocodingAddress"); }
+        }
+
+        public static string GeocodingAddressMessage
+        {
+            get { return GetString("GeocodingAddressMessage"); }
+        }
+
+        public static string GeocodingIntersection
+        {
+            get { return GetString("GeocodingIntersection"); }
+        }
+
+        public static string GeocodingIntersectionMessage
+        {
+            get { return GetString("GeocodingIntersectionMessage"); }
+        }
+
+        public static string GeocodingQuestion
+        {
+            get { return GetString("GeocodingQuestion"); }
+        }
+
+        public static string Length
+        {
+            get { return GetString("Length"); }
+        }
+
+        public static string MeasureLength
+        {
+            get { return GetString("MeasureLength"); }
+        }
+
+        public static string MeasureQuestion
+        {
+            get { return GetString("MeasureQuestion"); }
+        }
+
+        public static string ProjectSourceSettingsNote
+        {
+            get { return GetString("ProjectSourceSettingsNote"); }
+        }
+
+        public static string ProjectSourceSettingsTitle
+        {
+            get { return GetString("ProjectSourceSettingsTitle"); }
+        }
+
+        public static string ViewMapTaskCaption
+        {
+            get { return GetString("ViewMapTaskCaption"); }
+        }
+
+        public static string ViewMapTaskDescription
+        {
+            get { return GetString("ViewMapTaskDescription"); }
+        }
+
         #endregion
 
         /// <summary>

@@ -66,6 +66,11 @@ namespace ESRI.ArcGIS.Mobile.WPF
 
         public bool EnableMouseWheelNavigation { get; set; }
 
+        /// <summary>
+        /// How far (in pixels) the pointer must move before a press pans the map.
+        /// </summary>
+        public int PanTolerance { get; set; }
+
         public bool EnableNavigationAnimations { get; set; }
 
         /// <summary>

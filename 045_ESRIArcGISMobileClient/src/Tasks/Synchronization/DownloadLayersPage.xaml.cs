@@ -21,11 +21,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
 			InitializeComponent();
 
 			// Set the commands
-			this.Title = Resources.DownloadData;
-			this.Note = Resources.DownloadSelectLayersNote;
+			this.Title = Properties.Resources.DownloadData;
+			this.Note = Properties.Resources.DownloadSelectLayersNote;
 			this.ImageSource = MobileApplication.LoadLocalImageResource("DownloadData72.png");
 			this.BackCommands.Add(BackCommand);
-			this.OkCommand.Text = Resources.Next;
+			this.OkCommand.Text = Properties.Resources.Next;
 			this.ForwardCommands.Add(OkCommand);       
 		}
 		#endregion

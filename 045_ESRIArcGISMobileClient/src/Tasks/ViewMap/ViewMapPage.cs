@@ -25,13 +25,13 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
             // a field crew task. Without that task, no menu item is added and the handler is never
             // reachable.
             if (MobileApplication.Current.Project.ViewFieldCrewTask != null)
-                viewFieldCrewCommand = new UICommand(Resources.ViewFieldCrewTaskName, param => this.ViewFieldCrewCommandExecute());
+                viewFieldCrewCommand = new UICommand(Properties.Resources.ViewFieldCrewTaskName, param => this.ViewFieldCrewCommandExecute());
 
             // Required to initialize variables.
             InitializeComponent();
 
-            Title = Resources.ViewMapTaskCaption;
-            Note = Resources.ViewMapTaskDescription;
+            Title = Properties.Resources.ViewMapTaskCaption;
+            Note = Properties.Resources.ViewMapTaskDescription;
             ImageSource = ViewMapTask.LargeImageSource;
 
             // Back is handled by OnBackCommandExecute, which returns to PreviousPage.
@@ -42,9 +42,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
             if (viewFieldCrewCommand != null)
                 MenuItems.Add(CreateCommandMenuItem(viewFieldCrewCommand));
 
-            MenuItems.Add(CreateCommandMenuItem(new UICommand(Resources.Identify, param => this.IdentifyCommandExecute())));
+            MenuItems.Add(CreateCommandMenuItem(new UICommand(Properties.Resources.Identify, param => this.IdentifyCommandExecute())));
             // Measure stays disabled until the page is loaded and the project has a ViewMapTask.
-            MenuItems.Add(CreateCommandMenuItem(new UICommand(Resources.Measure, param => this.MeasureCommandExecute(), param => this.MeasureCommandCanExecute())));
+            MenuItems.Add(CreateCommandMenuItem(new UICommand(Properties.Resources.Measure, param => this.MeasureCommandExecute(), param => this.MeasureCommandCanExecute())));
         }
 
         /// <summary>
@@ -112,22 +112,22 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
         {
             // Ask the user which type of measure they would like to take.
             CommandLinkWindow commandLinkWindow = new CommandLinkWindow();
-            commandLinkWindow.Title = Resources.Measure;
-            commandLinkWindow.Message = Resources.MeasureQuestion;
+            commandLinkWindow.Title = Properties.Resources.Measure;
+            commandLinkWindow.Message = Properties.Resources.MeasureQuestion;
             // Owning the dialog to this page's window makes CenterOwner place it over that window.
             commandLinkWindow.Owner = Window.GetWindow(this);
             commandLinkWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
 
-            CommandLinkWindowItem lengthItem = new CommandLinkWindowItem(Resources.Length, Resources.MeasureLength);
+            CommandLinkWindowItem lengthItem = new CommandLinkWindowItem(Properties.Resources.Length, Properties.Resources.MeasureLength);
             commandLinkWindow.Items.Add(lengthItem);
 
-            CommandLinkWindowItem areaItem = new CommandLinkWindowItem(Resources.Area, Resources.MeasureArea);
+            CommandLinkWindowItem areaItem = new CommandLinkWindowItem(Properties.Resources.Area, Properties.Resources.MeasureArea);
             commandLinkWindow.Items.Add(areaItem);
 
-            CommandLinkWindowItem featuresItem = new CommandLinkWindowItem(Resources.Feature, Resources.MeasureFeatures);
+            CommandLinkWindowItem featuresItem = new CommandLinkWindowItem(Properties.Resources.Feature, Properties.Resources.MeasureFeatures);
             commandLinkWindow.Items.Add(featuresItem);
 
-            CommandLinkWindowItem cancel = new CommandLinkWindowItem(Resources.Cancel, string.Empty);
+            CommandLinkWindowItem cancel = new CommandLinkWindowItem(Properties.Resources.Cancel, string.Empty);
             commandLinkWindow.Items.Add(cancel);
             // ShowDialog blocks until the user picks an item, so Result is set when the checks
             // below run.
@@ -164,18 +164,18 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
         {
             // Ask the user which type of Find operation they would like to perform.
             CommandLinkWindow commandLinkWindow = new CommandLinkWindow();
-            commandLinkWindow.Title = Resources.Geocoding;
-            commandLinkWindow.Message = Resources.GeocodingQuestion;
+            commandLinkWindow.Title = Properties.Resources.Geocoding;
+            commandLinkWindow.Message = Properties.Resources.GeocodingQuestion;
             commandLinkWindow.Owner = Window.GetWindow(this);
             commandLinkWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
 
-            CommandLinkWindowItem addressItem = new CommandLinkWindowItem(Resources.GeocodingAddress, Resources.GeocodingAddressMessage);
+            CommandLinkWindowItem addressItem = new CommandLinkWindowItem(Properties.Resources.GeocodingAddress, Properties.Resources.GeocodingAddressMessage);
             commandLinkWindow.Items.Add(addressItem);
 
-            CommandLinkWindowItem intersectionItem = new CommandLinkWindowItem(Resources.GeocodingIntersection, Resources.GeocodingIntersectionMessage);
+            CommandLinkWindowItem intersectionItem = new CommandLinkWindowItem(Properties.Resources.GeocodingIntersection, Properties.Resources.GeocodingIntersectionMessage);
             commandLinkWindow.Items.Add(intersectionItem);
 
-            CommandLinkWindowItem cancel = new CommandLinkWindowItem(Resources.Cancel, string.Empty);
+            CommandLinkWindowItem cancel = new CommandLinkWindowItem(Properties.Resources.Cancel, string.Empty);
             commandLinkWindow.Items.Add(cancel);
             commandLinkWindow.ShowDialog();
 

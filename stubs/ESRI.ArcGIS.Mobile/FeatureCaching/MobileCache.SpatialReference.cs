@@ -1,0 +1,13 @@
+// Stand-in for the mobile GIS SDK: MobileCache.SpatialReference (ESRI.ArcGIS.Mobile.FeatureCaching).
+using ESRI.ArcGIS.Mobile.SpatialReferences;
+
+namespace ESRI.ArcGIS.Mobile.FeatureCaching
+{
+    public partial class MobileCache
+    {
+        /// <summary>
+        /// The spatial reference the cache's geometries are in; null until it is set.
+        /// </summary>
+        public SpatialReference SpatialReference { get; set; }
+    }
+}
