@@ -1,4 +1,5 @@
 using ESRI.ArcGISExplorer;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore
 {

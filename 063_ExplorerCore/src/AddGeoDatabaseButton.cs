@@ -6,7 +6,6 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Geoprocessing;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer;
 

@@ -3,13 +3,8 @@ using System.Reflection;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Desktop.AddIns;
-using ESRI.ArcGIS.Utility;
-using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.UI;
-using ESRI.EsriWebClientLib.Esri.Geoprocessing;
 
 namespace ExplorerCore
 {

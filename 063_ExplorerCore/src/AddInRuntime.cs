@@ -7,12 +7,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Internal;
 using ExplorerCore.Properties;
-using ESRI.ArcGIS.Utilities.Compression;
-using ESRI.ArcGIS.Desktop.Framework.Controls.DockableWindows;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
-using ESRI.ArcGISExplorer.Ecfg;
 using ESRI.ArcGISExplorer.Application;
-using Microsoft.VisualBasic.FileIO;
 using System.Xml;
 using ESRI.ArcGISExplorer.Data;
 

@@ -227,9 +227,7 @@ namespace ExplorerCore
 
         private bool ReadArchive(string addIn, string addInList, string path2AddIn, string eazbFilePath, bool addToEAZB)
         {
-            ZipArchive archive = ZipArchive.Open(path2AddIn);
-            archive.Extract(this.FolderPath);
-            archive.Close();
+            ZipArchive.Unzip(path2AddIn, this.FolderPath);
 
             if (addToEAZB)
             {

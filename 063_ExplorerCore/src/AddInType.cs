@@ -2,6 +2,7 @@ using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Data;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore
 {    

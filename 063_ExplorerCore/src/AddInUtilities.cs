@@ -6,7 +6,7 @@ namespace ExplorerCore
     /// <summary>
     /// Utility functions for AddIn framework
     /// </summary>
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class AddInUtilities
     {

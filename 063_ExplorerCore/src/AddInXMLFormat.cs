@@ -11,7 +11,7 @@ namespace ExplorerCore
     [Serializable]
     [XmlType(AnonymousType = true)]
     [XmlRoot(Namespace = ExplorerAddinNamespace, IsNullable = false)]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class ExplorerAddIns
     {
@@ -61,7 +61,7 @@ namespace ExplorerCore
     /// Base class of the Addin specification object
     /// </summary>
     [Serializable]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class AddinBaseSpec
     {
@@ -82,7 +82,7 @@ namespace ExplorerCore
     /// Addin specification for a geoprocessing tool
     /// </summary>
     [Serializable]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class GPToolSpec : AddinBaseSpec
     {
@@ -121,7 +121,7 @@ namespace ExplorerCore
     /// Base class of addin specification object
     /// </summary>
     [Serializable]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class AddinSpec: AddinBaseSpec
     {
@@ -143,7 +143,7 @@ namespace ExplorerCore
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "extension")]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class ExtensionSpec : AddinSpec
     {
@@ -153,7 +153,7 @@ namespace ExplorerCore
     /// Base class of the UI Addin specification object.  UI addins are ones that get UI components
     /// </summary>
     [Serializable]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class UIAddinSpec: AddinSpec
     {
@@ -193,7 +193,7 @@ namespace ExplorerCore
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "dockWindow")]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class DockWindowSpec : UIAddinSpec
     {
@@ -204,7 +204,7 @@ namespace ExplorerCore
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "button")]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class ButtonSpec : UIAddinSpec
     {
@@ -215,7 +215,7 @@ namespace ExplorerCore
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "checkBox")]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class CheckBoxSpec : UIAddinSpec
     {
@@ -231,7 +231,7 @@ namespace ExplorerCore
     [Serializable]
     [XmlRoot(ElementName = "comboBox")]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     public class ComboBoxSpec : UIAddinSpec
     {
         /// <summary>
@@ -271,7 +271,7 @@ namespace ExplorerCore
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "gallery")]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class GallerySpec : UIAddinSpec
     {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.Application.IO;
 using ESRI.ArcGISExplorer.Mapping;
 
 namespace ExplorerCore

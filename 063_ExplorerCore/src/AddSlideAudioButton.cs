@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Desktop.Framework;
 using System.Windows.Forms;
 using System.IO;
-using ESRI.ArcGISExplorer.Framework;
 using ESRI.ArcGISExplorer.Mapping;
 using ExplorerCore.Properties;
 

@@ -13,7 +13,7 @@ namespace ExplorerCore
     /// the page objects, so those pages must exist before deserialization writes to them.
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     public class AddTextFileWizard
     {
         private string _filePath = "";

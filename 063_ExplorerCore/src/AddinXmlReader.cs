@@ -6,6 +6,7 @@ using System.IO;
 using System.Xml;
 using System.ComponentModel;
 using ESRI.ArcGISExplorer;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore
 {

@@ -10,7 +10,7 @@ namespace ExplorerCore
     /// Keeps the list of local .loc locators copied under the per-user app data folder, and which
     /// one is active. Index -1 means no local locator is active.
     /// </summary>
-    [global::ESRI.ArcGISExplorer.InternalUseOnlyAttribute()]
+    [global::ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute()]
     [global::System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)] 
     public static class AddressLocators
     {
@@ -185,7 +185,7 @@ namespace ExplorerCore
         }
     }
 
-    [global::ESRI.ArcGISExplorer.InternalUseOnlyAttribute()]
+    [global::ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute()]
     [global::System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)] 
     public class AddressLocatorInfo
     {

@@ -1,6 +1,6 @@
 namespace ExplorerCore
 {
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -16,7 +16,7 @@ namespace ExplorerCore
         }
     }
 
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

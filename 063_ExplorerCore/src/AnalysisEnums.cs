@@ -22,7 +22,9 @@ namespace ExplorerCore
     /// Downloading is the only state that is not final; Succeeded, Failed and Canceled each end a
     /// download.
     /// </summary>
+#if REPEAT_OF_DOWNLOADSTATUS // the same enum is declared again in this assembly; that copy is built
     internal enum DownloadStatus { Downloading, Succeeded, Failed, Canceled }; 
+#endif
 
     #region Sharing Option
 

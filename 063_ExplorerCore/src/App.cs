@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Contracts;
 using ESRI.ArcGISExplorer.Mapping;
 using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 

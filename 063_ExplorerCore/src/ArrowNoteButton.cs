@@ -3,7 +3,6 @@ using System.Drawing;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGISExplorer.Mapping.Symbol.Fill;
 
 namespace ExplorerCore
 {

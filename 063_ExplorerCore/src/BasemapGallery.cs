@@ -14,7 +14,6 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGISExplorer.Plugin;
 using ExplorerCore.Properties;
 using System.Drawing.Drawing2D;
 using System.Web.Script.Serialization;

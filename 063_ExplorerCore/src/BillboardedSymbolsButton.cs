@@ -1,5 +1,4 @@
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.AddIns;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 

@@ -1,4 +1,3 @@
-using ESRI.ArcGIS.Desktop.AddIns;
 using ESRI.ArcGIS.Desktop.Framework;
 
 namespace ExplorerCore

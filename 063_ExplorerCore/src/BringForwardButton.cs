@@ -1,8 +1,6 @@
 using System.Windows;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGIS.Desktop.Framework.Threading;
 
 namespace ExplorerCore
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
 using ESRI.ArcGISExplorer.Mapping;
 
 namespace ExplorerCore

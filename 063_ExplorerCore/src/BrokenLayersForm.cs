@@ -6,6 +6,8 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Mapping;
+using CheckBox = System.Windows.Forms.CheckBox;
+using Button = System.Windows.Forms.Button;
 
 namespace ExplorerCore
 {

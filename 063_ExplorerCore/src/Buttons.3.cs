@@ -1,12 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Desktop.Framework.Td;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Data;
-using ESRI.ArcGIS.EsriSystem;
 
 namespace ExplorerCore
 {

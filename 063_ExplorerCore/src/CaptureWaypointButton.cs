@@ -1,7 +1,6 @@
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.IO;
 
 namespace ExplorerCore
 {

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Data;
-using ESRI.ArcGISExplorer.Extensibility;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Schema;
 
 namespace ExplorerCore
 {

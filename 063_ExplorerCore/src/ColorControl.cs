@@ -1,11 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Desktop.AddIns;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
-using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.UI.Controls;
+using ESRI.ArcGISExplorer.Geometry;
 
 namespace ExplorerCore
 {

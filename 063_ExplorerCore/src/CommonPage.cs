@@ -2,8 +2,6 @@ using ESRI.ArcGIS.Desktop.Framework;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.Settings;
-using ESRI.ArcGISExplorer.Settings.DataSources;
 using ESRI.ArcGISExplorer.Geometry;
 
 namespace ExplorerCore

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 using ESRI.ArcGISExplorer;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore
 {

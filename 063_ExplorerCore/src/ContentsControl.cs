@@ -10,7 +10,6 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Data;
-using ESRI.ArcGISExplorer.Navigation;
 using Microsoft.Win32;
 
 namespace ExplorerCore

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Web;
-using ESRI.ArcGIS.Desktop.AddIns;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
+using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 using ESRI.ArcGISExplorer
 .Mapping;
 

@@ -2,8 +2,6 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.UI;
-using ESRI.ArcGIS.Desktop.Framework.Settings;
 using System.Windows.Forms;
 
 namespace ExplorerCore

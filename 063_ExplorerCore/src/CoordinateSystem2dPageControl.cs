@@ -6,7 +6,6 @@ using System.Data;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Portal;
 
 
 namespace ExplorerCore

@@ -1,7 +1,4 @@
 using System.Windows;
-using ESRI.ArcGIS.Utilities.CommandArgs;
-using ESRI.ArcGIS.Utilities.Compression;
-using ESRI.ArcGISExplorer.Application.Properties;
 
 namespace ExplorerCore
 {

@@ -184,7 +184,7 @@ namespace ExplorerCore
     // it would crash if ToolStripOverride is not defined.  With this override class
     // defined it will answer its purpose and satisfy the AGOL's overriding, so no more crash.
     //
-    [global::ESRI.ArcGISExplorer.InternalUseOnlyAttribute()]
+    [global::ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute()]
     [global::System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
     public class ToolStripOverride : System.Windows.Forms.ToolStripSystemRenderer 
     {

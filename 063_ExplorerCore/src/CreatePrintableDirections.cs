@@ -1,12 +1,10 @@
 using System;
 using System.Text;
-using ESRI.ArcGISExplorer.Metadata;
 using ESRI.ArcGISExplorer.Mapping;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using ExplorerCore;
-using ESRI.ArcGIS.Utilities.Compression;
 using Microsoft.Win32;
 using ESRI.ArcGISExplorer;
 

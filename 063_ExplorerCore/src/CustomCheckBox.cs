@@ -1,8 +1,6 @@
 using System;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Contracts;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGIS.Desktop.Framework.Menus;
 
 namespace ExplorerCore
 {

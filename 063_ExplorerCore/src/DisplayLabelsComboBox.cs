@@ -4,6 +4,7 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer;
+using ComboBox = ESRI.ArcGIS.Desktop.Framework.ComboBox;
 
 
 namespace ExplorerCore

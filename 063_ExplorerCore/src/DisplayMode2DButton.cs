@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
 using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 using System.Windows.Forms;
 

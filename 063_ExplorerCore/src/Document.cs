@@ -6,6 +6,7 @@ using System.Xml;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer;
 using System.IO;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore
 {

@@ -4,8 +4,6 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGIS.Desktop.Framework;
 using System.Drawing;
-using ExplorerCore.UI;
-using ESRI.ArcGISExplorer.Application.UserInterface;
 using System.Threading;
 using Point = ESRI.ArcGISExplorer.Geometry.Point;
 

@@ -2,22 +2,16 @@ using System.Windows.Forms;
 
 using System.IO.Compression;
 
-using ESRI.ArcGis.ADF.Web.Models;
 using ESRI.ArcGISExplorer.Mapping;
 using System.Runtime.Serialization.Json;
 using Microsoft.VisualBasic;
 
-using ESRI.ArcGIS.Utilities.Compression;
-using ESRI.ArcGISExplorer.Application.WebServices;
 
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using ESRI.DADF.Sharing.Publisher;
-using ESRI.DADF.Sharing;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGIS.Desktop.Framework;
 
-using ESRI.ArcGISExplorer.Globalization;
 
 namespace ExplorerCore
 {

@@ -10,7 +10,7 @@ namespace ExplorerCore
     /// </summary>
     /// <remarks>Used by AddInCommand to specify the conditions for adding commands to a collection.</remarks>
     [Serializable]
-    [ESRI.ArcGISExplorer.InternalUseOnly()]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly()]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public enum Condition
     {
@@ -224,7 +224,7 @@ namespace ExplorerCore
     /// This enum is used to indicate the type of a service connection.
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
-    [ESRI.ArcGISExplorer.InternalUseOnly()]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly()]
     public
     enum ConnectionInfoType
     {

@@ -2,10 +2,8 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Layers;
 
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
 using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 using Application = ESRI.ArcGIS.Desktop.Framework.Application;
 

@@ -398,7 +398,7 @@ namespace ESRI.ArcGISExplorer.Application
 
 namespace ExplorerCore
 {
-    [ESRI.ArcGISExplorer.InternalUseOnlyAttribute, EditorBrowsable(EditorBrowsableState.Never)]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute, EditorBrowsable(EditorBrowsableState.Never)]
     public class WebReferenceSettings
     {
         private Collection<WebReferenceInfo> _webReferenceInfos = new Collection<WebReferenceInfo>();
@@ -493,7 +493,7 @@ namespace ExplorerCore {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute("PrintableDirections", Namespace="", IsNullable=false)]
-    [ESRI.ArcGISExplorer.InternalUseOnlyAttribute]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -584,7 +584,7 @@ namespace ExplorerCore {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute("Segment", Namespace="", IsNullable=false)]
-    [ESRI.ArcGISExplorer.InternalUseOnlyAttribute]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
     public partial class Segment {
 

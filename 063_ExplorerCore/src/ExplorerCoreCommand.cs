@@ -3,19 +3,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Contracts;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
-using ESRI.ArcGIS.Desktop.Framework.Layouts;
-using ESRI.ArcGIS.Desktop.Framework.Utilities;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.Application.Display;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Mapping.Markup;
-using ESRI.ArcGISExplorer.Resources;
-using ESRI.ArcGISExplorer.UI.PopupWindow;
-using ESRI.ArcGISExplorer.Utilities;
 
 namespace ExplorerCore
 {

@@ -7,14 +7,13 @@ using System.Drawing;
 using ESRI.ArcGISExplorer.Geometry;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using System.Web.Services.Protocols;
 using System.Web;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Internal;
 using System.Runtime.Serialization.Json;
 using WebServices;
-using ESRI.ArcGISExplorer.Globalization;
+using ComboBox = System.Windows.Forms.ComboBox;
 
 namespace ExplorerCore
 {

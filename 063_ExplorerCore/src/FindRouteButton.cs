@@ -2,9 +2,8 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGIS.Desktop;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.Application.Controls;
-using ESRI.ArcGISExplorer.Services;
 using ESRI.ArcGISExplorer.Mapping;
+using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 
 
 namespace ExplorerCore

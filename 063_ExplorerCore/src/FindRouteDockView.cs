@@ -1,7 +1,6 @@
 using ESRI.ArcGIS.Desktop.Framework;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Mapping.Geoprocessing;
 using ESRI.ArcGISExplorer.Application;
 
 namespace ExplorerCore

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESRI.ArcGISExplorer.Application.EventLogging;
-using ESRI.ArcGIS.Client.Tasks;
 
 namespace ExplorerCore
 {

@@ -1,6 +1,7 @@
 namespace ExplorerCore
 {
     using ESRI.ArcGIS.Desktop.Framework;
+    using ComboBox = ESRI.ArcGIS.Desktop.Framework.ComboBox;
     using ESRI.ArcGISExplorer.Application;
     using ESRI.ArcGISExplorer.Mapping;
     using System;

@@ -10,13 +10,13 @@ namespace ExplorerCore
     /// <summary>
     /// Property that returns the current GPS point
     /// </summary>
-    [ESRI.ArcGISExplorer.InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)] 
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)] 
     static class GPSLocation
     {
         /// <summary>
         /// GPSLocation property returns the current coordinates of the GPS
         /// </summary>
-        [ESRI.ArcGISExplorer.InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)]
+        [ESRI.ArcGISExplorer.Internal.InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)]
         public static Point GPSLocationPoint
         {
             get
@@ -40,7 +40,7 @@ namespace ExplorerCore
     /// <remarks>
     /// The popup content is formatted according to the current display units of the map view
     /// </remarks>
-    [EditorBrowsable(EditorBrowsableState.Never), ESRI.ArcGISExplorer.InternalUseOnly] // internal use only
+    [EditorBrowsable(EditorBrowsableState.Never), ESRI.ArcGISExplorer.Internal.InternalUseOnly] // internal use only
     static class GPSHelper
     {
         /// <summary>

@@ -3,6 +3,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Geometry;
+using ComboBox = ESRI.ArcGIS.Desktop.Framework.ComboBox;
 
 
 

@@ -1,5 +1,4 @@
 using ESRI.ArcGIS.Desktop.Framework;
-using GPTools;
 
 namespace ExplorerCore
 {

@@ -9,7 +9,7 @@ namespace ExplorerCore
     /// <summary>
     /// Describes a connection to a Geodatabase in the application.
     /// </summary>
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class GeodatabaseConnectionInfo
     {

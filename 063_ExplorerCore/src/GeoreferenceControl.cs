@@ -8,7 +8,6 @@ using System.IO;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Mapping.Symbol;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGIS.Desktop;
 using ESRI.ArcGIS.Desktop.Framework;

@@ -15,7 +15,7 @@ namespace ExplorerCore
     /// regardless of its source. It contains a lot of the same
     /// events a Background Worker contains
     /// </summary>
-    [ESRI.ArcGISExplorer.InternalUseOnly()]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly()]
     [EditorBrowsable(EditorBrowsableState.Never)]
     internal interface IAnalysisToolInstanceWrapper : IEquatable<IAnalysisToolInstanceWrapper>
     {

@@ -1,6 +1,7 @@
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Mapping;
+using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 
 namespace ExplorerCore
 {

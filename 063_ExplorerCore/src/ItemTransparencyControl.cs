@@ -1,6 +1,4 @@
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.DADF.Components.Bookmarks;
-using ESRI.DADF.Components.GIS;
 
 namespace ExplorerCore
 {

@@ -8,7 +8,7 @@ using ESRI.ArcGISExplorer.Mapping;
 
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Annotation;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore
 {

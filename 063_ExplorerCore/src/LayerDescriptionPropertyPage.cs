@@ -5,7 +5,6 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Internal;
 using System;
 using ExplorerCore.Properties;
-using ESRI.ArcGISExplorer.Services;
 using ESRI.ArcGIS.Framework;
 
 namespace ExplorerCore

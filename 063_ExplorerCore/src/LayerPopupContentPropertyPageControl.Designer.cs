@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Data;
-using ESRI.ArcGISExplorer.Interface;
 using ESRI.ArcGISExplorer.Mapping;
 using ExplorerCore.Properties;
 

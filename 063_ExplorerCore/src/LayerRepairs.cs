@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.IO;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Tasking;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer;
 

@@ -11,6 +11,7 @@ using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Mapping;
 
 using ExplorerCore.Globalization;
+using UserControl = ExplorerCore.Globalization.UserControl;
 
 namespace ExplorerCore
 {

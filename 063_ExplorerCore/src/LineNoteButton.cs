@@ -6,6 +6,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ExplorerCore.Properties;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Mapping;
+using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 
 namespace ExplorerCore
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Office = Microsoft.Office.Core;
 
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGIS;

@@ -5,6 +5,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Application;
 using System.IO;
+using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 
 namespace ExplorerCore
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Resources;
 using System.Collections.Generic;
 
 namespace ExplorerCore

@@ -1,5 +1,4 @@
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
 using ESRI.ArcGISExplorer.Mapping;
 
 namespace ExplorerCore

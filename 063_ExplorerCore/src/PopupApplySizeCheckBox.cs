@@ -1,6 +1,5 @@
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.UI;
 
 namespace ExplorerCore
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Actions;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Internal;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ESRI.ArcGISExplorer.Tasks;
 using ESRI.ArcGISExplorer.Mapping;
 using System.Windows;
 

@@ -9,6 +9,7 @@ using ESRI.ArcGISExplorer.Mapping;
 // Resources
 //
 using ExplorerCore.Properties;
+using Gallery = ESRI.ArcGIS.Desktop.Framework.Gallery;
 
 namespace ExplorerCore
 {

@@ -1,14 +1,13 @@
 using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using ESRI.ArcGISExplorer.ExplorerExtensionModel;
 
 
 namespace ExplorerCore
 {
     /// <remarks/>
     [Serializable]
-    [ESRI.ArcGISExplorer.InternalUseOnly]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnly]
     [EditorBrowsable(EditorBrowsableState.Never)]
     [System.CodeDom.Compiler.GeneratedCode("xsd", "2.0.50727.1432")]
     [System.Diagnostics.DebuggerStepThrough]

@@ -4,10 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.UI;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.UI;
-using ExplorerCore.UI.Converters;
 using System.Windows.Interop;
 using Microsoft.Win32;
 

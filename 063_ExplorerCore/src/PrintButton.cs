@@ -2,12 +2,9 @@ using System;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Application;
 using System.Drawing;
-using ESRI.ArcGIS.Mapping;
-using ESRI.ArcGISExplorer.Application.Controls;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Xml.Linq;
-using ESRI.ArcGISExplorer.Settings;
 using ESRI.ArcGISExplorer.Mapping;
 
 namespace ExplorerCore

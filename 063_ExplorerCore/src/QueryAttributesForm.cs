@@ -3,13 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ESRI.ArcGIS.Desktop.Framework.Controls;
-using ESRI.ArcGISExplorer.Application.Events;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.Application.UI.WPF.Controls;
 
 using ExplorerCore.Globalization;
 

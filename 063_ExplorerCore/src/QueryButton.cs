@@ -7,7 +7,6 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.IO;
 using Framework = ESRI.ArcGIS.Desktop.Framework;
 
 namespace ExplorerCore

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing; 
 using System.Windows.Forms.Design; 
 using ExplorerCore.Properties; 
-using ExplorerFramework.Interop; 
 using ESRI.ArcGISExplorer; 
  
 namespace ExplorerCore 

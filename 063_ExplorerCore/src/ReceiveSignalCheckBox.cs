@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.UI;
 using ESRI.ArcGISExplorer.Geometry;
 
 namespace ExplorerCore

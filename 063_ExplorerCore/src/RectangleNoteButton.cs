@@ -4,11 +4,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Layers;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Mapping.Symbol.Fill;
-using ESRI.ArcGISExplorer.Mapping.Symbol.Line;
-using ESRI.ArcGISExplorer.Mapping.Display;
 
 using ExplorerCore.Properties;
 

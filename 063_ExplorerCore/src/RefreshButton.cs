@@ -2,6 +2,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Application;
+using Button = ESRI.ArcGIS.Desktop.Framework.Button;
 
 namespace ExplorerCore
 {

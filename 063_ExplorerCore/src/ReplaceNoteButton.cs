@@ -4,9 +4,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Mapping;
-using ESRI.ArcGISExplorer.Web;
 using Application = ESRI.ArcGISExplorer.Application.Application;
-using ESRI.ArcGISExplorer.Application.Help;
 using ESRI.ArcGISExplorer.Internal;
 
 namespace ExplorerCore

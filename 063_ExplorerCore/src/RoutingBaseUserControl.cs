@@ -16,6 +16,8 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Application;
 using System.Xml;
 using System.Xml.Serialization;
+using ComboBox = System.Windows.Forms.ComboBox;
+using Button = System.Windows.Forms.Button;
 
 namespace ExplorerCore
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer;
-using ESRI.ArcGISExplorer.Portal;
 
 namespace ExplorerCore
 {

@@ -11,7 +11,6 @@ using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
-using ESRI.ArcGISExplorer.Globe;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGIS.Utilities.Compression;
 

@@ -8,6 +8,7 @@ using ESRI.ArcGISExplorer.Internal;
 using Application=ESRI.ArcGIS.Desktop.Framework.Application;
 using System.Drawing.Drawing2D;
 using ESRI.ArcGISExplorer.Application;
+using Gallery = ESRI.ArcGIS.Desktop.Framework.Gallery;
 
 
 namespace ExplorerCore

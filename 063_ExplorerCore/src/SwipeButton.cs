@@ -1,7 +1,4 @@
-using ESRI.ArcGIS.Desktop.AddIns;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Docking;
-using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Mapping;
 
 namespace ExplorerCore

@@ -5,7 +5,7 @@ namespace ExplorerCore
     using ESRI.ArcGIS.Desktop.Framework;
     using ESRI.ArcGISExplorer.Application;
     using ESRI.ArcGISExplorer.Internal;
-    using Util = ESRI.ArcGISExplorer.Internal.Util;
+    using Util = global::ExplorerCore.Util;
     using ESRI.ArcGISExplorer.Mapping;
     using System.Drawing;
 

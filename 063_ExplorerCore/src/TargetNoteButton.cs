@@ -1,5 +1,3 @@
-using ESRI.ArcGISExplorer.Mapping.Symbol;
-using ESRI.ArcGISExplorer.UI;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGIS.Desktop.Framework;

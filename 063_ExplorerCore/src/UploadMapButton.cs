@@ -8,9 +8,6 @@ using System.Resources;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Data.Internal;
-using ESRI.ArcGISExplorer.Rendering;
-using ESRI.ArcGISExplorer.Rendering.Internal;
-using ESRI.ArcGISExplorer.UI.Dialogs;
 using ESRI.ArcGISExplorer.Application;
 
 using DADF = ESRI.ArcGIS.Desktop.Framework;

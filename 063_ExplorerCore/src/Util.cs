@@ -15,7 +15,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Application;
-using ESRI.ArcGISExplorer.Application.Controls;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Internal;

@@ -1,8 +1,6 @@
 using System;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
-using MapControl;
-using ESRI.ArcGIS.Desktop.Navigation;
 using System.Windows;
 using System.Windows.Threading;
 

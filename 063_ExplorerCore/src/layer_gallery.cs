@@ -581,7 +581,7 @@ namespace ExplorerCore
     /// Some members will not be populated depending on the GPS configuration on the device.
     /// </summary>
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-    [ESRI.ArcGISExplorer.InternalUseOnlyAttribute]
+    [ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute]
     class GPSProperties
     {
         private int _timeInterval = 10000;

@@ -13,6 +13,7 @@ using System.Drawing.Imaging;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Windows.Markup;
+using ESRI.ArcGISExplorer.Application;
 
 
 namespace ESRI.ArcGISExplorer.MapCenter

@@ -8,6 +8,7 @@ using System.Windows.Resources;
 using System.ComponentModel;
 using System.Windows.Threading;
 using System.Diagnostics;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -12,6 +12,7 @@ using Microsoft.Win32;
 using System.IO;
 using System.Diagnostics;
 using System.Collections.ObjectModel;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

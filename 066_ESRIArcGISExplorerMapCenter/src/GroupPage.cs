@@ -7,6 +7,7 @@ using System.Windows.Markup;
 using System.IO;
 using System.ComponentModel;
 using System.Windows.Media.Imaging;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -9,6 +9,7 @@ namespace ESRI.ArcGISExplorer.MapCenter
 
     using ESRI.ArcGISExplorer.Mapping;
     using System.Windows.Markup;
+    using ESRI.ArcGISExplorer.Application;
   
     /// <summary>
     /// Interaction logic for HyperlinkButton.xaml

@@ -6,6 +6,7 @@ using System.Windows.Markup;
 using System.Windows.Controls.Primitives;
 
 using ESRI.ArcGISExplorer.Mapping;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -11,6 +11,7 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Internal;
 using Microsoft.Win32;
 using System.Xml;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

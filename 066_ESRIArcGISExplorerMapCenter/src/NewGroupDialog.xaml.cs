@@ -14,6 +14,7 @@ using System.Windows.Threading;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
 using Microsoft.Win32;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

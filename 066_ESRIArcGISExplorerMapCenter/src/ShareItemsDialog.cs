@@ -7,6 +7,7 @@ using System.Windows.Threading;
 using System.IO;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using ESRI.ArcGISExplorer.Application;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGISExplorer.Application.Events;
 using ExplorerCore.Properties;
 
 namespace ESRI.ArcGISExplorer.Application

@@ -1,5 +1,4 @@
 using ESRI.ArcGIS.Desktop.Framework;
-using ESRI.ArcGIS.Desktop.Framework.Gallery;
 
 using ESRI.ArcGISExplorer.Application.Internal;
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Application.Internal
 {
@@ -26,6 +27,7 @@ namespace ESRI.ArcGISExplorer.Application.Internal
     {
        None,
        PKI,
-       IWA
+       IWA,
+       ARCGIS_TOKEN
     }
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using ESRI.ArcGISExplorer.Application.Internal;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Application.Internal
 {

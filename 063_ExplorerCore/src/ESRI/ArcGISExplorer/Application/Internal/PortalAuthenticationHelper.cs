@@ -1,7 +1,4 @@
 using System;
-using ESRI.ArcGIS.DADF.CoClasses;
-using ESRI.ArcGIS.DADF.Identity;
-using ESRI.ArcGIS.DIXA;
 using System.Timers;
 using System.Threading;
 using System.Security.Authentication;

@@ -1,5 +1,6 @@
 using System;
 using ESRI.ArcGISExplorer.Application;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Application.Internal
 {

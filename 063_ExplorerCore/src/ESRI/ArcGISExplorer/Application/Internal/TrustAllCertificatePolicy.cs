@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
+using ESRI.ArcGISExplorer.Internal;
 
 namespace ESRI.ArcGISExplorer.Application.Internal
 {
