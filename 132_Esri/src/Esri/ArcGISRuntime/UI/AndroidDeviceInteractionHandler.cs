@@ -5,7 +5,6 @@ using Android.Graphics;
 using Android.Runtime;
 using Android.Views;
 
-using Esri.ArcGISRuntime.UI.Controls;
 using Esri.ArcGISRuntime.Geometry;
 
 using Math = System.Math;

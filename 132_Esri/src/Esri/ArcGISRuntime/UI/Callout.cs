@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.UI.Controls;
 using PointF = Android.Graphics.PointF;
 
 namespace Esri.ArcGISRuntime.UI

@@ -1,6 +1,5 @@
 using System;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.UI.Controls;
 using ObjCRuntime;
 using UIKit;
 

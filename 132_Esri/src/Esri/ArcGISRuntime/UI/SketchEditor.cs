@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.UI.Controls;
 using Esri.ArcGISRuntime.Internal;
 
 namespace Esri.ArcGISRuntime.UI

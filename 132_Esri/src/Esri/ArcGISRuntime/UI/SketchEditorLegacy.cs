@@ -9,7 +9,6 @@ using System.Windows.Input;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Symbology;
-using Esri.ArcGISRuntime.UI.Controls;
 
 namespace Esri.ArcGISRuntime.UI
 {
