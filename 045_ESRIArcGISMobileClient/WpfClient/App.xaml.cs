@@ -20,7 +20,9 @@ namespace ESRI.ArcGIS.Mobile.Client
       MobileApplication application = new MobileApplication(ApplicationSettings.GetSettings(Path.Combine(appPath, _appSettingsFileName)));
       MainWindow = new MainWindow(application);
       MainWindow.Show();
-      application.Transition(new OpenProjectPage());
+      OpenProjectPage openProjectPage = new OpenProjectPage();
+      openProjectPage.ProjectClicked += (sender, args) => application.OpenProject(args.ProjectFile);
+      application.Transition(openProjectPage);
     }
   }
 }

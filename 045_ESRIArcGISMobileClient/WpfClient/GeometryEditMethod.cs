@@ -61,9 +61,10 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods
 
         public Geometry Geometry { get; protected set; }
 
-        public Geometry TempGeometryPortion { get; protected set; }
-
-        public Polygon PreviewPolygon { get; protected set; }
+        /// <summary>
+        /// The portion collected at the current step (set by the edit control from the sketch).
+        /// </summary>
+        public Geometry TempGeometryPortion { get; set; }
 
         public Point StartPoint { get; set; }
 
@@ -92,7 +93,6 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods
             StartPointIndex = -1;
             EndPointIndex = -1;
             TempGeometryPortion = null;
-            PreviewPolygon = null;
             LastStepInEditingWorkflow = false;
 
             Feature = feature;
@@ -110,6 +110,15 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods
         public void NextStep()
         {
             NextStepInGeometryEditOperation();
+        }
+
+        /// <summary>
+        /// Shows the polygon the edit would keep (switch sides); this base keeps the whole
+        /// geometry.
+        /// </summary>
+        public virtual void PreviewPolygon()
+        {
+            OnGeometryEditMethodProgress(Geometry, GeometryEditOperationStatus.PolygonSelected);
         }
 
         public void CancelGeometryEdit()

@@ -184,9 +184,43 @@ namespace ESRI.ArcGIS.Mobile.Client
             }
         }
 
+        /// <summary>
+        /// True once a project is open and initialized.
+        /// </summary>
+        public bool Initialized
+        {
+            get { return _project != null && _project.Initialized; }
+        }
+
+        /// <summary>
+        /// The GPS quality filter of the open project; null without one.
+        /// </summary>
+        public ESRI.ArcGIS.Mobile.Gps.GpsQualityFilter CurrentGpsQualityFilter
+        {
+            get { return _project == null ? null : _project.CurrentGpsQualityFilter; }
+        }
+
         public bool IsProjectOpen
         {
             get { return _project != null; }
+        }
+
+        /// <summary>
+        /// Closes the open project (unless a handler cancels), reads the chosen one and readies
+        /// it; the first of its tasks then runs. False when the open project stays open.
+        /// </summary>
+        /// <exception cref="ProjectOpenException">The file is no project.</exception>
+        internal bool OpenProject(ProjectFile projectFile)
+        {
+            if (!CloseProject())
+                return false;
+            Project project = Project.CreateFromFile(projectFile);
+            Project = project;
+            project.Initialize();
+            _settings.LastProject = projectFile.FileInfo.FullName;
+            if (project.Tasks.Count > 0)
+                project.Tasks[0].Execute();
+            return true;
         }
 
         /// <summary>
@@ -202,6 +236,7 @@ namespace ESRI.ArcGIS.Mobile.Client
                 closing(this, e);
             if (e.Cancel)
                 return false;
+            _project.Uninitialize();
             Project = null;
             EventHandler closed = ProjectClosed;
             if (closed != null)

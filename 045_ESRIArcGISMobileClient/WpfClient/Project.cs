@@ -168,6 +168,14 @@ namespace ESRI.ArcGIS.Mobile.Client
             get { return CultureInfo.CurrentCulture; }
         }
 
+        /// <summary>
+        /// The map the project is shown on.
+        /// </summary>
+        public ESRI.ArcGIS.Mobile.WPF.Map Map
+        {
+            get { return MobileApplication.Current.Map; }
+        }
+
         public ReadOnlyCollection<MapLayerInfo> MapLayerInfos
         {
             get { return new ReadOnlyCollection<MapLayerInfo>(_mapLayerInfos); }
@@ -303,6 +311,24 @@ namespace ESRI.ArcGIS.Mobile.Client
                 FeatureSource featureSource = mobileCache.FeatureSources[featureSourceName];
                 if (featureSource != null)
                     return featureSource;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The feature source of that name in the cache kept in the directory given; any cache
+        /// when no directory is given.
+        /// </summary>
+        public FeatureSource FindFeatureSource(string mobileCacheDir, string featureSourceName)
+        {
+            if (string.IsNullOrEmpty(mobileCacheDir))
+                return FindFeatureSource(featureSourceName);
+            if (string.IsNullOrEmpty(featureSourceName))
+                return null;
+            foreach (CacheMapLayerInfo mapLayerInfo in EnumerateCacheMapLayerInfos())
+            {
+                if (mapLayerInfo.CacheDirectory == mobileCacheDir && mapLayerInfo.MobileCache != null)
+                    return mapLayerInfo.MobileCache.FeatureSources[featureSourceName];
             }
             return null;
         }

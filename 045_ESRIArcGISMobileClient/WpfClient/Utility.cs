@@ -102,6 +102,16 @@ namespace ESRI.ArcGIS.Mobile.Client
         }
 
         /// <summary>
+        /// The icon of that name at the size asked (small 18, large 36 pixels at 96 DPI; the
+        /// resource key is the name followed by the size).
+        /// </summary>
+        internal static System.Drawing.Bitmap GetResourceIcon(string key, IconSize iconSize)
+        {
+            int size = iconSize == IconSize.Small ? 18 : 36;
+            return (System.Drawing.Bitmap)Properties.Resources.ResourceManager.GetObject(key + size);
+        }
+
+        /// <summary>
         /// The text shown for an item of the sharing site: its title, else its name.
         /// </summary>
         internal static string GetContentItemDisplayString(ContentItem item)

@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
 
             string userId = project.IdentityManager.CurrentIdentity.UniqueID ?? string.Empty;
             QueryFilter filter = new QueryFilter(string.Format("{0} = '{1}'", project.CrewMemberUserIdColumnName, userId.Replace("'", "''")));
-            using (FeatureDataReader reader = project.CrewMemberFeatureSource.GetDataReader(filter))
+            using (FeatureDataReader reader = new FeatureDataReader(project.CrewMemberFeatureSource, filter, null))
             {
                 if (reader.Read())
                     return new CrewMemberFeature(reader, this);

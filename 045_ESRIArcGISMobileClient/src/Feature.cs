@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// geometry and attributes, the feature type it belongs to and the edit workflow (start
     /// editing, change, save or cancel).
     /// </summary>
-    public class Feature : ILocation
+    public partial class Feature : ILocation
     {
         private FeatureDataRow _featureDataRow;
         private FeatureType _featureType;

@@ -24,7 +24,27 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// <summary>
     /// Show the ClickHereButtonStyle for IPageNavigationCommand
     /// </summary>
-    Highlighted
+    Highlighted,
+
+    /// <summary>
+    /// Goes back to the previous page
+    /// </summary>
+    Back,
+
+    /// <summary>
+    /// Goes on to the next page
+    /// </summary>
+    Forward,
+
+    /// <summary>
+    /// Accepts the page
+    /// </summary>
+    OK,
+
+    /// <summary>
+    /// Drops the page's changes
+    /// </summary>
+    Cancel
 
   }
 }

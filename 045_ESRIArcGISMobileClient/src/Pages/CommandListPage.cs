@@ -1,4 +1,5 @@
 // Written from its callers: a page that lists choices; picking one runs its command with its value.
+using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -13,6 +14,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
     {
         private readonly ObservableCollection<CommandListPageItem> _commandListItems = new ObservableCollection<CommandListPageItem>();
         private readonly ListBox _listBox = new ListBox();
+        private Orientation _listOrientation = Orientation.Vertical;
 
         public static readonly DependencyProperty DescriptionVisibilityProperty = DependencyProperty.Register(
             "DescriptionVisibility", typeof(Visibility), typeof(CommandListPage), new UIPropertyMetadata(Visibility.Collapsed));
@@ -24,6 +26,51 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
             _listBox.MouseUp += new MouseButtonEventHandler(ListBox_MouseUp);
             Content = _listBox;
             BackCommands.Add(BackCommand);
+            TextVisibility = Visibility.Visible;
+            ImageVisibility = Visibility.Collapsed;
+        }
+
+        /// <summary>
+        /// Raised when the user goes back without picking; without a handler the page goes back
+        /// to the previous page itself.
+        /// </summary>
+        public event EventHandler ClickCancel;
+
+        /// <summary>
+        /// Whether the items show their text.
+        /// </summary>
+        public Visibility TextVisibility { get; set; }
+
+        /// <summary>
+        /// Whether the items show their image.
+        /// </summary>
+        public Visibility ImageVisibility { get; set; }
+
+        /// <summary>
+        /// The direction the items are laid out in.
+        /// </summary>
+        public Orientation ListOrientation
+        {
+            get { return _listOrientation; }
+            set
+            {
+                _listOrientation = value;
+                FrameworkElementFactory panel = new FrameworkElementFactory(typeof(StackPanel));
+                panel.SetValue(StackPanel.OrientationProperty, value);
+                _listBox.ItemsPanel = new ItemsPanelTemplate(panel);
+            }
+        }
+
+        public ScrollBarVisibility ListHorizontalScrollBarVisibility
+        {
+            get { return ScrollViewer.GetHorizontalScrollBarVisibility(_listBox); }
+            set { ScrollViewer.SetHorizontalScrollBarVisibility(_listBox, value); }
+        }
+
+        public ScrollBarVisibility ListVerticalScrollBarVisibility
+        {
+            get { return ScrollViewer.GetVerticalScrollBarVisibility(_listBox); }
+            set { ScrollViewer.SetVerticalScrollBarVisibility(_listBox, value); }
         }
 
         public ObservableCollection<CommandListPageItem> CommandListItems
@@ -39,6 +86,12 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 
         protected override void OnBackCommandExecute()
         {
+            EventHandler handler = ClickCancel;
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+                return;
+            }
             if (PreviousPage != null)
                 MobileApplication.Current.Transition(PreviousPage);
         }

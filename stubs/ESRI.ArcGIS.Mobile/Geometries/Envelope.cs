@@ -46,6 +46,19 @@ namespace ESRI.ArcGIS.Mobile.Geometries
         public double XMax { get; set; }
         public double YMax { get; set; }
 
+        /// <summary>
+        /// The envelope as a polygon: its four corners, clockwise from the lower left.
+        /// </summary>
+        public Polygon ToPolygon()
+        {
+            CoordinateCollection ring = new CoordinateCollection();
+            ring.Add(new Coordinate(XMin, YMin));
+            ring.Add(new Coordinate(XMin, YMax));
+            ring.Add(new Coordinate(XMax, YMax));
+            ring.Add(new Coordinate(XMax, YMin));
+            return new Polygon(ring);
+        }
+
         public double Width
         {
             get { return XMax - XMin; }

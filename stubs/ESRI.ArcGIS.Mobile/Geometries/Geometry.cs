@@ -129,7 +129,16 @@ namespace ESRI.ArcGIS.Mobile.Geometries
             }
             CurrentPart.Add(coordinate);
             CurrentCoordinateIndex = CurrentPart.Count - 1;
-            OnGeometryChanged();
+            OnGeometryChanged(GeometryChangedType.VertexInserted, -1, CurrentCoordinateIndex);
+        }
+
+        /// <summary>
+        /// Appends copies of the vertices to the current part, in order.
+        /// </summary>
+        public virtual void AddCoordinates(IEnumerable<Coordinate> coordinates)
+        {
+            foreach (Coordinate coordinate in new List<Coordinate>(coordinates))
+                AddCoordinate(new Coordinate(coordinate));
         }
 
         /// <summary>
@@ -145,7 +154,7 @@ namespace ESRI.ArcGIS.Mobile.Geometries
             int index = _currentCoordinateIndex + 1;
             CurrentPart.Insert(index, coordinate);
             CurrentCoordinateIndex = index;
-            OnGeometryChanged();
+            OnGeometryChanged(GeometryChangedType.VertexInserted, -1, index);
         }
 
         public virtual void MoveCurrentCoordinate(Coordinate coordinate)
@@ -154,7 +163,7 @@ namespace ESRI.ArcGIS.Mobile.Geometries
             if (current == null)
                 return;
             current.Assign(coordinate);
-            OnGeometryChanged();
+            OnGeometryChanged(GeometryChangedType.VertexMoved, _currentCoordinateIndex, _currentCoordinateIndex);
         }
 
         /// <summary>
@@ -165,6 +174,7 @@ namespace ESRI.ArcGIS.Mobile.Geometries
             CoordinateCollection part = CurrentPart;
             if (part == null || _currentCoordinateIndex < 0 || _currentCoordinateIndex >= part.Count)
                 return;
+            int removedIndex = _currentCoordinateIndex;
             part.RemoveAt(_currentCoordinateIndex);
             CurrentCoordinateIndex = Math.Min(_currentCoordinateIndex, part.Count) - 1;
             if (part.Count == 0)
@@ -173,7 +183,7 @@ namespace ESRI.ArcGIS.Mobile.Geometries
                 _currentPartIndex = _parts.Count - 1;
                 CurrentCoordinateIndex = CurrentPart == null ? -1 : CurrentPart.Count - 1;
             }
-            OnGeometryChanged();
+            OnGeometryChanged(GeometryChangedType.VertexRemoved, removedIndex, -1);
         }
 
         public virtual void Clear()
@@ -181,7 +191,7 @@ namespace ESRI.ArcGIS.Mobile.Geometries
             _parts.Clear();
             _currentPartIndex = -1;
             CurrentCoordinateIndex = -1;
-            OnGeometryChanged();
+            OnGeometryChanged(GeometryChangedType.Cleared, -1, -1);
         }
 
         #endregion
@@ -299,9 +309,17 @@ namespace ESRI.ArcGIS.Mobile.Geometries
 
         protected void OnGeometryChanged()
         {
+            OnGeometryChanged(GeometryChangedType.Changed, -1, -1);
+        }
+
+        /// <summary>
+        /// Tells listeners what changed: the kind of change and the vertex indexes it concerns.
+        /// </summary>
+        protected void OnGeometryChanged(GeometryChangedType geometryChangedType, int oldVertexIndex, int newVertexIndex)
+        {
             EventHandler<GeometryChangedEventArgs> handler = GeometryChanged;
             if (handler != null)
-                handler(this, new GeometryChangedEventArgs(this));
+                handler(this, new GeometryChangedEventArgs(this, geometryChangedType, oldVertexIndex, newVertexIndex));
         }
 
         internal static double SegmentLength(CoordinateCollection part, bool closed)

@@ -11,6 +11,7 @@ namespace ESRI.ArcGIS.Mobile.Gps
     {
         None = 0,
         Position = 1,
+        PositionChanged = 1,
         Location = 1,
         FixStatus = 2,
         Status = 2,

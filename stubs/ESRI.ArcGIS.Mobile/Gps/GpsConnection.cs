@@ -15,6 +15,16 @@ namespace ESRI.ArcGIS.Mobile.Gps
     {
         public event EventHandler GpsOpened;
         public event EventHandler GpsClosed;
+
+        /// <summary>
+        /// Raised before the device is opened.
+        /// </summary>
+        public event EventHandler GpsOpening;
+
+        /// <summary>
+        /// Raised before the device is closed.
+        /// </summary>
+        public event EventHandler GpsClosing;
         public event EventHandler GpsChanged;
         public event EventHandler<GpsErrorEventArgs> GpsError;
 
@@ -72,6 +82,9 @@ namespace ESRI.ArcGIS.Mobile.Gps
         {
             if (IsOpen)
                 return;
+            EventHandler opening = GpsOpening;
+            if (opening != null)
+                opening(this, EventArgs.Empty);
             try
             {
                 OnOpen();
@@ -87,6 +100,9 @@ namespace ESRI.ArcGIS.Mobile.Gps
         {
             if (!IsOpen)
                 return;
+            EventHandler closing = GpsClosing;
+            if (closing != null)
+                closing(this, EventArgs.Empty);
             OnClose();
         }
 

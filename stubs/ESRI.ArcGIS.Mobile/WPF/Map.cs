@@ -203,6 +203,11 @@ namespace ESRI.ArcGIS.Mobile.WPF
             return new System.Drawing.Point((int)Math.Round(x), (int)Math.Round(y));
         }
 
+        public Coordinate ToMap(int x, int y)
+        {
+            return ToMap(new System.Drawing.Point(x, y));
+        }
+
         public Coordinate ToMap(System.Drawing.Point point)
         {
             double resolution = Resolution;

@@ -13,5 +13,6 @@ namespace ESRI.ArcGIS.Mobile.WPF
         Recenter,
         Default,
         Static,
+        TouchRotateZoomPan,
     }
 }

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.MapActions;
+using ESRI.ArcGIS.Mobile.Client.Routing;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.WPF;
@@ -46,7 +47,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
             this.BackCommands.Add(BackCommand);
 
             // Setup footer buttons
-            _routeCommand = new PageNavigationCommand(PageNavigationCommandType.Ok,
+            _routeCommand = new PageNavigationCommand(PageNavigationCommandType.OK,
                 Client.Properties.Resources.Route, param => RouteCommandExecute(), param => RouteCommandCanExecute());
             // Default forward commands are cleared so that Route is the only footer button.
             this.ForwardCommands.Clear();
