@@ -28,7 +28,7 @@ namespace ESRI.Production.Reviewer.Desktop
         BatchJobTreeViewDirtyStateChange DirtyStateChangeEvent;
 
         IRevExtension m_ipRevExtension;
-        AppRef m_ipApp;
+        ESRI.ArcGIS.Framework.AppRef m_ipApp;
         ESRI.ArcGIS.ArcMapUI.IMxDocument m_ipMxDoc;
         private Button m_btnRun;
         System.Windows.Forms.ContextMenu m_clsContextMenu;
@@ -181,7 +181,7 @@ namespace ESRI.Production.Reviewer.Desktop
         /// map's current selection. It assumes the extension is found and the application document
         /// is a map document.
         /// </summary>
-        public void Initialize(AppRef ipApp)
+        public void Initialize(ESRI.ArcGIS.Framework.AppRef ipApp)
         {
             m_btnUpdateWS.Enabled = false;
             // Treated as canceled until Run succeeds.

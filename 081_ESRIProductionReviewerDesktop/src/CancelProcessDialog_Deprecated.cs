@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
@@ -7,7 +7,7 @@ namespace ESRI.Production.Reviewer.Desktop
 {
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("7EB6A059-9A0F-4f42-A30B-2636D4989FE3")]
-	public partial class CancelProcessDialog_Deprecated : ESRI.Production.Engine.ICancelProcessDialog, ESRI.Production.Desktop.ICancelProcessDialogConfig, ESRI.Production.Engine.IStatusDialog, ESRI.ArcGIS.esriSystem.IStepProgressor, ESRI.ArcGIS.esriSystem.IProgressor, ESRI.ArcGIS.Geodatabase.IGPMessagesCallback
+	public partial class CancelProcessDialog_Deprecated : ESRI.Production.Engine.ICancelProcessDialog, ESRI.Production.Desktop.ICancelProcessDialogConfig, ESRI.Production.Desktop.IStatusDialog, ESRI.ArcGIS.esriSystem.IStepProgressor, ESRI.ArcGIS.esriSystem.IProgressor, ESRI.ArcGIS.Geodatabase.IGPMessagesCallback
 	{
 		#region Private Member Variables
 		private string m_sMsg = "";
@@ -16,7 +16,7 @@ namespace ESRI.Production.Reviewer.Desktop
 		private bool m_bDeleted;
 		private ESRI.ArcGIS.esriSystem.ITrackCancel m_ipTrackCancel;
 		private ESRI.ArcGIS.Geodatabase.IGPMessages m_ipGPMessages;
-		private ESRI.Production.Engine.IStatusDialog m_ipStatusDialog;
+		private ESRI.Production.Desktop.IStatusDialog m_ipStatusDialog;
 		private ESRI.ArcGIS.Framework.IProgressDialog2 m_ipProgDlg;
 		private Int32 m_nCount;
 
@@ -158,7 +158,7 @@ namespace ESRI.Production.Reviewer.Desktop
 
 			if (m_blnUseStatusDialog)
 			{
-				m_ipStatusDialog = new ESRI.Production.Engine.StatusDialogClass();
+				m_ipStatusDialog = new ESRI.Production.Desktop.StatusDialogClass();
 				m_ipStatusDialog.InitializeWithProgression(sTitle, "Reviewer", "Checks", hpWnd, ESRI.Production.Engine.productionProgressorType.productionProgressorFinite);
 				m_ipStatusDialog.MinimalMode = true;
 				// The tracker and message sink are taken from the status dialog, so Continue and
@@ -289,6 +289,25 @@ namespace ESRI.Production.Reviewer.Desktop
 					m_ipTrackCancel = value;
 			}
 		}
+
+		// IStatusDialog is handed on to the wrapped status dialog.
+		public void InitializeWithProgression(string strCaption, string strTitle, string strMessage, int hWnd, ESRI.Production.Engine.productionProgressorType eProgressorType)
+		{
+			if (m_ipStatusDialog != null)
+				m_ipStatusDialog.InitializeWithProgression(strCaption, strTitle, strMessage, hWnd, eProgressorType);
+		}
+
+		public void DoModal()
+		{
+			if (m_ipStatusDialog != null)
+				m_ipStatusDialog.DoModal();
+		}
+
+		public void ProcessFinished()
+		{
+			if (m_ipStatusDialog != null)
+				m_ipStatusDialog.ProcessFinished();
+		}
 		#endregion
 
 		#region ESRI.ArcGIS.Geodatabase.IGPMessagesCallback Members
@@ -390,6 +409,18 @@ namespace ESRI.Production.Reviewer.Desktop
 				{
 					((IStepProgressor)m_ipStatusDialog).MinRange = value;
 				}
+			}
+		}
+
+		public int OffsetPosition(int offsetValue)
+		{
+			if (m_ipStatusDialog == null)
+			{
+				throw new COMException("Not initialized");
+			}
+			else
+			{
+				return ((IStepProgressor)m_ipStatusDialog).OffsetPosition(offsetValue);
 			}
 		}
 

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ESRI.Production.Solution.Engine;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Display;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using ESRI.ArcGIS.Framework;
+using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Production.Editor;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.Display;
 using ESRI.Production.Reviewer.Engine;

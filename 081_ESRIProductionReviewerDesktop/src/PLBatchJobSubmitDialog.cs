@@ -19,11 +19,11 @@ using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.GeoDatabaseExtensions;
 using ESRI.ArcGIS.Geometry;
-using MDE = ESRI.ArcGIS.MetadataEditor;
 using ESRI.ArcGIS.Catalog;
 
 //Production
 using ESRI.Production.Engine;
+using Button = System.Windows.Forms.Button;
 using RevDesktop = ESRI.Production.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop

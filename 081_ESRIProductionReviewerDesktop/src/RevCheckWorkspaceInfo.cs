@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using GeoDBTools;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;

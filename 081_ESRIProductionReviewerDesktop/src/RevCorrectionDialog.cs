@@ -9,8 +9,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Production.Internal.Engine;
-using ESRI.Production.Desktop.RevDesktopControls;
 using Microsoft.Win32;
 
 namespace ESRI.Production.Reviewer.Desktop

@@ -16,7 +16,6 @@ using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.Production.Desktop;
 using System.Windows.Forms;
 using ESRI.Production.Reviewer.Engine;
-using ESRI.Production.Reviewer.Desktop.Resources;
 
 
 namespace ESRI.Production.Reviewer.Desktop

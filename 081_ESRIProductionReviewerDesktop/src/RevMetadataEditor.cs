@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Carto;
 using ESRI.Production.Engine;
-using ESRI.Production.Desktop.ArcMap;
 using ESRI.Production.Desktop;
 using ESRI.Production.Reviewer.Desktop.CheckPropertyPages;
 

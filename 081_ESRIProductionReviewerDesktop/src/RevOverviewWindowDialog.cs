@@ -19,6 +19,7 @@ namespace ESRI.Production.Reviewer.Desktop
   using ESRI.ArcGIS.Display;
   using ESRI.ArcGIS.Carto;
   using ESRI.ArcGIS.Controls;
+  using ESRI.ArcGIS.MapControl;
   using ESRI.ArcGIS.Editor;
   using ESRI.Production.Engine;
   using ESRI.Production.Desktop;

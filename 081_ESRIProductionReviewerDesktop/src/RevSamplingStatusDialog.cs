@@ -10,6 +10,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
 using System.Linq;
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
+using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

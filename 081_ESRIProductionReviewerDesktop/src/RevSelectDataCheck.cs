@@ -25,6 +25,7 @@ using ESRI.Production.Desktop;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Editor;
+using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop
 

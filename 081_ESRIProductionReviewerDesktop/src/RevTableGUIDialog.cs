@@ -20,7 +20,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
-using ESRI.Production.Reviewer.Desktop.Interop;
 using ESRI.Production.Reviewer.Desktop.Properties;
 
 

@@ -3,7 +3,6 @@ using System.Linq;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Desktop;
-using ESRI.Production.Desktop.Interop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.Geometry;
 using System.Runtime.InteropServices;

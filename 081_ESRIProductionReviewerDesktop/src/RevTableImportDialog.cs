@@ -12,6 +12,7 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Editor;
+using Button = System.Windows.Forms.Button;
 
 
 

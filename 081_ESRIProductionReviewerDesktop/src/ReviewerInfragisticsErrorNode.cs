@@ -3,7 +3,6 @@ namespace ESRI.Production.Reviewer.Desktop
 	using System;
 	using Infragistics.Win.UltraWinTree;
 	using ESRI.Production.Reviewer.Engine;
-	using ESRI.Production.Core.Shared;
 	using System.Runtime.InteropServices;
 	using ESRI.Production.Desktop;
 

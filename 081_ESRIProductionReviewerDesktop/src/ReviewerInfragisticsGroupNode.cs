@@ -5,7 +5,6 @@ namespace ESRI.Production.Reviewer.Desktop
 	using Infragistics.Win;
 	using ESRI.Production.Reviewer.Engine;
 	using ESRI.Production.Engine;
-	using ESRI.Production.Core.Shared;
 	using System.Runtime.InteropServices;
 	using ESRI.Production.Desktop;
 

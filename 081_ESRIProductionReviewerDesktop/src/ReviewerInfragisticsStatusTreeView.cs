@@ -13,6 +13,7 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

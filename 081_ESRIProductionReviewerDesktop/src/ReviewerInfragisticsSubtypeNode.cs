@@ -7,7 +7,6 @@ namespace ESRI.Production.Reviewer.Desktop
 	using ESRI.Production.Engine;
 	using ESRI.Production.Desktop;
 	using System.Runtime.InteropServices;
-	using ESRI.Production.Core.Shared;
 
 
 	/// <summary>

@@ -13,17 +13,8 @@ using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.esriSystemUI;
 using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
-using UTIL = ESRI.Production.Internal.Utilities.Utilities;
-using ArcGISUTIL = ESRI.Production.Internal.Utilities.ArcGISUtilities;
-using SDEVER = ESRI.Production.Internal.Constants.SDEVersion;
-using PROJ = ESRI.Production.Internal.Constants.Project;
-using COMMON = ESRI.Production.Internal.Utilities.Common;
-using ESRI.Production.Internal.Engine.Interop;
-using ESRI.Production.Internal.Desktop.Interop;
-using OMGR = ESRI.Production.Internal.Constants.ObjectManager;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -16,15 +16,11 @@ namespace ESRI.Production.Reviewer.Desktop
     using ESRI.ArcGIS.Geometry;
     using ESRI.ArcGIS.Geodatabase;
     using ESRI.ArcGIS.Framework;
-    using ESRI.Production.Utility;
-    using ESRI.Production.Geodatabase; 
-    using model = ESRI.Production.Geometry;
 
     using ESRI.ArcGIS.ArcMapUI;
     using ESRI.Production.Engine;
     using ESRI.ArcGIS.Carto;
     using ESRI.ArcGIS.esriSystem;
-    using model2 = ESRI.Production.Model;
 
     using Infragistics.Excel;
     using Infragistics.Shared;
@@ -33,9 +29,9 @@ namespace ESRI.Production.Reviewer.Desktop
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinTree;
-    using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinGrid;
     
+    using Infragistics.Win.UltraWinToolbars;
 
     [ComVisible(false)]
     public class ReviewerMiniBrowserDialog : BaseDialog, ESRI.Production.Engine._IRevEngineExtensionEvents

@@ -14,7 +14,6 @@ using ESRI.ArcGIS.Carto;
 
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
-using ESRI.Production.Internal.Desktop;
 using ESRI.Production.Reviewer.Utils;
 
 namespace ESRI.Production.Reviewer.Desktop

@@ -14,7 +14,6 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Desktop.Config;
 
-using ESRI.Production.Desktop.Common;
 
 
 namespace ESRI.Production.Reviewer.Desktop

@@ -18,11 +18,11 @@ using ESRI.ArcGIS.ADF.CATIDs;
 
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
-using ESRI.Production.Engine.Interop;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

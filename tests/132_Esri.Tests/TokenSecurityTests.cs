@@ -134,6 +134,11 @@ namespace Esri.ArcGISRuntime.Tests
                 Assert.Contains("\"servedTo\":\"editor\"", json);
                 Assert.Contains(server.Requests, r => r == "GET /arcgis/rest/info");
                 Assert.Contains(server.Requests, r => r == "POST /arcgis/tokens/generateToken");
+
+                // The credential as the app would persist it: the token is kept, the password not in clear.
+                var stored = credential.ToJson();
+                Assert.Contains(credential.Token!, stored);
+                Assert.DoesNotContain("s3cret", stored);
             }
             finally
             {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using ESRI.Production.Reviewer.Desktop.Controls;
-using ESRI.Production.Reviewer.Desktop.CustomControl;
 using ESRI.Production.Desktop;
-using ESRI.Production.Solution.Utility;
 using System.Windows.Forms;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.esriSystem;

@@ -4,9 +4,7 @@ using ESRI.ArcGIS.Geometry;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ArcMapUI;
-using ESRI.Production.Desktop.Controls;
 using System.Windows.Forms;
-using ESRI.Production.Desktop.Utilities;
 using ESRI.ArcGIS.CatalogUI;
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

@@ -17,7 +17,6 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 
 using ESRI.Production.Reviewer.Desktop.Common;
-using ESRI.Production.Reviewer.Desktop.Interop;
 using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Framework;

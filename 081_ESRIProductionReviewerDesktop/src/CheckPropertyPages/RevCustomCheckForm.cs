@@ -8,7 +8,6 @@ using ESRI.ArcGIS.esriSystem;
 
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Engine;
-using ESRI.Production.Reviewer.Engine.Interop;
 using ESRI.Production.Reviewer.Desktop.Common;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

@@ -7,7 +7,6 @@ using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.Framework;
-using ESRI.Production.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Engine;

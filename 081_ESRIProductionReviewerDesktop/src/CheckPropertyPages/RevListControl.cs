@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinTree;
 
-using ESRI.ArcGIS.ADF.SystemUtilities;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Carto;
@@ -13,6 +12,7 @@ using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Engine;
+using Button = System.Windows.Forms.Button;
 
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

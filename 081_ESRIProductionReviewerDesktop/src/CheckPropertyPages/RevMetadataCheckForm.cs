@@ -8,8 +8,8 @@ using System.Xml.Schema;
 using System.IO;
 using System.Drawing.Drawing2D;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using ESRI.Production.Reviewer.Engine;
-using ESRI.Production.Reviewer.Desktop.Interop;
 using ESRI.Production.Reviewer.Desktop.Common;
 using System.Linq;
 

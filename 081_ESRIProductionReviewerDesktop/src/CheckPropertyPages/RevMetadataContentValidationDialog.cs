@@ -10,6 +10,7 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using Infragistics.Win.UltraWinTree;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using ESRI.Production.Reviewer.Engine;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

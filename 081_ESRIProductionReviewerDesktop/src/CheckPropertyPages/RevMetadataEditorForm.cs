@@ -10,8 +10,8 @@ using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.ArcGIS.Metadata.Editor;
 using ESRI.Production.Engine;
+using ESRI.PLTS.Framework.COM;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 
@@ -32,7 +32,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             currentDomain.AssemblyResolve += new ResolveEventHandler(currentDomain_AssemblyResolve);
         }
 
-        ESRI.Production.Engine.IPLTSUtils m_ipPLTSUtils;
+        ESRI.PLTS.Framework.COM.IPLTSUtils m_ipPLTSUtils;
         ArcGIS.Metadata.Editor.MetadataEditorControl m_metaEditorCtrl;
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
         /// </summary>
         public RevMetadataEditorForm()
         {
-            m_ipPLTSUtils = new ESRI.Production.Engine.PLTSUtilsClass();
+            m_ipPLTSUtils = new ESRI.PLTS.Framework.COM.PLTSUtilsClass();
             InitializeComponent();
 
             // Created after InitializeComponent because elementHost exists only from then on, and

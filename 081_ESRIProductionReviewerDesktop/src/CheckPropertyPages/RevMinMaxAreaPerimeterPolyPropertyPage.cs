@@ -6,7 +6,6 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.Production.Engine;
-using ESRI.Production.PrivateUtils;
 using ESRI.Production.Desktop;
 using ESRI.ArcGIS.Framework;
 

@@ -6,7 +6,6 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.Production.Engine;
-using ESRI.Production.Internal.Desktop.Controls;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Utils;

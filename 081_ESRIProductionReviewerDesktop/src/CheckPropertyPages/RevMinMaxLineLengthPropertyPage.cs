@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.Production.Reviewer.Engine;
-using ESRI.Production.Core;
 using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
 

@@ -12,7 +12,6 @@ using ESRI.Production.Reviewer.Utils;
 using ESRI.ArcGIS.Framework;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Engine;
-using ESRI.Production.Edit;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {	

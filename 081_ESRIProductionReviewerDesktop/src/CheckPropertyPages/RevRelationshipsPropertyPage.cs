@@ -5,7 +5,6 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.Framework;
-using ESRI.Production.Desktop.Helpers;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using comm = ESRI.Production.Desktop;
 using app = ESRI.ArcGIS.Framework;
-using ESRI.Production.Desktop.Utility;
-using ESRI.Production.Desktop.Explosion.Command;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

@@ -5,7 +5,6 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Framework;
     using ESRI.ArcGIS.Geodatabase;
-    using ESRI.Production.Desktop.Utilities;
     using ESRI.Production.Engine;
     using ESRI.Production.Reviewer.Engine;
     using Infragistics.Win;

@@ -10,8 +10,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 
 using ESRI.Production.Desktop;
-using ESRI.Production.Desktop.Common.Conversions;
-using ESRI.Production.Desktop.Common;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;

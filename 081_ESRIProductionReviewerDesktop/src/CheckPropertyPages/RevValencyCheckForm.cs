@@ -18,7 +18,6 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
-using ESRI.Production.Reviewer.Common;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Utils;

@@ -12,6 +12,7 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Reviewer.Desktop.Common;
 using System.Text;
+using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop.FeatureCount
 {

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Production.Reviewer.Desktop.PAAT.PAATCore;
 using ESRI.Production.Reviewer.Desktop.PAAT.PAATData;
-using ESRI.Production.Reviewer.Desktop.PAAT.PAATArcmap;
 
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ArcMapUI;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ESRI.ArcGIS.CatalogUI;
-using ESRI.ArcGIS.Engine.Private;
 using ESRI.ArcGIS.Geometry;
 using ESRI.Production.Engine;
 

@@ -18,7 +18,6 @@ using ESRI.ArcGIS.DataSourcesFile;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.DisplayUI;
-using ESRI.ArcGIS.MetadataEditor;
 
 namespace ESRI.Production.Reviewer.Desktop.RevDesktopUtilities
 {

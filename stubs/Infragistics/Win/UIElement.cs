@@ -12,5 +12,26 @@ namespace Infragistics.Win
         }
 
         public Rectangle Rect { get; private set; }
+
+        /// <summary>
+        /// The control the element is part of.
+        /// </summary>
+        public System.Windows.Forms.Control Control { get; set; }
+
+        /// <summary>
+        /// The element this one lies in; null for the control's main element.
+        /// </summary>
+        public UIElement Parent { get; set; }
+
+        /// <summary>
+        /// The nearest element of the given type this one lies in, or null.
+        /// </summary>
+        public UIElement GetAncestor(System.Type type)
+        {
+            for (UIElement oElement = Parent; oElement != null; oElement = oElement.Parent)
+                if (type.IsInstanceOfType(oElement))
+                    return oElement;
+            return null;
+        }
     }
 }

@@ -6,9 +6,7 @@ using System.Security.Cryptography;
 using ESRI.Production.Reviewer.Desktop.Properties;
 using ESRI.Production.Reviewer.Engine.Common;
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
-using ESRI.Production.Reviewer.Desktop.PAAT.PAATArcmap;
 using ESRI.Production.Reviewer.Desktop.PAAT.PAATData;
-using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities.XmlSimpleObjects;
 
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Framework;

@@ -13,7 +13,6 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop;
 using ESRI.Production.Reviewer.Desktop.PAAT;
-using ESRI.Production.Reviewer.Desktop.ReviewSchema;
 using ESRI.Production.Reviewer.Desktop.PAAT.PAATWizard;
 
 

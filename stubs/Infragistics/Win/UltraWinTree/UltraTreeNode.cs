@@ -100,6 +100,19 @@ namespace Infragistics.Win.UltraWinTree
             OnDispose();
         }
 
+        /// <summary>
+        /// Writes the node for serialization; derived nodes add their own values.
+        /// </summary>
+        protected virtual void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.Serialize(info, context);
+        }
+
+        protected override void Serialize(System.Runtime.Serialization.SerializationInfo si, System.Runtime.Serialization.StreamingContext context)
+        {
+            GetObjectData(si, context);
+        }
+
         protected virtual void OnDispose()
         {
         }

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using stdole;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.ADF.BaseClasses;
-using ESRI.ArcGIS.ADF.COMSupport;
 
 using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.ArcGIS.DataSourcesRaster;
