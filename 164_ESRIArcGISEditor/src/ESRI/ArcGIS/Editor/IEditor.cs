@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Framework;
+using ESRI.ArcGIS.Display;
 
 namespace ESRI.ArcGIS.Editor
 {
@@ -17,6 +18,10 @@ namespace ESRI.ArcGIS.Editor
 		esriEditState EditState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 		IApplication Parent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+		IMap Map { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+		IScreenDisplay Display { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		IEditTask CurrentTask { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 
