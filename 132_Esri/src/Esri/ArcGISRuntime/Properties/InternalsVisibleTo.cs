@@ -1,0 +1,3 @@
+// The WPF view layer (132_Esri/Wpf, assembly Esri.ArcGISRuntime.WPF) is built as its own project on top of this core
+// and reaches the core's internal wrappers, as the view classes did when both were one assembly.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Esri.ArcGISRuntime.WPF")]
