@@ -65,5 +65,11 @@ namespace ESRI.Production.Engine
         reviewerResTable,
         reviewerResTopology,
         reviewerResWorkspace,
+        // Names the workflow custom steps (140) use.
+        reviewerResourceShapeDir,
+        reviewerResourceShapeFile,
+        reviewerResourceMobileGDB,
+        reviewerResourceInMemory,
+        reviewerResourceXML,
     }
 }

@@ -395,7 +395,7 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
         private void btnOk_Click(object sender, EventArgs e)
         {
             var jobManager = m_ipDatabase.JobManager;
-            var sessionManager = new ESRI.Reviewer.Public.Engine.RevSessionManagerClass();
+            var sessionManager = new ESRI.Production.Engine.RevSessionManagerClass();
 
             if (string.IsNullOrEmpty(txtSessionName.Text))
             {

@@ -5,7 +5,6 @@ using System.Linq;
 using ESRI.ArcGIS.JTXUI;
 using System.Reflection;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Public.Engine.util;
 using System.Windows.Forms;
 using ESRI.ArcGIS.JTX;
 using ESRI.ArcGIS.esriSystem;
@@ -198,6 +197,28 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                     return ipStepType.SupportedPlatform;
             }
             return jtxStepTypePlatform.jtxPlatformBoth;
+        }
+
+        /// <summary>
+        ///     Gets current step type.
+        /// </summary>
+        public static IJTXStepType GetCurrentStepType(IJTXJob ipJtxJob, int intStepID, IJTXDatabase ipJTXDB)
+        {
+            if ((ipJtxJob != null) && (ipJTXDB != null) && (intStepID > 0))
+            {
+                IJTXConfiguration ipConfig = ipJTXDB.ConfigurationManager;
+                if (ipConfig != null)
+                {
+                    IJTXWorkflowConfiguration ipWfConfig = (ipJtxJob as IJTXWorkflowExecution) as IJTXWorkflowConfiguration;
+                    if (ipWfConfig != null)
+                    {
+                        IJTXStep ipStep = ipWfConfig.GetStep(intStepID);
+                        if (ipStep != null)
+                            return ipConfig.GetStepTypeByID(ipStep.StepTypeID);
+                    }
+                }
+            }
+            return null;
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.JTX.CommonUtilities;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.ArcGIS.esriSystem;
 
-using ESRI.ArcGIS.JTXUI.JTXShared;
 
 using ESRI.Reviewer.CustomSteps.Engine;
 

@@ -195,14 +195,14 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                 if (!bFound)
                 {
                     //if not found in linker table, look in workspace.
-                    ESRI.Reviewer.Public.Engine.IRevSessionManager ipSessionMgr = new ESRI.Reviewer.Public.Engine.RevSessionManagerClass();
+                    ESRI.Production.Engine.IRevSessionManager ipSessionMgr = new ESRI.Production.Engine.RevSessionManagerClass();
                     if (ipSessionMgr.WorkspaceContainsRevTables(m_ipRevWorkspace, true))
                     {
-                        ESRI.Reviewer.Public.Engine.IRevSessionNameEnum ipNameEnum = ipSessionMgr.GetRevSessionNames(m_ipRevWorkspace);
+                        ESRI.Production.Engine.IRevSessionNameEnum ipNameEnum = ipSessionMgr.GetRevSessionNames(m_ipRevWorkspace);
                         if (ipNameEnum != null)
                         {
                             ipNameEnum.Reset();
-                            ESRI.Reviewer.Public.Engine.IRevSessionName ipName = ipNameEnum.Next();
+                            ESRI.Production.Engine.IRevSessionName ipName = ipNameEnum.Next();
                             while (ipName != null)
                             {
                                 // Names are compared case-insensitively here through ToUpper.

@@ -6,6 +6,8 @@ namespace ESRI.ArcGIS.JTX
         jtxSTPClient = 0,
         jtxSTPServer = 1,
         jtxSTPBoth = 2,
-        jtxStepLocalComputer = 0
+        jtxStepLocalComputer = 0,
+        jtxPlatformDesktop = 0,
+        jtxPlatformBoth = 2
     }
 }
