@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the GUID of its class.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -6,7 +6,7 @@ using ESRI.ArcGIS.Catalog;
 
 namespace ESRI.ArcGIS.CatalogUI
 {
-    [ComImport, Guid("5E180AF1-51C5-480D-AD91-1EBC3D7BEBFC"), CoClass(typeof(GxDialogClass))]
+    [ComImport, Guid("EAB9CE2A-E777-11D1-AEE7-080009EC734B"), CoClass(typeof(GxDialogClass))]
     public interface GxDialog : IGxDialog
     {
     }

@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; GUID, DoModalSave and RemoveAllFilters taken from the original declaration in part 100.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -6,7 +6,7 @@ using ESRI.ArcGIS.Catalog;
 
 namespace ESRI.ArcGIS.CatalogUI
 {
-    [ComImport, Guid("5BD6F7AE-651D-4EEC-AE63-617A3A26044D"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, Guid("EAB9CE2A-E777-11D1-AEE7-080009EC734B"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class GxDialogClass : GxDialog, IGxDialog, IGxObjectFilterCollection
     {
         public virtual extern bool AllowMultiSelect { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -16,5 +16,9 @@ namespace ESRI.ArcGIS.CatalogUI
         public virtual extern bool DoModalOpen([In] int parentWindow, [MarshalAs(UnmanagedType.Interface)] out IEnumGxObject Selection);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddFilter([In, MarshalAs(UnmanagedType.Interface)] IGxObjectFilter Filter, [In] bool defaultFilter);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void RemoveAllFilters();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool DoModalSave([In] int parentWindow);
     }
 }
