@@ -9,7 +9,7 @@ namespace ESRI.ArcObjects.Core {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("ESRI.ArcObjects.Core.IEditEvents\0ESRI.ArcObjects.Core.IEditEvents2\0ESRI.ArcObj" +
         "ects.Core.IEditEvents3\0\0")]
-    public class EditorClass : ESRI.ArcObjects.Core.Editor, IEditor, ESRI.ArcObjects.Core.IEditEvents_Event, IEditor2, IEditSketch, IEditSketch2, IExtension, IActiveViewEvents, ISnapEnvironment, IEditLayers, IEditProperties, IEditProperties2, IAttributeTransferType, IExtensionManager, IExtensionAccelerators, IPersist, IPersistStream, ISupportErrorInfo, ESRI.ArcObjects.Core.IEditEvents2_Event, ESRI.ArcObjects.Core.IEditEvents3_Event {
+    public class EditorClass : ESRI.ArcGIS.Editor.Editor, IEditor, ESRI.ArcObjects.Core.IEditEvents_Event, IEditor2, IEditSketch, IEditSketch2, IExtension, IActiveViewEvents, ISnapEnvironment, IEditLayers, IEditProperties, IEditProperties2, IAttributeTransferType, IExtensionManager, IExtensionAccelerators, IPersist, IPersistStream, ISupportErrorInfo, ESRI.ArcObjects.Core.IEditEvents2_Event, ESRI.ArcObjects.Core.IEditEvents3_Event {
         
         /// <summary>
         /// Every extern here has no managed body. The runtime dispatches the call to the wrapped
@@ -80,6 +80,39 @@ namespace ESRI.ArcObjects.Core {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void InvertAgent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint loc, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcObjects.Core.OLE_HANDLE")] int hDC);
         
+        public virtual extern ESRI.ArcGIS.Editor.esriEditState EditState {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        public virtual extern ESRI.ArcGIS.Framework.IApplication Parent {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        public virtual extern ESRI.ArcGIS.Carto.IMap Map {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        public virtual extern ESRI.ArcGIS.Editor.IEditTask CurrentTask {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+        
         /// <summary>
         /// This and the following IEditor2 members are explicit interface implementations. They are
         /// reachable only through an IEditor2-typed reference, not through EditorClass itself.
@@ -90,7 +123,7 @@ namespace ESRI.ArcObjects.Core {
             get;
         }
         
-        extern ESRI.ArcObjects.Core.esriEditState ESRI.ArcObjects.Core.IEditor2.EditState {
+        extern ESRI.ArcGIS.Editor.esriEditState ESRI.ArcObjects.Core.IEditor2.EditState {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
@@ -178,7 +211,7 @@ namespace ESRI.ArcObjects.Core {
         /// Indexer over edit tasks. The valid Index range follows TaskCount, and an out-of-range
         /// index surfaces as a COMException from the component.
         /// </summary>
-        extern ESRI.ArcObjects.Core.IEditTask ESRI.ArcObjects.Core.IEditor2.this[[System.Runtime.InteropServices.InAttribute()] int Index] {
+        extern ESRI.ArcGIS.Editor.IEditTask ESRI.ArcObjects.Core.IEditor2.this[[System.Runtime.InteropServices.InAttribute()] int Index] {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -188,7 +221,7 @@ namespace ESRI.ArcObjects.Core {
         /// CurrentTask has both a getter and a setter. Assigning it passes the task as a COM
         /// interface pointer.
         /// </summary>
-        extern ESRI.ArcObjects.Core.IEditTask ESRI.ArcObjects.Core.IEditor2.CurrentTask {
+        extern ESRI.ArcGIS.Editor.IEditTask ESRI.ArcObjects.Core.IEditor2.CurrentTask {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -409,6 +442,12 @@ namespace ESRI.ArcObjects.Core {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool IsEditable([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.IFeatureLayer Layer);
+        
+        public virtual extern ESRI.ArcGIS.Carto.IFeatureLayer CurrentLayer {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
         
         /// <summary>
         /// SpecialName and the get_ prefix let this method act as the getter of an indexed

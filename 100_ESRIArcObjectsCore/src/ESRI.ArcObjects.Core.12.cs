@@ -11,7 +11,7 @@ namespace ESRI.ArcObjects.Core
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("381D1AA1-C06F-11D2-9F82-00C04F8ED211")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class FileStreamClass : ESRI.ArcObjects.Core.FileStream, ESRI.ArcObjects.Core.IBlobStream, ESRI.ArcObjects.Core.IFile
+    public class FileStreamClass : ESRI.ArcObjects.Core.FileStream, ESRI.ArcGIS.esriSystem.IBlobStream, ESRI.ArcObjects.Core.IFile
     {
 
 	    /// <summary>

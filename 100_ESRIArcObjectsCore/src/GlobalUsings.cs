@@ -18,3 +18,4 @@ global using ESRI.ArcGIS.DataSourcesFile;
 global using ESRI.ArcGIS.GeoDatabaseUI;
 global using ESRI.ArcGIS.CartoUI;
 global using ESRI.ArcGIS.CatalogUI;
+global using ESRI.ArcGIS.Editor;

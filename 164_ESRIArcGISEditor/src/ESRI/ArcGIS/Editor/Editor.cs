@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the GUID of its class.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -8,7 +8,7 @@ using ESRI.ArcGIS.Framework;
 
 namespace ESRI.ArcGIS.Editor
 {
-	[ComImport, Guid("1A449B8F-DB1F-4911-A753-D27486DA4D6C")]
+	[ComImport, Guid("F8842F20-BB23-11D0-802B-0000F8037368")]
 	public interface Editor : IEditor
 	{
 	}

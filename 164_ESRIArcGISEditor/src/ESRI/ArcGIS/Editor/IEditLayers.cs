@@ -1,19 +1,29 @@
-// Written from its callers; GUID generated here.
+// GUID and members from the original declaration in part 100; CurrentLayer written from its callers.
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 using ESRI.ArcGIS.Carto;
-using ESRI.ArcGIS.Geodatabase;
-using ESRI.ArcGIS.Framework;
 
 namespace ESRI.ArcGIS.Editor
 {
-	[ComImport, Guid("75DD8F6E-F9CD-47F0-A6F8-1F5DC64ABA45"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+
+	/// <summary>
+	/// IUnknown-based, so only early-bound vtable calls work; late binding through IDispatch is
+	/// unavailable.
+	/// </summary>
+	[ComImport]
+	[Guid("6CD39A83-B457-11D1-8470-0000F875B9C6")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(256)]
 	public interface IEditLayers
 	{
-		IFeatureLayer CurrentLayer { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		/// <summary>
+		/// SubType selects a subtype within Layer; the layer alone does not fix it.
+		/// </summary>
+		void SetCurrentLayer([In][MarshalAs(UnmanagedType.Interface)] IFeatureLayer Layer, [In] int SubType);
 
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void SetCurrentLayer([In, MarshalAs(UnmanagedType.Interface)] IFeatureLayer Layer, [In] int subtype);
+		bool IsEditable([In][MarshalAs(UnmanagedType.Interface)] IFeatureLayer Layer);
+
+		IFeatureLayer CurrentLayer { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -1,17 +1,32 @@
-// Written from its callers; GUID generated here.
+// GUID and members from the original declaration in part 100.
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using ESRI.ArcGIS.Carto;
-using ESRI.ArcGIS.Geodatabase;
-using ESRI.ArcGIS.Framework;
+using ESRI.ArcGIS.Geometry;
 
 namespace ESRI.ArcGIS.Editor
 {
-	[ComImport, Guid("D85861AA-2CDB-4809-B18C-7CCBB9B786C2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	/// <summary>
+	/// Base sketch interface; IEditSketch2 redeclares its methods to keep vtable positions.
+	/// </summary>
+	[ComImport]
+	[Guid("6D3A6F67-9115-11D1-8461-0000F875B9C6")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(256)]
 	public interface IEditSketch
 	{
-		[MethodImpl(MethodImplOptions.InternalCall)]
+		/// <summary>
+		/// allowUndo decides whether adding this point can be undone.
+		/// </summary>
+		void AddPoint([In][MarshalAs(UnmanagedType.Interface)] IPoint Point, [In] bool allowUndo);
+
+		void RefreshSketch();
+
 		void FinishSketch();
+
+		void FinishSketchPart();
+
+		void ModifySketch();
 	}
+
+
 }
