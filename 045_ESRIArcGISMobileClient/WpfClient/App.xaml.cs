@@ -20,6 +20,10 @@ namespace ESRI.ArcGIS.Mobile.Client
       MobileApplication application = new MobileApplication(ApplicationSettings.GetSettings(Path.Combine(appPath, _appSettingsFileName)));
       MainWindow = new MainWindow(application);
       MainWindow.Show();
+      // The GPS settings file, read as the manager is made, may ask for the GPS to open at start.
+      Gps.GpsConnectionManager gpsConnectionManager = application.GpsConnectionManager;
+      if (application.Settings.OpenGpsOnStartup)
+        gpsConnectionManager.OpenAsync();
       OpenProjectPage openProjectPage = new OpenProjectPage();
       openProjectPage.ProjectClicked += (sender, args) => application.OpenProject(args.ProjectFile);
       application.Transition(openProjectPage);

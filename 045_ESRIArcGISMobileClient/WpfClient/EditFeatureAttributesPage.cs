@@ -6,20 +6,24 @@ using ESRI.ArcGIS.Mobile.Client.Controls;
 namespace ESRI.ArcGIS.Mobile.Client.Pages
 {
     /// <summary>
-    /// Page to enter a feature's attributes, with the geometry control that fits the feature
-    /// above them. Ok and Cancel are raised as ClickOk and ClickCancel; the caller ends the edit.
+    /// Page to enter a feature's attributes: a first tab with the geometry control that fits the
+    /// feature and a second with the attributes (the attribute control turns to the first tab
+    /// when the geometry is chosen). Ok and Cancel are raised as ClickOk and ClickCancel; the caller ends the edit.
     /// </summary>
     public class EditFeatureAttributesPage : MobileApplicationPage
     {
-        private readonly DockPanel _panel = new DockPanel();
+        private readonly TabItem _geometryTab = new TabItem() { Header = Properties.Resources.Location };
+        private readonly TabItem _attributesTab = new TabItem() { Header = Properties.Resources.Attributes };
         private readonly AttributeEditControl _attributeEditControl = new AttributeEditControl();
         private EditFeatureAttributesViewModel _viewModel;
 
         public EditFeatureAttributesPage()
         {
-            DockPanel.SetDock(_attributeEditControl, Dock.Bottom);
-            _panel.Children.Add(_attributeEditControl);
-            Content = _panel;
+            _attributesTab.Content = _attributeEditControl;
+            TabControl tabControl = new TabControl();
+            tabControl.Items.Add(_geometryTab);
+            tabControl.Items.Add(_attributesTab);
+            Content = tabControl;
 
             BackCommands.Add(new UICommand(Properties.Resources.Cancel, param => OnClickCancel()));
             ForwardCommands.Add(new UICommand(Properties.Resources.OK, param => OnClickOk()));
@@ -88,10 +92,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 
         private void ShowViewModel()
         {
-            if (GeometryCollectionControl != null)
-                _panel.Children.Remove(GeometryCollectionControl);
-            if (GeometryEditControl != null)
-                _panel.Children.Remove(GeometryEditControl);
+            _geometryTab.Content = null;
             GeometryCollectionControl = null;
             GeometryEditControl = null;
 
@@ -106,15 +107,13 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
             {
                 GeometryCollectionControl = new GeometryCollectionControl();
                 GeometryCollectionControl.GeometryCollectionViewModel = _viewModel.GeometryCollectionViewModel;
-                DockPanel.SetDock(GeometryCollectionControl, Dock.Top);
-                _panel.Children.Insert(0, GeometryCollectionControl);
+                _geometryTab.Content = GeometryCollectionControl;
             }
             else if (_viewModel.GeometryEditViewModel != null)
             {
                 GeometryEditControl = new GeometryEditControl();
                 GeometryEditControl.GeometryEditViewModel = _viewModel.GeometryEditViewModel;
-                DockPanel.SetDock(GeometryEditControl, Dock.Top);
-                _panel.Children.Insert(0, GeometryEditControl);
+                _geometryTab.Content = GeometryEditControl;
             }
             _attributeEditControl.AttributeEditViewModel = _viewModel.AttributeEditViewModel;
         }

@@ -20,6 +20,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
                 ObservableCollection<GeometryCollectionMethod> methods = new ObservableCollection<GeometryCollectionMethod>();
                 methods.Add(new SketchGeometryCollectionMethod());
                 methods.Add(new GpsVertexGeometryCollectionMethod());
+                // GPS streaming is offered for lines, polygons and multipoints of a service layer,
+                // when the feature has a feature type.
+                FeatureLayerInfo featureLayerInfo = MobileApplication.Current.Project.FindFeatureLayerInfo(feature.FeatureLayer);
+                if (featureLayerInfo != null && feature.FeatureType != null &&
+                    (feature.FeatureLayer.GeometryType == Geometries.GeometryType.Polyline ||
+                     feature.FeatureLayer.GeometryType == Geometries.GeometryType.Polygon ||
+                     feature.FeatureLayer.GeometryType == Geometries.GeometryType.MultiPoint))
+                    methods.Add(new GpsStreamingGeometryCollectionMethod(featureLayerInfo));
                 GeometryCollectionViewModel = new GeometryCollectionViewModel(feature, methods);
             }
             else

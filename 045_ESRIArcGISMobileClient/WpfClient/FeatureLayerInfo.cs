@@ -31,6 +31,14 @@ namespace ESRI.ArcGIS.Mobile.Client
             get { return FeatureLayer.FeatureTypes; }
         }
 
+        /// <summary>
+        /// The project's map layer of the cache holding the layer; null when the project has none.
+        /// </summary>
+        public MobileCacheMapLayerInfo MobileCacheInfo
+        {
+            get { return MobileApplication.Current.Project.FindMobileCacheMapLayerInfo(FeatureLayer.MobileCache) as MobileCacheMapLayerInfo; }
+        }
+
         public GpsQualityFilter CurrentGpsQualityFilter { get; set; }
 
         public GpsStreamingSettings CurrentGpsStreamingSettings { get; set; }

@@ -2,12 +2,13 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Controls;
+using System.Windows.Input;
 using ESRI.ArcGIS.Mobile.Client.GeometryEditMethods;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
 using ESRI.ArcGIS.Mobile.Geometries;
 using Point = ESRI.ArcGIS.Mobile.Geometries.Point;
 
-namespace ESRI.ArcGIS.Mobile.Client.Controls
+namespace ESRI.ArcGIS.Mobile.Client
 {
     /// <summary>
     /// View model of the geometry edit control: the feature whose geometry is edited, the
@@ -16,6 +17,12 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
     /// </summary>
     public class GeometryEditViewModel : INotifyPropertyChanged
     {
+        public static readonly RoutedUICommand StartGeometryEditingCommand = new RoutedUICommand("Start Geometry Editing", "StartGeometryEditingCommand", typeof(GeometryEditViewModel));
+        public static readonly RoutedUICommand GeometryOperationMenuCommand = new RoutedUICommand("Geometry Operation Menu", "GeometryOperationMenuCommand", typeof(GeometryEditViewModel));
+        public static readonly RoutedUICommand StartGeometryCollectionCommand = new RoutedUICommand("Start Geometry Collection", "StartGeometryCollectionCommand", typeof(GeometryEditViewModel));
+        public static readonly RoutedUICommand StopGeometryCollectionCommand = new RoutedUICommand("Stop Geometry Collection", "StopGeometryCollectionCommand", typeof(GeometryEditViewModel));
+        public static readonly RoutedUICommand SwitchSidesCommand = new RoutedUICommand("Switch Sides", "SwitchSidesCommand", typeof(GeometryEditViewModel));
+
         private GeometryEditMethod _currentGeometryEditMethod;
         private GeometryCollectionMethod _currentGeometryCollectionMethod;
         private ContextMenu _contextMenu;

@@ -34,6 +34,7 @@ namespace ESRI.ArcGIS.Mobile.Client
         private IPage _currentPage;
         private Project _project;
         private IRoutingService _routingService;
+        private Gps.GpsConnectionManager _gpsConnectionManager;
         private bool _showGpsQualityIndicator;
         private string _appPath;
 
@@ -73,7 +74,18 @@ namespace ESRI.ArcGIS.Mobile.Client
             get { return _map; }
         }
 
-        public IGpsConnectionManager GpsConnectionManager { get; set; }
+        /// <summary>
+        /// The GPS connection manager, created on first use.
+        /// </summary>
+        public Gps.GpsConnectionManager GpsConnectionManager
+        {
+            get
+            {
+                if (_gpsConnectionManager == null)
+                    _gpsConnectionManager = new Gps.GpsConnectionManager();
+                return _gpsConnectionManager;
+            }
+        }
 
         public ExtensionCollection<Task> Tasks
         {

@@ -209,6 +209,15 @@ namespace ESRI.ArcGIS.Mobile.Client
         }
 
         /// <summary>
+        /// The tablet client's window holds the project's one map (MobileApplication.Map); code
+        /// shared with the handheld client reaches it through the project's single map form.
+        /// </summary>
+        internal MobileApplication SingletonMapForm
+        {
+            get { return MobileApplication.Current; }
+        }
+
+        /// <summary>
         /// The source of the tracking (crew member) operation; null when the project has none.
         /// </summary>
         public FeatureSource CrewMemberFeatureSource { get; private set; }

@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
 using ESRI.ArcGIS.Mobile.Geometries;
+using Ionic.Zip;
 using MessageBox = ESRI.ArcGIS.Mobile.Client.Windows.MessageBox;
 
 namespace ESRI.ArcGIS.Mobile.Client
@@ -151,6 +152,69 @@ namespace ESRI.ArcGIS.Mobile.Client
             int minutes = (int)minutesValue;
             double seconds = (minutesValue - minutes) * 60;
             return string.Format("{0}\u00b0{1:00}'{2:00.00}\"{3}", degrees, minutes, seconds, hemisphere);
+        }
+
+        private const string PackageProjectEntry = "esriinfo/project/project.amp";
+        private const string PackageItemInfoEntry = "esriinfo/iteminfo.xml";
+        private const string PackageCachePrefix = "esriinfo/mobilecaches/";
+        private const string PackageDataPrefix = "esriinfo/";
+
+        /// <summary>
+        /// Thrown by ExtractPackage when the package holds no project file.
+        /// </summary>
+        internal class ExtractMobilePackageException : Exception
+        {
+            public ExtractMobilePackageException(string message)
+                : base(message)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Unpacks a downloaded project package into outputPath: its project file as
+        /// "name.amp" (ampPath), its item info as "name.iteminfo.xml", and the rest of its data
+        /// (the caches directly, extensions in their folder) below outputPath.
+        /// </summary>
+        /// <exception cref="ExtractMobilePackageException">The package holds no project file.</exception>
+        internal static void ExtractPackage(string packagePath, string outputPath, out string ampPath)
+        {
+            string projectName = Path.GetFileNameWithoutExtension(packagePath);
+            ampPath = Path.Combine(outputPath, projectName + ProjectFile.ProjectFileExtension);
+            string itemInfoPath = Path.Combine(outputPath, projectName + ".iteminfo.xml");
+            string fullOutputPath = Path.GetFullPath(outputPath);
+            bool projectFound = false;
+
+            using (ZipFile packageFile = ZipFile.Read(packagePath))
+            {
+                foreach (ZipEntry entry in packageFile)
+                {
+                    if (entry.IsDirectory)
+                        continue;
+                    string entryName = Uri.UnescapeDataString(entry.FileName).Replace('\\', '/');
+                    string outputFilePath;
+                    if (entryName == PackageProjectEntry)
+                    {
+                        outputFilePath = ampPath;
+                        projectFound = true;
+                    }
+                    else if (entryName == PackageItemInfoEntry)
+                        outputFilePath = itemInfoPath;
+                    else
+                    {
+                        string relativePath = entryName;
+                        if (entryName.StartsWith(PackageCachePrefix, StringComparison.OrdinalIgnoreCase))
+                            relativePath = entryName.Substring(PackageCachePrefix.Length);
+                        else if (entryName.StartsWith(PackageDataPrefix, StringComparison.OrdinalIgnoreCase))
+                            relativePath = entryName.Substring(PackageDataPrefix.Length);
+                        outputFilePath = Path.GetFullPath(Path.Combine(fullOutputPath, relativePath.Replace('/', Path.DirectorySeparatorChar)));
+                    }
+                    Directory.CreateDirectory(Path.GetDirectoryName(outputFilePath));
+                    using (Stream outputStream = File.Create(outputFilePath))
+                        entry.Extract(outputStream);
+                }
+            }
+            if (!projectFound)
+                throw new ExtractMobilePackageException(Properties.Resources.PackageMissingAmpFile);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// </summary>
     public class CrewMemberFeature : Feature
     {
-        internal CrewMemberFeature(FeatureDataReader featureDataReader, ViewFieldCrewTask viewFieldCrewTask)
+        internal CrewMemberFeature(FeatureDataReader featureDataReader, object owner)
             : base(featureDataReader)
         {
         }
@@ -28,6 +28,22 @@ namespace ESRI.ArcGIS.Mobile.Client
                     return null;
                 object value = FeatureDataRow[column];
                 return value == DBNull.Value ? null : Convert.ToString(value);
+            }
+        }
+
+        /// <summary>
+        /// When the crew member's location was last written; DateTime.MinValue when the project
+        /// names no time stamp column or the row holds none.
+        /// </summary>
+        public DateTime TimeStamp
+        {
+            get
+            {
+                string column = MobileApplication.Current.Project.CrewMemberTimeStampColumnName;
+                if (string.IsNullOrEmpty(column) || FeatureDataRow == null || !FeatureDataRow.Table.Columns.Contains(column))
+                    return DateTime.MinValue;
+                object value = FeatureDataRow[column];
+                return value == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(value);
             }
         }
 

@@ -13,7 +13,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// are updated as well.
     /// </summary>
     /// <typeparam name="T">Any type that derives from Feature.</typeparam>
-    public class FeatureCollection<T> : BindingList<T>, IDisposable where T : Feature
+    public partial class FeatureCollection<T> : BindingList<T>, IDisposable where T : Feature
     {        
         /// <summary>
         /// The handler is kept in a field so Dispose can unsubscribe the same delegate that was

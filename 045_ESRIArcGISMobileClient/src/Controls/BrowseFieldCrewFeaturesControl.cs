@@ -32,7 +32,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       MobileApplication.Current.Project.ViewFieldCrewTask.GetCurrentUser();
       Coordinate currentUserCoordinate;
       
-      Gps.GpsConnection gpsConnection = MobileApplication.Current.GpsConnectionManager.Connection;
+      ESRI.ArcGIS.Mobile.Gps.GpsConnection gpsConnection = MobileApplication.Current.GpsConnectionManager.Connection;
       // A live GPS fix wins over the stored crew member feature. A NaN latitude or longitude means
       // the connection has no fix yet.
       if (gpsConnection != null && gpsConnection.IsOpen &&

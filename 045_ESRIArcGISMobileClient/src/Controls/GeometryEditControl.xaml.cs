@@ -359,7 +359,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
             // Once collection reports any status other than Collecting, the handler unsubscribes,
             // so a finished collection no longer feeds this edit.
-            if (e.Status != GeometryCollectionMethodEventStatus.Collecting)
+            if (e.Status != GeometryCollectionStatus.Started)
             {
                 ViewModel.CurrentGeometryCollectionMethod.GeometryCollectionProgress -= new System.EventHandler<GeometryCollectionMethodsEventArgs>(_currentGeometryCollectionMethod_GeometryCollectionProgress);
             }

@@ -2308,9 +2308,29 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
             get { return GetString("RightDirection"); }
         }
 
+        public static string LeftDirection
+        {
+            get { return GetString("LeftDirection"); }
+        }
+
+        public static string WhenDataChanges
+        {
+            get { return GetString("WhenDataChanges"); }
+        }
+
+        public static string WhenCradled
+        {
+            get { return GetString("WhenCradled"); }
+        }
+
         public static string RoutingCaption
         {
             get { return GetString("RoutingCaption"); }
+        }
+
+        public static string RoutingDisclaimer
+        {
+            get { return GetString("RoutingDisclaimer"); }
         }
 
         public static string SBASColon
@@ -3351,6 +3371,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
         public static string CollectMethodMapCaption
         {
             get { return GetString("CollectMethodMapCaption"); }
+        }
+
+        public static string CollectMethodGpsStreamingCaption
+        {
+            get { return GetString("CollectMethodGpsStreamingCaption"); }
         }
 
         public static string CollectaPortion

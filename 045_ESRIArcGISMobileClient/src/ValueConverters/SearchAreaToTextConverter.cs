@@ -75,7 +75,7 @@ namespace ESRI.ArcGIS.Mobile.Client.ValueConverters
                 case SearchArea.Custom:
                     text = p.Resources.SearchAreaCustom;
                     break;
-                case SearchArea.FullExtent:
+                case SearchArea.EntireLayer:
                     text = p.Resources.SearchAreaFullExtent;
                     break;
                 default:

@@ -35,7 +35,7 @@ namespace ESRI.ArcGIS.Mobile.Client.WebCam
             }
         }
 
-        public static IEnumerable<Camera> AvailableCameras
+        public static IList<Camera> AvailableCameras
         {
             get
             {

@@ -18,11 +18,6 @@ namespace ESRI.ArcGIS.Mobile.Client.Windows
             new UIPropertyMetadata(string.Empty));
 
         /// <summary>
-        /// Every property below delegates to this control, so it must be set before they are used.
-        /// </summary>
-        protected ESRI.ArcGIS.Mobile.Client.Controls.FileBrowserControl _fileBrowserControl;
-
-        /// <summary>
         /// Initializes a new instance of the <see cref="OpenFileWindow"/> class.
         /// </summary>
         public OpenFileWindow()

@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.Mobile
     /// or every DistanceInterval moved, and only for positions the quality filter accepts. An
     /// offset moves each vertex sideways from the direction of travel.
     /// </summary>
-    public class GpsStreamingTool : IDisposable
+    public class GpsStreamingTool : GpsConstructionTool
     {
         private readonly GpsQualityFilter _filter;
         private readonly GpsConnection _connection;
@@ -39,12 +39,7 @@ namespace ESRI.ArcGIS.Mobile
             _connection.GpsChanged += ConnectionGpsChanged;
         }
 
-        public event EventHandler GoodPositionAcquired;
-        public event EventHandler GpsQualityChanged;
-
-        public bool IsConstructing { get; private set; }
-
-        public bool IsGpsQualityAcceptable
+        public override bool IsGpsQualityAcceptable
         {
             get { return _qualityAcceptable; }
         }
@@ -77,6 +72,16 @@ namespace ESRI.ArcGIS.Mobile
         }
 
         /// <summary>
+        /// Stops and drops what was collected: the geometry is emptied and the count starts again.
+        /// </summary>
+        public void Reset()
+        {
+            Stop();
+            _geometry.Clear();
+            GoodPositionsAcquired = 0;
+        }
+
+        /// <summary>
         /// Sets the sideways offset of the vertices (distance in the given unit).
         /// </summary>
         public void SetOffset(LateralOffsetDirection direction, double distance, Unit unit)
@@ -101,9 +106,7 @@ namespace ESRI.ArcGIS.Mobile
             if (acceptable != _qualityAcceptable)
             {
                 _qualityAcceptable = acceptable;
-                EventHandler changed = GpsQualityChanged;
-                if (changed != null)
-                    changed(this, EventArgs.Empty);
+                OnGpsQualityChanged();
             }
             if (!IsConstructing || !acceptable || (_connection.GpsChangeType & GpsChangeType.Position) == 0)
                 return;
@@ -115,9 +118,7 @@ namespace ESRI.ArcGIS.Mobile
             _lastVertexTime = DateTime.UtcNow;
             _geometry.AddCoordinate(vertex);
             GoodPositionsAcquired++;
-            EventHandler handler = GoodPositionAcquired;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
+            OnGoodPositionAcquired();
         }
 
         private bool IsDue(Coordinate position)
@@ -143,7 +144,7 @@ namespace ESRI.ArcGIS.Mobile
             return new Coordinate(position.X - side * dy / length * _offsetDistance, position.Y + side * dx / length * _offsetDistance);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Stop();
             _connection.GpsChanged -= ConnectionGpsChanged;

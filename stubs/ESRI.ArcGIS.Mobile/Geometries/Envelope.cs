@@ -129,6 +129,17 @@ namespace ESRI.ArcGIS.Mobile.Geometries
             return result;
         }
 
+        /// <summary>
+        /// Smallest envelope holding this one and a coordinate.
+        /// </summary>
+        public Envelope Union(Coordinate coordinate)
+        {
+            Envelope result = new Envelope(this);
+            if (coordinate != null)
+                result.Include(coordinate);
+            return result;
+        }
+
         public bool Contains(Coordinate c)
         {
             return !IsEmpty && c != null && c.X >= XMin && c.X <= XMax && c.Y >= YMin && c.Y <= YMax;

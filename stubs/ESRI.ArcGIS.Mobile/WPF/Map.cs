@@ -102,6 +102,20 @@ namespace ESRI.ArcGIS.Mobile.WPF
             get { return SpatialReference != null && !_extent.IsEmpty; }
         }
 
+        /// <summary>
+        /// Device pixels per inch of the screen the map is on; 96 before it is shown.
+        /// </summary>
+        public int Dpi
+        {
+            get
+            {
+                PresentationSource source = PresentationSource.FromVisual(this);
+                if (source == null || source.CompositionTarget == null)
+                    return 96;
+                return (int)Math.Round(96 * source.CompositionTarget.TransformToDevice.M11);
+            }
+        }
+
         public Envelope Extent
         {
             get { return new Envelope(_extent); }
@@ -123,9 +137,14 @@ namespace ESRI.ArcGIS.Mobile.WPF
             Extent = extent;
         }
 
-        public Geometry GetExtent()
+        public Envelope GetExtent()
         {
             return Extent;
+        }
+
+        Geometry IMap.GetExtent()
+        {
+            return GetExtent();
         }
 
         /// <summary>

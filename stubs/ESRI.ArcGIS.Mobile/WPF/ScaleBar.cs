@@ -16,6 +16,11 @@ namespace ESRI.ArcGIS.Mobile.WPF
         public ScaleBarUnitSystem UnitSystem { get; set; }
 
         /// <summary>
+        /// The width in pixels the bar may take.
+        /// </summary>
+        public int SuggestedWidth { get; set; }
+
+        /// <summary>
         /// Metres per pixel of the map it follows; 0 without a valid map.
         /// </summary>
         public double MetersPerPixel

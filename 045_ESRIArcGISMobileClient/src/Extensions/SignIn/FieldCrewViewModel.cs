@@ -1,6 +1,8 @@
 using System;
 using System.Threading;
 using ESRI.ArcGIS.Mobile.MobileServices;
+using ESRI.ArcGIS.Mobile.FeatureCaching;
+using ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization;
 
 namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
 {
@@ -176,7 +178,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
             FeatureLayerSyncAgent syncAgent =
                 new FeatureLayerSyncAgent(
                 this.CrewMemberFeatureLayerInfo.FeatureLayer,
-                (MapDocumentConnection)this.CrewMemberFeatureLayerInfo.MobileCacheInfo.MobileServiceConnection)
+                (FeatureCaching.Synchronization.MapDocumentConnection)this.CrewMemberFeatureLayerInfo.MobileCacheInfo.MobileServiceConnection)
             {
                 DownloadFilter = new QueryFilter(),
                 SynchronizationDirection = SyncDirection.Download

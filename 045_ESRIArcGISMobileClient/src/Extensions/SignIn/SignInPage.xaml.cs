@@ -129,7 +129,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
         {
             CrewMemberFeature crewmember = ((Button)sender).DataContext as CrewMemberFeature;
             if (crewmember != null)
-                SignIn(crewmember.UserID);
+                SignIn(crewmember.UserId);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
         private void NewUserCommandExecute()
         {
             // Create the new feature and show it on the attributes page.
-            ESRI.ArcGIS.Mobile.MobileServices.FeatureType featureType = this.ViewModel.CrewMemberFeatureLayerInfo.FeatureTypes[0];
+            ESRI.ArcGIS.Mobile.FeatureCaching.FeatureType featureType = this.ViewModel.CrewMemberFeatureLayerInfo.FeatureTypes[0];
             _newFeature = new Feature(featureType);
             // The new crew member gets a point at the centre of the layer's extent, as the feature
             // needs some geometry.

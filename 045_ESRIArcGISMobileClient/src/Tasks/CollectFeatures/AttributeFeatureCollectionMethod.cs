@@ -71,15 +71,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
         /// </summary>
         private void _editAttributesPage_CreatingFeatureAttributes(object sender, EventArgs e)
         {
-            if (this.Feature.FeatureType is esriMobile.MobileServices.UniqueValueFeatureType)
+            if (this.Feature.FeatureType is esriMobile.FeatureCaching.UniqueValueFeatureType)
             {
-                esriMobile.MobileServices.UniqueValueFeatureType ft = this.Feature.FeatureType as esriMobile.MobileServices.UniqueValueFeatureType;
+                esriMobile.FeatureCaching.UniqueValueFeatureType ft = this.Feature.FeatureType as esriMobile.FeatureCaching.UniqueValueFeatureType;
                 if (ft.UniqueValue != null)
                 {
                     for (int i = EditAttributesPage.Attributes.Count - 1; i >= 0; i--)
                     {
                         DataColumnFeatureAttribute attribute = EditAttributesPage.Attributes[i] as DataColumnFeatureAttribute;
-                        if (attribute != null && ft.UniqueValue.ContainsKey(attribute.Column.Ordinal))
+                        if (attribute != null && ft.UniqueValue.ContainsKey(attribute.Column.ColumnName))
                         {
                             EditAttributesPage.Attributes.RemoveAt(i);
                         }

@@ -181,7 +181,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
                 // stops are reloaded, so old map graphics do not stay behind.
                 this.RoutingStopsPage.ViewModel.Stops.Geometry.Clear();
                 this.RoutingStopsPage.ViewModel.Stops.Clear();
-                foreach (ESRI.ArcGIS.Mobile.Client.Services.Routing.Stop cachedStop in MobileApplication.Current.Project.CachedRoutingStops)
+                foreach (ESRI.ArcGIS.Mobile.Client.Tasks.Routing.Stop cachedStop in MobileApplication.Current.Project.CachedRoutingStops)
                 {
                     this.RoutingStopsPage.ViewModel.Stops.Add(cachedStop);
                 }
@@ -243,7 +243,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
             this.RoutingDirectionsPage.PreviousPage = MobileApplication.Current.CurrentPage;
 
             // Add destination stop to stop collection.
-            var destination = new ESRI.ArcGIS.Mobile.Client.Services.Routing.Stop(feature.Geometry.Extent.Center) { Name = feature.DisplayName };
+            var destination = new ESRI.ArcGIS.Mobile.Client.Tasks.Routing.Stop(feature.Geometry.Extent.Center) { Name = feature.DisplayName };
             RoutingViewModel.Stops.Add(destination);
 
             // If was able to determine current position, insert origin stop to head of stop list.

@@ -76,7 +76,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
     private void DefaultExtentButton_Click(object sender, RoutedEventArgs e)
     {
       Envelope envelope = new Envelope();
-      foreach (MobileServices.MobileCache mobileCache in MobileApplication.Current.Project.EnumerateMobileCaches())
+      foreach (FeatureCaching.MobileCache mobileCache in MobileApplication.Current.Project.EnumerateMobileCaches())
       {
         envelope.Union(mobileCache.GetInitialExtent());
       }

@@ -307,7 +307,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
 
             try
             {
-                foreach (ESRI.ArcGIS.Mobile.FeatureCaching.Field field in _crewMembersEditableFields)
+                foreach (ESRI.ArcGIS.Mobile.Client.Field field in _crewMembersEditableFields)
                 {
                     DataColumn dataColumn = dt.Columns[field.Name];
                     // Only writable attribute columns with an autofill rule are set; geometry, FID
