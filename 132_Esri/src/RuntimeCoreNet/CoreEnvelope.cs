@@ -61,7 +61,7 @@ namespace RuntimeCoreNet
         {
             // Returns the shared empty-extent value that Get2DExtent documents for null or empty
             // geometries.
-            return CoreGeometryHelper.empty_env_struct;
+            return CoreGeometryHelper.get_empty_env_struct();
         }
     }
 }

@@ -84,6 +84,11 @@ namespace RuntimeCoreNet
             }
         }
 
+        IntPtr ICoreGeometry.get_geometry_ptr()
+        {
+            return geometry_ptr;
+        }
+
         /// <summary>
         /// Returns an adapter that calls into a native geometry instance.
         /// </summary>
@@ -144,7 +149,7 @@ namespace RuntimeCoreNet
             bool b_ret;
             // A null argument is passed to the native compare as IntPtr.Zero, not turned down
             // here.
-            IntPtr ptr = obj != null ? obj.geometry_ptr : IntPtr.Zero;
+            IntPtr ptr = obj != null ? obj.get_geometry_ptr() : IntPtr.Zero;
             Interop.HandleException(GeometryNativeMethods.GeometryEquals(m_geometry, ptr, out b_ret));
             // Both wrappers are held alive until the compare ends, so neither handle is freed
             // mid-call.

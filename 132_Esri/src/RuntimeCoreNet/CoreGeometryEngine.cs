@@ -1052,7 +1052,7 @@ namespace RuntimeCoreNet
             IntPtr spatialReferencePtr = coreSpatialReference != null ? coreSpatialReference.get_sr_ptr() : IntPtr.Zero;
             // corePolyline is dereferenced directly, so the cutter must not be null. The input
             // geometry and spatial reference may be null.
-            IntPtr polylinePtr = corePolyline.get_geometry_ptr();
+            IntPtr polylinePtr = corePolyline.geometry_ptr;
 
             Interop.HandleException(CoreGeometryEngineNativeMethods.CoreGeometryEngine_Cut(out geometryBuffer, out typeBuffer, out geometryCount, geomPtr, polylinePtr, spatialReferencePtr));
             GC.KeepAlive(coreGeometry);
@@ -1403,7 +1403,7 @@ namespace RuntimeCoreNet
         {
             // Every argument may be null and is sent as a zero pointer.
             IntPtr geometryPtr = (geometry != null) ? geometry.get_geometry_ptr() : IntPtr.Zero;
-            IntPtr reshaperPtr = (reshaper != null) ? reshaper.get_geometry_ptr() : IntPtr.Zero;
+            IntPtr reshaperPtr = (reshaper != null) ? reshaper.geometry_ptr : IntPtr.Zero;
             IntPtr sref = (sr != null) ? sr.get_sr_ptr() : IntPtr.Zero;
 
             IntPtr resultPtr;

@@ -8,7 +8,7 @@ namespace RuntimeCoreNet
   internal class CoreMultiPoint : CoreGeometry
   {
 
-    internal CoreMultiPoint(CorePoint2DStruct[] corePoints, Double[] z, Double[] m, int pointCount)
+    internal CoreMultiPoint(CoreCoordinate2D[] corePoints, Double[] z, Double[] m, int pointCount)
     {
       // A null Z or M array is passed with a length of 0.
       long zLen = z != null ? z.Length : 0;
@@ -64,7 +64,7 @@ namespace RuntimeCoreNet
     }
 
     //"Getters" for underlying multipoints
-    internal void GetPoints(CorePoint2DStruct[] corePoints, Double[] z, Double[] m)
+    internal void GetPoints(CoreCoordinate2D[] corePoints, Double[] z, Double[] m)
     {
       // Lengths come from the arrays themselves. Callers size them from the count returned by
       // GetMultiPointInfo.

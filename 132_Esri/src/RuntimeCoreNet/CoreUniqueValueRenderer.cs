@@ -20,7 +20,7 @@ namespace RuntimeCoreNet
         {
             IntPtr pSymbol = (symbol == null) ? IntPtr.Zero : symbol.GetPtr();
 
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueInfoNativeMethods.CoreUniqueValueInfo_Create(
+            Interop.HandleException(CoreUniqueValueInfoNativeMethods.CoreUniqueValueInfo_Create(
                 out m_NativeUniqueValueInfo,
                 pSymbol,
                 valuesBuffer,
@@ -55,7 +55,7 @@ namespace RuntimeCoreNet
             CoreSymbolType nType;
             NativeByteBuffer nativeValuesBuffer, nativeStringsBuffer;
 
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueInfoNativeMethods.CoreUniqueValueInfo_GetInfo(
+            Interop.HandleException(CoreUniqueValueInfoNativeMethods.CoreUniqueValueInfo_GetInfo(
                 m_NativeUniqueValueInfo,
                 out pSymbol,
                 out nType,
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet
             // Fields are packed into one byte buffer. Its length comes back as a long and is
             // narrowed to int for the call.
             var buffer = NativeBufferUtils.ArrayToBytes(fields, out bufferSize);
-            var uniqueValueInfoPtrs = Esri.ArcGISRuntime.Internal.Interop.ToIntPtrArray(coreUniqueValueInfos);
+            var uniqueValueInfoPtrs = Interop.ToIntPtrArray(coreUniqueValueInfos);
 
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_Create(
+            Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_Create(
                 out m_NativeRenderer,
                 pSymbol,
                 defaultLabel,
@@ -146,7 +146,7 @@ namespace RuntimeCoreNet
             var fields = new List<string>();
 
             var nativeBuffer = new NativeByteBuffer();
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetFields(m_NativeRenderer, out nativeBuffer));
+            Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetFields(m_NativeRenderer, out nativeBuffer));
 
             var reader = nativeBuffer.GetReader();
             var numFields = reader.ReadInt64();
@@ -161,7 +161,7 @@ namespace RuntimeCoreNet
         {
             IntPtr pSymbol = IntPtr.Zero;
             CoreSymbolType nType;
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetDefaultSymbol(m_NativeRenderer, out pSymbol, out nType));
+            Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetDefaultSymbol(m_NativeRenderer, out pSymbol, out nType));
             return CoreSymbolHelper.CreateSymbol(pSymbol, nType);
         }
 
@@ -172,7 +172,7 @@ namespace RuntimeCoreNet
         {
             var nativeBuffer = new NativeByteBuffer();
             Int32 nLength;
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetInfos(
+            Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetInfos(
                 m_NativeRenderer,
                 out nativeBuffer,
                 out nLength));
@@ -201,7 +201,7 @@ namespace RuntimeCoreNet
         {
             var nativeBuffer = new NativeByteBuffer();
 
-            Esri.ArcGISRuntime.Internal.Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetInfo(m_NativeRenderer, out rotationType, out nativeBuffer));
+            Interop.HandleException(CoreUniqueValueRendererNativeMethods.CoreUniqueValueRenderer_GetInfo(m_NativeRenderer, out rotationType, out nativeBuffer));
             var reader = nativeBuffer.GetReader();
 
             // Read order must match the native layout; moving any read shifts every later field.

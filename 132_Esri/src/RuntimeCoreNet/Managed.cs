@@ -102,6 +102,7 @@ namespace RuntimeCoreNet
         internal SyncDirection Direction;
     }
 
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     /// <summary>
     /// Byte-backed, so every member value must stay within 0 to 255.
     /// </summary>
@@ -119,7 +120,9 @@ namespace RuntimeCoreNet
         Int64,
         Count
     }
+#endif
 
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     enum Version
     {
         Unknown,
@@ -129,6 +132,7 @@ namespace RuntimeCoreNet
         V14,
         VersionCount
     }
+#endif
 
     enum WrapAroundStatus
     {

@@ -3,6 +3,7 @@ namespace RuntimeCoreNet {
     using System.Device.Location;
     using System.Windows;
     using System.Runtime.InteropServices;
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     /// <summary>
     /// Count is the number of encodings, not an encoding; it and Unknown must stay last so the
     /// native values keep lining up.
@@ -15,11 +16,13 @@ namespace RuntimeCoreNet {
         Unknown = 4,
         Count = 5,
     }
+#endif
     /// <summary>
     /// entered is true on function entry and false on exit, marshalled as a single byte;
     /// functionName arrives as an ANSI string.
     /// </summary>
     internal delegate void InstrumentationDelegate([MarshalAs(UnmanagedType.U1)] bool entered, [MarshalAs(UnmanagedType.LPStr)] string functionName);
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     /// <summary>
     /// TypeCount counts the real types and is not itself a type of level of detail.
     /// </summary>
@@ -29,6 +32,7 @@ namespace RuntimeCoreNet {
         MeshPyramid = 2,
         TypeCount = 3,
     }
+#endif
     internal enum NativeS57DoubleProperties : int {
         ShallowContourMeters = 0,
         SafetyContourMeters = 1,

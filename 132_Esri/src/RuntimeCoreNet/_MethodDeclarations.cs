@@ -122,10 +122,12 @@ namespace RuntimeCoreNet {
         internal double Heading;
         internal double Pitch;
     }
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     internal enum FeatureAttributeUsage : byte {
         Id = 0,
         FaceRange = 1,
     }
+#endif
     /// <summary>
     /// Geometry, spatial reference and unit entry points. Handles returned through out parameters
     /// are released with the matching Release call: GeometryRelease, SpatialReferenceRelease or
@@ -293,13 +295,17 @@ namespace RuntimeCoreNet {
         [return: MarshalAs(UnmanagedType.I1)]
         internal static extern bool GeometryGetType(IntPtr pGeometry, out int retval);
     }
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     internal enum GeometryTopology : int {
         Indexed = 0,
         PerAttributeArray = 1,
     }
+#endif
+#if V10_SCENE_REPEAT // repeat of the scene-store enum of the same name (CoreSceneStoreParam.cs, CoreSceneLayerInitInfo.cs, GeometryHeader.cs), which the code uses
     internal enum HeaderProperty : byte {
         VertexCount = 0,
         FeatureCount = 1,
     }
+#endif
     internal delegate void HitTestComplete();
 }

@@ -38,7 +38,7 @@ namespace Esri.ArcGISRuntime
       private static IList<string> MapPointsToStrings(RuntimeCoreNet.CoreConversionScheme scheme, IEnumerable<MapPoint> points, int conversionMode = -1, int numberOfDigits = 5, bool roundToNearestWholeNumber = true, bool addSpaces = false)
       {
           SpatialReference outSR = null;
-          var inputs = new List<RuntimeCoreNet.CorePoint2DStruct>();
+          var inputs = new List<RuntimeCoreNet.CoreCoordinate2D>();
           foreach (var point in points)
           {
               // Each point is checked before comparison, so a missing or invalid reference throws
@@ -54,7 +54,7 @@ namespace Esri.ArcGISRuntime
               }
 
               // Only X and Y are sent. Z and M are not used by any text notation here.
-              inputs.Add(new RuntimeCoreNet.CorePoint2DStruct { X = point.X, Y = point.Y });
+              inputs.Add(new RuntimeCoreNet.CoreCoordinate2D { X = point.X, Y = point.Y });
           }
           // An empty input returns an empty list and never reaches the core. This also avoids
           // dereferencing outSR while it is still null.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RuntimeCoreNet;
-using Utils = Esri.ArcGISRuntime.Internal.Utils;
 
 namespace Esri.ArcGISRuntime.Data
 {
@@ -63,9 +62,9 @@ namespace Esri.ArcGISRuntime.Data
                 // the argument is only a fallback.
                 if (coreSR != null) 
                 {
-                    sr = Geometry.SpatialReference.Create(coreSR);
+                    sr = Esri.ArcGISRuntime.Geometry.SpatialReference.Create(coreSR);
                 }
-                var geom = Geometry.Geometry.CreateFromCoreGeometry(coreGeom, sr);
+                var geom = Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCoreGeometry(coreGeom, sr);
                 var attr = new AttributeDictionary(coreAttr);
                 return new GeodatabaseFeature(schema, attr, geom);
             }

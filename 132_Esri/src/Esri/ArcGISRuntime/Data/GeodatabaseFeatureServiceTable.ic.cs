@@ -114,7 +114,7 @@ namespace Esri.ArcGISRuntime.Data
                 private set { m_GeodatabaseTable = value; }
             }
 
-            public void RequestData(CoreEnvelope2DStruct extent, RuntimeCoreNet.CoreSpatialReference s_ref, double scale, bool wrapAround, string[] reqFields, long[] existingRowIds)
+            public void RequestData(CoreEnvelope2D extent, RuntimeCoreNet.CoreSpatialReference s_ref, double scale, bool wrapAround, string[] reqFields, long[] existingRowIds)
             {
                 if (GeodatabaseTable == null || GeodatabaseTable.ServiceUri == null)
                 {

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 
 using Esri.ArcGISRuntime.Geometry;
 
-using RuntimeCoreNet = Esri.ArcGISRuntime;
 
 namespace Esri.ArcGISRuntime.Data
 {

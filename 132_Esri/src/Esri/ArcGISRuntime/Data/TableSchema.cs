@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Esri.ArcGISRuntime.ArcGISServices;
-using RuntimeCoreNet = Esri.ArcGISRuntime;
 
 
 namespace Esri.ArcGISRuntime.Data
@@ -159,13 +158,13 @@ namespace Esri.ArcGISRuntime.Data
         {
             get
             {
-                foreach (FieldInfo field in this.FieldsInternal)
+                foreach (FieldInfo @field in this.FieldsInternal)
                 {
                     // A field named exactly SHAPE is hidden from the public list. The match is
                     // case-sensitive, so "Shape" would still appear.
-                    if (field.Name == "SHAPE")
+                    if (@field.Name == "SHAPE")
                         continue;
-                    yield return field;
+                    yield return @field;
                 }
             }
         }
@@ -224,9 +223,9 @@ namespace Esri.ArcGISRuntime.Data
                 }
                 // The cached list is walked each time, so every enumeration returns the same
                 // FieldInfo instances.
-                foreach (FieldInfo field in this.m_FieldsInternal)
+                foreach (FieldInfo @field in this.m_FieldsInternal)
                 {
-                    yield return field;
+                    yield return @field;
                 }
             }
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using RuntimeCoreNet = Esri.ArcGISRuntime;
 
 namespace Esri.ArcGISRuntime.Data
 {

@@ -50,17 +50,17 @@ namespace Esri.ArcGISRuntime.Geometry
         coordinate._hasM ? coordinate._m * factor : double.NaN);
     }
 
-    internal RuntimeCoreNet.CorePoint2DStruct GetCorePoint2DStruct()
+    internal RuntimeCoreNet.CoreCoordinate2D GetCorePoint2DStruct()
     {
         // Only X and Y cross to the core struct, so Z and M are dropped here.
-        return new RuntimeCoreNet.CorePoint2DStruct { X = _x, Y = _y };
+        return new RuntimeCoreNet.CoreCoordinate2D { X = _x, Y = _y };
     }
 
-    internal RuntimeCoreNet.CorePoint3DStruct GetCorePoint3DStruct()
+    internal RuntimeCoreNet.CoreCoordinate3D GetCorePoint3DStruct()
     {
         // This reads the raw _z field without checking _hasZ. A coordinate without Z passes NaN,
         // or whatever _z holds, for example 0 in a default instance.
-        return new RuntimeCoreNet.CorePoint3DStruct { X = _x, Y = _y, Z = _z };
+        return new RuntimeCoreNet.CoreCoordinate3D { X = _x, Y = _y, Z = _z };
     }
 
 
@@ -68,7 +68,7 @@ namespace Esri.ArcGISRuntime.Geometry
     /// Core 2D points carry no height or measure, so both are set to NaN and the coordinate ends
     /// with HasZ and HasM false.
     /// </summary>
-    internal Coordinate(RuntimeCoreNet.CorePoint2DStruct point2D)
+    internal Coordinate(RuntimeCoreNet.CoreCoordinate2D point2D)
         : this(point2D.X, point2D.Y, double.NaN, double.NaN)
     { }
 

@@ -11,7 +11,7 @@ namespace Esri.ArcGISRuntime.Geometry
     #region members
 
     private CoordinateCollection _coordinates;
-    private RuntimeCoreNet.CoreEnvelope2DStruct? _extent;
+    private RuntimeCoreNet.CoreEnvelope2D? _extent;
     private bool? _hasZ;
     private bool? _hasM;
 
@@ -30,7 +30,7 @@ namespace Esri.ArcGISRuntime.Geometry
         return null;
       }
 
-      RuntimeCoreNet.CorePoint2DStruct[] xyVals;
+      RuntimeCoreNet.CoreCoordinate2D[] xyVals;
       double[] zVals;
       double[] mVals;
       int ptCount;
@@ -75,7 +75,7 @@ namespace Esri.ArcGISRuntime.Geometry
       bool hasZ;
       bool hasM;
       int ptCount = ((RuntimeCoreNet.CoreMultiPoint)m_coreGeometry).GetMultiPointInfo(out hasZ, out hasM);
-      RuntimeCoreNet.CorePoint2DStruct[] xyVals = new RuntimeCoreNet.CorePoint2DStruct[ptCount];
+      RuntimeCoreNet.CoreCoordinate2D[] xyVals = new RuntimeCoreNet.CoreCoordinate2D[ptCount];
       double[] zVals = hasZ ? new double[ptCount] : null;
       double[] mVals = hasM ? new double[ptCount] : null;
       ((RuntimeCoreNet.CoreMultiPoint)m_coreGeometry).GetPoints(xyVals, zVals, mVals);
@@ -96,7 +96,7 @@ namespace Esri.ArcGISRuntime.Geometry
       bool hasM;
       int ptCount = ((RuntimeCoreNet.CoreMultiPoint)m_coreGeometry).GetMultiPointInfo(out hasZ, out hasM);
 
-      RuntimeCoreNet.CorePoint2DStruct[] xyVals = new RuntimeCoreNet.CorePoint2DStruct[ptCount];
+      RuntimeCoreNet.CoreCoordinate2D[] xyVals = new RuntimeCoreNet.CoreCoordinate2D[ptCount];
       double[] zVals = null;
       if (hasZ)
       {
@@ -219,7 +219,7 @@ namespace Esri.ArcGISRuntime.Geometry
         {
           // Managed coordinates take precedence over the core geometry. After an edit the core is
           // null anyway.
-          RuntimeCoreNet.CoreEnvelope2DStruct empty = Internal.GeomUtils.EmptyEnvelopeStruct();
+          RuntimeCoreNet.CoreEnvelope2D empty = Internal.GeomUtils.EmptyEnvelopeStruct();
           if (_coordinates != null)
           {
             _coordinates.CalculateExtent(ref empty);

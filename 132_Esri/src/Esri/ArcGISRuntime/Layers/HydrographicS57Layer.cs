@@ -163,7 +163,7 @@ namespace Esri.ArcGISRuntime.Layers
         public async Task<IList<S57FeatureObject>> HitTestAsync(MapView mapView, Rect screenRect, int maxHits)
         {
             var coreLayer = (CoreS57Layer) GetCoreLayer(mapView);
-            var env = new CoreEnvelope2DStruct();
+            var env = new CoreEnvelope2D();
             // Screen coordinates go to the core hit test as is; the Y maximum is the top plus the
             // height, so Y grows downwards as on screen.
             env.XMin = screenRect.X*1.0;
@@ -245,7 +245,7 @@ namespace Esri.ArcGISRuntime.Layers
         }
         
         private IList<S57FeatureObject> HitTestInternal(CoreS57Layer coreLayer, SpatialReference outputSpatialReference,
-            CoreEnvelope2DStruct env, int maxHits)
+            CoreEnvelope2D env, int maxHits)
         {
             int resultCount;
             var byteBuf = coreLayer.HitTest(env.XMin, env.YMin, env.XMax, env.YMax, maxHits, out resultCount);

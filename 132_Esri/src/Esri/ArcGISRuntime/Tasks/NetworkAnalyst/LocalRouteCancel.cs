@@ -5,7 +5,6 @@ using Esri.ArcGISRuntime.Internal;
 using System;
 using System.Threading;
 
-using RuntimeCoreNet = Esri.ArcGISRuntime.Interop.ArcGISRuntimeCore;
 
 namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
 {

@@ -3,13 +3,12 @@ using System.Runtime.InteropServices;
 namespace RuntimeCoreNet
 {
     /// <summary>
-    /// Sequential layout keeps X, Y and Z in this order, 24 bytes in all.
+    /// Sequential layout keeps X before Y so the struct matches the native layout of two doubles.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 8)]
-    internal struct CorePoint3DStruct
+    internal struct CoreCoordinate2D
     {
         internal double X;
         internal double Y;
-        internal double Z;
     }
 }

@@ -3,12 +3,13 @@ using System.Runtime.InteropServices;
 namespace RuntimeCoreNet
 {
     /// <summary>
-    /// Sequential layout keeps X before Y so the struct matches the native layout of two doubles.
+    /// Sequential layout keeps X, Y and Z in this order, 24 bytes in all.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 8)]
-    internal struct CorePoint2DStruct
+    internal struct CoreCoordinate3D
     {
         internal double X;
         internal double Y;
+        internal double Z;
     }
 }

@@ -6,7 +6,7 @@ namespace RuntimeCoreNet
     /// Sequential layout keeps the field order XMin, YMin, XMax, YMax to match the native layout.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 8)]
-    internal struct CoreEnvelope2DStruct
+    internal struct CoreEnvelope2D
     {
         internal double XMin;
         internal double YMin;

@@ -1,0 +1,13 @@
+namespace Esri.ArcGISRuntime.Geometry
+{
+    /// <summary>
+    /// A unit of length; its size is given in meters. Written from its callers.
+    /// </summary>
+    public sealed class LinearUnit : Unit
+    {
+        internal LinearUnit(int id, string name, double baseUnitsPerUnit)
+            : base(id, name, baseUnitsPerUnit)
+        {
+        }
+    }
+}

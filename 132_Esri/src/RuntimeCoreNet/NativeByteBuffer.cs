@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace RuntimeCoreNet
+{
+    // Written from its callers: a block of bytes the core fills (returned through an out argument of
+    // a P/Invoke), read back as a byte array or through a BinaryReader.
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    internal struct NativeByteBuffer
+    {
+        internal IntPtr Buffer;
+        internal long BufferLength;
+
+        internal bool IsEmpty
+        {
+            get { return Buffer == IntPtr.Zero || BufferLength <= 0; }
+        }
+
+        internal byte[] GetBytes()
+        {
+            if (IsEmpty)
+            {
+                return new byte[0];
+            }
+            var bytes = new byte[BufferLength];
+            Marshal.Copy(Buffer, bytes, 0, bytes.Length);
+            return bytes;
+        }
+
+        internal BinaryReader GetReader()
+        {
+            return new BinaryReader(new MemoryStream(GetBytes()));
+        }
+    }
+}
