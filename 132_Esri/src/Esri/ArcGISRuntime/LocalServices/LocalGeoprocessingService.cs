@@ -158,7 +158,7 @@ namespace Esri.ArcGISRuntime.LocalServices
             // Flags are added with null values, so only key presence carries meaning; SubmitJob
             // adds "asynchronous", and SubmitJobWithMapServerResult adds both "asynchronous" and
             // "mapserver".
-            if(ServiceType != GeoprocessingServiceType.SynchronousExecute)
+            if(ServiceType != GeoprocessingServiceType.Execute)
                 parameters.Add("asynchronous", null);
             if(ServiceType == GeoprocessingServiceType.SubmitJobWithMapServerResult)
                 parameters.Add("mapserver", null);

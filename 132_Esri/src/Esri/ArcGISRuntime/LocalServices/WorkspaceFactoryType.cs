@@ -8,6 +8,7 @@ namespace Esri.ArcGISRuntime.LocalServices
         SDE = 0,
         Shapefile = 1,
         FileGDB = 2,
-        Raster = 3
+        Raster = 3,
+        LocalGeodatabase = 4
     }
 }

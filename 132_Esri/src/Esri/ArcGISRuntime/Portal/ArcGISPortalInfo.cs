@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Portal.Utils;
+using Esri.ArcGISRuntime.WebMap;
+using Esri.ArcGISRuntime.WebMap.DataContracts;
 
 namespace Esri.ArcGISRuntime.Portal
 {

@@ -30,23 +30,61 @@ namespace Esri.ArcGISRuntime.Data
             Domain = domain;
         }
 
+        /// <summary>
+        /// An empty field description, filled member by member (the web map's layer definitions).
+        /// </summary>
+        internal FieldInfo()
+        {
+        }
+
         internal FieldInfo(CoreFieldDefinition definition)
             : this(definition.Name, definition.Alias, (FieldType)FieldTypeNameToCoreFieldType(TypePrefix + definition.Type),
                    definition.Length, definition.Editable, definition.Nullable, null)
         {
         }
 
-        public string Name { get; private set; }
+        public string Name { get; internal set; }
 
-        public string Alias { get; private set; }
+        public string Alias { get; internal set; }
 
         public FieldType Type { get; private set; }
 
-        public int? Length { get; private set; }
+        public int? Length { get; internal set; }
 
         public bool IsEditable { get; private set; }
 
         public bool IsNullable { get; private set; }
+
+        /// <summary>
+        /// The REST type name ("esriFieldTypeString") as a web map writes it; sets <see cref="Type"/>.
+        /// </summary>
+        internal string TypeInternal
+        {
+            get { return CoreFieldTypeToFieldTypeName((CoreFieldType)Type); }
+            set { Type = FieldTypeNameToFieldType(value); }
+        }
+
+        /// <summary>
+        /// "editable" as a web map holds it: null when the key was missing (the field then counts as editable).
+        /// </summary>
+        internal bool? EditableInternal
+        {
+            get { return _editable; }
+            set { _editable = value; IsEditable = value ?? true; }
+        }
+
+        private bool? _editable;
+
+        /// <summary>
+        /// "nullable" as a web map holds it: null when the key was missing (the field then counts as nullable).
+        /// </summary>
+        internal bool? NullableInternal
+        {
+            get { return _nullable; }
+            set { _nullable = value; IsNullable = value ?? true; }
+        }
+
+        private bool? _nullable;
 
         public Domain Domain
         {
