@@ -3,7 +3,8 @@
  * wrappers of part 132 (RuntimeCoreNet.GeneratedWrappers) call through P/Invoke. The real engine
  * is not served; this library exports only the entry points that the program 128_EsriTestApp
  * reaches (runtime start-up, a point from x/y, a linear unit from its WKID) and those a query's
- * parameters reach (where clause, object ids as an observed vector of elements), and does their
+ * parameters reach (where clause, object ids as an observed vector of elements), and a portal made
+ * from its URL (the portal layer's requests go through the managed HTTP stack), and does their
  * plain work from the input.
  *
  * Conventions, as the wrappers read them:
@@ -458,4 +459,42 @@ EXPORT void *CoreRT_QueryParameters_getObjectIds(query_parameters *q, void **out
 {
     if (!q) { set_error(out_error, ERROR_NULL_PTR, "The query parameters are null."); return NULL; }
     return vector_view(q->object_ids, out_error);
+}
+
+/* ---- portal ---------------------------------------------------------------------------- */
+/* A portal as the managed portal layer reaches it: made from its URL, which it gives back; every
+ * request to it is sent by the managed HTTP stack, so nothing else is kept here. */
+
+typedef struct {
+    char *url;
+    int64_t instance_id;
+} stub_portal;
+
+static int64_t s_next_portal_instance_id = 1;
+
+EXPORT void *CoreRT_Portal_createWithURL(const char *url, void **out_error)
+{
+    stub_portal *p;
+    if (!url || !*url) { set_error(out_error, ERROR_NULL_PTR, "The portal URL is empty."); return NULL; }
+    p = (stub_portal *)calloc(1, sizeof(stub_portal));
+    if (!p) { set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return NULL; }
+    p->url = strdup(url);
+    p->instance_id = s_next_portal_instance_id++;
+    ok(out_error);
+    return p;
+}
+
+EXPORT int64_t CoreRT_Portal_getInstanceId(stub_portal *p, void **out_error) { ok(out_error); return p ? p->instance_id : 0; }
+
+EXPORT interop_string CoreRT_Portal_getURL(stub_portal *p, void **out_error)
+{
+    if (!p) { interop_string none = { NULL, NULL, 0 }; set_error(out_error, ERROR_NULL_PTR, "The portal is null."); return none; }
+    ok(out_error);
+    return make_string(p->url);
+}
+
+EXPORT void CoreRT_Portal_destroy(stub_portal *p, void **out_error)
+{
+    if (p) { free(p->url); free(p); }
+    ok(out_error);
 }

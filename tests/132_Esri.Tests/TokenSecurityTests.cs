@@ -111,6 +111,25 @@ namespace Esri.ArcGISRuntime.Tests
         public void Dispose() => _listener.Close();
     }
 
+    // The app's own store, keyed by service URI as the platform stores are: it keeps the bytes the
+    // persistence hands it, as a file or key store would between sessions.
+    internal sealed class DictionaryCredentialPersistence : CredentialPersistence
+    {
+        public readonly ConcurrentDictionary<string, byte[]> Stored;
+
+        public DictionaryCredentialPersistence(ConcurrentDictionary<string, byte[]> stored) => Stored = stored;
+
+        protected internal override void Add(Credential credential) => Stored[credential.ServiceUri!.ToString()] = Serialize(credential);
+
+        protected internal override void Update(Credential credential) => Add(credential);
+
+        protected internal override void Remove(Credential credential) => Stored.TryRemove(credential.ServiceUri!.ToString(), out _);
+
+        protected internal override void Clear() => Stored.Clear();
+
+        protected internal override IEnumerable<Credential> GetCredentials() => Stored.Values.Select(Deserialize).Where(c => c != null)!;
+    }
+
     public class TokenSecurityTests
     {
         [Fact]
@@ -155,6 +174,45 @@ namespace Esri.ArcGISRuntime.Tests
             var error = await Assert.ThrowsAsync<ArcGISWebException>(() => AuthenticationManager.Current.GenerateCredentialAsync(serviceUri, "editor", "guess"));
             Assert.Equal(400, error.Code);
             Assert.DoesNotContain(AuthenticationManager.Current.Credentials, c => c.ServiceUri?.Host == "127.0.0.1" && c.ServiceUri.Port == serviceUri.Port);
+        }
+    
+        [Fact]
+        public async Task ASignedInCredentialIsStoredAndServesTheNextSession()
+        {
+            using var server = new TokenServerStandIn("editor", "s3cret");
+            var serviceUri = new Uri(server.Root + "/rest/services/Parcels/MapServer");
+            var stored = new ConcurrentDictionary<string, byte[]>();
+
+            // First session: the store is set, the user signs in, and the credential goes into the store.
+            AuthenticationManager.Current.Persistence = new DictionaryCredentialPersistence(stored);
+            TokenCredential credential = await AuthenticationManager.Current.GenerateCredentialAsync(serviceUri, "editor", "s3cret");
+            AuthenticationManager.Current.AddCredential(credential);
+            AuthenticationManager.Current.Persistence = null;
+            AuthenticationManager.Current.RemoveCredential(credential);
+            Assert.Single(stored);
+            Assert.DoesNotContain("s3cret", Encoding.UTF8.GetString(stored.Values.Single()));
+
+            // Next session: the same store is set again; its credential is back and the service answers.
+            var persistence = new DictionaryCredentialPersistence(stored);
+            AuthenticationManager.Current.Persistence = persistence;
+            try
+            {
+                var restored = Assert.IsAssignableFrom<TokenCredential>(AuthenticationManager.Current.Credentials.Single(c => c.ServiceUri?.Port == serviceUri.Port));
+                Assert.Equal(credential.Token, restored.Token);
+                Assert.Equal("editor", restored.UserName);
+                using var client = new HttpClient(new ArcGISHttpClientHandler());
+                Assert.Contains("\"servedTo\":\"editor\"", await client.GetStringAsync(serviceUri + "?f=json"));
+
+                // Signing out removes it from the store too.
+                AuthenticationManager.Current.RemoveCredential(restored);
+                Assert.Empty(stored);
+            }
+            finally
+            {
+                AuthenticationManager.Current.Persistence = null;
+                foreach (var c in AuthenticationManager.Current.Credentials.Where(c => c.ServiceUri?.Port == serviceUri.Port).ToList())
+                    AuthenticationManager.Current.RemoveCredential(c);
+            }
         }
     }
 }

@@ -217,5 +217,15 @@ namespace Esri.ArcGISRuntime
             CoreElementType.GraphicsOverlay => UI.GraphicsOverlay.CreateFromCore(element.GetValueAsGraphicsOverlay()),
             _ => throw new NotSupportedException("Unsupported snap source type: " + element.ObjectType),
         };
+
+        /// <summary>
+        /// The native element that carries a snap source (a layer or a graphics overlay) into native calls.
+        /// </summary>
+        internal static CoreElement FromSnapSource(this UI.Editing.ISnapSource snapSource) => snapSource switch
+        {
+            Mapping.Layer layer => CoreElement.FromLayer(layer.CoreLayer),
+            UI.GraphicsOverlay overlay => CoreElement.FromGraphicsOverlay(overlay.CoreGraphicsOverlay),
+            _ => throw new NotSupportedException("Unsupported snap source type: " + snapSource.GetType().Name),
+        };
     }
 }

@@ -64,7 +64,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         //------------------------------------------------------------------------------
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_BeaconScanner_pushiBeaconReading(nint thisHandle, nint timestamp, byte* name, int txPower, int rssi, nint* outErrorHandle);
+        private static unsafe partial void CoreRT_BeaconScanner_pushiBeaconReading(nint thisHandle, nint timestamp, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string name, int txPower, int rssi, nint* outErrorHandle);
 
         //------------------------------------------------------------------------------
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -452,6 +452,118 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 Interop.CheckError(nativeHandle);
                 return res;
             }
+        }
+
+        /// <summary>
+        /// Registers or clears the BeaconsDiscovered callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetBeaconsDiscoveredCallback(ICoreCallback_BeaconScanner_BeaconsDiscovered? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateBeaconScanner_BeaconsDiscovered;
+                _weakBeaconsDiscoveredCallback = new System.WeakReference<ICoreCallback_BeaconScanner_BeaconsDiscovered>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakBeaconsDiscoveredCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setBeaconsDiscoveredCallback", Handle);
+            CoreRT_BeaconScanner_setBeaconsDiscoveredCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RequestDisableBluetooth callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetRequestDisableBluetoothCallback(ICoreCallback_BeaconScanner_DisableBluetoothRequest? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateBeaconScanner_RequestDisableBluetooth;
+                _weakRequestDisableBluetoothCallback = new System.WeakReference<ICoreCallback_BeaconScanner_DisableBluetoothRequest>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRequestDisableBluetoothCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setRequestDisableBluetoothCallback", Handle);
+            CoreRT_BeaconScanner_setRequestDisableBluetoothCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the RequestEnableBluetooth callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetRequestEnableBluetoothCallback(ICoreCallback_BeaconScanner_EnableBluetoothRequest? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateBeaconScanner_RequestEnableBluetooth;
+                _weakRequestEnableBluetoothCallback = new System.WeakReference<ICoreCallback_BeaconScanner_EnableBluetoothRequest>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakRequestEnableBluetoothCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setRequestEnableBluetoothCallback", Handle);
+            CoreRT_BeaconScanner_setRequestEnableBluetoothCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the StatusChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetStatusChangedCallback(ICoreCallback_BeaconScanner_StatusChanged? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, CoreBeaconScannerStatus, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateBeaconScanner_StatusChanged;
+                _weakStatusChangedCallback = new System.WeakReference<ICoreCallback_BeaconScanner_StatusChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakStatusChangedCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setStatusChangedCallback", Handle);
+            CoreRT_BeaconScanner_setStatusChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
         }
     }
     #endregion

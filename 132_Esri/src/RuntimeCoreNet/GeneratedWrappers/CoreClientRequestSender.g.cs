@@ -117,7 +117,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native);
 
                 
             
@@ -151,7 +151,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native, deallocateErrorInfo: true);
+            Interop.CheckError(__errorInfoHandle_native);
 
                 
             

@@ -476,5 +476,88 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return result;
         }
 
+        /// <summary>
+        /// Registers or clears the HasEditsChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetHasEditsChangedCallback(GeneratedWrappers.ICoreCallback_FeatureForm_HasEditsChanged? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, sbyte, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFeatureForm_HasEditsChanged;
+                _weakHasEditsChangedCallback = new System.WeakReference<GeneratedWrappers.ICoreCallback_FeatureForm_HasEditsChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakHasEditsChangedCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setHasEditsChangedCallback", Handle);
+            CoreRT_FeatureForm_setHasEditsChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the TitleChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetTitleChangedCallback(GeneratedWrappers.ICoreCallback_FeatureForm_TitleChanged? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, GeneratedWrappers.CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFeatureForm_TitleChanged;
+                _weakTitleChangedCallback = new System.WeakReference<GeneratedWrappers.ICoreCallback_FeatureForm_TitleChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTitleChangedCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setTitleChangedCallback", Handle);
+            CoreRT_FeatureForm_setTitleChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the ValidationErrorsChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetValidationErrorsChangedCallback(GeneratedWrappers.ICoreCallback_FeatureForm_ValidationErrorsChanged? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateFeatureForm_ValidationErrorsChanged;
+                _weakValidationErrorsChangedCallback = new System.WeakReference<GeneratedWrappers.ICoreCallback_FeatureForm_ValidationErrorsChanged>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakValidationErrorsChangedCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setValidationErrorsChangedCallback", Handle);
+            CoreRT_FeatureForm_setValidationErrorsChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
     }
 }

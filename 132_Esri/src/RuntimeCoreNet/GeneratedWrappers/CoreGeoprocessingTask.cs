@@ -362,7 +362,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 if (thisHandle.IsAllocated)
                     thisHandle.Free();
             }
-            Interop.CheckError(__outErrorHandle, throwOutOfMemoryException: true, thisHandle);
+            Interop.CheckError(__outErrorHandle, true, thisHandle);
             return __return;
         }
 

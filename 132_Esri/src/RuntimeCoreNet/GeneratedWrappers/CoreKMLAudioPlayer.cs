@@ -184,7 +184,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 	/// PassStringToCore.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImportAttribute("RuntimeCoreNet200_8_2.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "CoreRT_KMLAudioPlayer_createWithSource", ExactSpelling = true)]
-	internal static extern unsafe System.IntPtr CoreRT_KMLAudioPlayer_createWithSource(byte* __source_native, nint* __outErrorHandle_native);
+	internal static extern unsafe System.IntPtr CoreRT_KMLAudioPlayer_createWithSource([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __source_native, nint* __outErrorHandle_native);
 
 	// Wrapper methods for properties
 
@@ -357,4 +357,144 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		System.GC.KeepAlive(instance);
 		InteropTrace.Log.EndCallback(traceToken);
 	}
-}
+
+        /// <summary>
+        /// Registers or clears the Destroy callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetDestroyCallback(ICoreCallback_KMLAudioPlayer_DestroyCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLAudioPlayer_Destroy;
+                _weakDestroyCallback = new System.WeakReference<ICoreCallback_KMLAudioPlayer_DestroyCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakDestroyCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setDestroyCallback", Handle);
+            CoreRT_KMLAudioPlayer_setDestroyCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the GetCurrentPosition callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetGetCurrentPositionCallback(ICoreCallback_KMLAudioPlayer_CurrentPositionCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLAudioPlayer_GetCurrentPosition;
+                _weakGetCurrentPositionCallback = new System.WeakReference<ICoreCallback_KMLAudioPlayer_CurrentPositionCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGetCurrentPositionCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setGetCurrentPositionCallback", Handle);
+            CoreRT_KMLAudioPlayer_setGetCurrentPositionCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the GetTotalDuration callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetGetTotalDurationCallback(ICoreCallback_KMLAudioPlayer_TotalDurationCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLAudioPlayer_GetTotalDuration;
+                _weakGetTotalDurationCallback = new System.WeakReference<ICoreCallback_KMLAudioPlayer_TotalDurationCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakGetTotalDurationCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setGetTotalDurationCallback", Handle);
+            CoreRT_KMLAudioPlayer_setGetTotalDurationCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the Pause callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetPauseCallback(ICoreCallback_KMLAudioPlayer_PauseCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLAudioPlayer_Pause;
+                _weakPauseCallback = new System.WeakReference<ICoreCallback_KMLAudioPlayer_PauseCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakPauseCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setPauseCallback", Handle);
+            CoreRT_KMLAudioPlayer_setPauseCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the Play callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetPlayCallback(ICoreCallback_KMLAudioPlayer_PlayCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<nint, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLAudioPlayer_Play;
+                _weakPlayCallback = new System.WeakReference<ICoreCallback_KMLAudioPlayer_PlayCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakPlayCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setPlayCallback", Handle);
+            CoreRT_KMLAudioPlayer_setPlayCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+    }

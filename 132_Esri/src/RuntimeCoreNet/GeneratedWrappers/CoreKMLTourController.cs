@@ -341,5 +341,89 @@ namespace RuntimeCoreNet.GeneratedWrappers
       GC.KeepAlive(this);
       Interop.CheckError(outError);
     }
-  }
+
+        /// <summary>
+        /// Registers or clears the CreateAudioPlayer callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetCreateAudioPlayerCallback(ICoreCallback_KMLTourController_CreateAudioPlayerCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<NativeHandle, CoreInteropString, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLTourController_CreateAudioPlayer;
+                _weakCreateAudioPlayerCallback = new System.WeakReference<ICoreCallback_KMLTourController_CreateAudioPlayerCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCreateAudioPlayerCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setCreateAudioPlayerCallback", Handle);
+            CoreRT_KMLTourController_setCreateAudioPlayerCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the CurrentPositionChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetCurrentPositionChangedCallback(ICoreCallback_KMLTourController_CurrentPositionChangedCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<NativeHandle, double, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLTourController_CurrentPositionChanged;
+                _weakCurrentPositionChangedCallback = new System.WeakReference<ICoreCallback_KMLTourController_CurrentPositionChangedCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakCurrentPositionChangedCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setCurrentPositionChangedCallback", Handle);
+            CoreRT_KMLTourController_setCurrentPositionChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+
+        /// <summary>
+        /// Registers or clears the TotalDurationChanged callback; only a weak reference to it is kept.
+        /// </summary>
+        /// <remarks>Written from its callers, in the form of the other wrappers' callback setters.</remarks>
+        internal unsafe void SetTotalDurationChangedCallback(ICoreCallback_KMLTourController_TotalDurationChangedCallback? callback)
+        {
+            System.IntPtr targetHandle = System.IntPtr.Zero;
+            delegate* unmanaged[Cdecl]<NativeHandle, double, void> nativeCallback = null;
+            if (callback != null)
+            {
+                nativeCallback = &OnPrivateKMLTourController_TotalDurationChanged;
+                _weakTotalDurationChangedCallback = new System.WeakReference<ICoreCallback_KMLTourController_TotalDurationChangedCallback>(callback);
+                InitWeakThisHandle();
+                targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
+            }
+            else
+            {
+                _weakTotalDurationChangedCallback = null;
+            }
+
+            System.IntPtr __outErrorHandle_native;
+            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setTotalDurationChangedCallback", Handle);
+            CoreRT_KMLTourController_setTotalDurationChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            System.GC.KeepAlive(this);
+            Interop.CheckError(__outErrorHandle_native);
+        }
+    }
 }

@@ -78,7 +78,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle);
 
                 
                 return result;
@@ -109,7 +109,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle);
 
                 
                 return result;
@@ -140,7 +140,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle);
 
                 
                 return result;
@@ -171,7 +171,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle);
 
                 
                 return result;
@@ -202,7 +202,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
                 
 
-                Interop.CheckError(errorInfoHandle, checkForAppStudio3DLicenseError: true);
+                Interop.CheckError(errorInfoHandle);
 
                 
                 return result;

@@ -94,8 +94,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSServiceInfo_getDescription(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 // The wrapper is passed to native code only as a raw handle. Placing KeepAlive
                 // after the call stops the wrapper from becoming unreachable and being finalized
                 // while that handle is still in use.
@@ -115,8 +115,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSServiceInfo_getKeywords(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // A zero handle gives a null array, so the keyword list can be null rather than
                 // empty.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
@@ -134,8 +134,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSServiceInfo_getLayerInfos(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // The same rule applies here: a zero handle gives null layer infos.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -152,8 +152,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 var retVal = CoreRT_WMTSServiceInfo_getTileMatrixSets(this, &outError);
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: retVal,
-                                               errorHandle: outError);
+                                               returnedHandle: retVal,
+                                               errorHandler: outError);
                 // Tile matrix sets are likewise null when the native side returns a zero handle.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -170,8 +170,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSServiceInfo_getTitle(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;
@@ -186,8 +186,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSServiceInfo_getVersion(this, &outError));
                 InteropTrace.Log.EndNativeCall(nativeCallId,
-                                               resultHandle: System.IntPtr.Zero,
-                                               errorHandle: outError);
+                                               returnedHandle: System.IntPtr.Zero,
+                                               errorHandler: outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return (string)retVal;

@@ -19,6 +19,11 @@ namespace Esri.ArcGISRuntime.Data
         internal CoreFeature CoreFeature { get; }
 
         /// <summary>
+        /// Gets the table the feature belongs to, or null.
+        /// </summary>
+        public FeatureTable? FeatureTable => FeatureTable.CreateFromCore(CoreFeature.FeatureTable);
+
+        /// <summary>
         /// Gets or sets the geometry of the feature.
         /// </summary>
         public override Geometry.Geometry? Geometry

@@ -20,6 +20,11 @@ namespace Esri.ArcGISRuntime.Data
 
         internal CoreFeatureTable CoreFeatureTable { get; }
 
+        /// <summary>
+        /// Gets the feature layer that shows the table, or null.
+        /// </summary>
+        public Mapping.FeatureLayer? FeatureLayer => CoreFeatureTable.FeatureLayer is { } coreLayer ? Mapping.FeatureLayer.CreateFromCore(coreLayer, null!) : null;
+
         private readonly object _popupLock = new object();
         private Mapping.Popups.PopupDefinition? _lazyPopupDefinition;
         private bool _lazyPopupDefinitionInitialized;

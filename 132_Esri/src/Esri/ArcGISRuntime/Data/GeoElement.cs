@@ -39,6 +39,32 @@ namespace Esri.ArcGISRuntime.Data
         };
 
         /// <summary>
+        /// The managed element for a native element, chosen by the element's type: a graphic, a
+        /// feature (an ArcGIS feature where the native one is), a dynamic entity or an observation
+        /// of one; null for null.
+        /// </summary>
+        [return: System.Diagnostics.CodeAnalysis.NotNullIfNotNull(nameof(coreElement))]
+        internal static GeoElement? CreateFromCore(CoreElement? coreElement, Mapping.ILayerContent? layerContent = null)
+        {
+            switch (coreElement?.ObjectType)
+            {
+                case null:
+                    return null;
+                case CoreElementType.Graphic:
+                    return UI.Graphic.CreateFromCore(coreElement.GetValueAsGraphic());
+                case CoreElementType.Feature:
+                    var coreFeature = coreElement.GetValueAsFeature();
+                    return coreFeature is CoreArcGISFeature coreArcGISFeature ? ArcGISFeature.CreateFromCore(coreArcGISFeature) : Feature.CreateFromCore(coreFeature);
+                case CoreElementType.DynamicEntity:
+                    return RealTime.DynamicEntity.CreateFromCore(coreElement.GetValueAsDynamicEntity());
+                case CoreElementType.DynamicEntityObservation:
+                    return RealTime.DynamicEntityObservation.CreateFromCore(coreElement.GetValueAsDynamicEntityObservation());
+                default:
+                    throw new NotSupportedException("Unsupported geo element type: " + coreElement.ObjectType);
+            }
+        }
+
+        /// <summary>
         /// Gets or sets the geometry of the element.
         /// </summary>
         public abstract Geometry.Geometry? Geometry { get; set; }
@@ -60,7 +86,7 @@ namespace Esri.ArcGISRuntime.Data
         /// <summary>
         /// Drops the cached attributes, so the next read takes the native element's current values.
         /// </summary>
-        private protected void RefreshAttributes()
+        internal void RefreshAttributes()
         {
             lock (_thisLock)
             {

@@ -44,6 +44,15 @@ namespace Esri.ArcGISRuntime.Geometry
         {
         }
 
+        /// <summary>
+        /// Builds the envelope spanned by two corner points, in the first point's spatial reference.
+        /// </summary>
+        public EnvelopeBuilder(MapPoint point1, MapPoint point2) :
+            this((point1 ?? throw new System.ArgumentNullException(nameof(point1))).X, point1.Y,
+                (point2 ?? throw new System.ArgumentNullException(nameof(point2))).X, point2.Y, point1.SpatialReference!)
+        {
+        }
+
         public EnvelopeBuilder(double x1, double y1, double x2, double y2, SpatialReference spatialReference) :
             this(new RuntimeCoreNet.GeneratedWrappers.CoreEnvelopeBuilder(new RuntimeCoreNet.GeneratedWrappers.CoreEnvelope(x1, y1, x2, y2, spatialReference?.CoreSpatialReference)), spatialReference)
         {

@@ -34,5 +34,47 @@ namespace Esri.ArcGISRuntime.Geometry
         /// </summary>
         public static Geometry? SetZAndM(Geometry? geometry, double z, double m) =>
             geometry == null ? null : Geometry.CreateFromCore(CoreGeometryEngine.SetZAndM(geometry.CoreGeometry, z, m));
+
+        /// <summary>
+        /// Gets a copy of a geometry projected to the given spatial reference.
+        /// </summary>
+        public static Geometry? Project(Geometry geometry, SpatialReference outputSpatialReference) =>
+            Geometry.CreateFromCore(CoreGeometryEngine.Project((geometry ?? throw new System.ArgumentNullException(nameof(geometry))).CoreGeometry,
+                (outputSpatialReference ?? throw new System.ArgumentNullException(nameof(outputSpatialReference))).CoreSpatialReference));
+
+        /// <summary>
+        /// Gets whether the first geometry lies within the second.
+        /// </summary>
+        public static bool Within(Geometry geometry1, Geometry geometry2) =>
+            CoreGeometryEngine.Within((geometry1 ?? throw new System.ArgumentNullException(nameof(geometry1))).CoreGeometry,
+                (geometry2 ?? throw new System.ArgumentNullException(nameof(geometry2))).CoreGeometry);
+
+        /// <summary>
+        /// Gets the point of a geometry nearest to the given point.
+        /// </summary>
+        public static ProximityResult? NearestCoordinate(Geometry geometry, MapPoint point) =>
+            ProximityResult.CreateFromCore(CoreGeometryEngine.NearestCoordinate((geometry ?? throw new System.ArgumentNullException(nameof(geometry))).CoreGeometry,
+                (point ?? throw new System.ArgumentNullException(nameof(point))).CorePoint));
+
+        /// <summary>
+        /// Gets the vertex of a geometry nearest to the given point.
+        /// </summary>
+        public static ProximityResult? NearestVertex(Geometry geometry, MapPoint point) =>
+            ProximityResult.CreateFromCore(CoreGeometryEngine.NearestVertex((geometry ?? throw new System.ArgumentNullException(nameof(geometry))).CoreGeometry,
+                (point ?? throw new System.ArgumentNullException(nameof(point))).CorePoint));
+
+        /// <summary>
+        /// Gets the geodesic length of a geometry, in the given unit (meters when none is given).
+        /// </summary>
+        public static double LengthGeodetic(Geometry geometry, LinearUnit? lengthUnit = null, GeodeticCurveType curveType = GeodeticCurveType.Geodesic) =>
+            CoreGeometryEngine.LengthGeodetic((geometry ?? throw new System.ArgumentNullException(nameof(geometry))).CoreGeometry,
+                (lengthUnit ?? LinearUnits.Meters).CoreLinearUnit, (CoreGeodeticCurveType)curveType);
+
+        /// <summary>
+        /// Gets a copy of a geometry with vertices added along geodesic curves, at most the given length apart.
+        /// </summary>
+        public static Geometry? DensifyGeodetic(Geometry geometry, double maxSegmentLength, LinearUnit? lengthUnit = null, GeodeticCurveType curveType = GeodeticCurveType.Geodesic) =>
+            Geometry.CreateFromCore(CoreGeometryEngine.DensifyGeodetic((geometry ?? throw new System.ArgumentNullException(nameof(geometry))).CoreGeometry,
+                maxSegmentLength, (lengthUnit ?? LinearUnits.Meters).CoreLinearUnit, (CoreGeodeticCurveType)curveType));
     }
 }

@@ -16,6 +16,13 @@ public abstract class MultipartBuilder<T> : GeometryBuilder<T> where T : Geometr
     /// </summary>
     internal abstract CoreMultipartBuilder CoreMultipartBuilder { get; }
 
+    private RuntimePartCollection? _lazyParts;
+
+    /// <summary>
+    /// Gets the parts of the builder; every change to them changes the builder.
+    /// </summary>
+    public System.Collections.Generic.IList<MutablePart> Parts => _lazyParts ??= new RuntimePartCollection(CoreMultipartBuilder.Parts);
+
     private protected MultipartBuilder(SpatialReference? spatialReference)
         : base(spatialReference!)
     {

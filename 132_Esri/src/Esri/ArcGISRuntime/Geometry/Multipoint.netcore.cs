@@ -45,6 +45,23 @@ namespace Esri.ArcGISRuntime.Geometry
         internal CoreMultipoint CoreMultipoint => _coreReference;
 
         /// <summary>
+        /// Gets the points of the multipoint, in order.
+        /// </summary>
+        public System.Collections.Generic.IReadOnlyList<MapPoint> Points
+        {
+            get
+            {
+                var points = new System.Collections.Generic.List<MapPoint>();
+                var corePoints = _coreReference.Points;
+                for (long i = 0; i < corePoints.Size; i++)
+                {
+                    points.Add(MapPoint.CreateFromCore(corePoints.GetPoint(i), true, SpatialReference)!);
+                }
+                return points;
+            }
+        }
+
+        /// <summary>
         /// The native multipoint of the given points, in the given spatial reference or, when none
         /// is given, in the first point's (which is then handed back through spatialReference).
         /// </summary>

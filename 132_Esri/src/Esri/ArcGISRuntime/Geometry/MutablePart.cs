@@ -26,6 +26,56 @@ namespace Esri.ArcGISRuntime.Geometry
         internal CoreMutablePart CoreMutablePart => _coreReference;
 
         /// <summary>
+        /// Creates a part holding the given points, in the given spatial reference.
+        /// </summary>
+        public MutablePart(IEnumerable<MapPoint> points, SpatialReference? spatialReference)
+            : this(FromPoints(points ?? throw new ArgumentNullException(nameof(points)), spatialReference).CoreMutablePart)
+        {
+        }
+
+        internal static MutablePart? CreateFromCore(CoreMutablePart? corePart) => corePart is null ? null : new MutablePart(corePart);
+
+        /// <summary>
+        /// Gets the spatial reference of the part.
+        /// </summary>
+        public SpatialReference? SpatialReference => SpatialReference.CreateFromCore(_coreReference.SpatialReference);
+
+        /// <summary>
+        /// Gets the number of points of the part.
+        /// </summary>
+        public int PointCount => (int)_coreReference.PointCount;
+
+        /// <summary>
+        /// Gets the first point of the part, or null for an empty part.
+        /// </summary>
+        public MapPoint? StartPoint => MapPoint.CreateFromCore(_coreReference.StartPoint);
+
+        /// <summary>
+        /// Gets the point at the given index.
+        /// </summary>
+        public MapPoint GetPoint(int pointIndex) => MapPoint.CreateFromCore(_coreReference.GetPoint(pointIndex))!;
+
+        /// <summary>
+        /// Replaces the point at the given index.
+        /// </summary>
+        public void SetPoint(int pointIndex, MapPoint point) => _coreReference.SetPoint(pointIndex, (point ?? throw new ArgumentNullException(nameof(point))).CorePoint);
+
+        /// <summary>
+        /// Inserts a point at the given index.
+        /// </summary>
+        public void InsertPoint(int pointIndex, MapPoint point) => _coreReference.InsertPoint(pointIndex, (point ?? throw new ArgumentNullException(nameof(point))).CorePoint);
+
+        /// <summary>
+        /// Adds a point at the end of the part.
+        /// </summary>
+        public void AddPoint(MapPoint point) => _coreReference.AddPoint((point ?? throw new ArgumentNullException(nameof(point))).CorePoint);
+
+        /// <summary>
+        /// Removes the point at the given index.
+        /// </summary>
+        public void RemovePoint(int pointIndex) => _coreReference.RemovePoint(pointIndex);
+
+        /// <summary>
         /// A part holding the given points, in the given spatial reference.
         /// </summary>
         internal static MutablePart FromPoints(IEnumerable<MapPoint> points, SpatialReference? spatialReference)

@@ -54,6 +54,23 @@ namespace Esri.ArcGISRuntime.Geometry
 
         public override bool HasM => _coreReference.HasM;
 
+        /// <summary>
+        /// Gets the parts (rings) of the polygon.
+        /// </summary>
+        public System.Collections.Generic.IReadOnlyList<ReadOnlyPart> Parts
+        {
+            get
+            {
+                var parts = new System.Collections.Generic.List<ReadOnlyPart>();
+                var coreParts = _coreReference.Parts;
+                for (long i = 0; i < coreParts.Size; i++)
+                {
+                    parts.Add(ReadOnlyPart.CreateFromCore(coreParts.GetPart(i)));
+                }
+                return parts;
+            }
+        }
+
         public override bool IsEmpty => _coreReference.IsEmpty;
 
         public override bool IsEqual([NotNullWhen(true)] Geometry? other) => IsEqualCore(other);

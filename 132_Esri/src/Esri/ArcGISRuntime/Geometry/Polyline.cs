@@ -37,6 +37,32 @@ namespace Esri.ArcGISRuntime.Geometry
             _coreReference = corePolyline;
         }
 
+        /// <summary>
+        /// Creates a polyline of one part through the given points.
+        /// </summary>
+        public Polyline(System.Collections.Generic.IEnumerable<MapPoint> points, SpatialReference? spatialReference = null)
+            : this(CreateCorePolyline(points, ref spatialReference), spatialReference)
+        {
+        }
+
+        private static CorePolyline CreateCorePolyline(System.Collections.Generic.IEnumerable<MapPoint> points, ref SpatialReference? spatialReference)
+        {
+            if (points == null)
+                throw new System.ArgumentNullException(nameof(points));
+
+            var parts = GeometryUtils.ConvertPointsToListOfParts(new[] { points }, ref spatialReference);
+            var polylineBuilder = new CorePolylineBuilder(spatialReference?.CoreSpatialReference!);
+            using (var partCollection = polylineBuilder.Parts)
+            {
+                foreach (var part in parts)
+                {
+                    partCollection.AddPart(part.CoreMutablePart);
+                }
+            }
+
+            return (CorePolyline)polylineBuilder.ToGeometry();
+        }
+
         internal override CoreGeometry CoreGeometry => _coreReference;
 
         /// <summary>

@@ -52,6 +52,21 @@ namespace Esri.ArcGISRuntime.Geometry
             }
         }
 
+        /// <summary>
+        /// Gets the number of segments of the part.
+        /// </summary>
+        public int Count => (int)_coreReference.SegmentCount;
+
+        /// <summary>
+        /// Gets the segment at the given index.
+        /// </summary>
+        public Segment this[int index] => _coreReference.GetSegment(index) switch
+        {
+            CoreLineSegment line => LineSegment.CreateFromCore(line)!,
+            CoreCubicBezierSegment bezier => CubicBezierSegment.CreateFromCore(bezier)!,
+            var other => throw new System.NotSupportedException("Unsupported segment type: " + other?.GetType().Name),
+        };
+
         [return: NotNullIfNotNull(nameof(corePart))]
         internal static ReadOnlyPart? CreateFromCore(CoreImmutablePart? corePart) => corePart is null ? null : new ReadOnlyPart(corePart);
     }

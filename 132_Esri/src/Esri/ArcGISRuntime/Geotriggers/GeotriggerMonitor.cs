@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Internal;
-using Windows.Foundation;
 using RuntimeCoreNet.GeneratedWrappers;
 
 namespace Esri.ArcGISRuntime.Geotriggers

@@ -122,6 +122,19 @@ namespace Esri.ArcGISRuntime.Internal
         public static implicit operator Task<IEnumerable<UtilityNetworks.UtilityTraceResult>>(CoreTaskAwaitable awaitable) =>
             awaitable.ToList(e => UtilityNetworks.UtilityTraceResult.CreateFromCore(e.GetValueAsUtilityTraceResult())!);
 
+        // A task whose result is an array of elements gives the read-only list of their wrappers.
+        private Task<IReadOnlyList<T>> ToReadOnlyList<T>(Func<CoreElement, T> create) =>
+            _task.ContinueWith(t => t.GetAwaiter().GetResult()?.GetValueAsArray().AsReadOnlyList(create) ?? (IReadOnlyList<T>)Array.Empty<T>(), TaskScheduler.Default);
+
+        public static implicit operator Task<IReadOnlyList<Tasks.Geocoding.GeocodeResult>>(CoreTaskAwaitable awaitable) =>
+            awaitable.ToReadOnlyList(e => Tasks.Geocoding.GeocodeResult.CreateFromCore(e.GetValueAsGeocodeResult())!);
+
+        public static implicit operator Task<IReadOnlyList<Tasks.Geocoding.SuggestResult>>(CoreTaskAwaitable awaitable) =>
+            awaitable.ToReadOnlyList(e => Tasks.Geocoding.SuggestResult.CreateFromCore(e.GetValueAsSuggestResult())!);
+
+        public static implicit operator Task<Tasks.Geoprocessing.GeoprocessingParameters>(CoreTaskAwaitable awaitable) =>
+            awaitable._task.ContinueWith(t => Tasks.Geoprocessing.GeoprocessingParameters.CreateFromCore(t.GetAwaiter().GetResult()!.GetValueAsGeoprocessingParameters()), TaskScheduler.Default);
+
         public static implicit operator Task<RealTime.DynamicEntityQueryResult>(CoreTaskAwaitable awaitable) =>
             awaitable._task.ContinueWith(t => (RealTime.DynamicEntityQueryResult)ElementConversion.Convert(t.GetAwaiter().GetResult(), typeof(RealTime.DynamicEntityQueryResult))!, TaskScheduler.Default);
 

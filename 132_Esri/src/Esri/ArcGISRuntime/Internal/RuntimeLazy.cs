@@ -46,6 +46,28 @@ internal static partial class RuntimeLazy
         }
     }
 
+    /// <summary>
+    /// Nullable struct field variant whose factory itself may give no value (null is kept as the value).
+    /// </summary>
+    public static T? Get<T, TParam>(ref T? target, ref bool initialized, object locker, TParam factoryParam, Func<TParam, T?> factory) where T : struct
+    {
+        if (Volatile.Read(ref initialized))
+        {
+            return target;
+        }
+
+        lock (locker)
+        {
+            if (!initialized)
+            {
+                target = factory(factoryParam);
+                initialized = true;
+            }
+
+            return target;
+        }
+    }
+
     private static T Make<T, TParam>(ref T target, ref bool initialized, object locker, TParam factoryParam, Func<TParam, T> factory) where T : class
     {
         if (factory == null)

@@ -1,13 +1,11 @@
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Esri.ArcGISRuntime.ExceptionServices;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using RuntimeCoreNet.GeneratedWrappers;
-using Windows.System;
 
 namespace Esri.ArcGISRuntime.Location
 {

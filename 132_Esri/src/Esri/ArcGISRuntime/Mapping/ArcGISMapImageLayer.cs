@@ -166,7 +166,7 @@ namespace Esri.ArcGISRuntime.Mapping
         /// Read-only is decided when the collection is first built. After loading, OnLayerLoaded
         /// recomputes it.
         /// </summary>
-        public IList<ArcGISSublayer> Sublayers => RuntimeLazy.GetNonNull(ref _lazySublayers, _thisLock, _coreReference, c => new SublayerCollection(c.MapImageSublayers, _context, isReadOnly: ServiceInfo?.SupportsDynamicLayers == false));
+        public IList<ArcGISSublayer> Sublayers => RuntimeLazy.GetNonNull(ref _lazySublayers, _thisLock, _coreReference, c => new SublayerCollection(c.MapImageSublayers, _context, readOnly: ServiceInfo?.SupportsDynamicLayers == false));
 
         public TimeSpan RefreshInterval
         {

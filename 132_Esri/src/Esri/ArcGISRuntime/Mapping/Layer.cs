@@ -48,6 +48,12 @@ namespace Esri.ArcGISRuntime.Mapping
         private protected SynchronizationContext SynchronizationContext { get; }
 
         /// <summary>
+        /// Gets whether the layer shows only the data within the time extent; a layer that is not time-aware is
+        /// never time filtered, and time-aware layers override this.
+        /// </summary>
+        public virtual bool IsTimeFiltered => false;
+
+        /// <summary>
         /// Called when the layer has finished loading; subclasses refresh their state from the core layer.
         /// </summary>
         internal virtual void OnLayerLoaded()
@@ -90,9 +96,9 @@ namespace Esri.ArcGISRuntime.Mapping
         public event PropertyChangedEventHandler? PropertyChanged;
 
         /// <summary>Raise property changed events on the synchronization context.</summary>
-        private protected void OnPropertyChangedSyncContext(params string[] propertyNames)
+        private protected void OnPropertyChangedSyncContext(params IEnumerable<string> propertyNames)
         {
-            EventHelper.InvokeSyncContext(PropertyChanged, SynchronizationContext, this, (IEnumerable<string>)propertyNames);
+            EventHelper.InvokeSyncContext(PropertyChanged, SynchronizationContext, this, propertyNames);
         }
 
         /// <summary>Raise a property changed event.</summary>

@@ -17,6 +17,13 @@ namespace Esri.ArcGISRuntime.Mapping
         {
         }
 
+        /// <summary>
+        /// Creates a map from the address of a web map item.
+        /// </summary>
+        public Map(System.Uri uri) : this(new CoreMap((uri ?? throw new System.ArgumentNullException(nameof(uri))).OriginalString))
+        {
+        }
+
         internal CoreMap CoreMap => (CoreMap)CoreGeoModel;
 
         [return: NotNullIfNotNull(nameof(coreMap))]

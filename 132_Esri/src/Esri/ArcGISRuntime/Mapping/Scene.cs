@@ -16,6 +16,13 @@ namespace Esri.ArcGISRuntime.Mapping
         {
         }
 
+        /// <summary>
+        /// Creates a scene from the address of a web scene item.
+        /// </summary>
+        public Scene(System.Uri uri) : this(new CoreScene((uri ?? throw new System.ArgumentNullException(nameof(uri))).OriginalString))
+        {
+        }
+
         internal CoreScene CoreScene => (CoreScene)CoreGeoModel;
 
         [return: NotNullIfNotNull(nameof(coreScene))]

@@ -25,6 +25,11 @@ namespace Esri.ArcGISRuntime.Portal
 
         internal override CoreItem CoreItem => CorePortalItem;
 
+        /// <summary>
+        /// Gets the portal the item is stored in.
+        /// </summary>
+        public ArcGISPortal? Portal => ArcGISPortal.CreateFromCore(CorePortalItem.Portal);
+
         internal override Task UpdateItemPropertiesInternalAsync(CancellationToken cancellationToken)
         {
             return CorePortalItem.UpdateItemPropertiesAsync().AsTask(cancellationToken);

@@ -57,10 +57,27 @@ namespace Esri.ArcGISRuntime.Security
         public RemoteCertificateValidationCallback? RemoteCertificateValidationCallback { get; set; }
 
         /// <summary>
-        /// Gets or sets the store the credentials are kept in between sessions; a store that is
-        /// loadable is loaded before the first request.
+        /// Gets or sets the store the credentials are kept in between sessions. The credentials it
+        /// holds are added when it is set; from then on each credential added, renewed or removed
+        /// is stored or removed there too.
         /// </summary>
-        public object? Persistence { get; set; }
+        public CredentialPersistence? Persistence
+        {
+            get => _persistence;
+            set
+            {
+                _persistence = value;
+                if (value == null)
+                    return;
+                foreach (var credential in value.GetCredentials())
+                {
+                    if (credential != null)
+                        AddCredentialInternal(credential);
+                }
+            }
+        }
+
+        private CredentialPersistence? _persistence;
 
         /// <summary>
         /// Gets the OAuth user configurations (client id and redirect of each portal).
@@ -79,6 +96,12 @@ namespace Esri.ArcGISRuntime.Security
                 throw new ArgumentNullException(nameof(credential));
             }
 
+            AddCredentialInternal(credential);
+            _persistence?.Add(credential);
+        }
+
+        private void AddCredentialInternal(Credential credential)
+        {
             lock (_lock)
             {
                 _credentials.RemoveAll(c => c.SupportedAuthenticationType == credential.SupportedAuthenticationType &&
@@ -97,6 +120,7 @@ namespace Esri.ArcGISRuntime.Security
             {
                 _credentials.Remove(credential);
             }
+            _persistence?.Remove(credential);
         }
 
         /// <summary>
@@ -125,6 +149,7 @@ namespace Esri.ArcGISRuntime.Security
                     _credentials.Add(credential);
                 }
             }
+            _persistence?.Update(credential);
         }
 
         /// <summary>

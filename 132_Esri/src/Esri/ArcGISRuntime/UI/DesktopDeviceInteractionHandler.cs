@@ -12,7 +12,7 @@ namespace Esri.ArcGISRuntime.UI
     /// <summary>
     /// Describes the type of interaction input device used.
     /// </summary>
-    internal sealed class DeviceIndependentPointingDevice
+    internal sealed class DeviceIndependentPointingDevice : IDeviceIndependentPointingDevice
     {
         internal enum DeviceType { Touch, Pen, Mouse }
         internal enum Button { None, Left, Middle, Right }

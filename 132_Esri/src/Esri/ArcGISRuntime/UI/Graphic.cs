@@ -27,7 +27,56 @@ namespace Esri.ArcGISRuntime.UI
             CoreGraphic.SetInstanceOwner(this);
         }
 
+        /// <summary>
+        /// Creates a graphic with no geometry and no symbol.
+        /// </summary>
+        public Graphic() : this(new CoreGraphic())
+        {
+            CoreGraphic.SetInstanceOwner(this);
+        }
+
         internal CoreGraphic CoreGraphic { get; }
+
+        /// <summary>
+        /// Gets or sets the symbol the graphic is drawn with; null leaves it to the overlay's renderer.
+        /// </summary>
+        public Symbology.Symbol? Symbol
+        {
+            get => Symbology.Symbol.CreateFromCore(CoreGraphic.Symbol);
+            set => CoreGraphic.Symbol = value?.CoreSymbol!;
+        }
+
+        /// <summary>
+        /// Gets or sets whether the graphic is drawn selected.
+        /// </summary>
+        public bool IsSelected
+        {
+            get => CoreGraphic.IsSelected;
+            set => CoreGraphic.IsSelected = value;
+        }
+
+        /// <summary>
+        /// Gets or sets whether the graphic is drawn.
+        /// </summary>
+        public bool IsVisible
+        {
+            get => CoreGraphic.IsVisible;
+            set => CoreGraphic.IsVisible = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the drawing order in the overlay: higher values are drawn above lower ones.
+        /// </summary>
+        public int ZIndex
+        {
+            get => CoreGraphic.ZIndex;
+            set => CoreGraphic.ZIndex = value;
+        }
+
+        /// <summary>
+        /// Gets the overlay the graphic is in, or null.
+        /// </summary>
+        public GraphicsOverlay? GraphicsOverlay => GraphicsOverlay.CreateFromCore(CoreGraphic.GraphicsOverlay);
 
         /// <summary>
         /// Gets or sets the geometry of the graphic.

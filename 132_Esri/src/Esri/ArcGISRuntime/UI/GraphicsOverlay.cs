@@ -32,6 +32,33 @@ namespace Esri.ArcGISRuntime.UI
         internal CoreGraphicsOverlay CoreGraphicsOverlay { get; }
 
         /// <summary>
+        /// Gets or sets the opacity the overlay is drawn with, from 0 (transparent) to 1.
+        /// </summary>
+        public double Opacity
+        {
+            get => CoreGraphicsOverlay.Opacity;
+            set => CoreGraphicsOverlay.Opacity = (float)value;
+        }
+
+        /// <summary>
+        /// Gets or sets whether the overlay is drawn.
+        /// </summary>
+        public bool IsVisible
+        {
+            get => CoreGraphicsOverlay.IsVisible;
+            set => CoreGraphicsOverlay.IsVisible = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the renderer that gives graphics without a symbol of their own theirs.
+        /// </summary>
+        public Symbology.Renderer? Renderer
+        {
+            get => Symbology.Renderer.CreateFromCore(CoreGraphicsOverlay.Renderer);
+            set => CoreGraphicsOverlay.Renderer = value?.CoreRenderer!;
+        }
+
+        /// <summary>
         /// Gets the graphics of the overlay.
         /// </summary>
         public GraphicCollection Graphics => RuntimeLazy.GetNonNull(ref _lazyGraphics, _thisLock, CoreGraphicsOverlay, c => new GraphicCollection(c.Graphics!));

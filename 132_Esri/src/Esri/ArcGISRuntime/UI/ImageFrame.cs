@@ -81,7 +81,7 @@ namespace Esri.ArcGISRuntime.UI
 
         public Geometry.Envelope Extent
             => RuntimeLazy.Get(ref _lazyExtent, ref _lazyExtentInitialized, _thisLock, CoreImageFrame,
-                cr => Geometry.Envelope.CreateFromCore(cr.Extent, isReadOnly: false)!);
+                cr => Geometry.Envelope.CreateFromCore(cr.Extent)!);
 
         public RuntimeImage? Image
             => RuntimeLazy.Get(ref _lazyImage, ref _lazyImageInitialized, _thisLock, CoreImageFrame,
@@ -89,7 +89,7 @@ namespace Esri.ArcGISRuntime.UI
 
         public Polygon? Quadrilateral
             => RuntimeLazy.Get(ref _lazyQuadrilateral, ref _lazyQuadrilateralInitialized, _thisLock, CoreImageFrame,
-                cr => Polygon.CreateFromCore(cr.Quadrilateral, isReadOnly: false)!);
+                cr => Polygon.CreateFromCore(cr.Quadrilateral)!);
 
         /// <summary>
         /// A null core URI stays null. Any other string becomes a relative or absolute Uri.

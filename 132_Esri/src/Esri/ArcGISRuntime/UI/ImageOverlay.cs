@@ -44,7 +44,7 @@ namespace Esri.ArcGISRuntime.UI
 
         /// <summary>Gets the spatial extent for an overlay</summary>
         public Envelope Extent
-            => Envelope.CreateFromCore(CoreImageOverlay.Extent, isReadOnly: false)!;
+            => Envelope.CreateFromCore(CoreImageOverlay.Extent)!;
 
         /// <summary>Represents the image defined by the image overlay.</summary>
         public ImageFrame? ImageFrame

@@ -57,6 +57,32 @@ namespace Esri.ArcGISRuntime.UI
         /// </summary>
         internal CoreLoadableImage? CoreLoadableImage { get; }
 
+        private LoadableObjectHandler<CoreLoadableImage>? _loadHandler;
+
+        /// <summary>
+        /// Gets the width of the image in pixels; 0 while an image named by a URI is not loaded.
+        /// </summary>
+        public int Width => CoreImage?.Width ?? 0;
+
+        /// <summary>
+        /// Gets the height of the image in pixels; 0 while an image named by a URI is not loaded.
+        /// </summary>
+        public int Height => CoreImage?.Height ?? 0;
+
+        /// <summary>
+        /// Loads an image named by a URI; a decoded image is loaded already.
+        /// </summary>
+        public Task LoadAsync()
+        {
+            if (CoreLoadableImage == null)
+            {
+                return Task.CompletedTask;
+            }
+
+            _loadHandler ??= new LoadableObjectHandler<CoreLoadableImage>(CoreLoadableImage, this);
+            return _loadHandler.LoadAsync();
+        }
+
         /// <summary>
         /// Gets the URI the image was made from, if any.
         /// </summary>

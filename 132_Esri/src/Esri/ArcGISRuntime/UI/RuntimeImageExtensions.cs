@@ -1,5 +1,7 @@
 using System.IO;
 using System.Threading.Tasks;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
 
@@ -50,7 +52,7 @@ namespace Esri.ArcGISRuntime.UI
             }
             else if (loadable != null)
             {
-                return RuntimeImage.CreateFromCore(loadable, (RequestRequiredHandler)null);
+                return RuntimeImage.CreateFromCore(loadable);
             }
 
             return null;
@@ -72,8 +74,8 @@ namespace Esri.ArcGISRuntime.UI
             var result = new WriteableBitmap(
                 imageObject.Width,
                 imageObject.Height,
-                image.Dpi,
-                image.Dpi,
+                image.Scale,
+                image.Scale,
                 PixelFormats.Bgra32,
                 null);
 

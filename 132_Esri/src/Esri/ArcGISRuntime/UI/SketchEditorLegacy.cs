@@ -9,6 +9,9 @@ using System.Windows.Input;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Symbology;
+using DeviceType = Esri.ArcGISRuntime.UI.DeviceIndependentPointingDevice.DeviceType;
+using HorizontalAlignment = System.Windows.HorizontalAlignment;
+using VerticalAlignment = System.Windows.VerticalAlignment;
 
 namespace Esri.ArcGISRuntime.UI
 {
@@ -521,7 +524,7 @@ namespace Esri.ArcGISRuntime.UI
                     {
                         // Always draw a line segment between the previous start position
                         // and the current location in case the cursor moves faster than mouse move events.
-                        Part part = new(
+                        MutablePart part = new(
                             m_StartPosition == e.Location ||
                             e.TranslationX == 0 ||
                             e.TranslationY == 0
@@ -3573,7 +3576,7 @@ namespace Esri.ArcGISRuntime.UI
             {
                 if (PartCollection.Count == 0)
                 {
-                    var part = new Part(new[] {mapPoint}, PartCollection.SpatialReference);
+                    var part = new MutablePart(new[] {mapPoint}, PartCollection.SpatialReference);
                     PartCollection.Add(part);
                 }
                 else if (m_VertexPosition != null)

@@ -188,7 +188,7 @@ namespace Esri.ArcGISRuntime.Mapping.FeatureForms
             _lazyFeature?.RefreshAttributes();
             // Each core error becomes a FormExpressionEvaluationException. No errors gives an
             // empty list, not null.
-            return errors.AsReadOnlyList(e => new FormExpressionEvaluationException(e.GetValueAsFormExpressionEvaluationError()));
+            return errors!.GetValueAsArray().AsReadOnlyList(e => new FormExpressionEvaluationException(e.GetValueAsFormExpressionEvaluationError()));
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace Esri.ArcGISRuntime.Mapping.FeatureForms
         /// errors on a single field, the error is stored as <see cref="System.Exception"/> objects. Untranslated errors have a
         /// <see cref="System.Exception.Message"/> property that may provide an untranslated reason for the error.</remarks>
         /// <since>200.3.0</since>
-        public IDictionary<string, IEnumerable<Exception>> ValidationErrors => RuntimeLazy.GetNonNull(ref _lazyValidationErrors, _thisLock, _coreReference, c => c.ValidationErrors.AsStringKeyedDictionary(elm => elm.GetValueAsArray().AsReadOnlyList(e => ArcGISException.CreateFromCore(e.GetValueAsError()))));
+        public IDictionary<string, IEnumerable<Exception>> ValidationErrors => RuntimeLazy.GetNonNull(ref _lazyValidationErrors, _thisLock, _coreReference, c => c.ValidationErrors.AsStringKeyedDictionary<IEnumerable<Exception>>(elm => elm.GetValueAsArray().AsReadOnlyList(e => ArcGISException.CreateFromCore(e.GetValueAsError()))));
 
         /// <summary>
         /// The new errors passed in are not kept. They are disposed, and the cache is dropped so

@@ -166,7 +166,7 @@ namespace Esri.ArcGISRuntime.Mapping.FeatureForms
 
             // A payload type with no managed equivalent throws here instead of producing an
             // unexpected object.
-            return value.GetValueAsObject(throwOnUnsupportedPayloadValueType: true);
+            return value.GetValueAsObject(true);
         });
 
         /// <summary>

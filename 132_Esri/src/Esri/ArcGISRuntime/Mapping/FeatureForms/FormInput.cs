@@ -65,7 +65,7 @@ public abstract class FormInput
         get
         {
             // Built once under the lock, then the same dictionary is returned on later reads.
-            return RuntimeLazy.GetNonNull(ref _unknownJson, _thisLock, CoreReference, c => new RuntimeStringObjectDictionary(c.UnknownJSON, setParent: true));
+            return RuntimeLazy.GetNonNull(ref _unknownJson, _thisLock, CoreReference, c => new RuntimeStringObjectDictionary(c.UnknownJSON));
         }
     }
 
@@ -82,7 +82,7 @@ public abstract class FormInput
         get
         {
             // Same once-only caching as UnknownJson, but over the unsupported JSON set.
-            return RuntimeLazy.GetNonNull(ref _unsupportedJson, _thisLock, CoreReference, c => new RuntimeStringObjectDictionary(c.UnsupportedJSON, setParent: true));
+            return RuntimeLazy.GetNonNull(ref _unsupportedJson, _thisLock, CoreReference, c => new RuntimeStringObjectDictionary(c.UnsupportedJSON));
         }
     }
 

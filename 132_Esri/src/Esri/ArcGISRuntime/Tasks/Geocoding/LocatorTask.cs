@@ -35,6 +35,16 @@ namespace Esri.ArcGISRuntime.Tasks.Geocoding
             _loadHandler.LoadStatusChanged += (s, e) => RaiseLoadStatusChanged(e);
         }
 
+        /// <summary>
+        /// Creates a locator task for the geocoding service or locator file at <paramref name="uri"/>.
+        /// </summary>
+        public LocatorTask(Uri uri)
+            : this(new CoreLocatorTask((uri ?? throw new ArgumentNullException(nameof(uri))).OriginalString))
+        {
+            _uri = uri;
+            _uriInitialized = true;
+        }
+
         private void OnLoaded()
         {
             // The lock is the same one RuntimeLazy uses, so a reader cannot see the cached value

@@ -59,7 +59,7 @@ public sealed class GeoprocessingParameters
     /// <summary>
     /// Gets a collection of the input parameters for the task.
     /// </summary>
-    public IDictionary<string, GeoprocessingParameter> Inputs => this.GetNonNull(ref _lazyInputs, _thisLock, CoreGeoprocessingParameters, c => new RuntimeStringGeoprocessingParameterDictionary(c.Inputs, false));
+    public IDictionary<string, GeoprocessingParameter> Inputs => RuntimeLazy.GetNonNull(ref _lazyInputs, _thisLock, CoreGeoprocessingParameters, c => new RuntimeStringGeoprocessingParameterDictionary(c.Inputs, false));
 
     /// <summary>
     /// Created on first access to Inputs and reused after that.
@@ -73,7 +73,7 @@ public sealed class GeoprocessingParameters
     /// <remarks>If the <see cref="OutputSpatialReference"/> is not specified, the geoprocessing service returns output geometries in the spatial reference of the input.</remarks>
     public SpatialReference OutputSpatialReference
     {
-        get => this.Get(ref _lazyOutputSpatialReference, ref _lazyOutputSpatialReferenceInitialized, _thisLock, CoreGeoprocessingParameters, c => SpatialReference.CreateFromCore(c.OutputSpatialReference));
+        get => RuntimeLazy.Get(ref _lazyOutputSpatialReference, ref _lazyOutputSpatialReferenceInitialized, _thisLock, CoreGeoprocessingParameters, c => SpatialReference.CreateFromCore(c.OutputSpatialReference));
         // Updates the cache and the core value under one lock, so a concurrent getter never reads
         // a stale cached value. Setting the flag keeps null as a valid set value, so a later get
         // does not re-read the core.
@@ -103,7 +103,7 @@ public sealed class GeoprocessingParameters
     /// </remarks>
     public SpatialReference ProcessSpatialReference
     {
-        get => this.Get(ref _lazyProcessSpatialReference, ref _lazyProcessSpatialReferenceInitialized, _thisLock, CoreGeoprocessingParameters, c => SpatialReference.CreateFromCore(c.ProcessSpatialReference));
+        get => RuntimeLazy.Get(ref _lazyProcessSpatialReference, ref _lazyProcessSpatialReferenceInitialized, _thisLock, CoreGeoprocessingParameters, c => SpatialReference.CreateFromCore(c.ProcessSpatialReference));
         // Same pattern as OutputSpatialReference. Only the order of the cache and core writes
         // differs, and the lock makes that order invisible to readers.
         set

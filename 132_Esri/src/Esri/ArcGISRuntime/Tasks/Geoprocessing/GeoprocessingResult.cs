@@ -43,7 +43,7 @@ public sealed class GeoprocessingResult
     /// are specified as null or are a zero-length array, and if the GeoprocessingTask's OutputSpatialReference property
     /// is either unassigned or assigned to the SpatialReference of the MapView into which the result will be drawn.
     /// </remarks>
-    public ArcGISMapImageLayer MapImageLayer => this.Get(ref _lazyMapImageLayer, ref _lazyMapImageLayerInitialized, _thisLock, CoreGeoprocessingResult, c => (ArcGISMapImageLayer)Layer.CreateFromCore(c.MapImageLayer, null));
+    public ArcGISMapImageLayer MapImageLayer => RuntimeLazy.Get(ref _lazyMapImageLayer, ref _lazyMapImageLayerInitialized, _thisLock, CoreGeoprocessingResult, c => (ArcGISMapImageLayer)Layer.CreateFromCore(c.MapImageLayer, null));
 
     private ArcGISMapImageLayer _lazyMapImageLayer;
     private bool _lazyMapImageLayerInitialized;
@@ -51,7 +51,7 @@ public sealed class GeoprocessingResult
     /// <summary>
     /// Gets a collection of GeoprocessingParameters that represent the output of a Geoprocess.
     /// </summary>
-    public IDictionary<string, GeoprocessingParameter> Outputs => this.GetNonNull(ref _lazyInputs, _thisLock, CoreGeoprocessingResult, c => new RuntimeStringGeoprocessingParameterDictionary(c.Outputs, false));
+    public IDictionary<string, GeoprocessingParameter> Outputs => RuntimeLazy.GetNonNull(ref _lazyInputs, _thisLock, CoreGeoprocessingResult, c => new RuntimeStringGeoprocessingParameterDictionary(c.Outputs, false));
 
     private RuntimeStringGeoprocessingParameterDictionary _lazyInputs;
 }

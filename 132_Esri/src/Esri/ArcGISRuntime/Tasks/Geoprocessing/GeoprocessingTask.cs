@@ -80,7 +80,7 @@ public sealed class GeoprocessingTask
             if (_loadHandler.LoadStatus != LoadStatus.Loaded)
                 return null;
 
-            return this.Get(ref _geoprocessingTaskInfo, ref _geoprocessingTaskInfoInitialized, _thisLock, CoreGeoprocessingTask, c => GeoprocessingTaskInfo.CreateFromCore(c.GeoprocessingTaskInfo));
+            return RuntimeLazy.Get(ref _geoprocessingTaskInfo, ref _geoprocessingTaskInfoInitialized, _thisLock, CoreGeoprocessingTask, c => GeoprocessingTaskInfo.CreateFromCore(c.GeoprocessingTaskInfo));
         }
     }
 

@@ -84,7 +84,7 @@ public sealed partial class ClosestFacilityTask : IApiKeyResource
 	{
 		// Loading is awaited here so the task info and network name are filled in before the
 		// caller can build parameters or solve.
-		var task = new ClosestFacilityTask(url);
+		var task = new ClosestFacilityTask(new CoreClosestFacilityTask(url.OriginalString));
 		await task.LoadAsync().ConfigureAwait(false);
 		return task;
 	}
@@ -102,7 +102,7 @@ public sealed partial class ClosestFacilityTask : IApiKeyResource
 	{
 		// The key is assigned in the initializer, before LoadAsync, because loading queries the
 		// service and may need the key to be authorized.
-		var task = new ClosestFacilityTask(url) { ApiKey = apiKey };
+		var task = new ClosestFacilityTask(new CoreClosestFacilityTask(url.OriginalString)) { ApiKey = apiKey };
 		await task.LoadAsync().ConfigureAwait(false);
 		return task;
 	}
@@ -142,7 +142,7 @@ public sealed partial class ClosestFacilityTask : IApiKeyResource
 		// Checked explicitly so a null network fails at once with the parameter name instead of
 		// deep inside the native layer.
 		if (transportationNetwork is null) throw new ArgumentNullException(nameof(transportationNetwork));
-		var task = new ClosestFacilityTask(transportationNetwork);
+		var task = new ClosestFacilityTask(new CoreClosestFacilityTask(transportationNetwork.CoreTransportationNetworkDataset));
 		await task.LoadAsync().ConfigureAwait(false);
 		return task;
 	}

@@ -162,6 +162,12 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
         internal RouteTask(string pathToDatabase, string networkName) : this(new RouteTaskCore(pathToDatabase, networkName))
         { }
 
+        internal RouteTask(Uri serviceUri) : this(new RouteTaskCore(serviceUri.OriginalString))
+        { }
+
+        internal RouteTask(TransportationNetworkDataset transportationNetwork) : this(new RouteTaskCore(transportationNetwork.CoreTransportationNetworkDataset))
+        { }
+
         /// <summary>
         /// Asynchronously creates a <see cref="RouteTask"/>.
         /// </summary>

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Tasks.NetworkAnalysis;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Metadata;
 
 namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 {
@@ -65,7 +64,7 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 
         public static async Task<ServiceAreaTask> CreateAsync(Uri uri)
         {
-            var t = new ServiceAreaTask(uri);
+            var t = new ServiceAreaTask(new RuntimeCoreNet.GeneratedWrappers.CoreServiceAreaTask(uri.OriginalString));
             // ConfigureAwait(false) keeps the continuation off the caller's UI context, so
             // awaiting a factory from a blocked UI thread cannot deadlock on this await.
             await t.LoadAsync().ConfigureAwait(false);
@@ -76,7 +75,7 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
         {
             // The key is set in the object initializer, before loading starts, so the first
             // request to the service carries it.
-            var t = new ServiceAreaTask(uri) { ApiKey = apiKey };
+            var t = new ServiceAreaTask(new RuntimeCoreNet.GeneratedWrappers.CoreServiceAreaTask(uri.OriginalString)) { ApiKey = apiKey };
             await t.LoadAsync().ConfigureAwait(false);
             return t;
         }
@@ -94,7 +93,7 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
             // any load began.
             if (transportationNetwork == null)
                 throw new ArgumentNullException(nameof(transportationNetwork));
-            var task = new ServiceAreaTask(transportationNetwork);
+            var task = new ServiceAreaTask(new RuntimeCoreNet.GeneratedWrappers.CoreServiceAreaTask(transportationNetwork.CoreTransportationNetworkDataset));
             await task.LoadAsync().ConfigureAwait(false);
             return task;
         }

@@ -5,7 +5,6 @@ using Esri.ArcGISRuntime;
 using Esri.ArcGISRuntime.Geometry;
 
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Metadata;
 
 namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
 {

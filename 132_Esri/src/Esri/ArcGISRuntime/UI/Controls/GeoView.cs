@@ -611,14 +611,14 @@ namespace Esri.ArcGISRuntime.UI.Controls
         var feature = element as Feature;
         if (feature != null)
         {
-          sym = feature.FeatureTable?.FeatureLayer?.Renderer?.GetSymbol(feature, true);
+          sym = feature.FeatureTable?.FeatureLayer?.Renderer?.GetSymbol(feature);
         }
         else 
         {
           var graphic = element as Graphic;
           if (graphic != null)
           {
-            sym = graphic.Symbol ?? graphic.GraphicsOverlay?.Renderer?.GetSymbol(element, true);
+            sym = graphic.Symbol ?? graphic.GraphicsOverlay?.Renderer?.GetSymbol(element);
           }
         }
 

@@ -5,7 +5,7 @@ using Esri.ArcGISRuntime.Geometry;
 namespace Esri.ArcGISRuntime.UI.Controls
 {
   /// <summary> Event args for GeoView Input events. </summary>
-  public class GeoViewInputEventArgs : EventArgs
+  public partial class GeoViewInputEventArgs : EventArgs
   {
     /// <summary>
     /// device must not be null; its type, pointer id and count are copied at construction.
@@ -35,7 +35,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
     public bool Handled { get; set; }
   }
 
-  internal class GeoViewManipulationInputEventArgs : GeoViewInputEventArgs
+  internal partial class GeoViewManipulationInputEventArgs : GeoViewInputEventArgs
   {
     internal GeoViewManipulationInputEventArgs(Point position,
       MapPoint location,

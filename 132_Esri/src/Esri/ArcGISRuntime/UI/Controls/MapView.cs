@@ -23,7 +23,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
     /// </summary>
     [TemplatePart(Name = "ZoomBox", Type = typeof(FrameworkElement))]
     [System.Windows.Markup.ContentProperty("Map")]
-    public class MapView : GeoView, ICoreCallback_MapView_RotationChanged, ICoreCallback_MapView_ScaleChanged
+    public partial class MapView : GeoView, ICoreCallback_MapView_RotationChanged, ICoreCallback_MapView_ScaleChanged
     {
         FrameworkElement _zoomBoxPart;
 
@@ -102,7 +102,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
             // It doesn't include any OS-specific scaling - that happens in both native and Managed code because
             // it is sometimes different.
             float initialDpi = GetInitialDpi() / 96f;
-            CorePulseThread pulseThread = Switches.DisableSecondaryUIThread ? CorePulseThread.CallingThread : CorePulseThread.Internal;
+            CorePulseThread pulseThread = Switches.DisableSecondaryUIThread ? CorePulseThread.UserDefined : CorePulseThread.UseGeoView;
             return new CoreMapView(width, height, initialDpi, pulseThread);
         }
 
@@ -204,7 +204,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
             var handled = base.OnGeoViewDoubleTapped(screenLocation, device);
             // Double-tap zoom is only for the left button or devices with no button. Control turns
             // it into a zoom out.
-            if (!handled && (device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.Unknown || device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.Left))
+            if (!handled && (device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.None || device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.Left))
             {
                 if (CurrentInteractionOptions.CanZoom)
                 {
@@ -274,7 +274,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         internal override bool OnGeoViewManipulationDelta(Point origin, Point screenLocation, double translateX, double translateY, double scale, double rotation, bool isFlick, DeviceIndependentPointingDevice device)
         {
             if (!IsMapActive) { return false; }
-            GeoViewManipulationInputEventArgs eventArgs = new GeoViewManipulationInputEventArgs(screenLocation, ScreenToLocation(screenLocation), device, scale, rotation, isFlick);
+            GeoViewManipulationInputEventArgs eventArgs = new GeoViewManipulationInputEventArgs(screenLocation, ScreenToLocation(screenLocation), device, scale, rotation, isFlick) { TranslationX = translateX, TranslationY = translateY };
             MapViewPointerMoving?.Invoke(this, eventArgs);
             // While the magnifier is showing, a drag moves the magnifier and a flick closes it.
             // Neither one pans the map.
@@ -290,7 +290,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
                         _isMagnifierVisible = false;
                         return false;
                     }
-                    CoreReference.ShowMagnifierWithOffsetAt(TransformToDrawSurface(screenLocation));
+                    CoreReference.ShowMagnifier(TransformToDrawSurface(screenLocation));
                     return true;
                 }
             }
@@ -351,7 +351,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
                     {
                         CoreReference.InteractionFlingAnimated(translateX, translateY);
                     }
-                    else if (device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.Unknown || device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.Left)
+                    else if (device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.None || device.PointingDeviceButton == DeviceIndependentPointingDevice.Button.Left)
                     {
                         CoreReference.InteractionDrag(translateX, translateY);
                     }
@@ -476,13 +476,13 @@ namespace Esri.ArcGISRuntime.UI.Controls
                 // The core magnifier setting follows the options on every hold, even when no
                 // magnifier is shown because the device is not touch.
                 CoreReference.MagnifierEnabled = CurrentInteractionOptions.IsMagnifierEnabled;
-                if (CurrentInteractionOptions.IsMagnifierEnabled && CurrentInteractionOptions.IsEnabled && device != null && device.Type == DeviceIndependentPointingDevice.PointerType.Touch)
+                if (CurrentInteractionOptions.IsMagnifierEnabled && CurrentInteractionOptions.IsEnabled && device != null && device.Type == DeviceIndependentPointingDevice.DeviceType.Touch)
                 {
                     _isMagnifierVisible = true;
                     // The magnifier may pan the map only when both the magnifier option and
                     // panning allow it.
                     CoreReference.AllowMagnifierToPanMap = CurrentInteractionOptions.AllowMagnifierToPan && CurrentInteractionOptions.CanPan;
-                    CoreReference.ShowMagnifierWithOffsetAt(TransformToDrawSurface(screenLocation));
+                    CoreReference.ShowMagnifier(TransformToDrawSurface(screenLocation));
                     handled = true;
                 }
             }

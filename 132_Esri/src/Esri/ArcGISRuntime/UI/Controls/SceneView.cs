@@ -149,7 +149,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
             float dpiScale = GetInitialDpi() / 96.0f;
             // With the secondary UI thread switched off, the pulse runs on the render thread
             // instead of the main one.
-            CorePulseThread thread = Switches.DisableSecondaryUIThread ? CorePulseThread.Render : CorePulseThread.Main;
+            CorePulseThread thread = Switches.DisableSecondaryUIThread ? CorePulseThread.UserDefined : CorePulseThread.UseGeoView;
             return new CoreSceneView(maxAttachmentCount, maxAttachmentCount, dpiScale, thread);
         }
 
@@ -171,7 +171,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         private void Initialize()
         {
             var sunTime = CoreReference.SunTime.ToDateTime();
-            var ambientLightColor = GraphicUtils.FromCoreToPlatformColor(CoreReference.AmbientLightColor);
+            var ambientLightColor = PlatformGraphicUtils.FromCoreToPlatformColor(CoreReference.AmbientLightColor);
             var analysisOverlays = new AnalysisOverlayCollection(CoreReference.AnalysisOverlays);
             var imageOverlays = ImageOverlayCollection.CreateFromCore(CoreReference.ImageOverlays);
 
@@ -254,7 +254,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         /// <returns>The MapPoint</returns>
         public async Task<MapPoint> ScreenToLocationAsync(Point screenPoint)
         {
-            return await CoreReference.ScreenToLocationAsync(TransformToDrawSurface(screenPoint)).AsTask().ConfigureAwait(false) as MapPoint;
+            return await CoreReference.ScreenToLocationAsync(TransformToDrawSurface(screenPoint)).AsTask<MapPoint>().ConfigureAwait(false);
         }
 
         /// <summary>
@@ -591,7 +591,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         {
             if (camera == null)
                 throw new ArgumentNullException(nameof(camera));
-            return CoreReference.SetViewpointCameraAsync(camera.CoreCamera).AsTask();
+            return CoreReference.SetViewpointCameraAsync(camera.CoreCamera).AsTask<bool>();
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         {
             if (camera == null)
                 throw new ArgumentNullException(nameof(camera));
-            return CoreReference.SetViewpointCameraAsync(camera.CoreCamera, (float)duration.TotalSeconds).AsTask();
+            return CoreReference.SetViewpointCameraAsync(camera.CoreCamera, (float)duration.TotalSeconds).AsTask<bool>();
         }
 
         /// <summary>
@@ -861,8 +861,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         {
             var arcGISSceneView = (SceneView)d;
             var sunTime = (DateTimeOffset)e.NewValue;
-            // The second argument of ToCoreDateTime is true here.
-            arcGISSceneView.CoreReference.SunTime = sunTime.ToCoreDateTime(true);
+            arcGISSceneView.CoreReference.SunTime = sunTime.ToCoreDateTime();
         }
 
         /// <summary>

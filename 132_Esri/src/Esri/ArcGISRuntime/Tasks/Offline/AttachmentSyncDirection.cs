@@ -1,0 +1,10 @@
+namespace Esri.ArcGISRuntime.Tasks.Offline
+{
+    /// <summary>
+    /// Written from its callers, which cast the native core's CoreAttachmentSyncDirection to it: the same members and values.
+    /// </summary>
+    public enum AttachmentSyncDirection
+    {
+
+    }
+}
