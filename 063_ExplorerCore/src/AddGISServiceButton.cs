@@ -30,7 +30,7 @@ namespace ExplorerCore
         protected override void OnClick()
         {
             AddServicesWizard form = new AddServicesWizard();
-            if (form.ShowDialog(Application.Window, AGSBrowseTypes.Server | AGSBrowseTypes.Portal | AGSBrowseTypes.Localhost) != DialogResult.OK) return;
+            if (form.ShowDialog(Application.Window, AGSBrowseTypes.All | AGSBrowseTypes.Portal | AGSBrowseTypes.Localhost) != DialogResult.OK) return;
 
             List<Layer> newLayers = new List<Layer>();
             List<string> badLayers = new List<string>();

@@ -34,7 +34,7 @@ namespace ExplorerCore
         /// <summary>
         /// Default filter allows both file and network geodatabases.
         /// </summary>
-        public AddGeoDatabaseWizard() : this(GeoDbConnectionType.FileGdb | GeoDbConnectionType.NetworkGdb)
+        public AddGeoDatabaseWizard() : this(ExplorerCore.GeoDbConnectionType.FileGdb | ExplorerCore.GeoDbConnectionType.NetworkGdb)
         {
         }
 
@@ -123,7 +123,7 @@ namespace ExplorerCore
                 // Asks for credentials only for username logins whose password was not saved;
                 // cancelling the prompt aborts the step.
                 if (Connection.ConnectionProperties != null && 
-                    Connection.ConnectionProperties.AuthenticationMode == AuthenticationMode.Username &&
+                    Connection.ConnectionProperties.AuthenticationMode == AuthenticationMode.DBMS &&
                     Connection.ConnectionProperties.IsUsernamePasswordSaved == false)
                 {
                     string prompt = string.Format(Properties.Resources.EnterPasswordToConnectTo, Connection.Name);

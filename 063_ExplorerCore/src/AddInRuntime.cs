@@ -10,6 +10,7 @@ using ExplorerCore.Properties;
 using ESRI.ArcGISExplorer.Application;
 using System.Xml;
 using ESRI.ArcGISExplorer.Data;
+using Microsoft.VisualBasic.FileIO;
 
 namespace ExplorerCore
 {

@@ -227,7 +227,7 @@ namespace ExplorerCore
 
         private bool ReadArchive(string addIn, string addInList, string path2AddIn, string eazbFilePath, bool addToEAZB)
         {
-            ZipArchive.Unzip(path2AddIn, this.FolderPath);
+            ESRI.ArcGIS.Utilities.Compression.ZipArchive.Unzip(path2AddIn, this.FolderPath);
 
             if (addToEAZB)
             {

@@ -19,6 +19,13 @@ namespace ExplorerCore
         Unknown = 0,
 
         /// <summary>
+        /// Other names of Unknown: an add-in whose type is not (yet) known.
+        /// </summary>
+        None = Unknown,
+
+        Undefined = Unknown,
+
+        /// <summary>
         /// The add-In type Button
         /// </summary>
         Button = 1,

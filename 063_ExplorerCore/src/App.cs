@@ -44,7 +44,7 @@ namespace ExplorerCore
         {
             // Stars, sun lighting, halo and fog exist only in globe view, so the button is
             // disabled elsewhere.
-            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Globe;
+            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D;
             // Shown unchecked outside globe view even when ShowStars is true, so the view setting
             // is left untouched.
             base.Checked = (MapView.ActiveView.ShowStars && base.Enabled);
@@ -61,7 +61,7 @@ namespace ExplorerCore
 
         protected override void OnUpdate()
         {
-            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Globe;
+            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D;
             base.Checked = (MapView.ActiveView.ShowSunLighting && base.Enabled);
         }
     }
@@ -76,7 +76,7 @@ namespace ExplorerCore
 
         protected override void OnUpdate()
         {
-            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Globe;
+            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D;
             base.Checked = (MapView.ActiveView.ShowHalo && base.Enabled);
         }
     }
@@ -109,7 +109,7 @@ namespace ExplorerCore
 
         protected override void OnUpdate()
         {
-            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Globe;
+            base.Enabled = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D;
             base.Checked = (MapView.ActiveView.ShowFog && base.Enabled);
         }
     }

@@ -21,6 +21,8 @@ namespace ExplorerCore
 
         private AppCore()
         {
+            PresentationManager = new PresentationManager();
+            GPToolsManager = new GPToolsManager();
         }
 
         /// <summary>
@@ -50,12 +52,33 @@ namespace ExplorerCore
         public static Graphic GPSGraphic { get; set; }
 
         public event EventHandler MapItemSelectionChanged;
+        public event EventHandler EditOperationStarted;
+        public event EventHandler EditOperationStopped;
+
+        /// <summary>
+        /// Raised when the application is about to close, before the add-ins are told.
+        /// </summary>
+        public event EventHandler ShuttingDown;
         public event EventHandler MapClosed;
         public event EventHandler MapLoaded;
 
         public AppConfig AppConfig { get; set; }
 
-        public AddInRuntime AddInRuntime { get; set; }
+        /// <summary>
+        /// The installed add-ins; handing them in also lists their geoprocessing tools.
+        /// </summary>
+        public AddInRuntime AddInRuntime
+        {
+            get { return _addInRuntime; }
+            set
+            {
+                _addInRuntime = value;
+                if (GPToolsManager != null)
+                    GPToolsManager.Load(value);
+            }
+        }
+
+        private AddInRuntime _addInRuntime;
 
         public MRUList MRUList { get; set; }
 
@@ -139,9 +162,118 @@ namespace ExplorerCore
         /// <summary>
         /// Groups map changes into one operation: the display is suspended until it is disposed.
         /// </summary>
-        public IDisposable StartEditOperation()
+        public Edit StartEditOperation()
         {
-            return MapView.ActiveView.MapDisplay.SuspendDisplay();
+            Edit edit = new Edit(MapView.ActiveView.MapDisplay.SuspendDisplay(), OnEditOperationStopped);
+            EventHandler handler = EditOperationStarted;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+            return edit;
+        }
+
+        private void OnEditOperationStopped()
+        {
+            EventHandler handler = EditOperationStopped;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Opens a new e-mail in the user's mail program with the file attached.
+        /// </summary>
+        public void EmailFile(string subject, string body, string path)
+        {
+            if (!MapiMail.SendMail(ESRI.ArcGIS.Desktop.Framework.Application.Window.Handle, subject, body, path))
+                MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, Properties.Resources.EmailFailed, ESRI.ArcGIS.Desktop.Framework.Application.Name);
+        }
+
+        /// <summary>
+        /// E-mails the open map as a map file.
+        /// </summary>
+        public void EmailMap()
+        {
+            string name = Util.ReplaceInvalidFileNameChars(Map.Name);
+            string path = Path.Combine(Util.GetUniqueTempFoldername(), name + ".nmf");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            SaveDocument(path);
+            EmailFile(Properties.Resources.EmailSubjectMap, Properties.Resources.EmailBodyView, path);
+        }
+
+        /// <summary>
+        /// E-mails a picture of what the map display shows.
+        /// </summary>
+        public void EmailView()
+        {
+            string path = Path.Combine(Util.GetUniqueTempFoldername(), Util.ReplaceInvalidFileNameChars(Map.Name) + ".jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (System.Drawing.Bitmap bitmap = MapView.ActiveView.MapDisplay.GetBitmap())
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            EmailFile(Properties.Resources.EmailSubjectView, Properties.Resources.EmailBodyView, path);
+        }
+
+        /// <summary>
+        /// E-mails the given items, or the selected ones, as a map content file named after the
+        /// first.
+        /// </summary>
+        public void EmailItems(params MapItem[] items)
+        {
+            List<MapItem> toSend = new List<MapItem>(items != null && items.Length > 0 ? items : new List<MapItem>(SelectedItems).ToArray());
+            if (toSend.Count == 0)
+                return;
+            string path = Path.Combine(Util.GetUniqueTempFoldername(), Util.ReplaceInvalidFileNameChars(toSend[0].Name) + ".nmc");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            MapItemFile.Save(toSend, path);
+            EmailFile(Properties.Resources.EmailSubjectContent, Properties.Resources.EmailBodyView, path);
+        }
+
+        /// <summary>
+        /// Starts watching the connection to the portal and signs in where the portal asks for a
+        /// certificate.
+        /// </summary>
+        public void ShowConnectionStatus()
+        {
+            ESRI.ArcGISExplorer.Application.Internal.PortalAuthenticationHelper.CheckAuthentication();
+        }
+
+        /// <summary>
+        /// Shows the context menu of the selected items at the screen point; the menu is the
+        /// native shell's.
+        /// </summary>
+        public void ShowPopupMenu(int x, int y)
+        {
+            ContextMenuFromMap = false;
+            ESRI.ArcGIS.Desktop.Framework.Application.ShowContextMenu(x, y);
+        }
+
+        /// <summary>
+        /// Called as the application closes so the display can record how fast it drew this
+        /// session; the measuring is done by the native display, so nothing is recorded here.
+        /// </summary>
+        public void CheckGraphicsPerformance()
+        {
+        }
+
+        /// <summary>
+        /// Asks to stop the analysis tools still running; false when the user keeps them.
+        /// </summary>
+        public bool ShutdownRunningGPTools()
+        {
+            if (GPToolsManager == null)
+                return true;
+            List<IAnalysisToolInstanceWrapper> running = new List<IAnalysisToolInstanceWrapper>();
+            foreach (IAnalysisToolInstanceWrapper tool in GPToolsManager.ActiveTools)
+            {
+                if (tool.ToolState == RunningGPToolWrapper.RunningState.Running)
+                    running.Add(tool);
+            }
+            if (running.Count == 0)
+                return true;
+            if (MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, Properties.Resources.GPToolsStillRunning,
+                    ESRI.ArcGIS.Desktop.Framework.Application.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return false;
+            foreach (IAnalysisToolInstanceWrapper tool in running)
+                tool.CancelTool();
+            return true;
         }
 
         public void OpenMap(string path)
@@ -239,6 +371,9 @@ namespace ExplorerCore
         /// </summary>
         public void NotifyShuttingDown()
         {
+            EventHandler shuttingDown = ShuttingDown;
+            if (shuttingDown != null)
+                shuttingDown(this, EventArgs.Empty);
             if (AddInRuntime != null)
             {
                 foreach (Extension extension in AddInRuntime.Extensions)

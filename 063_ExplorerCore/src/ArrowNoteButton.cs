@@ -3,6 +3,7 @@ using System.Drawing;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGIS.Desktop.Framework;
+using static ESRI.ArcGISExplorer.Mapping.Symbol.Fill;
 
 namespace ExplorerCore
 {
@@ -11,7 +12,7 @@ namespace ExplorerCore
         private void TrackArrow(TrackingInfo trackingInfo)
         {
             // Only a finished shape becomes a note; any other status leaves the map unchanged.
-            if (trackingInfo.Status == TrackStatus.ValidEnd)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 Polygon polygon = trackingInfo.Geometry as Polygon;
                 if (polygon.RingCount == 0)

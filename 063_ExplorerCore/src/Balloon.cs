@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using ExplorerCore.Properties;
 using ESRI.ArcGISExplorer.Internal;
+using Environment = System.Environment;
 
 namespace ExplorerCore
 {

@@ -557,7 +557,7 @@ namespace ExplorerCore
         private void ApplyTransformations()
         {
             GeographicTransformationCollection transformations = null;
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Spatial3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 transformations = MapView.ActiveView.MapDisplay.GeographicTransformations3D;
             }

@@ -28,7 +28,7 @@ namespace ExplorerCore
             bool enabled = true;
             bool set = true;
             // The globe view disables the button outright, whatever the selection.
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Globe)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 enabled = false;
             }
@@ -38,7 +38,7 @@ namespace ExplorerCore
                 {
                     // Items of neither layer type keep the Null geometry, fall to the else branch
                     // and disable the button.
-                    GeometryType geometry = GeometryType.Null;
+                    GeometryType geometry = GeometryType.None;
                     FeatureRenderer renderer = null;
                     if (mapItem is FeatureLayer)
                     {
@@ -50,7 +50,7 @@ namespace ExplorerCore
                         geometry = (mapItem as GeoRssLayer).GeometryType;
                         renderer = (mapItem as GeoRssLayer).Renderer;
                     }
-                    if (geometry == GeometryType.Point || geometry == GeometryType.MultiPoint)
+                    if (geometry == GeometryType.Point || geometry == GeometryType.Multipoint)
                     {
                         // One point layer without billboarding is enough to leave the button
                         // unchecked.

@@ -248,7 +248,7 @@ namespace ExplorerCore
             {
                 // When repairing from the list, message boxes and dialogs are owned by this form.
                 // Otherwise they are owned by the application window.
-                IWin32Window owner = instance ?? ESRI.ArcGIS.Desktop.Framework.Application.Window;
+                IWin32Window owner = (IWin32Window)instance ?? ESRI.ArcGIS.Desktop.Framework.Application.Window;
                 // Captured before the repair dialog changes the layer. It is needed both to roll
                 // back a failed connection and to work out how the data moved for the automatic
                 // repair. A null means the layer's source cannot be described, so it cannot be
@@ -303,7 +303,7 @@ namespace ExplorerCore
             }
             catch (Exception exception)
             {
-                IWin32Window owner = instance ?? ESRI.ArcGIS.Desktop.Framework.Application.Window;
+                IWin32Window owner = (IWin32Window)instance ?? ESRI.ArcGIS.Desktop.Framework.Application.Window;
 
                 MessageBox.Show(owner, String.Format(Properties.Resources.RepairLayerThrewError, layer.Name, exception.Message),
                                 ESRI.ArcGIS.Desktop.Framework.Application.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -408,7 +408,7 @@ namespace ExplorerCore
 
         private void StyleListViewItem(ListViewItem item)
         {
-            item.ImageIndex = MapItemImages.LookupImage(item.Tag);
+            item.ImageIndex = (int)MapItemImages.LookupImage(item.Tag);
             bool brokenLayerImage = MapItemImages.IsBrokenLayerImage(item.ImageIndex);
 
             // Set fore color of entire row (for when it isn't selected)
@@ -537,21 +537,21 @@ namespace ExplorerCore
         private static bool RepairServiceLayer(Layer layer, IWin32Window owner)
         {
             ServiceLayer serviceLayer = (ServiceLayer) layer;
-            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ImageService)
+            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ImageServer)
             {
-                return RepairServiceLayer(owner, layer, AGSBrowseTypes.ImageServices);
+                return RepairServiceLayer(owner, layer, AGSBrowseTypes.ImageServer);
             }
-            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.MapObjectServer)
+            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.MapServer)
             {
-                return RepairServiceLayer(owner, layer, AGSBrowseTypes.MapServices);
+                return RepairServiceLayer(owner, layer, AGSBrowseTypes.MapServer);
             }
-            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.WfsServer)
+            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.FeatureServer)
             {
-                return RepairServiceLayer(owner, layer, AGSBrowseTypes.WFS);
+                return RepairServiceLayer(owner, layer, AGSBrowseTypes.FeatureServer);
             }
-            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.WmsServer)
+            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.Wms)
             {
-            	return RepairServiceLayer(owner, layer, AGSBrowseTypes.WMS);
+            	return RepairServiceLayer(owner, layer, AGSBrowseTypes.Wms);
             }
             
             // Only image, map, WFS and WMS services have a browse type. Other service types end up
@@ -561,7 +561,7 @@ namespace ExplorerCore
 
         private static bool RepairGeoRssLayer(IWin32Window owner, Layer layer)
         {
-            return RepairServiceLayer(owner, layer, AGSBrowseTypes.RSS);
+            return RepairServiceLayer(owner, layer, AGSBrowseTypes.GeoRss);
         }
 
         private static bool RepairServiceLayer(IWin32Window owner, Layer layer, AGSBrowseTypes browseTypes)
@@ -609,7 +609,7 @@ namespace ExplorerCore
 
         private static bool RepairGdbLayer(Layer layer, IWin32Window owner)
         {
-            GeoDbConnectionType connectionType = (layer.IsFileGeodatabaseLayer() ? GeoDbConnectionType.FileLocation : GeoDbConnectionType.ArcSDE);
+            GeoDbConnectionType connectionType = (layer.IsFileGeodatabaseLayer() ? GeoDbConnectionType.FileGdb : GeoDbConnectionType.NetworkGdb);
             AddGeoDatabaseWizard wizard = new AddGeoDatabaseWizard(connectionType);
 
             if (wizard.ShowRepairDialog(owner, layer) == DialogResult.OK)

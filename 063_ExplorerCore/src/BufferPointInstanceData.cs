@@ -17,7 +17,7 @@ namespace ExplorerCore
         private GPToolTreeNode _parentNode = null;
         private RunningGPToolWrapper.RunningState _runningState;
         private ESRI.ArcGISExplorer.Mapping.Folder _resultsFolder = null;
-        private GPToolStatus _toolStatus = null;
+        private GPToolStatus _toolStatus = GPToolStatus.New;
 
         /// <summary>
         /// Point and distance are kept as strings, and no check of them happens here.

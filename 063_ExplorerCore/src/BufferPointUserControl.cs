@@ -128,12 +128,12 @@ namespace ExplorerCore
       {
          InitializeComponent();
          
-         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.Meters.GetPluralName(UnitNameOptions.Normal), Unit.Linear.Meters));
-         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.Kilometers.GetPluralName(UnitNameOptions.Normal), Unit.Linear.Kilometers));
-         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.Feet.GetPluralName(UnitNameOptions.Normal), Unit.Linear.Feet));
-         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.YardsSurvey.GetPluralName(UnitNameOptions.Normal), Unit.Linear.YardsSurvey));
-         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.MilesSurvey.GetPluralName(UnitNameOptions.Normal), Unit.Linear.MilesSurvey));
-         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.MilesNautical.GetPluralName(UnitNameOptions.Normal), Unit.Linear.MilesNautical));
+         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.Meters.GetPluralName(UnitNameOptions.Simple), Unit.Linear.Meters));
+         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.Kilometers.GetPluralName(UnitNameOptions.Simple), Unit.Linear.Kilometers));
+         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.Feet.GetPluralName(UnitNameOptions.Simple), Unit.Linear.Feet));
+         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.YardsSurvey.GetPluralName(UnitNameOptions.Simple), Unit.Linear.YardsSurvey));
+         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.MilesSurvey.GetPluralName(UnitNameOptions.Simple), Unit.Linear.MilesSurvey));
+         comboBox1.Items.Add(new UnitComboItem2(Unit.Linear.MilesNautical.GetPluralName(UnitNameOptions.Simple), Unit.Linear.MilesNautical));
          // The saved index is applied before the handler is attached, so restoring it neither
          // writes the setting back nor touches _instanceData, which is still null here. The index
          // is stored rather than the unit, so the item order above must not change.
@@ -249,7 +249,7 @@ namespace ExplorerCore
 
                _instanceData.ResetDirty();
                _instanceData.SetExecuted();
-               _instanceData.SetToolStatus(GPToolStatus.esriJobFailed);
+               _instanceData.SetToolStatus(GPToolStatus.Failed);
                _instanceData.ToolState = RunningGPToolWrapper.RunningState.Failed;
                CloneLastRunInstance();
                return;
@@ -275,7 +275,7 @@ namespace ExplorerCore
 
             _instanceData.ResetDirty();
             _instanceData.SetExecuted();
-            _instanceData.SetToolStatus(GPToolStatus.esriJobFailed);
+            _instanceData.SetToolStatus(GPToolStatus.Failed);
             _instanceData.ToolState = RunningGPToolWrapper.RunningState.Failed;
             CloneLastRunInstance();
             return;
@@ -325,7 +325,7 @@ namespace ExplorerCore
          _instanceData.SetResultsFolder(resultsFolder);
          _instanceData.ResetDirty();
          _instanceData.SetExecuted();
-         _instanceData.SetToolStatus(GPToolStatus.esriJobSucceeded);
+         _instanceData.SetToolStatus(GPToolStatus.Succeeded);
          _instanceData.ToolState = RunningGPToolWrapper.RunningState.Stopped;
          _instanceData.ListenMapClosedEvent();
          // The clone separates this result from any further edits in the panel.

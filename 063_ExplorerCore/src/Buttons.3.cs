@@ -15,7 +15,7 @@ namespace ExplorerCore
         protected override void OnClick()
         {
             // Already in 3D: the view is left as it is.
-            if (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Perspective)
+            if (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D)
                 return;
 
             MapView.ActiveView.MapDisplay.ResetRotation();
@@ -23,13 +23,13 @@ namespace ExplorerCore
             // The overlay is disposed once the mode switch has run.
             using (_changeViewOverlay)
             {
-                Util.SetDisplayMode(DisplayMode.Perspective);
+                Util.SetDisplayMode(DisplayMode.Display3D);
             }
         }
 
         protected override void OnUpdate()
         {
-            Checked = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Perspective;
+            Checked = MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D;
         }
     }
 

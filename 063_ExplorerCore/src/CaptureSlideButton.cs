@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
+using View = ESRI.ArcGISExplorer.Mapping.View;
 
 namespace ExplorerCore
 {

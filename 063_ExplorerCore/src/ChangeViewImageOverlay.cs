@@ -55,8 +55,8 @@ namespace ExplorerCore
       // The capture covers the whole view, stretched above the data, so the map can redraw
       // underneath unseen.
       _overlay = new ImageOverlay("", _displayCapture);
-      _overlay.DisplayPosition = DisplayPosition.Stretched;
-      _mapDisplay.AddImageOverlay(_overlay, ImageOverlayType.AboveDataService);
+      _overlay.DisplayPosition = DisplayPosition.Fill;
+      _mapDisplay.AddImageOverlay(_overlay, ImageOverlayType.Foreground);
 
       // Hides the north arrow, scale bar and position text for as long as the frozen image is
       // shown.

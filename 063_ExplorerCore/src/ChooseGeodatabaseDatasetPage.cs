@@ -147,7 +147,7 @@ namespace ExplorerCore
 
                 // System tables are included in the root list.
                 foreach (GeodatabaseBrowseInfoItem i in
-                    _gdbContents.GetTables(TableDiscoveryOptions.IncludeSystemTables))
+                    _gdbContents.GetTables(TableDiscoveryOptions.All))
                 {
                     // Reading Name can throw for some data sources; such items and empty-named
                     // ones are left out.
@@ -217,7 +217,7 @@ namespace ExplorerCore
         public void AddTableToTree(TreeNode parent, GeodatabaseBrowseInfoItem table)
         {
             // Don't bother with non spatial tables
-            if (table.Shape == GeometryType.Unknown)
+            if (table.Shape == GeometryType.None)
             {
                 return;
             }
@@ -240,7 +240,7 @@ namespace ExplorerCore
                 case GeometryType.Polygon:
                     t.ImageIndex = 3;
                     break;
-                case GeometryType.MultiPatch:
+                case GeometryType.Multipatch:
                     t.ImageIndex = 4;
                     break;
                 default:

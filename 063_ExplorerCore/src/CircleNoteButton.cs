@@ -11,7 +11,7 @@ namespace ExplorerCore
         private void TrackCircle(TrackingInfo trackingInfo)
         {
             // Notify when track polygon is complete.
-            if (trackingInfo.Status == TrackStatus.Complete)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 // RingCount 0 means nothing usable was drawn, so no note is created.
                 ESRI.ArcGISExplorer.Geometry.Polygon circle = trackingInfo.Geometry as ESRI.ArcGISExplorer.Geometry.Polygon;
@@ -24,7 +24,7 @@ namespace ExplorerCore
 
                 // Stores the current view with the note so it can be returned to later.
                 myNote.Viewpoint = MapView.ActiveView.GetViewpoint();
-                myNote.Graphic.ShapeType = ESRI.ArcGISExplorer.Mapping.ShapeType.CustomPolygon;
+                myNote.Graphic.ShapeType = ESRI.ArcGISExplorer.Mapping.ShapeType.Polygon;
 
                 //Add the note to the map at the first position and refresh the view.
                 ESRI.ArcGISExplorer.Mapping.Map map = AppCore.Current.Map;

@@ -45,7 +45,7 @@ namespace ExplorerCore
                 if (((Note)item).Graphic != null && ((Note)item).Graphic.Geometry != null)
                     return ((Note)item).Graphic.Geometry.GeometryType;
             }
-            return GeometryType.Unknown;
+            return GeometryType.None;
         }        
 
         public void Close()

@@ -11,6 +11,7 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Data;
 using Microsoft.Win32;
+using View = ESRI.ArcGISExplorer.Mapping.View;
 
 namespace ExplorerCore
 {
@@ -339,25 +340,25 @@ namespace ExplorerCore
                 case MapItemChangeStatus.Removed:
                     ItemRemoved(e.MapItem);
                     break;
-                case MapItemChangeStatus.ChildItemRemoving:
+                case MapItemChangeStatus.RemovingChild:
                     ChildItemRemoving(e.MapItem);
                     break;
-                case MapItemChangeStatus.RenameChanged:
+                case MapItemChangeStatus.Name:
                     ItemRenamed(e.MapItem);
                     break;
-                case MapItemChangeStatus.SymbolChanged:
+                case MapItemChangeStatus.Symbology:
                     ItemSymbolized(e.MapItem);
                     break;
-                case MapItemChangeStatus.IconChanged:
+                case MapItemChangeStatus.Icon:
                     ItemIconChanged(e.MapItem);
                     break;
-                case MapItemChangeStatus.BasemapChanged:
+                case MapItemChangeStatus.Basemap:
                     BasemapChanged(e.MapItem);
                     break;
-                case MapItemChangeStatus.VisibleChanged:
+                case MapItemChangeStatus.Visibility:
                     ItemVisibility(e.MapItem);
                     break;
-                case MapItemChangeStatus.ConnectionChanged:
+                case MapItemChangeStatus.LayerConnected:
                     ItemConnectionChanged(e.MapItem);
                     break;
             }
@@ -709,7 +710,7 @@ namespace ExplorerCore
                 return imageIndex;
             }
             if (item.IconSource != null &&
-                item.IconSource.Location == ImageSourceLocation.Generic &&
+                item.IconSource.Location == ImageSourceLocation.Install &&
                 !String.IsNullOrEmpty(item.IconSource.ImageId))
             {
                 bool successful = false;
@@ -969,7 +970,7 @@ namespace ExplorerCore
         {
             TreeNodeCollection subNodes = parentNode == null ? _treeView.Nodes : parentNode.Nodes;
 
-            if (item is ServiceLayer && ((ServiceLayer)item).ServiceConnectionProperties.ServiceType == ServiceType.OpenGIS) // WMS
+            if (item is ServiceLayer && ((ServiceLayer)item).ServiceConnectionProperties.ServiceType == ServiceType.Wms) // WMS
             {
                 TreeNode wmsNode = AddWMSLayerToTOC(item);
                 if (index == -1)
@@ -1228,7 +1229,7 @@ namespace ExplorerCore
 
                         if (parentWmsLayer != null)
                         {
-                            if (mv.MapDisplay.DisplayMode == DisplayMode.TwoD)
+                            if (mv.MapDisplay.DisplayMode == DisplayMode.Display2D)
                             {
                                 if (parentWmsLayer.Visible)
                                 {
@@ -1256,7 +1257,7 @@ namespace ExplorerCore
 
                         if (source.Tag is ServiceChildLayer)
                         {
-                            if (mv.MapDisplay.DisplayMode == DisplayMode.ThreeD)
+                            if (mv.MapDisplay.DisplayMode == DisplayMode.Display3D)
                             {
                                 _timerToggleNodes3D.Stop();
                                 _timerToggleNodes3D.Start();

@@ -133,8 +133,8 @@ namespace ExplorerCore
         {
             switch (node.NodeType)
             {
-                case KmlNodeType.Placemark:
-                    if (node.NodeType == KmlNodeType.Placemark)
+                case KmlNodeType.Graphics:
+                    if (node.NodeType == KmlNodeType.Graphics)
                     {
                         // Currently, you can only identify polygons with the Identify tool and not polylines,
                         // so we'll only convert polygon geometries when we find a placemark. 

@@ -14,7 +14,7 @@ namespace ExplorerCore
         /// <summary>
         /// Cached mode and system name let OnUpdate skip rebuilding until either one changes.
         /// </summary>
-        private DisplayMode mode = DisplayMode._2d;
+        private DisplayMode mode = DisplayMode.Display2D;
         private string _2DDCoordinateSystemName = "";
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace ExplorerCore
             this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.DegMinSec) { Tag = DisplayUnits.DecimalDegrees });
             this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.DegMinDecSecs) { Tag = DisplayUnits.DegreesMinutesDecimalSeconds });
             this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.DecimalMinutes) { Tag = DisplayUnits.DegreesDecimalMinutes });
-            this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.DecimalDegrees) { Tag = DisplayUnits.DecimalDegrees_Generic });
+            this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.DecimalDegrees) { Tag = DisplayUnits.DecimalDegrees });
             this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.MGRS) { Tag = DisplayUnits.MGRS });
             this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.USNG) { Tag = DisplayUnits.USNG });
 
@@ -37,7 +37,7 @@ namespace ExplorerCore
             // degree formats already cover, giving 8 items instead of 7.
             if (MapView.ActiveView.MapControl.Display.DisplayUnitCoordinateSystem.Id != 4326)
             {
-                this.Items.Add(new ComboItem(_2DDCoordinateSystemName) { Tag = DisplayUnits.DisplayUnitCoordinateSystem });
+                this.Items.Add(new ComboItem(_2DDCoordinateSystemName) { Tag = DisplayUnits.TwoDCoordinateSystem });
                 this.Items.Add(new ComboItem(ExplorerCore.Properties.Resources.More) { Tag = ExplorerCore.Properties.Resources.More });
                 // The saved preference is applied to the view only when the extra item exists.
                 MapView.ActiveView.DisplayUnits = displayUnitsPref;
@@ -67,7 +67,7 @@ namespace ExplorerCore
                 if (MapView.ActiveView.MapControl.Display.CoordinateSystem2D.Id != 4326)
                 {
                     // Inserting at Count - 1 keeps More as the last item.
-                    this.Items.Insert(Items.Count - 1, new ComboItem(_2DDCoordinateSystemName) { Tag = DisplayUnits.DisplayUnitCoordinateSystem });
+                    this.Items.Insert(Items.Count - 1, new ComboItem(_2DDCoordinateSystemName) { Tag = DisplayUnits.TwoDCoordinateSystem });
                 }
                 else
                 {
@@ -127,9 +127,9 @@ namespace ExplorerCore
                 // Web Mercator (3857) gets no item of its own and falls back to decimal degrees.
                 if (c.Id != 3857)
                 {
-                    MapView.ActiveView.DisplayUnits = DisplayUnits.DisplayUnitCoordinateSystem;
+                    MapView.ActiveView.DisplayUnits = DisplayUnits.TwoDCoordinateSystem;
                     //Insert the new item.
-                    this.Items.Insert(Items.Count - 1, new ComboItem(c.Name) { Tag = DisplayUnits.DisplayUnitCoordinateSystem });
+                    this.Items.Insert(Items.Count - 1, new ComboItem(c.Name) { Tag = DisplayUnits.TwoDCoordinateSystem });
                     // After the insert, the new item is second to last, just before More.
                     this.Items.Selection = Items[Items.Count - 2];
                 }

@@ -21,7 +21,7 @@ namespace ExplorerCore
 
             // ProjectionLatLon shows coordinates in the display coordinate system, while every
             // other unit first projects to the geographic base of the point's own system.
-            if (displayUnits == DisplayUnits.ProjectionLatLon)
+            if (displayUnits == DisplayUnits.TwoDCoordinateSystem)
             {
                 point = GeometryOperations.Project(point, MapView.ActiveView.MapControl.Display.DisplayUnitCoordinateSystem) as Point;
             }
@@ -39,7 +39,7 @@ namespace ExplorerCore
 
             switch (displayUnits)
             {
-                case DisplayUnits.ProjectionLatLon:
+                case DisplayUnits.TwoDCoordinateSystem:
                     if (type == CoordinateType.Longitude)
                     {
                         // Projected values get two decimals, while decimal degrees get six.
@@ -63,31 +63,31 @@ namespace ExplorerCore
                 case DisplayUnits.DegreesDecimalMinutes:
                     if (type == CoordinateType.Longitude)
                     {
-                        str = Unit.LongitudeToString(point.X, DegreesMinuteSecondFormat.DecimalMinutes);
+                        str = Unit.LongitudeToString(point.X, DegreesMinuteSecondFormat.DegreesDecimalMinutes);
                     }
                     else
                     {
-                        str = Unit.LatitudeToString(point.Y, DegreesMinuteSecondFormat.DecimalMinutes);
+                        str = Unit.LatitudeToString(point.Y, DegreesMinuteSecondFormat.DegreesDecimalMinutes);
                     }
                     break;
-                case DisplayUnits.DegreesDecimalSeconds:
+                case DisplayUnits.DegreesMinutesDecimalSeconds:
                     if (type == CoordinateType.Longitude)
                     {
-                        str = Unit.LongitudeToString(point.X, DegreesMinuteSecondFormat.DecimalSeconds);
+                        str = Unit.LongitudeToString(point.X, DegreesMinuteSecondFormat.DegreesMinutesDecimalSeconds);
                     }
                     else
                     {
-                        str = Unit.LatitudeToString(point.Y, DegreesMinuteSecondFormat.DecimalSeconds);
+                        str = Unit.LatitudeToString(point.Y, DegreesMinuteSecondFormat.DegreesMinutesDecimalSeconds);
                     }
                     break;
                 case DisplayUnits.DegreesMinutesSeconds:
                     if (type == CoordinateType.Longitude)
                     {
-                        str = Unit.LongitudeToString(point.X, DegreesMinuteSecondFormat.FixedLength);
+                        str = Unit.LongitudeToString(point.X, DegreesMinuteSecondFormat.DegreesMinutesSeconds);
                     }
                     else
                     {
-                        str = Unit.LatitudeToString(point.Y, DegreesMinuteSecondFormat.FixedLength);
+                        str = Unit.LatitudeToString(point.Y, DegreesMinuteSecondFormat.DegreesMinutesSeconds);
                     }
                     break;
                 case DisplayUnits.MGRS:
@@ -113,7 +113,7 @@ namespace ExplorerCore
             {
                 case DisplayUnits.DecimalDegrees:
                 case DisplayUnits.DegreesDecimalMinutes:
-                case DisplayUnits.DegreesDecimalSeconds:
+                case DisplayUnits.DegreesMinutesDecimalSeconds:
                 case DisplayUnits.DegreesMinutesSeconds:
                     // Angular units are shown latitude first; the default branch
                     // (ProjectionLatLon) puts X first. For example "34.5, -117.2" compared with
@@ -181,7 +181,7 @@ namespace ExplorerCore
         {
             switch (MapView.ActiveView.DisplayUnits)
             {
-                case DisplayUnits.ProjectionLatLon:
+                case DisplayUnits.TwoDCoordinateSystem:
                     if (TryParseProjectionLatLon(coordinateText, out retPoint) == true)
                     {
                         return true;

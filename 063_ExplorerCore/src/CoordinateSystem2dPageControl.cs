@@ -6,6 +6,7 @@ using System.Data;
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
+using ComboBox = System.Windows.Forms.ComboBox;
 
 
 namespace ExplorerCore

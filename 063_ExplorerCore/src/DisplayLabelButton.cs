@@ -19,7 +19,7 @@ namespace ExplorerCore
             _firstSelectedNote = AppCore.Current.SelectedItems[0] as Note;
             if (_firstSelectedNote != null)
             {
-                if (_firstSelectedNote.Graphic.LabelVisibility == LabelVisibility.Show)
+                if (_firstSelectedNote.Graphic.LabelVisibility == LabelVisibility.Visible)
                 {
                     this.Checked = true;
                 }
@@ -73,7 +73,7 @@ namespace ExplorerCore
             // all items are point notes.
             foreach (Note note in AppCore.Current.SelectedItems)
             {
-                note.Graphic.LabelVisibility = LabelVisibility.Show;
+                note.Graphic.LabelVisibility = LabelVisibility.Visible;
             }
         }
     }

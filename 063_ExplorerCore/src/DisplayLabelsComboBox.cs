@@ -43,15 +43,15 @@ namespace ExplorerCore
         {
             switch (labelVisibility)
             {
-                case LabelVisibility.None:
+                case LabelVisibility.Hidden:
                     Items.Selection = _cboItemNone;
                     break;
 
-                case LabelVisibility.LabelsAlwaysOn:
+                case LabelVisibility.Visible:
                     Items.Selection = _cboItemLabels;
                     break;
 
-                case LabelVisibility.TipsAlwaysOn:
+                case LabelVisibility.VisibleOnMouseOver:
                     Items.Selection = _cboItemTips;
                     break;
 
@@ -163,7 +163,7 @@ namespace ExplorerCore
                 // A note without geometry always gets no label whatever was chosen.
                 if (note.Graphic.Geometry == null)
                 {
-                    note.Graphic.LabelVisibility = LabelVisibility.None;
+                    note.Graphic.LabelVisibility = LabelVisibility.Hidden;
                     continue;
                 }
 
@@ -171,17 +171,17 @@ namespace ExplorerCore
                 {
                     // Non-point notes ignore Labels and keep their current setting.
                     if (note.Graphic.Geometry.GeometryType == GeometryType.Point)
-                        note.Graphic.LabelVisibility = LabelVisibility.LabelsAlwaysOn;
+                        note.Graphic.LabelVisibility = LabelVisibility.Visible;
                     continue;
                 }
                 if (value == DisplayLabels.Tips)
                 {
-                    note.Graphic.LabelVisibility = LabelVisibility.TipsAlwaysOn;
+                    note.Graphic.LabelVisibility = LabelVisibility.VisibleOnMouseOver;
                     continue;
                 }
                 if (value == DisplayLabels.None)
                 {
-                    note.Graphic.LabelVisibility = LabelVisibility.None;
+                    note.Graphic.LabelVisibility = LabelVisibility.Hidden;
                     continue;
                 }
             }

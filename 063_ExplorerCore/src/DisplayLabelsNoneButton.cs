@@ -24,7 +24,7 @@ namespace ExplorerCore
 
             if (_firstSelectedNote != null)
             {
-                if (_firstSelectedNote.Graphic.LabelVisibility == LabelVisibility.Show)
+                if (_firstSelectedNote.Graphic.LabelVisibility == LabelVisibility.Visible)
                 {
                     Checked = true;
                     return;
@@ -79,7 +79,7 @@ namespace ExplorerCore
             // The cast throws on a non-note item; OnUpdate keeps the button disabled in that case.
             foreach (Note note in AppCore.Current.SelectedItems)
             {
-                note.Graphic.LabelVisibility = LabelVisibility.Show;
+                note.Graphic.LabelVisibility = LabelVisibility.Visible;
             }
         }
     }

@@ -17,7 +17,7 @@ namespace ExplorerCore
         protected override void OnClick()
         {
             // Already in 2D, so tilt and rotation are left as they are.
-            if (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Mode2D)
+            if (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display2D)
             {
                 return;
             }
@@ -30,7 +30,7 @@ namespace ExplorerCore
             // The overlay stays in place only while the mode changes and is disposed right after.
             using (_changeViewOverlay)
             {
-                Util.SetDisplayMode(DisplayMode.Mode2D);
+                Util.SetDisplayMode(DisplayMode.Display2D);
             }
         }
 
@@ -39,7 +39,7 @@ namespace ExplorerCore
         /// </summary>
         protected override void OnUpdate()
         {
-            this.Checked = (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Mode2D);
+            this.Checked = (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display2D);
         }
     }
 }

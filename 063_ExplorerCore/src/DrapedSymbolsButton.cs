@@ -31,7 +31,7 @@ namespace ExplorerCore
             bool drappedSymbolsVisible = true;
 
             // first check if draping is possible
-            if(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Elevation)
+            if(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 drappedSymbolsEnabled = false;
             }
@@ -41,9 +41,9 @@ namespace ExplorerCore
                 {
                     // Only layers that are switched on count; a visible layer that is not point or
                     // multipoint disables draping for the whole selection.
-                    if (mapItem is BaseLayer && mapItem is IDataLayer && mapItem.DisplayState == DisplayState.On)
+                    if (mapItem is Layer && mapItem.Visible)
                     {
-                        GeometryType geometryType = GeometryType.Unknown;
+                        GeometryType geometryType = GeometryType.None;
                         FeatureRenderer renderer = null;                      
 
                         FeatureLayer featureLayer = mapItem as FeatureLayer;

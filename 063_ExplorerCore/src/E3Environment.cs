@@ -5,6 +5,7 @@ using ESRI.ArcGIS.Desktop.Framework;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
+using Environment = System.Environment;
 
 
 namespace ExplorerCore

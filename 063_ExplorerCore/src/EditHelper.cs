@@ -105,7 +105,7 @@ namespace ExplorerCore
             // In sphere mode a polygon gets a transparent fill with a cyan outline in place of the
             // highlight. The original symbol is kept in _oldSymbol so ResetSelectedSymbol or a
             // copy can restore it.
-            if (_oldGeometry.GeometryType == GeometryType.Polygon && MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Sphere)
+            if (_oldGeometry.GeometryType == GeometryType.Polygon && MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 // If we need to change the symbol, remember the old one.
                 _oldSymbol = _selectedNote.Graphic.Symbol;
@@ -148,7 +148,7 @@ namespace ExplorerCore
             // Get the anchor point based on the feature geometry and the contextMenuPoint
             _anchorPoint = MapView.ActiveView.MapDisplay.GetTrackAnchorPoint(_oldGeometry, anchorPoint);
 
-            if (_oldGeometry.GeometryType == GeometryType.Polygon && MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Sphere)
+            if (_oldGeometry.GeometryType == GeometryType.Polygon && MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 // If we need to change the symbol, remember the old one.
                 _oldSymbol = _selectedTextNote.Graphic.Symbol;
@@ -204,7 +204,7 @@ namespace ExplorerCore
         /// </summary>
         private void TrackGeometry(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.Finished || trackingInfo.Status == TrackStatus.Cancelled)
+            if (trackingInfo.Status == TrackStatus.Completed || trackingInfo.Status == TrackStatus.Cancelled)
             {
                 if (null != _selectedNote || null != _selectedTextNote || null != _selectedTextImageOverlay)
                 {
@@ -217,7 +217,7 @@ namespace ExplorerCore
                         TrackDone();
                         return;
                     }
-                    if (_editFunction == EditFunction.MoveNote)
+                    if (_editFunction == EditFunction.Move)
                     {
                         ResetSelectedSymbol();
                         if (null != _selectedNote)
@@ -343,7 +343,7 @@ namespace ExplorerCore
                             // An absolute-placed point keeps its original Z and only takes X and Y
                             // from the track, so a copy stays at its old height.
                             if (newNote.Graphic.Geometry.GeometryType == GeometryType.Point &&
-                                newNote.Graphic.Placement3D == Placement3D.Absolute)
+                                newNote.Graphic.Placement3D == Placement3D.AbsoluteElevation)
                             {
                                 Point point = trackingInfo.Geometry as Point;
                                 point.Z = ((Point)newNote.Graphic.Geometry).Z;
@@ -420,7 +420,7 @@ namespace ExplorerCore
             else
             {
                 if (newTextNote.Graphic.Geometry.GeometryType == GeometryType.Point &&
-                    newTextNote.Graphic.Placement3D == Placement3D.Absolute)
+                    newTextNote.Graphic.Placement3D == Placement3D.AbsoluteElevation)
                 {
                     Point point = trackingInfo.Geometry as Point;
                     point.Z = ((Point)newTextNote.Graphic.Geometry).Z;
@@ -458,7 +458,7 @@ namespace ExplorerCore
         {
             System.Drawing.Point p = MapView.ActiveView.MapDisplay.ConvertToScreenPoint(trackingInfo.Geometry.GetCenter());
             _selectedTextImageOverlay.ScreenPoint = p;
-            _selectedTextImageOverlay.DisplayPosition = DisplayPosition.Center;
+            _selectedTextImageOverlay.DisplayPosition = DisplayPosition.MiddleCenter;
         }
 
         #region Utility
@@ -488,7 +488,7 @@ namespace ExplorerCore
             if (null != _selectedNote)
             {
                 if (_selectedNote.Graphic.Geometry.GeometryType == GeometryType.Point &&
-                    _selectedNote.Graphic.Placement3D == Placement3D.Absolute)
+                    _selectedNote.Graphic.Placement3D == Placement3D.AbsoluteElevation)
                 {
                     // only change the x, y, don't change the z.
                     Point point = trackingInfo.Geometry as Point;
@@ -503,7 +503,7 @@ namespace ExplorerCore
             else if (null != _selectedTextNote)
             {
                 if (_selectedTextNote.Graphic.Geometry.GeometryType == GeometryType.Point &&
-                    _selectedTextNote.Graphic.Placement3D == Placement3D.Absolute)
+                    _selectedTextNote.Graphic.Placement3D == Placement3D.AbsoluteElevation)
                 {
                     // only change the x, y, don't change the z.
                     Point point = trackingInfo.Geometry as Point;
@@ -609,7 +609,7 @@ namespace ExplorerCore
                     // On the globe the target is placed on the exaggerated surface at the new
                     // spot, and the observer is raised or lowered by the same amount. For example,
                     // a target Z of 100 with a new surface of 150 lifts the observer by 50.
-                    if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Sphere)
+                    if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
                     {
                         // Reset the new elevation
                         double newElevation = MapView.ActiveView.MapDisplay.GetSurfaceElevation(newProject) * MapView.ActiveView.VerticalExaggeration;

@@ -236,5 +236,6 @@ namespace ExplorerCore
         Ims,
         Wms,
         GeoRss,
+        Portal,
     }
 }

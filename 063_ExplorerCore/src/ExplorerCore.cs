@@ -113,7 +113,7 @@ namespace ExplorerCore
             if (mapItem is ServiceLayer)
             {
                 var serviceLayer = mapItem as ServiceLayer;
-                if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ImageService)
+                if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ImageServer)
                     ESRI.ArcGIS.Desktop.Framework.PropertySheet.Show("E3_ImageServiceLayerPropertySheet", new object[] { mapItem });
                 else
                     ESRI.ArcGIS.Desktop.Framework.PropertySheet.Show("E3_ServiceLayerPropertySheet", new object[] { mapItem });
@@ -308,9 +308,9 @@ namespace ExplorerCore {
                         return MapItemImage.KmlFolder;
                     case KmlNodeType.NetworkLink:
                         return MapItemImage.KmlNetworkLink;
-                    case KmlNodeType.GroundOverlay:
+                    case KmlNodeType.Overlay:
                         return MapItemImage.KmlOverlay;
-                    case KmlNodeType.Placemark:
+                    case KmlNodeType.Graphics:
                         switch (node.GraphicsType) {
                             case KmlGraphicsType.Icon:      return MapItemImage.KmlIcon;
                             case KmlGraphicsType.Path:      return MapItemImage.KmlPath;

@@ -7,6 +7,8 @@ using ESRI.ArcGISExplorer;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
+using View = ESRI.ArcGISExplorer.Mapping.View;
+using Geometry = ESRI.ArcGISExplorer.Geometry.Geometry;
 
 namespace ExplorerCore
 {
@@ -89,7 +91,7 @@ namespace ExplorerCore
         /// </summary>
         private void TrackPoint(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.TrackComplete)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 Geometry geometry = trackingInfo.Geometry;
                 Note note = new Note(ExplorerCore.Properties.Resources.Note, geometry, ESRI.ArcGISExplorer.Mapping.Symbol.Marker.Stickpin.Red);

@@ -24,11 +24,11 @@ namespace ExplorerCore {
             for (int i = 0; i < args.Length; i++) {
                 // Either "/" or "-" is accepted, in any case.
                 if (args[i].ToLower() == "/registere3" || args[i].ToLower() == "-registere3") {
-                    ESRI.ArcGISExplorer.Internal.Environment.TakeFileAssociation(ESRI.ArcGISExplorer.Internal.Environment.FileAssociation.Map);
+                    ESRI.ArcGISExplorer.Internal.Environment.TakeFileAssociation(ESRI.ArcGISExplorer.Internal.Environment.FileAssociation.ExplorerFileAssociation);
                     ESRI.ArcGISExplorer.Internal.Environment.RefreshShell();
                     System.Environment.Exit(0);
                 } else if (args[i].ToLower() == "/unregistere3" || args[i].ToLower() == "-unregistere3") {
-                    ESRI.ArcGISExplorer.Internal.Environment.ReleaseFileAssociation(ESRI.ArcGISExplorer.Internal.Environment.FileAssociation.Map);
+                    ESRI.ArcGISExplorer.Internal.Environment.ReleaseFileAssociation(ESRI.ArcGISExplorer.Internal.Environment.FileAssociation.ExplorerFileAssociation);
                     ESRI.ArcGISExplorer.Internal.Environment.ReleaseFileAssociation(ESRI.ArcGISExplorer.Internal.Environment.FileAssociation.Collection);
                     ESRI.ArcGISExplorer.Internal.Environment.RefreshShell();
                     System.Environment.Exit(0);

@@ -12,6 +12,7 @@ using System.IO;
 using ExplorerCore.Properties;
 using Microsoft.Win32;
 using Application = ESRI.ArcGIS.Desktop.Framework.Application;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 
 namespace ExplorerCore
 {
@@ -169,7 +170,7 @@ namespace ExplorerCore
         /// </summary>
         private void IsDirectImageLoading()
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Data3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 // Only the 3D display reads this setting; the key is opened read-only and a
                 // missing key leaves direct drawing off.
@@ -211,7 +212,7 @@ namespace ExplorerCore
             }
             else if ((!ESRI.ArcGISExplorer.Application.Application.ActiveMapDisplay.IsStreaming && !ESRI.ArcGISExplorer.Application.Application.ActiveMapDisplay.IsUpdating) || _ticks > 20)
             {
-                if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Data3D)
+                if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
                 {
                     // Blocks the UI thread one extra second in 3D so the rendered image has loaded
                     // before capture.

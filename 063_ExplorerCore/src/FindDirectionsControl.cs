@@ -285,7 +285,7 @@ namespace ExplorerCore
             toTextBox.Text = Properties.Resources.AddressHintText;
 
             AppCore app = AppCore.Current;
-            ArcGISExplorerConfiguration c = app.AppConfig;
+            AppConfig c = app.AppConfig;
 
             if (_routeServiceProvider == WebServices.ServiceProvider.ArcWebServices)
             {
@@ -520,7 +520,7 @@ namespace ExplorerCore
 
         private void TrackPoint(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.Success)
+            if (trackingInfo.Status == TrackStatus.Completed)
                 UpdateResults((ESRI.ArcGISExplorer.Geometry.Point)trackingInfo.Geometry);
         }
 

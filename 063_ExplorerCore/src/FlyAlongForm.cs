@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Application;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
+using Application = ESRI.ArcGISExplorer.Application;
 
 namespace ExplorerCore
 {
@@ -17,7 +18,7 @@ namespace ExplorerCore
             InitializeComponent();
             // In 3D the route is projected to the display's 2D coordinate system; otherwise it is
             // projected to WGS 1984.
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Mode3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
                 _line = GeometryOperations.Project(line, MapView.ActiveView.MapDisplay.CoordinateSystem2D) as Polyline;
             else 
                 _line = GeometryOperations.Project(line, CoordinateSystem.GeographicCoordinateSystems.World.WGS1984) as Polyline; 

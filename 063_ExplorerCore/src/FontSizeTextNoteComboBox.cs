@@ -6,6 +6,7 @@ namespace ExplorerCore
     using ESRI.ArcGISExplorer.Mapping;
     using System;
     using System.Drawing;
+    using Application = ESRI.ArcGISExplorer.Application.Application;
 
     internal class FontSizeTextNoteComboBox : ComboBox
     {

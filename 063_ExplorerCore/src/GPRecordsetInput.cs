@@ -257,7 +257,7 @@ namespace ExplorerCore
 
         private GeometryType SetupImagesFromGeometry(AGSGPServiceParameter parameter)
         {
-            GeometryType geometryType = GeometryType.Unknown;
+            GeometryType geometryType = GeometryType.None;
 
             // The first geometry column decides the type. A table without one stays Unknown and is
             // treated as plain records, hence the record tooltips below.
@@ -274,14 +274,14 @@ namespace ExplorerCore
                 }
             }
 
-            if (geometryType == GeometryType.Unknown ||
+            if (geometryType == GeometryType.None ||
                 geometryType == GeometryType.Point ||
                 geometryType == GeometryType.Polyline ||
                 geometryType == GeometryType.Polygon)
             {
                 switch (geometryType)
                 {
-                    case GeometryType.Unknown:
+                    case GeometryType.None:
                         {
                             this.btnAddFeature.Image = Resources.GenericBlackAdd16;
                             _layerListImage = Resources.unknown;
@@ -347,16 +347,16 @@ namespace ExplorerCore
             if (IsFeatureWithCorrectGeometry(e.MapItem, _geometryType))
             {
                 if (e.Status == MapItemChangeStatus.Added ||
-                    e.Status == MapItemChangeStatus.RemovedAndAdded)
+                    e.Status == MapItemChangeStatus.AddedChild)
                 {
                     HandleMapItemAdded(e.MapItem);
                 }
                 else if (e.Status == MapItemChangeStatus.Removed ||
-                         e.Status == MapItemChangeStatus.ModifiedAndRemoved)
+                         e.Status == MapItemChangeStatus.RemovedChild)
                 {
                     HandleMapItemRemoved(e.MapItem);
                 }
-                else if (e.Status == MapItemChangeStatus.QueryChanged)
+                else if (e.Status == MapItemChangeStatus.QueryDefinition)
                 {
                     HandleQueryDefChanged(e.MapItem);
                 }
@@ -811,12 +811,12 @@ namespace ExplorerCore
             {
                 // Records without geometry are added at once. The other types start a sketch whose
                 // result arrives in TrackGeometry.
-                case GeometryType.Unknown:
+                case GeometryType.None:
                     AddNewRow(null);
                     UpdateButtonEnable();
                     break;
                 case GeometryType.Point:
-                    MapView.ActiveView.MapDisplay.TrackPoint(TrackGeometry, DisplayEffect.None);
+                    MapView.ActiveView.MapDisplay.BeginTrackPoint(TrackGeometry, DisplayEffect.None);
                     break;
                 case GeometryType.Polyline:
                     MapView.ActiveView.MapDisplay.BeginTrackPolyline(TrackGeometry);
@@ -842,7 +842,7 @@ namespace ExplorerCore
                 form.Size = _tableFormSize;
             }
 
-            if (_geometryType == GeometryType.Unknown)
+            if (_geometryType == GeometryType.None)
             {
                 form.Text = ExplorerCore.Properties.Resources.GPTableRecordsFormTitle;
             }
@@ -1258,7 +1258,7 @@ namespace ExplorerCore
             if (featureLayer != null && featureLayer.Table != null)
             {
                 // Unknown acts as a wildcard for every layer kind below.
-                if (featureLayer.Table.GeometryType == geometryType || geometryType == GeometryType.Unknown)
+                if (featureLayer.Table.GeometryType == geometryType || geometryType == GeometryType.None)
                 {
                     hasCorrectType = true;
                 }
@@ -1268,7 +1268,7 @@ namespace ExplorerCore
                 PackageLayer packageLayer = mapItem as PackageLayer;
                 if (packageLayer != null && packageLayer.HasTable && packageLayer.Table != null)
                 {
-                    if (packageLayer.Table.GeometryType == geometryType || geometryType == GeometryType.Unknown)
+                    if (packageLayer.Table.GeometryType == geometryType || geometryType == GeometryType.None)
                     {
                         hasCorrectType = true;
                     }
@@ -1278,7 +1278,7 @@ namespace ExplorerCore
                     PackageChildLayer packageChildLayer = mapItem as PackageChildLayer;
                     if (packageChildLayer != null && packageChildLayer.HasTable && packageChildLayer.Table != null)
                     {
-                        if (packageChildLayer.Table.GeometryType == geometryType || geometryType == GeometryType.Unknown)
+                        if (packageChildLayer.Table.GeometryType == geometryType || geometryType == GeometryType.None)
                         {
                             hasCorrectType = true;
                         }
@@ -1293,12 +1293,12 @@ namespace ExplorerCore
         {
             GPRecordSet recordset = null;
             // Only these two data types yield a recordset. Any other gives null.
-            if (parameter.DataType == GPParameterType.GPGPRecordSetType)
+            if (parameter.DataType == GPParameterType.RecordSet)
             {
                 recordset = parameter.Value as GPRecordSet;
                 Logger.Log("GPRecordsetInput.GetParameterRecordset: Recordset from GPRecordSet");
             }
-            else if (parameter.DataType == GPParameterType.GPRecordSetLayerType)
+            else if (parameter.DataType == GPParameterType.FeatureSet)
             {
                 GPRecordSetLayer recordSetLayer = parameter.Value as GPRecordSetLayer;
                 recordset = recordSetLayer.RecordSet;

@@ -654,7 +654,7 @@ namespace ExplorerCore
             {
                 // Only points that carry an elevation are placed at absolute height; the rest keep
                 // their default placement.
-                note.Graphic.Placement3D = Placement3D.Absolute;
+                note.Graphic.Placement3D = Placement3D.AbsoluteElevation;
             }
             // _description here holds only this point's lines, because the callers cleared the
             // parent description before reading the point.
@@ -687,8 +687,8 @@ namespace ExplorerCore
             // A recorded elevation gives an absolute 3D placement; without one, in 3D mode the
             // surface height is queried and the returned value is not used.
             if (!double.IsNaN(_z))
-                note.Graphic.Placement3D = Placement3D.Absolute;
-            else if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Mode3D)
+                note.Graphic.Placement3D = Placement3D.AbsoluteElevation;
+            else if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 MapView.ActiveView.MapDisplay.GetSurfaceElevation(point);
             }

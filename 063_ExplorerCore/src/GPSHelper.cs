@@ -74,19 +74,19 @@ namespace ExplorerCore
                     strLon = Unit.LongitudeToString(_point.X, DegreesMinuteSecondFormat.DegreesMinutesSeconds);
                     strLat = Unit.LatitudeToString(_point.Y, DegreesMinuteSecondFormat.DegreesMinutesSeconds);
                     break;
-                case DisplayUnits.Decimal:
-                    strLon = Unit.LongitudeToString(_point.X, DegreesMinuteSecondFormat.Decimal);
-                    strLat = Unit.LatitudeToString(_point.Y, DegreesMinuteSecondFormat.Decimal);
+                case DisplayUnits.DecimalDegrees:
+                    strLon = Unit.LongitudeToString(_point.X, DegreesMinuteSecondFormat.DecimalDegrees);
+                    strLat = Unit.LatitudeToString(_point.Y, DegreesMinuteSecondFormat.DecimalDegrees);
                     break;
                 case DisplayUnits.DegreesDecimalMinutes:
                     strLon = Unit.LongitudeToString(_point.X, DegreesMinuteSecondFormat.DegreesDecimalMinutes);
                     strLat = Unit.LatitudeToString(_point.Y, DegreesMinuteSecondFormat.DegreesDecimalMinutes);
                     break;
-                case DisplayUnits.Standard:
+                case DisplayUnits.DegreesMinutesDecimalSeconds:
                     strLon = _point.X.ToString(); // defaults to decimal degrees
                     strLat = _point.Y.ToString(); // defaults to decimal degrees
                     break;
-                case DisplayUnits.DisplayCoordinateSystem:
+                case DisplayUnits.TwoDCoordinateSystem:
                     // Projecting to the display coordinate system can give NaN for a point outside
                     // that system's bounds. Only X is tested, and both strings then get the
                     // out-of-bounds text.

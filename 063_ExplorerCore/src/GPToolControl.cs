@@ -137,7 +137,7 @@ namespace ExplorerCore
                 // Make sure a gp tool has been selected from listing.
                 if (_currentTool == null)
                 {
-                    List<AGSGPService> banana = manager.Tools;
+                    List<AddIn> banana = manager.Tools;
                     AGSGPService currentTool = manager.CurrentTool;
                     if (currentTool != null)
                     {
@@ -374,7 +374,7 @@ namespace ExplorerCore
         {
             // Graphics are removed only after esriJobSucceeded. After a failure or cancel the
             // drawn inputs stay on the map.
-            if (_currentTool.GetRunningToolStatus() == GPToolStatus.esriJobSucceeded)
+            if (_currentTool.GetRunningToolStatus() == GPToolStatus.Succeeded)
             {
                 // Clean up any inputs that have graphics drawn on the map
                 var recordsetInputs = tableLayoutControls.Controls.Cast<Control>().
@@ -415,7 +415,7 @@ namespace ExplorerCore
                     StartListenToolEvents(_currentTool);
 
                     // Update references for the cloned tool
-                    var inOutParameters = _currentTool.RunningTool.Parameters.Where(curParam => curParam.Direction == GPParameterDirection.esriGPParameterDirectionInput);
+                    var inOutParameters = _currentTool.RunningTool.Parameters.Where(curParam => curParam.Direction == GPParameterDirection.In);
                     // The parameter at position n is paired with the nth control, which assumes
                     // the controls sit in the same order as the input parameters that SetupInputs
                     // walked.
@@ -451,15 +451,15 @@ namespace ExplorerCore
                 // get tool parameters
                 foreach (AGSGPServiceParameter curParameter in _currentTool.RunningTool.Parameters)
                 {
-                    if (curParameter.Direction == GPParameterDirection.esriGPParameterDirectionInput)
+                    if (curParameter.Direction == GPParameterDirection.In)
                     {
                         AddInputControl(curParameter);
                     }
-                    else if (curParameter.Direction == GPParameterDirection.esriGPParameterDirectionOutput)
+                    else if (curParameter.Direction == GPParameterDirection.Out)
                     {
-                        if ((curParameter.DataType == GPParameterType.esriGPFeatureRecordSetLayerType || 
-                             curParameter.DataType == GPParameterType.esriGPRasterDataLayerType) &&
-                           _currentTool.RunningTool.ServerVersion >= GPToolServerVersion.Server10 &&
+                        if ((curParameter.DataType == GPParameterType.FeatureSet || 
+                             curParameter.DataType == GPParameterType.RasterLayer) &&
+                           _currentTool.RunningTool.ServerVersion >= AGSVersion.V10 &&
                            String.IsNullOrEmpty(_currentTool.RunningTool.GetResultMapServerName()))
                         {
                             //only provide the choose feature package option if the URL does not end in MapServer
@@ -478,40 +478,40 @@ namespace ExplorerCore
             // listed get no control.
             switch (curParameter.DataType)
             {
-                case GPParameterType.esriGPLinearUnitType:
+                case GPParameterType.LinearUnit:
                     AddLinearUnitInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPDataFileType:
+                case GPParameterType.File:
                     AddDataFileInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPFeatureRecordSetLayerType:
+                case GPParameterType.FeatureSet:
                     AddRecordsetInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPSQLExpressionType:
+                case GPParameterType.SQLExpression:
                     AddTextInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPRecordSetType:
+                case GPParameterType.RecordSet:
                     AddRecordsetInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPStringType:
+                case GPParameterType.String:
                     AddTextInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPLongType:
+                case GPParameterType.Long:
                     AddTextInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPRasterDataLayerType:
+                case GPParameterType.RasterLayer:
                     AddRasterLayerInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPMultiValueType:
+                case GPParameterType.MultiValue:
                     AddMultiValueInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPDataType:
+                case GPParameterType.Data:
                     // Do nothing here.
                     break;
-                case GPParameterType.esriGPBooleanType:
+                case GPParameterType.Bool:
                     AddBoolInputControl(curParameter);
                     break;
-                case GPParameterType.esriGPDateType:
+                case GPParameterType.Date:
                     AddDateInputControl(curParameter);
                     break;
             }
@@ -678,17 +678,17 @@ namespace ExplorerCore
             MapItem inputMapItem = null;
 
             // Does this parameter contain a recordset
-            if (parameter.DataType == GPParameterType.esriGPFeatureRecordSetLayerType ||
-                parameter.DataType == GPParameterType.esriGPRecordSetType)
+            if (parameter.DataType == GPParameterType.FeatureSet ||
+                parameter.DataType == GPParameterType.RecordSet)
             {
                 GPRecordSet gpRecordSet = null;
 
                 // Get recordset based on what type.
-                if (parameter.DataType == GPParameterType.esriGPRecordSetType)
+                if (parameter.DataType == GPParameterType.RecordSet)
                 {
                     gpRecordSet = parameter.Value as GPRecordSet;
                 }
-                else if (parameter.DataType == GPParameterType.esriGPFeatureRecordSetLayerType)
+                else if (parameter.DataType == GPParameterType.FeatureSet)
                 {
                     GPRecordSetLayer rsLayer = parameter.Value as GPRecordSetLayer;
                     gpRecordSet = rsLayer.RecordSet;

@@ -101,7 +101,7 @@ namespace ExplorerCore
             {
                 //Get the object selecting and add to collection of AGSGPServices that will be returnred.
                 AddServicesWizard addServicesWizard = new AddServicesWizard();
-                if (addServicesWizard.ShowDialog(ESRI.ArcGIS.Desktop.Framework.Application.Window, AGSBrowseTypes.GP) == DialogResult.OK)
+                if (addServicesWizard.ShowDialog(ESRI.ArcGIS.Desktop.Framework.Application.Window, AGSBrowseTypes.GPServer) == DialogResult.OK)
                 {
                     using (ProgressHelper progresshelper = new ProgressHelper(
                         ESRI.ArcGIS.Desktop.Framework.Application.Name,
@@ -111,7 +111,7 @@ namespace ExplorerCore
                         int gpErrorCount = 0;
                         // Only folder connections add anything here; for other connection types
                         // addedTool stays false and no tool is selected.
-                        if (addServicesWizard.Connection.ConnectionType == AGSConnectionTypes.FolderConnection)
+                        if (addServicesWizard.Connection.ConnectionType == ConnectionInfoType.ArcGISServer)
                         {
                             bool bSuccessfulBrowseSelection = false;
                             foreach (AGSObject agsObject in addServicesWizard.AGSObjects)

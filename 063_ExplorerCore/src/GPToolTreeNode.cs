@@ -134,12 +134,12 @@ namespace ExplorerCore
                         {
                             this.ImageIndex = SelectedImageIndex = IndexToolPaused;
                         }
-                        else if (status == GPToolStatus.GPJobSucceededWithWarning)
+                        else if (status == GPToolStatus.Succeeded)
                         {
                             ImageIndex = SelectedImageIndex = IndexToolPassed;
                             ClearMessages();
                         }
-                        else if (status == GPToolStatus.GPJobFailed)
+                        else if (status == GPToolStatus.Failed)
                         {
                             this.ImageIndex = SelectedImageIndex = IndexToolFailed;
                         }

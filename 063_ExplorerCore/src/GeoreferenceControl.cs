@@ -12,6 +12,7 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGIS.Desktop;
 using ESRI.ArcGIS.Desktop.Framework;
 using ExplorerCore;
+using static ESRI.ArcGISExplorer.Mapping.Symbol;
 
 namespace ExplorerCore
 {
@@ -187,7 +188,7 @@ namespace ExplorerCore
 
         private void TrackRasterPoint(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.Finish)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 _rasterPt = trackingInfo.Geometry as ESRI.ArcGISExplorer.Geometry.Point;
                 _rasterPt = ESRI.ArcGISExplorer.Geometry.GeometryOperations.Project(_rasterPt,
@@ -229,7 +230,7 @@ namespace ExplorerCore
                 //for 0.5sec before getting a map point
                 _timer.Start();
             }
-            else if (trackingInfo.Status == TrackStatus.Cancel)
+            else if (trackingInfo.Status == TrackStatus.Cancelled)
             {
                 buttonGetControlPoint.Enabled = true;
             }
@@ -240,7 +241,7 @@ namespace ExplorerCore
         /// </summary>
         private void TrackMapPoint(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.Finish)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 _rasterLayer.Visible = true;
                 buttonGetControlPoint.Enabled = true;
@@ -300,7 +301,7 @@ namespace ExplorerCore
                     buttonGeoreference.Enabled = true;
                 }
             }
-            else if (trackingInfo.Status == TrackStatus.Cancel)
+            else if (trackingInfo.Status == TrackStatus.Cancelled)
             {
                 buttonGetControlPoint.Enabled = true;
                 ESRI.ArcGISExplorer.Application.Application.ActiveMapDisplay.Graphics.Remove(_flag);

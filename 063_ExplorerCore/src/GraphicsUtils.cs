@@ -194,5 +194,32 @@ namespace ExplorerCore
             // Create the color
             return Color.FromArgb(intColor);
         }
+
+        /// <summary>
+        /// The region of the bitmap's pixels of the given colour (or, with colorInside false, of
+        /// every other colour), built row by row from runs of pixels, for shaping a window.
+        /// </summary>
+        public static Region CreateRegionFromBitmap(Bitmap bitmap, Color color, bool colorInside)
+        {
+            Region region = new Region();
+            region.MakeEmpty();
+            int key = color.ToArgb();
+            for (int y = 0; y < bitmap.Height; y++)
+            {
+                int runStart = -1;
+                for (int x = 0; x <= bitmap.Width; x++)
+                {
+                    bool inside = x < bitmap.Width && ((bitmap.GetPixel(x, y).ToArgb() == key) == colorInside);
+                    if (inside && runStart < 0)
+                        runStart = x;
+                    else if (!inside && runStart >= 0)
+                    {
+                        region.Union(new Rectangle(runStart, y, x - runStart, 1));
+                        runStart = -1;
+                    }
+                }
+            }
+            return region;
+        }
     }
 }

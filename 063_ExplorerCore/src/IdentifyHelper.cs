@@ -12,6 +12,7 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 
 using WebServices;
+using Environment = System.Environment;
 
 namespace ExplorerCore
 {
@@ -75,7 +76,7 @@ namespace ExplorerCore
 
             Point searchPointInWGS1984 = GeometryOperations.Project(_searchPoint, CoordinateSystem.GeographicCoordinateSystems.World.WGS1984) as Point;
 
-            Collection<Layer> layers = MapView.ActiveView.MapDisplay.Map.LayerDrawingOrder;
+            Collection<Layer> layers = new Collection<Layer>(new List<Layer>(MapView.ActiveView.MapDisplay.Map.LayerDrawingOrder));
             foreach (Layer layer in layers)
             {
                 try
@@ -366,7 +367,7 @@ namespace ExplorerCore
                 clickedGeometry = GeometryOperations.Project(row.Geometry, MapView.ActiveView.MapDisplay.CurrentCoordinateSystem);
             }
 
-            if (popupProperties.PopupType == PopupLayerType.Hyperlink)
+            if (popupProperties.PopupType == PopupLayerType.PopupHyperlink)
             {
                 // Check to see if there is a hyperlink.
                 int positionOfHyperlink = row.Table.Columns.FindColumn(popupProperties.HyperlinkField);
@@ -514,7 +515,7 @@ namespace ExplorerCore
                     return new IdentifyItem() { MapItem = popupInfo.MapItem, ObjectID = row.ObjectID, Name = rowName, Symbol = null, Html = hyperlink, Geometry = row.Geometry, PopupProperties = popupSettings };
                 }
             }
-            else if (popupType == PackageHTMLPopupInfo.PopupInfoType.SingleLayer)
+            else if (popupType == PackageHTMLPopupInfo.PopupInfoType.SelectedFields)
             {
                 popupInfo.StyleSheet = Properties.Resources.e3fieldpopup;
 
@@ -605,7 +606,7 @@ namespace ExplorerCore
 
                 Envelope serviceSearchEnvelope;
 
-                if (identifyableServiceLayer.IsFeatureService && (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode._2DFlat))
+                if (identifyableServiceLayer.IsFeatureService && (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display2D))
                 {
                     serviceSearchEnvelope = seachEnvelope;
                 }
@@ -711,7 +712,7 @@ namespace ExplorerCore
                     if (popInfo == null)
                         return;
 
-                    if (identifyableServiceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ESRIWMS)
+                    if (identifyableServiceLayer.ServiceConnectionProperties.ServiceType == ServiceType.Wms)
                     {
                         foreach (ServicePopupInfo info in popInfo)
                         {
@@ -990,12 +991,12 @@ namespace ExplorerCore
 
         private RowCollection SearchMultipointFeature(Point point, Table table)
         {
-            if ((_mpGeometry == null) && (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode._3DGlobe))
+            if ((_mpGeometry == null) && (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D))
             {
                 return null;
             }
 
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode._3DGlobe)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 Filter filter = new Filter(_mpGeometry, FilterSearchOptions.Intersects);
                 return table.Search(filter);

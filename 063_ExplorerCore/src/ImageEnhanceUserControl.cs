@@ -153,7 +153,7 @@ namespace ExplorerCore
             // In Analysis2D, each change is applied while dragging and the cache is kept. In
             // Analysis3D, the change is applied only on MouseUp or KeyUp, and the cache is
             // cleared.
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis2D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display2D)
             {
                 this.UpdateContrast(false);
             }
@@ -161,7 +161,7 @@ namespace ExplorerCore
 
         void trackBarContrast_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 this.UpdateContrast(true);
             }
@@ -172,7 +172,7 @@ namespace ExplorerCore
         /// </summary>
         void trackBarContrast_KeyUp(object sender, KeyEventArgs e)
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 this.UpdateContrast(true);
             }
@@ -184,7 +184,7 @@ namespace ExplorerCore
             // call below then finds nothing to change there. In Analysis3D it applies the change
             // and clears the cache.
             trackBarContrast.Value = 0;
-            UpdateContrast(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D);
+            UpdateContrast(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D);
         }
 
         private void UpdateBrightness(bool clearCache)
@@ -226,7 +226,7 @@ namespace ExplorerCore
         private void trackBarBrightness_ValueChanged(object sender, EventArgs e)
         {
             this.labelBrightness.Text = this.trackBarBrightness.Value.ToString();
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis2D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display2D)
             {
                 this.UpdateBrightness(false);
             }
@@ -234,7 +234,7 @@ namespace ExplorerCore
 
         void trackBarBrightness_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 this.UpdateBrightness(true);
             }
@@ -242,7 +242,7 @@ namespace ExplorerCore
 
         void trackBarBrightness_KeyUp(object sender, KeyEventArgs e)
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 this.UpdateBrightness(true);
             }
@@ -251,7 +251,7 @@ namespace ExplorerCore
         private void buttonBrightness_Click(object sender, EventArgs e)
         {
             trackBarBrightness.Value = 0;
-            UpdateBrightness(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D);
+            UpdateBrightness(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D);
         }        
 
         private double UpdateGammaDisplayValue()
@@ -314,7 +314,7 @@ namespace ExplorerCore
         {
             this.UpdateGammaDisplayValue();
 
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis2D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display2D)
             {
                 this.UpdateGamma(false);
             }
@@ -322,7 +322,7 @@ namespace ExplorerCore
 
         void trackBarGamma_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 this.UpdateGamma(true);
             }
@@ -330,7 +330,7 @@ namespace ExplorerCore
 
         void trackBarGamma_KeyUp(object sender, KeyEventArgs e)
         {
-            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D)
+            if (MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D)
             {
                 this.UpdateGamma(true);
             }
@@ -340,7 +340,7 @@ namespace ExplorerCore
         {
             // Slider value 0 maps to gamma 1.0.
             trackBarGamma.Value = 0;
-            UpdateGamma(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Analysis3D);
+            UpdateGamma(MapView.ActiveView.MapDisplay.DisplayMode == DisplayMode.Display3D);
         }
     }
 }

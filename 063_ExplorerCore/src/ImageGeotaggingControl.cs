@@ -318,7 +318,7 @@ namespace ExplorerCore
 
             _flyToLocation.X = _longitude;
             _flyToLocation.Y = _latitude;
-            _mapDisplay.ZoomTo( _flyToLocation, ESRI.ArcGISExplorer.Mapping.ZoomLevel.Parcel);
+            _mapDisplay.ZoomTo( _flyToLocation, ESRI.ArcGISExplorer.Mapping.ZoomLevel.HouseProperty);
         }
 
         private void moveForward_Back()

@@ -38,7 +38,7 @@ namespace ExplorerCore
             if (overlay.IsTextOverlay)
                 return;
 
-            if (overlay.DisplayPosition == DisplayPosition.DockLeft || overlay.DisplayPosition == DisplayPosition.DockRight)
+            if (overlay.DisplayPosition == DisplayPosition.MiddleLeft || overlay.DisplayPosition == DisplayPosition.MiddleRight)
             {
                 Enabled = false;
                 return;

@@ -53,12 +53,12 @@ namespace ExplorerCore
             // The two fill modes go into a separate Fill group and carry tooltips, because their
             // icons alone do not distinguish stretch from keep-ratio.
             galleryitem = new GalleryItem("", "", Properties.Resources.FillScreenStretch32);
-            galleryitem.Tag = DisplayPosition.StretchFill;
+            galleryitem.Tag = DisplayPosition.Fill;
             galleryitem.Tooltip = Properties.Resources.Stretch;
             this.Items.Add(galleryitem, Properties.Resources.Fill);
 
             galleryitem = new GalleryItem("", "", Properties.Resources.FillScreenKeepRatio32);
-            galleryitem.Tag = DisplayPosition.StretchKeepRatio;
+            galleryitem.Tag = DisplayPosition.FillKeepAspectRatio;
             galleryitem.Tooltip = Properties.Resources.KeepAspectRatio;
             this.Items.Add(galleryitem, Properties.Resources.Fill);
         }

@@ -27,8 +27,8 @@ namespace ExplorerCore
             {
                 // Full-screen and wallpaper overlays ignore sizing mode, so the button is disabled
                 // for them.
-                Enabled = (imageOverlay.DisplayPosition == DisplayPosition.FullScreen
-                    || imageOverlay.DisplayPosition == DisplayPosition.Wallpaper)
+                Enabled = (imageOverlay.DisplayPosition == DisplayPosition.Fill
+                    || imageOverlay.DisplayPosition == DisplayPosition.Fill)
                     ? false : true;
                 Checked = imageOverlay.SizeMode == SizeMode.Absolute;
             }

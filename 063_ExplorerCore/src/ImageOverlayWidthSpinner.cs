@@ -108,7 +108,7 @@ namespace ExplorerCore
                 return;
 
             // Overlays docked left or right cannot be resized here.
-            if (overlay.DisplayPosition == DisplayPosition.DockLeft || overlay.DisplayPosition == DisplayPosition.DockRight)
+            if (overlay.DisplayPosition == DisplayPosition.MiddleLeft || overlay.DisplayPosition == DisplayPosition.MiddleRight)
             {
                 Enabled = false;
                 return;

@@ -216,7 +216,7 @@ namespace ExplorerCore
             switch (note.Graphic.Geometry.GeometryType)
             {
                 case GeometryType.Point:
-                    WritePoint(writer, note.Graphic.Geometry as Point, note.Graphic.Placement3D == Placement3D.Absolute);
+                    WritePoint(writer, note.Graphic.Geometry as Point, note.Graphic.Placement3D == Placement3D.AbsoluteElevation);
                     break;
                 case GeometryType.Polyline:
                     WritePolyline(writer, note.Graphic.Geometry as Polyline);
@@ -306,15 +306,15 @@ namespace ExplorerCore
 
             switch (imageOverlay.DisplayPosition)
             {
-                case DisplayPosition.UpperLeft:
+                case DisplayPosition.TopLeft:
                     x = "0";
                     y = "1";
                     break;
-                case DisplayPosition.UpperCenter:
+                case DisplayPosition.TopCenter:
                     x = "0.5";
                     y = "1";
                     break;
-                case DisplayPosition.UpperRight:
+                case DisplayPosition.TopRight:
                     x = "1";
                     y = "1";
                     break;
@@ -322,7 +322,7 @@ namespace ExplorerCore
                     x = "0";
                     y = "0.5";
                     break;
-                case DisplayPosition.Center:
+                case DisplayPosition.MiddleCenter:
                     x = "0.5";
                     y = "0.5";
                     break;
@@ -330,15 +330,15 @@ namespace ExplorerCore
                     x = "1";
                     y = "0.5";
                     break;
-                case DisplayPosition.LowerLeft:
+                case DisplayPosition.BottomLeft:
                     x = "0";
                     y = "0";
                     break;
-                case DisplayPosition.LowerCenter:
+                case DisplayPosition.BottomCenter:
                     x = "0.5";
                     y = "0";
                     break;
-                case DisplayPosition.LowerRight:
+                case DisplayPosition.BottomRight:
                     x = "1";
                     y = "0";
                     break;
@@ -370,7 +370,7 @@ namespace ExplorerCore
 
             // A fixed pixel size may be overridden below by the full-canvas and scaled-to-fit
             // positions.
-            if (imageOverlay.SizeMode == SizeMode.Fixed)
+            if (imageOverlay.SizeMode == SizeMode.Absolute)
             {
                 cx = imageOverlay.ScalingSize.Width.ToString(cult);
                 cy = imageOverlay.ScalingSize.Height.ToString(cult);
@@ -378,12 +378,12 @@ namespace ExplorerCore
 
             switch (imageOverlay.DisplayPosition)
             {
-                case DisplayPosition.FullCanvas:
+                case DisplayPosition.Fill:
                     cx = "1";
                     cy = "1";
                     cunit = "fraction";
                     break;
-                case DisplayPosition.ScaledToFit:
+                case DisplayPosition.FillKeepAspectRatio:
                     // A KML size of 0 on one axis keeps the aspect ratio, so the longer side of
                     // the image fills the screen.
                     if (bmp.PhysicalDimension.Width > bmp.PhysicalDimension.Height)
@@ -478,7 +478,7 @@ namespace ExplorerCore
 
             switch(symbol.SymbolType)
             {
-                case SymbolType.Image:
+                case SymbolType.Marker:
                     name += "_" + symbol.Size.ToString();
                     break;
                 case SymbolType.Line:
@@ -486,7 +486,7 @@ namespace ExplorerCore
                     // The color is written in aabbggrr order to match KML.
                     name += "_" + c.A.ToString("X2") + c.B.ToString("X2") + c.G.ToString("X2") + c.R.ToString("X2");
                     break;
-                case SymbolType.Polygon:
+                case SymbolType.Fill:
                     if (symbol.Color.A != 0)
                     {
                         System.Drawing.Color fill = symbol.Color;

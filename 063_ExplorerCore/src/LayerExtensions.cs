@@ -273,7 +273,7 @@ namespace ExplorerCore
         {
             if (layer is FeatureLayer)
             {
-                if ((layer as FeatureLayer).DataSourceProperties.DataSourceType == DataSourceType.Shapefile)
+                if ((layer as FeatureLayer).DataSourceProperties.DataSourceType == DataSourceType.File)
                     return ExplorerCore.Properties.Resources.ShapefileFilter;
                 throw new NotSupportedException();
             }
@@ -357,7 +357,7 @@ namespace ExplorerCore
 
         public static bool IsShapeFileLayer(this Layer layer)
         {
-            return layer is FeatureLayer && (layer as FeatureLayer).DataSourceProperties.DataSourceType == DataSourceType.Shapefile;
+            return layer is FeatureLayer && (layer as FeatureLayer).DataSourceProperties.DataSourceType == DataSourceType.File;
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace ExplorerCore
                 ServiceLayer sl = layer as ServiceLayer;
                 switch (sl.ServiceConnectionProperties.ServiceType)
                 {
-                    case ServiceType.ArcGlobeServer:
+                    case ServiceType.GlobeServer:
                         return ExplorerCore.Properties.Resources.LayerGlobeServer;
                     case ServiceType.Ims:
                         return ExplorerCore.Properties.Resources.LayerIms;

@@ -160,7 +160,7 @@ namespace ExplorerCore
 
             foreach (Column c in _featureLayer.Table.Columns)
             {
-                if (c.Type == ColumnType.Attachment || c.Type == ColumnType.Raster)
+                if (c.Type == ColumnType.Blob || c.Type == ColumnType.Raster)
                 {
                     j += 1;
                     continue;
@@ -241,7 +241,7 @@ namespace ExplorerCore
                     SetPopupNone();
                 }
                 else if (_featureLayer.PopupProperties.PopupType ==
-                    PopupLayerType.DisplayedFields)
+                    PopupLayerType.PopupFields)
                 {
                     this.radioButtonSelectedFields.Checked = true;
                     SetPopupFields();
@@ -331,7 +331,7 @@ namespace ExplorerCore
 
         private void SearchPrimaryField() //setting obvious field for popup display: primary field
         {
-            ComboBoxObject cbo = null;
+            ComboBoxObject cbo = new ComboBoxObject();
             for (int j = 0; j < this.comboBoxPrimaryField.Items.Count; j++)
             {
                 cbo = (ComboBoxObject)this.comboBoxPrimaryField.Items[j];
@@ -470,11 +470,11 @@ namespace ExplorerCore
             }
             else if (this.radioButtonSelectedFields.Checked)
             {
-                _featureLayer.PopupProperties.PopupType = PopupLayerType.DisplayedFields;
+                _featureLayer.PopupProperties.PopupType = PopupLayerType.PopupFields;
             }
             else
             {
-                _featureLayer.PopupProperties.PopupType = PopupLayerType.Hyperlink;
+                _featureLayer.PopupProperties.PopupType = PopupLayerType.PopupHyperlink;
             }
 
             System.Collections.ObjectModel.Collection<string> popupFields = new System.Collections.ObjectModel.Collection<string>();
@@ -524,7 +524,7 @@ namespace ExplorerCore
 
             if (checkBoxDisplayPopup.Checked)
             {
-                popupProperties.PopupType = PopupLayerType.DisplayedFields;
+                popupProperties.PopupType = PopupLayerType.PopupFields;
             }
             else
             {

@@ -37,13 +37,13 @@ namespace ExplorerCore
             // layer is fixed to drape.
             if ((rasterLayer != null && rasterLayer.Raster.BandCount == 1) || serviceLayer != null)
             {
-                if (_layer.Behavior3D == LayerBehavior3D.UseAsElevationSource)
+                if (_layer.Behavior3D == LayerBehavior3D.ElevationSource)
                     radioButtonUseAsElevationSource.Checked = true;
                 else
                     radioButtonDrapeIt.Checked = true;
 
                 // Can't use layers as elevaton in flat mode
-                if (MapView.ActiveView.MapDisplay.DisplayMode != DisplayMode.Globe)
+                if (MapView.ActiveView.MapDisplay.DisplayMode != DisplayMode.Display3D)
                     radioButtonUseAsElevationSource.Enabled = false;
             }
             else // Doesn't qualify as a DEM layer
@@ -73,9 +73,9 @@ namespace ExplorerCore
             _layer.Disconnect();
 
             if (radioButtonDrapeIt.Checked)
-                _layer.Behavior3D = LayerBehavior3D.Drape;
+                _layer.Behavior3D = LayerBehavior3D.Draped;
             else if (radioButtonUseAsElevationSource.Checked)
-                _layer.Behavior3D = LayerBehavior3D.UseAsElevationSource;
+                _layer.Behavior3D = LayerBehavior3D.ElevationSource;
 
             _layer.Connect();
 

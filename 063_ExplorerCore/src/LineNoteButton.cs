@@ -14,7 +14,7 @@ namespace ExplorerCore
     {
         private void TrackPolyline(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.Success)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
 
                 var polyline = trackingInfo.Geometry as ESRI.ArcGISExplorer.Geometry.Polyline;

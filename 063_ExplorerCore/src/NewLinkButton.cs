@@ -6,6 +6,7 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Application;
 using System.IO;
 using Button = ESRI.ArcGIS.Desktop.Framework.Button;
+using Application = ESRI.ArcGIS.Desktop.Framework.Application;
 
 namespace ExplorerCore
 {

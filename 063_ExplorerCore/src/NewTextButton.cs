@@ -17,7 +17,7 @@ namespace ExplorerCore
     private void TrackPoint(TrackingInfo trackingInfo)
     {
       // Nothing happens unless tracking ended normally, e.g. not cancelled.
-      if (trackingInfo.Status != TrackStatus.Normal)
+      if (trackingInfo.Status != TrackStatus.Completed)
         return;
 
       // The cast holds because point tracking returns a Point.

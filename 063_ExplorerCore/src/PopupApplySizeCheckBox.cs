@@ -1,5 +1,6 @@
 using ESRI.ArcGIS.Desktop.Framework;
 using ESRI.ArcGISExplorer.Mapping;
+using View = ESRI.ArcGISExplorer.Mapping.View;
 
 namespace ExplorerCore
 {

@@ -10,6 +10,7 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 using Point = System.Drawing.Point;
 using View = ESRI.ArcGISExplorer.Mapping.View;
+using Button = System.Windows.Forms.Button;
 
 namespace ExplorerCore
 {
@@ -126,7 +127,7 @@ namespace ExplorerCore
         if (popup.Owner is KmlNode)
         {
           KmlNode kmlNode = popup.Owner as KmlNode;
-          if (kmlNode.NodeType == KmlNodeType.Placemark)
+          if (kmlNode.NodeType == KmlNodeType.Graphics)
           {
             _kmlNode = popup.Owner as KmlNode;
             emailButton.Visible = true;
@@ -290,7 +291,7 @@ namespace ExplorerCore
     private void FitOnScreen(Size desiredSize , PopupPositionPlacement position)
     {
       Point clientPoint;
-      if (position == PopupPositionPlacement.AutoPosition)
+      if (position == PopupPositionPlacement.Automatic)
       {
         //Try to display popup directly above top (world will be vertical) or to left of top (from
         //globe viewer) with respect to screen position of the parent.
@@ -328,9 +329,9 @@ namespace ExplorerCore
     {
       Point clientPoint = Point.Empty;
       if (_popupProperties == null)
-        clientPoint = GetPopupPoint(PopupPositionPlacement.AutoPosition, Size.Empty);
-      else if (_popupProperties.PopupPosition == PopupPositionPlacement.AutoPosition)
-        clientPoint = GetPopupPoint(PopupPositionPlacement.AutoPosition, Size.Empty);
+        clientPoint = GetPopupPoint(PopupPositionPlacement.Automatic, Size.Empty);
+      else if (_popupProperties.PopupPosition == PopupPositionPlacement.Automatic)
+        clientPoint = GetPopupPoint(PopupPositionPlacement.Automatic, Size.Empty);
       else
         clientPoint = GetPopupPoint(_popupProperties.PopupPosition , desiredSize);
 
@@ -346,7 +347,7 @@ namespace ExplorerCore
     {
       switch (position)
       {
-        case PopupPositionPlacement.AutoPosition:
+        case PopupPositionPlacement.Automatic:
           {
             //Get screen points of the popup parent.
             Point clientPoint = new Point(MapView.ActiveView.MapControl.Width / 2,
@@ -377,16 +378,16 @@ namespace ExplorerCore
           {
             return new Point((MapView.ActiveView.MapControl.Width), 0);
           }
-        case PopupPositionPlacement.CenterLeft:
+        case PopupPositionPlacement.MiddleLeft:
           {
             return new Point(0, MapView.ActiveView.MapControl.Height / 2);
           }
-        case PopupPositionPlacement.CenterCenter:
+        case PopupPositionPlacement.MiddleCenter:
           {
             return new Point((MapView.ActiveView.MapControl.Width / 2) + (desiredSize.Width / 2),
               (MapView.ActiveView.MapControl.Height / 2));
           }
-        case PopupPositionPlacement.CenterRight:
+        case PopupPositionPlacement.MiddleRight:
           {
             return new Point((MapView.ActiveView.MapControl.Width), (MapView.ActiveView.MapControl.Height / 2));
           }
@@ -485,18 +486,18 @@ namespace ExplorerCore
           Invalidate();
         }
       }
-      if (e.Status == MapItemChangeStatus.Symbol)
+      if (e.Status == MapItemChangeStatus.Symbology)
       {
         if (thisMapItem is Note)
           SetItemIcon((thisMapItem as Note).Graphic.Symbol);
       }
       if (e.Status == MapItemChangeStatus.Removed ||
-          e.Status == MapItemChangeStatus.Destroyed)
+          e.Status == MapItemChangeStatus.Removed)
       {
         Close();
       }
-      if (e.Status == MapItemChangeStatus.GeometryChanged ||
-          e.Status == MapItemChangeStatus.MapItemPositionChanged)
+      if (e.Status == MapItemChangeStatus.Geometry ||
+          e.Status == MapItemChangeStatus.Position)
       {
         if (_popup != null && _popup.Owner == e.MapItem)
         {
@@ -558,26 +559,26 @@ namespace ExplorerCore
       {
         case KmlNodeType.Document:
         case KmlNodeType.Folder:
-        case KmlNodeType.Network:
+        case KmlNodeType.NetworkLink:
           img = Properties.Resources.KML_Folder16;
           break;
         case KmlNodeType.Overlay:
           img = Properties.Resources.KML_GroundOverlay16;
           break;
-        case KmlNodeType.Placemark:
+        case KmlNodeType.Graphics:
           {
             switch (kmlNode.GraphicsType)
             {
-              case KmlGraphicsType.Polyline:
+              case KmlGraphicsType.Path:
                 img = GraphicsUtils.RecolorImage(Properties.Resources.KML_Line16, cTransparent, kmlNode.Color);
                 break;
               case KmlGraphicsType.Polygon:
                 img = GraphicsUtils.RecolorImage(Properties.Resources.KML_Polygon16, cTransparent, kmlNode.Color);
                 break;
-              case KmlGraphicsType.ExtrudedPolygon:
+              case KmlGraphicsType.Model:
                 img = GraphicsUtils.RecolorImage(Properties.Resources.Extruded_Polygon16, cTransparent, kmlNode.Color);
                 break;
-              case KmlGraphicsType.Image:
+              case KmlGraphicsType.Icon:
                 if (kmlNode.Image != null)
                   img = GraphicsUtils.ScaleImage(kmlNode.Image, 16, 16);
                 break;

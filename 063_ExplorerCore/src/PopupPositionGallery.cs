@@ -10,6 +10,7 @@ using ESRI.ArcGISExplorer.Mapping;
 //
 using ExplorerCore.Properties;
 using Gallery = ESRI.ArcGIS.Desktop.Framework.Gallery;
+using View = ESRI.ArcGISExplorer.Mapping.View;
 
 namespace ExplorerCore
 {

@@ -9,6 +9,7 @@ using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Application;
 
 using ExplorerCore.Globalization;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace ExplorerCore
 {
@@ -578,7 +579,7 @@ namespace ExplorerCore
                 // that bounds the sample.
                 foreach (Column column in _serviceLayerChild.Columns)
                 {
-                    if (column.Type == ColumnType.ObjectID)
+                    if (column.Type == ColumnType.OID)
                         break;
                     numFieldIndex++;
                 }

@@ -107,8 +107,8 @@ namespace ExplorerCore
 
             switch (curColumn.Type)
             {
-                case ColumnType.GlobalId:
-                case ColumnType.Guid:
+                case ColumnType.GlobalID:
+                case ColumnType.GUID:
                     result = false;
                     break;                
             }
@@ -162,15 +162,15 @@ namespace ExplorerCore
                         cssClass = " class=\"sort-alpha\"";
                         break;
 
-                    case ColumnType.Xml:
+                    case ColumnType.XML:
                         cssClass = " class=\"sort-alpha\"";
                         break;
 
-                    case ColumnType.Int16:
+                    case ColumnType.SmallInteger:
                         cssClass = " class=\"sort-numeric\"";
                         break;
 
-                    case ColumnType.Int32:
+                    case ColumnType.Integer:
                         cssClass = " class=\"sort-numeric\"";
                         break;
 

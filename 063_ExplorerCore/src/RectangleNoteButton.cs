@@ -7,6 +7,7 @@ using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
 
 using ExplorerCore.Properties;
+using static ESRI.ArcGISExplorer.Mapping.Symbol;
 
 namespace ExplorerCore
 {
@@ -22,7 +23,7 @@ namespace ExplorerCore
         private void TrackRectangle(TrackingInfo trackingInfo)
         {
             // Anything other than Ok, such as a cancelled track, adds no note.
-            if (trackingInfo.Status == TrackStatus.Ok)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 // The "as" cast gives null if the tracked geometry is not an Envelope, and the
                 // IsEmpty call that follows would then throw.
@@ -34,7 +35,7 @@ namespace ExplorerCore
                 Note note = new Note(Resources.Note, env.GetPolygon(), Fill.Solid.Red);
                 // The note records the current view so that it can later be returned to.
                 note.Viewpoint = MapView.ActiveView.GetViewpoint();
-                note.Graphic.ShapeType = ShapeType.Rectangle;
+                note.Graphic.ShapeType = ShapeType.Envelope;
                 Map map = AppCore.Current.Map;
                 // The note is inserted at index 0 of the map's child items rather than appended to
                 // the end.

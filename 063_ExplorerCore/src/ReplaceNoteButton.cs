@@ -67,7 +67,7 @@ namespace ExplorerCore
                     case ShapeType.Circle:
                         MapView.ActiveView.MapDisplay.BeginTrackCircle(new TrackDelegate(TrackPolygon), Color.Red, 2);
                         break;
-                    case ShapeType.Rectangle:
+                    case ShapeType.Envelope:
                         MapView.ActiveView.MapDisplay.BeginTrackEnvelope(new TrackDelegate(TrackPolygon), Color.Red, 2);
                         break;
                     default:
@@ -79,7 +79,7 @@ namespace ExplorerCore
 
         private void TrackPolyline(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.End)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 Polyline tracked = trackingInfo.Geometry as Polyline;
                 _noteToReplace.Graphic.Highlight = false;
@@ -109,7 +109,7 @@ namespace ExplorerCore
                 {
                 }
             }
-            else if (trackingInfo.Status == TrackStatus.Cancel)
+            else if (trackingInfo.Status == TrackStatus.Cancelled)
             {
                 _noteToReplace.Graphic.Highlight = false;
             }
@@ -117,7 +117,7 @@ namespace ExplorerCore
 
         private void TrackPolygon(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.End)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 _noteToReplace.Graphic.Highlight = false;
                 _noteToReplace.Graphic.Symbol.Color = _colorUsed;
@@ -135,7 +135,7 @@ namespace ExplorerCore
                 }
                 // Rectangle tracking returns an Envelope, which is converted to a polygon because
                 // the note stores polygons.
-                if (_noteToReplace.Graphic.ShapeType == ShapeType.Rectangle)
+                if (_noteToReplace.Graphic.ShapeType == ShapeType.Envelope)
                 {
                     Envelope tracked = trackingInfo.Geometry as Envelope;
                     if (!tracked.IsEmpty)
@@ -149,7 +149,7 @@ namespace ExplorerCore
                         _noteToReplace.Graphic.Geometry = tracked;
                 }
             }
-            else if (trackingInfo.Status == TrackStatus.Cancel)
+            else if (trackingInfo.Status == TrackStatus.Cancelled)
             {
                 _noteToReplace.Graphic.Highlight = false;
                 _noteToReplace.Graphic.Symbol.Color = _colorUsed;

@@ -11,6 +11,7 @@ using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Threading;
+using Environment = System.Environment;
 
 namespace ExplorerCore
 {
@@ -346,7 +347,7 @@ namespace ExplorerCore
                     // Don't reset input parameters because doing so will also remove any
                     // file references the user set on them.  Since input params aren't
                     // refreshed after the tool executes, there's no reason to reset them.
-                    if (param.Direction == GPParameterDirection.Output)
+                    if (param.Direction == GPParameterDirection.Out)
                     {
                         param.Reset();
                     }
@@ -477,7 +478,7 @@ namespace ExplorerCore
                 {
                     AGSGPService gpTool = AGSGPService.CreateFromXmlString(gpToolXml);
 
-                    if (Logger.IsEnabled(LogSource.ArcGISExplorer))
+                    if (Logger.IsEnabled(LogSource.Default))
                     {
                         foreach (string value in gpTool.GetMessages())
                         {
@@ -582,7 +583,7 @@ namespace ExplorerCore
                 switch (status)
                 {
                     case GPToolStatus.New:
-                    case GPToolStatus.Submitting:
+                    case GPToolStatus.Submitted:
                     case GPToolStatus.Executing:
                     case GPToolStatus.Waiting:
                     case GPToolStatus.Cancelling:
@@ -637,7 +638,7 @@ namespace ExplorerCore
                             _toolThread.ReportProgress(progress, "prog#" + string.Format(Properties.Resources.GPToolSubmitting, gpTool.DisplayName));
                             break;
                         }
-                    case GPToolStatus.Submitting:
+                    case GPToolStatus.Submitted:
                     case GPToolStatus.Executing:
                         {
                             progress = 50;
@@ -857,7 +858,7 @@ namespace ExplorerCore
                             if ((note != null) && 
                                 (note.Graphic.Geometry == null))
                             {
-                                ((Note)item.Item).Graphic.LabelVisibility = LabelVisibility.AlwaysOff;
+                                ((Note)item.Item).Graphic.LabelVisibility = LabelVisibility.Hidden;
                             }
                             // Input items are listed in a collapsed folder and start hidden. Notes
                             // without geometry also have their labels turned off.
@@ -966,21 +967,21 @@ namespace ExplorerCore
 
             foreach (AGSGPServiceParameter param in gpTool.Parameters)
             {
-                if (param.Direction == GPParameterDirection.Input)
+                if (param.Direction == GPParameterDirection.In)
                 {
                     // Inputs are only listed.
                     AddParameterToList(resultItems, param);
                     continue;
                 }
                 // Parameters that are neither input nor output are skipped and keep their values.
-                if (param.Direction != GPParameterDirection.Output)
+                if (param.Direction != GPParameterDirection.Out)
                 {
                     continue;
                 }
                 switch (param.DataType)
                 {
-                    case GPParameterType.Feature:
-                    case GPParameterType.RasterDataLayer:
+                    case GPParameterType.FeatureSet:
+                    case GPParameterType.RasterLayer:
                         //If we have a resultMapServiceName, then we'll add it as a Map server result
                         if(!string.IsNullOrEmpty(resultMapService))
                         {
@@ -1021,7 +1022,7 @@ namespace ExplorerCore
             bool result = true;
             switch (curResult.DataType)
             {
-                case GPParameterType.Boolean:
+                case GPParameterType.Bool:
                     AddNoteResult(mapItems, curResult);
                     break;
                 case GPParameterType.Date:
@@ -1031,23 +1032,23 @@ namespace ExplorerCore
                 case GPParameterType.Long:
                     AddNoteResult(mapItems, curResult);
                     break;
-                case GPParameterType.Feature:
+                case GPParameterType.FeatureSet:
                     result = AddFeatureResult(mapItems, curResult);
                     break;
                 case GPParameterType.File:
                     AddFileResult(mapItems, curResult);
                     break;
-                case GPParameterType.Linear:
+                case GPParameterType.LinearUnit:
                     //Add just the value as a note - don't support "Shapefile" layer
                     AddNoteResult(mapItems, curResult);
                     break;
-                case GPParameterType.RasterData:
+                case GPParameterType.Raster:
                     AddRasterResult(mapItems, curResult);
                     break;
-                case GPParameterType.RasterDataLayer:
+                case GPParameterType.RasterLayer:
                     AddRasterResult(mapItems, curResult);
                     break;
-                case GPParameterType.Record:
+                case GPParameterType.RecordSet:
                     AddRecordSetResult(mapItems, curResult);
                     break;
                 case GPParameterType.String:
@@ -1077,7 +1078,7 @@ namespace ExplorerCore
             GPParameterType mvParamType = curResult.MultiValueDataType;
             switch (mvParamType)
             {
-                case GPParameterType.Boolean:
+                case GPParameterType.Bool:
                     GetMultiValueResultItems<bool>(curResult, multiValueItems);
                     break;
                 case GPParameterType.Date:
@@ -1086,28 +1087,28 @@ namespace ExplorerCore
                 case GPParameterType.Double:
                     GetMultiValueResultItems<double>(curResult, multiValueItems);
                     break;
-                case GPParameterType.Feature:
+                case GPParameterType.FeatureSet:
                     GetMultiValueResultItems<GPRecordSetLayer>(curResult, multiValueItems);
                     break;
                 case GPParameterType.File:
                     GetMultiValueResultItems<GPDataFile>(curResult, multiValueItems);
                     break;
-                case GPParameterType.Linear:
+                case GPParameterType.LinearUnit:
                     GetMultiValueResultItems<GPLinearUnit>(curResult, multiValueItems);
                     break;
                 case GPParameterType.Long:
                     GetMultiValueResultItems<long>(curResult, multiValueItems);
                     break;
-                case GPParameterType.Record:
+                case GPParameterType.RecordSet:
                     GetMultiValueResultItems<GPRecordSet>(curResult, multiValueItems);
                     break;
                 case GPParameterType.String:
                     GetMultiValueResultItems<string>(curResult, multiValueItems);
                     break;
-                case GPParameterType.RasterData:
+                case GPParameterType.Raster:
                     GetMultiValueResultItems<GPRasterData>(curResult, multiValueItems);
                     break;
-                case GPParameterType.RasterDataLayer:
+                case GPParameterType.RasterLayer:
                     GetMultiValueResultItems<GPRasterDataLayer>(curResult, multiValueItems);
                     break;
 
@@ -1121,7 +1122,7 @@ namespace ExplorerCore
 
             // Add the populated "parent" folder to the list of items displayed in the
             // flat geoprocessing results folder...
-            mapItems.Add(new ResultItem { Item = multiValueFolder, IsInput = curResult.Direction == GPParameterDirection.Input });
+            mapItems.Add(new ResultItem { Item = multiValueFolder, IsInput = curResult.Direction == GPParameterDirection.In });
         }
 
         /// <summary>
@@ -1148,7 +1149,7 @@ namespace ExplorerCore
             GPDataFile file = curResult.Value as GPDataFile;
             if (file != null)
             {
-                if (curResult.Direction == GPParameterDirection.Input)
+                if (curResult.Direction == GPParameterDirection.In)
                 {
                     Link link = new Link(curResult.DisplayName, file.DatasetName);
                     itemList.Add(new ResultItem { Item = link, IsInput = true });
@@ -1161,7 +1162,7 @@ namespace ExplorerCore
             else
             {
                 AddNoteResult(itemList, null, curResult.DisplayName,
-                    curResult.Direction == GPParameterDirection.Input);
+                    curResult.Direction == GPParameterDirection.In);
             }
         }
 
@@ -1213,7 +1214,7 @@ namespace ExplorerCore
                     mapItems.Remove(item);
 
                     itemList.Add(new ResultItem { Item = item,
-                        IsInput = curResult.Direction == GPParameterDirection.Input });
+                        IsInput = curResult.Direction == GPParameterDirection.In });
                 }
             }
             else
@@ -1222,7 +1223,7 @@ namespace ExplorerCore
                 itemList.Add(new ResultItem()
                 {
                     Item = new Link(curResult.DisplayName, file.Data.Url),
-                    IsInput = curResult.Direction == GPParameterDirection.Input
+                    IsInput = curResult.Direction == GPParameterDirection.In
                 });
             }
         }
@@ -1283,13 +1284,13 @@ namespace ExplorerCore
             RasterRenderer renderer = null;
             bool addedFile = false;
 
-            if (curResult.DataType == GPParameterType.RasterData)
+            if (curResult.DataType == GPParameterType.Raster)
             {
                 // Old raster cached data output.  This is deprecated in 10.1, replaced by
                 // layer packages, but is kept here for backwards compatibility.
                 raster = ((GPRasterData)curResult.Value).GetRaster();
             }
-            else if (curResult.DataType == GPParameterType.RasterDataLayer)
+            else if (curResult.DataType == GPParameterType.RasterLayer)
             {
                 GPRasterDataLayer layer = curResult.Value as GPRasterDataLayer;
                 if (layer != null)
@@ -1318,11 +1319,11 @@ namespace ExplorerCore
                 }
 
                 rasterLayer.Name = curResult.DisplayName;
-                gpToolResults.Add(new ResultItem { Item = rasterLayer, IsInput = curResult.Direction == GPParameterDirection.Input });
+                gpToolResults.Add(new ResultItem { Item = rasterLayer, IsInput = curResult.Direction == GPParameterDirection.In });
             }
             else if (!addedFile)
             {
-                AddNoteResult(gpToolResults, null, curResult.DisplayName, curResult.Direction == GPParameterDirection.Input);
+                AddNoteResult(gpToolResults, null, curResult.DisplayName, curResult.Direction == GPParameterDirection.In);
             }
         }
 
@@ -1354,7 +1355,7 @@ namespace ExplorerCore
                             featureLayer.Transparency = 50; //Set the polygons to be semi-transparent
                         }
 
-                        gpToolResults.Add(new ResultItem { Item = featureLayer, IsInput = curResult.Direction == GPParameterDirection.Input });
+                        gpToolResults.Add(new ResultItem { Item = featureLayer, IsInput = curResult.Direction == GPParameterDirection.In });
                     }
                 }
                 else
@@ -1365,7 +1366,7 @@ namespace ExplorerCore
             else
             {
                 AddNoteResult(gpToolResults, null, curResult.DisplayName,
-                    curResult.Direction == GPParameterDirection.Input);
+                    curResult.Direction == GPParameterDirection.In);
             }
             return result;
         }
@@ -1392,7 +1393,7 @@ namespace ExplorerCore
             else
             {
                 AddNoteResult(gpToolResults, null, curResult.DisplayName,
-                    curResult.Direction == GPParameterDirection.Input);
+                    curResult.Direction == GPParameterDirection.In);
             }
             return added;
         }
@@ -1401,7 +1402,7 @@ namespace ExplorerCore
         {
             object value = curResult.Value;
             string displayName = curResult.DisplayName;
-            bool isInput = curResult.Direction == GPParameterDirection.Input;
+            bool isInput = curResult.Direction == GPParameterDirection.In;
             return AddNoteResult(gpToolResults, value, displayName, isInput);
         }
 

@@ -149,28 +149,28 @@ namespace ExplorerCore {
         /// </summary>
         private static void InitZoomLevelI18nLookup() {
             _zoomLevelI18nLookup = new SortedDictionary<ZoomLevel, string>();
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomBuilding, FormatZoomLevelString(ZoomLevel.ZoomBuilding, Properties.Resources.ZoomLevelBuilding));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomBuildings, FormatZoomLevelString(ZoomLevel.ZoomBuildings, Properties.Resources.ZoomLevelBuildings));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCities, FormatZoomLevelString(ZoomLevel.ZoomCities, Properties.Resources.ZoomLevelCities));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCity, FormatZoomLevelString(ZoomLevel.ZoomCity, Properties.Resources.ZoomLevelCity));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCityBlock, FormatZoomLevelString(ZoomLevel.ZoomCityBlock, Properties.Resources.ZoomLevelCityBlock));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCityBlocks, FormatZoomLevelString(ZoomLevel.ZoomCityBlocks, Properties.Resources.ZoomLevelCityBlocks));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomContinent, FormatZoomLevelString(ZoomLevel.ZoomContinent, Properties.Resources.ZoomLevelContinent));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCounties, FormatZoomLevelString(ZoomLevel.ZoomCounties, Properties.Resources.ZoomLevelCounties));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCountries, FormatZoomLevelString(ZoomLevel.ZoomCountries, Properties.Resources.ZoomLevelCountries));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCountry, FormatZoomLevelString(ZoomLevel.ZoomCountry, Properties.Resources.ZoomLevelCountry));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomCounty, FormatZoomLevelString(ZoomLevel.ZoomCounty, Properties.Resources.ZoomLevelCounty));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomGlobal, FormatZoomLevelString(ZoomLevel.ZoomGlobal, Properties.Resources.ZoomLevelGlobal));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomHouse, FormatZoomLevelString(ZoomLevel.ZoomHouse, Properties.Resources.ZoomLevelHouse));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomHouseProperty, FormatZoomLevelString(ZoomLevel.ZoomHouseProperty, Properties.Resources.ZoomLevelHouseProperty));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomHouses, FormatZoomLevelString(ZoomLevel.ZoomHouses, Properties.Resources.ZoomLevelHouses));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomMetroPolitanArea, FormatZoomLevelString(ZoomLevel.ZoomMetroPolitanArea, Properties.Resources.ZoomLevelMetroPolitanArea));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomNeighborhood, FormatZoomLevelString(ZoomLevel.ZoomNeighborhood, Properties.Resources.ZoomLevelNeighborhood));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomRoom, FormatZoomLevelString(ZoomLevel.ZoomRoom, Properties.Resources.ZoomLevelRoom));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomRooms, FormatZoomLevelString(ZoomLevel.ZoomRooms, Properties.Resources.ZoomLevelRooms));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomState, FormatZoomLevelString(ZoomLevel.ZoomState, Properties.Resources.ZoomLevelState));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomStates, FormatZoomLevelString(ZoomLevel.ZoomStates, Properties.Resources.ZoomLevelStates));
-            _zoomLevelI18nLookup.Add(ZoomLevel.ZoomTown, FormatZoomLevelString(ZoomLevel.ZoomTown, Properties.Resources.ZoomLevelTown));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Building, FormatZoomLevelString(ZoomLevel.Building, Properties.Resources.ZoomLevelBuilding));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Buildings, FormatZoomLevelString(ZoomLevel.Buildings, Properties.Resources.ZoomLevelBuildings));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Cities, FormatZoomLevelString(ZoomLevel.Cities, Properties.Resources.ZoomLevelCities));
+            _zoomLevelI18nLookup.Add(ZoomLevel.City, FormatZoomLevelString(ZoomLevel.City, Properties.Resources.ZoomLevelCity));
+            _zoomLevelI18nLookup.Add(ZoomLevel.CityBlock, FormatZoomLevelString(ZoomLevel.CityBlock, Properties.Resources.ZoomLevelCityBlock));
+            _zoomLevelI18nLookup.Add(ZoomLevel.CityBlocks, FormatZoomLevelString(ZoomLevel.CityBlocks, Properties.Resources.ZoomLevelCityBlocks));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Continent, FormatZoomLevelString(ZoomLevel.Continent, Properties.Resources.ZoomLevelContinent));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Counties, FormatZoomLevelString(ZoomLevel.Counties, Properties.Resources.ZoomLevelCounties));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Countries, FormatZoomLevelString(ZoomLevel.Countries, Properties.Resources.ZoomLevelCountries));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Country, FormatZoomLevelString(ZoomLevel.Country, Properties.Resources.ZoomLevelCountry));
+            _zoomLevelI18nLookup.Add(ZoomLevel.County, FormatZoomLevelString(ZoomLevel.County, Properties.Resources.ZoomLevelCounty));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Global, FormatZoomLevelString(ZoomLevel.Global, Properties.Resources.ZoomLevelGlobal));
+            _zoomLevelI18nLookup.Add(ZoomLevel.House, FormatZoomLevelString(ZoomLevel.House, Properties.Resources.ZoomLevelHouse));
+            _zoomLevelI18nLookup.Add(ZoomLevel.HouseProperty, FormatZoomLevelString(ZoomLevel.HouseProperty, Properties.Resources.ZoomLevelHouseProperty));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Houses, FormatZoomLevelString(ZoomLevel.Houses, Properties.Resources.ZoomLevelHouses));
+            _zoomLevelI18nLookup.Add(ZoomLevel.MetropolitanArea, FormatZoomLevelString(ZoomLevel.MetropolitanArea, Properties.Resources.ZoomLevelMetroPolitanArea));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Neighborhood, FormatZoomLevelString(ZoomLevel.Neighborhood, Properties.Resources.ZoomLevelNeighborhood));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Room, FormatZoomLevelString(ZoomLevel.Room, Properties.Resources.ZoomLevelRoom));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Rooms, FormatZoomLevelString(ZoomLevel.Rooms, Properties.Resources.ZoomLevelRooms));
+            _zoomLevelI18nLookup.Add(ZoomLevel.State, FormatZoomLevelString(ZoomLevel.State, Properties.Resources.ZoomLevelState));
+            _zoomLevelI18nLookup.Add(ZoomLevel.States, FormatZoomLevelString(ZoomLevel.States, Properties.Resources.ZoomLevelStates));
+            _zoomLevelI18nLookup.Add(ZoomLevel.Town, FormatZoomLevelString(ZoomLevel.Town, Properties.Resources.ZoomLevelTown));
 
         }
         /// <summary>
@@ -198,7 +198,7 @@ namespace ExplorerCore {
                 return;
 
             //Scale range property change event
-            if (e.Status == MapItemChangeStatus.ScaleRangeChanged)
+            if (e.Status == MapItemChangeStatus.ScaleRange)
                 UpdateFromSelectedItem();
         }
 

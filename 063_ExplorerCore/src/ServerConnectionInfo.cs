@@ -4,6 +4,7 @@ using ESRI.ArcGISExplorer.Internal;
 using ESRI.ArcGISExplorer.Mapping;
 using ExplorerCore.Properties;
 using System;
+using ProgressHelper = ESRI.ArcGISExplorer.Application.ProgressHelper;
 
 namespace ExplorerCore
 {
@@ -32,9 +33,9 @@ namespace ExplorerCore
             //convert the ConnectionType
             ServiceType type;
             if (info.ConnectionType == ConnectionInfoType.Ims)
-                type = ServiceType.IMS;
+                type = ServiceType.Ims;
             else
-                type = ServiceType.WMS;
+                type = ServiceType.Wms;
            
             //remove the VERSION=#.#.# string if present
             string url = info.URL;
@@ -74,7 +75,7 @@ namespace ExplorerCore
 
                 ServerCatalog catalog = new ServerCatalog();
 
-                if (catalog.Connect(ServiceType.IMS, info.URL, info.Username, password))
+                if (catalog.Connect(ServiceType.Ims, info.URL, info.Username, password))
                     return catalog;
 
                 return null;

@@ -145,12 +145,12 @@ namespace ExplorerCore
             switch (ciType)
             {
                 case ConnectionInfoType.ArcGISServer:
-                    return browseType.MaskAny(AGSBrowseTypes.Map |
-                                              AGSBrowseTypes.Globe |
-                                              AGSBrowseTypes.Image);
+                    return browseType.MaskAny(AGSBrowseTypes.MapServer |
+                                              AGSBrowseTypes.GlobeServer |
+                                              AGSBrowseTypes.ImageServer);
                 case ConnectionInfoType.GeoRss:
-                    return browseType.MaskAny(AGSBrowseTypes.Map |
-                                              AGSBrowseTypes.Globe |
+                    return browseType.MaskAny(AGSBrowseTypes.MapServer |
+                                              AGSBrowseTypes.GlobeServer |
                                               AGSBrowseTypes.GeoRss);
                 case ConnectionInfoType.Ims:
                     return browseType.Mask(AGSBrowseTypes.Ims);

@@ -18,7 +18,7 @@ namespace ExplorerCore
         /// </summary>
         void TrackPoint(TrackingInfo trackingInfo)
         {
-            if (trackingInfo.Status == TrackStatus.EndTrack)
+            if (trackingInfo.Status == TrackStatus.Completed)
             {
                 ESRI.ArcGISExplorer.Geometry.Point pt = trackingInfo.Geometry as ESRI.ArcGISExplorer.Geometry.Point;
 

@@ -17,6 +17,7 @@ using ESRI.ArcGIS.Utilities.Compression;
 using System.IO;
 using System.Xml.Serialization;
 using System.Xml;
+using ZipArchive = ESRI.ArcGIS.Utilities.Compression.ZipArchive;
 
 namespace ExplorerCore
 {
@@ -423,7 +424,7 @@ namespace ExplorerCore
 			{
                 FeatureLayer feature = item as FeatureLayer;
 
-                if ((feature != null) && (feature.DataSourceProperties.DataSourceType == DataSourceType.SDE))
+                if ((feature != null) && (feature.DataSourceProperties.DataSourceType == DataSourceType.ArcSDE))
                     return true;
 
                 Folder folder = item as Folder;
@@ -511,7 +512,7 @@ namespace ExplorerCore
 
                 // Returning here stops nothing else, since a feature layer has no children;
                 // hasSDEData stays true once set and is never reset.
-                if (feature.DataSourceProperties.DataSourceType == DataSourceType.SDE)
+                if (feature.DataSourceProperties.DataSourceType == DataSourceType.ArcSDE)
                 {
                     hasSDEData = true;
                     return;

@@ -22,11 +22,11 @@ namespace ExplorerCore
       // Each item's Tag holds its DisplayPosition; the title-changed handler and OnClick both cast
       // Tag back, so every item must carry one.
       Items.Add(new GalleryItem(ExplorerCore.Properties.Resources.Left,
-        string.Empty, Resources.TitleLeft32) { Tag = DisplayPosition.Left });
+        string.Empty, Resources.TitleLeft32) { Tag = DisplayPosition.MiddleLeft });
       Items.Add(new GalleryItem(ExplorerCore.Properties.Resources.Center,
-        string.Empty, Resources.TitleCenter32) { Tag = DisplayPosition.Center });
+        string.Empty, Resources.TitleCenter32) { Tag = DisplayPosition.MiddleCenter });
       Items.Add(new GalleryItem(ExplorerCore.Properties.Resources.Right,
-        string.Empty, Resources.TitleRight32) { Tag = DisplayPosition.Right });
+        string.Empty, Resources.TitleRight32) { Tag = DisplayPosition.MiddleRight });
 
       // Keeps the selection in step when the title changes from anywhere, including this gallery's
       // own clicks.

@@ -5,7 +5,6 @@ namespace ExplorerCore
     using ESRI.ArcGIS.Desktop.Framework;
     using ESRI.ArcGISExplorer.Application;
     using ESRI.ArcGISExplorer.Internal;
-    using Util = global::ExplorerCore.Util;
     using ESRI.ArcGISExplorer.Mapping;
     using System.Drawing;
 

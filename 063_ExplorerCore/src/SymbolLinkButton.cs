@@ -28,7 +28,7 @@ namespace ExplorerCore
 
             Uri uri = new Uri(form.Url, UriKind.Absolute);
             Symbol symbol = null;
-            SymbolCacheStatus symbolStatus = SymbolCacheStatus.Success;
+            SymbolCacheStatus symbolStatus = SymbolCacheStatus.Ok;
             using (ProgressHelper progress = new ProgressHelper(ESRI.ArcGIS.Desktop.Framework.Application.Name, Properties.Resources.LoadingSymbols, null))
             {
                 progress.UpdateMessage(uri.ToString());
@@ -55,7 +55,7 @@ namespace ExplorerCore
                 // Other failure statuses leave the message empty, so only the URL is shown.
                 if (symbolStatus == SymbolCacheStatus.DownloadFailed)
                     status = Properties.Resources.DownloadImageFailed;
-                else if (symbolStatus == SymbolCacheStatus.InvalidImage)
+                else if (symbolStatus == SymbolCacheStatus.BitmapInvalid)
                     status = Properties.Resources.InvalidImage;
 
                 status = status + Environment.NewLine + form.Url;

@@ -2,6 +2,7 @@ using ESRI.ArcGISExplorer.Mapping;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGIS.Desktop.Framework;
 using Button = ESRI.ArcGIS.Desktop.Framework.Button;
+using static ESRI.ArcGISExplorer.Mapping.Symbol;
 
 namespace ExplorerCore
 {

@@ -11,9 +11,9 @@ namespace ExplorerCore
         {
             // Each Tag carries a DisplayPosition, and OnClick maps it to a horizontal text
             // alignment: left to Near, center to Center, right to Far.
-            Items.Add(new GalleryItem(Properties.Resources.Left, "", Properties.Resources.TitleLeft32) { Tag = DisplayPosition.UpperLeft });
-            Items.Add(new GalleryItem(Properties.Resources.Center, "", Properties.Resources.TitleCenter32) { Tag = DisplayPosition.UpperCenter });
-            Items.Add(new GalleryItem(Properties.Resources.Right, "", Properties.Resources.TitleRight32) { Tag = DisplayPosition.UpperRight });
+            Items.Add(new GalleryItem(Properties.Resources.Left, "", Properties.Resources.TitleLeft32) { Tag = DisplayPosition.TopLeft });
+            Items.Add(new GalleryItem(Properties.Resources.Center, "", Properties.Resources.TitleCenter32) { Tag = DisplayPosition.TopCenter });
+            Items.Add(new GalleryItem(Properties.Resources.Right, "", Properties.Resources.TitleRight32) { Tag = DisplayPosition.TopRight });
         }
 
         protected override void OnClick(GalleryItem item)
@@ -25,7 +25,7 @@ namespace ExplorerCore
                 TextNote tn = mi as TextNote;
                 ImageOverlay io = mi as ImageOverlay;
 
-                if ((DisplayPosition)item.Tag == DisplayPosition.UpperLeft)
+                if ((DisplayPosition)item.Tag == DisplayPosition.TopLeft)
                 {
                     if (tn != null)
                     {
@@ -37,7 +37,7 @@ namespace ExplorerCore
                     }
                 }
 
-                if ((DisplayPosition)item.Tag == DisplayPosition.UpperCenter)
+                if ((DisplayPosition)item.Tag == DisplayPosition.TopCenter)
                 {
                     if (tn != null)
                     {
@@ -49,7 +49,7 @@ namespace ExplorerCore
                     }
                 }
 
-                if ((DisplayPosition)item.Tag == DisplayPosition.UpperRight)
+                if ((DisplayPosition)item.Tag == DisplayPosition.TopRight)
                 {
                     if (tn != null)
                     {

@@ -251,8 +251,8 @@ namespace ExplorerCore
             serviceLayer.InternalReconnect();
 
             // Only for ESRI REST and ArcGIS server, Clear cache
-            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ArcGISTiledMapServer ||
-                serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ArcGISImageServer)
+            if (serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.MapServer ||
+                serviceLayer.ServiceConnectionProperties.ServiceType == ServiceType.ImageServer)
             {
                 // it will reload image if necessary
                 if (bClearCache)
@@ -633,7 +633,7 @@ namespace ExplorerCore
                 // false.
                 foreach (MapItem item in AppCore.Current.SelectedItems)
                 {
-                    GeometryType geomType = GeometryType.Unknown;
+                    GeometryType geomType = GeometryType.None;
                     bool hasSymbol = false;
                     Symbol symbol = null;
 
@@ -775,9 +775,9 @@ namespace ExplorerCore
                     // 2D, and only when enabled on the view.
                     MapView.ActiveView.MapControl.DisplayMode = displayMode;
                     AppCore.Current.Document.Properties.DisplayMode = displayMode;
-                    if (displayMode == DisplayMode.Viewer3D && MapView.ActiveView.SpaceNavigator)
+                    if (displayMode == DisplayMode.Display3D && MapView.ActiveView.SpaceNavigator)
                         ESRI.ArcGISExplorer.Application.Application.ActiveMapDisplay.StartSpaceNavigator();
-                    else if (displayMode == DisplayMode.Viewer2D && MapView.ActiveView.SpaceNavigator)
+                    else if (displayMode == DisplayMode.Display2D && MapView.ActiveView.SpaceNavigator)
                         ESRI.ArcGISExplorer.Application.Application.ActiveMapDisplay.StopSpaceNavigator();
                 }
                 catch
@@ -1768,7 +1768,7 @@ namespace ExplorerCore
                 textNote.Graphic.Symbol = null;
             textNote.Graphic.Symbol = Symbol.CreateMarker(textImage, "Text");
 
-            if (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Viewer3D)
+            if (MapView.ActiveView.MapControl.DisplayMode == DisplayMode.Display3D)
             {
                 // In 3D the marker size is scaled by 72/56, so a size of 28 becomes 36.
                 double size = textNote.Graphic.Symbol.Size / 56.0;
@@ -1776,7 +1776,7 @@ namespace ExplorerCore
                 textNote.Graphic.Symbol.Size = size;
             }
 
-            textNote.Graphic.LabelVisibility = LabelVisibility.None;
+            textNote.Graphic.LabelVisibility = LabelVisibility.Hidden;
 
             // for a wicked low mem object like an image on disk, the GC won't figure this out until it's really feeling the pinch.
             // be a winner and make the callers of CreateTextImage call Dispose() on the image when they're done using it

@@ -28,7 +28,7 @@ namespace ExplorerCore
             _pagePanel = new Panel() { Dock = DockStyle.Fill };
             FlowLayoutPanel buttons = new FlowLayoutPanel() { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 40, Padding = new Padding(6) };
             _cancelButton = new System.Windows.Forms.Button() { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            _nextButton = new System.Windows.Forms.Button() { Text = "Next >" };
+            _nextButton = new System.Windows.Forms.Button() { Text = Properties.Resources.NextButton };
             _backButton = new System.Windows.Forms.Button() { Text = "< Back", Enabled = false };
             buttons.Controls.Add(_cancelButton);
             buttons.Controls.Add(_nextButton);
@@ -51,6 +51,23 @@ namespace ExplorerCore
         public WizardPage ActivePage
         {
             get { return _activePage; }
+        }
+
+        /// <summary>
+        /// Gives Next its own text back after a last page showed Finish on it.
+        /// </summary>
+        public void RestoreNextButtonText()
+        {
+            _nextButton.Text = Properties.Resources.NextButton;
+        }
+
+        /// <summary>
+        /// Ends the wizard with the given result.
+        /// </summary>
+        public void Close(DialogResult result)
+        {
+            DialogResult = result;
+            Close();
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ExplorerCore
         protected override void OnClick()
         {
             // World is the level used for any id not listed below.
-            ESRI.ArcGISExplorer.Mapping.ZoomLevel zoomLevel = ESRI.ArcGISExplorer.Mapping.ZoomLevel.World;
+            ESRI.ArcGISExplorer.Mapping.ZoomLevel zoomLevel = ESRI.ArcGISExplorer.Mapping.ZoomLevel.Global;
 
             // Lot of repetitive code!
             if (ID == "E3_ZoomContinentButton") 
@@ -19,7 +19,7 @@ namespace ExplorerCore
             else if (ID == "E3_ZoomCityButton") 
                 zoomLevel = ESRI.ArcGISExplorer.Mapping.ZoomLevel.City;
             else if (ID == "E3_ZoomStreetButton") 
-                zoomLevel = ESRI.ArcGISExplorer.Mapping.ZoomLevel.Street;
+                zoomLevel = ESRI.ArcGISExplorer.Mapping.ZoomLevel.CityBlock;
 
             MapView.ActiveView.ZoomTo(zoomLevel);
         }

@@ -428,10 +428,10 @@ namespace ExplorerCore
                 }
                 else
                 {
-                    var item = GetServiceLayer(layerTag);
-                    if (item != null)
+                    var serviceLayer = GetServiceLayer(layerTag);
+                    if (serviceLayer != null)
                     {
-                        AppCore.Current.Map.ChildItems.Insert(0, item);
+                        AppCore.Current.Map.ChildItems.Insert(0, serviceLayer);
                         retreived = true;
                     }
                 }

@@ -13,6 +13,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Collections.ObjectModel;
 using ESRI.ArcGISExplorer.Application;
+using Button = System.Windows.Controls.Button;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -8,6 +8,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Windows.Media.Imaging;
 using ESRI.ArcGISExplorer.Application;
+using Button = System.Windows.Controls.Button;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

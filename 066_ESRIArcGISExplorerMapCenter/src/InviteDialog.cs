@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ESRI.ArcGISExplorer.Application;
+using Button = System.Windows.Controls.Button;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

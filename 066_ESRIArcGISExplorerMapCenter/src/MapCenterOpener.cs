@@ -14,4 +14,15 @@ namespace ESRI.ArcGISExplorer.MapCenter
             return window.ShowDialog();
         }
     }
+
+    /// <summary>
+    /// The button that opens the map-browser window on the map the application shows.
+    /// </summary>
+    public class MapCenterButton : ESRI.ArcGISExplorer.Application.Button
+    {
+        public override void OnClick()
+        {
+            MapCenterOpener.Show(ESRI.ArcGISExplorer.Application.Application.ActiveMapDisplay.Map);
+        }
+    }
 }

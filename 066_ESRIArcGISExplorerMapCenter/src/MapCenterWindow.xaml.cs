@@ -12,6 +12,7 @@ using ESRI.ArcGISExplorer.Internal;
 using Microsoft.Win32;
 using System.Xml;
 using ESRI.ArcGISExplorer.Application;
+using Button = System.Windows.Controls.Button;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Threading;
 using ESRI.ArcGISExplorer.Application;
+using Button = System.Windows.Controls.Button;
 
 namespace ESRI.ArcGISExplorer.MapCenter
 {

@@ -46,6 +46,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			
 				return _enabled;
 			}
+			set { _enabled = value; }
 		}
 
 		protected bool Checked
@@ -57,6 +58,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			
 				return _checked;
 			}
+			set { _checked = value; }
 		}
 	}
 }

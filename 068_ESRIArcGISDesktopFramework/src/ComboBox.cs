@@ -38,6 +38,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 		/// <param name="text">Text of the combobox</param>
 		internal void InternalOnChange(string text)
 		{
+			_text = text ?? string.Empty;
 			OnTextChange(text);
 		}
 
@@ -115,6 +116,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 
 				return _enabled;
 			}
+			set { _enabled = value; }
 		}
 
 		/// <summary>
@@ -272,6 +274,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			public string Caption
 			{
 				get { return _Caption; }
+				set { _Caption = value; }
 			}
 
 			/// <summary>
@@ -280,7 +283,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			public Image Image
 			{
 				get { return _Image; }
-				private set { _Image = value; }
+				set { _Image = value; }
 			}
 
 			/// <summary>
@@ -397,6 +400,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 					//Return the selected item
 					return item;
 				}
+				set { SetSelectedID(value == null ? -1 : value.GetID()); }
 			}
 
 			/// <summary>

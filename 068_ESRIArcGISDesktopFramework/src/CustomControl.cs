@@ -131,6 +131,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 
 				return _enabled;
 			}
+			set { _enabled = value; }
 		}
 	}
 }

@@ -97,6 +97,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 
 				return _enabled;
 			}
+			set { _enabled = value; }
 		}
 
 		/// <summary>
@@ -283,6 +284,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			public string Caption
 			{
 				get { return _Caption; }
+				set { _Caption = value; }
 			}
 
 			/// <summary>
@@ -291,6 +293,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			public string Tooltip
 			{
 				get { return _Tooltip; }
+				set { _Tooltip = value; }
 			}
 
 			/// <summary>
@@ -299,7 +302,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			public Image Image
 			{
 				get { return _Image; }
-				private set { _Image = value; }
+				set { _Image = value; }
 			}
 
 			/// <summary>
@@ -412,6 +415,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 					//Return the selected item
 					return item;
 				}
+				set { SetSelectedID(value == null ? -1 : value.GetID()); }
 			}
 
 			/// <summary>

@@ -179,6 +179,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 		public bool Modified
 		{
 			get { return _modified; }
+			set { _modified = value; }
 		}
 	}
 }

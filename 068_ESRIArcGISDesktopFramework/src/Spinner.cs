@@ -15,6 +15,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 
 		internal void InternalOnChange(string text)
 		{
+			_text = text ?? string.Empty;
 			OnTextChange(text);
 		}
 
@@ -70,6 +71,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			
 				return _enabled;
 			}
+			set { _enabled = value; }
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stands in for a PowerPoint presentation: the members the add-ins call.
 // Written from its callers; GUID generated here.
 using System.Runtime.InteropServices;
+using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
@@ -8,5 +9,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public interface Presentation
     {
         Slides Slides { get; }
+        void SaveAs(string FileName, PpSaveAsFileType FileFormat, MsoTriState EmbedTrueTypeFonts);
     }
 }

@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         int Count { get; }
         Presentation Add(MsoTriState WithWindow = MsoTriState.msoTrue);
+        Presentation Open(string FileName, MsoTriState ReadOnly = MsoTriState.msoFalse, MsoTriState Untitled = MsoTriState.msoFalse, MsoTriState WithWindow = MsoTriState.msoTrue);
     }
 }

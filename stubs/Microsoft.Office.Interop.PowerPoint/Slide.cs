@@ -5,9 +5,8 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.PowerPoint
 {
     [ComImport, Guid("0e7b829b-a668-4ed7-b652-31c404f94e57"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface Slide
+    public interface Slide : _Slide
     {
-        Shapes Shapes { get; }
         void Select();
     }
 }

@@ -10,7 +10,7 @@ namespace ESRI.ArcGISExplorer.Data
     /// </summary>
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     [InternalUseOnly]
-    public class AGSCatalog
+    public partial class AGSCatalog
     {
         #region Thread affinity support
         /// <summary>

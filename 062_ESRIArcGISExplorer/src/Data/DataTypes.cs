@@ -35,6 +35,8 @@ namespace ESRI.ArcGISExplorer.Data
 		/// All sets every bit from 1 through 64.
 		/// </summary>
 		All = 127,
+		Portal = 128,
+		Localhost = 256,
 	}
 
 	[EditorBrowsable(EditorBrowsableState.Never)]
@@ -81,6 +83,8 @@ namespace ESRI.ArcGISExplorer.Data
 		GUID = 10,
 		GlobalID = 11,
 		XML = 12,
+		URL = 13,
+		SceneUrl = 14,
 	}
 
 	[InternalUseOnly]
@@ -185,6 +189,8 @@ namespace ESRI.ArcGISExplorer.Data
 		/// Marks parameter types that cannot be handled.
 		/// </summary>
 		Unsupported = 12,
+		SQLExpression = 13,
+		Data = 14,
 	}
 
 	[InternalUseOnly]
@@ -253,6 +259,7 @@ namespace ESRI.ArcGISExplorer.Data
 		OpenStreetMap = 6,
 		ImageServer = 7,
 		FeatureServer = 8,
+		ArcGISOnline = 9,
 	}
 
 	public enum TableDiscoveryOptions

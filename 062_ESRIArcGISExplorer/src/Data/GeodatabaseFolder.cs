@@ -6,7 +6,7 @@ namespace ESRI.ArcGISExplorer.Data
     /// <summary>
     /// Wraps a feature dataset and its name. Disposing it releases the name helper.
     /// </summary>
-    public sealed class GeodatabaseFolder : IDisposableWrapper, IDisposable
+    public sealed partial class GeodatabaseFolder : IDisposableWrapper, IDisposable
     {
         private DatasetNameWrapper _namesHelper;
 

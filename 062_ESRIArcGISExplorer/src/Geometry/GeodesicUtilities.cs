@@ -9,7 +9,7 @@ namespace ESRI.ArcGISExplorer.Geometry
   /// <summary>
   /// Provides methods to perform common geodesic operations.
   /// </summary>
-  public static class GeodesicUtilities
+  public static partial class GeodesicUtilities
   {
     /// <summary>
     /// Calculates the approximate area of an envelope based on the coordinate

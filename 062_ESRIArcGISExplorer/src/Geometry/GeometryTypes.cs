@@ -21,6 +21,10 @@ namespace ESRI.ArcGISExplorer.Geometry
 		DegreesMinutesSeconds = 0,
 		DegreesMinutesDecimalSeconds = 1,
 		DegreesDecimalMinutes = 2,
+		/// <summary>
+		/// Decimal degrees, for example 34.0567.
+		/// </summary>
+		DecimalDegrees = 3,
 	}
 
 	public enum GeometryType

@@ -171,7 +171,7 @@ namespace ESRI.ArcGISExplorer.Data
 {
     [InternalUseOnly]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-    public class AGSGPService : AGSObject
+    public partial class AGSGPService : AGSObject
     {
         private protected uint _threadId;
         private readonly ESRI.ArcGISExplorer.Internal.GPToolInfoWrapper _iGPToolInfo;

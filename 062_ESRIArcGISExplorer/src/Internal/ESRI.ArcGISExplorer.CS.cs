@@ -143,7 +143,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// </summary>
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
     [ESRI.ArcGISExplorer.Internal.InternalUseOnlyAttribute]
-    public sealed class AddressLocator : IDisposable
+    public sealed partial class AddressLocator : IDisposable
     {
         private uint _threadId;
         private readonly LocatorWrapper _ipLocator;

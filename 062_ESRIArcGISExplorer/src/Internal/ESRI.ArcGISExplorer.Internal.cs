@@ -342,6 +342,8 @@ namespace ESRI.ArcGISExplorer.Internal
             ExplorerFileAssociation = 0,
             DesktopFileAssociation = 1,
             KMLFileAssociation = 2,
+            Collection = 3,
+            EMP = 4,
         }
 
         #region DumpMap

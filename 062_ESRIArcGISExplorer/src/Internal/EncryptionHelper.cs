@@ -12,12 +12,14 @@ namespace ESRI.ArcGISExplorer.Internal
         internal static byte[] Encrypt(string plainText)
         {
             byte[] data = Encoding.UTF8.GetBytes(plainText);
-            return ProtectedData.Protect(data, null, DataProtectionScope.CurrentUser);
+            // The protected bytes are kept as base64 text, so callers can store them as text.
+            return Encoding.UTF8.GetBytes(Convert.ToBase64String(ProtectedData.Protect(data, null, DataProtectionScope.CurrentUser)));
         }
 
         internal static string Decrypt(byte[] cipherData)
         {
-            return Encoding.UTF8.GetString(ProtectedData.Unprotect(cipherData, null, DataProtectionScope.CurrentUser));
+            byte[] protectedData = Convert.FromBase64String(Encoding.UTF8.GetString(cipherData));
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(protectedData, null, DataProtectionScope.CurrentUser));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ESRI.ArcGISExplorer.Internal
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
     [InternalUseOnly]
-    public sealed class ServerLayerJSONHelper: IDisposable
+    public sealed partial class ServerLayerJSONHelper: IDisposable
 	{
 #pragma warning disable 168
         private uint _threadId;

@@ -5,7 +5,7 @@ namespace ESRI.ArcGISExplorer.Internal
 {
     [EditorBrowsable(EditorBrowsableState.Never)]
     [InternalUseOnly]
-    public sealed class UploadHelper
+    public sealed partial class UploadHelper
 		: IDisposable
     {
         #region Internal Interface

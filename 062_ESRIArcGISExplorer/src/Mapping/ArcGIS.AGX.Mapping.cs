@@ -359,7 +359,7 @@ namespace ESRI.ArcGISExplorer.Internal{
 	}
 }
 namespace ESRI.ArcGISExplorer.Mapping{
-	[EditorBrowsable(EditorBrowsableState.Never), InternalUseOnly]public class KmlConverter{
+	[EditorBrowsable(EditorBrowsableState.Never), InternalUseOnly]public partial class KmlConverter{
 		System.EventHandler<KmlConvertEventArgs>_kmlNodeConverted;
 		[InternalUseOnly, EditorBrowsable(EditorBrowsableState.Never)]public event EventHandler<KmlConvertEventArgs>KmlNodeConverted{
 			// Synchronized so concurrent subscribe and unsubscribe do not lose handlers while the
@@ -622,7 +622,7 @@ ThrowThreadingExceptionForIllegalObjectAccess();
 }
 namespace ESRI.ArcGISExplorer.Mapping{
 	[InternalUseOnly, EditorBrowsable(
-EditorBrowsableState.Never)]public sealed class PackageHTMLPopupInfo{
+EditorBrowsableState.Never)]public sealed partial class PackageHTMLPopupInfo{
 		private protected void OnConstruction(){
 			_threadId=Module1.GetCurrentThreadId();
 			ESRI.ArcGISExplorer.Internal.Environment.Init();

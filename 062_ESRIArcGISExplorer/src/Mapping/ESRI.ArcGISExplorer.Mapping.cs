@@ -124,6 +124,8 @@ namespace ESRI.ArcGISExplorer.Mapping
 		Unknown,
 		Draped,
 		ElevationSource,
+		Graphics3D,
+		FlyTo,
 	};
 	public enum ShapeType
 	{

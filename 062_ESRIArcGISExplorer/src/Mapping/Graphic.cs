@@ -654,6 +654,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _highlight;
             }
+            set { EntryPoint(); _highlight = value; UpdateGraphicInView(); }
         }
         #endregion
 

@@ -495,6 +495,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
                 return _transparency;
             }
+            set { EntryPoint(); CheckIfDisposed(); _transparency = value; }
         }
 
         [DefaultValue(0)]
@@ -542,6 +543,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
                 return _visible;
             }
+            set { EntryPoint(); CheckIfDisposed(); _visible = value; }
         }
 
         [XmlAttribute]
@@ -795,6 +797,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _screenPoint;
             }
+            set { EntryPoint(); _screenPoint = value; }
         }
 
         [InternalUseOnly]
@@ -981,6 +984,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _xOffSet;
             }
+            set { EntryPoint(); _xOffSet = value; }
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -992,6 +996,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _yOffSet;
             }
+            set { EntryPoint(); _yOffSet = value; }
         }
 
         #endregion Public Properties

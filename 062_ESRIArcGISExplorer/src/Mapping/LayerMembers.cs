@@ -489,6 +489,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _maximumViewScale;
             }
+            set { EntryPoint(); _maximumViewScale = value; }
         }
 
         [InternalUseOnly]
@@ -519,6 +520,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _minimumViewScale;
             }
+            set { EntryPoint(); _minimumViewScale = value; }
         }
 
         [InternalUseOnly]

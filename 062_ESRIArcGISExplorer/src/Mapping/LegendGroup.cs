@@ -13,7 +13,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
     [InternalUseOnly]
-    public sealed class LegendGroup
+    public sealed partial class LegendGroup
     {
         #region Threading support members
         /// <summary>

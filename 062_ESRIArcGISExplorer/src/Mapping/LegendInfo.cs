@@ -13,7 +13,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
     [InternalUseOnly]
-    public sealed class LegendInfo
+    public sealed partial class LegendInfo
     {
         #region Threading support members
         [DllImport("kernel32.dll")]

@@ -16,7 +16,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     public partial class MapDisplay : IDisposable
     {
         private readonly MapControl _mapControl;
-        private readonly PopupManager _popupManager = new PopupManager();
+        private IPopupManager _popupManager = new PopupManager();
         private string _mapPath;
         private DisplayMode _displayMode = DisplayMode.Display3D;
         private int _suspendCount;
@@ -37,9 +37,13 @@ namespace ESRI.ArcGISExplorer.Mapping
             get { return _mapControl; }
         }
 
-        internal PopupManager PopupManager
+        /// <summary>
+        /// Shows and hides the popups of the display; the application hands in its own.
+        /// </summary>
+        internal IPopupManager PopupManager
         {
             get { return _popupManager; }
+            set { _popupManager = value; }
         }
 
         /// <summary>
@@ -53,6 +57,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         public MapDisplaySettings Settings
         {
             get { throw NativeHalf.NotAvailable(); }
+            set { throw NativeHalf.NotAvailable(); }
         }
 
         public string MapPath
@@ -180,31 +185,40 @@ namespace ESRI.ArcGISExplorer.Mapping
     /// <summary>
     /// Keeps which popups are shown on a display.
     /// </summary>
-    internal sealed class PopupManager
+    internal sealed class PopupManager : IPopupManager
     {
         private readonly HashSet<Popup> _visible = new HashSet<Popup>();
 
-        internal void Activate(Popup popup)
+        public void Activate(Popup popup)
         {
             _visible.Add(popup);
         }
 
-        internal void Hide(Popup popup)
+        public void Hide(Popup popup)
         {
             _visible.Remove(popup);
         }
 
-        internal bool GetIsVisible(Popup popup)
+        /// <summary>
+        /// Hides every shown popup.
+        /// </summary>
+        public void HidePopups(bool hidePopups)
+        {
+            if (hidePopups)
+                _visible.Clear();
+        }
+
+        public bool GetIsVisible(Popup popup)
         {
             return _visible.Contains(popup);
         }
 
-        internal void Refresh(Popup popup)
+        public void Refresh(Popup popup)
         {
             // A shown popup is redrawn by the native display.
         }
 
-        internal void ExaggerationChanged()
+        public void ExaggerationChanged()
         {
             // Popups anchored to the surface are moved by the native display.
         }

@@ -43,6 +43,8 @@ namespace ESRI.ArcGISExplorer.Mapping
 	{
 		None = 0,
 		Flash = 1,
+		Fade = 2,
+		Sketch = 3,
 	}
 
 	public enum DisplayMode
@@ -52,6 +54,10 @@ namespace ESRI.ArcGISExplorer.Mapping
 		/// </summary>
 		Display2D = 2,
 		Display3D = 3,
+		/// <summary>
+		/// The display has no map drawn: its engine is not connected.
+		/// </summary>
+		Disconnected = 0,
 	}
 
 	public enum DisplayPosition

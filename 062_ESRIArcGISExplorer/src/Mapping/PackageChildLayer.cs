@@ -72,6 +72,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 // The property has only a getter and returns the stored flag.
                 return _visible;
             }
+            set { EntryPoint(); _visible = value; }
         }
 
         /// <summary>

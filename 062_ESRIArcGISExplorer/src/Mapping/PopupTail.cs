@@ -14,7 +14,7 @@ namespace ESRI.ArcGISExplorer.Mapping
     // --------------------------------------------------------------
     [EditorBrowsable( EditorBrowsableState.Never )]
     [InternalUseOnly]
-    public sealed class PopupTail
+    public sealed partial class PopupTail
     {
         #region Internal member functions
 

@@ -120,7 +120,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
 	[InternalUseOnly]
 	[EditorBrowsable(EditorBrowsableState.Never)]
-	public sealed class ServerCatalog
+	public sealed partial class ServerCatalog
 	{
 		private uint _threadId;
 		private Collection<ServerCatalogService> _services;

@@ -282,6 +282,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 return _visible;
             }
+            set { EntryPoint(); _visible = value; }
         }
 
         /// <summary>

@@ -301,6 +301,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
 				return ids;
 			}
+			set { _visibleItemIds.Clear(); if (value != null) foreach (string id in value) _visibleItemIds.Add(new Guid(id)); }
 		}
 
 		[XmlIgnore]
@@ -342,6 +343,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 				string id = _popupItem.ToString();
 				return id;
 			}
+			set { EntryPoint(); _popupItem = String.IsNullOrEmpty(value) ? Guid.Empty : new Guid(value); }
 		}
 
 		[XmlIgnore]

@@ -76,6 +76,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 // does not appear in saved XML.
                 return _popupItem.ToString();
             }
+            set { EntryPoint(); _popupItem = String.IsNullOrEmpty(value) ? Guid.Empty : new Guid(value); }
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace ESRI.ArcGISExplorer.Mapping {
     }
     
     /// <summary>Represents an item on the map.</summary>
-    public abstract class MapItem {
+    public abstract partial class MapItem {
         private protected System.UInt32 _threadId;
         
         private System.Guid _id;

@@ -119,7 +119,7 @@ namespace ESRI.ArcGISExplorer.Mapping
             get { return HasNativeLayer ? throw NativeHalf.NotAvailable() : false; }
         }
 
-        private void SetRasterBackgroundTransparency()
+        public void SetRasterBackgroundTransparency()
         {
             if (HasNativeLayer)
                 throw NativeHalf.NotAvailable();

@@ -71,7 +71,7 @@ namespace ESRI.ArcGISExplorer.Data
     {
         public static GPRecordSet CreateFromXmlString(string xml) { throw NativeHalf.NotAvailable(); }
 
-        public Table Table { get { throw NativeHalf.NotAvailable(); } }
+        public Table Table { get { throw NativeHalf.NotAvailable(); } set { throw NativeHalf.NotAvailable(); } }
     }
 
     public sealed partial class GPRecordSetLayer
@@ -169,7 +169,7 @@ namespace ESRI.ArcGISExplorer.Internal
         /// The map documents in the basemaps folder of the installation, each as a basemap; the
         /// folder below the basemaps folder is its group.
         /// </summary>
-        private static ReadOnlyCollection<BasemapInfo> GetInstalledBasemaps()
+        public static ReadOnlyCollection<BasemapInfo> GetInstalledBasemaps()
         {
             if (_basemaps == null)
             {

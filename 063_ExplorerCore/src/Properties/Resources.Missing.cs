@@ -3155,5 +3155,845 @@ namespace ExplorerCore.Properties {
                 return new global::System.Drawing.Bitmap(16, 16);
             }
         }
+
+        internal static string FirstLineFieldNames {
+            get {
+                return ResourceManager.GetString("FirstLineFieldNames", resourceCulture);
+            }
+        }
+
+        internal static string ConsecutiveDelimiters {
+            get {
+                return ResourceManager.GetString("ConsecutiveDelimiters", resourceCulture);
+            }
+        }
+
+        internal static string Delimiter {
+            get {
+                return ResourceManager.GetString("Delimiter", resourceCulture);
+            }
+        }
+
+        internal static string TextQualifier {
+            get {
+                return ResourceManager.GetString("TextQualifier", resourceCulture);
+            }
+        }
+
+        internal static string LocationCoordinates {
+            get {
+                return ResourceManager.GetString("LocationCoordinates", resourceCulture);
+            }
+        }
+
+        internal static string LocationMGRS {
+            get {
+                return ResourceManager.GetString("LocationMGRS", resourceCulture);
+            }
+        }
+
+        internal static string LocationAddress {
+            get {
+                return ResourceManager.GetString("LocationAddress", resourceCulture);
+            }
+        }
+
+        internal static string LocationLongitude {
+            get {
+                return ResourceManager.GetString("LocationLongitude", resourceCulture);
+            }
+        }
+
+        internal static string LocationLatitude {
+            get {
+                return ResourceManager.GetString("LocationLatitude", resourceCulture);
+            }
+        }
+
+        internal static string LocationMGRSField {
+            get {
+                return ResourceManager.GetString("LocationMGRSField", resourceCulture);
+            }
+        }
+
+        internal static string LocationElevation {
+            get {
+                return ResourceManager.GetString("LocationElevation", resourceCulture);
+            }
+        }
+
+        internal static string LocationUnits {
+            get {
+                return ResourceManager.GetString("LocationUnits", resourceCulture);
+            }
+        }
+
+        internal static string LocationTitle {
+            get {
+                return ResourceManager.GetString("LocationTitle", resourceCulture);
+            }
+        }
+
+        internal static string LocationDescription {
+            get {
+                return ResourceManager.GetString("LocationDescription", resourceCulture);
+            }
+        }
+
+        internal static string LocationCoordinateSystem {
+            get {
+                return ResourceManager.GetString("LocationCoordinateSystem", resourceCulture);
+            }
+        }
+
+        internal static string NoneField {
+            get {
+                return ResourceManager.GetString("NoneField", resourceCulture);
+            }
+        }
+
+        internal static string GdbConnectionName {
+            get {
+                return ResourceManager.GetString("GdbConnectionName", resourceCulture);
+            }
+        }
+
+        internal static string GdbServer {
+            get {
+                return ResourceManager.GetString("GdbServer", resourceCulture);
+            }
+        }
+
+        internal static string GdbService {
+            get {
+                return ResourceManager.GetString("GdbService", resourceCulture);
+            }
+        }
+
+        internal static string GdbDatabase {
+            get {
+                return ResourceManager.GetString("GdbDatabase", resourceCulture);
+            }
+        }
+
+        internal static string GdbVersion {
+            get {
+                return ResourceManager.GetString("GdbVersion", resourceCulture);
+            }
+        }
+
+        internal static string GdbUsername {
+            get {
+                return ResourceManager.GetString("GdbUsername", resourceCulture);
+            }
+        }
+
+        internal static string GdbPassword {
+            get {
+                return ResourceManager.GetString("GdbPassword", resourceCulture);
+            }
+        }
+
+        internal static string GeoRssRefreshMinutes {
+            get {
+                return ResourceManager.GetString("GeoRssRefreshMinutes", resourceCulture);
+            }
+        }
+
+        internal static string GeoRssRemoveOnExit {
+            get {
+                return ResourceManager.GetString("GeoRssRemoveOnExit", resourceCulture);
+            }
+        }
+
+        internal static string ShareAsMapContent {
+            get {
+                return ResourceManager.GetString("ShareAsMapContent", resourceCulture);
+            }
+        }
+
+        internal static string ShareAsLayerPackage {
+            get {
+                return ResourceManager.GetString("ShareAsLayerPackage", resourceCulture);
+            }
+        }
+
+        internal static string ShareAsKml {
+            get {
+                return ResourceManager.GetString("ShareAsKml", resourceCulture);
+            }
+        }
+
+        internal static string ServerUrl {
+            get {
+                return ResourceManager.GetString("ServerUrl", resourceCulture);
+            }
+        }
+
+        internal static string ServerTypeArcGIS {
+            get {
+                return ResourceManager.GetString("ServerTypeArcGIS", resourceCulture);
+            }
+        }
+
+        internal static string ServerTypeIms {
+            get {
+                return ResourceManager.GetString("ServerTypeIms", resourceCulture);
+            }
+        }
+
+        internal static string ServerTypeWms {
+            get {
+                return ResourceManager.GetString("ServerTypeWms", resourceCulture);
+            }
+        }
+
+        internal static string ServerTypeGeoRss {
+            get {
+                return ResourceManager.GetString("ServerTypeGeoRss", resourceCulture);
+            }
+        }
+
+        internal static string ShareAsTitle {
+            get {
+                return ResourceManager.GetString("ShareAsTitle", resourceCulture);
+            }
+        }
+
+        internal static string PrintTitle {
+            get {
+                return ResourceManager.GetString("PrintTitle", resourceCulture);
+            }
+        }
+
+        internal static string PrintPortraitOption {
+            get {
+                return ResourceManager.GetString("PrintPortraitOption", resourceCulture);
+            }
+        }
+
+        internal static string PrintLandscapeOption {
+            get {
+                return ResourceManager.GetString("PrintLandscapeOption", resourceCulture);
+            }
+        }
+
+        internal static string PrintPrinter {
+            get {
+                return ResourceManager.GetString("PrintPrinter", resourceCulture);
+            }
+        }
+
+        internal static string OK {
+            get {
+                return ResourceManager.GetString("OK", resourceCulture);
+            }
+        }
+
+        internal static string Cancel {
+            get {
+                return ResourceManager.GetString("Cancel", resourceCulture);
+            }
+        }
+
+        internal static string TimeAnimation {
+            get {
+                return ResourceManager.GetString("TimeAnimation", resourceCulture);
+            }
+        }
+
+        internal static string Print {
+            get {
+                return ResourceManager.GetString("Print", resourceCulture);
+            }
+        }
+
+        internal static string GPSPortName {
+            get {
+                return ResourceManager.GetString("GPSPortName", resourceCulture);
+            }
+        }
+
+        internal static string GPSBaudRate {
+            get {
+                return ResourceManager.GetString("GPSBaudRate", resourceCulture);
+            }
+        }
+
+        internal static string GPSOpenPort {
+            get {
+                return ResourceManager.GetString("GPSOpenPort", resourceCulture);
+            }
+        }
+
+        internal static string CoordinateSystemWkid {
+            get {
+                return ResourceManager.GetString("CoordinateSystemWkid", resourceCulture);
+            }
+        }
+
+        internal static string Find {
+            get {
+                return ResourceManager.GetString("Find", resourceCulture);
+            }
+        }
+
+        internal static string FindNothing {
+            get {
+                return ResourceManager.GetString("FindNothing", resourceCulture);
+            }
+        }
+
+        internal static string UploadTitle {
+            get {
+                return ResourceManager.GetString("UploadTitle", resourceCulture);
+            }
+        }
+
+        internal static string UploadSummary {
+            get {
+                return ResourceManager.GetString("UploadSummary", resourceCulture);
+            }
+        }
+
+        internal static string UploadDescription {
+            get {
+                return ResourceManager.GetString("UploadDescription", resourceCulture);
+            }
+        }
+
+        internal static string UploadCredits {
+            get {
+                return ResourceManager.GetString("UploadCredits", resourceCulture);
+            }
+        }
+
+        internal static string UploadTags {
+            get {
+                return ResourceManager.GetString("UploadTags", resourceCulture);
+            }
+        }
+
+        internal static string UploadShareEveryone {
+            get {
+                return ResourceManager.GetString("UploadShareEveryone", resourceCulture);
+            }
+        }
+
+        internal static string UploadGroups {
+            get {
+                return ResourceManager.GetString("UploadGroups", resourceCulture);
+            }
+        }
+
+        internal static string UploadIncludeSDE {
+            get {
+                return ResourceManager.GetString("UploadIncludeSDE", resourceCulture);
+            }
+        }
+
+        internal static string PasswordLabel {
+            get {
+                return ResourceManager.GetString("PasswordLabel", resourceCulture);
+            }
+        }
+
+        internal static string SaveCredentials {
+            get {
+                return ResourceManager.GetString("SaveCredentials", resourceCulture);
+            }
+        }
+
+        internal static string WebAddress {
+            get {
+                return ResourceManager.GetString("WebAddress", resourceCulture);
+            }
+        }
+
+        internal static string TextLabel {
+            get {
+                return ResourceManager.GetString("TextLabel", resourceCulture);
+            }
+        }
+
+        internal static string SheetLabel {
+            get {
+                return ResourceManager.GetString("SheetLabel", resourceCulture);
+            }
+        }
+
+        internal static string ExportNameLabel {
+            get {
+                return ResourceManager.GetString("ExportNameLabel", resourceCulture);
+            }
+        }
+
+        internal static string FolderLabel {
+            get {
+                return ResourceManager.GetString("FolderLabel", resourceCulture);
+            }
+        }
+
+        internal static string SpeedLabel {
+            get {
+                return ResourceManager.GetString("SpeedLabel", resourceCulture);
+            }
+        }
+
+        internal static string SharingReportProblems {
+            get {
+                return ResourceManager.GetString("SharingReportProblems", resourceCulture);
+            }
+        }
+
+        internal static string GPSWaypoints {
+            get {
+                return ResourceManager.GetString("GPSWaypoints", resourceCulture);
+            }
+        }
+
+        internal static string GPSRoutes {
+            get {
+                return ResourceManager.GetString("GPSRoutes", resourceCulture);
+            }
+        }
+
+        internal static string GPSTracks {
+            get {
+                return ResourceManager.GetString("GPSTracks", resourceCulture);
+            }
+        }
+
+        internal static string GPSDrawPoints {
+            get {
+                return ResourceManager.GetString("GPSDrawPoints", resourceCulture);
+            }
+        }
+
+        internal static string GPSAttachSurface {
+            get {
+                return ResourceManager.GetString("GPSAttachSurface", resourceCulture);
+            }
+        }
+
+        internal static string GPSImportFiles {
+            get {
+                return ResourceManager.GetString("GPSImportFiles", resourceCulture);
+            }
+        }
+
+        internal static string SelectLayers {
+            get {
+                return ResourceManager.GetString("SelectLayers", resourceCulture);
+            }
+        }
+
+        internal static string FlyAlongSpeedSlow {
+            get {
+                return ResourceManager.GetString("FlyAlongSpeedSlow", resourceCulture);
+            }
+        }
+
+        internal static string FlyAlongSpeedFast {
+            get {
+                return ResourceManager.GetString("FlyAlongSpeedFast", resourceCulture);
+            }
+        }
+
+        internal static string ImportLineFailed {
+            get {
+                return ResourceManager.GetString("ImportLineFailed", resourceCulture);
+            }
+        }
+
+        internal static string ImportNoLocation {
+            get {
+                return ResourceManager.GetString("ImportNoLocation", resourceCulture);
+            }
+        }
+
+        internal static string ImportBadCoordinates {
+            get {
+                return ResourceManager.GetString("ImportBadCoordinates", resourceCulture);
+            }
+        }
+
+        internal static string ImportBadMGRS {
+            get {
+                return ResourceManager.GetString("ImportBadMGRS", resourceCulture);
+            }
+        }
+
+        internal static string ImportAddressNotFound {
+            get {
+                return ResourceManager.GetString("ImportAddressNotFound", resourceCulture);
+            }
+        }
+
+        internal static string ImportLineProgress {
+            get {
+                return ResourceManager.GetString("ImportLineProgress", resourceCulture);
+            }
+        }
+
+        internal static string SharingReportLayerNotConnected {
+            get {
+                return ResourceManager.GetString("SharingReportLayerNotConnected", resourceCulture);
+            }
+        }
+
+        internal static string SharingReportNotInKml {
+            get {
+                return ResourceManager.GetString("SharingReportNotInKml", resourceCulture);
+            }
+        }
+
+        internal static string BasemapNameLabel {
+            get {
+                return ResourceManager.GetString("BasemapNameLabel", resourceCulture);
+            }
+        }
+
+        internal static string ManageGPToolsRemove {
+            get {
+                return ResourceManager.GetString("ManageGPToolsRemove", resourceCulture);
+            }
+        }
+
+        internal static string ManageGPToolsRename {
+            get {
+                return ResourceManager.GetString("ManageGPToolsRename", resourceCulture);
+            }
+        }
+
+        internal static string AddIns {
+            get {
+                return ResourceManager.GetString("AddIns", resourceCulture);
+            }
+        }
+
+        internal static string Basemap {
+            get {
+                return ResourceManager.GetString("Basemap", resourceCulture);
+            }
+        }
+
+        internal static string BasemapToolTip {
+            get {
+                return ResourceManager.GetString("BasemapToolTip", resourceCulture);
+            }
+        }
+
+        internal static string BufferLabel {
+            get {
+                return ResourceManager.GetString("BufferLabel", resourceCulture);
+            }
+        }
+
+        internal static string BufferPoint {
+            get {
+                return ResourceManager.GetString("BufferPoint", resourceCulture);
+            }
+        }
+
+        internal static string ChooseCertificateForPortal {
+            get {
+                return ResourceManager.GetString("ChooseCertificateForPortal", resourceCulture);
+            }
+        }
+
+        internal static string ChosenLocationIsInvalid {
+            get {
+                return ResourceManager.GetString("ChosenLocationIsInvalid", resourceCulture);
+            }
+        }
+
+        internal static string ConfirmRemove {
+            get {
+                return ResourceManager.GetString("ConfirmRemove", resourceCulture);
+            }
+        }
+
+        internal static string CreateAutomaticPowerPoint {
+            get {
+                return ResourceManager.GetString("CreateAutomaticPowerPoint", resourceCulture);
+            }
+        }
+
+        internal static string CreatingPresentation {
+            get {
+                return ResourceManager.GetString("CreatingPresentation", resourceCulture);
+            }
+        }
+
+        internal static string Elevation {
+            get {
+                return ResourceManager.GetString("Elevation", resourceCulture);
+            }
+        }
+
+        internal static string EnteredAddressInvalid {
+            get {
+                return ResourceManager.GetString("EnteredAddressInvalid", resourceCulture);
+            }
+        }
+
+        internal static string Feet {
+            get {
+                return ResourceManager.GetString("Feet", resourceCulture);
+            }
+        }
+
+        internal static string FieldName {
+            get {
+                return ResourceManager.GetString("FieldName", resourceCulture);
+            }
+        }
+
+        internal static string FieldValue {
+            get {
+                return ResourceManager.GetString("FieldValue", resourceCulture);
+            }
+        }
+
+        internal static string GPRecordsetInputAddRecordTooltip {
+            get {
+                return ResourceManager.GetString("GPRecordsetInputAddRecordTooltip", resourceCulture);
+            }
+        }
+
+        internal static string GPRecordsetInputEditAttributesTooltip {
+            get {
+                return ResourceManager.GetString("GPRecordsetInputEditAttributesTooltip", resourceCulture);
+            }
+        }
+
+        internal static string GPSDateTime {
+            get {
+                return ResourceManager.GetString("GPSDateTime", resourceCulture);
+            }
+        }
+
+        internal static string Inputs {
+            get {
+                return ResourceManager.GetString("Inputs", resourceCulture);
+            }
+        }
+
+        internal static string InvalidBasemap {
+            get {
+                return ResourceManager.GetString("InvalidBasemap", resourceCulture);
+            }
+        }
+
+        internal static string InvalidDistance {
+            get {
+                return ResourceManager.GetString("InvalidDistance", resourceCulture);
+            }
+        }
+
+        internal static string InvalidFontSize {
+            get {
+                return ResourceManager.GetString("InvalidFontSize", resourceCulture);
+            }
+        }
+
+        internal static string InvalidLocation {
+            get {
+                return ResourceManager.GetString("InvalidLocation", resourceCulture);
+            }
+        }
+
+        internal static string LatMatch6 {
+            get {
+                return ResourceManager.GetString("LatMatch6", resourceCulture);
+            }
+        }
+
+        internal static string LonMatch7 {
+            get {
+                return ResourceManager.GetString("LonMatch7", resourceCulture);
+            }
+        }
+
+        internal static string LocationBufferDistanceUnits {
+            get {
+                return ResourceManager.GetString("LocationBufferDistanceUnits", resourceCulture);
+            }
+        }
+
+        internal static string Meters {
+            get {
+                return ResourceManager.GetString("Meters", resourceCulture);
+            }
+        }
+
+        internal static string OpenBasemapFailed {
+            get {
+                return ResourceManager.GetString("OpenBasemapFailed", resourceCulture);
+            }
+        }
+
+        internal static string PopupPositionAutomatic {
+            get {
+                return ResourceManager.GetString("PopupPositionAutomatic", resourceCulture);
+            }
+        }
+
+        internal static string PowerPointInstallMissing {
+            get {
+                return ResourceManager.GetString("PowerPointInstallMissing", resourceCulture);
+            }
+        }
+
+        internal static string PreparingPresentation {
+            get {
+                return ResourceManager.GetString("PreparingPresentation", resourceCulture);
+            }
+        }
+
+        internal static string PresentationFileFilter {
+            get {
+                return ResourceManager.GetString("PresentationFileFilter", resourceCulture);
+            }
+        }
+
+        internal static string Remove {
+            get {
+                return ResourceManager.GetString("Remove", resourceCulture);
+            }
+        }
+
+        internal static string RemoveAddIn {
+            get {
+                return ResourceManager.GetString("RemoveAddIn", resourceCulture);
+            }
+        }
+
+        internal static string RemoveAddInFailed {
+            get {
+                return ResourceManager.GetString("RemoveAddInFailed", resourceCulture);
+            }
+        }
+
+        internal static string ReplaceAddInMsg {
+            get {
+                return ResourceManager.GetString("ReplaceAddInMsg", resourceCulture);
+            }
+        }
+
+        internal static string Results {
+            get {
+                return ResourceManager.GetString("Results", resourceCulture);
+            }
+        }
+
+        internal static string SignIn {
+            get {
+                return ResourceManager.GetString("SignIn", resourceCulture);
+            }
+        }
+
+        internal static string UnableToReadCoordinates {
+            get {
+                return ResourceManager.GetString("UnableToReadCoordinates", resourceCulture);
+            }
+        }
+
+        internal static string UnableToSetBufferDistance {
+            get {
+                return ResourceManager.GetString("UnableToSetBufferDistance", resourceCulture);
+            }
+        }
+
+        internal static string customize {
+            get {
+                return ResourceManager.GetString("customize", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap Area16 {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap GenericBlackAdd16 {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap Line16 {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap bubbleclose {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap bubbleclose_hover {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap left_slide {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap left_slide2 {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap right_slide {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap right_slide2 {
+            get {
+                return new global::System.Drawing.Bitmap(16, 16);
+            }
+        }
+
+        internal static string EmailSubjectMap {
+            get {
+                return ResourceManager.GetString("EmailSubjectMap", resourceCulture);
+            }
+        }
+
+        internal static string EmailSubjectView {
+            get {
+                return ResourceManager.GetString("EmailSubjectView", resourceCulture);
+            }
+        }
+
+        internal static string GPToolsStillRunning {
+            get {
+                return ResourceManager.GetString("GPToolsStillRunning", resourceCulture);
+            }
+        }
+
+        internal static string EmailFailed {
+            get {
+                return ResourceManager.GetString("EmailFailed", resourceCulture);
+            }
+        }
+
+        internal static string NextButton {
+            get {
+                return ResourceManager.GetString("NextButton", resourceCulture);
+            }
+        }
     }
 }

@@ -69,7 +69,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
       _nativePtr = null;
     }
 
-    internal string Caption
+    public string Caption
     {
       get { return _caption; }
       set { _caption = value; }

@@ -43,6 +43,14 @@ namespace ESRI.ArcGIS.Desktop.Framework
 			}
 
 			/// <summary>
+			/// Selects the item with the given id in the host's list (-1 clears the selection).
+			/// </summary>
+			private void SetSelectedID(int id)
+			{
+				throw new System.NotSupportedException("The selection is kept by the native shell.");
+			}
+
+			/// <summary>
 			/// Adds an item at the end of the list under the given group.
 			/// </summary>
 			public unsafe ComboItem Add(ComboItem item, string groupLabel)

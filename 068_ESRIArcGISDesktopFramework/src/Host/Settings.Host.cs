@@ -33,6 +33,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
             if (!this._lists.TryGetValue(name, out list))
             {
                 list = new SettingsList();
+                list.Owner = this;
                 this._lists.Add(name, list);
             }
             return list;

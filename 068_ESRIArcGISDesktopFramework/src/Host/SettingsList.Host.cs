@@ -30,6 +30,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
         public Settings Insert(int index)
         {
             Settings settings = new Settings();
+            settings.SetOwner(this.Owner);
             if (index == -1)
             {
                 this._items.Add(settings);

@@ -5,7 +5,7 @@ namespace ESRI.ArcGIS
 	/// <summary>
 	/// Window calls on the host frame's handle.
 	/// </summary>
-	internal static class Win32
+	internal static partial class Win32
 	{
 		[DllImport("user32.dll")]
 		internal static extern int IsZoomed(int hWnd);

@@ -26,7 +26,7 @@ namespace ESRI.ArcGISExplorer.Application
             Id = other.Id; Name = other.Name; Title = other.Title; Type = other.Type; Owner = other.Owner;
             Snippet = other.Snippet; Description = other.Description; Thumbnail = other.Thumbnail;
             AccessInformation = other.AccessInformation; LicenseInfo = other.LicenseInfo; Access = other.Access;
-            Url = other.Url; Tags = other.Tags; TypeKeywords = other.TypeKeywords; Created = other.Created;
+            Url = other.Url; Item = other.Item; Tags = other.Tags; TypeKeywords = other.TypeKeywords; Created = other.Created;
             Modified = other.Modified; AvgRating = other.AvgRating; NumViews = other.NumViews;
         }
 
@@ -42,6 +42,20 @@ namespace ESRI.ArcGISExplorer.Application
         public string LicenseInfo { get; set; }
         public string Access { get; set; }
         public string Url { get; set; }
+
+        /// <summary>
+        /// The item's file name, or the address of a service item (the portal's "item" field).
+        /// </summary>
+        public string Item { get; set; }
+
+        /// <summary>
+        /// The same as Url, under the name older callers use.
+        /// </summary>
+        public string URL
+        {
+            get { return Url; }
+            set { Url = value; }
+        }
         public string[] Tags { get; set; }
         public string[] TypeKeywords { get; set; }
         public long Created { get; set; }

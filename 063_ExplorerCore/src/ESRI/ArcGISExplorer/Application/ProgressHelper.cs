@@ -24,6 +24,15 @@ namespace ESRI.ArcGISExplorer.Application
         }
 
         public ProgressHelper(string caption, string instruction, string message)
+            : this(caption, instruction, message, 0)
+        {
+        }
+
+        /// <summary>
+        /// The window shows only once the work has taken the given milliseconds, at the first
+        /// update after that; short work shows no window.
+        /// </summary>
+        public ProgressHelper(string caption, string instruction, string message, int delayMilliseconds)
         {
             _form = new Form();
             _form.Text = caption ?? string.Empty;
@@ -41,8 +50,13 @@ namespace ESRI.ArcGISExplorer.Application
             _form.Controls.Add(_messageLabel);
             _form.Controls.Add(_cancelButton);
 
-            Show();
+            if (delayMilliseconds <= 0)
+                Show();
+            else
+                _showAfter = DateTime.Now.AddMilliseconds(delayMilliseconds);
         }
+
+        private DateTime? _showAfter;
 
         /// <summary>
         /// Whether the window offers a Cancel button.
@@ -67,6 +81,7 @@ namespace ESRI.ArcGISExplorer.Application
         {
             if (_form == null)
                 return;
+            _showAfter = null;
             _form.Show();
             Pump();
         }
@@ -111,6 +126,11 @@ namespace ESRI.ArcGISExplorer.Application
         // The work runs on the UI thread: let the window paint and the Cancel button be pressed.
         private void Pump()
         {
+            if (_showAfter.HasValue && DateTime.Now >= _showAfter.Value)
+            {
+                _showAfter = null;
+                _form.Show();
+            }
             if (_form.Visible)
             {
                 _form.Refresh();

@@ -23,6 +23,14 @@ namespace ESRI.ArcGISExplorer.Application
         /// <summary>
         /// The first selected item, or null when nothing is selected.
         /// </summary>
+        /// <summary>
+        /// The selected item at the index, in selection order.
+        /// </summary>
+        public MapItem this[int index]
+        {
+            get { return _items[index]; }
+        }
+
         public MapItem GetFirst()
         {
             return _items.Count == 0 ? null : _items[0];

@@ -10,7 +10,7 @@ namespace ESRI.ArcGISExplorer.Application
     /// The asynchronous portal requests: each takes its completion handler with the call instead
     /// of through a shared event, so one client object serves one request and one handler.
     /// </summary>
-    internal static class WebClientExtensions
+    internal static class Extensions
     {
         public static void DownloadStringAsync2(this WebClient webClient, Uri address, DownloadStringCompletedEventHandler2 callback)
         {

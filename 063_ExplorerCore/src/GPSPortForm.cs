@@ -1,0 +1,74 @@
+using System;
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace ExplorerCore
+{
+    /// <summary>
+    /// The dialog that chooses and opens the serial port of the GPS receiver. When the port opens
+    /// GPSPortOpenSuccess is raised and the dialog closes; the GPS then reads from the port.
+    /// </summary>
+    internal class GPSPortForm : Globalization.Form
+    {
+        private readonly SerialPort _port;
+        private readonly GPS _gps;
+        private readonly ComboBox _portComboBox = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
+        private readonly ComboBox _baudComboBox = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
+        private readonly Label _messageLabel = new Label() { AutoSize = true };
+
+        public event EventHandler GPSPortOpenSuccess;
+
+        public GPSPortForm(SerialPort port, GPS gps)
+        {
+            _port = port;
+            _gps = gps;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            AutoSize = true;
+
+            _portComboBox.Items.AddRange(SerialPort.GetPortNames());
+            if (_portComboBox.Items.Count > 0)
+                _portComboBox.SelectedIndex = 0;
+            _baudComboBox.Items.AddRange(new object[] { 4800, 9600, 19200, 38400, 57600, 115200 });
+            _baudComboBox.SelectedIndex = 0;
+
+            FlowLayoutPanel panel = new FlowLayoutPanel() { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(8) };
+            panel.Controls.Add(new Label() { Text = Properties.Resources.GPSPortName, AutoSize = true });
+            panel.Controls.Add(_portComboBox);
+            panel.Controls.Add(new Label() { Text = Properties.Resources.GPSBaudRate, AutoSize = true });
+            panel.Controls.Add(_baudComboBox);
+            panel.Controls.Add(_messageLabel);
+            System.Windows.Forms.Button openButton = new System.Windows.Forms.Button() { Text = Properties.Resources.GPSOpenPort };
+            openButton.Click += openButton_Click;
+            panel.Controls.Add(openButton);
+            Controls.Add(panel);
+            AcceptButton = openButton;
+        }
+
+        private void openButton_Click(object sender, EventArgs e)
+        {
+            if (_portComboBox.SelectedItem == null)
+                return;
+            try
+            {
+                if (_port.IsOpen)
+                    _port.Close();
+                _port.PortName = (string)_portComboBox.SelectedItem;
+                _port.BaudRate = (int)_baudComboBox.SelectedItem;
+                _port.Open();
+            }
+            catch (Exception ex)
+            {
+                _messageLabel.Text = ex.Message;
+                return;
+            }
+            EventHandler handler = GPSPortOpenSuccess;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+            Close();
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using ESRI.ArcGISExplorer.Mapping;
+
+namespace ExplorerCore {
+    /// <summary>
+    /// Repairs web layers whose server moved: from the old and new address of one repaired layer
+    /// the changed front part is found (the addresses are compared from their ends, part by part
+    /// between slashes), and other layers under the old front part are moved to the new one.
+    /// For example http://old/arcgis/rest/a/MapServer and http://new/gis/rest/a/MapServer give
+    /// OldPrefix http://old/arcgis and NewPrefix http://new/gis.
+    /// </summary>
+    internal class WebAddressChange : LayerRepairer {
+        public string OldPrefix { private get; set; }
+        public string NewPrefix { private get; set; }
+
+        public WebAddressChange(string oldAddress, string newAddress) {
+            if (string.IsNullOrEmpty(oldAddress) || string.IsNullOrEmpty(newAddress))
+                return;
+            string[] oldParts = oldAddress.TrimEnd('/').Split('/');
+            string[] newParts = newAddress.TrimEnd('/').Split('/');
+            int common = 0;
+            while (common < oldParts.Length && common < newParts.Length
+                && string.Equals(oldParts[oldParts.Length - 1 - common], newParts[newParts.Length - 1 - common], StringComparison.OrdinalIgnoreCase))
+                common++;
+            // Identical addresses give no mapping, and Repair never succeeds.
+            if (common == oldParts.Length && common == newParts.Length)
+                return;
+            OldPrefix = string.Join("/", oldParts, 0, oldParts.Length - common);
+            NewPrefix = string.Join("/", newParts, 0, newParts.Length - common);
+        }
+
+        public override bool AppliesToLayer(Layer layer) {
+            return layer.HasWebPath();
+        }
+
+        public override bool Repair(Layer layer) {
+            if (OldPrefix == null)
+                return false;
+            string address = layer.GetUriPath();
+            if (address == null || !address.StartsWith(OldPrefix, StringComparison.OrdinalIgnoreCase))
+                return false;
+            layer.SetUriPath(NewPrefix + address.Substring(OldPrefix.Length));
+            return true;
+        }
+    }
+}

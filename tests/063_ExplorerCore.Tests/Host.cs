@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Reflection;
+using ESRI.ArcGIS.Desktop.Framework;
+
+namespace ExplorerCore.Test
+{
+    /// <summary>
+    /// Does what the native shell does for the application core: points the frame's settings at a
+    /// file, and makes the configuration object it hands to the start class.
+    /// </summary>
+    internal static class Host
+    {
+        internal static string UseSettingsFile(string folder)
+        {
+            string file = Path.Combine(folder, "settings.xml");
+            typeof(Application).GetProperty("SettingsFile", BindingFlags.Public | BindingFlags.Static)
+                .GetSetMethod(true).Invoke(null, new object[] { file });
+            return file;
+        }
+
+        internal static Configuration NewConfiguration()
+        {
+            return (Configuration)Activator.CreateInstance(typeof(Configuration), true);
+        }
+
+        internal static string[] Customizations(Configuration config)
+        {
+            var list = (System.Collections.Generic.IList<string>)typeof(Configuration)
+                .GetProperty("Customizations", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(config, null);
+            string[] result = new string[list.Count];
+            list.CopyTo(result, 0);
+            return result;
+        }
+
+        internal static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "e3test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+}

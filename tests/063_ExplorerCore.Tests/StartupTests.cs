@@ -1,0 +1,25 @@
+using System.Reflection;
+using ESRI.ArcGIS.Desktop.Framework;
+using Xunit;
+
+namespace ExplorerCore.Test
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void ShellMakesTheStartClassAndItCustomizesTheFrame()
+        {
+            Host.UseSettingsFile(Host.NewFolder());
+            ExplorerStartup startup = new ExplorerStartup();
+            Configuration config = Host.NewConfiguration();
+
+            typeof(ExplorerStartup).GetMethod("OnCustomize", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(startup, new object[] { config });
+
+            // The application configuration's customizations reach the frame first; the add-in
+            // runtime is made even when no add-ins are installed.
+            Assert.NotEmpty(Host.Customizations(config));
+            Assert.NotNull(typeof(ExplorerStartup).GetField("_addIns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startup));
+        }
+    }
+}
