@@ -7,5 +7,6 @@ namespace RuntimeCoreNet
     {
         Static = 0,
         Dynamic = 1,
+        Canvas = 2,
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.Mapping;
 using System.Windows;
 using RuntimeCoreNet;
 using Esri.ArcGISRuntime.Internal;
@@ -153,6 +152,13 @@ namespace RuntimeCoreNet
         [DllImport("RuntimeCoreNETDesktop.dll")]
         [return: MarshalAs(UnmanagedType.I1)]
         private static extern bool MapOnResourceDownloaded(IntPtr pNativeMap, [In, MarshalAs(UnmanagedType.LPWStr)] String url, [In, Out, MarshalAs(UnmanagedType.LPArray)] Byte[] data, int length);
+
+        // Hands a rendered font texture (its glyph metrics as JSON and its pixels) to the map.
+        [DllImport("RuntimeCoreNETDesktop.dll", CharSet = CharSet.Unicode)]
+        [return: MarshalAs(UnmanagedType.I1)]
+        private static extern bool MapOnResourceFontCompleted(IntPtr pNativeMap, [In, MarshalAs(UnmanagedType.LPWStr)] String url,
+                                                              [In, MarshalAs(UnmanagedType.LPWStr)] String json, int width, int height,
+                                                              [In, MarshalAs(UnmanagedType.LPArray)] int[] pixels, int pixelCount);
 
         [DllImport("RuntimeCoreNETDesktop.dll")]
         [return: MarshalAs(UnmanagedType.I1)]
@@ -868,6 +874,14 @@ namespace RuntimeCoreNet
         /// <summary>
         /// A null data array is sent with length 0.
         /// </summary>
+        internal void OnResourceFontCompleted(String uri, String json, int width, int height, int[] pixels)
+        {
+            if (m_NativeMap != IntPtr.Zero)
+            {
+                Interop.HandleException(MapOnResourceFontCompleted(m_NativeMap, uri, json, width, height, pixels, pixels != null ? pixels.Length : 0));
+            }
+        }
+
         public override void OnResourceDownloaded(String uri, byte[] data)
         {
             if (m_NativeMap != IntPtr.Zero)

@@ -79,7 +79,7 @@ namespace RuntimeCoreNet
         static Func<IHandleWrapper, IntPtr> bcs =
             (wrapper) => wrapper == null ? IntPtr.Zero : wrapper.GetPtr();
 
-        public static IntPtr[] ToIntPtrArray(IEnumerable<ICoreSymbol> e, int? coreLayerId = null)
+        public static IntPtr[] ToIntPtrArray(this IEnumerable<ICoreSymbol> e, int? coreLayerId = null)
         {
             // A null sequence gives null, and null symbols map to IntPtr.Zero; when a layer id is
             // given, each handle is asked for with that id.
@@ -92,7 +92,7 @@ namespace RuntimeCoreNet
                 .ToArray();
         }
 
-        public static IntPtr[] ToIntPtrArray(IEnumerable<IHandleWrapper> e)
+        public static IntPtr[] ToIntPtrArray(this IEnumerable<IHandleWrapper> e)
         {
             return e == null ? null : e
                 .Select(bcs)

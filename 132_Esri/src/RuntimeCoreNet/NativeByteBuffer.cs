@@ -28,6 +28,17 @@ namespace RuntimeCoreNet
             return bytes;
         }
 
+        /// <summary>
+        /// Reads the buffer as 64-bit integers (the native hit test returns its ids this way).
+        /// </summary>
+        internal long[] GetLongs()
+        {
+            var bytes = GetBytes() ?? new byte[0];
+            var result = new long[bytes.Length / sizeof(long)];
+            System.Buffer.BlockCopy(bytes, 0, result, 0, result.Length * sizeof(long));
+            return result;
+        }
+
         internal BinaryReader GetReader()
         {
             return new BinaryReader(new MemoryStream(GetBytes()));

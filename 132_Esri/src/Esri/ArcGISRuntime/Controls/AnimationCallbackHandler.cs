@@ -1,5 +1,4 @@
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.ManagedProxies;
 using System;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Layers;

@@ -7,7 +7,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Markup;
-using Esri.ArcGISRuntime.Controls.Internal;
 
 namespace Esri.ArcGISRuntime.Controls
 {

@@ -121,7 +121,7 @@ namespace Esri.ArcGISRuntime.Controls
             long size;
             var buf = NativeBufferUtils.CommonResourceStringsToBytes(strings, out size);
             // The byte length is narrowed to int for the native call.
-            long err = GlobalNativeMethods.SetCommonResourceStrings(buf, (int)size);
+            bool err = GlobalNativeMethods.SetCommonResourceStrings(buf, (int)size);
             RuntimeCoreNet.Interop.HandleException(err);
         }
     }

@@ -1072,7 +1072,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
             if(CoreScene != null)
             {
-                CoreScene.SetSunTime(timeOfYear.ToMillisecondsSinceEpoch());
+                CoreScene.SetSunTime((long)timeOfYear.ToMillisecondsSinceEpoch());
             }
         }
 
@@ -1091,7 +1091,7 @@ namespace Esri.ArcGISRuntime.Controls
                         // first keeps SetResult from throwing on an already-cancelled source.
                         if (!internalTcs.Task.IsCanceled && !internalTcs.Task.IsFaulted)
                         {
-                            CoreCoordinate3D coord = CoreGeometryHelper.empty_point_3d_struct;
+                            CoreCoordinate3D coord = CoreGeometryHelper.get_empty_point_3d_struct();
                             if (valid)
                             {
                                 coord.X = x;
@@ -1571,7 +1571,7 @@ namespace Esri.ArcGISRuntime.Controls
                         // core.
                         if(CoreLayerMapping.ContainsKey(source))
                         {
-                            var description = Resources.GetString("SceneView_ElevationSourceAlreadyInView");
+                            var description = Properties.Resources.GetString("SceneView_ElevationSourceAlreadyInView");
                             var ex = new InvalidOperationException(description);
 
                             if(Scene != null)
@@ -2089,7 +2089,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
             this.Focus();
             // The wheel direction that zooms in follows MouseWheelZoomInDirection.
-            OnZoomWithCenterInternal(position, (InteractionOptions.MouseWheelZoomInDirection == MouseWheelZoomInDirection.Up) ? wheelValue > 0 : wheelValue < 0, true);
+            OnZoomWithCenterInternal(position, (InteractionOptions.MouseWheelZoomInDirection == MouseWheelDirection.Forward) ? wheelValue > 0 : wheelValue < 0, true);
         }
 
         private void OnZoomWithCenterInternal(Point position, bool zoomIn, bool animated = true)
@@ -2189,7 +2189,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
             if (viewpoint == null)
             {
-                throw new ArgumentNullException("viewpoint", Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
+                throw new ArgumentNullException("viewpoint", Properties.Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
             }
 
             // NaN means no velocity given. Any real velocity must be strictly positive.
@@ -2221,7 +2221,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
             if (viewpoint == null)
             {
-                throw new ArgumentNullException("viewpoint", Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
+                throw new ArgumentNullException("viewpoint", Properties.Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
             }
 
             var geometry = viewpoint.TargetGeometry;
@@ -2257,7 +2257,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
             if (camera == null)
             {
-                throw new ArgumentNullException("camera", Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
+                throw new ArgumentNullException("camera", Properties.Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
             }
 
             return SetViewAsyncInternal(camera, null /*boundingGeometry*/, double.NaN /*scale*/,
@@ -2275,7 +2275,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
             if (camera == null)
             {
-                throw new ArgumentNullException("camera", Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
+                throw new ArgumentNullException("camera", Properties.Resources.GetString("Generic_RequiredParameterIsNullOrEmpty"));
             }
 
             if (!double.IsNaN(velocity) && velocity <= 0)
@@ -2660,8 +2660,8 @@ namespace Esri.ArcGISRuntime.Controls
             {
                 if (newTimeExtent != null)
                 {
-                    CoreScene.SetTimeExtent(newTimeExtent.Start.ToMillisecondsSinceEpoch(),
-                                                          newTimeExtent.End.ToMillisecondsSinceEpoch());
+                    CoreScene.SetTimeExtent((long)newTimeExtent.Start.ToMillisecondsSinceEpoch(),
+                                                          (long)newTimeExtent.End.ToMillisecondsSinceEpoch());
                 }
                 else
                 {

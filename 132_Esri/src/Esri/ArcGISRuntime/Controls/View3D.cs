@@ -1,5 +1,4 @@
 using System.Windows.Markup;
-using Esri.ArcGISRuntime.ManagedProxies;
 using System;
 using Esri.ArcGISRuntime.Layers;
 using System.Windows;

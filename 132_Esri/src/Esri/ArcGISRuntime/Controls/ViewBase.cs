@@ -616,7 +616,7 @@ namespace Esri.ArcGISRuntime.Controls
                     }, cts.Token);
                     // The add waits first for the view's spatial reference and then for the
                     // layer's initialization. Passing cts.Token lets a removal stop the chain.
-                    var addTask = TaskUtils.ContinueWithSync(mapHasSpatialReferenceTask, srToAddContinuation, cts.Token);
+                    var addTask = TaskUtils.ContinueWithSync((Task)mapHasSpatialReferenceTask, srToAddContinuation, cts.Token);
 
                     // Wait for the Add to complete.
                     addTask.ContinueWith(addCanceled,

@@ -13,7 +13,6 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime.Security;
-using Esri.ArcGISRuntime.DataSources;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Esri.ArcGISRuntime.Layers

@@ -42,7 +42,7 @@ namespace Esri.ArcGISRuntime.Layers
                 Dpi = (dpi<=0)?96:dpi,
                 WrapAround = wrapAround,
                 Rotation = angle,
-                TimeExtent = hasTimeExtent ? new TimeExtent(startTime, endTime) : null
+                TimeExtent = hasTimeExtent ? new TimeExtent(Internal.DateUtils.FromMillisecondsSinceEpoch(startTime), Internal.DateUtils.FromMillisecondsSinceEpoch(endTime)) : null
             };
 
             var l = m_DynamicLayer.Target as DynamicLayer;
@@ -67,7 +67,7 @@ namespace Esri.ArcGISRuntime.Layers
                         // extent.
                         if (r.Result.Extent != null)
                         {
-                            if (!SpatialReference.AreEqual(r.Result.Extent.SpatialReference, sr, strict: false))
+                            if (!SpatialReference.AreEqual(r.Result.Extent.SpatialReference, sr, false))
                                 throw new ArgumentException("Invalid spatial reference for image response");
                             else
                                 image_extent = r.Result.Extent.GetCoreEnvelope2D();

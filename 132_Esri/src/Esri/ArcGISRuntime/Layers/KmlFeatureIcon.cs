@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows.Media.Imaging;
 using System.Windows.Media;
 using System.Windows;
-using Esri.ArcGISRuntime.Layers.Imaging;
 using System.Net.Http;
 
 namespace Esri.ArcGISRuntime.Layers

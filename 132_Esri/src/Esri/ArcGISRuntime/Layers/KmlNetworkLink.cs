@@ -31,7 +31,7 @@ namespace Esri.ArcGISRuntime.Layers
     /// Used when the link is nested under another feature; the KmlLayer overload is for a link
     /// directly under the layer.
     /// </summary>
-    internal KmlNetworkLink(Esri.ArcGISRuntime.RuntimeCoreNet.CoreKmlFeature coreKmlFeature, KmlFeature parent, System.Windows.Threading.Dispatcher dispatcher)
+    internal KmlNetworkLink(RuntimeCoreNet.CoreKmlFeature coreKmlFeature, KmlFeature parent, System.Windows.Threading.Dispatcher dispatcher)
     {
       // The open state is copied once from the core feature and afterwards kept only in this
       // object.
@@ -42,7 +42,7 @@ namespace Esri.ArcGISRuntime.Layers
       this.KmlNetworkLinkChanged += new KmlNetworkLinkEventHandler(this.OnKmlNetworkLinkChanged);
     }
 
-    internal KmlNetworkLink(Esri.ArcGISRuntime.RuntimeCoreNet.CoreKmlFeature coreKmlFeature, KmlLayer parent, System.Windows.Threading.Dispatcher dispatcher)
+    internal KmlNetworkLink(RuntimeCoreNet.CoreKmlFeature coreKmlFeature, KmlLayer parent, System.Windows.Threading.Dispatcher dispatcher)
     {
       this._isOpen = coreKmlFeature.IsOpen;
       this.InitializeKmlFeature(coreKmlFeature, parent, dispatcher);

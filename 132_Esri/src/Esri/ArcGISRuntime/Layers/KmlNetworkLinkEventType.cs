@@ -6,6 +6,7 @@ namespace Esri.ArcGISRuntime.Layers
     internal enum KmlNetworkLinkEventType
     {
         EndNodeAutoRefresh,
-        BeginNodeAutoRefresh
+        BeginNodeAutoRefresh,
+        Load
     }
 }

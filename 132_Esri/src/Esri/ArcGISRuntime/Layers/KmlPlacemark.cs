@@ -1,5 +1,5 @@
 using Esri.ArcGISRuntime.Geometry;
-using Esri.ArcGISRuntime.RuntimeCoreNet;
+using RuntimeCoreNet;
 using System.Windows.Threading;
 
 namespace Esri.ArcGISRuntime.Layers

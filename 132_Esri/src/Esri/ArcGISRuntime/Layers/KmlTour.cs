@@ -1,4 +1,4 @@
-using Esri.ArcGISRuntime.RuntimeCoreNet;
+using RuntimeCoreNet;
 using System.Windows.Threading;
 
 namespace Esri.ArcGISRuntime.Layers

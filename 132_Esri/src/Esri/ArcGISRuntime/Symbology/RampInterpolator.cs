@@ -1,4 +1,5 @@
 using Esri.ArcGISRuntime.Internal;
+using System.Windows.Media;
 using RuntimeCoreNet;
 using System.Runtime.CompilerServices;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Media;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Esri.ArcGISRuntime.Internal;

@@ -96,7 +96,7 @@ namespace Esri.ArcGISRuntime.Symbology
             long c;
             // g fills the slot where GetInfo returns the value count. m_values is never null here
             // because every path that assigns it passes a collection.
-            byte[] varr = m_values.ToArray().ValuesToBytes(out c, out g);
+            byte[] varr = NativeBufferUtils.ValuesToBytes(m_values.ToArray(), out c, out g);
 
             return new CoreUniqueValueInfo(cSym, varr, g, m_label, m_description);
         }

@@ -34,6 +34,14 @@ namespace Esri.ArcGISRuntime.Data
         /// Returns the extent as the REST "time" parameter: "start,end" (or one value for an
         /// instant) in milliseconds since 1970 UTC.
         /// </summary>
+        /// <summary>
+        /// Gets whether the two extents share any instant (their ends included).
+        /// </summary>
+        public bool Intersects(TimeExtent other)
+        {
+            return other != null && Start <= other.End && other.Start <= End;
+        }
+
         internal string ToJson()
         {
             long start = ToMilliseconds(Start);

@@ -39,6 +39,13 @@ namespace Esri.ArcGISRuntime.Geometry
         {
         }
 
+        internal Envelope(CoreEnvelope3D extent, SpatialReference spatialReference)
+            : this(extent.XMin, extent.YMin, extent.XMax, extent.YMax, spatialReference)
+        {
+            ZMin = extent.ZMin;
+            ZMax = extent.ZMax;
+        }
+
         internal Envelope(CoreEnvelope coreEnvelope, SpatialReference spatialReference)
         {
             CoreEnvelope2D env2D;
@@ -135,6 +142,42 @@ namespace Esri.ArcGISRuntime.Geometry
                 new MapPoint(XMax, YMax, SpatialReference),
                 new MapPoint(XMax, YMin, SpatialReference)
             }, SpatialReference);
+        }
+
+        /// <summary>
+        /// Returns the outline of the envelope as a closed polyline.
+        /// </summary>
+        public Polyline AsPolyline()
+        {
+            return new Polyline(new[]
+            {
+                new MapPoint(XMin, YMin, SpatialReference),
+                new MapPoint(XMin, YMax, SpatialReference),
+                new MapPoint(XMax, YMax, SpatialReference),
+                new MapPoint(XMax, YMin, SpatialReference),
+                new MapPoint(XMin, YMin, SpatialReference)
+            }, SpatialReference);
+        }
+
+        /// <summary>
+        /// Moves an envelope that lies past the dateline of its (geographic or Web Mercator)
+        /// spatial reference back by whole turns of the world, so its center is within the world's
+        /// span. Any other envelope is returned as it is.
+        /// </summary>
+        internal static Envelope ShiftCentralMeridian(Envelope extent)
+        {
+            if (extent == null || extent.SpatialReference == null)
+                return extent;
+            double dateline = extent.SpatialReference.GetDateline();
+            if (double.IsNaN(dateline))
+                return extent;
+            double world = 2 * dateline;
+            double center = (extent.XMin + extent.XMax) / 2;
+            double turns = Math.Floor((center + dateline) / world);
+            if (turns == 0)
+                return extent;
+            double shift = turns * world;
+            return new Envelope(extent.XMin - shift, extent.YMin, extent.XMax - shift, extent.YMax, extent.SpatialReference);
         }
 
         internal Envelope WithZM(double zMin, double zMax, double mMin, double mMax)

@@ -9,6 +9,7 @@ namespace Esri.ArcGISRuntime.Geometry
         Geodesic = 0,
         Loxodrome = 1,
         GreatElliptic = 2,
-        NormalSection = 3
+        NormalSection = 3,
+        ShapePreserving = 4
     }
 }

@@ -80,6 +80,14 @@ namespace Esri.ArcGISRuntime.Geometry
             m_coreGeometry = coreGeometry;
         }
 
+        /// <summary>
+        /// Gets the native spatial reference of the geometry, or null when it has none.
+        /// </summary>
+        internal CoreSpatialReference GetCoreSpatialReference()
+        {
+            return SpatialReference != null ? SpatialReference.GetCoreSpatialReference() : null;
+        }
+
         internal ICoreGeometry GetCoreGeometry()
         {
             if (m_coreGeometry == null)

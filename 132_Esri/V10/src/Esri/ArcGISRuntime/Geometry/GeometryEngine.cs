@@ -100,6 +100,55 @@ namespace Esri.ArcGISRuntime.Geometry
         /// <summary>
         /// Returns the length of a geometry on the ellipsoid, in meters.
         /// </summary>
+        /// <summary>
+        /// Returns the area within a distance of the geometry on the ellipsoid.
+        /// </summary>
+        public static Geometry GeodesicBuffer(Geometry geometry, double distance, LinearUnit unit, double maxDeviation = double.NaN, GeodeticCurveType curveType = GeodeticCurveType.Geodesic)
+        {
+            if (geometry == null)
+                throw new ArgumentNullException("geometry");
+            if (geometry.SpatialReference == null)
+                throw new ArgumentException("The geometry has no spatial reference.", "geometry");
+            double meters = unit != null ? unit.ConvertTo(distance, LinearUnits.Meters) : distance;
+            double deviationMeters = double.IsNaN(maxDeviation) || unit == null ? maxDeviation : unit.ConvertTo(maxDeviation, LinearUnits.Meters);
+            var result = CoreGeometryEngine.GeodesicBuffer(geometry.GetCoreGeometry(), geometry.GetCoreSpatialReference(), meters, (CoreGeodeticCurveType)curveType, deviationMeters);
+            return Geometry.CreateFromCoreGeometry(result, geometry.SpatialReference);
+        }
+
+        /// <summary>
+        /// Returns the geometry with points added along its segments so no segment on the
+        /// ellipsoid is longer than the given length.
+        /// </summary>
+        public static Geometry GeodesicDensify(Geometry geometry, double maxSegmentLength, LinearUnit unit, GeodeticCurveType curveType = GeodeticCurveType.Geodesic)
+        {
+            if (geometry == null)
+                throw new ArgumentNullException("geometry");
+            if (geometry.SpatialReference == null)
+                throw new ArgumentException("The geometry has no spatial reference.", "geometry");
+            double meters = unit != null ? unit.ConvertTo(maxSegmentLength, LinearUnits.Meters) : maxSegmentLength;
+            var result = CoreGeometryEngine.GeodesicDensify(geometry.GetCoreGeometry(), geometry.GetCoreSpatialReference(), meters, (CoreGeodeticCurveType)curveType);
+            return Geometry.CreateFromCoreGeometry(result, geometry.SpatialReference);
+        }
+
+        /// <summary>
+        /// Returns the ellipse of the parameters on the ellipsoid, as a polygon (or polyline /
+        /// multipoint when the parameters ask for it).
+        /// </summary>
+        public static Geometry GeodesicEllipse(GeodesicEllipseParameters parameters)
+        {
+            if (parameters == null)
+                throw new ArgumentNullException("parameters");
+            if (parameters.Center == null || parameters.Center.SpatialReference == null)
+                throw new ArgumentException("The ellipse center has no spatial reference.", "parameters");
+            var unit = parameters.LinearUnit ?? LinearUnits.Meters;
+            var result = CoreGeometryEngine.GeodesicEllipse(parameters.Center.GetCoreCoordinate2D(), parameters.Center.GetCoreSpatialReference(),
+                parameters.OutGeometryType == GeometryType.Polyline ? CoreGeometryType.Polyline
+                    : parameters.OutGeometryType == GeometryType.Multipoint ? CoreGeometryType.Multipoint : CoreGeometryType.Polygon,
+                unit.ConvertTo(parameters.SemiAxis1Length, LinearUnits.Meters), unit.ConvertTo(parameters.SemiAxis2Length, LinearUnits.Meters),
+                parameters.AxisDirection, unit.ConvertTo(parameters.MaxSegmentLength, LinearUnits.Meters), (uint)parameters.MaxPointCount);
+            return Geometry.CreateFromCoreGeometry(result, parameters.Center.SpatialReference);
+        }
+
         public static double GeodesicLength(Geometry geometry, GeodeticCurveType curveType = GeodeticCurveType.Geodesic)
         {
             if (geometry == null)

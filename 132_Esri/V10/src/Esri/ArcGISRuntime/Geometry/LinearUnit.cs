@@ -9,5 +9,11 @@ namespace Esri.ArcGISRuntime.Geometry
             : base(id, name, baseUnitsPerUnit)
         {
         }
+
+        /// <summary>Converts a length in this unit to meters.</summary>
+        public double ConvertToMeters(double value)
+        {
+            return value * BaseUnitsPerUnit;
+        }
     }
 }

@@ -279,5 +279,46 @@ namespace Esri.ArcGISRuntime.Geometry
         {
             return wkid == 102100 || wkid == 102113 || wkid == 900913 ? WebMercatorWkid : wkid;
         }
+    
+        /// <summary>
+        /// Gets whether a map in this spatial reference can pan across the dateline (geographic
+        /// and Web Mercator references).
+        /// </summary>
+        /// <summary>
+        /// Gets the unit of the coordinates (a linear unit for projected references, an angular one
+        /// for geographic ones), read from the native spatial reference; null when unknown.
+        /// </summary>
+        public Unit Unit
+        {
+            get
+            {
+                var core = GetCoreSpatialReference();
+                if (core == null)
+                    return null;
+                bool isProjected, pannable;
+                CoreUnit coreUnit;
+                CoreSpatialReferenceDefinition baseDefinition;
+                double pannableWidth;
+                core.GetInfoProperties(out isProjected, out coreUnit, out pannable, out baseDefinition, out pannableWidth);
+                if (coreUnit == null)
+                    return null;
+                int id, related;
+                CoreUnitType type;
+                double factor;
+                string name;
+                coreUnit.GetProperties(out id, out type, out factor, out related, out name);
+                switch (type)
+                {
+                    case CoreUnitType.Linear: return new LinearUnit(id, name, factor);
+                    case CoreUnitType.Angular: return new AngularUnit(id, name, factor);
+                    default: return null;
+                }
+            }
+        }
+
+        internal bool IsPannable
+        {
+            get { return IsGeographic || IsWebMercator; }
+        }
     }
 }

@@ -68,6 +68,11 @@ namespace Esri.ArcGISRuntime.Http
         /// Sends the request (GET or POST as <see cref="GetOrPostAsync(string, IDictionary{string, string}, CancellationToken, bool, HttpCompletionOption)"/>)
         /// and returns the body of a successful answer; an error status throws.
         /// </summary>
+        internal Task<string> GetStringAsync(string requestUri, IDictionary<string, string> parameters)
+        {
+            return GetStringAsync(requestUri, parameters, CancellationToken.None);
+        }
+
         internal async Task<string> GetStringAsync(string requestUri, IDictionary<string, string> parameters, CancellationToken cancellationToken)
         {
             using (var response = await GetOrPostAsync(requestUri, parameters, cancellationToken).ConfigureAwait(false))

@@ -38,5 +38,13 @@ namespace Esri.ArcGISRuntime.Internal
                 return path;
             return Path.GetFullPath(IsRelativePath(path) ? Path.Combine(GetExeDirectory(), path) : path);
         }
+    
+        /// <summary>
+        /// Returns the path of a new, empty temporary file.
+        /// </summary>
+        internal static string GetTempFileName()
+        {
+            return System.IO.Path.GetTempFileName();
+        }
     }
 }

@@ -20,6 +20,13 @@ namespace Esri.ArcGISRuntime.Layers
         private Symbol _symbol;
         private bool _isSelected;
         private bool _isVisible = true;
+        private int _zIndex;
+
+        /// <summary>
+        /// Raised with what changed when a drawn property of the graphic changes (the graphics
+        /// layer pushes the change to the native layer).
+        /// </summary>
+        internal event Action<Graphic, CoreGraphicChangeType> Changed;
 
         public Graphic()
             : this(null, (IDictionary<string, object>)null, null)
@@ -45,12 +52,14 @@ namespace Esri.ArcGISRuntime.Layers
             : base(attributes as AttributeDictionary ?? new AttributeDictionary(attributes ?? new Dictionary<string, object>()), geometry)
         {
             _symbol = symbol;
+            PropertyChanged += RaiseChanged;
         }
 
         internal Graphic(Geometry.Geometry geometry, CoreAttributes attributes, Symbol symbol)
             : base(new AttributeDictionary(attributes), geometry)
         {
             _symbol = symbol;
+            PropertyChanged += RaiseChanged;
         }
 
         public Symbol Symbol
@@ -81,6 +90,40 @@ namespace Esri.ArcGISRuntime.Layers
                 _isVisible = value;
                 OnPropertyChanged("IsVisible");
             }
+        }
+
+        /// <summary>
+        /// Gets or sets the drawing order among the layer's graphics; higher draws on top.
+        /// </summary>
+        public int ZIndex
+        {
+            get { return _zIndex; }
+            set
+            {
+                _zIndex = value;
+                OnPropertyChanged("ZIndex");
+            }
+        }
+
+        /// <summary>
+        /// Tells the Changed subscribers which drawn property a property change touched.
+        /// </summary>
+        private void RaiseChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var changed = Changed;
+            if (changed == null)
+                return;
+            CoreGraphicChangeType changeType;
+            switch (e.PropertyName)
+            {
+                case "Geometry": changeType = CoreGraphicChangeType.Geometry; break;
+                case "Symbol": changeType = CoreGraphicChangeType.Symbol; break;
+                case "IsSelected": changeType = CoreGraphicChangeType.Selection; break;
+                case "IsVisible": changeType = CoreGraphicChangeType.Visiblity; break;
+                case "ZIndex": changeType = CoreGraphicChangeType.ZIndex; break;
+                default: return;
+            }
+            changed(this, changeType);
         }
 
         /// <summary>

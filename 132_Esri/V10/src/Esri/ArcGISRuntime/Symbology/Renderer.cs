@@ -33,14 +33,14 @@ namespace Esri.ArcGISRuntime.Symbology
         /// <summary>
         /// Raised when a property of the renderer changes.
         /// </summary>
-        internal event EventHandler<string> Changed;
+        internal event Action Changed;
 
         internal void RaiseChanged(string propertyName)
         {
             var changed = Changed;
             if (changed != null)
             {
-                changed(this, propertyName);
+                changed();
             }
         }
 
@@ -112,6 +112,43 @@ namespace Esri.ArcGISRuntime.Symbology
             var drawingInfo = layer.GetValue<JsonDictionary>("drawingInfo");
             var renderer = drawingInfo == null ? null : drawingInfo.GetValue<JsonDictionary>("renderer");
             return renderer == null ? null : Create(renderer.Stringify());
+        }
+
+        /// <summary>
+        /// Reads a member of the renderer's JSON (null when absent).
+        /// </summary>
+        internal object GetJsonValue(string key)
+        {
+            var json = ToJson();
+            if (string.IsNullOrEmpty(json))
+            {
+                return null;
+            }
+            var dictionary = new JsonDictionary(json);
+            return dictionary.ContainsKey(key) ? dictionary[key] : null;
+        }
+
+        /// <summary>
+        /// Reads a symbol member of the renderer's JSON (null when absent).
+        /// </summary>
+        internal Symbol GetJsonSymbol(string key)
+        {
+            return Symbol.FromDictionary(GetJsonValue(key) as IDictionary<string, object>);
+        }
+
+        private RendererSceneProperties _sceneProperties;
+
+        /// <summary>
+        /// Gets or sets how the features are oriented and extruded in a scene.
+        /// </summary>
+        public RendererSceneProperties SceneProperties
+        {
+            get { return _sceneProperties ?? (_sceneProperties = new RendererSceneProperties()); }
+            set
+            {
+                _sceneProperties = value;
+                RendererChanged();
+            }
         }
 
         internal virtual ICoreRenderer GetCoreRenderer()

@@ -14,5 +14,23 @@ namespace Esri.ArcGISRuntime.Symbology
             : base(json)
         {
         }
+
+        /// <summary>Gets the symbol every feature is drawn with.</summary>
+        public Symbol Symbol
+        {
+            get { return GetJsonSymbol("symbol"); }
+        }
+
+        /// <summary>Gets the label a legend shows.</summary>
+        public string Label
+        {
+            get { return GetJsonValue("label") as string; }
+        }
+
+        /// <summary>Gets the description a legend shows.</summary>
+        public string Description
+        {
+            get { return GetJsonValue("description") as string; }
+        }
     }
 }
