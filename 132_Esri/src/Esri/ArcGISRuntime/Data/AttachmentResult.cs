@@ -114,10 +114,10 @@ namespace Esri.ArcGISRuntime.Data
       // GUIDs stay Guid.Empty when the core value is null. The Guid(byte[]) constructor requires
       // exactly 16 bytes.
       if (attachment.GlobalID != null)
-        result.GlobalID = new System.Guid(attachment.GlobalID.GetBytes());
+        result.GlobalID = new System.Guid(attachment.GlobalID.ToByteArray());
 
       if (attachment.ParentGlobalID != null)
-        result.ParentGlobalID = new System.Guid(attachment.ParentGlobalID.GetBytes());
+        result.ParentGlobalID = new System.Guid(attachment.ParentGlobalID.ToByteArray());
 
       // add error, if any
       if (exception != null)

@@ -2,8 +2,10 @@ using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime.Internal;
+using Esri.ArcGISRuntime.Layers;
 using Esri.ArcGISRuntime.Properties;
 using Esri.ArcGISRuntime.Symbology;
+using Esri.ArcGISRuntime.Tasks.Query;
 using RuntimeCoreNet;
 using System;
 using System.Collections.Generic;
@@ -20,7 +22,7 @@ namespace Esri.ArcGISRuntime.Data
 {
     #region GeodatabaseFeatureServiceTable
 
-    public sealed partial class GeodatabaseFeatureServiceTable : GeodatabaseFeatureTable
+    public sealed partial class GeodatabaseFeatureServiceTable : ArcGISFeatureTable
     {
         #region Query
 
@@ -95,7 +97,7 @@ namespace Esri.ArcGISRuntime.Data
                 {
                     try
                     {
-                        await ImportFeaturesAsync(r.Result, isRefresh, preserveEdits: preserveEdits);
+                        await ImportFeaturesAsync(r.Result, isRefresh, preserveEditsOnDelete: preserveEdits);
                     }
                     catch (Exception e)
                     {
@@ -301,7 +303,7 @@ namespace Esri.ArcGISRuntime.Data
             }
             else if (GetSourceInternal() != null)
             {
-                GetSourceInternal().ImportFeatures("", refresh: true, preserveEditsOnDelete: preserveEdits);
+                GetSourceInternal().ImportFeatures("", true, preserveEdits);
             }
         }
 

@@ -14,7 +14,7 @@ namespace Esri.ArcGISRuntime.Data
 {
     #region GeodatabaseFeatureServiceTable
 
-    public sealed partial class GeodatabaseFeatureServiceTable : GeodatabaseFeatureTable
+    public sealed partial class GeodatabaseFeatureServiceTable : ArcGISFeatureTable
     {
         #region ImportFeatures
 

@@ -13,6 +13,8 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Esri.ArcGISRuntime.Tasks.Edit;
+using Esri.ArcGISRuntime.Tasks.Query;
 
 namespace Esri.ArcGISRuntime.Data
 {
@@ -35,7 +37,7 @@ namespace Esri.ArcGISRuntime.Data
     /// </list>
     /// </remarks>
     /// <seealso cref="Esri.ArcGISRuntime.Data.FeatureTable" />
-    public sealed partial class GeodatabaseFeatureServiceTable : GeodatabaseFeatureTable
+    public sealed partial class GeodatabaseFeatureServiceTable : ArcGISFeatureTable
     {
         #region Query
 
@@ -95,7 +97,7 @@ namespace Esri.ArcGISRuntime.Data
                         await ImportFeaturesAsync(new StringContent(content), deleteExisting: false);
                         // This return skips the UpdateCompleted check below, so a successful query
                         // with features raises no event.
-                        return queryResult.Features.Select(selectFunc);
+                        return queryResult.Features.OfType<Esri.ArcGISRuntime.Layers.Graphic>().Select(selectFunc);
                     }
                 }
             }
@@ -125,7 +127,7 @@ namespace Esri.ArcGISRuntime.Data
         /// This method always throws.
         /// </returns>
         /// <exception cref="NotSupportedException">Always thrown.</exception>
-        public override Task<RelationshipResult> QueryRelatedAsync(RelationshipParameter relationshipParameter)
+        public override Task<RelationshipResult> QueryRelatedAsync(RelationshipParameters relationshipParameter)
         {
             throw new NotSupportedException(Resources.GetString("FeatureService_QueryRelatedNotSupported"));
         }
@@ -139,7 +141,7 @@ namespace Esri.ArcGISRuntime.Data
         /// A task returning query results.
         /// </returns>
         /// <exception cref="ArgumentNullException">relationshipParameter</exception>
-        public Task<RelationshipResult> QueryRelatedServiceAsync(RelationshipParameter relationshipParameter)
+        public Task<RelationshipResult> QueryRelatedServiceAsync(RelationshipParameters relationshipParameter)
         {
             if (relationshipParameter == null)
             {
@@ -272,7 +274,7 @@ namespace Esri.ArcGISRuntime.Data
                         await this.ImportAttachmentInfosAsync(new StringContent(json), objectID).ConfigureAwait(false);
                     }
                 }
-                return AttachmentInfos.FromOnlineAttachmentInfos(list);
+                return AttachmentInfos.FromAttachmentInfoItems(list);
             }
             return null;
         }
@@ -379,7 +381,7 @@ namespace Esri.ArcGISRuntime.Data
                 HttpMessageHandler = this.HttpMessageHandler,
                 Token = this.Token
             };
-            var parameters = new FeatureEditParameter()
+            var parameters = new FeatureEditParameter(true)
             {
                 GeodatabaseVersion = this.GeodatabaseVersion,
                 RollbackOnFailure = rollbackOnFailure,

@@ -1,6 +1,7 @@
 using Esri.ArcGISRuntime.ArcGISServices;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Http;
+using Esri.ArcGISRuntime.Layers;
 using Esri.ArcGISRuntime.Properties;
 using Esri.ArcGISRuntime.Symbology;
 using RuntimeCoreNet;
@@ -16,7 +17,7 @@ namespace Esri.ArcGISRuntime.Data
 {
     #region GeodatabaseFeatureServiceTable
 
-    public sealed partial class GeodatabaseFeatureServiceTable : GeodatabaseFeatureTable
+    public sealed partial class GeodatabaseFeatureServiceTable : ArcGISFeatureTable
     {
         #region Constructor
 

@@ -289,7 +289,7 @@ namespace Esri.ArcGISRuntime.Layers
         throw new ArgumentNullException("FeatureTable");
 
       ICoreFeatureCacheLayerRequestDataCallback callbackHandler = null;
-      ServiceFeatureTable ft = m_table as ServiceFeatureTable;
+      GeodatabaseFeatureServiceTable ft = m_table as GeodatabaseFeatureServiceTable;
       if (ft != null)
       {
         // Service tables create their feature source lazily; this runs on a worker thread because
@@ -297,7 +297,7 @@ namespace Esri.ArcGISRuntime.Layers
         if (!ft.IsSourceSet)
           await Task.Run(() => { ft.CreateFeatureSource(spatialReference); });
 
-        callbackHandler = new ServiceFeatureTable.DataRequestCallbackHandler(ft);
+        callbackHandler = new GeodatabaseFeatureServiceTable.DataRequestCallbackHandler(ft);
       }
       // The callback handler is null for non-service tables, so only service tables answer the
       // core layer's data requests.
@@ -362,7 +362,7 @@ namespace Esri.ArcGISRuntime.Layers
         throw new ArgumentNullException("FeatureTable");
 
       SpatialReference sr = null;
-      ServiceFeatureTable ft = m_table as ServiceFeatureTable;
+      GeodatabaseFeatureServiceTable ft = m_table as GeodatabaseFeatureServiceTable;
       if (ft != null)
       {
         if (!ft.IsInitialized)
@@ -379,7 +379,7 @@ namespace Esri.ArcGISRuntime.Layers
         FullExtent = this.m_table.Extent;
         // The preferred spatial reference for a service table comes from the service's initial
         // extent; local tables supply their own.
-        sr = ft.ServiceInfo.InitialExtent.SpatialReference;
+        sr = ft.ServiceInfo.Extent.SpatialReference;
 
         // Set the renderer to be the renderer from the table, unless this was set directly
         //      on the FeatureLayer
@@ -483,7 +483,7 @@ namespace Esri.ArcGISRuntime.Layers
         throw new ArgumentNullException("serviceUri");
       Labeling = null;
       this._labelingIsUninitialized = true;
-      FeatureTable = new ServiceFeatureTable(serviceUri, null);
+      FeatureTable = new GeodatabaseFeatureServiceTable(serviceUri, null);
 
     }
 

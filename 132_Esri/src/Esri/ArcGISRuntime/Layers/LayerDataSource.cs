@@ -18,7 +18,7 @@ namespace Esri.ArcGISRuntime.Layers
         /// </summary>
         public LayerDataSource()
         {
-            this.Fields = new List<Field>();
+            this.Fields = new List<FieldInfo>();
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Esri.ArcGISRuntime.Layers
         /// <summary>
         /// The collection of fields.
         /// </summary>
-        public IList<Field> Fields { get; set; }
+        public IList<FieldInfo> Fields { get; set; }
 
         /// <summary>
         /// The geodatabase version.
@@ -75,7 +75,7 @@ namespace Esri.ArcGISRuntime.Layers
         /// <summary>
         /// Only the name and alias are written; the field must not be null.
         /// </summary>
-        public static string ToJson(this Field field)
+        public static string ToJson(this FieldInfo field)
         {
             var sb = new StringBuilder();
             using (var sw = new StringWriter(sb))

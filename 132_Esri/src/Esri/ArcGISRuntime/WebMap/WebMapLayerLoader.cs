@@ -220,7 +220,7 @@ namespace Esri.ArcGISRuntime.WebMap
                 // Initialize a FeatureTable specifically if the layer type is Feature Layer
                 if (webLayerType == WebMapLayerType.ArcGISFeatureLayer)
                 {
-                    var featureTable = new ServiceFeatureTable(su);
+                    var featureTable = new GeodatabaseFeatureServiceTable(su);
                     await featureTable.InitializeAsync(sref);
 
                     layer = new FeatureLayer(featureTable);
@@ -588,7 +588,7 @@ namespace Esri.ArcGISRuntime.WebMap
                 {
                     ParseDrawingInfo(layerDefinition.DrawingInfo, layer as FeatureLayer);
                     if (!string.IsNullOrEmpty(layerDefinition.DefinitionExpression))
-                        ((layer as FeatureLayer).FeatureTable as ServiceFeatureTable).Where = layerDefinition.DefinitionExpression;
+                        ((layer as FeatureLayer).FeatureTable as GeodatabaseFeatureServiceTable).Where = layerDefinition.DefinitionExpression;
                 }
             }
         }

@@ -16,6 +16,14 @@ namespace Esri.ArcGISRuntime.Symbology
         }
 
         /// <summary>Gets the symbol of features outside every break.</summary>
+        /// <summary>
+        /// Gets the name of the field whose value picks the class break.
+        /// </summary>
+        public string Field
+        {
+            get { return GetJsonValue("field") as string; }
+        }
+
         public Symbol DefaultSymbol
         {
             get { return GetJsonSymbol("defaultSymbol"); }

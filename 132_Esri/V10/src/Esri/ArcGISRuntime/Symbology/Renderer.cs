@@ -18,7 +18,7 @@ namespace Esri.ArcGISRuntime.Symbology
     /// </summary>
     public class Renderer
     {
-        private readonly string _json;
+        private string _json;
         private ICoreRenderer _coreRenderer;
 
         internal Renderer()
@@ -126,6 +126,22 @@ namespace Esri.ArcGISRuntime.Symbology
             }
             var dictionary = new JsonDictionary(json);
             return dictionary.ContainsKey(key) ? dictionary[key] : null;
+        }
+
+        /// <summary>
+        /// Sets (or with null removes) a member of the renderer's JSON; the native renderer is made
+        /// again from the new JSON.
+        /// </summary>
+        internal void SetJsonValue(string key, object value)
+        {
+            var json = ToJson();
+            var dictionary = new JsonDictionary(string.IsNullOrEmpty(json) ? "{}" : json);
+            if (value == null)
+                dictionary.Remove(key);
+            else
+                dictionary[key] = value;
+            _json = dictionary.Stringify();
+            RendererChanged(key);
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using Esri.ArcGISRuntime.Internal;
+
 namespace Esri.ArcGISRuntime.Symbology
 {
     /// <summary>
@@ -19,6 +21,7 @@ namespace Esri.ArcGISRuntime.Symbology
         public Symbol Symbol
         {
             get { return GetJsonSymbol("symbol"); }
+            set { SetJsonValue("symbol", value != null ? new JsonDictionary(value.ToJson()) : null); }
         }
 
         /// <summary>Gets the label a legend shows.</summary>

@@ -143,9 +143,9 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
         }
         else if (layer is FeatureLayer && (layer as FeatureLayer).FeatureTable != null)
         {
-          if ((layer as FeatureLayer).FeatureTable is ServiceFeatureTable)
+          if ((layer as FeatureLayer).FeatureTable is GeodatabaseFeatureServiceTable)
           {
-            ServiceFeatureTable sft = (ServiceFeatureTable)(layer as FeatureLayer).FeatureTable;
+            GeodatabaseFeatureServiceTable sft = (GeodatabaseFeatureServiceTable)(layer as FeatureLayer).FeatureTable;
             writer.WriteProperty("url", AppendToken(sft.ServiceUri, sft.Token));
             writer.WriteProperty("token", sft.Token);
             // Maps the query mode to a number. The default enum value gives 0, OnDemand gives 1,
@@ -218,9 +218,9 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
           ArcGISImageServiceLayer imgLayer = layer as ArcGISImageServiceLayer;
           writer.WriteProperty("url", AppendToken(imgLayer.ServiceUri, imgLayer.Token));
           writer.WriteProperty("token", imgLayer.Token);
-          if (imgLayer.ImageFormat != default(ImageryImageFormat))
+          if (imgLayer.ImageFormat != default(ImageFormat))
             writer.WriteProperty("format", imgLayer.ImageFormat.ToString().ToLowerInvariant());
-          if (imgLayer.Interpolation != default(InterpolationMethod))
+          if (imgLayer.Interpolation != default(ImageServiceInterpolation))
             writer.WriteProperty("interpolation", string.Format("RSP_{0}", imgLayer.Interpolation));
           if (imgLayer.CompressionQuality.HasValue)
             writer.WriteProperty("compressionQuality", imgLayer.CompressionQuality.Value);
@@ -467,7 +467,7 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
       // throw.
       if (layer == null) return null;
 
-      var ids = layer.VisibleLayers;
+      IEnumerable<int> ids = layer.VisibleLayers;
 
       List<int> visibleIds = new List<int>();
       foreach (int id in ids)
@@ -749,7 +749,7 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
                   FieldType type = GetFieldType(item.Value);
 
                   // String and date fields are given length 1, and other types get no length.
-                  if (type == FieldType.String || type == FieldType.Date)
+                  if (type == FieldType.Text || type == FieldType.Date)
                     fields.Add(new FieldInfo(item.Key, item.Key, type, 1, true, true, null));
                   else
                     fields.Add(new FieldInfo(item.Key, item.Key, type, null, true, true, null));
@@ -924,7 +924,7 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
       if (renderer == null)
         return null;
       // The true argument is passed through to Renderer.ToJson.
-      string rendererJson = renderer.ToJson(true);
+      string rendererJson = renderer.ToJson();
       if (string.IsNullOrEmpty(rendererJson))
         return null;
 
@@ -1001,19 +1001,19 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
         return FieldType.Date;
 
       if (dataType == typeof(double))
-        return FieldType.Double;
+        return FieldType.Float64;
 
       if (dataType == typeof(int) || dataType == typeof(long))
-        return FieldType.Integer;
+        return FieldType.Int32;
 
       if (dataType == typeof(float))
-        return FieldType.Single;
+        return FieldType.Float32;
 
       if (dataType == typeof(short))
-        return FieldType.SmallInteger;
+        return FieldType.Int16;
 
       if (dataType == typeof(string))
-        return FieldType.String;
+        return FieldType.Text;
 
       return FieldType.Unknown;
     }
