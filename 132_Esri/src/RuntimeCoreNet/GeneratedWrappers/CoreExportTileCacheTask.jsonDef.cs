@@ -85,9 +85,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             else
             {
-                // With no listener, the wrapped error would otherwise be left undisposed. It is
-                // skipped only when its ownership has already been transferred.
-                if (!(loadError_callbackManaged is { IsTransferred: true }))
+                // With no listener, the wrapped error would otherwise be left undisposed.
+                if (loadError_callbackManaged != null)
                 {
                     loadError_callbackManaged?.Dispose();
                 }

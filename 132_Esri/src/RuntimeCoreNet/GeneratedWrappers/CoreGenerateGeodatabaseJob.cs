@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace RuntimeCoreNet.GeneratedWrappers
 {
@@ -7,11 +8,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     /// <remarks>
     /// Written from its caller (CoreJob's factory, which picks the subclass by the native type): the
-    /// handle constructors and the factory method, in the shape of its siblings; everything else
-    /// comes from CoreJob.
+    /// handle constructors and the factory method, in the shape of its siblings, and the result its
+    /// managed job reads (as CoreExportTileCacheJob's); everything else comes from CoreJob.
     /// </remarks>
     internal sealed class CoreGenerateGeodatabaseJob : CoreJob
     {
+        [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GenerateGeodatabaseJob_getResult", ExactSpelling = true)]
+        private static extern unsafe IntPtr CoreRT_GenerateGeodatabaseJob_getResult(IntPtr thisHandle, IntPtr* outErrorHandle);
+
         private CoreGenerateGeodatabaseJob(nint handle) : base(handle)
         {
         }
@@ -28,6 +32,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static CoreGenerateGeodatabaseJob? PrivateCreateFromHandleInternal_CoreGenerateGeodatabaseJob(nint handle, long instanceId)
         {
             return new CoreGenerateGeodatabaseJob(handle, instanceId);
+        }
+
+        /// <summary>
+        /// Returns the result, if any, of the job: the generated geodatabase.
+        /// </summary>
+        public unsafe CoreGeodatabase? Result
+        {
+            get
+            {
+                IntPtr errorInfoHandle;
+                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseJob_getResult", this.Handle);
+                var tempReturnValue = CoreRT_GenerateGeodatabaseJob_getResult(this, &errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                var result = CoreGeodatabase.PrivateCreateFromHandle(tempReturnValue);
+                GC.KeepAlive(this);
+                Interop.CheckError(errorInfoHandle, true, default);
+                return result;
+            }
         }
     }
 }

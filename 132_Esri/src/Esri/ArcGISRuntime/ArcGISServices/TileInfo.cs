@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
 using Esri.ArcGISRuntime.Mapping;
+using Esri.ArcGISRuntime.Ogc;
 using System.Diagnostics.CodeAnalysis;
 using RuntimeCoreNet.GeneratedWrappers;
 

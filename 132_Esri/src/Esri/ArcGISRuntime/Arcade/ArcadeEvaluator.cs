@@ -45,7 +45,7 @@ namespace Esri.ArcGISRuntime.Arcade
             // Create the loadable wrapper
             _loadHandler = new LoadableObjectHandler<RuntimeCoreNet.GeneratedWrappers.CoreArcadeEvaluator>(CoreArcadeEvaluator, this);
             // If not loaded, subscribe to Loaded and LoadStatusChanged, forward the events
-            if (CoreArcadeEvaluator.LoadStatus != LoadStatus.Loaded)
+            if (CoreArcadeEvaluator.LoadStatus != RuntimeCoreNet.GeneratedWrappers.CoreLoadStatus.Loaded)
             {
                 _loadHandler.LoadEnded += (s, e) =>
                 {
@@ -65,6 +65,12 @@ namespace Esri.ArcGISRuntime.Arcade
                 // handler.
                 _loadHandler.LoadStatusChanged += (s, e) => LoadStatusChanged?.Invoke(this, e);
             }
+        }
+
+        // The form CreateAsync builds the evaluator in: a core evaluator over the expression's core object and the profile.
+        private ArcadeEvaluator(ArcadeExpression expression, ArcadeProfile profile)
+            : this(new RuntimeCoreNet.GeneratedWrappers.CoreArcadeEvaluator((expression ?? throw new ArgumentNullException(nameof(expression))).CoreArcadeExpression, (RuntimeCoreNet.GeneratedWrappers.CoreArcadeProfile)profile))
+        {
         }
 
         /// <summary>

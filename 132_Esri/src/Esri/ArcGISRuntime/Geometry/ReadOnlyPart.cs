@@ -64,6 +64,7 @@ namespace Esri.ArcGISRuntime.Geometry
         {
             CoreLineSegment line => LineSegment.CreateFromCore(line)!,
             CoreCubicBezierSegment bezier => CubicBezierSegment.CreateFromCore(bezier)!,
+            CoreEllipticArcSegment arc => EllipticArcSegment.CreateFromCore(arc)!,
             var other => throw new System.NotSupportedException("Unsupported segment type: " + other?.GetType().Name),
         };
 

@@ -1,4 +1,5 @@
 using RuntimeCore = RuntimeCoreNet.GeneratedWrappers.CoreGeotriggerNotificationInfo;
+using Esri.ArcGISRuntime.Internal;
 namespace Esri.ArcGISRuntime.Geotriggers;
 
 /// <summary>
@@ -38,7 +39,7 @@ public class GeotriggerNotificationInfo
         {
             null => null,
             {
-                ObjectType: RuntimeCoreNet.GeneratedWrappers.CoreGeotriggerNotificationInfoType.Fence
+                ObjectType: RuntimeCoreNet.GeneratedWrappers.CoreGeotriggerNotificationInfoType.FenceGeotriggerNotificationInfo
             } => FenceGeotriggerNotificationInfo.CreateFromCore((RuntimeCoreNet.GeneratedWrappers.CoreFenceGeotriggerNotificationInfo)coreGeotriggerNotificationInfo),
             _ => throw new ArgumentException($"Unknown type: {coreGeotriggerNotificationInfo.ObjectType}", nameof(coreGeotriggerNotificationInfo)),
         };

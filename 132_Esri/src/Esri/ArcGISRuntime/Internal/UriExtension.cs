@@ -211,6 +211,21 @@ namespace Esri.ArcGISRuntime.Internal
         }
 
         /// <summary>
+        /// The text the native core takes for a data source: the local path of a file URI, else the
+        /// URL as given.
+        /// </summary>
+        internal static string ToUrlOrPath(this Uri uri) => uri.IsAbsoluteUri && uri.IsFile ? uri.LocalPath : uri.OriginalString;
+
+        /// <summary>
+        /// As ToUrlOrPath; isLocalPath tells whether the text is a local path (a file URI).
+        /// </summary>
+        internal static string ToUrlOrPath(this Uri uri, out bool isLocalPath)
+        {
+            isLocalPath = uri.IsAbsoluteUri && uri.IsFile;
+            return uri.ToUrlOrPath();
+        }
+
+        /// <summary>
         /// Opens a file named by a file: URI.
         /// </summary>
         internal static Stream GetStreamFromLocalFile(this Uri uri) => File.OpenRead(uri.LocalPath);

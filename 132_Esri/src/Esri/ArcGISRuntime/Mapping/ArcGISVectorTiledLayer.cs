@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using Esri.ArcGISRuntime.ArcGISServices;
+using Esri.ArcGISRuntime.Portal;
 using Esri.ArcGISRuntime.Internal;
 using RuntimeCoreNet.GeneratedWrappers;
 

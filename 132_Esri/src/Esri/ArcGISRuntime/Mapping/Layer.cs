@@ -107,11 +107,32 @@ namespace Esri.ArcGISRuntime.Mapping
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>
+        /// Gets the full extent of the layer, read from the core layer.
+        /// </summary>
+        public Geometry.Envelope? FullExtent => Geometry.Envelope.CreateFromCore(_coreReference.FullExtent, false, null);
+
+        /// <summary>
+        /// Sets the full extent through the subclass's core setter and raises the change.
+        /// </summary>
+        private protected void SetFullExtent(Geometry.Envelope value, Action<Geometry.Envelope> setter)
+        {
+            setter(value);
+            OnPropertyChangedSyncContext(nameof(FullExtent));
+        }
+
         [return: NotNullIfNotNull(nameof(coreLayer))]
         internal static Layer? CreateFromCore(CoreLayer? coreLayer, SynchronizationContext? context = null) => coreLayer switch
         {
             null => null,
             CoreFeatureLayer f => FeatureLayer.CreateFromCore(f, context),
+            CoreFeatureCollectionLayer fc => FeatureCollectionLayer.CreateFromCore(fc),
+            CoreGroupLayer g => GroupLayer.CreateFromCore(g),
+            CoreArcGISMapImageLayer mi => ArcGISMapImageLayer.CreateFromCore(mi, context),
+            CoreArcGISTiledLayer t => ArcGISTiledLayer.CreateFromCore(t),
+            CoreArcGISVectorTiledLayer vt => ArcGISVectorTiledLayer.CreateFromCore(vt, context),
+            CoreArcGISSceneLayer sl => ArcGISSceneLayer.CreateFromCore(sl),
+            CoreRasterLayer r => RasterLayer.CreateFromCore(r),
             _ => null
         };
     }

@@ -29,7 +29,7 @@ namespace Esri.ArcGISRuntime.Mapping
             if (task is null)
             {
                 OnTileRequestCompleted(tileKey);
-                _coreReference.SetRequest(tileKey, string.Empty);
+                _coreReference.SetRequest(tileKey, string.Empty, null);
             }
             else
             {
@@ -39,12 +39,12 @@ namespace Esri.ArcGISRuntime.Mapping
                     // Completion is recorded before handing the address to the native layer, on
                     // every path.
                     OnTileRequestCompleted(tileKey);
-                    _coreReference.SetRequest(tileKey, uri?.OriginalString ?? string.Empty);
+                    _coreReference.SetRequest(tileKey, uri?.OriginalString ?? string.Empty, null);
                 }
                 catch
                 {
                     OnTileRequestCompleted(tileKey);
-                    _coreReference.SetRequest(tileKey, string.Empty);
+                    _coreReference.SetRequest(tileKey, string.Empty, null);
                 }
             }
         }

@@ -45,7 +45,7 @@ namespace Esri.ArcGISRuntime.Reduction {
         {
             // ConfigureAwait(false) lets the continuation run off the caller's context; the
             // awaited core list is then wrapped.
-            return new Esri.ArcGISRuntime.Internal.GeoElementList(await Esri.ArcGISRuntime.Internal.CoreTaskExtensions.AsTask(CoreAggregateGeoElement.GetGeoElementsAsync()).ConfigureAwait(false), null);
+            return new Esri.ArcGISRuntime.Internal.GeoElementList(await Esri.ArcGISRuntime.Internal.CoreTaskExtensions.AsTask<RuntimeCoreNet.GeneratedWrappers.CoreArray>(CoreAggregateGeoElement.GetGeoElementsAsync()).ConfigureAwait(false), null);
         }
     }
 }

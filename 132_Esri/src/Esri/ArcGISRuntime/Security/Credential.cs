@@ -11,7 +11,7 @@ namespace Esri.ArcGISRuntime.Security
     [Serializable]
     public abstract class Credential : ISerializable
     {
-        private static readonly JsonSerializerOptions s_jsonOptions = new JsonSerializerOptions { PropertyNamingPolicy = JsonNamingPolicy.CamelCase };
+        private static readonly JsonSerializerOptions s_jsonOptions = CredentialSerializationContext.Default.Options;
 
         private Uri? _serverContext;
 

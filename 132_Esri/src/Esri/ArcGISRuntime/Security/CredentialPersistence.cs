@@ -72,7 +72,7 @@ namespace Esri.ArcGISRuntime.Security
         {
             if (data == null) throw new ArgumentNullException(nameof(data));
             var json = Encoding.UTF8.GetString(data);
-            var holder = JsonSerializer.Deserialize<CredentialTypeHolder>(json, new JsonSerializerOptions { PropertyNamingPolicy = JsonNamingPolicy.CamelCase })
+            var holder = JsonSerializer.Deserialize(json, CredentialSerializationContext.Default.CredentialTypeHolder)
                 ?? throw new SerializationException("No credential in the data.");
             return holder.Type switch
             {

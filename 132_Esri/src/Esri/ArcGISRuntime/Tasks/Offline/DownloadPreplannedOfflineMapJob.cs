@@ -1,5 +1,4 @@
 using Esri.ArcGISRuntime.Internal;
-using RuntimeCoreNet = Esri.ArcGISRuntime.Internal.RuntimeCoreNet;
 using Esri.ArcGISRuntime.Mapping;
 using System;
 using System.Diagnostics.CodeAnalysis;

@@ -37,6 +37,11 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
             _loadHandler = new LoadableObjectHandler<CoreExportTileCacheTask>(_coreReference, this);
         }
 
+        // The form CreateAsync builds the task in: a core task over the service's URL.
+        private ExportTileCacheTask(Uri serviceUri) : this(new CoreExportTileCacheTask((serviceUri ?? throw new ArgumentNullException(nameof(serviceUri))).OriginalString))
+        {
+        }
+
         // ReSharper disable once JoinNullCheckWithUsage
         [return: System.Diagnostics.CodeAnalysis.NotNullIfNotNull(nameof(coreTask))]
         internal static ExportTileCacheTask? CreateFromCore(CoreExportTileCacheTask? coreTask)

@@ -47,8 +47,8 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
 		/// Apply the item's resources to vector tiled layer's dependent resources by calling `VectorTiledLayer.DependentResources.AddRange(this.ItemResourceCache)`.
 		/// The item resource cache will be null if it is not required.
 		/// </remarks>
-		public Mapping.ItemResourceCache ItemResourceCache => Internal.RuntimeLazy.Get(ref _lazyItemResourceCache, ref _lazyItemResourceCacheInitialized, _thisLock, _coreReference, c => Mapping.ItemResourceCache.CreateFromCore(c.ItemResourceCache));
-		private Mapping.ItemResourceCache _lazyItemResourceCache = null;
+		public Portal.ItemResourceCache ItemResourceCache => Internal.RuntimeLazy.Get(ref _lazyItemResourceCache, ref _lazyItemResourceCacheInitialized, _thisLock, _coreReference, c => Portal.ItemResourceCache.CreateFromCore(c.ItemResourceCache));
+		private Portal.ItemResourceCache _lazyItemResourceCache = null;
 		private bool _lazyItemResourceCacheInitialized = false;
 	}
 }

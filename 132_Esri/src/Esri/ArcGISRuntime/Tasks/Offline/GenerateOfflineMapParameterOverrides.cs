@@ -80,7 +80,7 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
         /// Optionally overrides the parameters used to create online layers.
         /// </summary>
         public IList<Mapping.Layer> OnlineLayers => RuntimeLazy.GetNonNull(ref _lazyOnlineLayers, _thisLock, _coreReference, c=>
-            new LayerCollection(c.OnlineLayers)
+            new LayerCollection(c.OnlineLayers, EventHelper.NoSyncContext)
         );
         /// <summary>
         /// Created on first access from the native online layer list and shared after that.

@@ -70,6 +70,11 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
             _loadHandler = new LoadableObjectHandler<RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseSyncTask>(_coreReference, this);
         }
 
+        // The form CreateAsync builds the task in: a core task over the feature service's URL.
+        private GeodatabaseSyncTask(System.Uri serviceUri) : this(new RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseSyncTask((serviceUri ?? throw new System.ArgumentNullException(nameof(serviceUri))).OriginalString))
+        {
+        }
+
         /// <summary>
         /// Gets the URL of the ArcGIS FeatureServer.
         /// </summary>
@@ -155,7 +160,7 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
             var coreGeodatabase = geodatabase?.CoreGeodatabase ?? throw new System.ArgumentNullException(nameof(geodatabase));
             // This method is static and works from the geodatabase and path alone, so no task
             // instance or service URL is involved.
-            return RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseSyncTask.ExportDeltaAsync(coreGeodatabase, outputPath ?? throw new System.ArgumentNullException(nameof(outputPath))).AsTask();
+            return RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseSyncTask.ExportDeltaAsync(coreGeodatabase, outputPath ?? throw new System.ArgumentNullException(nameof(outputPath))).AsTask<bool>();
         }
 
         /// <summary>

@@ -35,6 +35,11 @@ public sealed partial class OfflineMapSyncTask
         PortalItems = new PortalItemCollection(_coreReference.PortalItems);
     }
 
+    // The form CreateAsync builds the task in: a core task over the map's core object.
+    private OfflineMapSyncTask(Map map) : this(new CoreOfflineMapSyncTask((map ?? throw new ArgumentNullException(nameof(map))).CoreMap))
+    {
+    }
+
     [return: System.Diagnostics.CodeAnalysis.NotNullIfNotNull("coreOfflineMapSyncTask")]
     internal static OfflineMapSyncTask? CreateFromCore(CoreOfflineMapSyncTask? coreOfflineMapSyncTask) =>
         coreOfflineMapSyncTask == null ? null : new OfflineMapSyncTask(coreOfflineMapSyncTask);

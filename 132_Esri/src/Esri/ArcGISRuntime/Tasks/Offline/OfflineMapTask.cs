@@ -8,13 +8,10 @@ using System.Net.Http.Json;
 using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Infrastructure;
 using Esri.ArcGISRuntime.Mapping;
 using Esri.ArcGISRuntime.Portal;
 using RuntimeCoreNet.GeneratedWrappers;
 using CoreGeometry = RuntimeCoreNet.GeneratedWrappers.CoreGeometry;
-using CoreUserCredential = RuntimeCoreNet.GeneratedWrappers.CoreUserCredential;
-using Job = Esri.ArcGISRuntime.Tasks.Job;
 
 namespace Esri.ArcGISRuntime.Tasks.Offline
 {
@@ -69,6 +66,15 @@ namespace Esri.ArcGISRuntime.Tasks.Offline
             // This must be the last step, so the callback never reaches a wrapper whose core
             // reference or load handler is not yet set.
             _coreReference.SetEnsureOnlineMapHasRequestHandlerCallback(this);
+        }
+
+        // The forms CreateAsync builds the task in: a core task over the online map's or the portal item's core object.
+        private OfflineMapTask(Map onlineMap) : this(new CoreOfflineMapTask((onlineMap ?? throw new ArgumentNullException(nameof(onlineMap))).CoreMap))
+        {
+        }
+
+        private OfflineMapTask(PortalItem portalItem) : this(new CoreOfflineMapTask((portalItem ?? throw new ArgumentNullException(nameof(portalItem))).CorePortalItem))
+        {
         }
 
         #endregion Constructors

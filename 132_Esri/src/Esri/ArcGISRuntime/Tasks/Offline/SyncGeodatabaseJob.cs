@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Infrastructure;
 using RuntimeCoreNet.GeneratedWrappers;
-using Job = Esri.ArcGISRuntime.Tasks.Job;
 
 namespace Esri.ArcGISRuntime.Tasks.Offline
 {

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Esri.ArcGISRuntime.Data;
 using Esri.ArcGISRuntime.Geometry;
 using Esri.ArcGISRuntime.Internal;
-using Esri.ArcGISRuntime.Internal.Infrastructure;
 using Esri.ArcGISRuntime.Tasks.Offline;
 using RuntimeCoreNet.GeneratedWrappers;
 using Field = Esri.ArcGISRuntime.Data.Field;
