@@ -12,6 +12,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </remarks>
     internal sealed class CoreKMLFolder : CoreKMLContainer
     {
+        [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLFolder_create", ExactSpelling = true)]
+        private static unsafe extern nint CoreRT_KMLFolder_create(nint* outErrorHandle);
+
+        /// <summary>
+        /// Creates an empty folder node in the native core.
+        /// </summary>
+        public unsafe CoreKMLFolder() : this(IntPtr.Zero)
+        {
+            nint __outErrorHandle_native;
+            var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLFolder_create", IntPtr.Zero);
+            var __thisHandle_native = CoreRT_KMLFolder_create(&__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, __thisHandle_native, __outErrorHandle_native);
+            SetHandle(__thisHandle_native);
+            if (__outErrorHandle_native != IntPtr.Zero)
+                Dispose();
+            Interop.CheckError(__outErrorHandle_native);
+            RegisterInstance(__thisHandle_native);
+        }
+
         private CoreKMLFolder(nint handle) : base(handle)
         {
         }

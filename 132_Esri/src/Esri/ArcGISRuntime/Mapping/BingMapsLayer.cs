@@ -75,7 +75,7 @@ namespace Esri.ArcGISRuntime.Mapping
         {
             // Built once from the core culture name and cached; the setter replaces the cache, so
             // later reads return the instance that was assigned rather than a new one.
-            get => this.GetNonNull(ref _lazyCultureInfo, _ => new CultureInfo(_.Culture));
+            get => RuntimeLazy.GetNonNull(ref _lazyCultureInfo, _thisLock, _coreReference, _ => new CultureInfo(_.Culture));
             set
             {
                 // Null is rejected because the core culture is set from the culture's Name, which
@@ -130,8 +130,15 @@ namespace Esri.ArcGISRuntime.Mapping
         }
 
         /// <summary>
+        /// The native core requests this layer's tiles itself (it is no custom layer), so no tile address is asked for here.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override System.Threading.Tasks.Task<Uri> GetTileUriAsync(int level, int row, int column, System.Threading.CancellationToken cancellationToken) =>
+            throw new NotSupportedException();
+
+        /// <summary>
         /// Gets the <see cref="ArcGISPortal" /> containing the <see cref="PortalItem"/> for the <see cref="Layer" />, or null if the Layer is not portal-owned.
         /// </summary>
-        public ArcGISPortal Portal => this.Get(ref _lazyPortal, ref _lazyPortalInitialized, _ => ArcGISPortal.CreateFromCore(_.Portal));
+        public ArcGISPortal Portal => RuntimeLazy.Get(ref _lazyPortal, ref _lazyPortalInitialized, _thisLock, _coreReference, _ => ArcGISPortal.CreateFromCore(_.Portal));
     }
 }

@@ -92,7 +92,7 @@ namespace Esri.ArcGISRuntime.Mapping
         // Public API.
 
         /// <summary>Gets the source URI.</summary>
-        public Uri Source => this.Get(ref _lazySource, ref _lazySourceInitialized,  _ => _.URI.AsRelativeOrAbsoluteUri());
+        public Uri Source => RuntimeLazy.Get(ref _lazySource, ref _lazySourceInitialized, _thisLock, _coreReference, _ => _.URI.AsRelativeOrAbsoluteUri());
 
         /// <summary>Gets or Sets the definition expression of this dimension layer.</summary>
         public string DefinitionExpression
@@ -105,7 +105,7 @@ namespace Esri.ArcGISRuntime.Mapping
         /// <summary>
         /// Gets the dimension layer's feature table.
         /// </summary>
-        public ArcGISFeatureTable FeatureTable => this.Get(ref _featureTable, ref _lazyFeatureTableInitialized, t => Esri.ArcGISRuntime.Data.FeatureTable.CreateFromCore(t._coreReference.FeatureTable, t._context) as ArcGISFeatureTable);
+        public ArcGISFeatureTable FeatureTable => RuntimeLazy.Get(ref _featureTable, ref _lazyFeatureTableInitialized, _thisLock, this, t => Esri.ArcGISRuntime.Data.FeatureTable.CreateFromCore(t._coreReference.FeatureTable, t._context) as ArcGISFeatureTable);
 
         /// <summary>
         /// Gets the layer Id.

@@ -37,6 +37,15 @@ public sealed partial class KmlLayer : Layer, ITimeAware
     }
 
     /// <summary>
+    /// Creates a new <see cref="KmlLayer"/> showing the given <see cref="KmlDataset"/>.
+    /// </summary>
+    /// <param name="dataset">The KML dataset to show.</param>
+    /// <exception cref="ArgumentNullException"></exception>
+    public KmlLayer(KmlDataset dataset) : this(new CoreKMLLayer((dataset ?? throw new ArgumentNullException(nameof(dataset))).CoreKmlDataset), dataset)
+    {
+    }
+
+    /// <summary>
     /// The handler is set up before Dataset because the dataset may come from the core layer.
     /// </summary>
     private KmlLayer(CoreKMLLayer coreLayer, KmlDataset? dataset = null) : base(coreLayer)
@@ -79,6 +88,11 @@ public sealed partial class KmlLayer : Layer, ITimeAware
     /// <para><strong>Since:</strong> 200.8</para>
     /// </remarks>
     public KmlDataset Dataset { get; private set; }
+
+    /// <summary>
+    /// Gets the layer's sublayer contents: the root nodes of its dataset, empty until the dataset is known.
+    /// </summary>
+    public IReadOnlyList<ILayerContent> SublayerContents => (IReadOnlyList<ILayerContent>?)Dataset?.RootNodes ?? Array.Empty<ILayerContent>();
 
     /// <summary>
     /// Gets the full time extent of the KML layer.

@@ -95,7 +95,7 @@ namespace Esri.ArcGISRuntime.Ogc
 					case NotifyCollectionChangedAction.Remove:
 					case NotifyCollectionChangedAction.Replace:
 					case NotifyCollectionChangedAction.Reset:
-						CheckVisibility();
+						CheckVisibility(null);
 						break;
 				}
 			};

@@ -18,7 +18,7 @@ namespace Esri.ArcGISRuntime.Ogc
     /// <summary>
     /// The base class to represent a KML node.
     /// </summary>
-    public abstract class KmlNode : INotifyPropertyChanged, ICoreInstanceOwner, ICoreCallback_KMLNode_IconUpdatedCallback
+    public abstract class KmlNode : INotifyPropertyChanged, ICoreInstanceOwner, Mapping.ILayerContent, ICoreCallback_KMLNode_IconUpdatedCallback
     {
         /// <summary>
         /// Guards the lazy caches below. Derived classes share it, so every cache field is read and

@@ -107,7 +107,7 @@ namespace Esri.ArcGISRuntime.Ogc
             lock (_thisLock)
             {
                 foreach (var audioPlayer in _kmlAudioPlayers)
-                    audioPlayer.Dispose();
+                    ((IDisposable)audioPlayer).Dispose();
 
                 _kmlAudioPlayers.Clear();
             }
