@@ -240,6 +240,7 @@ public class ModifyDimensionFeedbackClass : ModifyDimensionFeedback, ESRI.ArcGIS
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[return: MarshalAs(UnmanagedType.Interface)]
 	public extern virtual IDimensionShape Stop();
+    extern ESRI.ArcGIS.Display.IScreenDisplay ESRI.ArcGIS.Display.IDisplayFeedback.Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 }
 
 /// <summary>

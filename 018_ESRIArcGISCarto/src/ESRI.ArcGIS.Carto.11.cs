@@ -235,6 +235,7 @@ namespace ESRI.ArcGIS.Carto
 		void Activate([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Display.IDisplay Display);
 		void Deactivate();
 	    ESRI.ArcGIS.Geometry.IGeometry Geometry { get; set; }
+	    bool Locked { get; set; }
 	}
 }
 namespace ESRI.ArcGIS.Carto

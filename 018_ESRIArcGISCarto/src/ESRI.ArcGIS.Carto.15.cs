@@ -83,6 +83,7 @@ namespace ESRI.ArcGIS.Carto
         [return: MarshalAs(UnmanagedType.Interface)]
         ILocatorRectangle LocatorRectangle([In] int Index);
         IMap Map { get; set; }
+        esriExtentTypeEnum ExtentType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>

@@ -78,6 +78,7 @@ namespace ESRI.ArcGIS.Carto {
 		/// The string travels as a COM BSTR in both directions. The getter returns a string
 		/// allocated by the native side, which the marshaller converts and frees.
 		/// </summary>
+        extern string ESRI.ArcGIS.Carto.ILabelEngineLayerProperties.Expression { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 		extern string ILabelEngineLayerProperties2.Expression {
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -120,6 +121,8 @@ namespace ESRI.ArcGIS.Carto {
 		extern public virtual void Assign([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] ESRI.ArcGIS.esriSystem.IClone src);
 		extern public virtual bool IsEqual([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] ESRI.ArcGIS.esriSystem.IClone other);
 		extern public virtual bool IsIdentical([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] ESRI.ArcGIS.esriSystem.IClone other);
+	    public virtual extern ESRI.ArcGIS.Carto.IFeatureLayer FeatureLayer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+	    public virtual extern bool DisplayAnnotation { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 
 

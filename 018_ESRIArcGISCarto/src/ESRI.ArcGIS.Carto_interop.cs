@@ -104,6 +104,7 @@ extern string IDataLayer2.RelativeBase{[MethodImpl(MethodImplOptions.InternalCal
         public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
+    public virtual extern ESRI.ArcGIS.Geometry.IEnvelope AreaOfInterest { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 }
 /// <summary>
 /// Wrapper for the tile service layer coclass; the same vtable-order rule as the surface layer
@@ -193,6 +194,7 @@ extern string IDataset.Name{[MethodImpl(MethodImplOptions.InternalCall)][return:
         public virtual extern short Transparency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool get_DataSourceSupported(ESRI.ArcGIS.esriSystem.IName Name);
+    public virtual extern ESRI.ArcGIS.Geometry.IEnvelope AreaOfInterest { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 }
 /// <summary>
 /// Values are HRESULTs in the FACILITY_ITF range, written unchecked because they exceed

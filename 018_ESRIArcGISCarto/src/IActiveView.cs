@@ -78,5 +78,6 @@ namespace ESRI.ArcGIS.Carto
 	        ESRI.ArcGIS.Geometry.IEnvelope Extent { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
             IGraphicsContainer GraphicsContainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
             ESRI.ArcGIS.Display.IScreenDisplay ScreenDisplay { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geometry.IEnvelope FullExtent { get; set; }
     }
 }

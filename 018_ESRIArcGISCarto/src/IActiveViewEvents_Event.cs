@@ -13,5 +13,7 @@ namespace ESRI.ArcGIS.Carto
     public interface IActiveViewEvents_Event
     {
         event IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
+        event IActiveViewEvents_ItemAddedEventHandler ItemAdded;
+        event IActiveViewEvents_ItemDeletedEventHandler ItemDeleted;
     }
 }

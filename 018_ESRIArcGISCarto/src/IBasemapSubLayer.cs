@@ -20,5 +20,6 @@ namespace ESRI.ArcGIS.Carto
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		esriConversionStatus GetConversionStatus();
+	    ESRI.ArcGIS.Carto.ILayer Layer { get; }
 	}
 }

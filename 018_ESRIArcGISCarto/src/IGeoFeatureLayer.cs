@@ -90,6 +90,8 @@ namespace ESRI.ArcGIS.Carto
 
 		IFeatureCursor SearchDisplayFeatures(IQueryFilter queryFilter, bool recycling);
 	        IFeatureRenderer Renderer { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        bool DisplayAnnotation { get; set; }
+        ESRI.ArcGIS.Carto.IAnnotateLayerPropertiesCollection AnnotationProperties { get; set; }
     }
 
 	#pragma warning restore 1591

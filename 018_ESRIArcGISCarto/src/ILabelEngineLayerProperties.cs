@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Carto
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("3D6389E2-FF1A-464A-A0C0-F1A444612E0E"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ILabelEngineLayerProperties
     {
+        string Expression { get; set; }
     }
 }

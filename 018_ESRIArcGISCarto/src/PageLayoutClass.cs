@@ -580,5 +580,9 @@ namespace ESRI.ArcGIS.Carto {
         extern ESRI.ArcGIS.Carto.IActiveView IMxdContents.ActiveView { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         public virtual extern IMap FocusMap { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_ItemAddedEventHandler ItemAdded;
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_ItemDeletedEventHandler ItemDeleted;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] public virtual extern void set_ExternalDrawing(esriViewDrawPhase drawPhase, bool isExternal);
+        public virtual extern ESRI.ArcGIS.Geometry.IEnvelope FullExtent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

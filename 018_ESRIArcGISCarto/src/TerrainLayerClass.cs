@@ -99,6 +99,7 @@ namespace ESRI.ArcGIS.Carto
 			get;
 		}
 
+		extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.Carto.ILayer.AreaOfInterest { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		extern ESRI.ArcGIS.Geometry.IEnvelope ITerrainLayer2.AreaOfInterest
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]

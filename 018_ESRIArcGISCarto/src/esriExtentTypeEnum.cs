@@ -19,6 +19,11 @@ namespace ESRI.ArcGIS.Carto
 		esriAutoExtentMarginPercent = 3,
 		esriAutoExtentMarginMapUnits = 4,
 		esriAutoExtentMarginPageUnits = 5,
-		esriExtentPageIndex = 6
+		esriExtentPageIndex = 6,
+		// Further names the desktop add-in (123) uses.
+		esriExtentFixedDefault,
+		esriExtentFixedScale,
+		esriExtentGCS,
+		esriExtentFixedBounds,
 	}
 }

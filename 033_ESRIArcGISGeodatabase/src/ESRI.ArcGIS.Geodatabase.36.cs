@@ -578,6 +578,8 @@ namespace ESRI.ArcGIS.Geodatabase
 	    esriSelectionOptionNormal = 1,
 	    esriSelectionOptionOnlyOne = 2,
 	    esriSelectionOptionEmpty = 3,
+	    // Further names the desktop add-in (123) uses.
+	    esriSelectionOptionOnlyIDs,
 	}
 	
         [System.Runtime.InteropServices.GuidAttribute("909B9881-0AFD-11D2-89EC-006097AFF44E")]

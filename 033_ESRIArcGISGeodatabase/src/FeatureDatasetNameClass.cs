@@ -38,6 +38,9 @@ namespace ESRI.ArcGIS.Geodatabase
         /// Each property returns a native enumerator of names, not opened datasets. Nothing is
         /// opened until Open is called on an entry.
         /// </summary>
+        extern IEnumDatasetName IFeatureDatasetName.FeatureClassNames { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern IEnumDatasetName IFeatureDatasetName.TableNames { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern IEnumDatasetName IFeatureDatasetName.RelationshipClassNames { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         extern IEnumDatasetName IFeatureDatasetName2.FeatureClassNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         extern IEnumDatasetName IFeatureDatasetName2.GeometricNetworkNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }

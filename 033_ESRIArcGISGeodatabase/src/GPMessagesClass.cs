@@ -13,6 +13,10 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("6D59957C-EAD2-491B-963C-2C41FEB79C2F")]
     public class GPMessagesClass : GPMessages, IGPMessage, IGPMessages, IClone, IPersistStream, IXMLSerialize
     {
+        /// <summary>
+        /// The object told of each message added.
+        /// </summary>
+        public virtual extern IGPMessagesCallback Callback { [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsInformational();
         [MethodImpl(MethodImplOptions.InternalCall)]

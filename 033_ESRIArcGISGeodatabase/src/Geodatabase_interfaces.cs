@@ -198,6 +198,10 @@ namespace ESRI.ArcGIS.Geodatabase
 		bool Required{ get; set;}
 		[DispId(1610678285)]
 		bool Editable{ get; set;}
+		// Write-only forms of Name, Type and GeometryDef, as the desktop add-in (081) calls them.
+		string Name_2{ set;}
+		esriFieldType Type_2{ set;}
+		IGeometryDef GeometryDef_2{ set;}
 		#endregion
 		#region Custom Interface Members
 		

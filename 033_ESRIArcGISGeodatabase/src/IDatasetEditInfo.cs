@@ -11,5 +11,8 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("25AB0FD5-2419-4E0F-9697-E278839E94C3"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IDatasetEditInfo
     {
+        bool CanUndo { get; }
+        bool CanRedo { get; }
+        bool CanEdit { get; }
     }
 }

@@ -164,5 +164,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	    esriFeatureType FeatureType { get; }
         IField AreaField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         IField LengthField { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+	    int FeatureClassID { get; }
 	}
 }

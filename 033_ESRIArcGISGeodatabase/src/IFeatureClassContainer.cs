@@ -25,5 +25,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][SpecialName][return: MarshalAs(UnmanagedType.Interface)]
 		IFeatureClass get_ClassByName([In, MarshalAs(UnmanagedType.BStr)] string Name);
 		IEnumFeatureClass Classes { [return: MarshalAs(UnmanagedType.Interface)] get; }
+	    int ClassCount { get; }
+	    IFeatureClass get_Class(int Index);
 	}
 }

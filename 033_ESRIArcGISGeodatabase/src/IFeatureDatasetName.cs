@@ -12,5 +12,8 @@ namespace ESRI.ArcGIS.Geodatabase
     public interface IFeatureDatasetName
     {
         IEnumDatasetName GeometricNetworkNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        ESRI.ArcGIS.Geodatabase.IEnumDatasetName FeatureClassNames { get; }
+        ESRI.ArcGIS.Geodatabase.IEnumDatasetName TableNames { get; }
+        ESRI.ArcGIS.Geodatabase.IEnumDatasetName RelationshipClassNames { get; }
     }
 }

@@ -24,7 +24,7 @@ namespace ESRI.ArcGIS.Geodatabase {
         [DispId(1610678273)]
         IField this[[In()] int Index] { [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        get; }
+        get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In(), MarshalAs(UnmanagedType.Interface)] set; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         int FindField([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
@@ -53,5 +53,7 @@ namespace ESRI.ArcGIS.Geodatabase {
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DeleteAllFields();
+
+        int FieldCount_2 { [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -29,5 +29,6 @@ namespace ESRI.ArcGIS.Geodatabase
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void RemoveClass([In()] [MarshalAs(UnmanagedType.Interface)] IClass classToRemove);
+        int TopologyID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -19,5 +19,9 @@ namespace ESRI.ArcGIS.Geodatabase
         bool AllOriginSubtypes { get; set; }
         int OriginClassID { get; set; }
         esriTopologyRuleType TopologyRuleType { get; set; }
+        int OriginSubtype { get; set; }
+        int DestinationClassID { get; set; }
+        int DestinationSubtype { get; set; }
+        string GUID { get; }
     }
 }

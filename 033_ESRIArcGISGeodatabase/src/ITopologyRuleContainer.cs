@@ -51,5 +51,6 @@ namespace ESRI.ArcGIS.Geodatabase
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DemoteFromRuleException([In, MarshalAs(UnmanagedType.Interface)] ITopologyErrorFeature errorException);
+        IEnumRule Rules { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -30,5 +30,7 @@ namespace ESRI.ArcGIS.Geodatabase
         [return: MarshalAs(UnmanagedType.Interface)]
         IVersion CreateVersion([In, MarshalAs(UnmanagedType.BStr)] string newName);
         void RefreshVersion();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool HasParent();
     }
 }

@@ -11,5 +11,6 @@ namespace ESRI.ArcGIS.Geodatabase
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("4F34D9B6-7560-4693-9A09-D3D21F004EE1"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IWorkspaceProperty
     {
+        object PropertyValue { get; }
     }
 }

@@ -111,6 +111,7 @@ namespace ESRI.ArcGIS.Geodatabase {
         /// IQueryFilterDefinition3 because each interface has its own slots. Setting the value
         /// through one interface reaches the same native object as the other.
         /// </summary>
+        extern string ESRI.ArcGIS.Geodatabase.IQueryFilterDefinition2.PrefixClause { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         extern string ESRI.ArcGIS.Geodatabase.IQueryFilterDefinition2.PostfixClause {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]

@@ -21,6 +21,10 @@ namespace ESRI.ArcGIS.Geodatabase
 		// Written from its callers: the keyword types the production framework lists.
 		esriConfigurationKeywordTypeDatabase = 8,
 		esriConfigurationKeywordTable = 9,
-		esriCKTStorage = 10
+		esriCKTStorage = 10,
+		// Further names the desktop add-in (123) uses.
+		esriConfigurationKeywordTypeCurrent,
+	    // Further names the desktop add-in (081) uses.
+	    esriDefaultKeyWord,
 	}
 }

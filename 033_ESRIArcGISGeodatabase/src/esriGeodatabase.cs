@@ -181,6 +181,10 @@ namespace ESRI.ArcGIS.Geodatabase
 			set;
 		}
         
+		extern string ESRI.ArcGIS.Geodatabase.IFieldEdit.Name_2 { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+		extern ESRI.ArcGIS.Geodatabase.esriFieldType ESRI.ArcGIS.Geodatabase.IFieldEdit.Type_2 { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+		extern ESRI.ArcGIS.Geodatabase.IGeometryDef ESRI.ArcGIS.Geodatabase.IFieldEdit.GeometryDef_2 { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
 		extern bool ESRI.ArcGIS.Geodatabase.IFieldEdit.Editable
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -491,6 +495,12 @@ namespace ESRI.ArcGIS.Geodatabase
 			get;
 		}
 
+		extern int ESRI.ArcGIS.Geodatabase.IFieldsEdit.FieldCount_2
+		{
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		/// <summary>
 		/// An explicit indexer through IFieldsEdit with a getter only. The index is a position in
 		/// the collection.
@@ -500,6 +510,9 @@ namespace ESRI.ArcGIS.Geodatabase
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			get;
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+			set;
 		}
 
 		/// <summary>

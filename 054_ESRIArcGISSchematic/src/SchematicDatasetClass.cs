@@ -167,5 +167,8 @@ namespace ESRI.ArcGIS.Schematic
 		public virtual extern ISchematicDiagramClass GetSchematicDiagramClass([In][MarshalAs(UnmanagedType.BStr)]string Name);
 
         extern ESRI.ArcGIS.esriSystem.IPropertySet ESRI.ArcGIS.Geodatabase.IMetadata.Metadata { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        extern bool ESRI.ArcGIS.Geodatabase.IDatasetEditInfo.CanUndo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern bool ESRI.ArcGIS.Geodatabase.IDatasetEditInfo.CanEdit { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern bool ESRI.ArcGIS.Geodatabase.IDatasetEditInfo.CanRedo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

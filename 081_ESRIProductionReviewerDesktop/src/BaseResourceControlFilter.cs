@@ -8,6 +8,8 @@ namespace ESRI.Production.Reviewer.Desktop
 	/// </summary>
 	public interface IResourceControlFilter
 	{
+		void AddResourceControlFilter(IResourceControlFilter ipResourceControlFilter);
+
         /// <summary>
         /// Returns true when the resource may be offered for selection.
         /// </summary>

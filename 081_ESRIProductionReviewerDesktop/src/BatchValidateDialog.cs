@@ -4,6 +4,7 @@ using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -1093,7 +1094,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     {
                         for (int i = 0; i < ipStandaloneTableCollection.StandaloneTableCount; i++)
                         {
-                            ESRI.ArcGIS.Carto.IStandaloneTable table = ipStandaloneTableCollection.StandaloneTable[i];
+                            ESRI.ArcGIS.Carto.IStandaloneTable table = ipStandaloneTableCollection.get_StandaloneTable(i);
                             if (table != null)
                             {
                                 ESRI.ArcGIS.Geodatabase.IDataset pDataset = table.Table as ESRI.ArcGIS.Geodatabase.IDataset;
@@ -1301,7 +1302,7 @@ namespace ESRI.Production.Reviewer.Desktop
                         ESRI.ArcGIS.Geodatabase.IQueryFilter ipFilter = new ESRI.ArcGIS.Geodatabase.QueryFilterClass();
                         for (int i = 0; i < ipStandaloneTableCollection.StandaloneTableCount; i++)
                         {
-                            ESRI.ArcGIS.Carto.IStandaloneTable table = ipStandaloneTableCollection.StandaloneTable[i];
+                            ESRI.ArcGIS.Carto.IStandaloneTable table = ipStandaloneTableCollection.get_StandaloneTable(i);
                             if (table != null)
                             {
                                 ESRI.ArcGIS.Geodatabase.IDataset pDataset = table.Table as ESRI.ArcGIS.Geodatabase.IDataset;
@@ -1732,7 +1733,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 {
                     for (int i = 0; i < ipStandaloneTableCollection.StandaloneTableCount; i++)
                     {
-                        ESRI.ArcGIS.Carto.IStandaloneTable table = ipStandaloneTableCollection.StandaloneTable[i];
+                        ESRI.ArcGIS.Carto.IStandaloneTable table = ipStandaloneTableCollection.get_StandaloneTable(i);
                         if (table != null)
                         {
                             ESRI.ArcGIS.Carto.ITableSelection ipTabSel = table as ESRI.ArcGIS.Carto.ITableSelection;

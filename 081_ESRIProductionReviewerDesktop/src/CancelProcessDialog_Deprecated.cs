@@ -176,7 +176,7 @@ namespace ESRI.Production.Reviewer.Desktop
 				m_ipGPMessages = new ESRI.ArcGIS.Geodatabase.GPMessagesClass();
 				// Tool messages are routed to MessageAdded, which copies each message into the
 				// dialog description.
-				m_ipGPMessages.Callback = this;
+				((ESRI.ArcGIS.Geodatabase.GPMessagesClass)m_ipGPMessages).Callback = this;
 				ESRI.ArcGIS.Framework.IProgressDialogFactory ipProgDlgFact = new ESRI.ArcGIS.Framework.ProgressDialogFactoryClass();
 				m_ipProgDlg = ipProgDlgFact.Create(m_ipTrackCancel, hpWnd) as ESRI.ArcGIS.Framework.IProgressDialog2;
 				m_ipProgDlg.Animation = (ESRI.ArcGIS.Framework.esriProgressAnimationTypes)ESRI.ArcGIS.Framework.esriProgressAnimationTypes.esriProgressSpiral;
@@ -307,6 +307,16 @@ namespace ESRI.Production.Reviewer.Desktop
 		{
 			if (m_ipStatusDialog != null)
 				m_ipStatusDialog.ProcessFinished();
+		}
+
+		public bool MinimalMode
+		{
+			get { return m_ipStatusDialog != null && m_ipStatusDialog.MinimalMode; }
+			set
+			{
+				if (m_ipStatusDialog != null)
+					m_ipStatusDialog.MinimalMode = value;
+			}
 		}
 		#endregion
 

@@ -139,7 +139,8 @@ namespace ESRI.Production.Reviewer.Desktop
         /// </summary>
         DoNotAutoSave,
         AutoSaveNoConflict,
-        AutoSaveAll
+        AutoSaveAll,
+        KeepEditsAndContinue
     }
 
 	/// <summary>

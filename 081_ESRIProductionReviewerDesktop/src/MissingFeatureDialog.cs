@@ -29,6 +29,7 @@ using System.Reflection;
 
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
+using PropertyManager = ESRI.Production.Engine.PropertyManager;
 
 
 namespace ESRI.Production.Reviewer.Desktop

@@ -23,6 +23,7 @@ using ESRI.ArcGIS.Catalog;
 
 //Production
 using ESRI.Production.Engine;
+using Path = System.IO.Path;
 using Button = System.Windows.Forms.Button;
 using RevDesktop = ESRI.Production.Reviewer.Desktop;
 

@@ -11,8 +11,23 @@ namespace ESRI.Production.Reviewer.Desktop
     [System.Runtime.InteropServices.ComVisible(false)]
     public class RevBaseForm : BaseDialog
     {
+        private readonly ErrorProvider m_errorProvider = new ErrorProvider();
+
         public RevBaseForm()
         {
+        }
+
+        /// <summary>
+        /// Marks the control with the message; an empty message clears the mark.
+        /// </summary>
+        protected void SetError(Control control, string strMessage)
+        {
+            m_errorProvider.SetError(control, strMessage);
+        }
+
+        protected void ClearError(Control control)
+        {
+            m_errorProvider.SetError(control, string.Empty);
         }
 
         /// <summary>

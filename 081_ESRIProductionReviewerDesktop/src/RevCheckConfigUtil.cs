@@ -9,6 +9,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using PLTSLogger = ESRI.Production.Reviewer.Desktop.Common.PLTSLogger;
 
 namespace ESRI.Production.Reviewer.Desktop

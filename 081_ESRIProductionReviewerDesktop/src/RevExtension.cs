@@ -425,7 +425,7 @@ namespace ESRI.Production.Reviewer.Desktop
 					IFieldEdit pOIDField = new FieldClass();
 					pOIDField.Name_2 = "OID";
 					pOIDField.Type_2 = esriFieldType.esriFieldTypeOID;
-					((IFieldsEdit)pAFields).set_Field(0,pOIDField);
+					((IFieldsEdit)pAFields)[0] = pOIDField;
 
 					//Geometry Field - SHAPE
 					IFieldEdit pGeoField = new FieldClass();
@@ -437,7 +437,7 @@ namespace ESRI.Production.Reviewer.Desktop
 					pGeoField.Name_2 = "SHAPE";
 					pGeoField.Type_2 = esriFieldType.esriFieldTypeGeometry;
 					pGeoField.GeometryDef_2 = pGeoDefEdit;
-					((IFieldsEdit)pAFields).set_Field(1,pGeoField);
+					((IFieldsEdit)pAFields)[1] = pGeoField;
 					
 					//Create point feature class
 					m_ipScratchDataset.CreateFeatureClass("POINTSCRATCHPAD", 
@@ -455,7 +455,7 @@ namespace ESRI.Production.Reviewer.Desktop
 					IFieldEdit pOIDField = new FieldClass();
 					pOIDField.Name_2 = "OID";
 					pOIDField.Type_2 = esriFieldType.esriFieldTypeOID;
-					((IFieldsEdit)pAFields).set_Field(0,pOIDField);
+					((IFieldsEdit)pAFields)[0] = pOIDField;
 
 					//Geometry Field - SHAPE
 					IFieldEdit pGeoField = new FieldClass();
@@ -467,7 +467,7 @@ namespace ESRI.Production.Reviewer.Desktop
 					pGeoField.Name_2 = "SHAPE";
 					pGeoField.Type_2 = esriFieldType.esriFieldTypeGeometry;
 					pGeoField.GeometryDef_2 = pGeoDefEdit;
-					((IFieldsEdit)pAFields).set_Field(1,pGeoField);
+					((IFieldsEdit)pAFields)[1] = pGeoField;
 					
 					//Create polygon feature class
 					m_ipScratchDataset.CreateFeatureClass("POLYGONSCRATCHPAD", 
@@ -485,7 +485,7 @@ namespace ESRI.Production.Reviewer.Desktop
 					IFieldEdit pOIDField = new FieldClass();
 					pOIDField.Name_2 = "OID";
 					pOIDField.Type_2 = esriFieldType.esriFieldTypeOID;
-					((IFieldsEdit)pAFields).set_Field(0,pOIDField);
+					((IFieldsEdit)pAFields)[0] = pOIDField;
 
 					//Geometry Field - SHAPE
 					IFieldEdit pGeoField = new FieldClass();
@@ -497,7 +497,7 @@ namespace ESRI.Production.Reviewer.Desktop
 					pGeoField.Name_2 = "SHAPE";
 					pGeoField.Type_2 = esriFieldType.esriFieldTypeGeometry;
 					pGeoField.GeometryDef_2 = pGeoDefEdit;
-					((IFieldsEdit)pAFields).set_Field(1,pGeoField);
+					((IFieldsEdit)pAFields)[1] = pGeoField;
 					
 					//Create polyline feature class
 					m_ipScratchDataset.CreateFeatureClass("POLYLINESCRATCHPAD", 

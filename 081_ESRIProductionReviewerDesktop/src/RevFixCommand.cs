@@ -17,6 +17,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.DataSourcesFile;
+using Path = System.IO.Path;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

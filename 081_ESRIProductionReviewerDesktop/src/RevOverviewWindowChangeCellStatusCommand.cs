@@ -130,7 +130,7 @@ namespace ESRI.Production.Reviewer.Desktop
             IActiveView activeView = mxDoc.FocusMap as IActiveView;
 			IScreenDisplay screenDisp = activeView.ScreenDisplay;
 			IDisplayTransformation displayTrans = screenDisp.DisplayTransformation;				         
-            IFeatureSelection featureSelect = mapControl2.Map.FeatureSelection;
+            IFeatureSelection featureSelect = (IFeatureSelection)mapControl2.Map.FeatureSelection;
 		
             // The overview dialog is found through the map control's CustomProperty; without it
             // there is no active grid layer, so the command does nothing.

@@ -262,7 +262,7 @@ namespace ESRI.Production.Reviewer.Desktop
       this.tbtnFullExtent = new System.Windows.Forms.ToolStripButton();
       this.tbtnChangeCellStatus = new System.Windows.Forms.ToolStripButton();
       this.txtGridName = new System.Windows.Forms.TextBox();
-      this.axOVMapControl = new ESRI.ArcGIS.Controls.AxMapControl();
+      this.axOVMapControl = new ESRI.ArcGIS.MapControl.AxMapControl();
       this.axToolbarControl = new ESRI.ArcGIS.Controls.AxToolbarControl();
       this.contextMenuStrip1.SuspendLayout();
       this.toolStrip1.SuspendLayout();
@@ -427,10 +427,10 @@ namespace ESRI.Production.Reviewer.Desktop
       resources.ApplyResources(this.axOVMapControl, "axOVMapControl");
       this.axOVMapControl.Name = "axOVMapControl";
       this.axOVMapControl.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axOVMapControl.OcxState")));
-      this.axOVMapControl.OnMouseDown += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnMouseDownEventHandler(this.axOVMapControl_OnMouseDown);
-      this.axOVMapControl.OnMouseUp += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnMouseUpEventHandler(this.axOVMapControl_OnMouseUp);
-      this.axOVMapControl.OnMouseMove += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnMouseMoveEventHandler(this.axOVMapControl_OnMouseMove);
-      this.axOVMapControl.OnDoubleClick += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnDoubleClickEventHandler(this.axOVMapControl_OnDoubleClick);
+      this.axOVMapControl.OnMouseDown += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseDownEventHandler(this.axOVMapControl_OnMouseDown);
+      this.axOVMapControl.OnMouseUp += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseUpEventHandler(this.axOVMapControl_OnMouseUp);
+      this.axOVMapControl.OnMouseMove += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseMoveEventHandler(this.axOVMapControl_OnMouseMove);
+      this.axOVMapControl.OnDoubleClick += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnDoubleClickEventHandler(this.axOVMapControl_OnDoubleClick);
       // 
       // axToolbarControl
       // 
@@ -550,7 +550,7 @@ namespace ESRI.Production.Reviewer.Desktop
               m_ipMvImageFeed = new MoveImageFeedbackClass();
               IDisplayFeedback ipFeedback = m_ipMvImageFeed;
               ipFeedback.Display = ipAV.ScreenDisplay;
-              IDisplay ipDisplay = m_ipMvImageFeed.Display;
+              IDisplay ipDisplay = (IDisplay)m_ipMvImageFeed.Display;
               m_ipHitElem.Draw(ipDisplay, null);
               IEnvelope ipEnv = new EnvelopeClass();
               m_ipHitElem.QueryBounds(ipDisplay, ipEnv);
@@ -1454,7 +1454,7 @@ namespace ESRI.Production.Reviewer.Desktop
       // m_ipAOIEnv holds the main view's visible bounds object itself. The mouse-up handler later
       // fills it with QueryBounds.
       m_ipAOIEnv = ipEnv;
-      IPLTSUtils ipPLTSUtils = new PLTSUtilsClass();
+      ESRI.PLTS.Framework.COM.IPLTSUtils ipPLTSUtils = new ESRI.PLTS.Framework.COM.PLTSUtilsClass();
       // set the new aoi
       ipPLTSUtils.Envelope_GetPolygon(ipEnv);
 
@@ -1590,7 +1590,7 @@ namespace ESRI.Production.Reviewer.Desktop
 
       if (outsideSym == null)
       {
-        IPLTSUtils pPLTSUtils = new PLTSUtilsClass();
+        ESRI.PLTS.Framework.COM.IPLTSUtils pPLTSUtils = new ESRI.PLTS.Framework.COM.PLTSUtilsClass();
 
         // The fallback symbol is a grey solid fill with a 2-point black outline, used when no
         // symbol is stored.

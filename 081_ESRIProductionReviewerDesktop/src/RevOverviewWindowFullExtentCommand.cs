@@ -14,6 +14,7 @@ using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.ADF.BaseClasses;
+using esriControlsMousePointer = ESRI.ArcGIS.Controls.esriControlsMousePointer;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -12,8 +12,10 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.ADF.BaseClasses;
+using esriControlsMousePointer = ESRI.ArcGIS.Controls.esriControlsMousePointer;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

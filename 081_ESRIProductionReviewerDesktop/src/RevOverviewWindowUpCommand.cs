@@ -120,7 +120,7 @@ namespace ESRI.Production.Reviewer.Desktop
             IMxDocument pMxDoc = (IMxDocument)pApp.Document;
             IActiveView pActiveView = (IActiveView)pMxDoc.FocusMap;  // Data frame
             IDisplayTransformation pDT = pActiveView.ScreenDisplay.DisplayTransformation;
-            IEnumFeature mapFeatureEnum = mapControl.Map.FeatureSelection;
+            IEnumFeature mapFeatureEnum = (IEnumFeature)mapControl.Map.FeatureSelection;
 
             // The overview dialog is stored as the map control's custom property; it supplies the
             // active grid layer and the zoom.

@@ -17,6 +17,7 @@ using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.Production.Reviewer.Desktop;
 using System.Drawing;
+using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop
 {
@@ -576,7 +577,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                     {
                                         IDataset ipTable = (ipCurrentName as IName).Open() as IDataset;
                                         string str1, str2;
-                                        ((ipSelectedWorkspace as ISQLSyntax).ParseTableName(ipTable.Name, out str1, out sOwnerName, out str2));//获取PD Owner
+                                        (ipSelectedWorkspace as ISQLSyntax).ParseTableName(ipTable.Name, out str1, out sOwnerName, out str2);//获取PD Owner
                                         bisPDb = true;
                                         break;
                                     }

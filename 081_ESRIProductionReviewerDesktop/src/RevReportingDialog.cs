@@ -22,6 +22,7 @@ using ESRI.Production.Reviewer.Engine.Reporting;
 using System.Xml.Linq;
 using System.Linq;
 using System.IO;
+using Array = System.Array;
 using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop

@@ -25,8 +25,10 @@ using ESRI.Production.Desktop;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Editor;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 using Button = System.Windows.Forms.Button;
 
+using IDialog = ESRI.PLTS.Framework.COM.IDialog;
 namespace ESRI.Production.Reviewer.Desktop
 
 {
@@ -696,7 +698,7 @@ namespace ESRI.Production.Reviewer.Desktop
 							IRevResultEnum ipRevResultEnum = new RevResultEnumClass() as IRevResultEnum;
 
 							// this is the errors we want to pass into the run method - note - not the same as the IPLTSErrorEnum that contains the results
-							IPLTSProcessingErrorCollection ipErrCol = new PLTSProcessingErrorCollectionClass() as IPLTSProcessingErrorCollection;
+							ipErrCol = new PLTSProcessingErrorCollectionClass() as IPLTSProcessingErrorCollection;
 
 							try
 							{

@@ -1230,7 +1230,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     {
                         // index is the row's position in both m_lstOfRecordIDs and
                         // m_listOfRecords.
-                        m_lstOfRecordIDs.Add(row.OID);
+                        m_lstOfRecordIDs.Add((int)row.OID);
 
                         RevTableRecord tempRecord = new RevTableRecord(row, index, m_revTableProperties);
                         if (colNames.Count > 0)
@@ -1391,7 +1391,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     while (null != row)
                     {
                         // Every returned row was requested by ID, so its OID is always a key here.
-                        RevTableRecord record = new RevTableRecord(row, recordIDToIndexMapping[row.OID], m_revTableProperties);
+                        RevTableRecord record = new RevTableRecord(row, recordIDToIndexMapping[(int)row.OID], m_revTableProperties);
                         if (null != record)
                             records.Add(record);
                         row = cursor.NextRow();
@@ -2073,7 +2073,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     IWorkspaceEdit2 pWorkspaceEdit2 = ((IDataset)ipTable).Workspace as IWorkspaceEdit2;
                     if (null != pWorkspaceEdit2)
                     {
-                        IDataChangesEx pDataChangesEx = pWorkspaceEdit2.get_EditDataChanges(eDChangesType);
+                        IDataChangesEx pDataChangesEx = pWorkspaceEdit2[eDChangesType];
                         if (null != pDataChangesEx)
                         {
                             IFIDSet ipFIDSetChanges = null;
@@ -2092,7 +2092,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                 {
                                     int oid = -1;
                                     IRow row = null;
-                                    diffCursor.Next(out oid, out row);
+                                    { long lNextOID; diffCursor.Next(out lNextOID, out row); oid = (int)lNextOID; }
 
                                     RevTableRecord record = new RevTableRecord(row, -1, m_revTableProperties);
                                     // Inserted rows are appended unsorted to m_listOfRecords as
@@ -2111,7 +2111,7 @@ namespace ESRI.Production.Reviewer.Desktop
 
                                 int iOID = -1;
                                 ipFIDSetChanges.Reset();
-                                ipFIDSetChanges.Next(out iOID);
+                                { long lNextOID; ipFIDSetChanges.Next(out lNextOID); iOID = (int)lNextOID; }
                                 while (-1 != iOID)
                                 {
                                     try
@@ -2170,7 +2170,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                     catch (Exception)
                                     {
                                     }
-                                    ipFIDSetChanges.Next(out iOID);
+                                    { long lNextOID; ipFIDSetChanges.Next(out lNextOID); iOID = (int)lNextOID; }
                                 }
                             }
                             else if (eUpdateModelMode.revUMMUpdate == eUpdateMode)
@@ -2180,7 +2180,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                 lstRecords = new List<RevTableRecord>();
                                 int iOID = -1;
                                 ipFIDSetChanges.Reset();
-                                ipFIDSetChanges.Next(out iOID);
+                                { long lNextOID; ipFIDSetChanges.Next(out lNextOID); iOID = (int)lNextOID; }
                                 while (-1 != iOID)
                                 {
                                     try
@@ -2193,7 +2193,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                     catch (Exception)
                                     {
                                     }
-                                    ipFIDSetChanges.Next(out iOID);
+                                    { long lNextOID; ipFIDSetChanges.Next(out lNextOID); iOID = (int)lNextOID; }
                                 }
                             }
 
@@ -2201,14 +2201,14 @@ namespace ESRI.Production.Reviewer.Desktop
                             {
                                 // ListOfUpdatedOIDs follows the FID set's order and is replaced
                                 // only when there is at least one OID.
-                                editChanges.ListOfUpdatedOIDs = new List<int>(ipFIDSetChanges.Count());
+                                editChanges.ListOfUpdatedOIDs = new List<int>((int)ipFIDSetChanges.Count());
                                 int iOID = -1;
                                 ipFIDSetChanges.Reset();
-                                ipFIDSetChanges.Next(out iOID);
+                                { long lNextOID; ipFIDSetChanges.Next(out lNextOID); iOID = (int)lNextOID; }
                                 while (-1 != iOID)
                                 {
                                     editChanges.ListOfUpdatedOIDs.Add(iOID);
-                                    ipFIDSetChanges.Next(out iOID);
+                                    { long lNextOID; ipFIDSetChanges.Next(out lNextOID); iOID = (int)lNextOID; }
                                 }
                                 //get the records to update on undo
                                 if (null != lstRecords && lstRecords.Count > 0)

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Cursor = System.Windows.Forms.Cursor;
 using ESRI.ArcGIS.SystemUI;
 
 using Infragistics.Win;
@@ -21,9 +22,12 @@ using System.Runtime.InteropServices;
 
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Production.Reviewer.Desktop.Properties;
+using ToolTip = System.Windows.Forms.ToolTip;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 
 
 
+using IDialog = ESRI.PLTS.Framework.COM.IDialog;
 namespace ESRI.Production.Reviewer.Desktop
 {
     /// <summary>

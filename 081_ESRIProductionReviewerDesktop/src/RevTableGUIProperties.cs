@@ -619,7 +619,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 bool bMatch = false;
                 for (int j = 0; j < ipArrayTwo.Count; j++)
                 {
-                    if (string.Equals(ipArrayOne.Element[n], ipArrayTwo.Element[j],
+                    if (string.Equals(ipArrayOne.get_Element(n), ipArrayTwo.get_Element(j),
                                       StringComparison.InvariantCultureIgnoreCase))
                     {
                         bMatch = true;

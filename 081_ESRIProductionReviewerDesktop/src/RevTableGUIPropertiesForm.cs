@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Cursor = System.Windows.Forms.Cursor;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Display;
@@ -21,6 +22,7 @@ using ESRI.ArcGIS.Framework;
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using System.Runtime.InteropServices;
 using System.Linq;
+using Point = System.Drawing.Point;
 
 namespace ESRI.Production.Reviewer.Desktop
 {
@@ -1150,6 +1152,15 @@ namespace ESRI.Production.Reviewer.Desktop
             m_bEventMode = true;
         }
 
+
+        /// <summary>
+        /// True when the text reads as a number in the current culture.
+        /// </summary>
+        private bool DoubleValueIsOk(string val)
+        {
+            double dv;
+            return double.TryParse(val, out dv);
+        }
 
         /// <summary>
         /// An empty box is valid and means a scale of 0, which follows the data frame. Otherwise

@@ -102,7 +102,7 @@ namespace ESRI.Production.Reviewer.Desktop
 
                     if (rfTableFieldType != (Engine.reviewerTableFieldType)esriFieldType.esriFieldTypeGeometry)
                     {
-                        RevTableFieldDefinition fieldDef = null;
+                        RevTableFieldDefinition fieldDef = default(RevTableFieldDefinition);
                         if (String.Equals(name, "LifeCycleStatus", StringComparison.OrdinalIgnoreCase))
                         {
                             // Load the LifeCycleStatus description codes and strings into a dictionary

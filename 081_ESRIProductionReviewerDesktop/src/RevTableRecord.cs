@@ -55,6 +55,27 @@ namespace ESRI.Production.Reviewer.Desktop
         /// </summary>
         public int Index { get; set; }
 
+        /// <summary>
+        /// Records are the same record when their RECORDIDs match; they order by RECORDID.
+        /// </summary>
+        public int CompareTo(RevTableRecord other)
+        {
+            if (other == null)
+                return 1;
+            return Convert.ToInt32(this["RECORDID"]).CompareTo(Convert.ToInt32(other["RECORDID"]));
+        }
+
+        public override bool Equals(object obj)
+        {
+            RevTableRecord other = obj as RevTableRecord;
+            return other != null && CompareTo(other) == 0;
+        }
+
+        public override int GetHashCode()
+        {
+            return Convert.ToInt32(this["RECORDID"]);
+        }
+
         public object this[string strFieldName]
         {
             get

@@ -2829,5 +2829,119 @@ namespace ESRI.Production.Reviewer.Desktop {
                 return ResourceManager.GetString("dlgOpenWindowTitle", resourceCulture);
             }
         }
+
+        internal static string CommitErrorsDialogNotCompleteMsg {
+            get {
+                return ResourceManager.GetString("CommitErrorsDialogNotCompleteMsg", resourceCulture);
+            }
+        }
+
+        internal static string CommitErrorsDialogNotCompleteCaption {
+            get {
+                return ResourceManager.GetString("CommitErrorsDialogNotCompleteCaption", resourceCulture);
+            }
+        }
+
+        internal static string StringCustomItem {
+            get {
+                return ResourceManager.GetString("StringCustomItem", resourceCulture);
+            }
+        }
+
+        internal static string ReviewerDescStringTokenAddUserInput {
+            get {
+                return ResourceManager.GetString("ReviewerDescStringTokenAddUserInput", resourceCulture);
+            }
+        }
+
+        internal static string RevSelectFieldsDialogTitle {
+            get {
+                return ResourceManager.GetString("RevSelectFieldsDialogTitle", resourceCulture);
+            }
+        }
+
+        internal static string Select {
+            get {
+                return ResourceManager.GetString("Select", resourceCulture);
+            }
+        }
+
+        internal static string SelectWorkspace {
+            get {
+                return ResourceManager.GetString("SelectWorkspace", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationContains {
+            get {
+                return ResourceManager.GetString("SpatialRelationContains", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationCrosses {
+            get {
+                return ResourceManager.GetString("SpatialRelationCrosses", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationIntersects {
+            get {
+                return ResourceManager.GetString("SpatialRelationIntersects", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationOverlaps {
+            get {
+                return ResourceManager.GetString("SpatialRelationOverlaps", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationRelation {
+            get {
+                return ResourceManager.GetString("SpatialRelationRelation", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationTouches {
+            get {
+                return ResourceManager.GetString("SpatialRelationTouches", resourceCulture);
+            }
+        }
+
+        internal static string SpatialRelationWithin {
+            get {
+                return ResourceManager.GetString("SpatialRelationWithin", resourceCulture);
+            }
+        }
+
+        internal static string UserDefinedFieldDlgExcludedNameWarning {
+            get {
+                return ResourceManager.GetString("UserDefinedFieldDlgExcludedNameWarning", resourceCulture);
+            }
+        }
+
+        internal static string UserDefinedFieldDlgSpacesTitle {
+            get {
+                return ResourceManager.GetString("UserDefinedFieldDlgSpacesTitle", resourceCulture);
+            }
+        }
+
+        internal static string UserDefinedFieldDlgSpacesWarning {
+            get {
+                return ResourceManager.GetString("UserDefinedFieldDlgSpacesWarning", resourceCulture);
+            }
+        }
+
+        internal static string GeoNetworkCaption {
+            get {
+                return ResourceManager.GetString("GeoNetworkCaption", resourceCulture);
+            }
+        }
+
+        internal static string GeoNetworkSelectCaption {
+            get {
+                return ResourceManager.GetString("GeoNetworkSelectCaption", resourceCulture);
+            }
+        }
     }
 }

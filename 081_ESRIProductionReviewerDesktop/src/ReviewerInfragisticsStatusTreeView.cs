@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Cursor = System.Windows.Forms.Cursor;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Geodatabase;
@@ -15,6 +16,7 @@ using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
 using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 
+using IDialog = ESRI.PLTS.Framework.COM.IDialog;
 namespace ESRI.Production.Reviewer.Desktop
 {
     [System.Runtime.InteropServices.ComVisible(false)]

@@ -1,5 +1,6 @@
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using System;
@@ -159,6 +160,24 @@ namespace ESRI.Production.Reviewer.Desktop
                 m_ipApp = null;
 
                 base.Dispose(disposing);
+            }
+        }
+
+        /// <summary>
+        /// Hands the dialog the application: builds its controls, keeps the map document and closes
+        /// the dialog when the document is replaced or closed.
+        /// </summary>
+        public void Initialize(AppRef ipApp)
+        {
+            m_ipApp = ipApp;
+            InitializeComponent();
+            m_ipMxDoc = ipApp.Document as IMxDocument;
+            IDocumentEvents_Event docEvents = m_ipMxDoc as IDocumentEvents_Event;
+            if (docEvents != null)
+            {
+                docEvents.add_OpenDocument(new IDocumentEvents_OpenDocumentEventHandler(docEvents_OpenDocument));
+                docEvents.add_NewDocument(new IDocumentEvents_NewDocumentEventHandler(docEvents_NewDocument));
+                docEvents.add_BeforeCloseDocument(new IDocumentEvents_BeforeCloseDocumentEventHandler(docEvents_BeforeCloseDocument));
             }
         }
 

@@ -1,3 +1,4 @@
+using IDialog = ESRI.PLTS.Framework.COM.IDialog;
 namespace ESRI.Production.Reviewer.Desktop
 {
     using System;
@@ -968,7 +969,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 }
                 else
                 {
-                    IRevCommitErrorDialog ipDialog = new RevCommitErrorDialog();
+                    IRevCommitErrorDialog ipDialog = new RevCommitErrorDialog_Deprecated();
                     IDialog ipBaseDialog = ipDialog as IDialog;
                     ipDialog.Initialize(m_ipApp);
                     ipBaseDialog.DoModal(((ESRI.ArcGIS.Framework.IApplication)m_ipApp).hWnd);
@@ -979,7 +980,7 @@ namespace ESRI.Production.Reviewer.Desktop
                         ipRevResultSpec.RevStatus = ipDialog.CommitString;
                         ipRevResultSpec.ErrorClass = reviewerErrorClass.reviewerErrorClass_Feature;
                         // Error type 998 marks results committed from this tool.
-                        ipRevResultSpec.ErrorType = 998; //bug 78282, use a new error code rather than reusing 801 code which belongs to attribute errors domain
+                        ipRevResultSpec.ErrorType = (reviewerErrorType)998; //bug 78282, use a new error code rather than reusing 801 code which belongs to attribute errors domain
                         ipRevResultSpec.Notes = ipDialog.Notes;
                         ipRevResultSpec.Severity = ipDialog.Severity;
                         ipRevResultSpec.CheckName = "Mini Browser Commit Selection Tool";
@@ -1068,7 +1069,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 }
                 else
                 {
-                    IRevCommitErrorDialog ipDialog = new RevCommitErrorDialog();
+                    IRevCommitErrorDialog ipDialog = new RevCommitErrorDialog_Deprecated();
                     IDialog ipBaseDialog = ipDialog as IDialog;
                     ipDialog.Initialize(m_ipApp);
                     ipBaseDialog.DoModal(((ESRI.ArcGIS.Framework.IApplication)m_ipApp).hWnd);
@@ -1094,7 +1095,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                 IRevResultSpecification ipRevResultSpec = new RevResultSpecificationClass();
                                 ipRevResultSpec.RevStatus = ipDialog.CommitString;
                                 ipRevResultSpec.ErrorClass = reviewerErrorClass.reviewerErrorClass_Feature;
-                                ipRevResultSpec.ErrorType = 998;//Bug 78282 
+                                ipRevResultSpec.ErrorType = (reviewerErrorType)998;//Bug 78282 
                                 ipRevResultSpec.CheckName = "Mini Browser Commit Selection Tool";
                                 ipRevResultSpec.Notes = ipDialog.Notes;
                                 ipRevResultSpec.Severity = ipDialog.Severity;
@@ -1172,7 +1173,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                 IDataset ipDataset = ipFeature.Table as IDataset;
                                 // Each result is reselected by dataset name, OID and workspace
                                 // connection string, the same key the map-feature mode uses.
-                                m_ipRevExtension.ZoomUtils.SafeSelectFeature(ipDataset.Name, ipFeature.OID, (((ipDataset.Workspace as IDataset).FullName) as IWorkspaceName2).ConnectionString);
+                                m_ipRevExtension.ZoomUtils.SafeSelectFeature(ipDataset.Name, (int)ipFeature.OID, (((ipDataset.Workspace as IDataset).FullName) as IWorkspaceName2).ConnectionString);
                             }
                         }
                     }
@@ -1713,7 +1714,7 @@ namespace ESRI.Production.Reviewer.Desktop
             {
                 if (pTemFeature.HasOID)
                 {
-                    int Oid = pTemFeature.OID;
+                    int Oid = (int)pTemFeature.OID;
                     IDataset pDataset = pTemFeature.Class as IDataset;
                     IWorkspaceName2 pWsName;
                     try
@@ -1799,7 +1800,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                 enumIDs.Reset();
 
                                 int oid;
-                                oid = enumIDs.Next();
+                                oid = (int)enumIDs.Next();
                                 // The ID enumeration returns -1 when it is exhausted.
                                 while (oid != -1)
                                 {
@@ -1821,7 +1822,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                     m_LayerArray.Add(layerName);
                                     m_FeatureArray.Add(oid);
 
-                                    oid = enumIDs.Next();
+                                    oid = (int)enumIDs.Next();
                                 }
                             }
                         }
@@ -1876,7 +1877,7 @@ namespace ESRI.Production.Reviewer.Desktop
                         {
                             this.m_ipRevExtension.ZoomUtils.ClearAllSelections();
                             IDataset ipDataset = ipRelClassFeat.Table as IDataset;
-                            m_ipRevExtension.ZoomUtils.SafeSelectFeature(ipDataset.Name, ipRelClassFeat.OID, (((ipDataset.Workspace as IDataset).FullName) as IWorkspaceName2).ConnectionString);
+                            m_ipRevExtension.ZoomUtils.SafeSelectFeature(ipDataset.Name, (int)ipRelClassFeat.OID, (((ipDataset.Workspace as IDataset).FullName) as IWorkspaceName2).ConnectionString);
                             this.ZoomToGeometry(ipRelClassFeat.Shape);
 
                             // ipGeometry is already non-null inside this branch, so the parts
@@ -2060,7 +2061,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     IActiveView ipActiveView = ipMxDocument.FocusMap as IActiveView;
                     if (ipActiveView != null)
                     {
-                        IScreenDisplay ipScreenDisplay = ipActiveView.ScreenDisplay;
+                        ESRI.ArcGIS.Display.IScreenDisplay ipScreenDisplay = ipActiveView.ScreenDisplay;
                         if (ipScreenDisplay != null)
                         {
                             // The Win32 SetFocus call gives the map display window keyboard focus,

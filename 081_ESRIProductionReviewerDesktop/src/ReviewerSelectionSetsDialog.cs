@@ -15,6 +15,7 @@ using ESRI.ArcGIS.Carto;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

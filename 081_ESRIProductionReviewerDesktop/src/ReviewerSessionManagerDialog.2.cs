@@ -13,6 +13,8 @@ using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Desktop.Config;
+using Point = System.Drawing.Point;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 
 
 

@@ -16,6 +16,7 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Desktop;
 using ESRI.ArcGIS.Geometry;
+using Cursor = System.Windows.Forms.Cursor;
 namespace ESRI.Production.Reviewer.Desktop
 {
     public partial class ReviewerSessionManagerDialog : ESRI.Production.Engine.BaseDialog,
@@ -238,7 +239,7 @@ namespace ESRI.Production.Reviewer.Desktop
                                                     // A read-only workspace is detected before any edit
                                                     // session is opened. It is reported as "[READ ONLY]"
                                                     // instead of failing partway through creation.
-                                                    isReadOnly = (bool)ipTestWorkspace.get_Property((esriWorkspacePropertyGroupType.esriWorkspacePropertyGroup), (int)(esriWorkspacePropertyType.esriWorkspacePropIsReadonly)).PropertyValue;
+                                                    isReadOnly = (bool)ipTestWorkspace[(esriWorkspacePropertyGroupType.esriWorkspacePropertyGroup), (int)(esriWorkspacePropertyType.esriWorkspacePropIsReadonly)].PropertyValue;
                                                 }
                                                 try
                                                 {
@@ -709,7 +710,7 @@ namespace ESRI.Production.Reviewer.Desktop
             theRevTablePropertiesForm.Initialize(m_ipApp, m_ipRevExtension.RevTableGUIProperties);
 
             //Casting the IRevTableGUIPropertiesForm to IDialog
-            ESRI.Production.Engine.IDialog kIDialog = theRevTablePropertiesForm as ESRI.Production.Engine.IDialog;
+            ESRI.PLTS.Framework.COM.IDialog kIDialog = theRevTablePropertiesForm as ESRI.PLTS.Framework.COM.IDialog;
 
             //Calling DoModal to display the ReviewerTableProperties form until closed
             kIDialog.DoModal(m_ipApp.hWnd);
@@ -756,7 +757,7 @@ namespace ESRI.Production.Reviewer.Desktop
             // throws KeyNotFoundException for an unknown name.
             string chkGuid = m_DefaultCheckNameToGuidString[chkName];
 
-            IReviewerHandleCollection requiredChecks = m_ipRevExtension.RevEngineExtension.ReviewerSession.DefaultCheckTypes;
+            ESRI.ArcGIS.esriSystem.IStringArray requiredChecks = m_ipRevExtension.RevEngineExtension.ReviewerSession.DefaultCheckTypes;
             bool alwaysExecute = (bool)e.Cell.Row.Cells["Always Execute"].Value;
 
             if (alwaysExecute)
@@ -812,7 +813,7 @@ namespace ESRI.Production.Reviewer.Desktop
         {
             try
             {
-            Infragistics.Win.UltraWinGrid.RowsCollection deletedRows = e.Rows;
+            Infragistics.Win.UltraWinGrid.UltraGridRow[] deletedRows = e.Rows;
             // A new array is made for each delete. Only the most recent batch of deleted values is
             // kept.
             strArrayDeleteDescriptions = new ESRI.ArcGIS.esriSystem.StrArrayClass();

@@ -19,6 +19,7 @@ using ESRI.ArcGIS.DataSourcesGDB;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using ESRI.Production.Reviewer.Desktop.Config;
 
 #pragma warning disable 109
@@ -30,6 +31,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinListBar;
 using Infragistics.Win.UltraWinEditors;
+using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 #pragma warning restore 109
 
 
@@ -63,7 +65,7 @@ namespace ESRI.Production.Reviewer.Desktop
 
 				IUID ipExtUID = new UIDClass();
 				ipExtUID.Value = "{4d8c99bc-5096-406c-b48a-0581399add77}";
-				m_ipRevExtension = this.m_ipApp.FindExtensionByCLSID(ipExtUID) as ESRI.Production.Desktop.IRevExtension;
+				m_ipRevExtension = this.m_ipApp.FindExtensionByCLSID((UID)ipExtUID) as ESRI.Production.Desktop.IRevExtension;
 				m_ipRevEngineExtension = m_ipRevExtension.RevEngineExtension;
 			}
 

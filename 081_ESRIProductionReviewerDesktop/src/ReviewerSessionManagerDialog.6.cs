@@ -31,7 +31,7 @@ namespace ESRI.Production.Reviewer.Desktop
         /// One pending change to a description string list. Changes are queued and applied later,
         /// so a cancelled dialog leaves the stored strings as they were.
         /// </summary>
-        private struct DescriptionTableOperation
+        private class DescriptionTableOperation
         {
             public DescriptionTableOperationType OperationType;
             public reviewerDescriptionType StringType;

@@ -483,13 +483,13 @@ namespace ESRI.Production.Reviewer.Desktop
                 // These IDs are used for scrolling through selected features.
                 IEnumIDs iEnumIDs = ipSelSet.IDs;
                 iEnumIDs.Reset();
-                int val = iEnumIDs.Next();
+                int val = (int)iEnumIDs.Next();
                 // IEnumIDs.Next returns -1 once the IDs are exhausted, so the loop stops at the
                 // first negative value.
                 while (val >= 0)
                 {
                     selFeatureIDS.Add(val);
-                    val = iEnumIDs.Next();
+                    val = (int)iEnumIDs.Next();
                 }
 
                 ((IFeatureSelection)featLayer).SelectionSet = ipSelSet;
@@ -909,7 +909,7 @@ namespace ESRI.Production.Reviewer.Desktop
             theAV.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null);
             // The single feature at mFeatureIndex replaces the selection. The index has to stay
             // within 0 to Count - 1, which the VCR handlers keep to.
-            mipRevExtension.ZoomUtils.SafeSelectFeature_2(flli.FeatureLayer, (int)selFeatureIDS[mFeatureIndex], true);
+            mipRevExtension.ZoomUtils.SafeSelectFeature_2(flli.FeatureLayer, (int)selFeatureIDS[mFeatureIndex]);
             UpdateSelection(false);
 
             // Call zoom utils method
@@ -961,7 +961,7 @@ namespace ESRI.Production.Reviewer.Desktop
             // result written. If the user cancels, the method returns before any feature is read.
             IRevCommitErrorDialog RevCommitErrorDialog = new RevCommitErrorDialog_Deprecated();
             RevCommitErrorDialog.Initialize(mipApp);
-            (RevCommitErrorDialog as ESRI.Production.Reviewer.Engine.IDialog).DoModal(mipApp.hWnd);
+            (RevCommitErrorDialog as ESRI.PLTS.Framework.COM.IDialog).DoModal(mipApp.hWnd);
 
             if (RevCommitErrorDialog.Cancelled) return;
 
@@ -1112,7 +1112,7 @@ namespace ESRI.Production.Reviewer.Desktop
             IRevResultSpecification resSpec = new RevResultSpecificationClass();
             resSpec.RevStatus = commitString;
             resSpec.ErrorClass = reviewerErrorClass.reviewerErrorClassOther;
-            resSpec.ErrorType = 998;
+            resSpec.ErrorType = (reviewerErrorType)998;
             resSpec.Notes = notes;
             resSpec.Severity = severity;
             resSpec.CheckName = ReviewerDesktopDotNet.ReviewAttributes_OriginCheck;

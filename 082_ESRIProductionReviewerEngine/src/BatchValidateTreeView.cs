@@ -14,7 +14,10 @@ namespace ESRI.Production.Reviewer.Engine
 	{
 		ValidatedWithErrors = 0,
 		ValidatedWithNoErrors = 1,
-		NotValidated = 2
+		NotValidated = 2,
+		batchValidateTreeStatus_VALIDATED_INVALID = ValidatedWithErrors,
+		batchValidateTreeStatus_VALIDATED_VALID = ValidatedWithNoErrors,
+		batchValidateTreeStatus_NOT_VALIDATED = NotValidated
 	}
 
 	[ComVisible(false)]

@@ -13,6 +13,7 @@ namespace ESRI.Production.Reviewer.Engine
       /// <summary>A pre-defined metadata stored in a datset's properties that follows either ArcGIS or FGDC standard. </summary>
       revPreDefinedMetadata = 1,
       /// <summary>The metadata stored in datset that has a user-defined metadata xml. </summary>
-      revCustomMetadata = 2
+      revCustomMetadata = 2,
+      pdmctPreDefined = revPreDefinedMetadata
    }
 }

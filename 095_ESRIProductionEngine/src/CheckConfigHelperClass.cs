@@ -21,5 +21,13 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern int GetCheckSeverityFromCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig);
 
         [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IRevResourceCollection GetResourcesFromCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern object GetParameterFromCheckConfig(string sKey, string sParamName, IRevCheckConfig ipConfig);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddParameterToCheckConfig(string sKey, string sParamName, IRevCheckConfig ipConfig, object Param);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetCheckGUIDFromCheckConfig(IRevCheckConfig ipConfig, string sGUID);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern string GetCheckGUIDFromCheckConfig(IRevCheckConfig ipConfig);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetCheckNameFromCheckConfig(IRevCheckConfig ipConfig, string sName);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern string GetCheckNameFromCheckConfig(IRevCheckConfig ipConfig);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetCheckNotesToCheckConfig(IRevCheckConfig ipConfig, string sNotes);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetCheckSeverityToCheckConfig(IRevCheckConfig ipConfig, int lngSeverity);
     }
 }

@@ -377,7 +377,9 @@ namespace ESRI.Production.Engine
         productionWVSNewer = 1,
         productionWVSOlder = 2,
         productionWVSSame = 3,
-        productionWVSBoth = 4
+        productionWVSBoth = 4,
+        // Further names the desktop add-in (081) uses.
+        productionWorkspaceStatus_WorkspaceIsUpToDate,
     }
 
     // Structs

@@ -23,5 +23,13 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevResourceCollection GetResourcesFromCheckConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig ipConfig);
+        object GetParameterFromCheckConfig(string sKey, string sParamName, IRevCheckConfig ipConfig);
+        void AddParameterToCheckConfig(string sKey, string sParamName, IRevCheckConfig ipConfig, object Param);
+        void SetCheckGUIDFromCheckConfig(IRevCheckConfig ipConfig, string sGUID);
+        string GetCheckGUIDFromCheckConfig(IRevCheckConfig ipConfig);
+        void SetCheckNameFromCheckConfig(IRevCheckConfig ipConfig, string sName);
+        string GetCheckNameFromCheckConfig(IRevCheckConfig ipConfig);
+        void SetCheckNotesToCheckConfig(IRevCheckConfig ipConfig, string sNotes);
+        void SetCheckSeverityToCheckConfig(IRevCheckConfig ipConfig, int lngSeverity);
     }
 }

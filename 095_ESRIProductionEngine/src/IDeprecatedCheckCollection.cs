@@ -21,5 +21,6 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetDeprecatedCheckGroupname([In] int lngIndex);
+        bool ContainsCheckByname(string bstrCheckName);
     }
 }

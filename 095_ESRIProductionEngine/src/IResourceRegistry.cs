@@ -14,5 +14,6 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         ISet GetUniqueResources();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void ExportIntoOtherRegistry([In, MarshalAs(UnmanagedType.Interface)] IResourceRegistry ipOtherRegistry);
+        void ReplaceUniqueResource(IRevResourceName ipResourceName, IRevResource ipResource);
     }
 }

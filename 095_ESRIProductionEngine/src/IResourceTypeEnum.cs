@@ -14,5 +14,11 @@ namespace ESRI.Production.Engine
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void Append([In] reviewerResourceType eResourceType, [In, MarshalAs(UnmanagedType.BStr)] string bstrDescription);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        int Next([MarshalAs(UnmanagedType.BStr)] out string pbstrDescription);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void Reset();
     }
 }

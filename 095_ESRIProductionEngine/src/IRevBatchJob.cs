@@ -39,7 +39,8 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Deserialize([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
         int Count { get; }
-        IRevBatchJobInfo Info { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IRevCheck this[int Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IRevBatchJobInfo Info { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         IResourceRegistry RegisteredResource { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevCheck get_RevCheck([In] int Index);

@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("03E1AB3C-7F76-419E-93AE-45150218ECE4"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevBatchJobLoadError
     {
+        IPLTSProcessingErrorCollection LoadingErrors { get; }
     }
 }

@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     public interface IRevCheckRunInfo
     {
         IRevResourceSummaryCollection RevResourceSummaryCollection { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        int ResultsContext { get; }
     }
 }

@@ -15,5 +15,6 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IQueryFilter GetQueryFilter([In] int lIndex);
+        void AppendQueryFilter(IQueryFilter ipQueryFilter);
     }
 }

@@ -12,5 +12,8 @@ namespace ESRI.Production.Engine
     public interface IRevResourceContainer
     {
         IRevResourceFilterSet CurrentFilterSet { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        void AddFilterSet(IRevResourceFilterSet ipFilterSet);
+        void Reset();
+        object Next();
     }
 }

@@ -13,5 +13,6 @@ namespace ESRI.Production.Engine
     {
         string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
         string Location { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string FullName { get; }
     }
 }

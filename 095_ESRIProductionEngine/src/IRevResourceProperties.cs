@@ -13,5 +13,6 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object GetResourceProperty([In, MarshalAs(UnmanagedType.BStr)] string bstrName);
+        void AddResourceProperty(string bstrKey, object varProperty);
     }
 }

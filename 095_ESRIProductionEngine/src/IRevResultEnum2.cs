@@ -11,5 +11,6 @@ namespace ESRI.Production.Engine
     public interface IRevResultEnum2
     {
         IPropertySet RevCheckRunInfos { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IRevResult get_Result(int index);
     }
 }

@@ -14,5 +14,8 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         void AddFeatureResultProperties2([In, MarshalAs(UnmanagedType.Interface)] IRevResult pRevResult, [In, MarshalAs(UnmanagedType.Interface)] IGeometry pGeometry, [In, MarshalAs(UnmanagedType.Interface)] IRevResource pRevResource);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void AddRowResultProperties([In, MarshalAs(UnmanagedType.Interface)] IRevResult ipResult, [In, MarshalAs(UnmanagedType.Interface)] IRevResource ipResource);
+        void AddFeatureResultProperties(IRevResult ipResult, IGeometry ipGeometry, IRevResource ipResource);
+        IRevResource GetResource(IRevResult ipResult);
+        IGeometry GetGeometry(IRevResult ipResult);
     }
 }

@@ -18,7 +18,7 @@ namespace ESRI.Production.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         IWorkspace GetAdminWorkspace([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace);
         [return: MarshalAs(UnmanagedType.Interface)]
-        IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipAdminWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties, [In, MarshalAs(UnmanagedType.Interface)] ISpatialReference ipSpatialReference);
+        IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipAdminWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In, MarshalAs(UnmanagedType.Interface)] ISpatialReference ipSpatialReference);
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevSession LoadRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipAdminWorkspace, [In] int lSessionID, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties);
         void DeleteRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In] bool bDeleteResults);
@@ -29,5 +29,7 @@ namespace ESRI.Production.Engine
         IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.BStr)] string bstrSessionName, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties);
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevSession LoadRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser);
+        void SetAdminWorkspace(IWorkspace ipWorkspace, IWorkspace ipAdminWorkspace, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        bool UpgradeReviewerWorkspace(IWorkspace ipWorkspace, string bstrConfigKeyword, ISpatialReference ipSpatialReference, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
     }
 }

@@ -14,5 +14,6 @@ namespace ESRI.Production.Engine
         int ID { get; }
         string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
         string VersionName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string UserName { get; }
     }
 }

@@ -12,5 +12,6 @@ namespace ESRI.Production.Engine
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         int GetSubtypeCode();
+        void SetUpFilter(ITable ipTable, int lSubtypeCode);
     }
 }

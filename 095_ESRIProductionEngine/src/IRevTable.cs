@@ -101,5 +101,8 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IEditResults UpdateStatus([In] reviewerLifeCycleStatus eStatus, [In, MarshalAs(UnmanagedType.BStr)] string bstrWhereClause, [In, MarshalAs(UnmanagedType.BStr)] string bstrTechnician, [In, MarshalAs(UnmanagedType.BStr)] string bstrNotes, [In] bool bVerify, [In] bool bReturnUpdated);
+        ISpatialReference SpatialReference { get; }
+        bool Reconcile(bool bAbortIfConflicts, bool bAcquireLock, bool bChildWins, bool bColumnLevel);
+        IFields Fields { get; }
     }
 }

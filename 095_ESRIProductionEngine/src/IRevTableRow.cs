@@ -26,5 +26,7 @@ namespace ESRI.Production.Engine
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        int OID { get; }
+        IRevTable RevTable { get; }
     }
 }

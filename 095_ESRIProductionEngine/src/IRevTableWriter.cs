@@ -13,5 +13,7 @@ namespace ESRI.Production.Engine
     {
         [return: MarshalAs(UnmanagedType.Interface)]
         IPLTSProcessingErrorCollection WriteErrorsToErrorTable([In, MarshalAs(UnmanagedType.Interface)] IRevResultEnum ipRevResults, [In, MarshalAs(UnmanagedType.Interface)] IRevSession ipRevSession, [In, MarshalAs(UnmanagedType.Interface)] ITrackCancel ipTrackCancel, out int lRecordsIn);
+        string Name { get; }
+        string GUID { get; }
     }
 }

@@ -16,5 +16,17 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] IRevBatchJob GetDefaultBatchJob([In, MarshalAs(UnmanagedType.Interface)] IResourceRegistry ipRegistry, [In, MarshalAs(UnmanagedType.Struct)] object defaultCheckTypes);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ExecuteSetCurrentVersion([In, MarshalAs(UnmanagedType.Interface)] IDataset ipDataset);
+        void UpdateFilterSetWithDeltaFilters(IRevBatchJob ipBatchJob, IRevResourceFilterSet ipFilterSet);
+        string TopologyRuleTypeToString(esriTopologyRuleType eRuleType);
+        ISpatialReference ReviewerSpatialReference { get; }
+        IRevCheck GetRevCheckFromConfig(IRevCheckConfig ipConfig);
+        string CreateCheckName(IRevCheckConfig ipConfig);
+        void LinkRevTableToGrid(IRevSession ipSession, IFeatureClass ipGridFeatureClass, string bstrGridFieldName, string bstrDefinitionQuery);
+        void UnlinkRevTableFromGrid(IRevSession ipSession, string bstrDefinitionQuery);
+        bool CompareRevCheckConfigs(IRevCheckConfig ipConfig1, IRevCheckConfig ipConfig2);
+        IRevResultEnum RevRowEnumToRevResultEnum(IRevTableRowEnum ipRowEnum);
+        string GetDefaultCategoryString();
+        bool RequireTransformation(ISpatialReference ipFromSpatialReference, ISpatialReference ipToSpatialReference);
+        void ProjectWithTransformation(IGeometry ipGeometry, ISpatialReference ipSpatialReference, IArray ipTransformations, ILongArray ipNeedInverse);
     }
 }

@@ -21,5 +21,6 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddWarning([In, MarshalAs(UnmanagedType.BStr)] string bstrWarning);
 
         public virtual extern bool IsFatalError { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        public virtual extern bool IsProcessAbort { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -12,5 +12,11 @@ namespace ESRI.Production.Engine
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Append([In] reviewerResourceType eResourceType, [In, MarshalAs(UnmanagedType.BStr)] string bstrDescription);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int Next([MarshalAs(UnmanagedType.BStr)] out string pbstrDescription);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Reset();
     }
 }

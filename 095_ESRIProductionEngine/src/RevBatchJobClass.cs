@@ -83,11 +83,13 @@ namespace ESRI.Production.Engine
 		public virtual extern void Deserialize([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IXMLSerializeData data);
         #endregion
         extern int ESRI.Production.Engine.IRevBatchJob.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        extern ESRI.Production.Engine.IRevBatchJobInfo ESRI.Production.Engine.IRevBatchJob.Info { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.Production.Engine.IRevCheck ESRI.Production.Engine.IRevBatchJob.this[int Index] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ESRI.Production.Engine.IRevBatchJobInfo ESRI.Production.Engine.IRevBatchJob.Info { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern ESRI.Production.Engine.IResourceRegistry ESRI.Production.Engine.IRevBatchJob.RegisteredResource { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern ESRI.Production.Engine.IRevCheck ESRI.Production.Engine.IRevBatchJob.get_RevCheck(int Index);
 
         [DispId(0x60020000)] public virtual extern int DeprecatedCheckCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern IPLTSProcessingErrorCollection LoadingErrors { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

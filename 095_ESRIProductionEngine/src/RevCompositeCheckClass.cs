@@ -15,5 +15,14 @@ namespace ESRI.Production.Engine
         [DispId(0x60020004)] public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetupConfig([MarshalAs(UnmanagedType.Interface), In] IRevCheckConfig iprevCheckConfig);
         [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] public virtual extern IPLTSProcessingErrorCollection ValidateConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig iprevCheckConfig);
+        public virtual extern string SelectionDialogGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string PropertyPage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string HelpFile { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Category { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern int Run(ICancelProcessDialog ipCancelProcessDialog, IPropertySet ipEnvironProps, IPLTSProcessingErrorCollection ProcErrors, IRevResultEnum ipResultEnum);
+        public virtual extern object ApplicationHook { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern IResourceTypeEnum ResourceTypeEnum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

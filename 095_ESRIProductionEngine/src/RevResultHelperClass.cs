@@ -15,5 +15,8 @@ namespace ESRI.Production.Engine
         public virtual extern void AddFeatureResultProperties2([In, MarshalAs(UnmanagedType.Interface)] IRevResult pRevResult, [In, MarshalAs(UnmanagedType.Interface)] IGeometry pGeometry, [In, MarshalAs(UnmanagedType.Interface)] IRevResource pRevResource);
 
         [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddRowResultProperties([In, MarshalAs(UnmanagedType.Interface)] IRevResult ipResult, [In, MarshalAs(UnmanagedType.Interface)] IRevResource ipResource);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void AddFeatureResultProperties(IRevResult ipResult, IGeometry ipGeometry, IRevResource ipResource);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern IRevResource GetResource(IRevResult ipResult);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern IGeometry GetGeometry(IRevResult ipResult);
     }
 }

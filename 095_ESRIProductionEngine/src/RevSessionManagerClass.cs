@@ -20,7 +20,7 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IWorkspace GetAdminWorkspace([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipAdminWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties, [In, MarshalAs(UnmanagedType.Interface)] ISpatialReference ipSpatialReference);
+        public virtual extern IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipAdminWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigKeyword, [In, MarshalAs(UnmanagedType.Interface)] ISpatialReference ipSpatialReference);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IRevSession LoadRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipAdminWorkspace, [In] int lSessionID, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -33,5 +33,7 @@ namespace ESRI.Production.Engine
         public virtual extern IRevSession NewRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser, [In, MarshalAs(UnmanagedType.BStr)] string bstrSessionName, [In, MarshalAs(UnmanagedType.Interface)] IPropertySet ipProperties);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IRevSession LoadRevSession([In, MarshalAs(UnmanagedType.Interface)] IWorkspace ipWorkspace, [In] int lSessionID, [In, MarshalAs(UnmanagedType.BStr)] string bstrVersionName, [In, MarshalAs(UnmanagedType.BStr)] string bstrUser);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void SetAdminWorkspace(IWorkspace ipWorkspace, IWorkspace ipAdminWorkspace, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool UpgradeReviewerWorkspace(IWorkspace ipWorkspace, string bstrConfigKeyword, ISpatialReference ipSpatialReference, IGPMessages ipGPMessages, ITrackCancel ipTrackCancel);
     }
 }

@@ -152,5 +152,8 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IEditResults UpdateStatus([In] reviewerLifeCycleStatus eStatus, [In, MarshalAs(UnmanagedType.BStr)] string bstrWhereClause, [In, MarshalAs(UnmanagedType.BStr)] string bstrTechnician, [In, MarshalAs(UnmanagedType.BStr)] string bstrNotes, [In] bool bVerify, [In] bool bReturnUpdated);
+        public virtual extern ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)] public virtual extern bool Reconcile(bool bAbortIfConflicts, bool bAcquireLock, bool bChildWins, bool bColumnLevel);
+        public virtual extern IFields Fields { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

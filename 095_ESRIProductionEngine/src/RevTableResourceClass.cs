@@ -71,5 +71,6 @@ namespace ESRI.Production.Engine
         public virtual extern IRevResourceFilterSet CurrentFilterSet { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -28,5 +28,7 @@ namespace ESRI.Production.Engine
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern IRevTable RevTable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

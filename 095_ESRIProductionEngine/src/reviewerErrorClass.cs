@@ -10,5 +10,10 @@ namespace ESRI.Production.Engine
     {
         reviewerNativeError = 0,
         reviewerFeatureError,
+        // Further names the desktop add-in (081) uses.
+        reviewerErrorClass_Feature,
+        reviewerErrorClassOther,
+        // Further names the desktop add-in (123) uses.
+        reviewerErrorClassNone,
     }
 }

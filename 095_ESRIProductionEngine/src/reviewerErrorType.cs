@@ -19,5 +19,19 @@ namespace ESRI.Production.Engine
         revErrorGeneral,
         revErrorMissingMetadata,
         revNoError,
+        // Further names the desktop add-in (081) uses.
+        pdretMetadataCustom,
+        pdretMetadataInvalidDate,
+        pdretMetadataInvalidEmail,
+        pdretMetadataInvalidPhone,
+        pdretMetadataInvalidZIPCode,
+        pdretMetadataIsNull,
+        // Further names the desktop add-in (123) uses.
+        reviewerErrorTypeOther,
+        reviewerErrorTypeDate,
+        reviewerErrorTypeInvalidEmail,
+        reviewerErrorTypeInvalidPhone,
+        reviewerErrorTypePostalCode,
+        reviewerErrorTypeNullValue,
     }
 }

@@ -12,5 +12,21 @@ namespace ESRI.Production.Engine
         reviewerWriteDuplicatesOnSession = 1,
         reviewerWriteDuplicatesOnAllSessions = 2,
         reviewerDontWriteDuplicates = 3,
+        // Further names the desktop add-in (081) uses.
+        reviewerWriteDuplicatesOptions_Yes,
+        reviewerWriteDuplicatesOptions_DoNotWriteIfPerfectMatch,
+        reviewerWDOAllowDuplicates,
+        reviewerWDONoDuplicates,
+        reviewerWDONoSessionDuplicates,
+        reviewerWriteDuplicatesSession,
+        reviewerWriteDuplicatesNone,
+        reviewerWriteDuplicatesAll,
+        reviewerWriteDuplicatesInSession,
+        reviewerWriteDuplicatesYes,
+        reviewerWriteDuplicatesNo,
+        // Further names the desktop add-in (123) uses.
+        reviewerWriteDuplicatesOption_DuplicatesForSession,
+        reviewerWriteDuplicatesOption_Duplicates,
+        reviewerWriteDuplicatesOption_None,
     }
 }

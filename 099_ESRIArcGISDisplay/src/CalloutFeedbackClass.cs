@@ -15,6 +15,7 @@ namespace ESRI.ArcGIS.Display
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class CalloutFeedbackClass : CalloutFeedback, ICalloutFeedback, ICalloutFeedback2, IGeodeticLineFeedback
 	{
+        extern ESRI.ArcGIS.Display.IScreenDisplay ESRI.ArcGIS.Display.IDisplayFeedback.Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Refresh([In, ComAliasName("esriSystem.OLE_HANDLE")] int hDC);
 		[MethodImpl(MethodImplOptions.InternalCall)]

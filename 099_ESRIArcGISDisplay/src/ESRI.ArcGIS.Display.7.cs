@@ -56,6 +56,7 @@ namespace ESRI.ArcGIS.Display
 #pragma warning restore 1591
 
 #endregion
+	    public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 	/// <summary>
 	/// Class MoveTextFeedbackClass 
@@ -100,6 +101,7 @@ namespace ESRI.ArcGIS.Display
 #pragma warning restore 1591
 
 #endregion
+	    public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 	/// <summary>
 	/// Class MultiLayerFillSymbolClass 

@@ -7,6 +7,7 @@ namespace ESRI.ArcGIS.Display
     [System.Runtime.InteropServices.Guid("D2C13E54-4BEA-11D1-B6CC-080009B996CC")]
     public class NewEnvelopeFeedbackClass : ESRI.ArcGIS.Display.NewEnvelopeFeedback, INewEnvelopeFeedback, INewEnvelopeFeedback2, IDisplayFeedback2
     {
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         /// <summary>
         /// Refresh takes a native device context handle marshalled as an int (OLE_HANDLE), not a

@@ -9,6 +9,7 @@ namespace ESRI.ArcGIS.Display
 	/// runtime then creates a CancelTrackerClass through COM and returns it typed as this
 	/// interface.
 	/// </summary>
+	[ComImport]
 	[CoClass(typeof(CancelTrackerClass))]
 	[Guid("EB16E596-B4F7-11D0-865F-0000F8751720")]
 	public interface CancelTracker : ESRI.ArcGIS.esriSystem.ITrackCancel

@@ -19,5 +19,6 @@ namespace ESRI.ArcGIS.Display
 		void Refresh([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.ComAliasNameAttribute("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hDC);
 		
 		void MoveTo([ System.Runtime.InteropServices.InAttribute()] [ System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPoint Point);
+	    ESRI.ArcGIS.Display.IScreenDisplay Display { set; }
 	}
 }

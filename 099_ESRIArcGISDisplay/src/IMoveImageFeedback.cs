@@ -31,5 +31,7 @@ namespace ESRI.ArcGIS.Display
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ClearImage();
+        ESRI.ArcGIS.Geometry.IEnvelope Bounds { get; set; }
+        new ESRI.ArcGIS.Display.IScreenDisplay Display { get; set; }
     }
 }

@@ -10,5 +10,9 @@ namespace ESRI.ArcGIS.Display
     [ComImport, Guid("37F0A109-F694-4A95-9AF4-D74C9CFBBCA7"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface INewEnvelopeFeedback
     {
+        ESRI.ArcGIS.Display.IScreenDisplay Display { get; set; }
+        void Start(ESRI.ArcGIS.Geometry.IPoint Point);
+        void MoveTo(ESRI.ArcGIS.Geometry.IPoint Point);
+        ESRI.ArcGIS.Geometry.IEnvelope Stop();
     }
 }

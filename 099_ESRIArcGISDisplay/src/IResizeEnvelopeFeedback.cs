@@ -43,6 +43,8 @@ namespace ESRI.ArcGIS.Display
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		ESRI.ArcGIS.Geometry.IEnvelope Stop();
 		#endregion
+	    ESRI.ArcGIS.Display.esriEnvelopeEdge ResizeEdge { get; set; }
+	    ESRI.ArcGIS.Display.esriEnvelopeConstraints Constraint { get; set; }
 	}
 	#endregion
 }

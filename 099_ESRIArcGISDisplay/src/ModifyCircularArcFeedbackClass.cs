@@ -39,5 +39,6 @@ namespace ESRI.ArcGIS.Display
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Abort();
+	    public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -46,5 +46,6 @@ namespace ESRI.ArcGIS.Display
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Stop([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point, [Out, MarshalAs(UnmanagedType.Interface)] out ESRI.ArcGIS.Geometry.ICircularArc Arc);
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -31,5 +31,6 @@ namespace ESRI.ArcGIS.Display
         extern void IDisplayFeedback2.MoveTo([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint Point);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IDisplayFeedback2.Refresh([In, ComAliasName("esriSystem.OLE_HANDLE")] int hDC);
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

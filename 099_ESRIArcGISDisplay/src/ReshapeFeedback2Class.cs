@@ -28,5 +28,6 @@ namespace ESRI.ArcGIS.Display
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IGeometry Stop([In][MarshalAs(UnmanagedType.Interface)] IPoint Point);
         public virtual extern void Abort();
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

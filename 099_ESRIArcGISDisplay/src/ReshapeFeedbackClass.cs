@@ -29,5 +29,6 @@ namespace ESRI.ArcGIS.Display
         extern void IDisplayFeedback.MoveTo([In][MarshalAs(UnmanagedType.Interface)] IPoint Point);
         extern void IDisplayFeedback2.Refresh([In][ComAliasName("esriSystem.OLE_HANDLE")] int hDC);
         extern void IDisplayFeedback2.MoveTo([In][MarshalAs(UnmanagedType.Interface)] IPoint Point);
+        public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

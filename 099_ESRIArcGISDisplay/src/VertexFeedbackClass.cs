@@ -31,5 +31,6 @@ namespace ESRI.ArcGIS.Display
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void AddSegment([In, MarshalAs(UnmanagedType.Interface)] ISegment segment, [In] bool fromPointIsAnchor);
+      public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
   }
 }

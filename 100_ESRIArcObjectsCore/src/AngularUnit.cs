@@ -50,6 +50,7 @@ namespace ESRI.ArcObjects.Core
 		/// <summary>
 		/// Read-only here; the value is set through Define or DefineEx.
 		/// </summary>
+		extern double ESRI.ArcGIS.Geometry.IAngularUnit.ConversionFactor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		extern double IUnit.ConversionFactor{[MethodImpl(MethodImplOptions.InternalCall)]get;}
 
 		/// <summary>

@@ -64,6 +64,7 @@ namespace ESRI.ArcObjects.Core
 			get;
 		}
 
+		extern double ESRI.ArcGIS.Geometry.ILinearUnit.ConversionFactor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		extern double IUnit.ConversionFactor
 		{
 			// This value is the unit's conversion factor as reported by the native object.

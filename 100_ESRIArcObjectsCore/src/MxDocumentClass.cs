@@ -144,5 +144,9 @@ namespace ESRI.ArcObjects.Core
         extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.add_CloseDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_CloseDocumentEventHandler A_1);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_Event.remove_CloseDocument(global::ESRI.ArcGIS.ArcMapUI.IDocumentEvents_CloseDocumentEventHandler A_1);
+        public virtual extern double SearchTolerance { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern ESRI.ArcGIS.Geometry.IPoint CurrentLocation { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Title { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern ESRI.ArcGIS.Framework.IApplication Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -40,6 +40,7 @@ namespace ESRI.ArcObjects.Core
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual IPolygon Stop();
 		#endregion
+	    public virtual extern ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	}
 	#endregion
 }

@@ -13,6 +13,9 @@ namespace ESRI.ArcObjects.Core {
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ResizeTextFeedbackClass : ResizeTextFeedback, IResizeTextFeedback, IResizeEnvelopeFeedback, IResizeEnvelopeFeedback2 {
+        extern ESRI.ArcGIS.Display.IScreenDisplay ESRI.ArcGIS.Display.IDisplayFeedback.Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Display.esriEnvelopeEdge ESRI.ArcGIS.Display.IResizeEnvelopeFeedback.ResizeEdge { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ESRI.ArcGIS.Display.esriEnvelopeConstraints ESRI.ArcGIS.Display.IResizeEnvelopeFeedback.Constraint { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         /// <summary>
         /// These public Refresh and MoveTo serve IResizeTextFeedback; the IResizeEnvelopeFeedback

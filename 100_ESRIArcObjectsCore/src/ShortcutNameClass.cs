@@ -36,5 +36,6 @@ namespace ESRI.ArcObjects.Core {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetSizeMax([Out] out _ULARGE_INTEGER pcbSize);
+        public virtual extern string Path { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

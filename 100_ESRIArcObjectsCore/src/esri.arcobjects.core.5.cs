@@ -80,6 +80,7 @@ namespace ESRI.ArcObjects.Core
 		get;
 		}
 		
+		extern ESRI.ArcGIS.Geometry.IEnvelope global::ESRI.ArcGIS.Carto.ILayer.AreaOfInterest { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcObjects.Core.ICadLayer.AreaOfInterest
 		{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

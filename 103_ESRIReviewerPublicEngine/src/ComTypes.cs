@@ -131,6 +131,8 @@ namespace ESRI.Reviewer.Public.Engine
         public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
         public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>
@@ -335,6 +337,8 @@ namespace ESRI.Reviewer.Public.Engine
         public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
         public virtual extern string Location { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>
@@ -432,6 +436,8 @@ namespace ESRI.Reviewer.Public.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IRevResult get_Result([In] int index);
+
+        public virtual extern ESRI.ArcGIS.esriSystem.IPropertySet RevCheckRunInfos { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out Guid pClassID);

@@ -258,6 +258,12 @@ namespace ESRI.Reviewer.Public.Engine {
         /// The member name is kept exactly as spelled, because client code binds to it.
         /// </summary>
         reviewerWorkpaceVersionTable = 16,
+        // Further names the desktop add-in (123) uses, numbered on from the last value above.
+        revTablesQAQC,
+        revTable,
+        revTableResults,
+        // Further names the desktop add-in (123) uses.
+        revSessionsTable = reviewerSessionTable,
     }
 
     [Guid("F7BE9391-40DE-4E29-B8AF-2990E66BABCB")]
@@ -290,6 +296,14 @@ namespace ESRI.Reviewer.Public.Engine {
         reviewerDRMSelectByLocation = 2,
 
         reviewerDRMZoomToError = 3,
+        // Further names the desktop add-in (123) uses, numbered on from the last value above.
+        reviewTable,
+        reviewerBySelection,
+        // Further names the desktop add-in (123) uses.
+        reviewerDataReviewMethodOID = reviewerDRMSelectByOID,
+        reviewerDataReviewMethodPrimaryUserField = reviewerDRMSelectByUserDefinedField,
+        reviewerDataReviewMethodGeometry = reviewerDRMSelectByLocation,
+        reviewerDataReviewMethodErrorGeometry = reviewerDRMZoomToError,
     }
 
     [Guid("231FC0E1-7481-4DF1-8317-E57E8E71E0BE")]
@@ -312,6 +326,15 @@ namespace ESRI.Reviewer.Public.Engine {
         reviewerDTLifeCycleStatus = 7,
 
         reviewerDTLifeCyclePhase = 8,
+        // Further names the desktop add-in (123) uses.
+        reviewerDescriptionType_Commit = reviewerDTCommitReviewerTable,
+        reviewerDescriptionType_CorrectEvaluation = reviewerDTCorrectionEvaluation,
+        reviewerDescriptionType_Explanation = reviewerDTCorrectionExplanation,
+        reviewerDescriptionType_MissingFeature = reviewerDTFlagMissingFeatures,
+        reviewerDescriptionType_Verify = reviewerDTVerificationStatus,
+        reviewerDescriptionType_LifeCycleStatus = reviewerDTLifeCycleStatus,
+        reviewerDescriptionTypeLifeCycleStatus = reviewerDTLifeCycleStatus,
+        LifeCycleStatusDescriptionType = reviewerDTLifeCycleStatus,
     }
 
     [Guid("E0D4060A-CF08-4B62-991D-5D2D07AA586F")]

@@ -20,5 +20,6 @@ namespace ESRI.Reviewer.Public.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRevResult get_Result([In] int index);
+        IPropertySet RevCheckRunInfos { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

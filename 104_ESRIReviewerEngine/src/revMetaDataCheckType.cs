@@ -11,7 +11,9 @@ namespace ESRI.Reviewer.Engine
         /// Numbering starts at 1, so a default value of 0 matches no member.
         /// </summary>
         revPreDefinedMetadata = 1,
-        revCustomMetadata = 2
+        revCustomMetadata = 2,
+        // Further names the desktop add-in (123) uses.
+        reviewerMetaDataCheckTypeFilter,
     }
 
 }

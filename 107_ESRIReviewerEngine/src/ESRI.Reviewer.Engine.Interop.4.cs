@@ -84,6 +84,10 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         public virtual extern void GetClassID(out Guid pClassID);
         extern void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(out Guid pClassID);
+
+        public virtual extern ESRI.ArcGIS.Geodatabase.IField Field { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        public virtual extern string Pattern { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern bool IgnoreNullValues { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// Declared void, so the COM return code is turned into an exception for failures; the
         /// clean versus dirty answer is not exposed here.
@@ -131,6 +135,8 @@ namespace ESRI.Reviewer.Engine
         /// a collection and inspect it afterwards.
         /// </summary>
         public virtual extern void ValidateRegularExpressions([MarshalAs(UnmanagedType.Interface)] [In] ESRI.Production.Engine.IPLTSProcessingErrorCollection ipErrorCollection);
+
+        public virtual extern int RegularExpressionCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         public virtual extern void GetClassID(out Guid pClassID);
         extern void ESRI.ArcGIS.esriSystem.IPersistStream.GetClassID(out Guid pClassID);
         public virtual extern void IsDirty();

@@ -46,6 +46,16 @@ namespace ESRI.Reviewer.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate([In()] double lValue);
         
+        public virtual extern ESRI.ArcGIS.esriSystem.IDoubleArray Limits { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        
+        public virtual extern ReviewerTypeofValueEvaluation TypeofValueEvaluation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern bool ApplyCorrection { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        
+        public virtual extern bool InclusiveBounds { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        
+        public virtual extern double Tolerance { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out System.Guid pClassID);
         

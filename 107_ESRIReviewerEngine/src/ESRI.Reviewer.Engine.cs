@@ -66,6 +66,8 @@ namespace ESRI.Reviewer.Engine
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern global::ESRI.Reviewer.Engine.IBSTRArray Workspace_GetAllOwners();
+
+        public virtual extern ESRI.ArcGIS.Geodatabase.IWorkspace workspace { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }
 
@@ -263,6 +265,9 @@ namespace ESRI.Reviewer.Engine
         public virtual extern ESRI.ArcGIS.Geodatabase.IIndexes GetIndexesByTable([In] global::ESRI.Reviewer.Public.Engine.revTables eRevTable);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern reviewerTableFieldType get_FieldType([In] global::ESRI.Reviewer.Public.Engine.revTables eTable, [In] int lIndex);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetSchemaHash();
 
@@ -296,7 +301,60 @@ namespace ESRI.Reviewer.Engine
         revTVERequiredValue = 3,
         revTVEExcludedValue = 4,
         revTVEAllowableRange = 5,
-        revTVEExcludedRange = 6
+        revTVEExcludedRange = 6,
+        // Further names the desktop add-in (123) uses.
+        Between,
+        NotBetween,
+        GreaterThan,
+        GreaterThanOrEqualTo,
+        EqualTo,
+        LessThan,
+        LessThanOrEqualTo,
+        NotEqualTo,
+        PROHIBIT_RANGE,
+        REQUIRED_RANGE,
+        LEGAL_MIN,
+        PROHIBIT_MIN,
+        LEGAL_MAX,
+        PROHIBIT_MAX,
+        None,
+        ProhibitedRange,
+        RequiredRange,
+        RequiredValue,
+        LegalMaximum,
+        ProhibitedValue,
+        LegalMinimum,
+        ReviewerTypeofValueEvaluation_AllowedRange,
+        ReviewerTypeofValueEvaluation_ProhibitedRange,
+        ReviewerTypeofValueEvaluation_AllowedValue,
+        ReviewerTypeofValueEvaluation_ProhibitedValue,
+        ReviewerTypeofValueEvaluation_Maximum,
+        ReviewerTypeofValueEvaluation_Minimum,
+        LegalRange,
+        ExcludedValue,
+        revProRange,
+        revRollRange,
+        revMinimum,
+        revMaximum,
+        revRequiredValue,
+        revExcludedValue,
+        revInvalidValueEvaluation,
+        revRangeExclusiveValueEvaluation,
+        revRangeInclusiveValueEvaluation,
+        revExcludeMinInclusiveMaxValueEvaluation,
+        revInclusiveMinExcludeMaxValueEvaluation,
+        revExclusiveMinValueEvaluation,
+        revInclusiveMinValueEvaluation,
+        revExclusiveMaxValueEvaluation,
+        revInclusiveMaxValueEvaluation,
+        reviewerValueEvaluationTypeNone,
+        reviewerValueEvaluationTypeInRange,
+        reviewerValueEvaluationTypeNotInRange,
+        reviewerValueEvaluationTypeLargerThan,
+        reviewerValueEvaluationTypeLargerThanOrEqual,
+        reviewerValueEvaluationTypeExcludedValues,
+        reviewerValueEvaluationTypeLessThan,
+        reviewerValueEvaluationTypeLessThanOrEqual,
     }
 }
 

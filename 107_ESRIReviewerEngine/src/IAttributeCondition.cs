@@ -53,6 +53,7 @@ namespace ESRI.Reviewer.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetString([In] int lngIndex);
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>

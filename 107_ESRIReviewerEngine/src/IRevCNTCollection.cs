@@ -23,5 +23,6 @@ namespace ESRI.Reviewer.Engine
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		IRevCNTHelper GetCNTHelper([In] int index);
+		int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 	}
 }

@@ -16,6 +16,11 @@ namespace ESRI.Reviewer.Engine
 	public interface IRevTopologyRule
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void Initialize([MarshalAs(UnmanagedType.Interface)] ITopology ipTopology, [MarshalAs(UnmanagedType.Interface)] ITopologyRule ipTopologyRule);
+		string OriginFeatureClass { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		string DestinationFeatureClass { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		int OriginSubtype { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+		int DestinationSubtype { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+		esriTopologyRuleType TopologyRuleType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
 
 	}
 }

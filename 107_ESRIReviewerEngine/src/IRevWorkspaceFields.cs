@@ -31,5 +31,7 @@ namespace ESRI.Reviewer.Engine {
         ESRI.ArcGIS.Geodatabase.IField GetFieldByName([In, MarshalAs(UnmanagedType.BStr)] string bstrTableName, [In, MarshalAs(UnmanagedType.BStr)] string bstrFieldName);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
         ESRI.ArcGIS.Geodatabase.IIndexes GetIndexesByTable([In] global::ESRI.Reviewer.Public.Engine.revTables eRevTable);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        reviewerTableFieldType get_FieldType([In] global::ESRI.Reviewer.Public.Engine.revTables eTable, [In] int lIndex);
     }
 }

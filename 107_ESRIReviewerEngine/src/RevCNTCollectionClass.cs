@@ -30,6 +30,8 @@ namespace ESRI.Reviewer.Engine
 		public virtual extern void AddCNTHelper(IRevCNTHelper Helper);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern IRevCNTHelper GetCNTHelper(int index);
+
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void GetClassID(out Guid pClassID);
 		/// <summary>

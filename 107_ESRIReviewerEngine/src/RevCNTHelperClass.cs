@@ -36,6 +36,10 @@ namespace ESRI.Reviewer.Engine
 		public virtual extern object Run([MarshalAs(UnmanagedType.IUnknown)] object ipUnknown);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Initialize2(IRevCheckConfig ipCheckConfig, IPropertySet ipEnvProperties, [MarshalAs(UnmanagedType.IDispatch)] object ipAppHook, IPLTSProcessingErrorCollection ipProcErrors);
+
+		public virtual extern int Subtype { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		public virtual extern string name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void GetClassID(out Guid pClassID);
 		/// <summary>

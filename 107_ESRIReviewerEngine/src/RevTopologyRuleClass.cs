@@ -25,6 +25,16 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Initialize([MarshalAs(UnmanagedType.Interface)] ITopology ipTopology, [MarshalAs(UnmanagedType.Interface)] ITopologyRule ipTopologyRule);
+
+        public virtual extern string OriginFeatureClass { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string DestinationFeatureClass { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern int OriginSubtype { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern int DestinationSubtype { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern esriTopologyRuleType TopologyRuleType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out Guid pClassID);
         /// <summary>

@@ -21,6 +21,8 @@ namespace ESRI.Reviewer.Engine
         public virtual extern void AddRevTopologyRule([MarshalAs(UnmanagedType.Interface), In] IRevTopologyRule ipRevTopologyRule);
         [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IRevTopologyRule GetRevTopologyRule([In] int index);
+
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetClassID(out Guid pClassID);
         /// <summary>

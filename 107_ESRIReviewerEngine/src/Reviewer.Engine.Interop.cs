@@ -659,6 +659,9 @@ namespace ESRI.Reviewer.Engine
         revCoordinateTypeGeographic = 2,
         revCoordinateTypeLatitude = revCTLatitude,
         revCoordinateTypeLongitude = revCTLongitude,
+        // Further names the desktop add-in (123) uses.
+        X = revCTLongitude,
+        Y = revCTLatitude,
     }
     
     /// <summary>
@@ -717,6 +720,8 @@ namespace ESRI.Reviewer.Engine
         reviewerCRTIndividualCheckRun = 0,
         reviewerCRTBatchJobRun = 1,
         reviewerCRTServiceJobRun = 2,
+        // Further names the desktop add-in (123) uses.
+        ValidationTypeCheckProp,
     }
     
     /// <summary>
@@ -2290,6 +2295,171 @@ namespace ESRI.Reviewer.Engine
         reviewerCTWidthCheck_NotEqualTo,
         reviewerCTWidthCheck_NotInBetweenIncludingBounds,
         reviewerCTWidthCheck_NotInBetweenNotIncludingBounds,
+        // Further names the desktop add-in (123) uses.
+        polygonAreaNotBetweenAndEqual,
+        partAreaGreaterThan,
+        partAreaGreaterThanOrEqual,
+        partAreaLessThan,
+        partAreaLessThanOrEqual,
+        partAreaEqualTo,
+        partAreaNotEqualTo,
+        partAreaBetween,
+        partAreaBetweenAndEqual,
+        partAreaNotBetween,
+        partAreaNotBetweenAndEqual,
+        ringAreaGreaterThan,
+        ringAreaGreaterThanOrEqual,
+        ringAreaLessThan,
+        ringAreaLessThanOrEqual,
+        ringAreaEqualTo,
+        ringAreaNotEqualTo,
+        ringAreaBetween,
+        ringAreaBetweenAndEqual,
+        ringAreaNotBetween,
+        ringAreaNotBetweenAndEqual,
+        polygonPerimeterGreaterThan,
+        polygonPerimeterGreaterThanOrEqual,
+        polygonPerimeterLessThan,
+        polygonPerimeterLessThanOrEqual,
+        polygonPerimeterEqualTo,
+        polygonPerimeterNotEqualTo,
+        polygonPerimeterBetween,
+        polygonPerimeterBetweenAndEqual,
+        polygonPerimeterNotBetween,
+        polygonPerimeterNotBetweenAndEqual,
+        partPerimeterGreaterThan,
+        partPerimeterGreaterThanOrEqual,
+        partPerimeterLessThan,
+        partPerimeterLessThanOrEqual,
+        partPerimeterEqualTo,
+        partPerimeterNotEqualTo,
+        partPerimeterBetween,
+        partPerimeterBetweenAndEqual,
+        partPerimeterNotBetween,
+        partPerimeterNotBetweenAndEqual,
+        ringPerimeterGreaterThan,
+        ringPerimeterGreaterThanOrEqual,
+        ringPerimeterLessThan,
+        ringPerimeterLessThanOrEqual,
+        ringPerimeterEqualTo,
+        ringPerimeterNotEqualTo,
+        ringPerimeterBetween,
+        ringPerimeterBetweenAndEqual,
+        ringPerimeterNotBetween,
+        ringPerimeterNotBetweenAndEqual,
+        segmentLengthGreaterThan,
+        segmentLengthGreaterThanOrEqual,
+        segmentLengthLessThan,
+        segmentLengthLessThanOrEqual,
+        segmentLengthEqualTo,
+        segmentLengthNotEqualTo,
+        segmentLengthBetween,
+        segmentLengthBetweenAndEqual,
+        segmentLengthNotBetween,
+        segmentLengthNotBetweenAndEqual,
+        polygonAreaLessThan,
+        polygonAreaLessThanOrEqual,
+        polygonAreaGreaterThan,
+        polygonAreaGreaterThanOrEqual,
+        polygonAreaEqualTo,
+        polygonAreaNotEqualTo,
+        polygonAreaBetween,
+        polygonAreaBetweenAndEqual,
+        polygonAreaNotBetween,
+        eUnknownCheckType,
+        eMinX,
+        eMinXEqual,
+        eMaxX,
+        eMaxXEqual,
+        eRangeX,
+        eRangeXEqual,
+        eRangeXInv,
+        eRangeXInvEqual,
+        eEqualX,
+        eEqualXInv,
+        reviewerCheckTypeNone,
+        reviewerMinIntersectionCountCheckLT,
+        reviewerMinIntersectionCountCheckLE,
+        reviewerMaxIntersectionCountCheckGT,
+        reviewerMaxIntersectionCountCheckGE,
+        reviewerRevIntersectionCountTwoSidedRangeCheck2,
+        reviewerRevIntersectionCountTwoSidedRangeCheck,
+        reviewerMaxIntersectionCountCheck2,
+        reviewerMaxIntersectionCountCheck,
+        reviewerMinIntersectionCountCheckEQ,
+        reviewerMinIntersectionCountCheckNOTEQ,
+        reviewerCheckTypeRangeSegLength,
+        reviewerCheckTypeRangeSegLengthEqual,
+        reviewerCheckTypeUnkown,
+        reviewerCheckTypeMinLength,
+        reviewerCheckTypeMinSegLength,
+        reviewerCheckTypeMinPathLength,
+        reviewerCheckTypeMinLengthEqual,
+        reviewerCheckTypeMinSegLengthEqual,
+        reviewerCheckTypeMinPathLengthEqual,
+        reviewerCheckTypeMaxLength,
+        reviewerCheckTypeMaxSegLength,
+        reviewerCheckTypeMaxPathLength,
+        reviewerCheckTypeMaxLengthEqual,
+        reviewerCheckTypeMaxSegLengthEqual,
+        reviewerCheckTypeMaxPathLengthEqual,
+        reviewerCheckTypeNotEqualLengh,
+        reviewerCheckTypeNotEqualSegLength,
+        reviewerCheckTypeNotEqualPathLength,
+        reviewerCheckTypeEqualLength,
+        reviewerCheckTypeEqualSegLength,
+        reviewerCheckTypeEqualPathLength,
+        reviewerCheckTypeMinMaxLengthEqual,
+        reviewerCheckTypeMinMaxSegLengthEqual,
+        reviewerCheckTypeMinMaxPathLengthEqual,
+        reviewerCheckTypeMinMaxLength,
+        reviewerCheckTypeMinMaxSegLength,
+        reviewerCheckTypeMinMaxPathLength,
+        reviewerCheckTypeRangeLength,
+        reviewerCheckTypeRangePathLength,
+        reviewerCheckTypeRangeLengthEqual,
+        reviewerCheckTypeRangePathLengthEqual,
+        CheckLegalLinePartCountLessThan,
+        CheckLegalLinePartCountLessThanInclBounds,
+        CheckLegalLinePartCountGreaterThan,
+        CheckLegalLinePartCountGreaterThanInclBounds,
+        CheckLegalLinePartCountOnlyInBetween,
+        CheckLegalLinePartCountOnlyInBetweenInclBounds,
+        CheckLegalLinePartCountInBetweenIncldBounds,
+        CheckLegalLinePartCountInBetween,
+        CheckLegalLinePartCountIsEqual,
+        CheckLegalLinePartCountIsNotEqual,
+        revCheckMinMinVertices,
+        revCheckMinMaxVertices,
+        revCheckMaxMinVertices,
+        revCheckMaxMaxVertices,
+        revCheckOutRangeVertices,
+        revCheckOutInclRangeVertices,
+        revCheckInRangeVertices,
+        revCheckInclInRangeVertices,
+        revCheckEqualToVertices,
+        revCheckNotEqualToVertices,
+        revZLessThan,
+        revZLessThanOrEqual,
+        revZGreaterThan,
+        revZGreaterThanOrEqual,
+        revZRangeExclusiveValueEvaluation,
+        revZRangeInclusiveValueEvaluation,
+        revZNotRangeExclusive,
+        revZNotRangeInclusive,
+        revZIncludeOnly,
+        revZExclude,
+        revInvalidCheck,
+        reviewerCheckNotBetween,
+        reviewerCheckEqual,
+        reviewerCheckNotEqual,
+        reviewerCheckLessThan,
+        reviewerCheckLessThanOrEqual,
+        reviewerCheckGreaterThan,
+        reviewerCheckGreaterThanOrEqual,
+        reviewerCheckNotBetweenInclBounds,
+        reviewerCheckInBetween,
+        reviewerCheckInBetweenInclBounds,
     }
 
     /// <summary>
@@ -2307,6 +2477,9 @@ namespace ESRI.Reviewer.Engine
         /// Attribute conflict.
         /// </summary>
         reviewerCLAttribute = 1,
+        // Further names the desktop add-in (123) uses.
+        esriReviewerConflictLevelByObject = reviewerCLObject,
+        esriReviewerConflictLevelByAttribute = reviewerCLAttribute,
     }
 
     /// <summary>
@@ -2381,6 +2554,10 @@ namespace ESRI.Reviewer.Engine
         /// Modify difference type.
         /// </summary>
         reviewerDTModifies = 0x4,
+        // Further names the desktop add-in (123) uses.
+        esriReviewerDifferenceTypeAdd = reviewerDTAdds,
+        esriReviewerDifferenceTypeDelete = reviewerDTDeletes,
+        esriReviewerDifferenceTypeModify = reviewerDTModifies,
     }
 
     /// <summary>
@@ -2448,6 +2625,14 @@ namespace ESRI.Reviewer.Engine
         reviewerConfig = 11,
         reviewerServerBin = reviewerDPReviewerServerBinDir,
         reviewerTemporaryFolder = reviewerDPTempDir,
+        // Further names the desktop add-in (123) uses.
+        reviewerConfigDirectory,
+        reviewerMetadataDirectory,
+        reviewerStandardCheckXMLDir,
+        reviewerUserDefinedChecksDir,
+        reviewerDirectoryPath_desktopPath,
+        reviewerDirectoryPath_reviewerUserDataFolder,
+        reviewerConfigurationDirectory,
     }
     
     /// <summary>
@@ -2488,6 +2673,14 @@ namespace ESRI.Reviewer.Engine
         reviewerITETopoTopologyRule = reviewerITETopoRule,
         reviewerITETopoTopologyRuleType = reviewerITETopoRuleType,
         reviewerITETopoUnknown = reviewerITEUnknown,
+        // Further names the desktop add-in (123) uses.
+        ImportNone = 0,
+        ImportShape = reviewerITEShape,
+        ImportTopologyRule = reviewerITETopoRule,
+        ImportTopologyRuleType = reviewerITETopoRuleType,
+        ImportShapePoint = reviewerITETopoPoint,
+        ImportShapeLine = reviewerITETopoPolyLine,
+        ImportShapeArea = reviewerITETopoPolygon,
     }
     
     /// <summary>
@@ -2549,6 +2742,9 @@ namespace ESRI.Reviewer.Engine
         /// All datasets review features.
         /// </summary>
         reviewerRFAllDatasets = 1,
+        // Further names the desktop add-in (123) uses.
+        esriReviewerReviewVisibleTables = reviewerRFVisibleLayers,
+        esriReviewerReviewAllTables = reviewerRFAllDatasets,
     }
     
     /// <summary>
@@ -2562,6 +2758,9 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         reviewerRMSelection = 0,
         reviewerRMReviewerTable = 1,
+        // Further names the desktop add-in (123) uses.
+        esriReviewerSource,
+        esriReviewerSourceTarget,
     }
 }
 #pragma warning restore 1591

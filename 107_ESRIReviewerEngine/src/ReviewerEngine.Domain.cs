@@ -15,6 +15,25 @@ namespace ESRI.Reviewer.Engine
         reviewerRCOGtrThan = 3,
         reviewerRCOLessThanOrEqual = 4,
         reviewerRCOLessThan = 5,
+        // Further names the desktop add-in (123) uses.
+        ReviewerRowComparisonOperatorEquals = reviewerRCOEquals,
+        ReviewerRowComparisonOperatorNotEquals = reviewerRCONotEqual,
+        ReviewerRowComparisonOperatorGreaterThanEquals = reviewerRCOGtrThanOrEqual,
+        ReviewerRowComparisonOperatorGreaterThan = reviewerRCOGtrThan,
+        ReviewerRowComparisonOperatorLessThanEquals = reviewerRCOLessThanOrEqual,
+        ReviewerRowComparisonOperatorLessThan = reviewerRCOLessThan,
+        reviewerRowCompareOpEqualTo = reviewerRCOEquals,
+        reviewerRowCompareOpNotEqualTo = reviewerRCONotEqual,
+        reviewerRowCompareOpGreaterThanEqualTo = reviewerRCOGtrThanOrEqual,
+        reviewerRowCompareOpGreaterThan = reviewerRCOGtrThan,
+        reviewerRowCompareOpLessThanEqualTo = reviewerRCOLessThanOrEqual,
+        reviewerRowCompareOpLessThan = reviewerRCOLessThan,
+        rrcoEqual = reviewerRCOEquals,
+        rrcoNotEqual = reviewerRCONotEqual,
+        rrcoGreaterThanOrEqual = reviewerRCOGtrThanOrEqual,
+        rrcoGreaterThan = reviewerRCOGtrThan,
+        rrcoLessThanOrEqual = reviewerRCOLessThanOrEqual,
+        rrcoLessThan = reviewerRCOLessThan,
     }
 
     [Guid("6D14C44B-1503-431B-8D60-A1F7F756B815")]
@@ -34,6 +53,12 @@ namespace ESRI.Reviewer.Engine
         rvwsmNumber = reviewerSMNumber,
         rvwsmPercentage = reviewerSMPercentage,
         rvwsmUseGrid = reviewerSMGrid,
+        // Further names the desktop add-in (123) uses.
+        modNumber = reviewerSMNumber,
+        modPercent = reviewerSMPercentage,
+        modAppliedFormula = reviewerSMCalculate,
+        modGrid = reviewerSMGrid,
+        modUnknown = reviewerSMUnknown,
     }
 
     [Guid("E29B7686-7C92-4FD1-AFBB-1612A3E17CE0")]
@@ -42,5 +67,9 @@ namespace ESRI.Reviewer.Engine
         reviewerTFTRegular = 0,
         reviewerTFTHidden = 1,
         reviewerTFTCoded = 2,
+        // Further names the desktop add-in (123) uses.
+        revFGDBFieldType,
+        reviewerTableFieldTypeInternal,
+        reviewerTableFieldType_ImageField,
     }
 }

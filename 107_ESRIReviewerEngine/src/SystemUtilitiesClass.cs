@@ -76,5 +76,24 @@ namespace ESRI.Reviewer.Engine
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Registry_UnRegisterCLSIDInComponentCategory([In] [MarshalAs(UnmanagedType.BStr)] string bstrCLSID, [In] [MarshalAs(UnmanagedType.BStr)] string bstrCATID);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.ArcGIS.Display.IRgbColor Color_BuildRGB([In] int lRed, [In] int lGreen, [In] int lBlue);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.ArcGIS.Geometry.IPolygon Envelope_GetPolygon([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnvelope ipEnvelope);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ESRI.ArcGIS.Display.ISymbol Symbol_BuildFillSymbol([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Display.ILineSymbol ipOutline, [In] ESRI.ArcGIS.Display.esriSimpleFillStyle eStyle, [In] int lRed, [In] int lGreen, [In] int lBlue);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ExtensionManager_IsExtensionEnabled([In] [MarshalAs(UnmanagedType.Interface)] IExtensionManager ipExtensionManager, [In] [MarshalAs(UnmanagedType.BStr)] string bstrExtension);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UI1)]
+        public virtual extern byte[] System_LoadPNGDataFromResource([In] int hBitmap);
     }
 }

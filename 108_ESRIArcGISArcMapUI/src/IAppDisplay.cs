@@ -138,5 +138,7 @@ namespace ESRI.ArcGIS.ArcMapUI
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         [return: MarshalAs(UnmanagedType.Interface)]
         IScreenDisplay get_ScreenDisplay([In] int idx);
+        ESRI.ArcGIS.Display.IScreenDisplay MainScreen { get; }
+        ESRI.ArcGIS.Display.IScreenDisplay FocusScreen { get; }
     }
 }

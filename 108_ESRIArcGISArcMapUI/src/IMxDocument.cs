@@ -39,5 +39,7 @@ namespace ESRI.ArcGIS.ArcMapUI
             int ContentsViewCount { get; }
             IContentsView CurrentContentsView { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         ESRI.ArcGIS.SystemUI.IOperationStack OperationStack { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        double SearchTolerance { get; }
+        ESRI.ArcGIS.Geometry.IPoint CurrentLocation { get; }
     }
 }

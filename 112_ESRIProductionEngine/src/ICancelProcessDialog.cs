@@ -15,5 +15,8 @@ namespace ESRI.Production.Engine
         bool Continue();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void SetMessage([In, MarshalAs(UnmanagedType.BStr)] string sMessage);
+        void Show();
+        void Hide();
+        void SetStatus(string sStatus);
     }
 }

@@ -18,5 +18,9 @@ namespace ESRI.Production.Engine
 		/// a plain 32-bit integer.
 		/// </summary>
 		void Initialize([In, MarshalAs(UnmanagedType.Interface)] IProductLibrary ipProductLibrary, [In, MarshalAs(UnmanagedType.Interface)] ICKBFile ipCKBFile, [In, MarshalAs(UnmanagedType.Interface)] ICKBModelVersion ipCKBModelVersion, [In, MarshalAs(UnmanagedType.BStr)] string bstrType, [In] int iSeverity, [In, MarshalAs(UnmanagedType.BStr)] string bstrName);
+	    string Name { get; }
+	    string BatchJobType { get; set; }
+	    int BatchJobSeverity { get; set; }
+	    ICKBFile CKBFile { get; }
 	}
 }

@@ -18,5 +18,6 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void AddError([In, MarshalAs(UnmanagedType.BStr)] string bstrError);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] void AddWarning([In, MarshalAs(UnmanagedType.BStr)] string bstrWarning);
         bool IsFatalError { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In] set; }
+        bool IsProcessAbort { get; }
     }
 }

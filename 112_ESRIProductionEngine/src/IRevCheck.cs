@@ -21,5 +21,14 @@ namespace ESRI.Production.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IPLTSProcessingErrorCollection ValidateConfig([In, MarshalAs(UnmanagedType.Interface)] IRevCheckConfig iprevCheckConfig);
+        string SelectionDialogGUID { get; }
+        string Name { get; }
+        string Description { get; }
+        string PropertyPage { get; }
+        string HelpFile { get; }
+        string Category { get; }
+        int Run(ICancelProcessDialog ipCancelProcessDialog, IPropertySet ipEnvironProps, IPLTSProcessingErrorCollection ProcErrors, IRevResultEnum ipResultEnum);
+        object ApplicationHook { get; set; }
+        IResourceTypeEnum ResourceTypeEnum { get; }
     }
 }

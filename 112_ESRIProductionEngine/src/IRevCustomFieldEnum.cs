@@ -11,5 +11,8 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("76F375F7-EFA6-4F50-9FB0-271DC443531C"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevCustomFieldEnum
     {
+        void Append(IRevErrorCustomField ipCustomField);
+        IRevErrorCustomField Next();
+        void Reset();
     }
 }

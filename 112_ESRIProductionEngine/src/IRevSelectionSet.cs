@@ -11,5 +11,7 @@ namespace ESRI.Production.Engine
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7257E846-3BA6-426C-9699-AFD44ED7C136"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IRevSelectionSet
     {
+        IQueryFilter GetQueryFilter();
+        IRevTable Target { get; }
     }
 }

@@ -15,11 +15,16 @@ namespace ESRI.Production.Engine
         int SessionID { get; }
         string SessionName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         IRevTableWriter TableWriter { [return: MarshalAs(UnmanagedType.Interface)] get; }
-        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; }
-        string UserName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string UserName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         IWorkspace ReviewerTableWorkspace { [return: MarshalAs(UnmanagedType.Interface)] get; }
         IStringArray DefaultCheckTypes { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         bool CreateGeometryError { get; [param: In] set; }
         reviewerWriteDuplicatesOptions WriteDuplicates { get; [param: In] set; }
+        int RevTablePropertiesID { get; set; }
+        IWorkspace ReviewerAdminTableWorkspace { get; }
+        bool ContinueIfCheckFails { get; set; }
+        bool ContinueOnDefaultFailure { get; set; }
+        IRevCustomFieldEnum CustomFields { get; }
     }
 }

@@ -279,6 +279,8 @@ namespace ESRI.Production.Engine
         /// Every feature class of the workspace, as pltsFCCTFeatureDatasetAndWorkspace.
         /// </summary>
         pltsAllFC = 2,
+        // Further names the desktop add-in (081) uses.
+        pltsEnumTopLevelFeatureClasses,
     }
 
     [Guid("77526670-BBF9-46AF-A0C5-7575E38DB627")]
@@ -516,7 +518,9 @@ namespace ESRI.Production.Engine
         productionPTStepProgression = 3,
         // The same values under the names the desktop framework uses.
         productionStepProgressor = productionPTStepProgression,
-        productionProgressorTypeDoubleProgressor = 4
+        productionProgressorTypeDoubleProgressor = 4,
+        // Further names the desktop add-in (081) uses.
+        productionProgressorFinite,
     }
 
     [Guid("DD6CA257-0789-4DF6-BB63-B5417BC57AE8")]

@@ -10,5 +10,11 @@ namespace ESRI.Production.Engine
         reviewerDRMSelectByUserDefinedField = 1,
         reviewerDRMSelectByLocation = 2,
         reviewerDRMZoomToError = 3,
+        // Further names the desktop add-in (081) uses.
+        reviewerDataReviewMethodGROUP,
+        reviewByLocation,
+        reviewByOID,
+        reviewPrimaryFeatures,
+        reviewErrorGeometry,
     }
 }

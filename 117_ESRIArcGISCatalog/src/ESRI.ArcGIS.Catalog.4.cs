@@ -17,6 +17,7 @@ namespace ESRI.ArcGIS.Catalog
         {
             extern ESRI.ArcGIS.Catalog.IGxObject ESRI.ArcGIS.Catalog.IGxObject.Parent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         extern ESRI.ArcGIS.esriSystem.IName ESRI.ArcGIS.Catalog.IGxObject.InternalObjectName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        extern ESRI.ArcGIS.esriSystem.UID ESRI.ArcGIS.Catalog.IGxObject.ClassID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
             /// <summary>
             /// Every extern member here has no managed body. InternalCall with
@@ -101,6 +102,7 @@ namespace ESRI.ArcGIS.Catalog
             extern bool IGxRootObjectStartupProperties.Enabled { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
         extern string IGxObject.FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+            public virtual extern string Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         }
 
         /// <summary>
@@ -280,6 +282,9 @@ namespace ESRI.ArcGIS.Catalog
             /// still a valid int for this type but matches no named member.
             /// </summary>
             esriDCRNothing = 100,
+            // Further names the desktop add-in (081) uses.
+            esriDoubleClickResultExplore,
+            esriDoubleClickResultModify,
         }
 
         [Guid("F1D9FDD2-8134-4132-9F26-0EE01E801C10")]

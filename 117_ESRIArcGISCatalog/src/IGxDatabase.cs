@@ -12,5 +12,6 @@ namespace ESRI.ArcGIS.Catalog
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7CE1769A-2A25-4CF0-A211-3EEFF63E13A4"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IGxDatabase
     {
+        ESRI.ArcGIS.Geodatabase.IWorkspace Workspace { get; }
     }
 }

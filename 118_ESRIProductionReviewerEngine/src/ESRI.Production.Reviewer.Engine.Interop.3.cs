@@ -189,6 +189,11 @@ namespace ESRI.Production.Reviewer.Engine
 		extern public virtual bool IsEqual([MarshalAs(UnmanagedType.Interface), In] IClone other);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern public virtual bool IsIdentical([MarshalAs(UnmanagedType.Interface), In] IClone other);
+	    public virtual extern string OriginFeatureClass { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    public virtual extern string DestinationFeatureClass { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    public virtual extern int OriginSubtype { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	    public virtual extern int DestinationSubtype { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	    public virtual extern ESRI.ArcGIS.Geodatabase.esriTopologyRuleType TopologyRuleType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }
 
@@ -350,6 +355,7 @@ namespace ESRI.Production.Reviewer.Engine
 		extern public virtual bool IsEqual([MarshalAs(UnmanagedType.Interface), In] IClone other);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern public virtual bool IsIdentical([MarshalAs(UnmanagedType.Interface), In] IClone other);
+	    public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }
 

@@ -165,6 +165,9 @@ namespace ESRI.Production.Reviewer.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+	    public virtual extern ESRI.ArcGIS.Geodatabase.IField Field { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+	    public virtual extern string Pattern { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+	    public virtual extern bool IgnoreNullValues { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 
 	/// <summary>
@@ -246,6 +249,7 @@ namespace ESRI.Production.Reviewer.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual bool IsIdentical([In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+	    public virtual extern int RegularExpressionCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>

@@ -31,5 +31,6 @@ namespace ESRI.Production.Reviewer.Engine
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void ValidateRegularExpressions([In, MarshalAs(UnmanagedType.Interface)] IPLTSProcessingErrorCollection ipErrorCollection);
+        int RegularExpressionCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
     }
 }

@@ -16,5 +16,6 @@ namespace ESRI.Production.Reviewer.Engine
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         IRevCNTHelper GetCNTHelper([In] int Index);
+        int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
     }
 }

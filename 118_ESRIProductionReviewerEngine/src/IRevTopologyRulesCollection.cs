@@ -19,5 +19,6 @@ namespace ESRI.Production.Reviewer.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] IRevTopologyRule GetRevTopologyRule([In] int Index);
 
+	    int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
 	}
 }

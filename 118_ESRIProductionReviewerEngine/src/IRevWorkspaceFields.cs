@@ -58,5 +58,7 @@ namespace ESRI.Production.Reviewer.Engine {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IIndexes GetIndexesByTable([In] revTables eRevTable);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        reviewerTableFieldType get_FieldType([In] ESRI.Production.Engine.revTables eTable, [In] int lIndex);
     }
 }

@@ -39,5 +39,6 @@ namespace ESRI.Production.Reviewer.Engine {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         bool HasNullComparison([In, MarshalAs(UnmanagedType.Interface)] IRow ipRow, out bool pvblnIsAlwaysFalse);
+        int ComparisonCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
     }
 }

@@ -129,6 +129,7 @@ namespace ESRI.Production.Reviewer.Engine
         public extern virtual bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [TypeLibType(2)]
@@ -178,6 +179,8 @@ namespace ESRI.Production.Reviewer.Engine
         public extern virtual bool IsEqual([In, MarshalAs(UnmanagedType.Interface)] IClone other);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] IClone other);
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern int Subtype { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [Guid("7456187A-3073-4A01-A30E-93965BF1EFDE")]

@@ -53,5 +53,7 @@ namespace ESRI.Production.Reviewer.Engine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IIndexes GetIndexesByTable([In] revTables eRevTable);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern reviewerTableFieldType get_FieldType([In] ESRI.Production.Engine.revTables eTable, [In] int lIndex);
     }
 }

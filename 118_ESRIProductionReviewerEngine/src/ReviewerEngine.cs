@@ -23,7 +23,14 @@ namespace ESRI.Production.Reviewer.Engine
       reviewerITETopoUnknown = reviewerITEUnknown,
       reviewerITETopoShape = reviewerITEShape,
       reviewerITETopoTopologyRule = reviewerITETopoRule,
-      reviewerITETopoTopologyRuleType = reviewerITETopoRuleType
+      reviewerITETopoTopologyRuleType = reviewerITETopoRuleType,
+      reviewerIgnoreErrors = 0,
+      reviewerImportTopoAsShapes = reviewerITEShape,
+      reviewerImportTopoByTopoRule = reviewerITETopoRule,
+      reviewerImportTopoByType = reviewerITETopoRuleType,
+      reviewerImportTopoPoints = reviewerITETopoPoint,
+      reviewerImportTopoLines = reviewerITETopoPolyLine,
+      reviewerImportTopoPolygons = reviewerITETopoPolygon
    }
    
    [Guid("2148CAAA-8A2D-4C50-95BA-FF19E16A48F3")]
@@ -60,7 +67,37 @@ namespace ESRI.Production.Reviewer.Engine
       reviewerRCOGtrThanOrEqual,
       reviewerRCOGtrThan,
       reviewerRCOLessThanOrEqual,
-      reviewerRCOLessThan
+      reviewerRCOLessThan,
+      reviewerEqual = reviewerRCOEquals,
+      reviewerNotEqual = reviewerRCONotEqual,
+      reviewerGreaterThanOrEqual = reviewerRCOGtrThanOrEqual,
+      reviewerGreaterThan = reviewerRCOGtrThan,
+      reviewerLessThanOrEqual = reviewerRCOLessThanOrEqual,
+      reviewerLessThan = reviewerRCOLessThan,
+      reviewerRowComparisonOperatorEQ = reviewerRCOEquals,
+      reviewerRowComparisonOperatorNE = reviewerRCONotEqual,
+      reviewerRowComparisonOperatorGTE = reviewerRCOGtrThanOrEqual,
+      reviewerRowComparisonOperatorGT = reviewerRCOGtrThan,
+      reviewerRowComparisonOperatorLTE = reviewerRCOLessThanOrEqual,
+      reviewerRowComparisonOperatorLT = reviewerRCOLessThan,
+      rrcoEqual = reviewerRCOEquals,
+      rrcoNotEqual = reviewerRCONotEqual,
+      rrcoGreaterThanOrEqual = reviewerRCOGtrThanOrEqual,
+      rrcoGreaterThan = reviewerRCOGtrThan,
+      rrcoLessThanOrEqual = reviewerRCOLessThanOrEqual,
+      rrcoLessThan = reviewerRCOLessThan,
+      ReviewerRowComparisonOperatorEquals = reviewerRCOEquals,
+      ReviewerRowComparisonOperatorNotEquals = reviewerRCONotEqual,
+      ReviewerRowComparisonOperatorGreaterThanEquals = reviewerRCOGtrThanOrEqual,
+      ReviewerRowComparisonOperatorGreaterThan = reviewerRCOGtrThan,
+      ReviewerRowComparisonOperatorLessThanEquals = reviewerRCOLessThanOrEqual,
+      ReviewerRowComparisonOperatorLessThan = reviewerRCOLessThan,
+      reviewerRowCompareOpEqualTo = reviewerRCOEquals,
+      reviewerRowCompareOpNotEqualTo = reviewerRCONotEqual,
+      reviewerRowCompareOpGreaterThanEqualTo = reviewerRCOGtrThanOrEqual,
+      reviewerRowCompareOpGreaterThan = reviewerRCOGtrThan,
+      reviewerRowCompareOpLessThanEqualTo = reviewerRCOLessThanOrEqual,
+      reviewerRowCompareOpLessThan = reviewerRCOLessThan
    }
    
    [Guid("6D14C44B-1503-431B-8D60-A1F7F756B815")]
@@ -86,6 +123,8 @@ namespace ESRI.Production.Reviewer.Engine
    {
       reviewerTFTRegular = 0,
       reviewerTFTHidden,
-      reviewerTFTCoded
+      reviewerTFTCoded,
+      reviewerEditableField = 3,
+      reviewerFixedTableField = 4
    }
 }

@@ -16,6 +16,18 @@ namespace ESRI.Production.Reviewer.Engine
 		revTVERequiredValue = 3,
 		revTVEExcludedValue = 4,
 		revTVEAllowableRange = 5,
-		revTVEExcludedRange = 6
+		revTVEExcludedRange = 6,
+		erteInsideRange = 7,
+		erteOutsideRange = 8,
+		erteEqualTo = 9,
+		erteNotEqualTo = 10,
+		erteLessThanEqualTo = 11,
+		erteGreaterThanEqualTo = 12,
+		reviewerInRange = 13,
+		reviewerNotInRange = 14,
+		reviewerLessThan = 15,
+		reviewerLessThanOrEq = 16,
+		reviewerEqualTo = 17,
+		reviewerGreaterThan = 18
 	}
 }

@@ -73,5 +73,8 @@ namespace ESRI.Production.Reviewer.Engine
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
+        public virtual extern ESRI.ArcGIS.Geodatabase.IField SearchField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        public virtual extern ESRI.ArcGIS.Geodatabase.IField ValueField { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        public virtual extern reviewerRowComparisonOperator ComparisonOperator { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -92,5 +92,6 @@ namespace ESRI.Production.Reviewer.Engine
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool IsIdentical([In][MarshalAs(UnmanagedType.Interface)] IClone other);
+	    public virtual extern int ComparisonCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -1423,5 +1423,27 @@ namespace ESRI.Production.Reviewer.Engine
         /// Unknown Check Type
         /// </summary>
         reviewerCTUnknown = 999,
+        reviewerVertexXExtentLessThanType = reviewerCTMinExtent,
+        reviewerVertexXExtentLessThanEqualType = reviewerCTMinExtentEq,
+        reviewerVertexXExtentGreaterThanType = reviewerCTMaxExtent,
+        reviewerVertexXExtentGreaterThanEqualType = reviewerCTMaxExtentEq,
+        reviewerVertexXExtentInBetweenType = reviewerCTRangeExtent,
+        reviewerVertexXExtentInBetweenEqualType = reviewerCTRangeExtentEq,
+        reviewerVertexXExtentNotBetweenType = reviewerCTNotRangeExtent,
+        reviewerVertexXExtentNotBetweenEqualType = reviewerCTNotRangeExtentEq,
+        reviewerVertexXExtentEqualType = reviewerCTEqualExtent,
+        reviewerVertexXExtentNotEqualType = reviewerCTNotEqualExtent,
+        reviewerCheckTypePartCountLessThan = reviewerCTMinPartCount,
+        reviewerCheckTypePartCountLessEqual = reviewerCTMinPartCountEq,
+        reviewerCheckTypePartCountGreaterThan = reviewerCTMaxPartCount,
+        reviewerCheckTypePartCountGreaterEqual = reviewerCTMaxPartCountEq,
+        reviewerCheckTypePartCountNotBetween = reviewerCTNotRangePartCount,
+        reviewerCheckTypePartCountNotBetweenInclBounds = reviewerCTNotRangePartCountEq,
+        reviewerCheckTypePartCountWithin = reviewerCTRangePartCount,
+        reviewerCheckTypePartCountWithinInclBounds = reviewerCTRangePartCountEq,
+        reviewerCheckTypePartCountEqual = reviewerCTEqualPartCount,
+        reviewerCheckTypePartCountNotEqual = reviewerCTNotEqualPartCount,
+        reviewerCheckTypeUnknown = reviewerCTUnknown,
+        reviewerInvalidCheckType = reviewerCTUnknown
     }
 }

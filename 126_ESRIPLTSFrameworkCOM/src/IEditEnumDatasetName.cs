@@ -471,6 +471,12 @@ namespace ESRI.PLTS.Framework.COM
                 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
                 [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
                 ESRI.ArcGIS.Geodatabase.IFeatureClass GetAt([System.Runtime.InteropServices.InAttribute()] int lngIndex);
+
+                int Count
+                {
+                        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+                        get;
+                }
         }
 
     /// <summary>

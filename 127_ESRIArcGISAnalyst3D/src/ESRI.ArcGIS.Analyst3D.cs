@@ -476,5 +476,7 @@ namespace ESRI.ArcGIS.Analyst3D
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void PrepareForPublishing();
         public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_FocusMapChangedEventHandler FocusMapChanged;
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_ItemAddedEventHandler ItemAdded;
+        public virtual extern event ESRI.ArcGIS.Carto.IActiveViewEvents_ItemDeletedEventHandler ItemDeleted;
     }
 }

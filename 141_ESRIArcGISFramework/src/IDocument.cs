@@ -11,5 +11,7 @@ namespace ESRI.ArcGIS.Framework
     {
             ICommandBars CommandBars { [return: MarshalAs(UnmanagedType.Interface)] get; }
             IAcceleratorTable Accelerators { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        string Title { get; }
+        ESRI.ArcGIS.Framework.IApplication Parent { get; }
     }
 }

@@ -10,5 +10,6 @@ namespace ESRI.ArcGIS.Geometry
     {
         string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         double RadiansPerUnit { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        double ConversionFactor { get; }
     }
 }

@@ -36,5 +36,6 @@ namespace ESRI.ArcGIS.Geometry {
         void GeometriesChanged();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry get_Geometry(int Index);
+        int GeometryCount { get; }
     }
 }

@@ -11,5 +11,6 @@ namespace ESRI.ArcGIS.Geometry
     {
         string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         double MetersPerUnit { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        double ConversionFactor { get; }
     }
 }

@@ -53,5 +53,6 @@ namespace ESRI.ArcGIS.Geometry
 		void SegmentsChanged();
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISegment get_Segment(int Index);
+	    int SegmentCount { get; }
 	}
 }

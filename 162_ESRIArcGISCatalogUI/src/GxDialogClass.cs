@@ -20,5 +20,7 @@ namespace ESRI.ArcGIS.CatalogUI
         public virtual extern void RemoveAllFilters();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool DoModalSave([In] int parentWindow);
+        public virtual extern IGxObjectFilter ObjectFilter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        public virtual extern string ButtonCaption { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 }

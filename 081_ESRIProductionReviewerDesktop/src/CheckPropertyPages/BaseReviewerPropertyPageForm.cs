@@ -351,7 +351,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages{
             this.m_PicBox = new System.Windows.Forms.PictureBox();
             this.m_rtxtDescription = new System.Windows.Forms.RichTextBox();
             this.m_lblCheckDescription = new System.Windows.Forms.Label();
-            this.m_grpNotes = new ESRI.Production.Reviewer.Desktop.Controls.RevNotesControl();
+            this.m_grpNotes = new ESRI.Production.Reviewer.Desktop.CheckPropertyPages.RevNotesControl();
             this.basePanel.SuspendLayout();
             this.grpBoxTitle.SuspendLayout();
             this.m_grpCheckDescription.SuspendLayout();
@@ -981,7 +981,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages{
                     ipResourceToValidate = ipRevCollection.ResourceToValidate;
 
                     m_ipResourceTypeEnum.Reset();
-                    int iResourceType = m_ipResourceTypeEnum.Next(out sResourceKey);
+                    int iResourceType = (int)m_ipResourceTypeEnum.Next(out sResourceKey);
                     // This is a do-while, so the first key is used before it is checked. An
                     // enumerator with no resources hands a null key to TryGetValue, and the outer
                     // catch swallows the result.
@@ -1012,7 +1012,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages{
                             }
                         }
 
-                        iResourceType = m_ipResourceTypeEnum.Next(out sResourceKey);
+                        iResourceType = (int)m_ipResourceTypeEnum.Next(out sResourceKey);
                     } while (sResourceKey != null && !sResourceKey.Equals(""));
                 }
                 #endregion

@@ -21,6 +21,7 @@ using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Framework;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {
@@ -91,9 +92,9 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                 PLTSLogger.Log("RevCNTCheck Form ", "Exception occurred while subscribing to RevDatasetControl_Changed event of RevDataset resource control");
             }
 
-            if (disposing && components != null)
+            if (disposing && bb != null)
             {
-                components.Dispose();
+                bb.Dispose();
             }
 
             m_ConvertCLBValueToCNTHelper = null;

@@ -11,6 +11,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Reviewer.Desktop.CheckPropertyPages;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using ESRI.Production.Reviewer.Desktop.Common;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinTree;

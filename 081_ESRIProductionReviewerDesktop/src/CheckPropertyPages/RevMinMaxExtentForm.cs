@@ -9,6 +9,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using System;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
@@ -179,7 +180,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             resources.ApplyResources(this.cmbLengthUnits, "cmbLengthUnits");
             this.cmbLengthUnits.Name = "cmbLengthUnits";
             this.cmbLengthUnits.SelectedUnits = ESRI.ArcGIS.esriSystem.esriUnits.esriMeters;
-            this.cmbLengthUnits.Type = System.Windows.Forms.pltsUnitType.LinearMetric;
+            this.cmbLengthUnits.Type = ESRI.Production.Engine.pltsUnitType.LinearMetric;
             //
             // groupBox1
             //

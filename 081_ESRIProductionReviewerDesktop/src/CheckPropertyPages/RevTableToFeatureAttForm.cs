@@ -1,4 +1,5 @@
 using System;
+using IDialog = ESRI.PLTS.Framework.COM.IDialog;
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {
 #region Using directives

@@ -5,6 +5,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using Cursor = System.Windows.Forms.Cursor;
 
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Geodatabase;

@@ -21,6 +21,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {
@@ -588,9 +589,9 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
            
             // Designer components are released only on an explicit Dispose, not from the
             // finalizer.
-            if (disposing && components != null)
+            if (disposing && bb != null)
             {
-                components.Dispose();
+                bb.Dispose();
             }
             base.Dispose(disposing);
             GC.SuppressFinalize(this);

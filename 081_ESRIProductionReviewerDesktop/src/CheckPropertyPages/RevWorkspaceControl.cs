@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinTree;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Utils;
+using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using ESRI.Production.Reviewer.Desktop.Common;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Public.Desktop.Interop;
 using ESRI.Production.Reviewer.Utils;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

@@ -143,7 +143,7 @@ namespace ESRI.Production.Reviewer.Desktop.FeatureCount
               IFeatureClass ipFeatureClass = ipFeatureLayer.FeatureClass;
               // A null filter counts every feature. This total is the basis for the "<all other
               // values>" remainder below.
-              Count = ipFeatureClass.FeatureCount(null);
+              Count = (int)ipFeatureClass.FeatureCount(null);
               string strFeatureClassName = ((IDataset)ipFeatureClass).Name;
               msbBuf.Append(string.Format(ReviewerDesktopDotNet.FeatureCountFeatureClass, ipFeatureLayer.Name, strFeatureClassName, Count) + "\r\n");
               featureClassTreeNode = featureCountTreeView.Nodes.Add(string.Format(ReviewerDesktopDotNet.FeatureCountFeatureClass, ipFeatureLayer.Name, strFeatureClassName, Count) + "\r\n");

@@ -13,5 +13,7 @@ namespace ESRI.Production.Desktop
     [Guid("8FE03713-FBE3-4A15-ABAF-93931C9D989F"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IMultiItemPropertyPageForm
     {
+        void Initialize(ISet ipObjects);
+        void Apply(ISet ipObjects);
     }
 }

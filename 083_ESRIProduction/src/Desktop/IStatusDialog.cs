@@ -18,5 +18,6 @@ namespace ESRI.Production.Desktop
         IGPMessages GPMessages { get; }
         void DoModal();
         void ProcessFinished();
+        bool MinimalMode { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace Infragistics.Shared
     public abstract class SubObjectBase
     {
         public object Tag { get; set; }
+
+        /// <summary>
+        /// Names of the properties a designer asks ApplyResources to set (kept, not acted on).
+        /// </summary>
+        public string ForceApplyResources { get; set; }
     }
 }

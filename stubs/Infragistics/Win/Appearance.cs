@@ -86,5 +86,9 @@ namespace Infragistics.Win
         public void Dispose()
         {
         }
+
+        public VAlign ImageVAlign { get; set; } = VAlign.Default;
+
+        public HAlign ImageHAlign { get; set; } = HAlign.Default;
     }
 }

@@ -10,6 +10,8 @@ namespace Infragistics.Win
         VerticalBump,
         HorizontalBump,
         Circular,
-        Elliptical
+        Elliptical,
+        // Further names the desktop add-in (123) uses.
+        ForwardDiagonal,
     }
 }

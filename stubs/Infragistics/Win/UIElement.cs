@@ -33,5 +33,43 @@ namespace Infragistics.Win
                     return oElement;
             return null;
         }
+
+        /// <summary>
+        /// The object the element shows (a tree node, a grid row or cell); null where it shows none.
+        /// </summary>
+        internal object OwnContext { get; set; }
+
+        public object GetContext()
+        {
+            return GetContext(null, true);
+        }
+
+        public object GetContext(System.Type type)
+        {
+            return GetContext(type, true);
+        }
+
+        /// <summary>
+        /// The object of the given type (any type for null) this element or, when asked, one it lies in shows.
+        /// </summary>
+        public object GetContext(System.Type type, bool checkParentElementContexts)
+        {
+            for (UIElement oElement = this; oElement != null; oElement = checkParentElementContexts ? oElement.Parent : null)
+            {
+                object oContext = oElement.OwnContext;
+                if (oContext != null && (type == null || type.IsInstanceOfType(oContext)))
+                    return oContext;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The innermost element at the point (in the control's coordinates): this one, or null when the point lies
+        /// outside it.
+        /// </summary>
+        public virtual UIElement ElementFromPoint(Point point)
+        {
+            return Rect.Contains(point) ? this : null;
+        }
     }
 }

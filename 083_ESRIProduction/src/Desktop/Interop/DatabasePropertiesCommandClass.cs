@@ -12,7 +12,7 @@ namespace ESRI.Production.Desktop
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("927BEBD8-5DA5-4C03-8850-651BDABE3332")]
-    public class DatabasePropertiesCommandClass
+    public class DatabasePropertiesCommandClass : DatabasePropertiesCommand
     {
     }
 }

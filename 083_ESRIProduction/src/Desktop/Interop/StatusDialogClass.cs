@@ -28,5 +28,6 @@ namespace ESRI.Production.Desktop
         public virtual extern void DoModal();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ProcessFinished();
+        public virtual extern bool MinimalMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

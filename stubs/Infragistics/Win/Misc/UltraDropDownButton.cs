@@ -15,7 +15,11 @@ namespace Infragistics.Win.Misc
         /// </summary>
         public void DropDown()
         {
-            if (PopupItemProvider != null)
+            if (PopupItemProvider == null)
+                return;
+            System.ComponentModel.CancelEventArgs oArgs = new System.ComponentModel.CancelEventArgs();
+            DroppingDown?.Invoke(this, oArgs);
+            if (!oArgs.Cancel)
                 PopupItemProvider.Show(this);
         }
 
@@ -36,6 +40,30 @@ namespace Infragistics.Win.Misc
         {
             base.OnKeyDown(e);
             ButtonKeyDown(e);
+        }
+
+        /// <summary>
+        /// Raised before the popup is shown; setting Cancel keeps it closed.
+        /// </summary>
+        public event System.ComponentModel.CancelEventHandler DroppingDown;
+
+        public DefaultableBoolean UseOsThemes { get; set; } = DefaultableBoolean.Default;
+
+        public bool WrapText { get; set; } = true;
+
+        private Appearance m_oAppearance = new Appearance();
+
+        public Appearance Appearance
+        {
+            get { return m_oAppearance; }
+            set
+            {
+                m_oAppearance = value ?? new Appearance();
+                if (!m_oAppearance.ForeColor.IsEmpty)
+                    ForeColor = m_oAppearance.ForeColor;
+                if (!m_oAppearance.BackColor.IsEmpty)
+                    BackColor = m_oAppearance.BackColor;
+            }
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
     {
         private bool m_bSupportThemes = true;
 
@@ -12,6 +12,15 @@ namespace Infragistics.Win.Misc
         {
             get { return m_bSupportThemes; }
             set { m_bSupportThemes = value; }
+        }
+
+        // The designer brackets the box's settings with these; a GroupBox applies each setting at once.
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

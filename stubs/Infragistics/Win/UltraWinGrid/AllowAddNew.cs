@@ -7,6 +7,8 @@ namespace Infragistics.Win.UltraWinGrid
         Yes,
         No,
         TemplateOnTop,
-        TemplateOnBottom
+        TemplateOnBottom,
+        // Further names the desktop add-in (123) uses.
+        FixedAddRowOnTop,
     }
 }

@@ -16,5 +16,9 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Fixed { get; set; }
 
         public int VisiblePosition { get; set; } = -1;
+
+        public FixedHeaderIndicator FixedHeaderIndicator { get; set; } = FixedHeaderIndicator.Default;
+
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 }

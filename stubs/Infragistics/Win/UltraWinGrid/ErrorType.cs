@@ -7,6 +7,7 @@ namespace Infragistics.Win.UltraWinGrid
         Data,
         MaskValidation,
         Printing,
-        Export
+        Export,
+        Cell
     }
 }

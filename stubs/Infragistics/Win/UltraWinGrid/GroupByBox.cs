@@ -13,5 +13,10 @@ namespace Infragistics.Win.UltraWinGrid
         public UIElementBorderStyle BorderStyle { get; set; } = UIElementBorderStyle.Default;
 
         public bool Hidden { get; set; }
+
+        /// <summary>
+        /// Text shown in the box while no column is grouped.
+        /// </summary>
+        public string Prompt { get; set; }
     }
 }

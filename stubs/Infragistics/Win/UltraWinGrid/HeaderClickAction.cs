@@ -6,6 +6,8 @@ namespace Infragistics.Win.UltraWinGrid
         Default,
         Select,
         SortSingle,
-        SortMulti
+        SortMulti,
+        ExternalSortSingle,
+        ExternalSortMulti
     }
 }

@@ -30,7 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal SelectedRowsCollection(UltraGrid oGrid)
         {
-            foreach (DataGridViewRow oRow in oGrid.Rows)
+            foreach (DataGridViewRow oRow in oGrid.GridRows)
                 if (oRow.Selected)
                     m_oRows.Add(new UltraGridRow(oGrid, oRow));
         }

@@ -16,5 +16,17 @@ namespace Infragistics.Win.UltraWinGrid
         public int ParentIndex { get; private set; }
 
         public ColumnsCollection Columns { get; private set; }
+
+        /// <summary>
+        /// The columns the band's rows are sorted or grouped by.
+        /// </summary>
+        public SortedColumnsCollection SortedColumns { get; } = new SortedColumnsCollection();
+
+        public bool GroupHeadersVisible { get; set; } = true;
+
+        /// <summary>
+        /// The band's own settings, over the layout's.
+        /// </summary>
+        public UltraGridOverride Override { get; } = new UltraGridOverride(() => { });
     }
 }

@@ -41,5 +41,18 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance HeaderAppearance { get; set; } = new Appearance();
         public Appearance RowAppearance { get; set; } = new Appearance();
         public Appearance TemplateAddRowAppearance { get; set; } = new Appearance();
+        public DefaultableBoolean AllowRowFiltering { get; set; } = DefaultableBoolean.Default;
+        public DefaultableBoolean AllowGroupBy { get; set; } = DefaultableBoolean.Default;
+        public DefaultableBoolean CellMultiLine { get; set; } = DefaultableBoolean.Default;
+        public FixedHeaderIndicator FixedHeaderIndicator { get; set; } = FixedHeaderIndicator.Default;
+        public string NullText { get; set; }
+        public RowSizing RowSizing { get; set; } = RowSizing.Default;
+        public RowSizingArea RowSizingArea { get; set; } = RowSizingArea.Default;
+        public SelectType SelectTypeGroupByRow { get; set; } = SelectType.Default;
+        public SortComparisonType SortComparisonType { get; set; } = SortComparisonType.Default;
+        public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; } = ColumnAutoSizeMode.Default;
+        public AllowColMoving AllowColMoving { get; set; } = AllowColMoving.Default;
+        public AllowColSwapping AllowColSwapping { get; set; } = AllowColSwapping.Default;
+        public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; } = RowSelectorHeaderStyle.Default;
     }
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinListBar
 {
-    public class UltraListBar : UserControl
+    public class UltraListBar : UserControl, System.ComponentModel.ISupportInitialize
     {
         private readonly ListView m_oView = new ListView();
         private readonly ImageList m_oImages = new ImageList();
@@ -74,6 +74,15 @@ namespace Infragistics.Win.UltraWinListBar
         {
             if (MouseEnterElement != null && e.Item.Tag is Item)
                 MouseEnterElement(this, new UIElementEventArgs(new ItemUIElement((Item)e.Item.Tag, e.Item.Bounds)));
+        }
+
+        // The designer brackets the list bar's settings with these; each setting applies at once.
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

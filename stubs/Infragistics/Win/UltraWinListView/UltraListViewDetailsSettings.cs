@@ -24,5 +24,7 @@ namespace Infragistics.Win.UltraWinListView
             get { return m_eAutoFitColumns; }
             set { m_eAutoFitColumns = value; m_oOwner.SyncColumns(); }
         }
+
+        public bool FullRowSelect { get; set; }
     }
 }

@@ -109,5 +109,12 @@ namespace Infragistics.Win.UltraWinListView
         {
             m_oSubItems.Remove(oColumn);
         }
+
+        /// <summary>
+        /// An item whose key and value are set afterwards.
+        /// </summary>
+        public UltraListViewItem() : this(null, null)
+        {
+        }
     }
 }

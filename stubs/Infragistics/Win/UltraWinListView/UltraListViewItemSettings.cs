@@ -21,5 +21,7 @@ namespace Infragistics.Win.UltraWinListView
                 m_oOwner.MultiSelect = value == SelectionType.Extended || value == SelectionType.Default;
             }
         }
+
+        public DefaultableBoolean AllowEdit { get; set; } = DefaultableBoolean.Default;
     }
 }

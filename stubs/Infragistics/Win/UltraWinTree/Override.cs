@@ -46,7 +46,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public TipStyleNode TipStyleNode { get; set; } = TipStyleNode.Default;
 
-        public DefaultableBoolean ShowExpansionIndicator { get; set; } = DefaultableBoolean.Default;
+        public ShowExpansionIndicator ShowExpansionIndicator { get; set; } = ShowExpansionIndicator.Default;
 
         /// <summary>
         /// Applies the appearance set since the last change (colours and font are read when applied).
@@ -75,5 +75,17 @@ namespace Infragistics.Win.UltraWinTree
         {
             m_oApply = delegate { };
         }
+
+        public DefaultableBoolean AllowCopy { get; set; } = DefaultableBoolean.Default;
+
+        public DefaultableBoolean AllowCut { get; set; } = DefaultableBoolean.Default;
+
+        public DefaultableBoolean AllowDelete { get; set; } = DefaultableBoolean.Default;
+
+        public DefaultableBoolean AllowPaste { get; set; } = DefaultableBoolean.Default;
+
+        public DefaultableBoolean LabelEdit { get; set; } = DefaultableBoolean.Default;
+
+        public DefaultableBoolean UseEditor { get; set; } = DefaultableBoolean.Default;
     }
 }

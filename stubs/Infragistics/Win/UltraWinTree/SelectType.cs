@@ -6,6 +6,8 @@ namespace Infragistics.Win.UltraWinTree
         Default = 0,
         None = 1,
         Single = 2,
-        Extended = 3
+        Extended = 3,
+        SingleAutoDrag,
+        ExtendedAutoDrag
     }
 }

@@ -36,5 +36,13 @@ namespace Infragistics.Win.UltraWinTree
         {
             return oNode != null && m_oTree.SelectedNode == oNode;
         }
+
+        /// <summary>
+        /// Leaves the tree with no selected node.
+        /// </summary>
+        public void Clear()
+        {
+            m_oTree.SelectedNode = null;
+        }
     }
 }

@@ -9,6 +9,8 @@ namespace Infragistics.Win.UltraWinTree
         None = 3,
         ExplorerStyle = 4,
         RowSelect = 5,
-        SelectSingle = 6
+        SelectSingle = 6,
+        // Further names the desktop add-in (123) uses.
+        MultiSelect,
     }
 }

@@ -30,6 +30,19 @@ namespace Infragistics.Win.UltraWinTree
             get { return m_oParentNode; }
         }
 
+        /// <summary>
+        /// The tree of the root nodes; set by the tree.
+        /// </summary>
+        internal UltraTree Tree { get; set; }
+
+        /// <summary>
+        /// The tree the nodes are in.
+        /// </summary>
+        public UltraTree Control
+        {
+            get { return Tree ?? (m_oParentNode == null ? null : m_oParentNode.TreeView as UltraTree); }
+        }
+
         public void AddRange(UltraTreeNode[] oNodes)
         {
             foreach (UltraTreeNode oNode in oNodes)
@@ -109,6 +122,11 @@ namespace Infragistics.Win.UltraWinTree
         public void RemoveAt(int index)
         {
             m_oNodes.RemoveAt(index);
+        }
+
+        public UltraTreeNode GetItem(int index)
+        {
+            return this[index];
         }
     }
 }

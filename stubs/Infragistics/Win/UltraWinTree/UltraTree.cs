@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinTree
         {
             HideSelection = false;
             m_oNodes = new TreeNodesCollection(base.Nodes);
+            m_oNodes.Tree = this;
             m_oSelectedNodes = new SelectedNodesCollection(this);
         }
 
@@ -156,6 +157,19 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>
         /// The node at this point of the control, or null.
         /// </summary>
+        /// <summary>
+        /// The tree's main element, for finding the element at a point.
+        /// </summary>
+        public UltraTreeUIElement UIElement
+        {
+            get { return new UltraTreeUIElement(this); }
+        }
+
+        /// <summary>
+        /// The stand-in tree shows nodes without columns.
+        /// </summary>
+        public ViewStyle ViewStyle { get; set; } = ViewStyle.Standard;
+
         public UltraTreeNode GetNodeFromPoint(Point oPoint)
         {
             return GetNodeAt(oPoint) as UltraTreeNode;
@@ -195,6 +209,58 @@ namespace Infragistics.Win.UltraWinTree
 
         protected virtual void OnBeforeExpand(CancelableNodeEventArgs e)
         {
+            if (BeforeExpand != null)
+                BeforeExpand(this, e);
+        }
+
+        public new event BeforeNodeChangedEventHandler BeforeExpand;
+
+        /// <summary>
+        /// A node whose AllowCellEdit is ReadOnly or Disabled keeps its text.
+        /// </summary>
+        protected override void OnBeforeLabelEdit(NodeLabelEditEventArgs e)
+        {
+            UltraTreeNode oNode = e.Node as UltraTreeNode;
+            if (oNode != null && (oNode.AllowCellEdit == AllowCellEdit.ReadOnly || oNode.AllowCellEdit == AllowCellEdit.Disabled))
+                e.CancelEdit = true;
+            base.OnBeforeLabelEdit(e);
+        }
+
+        public event BeforeNodeDeleteChangedEventHandler BeforeDelete;
+        public event ChangedEventHandler AfterDelete;
+
+        /// <summary>
+        /// The stand-in tree pastes no nodes, so it never raises this.
+        /// </summary>
+        public event AfterPasteEventHandler AfterPaste;
+
+        /// <summary>
+        /// With Override.AllowDelete True, the Delete key removes the selected nodes: BeforeDelete may cancel it,
+        /// AfterDelete follows.
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || e.KeyCode != Keys.Delete || Override.AllowDelete != DefaultableBoolean.True)
+                return;
+            System.Collections.Generic.List<UltraTreeNode> oNodes = new System.Collections.Generic.List<UltraTreeNode>();
+            foreach (TreeNode oNode in SelectedNodes)
+                if (oNode is UltraTreeNode)
+                    oNodes.Add((UltraTreeNode)oNode);
+            if (oNodes.Count == 0)
+                return;
+            BeforeNodesDeletedEventArgs oArgs = new BeforeNodesDeletedEventArgs(oNodes.ToArray(), true);
+            if (BeforeDelete != null)
+                BeforeDelete(this, oArgs);
+            if (oArgs.Cancel)
+                return;
+            if (oArgs.DisplayPromptMsg && MessageBox.Show(this, "Delete the selected nodes?", Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            foreach (UltraTreeNode oNode in oNodes)
+                oNode.Remove();
+            e.Handled = true;
+            if (AfterDelete != null)
+                AfterDelete(this, System.EventArgs.Empty);
         }
 
         public event UIElementEventHandler MouseEnterElement;
@@ -307,6 +373,49 @@ namespace Infragistics.Win.UltraWinTree
             if (a == null || b == null)
                 return a == b;
             return a.GetType() == b.GetType() && a.Rect == b.Rect;
+        }
+
+        public DefaultableBoolean UseOsThemes { get; set; } = DefaultableBoolean.Default;
+
+        private Appearance m_oAppearance;
+
+        /// <summary>
+        /// The tree's look; its colours are applied when it is set.
+        /// </summary>
+        public Appearance Appearance
+        {
+            get { return m_oAppearance ?? (m_oAppearance = new Appearance()); }
+            set
+            {
+                m_oAppearance = value ?? new Appearance();
+                if (!m_oAppearance.ForeColor.IsEmpty)
+                    ForeColor = m_oAppearance.ForeColor;
+                if (!m_oAppearance.BackColor.IsEmpty)
+                    BackColor = m_oAppearance.BackColor;
+            }
+        }
+
+        private Scrollbar m_eScrollable = Scrollbar.Default;
+
+        /// <summary>
+        /// Which scroll bars the tree may show; None turns scrolling off.
+        /// </summary>
+        public new Scrollbar Scrollable
+        {
+            get { return m_eScrollable; }
+            set
+            {
+                m_eScrollable = value;
+                base.Scrollable = value != Scrollbar.None;
+            }
+        }
+
+        /// <summary>
+        /// Expands every node; nodes without children have nothing to expand either way.
+        /// </summary>
+        public void ExpandAll(ExpandAllType expandType)
+        {
+            base.ExpandAll();
         }
     }
 }

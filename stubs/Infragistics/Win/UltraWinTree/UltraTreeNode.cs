@@ -245,6 +245,11 @@ namespace Infragistics.Win.UltraWinTree
             get { return m_oNodes; }
         }
 
+        /// <summary>
+        /// Whether the node's text can be edited in the tree; ReadOnly and Disabled keep it as it is.
+        /// </summary>
+        public AllowCellEdit AllowCellEdit { get; set; } = AllowCellEdit.Default;
+
         public string Key
         {
             get { return Name; }
@@ -298,6 +303,95 @@ namespace Infragistics.Win.UltraWinTree
                 m_blnSelectWhenAdded = false;
                 TreeView.SelectedNode = this;
             }
+        }
+
+        /// <summary>
+        /// The top-level node this node is under (the node itself at the top level).
+        /// </summary>
+        /// <summary>
+        /// The node seen as the suite's sub-object (a node is one there): it carries the node's tag.
+        /// </summary>
+        public static explicit operator Infragistics.Shared.SubObjectBase(UltraTreeNode node)
+        {
+            return node == null ? null : new NodeSubObject { Tag = node.Tag };
+        }
+
+        private sealed class NodeSubObject : Infragistics.Shared.SubObjectBase
+        {
+        }
+
+        public UltraTreeNode RootNode
+        {
+            get
+            {
+                UltraTreeNode oNode = this;
+                while (oNode.Parent != null)
+                    oNode = oNode.Parent;
+                return oNode;
+            }
+        }
+
+        public bool IsRootLevelNode
+        {
+            get { return Parent == null; }
+        }
+
+        /// <summary>
+        /// The node at the given position among this node's siblings; null when there is none.
+        /// </summary>
+        public UltraTreeNode GetSibling(NodePosition position)
+        {
+            TreeNodesCollection oSiblings = ParentNodesCollection;
+            if (oSiblings == null)
+                return null;
+            int i;
+            switch (position)
+            {
+                case NodePosition.First:
+                    i = 0;
+                    break;
+                case NodePosition.Last:
+                    i = oSiblings.Count - 1;
+                    break;
+                case NodePosition.Next:
+                    i = Index + 1;
+                    break;
+                default:
+                    i = Index - 1;
+                    break;
+            }
+            if (i < 0 || i >= oSiblings.Count)
+                return null;
+            UltraTreeNode oNode = oSiblings[i];
+            return oNode == this ? null : oNode;
+        }
+
+        public bool HasSibling(NodePosition position)
+        {
+            return GetSibling(position) != null;
+        }
+
+        /// <summary>
+        /// Moves the node into the given collection at the given position.
+        /// </summary>
+        public void Reposition(TreeNodesCollection nodes, int index)
+        {
+            TreeNodesCollection oCurrent = ParentNodesCollection;
+            if (oCurrent != null)
+                oCurrent.Remove(this);
+            if (index < 0 || index > nodes.Count)
+                index = nodes.Count;
+            nodes.Insert(index, this);
+        }
+
+        /// <summary>
+        /// Rebuilds a node written by the WinForms tree node serializer; derived nodes read their own values.
+        /// </summary>
+        protected UltraTreeNode(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            m_oNodes = new TreeNodesCollection(base.Nodes, this);
+            m_oLeftImages = new LeftImagesCollection(ApplySettings);
         }
     }
 }

@@ -59,6 +59,12 @@ namespace System.Windows.Forms
 		/// <param name="blnAllowNumeric">Boolean to determine if numeric types (single,double,long,short) are allowed.</param>
 		/// <param name="blnAllowBlob">Boolean to determine if blob types are allowed.</param>
 		/// <param name="blnAllowDate">Boolean to determine if date types are allowed.</param>
+		public void SetFields(IFields ipFields, bool blnAllowString, bool blnAllowNumeric)
+		{
+			// Blob and date fields are left out by this overload, as are the types the five-argument one leaves out.
+			SetFields(ipFields, blnAllowString, blnAllowNumeric, false, false);
+		}
+
 		public void SetFields(IFields ipFields, bool blnAllowString, bool blnAllowNumeric, 
 			bool blnAllowBlob, bool blnAllowDate)
 		{

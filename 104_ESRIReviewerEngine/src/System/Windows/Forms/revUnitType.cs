@@ -7,6 +7,16 @@ namespace System.Windows.Forms
     public enum revUnitType
     {
         revUTAll,
-        revUTMap
+        revUTMap,
+        // Further names the desktop add-in (123) uses.
+        Linear,
+        kRevUnitLinear,
+        Length,
+        HorizontalLinear,
+        Area,
+        POLYAREA,
+        Measure,
+        length,
+        ZUnitType,
     }
 }

@@ -10,6 +10,8 @@ namespace ESRI.Production.Engine
     public enum pltsUnitType
     {
         pltsUTAll = 0,
-        pltsUTMap = 1
+        pltsUTMap = 1,
+        // Further names the desktop add-in (081) uses.
+        LinearMetric,
     }
 }

@@ -295,7 +295,7 @@ namespace ESRI.Production.Reviewer.Utils
             ipDatasets = new ESRI.ArcGIS.esriSystem.SetClass();
 
             //Getting all top level Feature Classes
-            ESRI.Production.Engine.IFeatureClassArray ipFCArray =
+            ESRI.PLTS.Framework.COM.IFeatureClassArray ipFCArray =
                 ESRI.Production.Engine.GeodatabaseUtilities.Workspace_GetFeatureClasses(ipWorkspace,
                 ESRI.Production.Engine.pltsFeatureClassContainerType.pltsEnumTopLevelFeatureClasses);
             int iCount = ipFCArray.Count;
@@ -689,6 +689,11 @@ namespace ESRI.Production.Reviewer.Utils
         /// </summary>
         private class HackToConvertImageToIPicture : AxHost
         {
+            // The class id names no control: none is ever created.
+            public HackToConvertImageToIPicture() : base("83ce1c6b-a3d1-4fc9-af5b-2dee1fb15df9")
+            {
+            }
+
             public object ConvertToIPicture(System.Drawing.Image image)
             {
                 return GetIPictureFromPicture(image);

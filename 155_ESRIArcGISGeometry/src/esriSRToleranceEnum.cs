@@ -1,0 +1,8 @@
+// Written from its callers.
+namespace ESRI.ArcGIS.Geometry
+{
+    public enum esriSRToleranceEnum
+    {
+        esriSRToleranceIsNaN,
+    }
+}
