@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Desktop.Interop;
+using ESRI.Reviewer.Desktop;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.esriSystem;
 using Microsoft.Win32;

@@ -1,5 +1,4 @@
 using System;
-using ESRI.Reviewer.Utils.Resources;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 

@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Geometry;
-using ESRI.Reviewer.BaseObjects;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Utils;
 using ESRI.ArcGIS.Framework;
 using System.Runtime.InteropServices;
-using ESRI.Reviewer.Utils.BatchValidate.Domain;
 
 
 namespace ESRI.Reviewer.Desktop

@@ -25,6 +25,7 @@ namespace ESRI.Reviewer.Desktop
   using ESRI.Reviewer.Desktop.RevDesktopUtilities;
   using ESRI.Reviewer.Public.Desktop;
   using ESRI.Reviewer.Public.Engine;
+  using IRevBatchJob = ESRI.Production.Engine.IRevBatchJob;
   using ESRI.Reviewer.Utils;
   using Infragistics.Win.UltraWinGrid;
   using Infragistics.Win.UltraWinListView;
@@ -708,7 +709,7 @@ namespace ESRI.Reviewer.Desktop
 
       try
       {
-        ESRI.Reviewer.Public.Engine.IRevBatchJob clsBatchJob = null;
+        ESRI.Production.Engine.IRevBatchJob clsBatchJob = null;
         if (m_treeviewBatchJobs != null)
         {
           clsBatchJob = m_treeviewBatchJobs.GetAllAsBatchJob(false);
@@ -937,7 +938,7 @@ namespace ESRI.Reviewer.Desktop
     {
       try
       {
-        ESRI.Reviewer.Public.Engine.IRevBatchJob clsRevBatchJob = m_treeviewBatchJobs.GetAllAsBatchJob(true);
+        ESRI.Production.Engine.IRevBatchJob clsRevBatchJob = m_treeviewBatchJobs.GetAllAsBatchJob(true);
         if (clsRevBatchJob == null) return;
 
         // get a list of data sources in the batch job
@@ -1455,7 +1456,7 @@ namespace ESRI.Reviewer.Desktop
       {
         if (m_treeviewBatchJobs.Nodes.Count > 0)
         {
-          ESRI.Reviewer.Public.Engine.IRevBatchJob clsRevBatchJob = m_treeviewBatchJobs.GetSelectedAsBatchJob(false);
+          ESRI.Production.Engine.IRevBatchJob clsRevBatchJob = m_treeviewBatchJobs.GetSelectedAsBatchJob(false);
           // Only the selected jobs are passed to the data source dialog, unlike the Update button,
           // which passes them all.
           m_ipRevExtension.CurrentBatchJob = clsRevBatchJob;
@@ -1553,7 +1554,7 @@ namespace ESRI.Reviewer.Desktop
       {
         try
         {
-          IRevCheck revCheck = ipBatchJob.get_RevCheck(i);
+          IRevCheck revCheck = (IRevCheck)ipBatchJob.get_RevCheck(i);
           if (revCheck != null)
           {
             revCheck.Config.RefreshName();

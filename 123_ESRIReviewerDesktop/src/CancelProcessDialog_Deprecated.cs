@@ -19,7 +19,7 @@ namespace ESRI.Reviewer.Desktop
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("7EB6A059-9A0F-4f42-A30B-2636D4989FE3")]
-    public class CancelProcessDialog_Deprecated : ICancelProcessDialog, ICancelProcessDialogConfig, ESRI.Reviewer.Engine.IStatusDialog, ESRI.ArcGIS.esriSystem.IStepProgressor, ESRI.ArcGIS.esriSystem.IProgressor, IGPMessagesCallback
+    public class CancelProcessDialog_Deprecated : ICancelProcessDialog, ESRI.Production.Engine.ICancelProcessDialog, ICancelProcessDialogConfig, ESRI.Reviewer.Engine.IStatusDialog, ESRI.ArcGIS.esriSystem.IStepProgressor, ESRI.ArcGIS.esriSystem.IProgressor, IGPMessagesCallback
     {
         private bool m_blnUseStatusDialog = false;
         private bool m_bDeleted = false;
@@ -157,7 +157,7 @@ namespace ESRI.Reviewer.Desktop
             m_ipGPMessages = new GPMessagesClass();
             // Registers this object, so each message added to m_ipGPMessages reaches MessageAdded
             // and is shown as the description.
-            m_ipGPMessages.Callback = (IGPMessagesCallback)this;
+            ((GPMessagesClass)m_ipGPMessages).Callback = (IGPMessagesCallback)this;
 
             IProgressDialogFactory ipFac = new ProgressDialogFactoryClass();
 

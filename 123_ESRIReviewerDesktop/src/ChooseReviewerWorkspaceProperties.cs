@@ -39,7 +39,7 @@ namespace ESRI.Reviewer.Desktop
             // The default reference is static, so it is fetched once and then shared by every
             // instance of this dialog.
             if(m_ipDefaultSpatialReference == null)
-                m_ipDefaultSpatialReference = ((ESRI.Reviewer.Public.Engine.IRevUtils)(new ESRI.Reviewer.Public.Engine.RevUtilsClass())).ReviewerSpatialReference;
+                m_ipDefaultSpatialReference = ((ESRI.Production.Engine.IRevUtils)(new ESRI.Production.Engine.RevUtilsClass())).ReviewerSpatialReference;
 
             // The workspace is kept only when keyword selection is allowed, so PopulateConfigs
             // sees a null workspace in all other cases.

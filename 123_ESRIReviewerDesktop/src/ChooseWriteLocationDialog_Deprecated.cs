@@ -51,10 +51,10 @@ namespace ESRI.Reviewer.Desktop
 
             if (ipReviewerExtension != null)
             {
-                Public.Engine.IRevEngineExtension ipReviewerEngineExtension = ipReviewerExtension.RevEngineExtension;
+                ESRI.Production.Engine.IRevEngineExtension ipReviewerEngineExtension = ipReviewerExtension.RevEngineExtension;
                 if (ipReviewerEngineExtension != null)
                 {
-                    Public.Engine.IRevSession ipReviewerSession = ipReviewerEngineExtension.ReviewerSession;
+                    ESRI.Production.Engine.IRevSession ipReviewerSession = ipReviewerEngineExtension.ReviewerSession;
                     if (ipReviewerSession != null)
                     {
                         rdWriteTable.Enabled = true;

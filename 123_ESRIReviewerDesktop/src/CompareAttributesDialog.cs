@@ -17,6 +17,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.Reviewer;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Engine;
+using reviewerRowComparisonOperator = ESRI.Production.Reviewer.Engine.reviewerRowComparisonOperator;
 
 namespace ESRI.Reviewer.Desktop
 {

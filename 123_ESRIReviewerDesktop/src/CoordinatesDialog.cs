@@ -92,8 +92,8 @@ namespace ESRI.Reviewer.Desktop
                     (oCoordinateMask as IRevCoordinateMask2).put_X(m_oUserDefinedCoordinates[iIndex].XLong);
                     CoordinatesInfo oCoordinate = new CoordinatesInfo();
                     oCoordinate.SetCoordinateMask((oCoordinateMask as IRevCoordinateMask2));
-                    oCoordinate.Latitude = (oCoordinateMask as IRevCoordinateMask2).MaskY;
-                    oCoordinate.Longitude = (oCoordinateMask as IRevCoordinateMask2).MaskX;
+                    oCoordinate.Latitude = (oCoordinateMask as IRevCoordinateMask2).get_MaskY();
+                    oCoordinate.Longitude = (oCoordinateMask as IRevCoordinateMask2).get_MaskX();
                     oRows.Add(oCoordinate);
                 }
                 return oRows;
@@ -278,8 +278,8 @@ namespace ESRI.Reviewer.Desktop
                 for (int iIndex = 0; iIndex < this.InputCoordinatesUltraGrid.Rows.Count - 1; iIndex++)
                 {
                     InputCoordinates oCoordinatePair = new InputCoordinates();
-                    oCoordinatePair.XLong = (this.InputCoordinatesUltraGrid.Rows[iIndex].ListObject as CoordinatesInfo).GetCoordinateMask().X;
-                    oCoordinatePair.YLat = (this.InputCoordinatesUltraGrid.Rows[iIndex].ListObject as CoordinatesInfo).GetCoordinateMask().Y;
+                    oCoordinatePair.XLong = (this.InputCoordinatesUltraGrid.Rows[iIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_X();
+                    oCoordinatePair.YLat = (this.InputCoordinatesUltraGrid.Rows[iIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_Y();
                     m_oUserDefinedCoordinates.Add(oCoordinatePair);
                 }
             }
@@ -377,8 +377,8 @@ namespace ESRI.Reviewer.Desktop
                         // The numeric X and Y are kept, and the mask is replaced by a new instance
                         // of the selected unit. The cell text is then regenerated, so the same
                         // position reappears in the new notation.
-                        double dY = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().Y;
-                        double dX = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().X;
+                        double dY = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_Y();
+                        double dX = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_X();
 
                         IRevCoordinateMask2 ipCoordMask = RegistryHelper.CreateObjectFromCLSID((this.UnitsComboBox.SelectedItem as RevObjectComboBoxItem).CustomObject.GetType().GUID) as  IRevCoordinateMask2;
                         (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).SetCoordinateMask(ipCoordMask);
@@ -387,13 +387,13 @@ namespace ESRI.Reviewer.Desktop
                         (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().put_X(dX);
                         if (blnLatIsX)
                         {
-                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[0].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().MaskY;
-                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[1].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().MaskX;
+                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[0].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_MaskY();
+                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[1].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_MaskX();
                         }
                         else
                         {
-                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[1].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().MaskY;
-                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[0].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().MaskX;
+                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[1].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_MaskY();
+                            this.InputCoordinatesUltraGrid.Rows[iRowIndex].Cells[0].Value = (this.InputCoordinatesUltraGrid.Rows[iRowIndex].ListObject as CoordinatesInfo).GetCoordinateMask().get_MaskX();
                         }
                     }
                 }
@@ -527,7 +527,7 @@ namespace ESRI.Reviewer.Desktop
                             {
                                 // The text is written only when it differs from the mask's current
                                 // text. Leaving a cell unchanged then does not re-parse it.
-                                if (this.InputCoordinatesUltraGrid.ActiveCell.Value.ToString() != (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask().MaskY)
+                                if (this.InputCoordinatesUltraGrid.ActiveCell.Value.ToString() != (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask().get_MaskY())
                                 {
                                     (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask().put_MaskY(this.InputCoordinatesUltraGrid.ActiveCell.Value.ToString());
                                 }
@@ -547,7 +547,7 @@ namespace ESRI.Reviewer.Desktop
                         {
                             if (null != this.InputCoordinatesUltraGrid.ActiveCell && (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask() != null)
                             {
-                                if (this.InputCoordinatesUltraGrid.ActiveCell.Value.ToString() != (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask().MaskX)
+                                if (this.InputCoordinatesUltraGrid.ActiveCell.Value.ToString() != (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask().get_MaskX())
                                 {
                                     (m_oPreviousCell.Row.ListObject as CoordinatesInfo).GetCoordinateMask().put_MaskX(this.InputCoordinatesUltraGrid.ActiveCell.Value.ToString());
                                 }

@@ -33,8 +33,8 @@ namespace ESRI.Reviewer.Desktop
                 throw new Exception("Invalid window returned from page.");
             }
             m_oHelper.Parent = this.Handle;
-            m_oHelper.SetWindowStyle(ESRI.Reviewer.Engine.RevWindowHelper.WindowStyles.WS_CHILD);
-            m_oHelper.SetWindowStyle(ESRI.Reviewer.Engine.RevWindowHelper.WindowStyles.WS_VISIBLE);
+            m_oHelper.SetWindowStyle(RevWindowHelper.WindowStyles.WS_CHILD);
+            m_oHelper.SetWindowStyle(RevWindowHelper.WindowStyles.WS_VISIBLE);
 
             ResizeControls();
 
@@ -158,7 +158,7 @@ namespace ESRI.Reviewer.Desktop
                 this.OnOK.Top = m_ipPage.Height + 5;
                 this.OnCancel.Top = OnOK.Top;
                 this.Height = this.OnOK.Top + this.OnOK.Height + 50;
-                this.Width = m_ipPage.Width + (2 * ESRI.Reviewer.Engine.RevWindowHelper.GetSystemWindowBorderWidth());
+                this.Width = m_ipPage.Width + (2 * RevWindowHelper.GetSystemWindowBorderWidth());
                 this.OnOK.Left = (this.Width / 2) - this.OnOK.Width - 5;
                 this.OnCancel.Left = (this.Width / 2) + 5;
             }

@@ -124,7 +124,7 @@ namespace ESRI.Reviewer.Desktop
     /// A check is valid only if every dataset it references is in the map. Each one that is not
     /// found is added to the missing list that AttemptToOpenMissingDatasets later works through.
     /// </summary>
-    public bool Validate(IRevCheck ipCheck)
+    public bool Validate(ESRI.Reviewer.Public.Engine.IRevCheck ipCheck)
     {
       bool bValidated = true;
       ICheckConfigHelper pCheckConfigHelper = new CheckConfigHelperClass();

@@ -15,15 +15,12 @@ using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 
 using ESRI.ArcGIS.Catalog;
-using ESRI.Reviewer.Public.Common;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Public.Common.Interop;
-using ESRI.Reviewer.Public.Engine.Interop;
+using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Desktop;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
-using ESRI.Reviewer.Desktop.Constants;
 using ESRI.Reviewer.Engine;
 
 namespace ESRI.Reviewer.Desktop

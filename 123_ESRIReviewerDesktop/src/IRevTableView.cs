@@ -173,7 +173,7 @@ namespace ESRI.Reviewer.Desktop
 	public interface IRevTableView
 	{
 		RevTableRecord ActiveRecord { get; set; }
-		void Bind(ESRI.Reviewer.Public.Engine.IRevTable ipRevTable);
+		void Bind(ESRI.Production.Engine.IRevTable ipRevTable);
 		void DisposeView();
 		bool IsVisible(RevTableRecord record);
 		void RefreshView();

@@ -129,6 +129,11 @@ namespace ESRI.Reviewer.Desktop
             return m_vecGenericInfo[Index];
         }
 
+        IRevGenericInfo IRevInfoCollection.this[int Index]
+        {
+            get { return get_Item(Index); }
+        }
+
         public virtual void put_Item(IRevGenericInfo ipGenericInfo)
         {
             // Nothing here rejects null or duplicates, and an info added twice is counted twice.

@@ -156,11 +156,11 @@ namespace ESRI.Reviewer.Desktop
 				IExtensionManager pExtMgr = m_ipApp as IExtensionManager;
 				IExtension pExt = pExtMgr.FindExtension("{4d8c99bc-5096-406c-b48a-0581399add77}");
 				ESRI.Reviewer.Public.Desktop.IRevExtension pRevExt = pExt as ESRI.Reviewer.Public.Desktop.IRevExtension;
-				ESRI.Reviewer.Public.Engine.IRevEngineExtension pRevEngExt = pRevExt.RevEngineExtension;
-				ESRI.Reviewer.Public.Engine.IRevSession pSession = pRevEngExt.ReviewerSession;
+				ESRI.Production.Engine.IRevEngineExtension pRevEngExt = pRevExt.RevEngineExtension;
+				ESRI.Production.Engine.IRevSession pSession = pRevEngExt.ReviewerSession;
 				IWorkspace ipWS = pSession.ReviewerTableWorkspace;
-				ESRI.Reviewer.Public.Engine.IRevAdminTableManager adminMgr = new ESRI.Reviewer.Public.Engine.RevAdminTableManagerClass();
-				IStringArray strArray = adminMgr.GetDescriptionStrings(ipWS, ESRI.Reviewer.Public.Engine.reviewerDescriptionType.esriRDTQualityReport);
+				ESRI.Production.Engine.IRevAdminTableManager adminMgr = new ESRI.Production.Engine.RevAdminTableManagerClass();
+				IStringArray strArray = adminMgr.GetDescriptionStrings(ipWS, ESRI.Production.Engine.reviewerDescriptionType.esriRDTQualityReport);
 				for (int i = 0; i < strArray.Count; i++)
 				{
 					cmbRevStatus.Items.Add(strArray.get_Element(i));

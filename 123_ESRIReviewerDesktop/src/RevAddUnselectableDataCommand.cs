@@ -15,10 +15,9 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Editor;
 
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Public.Engine.Interop;
+using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Desktop;
 using ESRI.Reviewer.Engine;
-using ESRI.Reviewer.Desktop.Windows;
 using ESRI.Reviewer.Utils;
 
 namespace ESRI.Reviewer.Desktop 
@@ -157,7 +156,7 @@ namespace ESRI.Reviewer.Desktop
 				object iDest = null;
 
 				//Setup filter
-				ESRI.ArcGIS.Catalog.IGxFilter ipFilter = new GxFilterDatasetsAndLayersClass();
+				ESRI.ArcGIS.Catalog.IGxObjectFilter ipFilter = new GxFilterDatasetsAndLayersClass();
 
 				//Display the Type Dialog
 				IGxDialog ipDlg;

@@ -463,7 +463,7 @@ namespace ESRI.Reviewer.Desktop
         /// Chooses the catalog browse filter for the resource type. Types not listed fall back to
         /// the datasets filter.
         /// </summary>
-        private ESRI.ArcGIS.Catalog.IGxObjectFilter GetBrowseFilter(ESRI.Reviewer.Public.Engine.reviewerResourceType ResType)
+        private ESRI.ArcGIS.Catalog.IGxObjectFilter GetBrowseFilter(ESRI.Production.Engine.reviewerResourceType ResType)
         {
             switch (ResType)
             {

@@ -16,8 +16,8 @@ namespace ESRI.Reviewer.Desktop
   {
     #region Private variables
 
-    ESRI.Reviewer.Public.Engine.IResourceRegistry m_ipRegistry = null;
-    ESRI.Reviewer.Public.Engine.IRevResource m_ipResourceToReplace = null;
+    ESRI.Production.Engine.IResourceRegistry m_ipRegistry = null;
+    ESRI.Production.Engine.IRevResource m_ipResourceToReplace = null;
     string m_sAltWSPath = "";
     string m_strVersion = "";
     #endregion
@@ -38,7 +38,7 @@ namespace ESRI.Reviewer.Desktop
     /// Keeps the registry and the resource for Update. A resource that opens as a workspace takes
     /// its name from the dataset; otherwise name, path and version come from the Location string.
     /// </summary>
-    public void InitializeResource(ref ESRI.Reviewer.Public.Engine.IResourceRegistry ipRegistry, ESRI.Reviewer.Public.Engine.IRevResource ipResourceToReplace, string strSource)
+    public void InitializeResource(ref ESRI.Production.Engine.IResourceRegistry ipRegistry, ESRI.Production.Engine.IRevResource ipResourceToReplace, string strSource)
     {
       try
       {
@@ -70,7 +70,7 @@ namespace ESRI.Reviewer.Desktop
             // "SERVER=gis1;DATABASE=prod;VERSION=v1" this gives server "gis1", database "prod" and
             // version "v1". The key test is a case-insensitive substring match on the whole pair,
             // and the last matching pair wins.
-            string sLocation = ((ipResourceToReplace as ESRI.Reviewer.Public.Engine.IRevResourceName).Location);
+            string sLocation = ((ipResourceToReplace as ESRI.Production.Engine.IRevResourceName).Location);
             string[] sValueArray = sLocation.Split(';');
             for (int i = 0; i < sValueArray.Length; i++)
             {
@@ -107,7 +107,7 @@ namespace ESRI.Reviewer.Desktop
             
             // m_ipName stays null on this branch, so WorkspacePath and VersionName return the
             // parsed values.
-            m_strName = (m_ipResourceToReplace as ESRI.Reviewer.Public.Engine.IRevResourceName).Name;
+            m_strName = (m_ipResourceToReplace as ESRI.Production.Engine.IRevResourceName).Name;
           }
           else
           {
@@ -131,7 +131,7 @@ namespace ESRI.Reviewer.Desktop
       {
         try
         {
-          ESRI.Reviewer.Public.Engine.IRevResource ipTempResource = (m_ipResourceToReplace as IClone).Clone() as ESRI.Reviewer.Public.Engine.IRevResource;
+          ESRI.Production.Engine.IRevResource ipTempResource = (m_ipResourceToReplace as IClone).Clone() as ESRI.Production.Engine.IRevResource;
           try
           {
             // File names open through the shapefile workspace factory on their Path; every other
@@ -197,11 +197,11 @@ namespace ESRI.Reviewer.Desktop
           return;
         if (!IsValid)
           return;
-        ESRI.Reviewer.Public.Engine.IRevResource ipNewResource = (m_ipResourceToReplace as IClone).Clone() as ESRI.Reviewer.Public.Engine.IRevResource;
+        ESRI.Production.Engine.IRevResource ipNewResource = (m_ipResourceToReplace as IClone).Clone() as ESRI.Production.Engine.IRevResource;
         try
         {
           ipNewResource.Resource = m_ipName.Open();
-          m_ipRegistry.ReplaceUniqueResource(m_ipResourceToReplace as ESRI.Reviewer.Public.Engine.IRevResourceName, ipNewResource);
+          m_ipRegistry.ReplaceUniqueResource(m_ipResourceToReplace as ESRI.Production.Engine.IRevResourceName, ipNewResource);
         }
         catch (System.Exception ex)
         {

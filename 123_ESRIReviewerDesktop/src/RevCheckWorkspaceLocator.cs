@@ -98,16 +98,16 @@ namespace ESRI.Reviewer.Desktop
             // Next returns null at the end of the set. An item that is not an IRevResource also
             // casts to null and ends the loop early.
             ipResources.Reset();
-            ESRI.Reviewer.Public.Engine.IRevResource ipResource = ipResources.Next() as ESRI.Reviewer.Public.Engine.IRevResource;
+            ESRI.Production.Engine.IRevResource ipResource = ipResources.Next() as ESRI.Production.Engine.IRevResource;
             while (null != ipResource)
             {
-              if (ipResource.ResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.eRevWorkspaceResourceType)
+              if (ipResource.ResourceType == ESRI.Production.Engine.reviewerResourceType.eRevWorkspaceResourceType)
               {
                 IResourceWorkspaceInfo ipWSInfo = new RevCheckWorkspaceInfo();
                 ipWSInfo.InitializeResource(ref resourceReg, ipResource, Name);
                 m_vecInfos.Add(ipWSInfo as ESRI.Reviewer.Public.Desktop.IRevGenericInfo);
               }
-              ipResource = ipResources.Next() as ESRI.Reviewer.Public.Engine.IRevResource;
+              ipResource = ipResources.Next() as ESRI.Production.Engine.IRevResource;
             }
           }
         }

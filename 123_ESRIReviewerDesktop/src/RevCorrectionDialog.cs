@@ -79,9 +79,9 @@ namespace ESRI.Reviewer.Desktop
             // was changed.
             m_bAutoVerify = ESRI.Reviewer.Desktop.Properties.Settings.Default.AutoVerify;
             m_chkAutoVerify.Checked = m_bAutoVerify;
-            ESRI.Reviewer.Public.Engine.IRevSession pSession = null;
+            ESRI.Production.Engine.IRevSession pSession = null;
             ESRI.ArcGIS.Geodatabase.IWorkspace pRevWkspc = null;
-            ESRI.Reviewer.Public.Engine.IRevAdminTableManager pAdm = null;
+            ESRI.Production.Engine.IRevAdminTableManager pAdm = null;
                     
             try
             {
@@ -94,18 +94,18 @@ namespace ESRI.Reviewer.Desktop
                 if (pRevExt == null)
                     throw new System.Exception("Unable to find Reviewer extension");
 
-                ESRI.Reviewer.Public.Engine.IRevEngineExtension pRevEngineExt = pRevExt.RevEngineExtension;
+                ESRI.Production.Engine.IRevEngineExtension pRevEngineExt = pRevExt.RevEngineExtension;
                 pSession = pRevEngineExt.ReviewerSession;
                 if (pSession == null)
                     throw new System.Exception("Unable to get Reviewer session");
 
                 pRevWkspc = pSession.ReviewerTableWorkspace;
-                pAdm = new ESRI.Reviewer.Public.Engine.RevAdminTableManagerClass();
+                pAdm = new ESRI.Production.Engine.RevAdminTableManagerClass();
 
-                System.Collections.Generic.Dictionary<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus, string> LifeCycleStatusDescription = new System.Collections.Generic.Dictionary<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus, string>();
+                System.Collections.Generic.Dictionary<ESRI.Production.Engine.reviewerLifeCycleStatus, string> LifeCycleStatusDescription = new System.Collections.Generic.Dictionary<ESRI.Production.Engine.reviewerLifeCycleStatus, string>();
 
                 object oNames, oValues;
-                ESRI.ArcGIS.esriSystem.IPropertySet pPropFields = pAdm.GetDescriptionCodesAndStrings(pRevWkspc, ESRI.Reviewer.Public.Engine.reviewerDescriptionType.rdtStatus);
+                ESRI.ArcGIS.esriSystem.IPropertySet pPropFields = pAdm.GetDescriptionCodesAndStrings(pRevWkspc, ESRI.Production.Engine.reviewerDescriptionType.rdtStatus);
                 pPropFields.GetAllProperties(out oNames, out oValues);
                 int iCount = pPropFields.Count;
                 string[] pItemNames = (string[])oNames;
@@ -124,10 +124,10 @@ namespace ESRI.Reviewer.Desktop
                     // choice.
                     if (int.TryParse(pItemNames[i], out iStatus))
                     {
-                        ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus eStatus = ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsUnknown;
-                        if (System.Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), iStatus))
+                        ESRI.Production.Engine.reviewerLifeCycleStatus eStatus = ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsUnknown;
+                        if (System.Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), iStatus))
                         {
-                            eStatus = (ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)iStatus;
+                            eStatus = (ESRI.Production.Engine.reviewerLifeCycleStatus)iStatus;
                             // If a status code appears twice, the first description is kept.
                             if(!LifeCycleStatusDescription.ContainsKey(eStatus))
                                 LifeCycleStatusDescription.Add(eStatus, pItemValues[i].ToString());
@@ -135,7 +135,7 @@ namespace ESRI.Reviewer.Desktop
 
                         // Only the two topology resolved statuses become choices. Every other code
                         // is used only to describe the current status.
-                        if (eStatus == ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsTopologyOptionalResolved || eStatus == ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsTopologyMandatoryResolved)
+                        if (eStatus == ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsTopologyOptionalResolved || eStatus == ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsTopologyMandatoryResolved)
                         {
                             System.Windows.Forms.RevObjectComboBoxItem pNewItem = new System.Windows.Forms.RevObjectComboBoxItem(pItemValues[i].ToString(), iStatus);
                             m_cmbStatus.Items.Add(pNewItem);
@@ -144,13 +144,13 @@ namespace ESRI.Reviewer.Desktop
                 }
             
                 ESRI.Reviewer.Public.Desktop.IRevTableGUIProperties pTblGUIProp = pRevExt.RevTableGUIProperties;
-                ESRI.Reviewer.Public.Engine.IRevSelectionSet pSelSet = (pTblGUIProp != null) ? pTblGUIProp.CurrentSelection : null;
+                ESRI.Production.Engine.IRevSelectionSet pSelSet = (pTblGUIProp != null) ? pTblGUIProp.CurrentSelection : null;
 
                 //
                 // Populate the status field from the selection set
                 //
                 bool bContainsNull = false;
-                var pStatusFieldValueCollection = ESRI.Reviewer.Desktop.RevDesktopUtilities.RevUtilities.GetUniqueValues<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus>(pSelSet, "LIFECYCLESTATUS", out bContainsNull);
+                var pStatusFieldValueCollection = ESRI.Reviewer.Desktop.RevDesktopUtilities.RevUtilities.GetUniqueValues<ESRI.Production.Engine.reviewerLifeCycleStatus>(pSelSet, "LIFECYCLESTATUS", out bContainsNull);
                 var sStatusDesc = "";
 
                 // One unique status and no nulls gives that status. More than one status, or one
@@ -163,24 +163,24 @@ namespace ESRI.Reviewer.Desktop
                     // Status 7 is shown as rlcsUnresolved, so that code never becomes the
                     // displayed current status.
                     if (m_iExistingStatusCode == UNRESOLVED_UNACCEPTABLE)
-                       m_iExistingStatusCode = (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsUnresolved;
+                       m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsUnresolved;
                     
                     // A stored code outside the enum falls back to rlcsUnknown, so the description
                     // lookup below only sees defined values.
-                    if(!System.Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode))
-                        m_iExistingStatusCode = (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsUnknown;
+                    if(!System.Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode))
+                        m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsUnknown;
                 }
                 else if (pStatusFieldValueCollection.Count > 1 || (pStatusFieldValueCollection.Count == 1 && bContainsNull))
                     m_iExistingStatusCode = DIFFERENTVALUE_STATUSCODE;
                 else
-                    m_iExistingStatusCode = (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsUnknown;
+                    m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsUnknown;
 
                 // Mixed values take priority. Otherwise the description comes from the workspace
                 // codes, or the unknown text if the code has no description.
                 if (m_iExistingStatusCode == DIFFERENTVALUE_STATUSCODE)
                     sStatusDesc = ReviewerDesktopDotNet.UpdateStatusDiffValuesTooltip;
                 else
-                    sStatusDesc = (System.Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode)&& LifeCycleStatusDescription.ContainsKey((ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus) m_iExistingStatusCode))? LifeCycleStatusDescription[(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus) m_iExistingStatusCode] : ReviewerDesktopDotNet.LifeCycleStatusUnknown;
+                    sStatusDesc = (System.Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode)&& LifeCycleStatusDescription.ContainsKey((ESRI.Production.Engine.reviewerLifeCycleStatus) m_iExistingStatusCode))? LifeCycleStatusDescription[(ESRI.Production.Engine.reviewerLifeCycleStatus) m_iExistingStatusCode] : ReviewerDesktopDotNet.LifeCycleStatusUnknown;
                 m_lblStatus.Text = sStatusDesc;
 
                 if(m_iExistingStatusCode == DIFFERENTVALUE_STATUSCODE)
@@ -196,7 +196,7 @@ namespace ESRI.Reviewer.Desktop
                 // notes tooltip.
                 m_cmbNotes.SelectedIndex = 0;
 
-                ESRI.ArcGIS.esriSystem.IStringArray aStrings = pAdm.GetDescriptionStrings(pRevWkspc, ESRI.Reviewer.Public.Engine.reviewerDescriptionType.rdtCorrectionNotes);
+                ESRI.ArcGIS.esriSystem.IStringArray aStrings = pAdm.GetDescriptionStrings(pRevWkspc, ESRI.Production.Engine.reviewerDescriptionType.rdtCorrectionNotes);
                 for (int i = 0; i < aStrings.Count; i++)
                     m_cmbNotes.Items.Add(aStrings.get_Element(i));
 
@@ -264,18 +264,18 @@ namespace ESRI.Reviewer.Desktop
             get { return m_bCancelled; }
         }
 
-        public ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus StatusCode
+        public ESRI.Production.Engine.reviewerLifeCycleStatus StatusCode
         {
             get
             {
                 System.Windows.Forms.RevObjectComboBoxItem pSelectedStatus = m_cmbStatus.SelectedItem as System.Windows.Forms.RevObjectComboBoxItem;
 
                 if (pSelectedStatus == null)
-                    return ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsUnknown;
-                else if((pSelectedStatus.CustomObject is int) && System.Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), pSelectedStatus.CustomObject) )
-                    return (ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)pSelectedStatus.CustomObject;
+                    return ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsUnknown;
+                else if((pSelectedStatus.CustomObject is int) && System.Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), pSelectedStatus.CustomObject) )
+                    return (ESRI.Production.Engine.reviewerLifeCycleStatus)pSelectedStatus.CustomObject;
                 else
-                    return ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.rlcsUnknown;
+                    return ESRI.Production.Engine.reviewerLifeCycleStatus.rlcsUnknown;
             }
         }
 

@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Controls;
 using ESRI.ArcGIS.Framework;
-using ESRI.Reviewer.UI;
 
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 namespace ESRI.Reviewer.Desktop
 {
     public class RevEventPropertiesControl : UserControl, IRevEventPropertiesControl, IRevResourceControl
@@ -99,15 +99,15 @@ namespace ESRI.Reviewer.Desktop
         /// The resource members are empty. Initialize and SetResource have no effect, and
         /// GetResource always returns null.
         /// </summary>
-        public void Initialize(ESRI.ArcGIS.Framework.IApplication ipApp, Public.Desktop.IResourceControlFilter ipResourceControlFilter)
+        public void Initialize(ESRI.ArcGIS.Framework.IApplication ipApp, ESRI.Reviewer.Desktop.IResourceControlFilter ipResourceControlFilter)
         {
         }
 
-        public void SetResource(Public.Engine.IRevResource ipRevResource)
+        public void SetResource(ESRI.Production.Engine.IRevResource ipRevResource)
         {
         }
 
-        public Public.Engine.IRevResource GetResource()
+        public ESRI.Production.Engine.IRevResource GetResource()
         {
             return null;
         }

@@ -163,7 +163,7 @@ namespace ESRI.Reviewer.Desktop
             // keep their values, so the engine can be set while session events are not hooked up.
             try
             {
-                m_ipRevEngineExtension = new ESRI.Reviewer.Engine.RevEngineExtensionClass();
+                m_ipRevEngineExtension = new ESRI.Production.Reviewer.Engine.RevEngineExtensionClass();
                 // An object must exist here so that later assignments to RevTableGUIProperties
                 // copy into it rather than replace it.
                 m_ipRevTableGUIProps = new RevTableGUIProperties();
@@ -562,26 +562,26 @@ namespace ESRI.Reviewer.Desktop
                     // Add a point feature class to the scratch workspace.
                     IFieldsEdit ipFields = new FieldsClass();
                     // The count must be set before set_Field so that indices 0 and 1 exist.
-                    ipFields.FieldCount = 2;
+                    ipFields.FieldCount_2 = 2;
 
                     // Add our OID field.
                     IFieldEdit ipOIDField = new FieldClass();
                     ipOIDField.Name = "OID";
                     ipOIDField.Type = esriFieldType.esriFieldTypeOID;
-                    ipFields.set_Field(0, ipOIDField);
+                    ipFields[0] = ipOIDField;
 
                     // Create our shape field.
                     IFieldEdit ipShapeField = new FieldClass();
                     IGeometryDefEdit ipGeometryDefEdit = new GeometryDefClass();
 
-                    ipGeometryDefEdit.SpatialReference = ipRevTableSpatialReference;
-                    ipGeometryDefEdit.GeometryType = esriGeometryType.esriGeometryPoint;
+                    ipGeometryDefEdit.SpatialReference_2 = ipRevTableSpatialReference;
+                    ipGeometryDefEdit.GeometryType_2 = esriGeometryType.esriGeometryPoint;
                     // The scratch classes store shapes with Z values.
-                    ipGeometryDefEdit.HasZ = true;
+                    ipGeometryDefEdit.HasZ_2 = true;
                     ipShapeField.Name = "SHAPE";
                     ipShapeField.Type = esriFieldType.esriFieldTypeGeometry;
                     ipShapeField.GeometryDef = ipGeometryDefEdit;
-                    ipFields.set_Field(1, ipShapeField);
+                    ipFields[1] = ipShapeField;
 
                     // Create the feature class.
                     m_ipScratchDataset.CreateFeatureClass(
@@ -597,25 +597,25 @@ namespace ESRI.Reviewer.Desktop
                 {
                     // Add a polygon feature class to the scratch workspace.
                     IFieldsEdit ipFields = new FieldsClass();
-                    ipFields.FieldCount = 2;
+                    ipFields.FieldCount_2 = 2;
 
                     // Add our OID field.
                     IFieldEdit ipOIDField = new FieldClass();
                     ipOIDField.Name = "OID";
                     ipOIDField.Type = esriFieldType.esriFieldTypeOID;
-                    ipFields.set_Field(0, ipOIDField);
+                    ipFields[0] = ipOIDField;
 
                     // Create our shape field.
                     IFieldEdit ipShapeField = new FieldClass();
                     IGeometryDefEdit ipGeometryDefEdit = new GeometryDefClass();
 
-                    ipGeometryDefEdit.SpatialReference = ipRevTableSpatialReference;
-                    ipGeometryDefEdit.GeometryType = esriGeometryType.esriGeometryPolygon;
-                    ipGeometryDefEdit.HasZ = true;
+                    ipGeometryDefEdit.SpatialReference_2 = ipRevTableSpatialReference;
+                    ipGeometryDefEdit.GeometryType_2 = esriGeometryType.esriGeometryPolygon;
+                    ipGeometryDefEdit.HasZ_2 = true;
                     ipShapeField.Name = "SHAPE";
                     ipShapeField.Type = esriFieldType.esriFieldTypeGeometry;
                     ipShapeField.GeometryDef = ipGeometryDefEdit;
-                    ipFields.set_Field(1, ipShapeField);
+                    ipFields[1] = ipShapeField;
 
                     // Create the feature class.
                     m_ipScratchDataset.CreateFeatureClass(
@@ -631,25 +631,25 @@ namespace ESRI.Reviewer.Desktop
                 {
                     // Add a polyline feature class to the scratch workspace.
                     IFieldsEdit ipFields = new FieldsClass();
-                    ipFields.FieldCount = 2;
+                    ipFields.FieldCount_2 = 2;
 
                     // Add our OID field.
                     IFieldEdit ipOIDField = new FieldClass();
                     ipOIDField.Name = "OID";
                     ipOIDField.Type = esriFieldType.esriFieldTypeOID;
-                    ipFields.set_Field(0, ipOIDField);
+                    ipFields[0] = ipOIDField;
 
                     // Create our shape field.
                     IFieldEdit ipShapeField = new FieldClass();
                     IGeometryDefEdit ipGeometryDefEdit = new GeometryDefClass();
 
-                    ipGeometryDefEdit.SpatialReference = ipRevTableSpatialReference;
-                    ipGeometryDefEdit.GeometryType = esriGeometryType.esriGeometryPolyline;
-                    ipGeometryDefEdit.HasZ = true;
+                    ipGeometryDefEdit.SpatialReference_2 = ipRevTableSpatialReference;
+                    ipGeometryDefEdit.GeometryType_2 = esriGeometryType.esriGeometryPolyline;
+                    ipGeometryDefEdit.HasZ_2 = true;
                     ipShapeField.Name = "SHAPE";
                     ipShapeField.Type = esriFieldType.esriFieldTypeGeometry;
                     ipShapeField.GeometryDef = ipGeometryDefEdit;
-                    ipFields.set_Field(1, ipShapeField);
+                    ipFields[1] = ipShapeField;
 
                     // Create the feature class.
                     m_ipScratchDataset.CreateFeatureClass(

@@ -8,11 +8,11 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.ArcGIS.Controls;
-using ESRI.Reviewer.UI;
 using ESRI.Reviewer.Public;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
 
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 namespace ESRI.Reviewer.Desktop
 {
     /// <summary>
@@ -82,7 +82,7 @@ namespace ESRI.Reviewer.Desktop
         /// used. An empty or non-array resource clears the path to "". Errors inside the try are
         /// swallowed.
         /// </summary>
-        public void SetResource(ESRI.Reviewer.Public.Engine.IRevResource ipRevResource)
+        public void SetResource(ESRI.Production.Engine.IRevResource ipRevResource)
         {
             if (ipRevResource == null)
             {

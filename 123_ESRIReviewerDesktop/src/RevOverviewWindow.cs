@@ -5,7 +5,6 @@ using ESRI.ArcGIS.ADF.CATIDs;
 using System.Resources;
 using System.Reflection;
 using System;
-using ESRI.Reviewer.Utils.Resources;
 
 namespace ESRI.Reviewer.Desktop
 {

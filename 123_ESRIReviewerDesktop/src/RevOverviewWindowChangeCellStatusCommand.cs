@@ -116,7 +116,7 @@ namespace ESRI.Reviewer.Desktop
       IEnumFeature pEnumFeature = mainMapControl.Map.FeatureSelection as IEnumFeature;
 
       //get a reference to the RevOverviewWindowDialog
-      RevOverviewWindowDialog pOverviewWindow = mainMapControl.CustomProperty as RevOverviewWindowDialog;
+      RevOverviewWindowDialog pOverviewWindow = ((IMapControl3)mainMapControl).CustomProperty as RevOverviewWindowDialog;
       if (null == pOverviewWindow)
       //no overview window
       {

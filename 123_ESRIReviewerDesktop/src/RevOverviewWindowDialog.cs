@@ -16,7 +16,7 @@ using ESRI.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Reviewer.Desktop.Dialogs;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Interop;
-using ESRI.Reviewer.Desktop.Interop;
+using ESRI.Reviewer.Desktop;
 using ESRI.Reviewer.Desktop.Properties;
 
 namespace ESRI.Reviewer.Desktop
@@ -58,7 +58,7 @@ namespace ESRI.Reviewer.Desktop
     private ToolStripButton tbtnChangeCellStatus;
     private ToolStripMenuItem SelectToolStripMenuItem;
     public System.Windows.Forms.TextBox txtGridName;
-    private AxMapControl axOVMapControl;
+    private ESRI.ArcGIS.MapControl.AxMapControl axOVMapControl;
     private AxToolbarControl axToolbarControl;
     private IEnvelope m_ipAOIEnv = null;
     private bool m_bolIsMouseDown = false;
@@ -224,7 +224,7 @@ namespace ESRI.Reviewer.Desktop
       this.tbtnFullExtent = new System.Windows.Forms.ToolStripButton();
       this.tbtnChangeCellStatus = new System.Windows.Forms.ToolStripButton();
       this.txtGridName = new System.Windows.Forms.TextBox();
-      this.axOVMapControl = new ESRI.ArcGIS.Controls.AxMapControl();
+      this.axOVMapControl = new ESRI.ArcGIS.MapControl.AxMapControl();
       this.axToolbarControl = new ESRI.ArcGIS.Controls.AxToolbarControl();
       this.contextMenuStrip1.SuspendLayout();
       this.toolStrip1.SuspendLayout();
@@ -389,10 +389,10 @@ namespace ESRI.Reviewer.Desktop
       resources.ApplyResources(this.axOVMapControl, "axOVMapControl");
       this.axOVMapControl.Name = "axOVMapControl";
       this.axOVMapControl.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axOVMapControl.OcxState")));
-      this.axOVMapControl.OnMouseDown += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnMouseDownEventHandler(this.axOVMapControl_OnMouseDown);
-      this.axOVMapControl.OnMouseUp += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnMouseUpEventHandler(this.axOVMapControl_OnMouseUp);
-      this.axOVMapControl.OnMouseMove += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnMouseMoveEventHandler(this.axOVMapControl_OnMouseMove);
-      this.axOVMapControl.OnDoubleClick += new ESRI.ArcGIS.Controls.IMapControlEvents2_Ax_OnDoubleClickEventHandler(this.axOVMapControl_OnDoubleClick);
+      this.axOVMapControl.OnMouseDown += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseDownEventHandler(this.axOVMapControl_OnMouseDown);
+      this.axOVMapControl.OnMouseUp += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseUpEventHandler(this.axOVMapControl_OnMouseUp);
+      this.axOVMapControl.OnMouseMove += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseMoveEventHandler(this.axOVMapControl_OnMouseMove);
+      this.axOVMapControl.OnDoubleClick += new ESRI.ArcGIS.MapControl.IMapControlEvents2_OnDoubleClickEventHandler(this.axOVMapControl_OnDoubleClick);
       // 
       // axToolbarControl
       // 
@@ -422,7 +422,7 @@ namespace ESRI.Reviewer.Desktop
     }
     #endregion
 
-    private void axOVMapControl_OnMouseDown(object sender, ESRI.ArcGIS.Controls.IMapControlEvents2_OnMouseDownEvent e)
+    private void axOVMapControl_OnMouseDown(object sender, ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseDownEvent e)
     {
       m_bolMoveAOI = false;
       if (modifyAOIToolStripMenuItem.Checked)
@@ -516,7 +516,7 @@ namespace ESRI.Reviewer.Desktop
               m_ipMvImageFeed = new MoveImageFeedbackClass();
               IDisplayFeedback ipDispFeedback = (IDisplayFeedback)m_ipMvImageFeed;
               ipDispFeedback.Display = ipAV.ScreenDisplay;
-              ESRI.ArcGIS.Display.IDisplay ipDisp = m_ipMvImageFeed.Display;
+              ESRI.ArcGIS.Display.IDisplay ipDisp = (ESRI.ArcGIS.Display.IDisplay)m_ipMvImageFeed.Display;
               m_ipHitElem.Draw(ipDisp, null);
               IEnvelope ipElemEnv = new EnvelopeClass();
               m_ipHitElem.QueryBounds(ipDisp, ipElemEnv);
@@ -543,7 +543,7 @@ namespace ESRI.Reviewer.Desktop
       }
     }
 
-    private void axOVMapControl_OnMouseMove(object sender, ESRI.ArcGIS.Controls.IMapControlEvents2_OnMouseMoveEvent e)
+    private void axOVMapControl_OnMouseMove(object sender, ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseMoveEvent e)
     {
       m_bolMoveAOI = false;
       if (modifyAOIToolStripMenuItem.Checked)
@@ -666,7 +666,7 @@ namespace ESRI.Reviewer.Desktop
       }
     }
 
-    private void axOVMapControl_OnMouseUp(object sender, ESRI.ArcGIS.Controls.IMapControlEvents2_OnMouseUpEvent e)
+    private void axOVMapControl_OnMouseUp(object sender, ESRI.ArcGIS.MapControl.IMapControlEvents2_OnMouseUpEvent e)
     {
       IActiveView ipAV;
       ipAV = (IActiveView)axOVMapControl.ActiveView;
@@ -819,7 +819,7 @@ namespace ESRI.Reviewer.Desktop
           // m_ipAOIEnv is the focus map's visible-bounds envelope stored by RefreshAOI; it is
           // overwritten with the element's new bounds and then pushed back to the focus map, so
           // the main map follows the moved or resized rectangle.
-          m_ipHitElem.QueryBounds(ipAV.ScreenDisplay, m_ipAOIEnv);
+          m_ipHitElem.QueryBounds((ESRI.ArcGIS.Display.IDisplay)ipAV.ScreenDisplay, m_ipAOIEnv);
           ipAV.PartialRefresh(esriViewDrawPhase.esriViewGraphics, null, null);
 
           IActiveView ipFocusMapAV;
@@ -834,7 +834,7 @@ namespace ESRI.Reviewer.Desktop
       }
     }
 
-    private void axOVMapControl_OnDoubleClick(object sender, ESRI.ArcGIS.Controls.IMapControlEvents2_OnDoubleClickEvent e)
+    private void axOVMapControl_OnDoubleClick(object sender, ESRI.ArcGIS.MapControl.IMapControlEvents2_OnDoubleClickEvent e)
     {
       // A double-click outside the zoom tools replaces the selection with the cell under the point
       // and zooms the main map to it.
@@ -1395,7 +1395,7 @@ namespace ESRI.Reviewer.Desktop
         // feature layer whose class has at least one feature.
         for (int iIndex = iLayerIndex - 1; iIndex >= 0; iIndex--)
         {
-          ILayer ipLayer = ipFocusMapDoc.FocusMap.Layer[iIndex];
+          ILayer ipLayer = ipFocusMapDoc.FocusMap.get_Layer(iIndex);
 
           //First check if this layer is a group layer - and test its' sub-layers
           IGroupLayer ipGroupLayer = ipLayer as IGroupLayer;
@@ -1408,7 +1408,7 @@ namespace ESRI.Reviewer.Desktop
             // chosen.
             for (int j = ipCompLayer.Count - 1; j > 0; j--)
             {
-              ipFL = ipCompLayer.Layer[j] as IFeatureLayer;
+              ipFL = ipCompLayer.get_Layer(j) as IFeatureLayer;
               if (ipFL != null)
               {
                 IFeatureClass ipFCTemp = ipFL.FeatureClass;
@@ -1418,7 +1418,7 @@ namespace ESRI.Reviewer.Desktop
                   int iTempSelectCount = 0;
                   // FeatureCount(null) counts every feature in the class, ignoring any definition
                   // query on the layer.
-                  iTempSelectCount = ipFCTemp.FeatureCount(null);
+                  iTempSelectCount = (int)ipFCTemp.FeatureCount(null);
                   if (0 != iTempSelectCount)
                   {
                     ipLayerToAdd = ipFL;
@@ -1437,7 +1437,7 @@ namespace ESRI.Reviewer.Desktop
               {
                 //If this layer has no features, then do not add it to the overview map
                 int iTempSelectCount = 0;
-                iTempSelectCount = ipFCTemp.FeatureCount(null);
+                iTempSelectCount = (int)ipFCTemp.FeatureCount(null);
                 if (0 != iTempSelectCount)
                 {
                   ipLayerToAdd = ipFL;

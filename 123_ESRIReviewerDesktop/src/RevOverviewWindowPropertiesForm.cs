@@ -707,7 +707,7 @@ namespace ESRI.Reviewer.Desktop
         {
             ESRI.ArcGIS.CatalogUI.IGxDialog ipGxDialog = new GxDialogClass();
             ESRI.ArcGIS.Catalog.IGxObjectFilter ipGxObjectFilter = new GxFilterPolygonFeatureClassesClass();
-            ESRI.ArcGIS.Catalog.IGxObjectFilterCollection ipGxObjectFilterCollection = ipGxDialog as IGxObjectFilterCollection;
+            ESRI.ArcGIS.CatalogUI.IGxObjectFilterCollection ipGxObjectFilterCollection = ipGxDialog as IGxObjectFilterCollection;
             ipGxObjectFilterCollection.AddFilter(ipGxObjectFilter, false);
             ESRI.ArcGIS.Catalog.IEnumGxObject ipEnumGxObject = null;
             ESRI.ArcGIS.Catalog.IGxDataset ipGxDataset = null;
@@ -865,9 +865,9 @@ namespace ESRI.Reviewer.Desktop
                     // right away, even if the user then cannot edit the data.
                     IField ipNewField = new FieldClass() as IField;
                     IFieldEdit ipFieldEdit = ipNewField as IFieldEdit;
-                    ipFieldEdit.Name_2 = "RevSym";
-                    ipFieldEdit.AliasName_2 = "CheckedSymbol";
-                    ipFieldEdit.Type_2 = esriFieldType.esriFieldTypeInteger;
+                    ipFieldEdit.Name = "RevSym";
+                    ipFieldEdit.AliasName = "CheckedSymbol";
+                    ipFieldEdit.Type = esriFieldType.esriFieldTypeInteger;
                     ipFeatureClass.AddField(ipNewField);
 
                     IDataset ipDataset = ipFeatureClass as IDataset;

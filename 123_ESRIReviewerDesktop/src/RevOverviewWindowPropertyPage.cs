@@ -3,7 +3,6 @@ using System.Security.Permissions;
 using System.Collections;
 using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.ADF.ConversionUtilities;
 using ESRI.Reviewer.Public.Desktop;
 
 namespace ESRI.Reviewer.Desktop

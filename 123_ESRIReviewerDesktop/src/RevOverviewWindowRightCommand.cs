@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.BaseClasses;
-using ESRI.ArcGIS.ADF.ConversionUtilities;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geometry;

@@ -18,6 +18,7 @@ namespace ESRI.Reviewer.Desktop
     using ESRI.ArcGIS.ArcMapUI;
     using ESRI.ArcGIS.Framework;
     using ESRI.ArcGIS.esriSystem;
+    using Button = System.Windows.Forms.Button;
 
     public class RevReportingDialog : RevBaseForm
     {
@@ -184,7 +185,7 @@ namespace ESRI.Reviewer.Desktop
                 try
                 {
                     String[] files = Directory.GetFiles(m_strReportPath, "*.xml", SearchOption.TopDirectoryOnly);
-                    Array.Sort(files);
+                    System.Array.Sort(files);
 
                     foreach (String file in files)
                     {

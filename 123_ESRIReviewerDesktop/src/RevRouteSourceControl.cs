@@ -1,9 +1,9 @@
-using ESRI.Reviewer.UI;
 using ESRI.ArcGIS.Framework;
 using System.Runtime.InteropServices;
 using System;
 using System.Windows.Forms;
 
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 namespace ESRI.Reviewer.Desktop
 {
     [ComVisibleAttribute(false)]

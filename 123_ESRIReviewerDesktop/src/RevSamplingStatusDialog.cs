@@ -210,8 +210,8 @@ namespace ESRI.Reviewer.Desktop
                     throw new Exception("Unable to find Reviewer extension");
 
                 // check the revSession to make sure it's still valid
-                ESRI.Reviewer.Public.Engine.IRevEngineExtension revEngineExtension = revExtension.RevEngineExtension;
-                ESRI.Reviewer.Public.Engine.IRevSession revSession = revEngineExtension.ReviewerSession;
+                ESRI.Production.Engine.IRevEngineExtension revEngineExtension = revExtension.RevEngineExtension;
+                ESRI.Production.Engine.IRevSession revSession = revEngineExtension.ReviewerSession;
                 if (null == revSession)
                     throw new Exception("Unable to get Reviewer session");
 
@@ -219,11 +219,11 @@ namespace ESRI.Reviewer.Desktop
                 ESRI.ArcGIS.Geodatabase.IWorkspace esriTableWorkspace = revSession.ReviewerTableWorkspace;
 
                 // IRevAdminTableManager object 
-                ESRI.Reviewer.Public.Engine.IRevAdminTableManager revAdminTableManager = new ESRI.Reviewer.Public.Engine.RevAdminTableManagerClass();
+                ESRI.Production.Engine.IRevAdminTableManager revAdminTableManager = new ESRI.Production.Engine.RevAdminTableManagerClass();
 
-                var dicLifeCycleStatus = new Dictionary<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus, string>();
+                var dicLifeCycleStatus = new Dictionary<ESRI.Production.Engine.reviewerLifeCycleStatus, string>();
 
-                ESRI.ArcGIS.esriSystem.IPropertySet pCodesAndDescriptions = revAdminTableManager.GetDescriptionCodesAndStrings(esriTableWorkspace, ESRI.Reviewer.Public.Engine.reviewerDescriptionType.LifeCycleStatusDescriptionType);
+                ESRI.ArcGIS.esriSystem.IPropertySet pCodesAndDescriptions = revAdminTableManager.GetDescriptionCodesAndStrings(esriTableWorkspace, ESRI.Production.Engine.reviewerDescriptionType.LifeCycleStatusDescriptionType);
 
                 // get the codes
                 object codes, descriptions;
@@ -253,9 +253,9 @@ namespace ESRI.Reviewer.Desktop
                     // skipped. For a repeated code only the first description is kept.
                     if (int.TryParse(arrCodes[iIndex], out iCode))
                     {
-                        if (Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), iCode))
+                        if (Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), iCode))
                         {
-                            var esriLifeCycleStatus = (ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)iCode;
+                            var esriLifeCycleStatus = (ESRI.Production.Engine.reviewerLifeCycleStatus)iCode;
 
                             if (!dicLifeCycleStatus.ContainsKey(esriLifeCycleStatus))
                                 dicLifeCycleStatus.Add(esriLifeCycleStatus, arrDescriptions[iIndex].ToString());
@@ -268,7 +268,7 @@ namespace ESRI.Reviewer.Desktop
 
                 // get the lifecycle status of the selected records
                 bool blnHasDuplicates;
-                IList<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus> listUniqueStatus = RevDesktopUtilities.GetUniqueValues<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus>(revCurrentSelection, "LIFECYCLESTATUS", out blnHasDuplicates);
+                IList<ESRI.Production.Engine.reviewerLifeCycleStatus> listUniqueStatus = RevDesktopUtilities.RevUtilities.GetUniqueValues<ESRI.Production.Engine.reviewerLifeCycleStatus>(revCurrentSelection, "LIFECYCLESTATUS", out blnHasDuplicates);
 
                 // A single unique value counts as shared only when blnHasDuplicates is false. A
                 // single value with the flag set is treated as differing.
@@ -277,8 +277,8 @@ namespace ESRI.Reviewer.Desktop
                     //all values are the same
                     m_iExistingStatusCode = (int)listUniqueStatus[0];
                     // A value outside the enum is shown and handled as New.
-                    if (!Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode))
-                        m_iExistingStatusCode = (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.New;
+                    if (!Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode))
+                        m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.New;
                 }
                 else if (1 < listUniqueStatus.Count || 1 == listUniqueStatus.Count && blnHasDuplicates )
                 {
@@ -288,7 +288,7 @@ namespace ESRI.Reviewer.Desktop
                 else
                 {
                     //null value
-                    m_iExistingStatusCode = (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.New;
+                    m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.New;
                 }
 
                 #region Status Label
@@ -307,24 +307,24 @@ namespace ESRI.Reviewer.Desktop
                     // existing Pass with the Unresolved_Acceptable text. This matches the combo
                     // options, so the current result reads the same as the choice that produces
                     // it.
-                    if (m_iExistingStatusCode == (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Fail)
+                    if (m_iExistingStatusCode == (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Fail)
                     {
-                        if (dicLifeCycleStatus.ContainsKey(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception))
-                            strExistingStatus = dicLifeCycleStatus[ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception];
+                        if (dicLifeCycleStatus.ContainsKey(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception))
+                            strExistingStatus = dicLifeCycleStatus[ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception];
                         else strExistingStatus = ReviewerDesktopDotNet.RevSamplingStatusFailed;
                     }
-                    else if (m_iExistingStatusCode == (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Pass)
+                    else if (m_iExistingStatusCode == (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Pass)
                     {
-                        if (dicLifeCycleStatus.ContainsKey(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable))
-                            strExistingStatus = dicLifeCycleStatus[ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable];
+                        if (dicLifeCycleStatus.ContainsKey(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable))
+                            strExistingStatus = dicLifeCycleStatus[ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable];
                         else strExistingStatus = ReviewerDesktopDotNet.RevSamplingStatusPassed;
                     }
                     else
                     {
                         // Other codes use their own description, or the "unknown" text when the
                         // table has no entry for them.
-                        if (dicLifeCycleStatus.ContainsKey((ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)m_iExistingStatusCode))
-                            strExistingStatus = dicLifeCycleStatus[(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)m_iExistingStatusCode];
+                        if (dicLifeCycleStatus.ContainsKey((ESRI.Production.Engine.reviewerLifeCycleStatus)m_iExistingStatusCode))
+                            strExistingStatus = dicLifeCycleStatus[(ESRI.Production.Engine.reviewerLifeCycleStatus)m_iExistingStatusCode];
                         else strExistingStatus = ReviewerDesktopDotNet.LifeCycleStatusUnknown;
                     }
                 }
@@ -349,24 +349,24 @@ namespace ESRI.Reviewer.Desktop
                 SamplingLifeCycleStatusCombination esriCombo = GetSamplingRecordCombination(listUniqueStatus);
 
                 //===== define new and resolved life cycle status text ===== 
-                string strResolvedStatus = ((dicLifeCycleStatus.ContainsKey(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable)) ? dicLifeCycleStatus[ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable] : ReviewerDesktopDotNet.RevSamplingStatusPassed);
-                string strFailedStatus = ((dicLifeCycleStatus.ContainsKey(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception)) ? dicLifeCycleStatus[ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception] : ReviewerDesktopDotNet.RevSamplingStatusFailed);
+                string strResolvedStatus = ((dicLifeCycleStatus.ContainsKey(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable)) ? dicLifeCycleStatus[ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable] : ReviewerDesktopDotNet.RevSamplingStatusPassed);
+                string strFailedStatus = ((dicLifeCycleStatus.ContainsKey(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception)) ? dicLifeCycleStatus[ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception] : ReviewerDesktopDotNet.RevSamplingStatusFailed);
 
                 if (SamplingLifeCycleStatusCombination.New == esriCombo)
                 {
                     // Pass is listed before fail. SelectedIndex stays on the placeholder, so
                     // neither option is chosen by default.
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strResolvedStatus, (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable));
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strFailedStatus, (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strResolvedStatus, (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strFailedStatus, (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception));
                 }
                 else if (SamplingLifeCycleStatusCombination.Pass == esriCombo)
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strFailedStatus, (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strFailedStatus, (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception));
                 else if (SamplingLifeCycleStatusCombination.Fail == esriCombo)
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strResolvedStatus, (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strResolvedStatus, (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable));
                 else if (SamplingLifeCycleStatusCombination.NewAndPass == esriCombo)
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strFailedStatus, (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strFailedStatus, (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception));
                 else if (SamplingLifeCycleStatusCombination.NewAndFail == esriCombo)
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strResolvedStatus, (int)ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(strResolvedStatus, (int)ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable));
                 else if (SamplingLifeCycleStatusCombination.PassAndFail == esriCombo ||
                             SamplingLifeCycleStatusCombination.NewAndPassAndFail == esriCombo)
                 {
@@ -376,7 +376,7 @@ namespace ESRI.Reviewer.Desktop
 
                 #region Notes
                 // populate notes
-                var listUniqueNotes = RevDesktopUtilities.GetUniqueValues<string>(revCurrentSelection, "VERIFICATIONSTATUS", out blnHasDuplicates);
+                var listUniqueNotes = RevDesktopUtilities.RevUtilities.GetUniqueValues<string>(revCurrentSelection, "VERIFICATIONSTATUS", out blnHasDuplicates);
 
                 // Notes shared by all records fill the text box. If there are no notes at all,
                 // m_strExistingNotes stays null and the box stays empty.
@@ -449,19 +449,19 @@ namespace ESRI.Reviewer.Desktop
         /// <summary>
         /// Enum value for the selected status option in the status combo box.
         /// </summary>
-        public ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus StatusCode
+        public ESRI.Production.Engine.reviewerLifeCycleStatus StatusCode
         {
             get
             {
                 // No selection, or an item whose value is not a defined status, falls back to New.
                 RevObjectComboBoxItem esriItem = this.m_cmbStatus.SelectedItem as RevObjectComboBoxItem;
                 if (null == esriItem)
-                    return ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.New;
+                    return ESRI.Production.Engine.reviewerLifeCycleStatus.New;
                 
-                else if ((esriItem.CustomObject is int) && (Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), esriItem.CustomObject)))
-                    return (ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)esriItem.CustomObject;
+                else if ((esriItem.CustomObject is int) && (Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), esriItem.CustomObject)))
+                    return (ESRI.Production.Engine.reviewerLifeCycleStatus)esriItem.CustomObject;
                 else
-                    return ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.New;
+                    return ESRI.Production.Engine.reviewerLifeCycleStatus.New;
             }
         }
 
@@ -525,7 +525,7 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         /// <param name="listUniqueStatus">Unique life cycle status</param>
         /// <returns>Enum number of the combination of existing life cycle status</returns>
-        private SamplingLifeCycleStatusCombination GetSamplingRecordCombination(IList<ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus> listUniqueStatus)
+        private SamplingLifeCycleStatusCombination GetSamplingRecordCombination(IList<ESRI.Production.Engine.reviewerLifeCycleStatus> listUniqueStatus)
         {
             // A null list is treated as all New, so both pass and fail are offered.
             if (null == listUniqueStatus)
@@ -538,11 +538,11 @@ namespace ESRI.Reviewer.Desktop
                 // Unresolved counts as New, Unresolved_Acceptable as pass and Unresolved_Exception
                 // as fail. Records already given a sampling result therefore group with Pass or
                 // Fail.
-                if (listUniqueStatus.Contains(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved) || listUniqueStatus.Contains(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.New))
+                if (listUniqueStatus.Contains(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved) || listUniqueStatus.Contains(ESRI.Production.Engine.reviewerLifeCycleStatus.New))
                     blnHasNew = true;
-                if (listUniqueStatus.Contains(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Pass) || listUniqueStatus.Contains(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable))
+                if (listUniqueStatus.Contains(ESRI.Production.Engine.reviewerLifeCycleStatus.Pass) || listUniqueStatus.Contains(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Acceptable))
                     blnHasPass = true;
-                if (listUniqueStatus.Contains(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Unresolved_Exception) || listUniqueStatus.Contains(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.Fail))
+                if (listUniqueStatus.Contains(ESRI.Production.Engine.reviewerLifeCycleStatus.Unresolved_Exception) || listUniqueStatus.Contains(ESRI.Production.Engine.reviewerLifeCycleStatus.Fail))
                     blnHasFail = true;
 
                 // An empty list matches none of the branches and ends in the final else, which

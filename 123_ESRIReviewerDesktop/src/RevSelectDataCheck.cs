@@ -660,14 +660,14 @@ namespace ESRI.Reviewer.Desktop
                             // document. This requires m_ipApp to be an IApplication with a map
                             // document.
                             pValidator.Initialize((((IApplication)m_ipApp).Document as IMxDocument).FocusMap, false);
-                            if (!pValidator.Validate(rCheck))
+                            if (!pValidator.Validate((ESRI.Reviewer.Public.Engine.IRevCheck)rCheck))
                             {
                                 MessageBox.Show(rm.GetString("CannotRunMissingLayer"),
                                     rm.GetString("CannotRunMissingLayerCaption"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
 
-                            IBSTRArray allSelectionIDs = new BSTRArray();
+                            ESRI.Production.Engine.IBSTRArray allSelectionIDs = new BSTRArray();
 
                             IRevResourceCollection resourceCollection = rCheck.ResourceCollection;
                             // Each check names its own selection dialog by CLSID. If that CLSID
@@ -730,7 +730,7 @@ namespace ESRI.Reviewer.Desktop
                                     currextent = selectDialog.CurrentExtent;
                                 }
 
-                                ICancelProcessDialogConfig pCancelProcessConfig = new CancelProcessDialog() as ICancelProcessDialogConfig;
+                                ICancelProcessDialogConfig pCancelProcessConfig = new CancelProcessDialogClass() as ICancelProcessDialogConfig;
                                 IRevResultEnum err_enum = new RevResultEnum();
                                 IPLTSProcessingErrorCollection process_errs = new PLTSProcessingErrorCollection();
                                 int num_errors = 0;
@@ -797,7 +797,7 @@ namespace ESRI.Reviewer.Desktop
                                         // Results are collected in err_enum and processing
                                         // problems in process_errs. The return value is kept, but
                                         // the later decisions use err_enum.Count.
-                                        num_errors = rCheck.Run(pCancelProcessConfig as ICancelProcessDialog, pPropSet, process_errs, err_enum);
+                                        num_errors = rCheck.Run(pCancelProcessConfig as ESRI.Production.Engine.ICancelProcessDialog, pPropSet, process_errs, err_enum);
                                     }
                                     finally
                                     {

@@ -15,7 +15,7 @@ using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.esriSystem;
 
-using ESRI.Reviewer.Public.Engine.Interop;
+using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Desktop;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Utils;

@@ -16,7 +16,6 @@ using ESRI.ArcGIS.Framework;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Desktop.Customizables;
 using ESRI.Reviewer.Utils;
 using Infragistics.Shared;
 using Infragistics.Win;

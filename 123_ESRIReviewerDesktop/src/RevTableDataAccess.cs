@@ -13,38 +13,10 @@ using ESRI.ArcGIS.ADF.CATIDs;
 
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Desktop.Internal.Utility;
 using System.Collections;
 
 namespace ESRI.Reviewer.Desktop
 {
-    #region Comparer Classes
-    class IntComparer : IComparer<int>
-    {
-        public IntComparer(eSortOrder _sortOrder)
-        {
-            m_Sortord = _sortOrder;
-        }
-
-        #region IComparer<int> Members
-        eSortOrder m_Sortord;
-        /// <summary>
-        /// Used to binary-search m_lstOfRecordIDs when it is in descending RECORDID order, so the
-        /// list must be sorted in the same direction. Example: descending, Compare(10, 5) is -5, so
-        /// 10 comes before 5.
-        /// </summary>
-        public int Compare(int x, int y)
-        {
-            if (eSortOrder.eDescending == m_Sortord)
-                return y - x;
-
-            return x - y;
-        }
-
-        #endregion
-    }
-    #endregion
-
     [ComVisible(false)]
     public class RevTableDataAccess : IDisposable
     {
@@ -1321,7 +1293,7 @@ namespace ESRI.Reviewer.Desktop
             while (null != ipRow)
             {
                 // Create a fresh record variable each time.
-                m_lstOfRecordIDs.Add(ipRow.OID);
+                m_lstOfRecordIDs.Add((int)ipRow.OID);
                 // iCount is the record's position in query order, which is its grid index.
                 RevTableRecord record = new RevTableRecord(ipRow, iCount, m_revTableProperties);
 
@@ -1502,7 +1474,7 @@ namespace ESRI.Reviewer.Desktop
                     while (null != ipRow)
                     {
                         // Create a fresh record variable each time.
-                        RevTableRecord record = new RevTableRecord(ipRow, dictOfOIDVsGridIndex[ipRow.OID], m_revTableProperties);
+                        RevTableRecord record = new RevTableRecord(ipRow, dictOfOIDVsGridIndex[(int)ipRow.OID], m_revTableProperties);
                         if (null != record)
                             lstReviewedTableRecords.Add(record);
 
@@ -2207,7 +2179,7 @@ namespace ESRI.Reviewer.Desktop
                     if (null != ipWorkspaceEdit)
                     {
                         //Find tracked changes
-                        IDataChangesEx ipDataChanges = ipWorkspaceEdit.get_EditDataChanges(eDChangesType);
+                        IDataChangesEx ipDataChanges = ipWorkspaceEdit[eDChangesType];
                         if (null != ipDataChanges)
                         {
                             IFIDSet ipFIDSet = null;
@@ -2229,7 +2201,7 @@ namespace ESRI.Reviewer.Desktop
                                 {
                                     int iOID = -1;
                                     IRow source = null;
-                                    ipDiffCursor.Next(out iOID, out source);
+                                    { long lNextOID; ipDiffCursor.Next(out lNextOID, out source); iOID = (int)lNextOID; }
 
                                     RevTableRecord revTableRecordAdded = new RevTableRecord(source, -1, m_revTableProperties);
 
@@ -2251,7 +2223,7 @@ namespace ESRI.Reviewer.Desktop
                                 int iOID = -1;
 
                                 ipFIDSet.Reset();
-                                ipFIDSet.Next(out iOID);
+                                { long lNextOID; ipFIDSet.Next(out lNextOID); iOID = (int)lNextOID; }
                                 // The ID set signals its end by returning -1.
                                 while (-1 != iOID)
                                 {
@@ -2320,7 +2292,7 @@ namespace ESRI.Reviewer.Desktop
                                     { }
 
                                     // Retrieve the next changed record to get essential ingrediest to cache the changeset.
-                                    ipFIDSet.Next(out iOID);
+                                    { long lNextOID; ipFIDSet.Next(out lNextOID); iOID = (int)lNextOID; }
                                 }
                             }
                             else if (eUpdateMode == eUpdateModelMode.revUMMUpdate)
@@ -2332,7 +2304,7 @@ namespace ESRI.Reviewer.Desktop
                                 int iOID = -1;
 
                                 ipFIDSet.Reset();
-                                ipFIDSet.Next(out iOID);
+                                { long lNextOID; ipFIDSet.Next(out lNextOID); iOID = (int)lNextOID; }
                                 while (-1 != iOID)
                                 {
                                     try
@@ -2348,7 +2320,7 @@ namespace ESRI.Reviewer.Desktop
                                     { }
 
                                     // Retrieve the next changed record to get essential ingrediest to cache the changeset.
-                                    ipFIDSet.Next(out iOID);
+                                    { long lNextOID; ipFIDSet.Next(out lNextOID); iOID = (int)lNextOID; }
                                 }
                             }
 
@@ -2356,7 +2328,7 @@ namespace ESRI.Reviewer.Desktop
                             if ((null != ipFIDSet) && (0 < ipFIDSet.Count()))
                             {
                                 // Save the record set to cache.
-                                editChanges.ListOfUpdatedOIDs = new List<int>(ipFIDSet.Count());
+                                editChanges.ListOfUpdatedOIDs = new List<int>((int)ipFIDSet.Count());
 
                                 // ListOfUpdatedOIDs and ListOfRevTableRecords are assigned only
                                 // when there are changed IDs. An empty result leaves whatever the
@@ -2364,13 +2336,13 @@ namespace ESRI.Reviewer.Desktop
                                 int iOID = -1;
 
                                 ipFIDSet.Reset();
-                                ipFIDSet.Next(out iOID);
+                                { long lNextOID; ipFIDSet.Next(out lNextOID); iOID = (int)lNextOID; }
                                 while (-1 != iOID)
                                 {
                                     editChanges.ListOfUpdatedOIDs.Add(iOID);
 
                                     // Retrieve the next changed record to get essential ingrediest to cache the changeset.
-                                    ipFIDSet.Next(out iOID);
+                                    { long lNextOID; ipFIDSet.Next(out lNextOID); iOID = (int)lNextOID; }
                                 }
                                 if ((null != lstOfChanges) && (0 < lstOfChanges.Count))
                                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Infragistics.Documents.Excel;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -42,7 +41,7 @@ namespace ESRI.Reviewer.Desktop
         private AppRef m_ipApp = null;
         private RevEngineExtension m_pRevEngineExtension = null;
 
-        private IConnectionPoint m_ipSessionEventConnPoint = null;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ipSessionEventConnPoint = null;
         private int m_iSessionEventCookie;
 
         private bool m_bFormDisposed = false;

@@ -13,7 +13,6 @@ using System.Collections;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListBar;
-using Infragistics.Win.UltraWinScrollBar;
 using ESRI.ArcGIS.ADF.BaseClasses;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.SystemUI;

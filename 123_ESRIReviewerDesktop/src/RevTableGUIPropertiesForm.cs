@@ -162,7 +162,7 @@ namespace ESRI.Reviewer.Desktop
 			// disabled, but the controls are still filled from ipCurrProps below.
 			if (m_ipRevExtension.RevEngineExtension.ReviewerSession !=  null)
 			{
-				ESRI.Reviewer.Public.Engine.IRevSession ipRevSession =  m_ipRevExtension.RevEngineExtension.ReviewerSession;
+				ESRI.Production.Engine.IRevSession ipRevSession =  m_ipRevExtension.RevEngineExtension.ReviewerSession;
 
 				Boolean bPrimaryUsedDefinesExist = false;
 				String sPrimaryUserDefinedField = "";
@@ -283,7 +283,7 @@ namespace ESRI.Reviewer.Desktop
 
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
-			Cursor.Current = Cursors.WaitCursor;
+			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 			// The OK button is the form's AcceptButton. Reset the result so the dialog closes only
 			// after validation and the save have both succeeded.
 			this.DialogResult = DialogResult.None;
@@ -324,7 +324,7 @@ namespace ESRI.Reviewer.Desktop
 			}
 			finally
 			{
-				Cursor.Current = Cursors.Default;
+				System.Windows.Forms.Cursor.Current = Cursors.Default;
 			}
 			this.DialogResult = DialogResult.OK;
 			this.Hide();
@@ -407,7 +407,7 @@ namespace ESRI.Reviewer.Desktop
 				}
 
 				// There will be a connected session
-				ESRI.Reviewer.Public.Engine.IRevSession ipRevSession = m_ipRevExtension.RevEngineExtension.ReviewerSession;
+				ESRI.Production.Engine.IRevSession ipRevSession = m_ipRevExtension.RevEngineExtension.ReviewerSession;
 				if (ipRevSession != null)
 					currFields.UpdateFields(ipRevSession.RevTable);
 				// Show the rows in their stored Index order. Dragging then reorders the rows, and
@@ -610,7 +610,7 @@ namespace ESRI.Reviewer.Desktop
 			{
 				try
 				{
-					ESRI.Reviewer.Public.Engine.IRevUtils ipUtils = new ESRI.Reviewer.Public.Engine.RevUtils();
+					ESRI.Production.Engine.IRevUtils ipUtils = new ESRI.Production.Engine.RevUtils();
 					ipUtils.LinkRevTableToGrid(m_ipRevExtension.RevEngineExtension.ReviewerSession,
 												retProps.GridFeatureClass, 
 												retProps.GridFieldName, 
@@ -629,7 +629,7 @@ namespace ESRI.Reviewer.Desktop
 			{
 				try
 				{
-					ESRI.Reviewer.Public.Engine.IRevUtils ipUtils = new ESRI.Reviewer.Public.Engine.RevUtils();
+					ESRI.Production.Engine.IRevUtils ipUtils = new ESRI.Production.Engine.RevUtils();
 					ipUtils.UnlinkRevTableFromGrid(m_ipRevExtension.RevEngineExtension.ReviewerSession, retProps.DefinitionQuery);
 				}
 				catch (Exception e)
@@ -663,7 +663,7 @@ namespace ESRI.Reviewer.Desktop
 		{
 			try
 			{
-				ESRI.Reviewer.Public.Engine.IRevQueryBuilderDialog ipDlg = new ESRI.Reviewer.Engine.RevQueryBuilderDialog();
+				IRevQueryBuilderDialog ipDlg = new ESRI.Reviewer.Engine.RevQueryBuilderDialog();
 				String query = txtDefQuery.Text;
 				ipDlg.WhereClause = query;
 
@@ -1054,6 +1054,15 @@ namespace ESRI.Reviewer.Desktop
                 trackZoom.Value = (int)Math.Round(double.Parse(txtZoomFactor.Text));
 				m_bEventMode = true;
 			}
+		}
+
+		/// <summary>
+		/// True when the text reads as a number in the current culture.
+		/// </summary>
+		private bool DoubleValueIsOk(string val)
+		{
+			double dv;
+			return double.TryParse(val, out dv);
 		}
 
 		/// <summary>

@@ -33,7 +33,7 @@ namespace ESRI.Reviewer.Desktop
         private double m_dZoomOutFactor;
         private string m_sDefinitionQuery;
         private double m_dWorkingScale;
-        private Public.Engine.IRevSelectionSet m_ipCurrentSelection;
+        private ESRI.Production.Engine.IRevSelectionSet m_ipCurrentSelection;
         private string m_sPrimaryUserDefField;
 
         private string m_sTablePropertiesName;
@@ -48,7 +48,7 @@ namespace ESRI.Reviewer.Desktop
 
         #region Constructors
 
-        public RevTableGUIProperties() : this(Localize.ReviewerDesktopDotNet.TableSettingTemplateNewTemplate) { }
+        public RevTableGUIProperties() : this(ReviewerDesktopDotNet.TableSettingTemplateNewTemplate) { }
 
         #region IDispose Pattern
 
@@ -98,17 +98,17 @@ namespace ESRI.Reviewer.Desktop
             m_fields.LoadDefaultFields();
         }
 
-        public event Public.Desktop.RevTableSimplePropertyChange EditModeChange;
+        public event RevTableSimplePropertyChange EditModeChange;
 
-        public event Public.Desktop.RevTableSimplePropertyChange WordWrapChange;
+        public event RevTableSimplePropertyChange WordWrapChange;
 
-        public event Public.Desktop.RevTableSimplePropertyChange DefinitionQueryChange;
+        public event RevTableSimplePropertyChange DefinitionQueryChange;
 
-        public event Public.Desktop.RevTableSimplePropertyChange CurrentSelectionChanging;
+        public event RevTableSimplePropertyChange CurrentSelectionChanging;
 
-        public event Public.Desktop.RevTableSimplePropertyChange CurrentSelectionChanged;
+        public event RevTableSimplePropertyChange CurrentSelectionChanged;
 
-        public event Public.Desktop.RevTableSimplePropertyChange FieldsChanged;
+        public event RevTableSimplePropertyChange FieldsChanged;
 
         public RevTableGUIProperties(Public.Desktop.IRevTableGUIProperties ipRevTableGUIProps) : this()
         {
@@ -237,7 +237,7 @@ namespace ESRI.Reviewer.Desktop
             }
         }
 
-        public Public.Engine.IRevSelectionSet CurrentSelection
+        public ESRI.Production.Engine.IRevSelectionSet CurrentSelection
         {
             get
             {
@@ -655,7 +655,7 @@ namespace ESRI.Reviewer.Desktop
             }
         }
 
-        public void UpdateFields(Public.Engine.IRevTable ipRevTable)
+        public void UpdateFields(ESRI.Production.Engine.IRevTable ipRevTable)
         {
             if (ipRevTable == null)
                 return;
@@ -894,30 +894,30 @@ namespace ESRI.Reviewer.Desktop
         private void CreateDefaultFields()
         {
             m_listDefaultFields.Clear();
-            m_listDefaultFields.Add("SESSIONID", new RevTableField("SESSIONID", Localize.ReviewerDesktopDotNet.SESSIONIDLABEL, false, 0, false));
-            m_listDefaultFields.Add("RECORDID", new RevTableField("RECORDID", Localize.ReviewerDesktopDotNet.RECORDIDLABEL, false, 1, false));
-            m_listDefaultFields.Add("LIFECYCLEPHASE", new RevTableField("LIFECYCLEPHASE", Localize.ReviewerDesktopDotNet.LIFECYCLEPHASELABEL, true, 2, false));
-            m_listDefaultFields.Add("LIFECYCLESTATUS", new RevTableField("LIFECYCLESTATUS", Localize.ReviewerDesktopDotNet.LIFECYCLESTATUSLABEL, true, 3, false));
-            m_listDefaultFields.Add("ORIGINTABLE", new RevTableField("ORIGINTABLE", Localize.ReviewerDesktopDotNet.ORIGINTABLELABEL, true, 4, false));
-            m_listDefaultFields.Add("SUBTYPE", new RevTableField("SUBTYPE", Localize.ReviewerDesktopDotNet.SUBTYPELABEL, true, 5, false));
-            m_listDefaultFields.Add("OBJECTID", new RevTableField("OBJECTID", Localize.ReviewerDesktopDotNet.OBJECTIDLABEL, true, 6, false));
-            m_listDefaultFields.Add("IDENTIFIER", new RevTableField("IDENTIFIER", Localize.ReviewerDesktopDotNet.IDENTIFIERLABEL, false, 7, false));
-            m_listDefaultFields.Add("CHECKTITLE", new RevTableField("CHECKTITLE", Localize.ReviewerDesktopDotNet.CHECKTITLELABEL, true, 8, false));
-            m_listDefaultFields.Add("ORIGINCHECK", new RevTableField("ORIGINCHECK", Localize.ReviewerDesktopDotNet.ORIGINCHECKLABEL, false, 9, false));
-            m_listDefaultFields.Add("CATEGORY", new RevTableField("CATEGORY", Localize.ReviewerDesktopDotNet.CATEGORYLABEL, false, 10, false));
-            m_listDefaultFields.Add("PARAMETERS", new RevTableField("PARAMETERS", Localize.ReviewerDesktopDotNet.PARAMETERSLABEL, false, 11, false));
-            m_listDefaultFields.Add("NOTES", new RevTableField("NOTES", Localize.ReviewerDesktopDotNet.NOTESLABEL, true, 12, false));
-            m_listDefaultFields.Add("SEVERITY", new RevTableField("SEVERITY", Localize.ReviewerDesktopDotNet.SEVERITYLABEL, true, 13, false));
-            m_listDefaultFields.Add("REVIEWSTATUS", new RevTableField("REVIEWSTATUS", Localize.ReviewerDesktopDotNet.REVIEWSTATUSLABEL, true, 14, false));
-            m_listDefaultFields.Add("REVIEWDATE", new RevTableField("REVIEWDATE", Localize.ReviewerDesktopDotNet.REVIEWDATELABEL, true, 15, false));
-            m_listDefaultFields.Add("REVIEWTECHNICIAN", new RevTableField("REVIEWTECHNICIAN", Localize.ReviewerDesktopDotNet.REVIEWTECHNICIANLABEL, true, 16, false));
-            m_listDefaultFields.Add("CORRECTIONDATE", new RevTableField("CORRECTIONDATE", Localize.ReviewerDesktopDotNet.CORRECTIONDATELABEL, true, 17, false));
-            m_listDefaultFields.Add("CORRECTIONSTATUS", new RevTableField("CORRECTIONSTATUS", Localize.ReviewerDesktopDotNet.CORRECTIONSTATUSLABEL, true, 18, false));
-            m_listDefaultFields.Add("CORRECTIONTECHNICIAN", new RevTableField("CORRECTIONTECHNICIAN", Localize.ReviewerDesktopDotNet.CORRECTIONTECHNICIANLABEL, true, 19, false));
-            m_listDefaultFields.Add("VERIFICATIONDATE", new RevTableField("VERIFICATIONDATE", Localize.ReviewerDesktopDotNet.VERIFICATIONDATELABEL, true, 20, false));
-            m_listDefaultFields.Add("VERIFICATIONSTATUS", new RevTableField("VERIFICATIONSTATUS", Localize.ReviewerDesktopDotNet.VERIFICATIONSTATUSLABEL, true, 21, false));
-            m_listDefaultFields.Add("VERIFICATIONTECHNICIAN", new RevTableField("VERIFICATIONTECHNICIAN", Localize.ReviewerDesktopDotNet.VERIFICATIONTECHNICIANLABEL, true, 22, false));
-            m_listDefaultFields.Add("QC_GRID", new RevTableField("QC_GRID", Localize.ReviewerDesktopDotNet.QCGRIDLABEL, false, 23, false));
+            m_listDefaultFields.Add("SESSIONID", new RevTableField("SESSIONID", ReviewerDesktopDotNet.SESSIONIDLABEL, false, 0, false));
+            m_listDefaultFields.Add("RECORDID", new RevTableField("RECORDID", ReviewerDesktopDotNet.RECORDIDLABEL, false, 1, false));
+            m_listDefaultFields.Add("LIFECYCLEPHASE", new RevTableField("LIFECYCLEPHASE", ReviewerDesktopDotNet.LIFECYCLEPHASELABEL, true, 2, false));
+            m_listDefaultFields.Add("LIFECYCLESTATUS", new RevTableField("LIFECYCLESTATUS", ReviewerDesktopDotNet.LIFECYCLESTATUSLABEL, true, 3, false));
+            m_listDefaultFields.Add("ORIGINTABLE", new RevTableField("ORIGINTABLE", ReviewerDesktopDotNet.ORIGINTABLELABEL, true, 4, false));
+            m_listDefaultFields.Add("SUBTYPE", new RevTableField("SUBTYPE", ReviewerDesktopDotNet.SUBTYPELABEL, true, 5, false));
+            m_listDefaultFields.Add("OBJECTID", new RevTableField("OBJECTID", ReviewerDesktopDotNet.OBJECTIDLABEL, true, 6, false));
+            m_listDefaultFields.Add("IDENTIFIER", new RevTableField("IDENTIFIER", ReviewerDesktopDotNet.IDENTIFIERLABEL, false, 7, false));
+            m_listDefaultFields.Add("CHECKTITLE", new RevTableField("CHECKTITLE", ReviewerDesktopDotNet.CHECKTITLELABEL, true, 8, false));
+            m_listDefaultFields.Add("ORIGINCHECK", new RevTableField("ORIGINCHECK", ReviewerDesktopDotNet.ORIGINCHECKLABEL, false, 9, false));
+            m_listDefaultFields.Add("CATEGORY", new RevTableField("CATEGORY", ReviewerDesktopDotNet.CATEGORYLABEL, false, 10, false));
+            m_listDefaultFields.Add("PARAMETERS", new RevTableField("PARAMETERS", ReviewerDesktopDotNet.PARAMETERSLABEL, false, 11, false));
+            m_listDefaultFields.Add("NOTES", new RevTableField("NOTES", ReviewerDesktopDotNet.NOTESLABEL, true, 12, false));
+            m_listDefaultFields.Add("SEVERITY", new RevTableField("SEVERITY", ReviewerDesktopDotNet.SEVERITYLABEL, true, 13, false));
+            m_listDefaultFields.Add("REVIEWSTATUS", new RevTableField("REVIEWSTATUS", ReviewerDesktopDotNet.REVIEWSTATUSLABEL, true, 14, false));
+            m_listDefaultFields.Add("REVIEWDATE", new RevTableField("REVIEWDATE", ReviewerDesktopDotNet.REVIEWDATELABEL, true, 15, false));
+            m_listDefaultFields.Add("REVIEWTECHNICIAN", new RevTableField("REVIEWTECHNICIAN", ReviewerDesktopDotNet.REVIEWTECHNICIANLABEL, true, 16, false));
+            m_listDefaultFields.Add("CORRECTIONDATE", new RevTableField("CORRECTIONDATE", ReviewerDesktopDotNet.CORRECTIONDATELABEL, true, 17, false));
+            m_listDefaultFields.Add("CORRECTIONSTATUS", new RevTableField("CORRECTIONSTATUS", ReviewerDesktopDotNet.CORRECTIONSTATUSLABEL, true, 18, false));
+            m_listDefaultFields.Add("CORRECTIONTECHNICIAN", new RevTableField("CORRECTIONTECHNICIAN", ReviewerDesktopDotNet.CORRECTIONTECHNICIANLABEL, true, 19, false));
+            m_listDefaultFields.Add("VERIFICATIONDATE", new RevTableField("VERIFICATIONDATE", ReviewerDesktopDotNet.VERIFICATIONDATELABEL, true, 20, false));
+            m_listDefaultFields.Add("VERIFICATIONSTATUS", new RevTableField("VERIFICATIONSTATUS", ReviewerDesktopDotNet.VERIFICATIONSTATUSLABEL, true, 21, false));
+            m_listDefaultFields.Add("VERIFICATIONTECHNICIAN", new RevTableField("VERIFICATIONTECHNICIAN", ReviewerDesktopDotNet.VERIFICATIONTECHNICIANLABEL, true, 22, false));
+            m_listDefaultFields.Add("QC_GRID", new RevTableField("QC_GRID", ReviewerDesktopDotNet.QCGRIDLABEL, false, 23, false));
 
             //FIELD_VERIFICATION_GRID,FIELD_VERIFICATION_INDEX : Doesnt support grid fields.
         }

@@ -412,7 +412,7 @@ namespace ESRI.Reviewer.Desktop
                                     IRevCheckRunTable tempCheckRunTable = ipRevWSFactory.GetCheckRunTable(ipWorkSpace);
                                     RevBatchRunTable tempBatchRunTable = ipRevWSFactory.GetBatchRunTable(ipWorkSpace);
 
-                                    m_ipRevOriginSession = ipSM.NewRevSession(ipWorkSpace, gdbVersion, m_ipRevTargetSession.UserName, "", srIE);
+                                    m_ipRevOriginSession = ipSM.NewRevSession(ipWorkSpace, null, gdbVersion, m_ipRevTargetSession.UserName, null, srIE);
 
                                     ipRevWSFactory = null;
                                     tempTable = null;

@@ -61,7 +61,7 @@ namespace ESRI.Reviewer.Desktop
 
         #region Public methods
         /// <summary> Initializes the class for the specified RevTable.</summary>
-        public void Initialize(ESRI.Reviewer.Public.Engine.IRevTable ipRevTable, RevTableFields fields)
+        public void Initialize(ESRI.Production.Engine.IRevTable ipRevTable, RevTableFields fields)
         {
             if (ipRevTable == null)
                 throw new ArgumentNullException("IRevTable is null");
@@ -121,7 +121,7 @@ namespace ESRI.Reviewer.Desktop
                     if (reviewerTableFieldType.reviewerTableFieldType_ImageField == tableFieldType)
                         continue;
 
-                    RevTableFieldDefinition fieldDef = null;
+                    RevTableFieldDefinition fieldDef = default(RevTableFieldDefinition);
 
                     // we are treating life cycle status fields as special values that have a map of valid
                     // id values and strings that represent the description of those lifecycle status.  only

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.Reviewer.BusinessRulesInternal;
 
 namespace ESRI.Reviewer.Desktop
 {

@@ -105,18 +105,18 @@ namespace ESRI.Reviewer.Desktop
                 Public.Desktop.IRevExtension pRevExtension = pRevExtensionUID as Public.Desktop.IRevExtension;
                 if (pRevExtension == null)
                     throw new Exception("Unable to find Reviewer extension");
-                Public.Engine.IRevEngineExtension revEngineExtension = pRevExtension.RevEngineExtension;
-                Public.Engine.IRevSession ipSession = revEngineExtension.ReviewerSession;
+                ESRI.Production.Engine.IRevEngineExtension revEngineExtension = pRevExtension.RevEngineExtension;
+                ESRI.Production.Engine.IRevSession ipSession = revEngineExtension.ReviewerSession;
                 if (ipSession == null)
                     throw new Exception("Unable to get Reviewer session");
 
                 ESRI.ArcGIS.Geodatabase.IWorkspace ipWorkspace = ipSession.ReviewerTableWorkspace;
 
-                Public.Engine.IRevAdminTableManager ipAdmin = new Public.Engine.RevAdminTableManagerClass();
-                Dictionary<Public.Engine.reviewerLifeCycleStatus, String> lifecycleDescriptions = new Dictionary<Public.Engine.reviewerLifeCycleStatus, String>();
+                ESRI.Production.Engine.IRevAdminTableManager ipAdmin = new ESRI.Production.Engine.RevAdminTableManagerClass();
+                Dictionary<ESRI.Production.Engine.reviewerLifeCycleStatus, String> lifecycleDescriptions = new Dictionary<ESRI.Production.Engine.reviewerLifeCycleStatus, String>();
 
                 object objCodes, objDescriptions;
-                ESRI.ArcGIS.esriSystem.IPropertySet ipProp = ipAdmin.GetDescriptionCodesAndStrings(ipWorkspace, Public.Engine.reviewerDescriptionType.reviewerDescriptionTypeLifeCycleStatus);
+                ESRI.ArcGIS.esriSystem.IPropertySet ipProp = ipAdmin.GetDescriptionCodesAndStrings(ipWorkspace, ESRI.Production.Engine.reviewerDescriptionType.reviewerDescriptionTypeLifeCycleStatus);
                 // Returns parallel arrays, so index i pairs a code string with its description.
                 ipProp.GetAllProperties(out objCodes, out objDescriptions);
                 int iProp = ipProp.Count;
@@ -136,9 +136,9 @@ namespace ESRI.Reviewer.Desktop
                     // duplicate code, the first description wins.
                     if (Int32.TryParse(strCodes[i], out iVal))
                     {
-                        if (Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), iVal))
+                        if (Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), iVal))
                         {
-                            Public.Engine.reviewerLifeCycleStatus deVal = (Public.Engine.reviewerLifeCycleStatus)iVal;
+                            ESRI.Production.Engine.reviewerLifeCycleStatus deVal = (ESRI.Production.Engine.reviewerLifeCycleStatus)iVal;
                             if (!lifecycleDescriptions.ContainsKey(deVal))
                                 lifecycleDescriptions.Add(deVal, objArDesc[i].ToString());
                         }
@@ -146,21 +146,21 @@ namespace ESRI.Reviewer.Desktop
                 }
 
                 Public.Desktop.IRevTableGUIProperties guiProps = pRevExtension.RevTableGUIProperties;
-                Public.Engine.IRevSelectionSet currentSelection = guiProps != null ? guiProps.CurrentSelection : null;
+                ESRI.Production.Engine.IRevSelectionSet currentSelection = guiProps != null ? guiProps.CurrentSelection : null;
 
                 //get the current status(s)
                 bool multipleValues;
-                IList<Public.Engine.reviewerLifeCycleStatus> currentStatus = RevDesktopUtilities.RevUtilities.GetUniqueValues<Public.Engine.reviewerLifeCycleStatus>(currentSelection, "LIFECYCLESTATUS", out multipleValues);
+                IList<ESRI.Production.Engine.reviewerLifeCycleStatus> currentStatus = RevDesktopUtilities.RevUtilities.GetUniqueValues<ESRI.Production.Engine.reviewerLifeCycleStatus>(currentSelection, "LIFECYCLESTATUS", out multipleValues);
 
                 // Set when any selected record already has Exception, Unresolved,
                 // Unresolved-Acceptable or Fixed. In that case Fixed is not offered below.
                 bool unrebelveTroception = false;
-                foreach (Public.Engine.reviewerLifeCycleStatus status in currentStatus)
+                foreach (ESRI.Production.Engine.reviewerLifeCycleStatus status in currentStatus)
                 {
-                    if (status == ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusException
-                        || status == ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolved
-                        || status == ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedAcceptable
-                        || status == Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusFixed)
+                    if (status == ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusException
+                        || status == ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolved
+                        || status == ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedAcceptable
+                        || status == ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusFixed)
                     {
                         unrebelveTroception = true;
                         break;
@@ -176,27 +176,27 @@ namespace ESRI.Reviewer.Desktop
                     m_iExistingStatusCode = (int)currentStatus[0];
 
                     if (m_iExistingStatusCode == UNRESOLVED_EXCEPTION || m_iExistingStatusCode == UNRESOLVED_ACCEPTABLE)
-                        m_iExistingStatusCode = (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusException;
+                        m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusException;
                     // A stored value outside the enum is shown as Blank.
-                    if (!Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode))
-                        m_iExistingStatusCode = (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
+                    if (!Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode))
+                        m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
                 }                    
                 else if(1 < currentStatus.Count || (1 == currentStatus.Count && multipleValues))
                         m_iExistingStatusCode = DIFFERENTVALUE_STATUSCODE;        //this is required to perform comparison based on code                 
                 else
-                   m_iExistingStatusCode = (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
+                   m_iExistingStatusCode = (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
                 
                 // show existing status
                 if(m_iExistingStatusCode == DIFFERENTVALUE_STATUSCODE)
                     statusDesc = ReviewerDesktopDotNet.UpdateStatusDiffValuesTooltip;   //Entries differ, cannot display common life cycle status
                 else
                 {
-                    if(m_iExistingStatusCode == (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedAcceptable
-                        || m_iExistingStatusCode == (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolved)
+                    if(m_iExistingStatusCode == (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedAcceptable
+                        || m_iExistingStatusCode == (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolved)
                         statusDesc = ReviewerDesktopDotNet.LifeCycleStatusException;    //to prevent display as "Unresolved" or "Unresolved-Acceptable" since now we do not support these values
                     else
-                        statusDesc = ((Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode)) && lifecycleDescriptions.ContainsKey((Public.Engine.reviewerLifeCycleStatus)(m_iExistingStatusCode))) ?
-                        lifecycleDescriptions[(Public.Engine.reviewerLifeCycleStatus)(m_iExistingStatusCode)] : ReviewerDesktopDotNet.LifeCycleStatusUnknown;
+                        statusDesc = ((Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), m_iExistingStatusCode)) && lifecycleDescriptions.ContainsKey((ESRI.Production.Engine.reviewerLifeCycleStatus)(m_iExistingStatusCode))) ?
+                        lifecycleDescriptions[(ESRI.Production.Engine.reviewerLifeCycleStatus)(m_iExistingStatusCode)] : ReviewerDesktopDotNet.LifeCycleStatusUnknown;
                 }
 
                 m_lblStatus.Text = statusDesc;
@@ -207,11 +207,11 @@ namespace ESRI.Reviewer.Desktop
 
                 //Add only "won't fix / field check" if one of the entries matched above, else also add "fixed"
                 if(unrebelveTroception)
-                   m_cmbStatus.Items.Add(new RevObjectComboBoxItem(lifecycleDescriptions[Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck], (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck));
+                   m_cmbStatus.Items.Add(new RevObjectComboBoxItem(lifecycleDescriptions[ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck], (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck));
                 else
                 {
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(lifecycleDescriptions[Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusFixed], (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusFixed));
-                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(lifecycleDescriptions[Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck], (int)Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(lifecycleDescriptions[ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusFixed], (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusFixed));
+                    m_cmbStatus.Items.Add(new RevObjectComboBoxItem(lifecycleDescriptions[ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck], (int)ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusUnresolvedWontFieldCheck));
                 }
 
                 //Next populate notes
@@ -253,7 +253,7 @@ namespace ESRI.Reviewer.Desktop
             }
         }
 
-        public Public.Engine.reviewerLifeCycleStatus StatusCode
+        public ESRI.Production.Engine.reviewerLifeCycleStatus StatusCode
         {
             get 
             {
@@ -261,11 +261,11 @@ namespace ESRI.Reviewer.Desktop
                 // status.
                 RevObjectComboBoxItem item = m_cmbStatus.SelectedItem as RevObjectComboBoxItem;
                 if (item == null)
-                    return ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
-                else if (item.CustomObject is int && Enum.IsDefined(typeof(ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus), item.CustomObject))
-                    return (ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus)(item.CustomObject);
+                    return ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
+                else if (item.CustomObject is int && Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), item.CustomObject))
+                    return (ESRI.Production.Engine.reviewerLifeCycleStatus)(item.CustomObject);
                 else
-                    return ESRI.Reviewer.Public.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
+                    return ESRI.Production.Engine.reviewerLifeCycleStatus.reviewerLifeCycleStatusBlank;
             }
         }
 

@@ -48,10 +48,10 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         public bool ContainsReviewerErrorType(int reviewerErrorType)
         {
-            ESRI.Reviewer.Public.Engine.reviewerErrorType rErr;
+            ESRI.Production.Engine.reviewerErrorType rErr;
             try
             {
-                rErr = (ESRI.Reviewer.Public.Engine.reviewerErrorType)reviewerErrorType;
+                rErr = (ESRI.Production.Engine.reviewerErrorType)reviewerErrorType;
             }
             catch
             {
@@ -68,10 +68,10 @@ namespace ESRI.Reviewer.Desktop
             // is checked as the value 3.
             if (int.TryParse(reviewerErrorType, out erType))
             {
-                ESRI.Reviewer.Public.Engine.reviewerErrorType rErr;
+                ESRI.Production.Engine.reviewerErrorType rErr;
                 try
                 {
-                    rErr = (ESRI.Reviewer.Public.Engine.reviewerErrorType)erType;
+                    rErr = (ESRI.Production.Engine.reviewerErrorType)erType;
                 }
                 catch
                 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
-using ESRI.Reviewer.Helper;
 using ESRI.ArcGIS.Geoprocessing;
 using System.Windows.Forms;
 using ESRI.Reviewer.Desktop.Common;

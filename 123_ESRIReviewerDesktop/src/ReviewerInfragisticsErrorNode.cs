@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Win.UltraWinTree;
-using ESRI.Reviewer.Helper;
 using ESRI.ArcGIS.Geoprocessing;
 using ESRI.Reviewer.Desktop.Common;
 

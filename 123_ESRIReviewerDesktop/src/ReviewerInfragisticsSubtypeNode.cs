@@ -1,7 +1,6 @@
 using System;
 using Infragistics.Win.UltraWinTree;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.Reviewer.Helper;
 using ESRI.ArcGIS.Geoprocessing;
 using ESRI.ArcGIS.esriSystem;
 

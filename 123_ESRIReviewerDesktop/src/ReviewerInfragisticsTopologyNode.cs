@@ -4,7 +4,6 @@ using ESRI.ArcGIS.Geodatabase;
 using Infragistics.Win.UltraWinTree;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Reviewer.Utils;
-using ESRI.Reviewer.Utils.Resources;
 
 namespace ESRI.Reviewer.Desktop
 {

@@ -101,6 +101,24 @@ namespace ESRI.Reviewer.Desktop
         }
         #endregion
 
+        /// <summary>
+        /// Builds the dialog for the host application and closes it when the host opens, starts or closes a
+        /// document.
+        /// </summary>
+        public void Initialize(AppRef ipApp)
+        {
+            m_ipApp = ipApp;
+            InitializeComponent();
+            m_ipMxDoc = ipApp.Document as IMxDocument;
+            IDocumentEvents_Event docEvents = m_ipMxDoc as IDocumentEvents_Event;
+            if (docEvents != null)
+            {
+                docEvents.add_OpenDocument(new IDocumentEvents_OpenDocumentEventHandler(docEvents_OpenDocument));
+                docEvents.add_NewDocument(new IDocumentEvents_NewDocumentEventHandler(docEvents_NewDocument));
+                docEvents.add_BeforeCloseDocument(new IDocumentEvents_BeforeCloseDocumentEventHandler(docEvents_BeforeCloseDocument));
+            }
+        }
+
         #region Private Methods
 
         private void docEvents_OpenDocument()
@@ -500,7 +518,7 @@ namespace ESRI.Reviewer.Desktop
                             ICheckConfigHelper check = new CheckConfigHelperClass();
                             IRevResourceCollection beforeResources = check.GetResourcesFromCheckConfig(BeforeConfig);
 
-                            ESRI.Reviewer.Public.Engine.IResourceRegistry beforeRegistry = beforeResources.RegisteredResources;
+                            ESRI.Production.Engine.IResourceRegistry beforeRegistry = beforeResources.RegisteredResources;
 
                             ClonedBefore = ((IClone)beforeRegistry).Clone();
                         }
@@ -1119,7 +1137,7 @@ namespace ESRI.Reviewer.Desktop
                         }
 
                         //if this check can't validate all of its dataset then add the missing dataset error
-                        bool bMissingFC = batchValidator.Validate(objCheck);
+                        bool bMissingFC = batchValidator.Validate((ESRI.Reviewer.Public.Engine.IRevCheck)objCheck);
 
                         // The validator returns false when a check cannot resolve all of its
                         // datasets. That adds one fixed message to the check.

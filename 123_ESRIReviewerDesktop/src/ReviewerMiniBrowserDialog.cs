@@ -60,7 +60,7 @@ using ESRI.Reviewer.Public.Desktop;
 namespace ESRI.Reviewer.Desktop
 {
     [ComVisible(false)]
-    public partial class ReviewerMiniBrowserDialog : Engine.BaseDialog, Public.Engine._IRevEngineExtensionEvents
+    public partial class ReviewerMiniBrowserDialog : Engine.BaseDialog, ESRI.Production.Engine._IRevEngineExtensionEvents
     {
         public ReviewerMiniBrowserDialog()
         {
@@ -141,7 +141,7 @@ namespace ESRI.Reviewer.Desktop
             IExtension ipRevExtension = extensionManager.FindExtension("{4d8c99bc-5096-406c-b48a-0581399add77}");
             this.m_ipRevExtension = ipRevExtension as IRevExtension;
 
-            Public.Engine.IRevEngineExtension ipEngine = this.m_ipRevExtension.RevEngineExtension;
+            ESRI.Production.Engine.IRevEngineExtension ipEngine = this.m_ipRevExtension.RevEngineExtension;
             if (ipEngine != null)
             {
                 if (ipEngine.ReviewerSession != null)
@@ -149,7 +149,7 @@ namespace ESRI.Reviewer.Desktop
                     this.btnCommit.Enabled = true;
                     this.btnWriteAll.Enabled = true;
                 }
-                this.m_pRevEngineExtension = ipEngine as Engine.RevEngineExtension;
+                this.m_pRevEngineExtension = ipEngine as ESRI.Production.Reviewer.Engine.RevEngineExtension;
 
                 #region Connect to Session Events for Commit and Write All buttons
                 // The connection point is advised only once per dialog. The flag is set before
@@ -165,7 +165,7 @@ namespace ESRI.Reviewer.Desktop
                     System.Runtime.InteropServices.ComTypes.IConnectionPointContainer ipConnPtContainer = this.m_pRevEngineExtension as System.Runtime.InteropServices.ComTypes.IConnectionPointContainer;                    
                     if (ipConnPtContainer != null)
                     {                        
-                        System.Guid ipGUID = typeof(ESRI.Reviewer.Public.Engine._IRevEngineExtensionEvents).GUID;
+                        System.Guid ipGUID = typeof(ESRI.Production.Engine._IRevEngineExtensionEvents).GUID;
                         ipConnPtContainer.FindConnectionPoint(ref ipGUID, out this.m_ipSessionEventConnPoint);
 
                         if (this.m_ipSessionEventConnPoint != null)
@@ -197,7 +197,7 @@ namespace ESRI.Reviewer.Desktop
             this.mbIgnoreEvents = false;
         }
         
-        public void InitializeError(Public.Engine.IRevResultEnum ipRevErrors, AppRef ipApp)
+        public void InitializeError(ESRI.Production.Engine.IRevResultEnum ipRevErrors, AppRef ipApp)
         {
             if (this.m_ipApp == null)
                 this.Initialize(ipApp);
@@ -559,11 +559,11 @@ namespace ESRI.Reviewer.Desktop
 
         private void btnCommit_Click(object sender, EventArgs eArgs)
         {                                             
-            Public.Engine.IRevSession ipSession = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession;
+            ESRI.Production.Engine.IRevSession ipSession = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession;
             if (ipSession == null)
                 return;
 
-            Public.Engine.IRevUtils ipRevLib = new Public.Engine.RevUtilsClass();
+            ESRI.Production.Engine.IRevUtils ipRevLib = new ESRI.Production.Engine.RevUtilsClass();
 
             ISpatialReference ipMapSpRef = null;            
             if(ipSession.RevTable != null)
@@ -587,13 +587,13 @@ namespace ESRI.Reviewer.Desktop
             {    
                 if (this.ShowReviewerErrorsMode)
                 {
-                    Public.Engine.IRevTableWriter ipWriter = ipSession.TableWriter;
+                    ESRI.Production.Engine.IRevTableWriter ipWriter = ipSession.TableWriter;
                     if (ipWriter != null)
                     {
                         #region
-                        Public.Engine.IRevResultEnum ipResults = new Public.Engine.RevResultEnumClass();
+                        ESRI.Production.Engine.IRevResultEnum ipResults = new Public.Engine.RevResultEnumClass();
                         // The current item is the 1-based counter minus one.
-                        Public.Engine.IRevResult ipResult = (this.m_ipRevResults as Public.Engine.IRevResultEnum2).get_Result(int.Parse(this.txtCurError.Text) - 1);
+                        ESRI.Production.Engine.IRevResult ipResult = (this.m_ipRevResults as Public.Engine.IRevResultEnum2).get_Result(int.Parse(this.txtCurError.Text) - 1);
                         if (ipResult != null)
                         {
                             ipResults.Append(ipResult);
@@ -601,7 +601,7 @@ namespace ESRI.Reviewer.Desktop
                             IReViewerDesktopUtilities docLib1 = new ESRI.Reviewer.Utils.ReViewerDesktopUtilities_Deprecated();
                             docLib1.Initialize(this.m_ipApp);
                             ((IReViewerErrorWriterHelper)docLib1).WriteErrorHelper_2(ipSession, ipResults,
-                                         true, false, true, true, Public.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser);
+                                         true, false, true, true, ESRI.Production.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser);
                         }
                         #endregion
                     }
@@ -619,17 +619,17 @@ namespace ESRI.Reviewer.Desktop
                     if (ipCommitDlg.Cancelled == true)
                         return;
                 
-                    Public.Engine.IRevResult ipResult = new Public.Engine.RevResultClass();
-                    Public.Engine.IRevResultSpecification ipResSpecification = new Public.Engine.RevResultSpecificationClass();
+                    ESRI.Production.Engine.IRevResult ipResult = new Public.Engine.RevResultClass();
+                    ESRI.Production.Engine.IRevResultSpecification ipResSpecification = new ESRI.Production.Engine.RevResultSpecificationClass();
                     ipResSpecification.RevStatus = ipCommitDlg.CommitString; 
-                    ipResSpecification.ErrorClass = Public.Engine.reviewerErrorClass.reviewerErrorClassNone;
-                    ipResSpecification.ErrorType = 998;
+                    ipResSpecification.ErrorClass = ESRI.Production.Engine.reviewerErrorClass.reviewerErrorClassNone;
+                    ipResSpecification.ErrorType = (ESRI.Production.Engine.reviewerErrorType)998;
                     ipResSpecification.Notes = ipCommitDlg.Notes;
                     ipResSpecification.Severity = ipCommitDlg.Severity;
                     ipResSpecification.CheckName = "Mini Browser Commit Selection Tool";
                     ipResult.RevErrorSpecification = ipResSpecification;
 
-                    Public.Engine.IRevResultHelper ipResultHelper = new Public.Engine.RevResultHelperClass();
+                    ESRI.Production.Engine.IRevResultHelper ipResultHelper = new ESRI.Production.Engine.RevResultHelperClass();
 
                     // The current feature is selected again from its layer name, object ID and
                     // connection string. If it was deleted or is unreachable, the user is told and
@@ -652,10 +652,10 @@ namespace ESRI.Reviewer.Desktop
 
                     bool bNeedsTransformation = ipRevLib.RequireTransformation(ipSpRef, ipMapSpRef);
 
-                    Public.Engine.IRevResource ipRevResource = null;
-                    Public.Engine.IRevSession ipLocalSession = null;
-                    Public.Engine.IRevTableWriter ipLocalTableWriter = null;
-                    Public.Engine.IRevResultEnum ipLocalResults = null;
+                    ESRI.Production.Engine.IRevResource ipRevResource = null;
+                    ESRI.Production.Engine.IRevSession ipLocalSession = null;
+                    ESRI.Production.Engine.IRevTableWriter ipLocalTableWriter = null;
+                    ESRI.Production.Engine.IRevResultEnum ipLocalResults = null;
                     IReViewerDesktopUtilities docLibLocal = null;
 
                     // If the transformation lookup or the projection fails, the failure is ignored
@@ -673,7 +673,7 @@ namespace ESRI.Reviewer.Desktop
 
                         }
                     }
-                    ipRevResource = new Public.Engine.RevResourceFeatureClass();
+                    ipRevResource = new ESRI.Production.Engine.RevResourceFeatureClass();
                     ipRevResource.Resource = ipFeature;
                     ipResultHelper.AddFeatureResultProperties(ipResult, ipGeometry, ipRevResource);
 
@@ -684,7 +684,7 @@ namespace ESRI.Reviewer.Desktop
                     docLibLocal = new ESRI.Reviewer.Utils.ReViewerDesktopUtilities_Deprecated();
                     docLibLocal.Initialize(this.m_ipApp);
                     ((IReViewerErrorWriterHelper)docLibLocal).WriteErrorHelper_2(ipLocalSession, ipLocalResults,
-                                 true, false, true, true, Public.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser);
+                                 true, false, true, true, ESRI.Production.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser);
                 }  
             }
             catch(Exception)
@@ -695,11 +695,11 @@ namespace ESRI.Reviewer.Desktop
 
         private void btnWriteAll_Click(object sender, EventArgs e)
         {
-            Public.Engine.IRevSession ipSession = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession;
+            ESRI.Production.Engine.IRevSession ipSession = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession;
             if (ipSession == null)
                 return;
 
-            Public.Engine.IRevUtils ipRevLib = new Public.Engine.RevUtilsClass();
+            ESRI.Production.Engine.IRevUtils ipRevLib = new ESRI.Production.Engine.RevUtilsClass();
 
             ISpatialReference ipMapSpRef = null;
             if (ipSession.RevTable != null)
@@ -722,7 +722,7 @@ namespace ESRI.Reviewer.Desktop
             {
                 if (this.ShowReviewerErrorsMode)
                 {
-                    Public.Engine.IRevTableWriter ipWriter = ipSession.TableWriter;
+                    ESRI.Production.Engine.IRevTableWriter ipWriter = ipSession.TableWriter;
                     if (ipWriter != null)
                     {
                         if (this.m_ipRevResults != null && 0 < this.m_ipRevResults.Count)
@@ -734,7 +734,7 @@ namespace ESRI.Reviewer.Desktop
                             // The results context comes from the first check-run entry, if there
                             // is one. Otherwise the mini-browser context is used.
                             ESRI.ArcGIS.esriSystem.IPropertySet ipCheckRunInfoProps = (m_ipRevResults as Public.Engine.IRevResultEnum2).RevCheckRunInfos;
-                            Public.Engine.reviewerResultsContext resultsContext = Public.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser;
+                            ESRI.Production.Engine.reviewerResultsContext resultsContext = ESRI.Production.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser;
                             if (ipCheckRunInfoProps != null)
                             {
                                 #region
@@ -747,10 +747,10 @@ namespace ESRI.Reviewer.Desktop
                                 {
                                     if (!String.IsNullOrEmpty(stringNames[0]))
                                     {
-                                        Public.Engine.IRevCheckRunInfo ipCheckRunInfo = ipCheckRunInfoProps.GetProperty(stringNames[0]) as Public.Engine.IRevCheckRunInfo;
+                                        ESRI.Production.Engine.IRevCheckRunInfo ipCheckRunInfo = ipCheckRunInfoProps.GetProperty(stringNames[0]) as ESRI.Production.Engine.IRevCheckRunInfo;
                                         if (ipCheckRunInfo != null)
                                         {
-                                            resultsContext = (Public.Engine.reviewerResultsContext)ipCheckRunInfo.ResultsContext;
+                                            resultsContext = (ESRI.Production.Engine.reviewerResultsContext)ipCheckRunInfo.ResultsContext;
                                         }
                                     }
                                 }
@@ -780,10 +780,10 @@ namespace ESRI.Reviewer.Desktop
                     }
 
                     string resstatus = ipCommitDlg.CommitString;
-                    Public.Engine.IRevSession ipLocalSession = ipSession;
+                    ESRI.Production.Engine.IRevSession ipLocalSession = ipSession;
                     string user = ipLocalSession.UserName;
 
-                    Public.Engine.IRevResultEnum ipLocalResults = new Public.Engine.RevResultEnumClass();
+                    ESRI.Production.Engine.IRevResultEnum ipLocalResults = new Public.Engine.RevResultEnumClass();
 
                     bool bTransformationIsRequired = false;
                     bool bCheckForTransformation = false;
@@ -812,7 +812,7 @@ namespace ESRI.Reviewer.Desktop
                                 bCheckForTransformation = true;
                             }
 
-                            Public.Engine.IRevResource ipRevResource = null;
+                            ESRI.Production.Engine.IRevResource ipRevResource = null;
 
                             if (bTransformationIsRequired)
                             {
@@ -844,20 +844,20 @@ namespace ESRI.Reviewer.Desktop
                                 }
                             }
 
-                            Public.Engine.IRevResultSpecification ipResSpecification = new Public.Engine.RevResultSpecificationClass();
+                            ESRI.Production.Engine.IRevResultSpecification ipResSpecification = new ESRI.Production.Engine.RevResultSpecificationClass();
                             ipResSpecification.RevStatus = ipCommitDlg.CommitString;
-                            ipResSpecification.ErrorClass = Public.Engine.reviewerErrorClass.reviewerErrorClassNone;
-                            ipResSpecification.ErrorType = 998;
+                            ipResSpecification.ErrorClass = ESRI.Production.Engine.reviewerErrorClass.reviewerErrorClassNone;
+                            ipResSpecification.ErrorType = (ESRI.Production.Engine.reviewerErrorType)998;
                             ipResSpecification.CheckName = "Mini Browser Commit Selection Tool";
                             ipResSpecification.Notes = ipCommitDlg.Notes;
                             ipResSpecification.Severity = ipCommitDlg.Severity;
 
-                            Public.Engine.IRevResult ipResult = new Public.Engine.RevResultClass();
+                            ESRI.Production.Engine.IRevResult ipResult = new Public.Engine.RevResultClass();
                             ipResult.RevErrorSpecification = ipResSpecification;
 
-                            Public.Engine.IRevResultHelper ipResultHelper = new Public.Engine.RevResultHelperClass();
+                            ESRI.Production.Engine.IRevResultHelper ipResultHelper = new ESRI.Production.Engine.RevResultHelperClass();
 
-                            ipRevResource = new Public.Engine.RevResourceFeatureClass();
+                            ipRevResource = new ESRI.Production.Engine.RevResourceFeatureClass();
                             ipRevResource.Resource = ipFeature;
                             ipResultHelper.AddFeatureResultProperties(ipResult, ipGeometry, ipRevResource);
 
@@ -868,7 +868,7 @@ namespace ESRI.Reviewer.Desktop
                     IReViewerDesktopUtilities docLibLocal = new ESRI.Reviewer.Utils.ReViewerDesktopUtilities_Deprecated();
                     docLibLocal.Initialize(this.m_ipApp);
                     ((IReViewerErrorWriterHelper)docLibLocal).WriteErrorHelper_2(ipLocalSession, ipLocalResults,
-                                      true, true, true, true, Public.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser);
+                                      true, true, true, true, ESRI.Production.Engine.reviewerResultsContext.reviewerResultsContextMiniBrowser);
                 }                
             }
             catch (Exception eWriteAll)
@@ -907,23 +907,23 @@ namespace ESRI.Reviewer.Desktop
 
                 if (this.ShowReviewerErrorsMode)
                 {
-                    Public.Engine.IRevResultHelper ipHelper = new Public.Engine.RevResultHelperClass();
+                    ESRI.Production.Engine.IRevResultHelper ipHelper = new ESRI.Production.Engine.RevResultHelperClass();
                     int count = this.m_ipRevResults.Count;
                     Public.Engine.IRevResultEnum2 ipResults = this.m_ipRevResults as Public.Engine.IRevResultEnum2;
 
                     for(int iResult = 0; iResult < count; iResult++)
                     {
-                        Public.Engine.IRevResult result = ipResults.get_Result(iResult);
+                        ESRI.Production.Engine.IRevResult result = ipResults.get_Result(iResult);
                         if(result != null)
                         {
-                            Public.Engine.IRevResource resource = ipHelper.GetResource(result);
+                            ESRI.Production.Engine.IRevResource resource = ipHelper.GetResource(result);
                             IFeature feature = resource.Resource as IFeature;
                             if(feature != null)
                             {
                                 IDataset dataSet = feature.Table as IDataset;
                                 // Each error's feature is selected again through its dataset name,
                                 // object ID and workspace connection string.
-                                IFeature featureToSelect = m_ipRevExtension.ZoomUtils.SafeSelectFeature(dataSet.Name, feature.OID, 
+                                IFeature featureToSelect = m_ipRevExtension.ZoomUtils.SafeSelectFeature(dataSet.Name, (int)feature.OID, 
                                     (((dataSet.Workspace as IDataset).FullName) as IWorkspaceName2).ConnectionString);
                             }
                         }
@@ -984,17 +984,17 @@ namespace ESRI.Reviewer.Desktop
                     {
                         if (this.m_ipRevResults != null)
                         {
-                            Public.Engine.IRevResult ipRevResults = (this.m_ipRevResults as Public.Engine.IRevResultEnum2).get_Result(idx);
-                            Public.Engine.IRevResultHelper helper = new Public.Engine.RevResultHelperClass();
+                            ESRI.Production.Engine.IRevResult ipRevResults = (this.m_ipRevResults as Public.Engine.IRevResultEnum2).get_Result(idx);
+                            ESRI.Production.Engine.IRevResultHelper helper = new ESRI.Production.Engine.RevResultHelperClass();
                             IGeometry gm = helper.GetGeometry(ipRevResults);
                             
                             if (gm == null)
                             {
-                                Public.Engine.IRevResource res = helper.GetResource(ipRevResults);
+                                ESRI.Production.Engine.IRevResource res = helper.GetResource(ipRevResults);
                                 if (res != null)
                                 {
-                                    if (res.ResourceType == Public.Engine.reviewerResourceType.reviewerResourceFeature ||
-                                        res.ResourceType == Public.Engine.reviewerResourceType.reviewerResourceTable)
+                                    if (res.ResourceType == ESRI.Production.Engine.reviewerResourceType.reviewerResourceFeature ||
+                                        res.ResourceType == ESRI.Production.Engine.reviewerResourceType.reviewerResourceTable)
                                     {
                                         IFeature feature = res.Resource as IFeature;
                                         if (feature != null)
@@ -1057,7 +1057,7 @@ namespace ESRI.Reviewer.Desktop
 
             ISelection ipSelection = ipMap.FeatureSelection;
 
-            Public.Engine.IRevSession ipSession = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession;
+            ESRI.Production.Engine.IRevSession ipSession = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession;
 
             // Unless a refresh is forced, existing lists are kept. The lists are reloaded when
             // they are missing or empty.
@@ -1091,8 +1091,8 @@ namespace ESRI.Reviewer.Desktop
             this.btnNext.Enabled = (this.m_FeatureArray.Count > 1);
             this.btnLast.Enabled = (this.m_FeatureArray.Count > 1);            
             // Writing needs a running session and at least one selected feature.
-            this.btnCommit.Enabled = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null && 0 < this.m_FeatureArray.Count;
-            this.btnWriteAll.Enabled = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null && 0 < this.m_FeatureArray.Count;
+            this.btnCommit.Enabled = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null && 0 < this.m_FeatureArray.Count;
+            this.btnWriteAll.Enabled = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null && 0 < this.m_FeatureArray.Count;
 
             string sLayerName = "";
             if (this.m_LayerArray != null && this.m_LayerArray.Count > 0)
@@ -1167,12 +1167,12 @@ namespace ESRI.Reviewer.Desktop
             {
                 if (this.m_ipRevResults.Count > 0)
                 {
-                    Public.Engine.IRevResult ipElem1 = (this.m_ipRevResults as Public.Engine.IRevResultEnum2).get_Result(0);
+                    ESRI.Production.Engine.IRevResult ipElem1 = (this.m_ipRevResults as Public.Engine.IRevResultEnum2).get_Result(0);
                     if (ipElem1 != null)
                     {
                         // The write-all state follows the session. The counters and buttons are
                         // set only when the first result exists.
-                        this.writeall_flag = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null;
+                        this.writeall_flag = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null;
                         this.btnSelectAll.Enabled = true;
                         this.btnClearAll.Enabled = true;
                         this.btnFlash.Enabled = true;
@@ -1181,8 +1181,8 @@ namespace ESRI.Reviewer.Desktop
 
                         this.btnNext.Enabled = (this.m_ipRevResults.Count > 1);
                         this.btnLast.Enabled = (this.m_ipRevResults.Count > 1);
-                        this.btnCommit.Enabled = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null;
-                        this.btnWriteAll.Enabled = ((Public.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null;
+                        this.btnCommit.Enabled = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null;
+                        this.btnWriteAll.Enabled = ((ESRI.Production.Engine.IRevEngineExtension)this.m_pRevEngineExtension).ReviewerSession != null;
 
                         this.SelectError(ipElem1);
                     }
@@ -1426,8 +1426,8 @@ namespace ESRI.Reviewer.Desktop
                 if (this.m_ipRevExtension == null)
                     return;
 
-                Public.Engine.IRevTable ipTable = null;                
-                Public.Engine.IRevEngineExtension ipEngine = this.m_ipRevExtension.RevEngineExtension;                
+                ESRI.Production.Engine.IRevTable ipTable = null;                
+                ESRI.Production.Engine.IRevEngineExtension ipEngine = this.m_ipRevExtension.RevEngineExtension;                
                 if (ipEngine.ReviewerSession == null)
                     return;
                 ipTable = ipEngine.ReviewerSession.RevTable;
@@ -1436,20 +1436,20 @@ namespace ESRI.Reviewer.Desktop
 
                 #region
                 Public.Desktop.IRevTableGUIProperties ipRevTableGUIProperties = m_ipRevExtension.RevTableGUIProperties;
-                Public.Engine.IRevSelectionSet ipSelSet = ipRevTableGUIProperties.CurrentSelection;
+                ESRI.Production.Engine.IRevSelectionSet ipSelSet = ipRevTableGUIProperties.CurrentSelection;
                 if (ipSelSet == null)
                     return;                
-                Public.Engine.IRevTableRowEnum ipSelectedRows = ipTable.GetSelectedRows(ipSelSet);
+                ESRI.Production.Engine.IRevTableRowEnum ipSelectedRows = ipTable.GetSelectedRows(ipSelSet);
                 if (ipSelectedRows == null)
                     return;
                 ipSelectedRows.Reset();
                 #endregion                
 
                 #region
-                Public.Engine.IRevUtils ipLib = new Public.Engine.RevUtilsClass();
+                ESRI.Production.Engine.IRevUtils ipLib = new ESRI.Production.Engine.RevUtilsClass();
                 try
                 {
-                    m_ipRevResults = ipLib.RevRowEnumToRevResultEnum(ipSelectedRows) as Public.Engine.IRevResultEnum;
+                    m_ipRevResults = ipLib.RevRowEnumToRevResultEnum(ipSelectedRows) as ESRI.Production.Engine.IRevResultEnum;
                 }
                 catch (System.Runtime.InteropServices.COMException)
                 {
@@ -1501,7 +1501,7 @@ namespace ESRI.Reviewer.Desktop
                 // by ID.
                 if (ipFeature.HasOID)
                 {
-                    int iFeatureID = ipFeature.OID;
+                    int iFeatureID = (int)ipFeature.OID;
 
                     IObjectClass ipObjectClass = ipFeature.Class;
                     IDataset ipDataset = ipObjectClass as IDataset;
@@ -1585,7 +1585,7 @@ namespace ESRI.Reviewer.Desktop
                         {
                             IEnumIDs idEnumerator = ipFeatureSelection.SelectionSet.IDs;
                             idEnumerator.Reset();
-                            int id = idEnumerator.Next();
+                            int id = (int)idEnumerator.Next();
 
                             // The ID enumerator returns -1 when it is exhausted.
                             while (id != -1)
@@ -1607,7 +1607,7 @@ namespace ESRI.Reviewer.Desktop
                                 this.m_LayerArray.Add(sLayerName);
                                 this.m_FeatureArray.Add(id);
 
-                                id = idEnumerator.Next();
+                                id = (int)idEnumerator.Next();
                             }
                         }
                     }
@@ -1618,7 +1618,7 @@ namespace ESRI.Reviewer.Desktop
             #endregion
         }
 
-        private void SelectError(Public.Engine.IRevResult ipRevError)
+        private void SelectError(ESRI.Production.Engine.IRevResult ipRevError)
         {
             if (ipRevError == null)
                 return;
@@ -1629,8 +1629,8 @@ namespace ESRI.Reviewer.Desktop
 
             try
             {
-                Public.Engine.IRevResultHelper ipHelper = new Public.Engine.RevResultHelperClass();
-                Public.Engine.IRevResource ipResource = ipHelper.GetResource(ipRevError);
+                ESRI.Production.Engine.IRevResultHelper ipHelper = new ESRI.Production.Engine.RevResultHelperClass();
+                ESRI.Production.Engine.IRevResource ipResource = ipHelper.GetResource(ipRevError);
 
                 IFeature ipFeature = null;
                 IGeometry ipGeometry = null;
@@ -1639,8 +1639,8 @@ namespace ESRI.Reviewer.Desktop
                 // A description, layer name, selection and zoom are applied only for feature or
                 // table resources that carry a result geometry. Other results fall through to the
                 // no-geometry message when GetGeometry returns null.
-                if (ipResource.ResourceType == Public.Engine.reviewerResourceType.reviewerResourceFeature ||
-                    ipResource.ResourceType == Public.Engine.reviewerResourceType.reviewerResourceTable)
+                if (ipResource.ResourceType == ESRI.Production.Engine.reviewerResourceType.reviewerResourceFeature ||
+                    ipResource.ResourceType == ESRI.Production.Engine.reviewerResourceType.reviewerResourceTable)
                 {
                     if (ipGeometry != null)
                     {
@@ -1666,7 +1666,7 @@ namespace ESRI.Reviewer.Desktop
                         {
                             this.m_ipRevExtension.ZoomUtils.ClearAllSelections();
                             IDataset ipFeatureDataset = ipFeature.Table as IDataset;
-                            this.m_ipRevExtension.ZoomUtils.SelectFeatures(ipFeatureDataset.Name, ipFeature.OID);
+                            this.m_ipRevExtension.ZoomUtils.SelectFeature(ipFeatureDataset.Name, (int)ipFeature.OID);
                             ZoomToGeometry(ipFeature.Shape);
                             if (ipGeometry == null)
                             {
@@ -1986,7 +1986,7 @@ namespace ESRI.Reviewer.Desktop
             base.Dispose(disposing);
         }
 
-        public void OnSessionStartUp(Public.Engine.IRevSession ipSession)
+        public void OnSessionStartUp(ESRI.Production.Engine.IRevSession ipSession)
         {
             this.btnCommit.Enabled = false;
             this.btnWriteAll.Enabled = false;
@@ -2057,7 +2057,7 @@ namespace ESRI.Reviewer.Desktop
             }
         }
 
-        public void OnStartSession(Public.Engine.IRevSession ipRevSession)
+        public void OnStartSession(ESRI.Production.Engine.IRevSession ipRevSession)
         {
             this.OnSessionStartUp(ipRevSession);
         }
@@ -2075,7 +2075,7 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         private bool m_bDisposed = false;
         private Public.Desktop.IRevExtension m_ipRevExtension = null;
-        private Engine.RevEngineExtension m_pRevEngineExtension = null;        
+        private ESRI.Production.Reviewer.Engine.RevEngineExtension m_pRevEngineExtension = null;        
         private AppRef m_ipApp = null;
         private IGeometryCollection m_ipGeoCollect = null;        
         /// <summary>
@@ -2098,7 +2098,7 @@ namespace ESRI.Reviewer.Desktop
         System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ipSessionEventConnPoint = null;
         bool m_bSessionEventsRegistered = false;
 
-        Public.Engine.IRevResultEnum m_ipRevResults = null;
+        ESRI.Production.Engine.IRevResultEnum m_ipRevResults = null;
 
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         private static extern IntPtr SetFocus(IntPtr hWnd);

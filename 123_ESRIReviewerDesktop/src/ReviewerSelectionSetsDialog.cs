@@ -11,7 +11,6 @@ using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Utils;
 using System.Collections.Generic;
 using ESRI.ArcGIS.Display;
-using ESRI.Reviewer.Desktop.Forms;
 using System.Windows.Forms;
 namespace ESRI.Reviewer.Desktop
 {

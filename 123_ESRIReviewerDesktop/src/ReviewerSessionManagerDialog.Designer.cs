@@ -612,7 +612,7 @@ namespace ESRI.Reviewer.Desktop
 
 
         private ESRI.ArcGIS.Framework.AppRef m_ipApp;
-        private ESRI.Reviewer.Public.Engine.reviewerWriteDuplicatesOptions m_eWriteDupes;
+        private ESRI.Production.Engine.reviewerWriteDuplicatesOptions m_eWriteDupes;
 
         private System.Collections.Generic.Queue<DescriptionTableOperation> queueDescriptionOps;
         private System.Collections.Generic.Queue<CustomFieldOperation> queueCustomFieldOps;

@@ -855,7 +855,7 @@ namespace ESRI.Reviewer.Desktop
                         try
                         {
                             System.Type type = System.Type.GetTypeFromCLSID(guid);
-                            ESRI.Reviewer.Public.Engine.IRevTableWriter ipWriter = (ESRI.Reviewer.Public.Engine.IRevTableWriter)System.Activator.CreateInstance(type);
+                            ESRI.Production.Engine.IRevTableWriter ipWriter = (ESRI.Production.Engine.IRevTableWriter)System.Activator.CreateInstance(type);
                             this.cmbTableWriters.Items.Add(ipWriter.Name);
                         }
                         catch (Exception exc)
@@ -1113,7 +1113,7 @@ namespace ESRI.Reviewer.Desktop
                             IRevErrorCustomField ipCreatedCustomField = new RevErrorCustomFieldClass();
 
                             IFieldEdit ipFieldEdit = new FieldClass();
-                            ipFieldEdit.Name_2 = op.FieldName;
+                            ipFieldEdit.Name = op.FieldName;
                             IField field = ipFieldEdit as IField;
 
                             // op.FieldType holds the localized type caption chosen in the
@@ -1122,27 +1122,27 @@ namespace ESRI.Reviewer.Desktop
                             // unset.
                             if (ReviewerDesktopDotNet.SmallInteger == op.FieldType)
                             {
-                                ipFieldEdit.Type_2 = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeSmallInteger);
+                                ipFieldEdit.Type = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeSmallInteger);
                             }
                             if (ReviewerDesktopDotNet.Integer == op.FieldType)
                             {
-                                ipFieldEdit.Type_2 = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeInteger);
+                                ipFieldEdit.Type = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeInteger);
                             }
                             if (ReviewerDesktopDotNet.Single == op.FieldType)
                             {
-                                ipFieldEdit.Type_2 = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeSingle);
+                                ipFieldEdit.Type = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeSingle);
                             }
                             if (ReviewerDesktopDotNet.Double == op.FieldType)
                             {
-                                ipFieldEdit.Type_2 = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeDouble);
+                                ipFieldEdit.Type = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeDouble);
                             }
                             if (ReviewerDesktopDotNet.String == op.FieldType)
                             {
-                                ipFieldEdit.Type_2 = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeString);
+                                ipFieldEdit.Type = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeString);
                             }
                             if (ReviewerDesktopDotNet.Date == op.FieldType)
                             {
-                                ipFieldEdit.Type_2 = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeDate);
+                                ipFieldEdit.Type = (esriFieldType)(ESRI.ArcGIS.Geodatabase.esriFieldType.esriFieldTypeDate);
                             }
                             ipCreatedCustomField.InitializeCustomField(field);
                             ipAdditionalEnum.Append(ipCreatedCustomField);
@@ -1334,7 +1334,7 @@ namespace ESRI.Reviewer.Desktop
                                         ipWorkspaceEdit.StartEditOperation();
                                     }
 
-                                    IDataset ipCreatedFD = ipFeatWksp.CreateFeatureDataset("REVDATASET", ipSpatialRef);
+                                    IDataset ipCreatedFD = (IDataset)ipFeatWksp.CreateFeatureDataset("REVDATASET", ipSpatialRef);
 
                                     bRevDatasetCreated = true;
                                 }
@@ -1840,7 +1840,7 @@ namespace ESRI.Reviewer.Desktop
 
         private void btnOpenRevTableProps_Click(object sender, System.EventArgs e)
         {
-            IRevTableGUIPropertiesForm ipCustomObjForm = new RevTableGUIPropertiesForm();
+            ESRI.Reviewer.Public.Desktop.IRevTableGUIPropertiesForm ipCustomObjForm = new RevTableGUIPropertiesForm();
 
             // This ID is saved before the properties form runs. The form may switch to an editable
             // copy of a read-only template with a new ID, and then the running session is pointed
@@ -2576,7 +2576,7 @@ namespace ESRI.Reviewer.Desktop
             IVersionedWorkspace ipVersionWksp = m_ipReviewerWorkspace as IVersionedWorkspace;
             if (ipVersionWksp != null)
             {
-                ESRI.Reviewer.Engine.IRevSessionManagerAdmin ipRevSessionMgrAdmin = m_ipRevSessionManager as ESRI.Reviewer.Engine.IRevSessionManagerAdmin;
+                ESRI.Production.Reviewer.Engine.IRevSessionManagerAdmin ipRevSessionMgrAdmin = m_ipRevSessionManager as ESRI.Production.Reviewer.Engine.IRevSessionManagerAdmin;
                 // Only a workspace that is versioned for Reviewer gets a version list. The
                 // connected version is listed first and selected. Other versions follow only if
                 // the user owns them or they are public, with no duplicates.
@@ -2675,7 +2675,7 @@ namespace ESRI.Reviewer.Desktop
                         bool blnIsVersioned = false;
                         if (ipVersWksp != null && m_ipRevSessionManager != null)
                         {
-                            blnIsVersioned = (m_ipRevSessionManager as ESRI.Reviewer.Engine.IRevSessionManagerAdmin).IsReviewerWorkspaceVersioned(m_ipReviewerWorkspace);
+                            blnIsVersioned = (m_ipRevSessionManager as ESRI.Production.Reviewer.Engine.IRevSessionManagerAdmin).IsReviewerWorkspaceVersioned(m_ipReviewerWorkspace);
                         }
 
                         if (blnIsVersioned == true)

@@ -29,7 +29,7 @@ using ESRI.Reviewer.Utils;
 
 namespace ESRI.Reviewer.Desktop
 {
-    public partial class SelectNamedFeaturesForm : System.Windows.Forms.Form, ESRI.Reviewer.Public.Engine._IRevEngineExtensionEvents
+    public partial class SelectNamedFeaturesForm : System.Windows.Forms.Form, ESRI.Production.Engine._IRevEngineExtensionEvents
     {
         private bool mbIgnoreEvents = false;
         private AppRef mipApp = null;
@@ -95,7 +95,7 @@ namespace ESRI.Reviewer.Desktop
                         // so that OnStartSession and OnStopSession switch the commit buttons on
                         // and off. The cookie is kept for Unadvise in Dispose, and the flag keeps
                         // the sink from being advised twice.
-                        Guid guid = typeof(ESRI.Reviewer.Public.Engine._IRevEngineExtensionEvents).GUID;
+                        Guid guid = typeof(ESRI.Production.Engine._IRevEngineExtensionEvents).GUID;
                         connPointRootCnt.FindConnectionPoint(ref guid, out m_ipSessionEventConnPoint);
                         if (m_ipSessionEventConnPoint != null)
                         {
@@ -485,13 +485,13 @@ namespace ESRI.Reviewer.Desktop
                 // These IDs are used for scrolling through selected features.
                 IEnumIDs iEnumIDs = ipSelSet.IDs;
                 iEnumIDs.Reset();
-                int val = iEnumIDs.Next();
+                int val = (int)iEnumIDs.Next();
                 // IEnumIDs.Next returns -1 once the IDs are exhausted, so the loop stops at the
                 // first negative value.
                 while (val >= 0)
                 {
                     selFeatureIDS.Add(val);
-                    val = iEnumIDs.Next();
+                    val = (int)iEnumIDs.Next();
                 }
 
                 ((IFeatureSelection)featLayer).SelectionSet = ipSelSet;
@@ -1114,7 +1114,7 @@ namespace ESRI.Reviewer.Desktop
             IRevResultSpecification resSpec = new RevResultSpecificationClass();
             resSpec.RevStatus = commitString;
             resSpec.ErrorClass = reviewerErrorClass.reviewerErrorClassOther;
-            resSpec.ErrorType = 998;
+            resSpec.ErrorType = (ESRI.Production.Engine.reviewerErrorType)998;
             resSpec.Notes = notes;
             resSpec.Severity = severity;
             resSpec.CheckName = ReviewerDesktopDotNet.ReviewAttributes_OriginCheck;

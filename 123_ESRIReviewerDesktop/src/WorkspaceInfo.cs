@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using ESRI.Reviewer.Desktop.BaseClasses;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Public.Engine.Interop;
+using ESRI.Reviewer.Public.Engine;
 
 using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.Geodatabase;
@@ -30,7 +30,7 @@ namespace ESRI.Reviewer.Desktop
             //We set the browse filter and the DataSourceType here!
 
             //Data Filter Stuff
-            IGxFilter vWorkspacesFilter = new GxFilterWorkspacesClass();
+            IGxObjectFilter vWorkspacesFilter = new GxFilterWorkspacesClass();
             m_ipBrowseFilter = vWorkspacesFilter;
 
             //Type & Enums

@@ -105,6 +105,22 @@ namespace ESRI.Reviewer.Desktop.BaseClasses
 		}
 
 		public abstract string QualifiedName { get; }
+		public abstract string VersionName { get; }
+
+		public virtual string UnQualifiedName
+		{
+			get { return m_strName; }
+		}
+
+		public virtual string WorkspacePath
+		{
+			get { return m_strSource; }
+		}
+
+		public virtual ESRI.ArcGIS.Geodatabase.IWorkspace Workspace
+		{
+			get { return m_ipName == null ? null : m_ipName.Open() as ESRI.ArcGIS.Geodatabase.IWorkspace; }
+		}
 
 		public abstract void Update();
 		#endregion

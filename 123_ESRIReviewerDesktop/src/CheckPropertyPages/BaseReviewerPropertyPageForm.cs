@@ -16,8 +16,6 @@ using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
 
-using IServiceProvider = ESRI.ArcGIS.esriSystem.IServiceProvider;
-using IFolder = ESRI.Reviewer.Public.Engine.IFolder;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {
@@ -26,6 +24,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     {
         #region DataMembers
         protected IApplication m_ipApp = null;
+        // released by the derived forms in Dispose; nothing in this version assigns it
+        protected IDisposable bk = null;
         protected IMxDocument m_ipMxDoc = null;
         protected IResourceTypeEnum m_ipResourceTypeEnum = null;
         protected IRevCheckConfig m_ipRevCheckConfig = null;
@@ -65,7 +65,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             if (DesignMode)
                 return;
 
-            m_ipReviewerPropertyPageHelper = new ReviewerCheckPropertyPageHelperClass();
+            m_ipReviewerPropertyPageHelper = (IReviewerCheckPropertyPageHelper)new ESRI.Production.Desktop.ReviewerCheckPropertyPageHelperClass();
         }
 
         ~BaseReviewerPropertyPageForm()
@@ -298,6 +298,15 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             this.ResumeLayout(false);
         }
         #endregion
+
+        /// <summary>
+        /// Traces entry into the calling method of the form.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected void LogMethodEntryParameters()
+        {
+            PLTSLogger.LogMethodEntry(new System.Diagnostics.StackFrame(1));
+        }
 
         #region Virtual Methods
         protected virtual bool AddResourceControls()
@@ -590,7 +599,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         #endregion
 
         #region IRevPropertyPageForm Implementation
-        public virtual ESRI.Reviewer.Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public virtual ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
             IRevResourceControl revResCtrl = null;
             string sResourceKey = null;

@@ -14,7 +14,6 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.ADF;
 
 //Reviewer Engine Namespaces
-using ESRI.Reviewer.Common;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Desktop;
@@ -330,7 +329,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                                             }
                                             else
                                             {
-                                                strItemText += "(" + ipSubtypes.SubtypeName[ipRevCNTCollection.GetCNTHelper(i).Subtype] + ") ";
+                                                strItemText += "(" + ipSubtypes.get_SubtypeName(ipRevCNTCollection.GetCNTHelper(i).Subtype) + ") ";
                                             }
                                         }
 
@@ -489,7 +488,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         }
                         else
                         {
-                            strItemText += "(" + ipSubtypes.SubtypeName[ipRevCNTCollection.GetCNTHelper(i).Subtype] + ") ";
+                            strItemText += "(" + ipSubtypes.get_SubtypeName(ipRevCNTCollection.GetCNTHelper(i).Subtype) + ") ";
                         }
                     }
 

@@ -12,14 +12,12 @@ using ESRI.Reviewer.Desktop.Properties;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
-using CheckConfigHelperClass = ESRI.Reviewer.Public.Engine.CheckConfigHelperClass;
-using ICheckConfigHelper = ESRI.Reviewer.Public.Engine.ICheckConfigHelper;
-using IResourceRegistry = ESRI.Reviewer.Public.Engine.IResourceRegistry;
+using IResourceRegistry = ESRI.Production.Engine.IResourceRegistry;
 using RegistryHelper = ESRI.Reviewer.Engine.RegistryHelper;
-using IRevResourceContainer = ESRI.Reviewer.Public.Engine.IRevResourceContainer;
-using reviewerResourceType = ESRI.Reviewer.Public.Engine.reviewerResourceType;
-using RevTableResourceClass = ESRI.Reviewer.Public.Engine.RevTableResourceClass;
-using RevUtilsClass = ESRI.Reviewer.Public.Engine.RevUtilsClass;
+using IRevResourceContainer = ESRI.Production.Engine.IRevResourceContainer;
+using reviewerResourceType = ESRI.Production.Engine.reviewerResourceType;
+using RevTableResourceClass = ESRI.Production.Engine.RevTableResourceClass;
+using RevUtilsClass = ESRI.Production.Engine.RevUtilsClass;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {

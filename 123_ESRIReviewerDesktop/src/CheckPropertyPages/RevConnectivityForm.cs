@@ -1,14 +1,11 @@
 using System;
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Public.Desktop.UControls;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Engine;
-using ESRI.Reviewer.Public.Engine.Diagnostics;
 using ESRI.Reviewer.Desktop.Common;
 using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
-using ESRI.Reviewer.Desktop.Controls;
 using Infragistics.Win.UltraWinTree;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -1,10 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using ESRI.Reviewer.Desktop.Controls;
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Public.Desktop.UControls;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Public.Engine.Diagnostics;
 using ESRI.Reviewer.Desktop.Common;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ESRI.Reviewer.Desktop.CheckPropertyPages;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Desktop.ParameterTypesUI;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.ArcGIS.esriSystem;
@@ -692,7 +691,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 checkDetails = new List<string>(2);
                 // A RevCustomCheckClass instance supplies the ID and name stored in every saved
                 // config. Null is returned if it cannot be created.
-                IRevCheck revCheck = new RevCustomCheckClass();
+                IRevCheck revCheck = (IRevCheck)new RevCustomCheckClass();
                 checkDetails.Add(revCheck.ID);
                 checkDetails.Add(revCheck.Name);
             }

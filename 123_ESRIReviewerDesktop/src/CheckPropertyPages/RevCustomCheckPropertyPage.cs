@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ESRI.Reviewer.Public;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.UI;
 using ESRI.ArcGIS.Controls;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages

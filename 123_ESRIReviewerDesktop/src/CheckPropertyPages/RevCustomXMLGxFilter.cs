@@ -15,10 +15,6 @@ using Infragistics.Win.UltraWinTree;
 using ESRI.ArcGIS.Display;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
-using veProcess = Viewer.Process;
-using Viewer.Dialogs;
-using viewerInterop = Viewer.ViewerInterop;
-using Viewer.IO;
 using ESRI.ArcGIS.esriSystem;
 
 

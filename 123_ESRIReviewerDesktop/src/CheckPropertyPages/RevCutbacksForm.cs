@@ -14,7 +14,6 @@ using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.GeoDatabaseExtensions;
 using ESRI.ArcGIS.Geodatabase;
 
-using ESRI.Reviewer.Common;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Desktop;

@@ -117,7 +117,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
       // m_grpCheckDescription
       // 
       resources.ApplyResources(m_grpCheckDescription, "m_grpCheckDescription");
-      m_PicBox.Image = Resources.FindDangles;
+      m_PicBox.Image = Properties.Resources.FindDangles;
       resources.ApplyResources(m_PicBox, "m_PicBox");
       resources.ApplyResources(grpBoxTitle, "grpBoxTitle");
       resources.ApplyResources(m_txtCheckTitle, "m_txtCheckTitle");

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Display;
-using ESRI.Reviewer.Public.Desktop.Interop;
-using ESRI.Reviewer.Public.Engine.Interop;
-using ESRI.Reviewer.Engine.Interop;
-using ESRI.Reviewer.Desktop.Interop;
+using ESRI.Reviewer.Public.Desktop;
+using ESRI.Reviewer.Public.Engine;
+using ESRI.Reviewer.Engine;
+using ESRI.Reviewer.Desktop;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.Geometry;
 using System.Runtime.InteropServices;
@@ -54,7 +54,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
     public event EventHandler RevDatasetControl_TextChanged = null;
 
-    protected ESRI.Reviewer.Public.Engine.reviewerResourceType m_eResourceType = ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceFeatureClass;
+    protected ESRI.Production.Engine.reviewerResourceType m_eResourceType = ESRI.Production.Engine.reviewerResourceType.ReviewerResourceFeatureClass;
 
     private System.ComponentModel.IContainer components = null;
 
@@ -75,7 +75,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     /// Unlike the parameterless constructor, this one leaves the tree's root line and expansion
     /// indicator settings at their designer values.
     /// </summary>
-    public RevDatasetControl(ESRI.Reviewer.Public.Engine.reviewerResourceType eResourceType)
+    public RevDatasetControl(ESRI.Production.Engine.reviewerResourceType eResourceType)
     {
       m_eResourceType = eResourceType;
       // This call is required by the Windows Form Designer.
@@ -244,7 +244,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 return;
             }
 
-            ESRI.Reviewer.Public.Engine.IRevQueryBuilderDialog queryBuilder = new ESRI.Reviewer.Engine.RevQueryBuilderDialog();
+            IRevQueryBuilderDialog queryBuilder = new ESRI.Reviewer.Engine.RevQueryBuilderDialog();
             ESRI.ArcGIS.Geodatabase.IDataset m_ipDataset = nodeDataset.Dataset;
             if (m_ipDataset != null)
             {
@@ -734,14 +734,14 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     }
 
 
-    public void SetResource(ESRI.Reviewer.Public.Engine.IRevResource ipRevResource)
+    public void SetResource(ESRI.Production.Engine.IRevResource ipRevResource)
     {
       if (ipRevResource == null)
       {
         return;
       }
       // contol is passed in
-      ESRI.Reviewer.Public.Engine.IRevResourceName ipRevResourceName = ipRevResource as ESRI.Reviewer.Public.Engine.IRevResourceName;
+      ESRI.Production.Engine.IRevResourceName ipRevResourceName = ipRevResource as ESRI.Production.Engine.IRevResourceName;
       string sResourceName = ipRevResourceName.Name;
       string sLocation = "";
       string sDatasetName = "";
@@ -757,29 +757,29 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
         try
         {
-          ESRI.Reviewer.Public.Engine.IRevResourceContainer ipRevResourceContainer = ipRevResource as ESRI.Reviewer.Public.Engine.IRevResourceContainer;
+          ESRI.Production.Engine.IRevResourceContainer ipRevResourceContainer = ipRevResource as ESRI.Production.Engine.IRevResourceContainer;
           if (ipRevResourceContainer != null && ipRevResourceContainer.CurrentFilterSet != null)
           {
-            ESRI.Reviewer.Public.Engine.IRevResourceFilterSet ipFilterSet = ipRevResourceContainer.CurrentFilterSet;
+            ESRI.Production.Engine.IRevResourceFilterSet ipFilterSet = ipRevResourceContainer.CurrentFilterSet;
 
             // Reset is needed so Next starts from the first filter.
             ipFilterSet.Reset();
-            ESRI.Reviewer.Public.Engine.IRevResourceFilter ipFilter;
+            ESRI.Production.Engine.IRevResourceFilter ipFilter;
             ipFilter = ipFilterSet.Next();
             while (ipFilter != null)
             {
 
-              if (ipFilter is ESRI.Reviewer.Public.Engine.IRevSubtypeFilter)
+              if (ipFilter is ESRI.Production.Engine.IRevSubtypeFilter)
               {
-                iSubtype = (ipFilter as ESRI.Reviewer.Public.Engine.IRevSubtypeFilter).GetSubtypeCode();
+                iSubtype = (ipFilter as ESRI.Production.Engine.IRevSubtypeFilter).GetSubtypeCode();
               }
-              else if (ipFilter is ESRI.Reviewer.Public.Engine.IRevQuerySetFilter)
+              else if (ipFilter is ESRI.Production.Engine.IRevQuerySetFilter)
               {
                 // Only the first query filter of a query set filter is read.
-                ESRI.ArcGIS.Geodatabase.IQueryFilter ipQ = (ipFilter as ESRI.Reviewer.Public.Engine.IRevQuerySetFilter).GetQueryFilter(0);
+                ESRI.ArcGIS.Geodatabase.IQueryFilter ipQ = (ipFilter as ESRI.Production.Engine.IRevQuerySetFilter).GetQueryFilter(0);
                 sQuery = ipQ.WhereClause;
               }
-              else if (ipFilter is ESRI.Reviewer.Public.Engine.IRevFullDatabaseFilter)
+              else if (ipFilter is ESRI.Production.Engine.IRevFullDatabaseFilter)
               {
                 chkFullDatabase.Checked = true;
               }
@@ -816,13 +816,13 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
       }
     }
 
-    public ESRI.Reviewer.Public.Engine.IRevResource GetResource()
+    public ESRI.Production.Engine.IRevResource GetResource()
     {
-      ESRI.Reviewer.Public.Engine.IRevResource ipRevResource = null;
-      ESRI.Reviewer.Public.Engine.IRevResourceFilterSet ipRevResourceFilterSet = null;
-      ESRI.Reviewer.Public.Engine.IRevQuerySetFilter ipRevQueryFilter = null;
-      ESRI.Reviewer.Public.Engine.IRevFullDatabaseFilter ipRevFullDBFilter = null;
-      ESRI.Reviewer.Public.Engine.IRevSubtypeFilter ipRevSubtypeFilter = null;
+      ESRI.Production.Engine.IRevResource ipRevResource = null;
+      ESRI.Production.Engine.IRevResourceFilterSet ipRevResourceFilterSet = null;
+      ESRI.Production.Engine.IRevQuerySetFilter ipRevQueryFilter = null;
+      ESRI.Production.Engine.IRevFullDatabaseFilter ipRevFullDBFilter = null;
+      ESRI.Production.Engine.IRevSubtypeFilter ipRevSubtypeFilter = null;
       // Final Control is expected to return an evalResource and a filterset
       // though to handle all situations this will just generically return either one
       try
@@ -844,7 +844,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             nodeDataset = nodeSubtype.Parent as ReviewerInfragisticsDatasetNode;
             //---Build and set the SubtypeFilter
             int iSubtypeCode = nodeSubtype.SubtypeCode;
-            ipRevSubtypeFilter = new ESRI.Reviewer.Public.Engine.RevSubtypeFilterClass();
+            ipRevSubtypeFilter = new ESRI.Production.Engine.RevSubtypeFilterClass();
             ipRevSubtypeFilter.SetUpFilter(nodeDataset.Dataset as ITable, iSubtypeCode);
           }
 
@@ -853,22 +853,22 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
           {
             // The resource class follows the type given to the constructor; any other type leaves
             // the resource null.
-            if (m_eResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceFeatureClass)
+            if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.ReviewerResourceFeatureClass)
             {
               IFeatureClass FClass = nodeDataset.Dataset as IFeatureClass;
-              ipRevResource = new ESRI.Reviewer.Public.Engine.RevFeatureClassResourceClass();
+              ipRevResource = new ESRI.Production.Engine.RevFeatureClassResourceClass();
               ipRevResource.Resource = FClass;
             }
-            else if (m_eResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceTable)
+            else if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.ReviewerResourceTable)
             {
               ITable ipTable = nodeDataset.Dataset as ITable;
-              ipRevResource = new ESRI.Reviewer.Public.Engine.RevTableResourceClass();
+              ipRevResource = new ESRI.Production.Engine.RevTableResourceClass();
               ipRevResource.Resource = ipTable;
             }
-            else if (m_eResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceFeatureClassWithTopo)
+            else if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.ReviewerResourceFeatureClassWithTopo)
             {
               IFeatureClass FClass = nodeDataset.Dataset as IFeatureClass;
-              ipRevResource = new ESRI.Reviewer.Public.Engine.RevFCWithTopoResourceClass();
+              ipRevResource = new ESRI.Production.Engine.RevFCWithTopoResourceClass();
               ipRevResource.Resource = FClass;
             }
           }
@@ -877,34 +877,34 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
           if (txtWhereClause.Text != "")
           {//---Where Clause WILL get cleared... whenever a new resource is chosen
-            ipRevQueryFilter = new ESRI.Reviewer.Public.Engine.RevSQLQueryFilterClass();
+            ipRevQueryFilter = new ESRI.Production.Engine.RevSQLQueryFilterClass();
             IQueryFilter ipQueryFilter = new QueryFilterClass();
             ipQueryFilter.WhereClause = txtWhereClause.Text;
             ipRevQueryFilter.AppendQueryFilter(ipQueryFilter);
-            (ipRevQueryFilter as ESRI.Reviewer.Public.Engine.IRevTableBasedFilter).AssociatedResourceTable = nodeDataset.Dataset as ITable;
+            (ipRevQueryFilter as ESRI.Production.Engine.IRevTableBasedFilter).AssociatedResourceTable = nodeDataset.Dataset as ITable;
           }
           if (chkFullDatabase.Checked)
           {
-            ipRevFullDBFilter = new ESRI.Reviewer.Public.Engine.RevFullDatabaseFilterClass();
-            (ipRevFullDBFilter as ESRI.Reviewer.Public.Engine.IRevTableBasedFilter).AssociatedResourceTable = nodeDataset.Dataset as ITable;
+            ipRevFullDBFilter = new ESRI.Production.Engine.RevFullDatabaseFilterClass();
+            (ipRevFullDBFilter as ESRI.Production.Engine.IRevTableBasedFilter).AssociatedResourceTable = nodeDataset.Dataset as ITable;
           }
           //---Filterset in class... setFilter for current implementation seems to be sufficient...
           if (ipRevQueryFilter != null || ipRevFullDBFilter != null || ipRevSubtypeFilter != null)
           {
-            ipRevResourceFilterSet = new ESRI.Reviewer.Public.Engine.RevResourceFilterSetClass();
+            ipRevResourceFilterSet = new ESRI.Production.Engine.RevResourceFilterSetClass();
           }
 
           if (ipRevQueryFilter != null)
           {
-            ipRevResourceFilterSet.AppendFilter(ipRevQueryFilter as ESRI.Reviewer.Public.Engine.IRevResourceFilter);
+            ipRevResourceFilterSet.AppendFilter(ipRevQueryFilter as ESRI.Production.Engine.IRevResourceFilter);
           }
           if (ipRevSubtypeFilter != null)
           {
-            ipRevResourceFilterSet.AppendFilter(ipRevSubtypeFilter as ESRI.Reviewer.Public.Engine.IRevResourceFilter);
+            ipRevResourceFilterSet.AppendFilter(ipRevSubtypeFilter as ESRI.Production.Engine.IRevResourceFilter);
           }
           if (ipRevFullDBFilter != null)
           {
-            ipRevResourceFilterSet.AppendFilter(ipRevFullDBFilter as ESRI.Reviewer.Public.Engine.IRevResourceFilter);
+            ipRevResourceFilterSet.AppendFilter(ipRevFullDBFilter as ESRI.Production.Engine.IRevResourceFilter);
           }
           try
           {
@@ -912,7 +912,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             {
               // Failure to attach the filter set still returns the resource; the log message
               // depends on whether the resource has a data source.
-              ESRI.Reviewer.Public.Engine.IRevResourceContainer ipRevCont = ipRevResource as ESRI.Reviewer.Public.Engine.IRevResourceContainer;
+              ESRI.Production.Engine.IRevResourceContainer ipRevCont = ipRevResource as ESRI.Production.Engine.IRevResourceContainer;
               ipRevCont.AddFilterSet(ipRevResourceFilterSet);
             }
           }
@@ -936,17 +936,17 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         ipRevSubtypeFilter = null;
         ipRevResourceFilterSet = null;
 
-        if (m_eResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceFeatureClass)
+        if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.ReviewerResourceFeatureClass)
         {
-          ipRevResource = new ESRI.Reviewer.Public.Engine.RevFeatureClassResourceClass();
+          ipRevResource = new ESRI.Production.Engine.RevFeatureClassResourceClass();
         }
-        else if (m_eResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceFeatureClassWithTopo)
+        else if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.ReviewerResourceFeatureClassWithTopo)
         {
-          ipRevResource = new ESRI.Reviewer.Public.Engine.RevFCWithTopoResourceClass();
+          ipRevResource = new ESRI.Production.Engine.RevFCWithTopoResourceClass();
         }
-        else if (m_eResourceType == ESRI.Reviewer.Public.Engine.reviewerResourceType.ReviewerResourceGeoNetwork)
+        else if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.ReviewerResourceGeoNetwork)
         {
-          ipRevResource = new ESRI.Reviewer.Public.Engine.RevResourceGeoNetworkClass();
+          ipRevResource = new ESRI.Production.Engine.RevResourceGeoNetworkClass();
         }
       }
 

@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Reviewer.Utils;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Desktop.Utils;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Engine;

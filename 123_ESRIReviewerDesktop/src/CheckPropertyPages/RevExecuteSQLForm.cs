@@ -1,9 +1,7 @@
 using System;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Utils;
-using ESRI.Reviewer.Common;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Desktop.Utils;
 using ESRI.Reviewer.Engine;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;

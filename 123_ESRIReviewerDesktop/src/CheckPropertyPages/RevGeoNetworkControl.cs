@@ -1,6 +1,5 @@
 using System;
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Public.Desktop.UControls;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.ArcGIS.Geodatabase;
@@ -16,7 +15,6 @@ using ESRI.ArcGIS.Geometry;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
 using ESRI.ArcGIS.ADF.CATIDs;
-using ESRI.Reviewer.Desktop.ReviewerNodes;
 using Infragistics.Win.Misc;
 using System.Runtime.InteropServices;
 

@@ -32,9 +32,7 @@ using RevESRIUnitsComboBox = System.Windows.Forms.RevESRIUnitsComboBox;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {
-    using ESRI.Reviewer.Public.Desktop.Common;
     using Engine = ESRI.Reviewer.Engine;
-    using toolkit;
     using System.Collections;
     using System.Globalization;
     using Public = Public;
@@ -758,7 +756,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
         #region ParseRevCheckConfig(IRevCheckConfig pRevCheckConfig)
 
-        public override void ParseRevCheckConfig(Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             try
             {
@@ -880,16 +878,16 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
         #region IRevCheck GetRevCheckConfig()
 
-        public override Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
-            Public.Engine.IRevCheckConfig pRevCheckConfig = null;
+            ESRI.Production.Engine.IRevCheckConfig pRevCheckConfig = null;
             Public.Engine.ICheckConfigHelper pCheckConfigHelper = new Public.Engine.CheckConfigHelperClass();
             try
             {
                 pRevCheckConfig = base.GetRevCheckConfig();
                 if (pRevCheckConfig == null)
                 {
-                    pRevCheckConfig = new Public.Engine.RevCheckConfigClass();
+                    pRevCheckConfig = new ESRI.Production.Engine.RevCheckConfigClass();
                 }
 
                 // NotQuery and MergeFeatures are always written. The attribute keys depend on

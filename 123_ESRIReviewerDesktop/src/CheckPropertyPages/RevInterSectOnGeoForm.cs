@@ -12,7 +12,6 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     using ESRI.Reviewer.Engine;
     using ESRI.Reviewer.Public.Desktop;
     using ESRI.Reviewer.Public.Engine;
-    using ESRI.Reviewer.UI;
     using ESRI.Reviewer.Utils;
 
     partial class RevIntersectOnGeoForm : BaseReviewerPropertyPageForm

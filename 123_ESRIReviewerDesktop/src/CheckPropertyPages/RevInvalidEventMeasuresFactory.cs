@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using ESRI.Reviewer.Desktop.CheckEnvironments;
-using ESRI.Reviewer.Desktop.Checks;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
 

@@ -267,26 +267,61 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 _layersUltraTree.MouseDown -= eventHandler;
         }
 
-        public void AfterCheck(AfterNodeChangedEventHandler eventHandler, bool bAddHandler) 
+        private readonly System.Collections.Generic.List<AfterNodeChangedEventHandler> m_lstAfterCheckHandlers = new System.Collections.Generic.List<AfterNodeChangedEventHandler>();
+        private readonly System.Collections.Generic.List<Infragistics.Win.UIElementEventHandler> m_lstMouseEnterHandlers = new System.Collections.Generic.List<Infragistics.Win.UIElementEventHandler>();
+
+        /// <summary>
+        /// Adds or removes a handler of the tree's after-check event; with overrideEvent the handler replaces the
+        /// ones added here before.
+        /// </summary>
+        public void AfterCheck(AfterNodeChangedEventHandler eventHandler, bool bAddHandler = true, bool overrideEvent = false) 
         {
             if (null == eventHandler)
                 return;
 
+            if (overrideEvent)
+            {
+                foreach (AfterNodeChangedEventHandler oHandler in m_lstAfterCheckHandlers)
+                    _layersUltraTree.AfterCheck -= oHandler;
+                m_lstAfterCheckHandlers.Clear();
+            }
             if (bAddHandler)
+            {
                 _layersUltraTree.AfterCheck += eventHandler;
+                m_lstAfterCheckHandlers.Add(eventHandler);
+            }
             else
+            {
                 _layersUltraTree.AfterCheck -= eventHandler;
+                m_lstAfterCheckHandlers.Remove(eventHandler);
+            }
         }
 
-        public void OnMouseEnterElement(Infragistics.Win.UIElementEventHandler eventHandler, bool bAddHandler)
+        /// <summary>
+        /// Adds or removes a handler of the tree's mouse-enter-element event; with overrideEvent the handler
+        /// replaces the ones added here before.
+        /// </summary>
+        public void OnMouseEnterElement(Infragistics.Win.UIElementEventHandler eventHandler, bool bAddHandler = true, bool overrideEvent = false)
         {
             if (null == eventHandler)
                 return;
 
+            if (overrideEvent)
+            {
+                foreach (Infragistics.Win.UIElementEventHandler oHandler in m_lstMouseEnterHandlers)
+                    _layersUltraTree.MouseEnterElement -= oHandler;
+                m_lstMouseEnterHandlers.Clear();
+            }
             if (bAddHandler)
+            {
                 _layersUltraTree.MouseEnterElement += eventHandler;
+                m_lstMouseEnterHandlers.Add(eventHandler);
+            }
             else
+            {
                 _layersUltraTree.MouseEnterElement -= eventHandler;
+                m_lstMouseEnterHandlers.Remove(eventHandler);
+            }
         }
 
   

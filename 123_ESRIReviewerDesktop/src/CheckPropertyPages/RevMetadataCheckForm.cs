@@ -13,11 +13,8 @@ using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
 
 using ESRI.ArcGIS.Framework;
-using ESRI.Reviewer.Common;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Desktop.CheckPropertyPages;
-using ESRI.Reviewer.Desktop.ToolLocator;
-using ESRI.Reviewer.UI.ResourceSelection;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {
@@ -57,7 +54,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         private bool m_bValidateContent = false;
         private bool m_bUsePrefix = false;
 
-        private Public.Engine.reviewerResourceType m_eResourceType = 0;
+        private ESRI.Production.Engine.reviewerResourceType m_eResourceType = 0;
 
         private bool m_bCustomSchema = false;
 
@@ -288,9 +285,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// Build RevCheckConfig from the dialog
         /// </summary>
         /// <returns></returns>
-        public override Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
-            Public.Engine.IRevCheckConfig ipRevCheckConfig = null;
+            ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig = null;
             Public.Engine.CheckConfigHelperClass ipCheckConfigHelper = null;
             bool bUsesDTD = false;
             bool bExportMetadata = false;
@@ -337,7 +334,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
                 if (ipRevCheckConfig == null)
                 {
-                    ipRevCheckConfig = new Public.Engine.RevCheckConfigClass() as Public.Engine.IRevCheckConfig;
+                    ipRevCheckConfig = new ESRI.Production.Engine.RevCheckConfigClass() as ESRI.Production.Engine.IRevCheckConfig;
                 }
 
                 if (radWorkspace.Checked)
@@ -396,7 +393,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// Reads each stored parameter back into the fields. A missing or DBNull parameter keeps
         /// the field's current value, so older configs without a key still load.
         /// </summary>
-        public override void ParseRevCheckConfig(Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             try
             {
@@ -447,7 +444,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     obj = ipCheckConfigHlpr.GetParameterFromCheckConfig(String.Empty, m_c_sMetadataResourceTypeKey, ipRevCheckConfig);
                     if (obj != null && obj != DBNull.Value)
                     {
-                        m_eResourceType = (Public.Engine.reviewerResourceType)obj;
+                        m_eResourceType = (ESRI.Production.Engine.reviewerResourceType)obj;
                     }
                 }
             }
@@ -544,8 +541,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     (m_ipFolderControl as Control).Enabled = false;
                     (m_ipWorkspaceControl as Control).Enabled = true;
 
-                    Public.Engine.IRevResource ipResource = m_ipWorkspaceControl.GetResource();
-                    m_eResourceType = Public.Engine.reviewerResourceType.reviewerWorkspace;
+                    ESRI.Production.Engine.IRevResource ipResource = m_ipWorkspaceControl.GetResource();
+                    m_eResourceType = ESRI.Production.Engine.reviewerResourceType.reviewerWorkspace;
                     // There will not be a resource if the workspace control is dirty.
                     if (ipResource != null)
                     {
@@ -571,8 +568,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     (m_ipFolderControl as Control).Enabled = true;
                     (m_ipWorkspaceControl as Control).Enabled = false;
 
-                    Public.Engine.IRevResource ipResource = m_ipFolderControl.GetResource();
-                    m_eResourceType = Public.Engine.reviewerResourceType.reviewerLocation;
+                    ESRI.Production.Engine.IRevResource ipResource = m_ipFolderControl.GetResource();
+                    m_eResourceType = ESRI.Production.Engine.reviewerResourceType.reviewerLocation;
                     // There will not be a resource if the folder control is dirty.
                     if (ipResource != null)
                     {
@@ -733,7 +730,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         // We got a workspace has changed event so see if we can update the sources tree to use it.
         private void RevWorkspaceControl_TextChanged(object sender, System.EventArgs e)
         {
-            Public.Engine.IRevResource ipResource = m_ipWorkspaceControl.GetResource();
+            ESRI.Production.Engine.IRevResource ipResource = m_ipWorkspaceControl.GetResource();
             if (ipResource != null)
             {
                 m_ipSourcesTree.Initialize(ipResource, m_metadataSources);
@@ -743,7 +740,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         // We got a folder has changed event so see if we can update the sources tree to use it.
         private void RevFolderControl_TextChanged(object sender, System.EventArgs e)
         {
-            Public.Engine.IRevResource ipResource = m_ipFolderControl.GetResource();
+            ESRI.Production.Engine.IRevResource ipResource = m_ipFolderControl.GetResource();
             if (ipResource != null)
             {
                 m_ipSourcesTree.Initialize(ipResource, m_metadataSources);
@@ -995,7 +992,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// </summary>
         private void UpdateState()
         {
-            if (m_eResourceType == Public.Engine.reviewerResourceType.reviewerLocation)
+            if (m_eResourceType == ESRI.Production.Engine.reviewerResourceType.reviewerLocation)
             {
                 radFolder.Checked = true;
                 radWorkspace.Checked = false;

@@ -13,7 +13,6 @@ using System.Windows.Forms.Integration;
 using ESRI.Reviewer.Public;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.UI;
 using System.Reflection;
 using ESRI.Reviewer.Engine;
 

@@ -1,7 +1,6 @@
 using ESRI.Reviewer.Public;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.UI;
 using System.Runtime.InteropServices;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages

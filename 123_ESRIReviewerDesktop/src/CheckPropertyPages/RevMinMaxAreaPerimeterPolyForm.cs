@@ -688,8 +688,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     if (enumType == ReviewerTypeofValueEvaluation.Between ||
                         enumType == ReviewerTypeofValueEvaluation.NotBetween)
                     {
-                        txtBoxTop.Text = m_ipValueEvaluationRuleHelper.Limits.Element[0].ToString();
-                        txtBoxBottom.Text = m_ipValueEvaluationRuleHelper.Limits.Element[1].ToString();
+                        txtBoxTop.Text = m_ipValueEvaluationRuleHelper.Limits.get_Element(0).ToString();
+                        txtBoxBottom.Text = m_ipValueEvaluationRuleHelper.Limits.get_Element(1).ToString();
                         txtBoxBottom.Enabled = true;
                         txtBoxBottom.Visible = true;
                         lblBottom.Enabled = true;
@@ -699,13 +699,13 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                              enumType == ReviewerTypeofValueEvaluation.GreaterThanOrEqualTo ||
                              enumType == ReviewerTypeofValueEvaluation.EqualTo)
                     {
-                        txtBoxTop.Text = m_ipValueEvaluationRuleHelper.Limits.Element[0].ToString();
+                        txtBoxTop.Text = m_ipValueEvaluationRuleHelper.Limits.get_Element(0).ToString();
                     }
                     else if (enumType == ReviewerTypeofValueEvaluation.LessThan ||
                              enumType == ReviewerTypeofValueEvaluation.LessThanOrEqualTo ||
                              enumType == ReviewerTypeofValueEvaluation.NotEqualTo)
                     {
-                        txtBoxTop.Text = m_ipValueEvaluationRuleHelper.Limits.Element[1].ToString();
+                        txtBoxTop.Text = m_ipValueEvaluationRuleHelper.Limits.get_Element(1).ToString();
                     }
                 }
             }
@@ -830,7 +830,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           94,
                                                           string.Format(ReviewerDesktopDotNet.AreaOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Polygon));
@@ -847,7 +847,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           95,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.AreaEqualOrOverMaxMsg,
@@ -868,7 +868,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             {
                                 // A less-than check flags values below the entered number, so that
                                 // number becomes the legal minimum.
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           92,
                                                           string.Format(ReviewerDesktopDotNet.AreaUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Polygon));
@@ -882,7 +882,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           93,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.AreaEqualOrUnderMinMsg,
@@ -900,7 +900,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             {
                                 // An equal-to check flags the entered value itself, so it is
                                 // passed as an excluded value.
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            101,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.AreaEqualOrExcludedValMsg,
@@ -929,7 +929,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             {
                                 // A not-equal check flags everything except the entered value, so
                                 // it is passed as the required value.
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            100,
                                                            string.Format(ReviewerDesktopDotNet.AreaNotEqualToValMsg,
                                                                          ReviewerDesktopDotNet.Polygon));
@@ -949,7 +949,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                                 // The bottom box value is passed first and the top box value
                                 // second. For example, top 10 and bottom 50 give
                                 // SetToProhibitedRange(50, 10, ...).
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              96,
                                                              string.Format(ReviewerDesktopDotNet.AreaWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Polygon));
@@ -963,7 +963,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              97,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.AreaWithinRangeOrEqualBndsMsg,
@@ -981,7 +981,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             {
                                 // A not-between check flags values outside the two numbers, so
                                 // they are passed as the legal range, bottom box first.
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             99,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.AreaOutsideRangeOrEqualBndsMsg,
@@ -996,7 +996,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             98,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.AreaOutsideRangeMsg,
@@ -1026,7 +1026,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           114,
                                                           string.Format(ReviewerDesktopDotNet.AreaOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Part));
@@ -1040,7 +1040,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           115,
                                                           string.Format(ReviewerDesktopDotNet.AreaEqualOrOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Part));
@@ -1055,7 +1055,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           112,
                                                           string.Format(ReviewerDesktopDotNet.AreaUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Part));
@@ -1069,7 +1069,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           113,
                                                           string.Format(ReviewerDesktopDotNet.AreaEqualOrUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Part));
@@ -1084,7 +1084,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            121,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.AreaEqualOrExcludedValMsg,
@@ -1107,7 +1107,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            120,
                                                            string.Format(ReviewerDesktopDotNet.AreaNotEqualToValMsg,
                                                                          ReviewerDesktopDotNet.Part));
@@ -1121,7 +1121,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              116,
                                                              string.Format(ReviewerDesktopDotNet.AreaWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Part));
@@ -1135,7 +1135,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              117,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.AreaWithinRangeOrEqualBndsMsg,
@@ -1151,7 +1151,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             119,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.AreaOutsideRangeOrEqualBndsMsg,
@@ -1166,7 +1166,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             118,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.AreaOutsideRangeMsg,
@@ -1195,7 +1195,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           104,
                                                           string.Format(ReviewerDesktopDotNet.AreaOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Ring));
@@ -1209,7 +1209,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           105,
                                                           string.Format(ReviewerDesktopDotNet.AreaEqualOrOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Ring));
@@ -1223,7 +1223,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           102,
                                                           string.Format(ReviewerDesktopDotNet.AreaUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Ring));
@@ -1236,7 +1236,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           103,
                                                           string.Format(ReviewerDesktopDotNet.AreaEqualOrUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Ring));
@@ -1250,7 +1250,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            111,
                                                            string.Format(ReviewerDesktopDotNet.AreaEqualOrExcludedValMsg,
                                                                          ReviewerDesktopDotNet.Ring));
@@ -1271,7 +1271,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            110,
                                                            string.Format(ReviewerDesktopDotNet.AreaNotEqualToValMsg,
                                                                          ReviewerDesktopDotNet.Ring));
@@ -1284,7 +1284,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              106,
                                                              string.Format(ReviewerDesktopDotNet.AreaWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Ring));
@@ -1297,7 +1297,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              107,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.AreaWithinRangeOrEqualBndsMsg,
@@ -1312,7 +1312,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             109,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.AreaOutsideRangeOrEqualBndsMsg,
@@ -1326,7 +1326,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             108,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.AreaOutsideRangeMsg,
@@ -1354,7 +1354,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           124,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Polygon));
@@ -1368,7 +1368,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           125,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrOverMaxMsg,
@@ -1384,7 +1384,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           122,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Polygon));
@@ -1398,7 +1398,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           123,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrUnderMinMsg,
@@ -1414,7 +1414,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            131,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterEqualOrExcludedValMsg,
@@ -1437,7 +1437,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            130,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterNotEqualToValMsg,
@@ -1452,7 +1452,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              126,
                                                              string.Format(ReviewerDesktopDotNet.PerimeterWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Polygon));
@@ -1466,7 +1466,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              127,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.PerimeterWithinRangeOrEqualBndsMsg,
@@ -1482,7 +1482,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             129,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.
@@ -1498,7 +1498,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             128,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.PerimeterOutsideRangeMsg,
@@ -1526,7 +1526,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           144,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Part));
@@ -1540,7 +1540,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           145,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrOverMaxMsg,
@@ -1556,7 +1556,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           142,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Part));
@@ -1570,7 +1570,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           143,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrUnderMinMsg,
@@ -1586,7 +1586,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            151,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterEqualOrExcludedValMsg,
@@ -1609,7 +1609,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            150,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterNotEqualToValMsg,
@@ -1624,7 +1624,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              146,
                                                              string.Format(ReviewerDesktopDotNet.PerimeterWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Part));
@@ -1638,7 +1638,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              147,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.PerimeterWithinRangeOrEqualBndsMsg,
@@ -1654,7 +1654,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             149,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.
@@ -1670,7 +1670,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             148,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.PerimeterOutsideRangeMsg,
@@ -1696,7 +1696,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           134,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Ring));
@@ -1710,7 +1710,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           135,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrOverMaxMsg,
@@ -1726,7 +1726,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           132,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Ring));
@@ -1740,7 +1740,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           133,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrUnderMinMsg,
@@ -1756,7 +1756,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            141,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterEqualOrExcludedValMsg,
@@ -1779,7 +1779,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            140,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterNotEqualToValMsg,
@@ -1794,7 +1794,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              136,
                                                              string.Format(ReviewerDesktopDotNet.PerimeterWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Ring));
@@ -1808,7 +1808,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              137,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.PerimeterWithinRangeOrEqualBndsMsg,
@@ -1824,7 +1824,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             139,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.PerimeterOutsideRangeOrEqualBndsMsg,
@@ -1839,7 +1839,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             138,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.PerimeterOutsideRangeMsg,
@@ -1867,7 +1867,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           154,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterOverMaxMsg,
                                                                         ReviewerDesktopDotNet.Segment));
@@ -1881,7 +1881,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMaximum(limits.get_Element(0),
                                                           155,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrOverMaxMsg,
@@ -1897,7 +1897,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           152,
                                                           string.Format(ReviewerDesktopDotNet.PerimeterUnderMinMsg,
                                                                         ReviewerDesktopDotNet.Segment));
@@ -1911,7 +1911,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalMinimum(limits.get_Element(0),
                                                           153,
                                                           string.Format(
                                                               ReviewerDesktopDotNet.PerimeterEqualOrUnderMinMsg,
@@ -1927,7 +1927,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToExcludedValue(limits.get_Element(0),
                                                            161,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterEqualOrExcludedValMsg,
@@ -1950,7 +1950,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(false);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToRequiredValue(limits.get_Element(0),
                                                            160,
                                                            string.Format(
                                                                ReviewerDesktopDotNet.PerimeterNotEqualToValMsg,
@@ -1965,7 +1965,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              156,
                                                              string.Format(ReviewerDesktopDotNet.PerimeterWithinRangeMsg,
                                                                            ReviewerDesktopDotNet.Segment));
@@ -1979,7 +1979,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              157,
                                                              string.Format(
                                                                  ReviewerDesktopDotNet.PerimeterWithinRangeOrEqualBndsMsg,
@@ -1995,7 +1995,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             159,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.
@@ -2011,7 +2011,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray limits = GetFormData(true);
                             if (limits != null && limits.Count > 0)
                             {
-                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.Element[1], limits.Element[0],
+                                m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             158,
                                                             string.Format(
                                                                 ReviewerDesktopDotNet.PerimeterOutsideRangeMsg,

@@ -12,7 +12,7 @@ using ESRI.ArcGIS.Geometry;
 
 
 using Reviewer =ESRI.Reviewer.Public.Engine;
-using ReviewerInterop = ESRI.Reviewer.Public.Engine.Interop;
+using ReviewerInterop = ESRI.Reviewer.Public.Engine;
 using ReviewerDesktop = ESRI.Reviewer.Public.Desktop;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
@@ -31,7 +31,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         {
             m_strTitle = "MinMaxAreaPerimeterCheck Config";
             // Declares the check type this page configures.
-            m_clsType = typeof(Reviewer.IRevCheck);
+            m_clsType = typeof(Public.Engine.IRevCheck);
             m_ipForm = new RevMinMaxAreaPerimeterPolyForm();
 
         }

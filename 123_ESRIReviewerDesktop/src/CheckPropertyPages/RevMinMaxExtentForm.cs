@@ -1189,7 +1189,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             }
             return strDesc;
         }
-        protected override IDictionary<string, ESRI.Reviewer.Desktop.CheckPropertyPages.IResourceControlFilter> GetResourceFilters()
+        protected override IDictionary<string, ESRI.Reviewer.Desktop.IResourceControlFilter> GetResourceFilters()
         {
             IDictionary<string, IResourceControlFilter> dictTypeControl = new Dictionary<string, IResourceControlFilter>();
 

@@ -488,7 +488,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     /// Parses the RevCheck configuration and Sets up the UI in case of edit check, else sets up a default UI
     /// </summary>
     /// <param name="ipRevCheckConfig">IRevCheckConfig containing infor regarding the edit check</param>
-    public override void ParseRevCheckConfig(ESRI.Reviewer.Public.Engine.IRevCheckConfig ipRevCheckConfig)
+    public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
     {
       // Every failure is logged and swallowed. The form may then be left partly set up, for
       // example with an operator selected but no limits filled in.
@@ -592,10 +592,10 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     /// Gets the RevCheckConfig from the property form in a valid state
     /// </summary>
     /// <returns>valid RevCheckConfig</returns>
-    public override ESRI.Reviewer.Public.Engine.IRevCheckConfig GetRevCheckConfig()
+    public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
     {
       // Returns null if the base config is null or if any step throws.
-      ESRI.Reviewer.Public.Engine.IRevCheckConfig ipRevCheckConfig = null;
+      ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig = null;
       ESRI.Reviewer.Public.Engine.ICheckConfigHelper checkConfigHelper = null;
       try
       {

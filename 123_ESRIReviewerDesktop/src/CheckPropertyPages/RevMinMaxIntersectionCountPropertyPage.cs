@@ -10,7 +10,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
   [ClassInterface(ClassInterfaceType.None)]
   [ProgId("reviewer.UI.RevMinMaxIntersectionCountPropertyPage")]
   [Guid("7C7C03C4-5FDA-4207-B1F9-5DAD09A12D4C")]
-  public class RevMinMaxIntersectionCountPropertyPage : ESRI.Reviewer.Desktop.CheckPropertyPages.BasePropertyPage,
+  public class RevMinMaxIntersectionCountPropertyPage : ESRI.Reviewer.Desktop.BasePropertyPage,
                                                         ESRI.Reviewer.Public.Desktop.IReviewerPropertyPage,
                                                         ESRI.ArcGIS.Framework.IComPropertyPage
   {

@@ -6,13 +6,10 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Geodatabase;
     using ESRI.ArcGIS.Geometry;
-    using ESRI.Reviewer.Common;
     using ESRI.Reviewer.Desktop.Common;
-    using ESRI.Reviewer.Desktop.Controls;
     using ESRI.Reviewer.Desktop.Properties;
     using ESRI.Reviewer.Engine;
     using ESRI.Reviewer.Public.Engine;
-    using ESRI.Reviewer.UI.Controls;
     using ESRI.Reviewer.Utils;
 
     /// <summary>

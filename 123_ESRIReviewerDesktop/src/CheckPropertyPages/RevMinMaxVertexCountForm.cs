@@ -480,7 +480,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
         // create the check config
         if (ipRevCheckConfig == null)
-          ipRevCheckConfig = new RevCheckConfig();
+          ipRevCheckConfig = new RevCheckConfigClass();
 
         // get the selected operator
         OperatorCmbBoxValues enmOpSelected = (OperatorCmbBoxValues)(cmbOperator.SelectedIndex);

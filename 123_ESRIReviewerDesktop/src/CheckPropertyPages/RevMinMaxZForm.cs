@@ -499,7 +499,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// helper is created on every call, discarding the one loaded by ParseRevCheckConfig. Any
         /// exception is logged and the method returns null.
         /// </summary>
-        public override ESRI.Reviewer.Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
             IRevCheckConfig ipRevCheckConfig = null;
             ICheckConfigHelper ipHelper = null;
@@ -668,7 +668,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// A null config changes nothing. The operator is selected before SetFormData runs, so the
         /// selection handler shows the right boxes and SetFormData then fills them.
         /// </summary>
-        public override void ParseRevCheckConfig(ESRI.Reviewer.Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             try
             {
@@ -772,7 +772,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             {
                 pStrList = new List<string>(2);
 
-                IRevCheck ipToCompareCheckObj = new RevMinMaxZCheckClass();
+                IRevCheck ipToCompareCheckObj = (IRevCheck)new RevMinMaxZCheckClass();
 
                 pStrList.Add(ipToCompareCheckObj.ID);
                 pStrList.Add(ipToCompareCheckObj.Name);

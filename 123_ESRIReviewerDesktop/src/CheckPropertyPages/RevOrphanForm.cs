@@ -7,12 +7,10 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.Reviewer;
-using ESRI.Reviewer.BaseObjects;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Public.Desktop.ArcMap;
 using ESRI.Reviewer.Desktop.Properties;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
@@ -109,7 +107,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             // 
             // _secResourceControl
             // 
-            this._secResourceControl.GroupBoxText = ESRI.Reviewer.Desktop.Properties.ReviewerDesktopDotNet.RevListControlAdditionalFCsCaption;
+            this._secResourceControl.GroupBoxText = ESRI.Reviewer.Desktop.ReviewerDesktopDotNet.RevListControlAdditionalFCsCaption;
             resources.ApplyResources(this._secResourceControl, "_secResourceControl");
             this._secResourceControl.Name = "_secResourceControl";
             // 
@@ -118,9 +116,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             resources.ApplyResources(this._priResourceControl, "_priResourceControl");
             this._priResourceControl.CheckFullDatabase = false;
             this._priResourceControl.DatasetName = "";
-            this._priResourceControl.GroupBoxTitle = global::ESRI.Reviewer.Desktop.Properties.ReviewerDesktopDotNet.RevDatasetControlGroupCaptionFC;
-            this._priResourceControl.LabelDatasetCaption = global::ESRI.Reviewer.Desktop.Properties.ReviewerDesktopDotNet.RevDatasetControlGroupCaptionFCwSub;
-            this._priResourceControl.LabelWhereClause = global::ESRI.Reviewer.Desktop.Properties.ReviewerDesktopDotNet.WhereClauseCaption;
+            this._priResourceControl.GroupBoxTitle = global::ESRI.Reviewer.Desktop.ReviewerDesktopDotNet.RevDatasetControlGroupCaptionFC;
+            this._priResourceControl.LabelDatasetCaption = global::ESRI.Reviewer.Desktop.ReviewerDesktopDotNet.RevDatasetControlGroupCaptionFCwSub;
+            this._priResourceControl.LabelWhereClause = global::ESRI.Reviewer.Desktop.ReviewerDesktopDotNet.WhereClauseCaption;
             this._priResourceControl.Name = "_priResourceControl";
             this._priResourceControl.TextWhereClause = "";
             this._priResourceControl.RevDatasetControl_TextChanged += new EventHandler(_priResourceControl_RevDatasetControl_TextChanged);
@@ -229,11 +227,11 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
                 reviewerResourceType rt = (reviewerResourceType)(this.m_ipResourceTypeEnum.Next(out resType));
                 IResourceControlFilter resourceFilter = resourceFilters[resType];
-                this._priResourceControl.Initialize((object)m_ipApp, resourceFilter);
+                this._priResourceControl.Initialize(m_ipApp, resourceFilter);
 
                 rt = (reviewerResourceType)(this.m_ipResourceTypeEnum.Next(out resType));
                 resourceFilter = resourceFilters[resType];
-                this._secResourceControl.Initialize((object)m_ipApp, resourceFilter);
+                this._secResourceControl.Initialize(m_ipApp, resourceFilter);
                 
                 //for any new buddy controls the check box labels and resource groubox left locations has to
                 //updated based on new buddy control left value

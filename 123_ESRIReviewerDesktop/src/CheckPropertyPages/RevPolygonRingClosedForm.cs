@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using ESRI.Reviewer;
-using ESRI.Reviewer.Geometry;
-using ESRI.Reviewer.BaseObjects;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Public.Desktop.ArcMap;
 using ESRI.Reviewer.Desktop.Properties;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Framework;
-using ESRI.Reviewer.BaseObjects;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {

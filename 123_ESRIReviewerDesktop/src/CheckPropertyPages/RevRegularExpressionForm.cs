@@ -380,9 +380,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// least one grid row has a non-blank pattern. On any exception the method returns null
         /// instead of a partial configuration.
         /// </summary>
-        public override ESRI.Reviewer.Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
-            ESRI.Reviewer.Public.Engine.IRevCheckConfig ipConfig = null;
+            ESRI.Production.Engine.IRevCheckConfig ipConfig = null;
 
             try
             {
@@ -393,7 +393,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
                 if (ipConfig != null)
                 {
-                    ESRI.Reviewer.Public.Engine.IRevResourceCollection ipResourceCol =
+                    ESRI.Production.Engine.IRevResourceCollection ipResourceCol =
                         ipConfigHelper.GetResourcesFromCheckConfig(ipConfig);
 
                     ESRI.ArcGIS.Geodatabase.ITable ipFChTable = null;
@@ -401,7 +401,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     {
                         if (ipResourceCol.ResourceToValidate != null)
                         {
-                            ESRI.Reviewer.Public.Engine.IRevResource ipTableResource;
+                            ESRI.Production.Engine.IRevResource ipTableResource;
                             ipTableResource = ipResourceCol.ResourceToValidate;
                             if(ipTableResource.Resource != null)
                                 if (ipTableResource.Resource is ESRI.ArcGIS.Geodatabase.ITable)
@@ -443,7 +443,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// dataset control already holds the table. The saved constraints are then loaded before
         /// the grid is filled, so that each field row picks up its saved pattern.
         /// </summary>
-        public override void ParseRevCheckConfig(ESRI.Reviewer.Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             try
             {
@@ -504,7 +504,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             {
                 ipCheckDetails = new List<string>(2);
                 ESRI.Reviewer.Public.Engine.IRevCheck revCheck =
-                    new ESRI.Reviewer.Engine.RevRegularExpressionCheckClass() as ESRI.Reviewer.Public.Engine.IRevCheck;
+                    new RevRegularExpressionCheckClass() as ESRI.Reviewer.Public.Engine.IRevCheck;
                 ipCheckDetails.Add(revCheck.ID);
                 ipCheckDetails.Add(revCheck.Name);
             }

@@ -611,7 +611,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             }
         }
 
-        public void SetResource(ESRI.Reviewer.Public.Engine.IRevResource ipRevResource)
+        public void SetResource(ESRI.Production.Engine.IRevResource ipRevResource)
         {
             string resourceName = null;
             string workspaceName = null;

@@ -196,9 +196,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         #endregion
 
         #region Base Method Overrides
-        public override Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
-            Public.Engine.IRevCheckConfig ipCheckConfig = null;
+            ESRI.Production.Engine.IRevCheckConfig ipCheckConfig = null;
             Public.Engine.ICheckConfigHelper ipCheckConfigHelper = new Public.Engine.CheckConfigHelperClass();
 
             try
@@ -220,7 +220,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
         }
 
-        public override void ParseRevCheckConfig(Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             try
             {
@@ -266,7 +266,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             {
                 ipCheckDetailsList = new List<string>(2);
 
-                Public.Engine.IRevCheck ipCheck = (new Engine.RevRelationshipsCheckClass()) as Public.Engine.IRevCheck;
+                Public.Engine.IRevCheck ipCheck = (new RevRelationshipsCheckClass()) as Public.Engine.IRevCheck;
                 ipCheckDetailsList.Add(ipCheck.ID);
                 ipCheckDetailsList.Add(ipCheck.Name);
             }

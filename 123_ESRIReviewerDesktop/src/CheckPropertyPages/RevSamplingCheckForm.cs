@@ -477,7 +477,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
                 // A throwaway check instance provides the ID and name. The save code reads index 0
                 // as the ID and index 1 as the name.
-                IRevCheck tmpCheck = new RevSamplingCheckClass();
+                IRevCheck tmpCheck = (IRevCheck)new RevSamplingCheckClass();
                 retList.Add(tmpCheck.ID);
 
                 retList.Add(tmpCheck.Name);

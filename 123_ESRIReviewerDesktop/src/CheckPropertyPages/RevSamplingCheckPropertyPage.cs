@@ -9,7 +9,6 @@ using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ArcMapUI;
-using ESRI.Reviewer.Desktop.UIHelpers;
 using ESRI.Reviewer.Desktop;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Desktop;

@@ -125,9 +125,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
         }
 
-        public override Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
-            Public.Engine.IRevCheckConfig ipCheckConfig = null;
+            ESRI.Production.Engine.IRevCheckConfig ipCheckConfig = null;
             Public.Engine.ICheckConfigHelper ipCheckConfigHelper = null;
 
             try
@@ -147,7 +147,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             return ipCheckConfig;
         }
 
-        public override void ParseRevCheckConfig(Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             try
             {

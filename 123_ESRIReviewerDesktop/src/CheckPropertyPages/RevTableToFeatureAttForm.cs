@@ -6,6 +6,7 @@ using ESRI.Reviewer.Desktop.Common;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.Reviewer.Public.Engine;
+using reviewerRowComparisonOperator = ESRI.Production.Reviewer.Engine.reviewerRowComparisonOperator;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {

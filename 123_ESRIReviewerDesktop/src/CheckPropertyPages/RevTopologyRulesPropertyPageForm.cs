@@ -45,13 +45,13 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             // Both items share one handler. The invariant Tag tells them apart because Text comes
             // from localized resources.
             ToolStripMenuItem pItem = new ToolStripMenuItem();
-            pItem.Text = Properties.ReviewerDesktopDotNet.MENUITEMSELECTALL;
+            pItem.Text = ReviewerDesktopDotNet.MENUITEMSELECTALL;
             pItem.Tag = "SELECTALL";
             pItem.Click += new System.EventHandler(this.ListViewMenuItem_Click);
             m_cmsListBoxMenu.Items.Add(pItem);
 
             ToolStripMenuItem pItem2 = new ToolStripMenuItem();
-            pItem2.Text = Properties.ReviewerDesktopDotNet.MENUITEMCLEARALL;
+            pItem2.Text = ReviewerDesktopDotNet.MENUITEMCLEARALL;
             pItem2.Tag = "CLEARALL";
             pItem2.Click += new System.EventHandler(this.ListViewMenuItem_Click);
             m_cmsListBoxMenu.Items.Add(pItem2);
@@ -294,7 +294,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             //store unique rule types
             if (pTopologyRuleContainer != null)
             {
-                ESRI.Reviewer.Public.Engine.IRevUtils pRevUtils = new ESRI.Reviewer.Public.Engine.RevUtilsClass();
+                ESRI.Production.Engine.IRevUtils pRevUtils = new ESRI.Production.Engine.RevUtilsClass();
 
                 // add the rule types to the rule type list
                 pEnumRule = pTopologyRuleContainer.Rules;
@@ -456,7 +456,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// <summary>
         /// Parse the given RevCheckConfig object to update new controls and/or values within the form.
         /// </summary>
-        public override void ParseRevCheckConfig(ESRI.Reviewer.Public.Engine.IRevCheckConfig ipRevCheckConfig)
+        public override void ParseRevCheckConfig(ESRI.Production.Engine.IRevCheckConfig ipRevCheckConfig)
         {
             if (ipRevCheckConfig != null)
             {
@@ -587,9 +587,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         /// <summary>
         /// Returns the RevCheckConfig which represents the current state of the form.
         /// </summary>
-        public override ESRI.Reviewer.Public.Engine.IRevCheckConfig GetRevCheckConfig()
+        public override ESRI.Production.Engine.IRevCheckConfig GetRevCheckConfig()
         {
-            ESRI.Reviewer.Public.Engine.IRevCheckConfig ipCheckConfig = null;
+            ESRI.Production.Engine.IRevCheckConfig ipCheckConfig = null;
       
             try
             {
@@ -894,7 +894,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             // Any null input gives an empty description rather than an exception.
             if (ipRule == null || ipOrigFeatureClass == null || ipDestFeatureClass == null) return "";
 
-            ESRI.Reviewer.Public.Engine.IRevUtils pRevUtils = new ESRI.Reviewer.Public.Engine.RevUtilsClass();
+            ESRI.Production.Engine.IRevUtils pRevUtils = new ESRI.Production.Engine.RevUtilsClass();
 
             string strOrgFC = "", strDestFC = "", strDescription = "";
             ESRI.ArcGIS.Geodatabase.IDataset pOrigDataset = ipOrigFeatureClass as ESRI.ArcGIS.Geodatabase.IDataset;

@@ -10,7 +10,6 @@ using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Engine;
-using ESRI.Reviewer.Desktop.Controls;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Desktop.Properties;
 
@@ -178,7 +177,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                   {
                     IRevResource pNewRevRes = new RevFCWithTopoResourceClass();
                     pNewRevRes.Resource = pFC;
-                    ((pNewRevRes as IRevResourceContainer).AddFilterSet((pResColl.ResourceToValidate as IRevResourceContainer).CurrentFilterSet));
+                    (pNewRevRes as IRevResourceContainer).AddFilterSet((pResColl.ResourceToValidate as IRevResourceContainer).CurrentFilterSet);
                     pResColl.ResourceToValidate = pNewRevRes;
                   }
                 }

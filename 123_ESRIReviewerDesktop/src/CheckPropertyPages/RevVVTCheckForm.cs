@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 using ESRI.Reviewer.Public.Engine;
 using ESRI.Reviewer.Engine;
-using ESRI.Reviewer.Desktop.Controls;
 
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Desktop.Properties;

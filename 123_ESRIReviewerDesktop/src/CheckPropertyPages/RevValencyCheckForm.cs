@@ -29,13 +29,11 @@ using ESRI.ArcGIS.Controls;
 
 using ESRI.Reviewer.Utils;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Desktop.Interop;
-using ESRI.Reviewer.Desktop.Application;
-using ESRI.Reviewer.Public.Engine.Interop;
-using ESRI.Reviewer.Engine;
-using ESRI.Reviewer.Public.Desktop.Interop;
+using ESRI.Reviewer.Desktop;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Desktop.UIResources;
+using ESRI.Reviewer.Engine;
+using ESRI.Reviewer.Public.Desktop;
+using ESRI.Reviewer.Public.Engine;
 
 
 #endregion
@@ -1444,7 +1442,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             {
                 checkDetails = new List<string>(2);
 
-                IRevCheck revCheckValency = new RevValencyCheckClass();
+                IRevCheck revCheckValency = (IRevCheck)new RevValencyCheckClass();
                 checkDetails.Add(revCheckValency.ID);
                 checkDetails.Add(revCheckValency.Name);
             }

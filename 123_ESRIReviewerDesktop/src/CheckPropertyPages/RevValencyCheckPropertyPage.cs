@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using ESRI.Reviewer.Desktop.Controls;
 using ESRI.Reviewer.Public.Desktop;
-using ESRI.Reviewer.Public.Desktop.UControls;
 using ESRI.Reviewer.Public.Engine;
-using ESRI.Reviewer.Public.Engine.Diagnostics;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Geodatabase;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.Reviewer.Desktop.Common;
-using ESRI.Reviewer.Public.Desktop.Interop;
+using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Utils;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -216,7 +216,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             }
         }
 
-        public void SetResource(ESRI.Reviewer.Public.Engine.IRevResource ipRevResource)
+        public void SetResource(ESRI.Production.Engine.IRevResource ipRevResource)
         {
             try
             {
@@ -239,9 +239,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             }
         }
 
-        public ESRI.Reviewer.Public.Engine.IRevResource GetResource()
+        public ESRI.Production.Engine.IRevResource GetResource()
         {
-            ESRI.Reviewer.Public.Engine.IRevResource pRevResource = null;
+            ESRI.Production.Engine.IRevResource pRevResource = null;
             try
             {
                 IWorkspace pWorkspace = this.Workspace;

@@ -37,6 +37,20 @@ namespace ESRI.Reviewer.Desktop.Common
             get { return mpLogger.CanWrite; }
         }
 
+        /// <summary>
+        /// Traces entry into the calling method, named from the stack.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void LogMethodEntryParameters()
+        { LogMethodEntry(new System.Diagnostics.StackFrame(1)); }
+
+        internal static void LogMethodEntry(System.Diagnostics.StackFrame frame)
+        {
+            System.Reflection.MethodBase method = frame.GetMethod();
+            if (method != null)
+                Trace("Entering " + method.DeclaringType + "." + method.Name);
+        }
+
         #region Trace Methods
         /// <summary>
         /// Write a trace message.  The underlying Trace switch must be enabled for trace to function.

@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Framework;
-using ESRI.Reviewer.Desktop.RevDesktopController;
 using ESRI.Reviewer.Desktop;
 using ESRI.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Reviewer.Engine;
 using ESRI.Reviewer.Public.Desktop;
 using ESRI.Reviewer.Public.Engine;
-using RevDesktop = ESRI.Reviewer.Desktop.RevDesktopController.ReviewerDesktopController;
 
 namespace ESRI.Reviewer.Desktop.Dialogs
 {

@@ -25,7 +25,7 @@ namespace ESRI.Reviewer.Desktop.Dialogs
 	{
 		private Button OnOK;
 		private Button OnCancel;
-		private ESRI.ArcGIS.Controls.AxMapControl m_MapControl;
+		private ESRI.ArcGIS.MapControl.AxMapControl m_MapControl;
 		private ESRI.ArcGIS.Controls.AxTOCControl m_TOCControl;
 		private ESRI.ArcGIS.Controls.AxToolbarControl m_ToolBarControl;
 
@@ -67,7 +67,7 @@ namespace ESRI.Reviewer.Desktop.Dialogs
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RevFeatureSelectionDialog));
 			this.OnOK = new System.Windows.Forms.Button();
 			this.OnCancel = new System.Windows.Forms.Button();
-			this.m_MapControl = new ESRI.ArcGIS.Controls.AxMapControl();
+			this.m_MapControl = new ESRI.ArcGIS.MapControl.AxMapControl();
 			this.m_TOCControl = new ESRI.ArcGIS.Controls.AxTOCControl();
 			this.m_ToolBarControl = new ESRI.ArcGIS.Controls.AxToolbarControl();
 			((System.ComponentModel.ISupportInitialize)(this.m_MapControl)).BeginInit();

@@ -653,7 +653,7 @@ namespace ESRI.Reviewer.Desktop.Dialogs
           if (this.m_blnShowChangeDataSourceWarning)
           {
             DialogResult theResult = DialogResult.No;
-            ChangeDataSourceWarningForm dlgWarningForm = new ChangeDataSourceWarningForm(this.m_RepairOption);
+            ChangeDataSourceWarningForm dlgWarningForm = new ChangeDataSourceWarningForm((ESRI.Production.Desktop.SetDataSourceDialog.sdsRepairOption)this.m_RepairOption);
             theResult = dlgWarningForm.ShowDialog();
             
             this.m_blnShowChangeDataSourceWarning = 
@@ -664,7 +664,7 @@ namespace ESRI.Reviewer.Desktop.Dialogs
               return;
             // The chosen option becomes the default for later changes while the warning stays
             // hidden.
-            this.m_RepairOption = dlgWarningForm.m_UserOption;
+            this.m_RepairOption = (sdsRepairOption)dlgWarningForm.m_UserOption;
           }
           myRepairOption = this.m_RepairOption;
         }
@@ -1109,7 +1109,7 @@ namespace ESRI.Reviewer.Desktop.Dialogs
     /// Escape cancels and closes. Space and Return click the active control. Every key is reported
     /// as handled, so none reaches the base processing.
     /// </summary>
-    protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+    protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
     {
 
       if (keyData.Equals(Keys.Escape))

@@ -155,7 +155,7 @@ namespace ESRI.Reviewer.Desktop.FeatureCount
 
                         IFeatureClass fc1 = ipFeatureLayer.FeatureClass;
                         // A null filter counts every feature in the class.
-                        iFCCount = fc1.FeatureCount(null);
+                        iFCCount = (int)fc1.FeatureCount(null);
                         string sFCName = ((fc1 as IDataset).Name);
 
                         msbBuf.Append(string.Format(ReviewerDesktopDotNet.FeatureCountFeatureClass, ipFeatureLayer.Name, sFCName, iFCCount)

@@ -12,7 +12,6 @@ using ESRI.ArcGIS.SystemUI;
 using ESRI.Reviewer.Desktop.Common;
 using ESRI.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Reviewer.Desktop.PAAT.PAATCore;
-using ESRI.Reviewer.Desktop.PAAT.PAATArcmap;
 using ESRI.Reviewer.Desktop.PAAT.PAATData;
 
 namespace ESRI.Reviewer.Desktop.PAAT

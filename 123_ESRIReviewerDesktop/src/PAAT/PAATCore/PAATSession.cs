@@ -5,7 +5,6 @@ using System.Text;
 using ESRI.ArcGIS.Carto;
 using ESRI.Reviewer.Desktop.PAAT.PAATData;
 using ESRI.ArcGIS.Geometry;
-using ESRI.Reviewer.Desktop.PAAT.PAATArcmap;
 using ESRI.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Reviewer.Engine.Common;
 using ESRI.ArcGIS.esriSystem;

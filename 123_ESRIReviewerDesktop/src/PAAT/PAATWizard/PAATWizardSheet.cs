@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ESRI.Reviewer.Desktop.Properties;
 using ESRI.Reviewer.Desktop.PAAT.PAATCore;
-using ESRI.Reviewer.Desktop.PAAT.PAATUserControls;
 using ESRI.Reviewer.Desktop.RevDesktopUtilities;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListView;

@@ -36,10 +36,10 @@ namespace ESRI.ArcGIS.SystemUI
             int i = 0;
             for (i = 0; i < ipToolBar.ItemCount; i++)
             {
-                IItemDef itemDef = new ESRI.Reviewer.Public.Desktop.ItemDefClass();
+                IItemDef itemDef = new ESRI.ArcGIS.SystemUI.ItemDefClass();
                 ipToolBar.GetItemInfo(i, itemDef);
                 
-                ESRI.Reviewer.Public.Desktop.IItemDefAdmin itemInfoAdmin = itemDef as ESRI.Reviewer.Public.Desktop.IItemDefAdmin;
+                ESRI.ArcGIS.SystemUI.IItemDefAdmin itemInfoAdmin = itemDef as ESRI.ArcGIS.SystemUI.IItemDefAdmin;
                 this.AddCommand(GetCommandFromInfo(itemInfoAdmin), itemInfoAdmin.IsGroup());
             }
         }
@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.SystemUI
         /// Returns null when the created object does not implement ICommand, and that null is
         /// passed on to AddCommand.
         /// </summary>
-        private ICommand GetCommandFromInfo(ESRI.Reviewer.Public.Desktop.IItemDefAdmin ipItemInfoAdmin)
+        private ICommand GetCommandFromInfo(ESRI.ArcGIS.SystemUI.IItemDefAdmin ipItemInfoAdmin)
         {
             return ESRI.Reviewer.Engine.RegistryHelper.CreateObjectFromCLSID(ipItemInfoAdmin.GetCLSID()) as ICommand;
         }

@@ -1074,9 +1074,9 @@ namespace ESRI.Reviewer.Utils
                                 listNames.Add(sResName);
                             }
 
-                            IEnumBSTR enumSecondaryKeys = resourceCollection.SecondaryResourceKeys;
-                            enumSecondaryKeys.Reset();
-                            sKey = enumSecondaryKeys.Next();
+                            IEnumBSTR enumSecondaryResourceKeys = resourceCollection.SecondaryResourceKeys;
+                            enumSecondaryResourceKeys.Reset();
+                            sKey = enumSecondaryResourceKeys.Next();
                             while ((sKey != null) && ("" != sKey))
                             {
                                 IRevResource ipRevResource = (IRevResource)resourceCollection.GetSecondaryResource(sKey);
@@ -1086,7 +1086,7 @@ namespace ESRI.Reviewer.Utils
                                 {
                                     listNames.Add(sResName);
                                 }
-                                sKey = enumSecondaryKeys.Next();
+                                sKey = enumSecondaryResourceKeys.Next();
                             }
 
 

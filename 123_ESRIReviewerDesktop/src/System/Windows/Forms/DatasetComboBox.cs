@@ -72,6 +72,11 @@ namespace System.Windows.Forms
 
         #region Functions
 
+        public void AddDataset(IDataset ipDataset)
+        {
+            AddDataset(ipDataset, null);
+        }
+
         public void AddDataset(IDataset ipDataset, string strDescription)
         {
             // A null dataset adds nothing to either list, so the two lists stay aligned.

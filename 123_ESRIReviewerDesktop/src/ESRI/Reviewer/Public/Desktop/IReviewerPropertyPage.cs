@@ -1,0 +1,24 @@
+// Written from its callers; GUID generated here.
+using System;
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.ArcGIS.Framework;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Geometry;
+using ESRI.ArcGIS.Carto;
+using ESRI.Production.Engine;
+using ESRI.ArcGIS.Catalog;
+using ESRI.ArcGIS.ArcMapUI;
+using System.Collections.Generic;
+using ESRI.Reviewer.Desktop;
+
+namespace ESRI.Reviewer.Public.Desktop
+{
+    [Guid("BF45521D-DC1C-4533-8863-B960730E9046")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComVisible(true)]
+    public interface IReviewerPropertyPage : IComPropertyPage
+    {
+        bool IsValidConfig();
+    }
+}
