@@ -1813,16 +1813,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                 GpsSettings.GpsQualityFilter = JsonUtility.DeSerializeGpsQualityFilter(readData);
             }
 
-            // The key is read without a ContainsKey check. WriteJson leaves out "tasks" and
-            // "extensions" when they are empty, so reading such a file throws here or at the
-            // foreach.
-            var tasks = readData["tasks"] as ArrayList;
+            // WriteJson leaves out "tasks" and "extensions" when they are empty.
+            var tasks = readData.ContainsKey("tasks") ? readData["tasks"] as ArrayList : new ArrayList();
             foreach (Dictionary<string, object> task in tasks)
             {
                 AddTask(task);
             }
 
-            var extensions = readData["extensions"] as ArrayList;
+            var extensions = readData.ContainsKey("extensions") ? readData["extensions"] as ArrayList : new ArrayList();
             foreach (Dictionary<string, object> extension in extensions)
             {
                 AddCapabilites(extension);
