@@ -3,9 +3,9 @@
  * wrappers of part 132 (RuntimeCoreNet.GeneratedWrappers) call through P/Invoke. The real engine
  * is not served; this library exports only the entry points that the program 128_EsriTestApp
  * reaches (runtime start-up, a point from x/y, a linear unit from its WKID) and those a query's
- * parameters reach (where clause, object ids as an observed vector of elements), and a portal made
- * from its URL (the portal layer's requests go through the managed HTTP stack), and does their
- * plain work from the input.
+ * parameters reach (where clause, object ids as an observed vector of elements), a portal made
+ * from its URL (the portal layer's requests go through the managed HTTP stack) and the items of its
+ * answers made from their JSON, and does their plain work from the input.
  *
  * Conventions, as the wrappers read them:
  *  - every call ends with a "void **out_error" argument; it is set to NULL on success and to an
@@ -463,11 +463,16 @@ EXPORT void *CoreRT_QueryParameters_getObjectIds(query_parameters *q, void **out
 
 /* ---- portal ---------------------------------------------------------------------------- */
 /* A portal as the managed portal layer reaches it: made from its URL, which it gives back; every
- * request to it is sent by the managed HTTP stack, so nothing else is kept here. */
+ * request to it is sent by the managed HTTP stack. Each handle handed out (the portal of an item)
+ * is one more reference, which the wrapper destroys; the portal goes with its last reference. Its
+ * load and info-request callbacks are kept (the stand-in never loads a portal itself). */
 
 typedef struct {
     char *url;
     int64_t instance_id;
+    int32_t references;
+    void *callbacks[3];
+    void *targets[3];
 } stub_portal;
 
 static int64_t s_next_portal_instance_id = 1;
@@ -480,6 +485,7 @@ EXPORT void *CoreRT_Portal_createWithURL(const char *url, void **out_error)
     if (!p) { set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return NULL; }
     p->url = strdup(url);
     p->instance_id = s_next_portal_instance_id++;
+    p->references = 1;
     ok(out_error);
     return p;
 }
@@ -493,8 +499,191 @@ EXPORT interop_string CoreRT_Portal_getURL(stub_portal *p, void **out_error)
     return make_string(p->url);
 }
 
+static void portal_keep_callback(stub_portal *p, int slot, void *callback, void *target, void **out_error)
+{
+    if (!p) { set_error(out_error, ERROR_NULL_PTR, "The portal is null."); return; }
+    p->callbacks[slot] = callback;
+    p->targets[slot] = target;
+    ok(out_error);
+}
+
+EXPORT void CoreRT_Portal_setDoneLoadingCallback(stub_portal *p, void *cb, void *target, void **out_error) { portal_keep_callback(p, 0, cb, target, out_error); }
+EXPORT void CoreRT_Portal_setLoadStatusChangedCallback(stub_portal *p, void *cb, void *target, void **out_error) { portal_keep_callback(p, 1, cb, target, out_error); }
+EXPORT void CoreRT_Portal_setPortalInfoRequestCallback(stub_portal *p, void *cb, void *target, void **out_error) { portal_keep_callback(p, 2, cb, target, out_error); }
+
+static void portal_release(stub_portal *p)
+{
+    if (p && --p->references == 0) { free(p->url); free(p); }
+}
+
 EXPORT void CoreRT_Portal_destroy(stub_portal *p, void **out_error)
 {
-    if (p) { free(p->url); free(p); }
+    portal_release(p);
+    ok(out_error);
+}
+
+/* ---- portal items ---------------------------------------------------------------------- */
+/* An item as a portal's answer lists it: made from its JSON object and its portal (on which it
+ * holds a reference); its id and title are read from the top-level members of that JSON. */
+
+typedef struct {
+    char *json;
+    stub_portal *portal;
+    int64_t instance_id;
+    void *callbacks[2];
+    void *targets[2];
+} stub_portal_item;
+
+static int64_t s_next_item_instance_id = 1;
+
+static const char *json_skip_ws(const char *s)
+{
+    while (*s == ' ' || *s == '\t' || *s == '\n' || *s == '\r') s++;
+    return s;
+}
+
+/* s is at a string's opening quote; returns the place after its closing quote. */
+static const char *json_skip_string(const char *s)
+{
+    for (s++; *s && *s != '"'; s++)
+        if (*s == '\\' && s[1]) s++;
+    return *s ? s + 1 : s;
+}
+
+/* Returns the ',' or closing bracket that ends the value starting at s. */
+static const char *json_skip_value(const char *s)
+{
+    int depth = 0;
+    while (*s) {
+        if (*s == '"') { s = json_skip_string(s); continue; }
+        if (*s == '{' || *s == '[') depth++;
+        else if (*s == '}' || *s == ']') { if (depth-- == 0) return s; }
+        else if (*s == ',' && depth == 0) return s;
+        s++;
+    }
+    return s;
+}
+
+static unsigned json_hex4(const char *s)
+{
+    unsigned v = 0;
+    int i;
+    for (i = 0; i < 4; i++) {
+        char c = s[i];
+        v = v * 16 + (c >= '0' && c <= '9' ? c - '0' : c >= 'a' && c <= 'f' ? c - 'a' + 10 : c >= 'A' && c <= 'F' ? c - 'A' + 10 : 0);
+    }
+    return v;
+}
+
+/* The text of the JSON string at s (its opening quote), escapes decoded into UTF-8. */
+static char *json_unescape(const char *s)
+{
+    const char *end = json_skip_string(s);
+    char *text = (char *)malloc((size_t)(end - s) + 1), *out = text;
+    if (!text) return NULL;
+    for (s++; s < end - 1; s++) {
+        unsigned c;
+        if (*s != '\\') { *out++ = *s; continue; }
+        switch (*++s) {
+        case 'b': *out++ = '\b'; break;
+        case 'f': *out++ = '\f'; break;
+        case 'n': *out++ = '\n'; break;
+        case 'r': *out++ = '\r'; break;
+        case 't': *out++ = '\t'; break;
+        case 'u':
+            c = json_hex4(s + 1);
+            s += 4;
+            if (c >= 0xD800 && c < 0xDC00 && s[1] == '\\' && s[2] == 'u') {
+                c = 0x10000 + ((c - 0xD800) << 10) + (json_hex4(s + 3) - 0xDC00);
+                s += 6;
+            }
+            if (c < 0x80) *out++ = (char)c;
+            else if (c < 0x800) { *out++ = (char)(0xC0 | c >> 6); *out++ = (char)(0x80 | (c & 0x3F)); }
+            else if (c < 0x10000) { *out++ = (char)(0xE0 | c >> 12); *out++ = (char)(0x80 | (c >> 6 & 0x3F)); *out++ = (char)(0x80 | (c & 0x3F)); }
+            else { *out++ = (char)(0xF0 | c >> 18); *out++ = (char)(0x80 | (c >> 12 & 0x3F)); *out++ = (char)(0x80 | (c >> 6 & 0x3F)); *out++ = (char)(0x80 | (c & 0x3F)); }
+            break;
+        default: *out++ = *s; break; /* \" \\ \/ */
+        }
+    }
+    *out = '\0';
+    return text;
+}
+
+/* The string value of the top-level member `name` of a JSON object; NULL when it has none. */
+static char *json_string_member(const char *json, const char *name)
+{
+    const char *s = json_skip_ws(json ? json : "");
+    size_t n = strlen(name);
+    if (*s++ != '{') return NULL;
+    for (;;) {
+        const char *key;
+        int match;
+        s = json_skip_ws(s);
+        if (*s != '"') return NULL;
+        key = s + 1;
+        s = json_skip_string(s);
+        match = (size_t)(s - 1 - key) == n && strncmp(key, name, n) == 0;
+        s = json_skip_ws(s);
+        if (*s++ != ':') return NULL;
+        s = json_skip_ws(s);
+        if (match) return *s == '"' ? json_unescape(s) : NULL;
+        s = json_skip_value(s);
+        if (*s++ != ',') return NULL;
+    }
+}
+
+EXPORT void *CoreRT_PortalItem_createWithJSON(const char *json, stub_portal *portal, void **out_error)
+{
+    stub_portal_item *item;
+    if (!json || *json_skip_ws(json) != '{') { set_error(out_error, ERROR_INVALID_ARGUMENT, "Invalid argument: the item JSON is not an object."); return NULL; }
+    item = (stub_portal_item *)calloc(1, sizeof(stub_portal_item));
+    if (!item) { set_error(out_error, ERROR_NULL_PTR, "Out of memory."); return NULL; }
+    item->json = strdup(json);
+    item->portal = portal;
+    if (portal) portal->references++;
+    item->instance_id = s_next_item_instance_id++;
+    ok(out_error);
+    return item;
+}
+
+EXPORT int64_t CoreRT_Item_getInstanceId(stub_portal_item *item, void **out_error) { ok(out_error); return item ? item->instance_id : 0; }
+
+static interop_string item_member(stub_portal_item *item, const char *name, void **out_error)
+{
+    char *value;
+    interop_string s;
+    if (!item) { interop_string none = { NULL, NULL, 0 }; set_error(out_error, ERROR_NULL_PTR, "The item is null."); return none; }
+    value = json_string_member(item->json, name);
+    s = make_string(value);
+    free(value);
+    ok(out_error);
+    return s;
+}
+
+EXPORT interop_string CoreRT_Item_getItemId(stub_portal_item *item, void **out_error) { return item_member(item, "id", out_error); }
+EXPORT interop_string CoreRT_Item_getTitle(stub_portal_item *item, void **out_error) { return item_member(item, "title", out_error); }
+
+EXPORT void *CoreRT_PortalItem_getPortal(stub_portal_item *item, void **out_error)
+{
+    if (!item) { set_error(out_error, ERROR_NULL_PTR, "The item is null."); return NULL; }
+    if (item->portal) item->portal->references++;
+    ok(out_error);
+    return item->portal;
+}
+
+static void item_keep_callback(stub_portal_item *item, int slot, void *callback, void *target, void **out_error)
+{
+    if (!item) { set_error(out_error, ERROR_NULL_PTR, "The item is null."); return; }
+    item->callbacks[slot] = callback;
+    item->targets[slot] = target;
+    ok(out_error);
+}
+
+EXPORT void CoreRT_PortalItem_setDoneLoadingCallback(stub_portal_item *item, void *cb, void *target, void **out_error) { item_keep_callback(item, 0, cb, target, out_error); }
+EXPORT void CoreRT_PortalItem_setLoadStatusChangedCallback(stub_portal_item *item, void *cb, void *target, void **out_error) { item_keep_callback(item, 1, cb, target, out_error); }
+
+EXPORT void CoreRT_Item_destroy(stub_portal_item *item, void **out_error)
+{
+    if (item) { portal_release(item->portal); free(item->json); free(item); }
     ok(out_error);
 }

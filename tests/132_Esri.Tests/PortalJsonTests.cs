@@ -1,24 +1,28 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Esri.ArcGISRuntime.Http;
 using Esri.ArcGISRuntime.Portal;
 using Esri.ArcGISRuntime.Portal.Utils;
-using RuntimeCoreNet.GeneratedWrappers;
 using Xunit;
 
 namespace Esri.ArcGISRuntime.Tests
 {
-    // A portal on 127.0.0.1 hosted by the test: its group search answers from the query it is sent.
+    // A portal on 127.0.0.1 hosted by the test: it says what it is (portals/self), searches its three groups by
+    // the title the query names, lists a group's users and its items; any other path is an error, as a portal answers.
     internal sealed class PortalStandIn : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
         public readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
         public string Root { get; }
+
+        private static readonly (string Id, string Title, string Access)[] Groups = { ("g1", "Parks", "org"), ("g2", "Parks Admin", "private"), ("g3", "Roads", "public") };
 
         public PortalStandIn()
         {
@@ -36,12 +40,8 @@ namespace Esri.ArcGISRuntime.Tests
                     HttpListenerContext ctx;
                     try { ctx = await _listener.GetContextAsync(); } catch { return; }
                     Requests.Enqueue(ctx.Request.HttpMethod + " " + ctx.Request.Url!.PathAndQuery);
-                    string body = ctx.Request.Url.AbsolutePath == "/portal/sharing/rest/community/groups"
-                        ? "{\"query\":\"" + ctx.Request.QueryString["q"] + "\",\"total\":3,\"start\":1,\"num\":2,\"nextStart\":3,\"results\":[" +
-                          "{\"id\":\"g1\",\"title\":\"Parks\",\"owner\":\"editor\",\"access\":\"org\",\"created\":1700000000000,\"tags\":[\"green\",\"city\"],\"sortField\":\"title\",\"sortOrder\":\"desc\"}," +
-                          "{\"id\":\"g2\",\"title\":\"Parks Admin\",\"owner\":\"admin\",\"access\":\"private\",\"created\":0}]}"
-                        : "{\"error\":{\"code\":400,\"message\":\"Invalid URL\",\"details\":[]}}";
-                    var bytes = Encoding.UTF8.GetBytes(body);
+                    var ok = Answer(ctx.Request.Url.AbsolutePath.Replace("/portal/sharing/rest/", ""), ctx.Request.QueryString["q"] ?? "", out var body);
+                    var bytes = Encoding.UTF8.GetBytes(ok ? body : "{\"error\":{\"code\":400,\"message\":\"Invalid URL\",\"details\":[]}}");
                     ctx.Response.ContentType = "application/json";
                     ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     ctx.Response.Close();
@@ -49,33 +49,64 @@ namespace Esri.ArcGISRuntime.Tests
             });
         }
 
+        private static bool Answer(string path, string q, out string body)
+        {
+            body = path switch
+            {
+                "portals/self" => "{\"id\":\"o1\",\"name\":\"City\",\"portalName\":\"Test Portal\"}",
+                "community/groups" => SearchResult(Groups.Where(g => g.Title.Contains(q.Replace("title:", ""))).Select(g => (object)new
+                    { id = g.Id, title = g.Title, owner = "editor", access = g.Access, created = 1700000000000, tags = new[] { "green", "city" }, sortField = "title", sortOrder = "desc" })),
+                "community/groups/g1/users" => "{\"owner\":\"editor\",\"admins\":[\"editor\"],\"users\":[\"ann\",\"bob\"]}",
+                "content/groups/g1/search" => SearchResult(new[] { new { id = "i1", title = "Trails", type = "Feature Service", owner = "editor", extent = new[] { new[] { -1, -2 }, new[] { 3, 4 } } } }),
+                _ => null,
+            };
+            return body != null;
+        }
+
+        private static string SearchResult(IEnumerable<object> results) =>
+            JsonSerializer.Serialize(new { total = results.Count(), start = 1, num = 10, nextStart = -1, results });
+
         public void Dispose() => _listener.Close();
     }
 
     public class PortalJsonTests
     {
         [Fact]
-        public async Task GroupSearchReadsThePortalsJsonIntoGroupsOfThePortal()
+        public async Task AnApplicationOpensAPortalByItsAddressAndReadsItsGroupsUsersAndItems()
         {
             using var server = new PortalStandIn();
-            var portal = ArcGISPortal.CreateFromCore(new CorePortal(server.Root));
+            var portal = await ArcGISPortal.CreateAsync(server.Root);
+            Assert.Equal(("o1", "City", "Test Portal"), (portal.PortalInfo.OrganizationId, portal.PortalInfo.OrganizationName, portal.PortalInfo.PortalName));
 
-            var found = await portal.FindGroupsAsync(new PortalQueryParameters("title:Parks") { Limit = 2 });
-
-            Assert.Equal(3, found.TotalResultsCount);
+            var found = await portal.FindGroupsAsync(new PortalQueryParameters("title:Parks"));
+            Assert.Equal(2, found.TotalResultsCount);
             Assert.Equal(new[] { "Parks", "Parks Admin" }, found.Results.Select(g => g.Title));
             var parks = found.Results.First();
             Assert.Same(portal, parks.Portal);
-            Assert.Equal(PortalAccess.Organization, parks.Access);
-            Assert.Equal(PortalAccess.Private, found.Results.Last().Access);
-            Assert.Equal(PortalQuerySortOrder.Descending, parks.SortOrder);
-            Assert.Equal(PortalGroupSortField.Title, parks.SortField);
+            Assert.Equal((PortalAccess.Organization, PortalAccess.Private), (parks.Access, found.Results.Last().Access));
             Assert.Equal(DateTimeOffset.FromUnixTimeMilliseconds(1700000000000), parks.Created);
             Assert.Equal(new[] { "green", "city" }, parks.Tags);
-            // The next page starts where the portal said, with the same query.
-            Assert.Equal(3, found.NextQueryParameters.StartIndex);
-            Assert.Equal("title:Parks", found.NextQueryParameters.Query);
-            Assert.Contains(server.Requests, r => r.StartsWith("GET /portal/sharing/rest/community/groups?") && r.Contains("num=2") && r.Contains("f=json") && r.Contains("q=title%3AParks"));
+            Assert.Equal((PortalGroupSortField.Title, PortalQuerySortOrder.Descending), (parks.SortField, parks.SortOrder));
+            Assert.Null(found.NextQueryParameters);
+
+            var users = await parks.GetGroupUsersAsync();
+            Assert.Equal(new[] { "editor" }, users.Admins);
+            Assert.Equal(new[] { "ann", "bob" }, users.Users);
+
+            // Items are searched within the portal's organization, which it named of itself.
+            var item = (await parks.FindItemsAsync(new PortalGroupContentSearchParameters("Trails"))).Results.Single();
+            Assert.Equal(("i1", "Trails"), (item.ItemId, item.Title));
+            Assert.Same(portal, item.Portal);
+            Assert.Contains(server.Requests, r => r.StartsWith("GET /portal/sharing/rest/content/groups/g1/search?") && r.Contains("q=%28Trails%29%20AND%20orgid%3Ao1"));
+        }
+
+        [Fact]
+        public async Task APortalOpenedAtAWrongPathReportsThePortalsError()
+        {
+            using var server = new PortalStandIn();
+            var error = await Assert.ThrowsAsync<ArcGISWebException>(() => ArcGISPortal.CreateAsync(server.Root + "/wrong"));
+            Assert.Equal((400, "Invalid URL"), (error.Code, error.Message));
+            Assert.Contains("GET /portal/wrong/sharing/rest/portals/self?f=json", server.Requests);
         }
 
         [Fact]

@@ -14,13 +14,36 @@ namespace Esri.ArcGISRuntime.Portal
     /// A portal: the sign-in point and item store of the GIS server.
     /// </summary>
     /// <remarks>
-    /// Written from its callers: it wraps its CorePortal (one managed instance per native object, kept as its instance owner).
+    /// Written from its callers (an application opens one with CreateAsync, as Item's example does): it wraps its CorePortal (one managed instance per native object, kept as its instance owner).
     /// </remarks>
     public sealed class ArcGISPortal : ICoreInstanceOwner
     {
+        private const string SelfPortalUrlPath = "portals/self";
+
         private ArcGISPortal(CorePortal corePortal)
         {
             CorePortal = corePortal;
+        }
+
+        /// <summary>
+        /// Creates a portal for <paramref name="portalUrl"/> and reads what it says of itself.
+        /// </summary>
+        public static Task<ArcGISPortal> CreateAsync(string portalUrl) => CreateAsync(new Uri(portalUrl));
+
+        /// <summary>
+        /// Creates a portal for <paramref name="portalUri"/> (the portal's URL or its "sharing/rest" root) and reads
+        /// what it says of itself (portals/self) into <see cref="PortalInfo"/>.
+        /// </summary>
+        public static async Task<ArcGISPortal> CreateAsync(Uri portalUri, CancellationToken cancellationToken = default)
+        {
+            if (portalUri == null) throw new ArgumentNullException(nameof(portalUri));
+            var portal = CreateFromCore(new CorePortal(portalUri.OriginalString));
+            var info = await WebRequestJson.GetData(PortalDataSerializationContext.Default.PortalInfo,
+                portal, portal.UrlAppend(SelfPortalUrlPath), cancellationToken).ConfigureAwait(false);
+            if (info != null)
+                info.Portal = portal;
+            portal.PortalInfo = info;
+            return portal;
         }
 
         internal CorePortal CorePortal { get; }

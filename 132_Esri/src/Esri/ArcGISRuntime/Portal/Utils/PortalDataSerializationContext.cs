@@ -31,4 +31,5 @@ namespace Esri.ArcGISRuntime.Portal.Utils;
 [JsonSerializable(typeof(ItemOperationResult))]
 [JsonSerializable(typeof(MoveItemsOperationResult))]
 [JsonSerializable(typeof(PortalItemModel))]
+[JsonSerializable(typeof(PortalInfo))]
 internal partial class PortalDataSerializationContext : JsonSerializerContext;
