@@ -14,7 +14,7 @@ namespace ESRI.ImageServer.RPDefGenerator
     /// Base for generators that derive tiles from an existing service or RPDef, such as overview
     /// generation.
     /// </summary>
-    public class DerivedTileRPDefGenerator : BasicRPDefGenerator, IRPDefGenerator
+    public partial class DerivedTileRPDefGenerator : BasicRPDefGenerator, IRPDefGenerator
     {
         #region Public Structures
 

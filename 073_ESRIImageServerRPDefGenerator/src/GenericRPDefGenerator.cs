@@ -28,7 +28,7 @@ namespace ESRI.ImageServer.RPDefGenerator
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("B8C11AD5-DE37-46d4-8317-6AB461E6E136")]
     [ProgId("ESRI.ImageServer.GenericRPDefGenerator")]
-    public class GenericRPDefGenerator: BasicRPDefGenerator, IRPDefGenerator
+    public partial class GenericRPDefGenerator: BasicRPDefGenerator, IRPDefGenerator
     {
         #region Public Structures
 
@@ -219,7 +219,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                     string worldFilePath = null;
                     foreach (string extension in extensionList)
                     {
-                        string candidate = Path.ChangeExtension(sourceName, extension.Trim());
+                        string candidate = System.IO.Path.ChangeExtension(sourceName, extension.Trim());
                         if (File.Exists(candidate))
                         {
                             worldFilePath = candidate;

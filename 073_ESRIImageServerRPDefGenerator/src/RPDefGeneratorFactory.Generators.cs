@@ -176,6 +176,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 			}
 			Directory.CreateDirectory(outputFolder);
 			Array generated = generator.GeneratedRPDefs;
+			int saved = 0;
 			for (int index = 0; index < generated.Length; index++)
 			{
 				RPDefEntry entry = generated.GetValue(index) as RPDefEntry;
@@ -184,6 +185,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 					string target = Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(entry.SourceItem) + ".RPDef");
 					if (!XmlUtility.SaveXmlStringToFile(entry.RPDefXml, target, myStatus))
 						return false;
+					saved++;
 				}
 				else if (entry != null && entry.Status != null)
 				{
@@ -191,6 +193,11 @@ namespace ESRI.ImageServer.RPDefGenerator
 				}
 				if (myCommandDispatcher != null)
 					myCommandDispatcher.UpdateCommandProgress(100.0 * (index + 1) / generated.Length);
+			}
+			if (saved == 0)
+			{
+				myStatus.Append((long)StatusID.Undefined, "The generator wrote no RPDef.", "", rasterType);
+				return false;
 			}
 			return true;
 		}

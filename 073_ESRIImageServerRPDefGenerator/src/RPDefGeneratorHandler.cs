@@ -25,7 +25,7 @@ namespace ESRI.ImageServer.RPDefGenerator
         /// until a caller assigns it.
         /// </summary>
         ICommandEnvironment myDispatcher;
-        public override ICommandEnvironment CommandEnvironment
+        public ICommandEnvironment CommandEnvironment
         {
             set { myDispatcher = value; }
         }
@@ -34,7 +34,7 @@ namespace ESRI.ImageServer.RPDefGenerator
         /// Status text comes from the inherited status object, so it reports whatever the last
         /// operation recorded.
         /// </summary>
-        public override string Status { get { return myStatus.ToString(); } }
+        public new string Status { get { return myStatus.ToString(); } }
 
         #endregion
 
@@ -97,6 +97,49 @@ namespace ESRI.ImageServer.RPDefGenerator
         #endregion
 
         #region Public Members
+
+        /// <summary>
+        /// Runs a GenerateRPDefs command (see RPDefGeneratorFactory.ExecuteCommand): the generator of
+        /// the command's raster type is created first, so that a type no generator serves, or one
+        /// that can't be created, is reported as such.
+        /// </summary>
+        public bool ExecuteCommand(string commandXml)
+        {
+            myStatus.Clear(GetType().ToString() + ".ExecuteCommand");
+            System.Xml.XmlDocument command = new System.Xml.XmlDocument();
+            command.XmlResolver = null;
+            if (!XmlUtility.LoadXml(commandXml, command, myStatus))
+                return false;
+            string rasterType = XmlUtility.GetNodeText(command, "//Command/Arguments/RPDefGenName", "").Trim();
+            if (rasterType.Length == 0)
+            {
+                myStatus.Append((long)StatusID.NoRasterType, "The command names no raster type.", "", "");
+                return false;
+            }
+            if (XmlUtility.GetNodeText(command, "//Command/Arguments/OutputFolder", "").Trim().Length == 0)
+            {
+                myStatus.Append((long)StatusID.NoOutputFolder, "The command names no output folder.", "", "");
+                return false;
+            }
+            RPDefGeneratorFactory factory = new RPDefGeneratorFactory();
+            factory.CommandDispatcher = myDispatcher;
+            myRPDefGenFactory = factory;
+            if (factory.Init(XmlUtility.GetNodeText(command, "//Command/Arguments/ISDef", "").Trim()))
+                myCurrentRPDefGen = factory.GetRPDefGenerator(rasterType);
+            if (myCurrentRPDefGen == null)
+            {
+                myStatus.Append(factory.Status);
+                myStatus.Append((long)StatusID.CantCreateRPDefGen, "The RPDef generator could not be created.", "", rasterType);
+                return false;
+            }
+            if (!factory.ExecuteCommand(commandXml))
+            {
+                myStatus.Append(factory.Status);
+                myStatus.Append((long)StatusID.CantGenerateRPDefs, "No RPDef was generated.", "", rasterType);
+                return false;
+            }
+            return true;
+        }
 
         #endregion
 

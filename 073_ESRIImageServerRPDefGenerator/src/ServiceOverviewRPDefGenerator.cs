@@ -15,7 +15,7 @@ namespace ESRI.ImageServer.RPDefGenerator
     /// This object allows creating and validating the options used to generate
     /// ServiceOverviewRPDefGenerator service.
     /// </summary>
-    public class ServiceOverviewRPDefGenerator : DerivedTileRPDefGenerator, IRPDefGenerator
+    public partial class ServiceOverviewRPDefGenerator : DerivedTileRPDefGenerator, IRPDefGenerator
     {
         #region Public Structures
 

@@ -20,19 +20,27 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 				+ "</ISDef><OutputFolder>" + outputFolder + "</OutputFolder>" + addData + "</Arguments></Command>";
 		}
 
+		private const string GenericTiffDefinition =
+			"<ImageServer><RPDefGenerator><RPDefGenName>Generic</RPDefGenName>" +
+			"<ObjectName>ESRI.ImageServer.RPDefGenerator.GenericRPDefGenerator</ObjectName>" +
+			"<RasterInfoExtractorAssemblyName>ESRI.ImageServer.RasterInfoExtractor</RasterInfoExtractorAssemblyName>" +
+			"<RasterInfoExtractorObjectName>ESRI.ImageServer.RasterInfoExtractor.HeaderInfoExtractor</RasterInfoExtractorObjectName></RPDefGenerator>" +
+			"<AddDataParameters><Filespec>*.tif</Filespec></AddDataParameters><ProcessParameters><DefaultSrs>4326</DefaultSrs></ProcessParameters></ImageServer>";
+
 		/// <summary>
-		/// A host hands the factory a GenerateRPDefs command: the generator named by the command
-		/// finds the rasters in the folder and one RPDef per raster is saved.
+		/// A host hands the factory a GenerateRPDefs command: the generic generator finds the rasters
+		/// in the folder, reads each one's size, bands and georeference, and one RPDef per raster is
+		/// saved with its warp affine and footprint.
 		/// </summary>
 		[Fact]
-		public void GenerateCommandIsDispatchedToTheNamedGenerator()
+		public void GenerateCommandWritesAGenericRPDefPerRaster()
 		{
 			using (Scratch scratch = new Scratch())
 			{
 				string isDef = scratch.File("service.ISDef", ISDef);
-				scratch.File(Path.Combine("RPDefGenerators", "Generic.xml"), GenericDefinition);
-				scratch.File(Path.Combine("rasters", "a.tif"), "");
-				scratch.File(Path.Combine("rasters", "b.tif"), "");
+				scratch.File(Path.Combine("RPDefGenerators", "Generic.xml"), GenericTiffDefinition);
+				string a = scratch.Tiff(Path.Combine("rasters", "a.tif"), 4, 2, 100, 50, 10);
+				scratch.Tiff(Path.Combine("rasters", "b.tif"), 2, 2, 0, 0, 1);
 				scratch.File(Path.Combine("rasters", "notes.txt"), "");
 				string output = Path.Combine(scratch.Path, "out");
 
@@ -46,9 +54,54 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 				RPDefDocument rpDef = new RPDefDocument();
 				Assert.True(rpDef.Open(Path.Combine(output, "a.RPDef")));
 				Assert.Equal("Generic:Tiff", rpDef.GetProperty(RPDefDocument.GroupProperty.RPDefGeneratorName));
+				Assert.Equal("4326", rpDef.GetProperty(RPDefDocument.GroupProperty.Srs));
+				Assert.Equal("10", rpDef.GetProperty(RPDefDocument.GroupProperty.LoPixelSize));
+				Assert.Contains("<gml:pos>100 50</gml:pos><gml:pos>140 50</gml:pos><gml:pos>140 30</gml:pos>", rpDef.GetFootprint());
 				Assert.True(rpDef.SelectRaster(0L));
-				Assert.Equal(Path.Combine(scratch.Path, "rasters", "a.tif"), rpDef.GetProperty(RPDefDocument.RasterProperty.Source));
-				Assert.Equal(new object[] { Path.Combine(scratch.Path, "RPDefGenerators", "Generic.xml") }, (object[])factory.GetDefinitionFilePaths());
+				Assert.Equal(a, rpDef.GetProperty(RPDefDocument.RasterProperty.Source));
+				Assert.Equal("TIFF", rpDef.GetProperty(RPDefDocument.RasterProperty.FormatName));
+				Assert.Equal(new[] { "4", "2", "1", "U8" }, new[] { rpDef.GetProperty("Cols"), rpDef.GetProperty("Rows"), rpDef.GetProperty("NBands"), rpDef.GetProperty("PixelType") });
+				IProcessChainDocument chain = rpDef.GetProcessChain();
+				Assert.True(chain.SelectProcess(0L));
+				Assert.Equal(new[] { "105", "45" }, new[] { chain.GetProcessProperty("XOrigin"), chain.GetProcessProperty("YOrigin") });
+			}
+		}
+
+		/// <summary>
+		/// Tiles the service derived, and its overview, become RPDefs in the service's SRS placed by
+		/// their world files.
+		/// </summary>
+		[Fact]
+		public void DerivedTilesAndTheServiceOverviewArePlacedByTheirWorldFiles()
+		{
+			using (Scratch scratch = new Scratch())
+			{
+				string isDef = scratch.File("service.ISDef", ISDef);
+				foreach (string name in new[] { "DerivedTile", "ServiceOverview" })
+					scratch.File(Path.Combine("RPDefGenerators", name + ".xml"), "<ImageServer><RPDefGenerator><RPDefGenName>" + name + "</RPDefGenName>" +
+						"<ObjectName>ESRI.ImageServer.RPDefGenerator." + name + "RPDefGenerator</ObjectName></RPDefGenerator></ImageServer>");
+				scratch.File(Path.Combine("tiles", "t1.tif"), "");
+				scratch.File(Path.Combine("tiles", "t1.tfw"), "2\n0\n0\n-2\n11\n99\n");
+				scratch.File(Path.Combine("tiles", "t2.tif"), "");
+				string output = Path.Combine(scratch.Path, "out");
+				string arguments = "<AddDataParameters><Folder>" + Path.Combine(scratch.Path, "tiles") + "</Folder><Filespec>*.tif</Filespec></AddDataParameters>" +
+					"<ProcessParameters><Cols>5</Cols><Rows>5</Rows><SamplingMethod>Bilinear</SamplingMethod></ProcessParameters>";
+
+				RPDefGeneratorFactory factory = new RPDefGeneratorFactory();
+				Assert.True(factory.ExecuteCommand(Command("DerivedTile", isDef, output, arguments)), factory.Status);
+				Assert.Equal(new[] { "t1.RPDef" }, System.Array.ConvertAll(Directory.GetFiles(output), Path.GetFileName));
+				Assert.Contains(((long)DerivedTileRPDefGenerator.StatusID.AddWarpAffine).ToString(), factory.Status);
+				RPDefDocument rpDef = new RPDefDocument();
+				Assert.True(rpDef.Open(Path.Combine(output, "t1.RPDef")));
+				Assert.Equal("4326", rpDef.GetProperty(RPDefDocument.GroupProperty.Srs));
+				Assert.Contains("<gml:pos>10 100</gml:pos><gml:pos>20 100</gml:pos><gml:pos>20 90</gml:pos>", rpDef.GetFootprint());
+				rpDef.SelectRaster(0L);
+				Assert.Equal(new[] { "TILE", "Bilinear" }, new[] { rpDef.GetProperty("DerivationMethod"), rpDef.GetProperty("DerivationProcess") });
+
+				Assert.True(factory.ExecuteCommand(Command("ServiceOverview", isDef, Path.Combine(scratch.Path, "overview"), arguments)), factory.Status);
+				Assert.True(rpDef.Open(Path.Combine(scratch.Path, "overview", "t1.RPDef")));
+				rpDef.SelectRaster(0L);
+				Assert.Equal("SERVICE_OVERVIEW", rpDef.GetProperty("DerivationMethod"));
 			}
 		}
 
@@ -70,6 +123,41 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 				Assert.False(factory.ExecuteCommand(Command("Generic", isDef, output, "<AddDataParameters><Folder>" + Path.Combine(scratch.Path, "empty") + "</Folder></AddDataParameters>")));
 				Assert.True(StatusOf(factory).Exists((long)BasicRPDefGenerator.StatusID.GlobberFileParsing));
 				Assert.False(Directory.Exists(output));
+			}
+		}
+
+		/// <summary>
+		/// A raster that can't be read writes nothing and the command fails; a generator that can't be
+		/// created or initialized is reported by the command handler.
+		/// </summary>
+		[Fact]
+		public void GeneratorsThatCantRunAreReported()
+		{
+			using (Scratch scratch = new Scratch())
+			{
+				string isDef = scratch.File("service.ISDef", ISDef);
+				scratch.File(Path.Combine("RPDefGenerators", "Generic.xml"), GenericTiffDefinition);
+				scratch.File(Path.Combine("RPDefGenerators", "Broken.xml"), "<ImageServer><RPDefGenerator><RPDefGenName>Broken</RPDefGenName>" +
+					"<ObjectName>ESRI.ImageServer.RPDefGenerator.NoSuchGenerator</ObjectName></RPDefGenerator></ImageServer>");
+				scratch.File(Path.Combine("RPDefGenerators", "NoExtractor.xml"), "<ImageServer><RPDefGenerator><RPDefGenName>NoExtractor</RPDefGenName>" +
+					"<ObjectName>ESRI.ImageServer.RPDefGenerator.GenericRPDefGenerator</ObjectName></RPDefGenerator></ImageServer>");
+				scratch.File(Path.Combine("rasters", "empty.tif"), "");
+				string output = Path.Combine(scratch.Path, "out");
+				string addData = "<AddDataParameters><Folder>" + Path.Combine(scratch.Path, "rasters") + "</Folder></AddDataParameters>";
+
+				RPDefGeneratorFactory factory = new RPDefGeneratorFactory();
+				Assert.False(factory.ExecuteCommand(Command("Generic:Tiff", isDef, output, addData)));
+				Assert.True(StatusOf(factory).Exists((long)GenericRPDefGenerator.StatusID.NoRasterInfoExtracted));
+				Assert.Empty(Directory.GetFiles(output));
+
+				RPDefGeneratorHandler handler = new RPDefGeneratorHandler();
+				Assert.False(handler.ExecuteCommand(Command("Broken", isDef, output, addData)));
+				Status status = new Status();
+				status.Append(handler.Status);
+				Assert.True(status.Exists((long)RPDefGeneratorHandler.StatusID.CantCreateRPDefGen));
+				Assert.True(status.Exists((long)RPDefGeneratorFactory.StatusID.CreateRPDefGenInstance));
+				Assert.False(handler.ExecuteCommand(Command("NoExtractor", isDef, output, addData)));
+				Assert.Contains(((long)GenericRPDefGenerator.StatusID.RasterInfoAssemblyNameMissing).ToString(), handler.Status);
 			}
 		}
 
