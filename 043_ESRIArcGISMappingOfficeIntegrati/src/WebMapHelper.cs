@@ -42,7 +42,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             var documentID = itemId;
             var userToken = Five20Environment.ArcGISOnline.User.GetToken();
             var serverURL = Five20Environment.ArcGISOnline.ToHtpps(Path.Combine(Five20Environment.ConfigurationUrls.Sharing, "content"));
-            var portal = new ArcGISPortal { Url = Five20Environment.ArcGISOnline.Url, Token = userToken };
+            var portal = new ArcGISPortal { Url = Five20Environment.ConfigurationUrls.Sharing, Token = userToken };
             var portalItem = new ArcGISPortalItem(portal) { Id = documentID };
             WebMap.FromPortalItemAsync(portalItem, (webMap, webMapError) =>
                 {
@@ -251,7 +251,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             var documentID = itemId;
             var userToken = Five20Environment.ArcGISOnline.User.GetToken();
             var serverURL = Five20Environment.ArcGISOnline.ToHtpps(Path.Combine(Five20Environment.ConfigurationUrls.Sharing, "content"));
-            var portal = new ArcGISPortal { Url = Five20Environment.ArcGISOnline.Url, Token = userToken };
+            var portal = new ArcGISPortal { Url = Five20Environment.ConfigurationUrls.Sharing, Token = userToken };
             var portalItem = new ArcGISPortalItem(portal) { Id = documentID };
             WebMap.FromPortalItemAsync(portalItem, (webMap, webMapError) =>
             {

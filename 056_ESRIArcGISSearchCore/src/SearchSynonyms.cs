@@ -336,15 +336,15 @@ namespace ESRI.ArcGIS.SearchCore
 
             while (iStart != -1)
             {
-                // A token ends at the next space, or at ")" when there is no space; in "(~car)"
-                // the closing bracket is left out of the token.
+                // A token ends at the next space, or at ")" when there is no space, else at the end
+                // of the text; in "(~car)" the closing bracket is left out of the token.
                 int iEnd = st.IndexOf(" ", iStart);
-                // If the token is last in the string with neither a space nor ")", iEnd stays -1
-                // and Substring throws.
                 if (iEnd == -1)
                     iEnd = st.IndexOf(")", iStart);
                 else if (st.IndexOf(")", iStart) == iEnd - 1)
                     iEnd--;
+                if (iEnd == -1)
+                    iEnd = st.Length;
 
                 strToken = st.Substring(iStart + 1, iEnd - iStart - 1);
                 string strSyn = WorldNet.Net.SynExpand.Expand(strToken, synSearcher, analyzer, null, 0f).ToString().Replace("contents:", "");
@@ -378,6 +378,8 @@ namespace ESRI.ArcGIS.SearchCore
                     iEnd = st.IndexOf(")", iStart);
                 else if (st.IndexOf(")", iStart) == iEnd - 1)
                     iEnd--;
+                if (iEnd == -1)
+                    iEnd = st.Length;
 
                 // Get the token
                 strToken = st.Substring(iStart + 1, iEnd - iStart - 1);

@@ -574,7 +574,7 @@ namespace ESRI.ReviewerServer.Framework {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Missing Or Invalid Operation Parameter: {0}.
+        ///   Looks up a localized string similar to Missing Or Invalid Operation Parameter: .
         /// </summary>
         public static string MissingOrInvalidOperationParameter {
             get {
@@ -844,7 +844,7 @@ namespace ESRI.ReviewerServer.Framework {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sever configuration error: {0}.
+        ///   Looks up a localized string similar to Server configuration error in {0}, setting {1}: {2}.
         /// </summary>
         public static string SOEConfigurationError {
             get {

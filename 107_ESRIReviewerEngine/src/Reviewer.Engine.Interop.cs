@@ -656,7 +656,7 @@ namespace ESRI.Reviewer.Engine
         /// </summary>
         revCTLongitude = 1,
         // Further names the engine library (104) uses.
-        revCoordinateTypeGeographic = 2,
+        revCoordinateTypeGeographic = revCTLatitude,
         revCoordinateTypeLatitude = revCTLatitude,
         revCoordinateTypeLongitude = revCTLongitude,
         // Further names the desktop add-in (123) uses.

@@ -1281,7 +1281,7 @@ namespace ESRI.Production.CustomSteps.Engine {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to find RBJ for this session. Please use a valid RBJ Workspace..
+        ///   Looks up a localized string similar to Unable to find RBJ {0}. Please use a valid RBJ Workspace..
         /// </summary>
         internal static string UnableToFindRBJ {
             get {

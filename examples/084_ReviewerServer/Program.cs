@@ -10,8 +10,9 @@ namespace ReviewerServerHost
 {
     /// <summary>
     /// Does the GIS server's part for the reviewer extension: creates it, hands it the map service
-    /// it extends and the properties configured for it, constructs it and passes a REST request on.
-    /// The licence check in Construct stays in force, and on this machine it refuses.
+    /// it extends and the properties configured for it, constructs it and, once constructed, passes a
+    /// REST request on. The licence check in Construct stays in force, and on this machine it refuses,
+    /// so the extension is not started.
     /// </summary>
     internal static class Program
     {
@@ -38,21 +39,16 @@ namespace ReviewerServerHost
             }
             catch (Exception e)
             {
+                // The server does not start an extension whose Construct fails: no request reaches it.
                 Console.WriteLine("Construct refused: " + e.GetType().Name + ": " + e.Message);
-            }
-
-            try
-            {
-                string responseProperties;
-                byte[] response = extension.HandleRESTRequest("", resource, operation, "{}", "json", "{}", out responseProperties);
-                Console.WriteLine(Encoding.UTF8.GetString(response));
+                Console.WriteLine("The extension is not started; no REST request is passed to it.");
                 return 0;
             }
-            catch (Exception e)
-            {
-                Console.WriteLine("HandleRESTRequest: the extension was not constructed (" + e.GetType().Name + ")");
-                return 1;
-            }
+
+            string responseProperties;
+            byte[] response = extension.HandleRESTRequest("", resource, operation, "{}", "json", "{}", out responseProperties);
+            Console.WriteLine(Encoding.UTF8.GetString(response));
+            return 0;
         }
 
         /// <summary>The server object helper the server hands to Init.</summary>

@@ -95,6 +95,31 @@ namespace ESRI.ArcGIS.Client.Portal.Tests
         }
 
         [Fact]
+        public void WebMapOfAPortalItemIsReadFromItsDataOrGivesTheServiceError()
+        {
+            using (var server = new RestStandIn((path, p) => path == "/sharing/rest/content/items/wm1/data"
+                ? "{\"operationalLayers\":[{\"id\":\"c\",\"title\":\"Cities\",\"url\":\"http://127.0.0.1/rest/services/Cities/MapServer\"}]}"
+                : "{\"error\":{\"code\":400,\"message\":\"Item does not exist or is inaccessible.\"}}"))
+            {
+                var portal = new ArcGISPortal { Url = server.BaseUrl + "sharing/rest" };
+                Func<string, Tuple<WebMap.WebMap, Exception>> read = id =>
+                {
+                    var done = new TaskCompletionSource<Tuple<WebMap.WebMap, Exception>>();
+                    WebMap.WebMap.FromPortalItemAsync(new ArcGISPortalItem(portal) { Id = id }, (map, error) => done.SetResult(Tuple.Create(map, error)));
+                    return Wait(done.Task);
+                };
+
+                var found = read("wm1");
+                Assert.Null(found.Item2);
+                Assert.Equal("Cities", found.Item1.OperationalLayers[0].Title);
+
+                var missing = read("wm2");
+                Assert.Null(missing.Item1);
+                Assert.Contains("Item does not exist", missing.Item2.Message);
+            }
+        }
+
+        [Fact]
         public void PortalErrorsFaultTheTasks()
         {
             using (var server = new RestStandIn((path, p) => "{\"error\":{\"code\":498,\"message\":\"Invalid token.\",\"details\":[]}}"))

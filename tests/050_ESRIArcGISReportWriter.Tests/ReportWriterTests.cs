@@ -157,6 +157,22 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
         }
 
         [Fact]
+        public void DefinitionFileOfAWorkspaceWithoutPropertiesKeepsWhatFollowsIt()
+        {
+            string path = WriteDefinition(Path.Combine(dir, "folder.rdf"));
+            // What Save writes for a file-system workspace: an empty Workspace element.
+            File.WriteAllText(path, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(path),
+                "<Workspace ([^>]*)>.*?</Workspace>", "<Workspace $1 />", System.Text.RegularExpressions.RegexOptions.Singleline));
+            using (ReportDefinitionFile file = new ReportDefinitionFile())
+            {
+                Assert.True(file.LoadReport(path));
+                Assert.Equal(new[] { "OWNER", "AREA" }, new List<string>(file.ReportFields.Keys).ToArray());
+                Assert.Equal("Blue rows", file.ReportStyle.Name);
+                Assert.True(file.SaveReport(Path.Combine(dir, "folder-saved.rdf")));
+            }
+        }
+
+        [Fact]
         public void FeatureReportTakesItsFieldsFromTheTable()
         {
             using (FeatureReport report = new FeatureReport(null))

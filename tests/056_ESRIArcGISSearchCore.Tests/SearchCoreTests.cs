@@ -43,12 +43,13 @@ namespace SearchCoreTests
         }
 
         [Fact]
-        public void ExpansionStopsAtAClosingBracketAndLeavesUnknownWordsAlone()
+        public void ExpansionStopsAtAClosingBracketOrTheEndAndLeavesUnknownWordsAlone()
         {
             SearchSynonyms synonyms = new SearchSynonyms();
 
             Assert.Equal("title:((river OR stream)) OR roads", synonyms.ExpandTermsWithSynonyms("title:(~river) OR roads", null, SynonymIndex()));
             Assert.Equal("(lake)", synonyms.ExpandTermsWithSynonyms("~lake ", null, SynonymIndex()).Trim());
+            Assert.Equal("roads OR (river OR stream)", synonyms.ExpandTermsWithSynonyms("roads OR ~river", null, SynonymIndex()));
         }
 
         private static IndexSearcher TitleIndex()

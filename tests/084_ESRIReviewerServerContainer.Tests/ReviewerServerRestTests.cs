@@ -84,6 +84,9 @@ namespace ESRI.ReviewerServer.Container.Tests
         {
             JsonObject error;
             Assert.True(Call(CreateHandler(), "Utilities", "createReviewerSession", "{}").TryGetJsonObject("error", out error));
+            string message;
+            Assert.True(error.TryGetString("message", out message));
+            Assert.Equal("Missing Or Invalid Operation Parameter: sessionName", message);
         }
 
         [Fact]

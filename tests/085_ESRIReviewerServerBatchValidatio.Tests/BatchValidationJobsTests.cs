@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Threading;
@@ -106,6 +107,15 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.Tests
             Assert.Equal("/data/reviewer.gdb", submitted["Reviewer_Workspace"]);
         }
 
+        // What QuartzHelper.AddMonitoringJob schedules, at a one-second polling interval.
+        private void StartMonitor()
+        {
+            scheduler.ScheduleJob(
+                JobBuilder.Create<MonitorQuartzJobImpl>().WithIdentity("monitorJob", "MaintenanceJobsGroup").Build(),
+                TriggerBuilder.Create().WithIdentity("monitorJobTrigger", "MaintenanceJobsGroup").StartAt(DateTimeOffset.UtcNow)
+                    .WithSchedule(SimpleScheduleBuilder.RepeatSecondlyForever(1)).Build());
+        }
+
         [Fact]
         public void MonitorJob_PollsTheGpJobAndRecordsTheBatchRun()
         {
@@ -114,11 +124,7 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.Tests
             WaitUntil(() => Stored(job.Id, Adhoc)?.ExecutionDetails?.GPJobId != null);
             var gpJobId = Stored(job.Id, Adhoc).ExecutionDetails.GPJobId;
 
-            // What QuartzHelper.AddMonitoringJob schedules, at a one-second polling interval.
-            scheduler.ScheduleJob(
-                JobBuilder.Create<MonitorQuartzJobImpl>().WithIdentity("monitorJob", "MaintenanceJobsGroup").Build(),
-                TriggerBuilder.Create().WithIdentity("monitorJobTrigger", "MaintenanceJobsGroup").StartAt(DateTimeOffset.UtcNow)
-                    .WithSchedule(SimpleScheduleBuilder.RepeatSecondlyForever(1)).Build());
+            StartMonitor();
 
             WaitUntil(() => Stored(job.Id, Adhoc).ExecutionDetails.Status == BatchValidationExecutionStatus.Success);
             var stored = Stored(job.Id, Adhoc);
@@ -147,6 +153,25 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.Tests
         }
 
         [Fact]
+        public void MonitorJob_KeepsPollingAnExecutingGpJob_WhichStaysCancellable()
+        {
+            gp.StatusOfNewJobs = "esriJobExecuting";
+            var job = NewJob("adhoc");
+            module.ExecuteJob(job);
+            WaitUntil(() => Stored(job.Id, Adhoc)?.ExecutionDetails?.GPJobId != null);
+            StartMonitor();
+
+            WaitUntil(() => Stored(job.Id, Adhoc).ExecutionDetails.Status == BatchValidationExecutionStatus.Executing);
+            Thread.Sleep(1500);
+            var stored = Stored(job.Id, Adhoc);
+            Assert.Equal(BatchValidationStatus.Running, stored.Status);
+            Assert.Null(stored.ExecutionDetails.FinishTimeUtc);
+
+            Assert.True(module.CancelJobExecution(job.Id));
+            Assert.Equal(BatchValidationExecutionStatus.Cancelled, Stored(job.Id, Adhoc).ExecutionDetails.Status);
+        }
+
+        [Fact]
         public void CancelJobExecution_OfAJobThatIsNotRunning_IsRefused()
         {
             var job = NewJob("scheduled", new BatchValidationSchedule("0 0 3 * * ?"));
@@ -154,6 +179,24 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.Tests
 
             Assert.Throws<ReviewerServerException>(() => module.CancelJobExecution(job.Id));
             Assert.Empty(gp.Cancelled);
+        }
+
+        [Fact]
+        public void ReadUserConfiguration_TakesTheExtensionsDefaults_AndNamesTheKeyAndCauseOfABadValue()
+        {
+            // DataReviewerServer's default properties, as the server hands them over.
+            var configuration = new Dictionary<string, string>
+            {
+                ["gpServiceURL"] = gp.Url, ["reviewerWorkspace"] = "/data/reviewer.gdb", ["deploymentType"] = "SingleMachine",
+                ["dbType"] = "Local", ["dbConnectionString"] = "", ["rdbms"] = ""
+            };
+            module.ReadUserConfiguration(configuration);
+
+            configuration["gpServiceURL"] = "ExecuteBatchJob";
+            var error = Assert.Throws<ReviewerServerException>(() => module.ReadUserConfiguration(configuration));
+            Assert.Contains("BatchValidation", error.Message);
+            Assert.Contains("gpServiceURL", error.Message);
+            Assert.Contains("URL is invalid", error.Message);
         }
 
         [Fact]

@@ -19,10 +19,10 @@ namespace ESRI.Reviewer.Engine.Tests
         }
 
         [Fact]
-        public void DmsMask_ShowsAValueAndReadsTheTypedMaskBack()
+        public void DmsMask_ShowsALatitudeAsTheCoordinateMaskHandsItIn_AndReadsTheTypedMaskBack()
         {
             var mask = new DegreesMinutesSecondsValueMask();
-            mask.SetValue(-70.972875, revCoordinateType.revCoordinateTypeGeographic);
+            mask.SetValue(-70.972875, revCoordinateType.Y);
             Assert.Equal("70°58'22.35\"S", mask.GetMask());
 
             mask.SetMask("070°58'22.35\"W");

@@ -100,6 +100,9 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
 
             Assert.True(step.ValidateArguments(ref good));
             Assert.False(step.ValidateArguments(ref unknown));
+
+            object[] missingBatchJob = new object[] { "/BatchJobPath:/nowhere/roads.rbj" };
+            Assert.Contains("/nowhere/roads.rbj", Assert.Throws<StepException>(() => new RunReviewerBatchJob().ValidateArguments(ref missingBatchJob)).Message);
         }
 
         /// <summary>

@@ -76,12 +76,14 @@ namespace ESRI.ArcGIS.Client.WebMap
         try
         {
           var portal = item.ArcGISPortal;
-          string url = portal.Url.TrimEnd('/') + "/sharing/rest/content/items/" + item.Id + "/data?f=json"
+          string url = portal.UrlAppend("content/items/{0}/data", item.Id) + "?f=json"
             + (string.IsNullOrEmpty(portal.Token) ? string.Empty : "&token=" + System.Uri.EscapeDataString(portal.Token));
+          string json;
           using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
-            webMap = FromJson(client.DownloadString(url));
+            json = client.DownloadString(url);
+          webMap = FromJson(json);
           if (webMap == null)
-            error = new System.InvalidOperationException("The item holds no web map.");
+            error = (System.Exception)ESRI.ArcGIS.Client.Tasks.ServiceException.FromJson(json) ?? new System.InvalidOperationException("The item holds no web map.");
         }
         catch (System.Exception ex)
         {

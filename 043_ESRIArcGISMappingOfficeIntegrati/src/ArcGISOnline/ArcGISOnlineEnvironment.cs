@@ -61,7 +61,7 @@ namespace ESRI.ArcGIS.Mapping.ArcGISOnline
         /// </summary>
         public ArcGISPortal AGSPortal
         {
-            get { return new ArcGISPortal { Url = Url, Token = User.GetToken() }; }
+            get { return new ArcGISPortal { Url = urls.Sharing, Token = User.GetToken() }; }
         }
 
         /// <summary>

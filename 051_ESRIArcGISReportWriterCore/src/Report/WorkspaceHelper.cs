@@ -146,6 +146,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       pathName = reader.GetAttribute("PathName");
 
       properties.Clear();
+      if (reader.IsEmptyElement) return;
 
       while (reader.Read())
       {

@@ -69,7 +69,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.BatchValidation
         /// Unknown counts as executing, and the constructor sets Unknown, so a new execution
         /// reports true here until its status is changed.
         /// </summary>
-        public bool IsExecutingOrQueued { get { return (Status == BatchValidationExecutionStatus.Unknown) || (Status == BatchValidationExecutionStatus.Queued); } }
+        public bool IsExecutingOrQueued { get { return (Status == BatchValidationExecutionStatus.Executing) || (Status == BatchValidationExecutionStatus.Unknown) || (Status == BatchValidationExecutionStatus.Queued); } }
 
         public DateTime? StartTimeUtc { get { return _startTimeUtc; } set { _startTimeUtc = ServerUtilities.RoundDateTimeToSeconds(value); } }
 
