@@ -10,7 +10,7 @@ namespace ExplorerObjectModelTests
     // native object are plain managed values.
     public class GeometryTests
     {
-        private static void OnStaThread(Action body)
+        internal static void OnStaThread(Action body)
         {
             Exception failure = null;
             Thread thread = new Thread(() =>

@@ -33,6 +33,35 @@ namespace ExplorerCore.Test
             return result;
         }
 
+        /// <summary>
+        /// Runs the body on a single-threaded apartment thread, as the shell runs the core.
+        /// </summary>
+        internal static void OnStaThread(Action body)
+        {
+            Exception failure = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { failure = ex; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception("Failed on the STA thread", failure);
+        }
+
+        /// <summary>
+        /// Makes the map view's window and activates it, as the frame does with its views.
+        /// </summary>
+        internal static MapView ShowMapView()
+        {
+            MapView view = new MapView();
+            typeof(View).GetMethod("InternalOnCreateHwnd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
+            typeof(View).GetMethod("InternalOnActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { true });
+            return view;
+        }
+
         internal static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "e3test-" + Guid.NewGuid().ToString("N"));

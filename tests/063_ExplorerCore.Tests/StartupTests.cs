@@ -16,9 +16,10 @@ namespace ExplorerCore.Test
             typeof(ExplorerStartup).GetMethod("OnCustomize", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(startup, new object[] { config });
 
-            // The application configuration's customizations reach the frame first; the add-in
-            // runtime is made even when no add-ins are installed.
-            Assert.NotEmpty(Host.Customizations(config));
+            // The application configuration's customizations reach the frame first: with none
+            // given, one null document; the add-in runtime is made even when no add-ins are
+            // installed, and adds none.
+            Assert.Equal(new string[] { null }, Host.Customizations(config));
             Assert.NotNull(typeof(ExplorerStartup).GetField("_addIns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startup));
         }
     }

@@ -1,4 +1,8 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using ESRI.ArcGISExplorer.Geometry;
+using ESRI.ArcGISExplorer.Mapping;
 using Xunit;
 
 namespace ExplorerCore.Test
@@ -6,15 +10,36 @@ namespace ExplorerCore.Test
     public class TextFileTests
     {
         [Fact]
-        public void PreviewReadsTheFileWithTheChosenDelimiterAndNamesTheColumns()
+        public void RowsOfATextFileBecomeNotesWithTheirCoordinatesAndABadRowIsReported()
         {
-            string file = Path.Combine(Host.NewFolder(), "places.csv");
-            File.WriteAllLines(file, new[] { "Name,Lon,Lat", "\"Redlands, CA\",-117.18,34.05", "Paris,2.35,48.86" });
-            DataPreviewControl preview = new DataPreviewControl();
+            Host.OnStaThread(() =>
+            {
+                string file = Path.Combine(Host.NewFolder(), "places.txt");
+                File.WriteAllLines(file, new[] { "Name;Lon;Lat", "Redlands;-117.18;34.05", "Paris;2.35;48.86", "Oslo;10.75;59.91", "Nowhere;east;48.86" });
+                DataPreviewControl preview = new DataPreviewControl();
+                preview.LoadFile(file, ";", "\"", true, false);
+                // The wizard hands on the preview's columns without its OBJECTID.
+                List<string> columns = preview.ColumnNames;
+                columns.RemoveAt(0);
+                Host.ShowMapView();
+                AppCore.Current.LoadMap(new NmfDocument(), null, false);
 
-            preview.LoadFile(file, ",", "\"", true, false);
+                TextFileImporter importer = new TextFileImporter(null, 5);
+                importer.SetDelimiterElements(";", "\"", true, false, columns, 0, -1);
+                importer.SetCoordinatesElements(1, 2, -1, -1, 4326);
+                Geometry extent;
+                List<string> failures = importer.ImportTextFileCoordinates(file, true, out extent);
 
-            Assert.Equal(new[] { "OBJECTID", "Name", "Lon", "Lat" }, preview.ColumnNames);
+                Assert.Equal(new[] { "Line 5: the coordinates cannot be read" }, failures);
+                Folder folder = (Folder)AppCore.Current.Map.ChildItems[0];
+                Assert.Equal("places", folder.Name);
+                Assert.Equal(new[] { "Redlands", "Paris", "Oslo" }, folder.ChildItems.Select(item => item.Name));
+                Point paris = (Point)((Note)folder.ChildItems[1]).Graphic.Geometry;
+                Assert.Equal(new[] { 2.35, 48.86 }, new[] { paris.X, paris.Y });
+                Assert.Equal(4326, paris.CoordinateSystem.Id);
+                Envelope envelope = (Envelope)extent;
+                Assert.Equal(new[] { -117.18, 34.05, 10.75, 59.91 }, new[] { envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax });
+            });
         }
 
         [Fact]

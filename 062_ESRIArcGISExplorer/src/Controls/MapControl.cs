@@ -111,6 +111,18 @@ namespace ESRI.ArcGISExplorer.Controls
 			}
 		}
 
+		protected override sealed void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+
+			// The display lives as long as the window (freed in OnHandleDestroyed) and takes the
+			// map path and mode set before it existed.
+			_mapDisplay = new MapDisplay(this);
+			_mapDisplay.MapPath = _mapPath;
+			_mapDisplay.DisplayMode = _displayMode;
+			RaiseMapDisplayCreated();
+		}
+
 		protected override sealed  void OnHandleDestroyed(EventArgs e)
 		{
 			base.OnHandleDestroyed (e);

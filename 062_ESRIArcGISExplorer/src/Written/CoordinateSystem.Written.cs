@@ -54,6 +54,9 @@ namespace ESRI.ArcGISExplorer.Geometry
         /// </summary>
         private void AttachSpatialReference()
         {
+            // One with a well-known id stays light-weight, like a catalog entry.
+            if (_id.HasValue)
+                return;
             throw NativeHalf.NotAvailable();
         }
 

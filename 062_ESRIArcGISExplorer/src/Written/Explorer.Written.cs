@@ -303,6 +303,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         /// <summary>
         /// Whether the item is switched on in the map.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public bool Visible
         {
             get { throw NativeHalf.NotAvailable(); }

@@ -113,9 +113,28 @@ namespace ESRI.ArcGISExplorer.Mapping
 
     public sealed partial class NmfDocument
     {
+        /// <summary>
+        /// Reads a document SaveAs wrote; elements it does not know are listed in ErrorMessages.
+        /// </summary>
         public static NmfDocument LoadFromFile(string path)
         {
-            throw NativeHalf.NotAvailable();
+            Internal.Environment.Init();
+            ComHelpers.CheckSTAThread();
+            _nmfErrors = new System.Collections.ObjectModel.Collection<NmfDocumentError>();
+            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(NmfDocument));
+            serializer.UnknownElement += Serializer_UnknownElement;
+            NmfDocument document;
+            using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(path))
+                document = (NmfDocument)serializer.Deserialize(reader);
+            document._path = path;
+            if (document.Properties.RelativePaths)
+            {
+                document.AdjustLayerPaths(path, false);
+                document.AdjustSlideAudioPaths(path, false);
+                document.AdjustImageOverlayPaths(path, false);
+            }
+            document.SetDirty(false);
+            return document;
         }
 
         private static void AddErrorNode(System.Xml.XmlElement element, int lineNumber)
@@ -144,9 +163,11 @@ namespace ESRI.ArcGISExplorer.Mapping
         private void SetISymbolColor(Color color) { throw NativeHalf.NotAvailable(); }
         private void SetISymbolOutlineColor(Color color) { throw NativeHalf.NotAvailable(); }
         private void SetISymbolSize(double size) { throw NativeHalf.NotAvailable(); }
-        private double GetISymbolSize() { throw NativeHalf.NotAvailable(); }
-        private Color GetISymbolColor() { throw NativeHalf.NotAvailable(); }
-        private Color GetISymbolOutlineColor() { throw NativeHalf.NotAvailable(); }
+        // No native symbol is made in this build (the two Make methods above throw), so these
+        // read what an absent symbol holds: nothing, the values the properties call unset.
+        private double GetISymbolSize() { return 0; }
+        private Color GetISymbolColor() { return Color.Empty; }
+        private Color GetISymbolOutlineColor() { return Color.Empty; }
     }
 
     public sealed partial class SymbolCache
