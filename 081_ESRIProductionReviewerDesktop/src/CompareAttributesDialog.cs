@@ -11,6 +11,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using System.Resources;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinToolbars;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.Production.Reviewer.Desktop.Common;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

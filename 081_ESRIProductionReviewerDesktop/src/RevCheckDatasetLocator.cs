@@ -10,6 +10,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Framework;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

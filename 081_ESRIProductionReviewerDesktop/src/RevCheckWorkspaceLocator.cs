@@ -6,6 +6,7 @@ using ESRI.ArcGIS.Framework;
 using ESRI.Production.Engine;
 using System.Windows.Forms;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

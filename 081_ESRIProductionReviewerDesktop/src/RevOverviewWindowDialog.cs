@@ -23,6 +23,7 @@ namespace ESRI.Production.Reviewer.Desktop
   using ESRI.ArcGIS.Editor;
   using ESRI.Production.Engine;
   using ESRI.Production.Desktop;
+  using ESRI.Reviewer.Desktop;
   #endregion
 
   #region Class RevOverviewWindowDialog

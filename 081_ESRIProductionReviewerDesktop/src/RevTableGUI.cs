@@ -11,6 +11,7 @@ using ESRI.ArcGIS.Framework;
 
 using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

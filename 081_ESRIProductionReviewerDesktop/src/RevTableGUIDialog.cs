@@ -22,6 +22,7 @@ using System.Runtime.InteropServices;
 
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using ESRI.Production.Reviewer.Desktop.Properties;
+using ESRI.Reviewer.Desktop;
 using ToolTip = System.Windows.Forms.ToolTip;
 using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 

@@ -6,6 +6,7 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.Geometry;
 using System.Runtime.InteropServices;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

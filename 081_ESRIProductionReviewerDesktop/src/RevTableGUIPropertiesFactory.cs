@@ -4,6 +4,7 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

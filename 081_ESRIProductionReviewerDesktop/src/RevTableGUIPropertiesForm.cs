@@ -22,6 +22,7 @@ using ESRI.ArcGIS.Framework;
 using ESRI.Production.Reviewer.Desktop.RevDesktopUtilities;
 using System.Runtime.InteropServices;
 using System.Linq;
+using ESRI.Reviewer.Desktop;
 using Point = System.Drawing.Point;
 
 namespace ESRI.Production.Reviewer.Desktop

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

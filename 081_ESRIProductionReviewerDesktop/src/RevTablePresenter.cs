@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

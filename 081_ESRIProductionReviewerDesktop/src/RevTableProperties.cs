@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using ESRI.Reviewer.Desktop;
 
 namespace ESRI.Production.Reviewer.Desktop
 {

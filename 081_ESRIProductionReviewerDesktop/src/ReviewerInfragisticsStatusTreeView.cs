@@ -14,6 +14,7 @@ using ESRI.Production.Desktop;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
+using ESRI.Reviewer.Desktop;
 using IComponentCategoryEnum = ESRI.Production.Engine.IComponentCategoryEnum;
 
 using IDialog = ESRI.PLTS.Framework.COM.IDialog;

@@ -1,5 +1,5 @@
 using ESRI.ArcGIS.esriSystem;
-using ESRI.Reviewer.Engine;
+using ESRI.Production.Reviewer.Engine;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,6 @@
 using System;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.Reviewer.Engine;
+using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
 
 namespace ESRI.Reviewer.Desktop

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ESRI.ArcGIS.Framework;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using System.Runtime.InteropServices;
 
 namespace ESRI.Reviewer.Desktop

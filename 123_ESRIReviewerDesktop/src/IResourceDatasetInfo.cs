@@ -1,5 +1,5 @@
 using System;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Catalog;
 using System.Windows.Forms;

@@ -1,7 +1,7 @@
 using System;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Catalog;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;

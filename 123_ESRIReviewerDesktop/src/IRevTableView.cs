@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using System.ComponentModel;
 
 namespace ESRI.Reviewer.Desktop
@@ -139,7 +139,8 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         DoNotAutoSave,
         AutoSaveNoConflict,
-        AutoSaveAll
+        AutoSaveAll,
+        KeepEditsAndContinue
     }
 
 	/// <summary>

@@ -156,6 +156,14 @@ namespace ESRI.Reviewer.Desktop
             HasDomain = false;
         }
 
+        /// <summary>
+        /// A field whose values are shown through the given code-to-text list, with no default value.
+        /// </summary>
+        public RevTableFieldDefinition(string strFieldName, string strDisplayName, bool bVisible, esriFieldType fieldtype, int IndexInTable, Dictionary<Object, String> domainValues)
+            : this(strFieldName, strDisplayName, bVisible, fieldtype, IndexInTable, domainValues, null)
+        {
+        }
+
         public RevTableFieldDefinition(string strFieldName, string strDisplayName, bool bVisible, esriFieldType fieldtype, int IndexInTable, Dictionary<Object, String> domainValues, Object defaultDomainValue)
             : this(strFieldName, strDisplayName, bVisible, fieldtype, IndexInTable)
         {

@@ -23,7 +23,8 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         eAscending = 0,
         eDescending = 1,
-        eUnknown = 2
+        eUnknown = 2,
+        Asc = eAscending
     }
 
     [ComVisible(false)]

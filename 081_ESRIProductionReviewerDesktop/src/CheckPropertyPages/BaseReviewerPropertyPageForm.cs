@@ -15,6 +15,7 @@ using ESRI.ArcGIS.Editor;
 using ESRI.Production.Reviewer.Desktop.Common;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages{

@@ -21,6 +21,7 @@ using ESRI.Production.Reviewer.Engine;
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Framework;
 using ESRI.Production.Reviewer.Utils;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

@@ -9,6 +9,7 @@ using ESRI.ArcGIS.esriSystem;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

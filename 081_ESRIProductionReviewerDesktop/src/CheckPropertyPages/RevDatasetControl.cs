@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

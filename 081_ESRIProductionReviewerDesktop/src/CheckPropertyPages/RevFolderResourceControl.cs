@@ -11,6 +11,7 @@ using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Engine;
 using ESRI.ArcGIS.esriSystem;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

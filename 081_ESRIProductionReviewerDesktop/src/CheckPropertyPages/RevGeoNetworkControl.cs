@@ -17,6 +17,7 @@ using Infragistics.Win;
 using ESRI.ArcGIS.ADF.CATIDs;
 using Infragistics.Win.Misc;
 using System.Runtime.InteropServices;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

@@ -12,6 +12,7 @@ using ESRI.ArcGIS.Geodatabase;
 
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Engine;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 using Button = System.Windows.Forms.Button;
 
 

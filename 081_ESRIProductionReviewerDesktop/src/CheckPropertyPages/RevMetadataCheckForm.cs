@@ -12,6 +12,7 @@ using ESRI.PLTS.Framework.COM;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using System.Linq;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

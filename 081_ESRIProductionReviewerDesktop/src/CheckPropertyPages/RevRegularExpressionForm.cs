@@ -11,6 +11,7 @@ using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Engine;
 using ESRI.Production.Desktop;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 using Button = System.Windows.Forms.Button;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

@@ -12,6 +12,7 @@ using ESRI.Production.Reviewer.Utils;
 using ESRI.ArcGIS.Framework;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Engine;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {	

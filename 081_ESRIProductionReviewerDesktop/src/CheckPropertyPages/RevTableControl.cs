@@ -9,6 +9,7 @@ using ESRI.ArcGIS.Catalog;
 using ESRI.ArcGIS.CatalogUI;
 using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

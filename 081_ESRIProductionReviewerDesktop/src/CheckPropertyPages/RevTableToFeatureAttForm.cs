@@ -1,4 +1,5 @@
 using System;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 using IDialog = ESRI.PLTS.Framework.COM.IDialog;
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {
@@ -19,6 +20,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Engine;
+using ESRI.Reviewer.Desktop;
 
 #endregion
 

@@ -14,6 +14,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
     /// <summary>
     /// Drop-down tree of the focus map's topologies, plus two check boxes. The current node is the

@@ -14,6 +14,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Desktop.CheckPropertyPages;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

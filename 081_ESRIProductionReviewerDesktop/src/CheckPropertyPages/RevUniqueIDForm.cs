@@ -12,6 +12,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
     using ESRI.ArcGIS.GeoDatabaseExtensions;
     using ESRI.Production.Engine;
     using ESRI.Production.Reviewer.Desktop.Common;
+    using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
     /// <summary>
     /// This class defines properties and methods for RevUniqueIDForm

@@ -21,6 +21,8 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.Common;
 using ESRI.Production.Reviewer.Engine;
 using ESRI.Production.Reviewer.Utils;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
+using ESRI.Reviewer.Desktop;
 using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages

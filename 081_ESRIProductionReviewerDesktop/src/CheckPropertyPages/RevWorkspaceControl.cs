@@ -14,6 +14,7 @@ using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Utils;
 using Utilities = ESRI.Production.Reviewer.Utils.Utilities;
 using ESRI.Production.Reviewer.Desktop.Common;
+using ESRI.Reviewer.Desktop.CheckPropertyPages;
 
 namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 {

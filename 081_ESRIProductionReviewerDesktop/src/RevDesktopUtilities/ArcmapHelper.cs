@@ -11,6 +11,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Editor;
 using ESRI.ArcGIS.ArcMapUI;
+using ESRI.Reviewer.Desktop;
 using IDEUtilities = ESRI.PLTS.Framework.Lib;
 
 namespace ESRI.Production.Reviewer.Desktop.RevDesktopUtilities

@@ -1,5 +1,5 @@
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using System.Runtime.InteropServices;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages

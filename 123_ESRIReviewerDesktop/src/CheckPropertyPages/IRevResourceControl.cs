@@ -1,7 +1,7 @@
 using System.Linq;
 
 using ESRI.ArcGIS.Framework;
-using ESRI.Reviewer.Public.Engine;
+using ESRI.Production.Engine;
 using System.Runtime.InteropServices;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.Reviewer.Desktop.Common;
 
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {
