@@ -10,9 +10,10 @@ namespace ESRI.ArcGIS.Mobile.Client
     public abstract partial class Task
     {
         /// <summary>
-        /// The task's large icon for WPF pages; null when it has none.
+        /// The task's large icon for the WPF project editor (046); null when it has none. Internal,
+        /// so the WinForms client's bindings never reflect a WPF type.
         /// </summary>
-        public ImageSource ImageSource
+        internal ImageSource ImageSource
         {
             get
             {

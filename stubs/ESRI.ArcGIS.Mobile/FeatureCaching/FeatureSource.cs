@@ -45,6 +45,9 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             foreach (SourceDataColumn column in columns)
                 _table.Columns.Add(column);
             _columns = new SourceDataColumnCollection(columns);
+            // A source drawn with one symbol has one feature type, named after the source.
+            _featureTypes.Add(new FeatureType(this, 0, name));
+            AttachmentManager = new AttachmentManager(this);
         }
 
         #region Description

@@ -35,10 +35,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         }
 
         /// <summary>
-        /// The task's picture in the project editor; held untyped so the WinForms client runs
-        /// where the WPF assemblies are absent.
+        /// The task's picture in the project editor (046); internal, so the WinForms client's
+        /// bindings never reflect a WPF type where the WPF assemblies are absent.
         /// </summary>
-        public System.Windows.Media.ImageSource ImageSource
+        internal System.Windows.Media.ImageSource ImageSource
         {
             get { return (System.Windows.Media.ImageSource)_imageSource; }
             set { _imageSource = value; }
