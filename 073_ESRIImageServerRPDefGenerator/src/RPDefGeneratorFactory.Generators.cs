@@ -96,7 +96,17 @@ namespace ESRI.ImageServer.RPDefGenerator
 				myStatus.Append((long)StatusID.CreateRPDefGenInstance, "The generator could not be created.", "", pair.ObjectName + ": " + ex.Message);
 				return null;
 			}
-			if (!generator.Init(rasterType, pair.DefinitionFilePath, myISDefFilePath))
+			bool initialized;
+			try
+			{
+				initialized = generator.Init(rasterType, pair.DefinitionFilePath, myISDefFilePath);
+			}
+			catch (Exception ex)
+			{
+				myStatus.Append((long)StatusID.RPDefGenInit, "The generator could not be initialized.", "", rasterType + ": " + ex.Message);
+				return null;
+			}
+			if (!initialized)
 			{
 				myStatus.Append(generator.Status);
 				myStatus.Append((long)StatusID.RPDefGenInit, "The generator could not be initialized.", "", rasterType);

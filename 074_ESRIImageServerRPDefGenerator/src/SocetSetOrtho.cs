@@ -617,6 +617,12 @@ namespace ESRI.ImageServer.RPDefGenerator
                         rpDefDoc.SetProperty(RPDefDocument.GroupProperty.NBands, this.myISDefDocument.GetProperty(ISDefDocument.Property.InputNBands));
                         rpDefDoc.SetProperty(RPDefDocument.GroupProperty.PixelType, this.myISDefDocument.GetProperty(ISDefDocument.Property.InputPixelType));
                         rpDefDoc.SetProperty(RPDefDocument.GroupProperty.BitDepth, this.myISDefDocument.GetProperty(ISDefDocument.Property.InputBitDepth));
+                        // The raster group's elements filled in below, empty until then.
+                        rpDefDoc.SetProperty(RPDefDocument.GroupProperty.Name, string.Empty);
+                        rpDefDoc.SetProperty(RPDefDocument.GroupProperty.LoPixelSize, string.Empty);
+                        rpDefDoc.SetProperty(RPDefDocument.GroupProperty.HiPixelSize, string.Empty);
+                        rpDefDoc.SetProperty("//Footprint", string.Empty);
+                        rpDefDoc.SetProperty("//ProcessChain", string.Empty);
                         XmlDocument xmlRPDef = new XmlDocument();
                         string rpDefXml = rpDefDoc.ToString();
                         xmlRPDef.LoadXml(rpDefXml);
@@ -630,8 +636,8 @@ namespace ESRI.ImageServer.RPDefGenerator
                         {
                             continue;
                         }
-                        xmlRPDef.SelectSingleNode("//RasterProcessDefinition/ProcessChain").InnerXml = processChain.GetProcessXml();
-                        XmlNode rastersNode = xmlRPDef.SelectSingleNode("//RasterProcessDefinition/Rasters");
+                        xmlRPDef.SelectSingleNode("//RasterGroup/ProcessChain").InnerXml = processChain.GetProcessXml();
+                        XmlNode rastersNode = xmlRPDef.SelectSingleNode("//RasterGroup");
                         XmlNode rasterNode = xmlRPDef.CreateElement("Raster");
                         // Only the first extracted Raster is used for the full-resolution image.
                         rasterNode.InnerXml = rasterList[0].InnerXml;
@@ -669,7 +675,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                         {
                             this.bTerrainDEM = string.Compare(terrainType, "DEM", true) == 0;
                         }
-                        xmlRPDef.SelectSingleNode("//RasterProcessDefinition/ProcessChain/Process[Name='Ortho']/TerrainType").InnerText = terrainType;
+                        xmlRPDef.SelectSingleNode("//RasterGroup/ProcessChain/Process[Name='Ortho']/TerrainType").InnerText = terrainType;
                         // The DEM path is read once and cached in szFlt for the life of this
                         // object.
                         if (this.bTerrainDEM && (this.szFlt.Length == 0))
@@ -690,7 +696,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                         }
                         if (this.bTerrainDEM)
                         {
-                            XmlNode demRastersNode = xmlRPDef.SelectSingleNode("//Rasters");
+                            XmlNode demRastersNode = xmlRPDef.SelectSingleNode("//RasterGroup");
                             RPDefEntry demEntry = null;
                             bool bHaveDemInfo = false;
                             // DEM raster info is extracted once and cached in sFltInfo. Every
@@ -923,7 +929,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                             {
                                 rpDefName = rpDefName.Substring(0, rpDefName.Length - imageInfo.Extension.Length);
                             }
-                            xmlRPDef.SelectSingleNode("//RasterProcessDefinition/Name").InnerText = rpDefName;
+                            xmlRPDef.SelectSingleNode("//RasterGroup/Name").InnerText = rpDefName;
                         }
                         catch (Exception)
                         {
@@ -1563,7 +1569,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                             // The DEM raster is flagged to skip group processing, so it is used
                             // for terrain heights and not treated as imagery. This step is skipped
                             // when no DEM raster was added.
-                            XmlNode skipNode = xmlRPDef.SelectSingleNode("//Rasters/Raster[Id='DEM']/SkipGroupProcess");
+                            XmlNode skipNode = xmlRPDef.SelectSingleNode("//RasterGroup/Raster[Id='DEM']/SkipGroupProcess");
                             if (skipNode != null)
                             {
                                 skipNode.InnerText = "True";
@@ -1792,12 +1798,13 @@ namespace ESRI.ImageServer.RPDefGenerator
                     node.InnerText = "False";
                     document.SelectSingleNode("//Raster[" + Conversions.ToString(nRaster) + "]").AppendChild(node);
                 }
-                node = document.SelectSingleNode("//Rasters");
-                if (node == null)
+                // The RPDef holds its rasters in the raster group among the group's properties, so
+                // the rasters alone are handed back, as the content of a Rasters element.
+                szRasterLyr = string.Empty;
+                foreach (XmlNode rasterNode in document.SelectNodes("//Raster"))
                 {
-                    return false;
+                    szRasterLyr += rasterNode.OuterXml;
                 }
-                szRasterLyr = node.InnerXml;
                 bResult = true;
             }
             catch (Exception)

@@ -12,6 +12,8 @@ namespace ESRI.ImageServer.ISClient
 	{
 		[DispId(1610743808), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool Init([In, MarshalAs(UnmanagedType.BStr)] string imageServiceSource, [In, MarshalAs(UnmanagedType.BStr)] string serviceProperties, [In, MarshalAs(UnmanagedType.IDispatch)] object parentClientObject);
+		[DispId(1610743809)]
+		public virtual extern string ServiceInfo { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[return: MarshalAs(UnmanagedType.BStr)]
 		[DispId(1610743810), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern string GetMetaData([In, MarshalAs(UnmanagedType.BStr)] string requestString);

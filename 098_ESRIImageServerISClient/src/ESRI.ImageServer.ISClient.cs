@@ -97,10 +97,8 @@ namespace ESRI.ImageServer.ISClient
         bool WriteBufferToImageFile([In, MarshalAs(UnmanagedType.Interface)] IImageService imageService, [In, MarshalAs(UnmanagedType.BStr)] string outputFilePath);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020007)]
         void Report([In, MarshalAs(UnmanagedType.BStr)] string statusString);
-        /// <summary>
-        /// DispId 0x60020008 is likewise not used. New members must not take a number an existing
-        /// client may already dispatch to.
-        /// </summary>
+        [DispId(0x60020008)]
+        string Status { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020008)][return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020009)][return: MarshalAs(UnmanagedType.Interface)]
         IServicePropertiesDialog GetDefaultServicePropertiesDialog([In, MarshalAs(UnmanagedType.Interface)] IImageService imageService);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6002000a)][return: MarshalAs(UnmanagedType.Interface)]
@@ -172,6 +170,8 @@ namespace ESRI.ImageServer.ISClient
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020000)]
         bool Init([In, MarshalAs(UnmanagedType.BStr)] string imageServiceSource, [In, MarshalAs(UnmanagedType.BStr)] string serviceProperties, [In, MarshalAs(UnmanagedType.IDispatch)] object parentClientObject);
+        [DispId(0x60020001)]
+        string ServiceInfo { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020001)][return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020002)][return: MarshalAs(UnmanagedType.BStr)]
         string GetMetaData([In, MarshalAs(UnmanagedType.BStr)] string requestString);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020003)][return: MarshalAs(UnmanagedType.Interface)]

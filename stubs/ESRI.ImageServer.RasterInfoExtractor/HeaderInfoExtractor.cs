@@ -91,6 +91,8 @@ namespace ESRI.ImageServer.RasterInfoExtractor
                 Element(xml, "PixelType", PixelType);
                 Element(xml, "ColorSpace", ColorSpace);
                 xml.Append("<FormatInfo>");
+                Element(xml, "NCols", Cols.ToString());
+                Element(xml, "NRows", Rows.ToString());
                 Element(xml, "BitDepth", BitDepth.ToString());
                 Element(xml, "Interleave", Interleave);
                 Element(xml, "ByteOrder", ByteOrder);
