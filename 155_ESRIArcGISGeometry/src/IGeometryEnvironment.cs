@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     [ComImport]
     [Guid("416C859D-7FD4-4C2F-958B-D36EB5BF5AA0")]

@@ -3,12 +3,12 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Carto
 {
     [ComImport]
-    [Guid("289490B1-B587-45C8-96D2-E15C64F70721")]
+    [Guid("150BE7FD-5675-4610-ACD4-51FEA084779C")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISelectionEnvironmentThreshold
+    public interface ISelectionEnvironmentStorage
     {
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
 	/// <summary>
 	/// Packs 3D normals and 2D texture coordinates into single doubles.

@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Carto
 {
     [ComImport]
     [Guid("597944BB-ACBB-4997-A763-65919C1F8FD3")]

@@ -3,10 +3,10 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
-    [Guid("8ACADDE4-6163-454A-A913-F9AC2101A5EF")]
-    public enum esriShapeType
+    [Guid("2CF828BE-05D3-4D98-AF83-2906DC358656")]
+    public enum esriConstructDivideEnum
     {
     }
 }

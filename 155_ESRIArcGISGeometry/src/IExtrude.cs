@@ -3,12 +3,12 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     [ComImport]
-    [Guid("3818C17F-0A2E-4BF8-BACC-8F6449CD82AA")]
+    [Guid("27232EEE-BBCC-4779-BF46-212820C70EEF")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IConstructAngle
+    public interface IExtrude
     {
     }
 }

@@ -3,12 +3,12 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Carto
 {
     [ComImport]
-    [Guid("27232EEE-BBCC-4779-BF46-212820C70EEF")]
+    [Guid("289490B1-B587-45C8-96D2-E15C64F70721")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IExtrude
+    public interface ISelectionEnvironmentThreshold
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Display
 {
     [ComImport]
     [Guid("C3182FE2-4FB0-11D1-B6CD-080009B996CC")]

@@ -3,12 +3,12 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ESRI.ArcObjects.Core
+namespace ESRI.ArcGIS.Geometry
 {
     [ComImport]
-    [Guid("150BE7FD-5675-4610-ACD4-51FEA084779C")]
+    [Guid("3818C17F-0A2E-4BF8-BACC-8F6449CD82AA")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface ISelectionEnvironmentStorage
+    public interface IConstructAngle
     {
     }
 }
