@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.Mobile.Client
 {
     /// <summary>
     /// The tablet client's view of a feature: its attributes as FeatureAttribute objects (the
-    /// geometry, the attachments and one per column), its layer and its display name.
+    /// geometry, the attachments and one per column) and its layer; its display name is shared (src/Feature.cs).
     /// </summary>
     public partial class Feature
     {
@@ -51,11 +51,6 @@ namespace ESRI.ArcGIS.Mobile.Client
         public FeatureLayerInfo FeatureLayerInfo
         {
             get { return FeatureLayer == null ? null : new FeatureLayerInfo(FeatureLayer); }
-        }
-
-        public string DisplayName
-        {
-            get { return Name; }
         }
 
         /// <summary>

@@ -186,6 +186,34 @@ namespace ESRI.ArcGIS.Mobile.Client
         }
 
         /// <summary>
+        /// The name feature lists show and sort by.
+        /// </summary>
+        public string DisplayName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>
+        /// The feature type's swatch, shown beside the name in feature lists.
+        /// </summary>
+        public System.Drawing.Bitmap Swatch
+        {
+            get { return FeatureType == null ? null : FeatureType.Swatch; }
+        }
+
+        /// <summary>
+        /// The edit state as feature lists show and sort it: its resource text, else its name.
+        /// </summary>
+        public string DisplayEditState
+        {
+            get
+            {
+                string text = Utility.GetResourceString(EditState);
+                return string.IsNullOrEmpty(text) ? EditState.ToString() : text;
+            }
+        }
+
+        /// <summary>
         /// The feature type's and the source's names, shown under the name.
         /// </summary>
         public System.Collections.ObjectModel.ReadOnlyCollection<string> HelpStrings

@@ -75,12 +75,12 @@ namespace ESRI.ArcGIS.Mobile.Client
         }
 
         /// <summary>
-        /// Leaves the page: the application moves back to BackPage, and a page marked
-        /// DisposeWhenDismissed is disposed once it is hidden.
+        /// Leaves the page: a page still shown (its caller moved to no other page first) goes
+        /// back to BackPage, and a page marked DisposeWhenDismissed is disposed once it is hidden.
         /// </summary>
         protected virtual void RaisePageDismissed(EventArgs e)
         {
-            if (BackPage != null)
+            if (BackPage != null && MobileApplication.Current.CurrentForm == this)
             {
                 MobileApplication.Current.Transition(BackPage);
             }

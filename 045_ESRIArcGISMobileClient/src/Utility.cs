@@ -1995,6 +1995,15 @@ namespace ESRI.ArcGIS.Mobile.Client
 
         internal static Bitmap GetFullScreenCapture(Form form)
         {
+            // Off the device the screen is copied through the framework; the device's DC calls
+            // exist only there.
+            if (!IsWindowsCE)
+            {
+                Bitmap screen = new Bitmap(form.Width, form.Height);
+                using (Graphics g = Graphics.FromImage(screen))
+                    g.CopyFromScreen(0, 0, 0, 0, screen.Size);
+                return screen;
+            }
             IntPtr hDC = GetDC(IntPtr.Zero);
             int cf = 0x00CC0020;
 

@@ -79,7 +79,6 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             m_hOffset = (int)Math.Floor(3 * PixelResolutionFactor);
             m_indent = (int)Math.Floor(10 * PixelResolutionFactor);
 
-			Bind();
 			m_sgl = new ScrollGestureListener(this, m_xSelectionTolerance);
 
 			m_extendedScrollBar = new ExtendedScrollBar(this);
@@ -88,6 +87,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 				m_extendedScrollBar.Visible = false;
 			else
 				m_extendedScrollBar.Visible = true;
+
+			Bind();
 		}
 
 		#endregion
