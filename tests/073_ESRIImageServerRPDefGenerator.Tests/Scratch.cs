@@ -28,6 +28,12 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 		/// </summary>
 		public string Tiff(string name, int cols, int rows, double x, double y, double pixelSize)
 		{
+			return WriteTiff(System.IO.Path.Combine(Path, name), cols, rows, x, y, pixelSize);
+		}
+
+		/// <summary>The same GeoTIFF at a path of the caller's (the 074 and 113 tests link this file).</summary>
+		public static string WriteTiff(string path, int cols, int rows, double x, double y, double pixelSize)
+		{
 			using (MemoryStream data = new MemoryStream())
 			using (BinaryWriter tiff = new BinaryWriter(data))
 			{
@@ -47,7 +53,6 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 					tiff.Write(values[i]);
 				}
 				tiff.Write(0u);
-				string path = System.IO.Path.Combine(Path, name);
 				Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
 				System.IO.File.WriteAllBytes(path, data.ToArray());
 				return path;

@@ -43,29 +43,14 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 		[Fact]
 		public void FrameSupportFileBecomesAnOrthoRPDef()
 		{
-			StringBuilder ortho = new StringBuilder("<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='Process'><xs:complexType><xs:sequence>");
+			StringBuilder ortho = new StringBuilder();
 			foreach (string name in new[] { "TerrainType", "FixedZValue", "MaxNumCells", "MinGridSpacing", "AnchorSpacing", "TerrainOffset1", "TerrainScale", "TerrainOffset2", "DemSourceID" })
 				ortho.Append("<xs:element name='" + name + "' type='xs:string'/>");
 			ortho.Append("<xs:element name='Srs'><xs:complexType><xs:sequence><xs:element name='Prj' type='xs:string'/></xs:sequence></xs:complexType></xs:element>");
-			string types = Path.Combine(Path.GetDirectoryName(typeof(ProcessChainDocument).Assembly.Location), "ProcessTypeXADefs");
-			Directory.CreateDirectory(types);
-			File.WriteAllText(Path.Combine(types, "Ortho.XADef"), ortho + "</xs:sequence></xs:complexType></xs:element></xs:schema>");
+			Scratch.ProcessType("Ortho", ortho.ToString());
 
-			byte[] tiff = new byte[8 + 16 + 2 + 7 * 12 + 4];
-			BitConverter.GetBytes(0x002A4949).CopyTo(tiff, 0);
-			BitConverter.GetBytes(24).CopyTo(tiff, 4);
-			BitConverter.GetBytes((ushort)7).CopyTo(tiff, 24);
-			uint[,] tags = { { 256, 3, 4 }, { 257, 3, 4 }, { 258, 3, 8 }, { 262, 3, 1 }, { 273, 4, 8 }, { 277, 3, 1 }, { 279, 4, 16 } };
-			for (int i = 0; i < 7; i++)
-			{
-				BitConverter.GetBytes((ushort)tags[i, 0]).CopyTo(tiff, 26 + 12 * i);
-				BitConverter.GetBytes((ushort)tags[i, 1]).CopyTo(tiff, 28 + 12 * i);
-				BitConverter.GetBytes(1).CopyTo(tiff, 30 + 12 * i);
-				BitConverter.GetBytes(tags[i, 2]).CopyTo(tiff, 34 + 12 * i);
-			}
-			string image = Path.Combine(myScratch, "frames", "frame1.tif");
+			string image = Scratch.WriteTiff(Path.Combine(myScratch, "frames", "frame1.tif"), 4, 4, 0, 0, 1);
 			Write(Path.Combine("frames", "frame1.tfw"), "1\n0\n0\n1\n0\n0\n");
-			File.WriteAllBytes(image, tiff);
 			string support = Write(Path.Combine("frames", "frame1.sup"), "SENSOR_TYPE FRAME\nIMAGE_ID \"frame1\"\nFOCAL 0.15\n" +
 				"IOCOEF_LINE 0 0 10 \nIOCOEF_SAMPLE 0 10 0 \nOPK_LSR 0 0 0 \nLSR_CAMERA 0 0 1650 \n" +
 				"USR_TO_LSR\n0 1 0 \n0 0 1 \n1 0 0 \nX0Y0Z0_USR 6378137 0 0 \nIMAGE_FILE_NAME 1 \"" + image + "\"\nLINES 4\nSAMPLES 4\n");

@@ -38,30 +38,6 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 			return path;
 		}
 
-		/// <summary>A 2 x 2 8-bit gray GeoTIFF (little-endian) with 1 m pixels.</summary>
-		private static void WriteTiff(string path)
-		{
-			using (BinaryWriter tiff = new BinaryWriter(File.Create(path)))
-			{
-				tiff.Write(new byte[] { (byte)'I', (byte)'I', 42, 0 });
-				tiff.Write(8 + 72 + 4);
-				foreach (double value in new double[] { 1, 1, 0, 0, 0, 0, 500000, 4000000, 0 })
-					tiff.Write(value);
-				tiff.Write(new byte[4]);
-				ushort[] tags = { 256, 3, 257, 3, 258, 3, 262, 3, 273, 4, 277, 3, 279, 4, 33550, 12, 33922, 12 };
-				uint[] counts = { 1, 1, 1, 1, 1, 1, 1, 3, 6 }, values = { 2, 2, 8, 1, 80, 1, 4, 8, 32 };
-				tiff.Write((ushort)counts.Length);
-				for (int i = 0; i < counts.Length; i++)
-				{
-					tiff.Write(tags[2 * i]);
-					tiff.Write(tags[2 * i + 1]);
-					tiff.Write(counts[i]);
-					tiff.Write(values[i]);
-				}
-				tiff.Write(0u);
-			}
-		}
-
 		private static void ProcessType(string name, string elementsXsd)
 		{
 			string folder = Path.Combine(Path.GetDirectoryName(typeof(ProcessChainDocument).Assembly.Location), "ProcessTypeXADefs");
@@ -98,7 +74,7 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 			ProcessType("ConvolutionFilter", "<xs:element name='Enabled' type='xs:string' default='true'/><xs:element name='KernelName' type='xs:string' default='Sharpen'/>");
 			ProcessType("Stretching", "<xs:element name='OutputNBits' type='xs:int' default='8'/>");
 			Write(Path.Combine("SCENE", "PO_1_METADATA.TXT"), Metadata);
-			WriteTiff(Path.Combine(myScratch, "SCENE", "PO_1_PAN_0000000.TIF"));
+			Scratch.WriteTiff(Path.Combine(myScratch, "SCENE", "PO_1_PAN_0000000.TIF"), 2, 2, 500000, 4000000, 1);
 			string isDef = Write("service.ISDef", "<IS_Definition><Image_Service><Service_Properties><InputPixelType>U8</InputPixelType>" +
 				"<InputBitDepth>8</InputBitDepth><InputColorSpace>Gray</InputColorSpace><InputNBands>1</InputNBands></Service_Properties><ProcessChain/></Image_Service></IS_Definition>");
 			Write(Path.Combine("RPDefGenerators", "Generic.xml"), "<ImageServer><RPDefGenerator><RPDefGenName>Generic</RPDefGenName>" +
