@@ -74,7 +74,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 case 4:
                     // ResetDisplay is referenced only by ID, so it must be registered under this
                     // exact ProgID.
-                    itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.ResetDisplay";
+                    itemDef.ID = "ImageServiceTool.ResetDisplay";
                     break;
             }
         }

@@ -716,15 +716,15 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     break;
                 //attribute
                 case 3:
-                    itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.SelectByAttribute";
+                    itemDef.ID = "ImageServiceTool.SelectByAttribute";
                     break;
                 //select from current view 
                 case 4:
-                    itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.SelectAsView";
+                    itemDef.ID = "ImageServiceTool.SelectAsView";
                     break;
                 //reset selection
                 case 5:
-                    itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.ResetSelection";
+                    itemDef.ID = "ImageServiceTool.ResetSelection";
                     break;
             }
         }}

@@ -369,9 +369,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     else
                     {
                         status.Append((long)StatusID.GeometryTypedoesnotMatch, General.ResourceTable.GetValue("RecomputebyRelatedGeometry.GeometryTypedoesnotMatch"), "", Conversions.ToString((int)0));
-                        // The status type is read from the same resource key as the message and
-                        // converted to an integer.
-                        General.ReportStatus((Status)status, General.ResourceTable.GetValue("General.Title"), (IStatus.StatusType)Conversions.ToInteger(General.ResourceTable.GetValue("RecomputebyRelatedGeometry.GeometryTypedoesnotMatch")), true);
+                        General.ReportStatus((Status)status, General.ResourceTable.GetValue("General.Title"), IStatus.StatusType.Critical, true);
                         General.ReportStatus(status, false);
                         return false;
                     }

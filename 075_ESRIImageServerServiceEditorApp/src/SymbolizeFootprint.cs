@@ -343,7 +343,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.SymbolizeFootprintByRandom";
                     break;
                 case 4:
-                    itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.ResetSymbolizeFootprint";
+                    itemDef.ID = "ImageServiceTool.ResetSymbolizeFootprint";
                     break;
                 default:
                     break;

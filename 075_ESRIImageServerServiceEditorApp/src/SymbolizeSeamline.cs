@@ -152,9 +152,8 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.SymbolizeSeamLineByRandom";
                     break;
                 case 1:
-                    // This must match the registered full class name of the reset command, which
-                    // is defined elsewhere in this namespace.
-                    itemDef.ID = "ESRI.ImageServer.ServiceEditorApp.ResetSymbolizeSeamline";
+                    // This must match the ProgID the reset command is registered under.
+                    itemDef.ID = "ImageServiceTool.ResetSymbolizeSeamline";
                     break;
                 default:
                     break;

@@ -1,6 +1,7 @@
 // Written from its callers: the service editor's view of one image service definition (ISDef file). Its
-// properties and definition are kept here; work on rasters is done by the image server's native engine,
-// which is not here, so those calls report that in Status and fail.
+// properties are read from and set into the definition (an ISDefDocument) and saved with it; work on
+// rasters is done by the image server's native engine, which is not here, so those calls report that in
+// Status and fail.
 using System;
 using System.Collections;
 using System.IO;
@@ -9,6 +10,7 @@ using Path = System.IO.Path;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ImageServer.GeneralUtility;
+using ESRI.ImageServer.RPDefGenerator;
 
 namespace ESRI.ImageServer.ServiceEditor
 {
@@ -58,7 +60,7 @@ namespace ESRI.ImageServer.ServiceEditor
 
         private string myFilePath;
         private string myName;
-        private XmlDocument myDefinition;
+        private ISDefDocument myDefinition;
         private object myServiceLayer;
         private bool myEditMode;
         private ArrayList myUnAddedRasters;
@@ -72,12 +74,15 @@ namespace ESRI.ImageServer.ServiceEditor
             myWorkspace = workspace;
             myFilePath = filePath;
             myUnAddedRasters = new ArrayList();
-            myDefinition = new XmlDocument();
-            if (File.Exists(filePath))
+            myDefinition = new ISDefDocument();
+            if (File.Exists(filePath) && !myDefinition.Open(filePath))
             {
-                myDefinition.Load(filePath);
+                throw new XmlException(myDefinition.GetStatus());
             }
-            SetProperty(ServiceProperty.ServiceHomeFolder, Path.GetDirectoryName(filePath));
+            if (GetServiceProperty(ServiceProperty.ServiceHomeFolder) == "")
+            {
+                SetServiceProperty(ServiceProperty.ServiceHomeFolder, Path.GetDirectoryName(filePath));
+            }
         }
 
         /// <summary>
@@ -146,12 +151,12 @@ namespace ESRI.ImageServer.ServiceEditor
 
         public string GetServiceProperty(string name)
         {
-            return GetProperty(name);
+            return myDefinition.GetProperty(name);
         }
 
         public bool SetServiceProperty(string name, string value)
         {
-            return SetProperty(name, value);
+            return myDefinition.SetProperty(name, value);
         }
 
         /// <summary>
@@ -165,33 +170,25 @@ namespace ESRI.ImageServer.ServiceEditor
         public bool SetServiceDefinition(string serviceDefinition)
         {
             Status.Clear(GetType().ToString() + ".SetServiceDefinition");
-            try
+            ISDefDocument definition = new ISDefDocument();
+            if (!definition.Open(serviceDefinition))
             {
-                XmlDocument doc = new XmlDocument();
-                doc.LoadXml(serviceDefinition);
-                myDefinition = doc;
-                return true;
-            }
-            catch (XmlException ex)
-            {
-                Status.Append(EngineStatus.EngineNotAvailable, ex.Message, GetType().ToString(), "");
+                Status.Append(EngineStatus.EngineNotAvailable, definition.GetStatus(), GetType().ToString(), "");
                 return false;
             }
+            myDefinition = definition;
+            return true;
         }
 
         public bool SaveServiceDefinition()
         {
             Status.Clear(GetType().ToString() + ".SaveServiceDefinition");
-            try
+            if (!myDefinition.Save(myFilePath))
             {
-                myDefinition.Save(myFilePath);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                Status.Append(EngineStatus.EngineNotAvailable, ex.Message, GetType().ToString(), myFilePath);
+                Status.Append(EngineStatus.EngineNotAvailable, myDefinition.GetStatus(), GetType().ToString(), myFilePath);
                 return false;
             }
+            return true;
         }
 
         public string GetRasterSourceFieldValue(IFeature feature)

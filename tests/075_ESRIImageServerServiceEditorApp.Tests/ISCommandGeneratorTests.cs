@@ -45,6 +45,8 @@ namespace ServiceEditorApp.Tests
             Assert.Equal("4", command.SelectSingleNode("//NBands").InnerText);
             Assert.Equal("8", command.SelectSingleNode("//BitDepth").InnerText);
             Assert.Equal("Byte", command.SelectSingleNode("//PixelType").InnerText);
+            // Where the new-service wizard reads the output spatial reference of the new service.
+            Assert.Equal("GEOGCS[\"GCS_WGS_1984\"]", command.SelectSingleNode("//Command/Arguments/NewServiceParameters/Srs/Prj").InnerText);
             // The template copy in TEMP is removed again.
             Assert.False(File.Exists(Path.Combine(folder, "ISCommandTemplate.ISCmd")));
         }
@@ -65,6 +67,31 @@ namespace ServiceEditorApp.Tests
             Assert.Equal(folder, command.SelectSingleNode("//FilePath").InnerText);
             Assert.Equal(folder, wizard.SelectSingleNode("//ServiceDefinition").InnerText);
             Assert.Equal("", command.SelectSingleNode("//NBands").InnerText);
+        }
+
+        [Fact]
+        public void UpdateMetadataAndDefinitionCommandsAreFilledFromTheWizard()
+        {
+            NewTempFolder();
+            ISCommandGenerator generator = new ISCommandGenerator();
+            Assert.True(generator.LoadISCommandTemplateDocument());
+
+            XmlDocument wizard = new XmlDocument();
+            wizard.LoadXml("<ImageServer><ServiceEditor><NewImageServiceWizard><Metadata>" +
+                "<ServiceName>Coast</ServiceName><Description>Coast mosaic</Description><GeographicRegion>North Sea</GeographicRegion>" +
+                "<PixelUnit>Meters</PixelUnit><PixelSource>Aerial</PixelSource><Publisher>Survey</Publisher>" +
+                "<ContactOrganization>Survey Office</ContactOrganization>" +
+                "</Metadata></NewImageServiceWizard></ServiceEditor></ImageServer>");
+
+            XmlNode metadata = generator.GetUpdateMetadataISCommand(wizard);
+            Assert.NotNull(metadata);
+            Assert.Equal("Coast mosaic", metadata.SelectSingleNode("Arguments/Xml/Metadata/Title").InnerText);
+            Assert.Equal("North Sea", metadata.SelectSingleNode("Arguments/Xml/Metadata/GeoRegion").InnerText);
+            Assert.Equal("Survey Office", metadata.SelectSingleNode("Arguments/Xml/Metadata/ContactOrg").InnerText);
+
+            XmlNode definition = generator.GetUpdateDefinitionISCommand(wizard);
+            Assert.NotNull(definition);
+            Assert.Equal("Coast", definition.SelectSingleNode("Arguments/Xml/Definition/Name").InnerText);
         }
 
         [Fact]
