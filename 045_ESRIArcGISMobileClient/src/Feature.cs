@@ -194,6 +194,20 @@ namespace ESRI.ArcGIS.Mobile.Client
         }
 
         /// <summary>
+        /// Distance from the centre of the map's extent to the centre of the feature's geometry
+        /// extent, by which feature lists sort; infinity without a geometry.
+        /// </summary>
+        public double DistanceFromMapCenter
+        {
+            get
+            {
+                if (Geometry == null || MobileApplication.Current.Project == null)
+                    return double.PositiveInfinity;
+                return Geometry.Extent.Center.Distance(MobileApplication.Current.Project.Map.Extent.Center);
+            }
+        }
+
+        /// <summary>
         /// The feature type's swatch, shown beside the name in feature lists.
         /// </summary>
         public System.Drawing.Bitmap Swatch

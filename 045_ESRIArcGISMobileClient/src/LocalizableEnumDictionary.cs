@@ -17,11 +17,18 @@ namespace ESRI.ArcGIS.Mobile.Client
 			// GetFields returns the enum's hidden instance field along with its members; the
 			// IsPublic && IsStatic check keeps only the members.
 			FieldInfo[] fieldInfo = type.GetFields();
+			List<object> values = new List<object>();
 			foreach (FieldInfo info in fieldInfo)
 			{
 				if (info.IsPublic && info.IsStatic)
 				{
 					object value = info.GetValue(null);
+					// Names sharing one value (aliases) are listed once, under the first.
+					if (values.Contains(value))
+					{
+						continue;
+					}
+					values.Add(value);
 					string displayString = Utility.GetResourceString((Enum)value);
 					// Members with no localized text fall back to the enum name.
 					if (string.IsNullOrEmpty(displayString))

@@ -36,7 +36,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
 
         internal string Url { get; private set; }
 
-        internal int AddsReceived { get; private set; }
+        /// <summary>
+        /// The geometry of each add received, as the JSON it came in.
+        /// </summary>
+        internal List<string> AddedGeometries { get; } = new List<string>();
 
         private void Feature(int fid, string name, double x, double y)
         {
@@ -71,7 +74,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
                     stored["fid"] = _nextFid++;
                     _features.Add(stored);
                     addResults.Add(stored["fid"]);
-                    AddsReceived++;
+                    AddedGeometries.Add(json.Serialize(add["geometry"]));
                 }
                 answer["addResults"] = addResults;
                 if ((bool)request["download"])

@@ -1,16 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
+using ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
 using ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization;
+using ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew;
 using ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap;
+using ESRI.ArcGIS.Mobile.Client.Tasks.WorkList;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Geometries;
 using Xunit;
@@ -122,9 +127,121 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
                     Application.DoEvents();
 
                 Assert.Equal(string.Empty, task.State.LastUploadErrors + task.State.LastDownloadErrors);
-                Assert.Equal(1, service.AddsReceived);
+                Assert.Equal(new[] { "{\"parts\":[[[1200,2200]]]}" }, service.AddedGeometries);
                 Assert.False(poles.HasEdits);
                 Assert.Equal(new[] { "Pole A", "Pole C", "Pole Z" }, poles.GetDataTable(new QueryFilter()).Rows.Cast<DataRow>().Select(r => (string)r["NAME"]).OrderBy(n => n));
+            }
+        }
+
+        /// <summary>
+        /// Saves two new poles, "Pole Y" far out and "Pole T" near the origin; poles named
+        /// "Pole T" are of a second type, "Tall poles". Collect features then shows the type
+        /// page, whose "View collected features" lists both, and "Add all to work list" puts
+        /// them on the work list, shown from the task list.
+        /// </summary>
+        private static FeatureListPage WorkListOfTwoCollectedPoles()
+        {
+            FeatureSource poles = Open.SampleProject(null);
+            poles.FeatureTypes.Add(new UniqueValueFeatureType(poles, 1, "Tall poles", null, new Dictionary<string, object> { { "NAME", "Pole T" } }));
+            foreach (Tuple<string, double> pole in new[] { Tuple.Create("Pole Y", 4000.0), Tuple.Create("Pole T", 300.0) })
+            {
+                Feature collected = new Feature(poles.FeatureTypes[0]);
+                collected.Geometry = new Point(new Coordinate(pole.Item2, pole.Item2));
+                collected.FeatureDataRow["NAME"] = pole.Item1;
+                Assert.True(collected.SaveEdits());
+            }
+            FeatureTypePage types = Assert.IsType<FeatureTypePage>(Open.Task<CollectFeaturesTask>());
+            Form collectedList = Assert.IsType<CollectedListPage>(Open.Press(types.RightMenuItem.MenuItems.Cast<MenuItem>().Single(m => m.Text == Properties.Resources.ViewCollectedFeatures)));
+            Open.Press(Open.Item(collectedList, "AddAllToWorkListMenuItem"));
+            Open.Press(((Page)collectedList).LeftSoftKey);
+            Open.Press(types.LeftSoftKey);
+            return Assert.IsType<FeatureListPage>(Open.Task<WorkListTask>());
+        }
+
+        private static string[] Listed(Form page)
+        {
+            return page.Controls.OfType<ExtendedListView>().Single().Items.Cast<Feature>().Select(f => f.DisplayName).ToArray();
+        }
+
+        // Work list: collected features reach it through View collected features -> Add all.
+        [Fact]
+        public void CollectedFeaturesAreAddedToTheWorkList()
+        {
+            FeatureListPage page = WorkListOfTwoCollectedPoles();
+
+            Assert.True(page.Visible);
+            Assert.Equal(new[] { "Pole T", "Pole Y" }, Listed(page));
+        }
+
+        // Work list: Sort by distance orders by the distance from the map's centre, Sort by
+        // feature type by the types' names.
+        [Fact]
+        public void TheWorkListSortsByDistanceAndFeatureType()
+        {
+            FeatureListPage page = WorkListOfTwoCollectedPoles();
+            MobileApplication.Current.Project.Map.Extent = new Envelope(3500, 3500, 4500, 4500);
+
+            Open.Press(Open.Item(page, "SortByDistanceMenuItem"));
+            Assert.Equal(new[] { "Pole Y", "Pole T" }, Listed(page));
+            Open.Press(Open.Item(page, "SortByNameMenuItem"));
+            Open.Press(Open.Item(page, "SortByFeatureTypeMenuItem"));
+            Assert.Equal(new[] { "Pole Y", "Pole T" }, Listed(page));
+        }
+
+        // Work list: typed text keeps the features whose names hold it; the edit-state filter
+        // offers each state once.
+        [Fact]
+        public void TheWorkListFiltersByTypedText()
+        {
+            FeatureListPage page = WorkListOfTwoCollectedPoles();
+
+            ((Control)typeof(FeatureListPage).GetField("FilterTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Text = "y";
+
+            Assert.Equal(new[] { "Pole Y" }, Listed(page));
+            using (ChooseEditStatesDialog dialog = new ChooseEditStatesDialog(ChooseEditStatesDialog.Mode.FeatureList))
+            {
+                CheckListView states = dialog.Controls.OfType<CheckListView>().Single();
+                List<object> tags = states.Items.Cast<CheckListItem>().Select(i => i.Tag).ToList();
+                Assert.Equal(tags.Distinct().Count(), tags.Count);
+            }
+        }
+
+        // Settings -> Manage Extension: Remove on a task takes it out of the project and the page
+        // goes on listing the rest.
+        [Fact]
+        public void TheExtensionManagerRemovesATask()
+        {
+            Open.SampleProject(null);
+            Form settings = Open.Press(Open.Item(Open.TaskList().FindForm(), "SettingsMenuItem"));
+            ExtendedListView settingsList = settings.Controls.OfType<ExtendedListView>().Single();
+            settingsList.SelectedIndex = settingsList.Items.Cast<ExtendedListViewItem>().ToList().FindIndex(i => i.Text == "Manage Extension");
+            ExtensionManagerPage page = Assert.IsType<ExtensionManagerPage>(Open.Activate(settingsList));
+            GroupView groups = page.Controls.OfType<GroupView>().Single();
+            groups.SelectedItem = groups.Groups.SelectMany(g => g.Items).OfType<TextItem<Task>>().Single(i => i.Tag is WorkListTask);
+            Open.Answer<MenuDialog<string>>(menu => Open.Tap(menu.Controls.Cast<Control>().Single(c => (c.Tag as string) == Properties.Resources.Remove)));
+
+            typeof(GroupView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(groups, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+
+            Assert.Null(MobileApplication.Current.Project.WorkListTask);
+            Assert.Same(page, MobileApplication.Current.CurrentForm);
+            page.Refresh();
+            Assert.Equal(MobileApplication.Current.Project.Tasks.Count, groups.Groups.SelectMany(g => g.Items).OfType<TextItem<Task>>().Count());
+        }
+
+        // The crew member filter dialog is made with its layout from its own resources.
+        [Fact]
+        public void TheCrewMemberFilterDialogIsCreated()
+        {
+            FeatureSource poles = Open.SampleProject(null);
+            List<string> excluded = new List<string>();
+
+            using (CrewMemberFeatureCollection crew = new CrewMemberFeatureCollection(poles))
+            using (FilterByCrewMemberDialog dialog = new FilterByCrewMemberDialog(crew, ref excluded))
+            {
+                dialog.Show();
+                Assert.Equal(DockStyle.Fill, dialog.Controls.OfType<CheckListView>().Single().Dock);
+                Assert.NotEqual(string.Empty, dialog.TitleBar.Text);
             }
         }
     }

@@ -53,7 +53,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       }
       set
       {
-        // Only a real change raises TextChanged, so assigning the same string does not repaint.
+        // A null text is kept as "", as a framework control does. Only a real change raises
+        // TextChanged, so assigning the same string does not repaint.
+        if (value == null)
+          value = string.Empty;
         if (m_text != value)
         {
           m_text = value;

@@ -301,6 +301,7 @@ namespace ESRI.ArcGIS.Mobile.Geometries
 
         protected virtual void CopyTo(Geometry copy)
         {
+            copy._parts.Clear();
             foreach (CoordinateCollection part in _parts)
                 copy._parts.Add(part.Clone());
             copy._currentPartIndex = _currentPartIndex;

@@ -82,15 +82,12 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups
 
             protected override void RemoveItem(int index)
             {
-                this[index].Group = null;
                 base.RemoveItem(index);
                 m_owner.NotifyChanged();
             }
 
             protected override void ClearItems()
             {
-                foreach (Item item in this)
-                    item.Group = null;
                 base.ClearItems();
                 m_owner.NotifyChanged();
             }
