@@ -233,9 +233,11 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
 
     private void btnCancel_Click(object sender, EventArgs e)
     {
-        //There always will be a row because we automatically select the first row 
-        //DBnull exception will not be encountered. 
-        m_intSessionID = Convert.ToInt32(dtgvStartRevSession.Rows[0].Cells[0].Value.ToString());
+        // The grid is empty when the job's sessions could not be listed.
+        if (dtgvStartRevSession.Rows.Count > 0)
+        {
+            m_intSessionID = Convert.ToInt32(dtgvStartRevSession.Rows[0].Cells[0].Value.ToString());
+        }
         m_blnWasCanceled = true;
         DialogResult = System.Windows.Forms.DialogResult.Cancel;
         Close();

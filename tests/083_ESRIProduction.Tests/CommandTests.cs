@@ -1,5 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.Production.PropertyGrid.Wrappers;
@@ -9,6 +12,11 @@ namespace ESRI.Production.Desktop.Tests
 {
     public class CommandTests
     {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
         [Fact]
         public void SetDataSourceCommand_OnCreate_IsEnabledOnlyInTheMapApplication_AndCarriesItsIcon()
         {
@@ -21,6 +29,38 @@ namespace ESRI.Production.Desktop.Tests
             var inCatalog = new BaseSetDataSourceCommand();
             inCatalog.OnCreate(new HostApplication());
             Assert.False(inCatalog.Enabled);
+        }
+
+        [Fact]
+        public void SetDataSourceCommand_OnClick_OpensTheDialogWithItsImagesAndSources_AndCancelLeavesTheMap()
+        {
+            var command = new BaseSetDataSourceCommand();
+            command.OnCreate(new HostMapApplication());
+            int iImages = -1;
+            object[] sources = null;
+            bool bShown = false;
+            EventHandler onIdle = null;
+            onIdle = (s, e) =>
+            {
+                SetDataSourceDialog dialog = Application.OpenForms.OfType<SetDataSourceDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= onIdle;
+                bShown = true;
+                iImages = Field<ImageList>(dialog, "m_lstImages").Images.Count;
+                sources = Field<ComboBox>(dialog, "m_comboBoxLocators").Items.Cast<object>().ToArray();
+                Field<Button>(dialog, "OnCancel").PerformClick();
+            };
+            Application.Idle += onIdle;
+
+            command.OnClick();
+            Application.Idle -= onIdle;
+
+            Assert.True(bShown);
+            Assert.Equal(2, iImages);
+            string strAllSources = new System.Resources.ResourceManager("ESRI.Production.Desktop.ProductionSolutionInternalDesktop",
+                typeof(SetDataSourceDialog).Assembly).GetString("SDSAllSources");
+            Assert.Equal(new object[] { strAllSources }, sources);
         }
 
         [Fact]

@@ -55,6 +55,95 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             Assert.True(noGeometry);
         }
 
+        /// <summary>
+        /// The run-batch-job step editor opens as the workflow manager initializes it, with its expand/collapse
+        /// images, and Cancel writes nothing back.
+        /// </summary>
+        [Fact]
+        public void RunBatchJobEditor_ShowsTheStepArgumentsAndCancelWritesNothing()
+        {
+            var database = new HostDatabase();
+            JTXHost.SetConnection(database.Alias, new HostConnection());
+            var expected = new HostStringArray();
+            foreach (string name in Enum.GetNames(typeof(RunReviewerBathJobForm.Args)))
+                expected.Add(name);
+
+            IRevWMXEditor editor = new RunReviewerBathJobForm();
+            editor.Initialize(database, expected);
+            var form = (RunReviewerBathJobForm)editor;
+            string shownSession = null, shownCreatedBy = null;
+            int images = 0;
+            bool expandImage = false;
+            form.Shown += (s, e) =>
+            {
+                shownSession = Field<TextBox>(form, "txtRevSessionName").Text;
+                shownCreatedBy = Field<TextBox>(form, "txtCreatedBy").Text;
+                images = Field<ImageList>(form, "expandCollapseImageList").Images.Count;
+                expandImage = Field<PictureBox>(form, "BatchDataPictureBox").Image != null;
+                Field<Button>(form, "btnCancel").PerformClick();
+            };
+
+            object[] argsOut;
+            int result = editor.ShowDialog(new object[] { "/RevSessionName:QA [JOB:ID]", "/ResultsCreatedBy:reviewer1" }, out argsOut);
+
+            Assert.Equal((int)DialogResult.Cancel, result);
+            Assert.Empty(argsOut);
+            Assert.Equal("QA [JOB:ID]", shownSession);
+            Assert.Equal("reviewer1", shownCreatedBy);
+            Assert.Equal(4, images);
+            Assert.True(expandImage);
+        }
+
+        /// <summary>
+        /// The start-session dialog, initialized and shown as its COM wrapper does, for a job that is no IJTXJob2:
+        /// it tells the user so and stays open with an empty grid; Cancel closes it as canceled with no session.
+        /// </summary>
+        [Fact]
+        public void StartSessionDialog_ForAJobItCannotRead_CancelsWithAnEmptyGrid()
+        {
+            var dialog = new StartRevSessionDialog();
+            dialog.Initialize(new HostJob(), null);
+            int messages = 0, rows = -1;
+            Exception error = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                try
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.GetType().Name == "MessageBoxForm")
+                        {
+                            messages++;
+                            open.Close();
+                            return;
+                        }
+                    }
+                    if (!dialog.Visible)
+                        return;
+                    timer.Stop();
+                    rows = Field<DataGridView>(dialog, "dtgvStartRevSession").Rows.Count;
+                    Field<Button>(dialog, "btnCancel").PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    timer.Stop();
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+
+            dialog.ShowDialog();
+            timer.Dispose();
+
+            Assert.Null(error);
+            Assert.Equal(1, messages);
+            Assert.Equal(0, rows);
+            Assert.True(dialog.WasCanceled);
+            Assert.Equal(-1, dialog.ReviewerSessionID);
+        }
+
         private static string JobVersionToken()
         {
             return (string)typeof(CreateReviewerSessionForm).Assembly.GetType("ESRI.Reviewer.CustomSteps.Desktop.CustomStepsResource")
@@ -90,6 +179,16 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
         public IWorkspace GetDataWorkspace(string databaseID, string versionName) { throw new NotSupportedException(); }
         public IJTXDataWorkspaceName GetDataWorkspaceName(string databaseID) { throw new NotSupportedException(); }
         public IJTXDataWorkspaceNameSet GetDataWorkspaceNames(object filter) { throw new NotSupportedException(); }
+    }
+
+    internal class HostJob : IJTXJob
+    {
+        public int ID { get { return 7; } }
+        public string Name { get { return "Job 7"; } }
+        public IJTXAttachmentSet Attachments { get { throw new NotSupportedException(); } }
+        public int AddAttachment(string filePath, jtxFileStorageType storageType, string description) { throw new NotSupportedException(); }
+        public void DeleteAttachment(int attachmentID) { throw new NotSupportedException(); }
+        public void LogJobAction(IJTXActivityType activityType, IPropertySet properties, string comment) { throw new NotSupportedException(); }
     }
 
     internal class HostConnection : IJTXDatabaseConnection

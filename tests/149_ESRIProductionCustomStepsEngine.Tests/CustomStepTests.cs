@@ -91,6 +91,32 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
             Assert.Same(argsStored, argsCancelled);
         }
 
+        /// <summary>
+        /// The run-batch-job step-type editor opens with the step's arguments and its expand/collapse images; Cancel
+        /// keeps the step type's arguments.
+        /// </summary>
+        [Fact]
+        public void RunBatchJobEditor_ShowsTheStoredSessionNameAndKeepsArgumentsOnCancel()
+        {
+            JTXHost.SetConnection(m_oDatabase.Alias, new HostConnection());
+            string strShownSession = null;
+            int iImages = 0;
+            DialogDriver.OnShown<RunReviewerBathJobForm>(form =>
+            {
+                strShownSession = DialogDriver.Find<TextBox>(form, "txtRevSessionName").Text;
+                iImages = ((ImageList)typeof(RunReviewerBathJobForm).GetField("expandCollapseImageList",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Images.Count;
+                DialogDriver.Find<Button>(form, "btnCancel").PerformClick();
+            });
+            object[] argsStored = new object[] { "/OverrideBatchDataWS", "/RevSessionName:QA [JOB:ID]" };
+
+            object[] argsOut = new RunReviewerBatchJob().InvokeEditor(0, argsStored);
+
+            Assert.Equal("QA [JOB:ID]", strShownSession);
+            Assert.Equal(4, iImages);
+            Assert.Same(argsStored, argsOut);
+        }
+
         [Fact]
         public void ValidateArguments_AcceptsOnlyTheStepsArgumentNames()
         {

@@ -42,4 +42,10 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
         public void DeleteAttachment(int attachmentID) { throw new NotSupportedException(); }
         public void LogJobAction(IJTXActivityType activityType, ESRI.ArcGIS.esriSystem.IPropertySet properties, string comment) { throw new NotSupportedException(); }
     }
+
+    internal class HostConnection : IJTXDatabaseConnection
+    {
+        public int DataWorkspaceCount { get { return 0; } }
+        public IJTXWorkspaceConfiguration get_DataWorkspace(int index) { throw new ArgumentOutOfRangeException("index"); }
+    }
 }
