@@ -345,6 +345,9 @@ namespace ExplorerCore
                     MapClosed(this, EventArgs.Empty);
             }
             _document = document;
+            // The display shows the open document's map.
+            if (MapView.ActiveView != null)
+                MapView.ActiveView.MapDisplay.Map = document.Map;
             if (MRUList != null && !String.IsNullOrEmpty(document.Path))
                 MRUList.Add(document.Path);
             if (MapLoaded != null)
@@ -435,11 +438,12 @@ namespace ExplorerCore
         }
 
         /// <summary>
-        /// Writes the open map to a file without making it the document's path (for upload).
+        /// Writes the open map to a file without making it the document's path (for upload), in
+        /// the UTF-16 its XML declaration names.
         /// </summary>
         public void SaveDocument(string path)
         {
-            File.WriteAllText(path, _document.ToXmlString());
+            File.WriteAllText(path, _document.ToXmlString(), System.Text.Encoding.Unicode);
         }
     }
 }

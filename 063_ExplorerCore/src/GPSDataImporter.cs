@@ -1217,7 +1217,7 @@ namespace ExplorerCore
                     _symbol = "GhostTownMarker";
                     break;
                 case "levee":
-                    _symbol = "ResevoirMarker";
+                    _symbol = "ReservoirMarker";
                     break;
                 case "military":
                     _symbol = "TankMarker";

@@ -285,14 +285,16 @@ namespace ESRI.ArcGISExplorer.SearchCore
             string s = string.Empty;
             while (id != -1)
             {
-                // The term ends at the next space, or at a ')' just before it. Example: "(~road)
-                // x" has its space at 7 and ')' at 6, which gives the term "road" (shown with "~"
-                // as the prefix).
+                // The term ends at the next space, or at a ')' just before it, else at the end of
+                // the text. Example: "(~road) x" has its space at 7 and ')' at 6, which gives the
+                // term "road" (shown with "~" as the prefix).
                 int e = st.IndexOf(" ", id);
                 if (e == -1)
                     e = st.IndexOf(")", id);
                 else if (st.IndexOf(")", id) == (e - 1))
                     e--;
+                if (e == -1)
+                    e = st.Length;
 
                 s = st.Substring(id + 1, e - id - 1);
                 Lucene.Net.Search.Query q = WorldNet.Net.SynExpand.Expand(s, synSearcher, analyzer, null, 0.0f);
@@ -328,6 +330,8 @@ namespace ESRI.ArcGISExplorer.SearchCore
                     e = st.IndexOf(")", id);
                 else if (st.IndexOf(")", id) == (e - 1))
                     e--;
+                if (e == -1)
+                    e = st.Length;
 
                 term = st.Substring(id + 1, e - id - 1);
                 // An empty term, such as a prefix followed directly by a space, is skipped.

@@ -33,20 +33,37 @@ namespace ExplorerCore.Test
             return result;
         }
 
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> _uiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static Host()
+        {
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                foreach (Action work in _uiWork.GetConsumingEnumerable())
+                    work();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+        }
+
         /// <summary>
-        /// Runs the body on a single-threaded apartment thread, as the shell runs the core.
+        /// Runs the body on the one single-threaded apartment thread the tests share, as the shell
+        /// runs the core on its one UI thread (forms made by one test stay subscribed to the core).
         /// </summary>
         internal static void OnStaThread(Action body)
         {
             Exception failure = null;
-            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            using (System.Threading.ManualResetEventSlim done = new System.Threading.ManualResetEventSlim())
             {
-                try { body(); }
-                catch (Exception ex) { failure = ex; }
-            });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                _uiWork.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception ex) { failure = ex; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
             if (failure != null)
                 throw new Exception("Failed on the STA thread", failure);
         }
@@ -60,6 +77,17 @@ namespace ExplorerCore.Test
             typeof(View).GetMethod("InternalOnCreateHwnd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
             typeof(View).GetMethod("InternalOnActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { true });
             return view;
+        }
+
+        /// <summary>
+        /// Hands the frame its application object, as the shell does when it starts (here one with
+        /// no native half: nothing the tests run calls into it).
+        /// </summary>
+        internal static void StartFrame()
+        {
+            FieldInfo app = typeof(Application).GetField("_sApp", BindingFlags.NonPublic | BindingFlags.Static);
+            if (app.GetValue(null) == null)
+                app.SetValue(null, System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Application)));
         }
 
         internal static string NewFolder()

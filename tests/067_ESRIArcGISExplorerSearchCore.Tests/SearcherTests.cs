@@ -67,5 +67,40 @@ namespace SearchCoreTests
                 System.IO.Directory.Delete(systemIndex, true);
             }
         }
+
+        [Fact]
+        public void AMarkedWordAtTheEndOfTheTextIsExpandedWithItsSynonyms()
+        {
+            ESRI.ArcGISExplorer.Internal.Environment.Init();
+            string root = Path.Combine(Path.GetTempPath(), "067search-" + Guid.NewGuid().ToString("N"));
+            WriteIndex(Path.Combine(root, "UserIndex") + Path.DirectorySeparatorChar,
+                new[] { "Roads", "Shapefile", "transport" },
+                new[] { "Stream", "Shapefile", "water" },
+                new[] { "Lakes", "Shapefile", "water" });
+            string systemIndex = SearchCoreUtil.GetSystemToolIndexFolder();
+            WriteIndex(systemIndex, new[] { "Buffer", "Tool", "proximity" });
+            // the WordNet synonym index the application installs beside the system tool index
+            string synonymIndex = SearchCoreUtil.GetSynonymsFolder() + "\\WordNetIndex";
+            WorldNet.Net.Syns2Index.Index(new StringReader("s(109417096,1,'river',n,1,38).\ns(109417096,2,'stream',n,2,0).\n"),
+                FSDirectory.GetDirectory(synonymIndex, true));
+            try
+            {
+                Searcher searcher = new Searcher();
+                searcher.IndexFolder = root + Path.DirectorySeparatorChar;
+                searcher.IndexName = "UserIndex" + Path.DirectorySeparatorChar;
+                searcher.SearchOperator = "OR";
+                searcher.OriginalSearchText = "roads OR ~river";
+
+                ArrayList results = searcher.SimpleSearch2("roads OR ~river", new SearchSynonyms());
+
+                Assert.Equal(new[] { "Roads", "Stream" }, Titles(results));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(root, true);
+                System.IO.Directory.Delete(systemIndex, true);
+                System.IO.Directory.Delete(SearchCoreUtil.GetSynonymsFolder(), true);
+            }
+        }
     }
 }

@@ -134,7 +134,7 @@ namespace ESRI.ArcGISExplorer.Geometry
     /// <returns>A new clone of the current Envelope</returns>
     public new Envelope Clone()
     {
-      EntryPoint();
+      EntryPointLazy();
       return (Envelope)base.Clone();
     }
 

@@ -373,7 +373,7 @@ public sealed unsafe partial class Polyline : Geometry, IXmlSerializable
 	/// <param name="pt">The point to add.</param>
 	public void AddPoint(Point pt)
 	{
-		EntryPoint();
+		EntryPointLazy();
 		
 		// Point-only overloads work on path 0, which is created first if the polyline has no
 		// paths.

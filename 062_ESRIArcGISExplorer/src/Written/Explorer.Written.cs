@@ -247,9 +247,26 @@ namespace ESRI.ArcGISExplorer.Geometry
     public static partial class GeometryOperations
     {
         /// <summary>
-        /// The geometry covering both.
+        /// The geometry covering both: two envelopes give their envelope, points and multipoints
+        /// kept here give the multipoint of all their points; other shapes are joined by the engine.
         /// </summary>
-        public static Geometry Union(Geometry first, Geometry second) { throw NativeHalf.NotAvailable(); }
+        public static Geometry Union(Geometry first, Geometry second)
+        {
+            if (first == null)
+                throw new ArgumentNullException("first");
+            if (second == null)
+                throw new ArgumentNullException("second");
+            if (first is Envelope && second is Envelope)
+                return Union((Envelope)first, (Envelope)second);
+            if ((first is Point || first is Multipoint) && (second is Point || second is Multipoint))
+            {
+                Multipoint union = new Multipoint(first.CoordinateSystem);
+                union.AddPointsOf(first);
+                union.AddPointsOf(second);
+                return union;
+            }
+            throw NativeHalf.NotAvailable();
+        }
     }
 
     public static partial class GeodesicUtilities
@@ -275,14 +292,67 @@ namespace ESRI.ArcGISExplorer.Geometry
         public static IList<GeographicTransformation> GetTransformations(CoordinateSystem from, CoordinateSystem to) { throw NativeHalf.NotAvailable(); }
     }
 
+    /// <summary>
+    /// Like Point, a multipoint not attached to a native object keeps its points and coordinate
+    /// system itself.
+    /// </summary>
     public sealed partial class Multipoint
     {
+        private List<Point> _points;
+        private CoordinateSystem _coordinateSystem;
+
         /// <summary>
         /// An empty multipoint in the coordinate system.
         /// </summary>
-        public Multipoint(CoordinateSystem coordinateSystem) { throw NativeHalf.NotAvailable(); }
+        public Multipoint(CoordinateSystem coordinateSystem)
+        {
+            OnConstruction();
+            if (coordinateSystem == null)
+                throw new ArgumentNullException("coordinateSystem", "Multipoint cannot have a null coordinate system");
+            _coordinateSystem = coordinateSystem;
+            _points = new List<Point>();
+        }
 
-        public int PointCount { get { throw NativeHalf.NotAvailable(); } }
+        internal List<Point> Points
+        {
+            get
+            {
+                EntryPointLazy();
+                if (Attached)
+                    throw NativeHalf.NotAvailable();
+                return _points;
+            }
+        }
+
+        public int PointCount { get { return Points.Count; } }
+
+        public override CoordinateSystem CoordinateSystem
+        {
+            get { EntryPointLazy(); return Attached ? base.CoordinateSystem : _coordinateSystem; }
+        }
+
+        public override bool IsEmpty
+        {
+            get { EntryPointLazy(); return Attached ? base.IsEmpty : _points.Count == 0; }
+        }
+
+        public override GeometryType GeometryType
+        {
+            get { return GeometryType.Multipoint; }
+        }
+
+        /// <summary>
+        /// Adds the points of a point or multipoint that this one does not hold yet.
+        /// </summary>
+        internal void AddPointsOf(Geometry shape)
+        {
+            Multipoint multipoint = shape as Multipoint;
+            foreach (Point point in multipoint != null ? multipoint.Points : new List<Point> { (Point)shape })
+            {
+                if (!point.IsEmpty && !Points.Exists(p => p.X == point.X && p.Y == point.Y))
+                    Points.Add(point.Clone());
+            }
+        }
     }
 
     public sealed partial class Polygon

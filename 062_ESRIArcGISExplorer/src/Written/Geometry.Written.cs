@@ -96,8 +96,39 @@ namespace ESRI.ArcGISExplorer.Geometry
         }
         return pointExtent;
       }
+      if (!Attached && (this is Polyline || this is Polygon || this is Multipoint))
+      {
+        // The extent of a shape kept here is the one of its vertices.
+        Envelope extent = new Envelope(CoordinateSystem);
+        foreach (Point vertex in Vertices())
+        {
+          if (vertex.IsEmpty)
+            continue;
+          if (extent.IsEmpty)
+            extent.SetCoordinates(vertex.X, vertex.Y, vertex.X, vertex.Y);
+          else
+            extent.SetCoordinates(Math.Min(extent.XMin, vertex.X), Math.Min(extent.YMin, vertex.Y), Math.Max(extent.XMax, vertex.X), Math.Max(extent.YMax, vertex.Y));
+        }
+        return extent;
+      }
       EntryPoint();
       throw NativeHalf.NotAvailable();
+    }
+
+    private System.Collections.Generic.IEnumerable<Point> Vertices()
+    {
+      Polyline polyline = this as Polyline;
+      for (int i = 0; polyline != null && i < polyline.PathCount; i++)
+        foreach (Point vertex in polyline.GetPath(i))
+          yield return vertex;
+      Polygon polygon = this as Polygon;
+      for (int i = 0; polygon != null && i < polygon.RingCount; i++)
+        foreach (Point vertex in polygon.GetRing(i))
+          yield return vertex;
+      Multipoint multipoint = this as Multipoint;
+      if (multipoint != null)
+        foreach (Point vertex in multipoint.Points)
+          yield return vertex;
     }
 
     /// <summary>

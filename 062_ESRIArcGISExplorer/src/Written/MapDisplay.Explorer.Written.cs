@@ -24,9 +24,20 @@ namespace ESRI.ArcGISExplorer.Mapping
                 handler(this, EventArgs.Empty);
         }
 
+        private Map _map;
+
+        /// <summary>
+        /// The map of the document the application has open in the display.
+        /// </summary>
         public Map Map
         {
-            get { throw NativeHalf.NotAvailable(); }
+            get
+            {
+                if (_map == null)
+                    throw NativeHalf.NotAvailable();
+                return _map;
+            }
+            internal set { _map = value; }
         }
 
         public GraphicCollection Graphics

@@ -153,9 +153,32 @@ namespace ESRI.ArcGISExplorer.Mapping
 
     public sealed partial class SymbolProperties
     {
+        /// <summary>
+        /// A private copy of the values. A copy of a base symbol is no base symbol: it names the
+        /// base it came from. A native symbol is copied by the native half.
+        /// </summary>
         internal SymbolProperties Clone()
         {
-            throw NativeHalf.NotAvailable();
+            EntryPoint();
+            if (_iSymbol.op_Implicit() != null)
+                throw NativeHalf.NotAvailable();
+            SymbolProperties clone = new SymbolProperties();
+            clone._symbolType = _symbolType;
+            clone._name = _name;
+            clone._category = _category;
+            clone._id = _id;
+            clone._baseSymbolId = _isBaseSymbol ? _id : _baseSymbolId;
+            clone._size = _size;
+            clone._color = _color;
+            clone._outlineColor = _outlineColor;
+            clone._changedProperties = _changedProperties;
+            clone._isTextNoteBitmap = _isTextNoteBitmap;
+            clone._hasHotspot = _hasHotspot;
+            clone._hotspotX = _hotspotX;
+            clone._hotspotY = _hotspotY;
+            clone._symbolSource = _symbolSource != null ? _symbolSource.Clone() : null;
+            clone._bitmap = _bitmap;
+            return clone;
         }
 
         private void MakeSimpleISymbol() { throw NativeHalf.NotAvailable(); }
@@ -178,16 +201,22 @@ namespace ESRI.ArcGISExplorer.Mapping
         }
     }
 
+    /// <summary>
+    /// Rest of SymbolCacheEntry: reading back the settings file Save writes, and removing the
+    /// entry's files.
+    /// </summary>
     public sealed partial class SymbolCacheEntry
     {
         internal static SymbolCacheEntry Load(string file)
         {
-            throw NativeHalf.NotAvailable();
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(file))
+                return (SymbolCacheEntry)new System.Xml.Serialization.XmlSerializer(typeof(SymbolCacheEntry)).Deserialize(reader);
         }
 
         internal void Delete()
         {
-            throw NativeHalf.NotAvailable();
+            System.IO.File.Delete(System.IO.Path.ChangeExtension(GetLocalPath(), ".SymbolCacheEntry"));
+            System.IO.File.Delete(GetLocalPath());
         }
     }
 }

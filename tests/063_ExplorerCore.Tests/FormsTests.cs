@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ESRI.ArcGISExplorer.Data;
+using ESRI.ArcGISExplorer.Geometry;
+using ESRI.ArcGISExplorer.Mapping;
+using Xunit;
+
+namespace ExplorerCore.Test
+{
+    public class FormsTests
+    {
+        [Fact]
+        public void FormsAndControlsAreMadeWithTheirOwnResources()
+        {
+            List<string> failures = new List<string>();
+            Host.OnStaThread(() =>
+            {
+                Host.StartFrame();
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                Host.ShowMapView();
+                AppCore.Current.AppConfig = new AppConfig();
+                AppCore.Current.LoadMap(new NmfDocument(), null, false);
+                FeatureLayer layer = new FeatureLayer(new DataSourceProperties("/data/roads.shp"));
+                // Each made the way its caller makes it. Some constructors go on past their resources
+                // into the engine's native half or a Windows-only call (the list views' theme); they
+                // stop there, after InitializeComponent.
+                Dictionary<string, Func<Control>> makers = new Dictionary<string, Func<Control>>
+                {
+                    { "AddressPage", () => new AddressPage() },
+                    { "BrokenLayersForm", () => new BrokenLayersForm(new List<Layer> { layer }, layer, false) },
+                    { "BufferPointUserControl", () => new BufferPointUserControl() },
+                    { "ChooseGeodatabaseDatasetPage", () => new ChooseGeodatabaseDatasetPage(null) },
+                    { "ColorControlImpl", () => new ColorControlImpl(null) },
+                    { "ContentsControl", () => new ContentsControl() },
+                    { "CoordinateSystem2dPageControl", () => new CoordinateSystem2dPageControl(null) },
+                    { "FindDirectionsControl", () => new FindDirectionsControl() },
+                    { "FindRouteControl", () => new FindRouteControl() },
+                    { "FlyAlongForm", () => new FlyAlongForm(new Polyline(new[] { new Point(7, 46), new Point(8, 47) }, CoordinateSystem.GeographicCoordinateSystems.World.WGS1984)) },
+                    { "GPRecordsetInput", () => new GPRecordsetInput() },
+                    { "GPToolControl", () => new GPToolControl(null) },
+                    { "GeoreferenceControl", () => new GeoreferenceControl() },
+                    { "ImageEnhanceUserControl", () => new ImageEnhanceUserControl(null) },
+                    { "ImageGeotaggingControl", () => new ImageGeotaggingControl() },
+                    { "LayerTypePropertyPageControl", () => new LayerTypePropertyPageControl(null, layer) },
+                    { "PopupForm", () => new PopupForm(new Note("Redlands", new Point(-117.18, 34.05)).Popup) },
+                    { "QueryAttributesForm", () => new QueryAttributesForm(layer) },
+                    { "ShareViaPage", () => new ShareViaPage(null) },
+                    { "SlideNavigator", () => new SlideNavigator() },
+                };
+                foreach (KeyValuePair<string, Func<Control>> maker in makers)
+                {
+                    try
+                    {
+                        maker.Value().Dispose();
+                    }
+                    catch (Exception ex)
+                    {
+                        bool stopsPastResources = (ex is NotSupportedException || ex is DllNotFoundException || ex is EntryPointNotFoundException)
+                            && !ex.StackTrace.Contains("InitializeComponent");
+                        if (!stopsPastResources)
+                            failures.Add(maker.Key + ": " + ex);
+                    }
+                }
+                // The balloon draws itself as a layered window (Windows only), the service layer's page
+                // needs a service, and Mono gives a list group read from resources no item list, so
+                // these are checked through their resources: texts, list groups and image lists.
+                foreach (Type type in new[] { typeof(Balloon), typeof(LayerSubLayersPropertyPageControl), typeof(LayerPopupContentPropertyPageControl), typeof(GeoDatabasesPage) })
+                    new ComponentResourceManager(type).ApplyResources(new UserControl(), "$this");
+                ComponentResourceManager geodatabases = new ComponentResourceManager(typeof(GeoDatabasesPage));
+                Assert.Equal("My connections", ((ListViewGroup)geodatabases.GetObject("listView1.Groups1")).Header);
+                ImageList images = new ImageList();
+                images.ImageStream = (ImageListStreamer)geodatabases.GetObject("imageList1.ImageStream");
+                Assert.Equal(2, images.Images.Count);
+            });
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+    }
+}
