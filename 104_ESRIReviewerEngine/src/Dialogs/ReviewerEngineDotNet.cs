@@ -1,4 +1,4 @@
-// Written from its callers (QueryBuilderDialogForm): the dialog strings, read from Dialogs/ReviewerEngineDotNet.resx.
+// Written from its callers (QueryBuilderDialogForm): the dialog strings, read from the part's ReviewerEngineDotNet.resx.
 namespace ESRI.Reviewer.Engine.Dialogs
 {
     internal class ReviewerEngineDotNet
@@ -10,7 +10,7 @@ namespace ESRI.Reviewer.Engine.Dialogs
             get
             {
                 if (object.ReferenceEquals(resourceMan, null))
-                    resourceMan = new global::System.Resources.ResourceManager("ESRI.Reviewer.Engine.Dialogs.ReviewerEngineDotNet", typeof(ReviewerEngineDotNet).Assembly);
+                    resourceMan = new global::System.Resources.ResourceManager("ESRI.Reviewer.Engine.ReviewerEngineDotNet", typeof(ReviewerEngineDotNet).Assembly);
                 return resourceMan;
             }
         }
