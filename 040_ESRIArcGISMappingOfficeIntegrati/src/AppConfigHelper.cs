@@ -308,18 +308,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
             string configString = "";
             try
             {
-                var prefix = string.Format("file:{0}", Path.DirectorySeparatorChar);
                 var setupConfigFilename = string.Format("{0}.config", assemblyName);
-                string appConfigFilename = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
-                // Turkish culture lower-cases "I" to a dotless ı, which would corrupt the path, so
-                // here the "file:\" prefix is cut off by length instead of lower-cased and
-                // replaced.
-                if (Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName.ToLower().Equals("tr"))
-                {
-                    appConfigFilename = appConfigFilename.Substring(prefix.Length);
-                }
-                else
-                    appConfigFilename = appConfigFilename.ToLower().Replace(prefix, "");
+                // The folder of the add-in's assemblies, as a local path.
+                string appConfigFilename = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 appConfigFilename = Path.Combine(appConfigFilename, setupConfigFilename);
 
                 XmlDocument xmldoc = new XmlDocument();
@@ -379,15 +370,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
 
             try
             {
-                var prefix = string.Format("file:{0}", Path.DirectorySeparatorChar);
                 var appConfigFilename = string.Format("{0}.config", assemblyName);
-                appFilename = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
-                if (Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName.ToLower().Equals("tr"))
-                {
-                    appFilename = appFilename.Substring(prefix.Length);
-                }
-                else
-                    appFilename = appFilename.ToLower().Replace(prefix, "");
+                appFilename = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 appFilename = Path.Combine(appFilename, appConfigFilename);
 
                 string myDocumentsPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);

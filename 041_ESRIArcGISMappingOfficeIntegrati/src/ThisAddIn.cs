@@ -122,6 +122,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 
         private void ThisAddIn_Startup(object sender, EventArgs e)
         {
+            // The add-in's settings file (its assembly's .config beside it), copied to the user's folder and read.
+            AppConfigHelper.LoadConfig(typeof(ThisAddIn).Assembly.ManifestModule.Name);
             Dispatcher = Dispatcher.CurrentDispatcher;
             UserManager = new UserManager();
             ExcelApplication.Initialize(Application, new IntPtr(Application.Hwnd));

@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Core;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
-using AppConfigHelper = ESRI.ArcGIS.Mapping.OfficeIntegration.Core.AppConfigHelper;
+using AppConfigHelper = ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.AppConfigHelper;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 {

@@ -88,6 +88,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration
 
         private void ThisAddIn_Startup(object sender, EventArgs e)
         {
+            // The add-in's settings file (its assembly's .config beside it), copied to the user's folder and read.
+            WPF.AppConfigHelper.LoadConfig(typeof(ThisAddIn).Assembly.ManifestModule.Name);
             UserManager = new UserManager();
             try
             {

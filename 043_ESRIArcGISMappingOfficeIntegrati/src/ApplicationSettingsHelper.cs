@@ -366,15 +366,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             string returnStr = "";
             try
             {
-                string FILE_PROTOCOL = string.Format("file:{0}", Path.DirectorySeparatorChar);
                 string CONFIG_FILENAME = string.Format("{0}.config", assemblyName);
 
                 // Obtain the path to the App.config setup file and combine it with the input parameter (which should be the config file). 
                 // The location is the location of the executing assembly.
-                string filenameBin = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
-                // Removes the "file:\" prefix left by CodeBase after GetDirectoryName. The path is
-                // lower-cased first so the match works, and the returned path stays lower-case.
-                filenameBin = filenameBin.ToLower().Replace(FILE_PROTOCOL, "");
+                string filenameBin = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 filenameBin = System.IO.Path.Combine(filenameBin, CONFIG_FILENAME);
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -428,14 +424,12 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             string filenameDocMine = null;
             try
             {
-                string FILE_PROTOCOL = string.Format("file:{0}", Path.DirectorySeparatorChar);
                 string CONFIG_FILENAME = string.Format("{0}.config", assemblyName);
 
                 // Obtain the path to the folders - create the ApplicationData folder if it does not exist.
                 // Copy application configuration if it does not exist.
                 //
-                string filenameBin = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
-                filenameBin = filenameBin.ToLower().Replace(FILE_PROTOCOL, "");
+                string filenameBin = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 filenameBin = System.IO.Path.Combine(filenameBin, CONFIG_FILENAME);
 
                 string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
@@ -558,6 +552,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                         }
                     }
                 }
+            }
+            catch (PlatformNotSupportedException)
+            {
+                // No access rules are kept on this platform: the folder's own permissions apply when the file is written.
+                return true;
             }
             catch { }
 

@@ -10,7 +10,7 @@ using DataDynamics.ActiveReports.Document;
 
 namespace DataDynamics.ActiveReports
 {
-    public class ActiveReport3 : Component
+    public class ActiveReport3 : Component, ISupportInitialize
     {
         public class FetchEventArgs : EventArgs { public bool EOF = true; }
         public enum ReportState { Ready, Running, Completed }
@@ -69,6 +69,9 @@ namespace DataDynamics.ActiveReports
         internal void RaiseSectionRemoved(Section s) { if (SectionRemoved != null) SectionRemoved(this, new SectionEventArgs(s)); }
 
         public void SetLicense(string key) { licence = key; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public void AddNamedItem(string name, object item) { }
         public void AddCode(string code) { Script += code; }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Resources;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Scripting;
@@ -17,6 +18,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Tests
         public void MapsAreAddedOnlyOnceTheUserHasSignedIn()
         {
             WpfFrameworkShim.Install();
+            UserSettings.UseNewFolder();
             var app = new MemoryApplication();
             // Excel's main window, which the add-in's floating maps are owned by.
             var excelWindow = new System.Windows.Forms.Form();
@@ -51,9 +53,44 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Tests
             Assert.Equal(MapUtilities.EMFAppUrl, map.WebBrowser.Address);
             Assert.Same(map, map.WebBrowser.ObjectForScripting.Map);
             Assert.Equal(map.Id, addIn.MapIdLastFocus);
-            map.FloatingMap.CanCloseForm = true;
-            map.FloatingMap.Close();
+            // A second map takes the next number in its name.
+            ribbon.OnAction("AddMap");
+            Assert.Equal(2, manager.Maps.Select(m => m.Name).Distinct().Count());
+            foreach (var added in manager.Maps.ToList())
+            {
+                added.FloatingMap.CanCloseForm = true;
+                added.FloatingMap.Close();
+            }
             excelWindow.Dispose();
+        }
+        [Fact]
+        public void StartLoadsTheSettingsAndSignInReachesThePortal()
+        {
+            WpfFrameworkShim.Install();
+            string userFolder = UserSettings.UseNewFolder();
+            using (var server = new LocalServer())
+            {
+                UserSettings.Write(userFolder, new Dictionary<string, string>
+                {
+                    { "ArcGISConnection", server.Url + "portal" },
+                    { MapUtilities.EMFAppUrlSetting, server.Url + "maps/index.html" }
+                });
+                var app = new MemoryApplication();
+                var excelWindow = new System.Windows.Forms.Form();
+                app.MainWindowHandle = excelWindow.Handle.ToInt32();
+                app.AddWorkbook("Book1").AddWorksheet("Sheet1");
+                var addIn = new ThisAddIn(app);
+                addIn.OnStartup();
+                Assert.Equal(server.Url + "portal", Core.ApplicationSettings.Instance.ArcGISConnection);
+                Assert.Equal("http://127.0.0.1/maps", Core.ApplicationSettings.Instance.EsriMapsWebRoot);
+
+                var ribbon = new ExcelRibbon(new IRibbonCommand[] { new ExcelLoginCommand("SignIn") });
+                ribbon.OnAction("SignIn");
+                Assert.Contains("HEAD /portal", server.Requests);
+                Assert.True(addIn.IsSignInActive);
+                addIn.CloseSignInMap(false);
+                excelWindow.Dispose();
+            }
         }
     }
 }

@@ -20,13 +20,22 @@ namespace System.Windows.Data
 
 namespace System.Windows
 {
-    /// <summary>The message box choices the map manager's warnings name (their values as in WPF).</summary>
+    /// <summary>The message box choices and answers the map manager's warnings and the sign-in's messages name (their values as in WPF).</summary>
     public enum MessageBoxButton
     {
         OK = 0,
         OKCancel = 1,
         YesNoCancel = 3,
         YesNo = 4
+    }
+
+    public enum MessageBoxResult
+    {
+        None = 0,
+        OK = 1,
+        Cancel = 2,
+        Yes = 6,
+        No = 7
     }
 
     public enum MessageBoxImage

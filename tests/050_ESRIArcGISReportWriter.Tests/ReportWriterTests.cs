@@ -207,6 +207,54 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
         }
 
         [Fact]
+        public void ViewerOpenedOnASavedReportStopsAtTheLicence()
+        {
+            string saved = Path.Combine(dir, "parcels-output.rdf");
+            new DataDynamics.ActiveReports.Document.Document("Parcels").Save(saved);
+            Exception e = Xunit.Record.Exception(() => Commands.ReportCommandHelper.DisplayReport(new HostApplication(), saved));
+            Assert.IsAssignableFrom<CryptographicException>(e is System.Reflection.TargetInvocationException ? e.InnerException : e);
+            Assert.Contains("GetDDL", e.StackTrace);
+        }
+
+        [Fact]
+        public void SummaryOptionsListTheirFunctionsAndSaveTheTickedOnes()
+        {
+            using (FeatureReportInfo info = new FeatureReportInfo(null, null))
+            {
+                info.SelectedItem = Parcels();
+                info.ReportFields.Add(info.SourceFields[1]);
+                info.ReportFields.Add(info.SourceFields[2]);
+                using (ReportWizard.SummaryOptionsForm form = new ReportWizard.SummaryOptionsForm(info))
+                {
+                    form.Show();
+                    DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(new[] { "FieldName", "First", "Last", "Maximum", "Minimum", "Total", "Avg" },
+                        grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                    System.Data.DataTable table = (System.Data.DataTable)grid.DataSource;
+                    Assert.Equal("AREA", table.Rows[0]["FieldName"]);
+                    table.Rows[0]["First"] = true;
+                    table.Rows[0]["Total"] = true;
+                    form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }
+                Assert.Equal(new[] { SummaryFunc.First, SummaryFunc.Total }, info.ReportSummaryList.Single().SummaryCalculations.ToArray());
+            }
+        }
+
+        [Fact]
+        public void ExportDialogListsItsFormats()
+        {
+            using (ReportUI.ExportReportForm form = new ReportUI.ExportReportForm(new DataDynamics.ActiveReports.Document.Document()))
+            {
+                form.Show();
+                ComboBox formats = form.Controls.OfType<ComboBox>().Single();
+                Assert.Equal(7, formats.Items.Count);
+                Assert.All(formats.Items.Cast<object>(), item => Assert.False(string.IsNullOrEmpty(item as string)));
+                Assert.Equal(1, formats.SelectedIndex);
+                Assert.IsType<Export.PDFExportWrapper>(form.Controls.OfType<PropertyGrid>().Single().SelectedObject);
+            }
+        }
+
+        [Fact]
         public void UserStylesSaveToStylesXmlAndApplyToAReport()
         {
             DesktopHost.Bind();

@@ -19,7 +19,7 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Json;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Resources;
 using ApplicationSettings = ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.ApplicationSettings;
-using AppConfigHelper = ESRI.ArcGIS.Mapping.OfficeIntegration.Core.AppConfigHelper;
+using AppConfigHelper = ESRI.ArcGIS.Mapping.OfficeIntegration.WPF.AppConfigHelper;
 
 namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
 {

@@ -159,6 +159,18 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Properties {
             }
         }
         
+        internal static string funcFirstText {
+            get {
+                return ResourceManager.GetString("funcFirstText", resourceCulture);
+            }
+        }
+        
+        internal static string funcLastText {
+            get {
+                return ResourceManager.GetString("funcLastText", resourceCulture);
+            }
+        }
+        
         internal static string funcAvgText {
             get {
                 return ResourceManager.GetString("funcAvgText", resourceCulture);

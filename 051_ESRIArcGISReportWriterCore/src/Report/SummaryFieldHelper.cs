@@ -76,6 +76,11 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       functions.Add("Sum", DataDynamics.ActiveReports.SummaryFunc.Sum);
       functions.Add("Var", DataDynamics.ActiveReports.SummaryFunc.Var);
       functions.Add("VarP", DataDynamics.ActiveReports.SummaryFunc.VarP);
+      functions.Add("First", DataDynamics.ActiveReports.SummaryFunc.First);
+      functions.Add("Last", DataDynamics.ActiveReports.SummaryFunc.Last);
+      functions.Add("Maximum", DataDynamics.ActiveReports.SummaryFunc.Maximum);
+      functions.Add("Minimum", DataDynamics.ActiveReports.SummaryFunc.Minimum);
+      functions.Add("Total", DataDynamics.ActiveReports.SummaryFunc.Total);
     }
 
     static private void LoadNameDictionary()
@@ -97,6 +102,11 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       names.Add(DataDynamics.ActiveReports.SummaryFunc.Sum, "Sum");
       names.Add(DataDynamics.ActiveReports.SummaryFunc.Var, "Var");
       names.Add(DataDynamics.ActiveReports.SummaryFunc.VarP, "VarP");
+      names.Add(DataDynamics.ActiveReports.SummaryFunc.First, "First");
+      names.Add(DataDynamics.ActiveReports.SummaryFunc.Last, "Last");
+      names.Add(DataDynamics.ActiveReports.SummaryFunc.Maximum, "Maximum");
+      names.Add(DataDynamics.ActiveReports.SummaryFunc.Minimum, "Minimum");
+      names.Add(DataDynamics.ActiveReports.SummaryFunc.Total, "Total");
     }
 
     /// <summary>
@@ -122,6 +132,11 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.Sum, Resources.funcSumText);
       displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.Var, Resources.funcVarText); 
       displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.VarP, Resources.funcVarPText);     
+      displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.First, Resources.funcFirstText);
+      displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.Last, Resources.funcLastText);
+      displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.Maximum, Resources.funcMaxText);
+      displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.Minimum, Resources.funcMinText);
+      displayNames.Add(DataDynamics.ActiveReports.SummaryFunc.Total, Resources.funcSumText);
     }
   }
 }

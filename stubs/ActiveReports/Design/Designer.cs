@@ -166,7 +166,12 @@ namespace DataDynamics.ActiveReports.Design
             Selection = new SelectionCollection(this);
             CommandBarManager = new CommandBarManager();
             CommandBarManager.CommandBars.Add(new CommandBar(CommandBarManager, CommandBarStyle.Menu));
-            CommandBarManager.CommandBars.Add(new CommandBar(CommandBarManager, CommandBarStyle.Toolbar));
+            // The file toolbar: the host takes out New and Open and keeps a copy of Save.
+            CommandBar file = new CommandBar(CommandBarManager, CommandBarStyle.Toolbar) { Name = "File" };
+            file.Items.Add(new CommandBarButton(null, "New", null, Keys.Control | Keys.N, 1000));
+            file.Items.Add(new CommandBarButton(null, "Open", null, Keys.Control | Keys.O, 1001));
+            file.Items.Add(new CommandBarButton(null, "Save", null, Keys.Control | Keys.S, 1002));
+            CommandBarManager.CommandBars.Add(file);
         }
 
         public ActiveReport3 Report
