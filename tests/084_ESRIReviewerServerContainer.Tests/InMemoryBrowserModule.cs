@@ -17,6 +17,7 @@ namespace ESRI.ReviewerServer.Container.Tests
     {
         public readonly List<IReviewerSession> Sessions = new List<IReviewerSession>();
         public readonly List<IReviewerAdminDescription> Descriptions = new List<IReviewerAdminDescription>();
+        public readonly List<IReviewerResult> Results = new List<IReviewerResult>();
         public ISpatialReference SpatialReference;
         public ReviewerSessionProperties LastCreated;
 
@@ -43,7 +44,7 @@ namespace ESRI.ReviewerServer.Container.Tests
         public ISpatialReference GetReviewerWorkspaceSpatialReference() { return SpatialReference; }
 
         public IList<IReviewerResult> QuerySpatialReviewerResults(int pageSize, int pageNumber, string sortBy, bool sortDescending = false) { throw new NotSupportedException(); }
-        public IList<IReviewerResult> QuerySpatialReviewerResults(int pageSize, int pageNumber, IRevFilterCollection filterCollection, string sortBy, bool sortDescending = false) { throw new NotSupportedException(); }
+        public IList<IReviewerResult> QuerySpatialReviewerResults(int pageSize, int pageNumber, IRevFilterCollection filterCollection, string sortBy, bool sortDescending = false) { return Results; }
         public IList<IReviewerResult> QueryNonSpatialReviewerResults(int pageSize, int pageNumber, string sortBy, bool sortDescending = false) { throw new NotSupportedException(); }
         public IList<IReviewerResult> QueryNonSpatialReviewerResults(int pageSize, int pageNumber, IRevFilterCollection filterCollection, string sortBy, bool sortDescending = false) { throw new NotSupportedException(); }
         public bool WriteFeatureAsErrorToReviewerTable(IReviewerResult res, IJSONObject jsonFeature, out string messages) { throw new NotSupportedException(); }

@@ -1,9 +1,12 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Castle.MicroKernel.Registration;
 using Castle.Windsor;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.SOESupport;
+using ESRI.ReviewerServer.Browser.Server;
 using ESRI.ReviewerServer.Framework.Container;
 using ESRI.ReviewerServer.Framework.Engine;
 using ESRI.ReviewerServer.Utilities.Server;
@@ -24,8 +27,13 @@ namespace ESRI.ReviewerServer.Container.Tests
         {
             var container = new WindsorContainer();
             container.Install(new WindsorInstaller());
+            // The shipped configuration tables, loaded before the mediators are resolved (as
+            // ApplicationModules does), so their ConfigurationManager setters read them.
+            ConfigUtilities.LoadConfigurationManager(container.Resolve<IConfigurationManagerModule>(),
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config"));
             container.Register(Component.For<IBrowserServiceModule>().Instance(_browser));
             container.Register(Component.For<IRestMediator<RestResource>>().ImplementedBy<UtilitiesRestMediator>());
+            container.Register(Component.For<IRestMediator<RestResource>>().ImplementedBy<BrowserRestMediator>());
 
             var mediators = container.ResolveAll<IRestMediator<RestResource>>();
             foreach (var mediator in mediators)
@@ -33,6 +41,15 @@ namespace ESRI.ReviewerServer.Container.Tests
 
             var root = new RootResourceHandler(_browser, "/data/reviewer.gdb");
             return RestHandlerFactory.CreateRestHandler("DataReviewerServer", mediators, root.Handler);
+        }
+
+        private static string ErrorMessage(JsonObject response)
+        {
+            JsonObject error;
+            Assert.True(response.TryGetJsonObject("error", out error), response.ToJson());
+            string message;
+            Assert.True(error.TryGetString("message", out message));
+            return message;
         }
 
         private static JsonObject Call(IRESTRequestHandler handler, string resource, string operation, string input)
@@ -118,6 +135,30 @@ namespace ESRI.ReviewerServer.Container.Tests
             long? code;
             Assert.True(error.TryGetAsLong("code", out code));
             Assert.Equal(404, code);
+        }
+
+        [Fact]
+        public void RequestWithoutFiltersArrayNamesIt()
+        {
+            Assert.Equal("Missing operation parameter: filtersArray",
+                ErrorMessage(Call(CreateHandler(), "ReviewerResults", "getLayerDefinition", "{}")));
+        }
+
+        [Fact]
+        public void GetResultsWithAsteriskReturnsTheRenamedFieldsAndTypesTheUtcDates()
+        {
+            _browser.Results.Add(new ReviewerResult(7, null, 1, 3, "Roads", "Dangle", "ana", "fix it", 1, 2));
+
+            JsonObject recordSet = Call(CreateHandler(), "ReviewerResults", "getResults",
+                "{\"queryParameters\":{\"pageSize\":10,\"pageNumber\":0,\"returnFields\":[\"*\",\"reviewDateUtc\"]}}");
+
+            object[] fields;
+            Assert.True(recordSet.TryGetArray("fields", out fields), recordSet.ToJson());
+            var types = fields.Cast<JsonObject>().ToDictionary(f => { string n; f.TryGetString("name", out n); return n; },
+                                                              f => { string t; f.TryGetString("type", out t); return t; });
+            Assert.Equal("esriFieldTypeString", types["resourceName"]);
+            Assert.Equal("esriFieldTypeString", types["checkName"]);
+            Assert.Equal("esriFieldTypeDate", types["reviewDateUtc"]);
         }
     }
 }

@@ -273,6 +273,14 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.Tests
             Assert.Throws<ReviewerServerException>(() => module.DeleteScheduledJob(job.Id));
         }
 
+        [Fact]
+        public void GetJobInfo_OfAnUnknownJob_NamesItsId()
+        {
+            var id = Guid.NewGuid();
+            var error = Assert.Throws<ReviewerServerException>(() => module.GetJobInfo(id));
+            Assert.Equal("Unable to find job " + id + " in the Job Container", error.Message);
+        }
+
         [Theory]
         [InlineData("0 0 3 * *")]          // too few fields
         [InlineData("0 0 3 * * MON")]      // day of month and day of week both given

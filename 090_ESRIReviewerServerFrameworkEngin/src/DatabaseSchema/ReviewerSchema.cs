@@ -59,12 +59,15 @@ namespace ESRI.ReviewerServer.Framework.Engine.DatabaseSchema
                 "REVIEWDATE", typeof(DateTime), "CORRECTIONTECHNICIAN", typeof(string), "CORRECTIONDATE", typeof(DateTime),
                 "CORRECTIONSTATUS", typeof(string), "VERIFICATIONTECHNICIAN", typeof(string), "VERIFICATIONDATE", typeof(DateTime),
                 "VERIFICATIONSTATUS", typeof(string), "QC_GRID", typeof(string), "CHECKRUNID", typeof(string), "GEOMETRYTYPE", typeof(int),
-                "LIFECYCLESTATUS", typeof(int), "LIFECYCLEPHASE", typeof(int), "LINKGUID", typeof(string));
-            DataTable checkRun = AddTable(CheckRunTableName,
+                "LIFECYCLESTATUS", typeof(int), "LIFECYCLEPHASE", typeof(int), "LINKGUID", typeof(string),
+                "REVIEWDATEUTC", typeof(DateTime), "CORRECTIONDATEUTC", typeof(DateTime), "VERIFICATIONDATEUTC", typeof(DateTime));
+            main.PrimaryKey = new[] { main.Columns["RECORDID"] };
+            DataTable checkRun = AddTable(CheckRunTableName, "OBJECTID", typeof(int),
                 "CHECKRUNID", typeof(string), "CHECKRUNNAME", typeof(string), "BATCHJOBGROUPNAME", typeof(string),
                 "BATCHRUNID", typeof(string), "SESSIONID", typeof(int), "CHECKRUNSTARTTIME", typeof(DateTime),
                 "CHECKRUNENDTIME", typeof(DateTime), "FEATURESVALIDATED", typeof(int), "TOTALRESULTS", typeof(int),
                 "TOTALVALIDATED", typeof(int), "BATCHJOBFILE", typeof(string), "STATUS", typeof(int));
+            checkRun.PrimaryKey = new[] { checkRun.Columns["OBJECTID"] };
             DataTable batchRun = AddTable(BatchRunTableName,
                 "ID", typeof(string), "RUNCONTEXT", typeof(int), "STARTTIME", typeof(DateTime), "ENDTIME", typeof(DateTime),
                 "BATCHJOBFILE", typeof(string), "STATUS", typeof(int), "SERVICEURL", typeof(string));
@@ -78,6 +81,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.DatabaseSchema
             foreach (string spatialName in new[] { "REVTABLEPOINT", "REVTABLELINE", "REVTABLEPOLY" })
             {
                 DataTable spatial = AddTable(spatialName, "OBJECTID", typeof(int), "LINKID", typeof(int), "LINKGUID", typeof(string), "SHAPE", typeof(object));
+                spatial.PrimaryKey = new[] { spatial.Columns["OBJECTID"] };
                 spatial.ExtendedProperties["FeatureDataset"] = ReviewerDataset;
                 spatialTables.Add(spatial);
                 AddRelation(main, "RECORDID", spatial, "LINKID");
@@ -222,13 +226,17 @@ namespace ESRI.ReviewerServer.Framework.Engine.DatabaseSchema
         {
             int severity;
             if (!int.TryParse(sSeverityValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out severity))
-                throw new ArgumentException(string.Format(ReviewerServerResources.InvalidSeverityValue, sSeverityValue));
-            return string.Format(CultureInfo.InvariantCulture, "{0} = {1}", GetSeveritySelectClause(connectionDBMS), severity);
+                throw new ArgumentException("SEVERITY" + ReviewerServerResources.InvalidSeverityValue + ": " + sSeverityValue);
+            return string.Format(CultureInfo.InvariantCulture, "{0} = {1}",
+                GetFullyQualifiedFieldName(string.Empty, MainTableName, GetSeveritySelectClause(connectionDBMS)), severity);
         }
 
+        /// <summary>
+        /// The bare field: callers put the table in front (QueryAggregateCount its primary table).
+        /// </summary>
         public string GetSeveritySelectClause(esriConnectionDBMS connectionDBMS)
         {
-            return GetFullyQualifiedFieldName(string.Empty, MainTableName, "SEVERITY");
+            return "SEVERITY";
         }
 
         /// <summary>
