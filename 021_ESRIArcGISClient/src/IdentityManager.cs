@@ -1076,6 +1076,7 @@ namespace ESRI.ArcGIS.Client
                     case AuthenticationType.NetworkCredential:
                         return (Credentials != null);
 
+                    case AuthenticationType.ClientCertificate:
                     case AuthenticationType.Certificate:
                         return (ClientCertificate != null);
                     default:
@@ -1111,6 +1112,7 @@ namespace ESRI.ArcGIS.Client
                     case AuthenticationType.NetworkCredential:
                         Credentials = null;
                         break;
+                    case AuthenticationType.ClientCertificate:
                     case AuthenticationType.Certificate:
                         ClientCertificate = null;
                         break;

@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the category ID is the host application's fixed one.
 using System;
 using esriCATIDs;
 
@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Utility.CATIDs
     /// </summary>
     public class LayerFactory : CatReg
     {
-        public static readonly Guid CATID = new Guid("41e2261a-cce6-49c3-809c-0f1a28f0ce7e");
+        public static readonly Guid CATID = new Guid("34C20001-4D3C-11D0-92D8-00805F7C28B0");
 
         public static void Register(string regKey)
         {

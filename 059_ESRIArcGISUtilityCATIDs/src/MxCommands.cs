@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the category ID is the host application's fixed one.
 using System;
 using esriCATIDs;
 
@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Utility.CATIDs
     /// </summary>
     public class MxCommands : CatReg
     {
-        public static readonly Guid CATID = new Guid("eaa05388-5474-443e-aed3-376477644d2b");
+        public static readonly Guid CATID = new Guid("B56A7C42-83D4-11D2-A2E9-080009B6F22B");
 
         public static void Register(string regKey)
         {

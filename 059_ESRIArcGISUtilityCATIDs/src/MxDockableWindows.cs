@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the category ID is the host application's fixed one.
 using System;
 using esriCATIDs;
 
@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Utility.CATIDs
     /// </summary>
     public class MxDockableWindows : CatReg
     {
-        public static readonly Guid CATID = new Guid("771181cf-0ee1-4576-84a6-182aa363110d");
+        public static readonly Guid CATID = new Guid("117623B5-F9D1-11D3-A67F-0008C7DF97B9");
 
         public static void Register(string regKey)
         {

@@ -62,7 +62,7 @@ namespace ESRI.ArcGIS.Client.Portal.Tests
             Assert.False(again.OperationalLayers[0].Visibility);
             Assert.Equal("1.9", again.GetCustomProperty("version"));
             Assert.NotNull(again.GetCustomProperty("applicationProperties"));
-            Assert.Equal(new object[] { "a", "b" }, (object[])again.OperationalLayers[1].GetCustomProperty("subDomains"));
+            Assert.Equal(new object[] { "a", "b" }, (System.Collections.Generic.IEnumerable<object>)again.OperationalLayers[1].GetCustomProperty("subDomains"));
         }
 
         [Fact]

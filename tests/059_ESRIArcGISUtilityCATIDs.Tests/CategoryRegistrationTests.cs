@@ -64,6 +64,26 @@ namespace ESRI.ArcGIS.Utility.CATIDs.Tests
         }
 
         [Fact]
+        public void HostCategories_CommandsDockableWindowsAndLayerFactoriesRegisterUnderTheHostsIDs()
+        {
+            string clsid = NewClsid();
+            string regKey = @"HKEY_CLASSES_ROOT\CLSID\" + clsid;
+            try
+            {
+                MxCommands.Register(regKey);
+                MxDockableWindows.Register(regKey);
+                LayerFactory.Register(regKey);
+                Assert.True(InCategory(clsid, "{B56A7C42-83D4-11D2-A2E9-080009B6F22B}"));
+                Assert.True(InCategory(clsid, "{117623B5-F9D1-11D3-A67F-0008C7DF97B9}"));
+                Assert.True(InCategory(clsid, "{34C20001-4D3C-11D0-92D8-00805F7C28B0}"));
+            }
+            finally
+            {
+                Registry.ClassesRoot.DeleteSubKeyTree(@"CLSID\" + clsid, false);
+            }
+        }
+
+        [Fact]
         public void Unregister_TwiceIsHarmless_ButAKeyShorterThanTheRootPrefixThrows()
         {
             string clsid = NewClsid();

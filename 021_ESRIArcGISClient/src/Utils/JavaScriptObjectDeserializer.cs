@@ -88,19 +88,19 @@ namespace ESRI.ArcGIS.Client.Utils
             }
         }
 
-        private object[] ReadArray(int depth)
+        private List<object> ReadArray(int depth)
         {
             var result = new List<object>();
             pos++;
             SkipWhite();
-            if (pos < s.Length && s[pos] == ']') { pos++; return result.ToArray(); }
+            if (pos < s.Length && s[pos] == ']') { pos++; return result; }
             while (true)
             {
                 result.Add(ReadValue(depth + 1));
                 SkipWhite();
                 if (pos >= s.Length) throw Error(Resources.JavaScriptObjectDeserializer_InvalidArrayEnd);
                 if (s[pos] == ',') { pos++; continue; }
-                if (s[pos] == ']') { pos++; return result.ToArray(); }
+                if (s[pos] == ']') { pos++; return result; }
                 throw Error(Resources.JavaScriptObjectDeserializer_InvalidArrayExpectComma);
             }
         }

@@ -5,7 +5,7 @@ namespace ESRI.ArcGIS.Client.Utils
 {
     /// <summary>
     /// Turns JSON text into plain objects: objects become Dictionary&lt;string, object&gt;, arrays
-    /// object[], numbers int, long or double, and true/false/null their values.
+    /// List&lt;object&gt;, numbers int, long or double, and true/false/null their values.
     /// </summary>
     internal class JavaScriptSerializer
     {

@@ -116,6 +116,8 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
                 else return null;
             }
             var sr = TryGet(dictionary, "spatialReference", out value) ? GetJsonSpatialReference(value as IDictionary<string, object>) : spatialReference;
+            // With "hasM" and no "hasZ" a coordinate is [x, y, m]; else [x, y, z, m].
+            bool mOnly = TryGet(dictionary, "hasM", out value) && true.Equals(value) && !(TryGet(dictionary, "hasZ", out value) && true.Equals(value));
             Geometry.Geometry geometry = null;
             switch (type.Value)
             {
@@ -129,19 +131,19 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
                 case GeometryType.MultiPoint:
                     var mp = new MultiPoint();
                     if (TryGet(dictionary, "points", out value))
-                        foreach (var pt in ReadPoints(value as IEnumerable, sr)) mp.Points.Add(pt);
+                        foreach (var pt in ReadPoints(value as IEnumerable, sr, mOnly)) mp.Points.Add(pt);
                     geometry = mp;
                     break;
                 case GeometryType.Polyline:
                     var line = new Polyline();
                     if (TryGet(dictionary, "paths", out value))
-                        foreach (IEnumerable path in (IEnumerable)value) line.Paths.Add(new PointCollection(ReadPoints(path, sr)));
+                        foreach (IEnumerable path in (IEnumerable)value) line.Paths.Add(new PointCollection(ReadPoints(path, sr, mOnly)));
                     geometry = line;
                     break;
                 case GeometryType.Polygon:
                     var polygon = new Polygon();
                     if (TryGet(dictionary, "rings", out value))
-                        foreach (IEnumerable ring in (IEnumerable)value) polygon.Rings.Add(new PointCollection(ReadPoints(ring, sr)));
+                        foreach (IEnumerable ring in (IEnumerable)value) polygon.Rings.Add(new PointCollection(ReadPoints(ring, sr, mOnly)));
                     geometry = polygon;
                     break;
                 case GeometryType.Envelope:
@@ -153,7 +155,7 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
             return geometry;
         }
 
-        private static IEnumerable<MapPoint> ReadPoints(IEnumerable coordinates, SpatialReference sr)
+        private static IEnumerable<MapPoint> ReadPoints(IEnumerable coordinates, SpatialReference sr, bool mOnly)
         {
             var points = new List<MapPoint>();
             if (coordinates == null) return points;
@@ -162,8 +164,9 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
                 var c = xy.Cast<object>().ToList();
                 if (c.Count < 2) continue;
                 var p = new MapPoint(ToDouble(c[0]), ToDouble(c[1]), sr);
-                if (c.Count > 2 && c[2] != null) p.Z = ToDouble(c[2]);
-                if (c.Count > 3 && c[3] != null) p.M = ToDouble(c[3]);
+                int m = mOnly ? 2 : 3;
+                if (!mOnly && c.Count > 2 && c[2] != null) p.Z = ToDouble(c[2]);
+                if (c.Count > m && c[m] != null) p.M = ToDouble(c[m]);
                 points.Add(p);
             }
             return points;
@@ -230,7 +233,7 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
             var graphics = new List<Graphic>();
             if (string.IsNullOrEmpty(json)) return graphics;
             object parsed = new JavaScriptSerializer().DeserializeObject(json);
-            IEnumerable geometries = parsed as object[];
+            IEnumerable geometries = parsed as IList;
             var dict = parsed as IDictionary<string, object>;
             object value;
             if (dict != null)

@@ -161,7 +161,23 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
             if (sr != null) sb.Append(",\"spatialReference\":").Append(sr.ToJson());
         }
 
-        private static void AppendPoints(StringBuilder sb, IEnumerable<MapPoint> points)
+        /// <summary>
+        /// "hasZ":true, and "hasM":true, for points of which any has a Z or an M.
+        /// </summary>
+        private static string HasZM(IEnumerable<IEnumerable<MapPoint>> parts, out bool hasZ, out bool hasM)
+        {
+            var points = (parts ?? new IEnumerable<MapPoint>[0]).Where(pc => pc != null).SelectMany(pc => pc).Where(p => p != null).ToList();
+            hasZ = points.Any(p => !double.IsNaN(p.Z));
+            hasM = points.Any(p => !double.IsNaN(p.M));
+            return (hasZ ? "\"hasZ\":true," : "") + (hasM ? "\"hasM\":true," : "");
+        }
+
+        private static string ZM(double value)
+        {
+            return double.IsNaN(value) ? "null" : N(value);
+        }
+
+        private static void AppendPoints(StringBuilder sb, IEnumerable<MapPoint> points, bool hasZ, bool hasM)
         {
             sb.Append('[');
             bool first = true;
@@ -171,13 +187,14 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
                 if (!first) sb.Append(',');
                 first = false;
                 sb.Append('[').Append(N(p.X)).Append(',').Append(N(p.Y));
-                if (!double.IsNaN(p.Z)) sb.Append(',').Append(N(p.Z));
+                if (hasZ) sb.Append(',').Append(ZM(p.Z));
+                if (hasM) sb.Append(',').Append(ZM(p.M));
                 sb.Append(']');
             }
             sb.Append(']');
         }
 
-        private static string Parts(IEnumerable<PointCollection> parts)
+        private static string Parts(IEnumerable<PointCollection> parts, bool hasZ, bool hasM)
         {
             var sb = new StringBuilder("[");
             bool first = true;
@@ -187,7 +204,7 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
                     if (pc == null) continue;
                     if (!first) sb.Append(',');
                     first = false;
-                    AppendPoints(sb, pc);
+                    AppendPoints(sb, pc, hasZ, hasM);
                 }
             return sb.Append(']').ToString();
         }
@@ -225,7 +242,8 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
         public static string PolylineToJson(Polyline polyline, bool includeSpatialReference = true)
         {
             if (polyline == null) return null;
-            var sb = new StringBuilder("{\"paths\":").Append(Parts(polyline.Paths));
+            bool hasZ, hasM;
+            var sb = new StringBuilder("{").Append(HasZM(polyline.Paths, out hasZ, out hasM)).Append("\"paths\":").Append(Parts(polyline.Paths, hasZ, hasM));
             if (includeSpatialReference) AppendSpatialReference(sb, polyline.SpatialReference);
             return sb.Append('}').ToString();
         }
@@ -236,7 +254,8 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
         public static string PolygonToJson(Polygon polygon, bool includeSpatialReference = true)
         {
             if (polygon == null) return null;
-            var sb = new StringBuilder("{\"rings\":").Append(Parts(polygon.Rings));
+            bool hasZ, hasM;
+            var sb = new StringBuilder("{").Append(HasZM(polygon.Rings, out hasZ, out hasM)).Append("\"rings\":").Append(Parts(polygon.Rings, hasZ, hasM));
             if (includeSpatialReference) AppendSpatialReference(sb, polygon.SpatialReference);
             return sb.Append('}').ToString();
         }
@@ -247,8 +266,10 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON
         public static string MultiPointToJson(MultiPoint multiPoint, bool includeSpatialReference = true)
         {
             if (multiPoint == null) return null;
-            var sb = new StringBuilder("{\"points\":");
-            AppendPoints(sb, multiPoint.Points ?? new PointCollection());
+            bool hasZ, hasM;
+            var points = multiPoint.Points ?? new PointCollection();
+            var sb = new StringBuilder("{").Append(HasZM(new[] { points }, out hasZ, out hasM)).Append("\"points\":");
+            AppendPoints(sb, points, hasZ, hasM);
             if (includeSpatialReference) AppendSpatialReference(sb, multiPoint.SpatialReference);
             return sb.Append('}').ToString();
         }
