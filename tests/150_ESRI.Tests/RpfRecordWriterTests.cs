@@ -2,6 +2,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests
 {
     using System;
     using System.IO;
+    using System.Linq;
     using System.Text;
     using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter;
     using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF;
@@ -134,15 +135,64 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests
             ACCPO accpo = new ACCPO();
             RegionInfo region = new RegionInfo();
             region.AAH = 140;
+            region.AAV = 25;
             region.PointList.Add(new PolygonPoint(1, 2));
             accpo.RegionList.Add(region);
 
             string s = Encoding.ASCII.GetString(WriteAll(bw => { bndpl.Write(bw); geolo.Write(bw); accpo.Write(bw); }));
 
-            Assert.StartsWith("BNDPL 000940003-117.5000000000+035.7500000000", s);
+            Assert.StartsWith("BNDPLB000940003-117.5000000000+35.75000000000", s);
             int g = 11 + 94;
-            Assert.Equal("GEOLO 00048000000000000000000-117.5000000000+035.7500000000", s.Substring(g, 59));
-            Assert.Equal("ACCPO 0005101M  00140M  00000001+001.0000000000+002.0000000000", s.Substring(g + 59));
+            Assert.Equal("GEOLOB00048000000000000000000-117.5000000000+35.75000000000", s.Substring(g, 59));
+            Assert.Equal("ACCPOB0006701M  00140M  00025M  00000M  00000001+001.0000000000+02.00000000000", s.Substring(g + 59));
+        }
+
+        /// <summary>
+        /// Writes one ECRG frame the way ProcessFrames hands it on (the frame's quad corners set,
+        /// then WriteECRGFile with the JPEG 2000 file and the frame's extent), and walks the image
+        /// subheader's extensions by their tags and lengths.
+        /// </summary>
+        [Fact]
+        public void EcrgFrame_ExtensionsParseBackUnderRegisteredTagsAndFillTheDeclaredLength()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ecrg" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                byte[] codestream = { 0xFF, 0x4F, 0xFF, 0x51, 1, 2, 3, 4, 0xFF, 0xD9 };
+                string jp2 = Path.Combine(folder, "frame.jp2");
+                File.WriteAllBytes(jp2, codestream);
+                Func<double, double, object> point = (x, y) => ComObject.Create<ESRI.ArcGIS.Geometry.IPoint>(
+                    new System.Collections.Generic.Dictionary<string, object> { { "X", x }, { "Y", y } });
+                ESRI.ArcGIS.Geometry.IEnvelope env = ComObject.Create<ESRI.ArcGIS.Geometry.IEnvelope>(new System.Collections.Generic.Dictionary<string, object> {
+                    { "UpperLeft", point(-117.5, 35.75) }, { "UpperRight", point(-117.25, 35.75) },
+                    { "LowerRight", point(-117.25, 35.5) }, { "LowerLeft", point(-117.5, 35.5) } });
+                ECRGConverter converter = new ECRGConverter();
+                System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(ECRGConverter).GetField("m_cord", hidden).SetValue(converter, "+35.750-117.500+35.750-117.250+35.500-117.250+35.500-117.500");
+                typeof(ECRGConverter).GetMethod("WriteECRGFile", hidden).Invoke(converter, new object[] { jp2, "0000000A001Z.MM", folder, env, null });
+
+                byte[] b = File.ReadAllBytes(folder + "/mm250/0000000A001Z.MM");
+                int at = Encoding.ASCII.GetString(b).IndexOf("J2KLRA", StringComparison.Ordinal);
+                int declared = int.Parse(Text(b, at - 8, 5));
+                Assert.Equal("000", Text(b, at - 3, 3));
+                var records = new System.Collections.Generic.List<string>();
+                int end = at - 3 + declared;
+                while (at < end)
+                {
+                    int length = int.Parse(Text(b, at + 6, 5));
+                    records.Add(Text(b, at, 6) + length);
+                    at += 11 + length;
+                }
+                Assert.Equal(new[] { "J2KLRA71", "GEOLOB48", "BNDPLB154", "ACCPOB37" }, records);
+                // the extensions end where the declared length says: the codestream follows directly
+                Assert.Equal(end, at);
+                Assert.Equal(codestream, b.Skip(end).Take(codestream.Length).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

@@ -13,8 +13,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CriticalLinks
     /// Finds the least-cost path between two vertex features over a network of edge features, and
     /// the critical links: the edges of that path without which the end vertex can no longer be
     /// reached from the start. Each edge joins the vertices nearest to its from and to points; its
-    /// cost is the alternate cost field when one is named, else its length. Both results are
-    /// written as feature classes into the output workspace.
+    /// cost is the alternate cost field when one is named, else its length. Edges at an excluded
+    /// vertex are left out with it. Both results are written as feature classes into the output
+    /// workspace.
     /// </summary>
     public class CriticalLinker
     {
@@ -54,13 +55,14 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CriticalLinks
         {
             // vertices: id -> location
             Dictionary<int, IPoint> vertices = new Dictionary<int, IPoint>();
+            HashSet<int> excluded = new HashSet<int>();
             IFeatureCursor cursor = vertexFeatureClass.Search(null, false);
             IFeature feature;
             while ((feature = cursor.NextFeature()) != null)
             {
                 int id = (int)feature.OID;
                 if (excludeVertexIds != null && excludeVertexIds.Contains(id) && id != startVertexId && id != endVertexId)
-                    continue;
+                    excluded.Add(id);
                 IPoint point = feature.ShapeCopy as IPoint;
                 if (point != null && !point.IsEmpty)
                     vertices[id] = point;
@@ -102,7 +104,8 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CriticalLinks
                     if (value != null && !(value is DBNull))
                         edge.Cost = Convert.ToDouble(value);
                 }
-                if (edge.From != edge.To)
+                // an edge at an excluded vertex leaves the network with it
+                if (edge.From != edge.To && !excluded.Contains(edge.From) && !excluded.Contains(edge.To))
                     edges.Add(edge);
             }
 

@@ -349,7 +349,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
             ish.m_NPPBV = IMAGE_WIDTH_HEIGHT.ToString();
             ish.m_IMAG = "1.00";
             ish.m_UDIDL = "00000"; // The JPEG-2000 SFFDs after HLS only apply to single frame ECRG.
-            Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes("00337"), 0, ish.m_IXSHDL, 0, 5); // 13 byte JP2K Marker Segment Size, 324 byte LRA
+            Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes("00357"), 0, ish.m_IXSHDL, 0, 5); // 3 byte IXSOFL, 82 byte J2KLRA, 59 byte GEOLOB, 165 byte BNDPLB (5 points), 48 byte ACCPOB (1 region)
 
             // Five quality layers, each bitrate roughly double the last, from 0.03125 to 0.4 bits
             // per pixel.

@@ -3,16 +3,21 @@ using System.Collections;
 namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
 {
     /// <summary>
-    /// One accuracy region of the ACCPO extension: absolute horizontal accuracy (AAH) and
-    /// point-to-point horizontal accuracy (APH), each with its unit, and the region's boundary.
+    /// One accuracy region of the ACCPOB extension: absolute horizontal and vertical accuracy
+    /// (AAH, AAV) and point-to-point horizontal and vertical accuracy (APH, APV), each with its
+    /// unit, and the region's boundary.
     /// An empty boundary means the whole image.
     /// </summary>
     public class RegionInfo
     {
         private string m_UNIAAH = "M";
         private int m_AAH;
+        private string m_UNIAAV = "M";
+        private int m_AAV;
         private string m_UNIAPH = "M";
         private int m_APH;
+        private string m_UNIAPV = "M";
+        private int m_APV;
         private ArrayList m_PointList = new ArrayList();
 
         public string UNIAAH
@@ -27,6 +32,18 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
             set { m_AAH = value; }
         }
 
+        public string UNIAAV
+        {
+            get { return m_UNIAAV; }
+            set { m_UNIAAV = value; }
+        }
+
+        public int AAV
+        {
+            get { return m_AAV; }
+            set { m_AAV = value; }
+        }
+
         public string UNIAPH
         {
             get { return m_UNIAPH; }
@@ -37,6 +54,18 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
         {
             get { return m_APH; }
             set { m_APH = value; }
+        }
+
+        public string UNIAPV
+        {
+            get { return m_UNIAPV; }
+            set { m_UNIAPV = value; }
+        }
+
+        public int APV
+        {
+            get { return m_APV; }
+            set { m_APV = value; }
         }
 
         public ArrayList PointList { get { return m_PointList; } }

@@ -5,8 +5,9 @@ using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter;
 namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
 {
     /// <summary>
-    /// The ACCPO extension: the number of accuracy regions (2 digits), then for each region its
-    /// absolute horizontal and point-to-point accuracy with their units, and its boundary points.
+    /// The ACCPOB extension: the number of accuracy regions (2 digits), then for each region its
+    /// absolute horizontal and vertical and point-to-point horizontal and vertical accuracy, each
+    /// with its unit, and its boundary points.
     /// Its length follows the regions.
     /// </summary>
     public class ACCPO : TREBase, IWriter
@@ -14,7 +15,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
         private ArrayList m_RegionList = new ArrayList();
 
         public ACCPO()
-            : base("ACCPO", "00000")
+            : base("ACCPOB", "00000")
         {
         }
 
@@ -24,7 +25,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
         {
             int length = 2;
             foreach (RegionInfo region in m_RegionList)
-                length += 3 + 5 + 3 + 5 + 3 + 30 * region.PointList.Count;
+                length += 4 * (3 + 5) + 3 + 30 * region.PointList.Count;
 
             Write(bw, CETAG);
             Write(bw, length.ToString("00000"));
@@ -33,13 +34,17 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
             {
                 Write(bw, region.UNIAAH.PadRight(3, ' ').Substring(0, 3));
                 Write(bw, region.AAH.ToString("00000"));
+                Write(bw, region.UNIAAV.PadRight(3, ' ').Substring(0, 3));
+                Write(bw, region.AAV.ToString("00000"));
                 Write(bw, region.UNIAPH.PadRight(3, ' ').Substring(0, 3));
                 Write(bw, region.APH.ToString("00000"));
+                Write(bw, region.UNIAPV.PadRight(3, ' ').Substring(0, 3));
+                Write(bw, region.APV.ToString("00000"));
                 Write(bw, region.PointList.Count.ToString("000"));
                 foreach (PolygonPoint point in region.PointList)
                 {
                     Write(bw, PolygonPoint.Format(point.LON));
-                    Write(bw, PolygonPoint.Format(point.LAT));
+                    Write(bw, PolygonPoint.FormatLatitude(point.LAT));
                 }
             }
         }

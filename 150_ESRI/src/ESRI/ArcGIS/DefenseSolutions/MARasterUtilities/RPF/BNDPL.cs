@@ -4,7 +4,7 @@ using System.IO;
 namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
 {
     /// <summary>
-    /// The BNDPL extension: the number of boundary points (4 digits), then each point's longitude
+    /// The BNDPLB extension: the number of boundary points (4 digits), then each point's longitude
     /// and latitude, 15 characters each. Its length follows the point count.
     /// </summary>
     public class BNDPL : TREBase, IWriter
@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
         private ArrayList m_PointList = new ArrayList();
 
         public BNDPL()
-            : base("BNDPL", "00000")
+            : base("BNDPLB", "00000")
         {
         }
 
@@ -26,7 +26,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
             foreach (PolygonPoint point in m_PointList)
             {
                 Write(bw, PolygonPoint.Format(point.LON));
-                Write(bw, PolygonPoint.Format(point.LAT));
+                Write(bw, PolygonPoint.FormatLatitude(point.LAT));
             }
         }
     }

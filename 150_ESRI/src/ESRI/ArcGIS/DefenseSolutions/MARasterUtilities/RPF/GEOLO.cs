@@ -3,7 +3,7 @@ using System.IO;
 namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
 {
     /// <summary>
-    /// The GEOLO extension: pixel density in longitude (ARV) and latitude (BRV), 9 digits each,
+    /// The GEOLOB extension: pixel density in longitude (ARV) and latitude (BRV), 9 digits each,
     /// and the longitude (LSO) and latitude (PSO) of the image origin, 15 characters each.
     /// </summary>
     public class GEOLO : TREBase, IWriter
@@ -14,7 +14,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
         private double m_PSO;
 
         public GEOLO()
-            : base("GEOLO", "00048")
+            : base("GEOLOB", "00048")
         {
         }
 
@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
             Write(bw, m_ARV.ToString("000000000"));
             Write(bw, m_BRV.ToString("000000000"));
             Write(bw, PolygonPoint.Format(m_LSO));
-            Write(bw, PolygonPoint.Format(m_PSO));
+            Write(bw, PolygonPoint.FormatLatitude(m_PSO));
         }
     }
 }

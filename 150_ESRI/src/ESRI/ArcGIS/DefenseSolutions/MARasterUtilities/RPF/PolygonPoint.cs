@@ -19,12 +19,21 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
         public double LAT { get { return m_LAT; } }
 
         /// <summary>
-        /// A coordinate as the 15-character TRE field: sign, three integer digits, point, ten
+        /// A longitude as the 15-character TRE field: sign, three integer digits, point, ten
         /// decimals.
         /// </summary>
         public static string Format(double value)
         {
             return value.ToString("+000.0000000000;-000.0000000000", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A latitude as the 15-character TRE field: sign, two integer digits, point, eleven
+        /// decimals.
+        /// </summary>
+        public static string FormatLatitude(double value)
+        {
+            return value.ToString("+00.00000000000;-00.00000000000", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
