@@ -75,7 +75,7 @@ namespace Esri.Maps.DynamicsCRM.Plugins
                     
                     // Replace nulls value place holders
                     jsonString =
-                        Encoding.UTF8.GetString(stream.GetBuffer())
+                        Encoding.UTF8.GetString(stream.GetBuffer(), 0, (int)stream.Length)
                                .Replace("\"$$$$2F960CA5-21F0-49F3-A4E9-FF74B1A1048E$$$$\"", "null");
                 }
             }

@@ -3,6 +3,7 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Xml.Linq;
     using Esri.Maps.DynamicsCRM.Plugins;
     using Microsoft.Xrm.Sdk;
     using Xunit;
@@ -65,6 +66,15 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
             Assert.Equal(52.5170, found[berlin].GetCenter().Latitude, 4);
             var paths = services.Server.Requests.Skip(requestsBefore).Select(r => r.Split('?')[0]).ToArray();
             Assert.Equal(new[] { "/sharing/accounts/self", "/sharing/content/features/analyze", "/sharing/rest/content/features/generate" }, paths);
+        }
+
+        [Fact]
+        public void PublishParametersJson_EndsAtItsLastBrace()
+        {
+            // GetPublishParameters hands ConvertToJSON the analyzed publishParameters renamed root.
+            var publishParameters = XElement.Parse("<root type=\"object\"><type type=\"string\">csv</type><targetSR type=\"object\"><wkid type=\"number\">4326</wkid></targetSR></root>");
+
+            Assert.Equal("{\"type\":\"csv\",\"targetSR\":{\"wkid\":4326}}", JsonHelper.ConvertToJSON(publishParameters));
         }
 
         [Fact]

@@ -14,6 +14,7 @@ namespace ESRI.ArcGIS.Mobile.Client
     /// connection) whose cache is made on demand; the cache's checksum when the project was
     /// made and the settings of each of its feature layers.
     /// </summary>
+    [XmlRoot("MobileCache")]
     public class MobileCacheInfo : IXmlSerializable
     {
         public MobileCacheInfo()

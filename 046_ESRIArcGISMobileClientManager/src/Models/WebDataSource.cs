@@ -1,3 +1,5 @@
+using System.Xml;
+
 namespace ESRI.ArcGIS.Mobile.ClientManager.Models
 {
     /// <summary>
@@ -30,6 +32,24 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
         public override object Clone()
         {
             return new WebDataSource() { Name = this.Name, ResourceLocation = this.ResourceLocation, ParentFolder = this.ParentFolder };
+        }
+
+        /// <summary>
+        /// Continues where the base reader stopped (after ResourceType) and consumes this
+        /// element's end tag.
+        /// </summary>
+        public override void ReadXml(XmlReader reader)
+        {
+            base.ReadXml(reader);
+            if (reader.IsStartElement("ParentFolder"))
+                this.ParentFolder = reader.ReadElementContentAsString();
+            reader.ReadEndElement();
+        }
+
+        public override void WriteXml(XmlWriter writer)
+        {
+            base.WriteXml(writer);
+            writer.WriteElementString("ParentFolder", this.ParentFolder);
         }
     }
 }

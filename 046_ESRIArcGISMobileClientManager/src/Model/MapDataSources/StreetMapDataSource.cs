@@ -200,11 +200,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
                 XmlWriterSettings settings = new XmlWriterSettings();
                 using (XmlWriter writer = XmlWriter.Create(stWriter, settings))
                 {
-                    // The writer is not flushed before sb is read, so the XML read back depends on
-                    // what the writer has already passed to the StringWriter.
                     this.WriteXml(writer);
+                    writer.Flush();
                     using (System.Xml.XmlReader reader = XmlReader.Create(new StringReader(sb.ToString())))
                     {
+                        // The info reads its attributes where the reader stands: on the element.
+                        reader.MoveToContent();
                         layer.ReadXml(reader);
                     }
                 }

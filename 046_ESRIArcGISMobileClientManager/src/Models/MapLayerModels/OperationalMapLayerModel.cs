@@ -1,6 +1,7 @@
 namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
 {
     using System;
+    using System.Collections.Generic;
     using System.Collections.ObjectModel;
 
     using ESRI.ArcGIS.Mobile.Client;
@@ -80,6 +81,17 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
         public override Envelope InitialExtent
         {
             get { return this.FullExtent; }
+        }
+
+        /// <summary>
+        /// Reads the layer from a project's JSON layer entry, which names the layer by its cache
+        /// directory (as setting CacheMapLayerInfo.CacheDirectory does).
+        /// </summary>
+        public override void ReadJson(IDictionary<string, object> readData)
+        {
+            base.ReadJson(readData);
+            if (string.IsNullOrEmpty(this.Name))
+                this.Name = ((CacheMapLayerInfo)this.ServiceInfo).CacheDirectory;
         }
 
         /// <summary>
