@@ -228,7 +228,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       }
     }
 
-    private static void ensureLegendImageForSymbolNode(TreeViewPlusNode symbolNode, TocSymbol tocSymbol, bool isIE6)
+    internal static void ensureLegendImageForSymbolNode(TreeViewPlusNode symbolNode, TocSymbol tocSymbol, bool isIE6)
     {
       if (tocSymbol == null || symbolNode == null || tocSymbol.Image == null)
       {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Web.UI;
+using ESRI.ArcGIS.ADF.Web.Display.Graphics;
 
 namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 {
@@ -122,19 +123,23 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         }
 
         /// <summary>
-        /// Shows the results of a task run under the run's node: a data set or data table as table and row nodes,
-        /// simple results as a heading with detail, nodes as they are, exceptions as their message, anything else as text.
+        /// Shows the results of a task run under the run's node: a data set or data table as table and row nodes (a
+        /// graphics layer as a layer node drawn on the map, its rows checked while selected), simple results as a
+        /// heading with detail, nodes as they are, exceptions as their message, anything else as text.
         /// </summary>
         public void DisplayResults(ITask task, string taskJobID, object taskInputs, object taskResults)
         {
             TaskResultNode node = findJobNode(taskJobID);
             string title = (task.Title ?? string.Empty);
-            if (taskInputs != null)
+            string[] inputs = taskInputs as string[];
+            if (inputs != null)
+                title = string.Format("{0} ({1})", title, string.Join(", ", Array.FindAll(inputs, delegate(string input) { return !string.IsNullOrEmpty(input) && input.Trim().Length > 0; })));
+            else if (taskInputs != null)
                 title = string.Format("{0} ({1})", title, taskInputs);
-            if (node == null)
+            bool added = node == null;
+            if (added)
             {
                 node = new TaskResultNode(task.UniqueID, taskJobID, title);
-                insertNode(node);
             }
             else
             {
@@ -145,7 +150,80 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             node.ClickBehavior = TreeViewPlusNodeClickBehavior.ExpandCollapse;
             addResult(node, taskResults);
             node.Expanded = true;
+            if (added)
+                insertNode(node);
+            foreach (TreeViewPlusNode child in node.Nodes)
+            {
+                MapDisplayNode display = child as MapDisplayNode;
+                if (display != null && MapInstance != null)
+                    refreshMap(display.DisplayOnMap(this));
+            }
+            if (MapInstance != null)
+                CallbackResults.CopyFrom(MapInstance.CallbackResults);
             Refresh();
+        }
+
+        /// <summary>
+        /// Checking a layer node shows or hides its graphics, checking a row selects or unselects its feature; the map
+        /// redraws the results.
+        /// </summary>
+        protected override void OnNodeCheck(TreeViewPlusNodeEventArgs args)
+        {
+            MapDisplayNode display = args.Node as MapDisplayNode;
+            DataRow row = args.Node.Data as DataRow;
+            if (display != null && MapInstance != null)
+            {
+                display.SetVisibility(this, args.Node.Checked);
+                refreshMap(display.GetResourceName(this));
+            }
+            else if (row != null && row.Table is GraphicsLayer && args.Node.Parent is MapDisplayNode && MapInstance != null)
+            {
+                row[((GraphicsLayer)row.Table).IsSelectedColumn] = args.Node.Checked;
+                refreshMap(((MapDisplayNode)args.Node.Parent).GetResourceName(this));
+            }
+            if (MapInstance != null)
+                CallbackResults.CopyFrom(MapInstance.CallbackResults);
+            base.OnNodeCheck(args);
+        }
+
+        /// <summary>
+        /// Clicking a row of a graphics layer zooms the map to its feature.
+        /// </summary>
+        protected override void OnNodeClick(TreeViewPlusNodeEventArgs args)
+        {
+            DataRow row = args.Node.Data as DataRow;
+            if (row != null && row.Table is GraphicsLayer && MapInstance != null)
+            {
+                MapInstance.Zoom(((GraphicsLayer)row.Table).GeometryFromRow(row));
+                CallbackResults.CopyFrom(MapInstance.CallbackResults);
+            }
+            base.OnNodeClick(args);
+        }
+
+        /// <summary>
+        /// A cleared result takes its graphics off the map.
+        /// </summary>
+        protected override void OnNodeClear(TreeViewPlusNodeEventArgs args)
+        {
+            foreach (TreeViewPlusNode child in (args.Node is MapDisplayNode) ? new TreeViewPlusNode[] { args.Node } : args.Node.Nodes.ToArray())
+            {
+                MapDisplayNode display = child as MapDisplayNode;
+                if (display != null && MapInstance != null)
+                    refreshMap(display.RemoveFromMap(this));
+            }
+            if (MapInstance != null)
+                CallbackResults.CopyFrom(MapInstance.CallbackResults);
+            base.OnNodeClear(args);
+        }
+
+        private void refreshMap(string resourceName)
+        {
+            if (string.IsNullOrEmpty(resourceName))
+                return;
+            if (MapInstance.MapResourceManagerInstance.ResourceItems.Find(resourceName) != null)
+                MapInstance.RefreshResource(resourceName);
+            else
+                MapInstance.Refresh();
         }
 
         private void addResult(TreeViewPlusNode parent, object result)
@@ -189,9 +267,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
         private void addTable(TreeViewPlusNode parent, DataTable table)
         {
-            TreeViewPlusNode tableNode = new TreeViewPlusNode(string.Format("{0} ({1})", table.TableName, table.Rows.Count));
+            GraphicsLayer layer = table as GraphicsLayer;
+            string text = string.Format("{0} ({1})", table.TableName, table.Rows.Count);
+            TreeViewPlusNode tableNode = layer == null ? new TreeViewPlusNode(text) : new GraphicsLayerNode(layer, false, null, text);
             tableNode.Data = table;
-            tableNode.ShowCheckBox = false;
+            tableNode.ShowCheckBox = layer != null;
             tableNode.ClickBehavior = TreeViewPlusNodeClickBehavior.ExpandCollapse;
             parent.Nodes.Add(tableNode);
             string headerFormat = GetHeaderFormatString(table);
@@ -199,7 +279,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             {
                 TreeViewPlusNode rowNode = new TreeViewPlusNode(string.Format(headerFormat, row.ItemArray));
                 rowNode.Data = row;
-                rowNode.ShowCheckBox = false;
+                rowNode.ShowCheckBox = layer != null;
+                rowNode.Checked = layer != null && layer.IsSelected(row);
                 tableNode.Nodes.Add(rowNode);
             }
         }

@@ -58,6 +58,63 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// </summary>
         public override void Refresh()
         {
+            createNodes();
+            base.Refresh();
+        }
+
+        /// <summary>
+        /// A page that is not posted back lists the map's contents afresh.
+        /// </summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            if (!Page.IsPostBack)
+                createNodes();
+            base.OnPreRender(e);
+        }
+
+        /// <summary>
+        /// Answers the "refresh" callback by listing the map's contents again; the others are the tree's.
+        /// </summary>
+        public override string GetCallbackResult()
+        {
+            if (CallbackUtility.ParseStringIntoNameValueCollection(CallbackEventArgument)["EventArg"] == "refresh")
+            {
+                Refresh();
+                return CallbackResults.ToString();
+            }
+            return base.GetCallbackResult();
+        }
+
+        /// <summary>
+        /// A checked or unchecked resource node shows or hides its resource, a layer node its layer; the map redraws
+        /// that resource and its callback results go back with the tree's.
+        /// </summary>
+        protected override void OnNodeCheck(TreeViewPlusNodeEventArgs args)
+        {
+            TreeViewPlusNode resourceNode = args.Node;
+            while (resourceNode.Parent is TreeViewPlusNode)
+                resourceNode = (TreeViewPlusNode)resourceNode.Parent;
+            Map map = (Page == null) ? null : Utility.FindControl(BuddyControl, Page) as Map;
+            MapResourceItem item = (map == null || map.MapResourceManagerInstance == null) ? null : map.MapResourceManagerInstance.ResourceItems.Find(resourceNode.Value);
+            if (item != null)
+            {
+                IMapFunctionality mapFunctionality = map.GetFunctionality(item.Name);
+                if (args.Node == resourceNode)
+                {
+                    item.DisplaySettings.Visible = args.Node.Checked;
+                    if (mapFunctionality != null)
+                        mapFunctionality.DisplaySettings.Visible = args.Node.Checked;
+                }
+                else if (mapFunctionality != null)
+                    mapFunctionality.SetLayerVisibility(args.Node.Value, args.Node.Checked);
+                map.RefreshResource(item.Name);
+                CallbackResults.CopyFrom(map.CallbackResults);
+            }
+            base.OnNodeCheck(args);
+        }
+
+        private void createNodes()
+        {
             Nodes.Clear();
             Map map = (Page == null) ? null : Utility.FindControl(BuddyControl, Page) as Map;
             if (map != null && map.MapResourceManagerInstance != null)
@@ -88,7 +145,6 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     }
                 }
             }
-            base.Refresh();
         }
 
         /// <summary>
@@ -170,15 +226,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         private static void addLegendEntries(TreeViewPlusNode node, int depth, int fontSize, System.Collections.Generic.List<string> entries)
         {
             string image = string.Empty;
-            TocSymbol symbol = node.Data as TocSymbol;
-            if (symbol != null && symbol.Image != null)
-            {
-                string url = symbol.Image.Url;
-                if (string.IsNullOrEmpty(url) && symbol.Image.MimeData != null)
-                    url = symbol.Image.MimeData.StoreMimeInSession(Guid.NewGuid().ToString());
-                if (!string.IsNullOrEmpty(url))
-                    image = string.Format("<img src=\"{0}\" alt=\"\" style=\"vertical-align:middle\" />&nbsp;", url);
-            }
+            if (!string.IsNullOrEmpty(node.LegendExpandedImage))
+                image = string.Format("<img src=\"{0}\" alt=\"\" style=\"vertical-align:middle\" />&nbsp;", node.LegendExpandedImage);
             entries.Add(string.Format("<div style=\"margin-left:{0}em\">{1}{2}</div>\r\n", depth, image, System.Web.HttpUtility.HtmlEncode(node.Text ?? string.Empty)));
             foreach (TreeViewPlusNode child in node.Nodes)
                 addLegendEntries(child, depth + 1, fontSize, entries);
@@ -186,7 +235,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
         /// <summary>
         /// Makes the node of a layer: its name, visibility check box, its sub layers and, for a swatch list, a node
-        /// per legend symbol (the symbol is the node's Data). Nodes deeper than depth start expanded.
+        /// per legend symbol (the symbol is the node's Data, its image the node's legend image). Nodes deeper than depth
+        /// start expanded.
         /// </summary>
         internal static TreeViewPlusNode createLayerNode(TocLayer layer, bool showCheckBox, TocType tocType, int pageSize,
             string resourceName, string dataFrameName, bool expanded, int depth)
@@ -224,8 +274,15 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                         TreeViewPlusNode symbolNode = new TreeViewPlusNode(symbol.Label);
                         symbolNode.ShowCheckBox = false;
                         symbolNode.Data = symbol;
+                        MapDisplayNode.ensureLegendImageForSymbolNode(symbolNode, symbol, false);
                         parent.Nodes.Add(symbolNode);
                     }
+                }
+                // A layer drawn with one symbol shows it on its own node.
+                if (node.Nodes.Count == 1 && node.Nodes[0].Data is TocSymbol)
+                {
+                    node.LegendExpandedImage = node.Nodes[0].LegendExpandedImage;
+                    node.Nodes.Clear();
                 }
             }
             return node;

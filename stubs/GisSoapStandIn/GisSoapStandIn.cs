@@ -1,5 +1,5 @@
 // Stand-in for the GIS server's SOAP services on 127.0.0.1: a catalog, one map service with point
-// layers (server info, image export drawn from the features, scale, identify, find, query) and one geocode
+// layers (server info, image export drawn from the features, legend, scale, identify, find, query) and one geocode
 // service (address fields, candidates scored against its address book, reverse geocoding). Every
 // answer is computed from the request and the data the test gave it; answers are written with the
 // SOAP value classes the client uses.
@@ -191,6 +191,7 @@ namespace StandIns.GisServer
                 case "ComputeScale": return Scale(op);
                 case "Identify": return Identify(op);
                 case "Find": return Find(op);
+                case "GetLegendInfo": return Legend(op);
                 case "QueryFeatureData": return Query(op, Int(Text(op, "LayerID")));
                 case "QueryFeatureData2":
                     return new QueryResult { Object = Query(op, Int(Text(Child(op, "LayerDescription"), "LayerID"))) };
@@ -293,7 +294,32 @@ namespace StandIns.GisServer
             return results.ToArray();
         }
 
-        /// <summary>Where clauses of the form FIELD = 'text', FIELD = n, FIELD &gt; n or FIELD &lt; n; envelope filters.</summary>
+        /// <summary>
+        /// One legend class per layer asked for (all without LayerIDs): the square its features are drawn with, in the
+        /// middle of a patch of the size asked for (10 x 10 without one), as PNG data.
+        /// </summary>
+        private MapServerLegendInfo[] Legend(XmlElement op)
+        {
+            List<int> ids = Elements(Child(op, "LayerIDs")).Select(i => Int(i.InnerText)).ToList();
+            XmlElement patch = Child(op, "LegendPatch");
+            int width = patch == null ? 10 : (int)Num(patch, "Width"), height = patch == null ? 10 : (int)Num(patch, "Height");
+            List<MapServerLegendInfo> legend = new List<MapServerLegendInfo>();
+            foreach (StandInLayer layer in Layers.Where(l => ids.Count == 0 || ids.Contains(l.Id)))
+                using (Bitmap bmp = new Bitmap(width, height))
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    using (Brush b = new SolidBrush(layer.Color))
+                        g.FillRectangle(b, width / 2 - 2, height / 2 - 2, 5, 5);
+                    bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                    ImageResult image = new ImageResult { ImageData = ms.ToArray(), ImageWidth = width, ImageHeight = height };
+                    legend.Add(new MapServerLegendInfo { LayerID = layer.Id, Name = layer.Name, LegendGroups = new[] { new MapServerLegendGroup {
+                        Heading = "", LegendClasses = new[] { new MapServerLegendClass { Label = "", Description = "", SymbolImage = image } } } } });
+                }
+            return legend.ToArray();
+        }
+
+        /// <summary>Where clauses of the form FIELD = 'text', FIELD LIKE 'pattern' (% any text, _ one character), FIELD = n, FIELD &gt; n or FIELD &lt; n; envelope filters.</summary>
         private RecordSet Query(XmlElement op, int layerId)
         {
             StandInLayer layer = Layers.FirstOrDefault(l => l.Id == layerId);
@@ -303,11 +329,13 @@ namespace StandIns.GisServer
             string where = Text(filter, "WhereClause");
             if (!string.IsNullOrEmpty(where))
             {
-                System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(where, @"^\s*(\w+)\s*(=|>|<)\s*(?:'([^']*)'|(-?\d+))\s*$");
+                System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(where, @"^\s*(\w+)\s*(=|>|<|\s[Ll][Ii][Kk][Ee]\s)\s*(?:'([^']*)'|(-?\d+))\s*$");
                 if (!m.Success) throw new Exception("Invalid where clause: " + where);
-                string field = m.Groups[1].Value.ToUpperInvariant(), oper = m.Groups[2].Value;
+                string field = m.Groups[1].Value.ToUpperInvariant(), oper = m.Groups[2].Value.Trim().ToUpperInvariant();
+                string like = "^" + System.Text.RegularExpressions.Regex.Escape(m.Groups[3].Value).Replace("%", ".*").Replace("_", ".") + "$";
                 features = features.Where(f =>
                 {
+                    if (m.Groups[3].Success && oper == "LIKE") return field == "NAME" && System.Text.RegularExpressions.Regex.IsMatch(f.Name, like);
                     if (m.Groups[3].Success) return field == "NAME" && oper == "=" && f.Name == m.Groups[3].Value;
                     long n = long.Parse(m.Groups[4].Value, inv);
                     long v = field == "POP" ? f.Population : field == "OBJECTID" ? f.Id : long.MinValue;

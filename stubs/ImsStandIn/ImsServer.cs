@@ -292,7 +292,18 @@ namespace ImsStandIn
                     foreach (KeyValuePair<string, string> f in layer.Fields)
                         Add(fc, "FIELD", "name", f.Key, "type", f.Value);
                 }
+                // the square its features are drawn with
+                Add(Add(li, "SIMPLERENDERER"), "SIMPLEMARKERSYMBOL", "color", layer.Color.R + "," + layer.Color.G + "," + layer.Color.B, "type", "square", "width", "5");
             }
+        }
+
+        /// <summary>An ArcXML colour "r,g,b"; null for an empty text.</summary>
+        private static Color? RgbColor(string rgb)
+        {
+            if (string.IsNullOrEmpty(rgb))
+                return null;
+            string[] parts = rgb.Split(',');
+            return Color.FromArgb(int.Parse(parts[0], Inv), int.Parse(parts[1], Inv), int.Parse(parts[2], Inv));
         }
 
         private static double Attr(XmlElement e, string name)
@@ -329,11 +340,16 @@ namespace ImsStandIn
                     if (visible.ContainsKey(def.GetAttribute("id")) && def.GetAttribute("visible") != "")
                         visible[def.GetAttribute("id")] = XmlConvert.ToBoolean(def.GetAttribute("visible"));
 
+            // the BACKGROUND's color fills the image (white without one); pixels of its transcolor are left see-through
+            XmlElement background = props == null ? null : props["BACKGROUND"];
+            Color fill = RgbColor(background == null ? "" : background.GetAttribute("color")) ?? Color.White;
+            Color? transparent = RgbColor(background == null ? "" : background.GetAttribute("transcolor"));
+
             string name = "map_" + Interlocked.Increment(ref imageCount) + ".png";
             using (Bitmap bmp = new Bitmap(width, height))
             using (Graphics g = Graphics.FromImage(bmp))
             {
-                g.Clear(Color.White);
+                g.Clear(fill);
                 foreach (ImsLayer layer in service.Layers)
                 {
                     if (!visible[layer.Id]) continue;
@@ -345,6 +361,8 @@ namespace ImsStandIn
                             g.FillRectangle(b, px - 2, py - 2, 5, 5);
                         }
                 }
+                if (transparent != null)
+                    bmp.MakeTransparent(transparent.Value);
                 bmp.Save(Path.Combine(outputDir, name), System.Drawing.Imaging.ImageFormat.Png);
             }
 
