@@ -20,7 +20,7 @@ using ESRI.Reviewer.Public.Engine;
 namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 {
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class BaseReviewerPropertyPageForm : BasePropertyPageForm, IReviewerPropertyPageForm, IRevPropertyPageForm
+    public class BaseReviewerPropertyPageForm : BasePropertyPageForm, IReviewerPropertyPageForm, IRevPropertyPageForm, ESRI.Production.Desktop.IReviewerPropertyPageForm
     {
         #region DataMembers
         protected IApplication m_ipApp = null;
@@ -29,7 +29,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         protected IMxDocument m_ipMxDoc = null;
         protected IResourceTypeEnum m_ipResourceTypeEnum = null;
         protected IRevCheckConfig m_ipRevCheckConfig = null;
-        protected IReviewerCheckPropertyPageHelper m_ipReviewerPropertyPageHelper = null;
+        protected ESRI.Production.Desktop.IReviewerCheckPropertyPageHelper m_ipReviewerPropertyPageHelper = null;
         protected IDictionary<string, IRevResourceControl> m_ipResourceControls = null;
         
         protected int iLeftPos = -1;
@@ -65,7 +65,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             if (DesignMode)
                 return;
 
-            m_ipReviewerPropertyPageHelper = (IReviewerCheckPropertyPageHelper)new ESRI.Production.Desktop.ReviewerCheckPropertyPageHelperClass();
+            m_ipReviewerPropertyPageHelper = new ESRI.Production.Desktop.ReviewerCheckPropertyPageHelperClass();
         }
 
         ~BaseReviewerPropertyPageForm()
@@ -185,7 +185,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 {
                     if (m_ipReviewerPropertyPageHelper.ContainingForm != null)
                     {
-                        IReviewerPropertyPageForm tempForm = m_ipReviewerPropertyPageHelper.ContainingForm;
+                        object tempForm = m_ipReviewerPropertyPageHelper.ContainingForm;
                         m_ipReviewerPropertyPageHelper.ContainingForm = null;
                         tempForm = null;
                     }
