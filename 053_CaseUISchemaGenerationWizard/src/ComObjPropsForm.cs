@@ -2048,7 +2048,7 @@ namespace CaseUI.SchemaGenerationWizard
 
                 string FC = WizardUIUtils.GetString(4520);
                 string OBJ = WizardUIUtils.GetString(4521);
-                if (!ConversionUtils.IsFeatureClass(mpTable)) sTitle = FC; else sTitle = OBJ;
+                if (ConversionUtils.IsFeatureClass(mpTable)) sTitle = FC; else sTitle = OBJ;
 
                 string tmpStr = WizardUIUtils.GetString(4519);
                 string replaceStr = mpTable.ModelName;

@@ -80,13 +80,13 @@ namespace CaseUI.SchemaGenerationWizard.Tests
                 form.Show();
                 var domains = Find<ListView>(form, "lvwDomains");
                 Assert.Equal(new[] { "Diameter=Pipe diameter", "Material=Material" }, Rows(domains));
-                Assert.Equal("str5633", form.Text);
+                Assert.Equal("Workspace Properties", form.Text);
 
                 // The first domain is selected: its properties, with the range bounds.
                 var props = Rows(Find<ListView>(form, "lvwDomainProps"));
-                Assert.Contains("str5625=Range Domain", props);
-                Assert.Contains("str5628=10", props);
-                Assert.Contains("str5629=900", props);
+                Assert.Contains("Domain Type=Range Domain", props);
+                Assert.Contains("Minimum Value=10", props);
+                Assert.Contains("Maximum Value=900", props);
                 Assert.Empty(Find<ListView>(form, "lvwCodes").Items);
             }
         }
@@ -102,7 +102,7 @@ namespace CaseUI.SchemaGenerationWizard.Tests
                 domains.Items[0].Selected = false;
                 domains.Items[1].Selected = true;
 
-                Assert.Contains("str5625=Coded Value Domain", Rows(Find<ListView>(form, "lvwDomainProps")));
+                Assert.Contains("Domain Type=Coded Value Domain", Rows(Find<ListView>(form, "lvwDomainProps")));
                 Assert.Equal(new[] { "1=Steel", "2=Copper" }, Rows(Find<ListView>(form, "lvwCodes")));
             }
         }
@@ -110,14 +110,14 @@ namespace CaseUI.SchemaGenerationWizard.Tests
         [Fact]
         public void Resources_AreLookedUpByTheirId_AndFormsAreLocalizedByTag()
         {
-            Assert.Equal("str721", WizardUIUtils.GetString(721));
+            Assert.Equal("The Schema Wizard requires a Standard or Advanced license.<CRLF>No such license is available.", WizardUIUtils.GetString(721));
             Assert.Null(WizardUIUtils.GetString(999999));
 
             using (var wizard = new WizardForm())
             {
                 Form form = wizard;
                 WizardUIUtils.LoadResStrings(ref form);
-                Assert.Equal("str10", wizard.Text);
+                Assert.Equal("Schema Wizard", wizard.Text);
                 // Only the form's own controls are localized; the buttons inside the navigation
                 // panel keep their designer text.
                 Assert.Equal("&Next >", Find<Button>(wizard, "_cmdNav_3").Text);
