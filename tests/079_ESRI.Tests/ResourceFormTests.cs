@@ -73,6 +73,7 @@ namespace ESRI.PLTS.Framework.Tests
             var dialog = new BatchManageProductsDialog();
             object[] actions = null;
             int iSelected = -1;
+            string[] faults = null;
             EventHandler onIdle = null;
             onIdle = (s, e) =>
             {
@@ -82,6 +83,7 @@ namespace ESRI.PLTS.Framework.Tests
                 var action = Field<ComboBox>(dialog, "m_oComboBoxAction");
                 actions = action.Items.Cast<object>().ToArray();
                 iSelected = action.SelectedIndex;
+                faults = LayoutFaults(dialog);
                 Field<Button>(dialog, "m_oButtonCancel").PerformClick();
             };
             Application.Idle += onIdle;
@@ -91,6 +93,7 @@ namespace ESRI.PLTS.Framework.Tests
 
             Assert.Equal(new object[] { "Get local copy", "Check out", "Check in", "Undo check out" }, actions);
             Assert.Equal(0, iSelected);
+            Assert.Empty(faults);
             Assert.True(dialog.WasCanceled);
         }
 
@@ -121,6 +124,29 @@ namespace ESRI.PLTS.Framework.Tests
             }, shown);
             Assert.Equal("Product catalog instance name", instance["Name"].Description);
             Assert.Equal("Product catalog solution desc", solution["Description"].Description);
+        }
+
+        /// <summary>
+        /// What makes a form unusable when its layout resources are missing: buttons, check boxes, group boxes and tab
+        /// pages without a caption, and sibling controls laid over each other (all at their default place); pictures and
+        /// captionless labels are backdrops.
+        /// </summary>
+        private static string[] LayoutFaults(Control parent)
+        {
+            var faults = new System.Collections.Generic.List<string>();
+            var kids = parent.Controls.Cast<Control>().ToList();
+            foreach (Control c in kids)
+            {
+                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
+                    faults.Add(c.Name + " has no text");
+                faults.AddRange(LayoutFaults(c));
+            }
+            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
+            for (int i = 0; i < placed.Count; i++)
+                for (int j = i + 1; j < placed.Count; j++)
+                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
+                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
+            return faults.ToArray();
         }
     }
 
