@@ -20,6 +20,7 @@ namespace Esri.ArcGISRuntime.Tests
     {
         private readonly HttpListener _listener = new HttpListener();
         public readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
+        public readonly ConcurrentQueue<string> UserAgents = new ConcurrentQueue<string>();
         public string Root { get; }
 
         private static readonly (string Id, string Title, string Access)[] Groups = { ("g1", "Parks", "org"), ("g2", "Parks Admin", "private"), ("g3", "Roads", "public") };
@@ -40,6 +41,7 @@ namespace Esri.ArcGISRuntime.Tests
                     HttpListenerContext ctx;
                     try { ctx = await _listener.GetContextAsync(); } catch { return; }
                     Requests.Enqueue(ctx.Request.HttpMethod + " " + ctx.Request.Url!.PathAndQuery);
+                    UserAgents.Enqueue(ctx.Request.UserAgent ?? "");
                     var ok = Answer(ctx.Request.Url.AbsolutePath.Replace("/portal/sharing/rest/", ""), ctx.Request.QueryString["q"] ?? "", out var body);
                     var bytes = Encoding.UTF8.GetBytes(ok ? body : "{\"error\":{\"code\":400,\"message\":\"Invalid URL\",\"details\":[]}}");
                     ctx.Response.ContentType = "application/json";
@@ -107,6 +109,16 @@ namespace Esri.ArcGISRuntime.Tests
             var error = await Assert.ThrowsAsync<ArcGISWebException>(() => ArcGISPortal.CreateAsync(server.Root + "/wrong"));
             Assert.Equal((400, "Invalid URL"), (error.Code, error.Message));
             Assert.Contains("GET /portal/wrong/sharing/rest/portals/self?f=json", server.Requests);
+        }
+
+        [Fact]
+        public async Task ARequestAfterTheApplicationAddsItsUserAgentValueCarriesIt()
+        {
+            using var server = new PortalStandIn();
+            ArcGISRuntimeEnvironment.Initialize(c => c.ConfigureHttp(h => h.AddUserAgentValue("MyApp")));
+
+            await ArcGISPortal.CreateAsync(server.Root);
+            Assert.StartsWith("MyApp ArcGIS NET/", server.UserAgents.Single());
         }
 
         [Fact]

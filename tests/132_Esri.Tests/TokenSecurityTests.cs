@@ -130,6 +130,7 @@ namespace Esri.ArcGISRuntime.Tests
         protected internal override IEnumerable<Credential> GetCredentials() => Stored.Values.Select(Deserialize).Where(c => c != null)!;
     }
 
+    [Collection("AuthenticationManager")]
     public class TokenSecurityTests
     {
         [Fact]

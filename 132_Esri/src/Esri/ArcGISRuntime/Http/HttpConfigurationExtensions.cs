@@ -99,7 +99,10 @@ namespace Esri.ArcGISRuntime.Http
                 public static IArcGISHttpConfiguration AddUserAgentValue(this IArcGISHttpConfiguration configuration, System.Net.Http.Headers.ProductInfoHeaderValue value)
                 {
                         if (configuration is ArcGISHttpConfiguration)
+                        {
                                 HttpConfiguration.CustomUserAgentValues?.Add(value);
+                                UserAgent.ResetUserAgentString();
+                        }
 
                         return configuration;
                 }

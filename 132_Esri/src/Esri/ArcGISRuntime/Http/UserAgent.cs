@@ -22,7 +22,7 @@ namespace Esri.ArcGISRuntime.Http
         private const string ProductComment = "NET";
 
         private static readonly object s_lock = new object();
-        private static IList<ProductInfoHeaderValue>? s_customValues;
+        private static IList<ProductInfoHeaderValue>? s_customValues = new List<ProductInfoHeaderValue>();
         private static List<ProductInfoHeaderValue>? s_values;
 
         /// <summary>

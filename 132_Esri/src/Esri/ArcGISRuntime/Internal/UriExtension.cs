@@ -155,7 +155,7 @@ namespace Esri.ArcGISRuntime.Internal
 
         /// <summary>
         /// The server a URI belongs to: the URL up to "/rest" (server) or "/sharing" (portal), else
-        /// scheme and host.
+        /// the address itself (a portal given by its own address, such as https://host/portal).
         /// </summary>
         internal static Uri GetServerContext(this Uri uri)
         {
@@ -172,7 +172,7 @@ namespace Esri.ArcGISRuntime.Internal
                 return new Uri(url.Substring(0, index + PortalMarker.Length));
             }
 
-            return uri.IsAbsoluteUri ? new Uri(uri.GetComponents(UriComponents.SchemeAndServer | UriComponents.UserInfo, UriFormat.Unescaped)) : uri;
+            return uri.IsAbsoluteUri ? new Uri(url) : uri;
         }
 
         /// <summary>

@@ -149,8 +149,9 @@ namespace Esri.ArcGISRuntime.Security
                 return null;
             }
 
+            // A trailing slash is dropped, so the paths appended to ServerUri ("/sharing/...") get one slash.
             var sanitized = serverUri.RemoveQueryAndFragment();
-            return AuthenticationManager.GetArcGISServerUrl(sanitized) ?? sanitized;
+            return AuthenticationManager.GetArcGISServerUrl(sanitized) ?? new Uri(sanitized.OriginalString.TrimEnd('/'), UriKind.RelativeOrAbsolute);
         }
 
         /// <summary>
