@@ -114,16 +114,16 @@ namespace ESRI.PLTS.Framework.Tests
 
             Assert.Equal(new[]
             {
-                "Product catalog solution/Product catalog solution aoi sp ref/Product catalog solution aoi sp ref",
-                "Product catalog solution/Product catalog solution uses network storage/Product catalog solution uses network storage",
-                "Product catalog instance/Product catalog instance type/Product catalog instance type",
-                "Product catalog instance/Product catalog instance rot/Product catalog instance rot",
-                "Product catalog instance/Product catalog instance sp ref/Product catalog instance sp ref",
-                "Product catalog instance/Product catalog instance parent/Product catalog instance parent",
-                "Product catalog instance/Product catalog instance database/Product catalog instance database",
+                "Solution/AOI Spatial Reference/The spatial reference of the solution's AOIs.",
+                "Solution/Uses Network Storage/Whether the solution's files are stored on the network instead of in the database.",
+                "Instance/Instance Type/The type of the instance.",
+                "Instance/Rotation/The rotation of the instance, in degrees.",
+                "Instance/Spatial Reference/The spatial reference of the instance.",
+                "Instance/Product/The product the instance belongs to.",
+                "Instance/Database/The database of the instance.",
             }, shown);
-            Assert.Equal("Product catalog instance name", instance["Name"].Description);
-            Assert.Equal("Product catalog solution desc", solution["Description"].Description);
+            Assert.Equal("The name of the instance.", instance["Name"].Description);
+            Assert.Equal("The description of the solution.", solution["Description"].Description);
         }
 
         /// <summary>

@@ -103,8 +103,8 @@ namespace ESRI.Production.Desktop.Tests
 
             PropertyDescriptor oName = oProperties["Name"];
             PropertyDescriptor oAlias = oProperties["Alias"];
-            Assert.Equal("Product catalog entry name", oName.DisplayName.TrimStart('\r'));
-            Assert.Equal("Product catalog entry general", oName.Category.TrimStart('\r'));
+            Assert.Equal("Name", oName.DisplayName.TrimStart('\r'));
+            Assert.Equal("General", oName.Category.TrimStart('\r'));
             Assert.True(string.CompareOrdinal(oName.DisplayName, oAlias.DisplayName) < 0);
         }
 
