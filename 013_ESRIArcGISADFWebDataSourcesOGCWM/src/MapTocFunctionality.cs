@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
     /// <summary>
     /// Builds the table of contents for a WMS MapResource: one data frame named after the
     /// resource, holding the service's layer tree below its top layer, each entry keyed by its
-    /// LayerID and checked as the layer is drawn.
+    /// LayerID, checked as the layer is drawn, with its style's legend image as its symbol.
     /// </summary>
     [Serializable]
     public class MapTocFunctionality : IMapTocFunctionality, IGISFunctionality, IXmlSerializable
@@ -77,6 +77,15 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
             tocLayer.Visible = map.IsLayerVisible(node.LayerID);
             // Only named layers can be requested on their own.
             tocLayer.AllowVisibilityChange = !string.IsNullOrEmpty(node.Name);
+            // The layer's swatch is the legend image its style names in the capabilities (Style/LegendURL).
+            if (!string.IsNullOrEmpty(node.LegendURLOnlineResource))
+            {
+                TocSymbolGroup group = new TocSymbolGroup();
+                TocSymbol symbol = new TocSymbol(node.StyleTitle, node.StyleAbstract, new CartoImage(node.LegendURLOnlineResource));
+                symbol.ID = id;
+                group.Add(symbol);
+                tocLayer.AddTocSymbolGroup(group);
+            }
             return tocLayer;
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the GIS server's SOAP services on 127.0.0.1: a catalog, one map service with point
-// layers (server info, image export drawn from the features, legend, scale, identify, find, query) and one geocode
+// layers (server info, image export drawn from the features on the requested background, legend,
+// scale, identify, find, query) and one geocode
 // service (address fields, candidates scored against its address book, reverse geocoding). Every
 // answer is computed from the request and the data the test gave it; answers are written with the
 // SOAP value classes the client uses.
@@ -230,11 +231,16 @@ namespace StandIns.GisServer
             XmlElement display = Child(Child(op, "ImageDescription"), "ImageDisplay");
             int width = Int(Text(display, "ImageWidth")), height = Int(Text(display, "ImageHeight"));
             List<int> visible = VisibleLayers(op);
+            // the background symbol's colour fills the image (white without one); pixels of the transparent colour
+            // are left see-through
+            XmlElement description = Child(op, "MapDescription");
+            Color fill = RgbColor(Child(Child(description, "BackgroundSymbol"), "Color")) ?? Color.White;
+            Color? transparent = RgbColor(Child(description, "TransparentColor"));
             using (Bitmap bmp = new Bitmap(width, height))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
-                    g.Clear(Color.White);
+                    g.Clear(fill);
                     foreach (StandInLayer layer in Layers.Where(l => visible.Contains(l.Id)))
                         foreach (StandInFeature f in layer.Features)
                         {
@@ -242,6 +248,8 @@ namespace StandIns.GisServer
                             using (Brush b = new SolidBrush(layer.Color)) g.FillRectangle(b, px - 2, py - 2, 5, 5);
                         }
                 }
+                if (transparent != null)
+                    bmp.MakeTransparent(transparent.Value);
                 using (MemoryStream ms = new MemoryStream())
                 {
                     bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
@@ -480,6 +488,14 @@ namespace StandIns.GisServer
         private static int Int(string s)
         {
             return int.Parse(s, inv);
+        }
+
+        // A colour of the request given as red, green and blue (null where there is none).
+        private static Color? RgbColor(XmlElement color)
+        {
+            if (Text(color, "Red") == null)
+                return null;
+            return Color.FromArgb(Int(Text(color, "Red")), Int(Text(color, "Green")), Int(Text(color, "Blue")));
         }
     }
 }

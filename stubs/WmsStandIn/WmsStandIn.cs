@@ -1,7 +1,8 @@
 // Stand-in for a WMS map service on 127.0.0.1: capabilities (1.1.1 or 1.3.0) listing the layers it
 // was given, GetMap drawing a PNG of the requested size (each visible layer's points placed from the
 // request's BBOX), GetFeatureInfo answering with the features nearest the requested pixel as GML,
-// and ServiceException documents for unknown layers. Every answer is computed from the request.
+// each layer's legend image (a swatch of its colour) and ServiceException documents for unknown
+// layers. Every answer is computed from the request.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -83,6 +84,7 @@ namespace StandIns.Wms
             foreach (string key in raw.AllKeys) if (key != null) q[key] = raw[key];
             lock (Requests) Requests.Add(q);
 
+            if (q["legend"] != null) { Legend(context.Response, q["legend"]); return; }
             switch ((q["REQUEST"] ?? "").ToLowerInvariant())
             {
                 case "getcapabilities": Write(context.Response, "text/xml", Encoding.UTF8.GetBytes(Capabilities()), 200); break;
@@ -184,6 +186,22 @@ namespace StandIns.Wms
                     bmp.Save(ms, ImageFormat.Png);
                     Write(response, "image/png", ms.ToArray(), 200);
                 }
+            }
+        }
+
+        /// <summary>The legend image the capabilities name for a layer: a 20 x 20 swatch of its colour.</summary>
+        private void Legend(HttpListenerResponse response, string name)
+        {
+            WmsLayer layer = Layers.FirstOrDefault(l => l.Name == name);
+            if (layer == null) { Exception(response, "Layer not defined: " + name); return; }
+            using (Bitmap bmp = new Bitmap(20, 20))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                using (Brush brush = new SolidBrush(layer.Color))
+                    g.FillRectangle(brush, 5, 5, 10, 10);
+                bmp.Save(ms, ImageFormat.Png);
+                Write(response, "image/png", ms.ToArray(), 200);
             }
         }
 

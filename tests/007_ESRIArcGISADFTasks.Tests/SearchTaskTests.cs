@@ -14,8 +14,9 @@ namespace ESRIArcGISADFTasks.Tests
 {
     /// <summary>
     /// A web site made by the test: a page with a map resource manager whose resource is a map service of the GIS
-    /// server stand-in on 127.0.0.1, a map, a task results control and a search task; the data sources config names
-    /// the GIS server Internet data source; the assemblies in bin/.
+    /// server stand-in on 127.0.0.1, a map, a task results control and a search task; the data sources configs name
+    /// the GIS server Internet data source and the graphics layer one (the task results draw in a graphics
+    /// resource); the assemblies in bin/.
     /// </summary>
     public class SearchSiteFixture : IDisposable
     {
@@ -45,6 +46,16 @@ namespace ESRIArcGISADFTasks.Tests
     <Implementation assembly=""ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer"" class=""ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.GISDataSourceInternet"" />
     <Resource type=""Map"">
       <Implementation assembly=""ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer"" class=""ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.MapResourceInternet"" />
+    </Resource>
+  </DataSource>
+</DataSources>");
+            File.WriteAllText(Path.Combine(Root, "ESRI.ArcGIS.ADF.Web.DataSources.GraphicsLayer.config"),
+@"<?xml version=""1.0"" encoding=""utf-8""?>
+<DataSources>
+  <DataSource name=""GraphicsLayer"">
+    <Implementation assembly=""ESRI.ArcGIS.ADF.Web.DataSources.Graphics"" class=""ESRI.ArcGIS.ADF.Web.DataSources.Graphics.GISDataSource"" />
+    <Resource type=""Map"">
+      <Implementation assembly=""ESRI.ArcGIS.ADF.Web.DataSources.Graphics"" class=""ESRI.ArcGIS.ADF.Web.DataSources.Graphics.MapResource"" />
     </Resource>
   </DataSource>
 </DataSources>");
@@ -105,7 +116,8 @@ namespace ESRIArcGISADFTasks.Tests
         }
 
         // Job: the search task, run on its callback the way its client script sends it, finds the features of the
-        // GIS server map service whose NAME contains the text and shows them in the task results control.
+        // GIS server map service whose NAME contains the text and shows them in the task results control and on the
+        // map.
         [Fact]
         public void SearchTaskFindsFeaturesOnTheServerAndShowsThemInTaskResults()
         {
@@ -122,6 +134,8 @@ namespace ESRIArcGISADFTasks.Tests
             Assert.Contains("Berlin", answer[2]);
             Assert.Contains("Bergen", answer[2]);
             Assert.DoesNotContain("Madrid", answer[2]);
+            // shown as map tips (the default), the results go to the map as graphics the browser draws
+            Assert.Contains("\"controlID\":\"Map1\",\"eventArg\":\"addGraphicsLayer\"", answer[2]);
             Assert.Contains("World/MapServer.Find", string.Join("\n", site.Server.Log.ToArray()));
         }
     }

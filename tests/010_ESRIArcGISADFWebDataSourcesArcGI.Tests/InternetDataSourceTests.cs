@@ -151,7 +151,7 @@ namespace GisServerDataSource.Tests
             Assert.Equal(new[] { "Bergen", "Berlin" }, north.Rows.Cast<DataRow>().Select(r => (string)r["NAME"]).OrderBy(n => n).ToArray());
 
             // the server refuses the where clause on every query form it is asked: no table
-            Assert.Null(query.Query("Map1", "0", new ESRI.ArcGIS.ADF.Web.QueryFilter { WhereClause = "NAME LIKE 'B%'" }));
+            Assert.Null(query.Query("Map1", "0", new ESRI.ArcGIS.ADF.Web.QueryFilter { WhereClause = "NAME IN ('Bergen', 'Berlin')" }));
             Assert.Contains("World/MapServer.QueryFeatureData2", server.Log);
         }
 

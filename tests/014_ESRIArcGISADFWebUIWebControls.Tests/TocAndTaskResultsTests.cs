@@ -53,8 +53,12 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string file in Directory.GetFiles(baseDir, "*.dll"))
                 File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
-            foreach (string file in Directory.GetFiles(Path.Combine(baseDir, "site")))
-                File.Copy(file, Path.Combine(Root, Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(Path.Combine(baseDir, "site"), "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(Root, file.Substring(Path.Combine(baseDir, "site").Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
             File.WriteAllText(Path.Combine(Root, "ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.config"),
 @"<?xml version=""1.0"" encoding=""utf-8""?>
 <DataSources>
@@ -77,18 +81,12 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             query.LayerID = "0";
             query.WhereExpressionFormatString = "NAME LIKE '%{0}%'";
             query.FormEntries.Add(new ESRI.ArcGIS.ADF.Tasks.FormEntry { LabelText = "Name", AssociatedField = "NAME", SqlOperator = " LIKE " });
-            string settings = "Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG24;Width=400;Height=400;Dpi=96;TransparentBackground=True;ReturnMimeData=True;";
+            string settings = "Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG24;Width=400;Height=400;Dpi=96;TransparentBackground=True;TransparentColor=#FFFFFF;ReturnMimeData=True;";
             File.WriteAllText(Path.Combine(Root, "Tasks.aspx"),
 @"<%@ Page Language=""C#"" %>
 <%@ Register Assembly=""ESRI.ArcGIS.ADF.Web.UI.WebControls"" Namespace=""ESRI.ArcGIS.ADF.Web.UI.WebControls"" TagPrefix=""esri"" %>
 <%@ Register Assembly=""ESRI.ArcGIS.ADF.Tasks"" Namespace=""ESRI.ArcGIS.ADF.Tasks"" TagPrefix=""esriTasks"" %>
 <script runat=""server"">
-    // The found address's symbol (the default one comes from the marker symbol catalog of an installed site).
-    protected void Page_Load(object sender, EventArgs e)
-    {
-        FindAddressTask1.Renderer = new ESRI.ArcGIS.ADF.Web.Display.Renderer.SimpleRenderer(new ESRI.ArcGIS.ADF.Web.Display.Symbol.SimpleMarkerSymbol(System.Drawing.Color.Purple, 10));
-    }
-
     protected void MapResourceManager1_ResourceInit(object sender, EventArgs e)
     {
         ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceInitEventArgs args = e as ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceInitEventArgs;
@@ -121,7 +119,7 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
 <esri:Map ID=""Map1"" runat=""server"" MapResourceManager=""MapResourceManager1"" Width=""400px"" Height=""400px"" />
 <esri:Toc ID=""Toc1"" runat=""server"" BuddyControl=""Map1"" />
 <esri:TaskResults ID=""TaskResults1"" runat=""server"" Map=""Map1"" />
-<esriTasks:QueryAttributesTask ID=""QueryAttributesTask1"" runat=""server"" Title=""Query cities"" ShowResultsAsMapTips=""False"" PredefinedQuery=""" + HttpUtility.HtmlAttributeEncode(query.ToString()) + @""">
+<esriTasks:QueryAttributesTask ID=""QueryAttributesTask1"" runat=""server"" Title=""Query cities"" PredefinedQuery=""" + HttpUtility.HtmlAttributeEncode(query.ToString()) + @""">
   <TaskResultsContainers><esri:BuddyControl Name=""TaskResults1"" /></TaskResultsContainers>
 </esriTasks:QueryAttributesTask>
 <esriTasks:FindAddressTask ID=""FindAddressTask1"" runat=""server"" Title=""Find address"" ShowResultsAsMapTips=""False"" GeocodeResourceManager=""GeocodeResourceManager1"" GeocodeResource=""Streets"">
@@ -237,29 +235,40 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
         }
 
         // Job: the features a query task and a find address task return are listed in the task results under the
-        // task's title and input and drawn on the map, as a resource of the results that the map is told to refresh.
+        // task's title and input and drawn on the map: the query task's (shown as map tips, its default) as graphics
+        // the browser draws with the symbol's image, the found address as a resource of the results that the map is
+        // told to refresh, drawn with the default marker of the site's marker symbol catalog.
         [Fact]
         public void FoundAddressAndQueriedFeaturesAreDrawnOnTheMap()
         {
             Load();
             string queried = Callback("QueryAttributesTask1", "EventArg=executeTask&input=town");
             Assert.Contains("Query cities (town)", queried);
-            Assert.Contains("Northtown", queried);
-            Assert.DoesNotContain("Southport", queried);
+            JavaScriptSerializer json = new JavaScriptSerializer();
+            Dictionary<string, object> graphics = null;
+            foreach (Dictionary<string, object> result in (object[])json.DeserializeObject(queried.Substring(queried.IndexOf('['))))
+                if ((string)result["eventArg"] == "addGraphicsLayer")
+                    graphics = (Dictionary<string, object>)json.DeserializeObject((string)((object[])result["parameters"])[1]);
+            Assert.True(graphics != null, queried);
+            Assert.Equal(new[] { "Northtown" }, ((object[])graphics["rows"]).Select(r => (string)((Dictionary<string, object>)((Dictionary<string, object>)r)["attributes"])["NAME"]).ToArray());
+            // the rows come selected: drawn with the selected symbol, highlighted with the other
+            string selected = (string)((Dictionary<string, object>)graphics["selectedSymbol"])["url"];
+            Assert.NotEqual(selected, (string)((Dictionary<string, object>)graphics["highlightSymbol"])["url"]);
+            using (Bitmap symbol = Image(selected))
+                Assert.True(DrawnNear(symbol, symbol.Width / 2, symbol.Height / 2, c => true), "the symbol's image is drawn");
+
             string found = Callback("FindAddressTask1", "EventArg=executeTask&input=Harbour Road 1~~~Southport");
             Assert.Contains("Find address (Harbour Road 1, Southport)", found);
             Assert.Contains("\"controlID\":\"Map1\",\"eventArg\":\"refreshLayer\",\"parameters\":[\"Map1_TaskResults1 Point Results\"", found);
-
             using (Bitmap results = Draw("TaskResults1 Point Results"))
             {
-                Assert.True(DrawnNear(results, 80, 80, c => true), "Northtown (20, 80)");
-                Assert.True(DrawnNear(results, 280, 360, c => true), "the address (70, 10)");
+                Assert.True(DrawnNear(results, 280, 360, c => c.B > 150 && c.G > 150 && c.R < 100), "the address (70, 10)");
                 Assert.False(DrawnNear(results, 320, 320, c => true), "nothing at Southport (80, 20)");
             }
         }
 
-        // Job: the print task's legend lists each layer of the map with the image of its symbol (the WMS layer has
-        // none to show).
+        // Job: the print task's legend lists each layer of the map with the image of its symbol (the WMS layer's is
+        // the legend image its capabilities name).
         [Fact]
         public void PrintedLegendListsEachLayerWithItsSymbol()
         {
@@ -271,13 +280,41 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             Dictionary<string, string> legend = new Dictionary<string, string>();
             foreach (Dictionary<string, object> entry in (object[])new JavaScriptSerializer().DeserializeObject(printed.Groups[2].Value))
                 legend[(string)entry["label"]] = (string)entry["imageURL"];
-            Assert.Contains("Towers", legend.Keys);
-            foreach (string layer in new[] { "stops", "Cities", "Wells" })
+            foreach (string layer in new[] { "stops", "Cities", "Wells", "Towers" })
             {
                 Assert.False(string.IsNullOrEmpty(legend[layer]), layer + " has no symbol image: " + script);
                 using (Bitmap symbol = Image(legend[layer]))
                     Assert.True(symbol.Width > 0);
             }
+        }
+
+        // Job: the print task's map holds every resource of the map blended into one image: the graphics, the GIS
+        // server's cities, the IMS well and the WMS tower beneath them (the servers' images are see-through in the
+        // transparent colour the page's display settings name, which each data source hands its server).
+        [Fact]
+        public void PrintedMapHoldsEachResource()
+        {
+            Load();
+            string answer = Callback("PrintTask1", "EventArg=executeTask&mapTitle=Towns&resultsOnly=false&includeScaleBar=false&includeNorthArrow=false&includeLegend=false&width=0&quality=0");
+            string script = (string)((object[])((Dictionary<string, object>)((object[])new JavaScriptSerializer().DeserializeObject(answer.Substring(answer.IndexOf('['))))[0])["parameters"])[0];
+            Match printed = Regex.Match(script, @"_printTaskOnComplete\('([^']*)','([^']*)'");
+            Assert.True(printed.Success && printed.Groups[2].Value == "", script);
+            using (Bitmap map = Image(printed.Groups[1].Value))
+            {
+                Assert.True(Holds(map, c => c.R > 200 && c.G < 60 && c.B < 60), "the graphics stop");
+                Assert.True(Holds(map, c => c.B > 200 && c.R < 60 && c.G < 60), "the GIS server's cities");
+                Assert.True(Holds(map, c => c.G > 100 && c.R < 60 && c.B < 60), "the IMS well");
+                Assert.True(Holds(map, c => c.R > 200 && c.G > 120 && c.G < 200 && c.B < 60), "the WMS tower beneath the GIS server and IMS images");
+            }
+        }
+
+        private static bool Holds(Bitmap bitmap, Func<Color, bool> colour)
+        {
+            for (int i = 0; i < bitmap.Width; i++)
+                for (int j = 0; j < bitmap.Height; j++)
+                    if (colour(bitmap.GetPixel(i, j)))
+                        return true;
+            return false;
         }
     }
 }

@@ -269,6 +269,9 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
             cmbResource.Items.Clear();
             cmbLayer.Items.Clear();
 
+            // The disabled combo holds only the "NoneAvailable" placeholder: there is no manager to index.
+            if (!cmbResourceManager.Enabled) return;
+
             // mrManagers is indexed by the combo position. This relies on
             // FillMapResourceManagerList adding the IDs in the same order.
             MapResourceManager mrManager = mrManagers[cmbResourceManager.SelectedIndex] as MapResourceManager;

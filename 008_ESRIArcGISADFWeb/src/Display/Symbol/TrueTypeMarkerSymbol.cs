@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 
 namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
@@ -7,7 +8,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
     /// A point symbol drawn as one character of a font.
     /// </summary>
     [Serializable]
-    public class TrueTypeMarkerSymbol : MarkerSymbol
+    public class TrueTypeMarkerSymbol : MarkerSymbol, IClientSymbol
     {
         private char character;
         private FontInfo font = new FontInfo("Arial", 12, Color.Black, FontStyle.Regular);
@@ -83,7 +84,22 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
 
         public override int GetHashCode()
         {
-            return character.GetHashCode() ^ Transparency.GetHashCode() ^ outlineColor.GetHashCode() ^ shadowColor.GetHashCode() ^ angle.GetHashCode();
+            return character.GetHashCode() ^ (font == null ? 0 : font.GetHashCode()) ^ Transparency.GetHashCode() ^ outlineColor.GetHashCode() ^ shadowColor.GetHashCode() ^ angle.GetHashCode();
+        }
+
+        /// <summary>
+        /// Client JSON is that of the raster marker swatch the glyph is drawn into, as for the other markers.
+        /// </summary>
+        public string ToJson(bool serverSideSerialization)
+        {
+            if (serverSideSerialization)
+                throw new Exception("Server-side serialization and deserialization not supported.");
+            return (JsonSerializer.ToRasterMarkerSymbol(this, layerTransparency) as IClientSymbol).ToJson(false);
+        }
+
+        public void FromJson(IDictionary<string, object> deserializedJson)
+        {
+            throw new Exception("Server-side serialization and deserialization not supported.");
         }
     }
 }
