@@ -42,6 +42,14 @@ namespace ESRI.ArcGIS.Mobile.Client
             get { return _titleBar; }
         }
 
+        // A page named by its Text that has no title of its own shows that name in its title bar.
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (string.IsNullOrEmpty(_titleBar.Text))
+                _titleBar.Text = Text;
+        }
+
         public MenuItem LeftSoftKey
         {
             get { return _leftSoftKey; }

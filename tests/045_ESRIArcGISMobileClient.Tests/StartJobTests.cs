@@ -12,6 +12,7 @@ using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
 using ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures;
+using ESRI.ArcGIS.Mobile.Client.Tasks.Status;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization;
 using ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew;
 using ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap;
@@ -227,6 +228,16 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             Assert.Same(page, MobileApplication.Current.CurrentForm);
             page.Refresh();
             Assert.Equal(MobileApplication.Current.Project.Tasks.Count, groups.Groups.SelectMany(g => g.Items).OfType<TextItem<Task>>().Count());
+        }
+
+        // Status: its menu page shows the task's name as its title.
+        [Fact]
+        public void TheStatusMenuShowsItsTitle()
+        {
+            Open.SampleProject(null);
+
+            using (StatusMenuPage page = new StatusMenuPage(new StatusTask()))
+                Assert.Equal(Properties.Resources.Status, page.TitleBar.Text);
         }
 
         // The crew member filter dialog is made with its layout from its own resources.
