@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
@@ -49,11 +50,26 @@ namespace ExplorerCore.Test
                     { "ShareViaPage", () => new ShareViaPage(null) },
                     { "SlideNavigator", () => new SlideNavigator() },
                 };
+                // These lay out from their resources alone: each opens with captions and no two controls on top of each other.
+                string[] laidOut = { "BrokenLayersForm", "FindDirectionsControl", "FindRouteControl", "GeoreferenceControl" };
                 foreach (KeyValuePair<string, Func<Control>> maker in makers)
                 {
                     try
                     {
-                        maker.Value().Dispose();
+                        Control made = maker.Value();
+                        if (Array.IndexOf(laidOut, maker.Key) >= 0)
+                        {
+                            Form host = made as Form ?? new Form { ClientSize = made.Size };
+                            if (host != made)
+                                host.Controls.Add(made);
+                            host.Show();
+                            Application.DoEvents();
+                            foreach (string fault in LayoutFaults(host))
+                                failures.Add(maker.Key + ": " + fault);
+                            host.Close();
+                            host.Dispose();
+                        }
+                        made.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -75,6 +91,24 @@ namespace ExplorerCore.Test
                 Assert.Equal(2, images.Images.Count);
             });
             Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
+        private static string[] LayoutFaults(Control parent)
+        {
+            var faults = new List<string>();
+            var kids = parent.Controls.Cast<Control>().ToList();
+            foreach (Control c in kids)
+            {
+                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
+                    faults.Add(c.Name + " has no text");
+                faults.AddRange(LayoutFaults(c));
+            }
+            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
+            for (int i = 0; i < placed.Count; i++)
+                for (int j = i + 1; j < placed.Count; j++)
+                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
+                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
+            return faults.ToArray();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ESRI.Reviewer.Engine.Controls;
@@ -18,6 +19,24 @@ namespace ESRI.Reviewer.Engine.Tests
             return (T)o.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
+        private static string[] LayoutFaults(Control parent)
+        {
+            var faults = new System.Collections.Generic.List<string>();
+            var kids = parent.Controls.Cast<Control>().ToList();
+            foreach (Control c in kids)
+            {
+                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
+                    faults.Add(c.Name + " has no text");
+                faults.AddRange(LayoutFaults(c));
+            }
+            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
+            for (int i = 0; i < placed.Count; i++)
+                for (int j = i + 1; j < placed.Count; j++)
+                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
+                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
+            return faults.ToArray();
+        }
+
         [Fact]
         public void DialogsAndControls_AreCreatedFromTheirResources()
         {
@@ -31,7 +50,12 @@ namespace ESRI.Reviewer.Engine.Tests
             var builder = new RevQueryBuilderDialog();
             Form form = Field<Form>(builder, "m_ipForm");
             Assert.Equal("Sort ascending", Field<MenuItem>(form, "m_SortAsc").Text);
+            form.Show();
+            Application.DoEvents();
+            string[] faults = LayoutFaults(form);
+            form.Close();
             form.Dispose();
+            Assert.Empty(faults);
 
             using (var dlg = new RevProcErrorsDialog_Deprecated())
             {
