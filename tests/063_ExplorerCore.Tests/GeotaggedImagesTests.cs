@@ -83,5 +83,46 @@ namespace ExplorerCore.Test
                 Assert.Equal(string.Format("<img src=\"{0}\" width=\"8\" />", zermatt), notes[0].Popup.Content);
             });
         }
+
+        [Fact]
+        public void AnUntaggedImagePlacedOnTheMapGetsItsPositionWrittenAndBecomesANote()
+        {
+            Host.OnStaThread(() =>
+            {
+                string folder = Host.NewFolder();
+                string first = Path.Combine(folder, "first.jpg"), second = Path.Combine(folder, "second.jpg");
+                WriteJpeg(first, null, null, null, null);
+                WriteJpeg(second, null, null, null, null);
+                Host.StartFrame();
+                Host.ShowMapView();
+                AppCore.Current.LoadMap(new NmfDocument(), null, false);
+
+                // The dock view's control (its template image from its resources), handed the
+                // untagged files as the button does; flying to the first one is the engine's.
+                ImageGeotaggingControl control = new ImageGeotaggingControl();
+                control.FilesToGeotag = new List<string> { first, second };
+                Assert.Throws<NotSupportedException>(() => control.SetupControl());
+
+                // The control's helper writes the GPS tags into the image as read for placing, and
+                // reads them back (here in memory: this GDI+ writes no Exif when saving a JPEG).
+                GeotagHelper helper = (GeotagHelper)typeof(ImageGeotaggingControl)
+                    .GetField("_geotagHelper", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                using (Image image = Util.ReadImageIntoMemory(first))
+                {
+                    Assert.Equal(Path.Combine(Path.GetTempPath(), "first.jpg"), helper.GeoTagImage(image, first, -43.1566, -22.9486));
+                    Point read = helper.ReadTagsFromExif(image.PropertyItems);
+                    Assert.Equal(new[] { -43.1566, -22.9486 }, new[] { read.X, read.Y }.Select(value => Math.Round(value, 4)));
+                }
+
+                // The point the Set Location click tracks (the engine's) places the image as a note.
+                control.GeotagImage(new Point(-43.1566, -22.9486));
+                Note note = AppCore.Current.Map.ChildItems.Cast<Note>().Single();
+                Assert.Equal("first.jpg", note.Popup.Title);
+                Point placed = (Point)note.Graphic.Geometry;
+                Assert.Equal(new[] { -43.1566, -22.9486 }, new[] { placed.X, placed.Y });
+                Assert.Equal(string.Format("<img src=\"{0}\" width=\"8\" />", first), note.Popup.Content);
+                Assert.Equal(new[] { second }, control.FilesToGeotag);
+            });
+        }
     }
 }
