@@ -309,6 +309,13 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             this.tableLayoutPanel1.Controls.Add(this._maximizeRestoreButton, 4, 0);
             this.tableLayoutPanel1.Controls.Add(this._settingsButton, 5, 0);
             this.tableLayoutPanel1.Controls.Add(this._removeMapButton, 6, 0);
+            // The column styles are added here, not read from the resources: Mono's panel refuses a
+            // LayoutSettings read from them. The title takes the rest; Show* index these by column.
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            for (int column = 2; column < 7; column++)
+                this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // _embedFloatButton
