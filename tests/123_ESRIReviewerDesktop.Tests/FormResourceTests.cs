@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -34,6 +35,27 @@ namespace ESRI.Reviewer.Desktop.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>
+        /// A button, check box, group box or tab page with no caption, or two sibling controls on top of each other.
+        /// </summary>
+        private static string[] LayoutFaults(Control parent)
+        {
+            var faults = new System.Collections.Generic.List<string>();
+            var kids = parent.Controls.Cast<Control>().ToList();
+            foreach (Control c in kids)
+            {
+                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
+                    faults.Add(c.Name + " has no text");
+                faults.AddRange(LayoutFaults(c));
+            }
+            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
+            for (int i = 0; i < placed.Count; i++)
+                for (int j = i + 1; j < placed.Count; j++)
+                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
+                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
+            return faults.ToArray();
+        }
+
         [Fact]
         public void FormsReadingTheirOwnResources_AreCreated()
         {
@@ -52,6 +74,7 @@ namespace ESRI.Reviewer.Desktop.Tests
                 Assert.Equal("Batch jobs (*.rbj)|*.rbj|All files (*.*)|*.*", Field<OpenFileDialog>(dlg, "dlgOpenWindow").Filter);
                 dlg.Show();
                 Assert.True(dlg.Visible);
+                Assert.Empty(LayoutFaults(dlg));
                 dlg.Close();
             }
         }
