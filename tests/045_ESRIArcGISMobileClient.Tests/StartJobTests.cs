@@ -207,8 +207,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             }
         }
 
-        // Settings -> Manage Extension: Remove on a task takes it out of the project and the page
-        // goes on listing the rest.
+        // Settings -> Manage Extension: both pages show their titles; Remove on a task takes it
+        // out of the project and the page goes on listing the rest.
         [Fact]
         public void TheExtensionManagerRemovesATask()
         {
@@ -224,6 +224,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             typeof(GroupView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(groups, new object[] { new KeyEventArgs(Keys.Enter) });
             Application.DoEvents();
 
+            Assert.All(new[] { (MobileForm)settings, page }, shown => Assert.NotEqual(string.Empty, shown.TitleBar.Text));
             Assert.Null(MobileApplication.Current.Project.WorkListTask);
             Assert.Same(page, MobileApplication.Current.CurrentForm);
             page.Refresh();
