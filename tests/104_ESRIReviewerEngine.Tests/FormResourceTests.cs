@@ -49,7 +49,7 @@ namespace ESRI.Reviewer.Engine.Tests
             // reads the part's strings.
             var builder = new RevQueryBuilderDialog();
             Form form = Field<Form>(builder, "m_ipForm");
-            Assert.Equal("Sort ascending", Field<MenuItem>(form, "m_SortAsc").Text);
+            Assert.Equal("Sort Ascending", Field<MenuItem>(form, "m_SortAsc").Text);
             form.Show();
             Application.DoEvents();
             string[] faults = LayoutFaults(form);
