@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
@@ -79,6 +80,10 @@ namespace ExplorerCore.Test
                             failures.Add(maker.Key + ": " + ex);
                     }
                 }
+                // The disposed contents tree stays subscribed to the core and would take every map
+                // loaded later, and the notes added to it, into its emptied image lists: the tests
+                // after this one get a core of their own.
+                typeof(AppCore).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 // The balloon draws itself as a layered window (Windows only), the service layer's page
                 // needs a service, and Mono gives a list group read from resources no item list, so
                 // these are checked through their resources: texts, list groups and image lists.
