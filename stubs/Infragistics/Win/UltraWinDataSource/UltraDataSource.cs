@@ -6,7 +6,7 @@ using System.Data;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
-    public class UltraDataSource : Component, IListSource
+    public class UltraDataSource : Component, IListSource, ISupportInitialize
     {
         private readonly DataTable m_oTable = new DataTable();
 
@@ -21,6 +21,14 @@ namespace Infragistics.Win.UltraWinDataSource
         {
             if (container != null)
                 container.Add(this);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         public UltraDataBand Band { get; private set; }
