@@ -1,22 +1,27 @@
 using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
 using System.Drawing;
+using System.Drawing.Design;
+using System.IO;
 using System.Reflection;
 using System.Web.UI;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using DesignForms.Tests;
 using ESRI.ArcGIS.ADF.Web;
 using ESRI.ArcGIS.ADF.Web.Display.Symbol;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design;
 using ESRI.ArcGIS.ADF.Web.UI.WebControls.Design.Editors;
+using Microsoft.Win32;
 using Xunit;
 
 namespace ESRIArcGISADFWebUIWebControls.Tests
 {
     /// <summary>
     /// The controls' design-time forms, created the way their editors create them (the designer's property grid
-    /// opens them; it is not here) and shown laid out from their resources. The toolbar collection editor is left
-    /// out: it finds the toolbar images through the design host's web site or the product's install folder.
+    /// opens them; it is not here) and shown laid out from their resources.
     /// </summary>
     public class DesignFormTests
     {
@@ -52,6 +57,85 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
                 FormLayout.AssertLaidOut(picker);
             using (ESRI.ArcGIS.ADF.Web.UI.WebControls.Design.LayerFormatEditor layerFormat = new ESRI.ArcGIS.ADF.Web.UI.WebControls.Design.LayerFormatEditor())
                 FormLayout.AssertLaidOut(layerFormat);
+        }
+
+        /// <summary>
+        /// The toolbar collection editor run as the property grid runs it: the toolbar sited on a design surface and an
+        /// editor service showing its form. The form reads the toolbar items from the product's install folder (the
+        /// IDE's web site helper is not here), registered here the way its setup registers it.
+        /// </summary>
+        [Fact]
+        public void ToolbarCollectionEditorListsTheInstalledItems()
+        {
+            string install = Path.Combine(Path.GetTempPath(), "adf-install-" + Guid.NewGuid().ToString("N"));
+            string runtime = Path.Combine(install, @"DotNet\VirtualRootDir\aspnet_client\ESRI\WebADF\Toolbar\ArcGIS\");
+            Directory.CreateDirectory(runtime);
+            File.WriteAllText(Path.Combine(runtime, "ToolbarItems.xml"), "<Documents><Document Name=\"Navigation\"><Tool Name=\"ZoomIn\" Text=\"Zoom In\" ClientAction=\"DragRectangle\" /><Command Name=\"FullExtent\" Text=\"Full Extent\" /></Document></Documents>");
+            Version version = typeof(ESRI.ArcGIS.ADF.Utility).Assembly.GetName().Version;
+            string keyName = string.Format(IntPtr.Size == 8 ? @"SOFTWARE\Wow6432Node\ESRI\Server{0}.{1}" : @"SOFTWARE\ESRI\Server{0}.{1}", version.Major, version.Minor);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(keyName))
+                key.SetValue("InstallDir", install);
+            try
+            {
+                using (DesignSurface surface = new DesignSurface(typeof(Form)))
+                {
+                    Toolbar toolbar = new Toolbar();
+                    toolbar.Site = new DesignSite(toolbar, surface);
+                    EditorService editorService = new EditorService();
+                    new ToolbarCollectionEditor().EditValue(new EditorContext(toolbar), editorService, toolbar.ToolbarItems);
+                    Assert.Equal(new[] { "ZoomIn", "FullExtent" }, editorService.Items);
+                }
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(keyName, false);
+                Directory.Delete(install, true);
+            }
+        }
+
+        /// <summary>The toolbar's place on the design surface (the web designers don't run here, so it is not added to its container).</summary>
+        private class DesignSite : ISite
+        {
+            private readonly IComponent m_component;
+            private readonly DesignSurface m_surface;
+            public DesignSite(IComponent component, DesignSurface surface) { m_component = component; m_surface = surface; }
+            public IComponent Component { get { return m_component; } }
+            public IContainer Container { get { return m_surface.ComponentContainer; } }
+            public bool DesignMode { get { return true; } }
+            public string Name { get { return "Toolbar1"; } set { } }
+            public object GetService(Type serviceType) { return m_surface.GetService(serviceType); }
+        }
+
+        private class EditorContext : ITypeDescriptorContext
+        {
+            private readonly object m_instance;
+            public EditorContext(object instance) { m_instance = instance; }
+            public object Instance { get { return m_instance; } }
+            public IContainer Container { get { return null; } }
+            public PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { }
+            public object GetService(Type serviceType) { return null; }
+        }
+
+        /// <summary>The property grid's editor service: shows the form, reads the items it offers and cancels.</summary>
+        private class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            public string[] Items;
+            public object GetService(Type serviceType) { return serviceType == typeof(IWindowsFormsEditorService) ? this : null; }
+            public void CloseDropDown() { }
+            public void DropDownControl(System.Windows.Forms.Control control) { }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                TreeView tree = (TreeView)dialog.Controls["m_TreeView"];
+                System.Collections.Generic.List<string> items = new System.Collections.Generic.List<string>();
+                foreach (TreeNode document in tree.Nodes[0].Nodes)
+                    foreach (TreeNode item in document.Nodes)
+                        items.Add(item.Text);
+                Items = items.ToArray();
+                Show(dialog);
+                return DialogResult.Cancel;
+            }
         }
     }
 }
