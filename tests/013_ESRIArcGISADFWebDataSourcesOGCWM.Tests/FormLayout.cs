@@ -1,11 +1,13 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace DesignForms.Tests
 {
     /// <summary>
-    /// Checks that a designer form got its layout from its resources: every control lies inside its
+    /// Checks that a designer form got its layout from its resources (AssertLaidOut; LayoutFaults lists the faults): every control lies inside its
     /// parent and no two controls a user works with sit on one another (with nothing applied they all
     /// stand at 0,0 in their default size).
     /// </summary>
@@ -33,6 +35,29 @@ namespace DesignForms.Tests
                         Assert.False(c.Bounds.IntersectsWith(children[j].Bounds), c.Name + " " + c.Bounds + " overlaps " + children[j].Name + " " + children[j].Bounds);
                 }
             }
+        }
+
+        /// <summary>
+        /// What makes a form unusable when its layout resources are missing: buttons, check boxes, group boxes and tab
+        /// pages without a caption, and sibling controls laid over each other (all at their default place); pictures and
+        /// captionless labels are backdrops.
+        /// </summary>
+        public static string[] LayoutFaults(Control parent)
+        {
+            var faults = new List<string>();
+            var kids = parent.Controls.Cast<Control>().ToList();
+            foreach (Control c in kids)
+            {
+                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
+                    faults.Add(c.Name + " has no text");
+                faults.AddRange(LayoutFaults(c));
+            }
+            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
+            for (int i = 0; i < placed.Count; i++)
+                for (int j = i + 1; j < placed.Count; j++)
+                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
+                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
+            return faults.ToArray();
         }
 
         private static bool Used(Control c)

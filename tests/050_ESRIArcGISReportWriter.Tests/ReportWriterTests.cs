@@ -12,6 +12,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.ReportWriter.Core.Report;
 using ESRI.ArcGIS.ReportWriter.Core.Styles;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.ArcGIS.ReportWriter.Tests
 {
@@ -301,32 +302,9 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
                 Assert.True(wizard.Visible);
                 Assert.Equal(6, wizard.WizardControl.Pages.Count);
                 Assert.Equal(0, wizard.WizardControl.PageIndex);
-                Assert.Empty(wizard.WizardControl.Pages.SelectMany(page => LayoutFaults(page)));
+                Assert.Empty(wizard.WizardControl.Pages.SelectMany(page => FormLayout.LayoutFaults(page)));
                 wizard.Close();
             }
-        }
-
-        /// <summary>
-        /// What makes a form unusable when its layout resources are missing: buttons, check boxes, group boxes and tab
-        /// pages without a caption, and sibling controls laid over each other (all at their default place); pictures and
-        /// captionless labels are backdrops.
-        /// </summary>
-        private static string[] LayoutFaults(Control parent)
-        {
-            var faults = new System.Collections.Generic.List<string>();
-            var kids = parent.Controls.Cast<Control>().ToList();
-            foreach (Control c in kids)
-            {
-                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
-                    faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
-            }
-            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is System.Windows.Forms.Label && c.Text.Length == 0)).ToList();
-            for (int i = 0; i < placed.Count; i++)
-                for (int j = i + 1; j < placed.Count; j++)
-                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
-                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
-            return faults.ToArray();
         }
     }
 }

@@ -8,6 +8,7 @@ using ESRI.ArcGISExplorer.Data;
 using ESRI.ArcGISExplorer.Geometry;
 using ESRI.ArcGISExplorer.Mapping;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ExplorerCore.Test
 {
@@ -65,7 +66,7 @@ namespace ExplorerCore.Test
                                 host.Controls.Add(made);
                             host.Show();
                             Application.DoEvents();
-                            foreach (string fault in LayoutFaults(host))
+                            foreach (string fault in FormLayout.LayoutFaults(host))
                                 failures.Add(maker.Key + ": " + fault);
                             host.Close();
                             host.Dispose();
@@ -96,24 +97,6 @@ namespace ExplorerCore.Test
                 Assert.Equal(2, images.Images.Count);
             });
             Assert.True(failures.Count == 0, string.Join("\n", failures));
-        }
-
-        private static string[] LayoutFaults(Control parent)
-        {
-            var faults = new List<string>();
-            var kids = parent.Controls.Cast<Control>().ToList();
-            foreach (Control c in kids)
-            {
-                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
-                    faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
-            }
-            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
-            for (int i = 0; i < placed.Count; i++)
-                for (int j = i + 1; j < placed.Count; j++)
-                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
-                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
-            return faults.ToArray();
         }
     }
 }

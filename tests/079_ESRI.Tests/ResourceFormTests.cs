@@ -10,6 +10,7 @@ using ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat;
 using ESRI.PLTS.Framework.Dialogs;
 using ESRI.PLTS.Framework.PropertyPages;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.PLTS.Framework.Tests
 {
@@ -83,7 +84,7 @@ namespace ESRI.PLTS.Framework.Tests
                 var action = Field<ComboBox>(dialog, "m_oComboBoxAction");
                 actions = action.Items.Cast<object>().ToArray();
                 iSelected = action.SelectedIndex;
-                faults = LayoutFaults(dialog);
+                faults = FormLayout.LayoutFaults(dialog);
                 Field<Button>(dialog, "m_oButtonCancel").PerformClick();
             };
             Application.Idle += onIdle;
@@ -124,29 +125,6 @@ namespace ESRI.PLTS.Framework.Tests
             }, shown);
             Assert.Equal("The name of the instance.", instance["Name"].Description);
             Assert.Equal("The description of the solution.", solution["Description"].Description);
-        }
-
-        /// <summary>
-        /// What makes a form unusable when its layout resources are missing: buttons, check boxes, group boxes and tab
-        /// pages without a caption, and sibling controls laid over each other (all at their default place); pictures and
-        /// captionless labels are backdrops.
-        /// </summary>
-        private static string[] LayoutFaults(Control parent)
-        {
-            var faults = new System.Collections.Generic.List<string>();
-            var kids = parent.Controls.Cast<Control>().ToList();
-            foreach (Control c in kids)
-            {
-                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
-                    faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
-            }
-            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
-            for (int i = 0; i < placed.Count; i++)
-                for (int j = i + 1; j < placed.Count; j++)
-                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
-                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
-            return faults.ToArray();
         }
     }
 

@@ -7,6 +7,7 @@ using Microsoft.Win32;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.Production.PropertyGrid.Wrappers;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.Production.Desktop.Tests
 {
@@ -50,7 +51,7 @@ namespace ESRI.Production.Desktop.Tests
                 bShown = true;
                 iImages = Field<ImageList>(dialog, "m_lstImages").Images.Count;
                 sources = Field<ComboBox>(dialog, "m_comboBoxLocators").Items.Cast<object>().ToArray();
-                faults = LayoutFaults(dialog);
+                faults = FormLayout.LayoutFaults(dialog);
                 Field<Button>(dialog, "OnCancel").PerformClick();
             };
             Application.Idle += onIdle;
@@ -106,29 +107,6 @@ namespace ESRI.Production.Desktop.Tests
             Assert.Equal("Name", oName.DisplayName.TrimStart('\r'));
             Assert.Equal("General", oName.Category.TrimStart('\r'));
             Assert.True(string.CompareOrdinal(oName.DisplayName, oAlias.DisplayName) < 0);
-        }
-
-        /// <summary>
-        /// What makes a form unusable when its layout resources are missing: buttons, check boxes, group boxes and tab
-        /// pages without a caption, and sibling controls laid over each other (all at their default place); pictures and
-        /// captionless labels are backdrops.
-        /// </summary>
-        private static string[] LayoutFaults(Control parent)
-        {
-            var faults = new System.Collections.Generic.List<string>();
-            var kids = parent.Controls.Cast<Control>().ToList();
-            foreach (Control c in kids)
-            {
-                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
-                    faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
-            }
-            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
-            for (int i = 0; i < placed.Count; i++)
-                for (int j = i + 1; j < placed.Count; j++)
-                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
-                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
-            return faults.ToArray();
         }
     }
 }

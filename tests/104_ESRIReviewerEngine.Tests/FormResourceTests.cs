@@ -6,6 +6,7 @@ using ESRI.Reviewer.Engine.Controls;
 using ESRI.Reviewer.Engine.Dialogs;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.Reviewer.Engine.Tests
 {
@@ -17,24 +18,6 @@ namespace ESRI.Reviewer.Engine.Tests
         private static T Field<T>(object o, string strName)
         {
             return (T)o.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static string[] LayoutFaults(Control parent)
-        {
-            var faults = new System.Collections.Generic.List<string>();
-            var kids = parent.Controls.Cast<Control>().ToList();
-            foreach (Control c in kids)
-            {
-                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
-                    faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
-            }
-            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
-            for (int i = 0; i < placed.Count; i++)
-                for (int j = i + 1; j < placed.Count; j++)
-                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
-                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
-            return faults.ToArray();
         }
 
         [Fact]
@@ -52,7 +35,7 @@ namespace ESRI.Reviewer.Engine.Tests
             Assert.Equal("Sort Ascending", Field<MenuItem>(form, "m_SortAsc").Text);
             form.Show();
             Application.DoEvents();
-            string[] faults = LayoutFaults(form);
+            string[] faults = FormLayout.LayoutFaults(form);
             form.Close();
             form.Dispose();
             Assert.Empty(faults);

@@ -8,6 +8,7 @@ using ESRI.ArcGIS.Framework;
 using ESRI.Reviewer.Desktop.CheckPropertyPages;
 using ESRI.Reviewer.Desktop.Dialogs;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.Reviewer.Desktop.Tests
 {
@@ -35,27 +36,6 @@ namespace ESRI.Reviewer.Desktop.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        /// <summary>
-        /// A button, check box, group box or tab page with no caption, or two sibling controls on top of each other.
-        /// </summary>
-        private static string[] LayoutFaults(Control parent)
-        {
-            var faults = new System.Collections.Generic.List<string>();
-            var kids = parent.Controls.Cast<Control>().ToList();
-            foreach (Control c in kids)
-            {
-                if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
-                    faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
-            }
-            var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
-            for (int i = 0; i < placed.Count; i++)
-                for (int j = i + 1; j < placed.Count; j++)
-                    if (placed[i].Bounds.IntersectsWith(placed[j].Bounds))
-                        faults.Add(placed[i].Name + " overlaps " + placed[j].Name);
-            return faults.ToArray();
-        }
-
         [Fact]
         public void FormsReadingTheirOwnResources_AreCreated()
         {
@@ -74,7 +54,7 @@ namespace ESRI.Reviewer.Desktop.Tests
                 Assert.Equal("Batch jobs (*.rbj)|*.rbj|All files (*.*)|*.*", Field<OpenFileDialog>(dlg, "dlgOpenWindow").Filter);
                 dlg.Show();
                 Assert.True(dlg.Visible);
-                Assert.Empty(LayoutFaults(dlg));
+                Assert.Empty(FormLayout.LayoutFaults(dlg));
                 dlg.Close();
             }
         }
