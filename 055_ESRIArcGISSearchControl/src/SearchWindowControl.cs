@@ -787,7 +787,7 @@ namespace ESRI.ArcGISExplorer.SearchControl
             // states how many were grouped out of the total.
             if (_bIsArcGISOnlineSearch && _agoTotalHits > 300)
             {
-                RichMenuItem miTotalHits = new RichMenuItem(Resources.GroupedFirst300Of + " " + _agoTotalHits.ToString() + Resources.Items + ".", GroupByItemClick);
+                RichMenuItem miTotalHits = new RichMenuItem(Resources.GroupedFirst300Of + " " + _agoTotalHits.ToString() + " " + Resources.Items + ".", GroupByItemClick);
                 cm.MenuItems.Add(miTotalHits);
                 cm.MenuItems.Add(new RichMenuItem("-"));
             }

@@ -195,7 +195,7 @@ namespace ExplorerCore
                             // Close the main window first
                             progressHelper.Hide();
 
-                            if (DialogResult.Yes == MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, Properties.Resources.EAZQuestion, Properties.Resources.EAZTitle, MessageBoxButtons.YesNo))
+                            if (DialogResult.Yes == MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, String.Format(Properties.Resources.EAZQuestion, Path.GetFileNameWithoutExtension(filename)), Properties.Resources.EAZTitle, MessageBoxButtons.YesNo))
                             {
                                 string addInsPath = E3Environment.AddInsEAZFolder;
 

@@ -163,7 +163,7 @@ namespace ExplorerCore
             StringBuilder names = new StringBuilder();
             for (int i = initialFailedToolCount; i < _invalidTools.Count; i++)
                 names.AppendLine(_invalidTools[i].Caption);
-            MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, names.ToString(), Properties.Resources.AddAddInFailed, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, String.Format(Properties.Resources.AddAddInFailed, names), ESRI.ArcGIS.Desktop.Framework.Application.Name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void OnActiveToolsChanged()

@@ -325,10 +325,13 @@ namespace ExplorerCore
 
         /// <summary>
         /// Reads a coordinate written as a number (invariant or the user's culture) or as degrees,
-        /// minutes and seconds.
+        /// minutes and seconds; empty or blank text is no coordinate.
         /// </summary>
         private static bool TryReadCoordinate(string text, bool latitude, out double value)
         {
+            value = 0;
+            if (String.IsNullOrWhiteSpace(text))
+                return false;
             if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)
                 || double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
                 return true;

@@ -1194,7 +1194,7 @@ namespace ESRI.ImageServer.LogViewer
                 startRequestIDIndex = pFeatureClass.FindField("RequestID");
                 if (startRequestIDIndex == -1)
                 {
-                    Status.Append((int)StatusID.FieldNotFound, General.ResourceTable.GetValue("BasicExporter.FieldNotFound"), "", "");
+                    Status.Append((int)StatusID.FieldNotFound, string.Format(General.ResourceTable.GetValue("BasicExporter.FieldNotFound"), "RequestID", "SummaryAOIStart"), "", "");
                     inserttableRet = false;
                     return inserttableRet;
                 }

@@ -145,7 +145,7 @@ namespace ESRI.Reviewer.Desktop
       }
 
       // The control's CustomProperty holds this dialog; the toolbar commands added above
-      // presumably reach the dialog through it.
+      // reach the dialog through it.
       axOVMapControl.CustomProperty = this;
 
       axToolbarControl.Update();

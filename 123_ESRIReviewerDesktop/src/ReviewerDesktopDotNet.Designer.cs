@@ -1702,6 +1702,42 @@ namespace ESRI.Reviewer.Desktop {
             }
         }
 
+        internal static string RevOverviewDownCommandCaption {
+            get {
+                return ResourceManager.GetString("RevOverviewDownCommandCaption", resourceCulture);
+            }
+        }
+
+        internal static string RevOverviewDownCommandMessage {
+            get {
+                return ResourceManager.GetString("RevOverviewDownCommandMessage", resourceCulture);
+            }
+        }
+
+        internal static string RevOverviewFullExtentCommandCaption {
+            get {
+                return ResourceManager.GetString("RevOverviewFullExtentCommandCaption", resourceCulture);
+            }
+        }
+
+        internal static string RevOverviewFullExtentCommandMessage {
+            get {
+                return ResourceManager.GetString("RevOverviewFullExtentCommandMessage", resourceCulture);
+            }
+        }
+
+        internal static string RevOverviewLeftCommandCaption {
+            get {
+                return ResourceManager.GetString("RevOverviewLeftCommandCaption", resourceCulture);
+            }
+        }
+
+        internal static string RevOverviewLeftCommandMessage {
+            get {
+                return ResourceManager.GetString("RevOverviewLeftCommandMessage", resourceCulture);
+            }
+        }
+
         internal static string RevOverviewRightCommandCaption {
             get {
                 return ResourceManager.GetString("RevOverviewRightCommandCaption", resourceCulture);

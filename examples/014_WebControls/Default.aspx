@@ -60,7 +60,7 @@
             <ResourceItems>
                 <esri:MapResourceItem Name="Graphics"
                     Definition="&lt;Definition DataSourceDefinition=&quot;In Memory&quot; DataSourceType=&quot;GraphicsLayer&quot; Identity=&quot;&quot; ResourceDefinition=&quot;&quot; DataSourceShared=&quot;True&quot; /&gt;"
-                    DisplaySettings="Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG32;Width=400;Height=400;Dpi=96;TransparentBackground=True;ReturnMimeData=True;" />
+                    DisplaySettings="Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG32;Width=400;Height=400;Dpi=96;TransparentBackground=True;TransparentColor=#FFFFFF;ReturnMimeData=True;" />
             </ResourceItems>
         </esri:MapResourceManager>
         <esri:Toolbar ID="Toolbar1" runat="server" BuddyControlType="Map" Group="Toolbar1_Group"

@@ -97,7 +97,7 @@ namespace WebControls.Example
                 XmlElement item = doc.CreateElement("Resource");
                 item.SetAttribute("Name", server[0]);
                 item.SetAttribute("Definition", definition.OuterXml);
-                item.SetAttribute("DisplaySettings", "Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG24;Width=400;Height=400;Dpi=96;TransparentBackground=True;ReturnMimeData=True;");
+                item.SetAttribute("DisplaySettings", "Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG24;Width=400;Height=400;Dpi=96;TransparentBackground=True;TransparentColor=#FFFFFF;ReturnMimeData=True;");
                 root.AppendChild(item);
             }
             doc.Save(path);
@@ -112,8 +112,7 @@ namespace WebControls.Example
             Console.WriteLine("Default.aspx: {0}, {1} characters -> Default.html", page[0], page[2].Length);
 
             // Each resource drawn through the map handler, as the map's client script asks for it; the images are
-            // stacked into map.png, the first resource on top (white, where a server draws no transparent
-            // background, is left see-through as the browser's stacking of transparent images shows it).
+            // stacked into map.png, the first resource on top, as the browser stacks them.
             List<string> ids = new List<string> { "Graphics" };
             foreach (string[] server in Servers)
                 ids.Add(server[0]);
@@ -128,10 +127,7 @@ namespace WebControls.Example
                         if (png == null)
                             continue;
                         using (Bitmap layer = new Bitmap(new MemoryStream(png)))
-                        {
-                            layer.MakeTransparent(Color.White);
                             g.DrawImage(layer, 0, 0, 400, 400);
-                        }
                     }
                 }
                 map.Save(Path.Combine(output, "map.png"), System.Drawing.Imaging.ImageFormat.Png);

@@ -50,7 +50,9 @@ namespace DesignForms.Tests
             {
                 if ((c is ButtonBase || c is GroupBox || c is TabPage) && c.Text.Length == 0)
                     faults.Add(c.Name + " has no text");
-                faults.AddRange(LayoutFaults(c));
+                // a grid's and a property grid's own parts (scroll bars, panes) are the framework's, placed when they paint
+                if (!(c is DataGridView || c is PropertyGrid))
+                    faults.AddRange(LayoutFaults(c));
             }
             var placed = kids.Where(c => c.Dock == DockStyle.None && !(parent is TabControl) && !(c is PictureBox) && !(c is Label && c.Text.Length == 0)).ToList();
             for (int i = 0; i < placed.Count; i++)

@@ -108,6 +108,13 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
                 output.Write(data, 0, length);
             }
 
+            // a static file of the site (an image the page or a handler points at)
+            public override void SendResponseFromFile(string filename, long offset, long length)
+            {
+                byte[] data = File.ReadAllBytes(filename);
+                output.Write(data, (int)offset, length < 0 ? data.Length - (int)offset : (int)length);
+            }
+
             public override void EndOfRequest()
             {
                 Done.Set();

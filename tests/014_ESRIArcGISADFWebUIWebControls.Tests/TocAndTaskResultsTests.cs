@@ -81,7 +81,8 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             query.LayerID = "0";
             query.WhereExpressionFormatString = "NAME LIKE '%{0}%'";
             query.FormEntries.Add(new ESRI.ArcGIS.ADF.Tasks.FormEntry { LabelText = "Name", AssociatedField = "NAME", SqlOperator = " LIKE " });
-            string settings = "Visible=True;Transparency=0;DisplayInTableOfContents=True;ImageFormat=PNG24;Width=400;Height=400;Dpi=96;TransparentBackground=True;TransparentColor=#FFFFFF;ReturnMimeData=True;";
+            // the display settings the example page gives its resources
+            string settings = Regex.Match(File.ReadAllText(Path.Combine(Root, "Default.aspx")), "DisplaySettings=\"([^\"]*)\"").Groups[1].Value;
             File.WriteAllText(Path.Combine(Root, "Tasks.aspx"),
 @"<%@ Page Language=""C#"" %>
 <%@ Register Assembly=""ESRI.ArcGIS.ADF.Web.UI.WebControls"" Namespace=""ESRI.ArcGIS.ADF.Web.UI.WebControls"" TagPrefix=""esri"" %>
@@ -196,7 +197,7 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             if (url.StartsWith("http://"))
                 return new Bitmap(new MemoryStream(new System.Net.WebClient().DownloadData(url)));
             int q = url.IndexOf('?');
-            string[] image = site.Host.Get(url.Substring(0, q).TrimStart('/'), url.Substring(q + 1));
+            string[] image = q < 0 ? site.Host.Get(url.TrimStart('/'), "") : site.Host.Get(url.Substring(0, q).TrimStart('/'), url.Substring(q + 1));
             Assert.True(image[1].StartsWith("image/"), url + " " + image[1]);
             return new Bitmap(new MemoryStream(Convert.FromBase64String(image[2])));
         }
@@ -216,7 +217,8 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
         }
 
         // Job: the table of contents lists each resource of its map and their layers when the page loads; unchecking
-        // a layer (the callback its check box sends) leaves the layer out of the resource's next image.
+        // a layer (the callback its check box sends) leaves the layer out of the resource's next image, and a
+        // resource with no layer left is drawn as the site's blank image.
         [Fact]
         public void TocListsTheResourcesOnLoadAndItsCheckBoxHidesALayer()
         {
@@ -232,6 +234,12 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             Assert.Contains("\"controlID\":\"Map1\",\"eventArg\":\"refreshLayer\",\"parameters\":[\"Map1_Ims\"", answer);
             using (Bitmap after = Draw("Ims"))
                 Assert.False(DrawnNear(after, 200, 200, c => c.G > 100 && c.R < 60 && c.B < 60), "the well is left out");
+
+            // with the WMS resource's only layer unchecked, the map handler hands out the site's blank image
+            string towers = Regex.Match(toc, "id=\"(\\w+)_textCell\"[^>]*>\\s*Towers").Groups[1].Value;
+            Callback("Toc1", "EventArg=checked&nodeID=" + towers + "&Value=false");
+            using (Bitmap blank = Draw("Wms"))
+                Assert.False(DrawnNear(blank, 0, 0, c => true), "nothing is drawn");
         }
 
         // Job: the features a query task and a find address task return are listed in the task results under the

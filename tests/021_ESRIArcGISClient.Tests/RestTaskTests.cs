@@ -89,7 +89,9 @@ namespace ESRI.ArcGIS.Client.Tests
         [Fact]
         public void ServiceErrorsAndMissingInputStopTheTasks()
         {
-            using (var server = new RestStandIn((path, p) => "{\"error\":{\"code\":498,\"message\":\"Invalid token.\",\"details\":[]}}"))
+            using (var server = new RestStandIn((path, p) => path.Contains("/Rivers/")
+                ? "{\"error\":{\"code\":500,\"details\":[\"Unable to complete operation.\"]}}"
+                : "{\"error\":{\"code\":498,\"message\":\"Invalid token.\",\"details\":[]}}"))
             {
                 // An error answer becomes a ServiceException carrying the service's code and message.
                 var task = new QueryTask(server.BaseUrl + "arcgis/rest/services/Cities/MapServer/0") { Token = "expired" };
@@ -103,6 +105,10 @@ namespace ESRI.ArcGIS.Client.Tests
                 Assert.Throws<ArgumentException>(() => locator.AddressToLocations(new AddressToLocationsParameters()));
                 Assert.Throws<InvalidOperationException>(() => new QueryTask().ExecuteCount(new Query()));
                 Assert.Single(server.Requests);
+
+                // An error without a message reads as its code followed by the details.
+                ex = Assert.Throws<ServiceException>(() => new QueryTask(server.BaseUrl + "arcgis/rest/services/Rivers/MapServer/0").ExecuteCount(new Query { Where = "1=1" }));
+                Assert.Equal("Error code 500\nUnable to complete operation.", ex.Message);
             }
         }
 

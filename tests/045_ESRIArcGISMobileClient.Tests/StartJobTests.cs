@@ -4,13 +4,17 @@ using System.Data;
 using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
+using DesignForms.Tests;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
 using ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager;
+using ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods;
+using ESRI.ArcGIS.Mobile.Client.Gps;
 using ESRI.ArcGIS.Mobile.Client.Map;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
+using ESRI.ArcGIS.Mobile.Client.Tasks.ManageEdits;
 using ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Status;
 using ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization;
@@ -19,6 +23,8 @@ using ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap;
 using ESRI.ArcGIS.Mobile.Client.Tasks.WorkList;
 using ESRI.ArcGIS.Mobile.FeatureCaching;
 using ESRI.ArcGIS.Mobile.Geometries;
+using ESRI.ArcGIS.Mobile.Gps;
+using ESRI.ArcGIS.Mobile.SpatialReferences;
 using Xunit;
 
 namespace ESRI.ArcGIS.Mobile.Client.Tests
@@ -75,6 +81,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             Open.SampleProject(null);
             Form page = Assert.IsType<RefineSearchPage>(Open.Task<SearchFeaturesTask>());
 
+            Assert.Empty(FormLayout.LayoutFaults(page));
             Form results = Assert.IsType<SearchResultsPage>(Open.Press(Open.Item(page, "ShowResultsMenuItem")));
 
             ExtendedListView list = results.Controls.OfType<ExtendedListView>().Single();
@@ -92,8 +99,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             list.SelectedIndex = 0;
             Open.Answer<MenuDialog<FeatureActionItem>>(menu => Open.Tap(menu.Controls.Cast<Control>().Single(c => c.Tag is SystemFeatureActionItem && ((SystemFeatureActionItem)c.Tag).ActionType == SystemFeatureActionType.EditFeature)));
             EditAttributesPage page = Assert.IsType<EditAttributesPage>(Open.Activate(list));
+            string[] faults = null;
             Open.Answer<EnterNumericTextDialog>(dialog =>
             {
+                faults = FormLayout.LayoutFaults(dialog);
                 dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<ExtendedTextBox>().Single().Text = "12";
                 dialog.RightSoftKey.PerformClick();
             });
@@ -103,16 +112,20 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
 
             Assert.Equal(1, poles.GetDataTable(new QueryFilter("NAME = 'Pole A' AND HEIGHT = 12")).Rows.Count);
             Assert.Equal(1, poles.GetFeatureCount(EditState.Modified));
+            Assert.Empty(faults);
         }
 
         // Synchronize: starting from the download page posts the collected pole to the mobile
-        // service, which gives it its id, and gets the service's poles for the project's area.
+        // service, which gives it its id, and gets the service's poles for the project's area;
+        // a message dialog shown before (its title bar then has no window) does not end it.
         [Fact]
         public void SynchronizeExchangesFeaturesWithTheService()
         {
             using (StandInService service = new StandInService())
             {
                 FeatureSource poles = Open.SampleProject(service.Url);
+                Open.Answer<MessageDialog>(dialog => dialog.Controls.OfType<GroupView>().Single().Groups[0].Items.Last().NotifyItemWasActivated());
+                MessageDialog.Show(Properties.Resources.ErrorSavingPleaseCheckRequiredFields, Properties.Resources.Error);
                 Feature collected = new Feature(poles.FeatureTypes[0]);
                 collected.Geometry = new Point(new Coordinate(1200, 2200));
                 collected.FeatureDataRow["NAME"] = "Pole C";
@@ -132,6 +145,62 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
                 Assert.False(poles.HasEdits);
                 Assert.Equal(new[] { "Pole A", "Pole C", "Pole Z" }, poles.GetDataTable(new QueryFilter()).Rows.Cast<DataRow>().Select(r => (string)r["NAME"]).OrderBy(n => n));
             }
+        }
+
+        // The value dialogs and the pages the tasks open (made as their callers make them, on a
+        // map in WGS 84) open with their controls placed from their resources, none on another
+        // and none left at its one-pixel default; the project download page before it starts.
+        [Fact]
+        public void TheValueDialogsAndPagesAreLaidOut()
+        {
+            Open.SampleProject(null);
+            // On a map in Web Mercator, with the GPS playing back a fix from a file (put in as a GPS
+            // settings file naming one sets it up), the navigation page to pole B draws the bearing
+            // on its compass image.
+            MobileApplication.Current.Project.Map.SpatialReference = new SpatialReference(102100);
+            string nmea = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(nmea, new[] { "$GPRMC,120000,A,0000.500,N,00000.500,E,10.0,45.0,010124,,", "$GPGGA,120000,0000.500,N,00000.500,E,1,05,1.5,100.0,M,,,," });
+            FieldInfo connection = typeof(GpsConnectionManager).GetField("m_gpsConnection", BindingFlags.Instance | BindingFlags.NonPublic);
+            object serialPort = connection.GetValue(MobileApplication.Current.GpsConnectionManager);
+            FileGpsConnection gps = new FileGpsConnection { FilePath = nmea, ReadInterval = 600000 };
+            connection.SetValue(MobileApplication.Current.GpsConnectionManager, gps);
+            NavigationPage navigation = new NavigationPage(new Coordinate(1500, 2500));
+            navigation.Show();
+            try
+            {
+                gps.Open();
+                gps.ReadNextBatch();
+                Application.DoEvents();
+            }
+            finally
+            {
+                gps.Close();
+                connection.SetValue(MobileApplication.Current.GpsConnectionManager, serialPort);
+            }
+            Assert.True(navigation.Visible);
+            Control compass = navigation.Controls["Compass"];
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(compass.Width, compass.Height))
+            {
+                compass.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, compass.Width, compass.Height));
+                Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height), i => shot.GetPixel(i % shot.Width, i / shot.Width).ToArgb() == System.Drawing.Color.Red.ToArgb());
+            }
+            MobileApplication.Current.Project.Map.SpatialReference = new SpatialReference(SpatialReference.Wgs84Code);
+            new ManageEditsTask().Execute();
+            Application.DoEvents();
+            Form[] forms = { Assert.IsType<UpdatesListPage>(MobileApplication.Current.CurrentForm), new EnterDateDialog(DateTime.Today, new DateTime(2000, 1, 1), new DateTime(2030, 1, 1)), new EnterNumberRangeDialog("Height"), new GpsAveragingSettingsPage(),
+                new FeatureTypePage(FeatureTypeFilter.Collectable), new CollectedListPage(), new MeasureFeatureResultsPage(new Envelope(0, 0, 5000, 5000)), new NavigationPage(new Coordinate(1500, 2500)),
+                new EnterTextDialog(Properties.Resources.SearchFeatures), new EnterXYCoordinateDialog(new Point(new Coordinate(1500, 2500))), new GpsStreamingSettingsPage() };
+
+            foreach (Form form in forms)
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Empty(FormLayout.LayoutFaults(form));
+                Assert.DoesNotContain(form.Controls.Cast<Control>(), c => c.Width <= 1);
+                Assert.NotEqual(string.Empty, form.Controls.OfType<TitleBar>().Single().Text);
+            }
+
+            Assert.Empty(FormLayout.LayoutFaults(new CurrentlyDownloadingProjectPage("http://127.0.0.1/", null, System.IO.Path.GetTempPath(), null)));
         }
 
         /// <summary>
@@ -171,6 +240,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             FeatureListPage page = WorkListOfTwoCollectedPoles();
 
             Assert.True(page.Visible);
+            Assert.Empty(FormLayout.LayoutFaults(page));
             Assert.Equal(new[] { "Pole T", "Pole Y" }, Listed(page));
         }
 

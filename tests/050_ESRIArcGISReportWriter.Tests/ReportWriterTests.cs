@@ -218,6 +218,30 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
         }
 
         [Fact]
+        public void DesignerLaysOutItsPanesUpToTheLicence()
+        {
+            // The viewer makes the designer in its InitializeComponent; its constructor lays the panes out from its
+            // resources and stops at the licence, its last step: the designer made that far is shown as it would open.
+            Controls.ReportDesignerControl designer = (Controls.ReportDesignerControl)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Controls.ReportDesignerControl));
+            Exception e = Xunit.Record.Exception(() => typeof(Controls.ReportDesignerControl).GetConstructor(Type.EmptyTypes).Invoke(designer, null));
+            Assert.IsAssignableFrom<CryptographicException>(e.InnerException);
+            Assert.Contains("GetDDL", e.InnerException.StackTrace);
+            using (Form host = new Form { ClientSize = designer.Size })
+            {
+                host.Controls.Add(designer);
+                host.Show();
+                Application.DoEvents();
+                Control[] panes = designer.Controls.OfType<Panel>().OrderBy(c => c.Left).ToArray();
+                Assert.Equal(new[] { "pnlToolbox", "pnlDesigner", "pnlProperties" }, panes.Select(c => c.Name).ToArray());
+                Assert.All(panes, c => Assert.True(c.Width >= 150 && c.Bottom == designer.Controls.OfType<StatusStrip>().Single().Top, c.Name + " " + c.Bounds));
+                Assert.Equal("Properties", panes[2].Controls.OfType<System.Windows.Forms.Label>().Single().Text);
+                // The toolbox draws its own tools.
+                Assert.Empty(FormLayout.LayoutFaults(host).Except(FormLayout.LayoutFaults(panes[0].Controls[0])));
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void SummaryOptionsListTheirFunctionsAndSaveTheTickedOnes()
         {
             using (FeatureReportInfo info = new FeatureReportInfo(null, null))

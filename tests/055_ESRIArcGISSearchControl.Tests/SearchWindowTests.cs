@@ -2,7 +2,9 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DesignForms.Tests;
 using ESRI.ArcGISExplorer.SearchControl;
+using ESRI.ArcGISExplorer.SearchControl.Dialogs;
 using Xunit;
 
 namespace ESRI.ArcGISExplorer.SearchControl.Tests
@@ -41,6 +43,12 @@ namespace ESRI.ArcGISExplorer.SearchControl.Tests
                     Assert.True(control.IsHandleCreated);
                     Assert.Contains(control.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()),
                         c => c.Name == "panel2" && c.Controls.ContainsKey("webBrowser1"));
+                    // Its toolbar, address bar and browser are placed and captioned from its resources.
+                    Assert.Empty(FormLayout.LayoutFaults(host));
+                    ToolStrip toolbar = (ToolStrip)control.Controls.Find("toolStrip1", true).Single();
+                    Assert.True(toolbar.Bottom <= control.Controls.Find("comboBoxAddressBar", true).Single().Top);
+                    Assert.DoesNotContain(toolbar.Items.Cast<ToolStripItem>().Concat(((ToolStripDropDownItem)toolbar.Items["toolStripSplitButtonOptions"]).DropDownItems.Cast<ToolStripItem>()),
+                        item => !(item is ToolStripSeparator) && item.Text.Length == 0);
                     host.Close();
                 }
             }
@@ -54,6 +62,20 @@ namespace ESRI.ArcGISExplorer.SearchControl.Tests
                 Assert.IsType<TypeInitializationException>(paintFailure);
                 Assert.Equal("ESRI.ArcGIS.SearchCore.SearchCoreUtil", ((TypeInitializationException)paintFailure).TypeName);
                 Assert.IsType<DllNotFoundException>(paintFailure.InnerException);
+            }
+        }
+
+        [Fact]
+        public void ItemDescriptionDialogOpensWithItsCaptionAndBrowser()
+        {
+            using (ItemDescriptionDialog dialog = new ItemDescriptionDialog())
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Assert.NotEmpty(dialog.Text);
+                Assert.Equal(dialog.ClientSize, dialog.Controls["webBrowserItemDesc"].Size);
+                Assert.True(dialog.ClientSize.Width > 300 && dialog.ClientSize.Height > 300);
+                dialog.Close();
             }
         }
     }

@@ -46,14 +46,17 @@ namespace ExplorerCore.Test
                     { "GeoreferenceControl", () => new GeoreferenceControl() },
                     { "ImageEnhanceUserControl", () => new ImageEnhanceUserControl(null) },
                     { "ImageGeotaggingControl", () => new ImageGeotaggingControl() },
+                    { "LayerPopupContentPropertyPageControl", () => new LayerPopupContentPropertyPageControl(null, layer) },
                     { "LayerTypePropertyPageControl", () => new LayerTypePropertyPageControl(null, layer) },
-                    { "PopupForm", () => new PopupForm(new Note("Redlands", new Point(-117.18, 34.05)).Popup) },
+                    // An add-in's popup (no map item, no target), made as the popup manager makes it; with no frame
+                    // window here it is fitted into an empty work area, so it is given back the size it is laid out at.
+                    { "PopupForm", () => new PopupForm(new Popup(MapView.ActiveView.MapDisplay, "<p>Open daily</p>", "Redlands")) { ClientSize = new System.Drawing.Size(400, 200) } },
                     { "QueryAttributesForm", () => new QueryAttributesForm(layer) },
                     { "ShareViaPage", () => new ShareViaPage(null) },
                     { "SlideNavigator", () => new SlideNavigator() },
                 };
                 // These lay out from their resources alone: each opens with captions and no two controls on top of each other.
-                string[] laidOut = { "BrokenLayersForm", "FindDirectionsControl", "FindRouteControl", "GeoreferenceControl" };
+                string[] laidOut = { "BrokenLayersForm", "ColorControlImpl", "FindDirectionsControl", "FindRouteControl", "GeoreferenceControl", "GPRecordsetInput", "LayerPopupContentPropertyPageControl", "PopupForm" };
                 foreach (KeyValuePair<string, Func<Control>> maker in makers)
                 {
                     try
@@ -68,7 +71,10 @@ namespace ExplorerCore.Test
                             Application.DoEvents();
                             foreach (string fault in FormLayout.LayoutFaults(host))
                                 failures.Add(maker.Key + ": " + fault);
-                            host.Close();
+                            // A form is closed; a control's stand-in host is only disposed (a tool's
+                            // input checks its parameter when its form closes, and here it has none).
+                            if (host == made)
+                                host.Close();
                             host.Dispose();
                         }
                         made.Dispose();
@@ -88,7 +94,7 @@ namespace ExplorerCore.Test
                 // The balloon draws itself as a layered window (Windows only), the service layer's page
                 // needs a service, and Mono gives a list group read from resources no item list, so
                 // these are checked through their resources: texts, list groups and image lists.
-                foreach (Type type in new[] { typeof(Balloon), typeof(LayerSubLayersPropertyPageControl), typeof(LayerPopupContentPropertyPageControl), typeof(GeoDatabasesPage) })
+                foreach (Type type in new[] { typeof(Balloon), typeof(LayerSubLayersPropertyPageControl), typeof(GeoDatabasesPage) })
                     new ComponentResourceManager(type).ApplyResources(new UserControl(), "$this");
                 ComponentResourceManager geodatabases = new ComponentResourceManager(typeof(GeoDatabasesPage));
                 Assert.Equal("My connections", ((ListViewGroup)geodatabases.GetObject("listView1.Groups1")).Header);

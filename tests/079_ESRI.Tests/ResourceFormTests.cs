@@ -99,6 +99,34 @@ namespace ESRI.PLTS.Framework.Tests
         }
 
         /// <summary>
+        /// The batch import, open-database, permissions and overview dialogs open modally, as their hosts open them,
+        /// with their captions and places.
+        /// </summary>
+        [Fact]
+        public void ProductLibraryDialogs_OpenWithTheirCaptionsAndPlaces()
+        {
+            var faults = new List<string>();
+            foreach (ESRI.Production.Engine.BaseDialog dialog in new ESRI.Production.Engine.BaseDialog[] { new BatchImportNewProductsDialog(), new OpenCKBDatabaseDialog(),
+                new ESRI.PLTS.Framework.CDB.PCat.PCatPermissionsDialog(), new OverviewWindowDialog() })
+            {
+                EventHandler onIdle = null;
+                onIdle = (s, e) =>
+                {
+                    if (!dialog.Visible)
+                        return;
+                    Application.Idle -= onIdle;
+                    faults.AddRange(FormLayout.LayoutFaults(dialog).Select(f => dialog.Name + ": " + f));
+                    dialog.Close();
+                };
+                Application.Idle += onIdle;
+                dialog.DoModal(0);
+                Application.Idle -= onIdle;
+            }
+
+            Assert.Empty(faults);
+        }
+
+        /// <summary>
         /// The product catalog's property grid shows the solution's and the instance's own properties under their
         /// resource names and categories, with their descriptions.
         /// </summary>

@@ -1,7 +1,12 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ESRI.ArcGIS.Framework;
+using ESRI.Production.Desktop;
+using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop.CheckPropertyPages;
+using ReviewerDesktopTests;
 using Xunit;
 using DesignForms.Tests;
 
@@ -34,6 +39,53 @@ namespace ESRI.Production.Reviewer.Desktop.Tests
             {
                 notes.NotesSeverity = 4;
                 Assert.Equal(4, notes.NotesSeverity);
+            }
+        }
+
+        /// <summary>
+        /// Where the designer code places nothing a control stays at 0,0: inside a group box that is on its frame.
+        /// </summary>
+        private static IEnumerable<string> OnGroupFrames(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => OnGroupFrames(c)
+                .Concat(parent is GroupBox && !parent.DisplayRectangle.Contains(c.Bounds) ? new[] { c.Name + " lies on the frame of " + parent.Name } : new string[0]));
+        }
+
+        [Fact]
+        public void CheckPageForms_PlaceTheirOwnControls_OnceTheirPageLoadsACheck()
+        {
+            var pages = new (BasePropertyPage Page, reviewerResourceType[] Resources, string[] Controls)[]
+            {
+                // the user's description box below the check's description
+                (new RevCustomCheckPropertyPage(), new[] { reviewerResourceType.reviewerTable }, new[] { "m_lblUserDescription", "m_txtUserDescription" }),
+                // the standards list left of its button, below the workspace and folder the metadata is read from
+                (new RevMetadataPropertyPage(), new[] { reviewerResourceType.reviewerFeatureworkspace, reviewerResourceType.reviewerFolder }, new[] { "cmbMetadataStandard", "btnSelectCustom" }),
+            };
+            foreach (var page in pages)
+            {
+                // the check as the batch job tree hands it to the page it opens
+                var resourceTypes = new ResourceTypes();
+                foreach (reviewerResourceType type in page.Resources)
+                    resourceTypes.Append(type, type.ToString());
+                IRevCheckConfig config = new HostObject(typeof(IRevCheckConfig)).Answering("GetParameter", args => null).Answering("SetParameter", args => null)
+                    .Holding("ResourceCollection", new HostObject(typeof(IRevResourceCollection)).Holding("ResourceToValidate", null).As<IRevResourceCollection>())
+                    .As<IRevCheckConfig>();
+                object check = new HostObject(typeof(IRevCheck), typeof(IRevCheck2)).Holding("Config", config)
+                    .Holding("ResourceTypeEnum", resourceTypes).Holding("ParameterKey", "1").Holding("Name", "Check")
+                    .Holding("Description", "Finds what the check looks for.").GetTransparentProxy();
+                ((IRevCheck)check).ApplicationHook = new HostObject(typeof(IApplication)).Holding("Document", null).As<IApplication>();
+                var set = new HostSet();
+                set.Add(check);
+                using (page.Page)
+                using (var host = new Form())
+                {
+                    page.Page.SetObjects(set);
+                    var form = (Form)typeof(BasePropertyPage).GetField("m_ipForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page.Page);
+                    host.Controls.Add(form);
+                    host.Show();
+                    form.Show();
+                    Assert.Empty(FormLayout.LayoutFaults(form).Concat(OnGroupFrames(form)).Where(fault => page.Controls.Any(fault.Contains)));
+                }
             }
         }
     }

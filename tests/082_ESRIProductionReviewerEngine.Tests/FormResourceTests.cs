@@ -1,12 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using ESRI.ArcGIS.esriSystem;
+using ESRI.Production.Engine;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.Production.Reviewer.Engine.Tests
 {
     /// <summary>
-    /// The processing errors dialog builds its layout from its own embedded resources and names its two
-    /// message groups from the part's strings.
+    /// What a batch run hands the processing errors dialog: its warnings and errors.
+    /// </summary>
+    internal class RunMessages : IPLTSProcessingErrorCollection
+    {
+        private class Texts : IEnumBSTR
+        {
+            private readonly List<string> m_oTexts;
+            private int m_iNext;
+            public Texts(List<string> oTexts) { m_oTexts = oTexts; }
+            public string Next() { return m_iNext < m_oTexts.Count ? m_oTexts[m_iNext++] : null; }
+            public void Reset() { m_iNext = 0; }
+        }
+
+        private readonly List<string> m_oErrors = new List<string>(), m_oWarnings = new List<string>();
+        public int ErrorCount { get { return m_oErrors.Count; } }
+        public IEnumBSTR Errors { get { return new Texts(m_oErrors); } }
+        public int WarningCount { get { return m_oWarnings.Count; } }
+        public IEnumBSTR Warnings { get { return new Texts(m_oWarnings); } }
+        public void AddError(string bstrError) { m_oErrors.Add(bstrError); }
+        public void AddWarning(string bstrWarning) { m_oWarnings.Add(bstrWarning); }
+        public bool IsFatalError { get; set; }
+        public bool IsProcessAbort { get { return false; } }
+    }
+
+    /// <summary>
+    /// The processing errors dialog builds its layout from its own embedded resources and lists a run's
+    /// warnings and errors under its two message groups.
     /// </summary>
     public class FormResourceTests
     {
@@ -16,12 +47,26 @@ namespace ESRI.Production.Reviewer.Engine.Tests
         }
 
         [Fact]
-        public void ProcessingErrorsDialog_IsCreatedWithItsTwoMessageGroups()
+        public void ProcessingErrorsDialog_ListsTheRunsWarningsAndErrors_LaidOut()
         {
+            var messages = new RunMessages();
+            messages.AddWarning("Check Orphans skipped: no feature class.");
+            messages.AddWarning("Check Gaps skipped: no polygons.");
+            messages.AddError("Table REVTABLEMAIN could not be opened.");
             using (var dlg = new RevProcErrorsDialog_Deprecated())
             {
-                Assert.Equal("Processing warnings", Field<UltraTreeNode>(dlg, "m_WarningNode").Key);
-                Assert.Equal("Processing errors", Field<UltraTreeNode>(dlg, "m_ErrorsNode").Key);
+                dlg.Initialize("BatchValidate", messages);
+                dlg.Show();
+                Application.DoEvents();
+
+                UltraTree tree = Field<UltraTree>(dlg, "treeProcErrors");
+                Assert.Equal(new[] { "Processing warnings", "Processing errors" }, tree.Nodes.Select(n => n.Text));
+                Assert.Equal(new[] { "Check Orphans skipped: no feature class.", "Check Gaps skipped: no polygons." }, tree.Nodes[0].Nodes.Select(n => n.Text));
+                Assert.Equal(new[] { "Table REVTABLEMAIN could not be opened." }, tree.Nodes[1].Nodes.Select(n => n.Text));
+                Assert.Equal("Processing Errors and Warnings", dlg.Text);
+                Assert.Equal("BatchValidate", Field<GroupBox>(dlg, "grpSource").Text);
+                Assert.Empty(FormLayout.LayoutFaults(dlg));
+                dlg.Close();
             }
         }
     }

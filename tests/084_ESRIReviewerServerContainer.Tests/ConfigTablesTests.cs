@@ -22,6 +22,20 @@ namespace ESRI.ReviewerServer.Container.Tests
             Assert.Contains("OBJECTID", manager.GetValueFromTable(@"Browser\Browser", "asteriskQueryFields"));
         }
 
+        // Construct's first step after the licence check (ApplicationModules): the embedded bootstrap installs the
+        // modules and mediators it names by type, each found in an assembly beside the container.
+        [Fact]
+        public void BootstrapInstallsTheModulesAndMediatorsItNames()
+        {
+            var container = new Castle.Windsor.WindsorContainer();
+            container.Install(new WindsorInstaller());
+            ConfigUtilities.InstallFromBootstrapEmbedded(container, "bootstrap.DataReviewerServer.xml");
+
+            string[] names = container.Kernel.GetAssignableHandlers(typeof(object)).Select(h => h.ComponentModel.Implementation.Assembly.GetName().Name).ToArray();
+            foreach (string assembly in new[] { "BatchValidation.Engine", "BatchValidation.Server", "Dashboard.Engine", "Dashboard.Server", "Browser.Engine", "Browser.Server", "Utilities.Server" })
+                Assert.Contains("ESRI.ReviewerServer." + assembly, names);
+        }
+
         [Fact]
         public void SavedTablesLoadBackWithTheirValues()
         {

@@ -32,9 +32,14 @@ namespace ESRI.Reviewer.Engine.Tests
             using (var dlg = new RevSelectWorkspaceDialog2())
             {
                 dlg.InitializeSet(Workspaces(gdb, shapes, gdb));
+                bool laidOut = false;
                 ListView lst = Field<ListView>(dlg, "lstWorkspaces");
                 dlg.Shown += (s, e) => dlg.BeginInvoke(new Action(() =>
                 {
+                    // Shrunk to the workspace list, the list and the buttons stay inside the form, apart.
+                    Button ok = Field<Button>(dlg, "cmdOK");
+                    laidOut = dlg.ClientRectangle.Contains(ok.Bounds) && dlg.ClientRectangle.Contains(Field<Button>(dlg, "cmdCancel").Bounds)
+                        && lst.Bottom < ok.Top && Field<GroupBox>(dlg, "grpWorkspace").Bottom < ok.Top;
                     lst.SelectedItems.Clear();
                     lst.Items[1].Selected = true;
                     Field<Button>(dlg, "cmdOK").PerformClick();
@@ -46,6 +51,7 @@ namespace ESRI.Reviewer.Engine.Tests
                 Assert.Equal("Personal", lst.Items[0].SubItems[1].Text);
                 Assert.Equal("File System", lst.Items[1].SubItems[1].Text);
                 Assert.Same(shapes, dlg.GetSelectedWorkspace());
+                Assert.True(laidOut);
             }
         }
 

@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using ESRI.PLTS.Framework.Dialogs;
 using ESRI.PLTS.Framework.Lib;
+using Infragistics.Win.Misc;
 using Xunit;
+using DesignForms.Tests;
 
 namespace ESRI.PLTS.Framework.Tests
 {
@@ -57,6 +60,24 @@ namespace ESRI.PLTS.Framework.Tests
                 Assert.Equal("Function Generate([Width], [Lanes])", dlg.MainFunctionSignature);
                 Assert.Equal("Function Generate([Width], [Lanes])\n\nGenerate = [Width] * [Lanes]\nEnd Function", dlg.ExpressionText);
                 Assert.Equal("7", dlg.Parser.EvaluateExpression(dlg.ExpressionText, dlg.MainFunctionName, set, pltsExpressionType.pltsVBExpression));
+            }
+        }
+
+        [Fact]
+        public void Dialogs_OpenLaidOutFromTheirResources()
+        {
+            using (var dlg = new ShowErrorInformationDialog())
+            {
+                dlg.Show();
+                Assert.Empty(FormLayout.LayoutFaults(dlg));
+            }
+            using (var dlg = new ExpressionBuilderDialog())
+            {
+                dlg.Show();
+                Assert.Empty(FormLayout.LayoutFaults(dlg));
+                // Opening the signature moves the expression below it; the open signature shows in its box, not its header.
+                Field<UltraExpandableGroupBox>(dlg, "expFunctionSig").Expanded = true;
+                Assert.Equal(new[] { "expFunctionSig has no text" }, FormLayout.LayoutFaults(dlg));
             }
         }
     }

@@ -47,7 +47,8 @@ namespace Esri.ArcGISRuntime.Tests
 
     // An OAuth-secured portal at https://127.0.0.1:port/<path> hosted by the test: its sharing/rest/info and version, the
     // authorize page (which sends the browser back to the redirect with a code), the token endpoint (which takes that code
-    // once), and portals/self, which answers only requests carrying a token it issued; any other address is not found.
+    // once), the revoke endpoint, and portals/self, which answers only requests carrying a token it issued; any other
+    // address is not found.
     internal sealed class OAuthPortalStandIn : IDisposable
     {
         private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
@@ -122,6 +123,8 @@ namespace Esri.ArcGISRuntime.Tests
                     var token = "T" + _tokens.Count;
                     _tokens[token] = true;
                     return (200, "{\"access_token\":\"" + token + "\",\"expires_in\":1800,\"username\":\"editor\",\"refresh_token\":\"R1\",\"refresh_token_expires_in\":1209600}", null);
+                case "/sharing/rest/oauth2/revokeToken" when form.GetValueOrDefault("auth_token") == "R1":
+                    return (200, "{\"success\":true}", null);
                 case "/sharing/rest/portals/self":
                     return _tokens.ContainsKey(form.GetValueOrDefault("token") ?? "")
                         ? (200, "{\"id\":\"o1\",\"name\":\"City\",\"portalName\":\"Secured Portal\"}", null)
@@ -159,12 +162,12 @@ namespace Esri.ArcGISRuntime.Tests
         public OAuthSignInTests(LoopbackCertificate certificate) => _certificate = certificate;
 
         // The portal given by its own address (as ArcGISPortal.CreateAsync takes it), by its sharing/rest root, and a
-        // portal at the root of its host.
+        // portal at the root of its host; the user then signs out.
         [Theory]
         [InlineData("/secportal", "")]
         [InlineData("/secportal", "/sharing/rest")]
         [InlineData("", "")]
-        public async Task AUserSignsInToThePortalByEitherOfItsAddresses(string path, string form)
+        public async Task AUserSignsInToThePortalByEitherOfItsAddressesAndSignsOut(string path, string form)
         {
             using var server = new OAuthPortalStandIn(_certificate.Certificate, path);
             var browser = new BrowserAuthorizeHandler();
@@ -181,6 +184,10 @@ namespace Esri.ArcGISRuntime.Tests
                 // The portal opened afterwards is given the signed-in user's token.
                 var portal = await ArcGISPortal.CreateAsync(server.Root);
                 Assert.Equal("Secured Portal", portal.PortalInfo!.PortalName);
+
+                // Signing out revokes the user's refresh token at the portal.
+                await credential.RevokeTokenAsync();
+                Assert.Contains(server.Requests, r => r == "POST " + path + "/sharing/rest/oauth2/revokeToken");
             }
             finally
             {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DesignForms.Tests;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.JTX;
@@ -33,8 +35,10 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             var form = (CreateReviewerSessionForm)editor;
             string shownName = null, shownUser = null, shownVersion = null;
             bool sameAsJob = false, noGeometry = false;
+            string[] faults = null;
             form.Shown += (s, e) =>
             {
+                faults = FormLayout.LayoutFaults(form);
                 shownName = Field<TextBox>(form, "txtSessionName").Text;
                 shownUser = Field<TextBox>(form, "txtSessionUserName").Text;
                 shownVersion = Field<ComboBox>(form, "cmbJobDataRevWorkspaceVersion").Text;
@@ -53,11 +57,12 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             Assert.True(sameAsJob);
             Assert.Equal(JobVersionToken(), shownVersion);
             Assert.True(noGeometry);
+            Assert.Empty(faults);
         }
 
         /// <summary>
-        /// The run-batch-job step editor opens as the workflow manager initializes it, with its expand/collapse
-        /// images, and Cancel writes nothing back.
+        /// The run-batch-job step editor opens as the workflow manager initializes it, laid out with its captions and
+        /// its expand/collapse images, and Cancel writes nothing back.
         /// </summary>
         [Fact]
         public void RunBatchJobEditor_ShowsTheStepArgumentsAndCancelWritesNothing()
@@ -74,8 +79,10 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             string shownSession = null, shownCreatedBy = null;
             int images = 0;
             bool expandImage = false;
+            string[] faults = null;
             form.Shown += (s, e) =>
             {
+                faults = FormLayout.LayoutFaults(form);
                 shownSession = Field<TextBox>(form, "txtRevSessionName").Text;
                 shownCreatedBy = Field<TextBox>(form, "txtCreatedBy").Text;
                 images = Field<ImageList>(form, "expandCollapseImageList").Images.Count;
@@ -92,18 +99,74 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             Assert.Equal("reviewer1", shownCreatedBy);
             Assert.Equal(4, images);
             Assert.True(expandImage);
+            Assert.Empty(faults);
         }
 
         /// <summary>
         /// The start-session dialog, initialized and shown as its COM wrapper does, for a job that is no IJTXJob2:
-        /// it tells the user so and stays open with an empty grid; Cancel closes it as canceled with no session.
+        /// it tells the user so and stays open, laid out, with an empty grid; Cancel closes it as canceled with no session.
         /// </summary>
         [Fact]
         public void StartSessionDialog_ForAJobItCannotRead_CancelsWithAnEmptyGrid()
         {
             var dialog = new StartRevSessionDialog();
             dialog.Initialize(new HostJob(), null);
-            int messages = 0, rows = -1;
+            int rows = -1;
+            string[] faults = null;
+
+            int messages = RunModal(dialog, () => dialog.ShowDialog(), () =>
+            {
+                rows = Field<DataGridView>(dialog, "dtgvStartRevSession").Rows.Count;
+                faults = FormLayout.LayoutFaults(dialog);
+                Field<Button>(dialog, "btnCancel").PerformClick();
+            });
+
+            Assert.Equal(1, messages);
+            Assert.Equal(0, rows);
+            Assert.Empty(faults);
+            Assert.True(dialog.WasCanceled);
+            Assert.Equal(-1, dialog.ReviewerSessionID);
+        }
+
+        /// <summary>
+        /// The session pickers open as their callers open them (Initialize, then ShowDialog): their grids under
+        /// column headers, every caption shown and nothing lying on anything else.
+        /// </summary>
+        [Fact]
+        public void SessionPickers_OpenLaidOutWithTheirColumnHeaders()
+        {
+            ISelectSessionsForDelete forDelete = new SelectSessionsForDeleteForm();
+            var select = new SelectRevSessionForm();
+            var callers = new Dictionary<Form, Action>
+            {
+                { (Form)forDelete, () => { forDelete.Initialize(null, 7); forDelete.ShowDialog(); } },
+                { select, () => { select.Initialize("", null, null, 7, ""); select.ShowDialog(); } },
+            };
+            var faults = new List<string>();
+            var headers = new List<string>();
+
+            foreach (var caller in callers)
+            {
+                Form picker = caller.Key;
+                RunModal(picker, caller.Value, () =>
+                {
+                    faults.AddRange(FormLayout.LayoutFaults(picker));
+                    headers.AddRange(Field<DataGridView>(picker, "dtgvStartRevSession").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    picker.DialogResult = DialogResult.Cancel;
+                });
+            }
+
+            Assert.Empty(faults);
+            Assert.Equal(new[] { "Session ID", "Session name", "Workspace", "Version", "Session ID", "Session name", "Version", "Workspace" }, headers);
+        }
+
+        /// <summary>
+        /// Runs a dialog's caller, closing the message boxes it raises (their count is returned) and running
+        /// whenShown once the dialog is on screen.
+        /// </summary>
+        private static int RunModal(Form dialog, Action caller, Action whenShown)
+        {
+            int messages = 0;
             Exception error = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -122,8 +185,7 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
                     if (!dialog.Visible)
                         return;
                     timer.Stop();
-                    rows = Field<DataGridView>(dialog, "dtgvStartRevSession").Rows.Count;
-                    Field<Button>(dialog, "btnCancel").PerformClick();
+                    whenShown();
                 }
                 catch (Exception ex)
                 {
@@ -134,14 +196,11 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             };
             timer.Start();
 
-            dialog.ShowDialog();
+            caller();
             timer.Dispose();
 
             Assert.Null(error);
-            Assert.Equal(1, messages);
-            Assert.Equal(0, rows);
-            Assert.True(dialog.WasCanceled);
-            Assert.Equal(-1, dialog.ReviewerSessionID);
+            return messages;
         }
 
         private static string JobVersionToken()

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using DesignForms.Tests;
 using ESRI.ArcGIS.JTX;
 using Xunit;
 
@@ -115,6 +118,43 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
             Assert.Equal("QA [JOB:ID]", strShownSession);
             Assert.Equal(4, iImages);
             Assert.Same(argsStored, argsOut);
+        }
+
+        /// <summary>
+        /// The step-type editors and the dialogs a step shows while it runs open as their callers open them, laid out
+        /// from their resources: every caption shown and nothing lying on anything else.
+        /// </summary>
+        [Fact]
+        public void EditorsAndRunTimeDialogs_OpenWithTheirCaptionsAndNothingOverlapping()
+        {
+            JTXHost.SetConnection(m_oDatabase.Alias, new HostConnection());
+            var checkOutArgs = new Dictionary<CheckOutProduct.Args, string> { { CheckOutProduct.Args.CheckOutLocation, "CheckOutLocation" }, { CheckOutProduct.Args.UpdateCheckOutLocation, "UpdateCheckOutLocation" } };
+            var selectSession = new SelectRevSessionForm();
+            selectSession.Initialize("", null, null, 7, "");
+            Action[] callers =
+            {
+                () => new CreateReviewerSession().InvokeEditor(0, new object[0]),
+                () => new RunReviewerBatchJob().InvokeEditor(0, new object[0]),
+                () => new CheckOutProduct().InvokeEditor(0, new object[0]),
+                () => new SyncProductFiles().InvokeEditor(0, new object[0]),
+                () => new SyncProductFilesInJob().ShowDialog(new object[] { "/AllowUpdate:True" }),
+                () => new CheckOutInJob(checkOutArgs).ShowDialog(new object[0]),
+                () => new CheckInFileInJob().ShowDialog(),
+                () => new BatchJobErrorsDialog().ShowDialog(),
+                () => selectSession.ShowDialog(),
+            };
+            var faults = new List<string>();
+            foreach (Action open in callers)
+            {
+                DialogDriver.OnShown<Form>(form =>
+                {
+                    faults.AddRange(FormLayout.LayoutFaults(form).Select(fault => form.Name + ": " + fault));
+                    form.DialogResult = DialogResult.Cancel;
+                });
+                open();
+            }
+
+            Assert.Empty(faults);
         }
 
         [Fact]

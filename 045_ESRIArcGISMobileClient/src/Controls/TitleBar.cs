@@ -202,7 +202,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         void SyncStatusChanged(object sender, EventArgs e)
         {
             // Sync status events may be raised from a worker thread. On the UI thread the control
-            // invalidates directly.
+            // invalidates directly. A title bar with no window (a closed dialog's) has nothing to
+            // repaint.
+            if (!IsHandleCreated)
+                return;
             if (InvokeRequired)
             {
                 BeginInvoke(new ThreadStart(delegate

@@ -6,8 +6,8 @@ using System.Resources;
 namespace ESRI.ArcGIS.Mobile.Client.Properties
 {
     /// <summary>
-    /// Strongly typed access to the strings in Resources.resx. Images named by the code and not
-    /// shipped with the project come back as blank placeholders.
+    /// Strongly typed access to the strings in Resources.resx; the code reads its images from the
+    /// same resources by name.
     /// </summary>
     public class Resources
     {
@@ -24,7 +24,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
             {
                 if (_resourceManager == null)
                 {
-                    _resourceManager = new PlaceholderResourceManager(typeof(Resources));
+                    _resourceManager = new ResourceManager(typeof(Resources));
                 }
                 return _resourceManager;
             }
@@ -4524,41 +4524,5 @@ namespace ESRI.ArcGIS.Mobile.Client.Properties
         }
 
         #endregion
-
-        /// <summary>
-        /// Resource manager that hands out a blank bitmap for image names the resources do not hold.
-        /// </summary>
-        private class PlaceholderResourceManager : ResourceManager
-        {
-            public PlaceholderResourceManager(Type resourceSource)
-                : base(resourceSource)
-            {
-            }
-
-            public override object GetObject(string name)
-            {
-                return GetObject(name, null);
-            }
-
-            public override object GetObject(string name, CultureInfo culture)
-            {
-                object value = base.GetObject(name, culture);
-                if (value == null)
-                {
-                    int size = 18;
-                    int i = name.Length;
-                    while (i > 0 && char.IsDigit(name[i - 1]))
-                    {
-                        i--;
-                    }
-                    if (i < name.Length)
-                    {
-                        int.TryParse(name.Substring(i), out size);
-                    }
-                    value = new Bitmap(Math.Max(size, 1), Math.Max(size, 1));
-                }
-                return value;
-            }
-        }
     }
 }

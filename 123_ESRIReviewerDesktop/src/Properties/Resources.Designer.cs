@@ -220,6 +220,12 @@ namespace ESRI.Reviewer.Desktop.Properties {
             }
         }
 
+        internal static global::System.Drawing.Bitmap OWGridNameTextBoxCommand {
+            get {
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("OWGridNameTextBoxCommand", resourceCulture)));
+            }
+        }
+
         internal static global::System.Drawing.Bitmap OWSelectandChangeCellStatus {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("OWSelectandChangeCellStatus", resourceCulture)));
@@ -232,9 +238,27 @@ namespace ESRI.Reviewer.Desktop.Properties {
             }
         }
 
+        internal static global::System.Drawing.Bitmap OWSelectandZoomtoCellBelow {
+            get {
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("OWSelectandZoomtoCellBelow", resourceCulture)));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap OWSelectandZoomtoLeftCell {
+            get {
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("OWSelectandZoomtoLeftCell", resourceCulture)));
+            }
+        }
+
         internal static global::System.Drawing.Bitmap OWSelectandZoomtoRightCell {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("OWSelectandZoomtoRightCell", resourceCulture)));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap OWZoomFullExtent {
+            get {
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("OWZoomFullExtent", resourceCulture)));
             }
         }
 

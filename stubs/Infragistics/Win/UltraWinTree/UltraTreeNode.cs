@@ -117,9 +117,13 @@ namespace Infragistics.Win.UltraWinTree
         {
         }
 
+        /// <summary>
+        /// A node made from one text alone: its callers hand the text the node shows, so it is its key and its caption.
+        /// </summary>
         public UltraTreeNode(string key) : this()
         {
             Name = key;
+            base.Text = key;
         }
 
         private LeftImagesCollection m_oRightImages;

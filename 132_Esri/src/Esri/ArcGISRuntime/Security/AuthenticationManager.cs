@@ -288,6 +288,23 @@ namespace Esri.ArcGISRuntime.Security
             }
 
             await serverInfo.UpdateServerInfoAsync().ConfigureAwait(false);
+            if (serverInfo.InitialLoadFailed && GetArcGISServerUrl(serverInfo.ServerUri) == null)
+            {
+                // An address naming neither "/rest/services" nor "/sharing" whose rest/info could not be read may be a
+                // portal given by its own address: when its "/sharing" address answers, it is known by that from now on.
+                var portal = new ServerInfo(new Uri(serverInfo.ServerUri.OriginalString + PortalMarker, UriKind.RelativeOrAbsolute));
+                await portal.UpdateServerInfoAsync().ConfigureAwait(false);
+                if (portal.IsUpdated)
+                {
+                    lock (_lock)
+                    {
+                        _serverInfos.Remove(serverInfo);
+                    }
+
+                    RegisterServer(serverInfo = portal);
+                }
+            }
+
             return serverInfo;
         }
 

@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the category ID is the host application's fixed one.
 using System;
 
 namespace ESRI.ArcGIS.ADF.CATIDs
@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.ADF.CATIDs
     /// </summary>
     public static class MxCommandBars
     {
-        public static readonly Guid CATID = new Guid("AEDB55C0-A2F2-446D-83B4-28EF72211F40");
+        public static readonly Guid CATID = new Guid("B56A7C4A-83D4-11D2-A2E9-080009B6F22B");
 
         public static void Register(string regKey)
         {

@@ -1,4 +1,4 @@
-// Written from its callers; GUID generated here.
+// Written from its callers; the category ID is the host application's fixed one.
 using System;
 
 namespace ESRI.ArcGIS.ADF.CATIDs
@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.ADF.CATIDs
     /// </summary>
     public static class MxExtension
     {
-        public static readonly Guid CATID = new Guid("5F62DF52-C4E0-497B-AFA1-5F79B1C1FA1D");
+        public static readonly Guid CATID = new Guid("B56A7C45-83D4-11D2-A2E9-080009B6F22B");
 
         public static void Register(string regKey)
         {
