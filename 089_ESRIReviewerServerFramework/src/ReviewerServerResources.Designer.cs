@@ -691,7 +691,7 @@ namespace ESRI.ReviewerServer.Framework {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The server object helper or its server object is missing.
+        ///   Looks up a localized string similar to Null server object Helper.
         /// </summary>
         public static string NullServerObjectHelper {
             get {
