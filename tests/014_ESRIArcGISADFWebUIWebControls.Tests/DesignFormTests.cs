@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.IO;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Web.UI;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -93,6 +94,28 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             }
         }
 
+        /// <summary>
+        /// The page designer's view of a task results control: in design mode the control renders its marker, and its
+        /// designer puts the control's type, id and description in its place. Mono's web controls never are in design
+        /// mode and its web designer bases throw, so the control's design-mode render is replayed by DesignTimeControls.TaskResults
+        /// and the designer is made without its bases, handed the control as the component designer's Initialize does.
+        /// </summary>
+        [Fact]
+        public void TaskResultsDesignViewNamesTheControl()
+        {
+            DesignTimeControls.TaskResults results = new DesignTimeControls.TaskResults { ID = "TaskResults1" };
+            TaskResultsDesigner designer = (TaskResultsDesigner)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(TaskResultsDesigner));
+            DynamicMethod initialize = new DynamicMethod("Initialize", null, new[] { typeof(ComponentDesigner), typeof(IComponent) }, typeof(DesignFormTests).Module, true);
+            ILGenerator il = initialize.GetILGenerator();
+            il.Emit(OpCodes.Ldarg_0);
+            il.Emit(OpCodes.Ldarg_1);
+            il.Emit(OpCodes.Call, typeof(ComponentDesigner).GetMethod("Initialize"));
+            il.Emit(OpCodes.Ret);
+            initialize.Invoke(null, new object[] { designer, results });
+            string html = designer.GetDesignTimeHtml();
+            Assert.Contains("<span style='font-weight:bold'>TaskResults</span> - TaskResults1<br><br>Shows the results of tasks.", html);
+        }
+
         /// <summary>The toolbar's place on the design surface (the web designers don't run here, so it is not added to its container).</summary>
         private class DesignSite : ISite
         {
@@ -136,6 +159,20 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
                 Show(dialog);
                 return DialogResult.Cancel;
             }
+        }
+    }
+}
+
+namespace ESRIArcGISADFWebUIWebControls.Tests.DesignTimeControls
+{
+    /// <summary>A task results control rendered as TreeViewPlus renders itself in design mode (its string table's marker in its tag).</summary>
+    public class TaskResults : ESRI.ArcGIS.ADF.Web.UI.WebControls.TaskResults
+    {
+        public override void RenderControl(HtmlTextWriter writer)
+        {
+            RenderBeginTag(writer);
+            writer.WriteLine(ESRI.ArcGIS.ADF.Web.UI.WebControls.ResourceUtility.GetStringResource("TreeViewPlus"));
+            RenderEndTag(writer);
         }
     }
 }
