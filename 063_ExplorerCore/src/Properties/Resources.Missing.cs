@@ -3995,5 +3995,251 @@ namespace ExplorerCore.Properties {
                 return ResourceManager.GetString("NextButton", resourceCulture);
             }
         }
+
+        internal static string PropertiesTitle {
+            get {
+                return ResourceManager.GetString("PropertiesTitle", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesName {
+            get {
+                return ResourceManager.GetString("PropertiesName", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesPopupContent {
+            get {
+                return ResourceManager.GetString("PropertiesPopupContent", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesUsePopup {
+            get {
+                return ResourceManager.GetString("PropertiesUsePopup", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesLinkPath {
+            get {
+                return ResourceManager.GetString("PropertiesLinkPath", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesFont {
+            get {
+                return ResourceManager.GetString("PropertiesFont", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesFontFormat {
+            get {
+                return ResourceManager.GetString("PropertiesFontFormat", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesTextColor {
+            get {
+                return ResourceManager.GetString("PropertiesTextColor", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesBackgroundColor {
+            get {
+                return ResourceManager.GetString("PropertiesBackgroundColor", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesOutlineColor {
+            get {
+                return ResourceManager.GetString("PropertiesOutlineColor", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesOutlineWidth {
+            get {
+                return ResourceManager.GetString("PropertiesOutlineWidth", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesTransparency {
+            get {
+                return ResourceManager.GetString("PropertiesTransparency", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesAlignment {
+            get {
+                return ResourceManager.GetString("PropertiesAlignment", resourceCulture);
+            }
+        }
+
+        internal static string PropertiesFeedAddress {
+            get {
+                return ResourceManager.GetString("PropertiesFeedAddress", resourceCulture);
+            }
+        }
+
+        internal static string ChangeColor {
+            get {
+                return ResourceManager.GetString("ChangeColor", resourceCulture);
+            }
+        }
+
+        internal static string LayerAttribution {
+            get {
+                return ResourceManager.GetString("LayerAttribution", resourceCulture);
+            }
+        }
+
+        internal static string LayerSourceType {
+            get {
+                return ResourceManager.GetString("LayerSourceType", resourceCulture);
+            }
+        }
+
+        internal static string LayerSourceLocation {
+            get {
+                return ResourceManager.GetString("LayerSourceLocation", resourceCulture);
+            }
+        }
+
+        internal static string LayerSourceStatus {
+            get {
+                return ResourceManager.GetString("LayerSourceStatus", resourceCulture);
+            }
+        }
+
+        internal static string LayerSourceConnected {
+            get {
+                return ResourceManager.GetString("LayerSourceConnected", resourceCulture);
+            }
+        }
+
+        internal static string LayerSourceNotConnected {
+            get {
+                return ResourceManager.GetString("LayerSourceNotConnected", resourceCulture);
+            }
+        }
+
+        internal static string LayerSourceConnectFailed {
+            get {
+                return ResourceManager.GetString("LayerSourceConnectFailed", resourceCulture);
+            }
+        }
+
+        internal static string LayerQueryExpression {
+            get {
+                return ResourceManager.GetString("LayerQueryExpression", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceCompression {
+            get {
+                return ResourceManager.GetString("ImageServiceCompression", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceQuality {
+            get {
+                return ResourceManager.GetString("ImageServiceQuality", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceResampling {
+            get {
+                return ResourceManager.GetString("ImageServiceResampling", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceMosaicMethod {
+            get {
+                return ResourceManager.GetString("ImageServiceMosaicMethod", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceLockRasterId {
+            get {
+                return ResourceManager.GetString("ImageServiceLockRasterId", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceOrderField {
+            get {
+                return ResourceManager.GetString("ImageServiceOrderField", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceOrderBase {
+            get {
+                return ResourceManager.GetString("ImageServiceOrderBase", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceMosaicOperator {
+            get {
+                return ResourceManager.GetString("ImageServiceMosaicOperator", resourceCulture);
+            }
+        }
+
+        internal static string ImageServiceSortAscending {
+            get {
+                return ResourceManager.GetString("ImageServiceSortAscending", resourceCulture);
+            }
+        }
+
+        internal static string CompressionNone {
+            get {
+                return ResourceManager.GetString("CompressionNone", resourceCulture);
+            }
+        }
+
+        internal static string CompressionJpeg {
+            get {
+                return ResourceManager.GetString("CompressionJpeg", resourceCulture);
+            }
+        }
+
+        internal static string CompressionLz77 {
+            get {
+                return ResourceManager.GetString("CompressionLz77", resourceCulture);
+            }
+        }
+
+        internal static string ResamplingNearestNeighbor {
+            get {
+                return ResourceManager.GetString("ResamplingNearestNeighbor", resourceCulture);
+            }
+        }
+
+        internal static string ResamplingBilinear {
+            get {
+                return ResourceManager.GetString("ResamplingBilinear", resourceCulture);
+            }
+        }
+
+        internal static string ResamplingCubic {
+            get {
+                return ResourceManager.GetString("ResamplingCubic", resourceCulture);
+            }
+        }
+
+        internal static string ResamplingMajority {
+            get {
+                return ResourceManager.GetString("ResamplingMajority", resourceCulture);
+            }
+        }
+
+        internal static string RasterTransparentColorShow {
+            get {
+                return ResourceManager.GetString("RasterTransparentColorShow", resourceCulture);
+            }
+        }
+
+        internal static string RasterTransparentColor {
+            get {
+                return ResourceManager.GetString("RasterTransparentColor", resourceCulture);
+            }
+        }
     }
 }
