@@ -71,11 +71,11 @@ namespace WebServices
         /// </summary>
         public void ReverseGeocodeAsync(ESRI.ArcGISExplorer.Geometry.Point point)
         {
-            string url = ServiceUrl();
             double x = point.X;
             double y = point.Y;
             ThreadPool.QueueUserWorkItem(delegate
             {
+                string url = ServiceUrl();
                 FindPlaceEventArgs args;
                 if (String.IsNullOrEmpty(url))
                     args = new FindPlaceEventArgs(null, null, "No geocode service is set.");
@@ -122,22 +122,42 @@ namespace WebServices
         }
 
         /// <summary>
-        /// The custom address locator while it is the address provider, else the place finder.
+        /// The custom address locator while it is the address provider, else the custom place
+        /// finder, else the geocode service of the online provider (the default).
         /// </summary>
         private string ServiceUrl()
         {
             if (AddressServiceProvider == ServiceProvider.ArcGISServer && !String.IsNullOrEmpty(CustomAddressServiceURL))
                 return CustomAddressServiceURL;
-            return CustomPlaceFinderServiceURL;
+            return String.IsNullOrEmpty(CustomPlaceFinderServiceURL) ? OnlineGeocodeServiceUrl() : CustomPlaceFinderServiceURL;
+        }
+
+        /// <summary>
+        /// The geocode service the online portal (the "ArcGISOnlineURI" setting) names in its self
+        /// description; null when it names none or cannot be read.
+        /// </summary>
+        private static string OnlineGeocodeServiceUrl()
+        {
+            try
+            {
+                string portal;
+                ESRI.ArcGISExplorer.Internal.Environment.GetArcGISOnlineURI(0, out portal);
+                Dictionary<string, object> json = RestClient.Get(portal.TrimEnd('/') + "/sharing/accounts/self", new Dictionary<string, string> { { "f", "json" } }, null, null);
+                return RestClient.Text(json, "helperServices", "geocode", "url");
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         private void FindAsync(Dictionary<string, string> query)
         {
-            string url = ServiceUrl();
             query["outFields"] = "*";
             query["f"] = "json";
             ThreadPool.QueueUserWorkItem(delegate
             {
+                string url = ServiceUrl();
                 FindPlaceEventArgs args;
                 if (String.IsNullOrEmpty(url))
                     args = new FindPlaceEventArgs(null, null, "No geocode service is set.");

@@ -55,12 +55,7 @@ namespace WebServices
                     {
                         Dictionary<string, object> json = RestClient.Get(CustomRouteServiceURL, new Dictionary<string, string> { { "f", "json" } }, Username, Password);
                         if (RestClient.ErrorOf(json) == null)
-                        {
-                            List<string> cultures = new List<string>();
-                            foreach (object language in RestClient.List(json, "directionsSupportedLanguages"))
-                                cultures.Add(Convert.ToString(language));
-                            _cultures = cultures.Count > 0 ? cultures.ToArray() : _languages;
-                        }
+                            _cultures = _languages;
                     }
                     catch (Exception)
                     {
