@@ -320,7 +320,7 @@ namespace ExplorerCore
             return null;
         }
 
-        public static int BalloonDuration { get { return ReadSettingsValue("BalloonDuration", 3); } }
+        public static int BalloonDuration { get { return ReadSettingsValue("BalloonDuration", 3); } set { E3Environment.Settings.WriteValue("BalloonDuration", value); } }
         /// <summary>
         /// Getting this property creates the folder when it is missing. Every folder path built on
         /// it relies on that.
@@ -383,15 +383,18 @@ namespace ExplorerCore
         public static bool AnimateOnOpen
         {
             get { return ReadSettingsValue("AnimateOnOpen", false); }
+            set { E3Environment.Settings.WriteValue("AnimateOnOpen", value); }
         }
 
         public static bool NavigateOnAdd
         {
             get { return ReadSettingsValue("NavigateOnAdd", true); }
+            set { E3Environment.Settings.WriteValue("NavigateOnAdd", value); }
         }
         public static int MaxImageOverlaySize
         {
             get { return ReadSettingsValue("MaxImageOverlaySize", 2048); }
+            set { E3Environment.Settings.WriteValue("MaxImageOverlaySize", value); }
         }
         
         /// <summary>
@@ -404,6 +407,7 @@ namespace ExplorerCore
         public static bool SingleLayerTransparency
         {
             get { return ReadSettingsValue("TransparentSingleLayer", true); }
+            set { E3Environment.Settings.WriteValue("TransparentSingleLayer", value); }
         }
 
         public static bool EditPopupAfterAddingNote

@@ -29,11 +29,17 @@ namespace ExplorerCore
             ShowInTaskbar = false;
             AutoSize = true;
 
+            // The port and baud rate chosen in the GPS options are preselected; the port opens
+            // with their parity, stop bits and data bits.
+            PortSettings settings = GPSOptionsPageControl.ReadPortSettings();
             _portComboBox.Items.AddRange(SerialPort.GetPortNames());
             if (_portComboBox.Items.Count > 0)
-                _portComboBox.SelectedIndex = 0;
+                _portComboBox.SelectedIndex = Math.Max(0, _portComboBox.Items.IndexOf(settings.COM_PORT));
             _baudComboBox.Items.AddRange(new object[] { 4800, 9600, 19200, 38400, 57600, 115200 });
-            _baudComboBox.SelectedIndex = 0;
+            _baudComboBox.SelectedIndex = Math.Max(0, _baudComboBox.Items.IndexOf(int.Parse(settings.BaudRate, System.Globalization.CultureInfo.InvariantCulture)));
+            _port.Parity = (Parity)Enum.Parse(typeof(Parity), settings.Parity);
+            _port.StopBits = (StopBits)Enum.Parse(typeof(StopBits), settings.StopBits);
+            _port.DataBits = int.Parse(settings.DataBits, System.Globalization.CultureInfo.InvariantCulture);
 
             FlowLayoutPanel panel = new FlowLayoutPanel() { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(8) };
             panel.Controls.Add(new Label() { Text = Properties.Resources.GPSPortName, AutoSize = true });

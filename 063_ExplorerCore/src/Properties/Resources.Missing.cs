@@ -3995,5 +3995,167 @@ namespace ExplorerCore.Properties {
                 return ResourceManager.GetString("NextButton", resourceCulture);
             }
         }
+
+        internal static string OptionsShowBrokenLayers {
+            get {
+                return ResourceManager.GetString("OptionsShowBrokenLayers", resourceCulture);
+            }
+        }
+
+        internal static string OptionsEditPopupAfterAddingNote {
+            get {
+                return ResourceManager.GetString("OptionsEditPopupAfterAddingNote", resourceCulture);
+            }
+        }
+
+        internal static string OptionsBalloonDuration {
+            get {
+                return ResourceManager.GetString("OptionsBalloonDuration", resourceCulture);
+            }
+        }
+
+        internal static string OptionsDisplayUnits {
+            get {
+                return ResourceManager.GetString("OptionsDisplayUnits", resourceCulture);
+            }
+        }
+
+        internal static string OptionsNavigateOnAdd {
+            get {
+                return ResourceManager.GetString("OptionsNavigateOnAdd", resourceCulture);
+            }
+        }
+
+        internal static string OptionsAnimateOnOpen {
+            get {
+                return ResourceManager.GetString("OptionsAnimateOnOpen", resourceCulture);
+            }
+        }
+
+        internal static string OptionsDisableDesktopComposition {
+            get {
+                return ResourceManager.GetString("OptionsDisableDesktopComposition", resourceCulture);
+            }
+        }
+
+        internal static string OptionsMaxImageOverlaySize {
+            get {
+                return ResourceManager.GetString("OptionsMaxImageOverlaySize", resourceCulture);
+            }
+        }
+
+        internal static string OptionsServiceProvider {
+            get {
+                return ResourceManager.GetString("OptionsServiceProvider", resourceCulture);
+            }
+        }
+
+        internal static string OptionsServiceProviderWeb {
+            get {
+                return ResourceManager.GetString("OptionsServiceProviderWeb", resourceCulture);
+            }
+        }
+
+        internal static string OptionsServiceProviderOnline {
+            get {
+                return ResourceManager.GetString("OptionsServiceProviderOnline", resourceCulture);
+            }
+        }
+
+        internal static string OptionsServiceProviderServer {
+            get {
+                return ResourceManager.GetString("OptionsServiceProviderServer", resourceCulture);
+            }
+        }
+
+        internal static string OptionsServiceProviderPortal {
+            get {
+                return ResourceManager.GetString("OptionsServiceProviderPortal", resourceCulture);
+            }
+        }
+
+        internal static string OptionsShowStars {
+            get {
+                return ResourceManager.GetString("OptionsShowStars", resourceCulture);
+            }
+        }
+
+        internal static string OptionsShowSunLighting {
+            get {
+                return ResourceManager.GetString("OptionsShowSunLighting", resourceCulture);
+            }
+        }
+
+        internal static string OptionsShowHalo {
+            get {
+                return ResourceManager.GetString("OptionsShowHalo", resourceCulture);
+            }
+        }
+
+        internal static string OptionsShowFog {
+            get {
+                return ResourceManager.GetString("OptionsShowFog", resourceCulture);
+            }
+        }
+
+        internal static string OptionsSingleLayerTransparency {
+            get {
+                return ResourceManager.GetString("OptionsSingleLayerTransparency", resourceCulture);
+            }
+        }
+
+        internal static string GPSParity {
+            get {
+                return ResourceManager.GetString("GPSParity", resourceCulture);
+            }
+        }
+
+        internal static string GPSStopBits {
+            get {
+                return ResourceManager.GetString("GPSStopBits", resourceCulture);
+            }
+        }
+
+        internal static string GPSDataBits {
+            get {
+                return ResourceManager.GetString("GPSDataBits", resourceCulture);
+            }
+        }
+
+        internal static string ParityNone {
+            get {
+                return ResourceManager.GetString("ParityNone", resourceCulture);
+            }
+        }
+
+        internal static string ParityOdd {
+            get {
+                return ResourceManager.GetString("ParityOdd", resourceCulture);
+            }
+        }
+
+        internal static string ParityEven {
+            get {
+                return ResourceManager.GetString("ParityEven", resourceCulture);
+            }
+        }
+
+        internal static string ParityMark {
+            get {
+                return ResourceManager.GetString("ParityMark", resourceCulture);
+            }
+        }
+
+        internal static string ParitySpace {
+            get {
+                return ResourceManager.GetString("ParitySpace", resourceCulture);
+            }
+        }
+
+        internal static string Transformations3D {
+            get {
+                return ResourceManager.GetString("Transformations3D", resourceCulture);
+            }
+        }
     }
 }
