@@ -3995,5 +3995,173 @@ namespace ExplorerCore.Properties {
                 return ResourceManager.GetString("NextButton", resourceCulture);
             }
         }
+
+        internal static string ServersPageChoose {
+            get {
+                return ResourceManager.GetString("ServersPageChoose", resourceCulture);
+            }
+        }
+
+        internal static string ServersPageNewConnection {
+            get {
+                return ResourceManager.GetString("ServersPageNewConnection", resourceCulture);
+            }
+        }
+
+        internal static string ServersPageType {
+            get {
+                return ResourceManager.GetString("ServersPageType", resourceCulture);
+            }
+        }
+
+        internal static string DeleteServerConnection {
+            get {
+                return ResourceManager.GetString("DeleteServerConnection", resourceCulture);
+            }
+        }
+
+        internal static string ServicesPageChoose {
+            get {
+                return ResourceManager.GetString("ServicesPageChoose", resourceCulture);
+            }
+        }
+
+        internal static string ServiceNameAndType {
+            get {
+                return ResourceManager.GetString("ServiceNameAndType", resourceCulture);
+            }
+        }
+
+        internal static string ServiceTypeFolder {
+            get {
+                return ResourceManager.GetString("ServiceTypeFolder", resourceCulture);
+            }
+        }
+
+        internal static string ServiceTypeImageServer {
+            get {
+                return ResourceManager.GetString("ServiceTypeImageServer", resourceCulture);
+            }
+        }
+
+        internal static string ServiceTypeFeatureServer {
+            get {
+                return ResourceManager.GetString("ServiceTypeFeatureServer", resourceCulture);
+            }
+        }
+
+        internal static string ServiceTypeGPServer {
+            get {
+                return ResourceManager.GetString("ServiceTypeGPServer", resourceCulture);
+            }
+        }
+
+        internal static string PresentationOptions {
+            get {
+                return ResourceManager.GetString("PresentationOptions", resourceCulture);
+            }
+        }
+
+        internal static string PresentationPenColorLabel {
+            get {
+                return ResourceManager.GetString("PresentationPenColorLabel", resourceCulture);
+            }
+        }
+
+        internal static string PresentationPenColorChoose {
+            get {
+                return ResourceManager.GetString("PresentationPenColorChoose", resourceCulture);
+            }
+        }
+
+        internal static string PresentationPenWidthLabel {
+            get {
+                return ResourceManager.GetString("PresentationPenWidthLabel", resourceCulture);
+            }
+        }
+
+        internal static string PresentationDrawWithPen {
+            get {
+                return ResourceManager.GetString("PresentationDrawWithPen", resourceCulture);
+            }
+        }
+
+        internal static string ManageLayersList {
+            get {
+                return ResourceManager.GetString("ManageLayersList", resourceCulture);
+            }
+        }
+
+        internal static string MoveLayerToTop {
+            get {
+                return ResourceManager.GetString("MoveLayerToTop", resourceCulture);
+            }
+        }
+
+        internal static string MoveLayerUp {
+            get {
+                return ResourceManager.GetString("MoveLayerUp", resourceCulture);
+            }
+        }
+
+        internal static string MoveLayerDown {
+            get {
+                return ResourceManager.GetString("MoveLayerDown", resourceCulture);
+            }
+        }
+
+        internal static string MoveLayerToBottom {
+            get {
+                return ResourceManager.GetString("MoveLayerToBottom", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfiguration {
+            get {
+                return ResourceManager.GetString("ApplicationConfiguration", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationAddress {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationAddress", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationNone {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationNone", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationTitle {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationTitle", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationState {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationState", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationInUse {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationInUse", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationNotFound {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationNotFound", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationConfigurationInvalid {
+            get {
+                return ResourceManager.GetString("ApplicationConfigurationInvalid", resourceCulture);
+            }
+        }
     }
 }
