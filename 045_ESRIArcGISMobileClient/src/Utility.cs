@@ -1996,12 +1996,13 @@ namespace ESRI.ArcGIS.Mobile.Client
         internal static Bitmap GetFullScreenCapture(Form form)
         {
             // Off the device the screen is copied through the framework; the device's DC calls
-            // exist only there.
+            // exist only there. Only the part that lies on the screen is copied: a window
+            // manager's frame can make the form larger than the screen.
             if (!IsWindowsCE)
             {
                 Bitmap screen = new Bitmap(form.Width, form.Height);
                 using (Graphics g = Graphics.FromImage(screen))
-                    g.CopyFromScreen(0, 0, 0, 0, screen.Size);
+                    g.CopyFromScreen(0, 0, 0, 0, Rectangle.Intersect(Screen.PrimaryScreen.Bounds, new Rectangle(0, 0, form.Width, form.Height)).Size);
                 return screen;
             }
             IntPtr hDC = GetDC(IntPtr.Zero);

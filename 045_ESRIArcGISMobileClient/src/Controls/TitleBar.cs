@@ -67,7 +67,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         void CurrentGpsQualityFilter_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // Property change notices can arrive on another thread, so the repaint is marshalled
-            // to the UI thread.
+            // to the UI thread. A title bar with no window (a closed dialog's) has nothing to
+            // repaint.
+            if (!IsHandleCreated)
+                return;
             BeginInvoke(new ThreadStart(delegate
             {
                 Invalidate();
@@ -76,6 +79,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
         void GpsConnectionClosed(object sender, EventArgs e)
         {
+            if (!IsHandleCreated)
+                return;
             BeginInvoke(new ThreadStart(delegate
            {
                this.Invalidate();
@@ -84,6 +89,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
         void GpsConnectionOpened(object sender, EventArgs e)
         {
+            if (!IsHandleCreated)
+                return;
             BeginInvoke(new ThreadStart(delegate
             {
                 this.Invalidate();
@@ -93,8 +100,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         void GpsChanged(object sender, EventArgs e)
         {
             // Only accuracy or fix-quality changes alter the GPS text and icon, so position-only
-            // updates cause no repaint.
-            if ((MobileApplication.Current.GpsConnectionManager.Connection.GpsChangeType & (PositionChange.Accuracy | PositionChange.FixQuality)) != 0)
+            // updates cause no repaint, nor does any update on a title bar with no window.
+            if (IsHandleCreated && (MobileApplication.Current.GpsConnectionManager.Connection.GpsChangeType & (PositionChange.Accuracy | PositionChange.FixQuality)) != 0)
             {
                 BeginInvoke(new ThreadStart(delegate
                 {

@@ -4,7 +4,8 @@ using System.Collections.ObjectModel;
 namespace ESRI.ArcGIS.Mobile
 {
     /// <summary>
-    /// The data layers of a map, drawn first to last.
+    /// The data layers of a map, drawn first to last. A map with no spatial reference takes the
+    /// one of the first cache layer added.
     /// </summary>
     public partial class MapLayerCollection : Collection<MapLayer>
     {
@@ -35,6 +36,9 @@ namespace ESRI.ArcGIS.Mobile
 
         protected override void InsertItem(int index, MapLayer item)
         {
+            FeatureCaching.MobileCacheMapLayer cacheLayer = item as FeatureCaching.MobileCacheMapLayer;
+            if (cacheLayer != null && _map != null && _map.SpatialReference == null)
+                _map.SpatialReference = cacheLayer.MobileCache.SpatialReference;
             item.Map = _map;
             base.InsertItem(index, item);
             Changed();

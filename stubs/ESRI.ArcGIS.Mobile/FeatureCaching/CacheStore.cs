@@ -53,6 +53,27 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
             return new MobileServices.FeatureLayer(cache, Convert.ToInt32(description["id"], CultureInfo.InvariantCulture), description["name"] as string, geometryType, columns);
         }
 
+        /// <summary>
+        /// The spatial reference a store or schema names ("spatialReference": {"wkid": code});
+        /// null when it names none.
+        /// </summary>
+        internal static SpatialReferences.SpatialReference SpatialReferenceFromJson(IDictionary<string, object> store)
+        {
+            IDictionary<string, object> json = store.ContainsKey("spatialReference") ? store["spatialReference"] as IDictionary<string, object> : null;
+            if (json == null || !json.ContainsKey("wkid"))
+                return null;
+            return new SpatialReferences.SpatialReference(Convert.ToInt32(json["wkid"], CultureInfo.InvariantCulture));
+        }
+
+        internal static object SpatialReferenceToJson(SpatialReferences.SpatialReference spatialReference)
+        {
+            if (spatialReference == null)
+                return null;
+            Dictionary<string, object> result = new Dictionary<string, object>();
+            result.Add("wkid", spatialReference.FactoryCode);
+            return result;
+        }
+
         internal static object GeometryToJson(Geometry geometry)
         {
             if (geometry == null || geometry.IsEmpty)

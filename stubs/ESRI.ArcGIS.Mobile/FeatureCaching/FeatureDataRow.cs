@@ -28,14 +28,15 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         }
 
         /// <summary>
-        /// Feature id; -1 for a row not yet saved.
+        /// Feature id; -1 for a row not yet saved. A deleted row keeps the id it had.
         /// </summary>
         public int Fid
         {
             get
             {
                 int index = Table.FidColumnIndex;
-                return index < 0 || IsNull(index) ? -1 : Convert.ToInt32(this[index]);
+                DataRowVersion version = RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+                return index < 0 || IsNull(Table.Columns[index], version) ? -1 : Convert.ToInt32(this[index, version]);
             }
         }
 

@@ -6,7 +6,8 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
     public partial class MobileCache
     {
         /// <summary>
-        /// The spatial reference the cache's geometries are in; null until it is set.
+        /// The spatial reference the cache's geometries are in, as its store or its service's
+        /// schema names it; null when neither names one.
         /// </summary>
         public SpatialReference SpatialReference { get; set; }
     }

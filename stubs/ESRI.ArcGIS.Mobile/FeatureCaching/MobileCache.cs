@@ -98,12 +98,13 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         }
 
         /// <summary>
-        /// Reads the feature sources and features kept in the cache folder.
+        /// Reads the spatial reference, feature sources and features kept in the cache folder.
         /// </summary>
         private void Load()
         {
             JsonSerializer.JavaScriptSerializer serializer = new JsonSerializer.JavaScriptSerializer();
             IDictionary<string, object> store = (IDictionary<string, object>)serializer.DeserializeObject(File.ReadAllText(StoreFile));
+            SpatialReference = CacheStore.SpatialReferenceFromJson(store);
             foreach (IDictionary<string, object> description in (System.Collections.IEnumerable)store["featureSources"])
             {
                 FeatureSource source = CacheStore.CreateSource(this, description);
@@ -117,7 +118,8 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
         }
 
         /// <summary>
-        /// Writes the feature sources and features, with their edit states, to the cache folder.
+        /// Writes the spatial reference, feature sources and features, with their edit states, to
+        /// the cache folder.
         /// </summary>
         internal void Save()
         {
@@ -131,6 +133,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching
                 sources.Add(description);
             }
             Dictionary<string, object> store = new Dictionary<string, object>();
+            store.Add("spatialReference", CacheStore.SpatialReferenceToJson(SpatialReference));
             store.Add("featureSources", sources);
             File.WriteAllText(StoreFile, new JsonSerializer.JavaScriptSerializer().Serialize(store));
         }

@@ -11,8 +11,8 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
 {
     /// <summary>
     /// Connection to a mobile service (a published map document). The stand-in exchanges JSON
-    /// with the service by HTTP POST: Url + "/schema" for the feature sources, Url + "/sync"
-    /// for the edits and features of one source.
+    /// with the service by HTTP POST: Url + "/schema" for the spatial reference and feature
+    /// sources, Url + "/sync" for the edits and features of one source.
     /// </summary>
     public class MapDocumentConnection
     {
@@ -63,6 +63,7 @@ namespace ESRI.ArcGIS.Mobile.FeatureCaching.Synchronization
                 throw new ArgumentNullException("mobileCache");
             IDictionary<string, object> schema = Post("schema", new Dictionary<string, object>());
             Directory.CreateDirectory(mobileCache.StoragePath);
+            mobileCache.SpatialReference = CacheStore.SpatialReferenceFromJson(schema);
             foreach (IDictionary<string, object> description in (System.Collections.IEnumerable)schema["featureSources"])
                 mobileCache.AddFeatureSource(CacheStore.CreateSource(mobileCache, description));
             mobileCache.Save();
