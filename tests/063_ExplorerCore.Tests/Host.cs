@@ -58,6 +58,9 @@ namespace ExplorerCore.Test
             {
                 _uiWork.Add(() =>
                 {
+                    // What an earlier test's windows left in the queue is handled first, so a quit
+                    // message posted by a closing form does not end this test's first modal dialog.
+                    System.Windows.Forms.Application.DoEvents();
                     try { body(); }
                     catch (Exception ex) { failure = ex; }
                     finally { done.Set(); }

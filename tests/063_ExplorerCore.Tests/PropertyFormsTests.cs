@@ -42,10 +42,11 @@ namespace ExplorerCore.Test
         private static void ShowProperties(MapItem item, Action<Form> fill)
         {
             AppCore.Current.SelectItem(item, false);
+            Form[] open = Application.OpenForms.Cast<Form>().ToArray();
             Timer timer = new Timer() { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && !open.Contains(form));
                 if (dialog == null)
                     return;
                 timer.Stop();
