@@ -160,14 +160,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         }
 
         /// <summary>
-        /// The page listing the features the current search finds.
+        /// The page listing the features the current search finds; Back from it shows the task
+        /// list, as the refine page is dismissed once it shows the results.
         /// </summary>
         internal SearchResultsPage SearchResultsPage
         {
             get
             {
                 if (_searchResultsPage == null)
-                    _searchResultsPage = new SearchResultsPage(this);
+                    _searchResultsPage = new SearchResultsPage(this) { BackPage = MobileApplication.Current.Project.SelectTaskPage };
                 return _searchResultsPage;
             }
         }

@@ -6,7 +6,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
 {
     /// <summary>
     /// Map page where the user taps the navigation destination: the tapped location is stored
-    /// in the destination point and navigation to it starts.
+    /// in the destination point and navigation to it starts; this page is dismissed then, so
+    /// Back from the navigation page shows this page's back page.
     /// </summary>
     internal class SpecifyDestinationMapPage : MapPage
     {
@@ -38,7 +39,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
                 return;
             _destination.Coordinate.Assign(e.MapCoordinate);
             SharedMap.MouseUp -= MapMouseUp;
-            MobileApplication.Current.Transition(new NavigationPage(new Coordinate(_destination.Coordinate)), true);
+            MobileApplication.Current.Transition(new NavigationPage(new Coordinate(_destination.Coordinate)) { BackPage = BackPage }, true);
             RaisePageDismissed(EventArgs.Empty);
         }
     }
