@@ -4476,12 +4476,6 @@ namespace ExplorerCore.Properties {
             }
         }
 
-        internal static string PresentationPenColorChoose {
-            get {
-                return ResourceManager.GetString("PresentationPenColorChoose", resourceCulture);
-            }
-        }
-
         internal static string PresentationPenWidthLabel {
             get {
                 return ResourceManager.GetString("PresentationPenWidthLabel", resourceCulture);
