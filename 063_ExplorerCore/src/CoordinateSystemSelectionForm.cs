@@ -24,27 +24,13 @@ namespace ExplorerCore
         public CoordinateSystemSelectionForm(bool projectedOnly)
         {
             _projectedOnly = projectedOnly;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            AutoSize = true;
-
-            FlowLayoutPanel panel = new FlowLayoutPanel() { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(8) };
-            panel.Controls.Add(new Label() { Text = Properties.Resources.CoordinateSystemWkid, AutoSize = true });
-            panel.Controls.Add(_wkidTextBox);
-            panel.Controls.Add(_messageLabel);
-            FlowLayoutPanel buttons = new FlowLayoutPanel() { FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-            System.Windows.Forms.Button okButton = new System.Windows.Forms.Button() { Text = Properties.Resources.OK };
-            System.Windows.Forms.Button cancelButton = new System.Windows.Forms.Button() { Text = Properties.Resources.Cancel, DialogResult = DialogResult.Cancel };
+            TableLayoutPanel table = DialogLayout.Begin(this, Properties.Resources.SelectCoordinateSystem);
+            DialogLayout.Add(table, Properties.Resources.CoordinateSystemWkid, _wkidTextBox);
+            DialogLayout.Add(table, "", _messageLabel);
+            System.Windows.Forms.Button okButton = DialogLayout.End(this, table);
+            // OK closes only on a coordinate system it could make.
+            okButton.DialogResult = DialogResult.None;
             okButton.Click += okButton_Click;
-            buttons.Controls.Add(cancelButton);
-            buttons.Controls.Add(okButton);
-            panel.Controls.Add(buttons);
-            Controls.Add(panel);
-            AcceptButton = okButton;
-            CancelButton = cancelButton;
         }
 
         /// <summary>

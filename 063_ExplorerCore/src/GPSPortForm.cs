@@ -22,13 +22,6 @@ namespace ExplorerCore
         {
             _port = port;
             _gps = gps;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            AutoSize = true;
-
             // The port and baud rate chosen in the GPS options are preselected; the port opens
             // with their parity, stop bits and data bits.
             PortSettings settings = GPSOptionsPageControl.ReadPortSettings();
@@ -41,16 +34,12 @@ namespace ExplorerCore
             _port.StopBits = (StopBits)Enum.Parse(typeof(StopBits), settings.StopBits);
             _port.DataBits = int.Parse(settings.DataBits, System.Globalization.CultureInfo.InvariantCulture);
 
-            FlowLayoutPanel panel = new FlowLayoutPanel() { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(8) };
-            panel.Controls.Add(new Label() { Text = Properties.Resources.GPSPortName, AutoSize = true });
-            panel.Controls.Add(_portComboBox);
-            panel.Controls.Add(new Label() { Text = Properties.Resources.GPSBaudRate, AutoSize = true });
-            panel.Controls.Add(_baudComboBox);
-            panel.Controls.Add(_messageLabel);
-            System.Windows.Forms.Button openButton = new System.Windows.Forms.Button() { Text = Properties.Resources.GPSOpenPort };
+            TableLayoutPanel table = DialogLayout.Begin(this, Properties.Resources.GPSConnect);
+            DialogLayout.Add(table, Properties.Resources.GPSPortName, _portComboBox);
+            DialogLayout.Add(table, Properties.Resources.GPSBaudRate, _baudComboBox);
+            DialogLayout.Add(table, "", _messageLabel);
+            System.Windows.Forms.Button openButton = DialogLayout.Add(table, "", new System.Windows.Forms.Button() { Text = Properties.Resources.GPSOpenPort });
             openButton.Click += openButton_Click;
-            panel.Controls.Add(openButton);
-            Controls.Add(panel);
             AcceptButton = openButton;
         }
 

@@ -34,6 +34,7 @@ namespace ExplorerCore
             ServiceLayer serviceLayer = (ServiceLayer)layer;
             ImageServerLayerProperties properties = serviceLayer.ImageServerLayerProperties ?? new ImageServerLayerProperties();
 
+            Size = new System.Drawing.Size(400, 300);
             TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, Padding = new Padding(8) };
             Controls.Add(table);
             DialogLayout.Add(table, Properties.Resources.ImageServiceCompression, _compressionComboBox).Items.AddRange(new object[] { Properties.Resources.CompressionNone, Properties.Resources.CompressionJpeg, Properties.Resources.CompressionLz77 });

@@ -19,6 +19,7 @@ namespace ExplorerCore
         {
             _page = page;
             _layer = layer;
+            Size = new System.Drawing.Size(400, 300);
             TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, Padding = new Padding(8) };
             Controls.Add(table);
             DialogLayout.Add(table, Properties.Resources.PropertiesName, _nameTextBox).Text = layer.Name;

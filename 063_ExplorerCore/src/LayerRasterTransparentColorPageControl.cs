@@ -23,6 +23,7 @@ namespace ExplorerCore
             // No transparent colour is an empty colour; white is offered when one is switched on.
             Color color = layer.BackgroundTransparentColor;
             _colorButton = new ColorPickButton(color.IsEmpty ? Color.White : color);
+            Size = new System.Drawing.Size(400, 300);
             TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, Padding = new Padding(8) };
             Controls.Add(table);
             DialogLayout.Add(table, "", _transparentCheckBox).Checked = !color.IsEmpty;

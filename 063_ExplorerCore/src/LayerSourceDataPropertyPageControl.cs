@@ -25,6 +25,7 @@ namespace ExplorerCore
             _setModified = setModified;
             _layer = layer;
             _editable = editable;
+            Size = new System.Drawing.Size(420, 300);
             TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, Padding = new Padding(8) };
             Controls.Add(table);
             DialogLayout.Add(table, Properties.Resources.LayerSourceType, new Label() { Text = layer.GetTypeString(), AutoSize = true });

@@ -38,15 +38,22 @@ namespace ExplorerCore.Test
                     { "ColorControlImpl", () => new ColorControlImpl(null) },
                     { "ContentsControl", () => new ContentsControl() },
                     { "CoordinateSystem2dPageControl", () => new CoordinateSystem2dPageControl(null) },
+                    { "CoordinateSystemSelectionForm", () => new CoordinateSystemSelectionForm(false) },
+                    { "FeatureLayerQueryPropertyPageControl", () => new FeatureLayerQueryPropertyPageControl(null, layer) },
                     { "FindDirectionsControl", () => new FindDirectionsControl() },
                     { "FindRouteControl", () => new FindRouteControl() },
                     { "FlyAlongForm", () => new FlyAlongForm(new Polyline(new[] { new Point(7, 46), new Point(8, 47) }, CoordinateSystem.GeographicCoordinateSystems.World.WGS1984)) },
                     { "GPRecordsetInput", () => new GPRecordsetInput() },
+                    { "GPSPortForm", () => new GPSPortForm(new System.IO.Ports.SerialPort(), null) },
                     { "GPToolControl", () => new GPToolControl(null) },
                     { "GeoreferenceControl", () => new GeoreferenceControl() },
                     { "ImageEnhanceUserControl", () => new ImageEnhanceUserControl(null) },
                     { "ImageGeotaggingControl", () => new ImageGeotaggingControl() },
+                    { "ImageServerPropertyPageControl", () => new ImageServerPropertyPageControl(null, new ServiceLayer(new ServiceConnectionProperties(ServiceType.ImageServer, new Uri("http://127.0.0.1/arcgis/services"), "Elevation"))) },
+                    { "LayerDescriptionPropertyPageControl", () => new LayerDescriptionPropertyPageControl(null, layer) },
                     { "LayerPopupContentPropertyPageControl", () => new LayerPopupContentPropertyPageControl(null, layer) },
+                    { "LayerRasterTransparentColorPageControl", () => new LayerRasterTransparentColorPageControl(null, new RasterLayer(new DataSourceProperties("/data/photo.tif"))) },
+                    { "LayerSourceDataPropertyPageControl", () => new LayerSourceDataPropertyPageControl(modified => { }, layer, true) },
                     { "LayerTypePropertyPageControl", () => new LayerTypePropertyPageControl(null, layer) },
                     // An add-in's popup (no map item, no target), made as the popup manager makes it; with no frame
                     // window here it is fitted into an empty work area, so it is given back the size it is laid out at.
@@ -57,12 +64,15 @@ namespace ExplorerCore.Test
                 };
                 // These lay out from their resources alone: each opens with captions and no two controls on top of each other.
                 string[] laidOut = { "BrokenLayersForm", "ColorControlImpl", "FindDirectionsControl", "FindRouteControl", "GeoreferenceControl", "GPRecordsetInput", "LayerPopupContentPropertyPageControl", "PopupForm" };
+                // These are laid out in code: the same, and every control lies inside its parent (a page at its own size).
+                string[] written = { "CoordinateSystemSelectionForm", "FeatureLayerQueryPropertyPageControl", "GPSPortForm", "ImageServerPropertyPageControl", "LayerDescriptionPropertyPageControl", "LayerRasterTransparentColorPageControl", "LayerSourceDataPropertyPageControl" };
                 foreach (KeyValuePair<string, Func<Control>> maker in makers)
                 {
                     try
                     {
                         Control made = maker.Value();
-                        if (Array.IndexOf(laidOut, maker.Key) >= 0)
+                        bool isWritten = Array.IndexOf(written, maker.Key) >= 0;
+                        if (Array.IndexOf(laidOut, maker.Key) >= 0 || isWritten)
                         {
                             Form host = made as Form ?? new Form { ClientSize = made.Size };
                             if (host != made)
@@ -71,6 +81,11 @@ namespace ExplorerCore.Test
                             Application.DoEvents();
                             foreach (string fault in FormLayout.LayoutFaults(host))
                                 failures.Add(maker.Key + ": " + fault);
+                            if (isWritten)
+                            {
+                                FormLayout.AssertLaidOut(made);
+                                Assert.False(made is Form && made.Text.Length == 0, "the dialog has no caption");
+                            }
                             // A form is closed; a control's stand-in host is only disposed (a tool's
                             // input checks its parameter when its form closes, and here it has none).
                             if (host == made)

@@ -4565,5 +4565,17 @@ namespace ExplorerCore.Properties {
                 return ResourceManager.GetString("ApplicationConfigurationInvalid", resourceCulture);
             }
         }
+
+        internal static string GPSConnect {
+            get {
+                return ResourceManager.GetString("GPSConnect", resourceCulture);
+            }
+        }
+
+        internal static string SelectCoordinateSystem {
+            get {
+                return ResourceManager.GetString("SelectCoordinateSystem", resourceCulture);
+            }
+        }
     }
 }
