@@ -46,7 +46,7 @@ namespace ExplorerCore
             int wkid;
             if (!int.TryParse(_wkidTextBox.Text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out wkid) || wkid <= 0)
             {
-                _messageLabel.Text = Properties.Resources.CoordinateSystemWkid;
+                _messageLabel.Text = Properties.Resources.CoordinateSystemWkidInvalid;
                 return;
             }
             try

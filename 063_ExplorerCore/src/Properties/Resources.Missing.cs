@@ -4577,5 +4577,11 @@ namespace ExplorerCore.Properties {
                 return ResourceManager.GetString("SelectCoordinateSystem", resourceCulture);
             }
         }
+
+        internal static string CoordinateSystemWkidInvalid {
+            get {
+                return ResourceManager.GetString("CoordinateSystemWkidInvalid", resourceCulture);
+            }
+        }
     }
 }
