@@ -33,6 +33,23 @@ namespace ESRI.Production.Reviewer.Desktop.Tests
         }
 
         [Fact]
+        public void MiniBrowserDialog_ShowsEveryControlInsideItsWindow_AndCountsOnOneLine()
+        {
+            // the mini browser's window as ReviewerMiniBrowser creates it
+            using (var dlg = new ReviewerMiniBrowserDialog())
+            {
+                dlg.Show();
+                FormLayout.AssertLaidOut(dlg);
+                Assert.Empty(FormLayout.LayoutFaults(dlg));
+                // "[current] of [total]", left to right on one line
+                Control[] counter = new[] { "txtCurError", "lblOf", "txtTotalErrors" }.Select(n => dlg.Controls.Find(n, true)[0]).ToArray();
+                Assert.True(counter[0].Right <= counter[1].Left && counter[1].Right <= counter[2].Left
+                    && counter.All(c => c.Top < counter[0].Bottom && c.Bottom > counter[0].Top), string.Join(" ", counter.Select(c => c.Name + c.Bounds)));
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void NotesControl_TakesAndGivesBackTheCheckSeverity()
         {
             using (var notes = new RevNotesControl())
