@@ -78,6 +78,21 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             Assert.Equal(new[] { "Pole A" }, list.Items.Cast<Feature>().Select(f => f.DisplayName));
         }
 
+        // A menu dialog closed after its choice is resized (a window manager fits the closed
+        // window to its frame) before it is disposed, as while its action runs.
+        [Fact]
+        public void AMenuDialogClosedAfterItsChoiceIsResized()
+        {
+            Open.SampleProject(null);
+            using (MenuDialog<string> menu = new MenuDialog<string>(null, new[] { Properties.Resources.Remove }, true, MobileApplication.Current.CurrentForm))
+            {
+                Open.Answer<MenuDialog<string>>(m => Open.Tap(m.Controls.Cast<Control>().Single(c => (c.Tag as string) == Properties.Resources.Remove)));
+                Assert.Equal(DialogResult.OK, MobileApplication.Current.ShowDialog(menu));
+
+                menu.Size = new System.Drawing.Size(menu.Width + 8, menu.Height + 8);
+            }
+        }
+
         // Tap to use GPS position with the GPS off, in the application as its Main leaves it
         // (initialized, its GPS the one its settings name: here a file playing back a fix): the
         // shared message dialog asks to connect and, closed, keeps its title bar following the

@@ -388,8 +388,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
 
     protected override void OnClosed(EventArgs e)
     {
+      m_pictureBox.Image = null;
       if (m_originalBackgroundBmp != null)
         m_originalBackgroundBmp.Dispose();
+      m_originalBackgroundBmp = null;
 
       base.OnClosed(e);
     }
