@@ -117,7 +117,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
                 IServerObjectConfigurationInfo serverObjectConfigurationInfo = configs.Next();
                 while (serverObjectConfigurationInfo != null)
                 {
-                    if (!knownAsStarted)
+                    if (!knownAsStarted && _manager is IServerObjectManager2)
                     {
                         //strange case, GetConfigurationInfos from IServerObjectManager does not contain the started or stopped status
                         IServerObjectManager2 som2 = (_manager as IServerObjectManager2);
