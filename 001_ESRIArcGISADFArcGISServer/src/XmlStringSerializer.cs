@@ -30,6 +30,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
     {
       StreamWriter writer = new StreamWriter(stream);
       writer.Write(contents);
+      writer.Flush();
     }
 
 		public static string Serialize(object o)
