@@ -379,7 +379,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         {
             try
             {
-                // Only relationship classes and feature classes can be reopened here. Any other
+                // Only relationship classes, feature classes and tables can be reopened here. Any other
                 // dataset, or any failure to open, yields null, and the caller treats null as
                 // "leave unchanged".
                 if (dataSet is IRelationshipClass)
@@ -389,6 +389,10 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 else if (dataSet is IFeatureClass)
                 {
                     return newWorkspace.OpenFeatureClass(dataSet.Name) as ITable;
+                }
+                else if (dataSet is ITable)
+                {
+                    return newWorkspace.OpenTable(dataSet.Name);
                 }
             }
             catch { }
