@@ -377,8 +377,11 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Design
 					Close();
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, Text);
+				DialogResult = DialogResult.Cancel;
+				Close();
 			}
 			finally
 			{
