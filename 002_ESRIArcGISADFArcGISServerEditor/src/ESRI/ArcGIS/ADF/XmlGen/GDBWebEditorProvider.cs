@@ -302,9 +302,8 @@ namespace ESRI.ArcGIS.ADF.XmlGen
             string val;
             if (fieldValues != null && fieldValues.Table.Columns.Contains(fld.Name))
             {
-                // A non-string column value gives null here, so no item matches and the
-                // placeholder is selected.
-                val = fieldValues[fld.Name] as string;
+                // Column values of any type are compared by their string form.
+                val = Convert.ToString(fieldValues[fld.Name]);
             }
             else
             {
@@ -391,14 +390,13 @@ namespace ESRI.ArcGIS.ADF.XmlGen
             string val;
             if (fieldValues != null && fieldValues.Table.Columns.Contains(fld.Name))
             {
-                val = fieldValues[fld.Name] as string;
+                val = Convert.ToString(fieldValues[fld.Name]);
             }
             else
             {
                 val = fld.DefaultValue.ToString(); 
             }
-            // An empty value adds no Text property so the box starts blank; a null from the "as
-            // string" cast would throw here.
+            // An empty value adds no Text property so the box starts blank.
             if (val.Length > 0)
             {
                 prop = doc.CreateNode(XmlNodeType.Element, "Property", "");
@@ -473,7 +471,7 @@ namespace ESRI.ArcGIS.ADF.XmlGen
             string val;
             if (fieldValues != null && fieldValues.Table.Columns.Contains(fld.Name))
             {
-                val = fieldValues[fld.Name] as string;
+                val = Convert.ToString(fieldValues[fld.Name]);
             }
             else
             {
@@ -555,13 +553,13 @@ namespace ESRI.ArcGIS.ADF.XmlGen
             string val;
             if (fieldValues != null && fieldValues.Table.Columns.Contains(fld.Name))
             {
-                val = fieldValues[fld.Name] as string;
+                val = Convert.ToString(fieldValues[fld.Name]);
             }
             else
             {
                 val = fld.DefaultValue.ToString();
             }
-            // A null value from a non-string column would throw here.
+            // A null column value becomes an empty string, so no Text property is added.
             if (val.Length > 0)
             {
                 prop = doc.CreateNode(XmlNodeType.Element, "Property", "");
