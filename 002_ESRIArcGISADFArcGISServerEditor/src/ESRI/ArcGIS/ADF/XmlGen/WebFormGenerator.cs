@@ -349,7 +349,7 @@ namespace ESRI.ArcGIS.ADF.XmlGen
             att = doc.CreateAttribute(TABLE_ID);
             // The table id is added to the hash only during runtime rendering, so saving before a
             // render finds no entry here.
-            att.Value = _hash[TABLE_ID].ToString();
+            att.Value = System.Convert.ToString(_hash[TABLE_ID]);
             root.Attributes.Append(att);
 
             doc.AppendChild(root);
