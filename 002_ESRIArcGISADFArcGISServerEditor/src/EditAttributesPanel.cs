@@ -86,6 +86,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 if (!selectedFeatures.Contains(CurrentFeature))
                 {
                     CurrentFeature = selectedFeatures[0];
+                    EnsureChildControls();
                     IFeatureLayer layer = this.FeatureLayer;
                     GDBWebEditorProvider webEdProv = new GDBWebEditorProvider();
                     // The form definition is generated from the cached row for the current
@@ -678,6 +679,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
 
             if (this.CurrentFeature != -1)
             {
+                EnsureChildControls();
                 IFeatureLayer layer = this.FeatureLayer;
                 GDBWebEditorProvider webEdProv = new GDBWebEditorProvider();
                 XmlDocument xmlDoc = webEdProv.GenerateGDBXmlDefinition(this, layer, CurrentFeature, false, this.FeatureDataRow);
