@@ -274,9 +274,9 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         {
             get
             {
-                // The cache key includes the task's MapResource, so each map resource keeps its
+                // The cache key includes the selected MapResource, so each map resource keeps its
                 // own layer list in state.
-                string sdeMapProp = "sdemap" + editorTaskInstance.MapResource;
+                string sdeMapProp = "sdemap" + MapResource;
                 Dictionary<string, Dictionary<string, int>> sdeVersions  = StateManager.GetProperty(sdeMapProp) as Dictionary<string, Dictionary<string, int>>;
                 // The layer list is built once per key and then read from state. A map resource
                 // change makes a new key, so the list is built again.
@@ -871,8 +871,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
             AGSServerConnection conn = null;
             ESRI.ArcGIS.ADF.Connection.AGS.ServerObjectName[] sons = null;
 
-            List<Control> mrmTask = new List<Control>();
-            EditorUtilities.FindControls(typeof(MapResourceManager), controls, mrmTask);
+            List<Control> mrmTask = FindControls(typeof(MapResourceManager));
             if (mrmTask.Count == 0)
             {
                 message = EditorUtilities.GetStringResource("EditorTaskWebConfiguratorNoSvcMsg");
