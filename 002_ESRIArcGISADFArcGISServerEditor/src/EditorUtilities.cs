@@ -590,7 +590,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
             IFeatureClass fc = featureLayer.FeatureClass;
 
             // query server for FID for this feature
-            RecordSet rs = GetFeatures(editor, fidFieldName, shapeFieldName, fids); // no geometry generalization needed
+            RecordSet rs = GetFeatures(editor, layerID, fidFieldName, shapeFieldName, fids); // no geometry generalization needed
             if (rs == null || rs.Records.Length < 1)
                 return;
 
@@ -599,6 +599,12 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         }
 
         static private RecordSet GetFeatures(ESRI.ArcGIS.ADF.ArcGISServer.Editor.Editor editor, string fidFieldName, 
+            string shapeFieldName, List<int> fids)
+        {
+            return GetFeatures(editor, editor.SelectedLayerID, fidFieldName, shapeFieldName, fids);
+        }
+
+        static private RecordSet GetFeatures(ESRI.ArcGIS.ADF.ArcGISServer.Editor.Editor editor, int layerID, string fidFieldName, 
             string shapeFieldName, List<int> fids)
         {
             RecordSet rs = null;
@@ -619,10 +625,9 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
             qf.SpatialReferenceFieldName = shapeFieldName;
             qf.OutputSpatialReference = Converter.FromAdfSpatialReference(editor.Map.SpatialReference);
 
-            // The query always targets the editor's selected layer, whatever layerID the caller
-            // passed to choose the field names.
+            // The query targets the same layer whose field names were passed in.
             rs = editor.MapFunctionality.MapResource.MapServerProxy.QueryFeatureData(editor.MapFunctionality.MapResource.MapServerInfo.Name,
-                editor.SelectedLayerID, qf);
+                layerID, qf);
 
             return rs;
         }
@@ -1505,17 +1510,17 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
         {
             EnvelopeN envelope = sf.FilterGeometry as EnvelopeN;
             int iterations = 0;
+            FIDSet lastFound = fidSet;
             double step = snapTolerance;
             // Loops while the count is outside 1..6; each pass halves the step, so the envelope
             // moves by tolerance/2, /4, /8 and so on. With a tolerance of 10 the first narrowing
             // shrinks each side by 5 and the next by 2.5.
             while (fidSet != null && (fidSet.FIDArray.Length > 6 || fidSet.FIDArray.Length == 0))
             {
-                // After nine passes the current set is returned, even when it still holds more
-                // than 6 ids. An empty set never ends the loop here, so a search that keeps
-                // finding nothing runs until the server returns null.
-                if (iterations > 8 && fidSet.FIDArray.Length > 0)
-                    return fidSet;
+                // After nine passes the last non-empty set is returned, even when it still holds
+                // more than 6 ids.
+                if (iterations > 8)
+                    return lastFound;
 
                 step /= 2;
                 if (fidSet.FIDArray.Length == 0) // widen
@@ -1539,6 +1544,8 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
                 // sf still holds the same envelope instance, which was changed in place, so the
                 // query runs against the new bounds.
                 fidSet = proxy.QueryFeatureIDs(mapName, layerID, sf);
+                if (fidSet != null && fidSet.FIDArray.Length > 0)
+                    lastFound = fidSet;
                 iterations++;
             }
             return fidSet;
