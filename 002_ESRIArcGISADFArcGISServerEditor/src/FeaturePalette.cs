@@ -410,10 +410,11 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor
             onClickFunct = HttpUtility.HtmlEncode(onClickFunct);
             // The image's own on and off sources are carried in custom attributes so the client
             // swatch handlers can swap between them.
+            string encodedDesc = HttpUtility.HtmlEncode(sDesc);
             tc.Text = tc.Text + string.Format("<img id=\"editorswatch_{0}\" imgSrcOn=\"{1}\" imgSrcOff=\"{2}\" " +
                     "onmousedown=\"{3}\" onmouseover=\"{4}\" onmouseout=\"{5}\" src='" +
-                    normalSwatchUrl + "' alt='" + sDesc + "' title='" + sDesc + "' style='width:32px;height:32px;cursor:pointer'/> ", 
-                    sDesc, onSwatchUrl, normalSwatchUrl, onClickFunct, onMouseOver, onMouseOut);
+                    normalSwatchUrl + "' alt=\"{0}\" title=\"{0}\" style='width:32px;height:32px;cursor:pointer'/> ", 
+                    encodedDesc, onSwatchUrl, normalSwatchUrl, onClickFunct, onMouseOver, onMouseOut);
         }
         /// <summary>
         /// Draws the swatch and its shadow onto a copy of the given background, stores the result
