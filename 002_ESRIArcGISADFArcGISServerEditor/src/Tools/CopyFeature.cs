@@ -65,13 +65,13 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                         t = geom as ITransform2D;
                         t.MoveVector(moveVector);
                         feature2.Shape = geom;
-                        // The last field index is never copied, since the loop stops at fieldCount
-                        // - 1. The OID and non-editable fields are skipped; the shape is set
-                        // separately above.
-                        for (int i = 0; i < fieldCount - 1; ++i)
+                        // Every field index is visited. The OID, geometry and non-editable fields
+                        // are skipped; the shape is set separately above.
+                        for (int i = 0; i < fieldCount; ++i)
                         {
                             IField field = fields.get_Field(i);
-                            if (field.Editable && field.Type != esriFieldType.esriFieldTypeOID)
+                            if (field.Editable && field.Type != esriFieldType.esriFieldTypeOID &&
+                                field.Type != esriFieldType.esriFieldTypeGeometry)
                             {
                                 feature2.set_Value(i, feature1.get_Value(i));
                             }
