@@ -307,6 +307,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
                 // create new envelope and convert it
                 env = new Web.Geometry.Envelope(xValues[0], yValues[0], xValues[3], yValues[3]);
                 ESRI.ArcGIS.Geometry.IEnvelope envelope = Converter.ToIEnvelope(env, this.ServerContext);
+                envelope.SpatialReference = pt0.SpatialReference;
 
                 m_geometry = envelope;
             }
