@@ -60,7 +60,7 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer.Editor.Tools
 
                         // Simplify before Cut, since cutting expects a simple geometry.
                         topo.Simplify();
-                        topo.Cut(line, out trimRightSide, out trimLeftSide);
+                        topo.Cut(line, out trimLeftSide, out trimRightSide);
 
                         //If the cut left a trimmed part, keep it as the feature's shape
                         if (!trimLeftSide.IsEmpty)
