@@ -196,8 +196,8 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
                 while (sooci != null)
                 {
                     // When the source does not guarantee started services, each one's status is
-                    // asked for separately.
-                    if (knownAsStarted == false)
+                    // asked for separately; the oldest manager cannot tell it, so all are listed.
+                    if (knownAsStarted == false && _manager is IServerObjectManager2)
                     {
                         IServerObjectManager2 som2 = _manager as IServerObjectManager2;
                         IServerObjectConfigurationStatus statusInfo = som2.GetConfigurationStatus(sooci.Name, sooci.TypeName);
