@@ -30,20 +30,28 @@ namespace ESRI.ArcGIS.ADF.ArcGISServer
         {
             _connection = new AGSServerConnection(host, identity, userInfo, true, true);
             _context = _connection.ServerObjectManager.CreateServerContext(service, serviceType);
-            _soeManager = _context.ServerObject as IServerObjectExtensionManager;
-            _soe = _soeManager.FindExtensionByTypeName(extensionName);		
-            // Null when the extension does not implement IRESTRequestHandler, in which case
-            // GetResponse and GetSchema throw.
-            _restRequestHandler = _soe as IRESTRequestHandler;
-            IServerObjectConfiguration3 config = (IServerObjectConfiguration3)_connection.ServerObjectAdmin.GetConfiguration(service, serviceType);
-            // A missing or unreadable WebCapabilities entry leaves Capabilities null instead of
-            // failing construction.
             try
             {
-                capablities = config.get_ExtensionInfo(extensionName).GetProperty("WebCapabilities") as string;
+                _soeManager = _context.ServerObject as IServerObjectExtensionManager;
+                _soe = _soeManager.FindExtensionByTypeName(extensionName);		
+                // Null when the extension does not implement IRESTRequestHandler, in which case
+                // GetResponse and GetSchema throw.
+                _restRequestHandler = _soe as IRESTRequestHandler;
+                IServerObjectConfiguration3 config = (IServerObjectConfiguration3)_connection.ServerObjectAdmin.GetConfiguration(service, serviceType);
+                // A missing or unreadable WebCapabilities entry leaves Capabilities null instead of
+                // failing construction.
+                try
+                {
+                    capablities = config.get_ExtensionInfo(extensionName).GetProperty("WebCapabilities") as string;
+                }
+                catch
+                { }
             }
             catch
-            { }
+            {
+                Dispose();
+                throw;
+            }
         }
 
         ~RestDcomProxy()
