@@ -594,7 +594,7 @@ namespace ESRI.ArcGIS.ADF.Connection.AGS
         public bool IsServerObjectPooled(string serverObjectName, string serverObjectType)
         {
             IServerObjectConfigurationInfo info= this.getSOConfig(serverObjectName, serverObjectType);
-            bool isPooled = info.IsPooled;
+            bool isPooled = info != null && info.IsPooled;
             ComReleaser.ReleaseCOMObject(info);
             return isPooled;
         }
