@@ -192,6 +192,9 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS
 			Exception exResult = null;
 			try
 			{
+				m_socket.ReceiveTimeout = m_recv_timeout;
+				m_socket.SendTimeout = m_send_timeout;
+
 				//enforce utf8
 				UTF8Encoding enc = new UTF8Encoding();
 
