@@ -12,8 +12,8 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS.XML
     public class AxlRequests
 	{
 		/// <summary>
-		/// These fields are shared by every caller. Each builder assigns a new document here before
-		/// building into it.
+		/// These fields are shared by every caller. Each builder creates its own local document and
+		/// builds into it.
 		/// </summary>
 		static XmlDocument doc = null;
 		static StringBuilder sb = null;
@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS.XML
 
 			// Asks for service info with every optional section off. The output is the UTF-8
 			// declaration followed by an ARCXML 1.1 element wrapping REQUEST and GET_SERVICE_INFO.
-			doc = new XmlDocument();
+			XmlDocument doc = new XmlDocument();
 			doc.AppendChild(doc.CreateXmlDeclaration("1.0","UTF-8",""));
 
 			sb = new StringBuilder();
@@ -76,7 +76,7 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS.XML
 
 			// Same shape as GetServiceInfo, but toc, renderer, extensions, fields and envelope are
 			// all requested.
-			doc = new XmlDocument();
+			XmlDocument doc = new XmlDocument();
 			doc.AppendChild(doc.CreateXmlDeclaration("1.0","UTF-8",""));
 
 			sb = new StringBuilder();
@@ -110,7 +110,7 @@ namespace ESRI.ArcGIS.ADF.Connection.IMS.XML
 		public static string GetFullExtent(Double width, Double height)
 		{
 			
-			doc = new XmlDocument();
+			XmlDocument doc = new XmlDocument();
 			doc.AppendChild(doc.CreateXmlDeclaration("1.0","UTF-8",""));
 
 			sb = new StringBuilder();
