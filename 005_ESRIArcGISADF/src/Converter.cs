@@ -99,8 +99,7 @@ namespace ESRI.ArcGIS.ADF
                 Stream strm = null;
                 try
                 {
-                    strm = web.OpenRead(path);
-                    bmp = new Bitmap(strm);
+                    bmp = new Bitmap(new MemoryStream(web.DownloadData(path)));
                     bmp = GetImageWithValidPixelFormat(bmp);                    
                 }
                 catch (WebException e)
@@ -329,6 +328,8 @@ namespace ESRI.ArcGIS.ADF
 
             public static string urlEncode(string Encryptstring)
             {
+                string encStr = Encryptstring ?? m_EncryptStr;
+                int encLen = encStr == null ? 0 : encStr.Length;
                 if (Encryptstring != null)
                 {
                     m_EncryptStr = Encryptstring;
@@ -341,10 +342,10 @@ namespace ESRI.ArcGIS.ADF
                 StringBuilder halfBuf = new StringBuilder();
                 try
                 {
-                    for (i = 0; i < m_encrypt_length; i++)
+                    for (i = 0; i < encLen; i++)
                     {
                         // Check each character of m_EncryptStr.
-                        ch = m_EncryptStr[i];
+                        ch = encStr[i];
 
                         // Encrypt the character of m_EncryptStr.
                         // Use 17 as the offset.
@@ -365,12 +366,14 @@ namespace ESRI.ArcGIS.ADF
 
                 m_DecryptStr = halfBuf.ToString();
 
-                return m_DecryptStr;
+                return halfBuf.ToString();
 
             }
 
             public static string urlDecode(string Decryptstring)
             {
+                string decStr = Decryptstring ?? m_DecryptStr;
+                int decLen = decStr == null ? 0 : decStr.Length;
                 if (Decryptstring != null)
                 {
                     m_DecryptStr = Decryptstring;
@@ -384,10 +387,10 @@ namespace ESRI.ArcGIS.ADF
                 try
                 {
                     // Check each pair of m_DecryptStr.
-                    for (i = 1; i < m_decrypt_length; i += 2)
+                    for (i = 1; i < decLen; i += 2)
                     {
-                        ch = m_DecryptStr[i - 1];
-                        ch1 = m_DecryptStr[i];
+                        ch = decStr[i - 1];
+                        ch1 = decStr[i];
 
                         // Find back the indexes.
                         iPrecharIndex = m_EncipherRow.IndexOf(ch);
