@@ -253,7 +253,13 @@ namespace ESRI.ArcGIS.ADF
         {
           // validate
           WindowsIdentity currentId = WindowsIdentity.GetCurrent();
-          if (currentId != null && currentId.Name != null && currentId.Name.EndsWith(userName, StringComparison.InvariantCultureIgnoreCase))
+          string checkName = userName;
+          int atIndex = (userName != null) ? userName.IndexOf('@') : -1;
+          if (atIndex >= 0)
+          {
+            checkName = userName.Substring(0, atIndex);
+          }
+          if (currentId != null && currentId.Name != null && checkName != null && currentId.Name.EndsWith(checkName, StringComparison.InvariantCultureIgnoreCase))
           {
             IsImpersonating = true;
             success = true;
