@@ -77,7 +77,14 @@ namespace ESRI.ArcGIS.ADF
       for (; i < count; i++)
       {
         // Now add the item to the collection.
-        oType = Type.GetType(reader.GetAttribute(attributeType));
+        string typeName = reader.GetAttribute(attributeType);
+        if (typeName == string.Empty)
+        {
+          // An empty type marks an item that was null when written; skip it.
+          reader.ReadInnerXml();
+          continue;
+        }
+        oType = Type.GetType(typeName);
 
         if (oType == null)
           throw new Exception("Type name attribute cannot be null");
