@@ -45,9 +45,6 @@ namespace ESRI.ArcGIS.ADF.IMS.Administration
         socket.Send(len,len.Length,SocketFlags.None);
         socket.Send(srBuff,srBuff.Length,SocketFlags.None);
 
-        socket.Send(len,len.Length,SocketFlags.None);
-        socket.Send(srBuff,0,srBuff.Length,SocketFlags.None);
-
         NetworkStream nss = new NetworkStream(socket);
         // Reads until the server closes the connection, using the same encoding as the request.
         StreamReader sr = new StreamReader(nss,enc);
@@ -72,7 +69,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Administration
       {
         IPAddress ipv4Address = Dns.GetHostEntry(host).AddressList[0];
         IPEndPoint ep = new IPEndPoint(ipv4Address,port);
-        s = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+        s = new Socket(ep.AddressFamily,SocketType.Stream,ProtocolType.Tcp);
         s.Connect(ep);
       }
       catch(Exception e)
