@@ -271,8 +271,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 
         internal static string ToAxlTransparenctyString(double percentage)
         {
-            // ToString uses the current culture, so the decimal separator may be a comma.
-            return ToAxlTransparency(percentage).ToString();
+            // ToString uses the invariant culture, so the decimal separator is always a period.
+            return ToAxlTransparency(percentage).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 
         internal static double FromAxlTransparencyString(string axlValue)
         {
-            return FromAxlTransparency(Convert.ToDouble(axlValue));
+            return FromAxlTransparency(Convert.ToDouble(axlValue, System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>

@@ -74,10 +74,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 			XmlNode node = doc.DocumentElement.FirstChild;
 			XmlElement requestElement = doc.CreateElement ("GET_PROJECT");
 			requestElement.SetAttribute ("compact", XmlConvert.ToString (false));
-			// The numeric attributes use the current culture's ToString, so the decimal separator
-			// follows the thread culture.
-			requestElement.SetAttribute ("densifytolerance", densifyTolerance.ToString());
-			requestElement.SetAttribute ("accuracy", accuracy.ToString());
+			// The numeric attributes use the invariant culture, so the decimal separator is always
+			// a period.
+			requestElement.SetAttribute ("densifytolerance", densifyTolerance.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			requestElement.SetAttribute ("accuracy", accuracy.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			// The flag is lowercased because the server accepts only "true" or "false" here, not
 			// the "True" or "False" that bool.ToString gives.
 			requestElement.SetAttribute ("envelope", returnEnvelopes.ToString().ToLower()); // AXL should accept "True" / "true" but does not

@@ -31,9 +31,9 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
       XmlDocument reqDoc = AxlHelper.CreateRequestDocument();
       XmlNode node = reqDoc.DocumentElement.FirstChild;
       XmlElement getRasterInfo = reqDoc.CreateElement("GET_RASTER_INFO");
-      // ToString uses the current culture, so the decimal separator follows the thread's culture.
-      getRasterInfo.SetAttribute("x",point.X.ToString());
-      getRasterInfo.SetAttribute("y",point.Y.ToString());
+      // ToString uses the invariant culture, so the decimal separator is always a period.
+      getRasterInfo.SetAttribute("x",point.X.ToString(System.Globalization.CultureInfo.InvariantCulture));
+      getRasterInfo.SetAttribute("y",point.Y.ToString(System.Globalization.CultureInfo.InvariantCulture));
       getRasterInfo.SetAttribute("layerid",layerID);
       node.AppendChild(getRasterInfo);
       if (point.SpatialReference != null)

@@ -204,11 +204,11 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlElement retElem = xmlDoc.CreateElement("SCALEBAR");
 			if (ace.Units == AcetateUnits.Database)
-				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + ace.Location.Y.ToString()));
+				retElem.SetAttribute("coords", (ace.Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + ace.Location.Y.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			else
 			{
 				double yCoord = imageHeight - ace.Location.Y;
-				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + yCoord.ToString()));
+				retElem.SetAttribute("coords", (ace.Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + yCoord.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			}
 
 			retElem.SetAttribute("barcolor", AxlHelper.ColorToRgbString(ace.Color));
@@ -246,9 +246,9 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			// Length goes to screenlength for MapUnits and to distance for ScaleBarUnits. Any
 			// other LengthUnits value writes neither attribute.
 			if (ace.LengthUnits == ScaleBarLengthUnits.Pixel)
-				retElem.SetAttribute("screenlength", ace.Length.ToString());
+				retElem.SetAttribute("screenlength", ace.Length.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			else if (ace.LengthUnits == ScaleBarLengthUnits.ScaleBarUnits)
-				retElem.SetAttribute("distance", ace.Length.ToString());
+				retElem.SetAttribute("distance", ace.Length.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return retElem;
 		}
 		/// <summary>
@@ -260,14 +260,14 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlElement retElem = xmlDoc.CreateElement("NORTHARROW");
 			if (ace.Units == AcetateUnits.Database)
-				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + ace.Location.Y.ToString()));
+				retElem.SetAttribute("coords", (ace.Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + ace.Location.Y.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			else
 			{
 				double yCoord = imageHeight - ace.Location.Y;
-				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + yCoord.ToString()));
+				retElem.SetAttribute("coords", (ace.Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + yCoord.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			}
 			retElem.SetAttribute("type",((int)ace.Style).ToString());
-			if (ace.Angle != 0) retElem.SetAttribute("angle", ace.Angle.ToString());
+			if (ace.Angle != 0) retElem.SetAttribute("angle", ace.Angle.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			if (ace.Antialiasing) retElem.SetAttribute("antialiasing", "true");
 			if (ace.OutlineColor != Color.Empty) retElem.SetAttribute("outline", AxlHelper.ColorToRgbString(ace.OutlineColor));
 			if (ace.AllowLabelOverlap == false) retElem.SetAttribute("overlap", ace.AllowLabelOverlap.ToString().ToLower());
@@ -284,11 +284,11 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlElement retElem = xmlDoc.CreateElement("TEXT");
 			if (ace.Units == AcetateUnits.Database)
-				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + ace.Location.Y.ToString()));
+				retElem.SetAttribute("coords", (ace.Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + ace.Location.Y.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			else
 			{
 				double yCoord = imageHeight - ace.Location.Y;
-				retElem.SetAttribute("coords", (ace.Location.X.ToString() + " " + yCoord.ToString()));
+				retElem.SetAttribute("coords", (ace.Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + yCoord.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			}
 
 			retElem.SetAttribute("label", ace.Label);
@@ -315,7 +315,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			if (sym.OutlineColor != Color.Empty) retElem.SetAttribute("outline", AxlHelper.ColorToRgbString(sym.OutlineColor));
 			if (sym.Interval != 0) retElem.SetAttribute("interval", sym.Interval.ToString());
 			if (sym.TextCasing != TextCasing.None) retElem.SetAttribute("printmode", sym.TextCasing.ToString().ToLower());
-			if (sym.Angle != 0) retElem.SetAttribute("angle", sym.Angle.ToString());
+			if (sym.Angle != 0) retElem.SetAttribute("angle", sym.Angle.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			if (sym.VerticalAlignment != VerticalAlignment.Top) retElem.SetAttribute("valignment", sym.VerticalAlignment.ToString().ToLower());
 			if (sym.HorizontalAlignment != HorizontalAlignment.Right) retElem.SetAttribute("halignment", sym.HorizontalAlignment.ToString().ToLower());
 			return retElem;

@@ -415,7 +415,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: Angle is set
 			if( sym.Angle != 0 )
-				axl.SetAttribute( "angle", sym.Angle.ToString() );
+				axl.SetAttribute( "angle", sym.Angle.ToString( System.Globalization.CultureInfo.InvariantCulture ) );
 
 			// Flag: AngleField is set
 			if( sym.AngleField != String.Empty )
@@ -1373,7 +1373,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 
 			// Flag: Angle
 			if( axl.GetAttribute( "angle" ) != String.Empty )
-				sym.Angle = Convert.ToDouble( axl.GetAttribute( "angle" ) );
+				sym.Angle = Convert.ToDouble( axl.GetAttribute( "angle" ), System.Globalization.CultureInfo.InvariantCulture );
 
 			return sym;
 		}
