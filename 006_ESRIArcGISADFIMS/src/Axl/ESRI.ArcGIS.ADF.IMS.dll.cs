@@ -129,7 +129,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl{
 
           // Point
           XmlNode pointNode = fl[2].FirstChild.FirstChild;
-          ESRI.ArcGIS.ADF.IMS.Geometry.Point outputPoint = new ESRI.ArcGIS.ADF.IMS.Geometry.Point(double.Parse(pointNode.Attributes["x"].InnerXml.ToString()), double.Parse(pointNode.Attributes["y"].InnerXml.ToString()) );
+          ESRI.ArcGIS.ADF.IMS.Geometry.Point outputPoint = new ESRI.ArcGIS.ADF.IMS.Geometry.Point(double.Parse(pointNode.Attributes["x"].InnerXml.ToString(), System.Globalization.CultureInfo.InvariantCulture), double.Parse(pointNode.Attributes["y"].InnerXml.ToString(), System.Globalization.CultureInfo.InvariantCulture) );
           newRow["#SHAPE#"] = outputPoint;
           
           // The row is added before the extent update, so a row exists for every point that
