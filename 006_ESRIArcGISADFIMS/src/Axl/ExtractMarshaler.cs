@@ -215,7 +215,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 			// The map view and its extent take the output coordinate system. This is null when
 			// neither the constructor nor the map view supplied one.
 			mapView.SpatialReference = newSpatialReference;
-			mapView.Extent.SpatialReference = newSpatialReference;
+			if (mapView.Extent != null)
+			{
+				mapView.Extent.SpatialReference = newSpatialReference;
+			}
 			
 			return retUri;
 		}
