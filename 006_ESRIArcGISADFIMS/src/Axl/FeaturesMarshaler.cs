@@ -91,13 +91,20 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 		/// </summary>
 		public int MarshalSkipFeatures(out Envelope globalEnvelopeReturn)
 		{
-			string request = this.BuildRequest();
+			string request = RestoreApostrophes(this.BuildRequest());
 
 			string response = connection.Send(request, "Query");
 
 			int featureCount = HandleResponse(response);
 			globalEnvelopeReturn = globalEnvelope;
 			return featureCount;		
+		}
+
+		// Serializing the document escapes an existing "&apos;" into "&amp;apos;". This turns
+		// it back, so the server receives the apostrophe entity.
+		private static string RestoreApostrophes(string request)
+		{
+			return request.Replace("&amp;apos;", "&apos;");
 		}
 
 
@@ -121,8 +128,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 			getFeaturesElm.SetAttribute("geometry",this.returnGeometries.ToString().ToLower());
 			getFeaturesElm.SetAttribute("envelope", this.returnEnvelopes.ToString().ToLower());
 			
-			// This asks the server to escape special characters in the returned values.
-			getFeaturesElm.SetAttribute("checkesc", "true");
+			// This tells the server whether to escape special characters in the returned values.
+			getFeaturesElm.SetAttribute("checkesc", this.escapeResults.ToString().ToLower());
 
 			getFeaturesElm.SetAttribute("compact", "false");
 
