@@ -55,7 +55,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
           if (fds.DensifyTolerance != -1)
           {
             XmlElement densifyAxl = axl.OwnerDocument.CreateElement("DENSIFY");
-            densifyAxl.SetAttribute("tolerance", fds.DensifyTolerance.ToString());
+            densifyAxl.SetAttribute("tolerance", fds.DensifyTolerance.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            axl.AppendChild(densifyAxl);
           }
         }
 
