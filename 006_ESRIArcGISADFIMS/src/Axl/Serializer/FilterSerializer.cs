@@ -43,7 +43,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			if ( parentElement.Name == "GET_FEATURES" || parentElement.Name == "BUFFER" )
 			{
 				// Add the FILTERCOORDSYS
-				if ( filter.Geometry != null && filter.Geometry.SpatialReference != null )
+				if ( filter != null && filter.Geometry != null && filter.Geometry.SpatialReference != null )
 				{
 					spatialQueryElement.AppendChild(doc.ImportNode(SpatialReferenceSerializer.WriteAxl( filter.Geometry.SpatialReference, "FILTERCOORDSYS"), true));
 				}
