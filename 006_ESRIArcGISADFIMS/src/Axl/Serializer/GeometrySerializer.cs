@@ -371,9 +371,18 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			
 			// Both x and y are required, because a missing one comes back as an empty string and
 			// throws FormatException.
-			point.X = Convert.ToDouble(axl.GetAttribute("x"), (IFormatProvider) cultureInfo);
+			if (!cultureInfo.IsNeutralCulture) 
+			{
+				point.X = Convert.ToDouble(axl.GetAttribute("x"), (IFormatProvider) cultureInfo);
 
-			point.Y = Convert.ToDouble(axl.GetAttribute("y"), (IFormatProvider) cultureInfo);
+				point.Y = Convert.ToDouble(axl.GetAttribute("y"), (IFormatProvider) cultureInfo);
+			} 
+			else 
+			{
+				point.X = Convert.ToDouble(axl.GetAttribute("x"));
+
+				point.Y = Convert.ToDouble(axl.GetAttribute("y"));
+			}
 		
 			return point;
 		}
