@@ -47,7 +47,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			}
 			if (legend.ColumnCount != 1)
 			{
-				legendElement.SetAttribute("columncount", legend.ColumnCount.ToString());
+				legendElement.SetAttribute("columns", legend.ColumnCount.ToString());
 			}
 			if (legend.Height != 300)
 			{
@@ -175,8 +175,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			{
 				legend.CellSpacing = Convert.ToInt32(axl.GetAttribute("cellspacing"));
 			}
-			// The column count is read from "columns", while WriteAxl writes "columncount", so a
-			// count written by WriteAxl does not come back through here.
+			// The column count is read from "columns", the same attribute WriteAxl writes.
 			if (axl.GetAttribute("columns") != string.Empty)
 			{
 				legend.ColumnCount = Convert.ToInt32(axl.GetAttribute("columns"));
