@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using ESRI.ArcGIS.ADF.IMS.Display.Renderer;
 using ESRI.ArcGIS.ADF.IMS.Display.Symbol;
@@ -100,7 +101,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			}
 			if (ren.LabelBufferRatio != 0.0)
 			{
-				axl.SetAttribute("labelbufferratio", ren.LabelBufferRatio.ToString());
+				axl.SetAttribute("labelbufferratio", ren.LabelBufferRatio.ToString(CultureInfo.InvariantCulture));
 			}
 			// The priority list equal to this literal is treated as the default and omitted. The
 			// LE_PlaceOnTopHorizontal case is sent as that keyword instead of as a number list.
@@ -176,7 +177,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			}
 			if (ren.LabelBufferRatio != 0.0)
 			{
-				axl.SetAttribute("labelbufferratio", ren.LabelBufferRatio.ToString());
+				axl.SetAttribute("labelbufferratio", ren.LabelBufferRatio.ToString(CultureInfo.InvariantCulture));
 			}
 			if (ren.LabelPriority.ToString() != "2,2,1,4,5,3,2,4" && !ren.LabelPriority.IsLE_PlaceOnTopHorizontal())
 			{
@@ -478,7 +479,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			}
 			if (axl.GetAttribute("labelbufferratio") != string.Empty)
 			{
-				ren.LabelBufferRatio = Convert.ToDouble(axl.GetAttribute("labelbufferratio"));
+				ren.LabelBufferRatio = Convert.ToDouble(axl.GetAttribute("labelbufferratio"), CultureInfo.InvariantCulture);
 			}
 			if (axl.GetAttribute("linelabelposition") != string.Empty)
 			{
@@ -523,7 +524,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 			}
 			if (axl.GetAttribute("labelbufferratio") != string.Empty)
 			{
-				ren.LabelBufferRatio = Convert.ToDouble(axl.GetAttribute("labelbufferratio"));
+				ren.LabelBufferRatio = Convert.ToDouble(axl.GetAttribute("labelbufferratio"), CultureInfo.InvariantCulture);
 			}
 			if (axl.GetAttribute("linelabelposition") != string.Empty)
 			{
