@@ -25,14 +25,14 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
                 XmlElement queryNode = (XmlElement)sqNode.GetElementsByTagName("QUERY")[0];
                 if (queryNode.GetAttribute("accuracy") != "")
                 {
-                    sq.setAccuracy(Convert.ToDouble(queryNode.GetAttribute("accuracy")));
+                    sq.setAccuracy(Convert.ToDouble(queryNode.GetAttribute("accuracy"), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 if (queryNode.GetAttribute("featurelimit") != "")
                 {
                     sq.setFeatureLimit(Convert.ToInt32(queryNode.GetAttribute("featurelimit")));
                 }
                 sq.setWhereExpression(queryNode.GetAttribute("where"));
-                sq.setJoinExpression(queryNode.GetAttribute("joingexpression"));
+                sq.setJoinExpression(queryNode.GetAttribute("joinexpression"));
                 // Join tables and subfields are space-separated lists.
                 sq.setJoinTables(new StringCollection(queryNode.GetAttribute("jointables"),' '));
                 sq.setSubFields(new StringCollection(queryNode.GetAttribute("subfields"),' '));
