@@ -459,10 +459,10 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl
 								Convert.ToInt32(gcStyle.GetAttribute("spellingsensitivity"));
 
 						if (gcStyle.GetAttribute("endoffset") != string.Empty)
-							featureLayer.Geocoder.setEndOffset(Convert.ToDouble(gcStyle.GetAttribute("endoffset")));
+							featureLayer.Geocoder.setEndOffset(Convert.ToDouble(gcStyle.GetAttribute("endoffset"), System.Globalization.CultureInfo.InvariantCulture));
 
 						if (gcStyle.GetAttribute("sideoffset") != string.Empty)
-							featureLayer.Geocoder.setSideOffset(Convert.ToDouble(gcStyle.GetAttribute("sideoffset")));
+							featureLayer.Geocoder.setSideOffset(Convert.ToDouble(gcStyle.GetAttribute("sideoffset"), System.Globalization.CultureInfo.InvariantCulture));
 
 						if (gcStyle.GetAttribute("sideoffsetunits") != string.Empty)
 						{

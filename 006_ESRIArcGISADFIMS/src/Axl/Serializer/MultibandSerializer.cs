@@ -36,7 +36,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Axl.Serializer
 					// A band without a value is added as 0, so later bands keep their positions.
 					double bandVal = 0;
 					if (bandValStr != string.Empty)
-						bandVal = Convert.ToDouble(bandValStr);
+						bandVal = Convert.ToDouble(bandValStr, System.Globalization.CultureInfo.InvariantCulture);
                     
 					mb.Add(bandVal);
 				}
