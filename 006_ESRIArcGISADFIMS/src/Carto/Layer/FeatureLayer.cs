@@ -112,7 +112,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
             this.dataset = new LayerIDDataset(fromLayer.ID);
             this.Dataset.setFields(fromLayer.Dataset.Fields);
 
-            this.filter = filter;
+            this.Filter = filter;
             this.buffer = buffer;
             this.Type = fromLayer.Type;
             // Reads the field, then clones through the property; both refer to the same envelope.
@@ -151,7 +151,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
             this.dataset = new ESRI.ArcGIS.ADF.IMS.Data.LayerIDDataset(fromLayer.ID);
             this.Dataset.setFields(fromLayer.Dataset.Fields);
 
-            // Goes through the property, unlike the id overload, so the filter is bound back to
+            // Goes through the property, like the id overload, so the filter is bound back to
             // this layer.
             this.Filter = filter;
             this.buffer = buffer;
