@@ -250,8 +250,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
         /// </summary>
         private void UpdateFullExtent()
         {
-            // The extent is not reset first, so after a removal it can only grow or stay the same
-            // and never shrinks.
+            // The extent is reset first and then rebuilt from the layers still in the collection.
+            fullExtent = null;
             for (int i = 0; i < m_array.Count; i++) 
                 UpdateFullExtent(m_array[i] as Layer);
         }
@@ -266,11 +266,11 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 				FeatureLayer fLayer = layer as FeatureLayer;
 				if (fLayer.FullExtent != null)
 				{
-					// The first extent is stored by reference, and the min/max updates below then
-					// change that layer's own envelope.
+					// The first extent is copied, so the min/max updates below leave that layer's
+					// own envelope alone and a rebuild after a removal starts from its true size.
 					if (fullExtent == null)
 					{
-						fullExtent = fLayer.FullExtent;
+						fullExtent = fLayer.FullExtent.Clone() as Envelope;
 					}
 					else
 					{
@@ -288,7 +288,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 				{
 					if (fullExtent == null)
 					{
-						fullExtent = fLayer.FullExtent;
+						fullExtent = fLayer.FullExtent.Clone() as Envelope;
 					}
 					else
 					{
@@ -367,9 +367,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Carto.Layer
 		/// <param name="layer"></param>
 		public void Insert(int index, Layer layer)
 		{
-			// Inserting at Count is not allowed, and nothing happens in that case; use Add to
-			// append.
-			if (index > -1 && index < m_array.Count)
+			// Inserting at Count appends the layer; an index out of range is ignored.
+			if (index > -1 && index <= m_array.Count)
 			{
 				PrepLayerForAddition(ref layer);
 				m_array.Insert(index, layer);
