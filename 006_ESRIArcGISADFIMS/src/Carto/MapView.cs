@@ -421,8 +421,9 @@ public class MapView : View
 	/// <param name="flayer"></param>
 	public void ClearSelectionLayers(FeatureLayer flayer)
 	{
-		foreach (Layer.Layer layer in layers)
+		for (int i = layers.Count - 1; i >= 0; i--)
 		{
+			Layer.Layer layer = layers[i];
 			if(layer is FeatureLayer)
 			{
 				FeatureLayer fLayer = layer as FeatureLayer;
