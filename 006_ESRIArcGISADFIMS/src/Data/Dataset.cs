@@ -104,7 +104,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Data {
                 info.AddValue("names", names);
                 info.AddValue("types", types);
             }
-            else { info.AddValue("names", new string[1] { string.Empty }); info.AddValue("types", new string[1] { string.Empty.GetType().ToString() }); }
+            else { info.AddValue("names", new string[0]); info.AddValue("types", new string[0]); }
         }
 
         #endregion
