@@ -868,7 +868,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Drawing
 				g.FillPath(new SolidBrush(Color.FromArgb(transInt,sym.ShadowColor)), path);
             
 				// Reposition the path...
-				xlateShadowMatrix.Translate(0, 0, MatrixOrder.Append);
+				xlateShadowMatrix.Reset();
+				xlateShadowMatrix.Translate(2, 2, MatrixOrder.Append);
 				path.Transform(xlateShadowMatrix);
 			}
          
