@@ -58,22 +58,27 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Drawing
 
 			public static Bitmap GetBitmapFromFile(out Graphics g, string fileName)
 			{
-				FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-				Bitmap pmap = new Bitmap(fs);
-				fs.Close();
+				Bitmap pmap;
+				using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+				using (Bitmap src = new Bitmap(fs))
+				{
+					pmap = new Bitmap(src);
+				}
 				g = Graphics.FromImage(pmap);
 				SetupGraphics(ref g);
 				return pmap;
 			}
 
             /// <summary>
-            /// The stream is closed while the bitmap still exists. GDI+ may need the stream open
-            /// for the bitmap's whole lifetime.
+            /// The stream is closed while the bitmap still exists. The returned bitmap is a 32 bpp
+            /// ARGB copy and does not depend on the stream.
             /// </summary>
             public static Bitmap GetBitmapFromMime(out Graphics g, MimeData mimeData)
             {
                 MemoryStream ms = new MemoryStream(mimeData.Bytes);
-                Bitmap pmap = new Bitmap(ms);
+                Bitmap src = new Bitmap(ms);
+                Bitmap pmap = new Bitmap(src);
+                src.Dispose();
                 g = Graphics.FromImage(pmap);
                 SetupGraphics(ref g);
                 ms.Close();
