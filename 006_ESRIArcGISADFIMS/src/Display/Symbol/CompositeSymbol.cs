@@ -147,6 +147,7 @@ public class RasterMarkerSymbol : MarkerSymbol, IXmlSerializable
         shadowColor = Color.FromArgb(Convert.ToInt32(reader.GetAttribute("shadowColorARGB")));
         height = Convert.ToInt32(reader.GetAttribute("height"));
         width = Convert.ToInt32(reader.GetAttribute("width"));
+        hotspot = new Point(Convert.ToInt32(reader.GetAttribute("hotspotX")), Convert.ToInt32(reader.GetAttribute("hotspotY")));
         reader.Read();
     }
 
@@ -158,6 +159,8 @@ public class RasterMarkerSymbol : MarkerSymbol, IXmlSerializable
         writer.WriteAttributeString("shadowColorARGB", shadowColor.ToArgb().ToString());
         writer.WriteAttributeString("height", height.ToString());
         writer.WriteAttributeString("width", width.ToString());
+        writer.WriteAttributeString("hotspotX", hotspot.X.ToString());
+        writer.WriteAttributeString("hotspotY", hotspot.Y.ToString());
     }
 
     #endregion
