@@ -626,7 +626,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                     {
                         int index = Convert.ToInt32(keyValColl["index"]);
                         int newindex = index - 1;
-                        if (index >= 0 && index < grdFeatures.Items.Count)
+                        if (index > 0 && index < grdFeatures.Items.Count)
                         {
                             int oldValue = (int)_dataTableOrLayer.Rows[index][OIDColumn];
                             DataRow t = _dataTableOrLayer.Rows[index];
