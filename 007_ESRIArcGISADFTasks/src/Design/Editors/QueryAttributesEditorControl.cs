@@ -528,6 +528,7 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
         {
             // The layer combo positions line up with layerIDs, both filled in
             // cmbResource_SelectedIndexChanged.
+            if (layerIDs == null || cmbLayer.SelectedIndex < 0 || cmbLayer.SelectedIndex >= layerIDs.Length) return;
             FormEntryEditorForm formEntryEditorForm = new FormEntryEditorForm(null, fields, iqf, layerIDs[cmbLayer.SelectedIndex]);
             if (formEntryEditorForm.ShowDialog(this) == DialogResult.OK)
             {
@@ -564,6 +565,7 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
             FormEntry fEntry = lstFormEntries.SelectedItem as FormEntry;
             int index = lstFormEntries.SelectedIndex;
 
+            if (layerIDs == null || cmbLayer.SelectedIndex < 0 || cmbLayer.SelectedIndex >= layerIDs.Length) return;
             FormEntryEditorForm formEntryEditorForm = new FormEntryEditorForm(fEntry, fields, iqf, layerIDs[cmbLayer.SelectedIndex]);
             if (formEntryEditorForm.ShowDialog(this) == DialogResult.OK)
             {
@@ -585,6 +587,7 @@ namespace ESRI.ArcGIS.ADF.Tasks.Design.Editors
             FormEntry fEntry = lstFormEntries.SelectedItem as FormEntry;
             int index = lstFormEntries.SelectedIndex;
 
+            if (layerIDs == null || cmbLayer.SelectedIndex < 0 || cmbLayer.SelectedIndex >= layerIDs.Length) return;
             FormEntryEditorForm formEntryEditorForm = new FormEntryEditorForm(fEntry, fields, iqf, layerIDs[cmbLayer.SelectedIndex]);
             if (formEntryEditorForm.ShowDialog(this) == DialogResult.OK)
             {
