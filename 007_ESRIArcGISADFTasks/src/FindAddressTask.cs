@@ -377,10 +377,13 @@ namespace ESRI.ArcGIS.ADF.Tasks
             // Called directly as well, because EnsureChildControls does nothing once child
             // controls already exist. The flag keeps this from building twice.
             createChildControls();
-            // Assumes at least one input was created. With no fields or no functionality, uiInputs
-            // is null or empty and this throws.
-            CallbackResult result = CallbackResult.CreateJavaScript(string.Format("$get('{0}').focus()", uiInputs[0].ClientID));
-            CallbackResults.Add(result);
+            // Focuses the first input. With no fields or no functionality, no input exists and
+            // nothing is focused.
+            if (uiInputs != null && uiInputs.Length > 0)
+            {
+                CallbackResult result = CallbackResult.CreateJavaScript(string.Format("$get('{0}').focus()", uiInputs[0].ClientID));
+                CallbackResults.Add(result);
+            }
         }
 
         //Create task-specific controls
