@@ -9,8 +9,8 @@ namespace ESRI.ArcGIS.ADF.Tasks
     public class NorthArrowSettings : ItemSettings<bool>
     {
         /// <summary>
-        /// Stays null after the parameterless constructor, so every property below that reads it
-        /// throws NullReferenceException until the four-argument constructor has run.
+        /// Created by the constructors with the fixed font and character index, or with the
+        /// given font and index.
         /// </summary>
         private ESRI.ArcGIS.ADF.Web.UI.WebControls.DisplayCharacter displayCharacter = null;
         
@@ -19,6 +19,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
         /// </summary>
         public NorthArrowSettings()
         {
+            this.displayCharacter = new ESRI.ArcGIS.ADF.Web.UI.WebControls.DisplayCharacter("ESRI North", 176);
         }
 
         /// <summary>
@@ -32,7 +33,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
         public NorthArrowSettings(bool defaultValue, bool displayInDialog, string fontName, int fontCharacter)
             : base(defaultValue, displayInDialog)
         {
-            // The only place the instance is created; the setters below copy into this object
+            // The constructors are the only places the instance is created; the setters below copy into this object
             // rather than replacing it.
             this.displayCharacter = new ESRI.ArcGIS.ADF.Web.UI.WebControls.DisplayCharacter(fontName, fontCharacter);
         }
@@ -119,8 +120,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
         /// </summary>
         public override string ToString()
         {
-            // Format is default:display:font:index, for example "True:True:ESRI North:176"; throws
-            // if displayCharacter was never created.
+            // Format is default:display:font:index, for example "True:True:ESRI North:176".
             return 
                 String.Format("{0}:{1}:{2}:{3}", DefaultValue, DisplayInDialog, DisplayCharacter.FontName, DisplayCharacter.CharacterIndex);
         }
