@@ -476,7 +476,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                             // new MapImage built from the final bitmap.
                             imageMimeId = image.MimeID;
                             bool useMimeData = image.MimeData != null;
-                            image = new ESRI.ArcGIS.ADF.Web.MapImage(ESRI.ArcGIS.ADF.Web.Display.Drawing.GdiUtility.GetMimeFromBitmap(mapImage, (ESRI.ArcGIS.ADF.Web.ImageFormat)FONT_SIZE));
+                            image = new ESRI.ArcGIS.ADF.Web.MapImage(ESRI.ArcGIS.ADF.Web.Display.Drawing.GdiUtility.GetMimeFromBitmap(mapImage, ESRI.ArcGIS.ADF.Web.ImageFormat.PNG32));
                             // A plain server URL is used only if no overlay data was attached.
                             // Otherwise the image is served from the session through its mime ID.
                             if (!useMimeData && !string.IsNullOrEmpty(url))
@@ -493,7 +493,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
                         {
                             // A blank or locally built bitmap has no URL, so it is always served
                             // from the session.
-                            mimeData = ESRI.ArcGIS.ADF.Web.Display.Drawing.GdiUtility.GetMimeFromBitmap(mapImage, (ESRI.ArcGIS.ADF.Web.ImageFormat)FONT_SIZE);
+                            mimeData = ESRI.ArcGIS.ADF.Web.Display.Drawing.GdiUtility.GetMimeFromBitmap(mapImage, ESRI.ArcGIS.ADF.Web.ImageFormat.PNG32);
                             printImageUrl = mimeData.StoreMimeInSession(null);
                         }
                         success = true;
