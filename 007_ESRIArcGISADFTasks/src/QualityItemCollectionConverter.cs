@@ -39,7 +39,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
 
 			  QualityItemCollection qic = new QualityItemCollection();
 			
-				string[] qualityArray = sValue.Split(new string[] { ":::" },StringSplitOptions.None);
+				string[] qualityArray = sValue.Split(new string[] { ":::" },StringSplitOptions.RemoveEmptyEntries);
 				foreach(string q in qualityArray)
 				{              						
 					// A value that itself contains ';' or '=' breaks this parsing.
