@@ -247,7 +247,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
     private int GetLayerIndex(GISResourceItem ri,string layerId)
     {
       // Returns -1 when the resource cannot be created, does not support querying, or has no layer
-      // of that name.
+      // with that ID.
       int retVal = -1;
       IGISResource resource = null;
       IQueryFunctionality iqf = null;
@@ -275,17 +275,17 @@ namespace ESRI.ArcGIS.ADF.Tasks
         // Only an ArcGIS Server query functionality can also list the queryable tables.
         QueryFunctionality qf = iqf as QueryFunctionality;
 		if (qf != null)
-			qf.GetQueryableLayersAndTables(null, out layerOrTableNames, out layerOrTableIdStrings);
+			qf.GetQueryableLayersAndTables(null, out layerOrTableIdStrings, out layerOrTableNames);
 		else
-			iqf.GetQueryableLayers(null, out layerOrTableNames, out layerOrTableIdStrings);
+			iqf.GetQueryableLayers(null, out layerOrTableIdStrings, out layerOrTableNames);
         
         if(layerOrTableIdStrings != null)
         {
           for(int i = 0; i < layerOrTableIdStrings.Length; i++)
           {
-            // The match is against layer or table names, not IDs, so LayerID has to hold the
-            // layer's name for validation to pass.
-            if(layerId == layerOrTableNames[i])
+            // The match is against layer or table IDs, so LayerID has to hold the
+            // layer's ID for validation to pass.
+            if(layerId == layerOrTableIdStrings[i])
             {
               retVal = i;
               break;
