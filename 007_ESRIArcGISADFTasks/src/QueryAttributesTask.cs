@@ -235,9 +235,12 @@ namespace ESRI.ArcGIS.ADF.Tasks {
       // twice.
       this.EnsureChildControls();
       createChildControls();
-      // Focuses the first input, so this requires at least one form entry.
-      CallbackResult cr = CallbackResult.CreateJavaScript(string.Format("$get('{0}').focus()", uiInputs[0].ClientID));
-      CallbackResults.Add(cr);
+      // Focuses the first input, when the form has at least one entry.
+      if (uiInputs.Count > 0)
+      {
+        CallbackResult cr = CallbackResult.CreateJavaScript(string.Format("$get('{0}').focus()", uiInputs[0].ClientID));
+        CallbackResults.Add(cr);
+      }
     }
 
     protected override void CreateChildControls()
