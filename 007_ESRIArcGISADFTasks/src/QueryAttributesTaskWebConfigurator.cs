@@ -1104,8 +1104,8 @@ namespace ESRI.ArcGIS.ADF.Tasks
         }
 
         /// <summary>
-        /// Produces the page markup saved for the task. It expects PredefinedQuery to be set, since
-        /// its JoinUsingOr is read.
+        /// Produces the page markup saved for the task. The join choice is read from the
+        /// JoinUsingOr state property.
         /// </summary>
         private string getDesignTimeTag()
         {
@@ -1129,7 +1129,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
             sb.AppendFormat(" ShowResultsAsMapTips=\"{0}\"", QueryAttributesTaskInstance.ShowResultsAsMapTips);
             sb.AppendFormat(" ShowRelatedRecords=\"{0}\"", QueryAttributesTaskInstance.ShowRelatedRecords);
             sb.AppendFormat(" UseCustomLayerFormat=\"{0}\"", QueryAttributesTaskInstance.UseCustomLayerFormat);
-            sb.AppendFormat(" JoinUsingOr=\"{0}\"", QueryAttributesTaskInstance.PredefinedQuery.JoinUsingOr);
+            sb.AppendFormat(" JoinUsingOr=\"{0}\"", this.JoinUsingOr);
             if (QueryAttributesTaskInstance.CustomLayerFormat != null)
             {
                 sb.AppendFormat(" CustomLayerFormat=\"{0}\"", QueryAttributesTaskInstance.CustomLayerFormat.ToString());
