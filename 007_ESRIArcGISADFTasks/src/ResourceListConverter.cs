@@ -29,9 +29,8 @@ namespace ESRI.ArcGIS.ADF.Tasks {
         try {
           string str = (string) value;
           ResourceList list = new ResourceList();
-          // StringSplitOptions.None keeps empty entries, so an empty string gives a list with one
-          // empty entry, not an empty list.
-          string[] strArray = str.Split(new string[] { ":::" }, StringSplitOptions.None);
+          // StringSplitOptions.None keeps empty entries; an empty string gives an empty list.
+          string[] strArray = (str.Length == 0) ? new string[0] : str.Split(new string[] { ":::" }, StringSplitOptions.None);
           foreach (string str2 in strArray) {
             list.Add(str2);
           }
