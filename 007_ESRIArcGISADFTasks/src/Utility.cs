@@ -271,10 +271,10 @@ namespace ESRI.ArcGIS.ADF.Tasks
                 // On a self-closing tag, the ID is inserted before the "/" so that "/>" stays
                 // intact.
                 if (tagWithoutEnd[index - 1] == '/') index--;
-                bool endsWithQuote = false;
-                // A space is added only after a closing quote. Other endings get no separator.
-                if (tagWithoutEnd[index - 1] == '"') endsWithQuote = true;
-                tagWithoutEnd = tagWithoutEnd.Substring(0, index) + (endsWithQuote ? " " : string.Empty) + id + tagWithoutEnd.Substring(index);
+                bool addSpace = false;
+                // A space is added unless whitespace already precedes the insertion point.
+                if (!char.IsWhiteSpace(tagWithoutEnd[index - 1])) addSpace = true;
+                tagWithoutEnd = tagWithoutEnd.Substring(0, index) + (addSpace ? " " : string.Empty) + id + tagWithoutEnd.Substring(index);
             }
 
             // Anything after the first '>' is appended again unchanged.
