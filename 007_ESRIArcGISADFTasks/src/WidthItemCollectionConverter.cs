@@ -42,7 +42,11 @@ namespace ESRI.ArcGIS.ADF.Tasks
                     WidthItemCollection collection = new WidthItemCollection();
                     // Items are separated by ":::", fields within an item by ';', and each field
                     // is "key=value", e.g. "Name=A;SizeWidth=2;Unit=...". Every item, even an
-                    // empty one, adds a WidthItem.
+                    // empty one, adds a WidthItem; an empty string gives an empty collection.
+                    if (inputString.Length == 0)
+                    {
+                        return collection;
+                    }
                     string[] collectionItem = inputString.Split(new string[] { ":::" }, StringSplitOptions.None);
                     foreach (string collectionValue in collectionItem)
                     {
