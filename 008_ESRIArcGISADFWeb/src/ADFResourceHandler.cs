@@ -116,6 +116,10 @@ namespace ESRI.ArcGIS.ADF.Web
                         throw (new Exception(ResourceUtility.GetResourceString("ADFResourceHandlerExceptionUnknownResourceType")));
                 }
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 // Line breaks are flattened so the message fits on one line of script.
