@@ -69,7 +69,7 @@ namespace ESRI.ArcGIS.ADF.Web
         {
           if (m_callCompleteEvent == null)
           {
-            m_callCompleteEvent = new ManualResetEvent(false);
+            m_callCompleteEvent = new ManualResetEvent(m_isCompleted);
           }
           f = m_callCompleteEvent;
         }
