@@ -660,9 +660,9 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 				strPath.Transform(rotateMat);
 			}
 
-			// The path is moved up-left by 2 pixels and filled with the shadow colour. The later
-			// Translate(0,0) adds no movement, so the main fill and outline are drawn at the
-			// shifted path, and the shadow ends up covered.
+			// The path is moved up-left by 2 pixels and filled with the shadow colour. The
+			// inverted matrix then moves it back, so the main fill and outline are drawn at the
+			// original position over the shadow.
 			if (sym.ShadowColor !=Color.Empty)
 			{
 				System.Drawing.Drawing2D.Matrix transPath = new System.Drawing.Drawing2D.Matrix();
@@ -670,7 +670,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 				strPath.Transform(transPath);
 				SolidBrush brush = new SolidBrush(Color.FromArgb(fillTransValue,sym.ShadowColor));
 				g.FillPath(brush,strPath);
-				transPath.Translate(0,0,System.Drawing.Drawing2D.MatrixOrder.Append);
+				transPath.Invert();
 				strPath.Transform(transPath);
 			}
 
@@ -740,7 +740,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 				strPath.Transform(transPath);
 				SolidBrush brush = new SolidBrush(Color.FromArgb(fillTransValue,sym.ShadowColor));
 				g.FillPath(brush,strPath);
-				transPath.Translate(0,0,System.Drawing.Drawing2D.MatrixOrder.Append);
+				transPath.Invert();
 				strPath.Transform(transPath);
 			}
 
