@@ -190,9 +190,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Drawing
 			{
 				MemoryStream ms = new MemoryStream();
 				bmp.Save(ms, imageFormat);
-				// GetBuffer returns the stream's whole internal array, which may be longer than
-				// the saved image.
-				byte[] buffer = ms.GetBuffer();
+				byte[] buffer = ms.ToArray();
 				MimeData md = new MimeData(buffer,String.Format("image/{0}",imageFormat.ToString().ToLower()));
 				// The file name is used as the session key, so the same name replaces the earlier
 				// image.

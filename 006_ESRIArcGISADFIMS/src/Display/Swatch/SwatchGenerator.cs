@@ -529,9 +529,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Swatch
                 //save this to a stream
                 MemoryStream stream = new MemoryStream();
                 bmp.Save(stream, this.imageFormat);
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written image data.
-                byte[] buffer = stream.GetBuffer();
+                byte[] buffer = stream.ToArray();
                 MimeData mime = new MimeData(buffer, string.Format("image/{0}", this.imageFormat.ToString().ToLower()));
 
                 // A new GUID is used as the session key each time, so swatches never overwrite
@@ -598,7 +596,7 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Swatch
                 //save this to a stream
                 MemoryStream stream = new MemoryStream();
                 bmp.Save(stream, this.imageFormat);
-                byte[] buffer = stream.GetBuffer();
+                byte[] buffer = stream.ToArray();
                 // The bytes are replaced on the existing MimeData object, so every swatch that
                 // refers to it shows the combined image.
                 cartoImage.MimeData.Bytes = buffer;

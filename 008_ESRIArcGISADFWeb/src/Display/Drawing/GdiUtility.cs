@@ -61,12 +61,13 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 				// quantization pass.
 				if (bmp.PixelFormat != PixelFormat.Format8bppIndexed)
 				{
-					bmp = GdiUtility.ConvertTo8Bit(bmp);
+					newBmp = GdiUtility.ConvertTo8Bit(bmp);
+					bmp = newBmp;
 				}
 			}
 
 			bmp.Save(memStream, Converter.ToMicrosoftImageFormat(fmt));
-			byte[] bytes = memStream.GetBuffer();
+			byte[] bytes = memStream.ToArray();
 			memStream.Close();
 
 			//if temp 24bit bmp was created, make sure to dispose of it.
@@ -82,9 +83,8 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 		/// </summary>
 		public static Bitmap GetBitmapFromFile(out Graphics g, string fileName)
 		{
-			FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+			MemoryStream fs = new MemoryStream(File.ReadAllBytes(fileName));
 			Bitmap bmp = new Bitmap(fs);
-			fs.Close();
 			g = Graphics.FromImage(bmp);
 			// The Graphics gets the same high-quality pixel setup as every other surface created
 			// in this class.
@@ -104,7 +104,6 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Drawing
 			g = Graphics.FromImage(bmp);
 			SetupGraphics(ref g);
 			
-			ms.Close();
 
 			return bmp;
 		}

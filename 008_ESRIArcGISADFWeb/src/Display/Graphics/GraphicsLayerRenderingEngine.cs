@@ -65,9 +65,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Graphics
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
             bitmap.Save(stream, Converter.ToMicrosoftImageFormat(imgDescrptr.ImageFormat));
 
-            // GetBuffer can include unused capacity past the encoded image, and those bytes are
-            // handed to MimeData along with the data.
-            byte[] bytes = stream.GetBuffer();
+            byte[] bytes = stream.ToArray();
             MimeData mimeData = new MimeData(bytes, Converter.ToWebImageFormat(imgDescrptr.ImageFormat));
             retImage = new MapImage(mimeData);
 

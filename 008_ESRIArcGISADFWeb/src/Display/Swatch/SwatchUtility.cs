@@ -76,9 +76,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Swatch
             {
                 MemoryStream ms = new MemoryStream();
                 newBitmap.Save(ms, swatchInfo.ImageFormat);
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written image.
-                byte[] bin = ms.GetBuffer();
+                byte[] bin = ms.ToArray();
                 MimeData md = new MimeData(bin, string.Format("image/{0}", swatchInfo.ImageFormat.ToString().ToLower()));
 
                 string mimeID = Guid.NewGuid().ToString();
@@ -143,7 +141,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Swatch
             {
                 MemoryStream ms = new MemoryStream();
                 bottomBitmap.Save(ms, swatchInfo.ImageFormat);
-                byte[] bin = ms.GetBuffer();
+                byte[] bin = ms.ToArray();
                  
                 bottom.MimeData.Bytes = bin;
                 if (swatchInfo.Session != null)
@@ -191,7 +189,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Swatch
             {
                 MemoryStream ms = new MemoryStream();
                 bitmap.Save(ms, swatchInfo.ImageFormat);
-                byte[] bin = ms.GetBuffer();
+                byte[] bin = ms.ToArray();
 
                 cartoImage.MimeData.Bytes = bin;
                 if (swatchInfo.Session != null)
