@@ -422,6 +422,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry {
             this.SpatialReference = (ESRI.ArcGIS.ADF.Utility.DeserializeXml(xml, typeof(ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference)) as ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference);
             xml = reader.ReadElementContentAsString();
             this.points = (ESRI.ArcGIS.ADF.Utility.DeserializeXml(xml, typeof(PointCollection)) as PointCollection);
+            reader.ReadEndElement();
         }
         
         /// <summary>Writes the Xml.</summary>
