@@ -208,7 +208,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Graphics
                     {
                         // Reset for each row so padding computed for one point does not widen the
                         // test for the next geometry.
-                        actualFetchEnv = extent;
+                        actualFetchEnv = fetchEnv;
 
                         // Only points and multipoints are padded: their symbols have pixel size
                         // around a zero-size location, so a point just outside the extent can
