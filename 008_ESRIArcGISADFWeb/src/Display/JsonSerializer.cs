@@ -1476,11 +1476,11 @@ namespace ESRI.ArcGIS.ADF.Web.Display
             {
                 // A null value converts to 0, and text that cannot be parsed throws a
                 // FormatException.
-                returnObject = Convert.ToDouble(value);
+                returnObject = Convert.ToDouble(value, CultureInfo.InvariantCulture);
             }
             else if (typeToDeserializeTo == typeof(float))
             {
-                returnObject = Convert.ToSingle(value);
+                returnObject = Convert.ToSingle(value, CultureInfo.InvariantCulture);
             }
             else if (typeToDeserializeTo == typeof(Int32))
             {
