@@ -107,8 +107,8 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Renderer
 
             bool needTypeConversion = false;
             bool convertToDouble = false;
-            // Type names are compared, and conversion happens only when T is string or double. For
-            // any other mismatch the raw value goes straight to the cast below, which throws.
+            // Type names are compared, and conversion happens here only when T is string or double. For
+            // any other mismatch the raw value is converted to T below.
             if (typeof(T).FullName != row.Table.Columns[valueColumnName].DataType.FullName)
             {
                 if (typeof(T).FullName == typeof(string).FullName)
@@ -138,7 +138,13 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Renderer
                 value = d;
             }
 
-            T val = (T)value;
+            if (value == null || value == DBNull.Value)
+            {
+                DrawingUtility.DrawGraphic(geom, defaultSymbol, graphics);
+                return;
+            }
+
+            T val = (value is T || !(value is IConvertible)) ? (T)value : (T)Convert.ChangeType(value, typeof(T));
             // The first matching entry wins, so the order of Values sets precedence when entries
             // overlap.
             foreach (Value<T> v in values)
