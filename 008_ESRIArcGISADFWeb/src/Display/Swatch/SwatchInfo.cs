@@ -251,6 +251,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Swatch
 			{
 				useMimeData = Convert.ToBoolean(value);
 			}
+			reader.Skip();
 		}
 
 		public void WriteXml(XmlWriter writer)
