@@ -361,6 +361,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
     internal void SetSymbolProperties(string url, string completeUrl, ContentAlignment alignment)
     {
       this.Image = new CartoImage(url);
+      Image image = null;
       try 
       {
         string filepath = completeUrl;
@@ -372,7 +373,7 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
             filepath = context.Server.MapPath(completeUrl);
           }
         }
-        Image image = System.Drawing.Image.FromFile(filepath);
+        image = System.Drawing.Image.FromFile(filepath);
 
         this.Width = image.Size.Width;
         this.Height = image.Size.Height;
@@ -433,6 +434,13 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
       {
         // we fail to get the size. no op
       }
+      finally
+      {
+        if (image != null)
+        {
+          image.Dispose();
+        }
+      }
 
     }
 
@@ -461,9 +469,12 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
         return null;
       }
 
-      if (symbolTables.ContainsKey(physicalDir))
+      lock (symbolTables)
       {
-        return symbolTables[physicalDir];
+        if (symbolTables.ContainsKey(physicalDir))
+        {
+          return symbolTables[physicalDir];
+        }
       }
 
       DataSet set = new DataSet();
@@ -505,9 +516,11 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
         }
       }
 
-      // Add throws if two callers fill the same directory at once, since the dictionary has no
-      // locking.
-      symbolTables.Add(physicalDir, symbolTable);
+      // If two callers fill the same directory at once, the last one to finish is kept.
+      lock (symbolTables)
+      {
+        symbolTables[physicalDir] = symbolTable;
+      }
 
       return symbolTable;
     }
