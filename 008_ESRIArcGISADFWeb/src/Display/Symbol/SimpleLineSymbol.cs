@@ -162,10 +162,16 @@ namespace ESRI.ArcGIS.ADF.Web.Display.Symbol
 
       if (deserializedJson.ContainsKey("color"))
       {
-        // Reads the color as an HTML color string, not the [r,g,b] array that ToJson writes, so a
-        // value that is not a string reaches FromHtml as null.
-        Color = System.Drawing.ColorTranslator.FromHtml(
-          deserializedJson["color"] as string);
+        // Reads the color as an [r,g,b] or [r,g,b,a] array, as in the example above, or otherwise
+        // as the "#rrggbb" string that ToJson writes; a value that is neither reaches FromHtml as
+        // null.
+        System.Collections.IList rgba = deserializedJson["color"] as System.Collections.IList;
+        if (rgba != null && rgba.Count >= 3)
+          Color = Color.FromArgb(rgba.Count > 3 ? System.Convert.ToInt32(rgba[3]) : 255,
+            System.Convert.ToInt32(rgba[0]), System.Convert.ToInt32(rgba[1]), System.Convert.ToInt32(rgba[2]));
+        else
+          Color = System.Drawing.ColorTranslator.FromHtml(
+            deserializedJson["color"] as string);
       }
 
       //"esriSLSSolid",
