@@ -141,11 +141,16 @@ namespace ESRI.ArcGIS.ADF.Web
                     {
                         obj = Convert.ToInt32(reader.ReadElementContentAsInt());
                     }
+                    else
+                    {
+                        reader.Skip();
+                    }
                     // After the key content is read the reader sits on Values; its count gives the
                     // number of Item children, and 0 leaves values null.
                     int.TryParse(reader.GetAttribute("count"), out valuesCount);
  
-                    reader.Read();
+                    if (!reader.IsEmptyElement)
+                        reader.Read();
 
                     if (valuesCount > 0)
                     {
@@ -166,6 +171,9 @@ namespace ESRI.ArcGIS.ADF.Web
 
                 }
 
+                // The last entry leaves the reader on its Values element or end tag.
+                if (reader.Name == "Values")
+                    reader.Read();
            }
             // Steps past the closing tags of the list and of the root, so the caller continues
             // after this object.
