@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml;
+using System.Globalization;
 using ESRI.ArcGIS.ADF;
 using ESRI.ArcGIS.ADF.Web.SpatialReference;
 
@@ -273,16 +274,16 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 
             // Missing or unparsable attributes leave the coordinate unchanged, NaN for a new
             // point, matching WriteXml which omits NaN values.
-            if (Double.TryParse(reader.GetAttribute("X"), out val))
+            if (Double.TryParse(reader.GetAttribute("X"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
                 this.x = val;
 
-            if (Double.TryParse(reader.GetAttribute("Y"), out val))
+            if (Double.TryParse(reader.GetAttribute("Y"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
                 this.y = val;
 
-            if (Double.TryParse(reader.GetAttribute("Z"), out val))
+            if (Double.TryParse(reader.GetAttribute("Z"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
                 this.z = val;
 
-            if (Double.TryParse(reader.GetAttribute("M"), out val))
+            if (Double.TryParse(reader.GetAttribute("M"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
                 this.m = val;
 
             // An empty element has no child, so the spatial reference is looked for only when
@@ -311,19 +312,18 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
         /// is serialized.</param>
         public void WriteXml(XmlWriter writer)
         {
-            // ToString uses the current culture; a reader with another culture could parse the
-            // value differently.
+            // Values are written round-trippable in the invariant culture, matching ReadXml.
             if (!Double.IsNaN(this.X))
-                writer.WriteAttributeString("X", this.X.ToString());
+                writer.WriteAttributeString("X", this.X.ToString("R", CultureInfo.InvariantCulture));
 
             if (!Double.IsNaN(this.Y))
-                writer.WriteAttributeString("Y", this.Y.ToString());
+                writer.WriteAttributeString("Y", this.Y.ToString("R", CultureInfo.InvariantCulture));
 
             if (!Double.IsNaN(this.Z))
-                writer.WriteAttributeString("Z", this.Z.ToString());
+                writer.WriteAttributeString("Z", this.Z.ToString("R", CultureInfo.InvariantCulture));
 
             if (!Double.IsNaN(this.M))
-                writer.WriteAttributeString("M", this.M.ToString());
+                writer.WriteAttributeString("M", this.M.ToString("R", CultureInfo.InvariantCulture));
 
             if (this.SpatialReference != null)
             {
