@@ -100,6 +100,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 			this.SpatialReference = ESRI.ArcGIS.ADF.Utility.DeserializeXml(xmlString, typeof(ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference)) as ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference;
             xmlString = reader.ReadElementContentAsString();
 			rings = ESRI.ArcGIS.ADF.Utility.DeserializeXml(xmlString, typeof(RingCollection)) as RingCollection;
+			reader.ReadEndElement();
 		}
 
 		public void WriteXml(System.Xml.XmlWriter writer)

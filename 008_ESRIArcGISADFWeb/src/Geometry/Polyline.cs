@@ -64,6 +64,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 			this.SpatialReference = ESRI.ArcGIS.ADF.Utility.DeserializeXml(xmlString, typeof(ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference)) as ESRI.ArcGIS.ADF.Web.SpatialReference.SpatialReference;
 			xmlString = reader.ReadElementContentAsString();
 			paths = ESRI.ArcGIS.ADF.Utility.DeserializeXml(xmlString, typeof(PathCollection)) as PathCollection;
+			reader.ReadEndElement();
 		}
 
 		public void WriteXml(XmlWriter writer)
