@@ -946,7 +946,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 						//the segment 2 is not.  They can't be parallel
 						return false;
 					}
-					if (c == f)
+					if (y1 == y3 && Math.Max(x1, x2) >= Math.Min(x3, x4) && Math.Max(x3, x4) >= Math.Min(x1, x2))
 					{
 						//the line defined by segment 2 crosses the y axis
 						//at the same point
@@ -958,7 +958,7 @@ namespace ESRI.ArcGIS.ADF.Web.Geometry
 				{
 					return false;
 				}
-				return (c / a == f / d);
+				return (c / a == f / d) && Math.Max(y1, y2) >= Math.Min(y3, y4) && Math.Max(y3, y4) >= Math.Min(y1, y2);
 			}
 
 
