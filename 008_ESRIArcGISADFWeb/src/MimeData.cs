@@ -25,8 +25,8 @@ namespace ESRI.ArcGIS.ADF.Web
     public class MimeData: ISerializable, IXmlSerializable
     {
         /// <summary>
-        /// Null until a file or byte array is supplied; GetBase64EncodedBytes and WriteToResponse
-        /// dereference it without a check.
+        /// Null until a file or byte array is supplied; GetBase64EncodedBytes dereferences it
+        /// without a check, and WriteToResponse then writes no body.
         /// </summary>
         private byte[] m_bytes = null;
         private string m_ContentType = "image/jpeg";
@@ -313,9 +313,7 @@ namespace ESRI.ArcGIS.ADF.Web
                         break;
                 }
 
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written data, so trailing zero bytes may be included.
-                b = stream.GetBuffer();
+                b = stream.ToArray();
                 myBitmap.Dispose();
                 myBitmap = null;
                 stream.Close();
@@ -411,8 +409,9 @@ namespace ESRI.ArcGIS.ADF.Web
             if (mimeData != null)
             {
                 response.ContentType = mimeData.ContentType;
-                // Throws if Bytes is null.
-                response.OutputStream.Write(mimeData.Bytes, 0, mimeData.Bytes.Length);
+                // Nothing is written if Bytes is null.
+                if (mimeData.Bytes != null)
+                    response.OutputStream.Write(mimeData.Bytes, 0, mimeData.Bytes.Length);
             }
         }
         #endregion
@@ -451,23 +450,30 @@ namespace ESRI.ArcGIS.ADF.Web
         {
             // Attributes are read while the reader is positioned on the element; a missing
             // webImageFormat attribute makes Enum.Parse throw.
+            bool isEmptyElement = reader.IsEmptyElement;
             m_ContentType = reader.GetAttribute("contentType");
             m_imageFile = reader.GetAttribute("imageFile");
             m_webImgFormat = (WebImageFormat)Enum.Parse(typeof(WebImageFormat), reader.GetAttribute("webImageFormat"));
             int byteLength = Convert.ToInt32(reader.GetAttribute("byteLen"));
+            reader.ReadStartElement();
+            if (isEmptyElement)
+                return;
             if (byteLength > 0)
             {
-                while (reader.MoveToElement())
+                while (reader.MoveToContent() == XmlNodeType.Element)
                 {
                     if (reader.IsStartElement("bytes"))
                     {
-                        // Writes into m_bytes, which is not allocated here, so m_bytes must
-                        // already hold at least byteLength bytes.
-                        reader.ReadContentAsBase64(m_bytes, 0, byteLength);
+                        // Allocates m_bytes from the decoded base64 content of the element.
+                        m_bytes = Convert.FromBase64String(reader.ReadElementContentAsString());
                         break;
                     }
+                    reader.Skip();
                 }
             }
+            while (reader.MoveToContent() == XmlNodeType.Element)
+                reader.Skip();
+            reader.ReadEndElement();
         }
 
 
@@ -486,7 +492,7 @@ namespace ESRI.ArcGIS.ADF.Web
                 length = m_bytes.Length;
             }
             // byteLen is written before the bytes element because attributes must precede child
-            // content; ReadXml uses it to size the base64 read.
+            // content; ReadXml reads the bytes element only when it is above zero.
             writer.WriteAttributeString("byteLen", Convert.ToString(length));
 
             writer.WriteStartElement("bytes");
