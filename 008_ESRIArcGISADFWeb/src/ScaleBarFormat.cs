@@ -170,6 +170,8 @@ namespace ESRI.ArcGIS.ADF.Web
                     barFont = obj as Font;
                 }
             }
+            reader.MoveToContent();
+            reader.ReadEndElement();
         }
 
         /// <summary>
