@@ -218,10 +218,10 @@ namespace ESRI.ArcGIS.ADF.Web
 
 		#region Properties
 		/// <summary>
-		/// Defaults to false, so a layer built with the parameterless constructor starts hidden
-		/// until Visible is set to true.
+		/// Defaults to true, so a layer built with the parameterless constructor starts visible
+		/// until Visible is set to false.
 		/// </summary>
-		private bool m_visible;
+		private bool m_visible = true;
 		/// <summary>
 		/// Gets or sets the visible.
 		/// </summary>
