@@ -123,9 +123,8 @@ namespace ESRI.ArcGIS.ADF.Web{
                 {
                     if (i != 0)
                         serializer.AddSeparator();
-                    // Choices are wrapped in quotes without escaping, so a choice containing a
-                    // quote or backslash yields invalid JSON.
-                    serializer.Append("\"" + this.Choices[i] + "\"");
+                    // Choices are written as escaped JSON string literals.
+                    serializer.Append(new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(this.Choices[i]));
                 }
                 serializer.EndArray();
             }
