@@ -82,10 +82,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
         public string ToXml()
         {
             string identityString = (this.Identity == null) ? string.Empty : this.Identity.ToString();
-            // Values are inserted without XML escaping, so a quote or ampersand in a value gives
-            // malformed output.
+            // Values are XML-escaped before insertion, so quotes, ampersands and angle brackets
+            // keep the output well formed.
             return string.Format("<DataSourceInfo DataSourceDefinition=\"{0}\" Identity=\"{1}\" DataSourceType=\"{2}\" />", 
-                DataSourceDefinition, identityString, DataSourceType);
+                System.Security.SecurityElement.Escape(DataSourceDefinition), System.Security.SecurityElement.Escape(identityString), System.Security.SecurityElement.Escape(DataSourceType));
         }
 
         #endregion
