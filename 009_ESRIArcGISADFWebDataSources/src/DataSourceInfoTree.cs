@@ -89,6 +89,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
             node.CollapsedImage = reader.GetAttribute("CollapsedImage");
             node.ExpandedImage = reader.GetAttribute("ExpandedImage");
             node.Text = reader.GetAttribute("Text");
+            if (reader.IsEmptyElement)
+            {
+                reader.Read();
+                return node;
+            }
             reader.Read();
 
             if (reader.Name == "ResourceInfo")
