@@ -194,15 +194,19 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
         int.TryParse(reader.GetAttribute("Width"), out width);
         // Moves to the first child; the code expects Origin to come before LodInfos, as WriteXml
         // writes them.
+        bool isEmpty = reader.IsEmptyElement;
         reader.Read();
+        if (isEmpty)
+            return;
         if (reader.Name == "Origin")
         {
             this.Origin = new Point();
+            // Point.ReadXml already steps past the Origin element.
             Origin.ReadXml(reader);
-            reader.Read();
         }
         if (reader.Name == "LodInfos")
         {
+            bool emptyLods = reader.IsEmptyElement;
             reader.Read();
             List<LodInfo> lods = new List<LodInfo>();
             
@@ -217,11 +221,12 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources
                 lods.Add(lodInfo);
             }
             this.lodInfos = lods.ToArray();
-            // The two reads step past the LodInfos end tag and then the TileCacheInfo end tag.
-            // When LodInfos is absent, the end tag is not consumed.
-            reader.Read(); //ending element
-            reader.Read();
+            // Steps past the LodInfos end tag, which an empty LodInfos element does not have.
+            if (!emptyLods)
+                reader.Read(); //ending element
         }
+        // Steps past the TileCacheInfo end tag.
+        reader.Read();
     }
 
     /// <summary>
