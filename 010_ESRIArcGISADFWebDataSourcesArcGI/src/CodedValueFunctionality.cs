@@ -29,7 +29,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             mapResource = resource;
         }
         /// <summary>
-        /// This constructor leaves mapResource null, and the Resource setter does not change it.
+        /// This constructor leaves mapResource null until the Resource setter assigns it.
         /// ApplyCodedValueInfo relies only on mapResource.
         /// </summary>
         public CodedValueFunctionality() { }
@@ -77,7 +77,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         public IGISResource Resource
         {
             get { return _resource; }
-            set { _resource = value; }
+            set { _resource = value; mapResource = value as MapResourceBase; }
         }
         private bool _initialized = false;
         public bool Initialized
