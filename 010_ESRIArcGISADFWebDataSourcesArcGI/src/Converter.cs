@@ -916,8 +916,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     string propSetKey = propSet.Key;
                     if (propSetKey.ToLower() != "shape")
                     {
-                        string val = propSet.Value.ToString();
-                        _row[cellIndex] = val;
+                        string val = propSet.Value != null ? propSet.Value.ToString() : null;
+                        _row[cellIndex] = (object)val ?? DBNull.Value;
                         cellIndex++;
                     }
                 }
@@ -964,9 +964,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                                         _Value = currRes.Rows[b].Properties.PropertyArray[c].Value;
                                         if (!_childTable.Columns.Contains(key3))
                                         {
-                                            _childTable.Columns.Add(key3, _Value.GetType());
+                                            _childTable.Columns.Add(key3, _Value != null ? _Value.GetType() : typeof(string));
                                         }
-                                        _childRow[key3] = _Value.ToString();
+                                        _childRow[key3] = _Value != null ? (object)_Value.ToString() : DBNull.Value;
                                     }
                                     _childRow["ADF RelateDetails Row Name"] = identifyResults.Relationships[a].Rows[b].Name;
                                     _childTable.Rows.Add(_childRow);
@@ -1753,6 +1753,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         }
 
                         ArcGIS.ADF.ArcGISServer.SimpleLineSymbol lineFill = agsSymbol.Outline as ArcGIS.ADF.ArcGISServer.SimpleLineSymbol;
+                        if (lineFill != null)
+                        {
                         simpleFillSymbol.BoundaryColor = ToSystemColor(lineFill.Color);
                         simpleFillSymbol.BoundaryTransparency = DrawingUtility.FromAlpha(simpleFillSymbol.BoundaryColor.A);
 
@@ -1773,6 +1775,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                         }
 
                         simpleFillSymbol.BoundaryWidth = PointsToPixels(lineFill.Width, DEFAULT_DPI);
+                        }
 
                         return simpleFillSymbol;
                     }
