@@ -232,6 +232,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             set
             {
                 resource = value;
+                gpResource = null;
             }
         }
 
@@ -332,6 +333,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             if (resourceDefinitions.Count > 0)
             {
                 GPResult gpRes = null;
+                bool filterLayerValues = parameterNames != null;
                 if (remainingParameterNames.Count > 0)
                 {
                     // Caller-supplied names are used as given. Only when none are supplied are the
@@ -359,8 +361,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     foreach (GPValue v in gpRes.Values)
                     {
                         // Map resource definitions come first, followed by the server's other
-                        // values. Feature graphics and raster data values are left out.
-                        if (!(v is GPFeatureGraphicsLayer) && !(v is GPRasterData))
+                        // values. When the caller named the outputs, feature graphics and raster
+                        // data values are left out.
+                        if (!filterLayerValues || (!(v is GPFeatureGraphicsLayer) && !(v is GPRasterData)))
                             gpValues.Add(v);
                     }
                 }
