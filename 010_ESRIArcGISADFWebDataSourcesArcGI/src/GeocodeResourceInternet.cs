@@ -58,11 +58,16 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         int timeout = GeocodeServerProxy.Timeout;
         GeocodeServerProxy.Timeout = ValidationTimeout;
 
-        // Any cheap call works as a reachability check; if it throws, the timeout is not restored
-        // and the session flags stay unchanged.
-        GeocodeServerProxy.GetAddressFields();
-        
-        GeocodeServerProxy.Timeout = timeout;
+        // Any cheap call works as a reachability check; if it throws, the timeout is still
+        // restored and the session flags stay unchanged.
+        try
+        {
+          GeocodeServerProxy.GetAddressFields();
+        }
+        finally
+        {
+          GeocodeServerProxy.Timeout = timeout;
+        }
         validEarlier = true;
         firstValidationForTheSession = false;
         return;

@@ -59,11 +59,17 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 				(ValidationInterval == ValidationInterval.OncePerSession && firstValidationForTheSession))
 			{
 				// The validation call runs under the shorter validation timeout; the previous
-				// timeout is restored only if the call returns, since a throw skips the restore.
+				// timeout is restored whether the call returns or throws.
 				int prevTimeout = this.GPServerProxy.Timeout;
 				this.GPServerProxy.Timeout = ValidationTimeout;
-				this.GPServerProxy.GetExecutionType();
-				this.GPServerProxy.Timeout = prevTimeout;
+				try
+				{
+					this.GPServerProxy.GetExecutionType();
+				}
+				finally
+				{
+					this.GPServerProxy.Timeout = prevTimeout;
+				}
 				// A success is remembered so later requests in app-state mode can skip the round
 				// trip.
 				validEarlier = true;

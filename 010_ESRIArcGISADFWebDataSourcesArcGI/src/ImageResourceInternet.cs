@@ -63,11 +63,17 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 				(ValidationInterval == ValidationInterval.OncePerSession && firstValidationForTheSession))
 			{
 				// GetVersion is used as a cheap availability probe under the validation timeout;
-				// if it throws, the original timeout is not restored.
+				// the original timeout is restored whether it returns or throws.
 				int prevTimeout = this.ImageServerProxy.Timeout;
 				this.ImageServerProxy.Timeout = ValidationTimeout;
-				this.ImageServerProxy.GetVersion();
-				this.ImageServerProxy.Timeout = prevTimeout;
+				try
+				{
+					this.ImageServerProxy.GetVersion();
+				}
+				finally
+				{
+					this.ImageServerProxy.Timeout = prevTimeout;
+				}
 				validEarlier = true;
 				firstValidationForTheSession = false;
 				return;

@@ -128,12 +128,18 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             if (ValidationInterval == ValidationInterval.Always ||
                 ((ValidationInterval == ValidationInterval.OncePerSession) && firstValidationForTheSession))
             {
-                // The timeout is lowered only for the check; if GetMapCount throws, it is not
-                // restored and validEarlier stays unchanged.
+                // The timeout is lowered only for the check and restored even if GetMapCount
+                // throws; then validEarlier stays unchanged.
                 int to = MapServerProxy.Timeout;
                 MapServerProxy.Timeout = ValidationTimeout;
-                MapServerProxy.GetMapCount();
-                MapServerProxy.Timeout = to;
+                try
+                {
+                    MapServerProxy.GetMapCount();
+                }
+                finally
+                {
+                    MapServerProxy.Timeout = to;
+                }
                 validEarlier = true;
                 firstValidationForTheSession = false;
             }
