@@ -369,9 +369,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             saveExtentToDraw.SpatialReference = MapDescription.SpatialReference;
             ((ESRI.ArcGIS.ADF.ArcGISServer.MapExtent)MapDescription.MapArea).Extent = saveExtentToDraw;
             // The transparent color and background symbol are saved and restored only when state
-            // is maintained. Without state, the values set below stay on the resource's
-            // MapDescription after the draw.
-            if (MaintainsState)
+            // is not maintained, so the resource's MapDescription is left as it was after the draw.
+            if (!MaintainsState)
             {
                 oldAGSTransparentColor = MapDescription.TransparentColor;
                 oldBackgroundSymbol = MapDescription.BackgroundSymbol;
@@ -403,7 +402,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             }
             MapImage mapImage = Converter.ToAdfMapImage(drawImage, DisplaySettings.ImageDescriptor.ImageFormat);
 
-            if (MaintainsState)
+            if (!MaintainsState)
             {
                 MapDescription.TransparentColor = oldAGSTransparentColor;
                 MapDescription.BackgroundSymbol = oldBackgroundSymbol;
