@@ -122,6 +122,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         {
             // Returns the first entry whose TableID matches, or null; the first access to
             // MapTableSubtypeInfos makes a server call.
+            if (MapTableSubtypeInfos == null)
+                return null;
             foreach (MapTableSubtypeInfo subtypeInfo in MapTableSubtypeInfos)
             {
                 if (subtypeInfo.TableID == tableId)
