@@ -308,7 +308,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 		{
 			this.name = name;
 			this.resource = resource;
-			// Both fields hold the same object. The Resource setter updates only resource, while
+			// Both fields hold the same object. The Resource setter updates both, and
 			// GetMapContents reads mapResource.
 			this.mapResource = resource;
 		}
@@ -536,7 +536,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 		public IGISResource Resource
 		{
 			get { return resource;}
-			set { resource = value;}
+			set { resource = value; mapResource = value as ImageResourceBase;}
 		}
 
 		/// <summary>
