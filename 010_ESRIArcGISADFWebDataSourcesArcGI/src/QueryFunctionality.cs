@@ -23,8 +23,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
         }
 
         /// <summary>
-        /// Both fields refer to the same map resource. The Resource setter later changes only
-        /// resource, not mapResource.
+        /// Both fields refer to the same map resource. The Resource setter changes both.
         /// </summary>
         public QueryFunctionality(string name, MapResourceBase resource)
         {
@@ -95,7 +94,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                     }
                 }
                 // Drops the trailing comma, so "NAME,CODE,CITY," becomes "NAME,CODE,CITY".
-                layerFields = layerFields.Remove(layerFields.Length - 1);
+                if (layerFields.Length > 0)
+                    layerFields = layerFields.Remove(layerFields.Length - 1);
             }
 
             ESRI.ArcGIS.ADF.ArcGISServer.MapServerFindResult[] findResults = mapServerProxy.Find(mf.MapDescription, Converter.FromAdfImageDescriptor(mf.DisplaySettings.ImageDescriptor).ImageDisplay, findParameters.FindString, findParameters.UseSqlContains, layerFields, esriFindOption, layerIds);
@@ -199,7 +199,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             // The geometry field is appended only when ADF geometries are wanted and a subfield
             // list already exists. "NAME" becomes "NAME,SHAPE" when the geometry field is SHAPE.
             // An empty list is left as it is.
-            if (queryFilter.ReturnADFGeometries && !string.IsNullOrEmpty(queryfilter.SubFields) && queryFilter.SubFields.IndexOf(geometryFieldName) < 0)
+            if (queryFilter.ReturnADFGeometries && !string.IsNullOrEmpty(geometryFieldName) && !string.IsNullOrEmpty(queryfilter.SubFields) && queryFilter.SubFields.IndexOf(geometryFieldName) < 0)
                 queryfilter.SubFields = queryfilter.SubFields + "," + geometryFieldName;
 
             // Results come back in the map description's spatial reference.
@@ -631,6 +631,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             set
             {
                 resource = value;
+                mapResource = value as MapResourceBase;
             }
         }
 
