@@ -101,9 +101,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 		{
 			if (this.ImageDescription == null)
 				return null;
-			// The stored description is returned itself, not a copy, so each call overwrites the
-			// extent, spatial reference and size seen by every earlier caller.
-			GeoImageDescription description = this.ImageDescription;
+			// A copy of the stored description is returned, so each call sets its own extent,
+			// spatial reference and size without touching those seen by earlier callers.
+			GeoImageDescription description = CopyDescription(this.ImageDescription);
 			if (extent == null)
 			{
 				description.Extent = null;
@@ -119,6 +119,20 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 			description.Width = width;
 			description.Height = height;
 			return description;
+		}
+
+		private static GeoImageDescription CopyDescription(GeoImageDescription source)
+		{
+			// Member by member, since NoData may hold a typed array that XmlSerializer refuses.
+			return new GeoImageDescription {
+				Height = source.Height, Width = source.Width,
+				Interpolation = source.Interpolation, InterpolationSpecified = source.InterpolationSpecified,
+				Compression = source.Compression,
+				CompressionQuality = source.CompressionQuality, CompressionQualitySpecified = source.CompressionQualitySpecified,
+				BandIDs = source.BandIDs == null ? null : (int[])source.BandIDs.Clone(),
+				NoData = source.NoData,
+				PixelType = source.PixelType, PixelTypeSpecified = source.PixelTypeSpecified,
+				SpatialReference = source.SpatialReference, Extent = source.Extent };
 		}
 	}
 
@@ -211,14 +225,14 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 			if (deserializedJson.ContainsKey("bandIds"))
 			{
 				string bandIdsString = deserializedJson["bandIds"] as string;
-				string[] bandIds = bandIdsString.Split(',');
-				if (bandIds != null && bandIds.Length > 0)
+				string[] bandIds = String.IsNullOrEmpty(bandIdsString) ? new string[0] : bandIdsString.Split(',');
+				if (bandIds != null)
 				{
 					description.BandIDs = new int[bandIds.Length];
 					for (int i = 0; i < bandIds.Length; i++)
 					{
 						// An entry that fails to parse leaves that band as 0; an empty "bandIds"
-						// string yields one band 0.
+						// string gives an empty band list.
 						int.TryParse(bandIds[i], out description.BandIDs[i]);	
 					}
 				}
