@@ -20,16 +20,19 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
 		{
 			ResourceManager resMgr = null;
 
-			// Managers are cached per base name so each is created once. The static dictionary has
-			// no locking, so concurrent first lookups can race.
-			if (resourceMgrs.ContainsKey(baseName))
+			// Managers are cached per base name so each is created once. Access to the static
+			// dictionary is locked so concurrent first lookups are safe.
+			lock (resourceMgrs)
 			{
-				resMgr = resourceMgrs[baseName];
-			}
-			else
-			{
-				resMgr = new ResourceManager(baseName, type.Assembly);					 
-				resourceMgrs[baseName] = resMgr;
+				if (resourceMgrs.ContainsKey(baseName))
+				{
+					resMgr = resourceMgrs[baseName];
+				}
+				else
+				{
+					resMgr = new ResourceManager(baseName, type.Assembly);					 
+					resourceMgrs[baseName] = resMgr;
+				}
 			}
 
 			// Returns null when the name is not in the table.
