@@ -384,6 +384,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
             if (bitmapTile != null)
             {
                 bytes = ESRI.ArcGIS.ADF.Converter.ToByteArray(bitmapTile, systemImageFormat);
+                bitmapTile.Dispose();
             }
             
             if (e != null)
@@ -597,7 +598,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer
                             // Server, serviceUrl and the handler URL all carry the new token. The
                             // session copy is re-stored so handler requests use it as well.
                             initProps.tileAccessInfo.Server = serverUrl;
-                            initProps.serviceUrl = serverUrl.Contains("?") ? string.Format("{0}&mapname={1}", serverUrl, initProps.tileAccessInfo.DataFrame)
+                            if (initProps.tileAccessInfo.TileAccess != tileAccessMethod.JavascriptAccessVirtualDirectory)
+                                initProps.serviceUrl = serverUrl.Contains("?") ? string.Format("{0}&mapname={1}", serverUrl, initProps.tileAccessInfo.DataFrame)
                                                                   : string.Format("{0}?mapname={1}", serverUrl, initProps.tileAccessInfo.DataFrame);
                             initProps.tileAccessInfo.WebServiceHandlerUrl = serverUrl;
                             initProps.storeTileAccessInfoInSession();
