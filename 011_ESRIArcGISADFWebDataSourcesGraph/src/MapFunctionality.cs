@@ -388,7 +388,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
             // Applies state first, so the stored dataset carries the current descriptor and
             // rotation. Pending table changes are then cleared before storing.
             ApplyStateToDataSourceObjects();
-            GraphicsDataSet.TableChanges.Clear();
+            if (GraphicsDataSet != null)
+                GraphicsDataSet.TableChanges.Clear();
             // If the props were never touched in this request, the previous entry is left as it
             // is.
             if (nonInitProps != null)
