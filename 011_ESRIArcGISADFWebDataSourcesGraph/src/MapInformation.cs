@@ -121,7 +121,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
         // The attribute is read before Read() moves off the start element, since GetAttribute only
         // sees the current element's attributes.
         dataFrame = reader.GetAttribute("DataFrame");
+        bool isEmpty = reader.IsEmptyElement;
         reader.Read(); // move the start
+        if (isEmpty)
+            return;
 
         // Child elements are expected in the order WriteXml emits them: DefaultExtent before
         // TileCacheInfo. A different order skips TileCacheInfo.
@@ -137,9 +140,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
         if (reader.Name == "TileCacheInfo")
         {
             this.TileCacheInfo = new TileCacheInfo();
+            // Its ReadXml steps past the TileCacheInfo end tag.
             ((IXmlSerializable)this.TileCacheInfo).ReadXml(reader);
-          // Steps past the TileCacheInfo end tag that its ReadXml leaves current.
-          reader.Read();
         }
         // Consumes the closing element of this object so the outer reader continues after it.
         reader.Read(); // move to the end
