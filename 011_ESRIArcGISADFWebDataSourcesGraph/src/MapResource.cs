@@ -98,7 +98,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
 					{
 						object o = dataSource.State[keyNonInit];
 						if (o != null)
+						{
 							nonInitProps = RequiresNoInitProps.Restore(o);
+							if (nonInitProps.DisplaySettings != null)
+								nonInitProps.DisplaySettings.VisibilityChanged += new EventHandler(displaySettings_VisibilityChanged);
+						}
 					}
 				}
 
@@ -107,6 +111,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
 				{
 					nonInitProps = new RequiresNoInitProps();
 					nonInitProps.DisplaySettings = new DisplaySettings();
+					nonInitProps.DisplaySettings.VisibilityChanged += new EventHandler(displaySettings_VisibilityChanged);
 				}
 
 				return nonInitProps;
@@ -443,8 +448,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
 				}
 				if (reader.Name == "MapInformation")
 				{
-					MapInformation mapInformation = new MapInformation();
+					MapInformation mapInformation = new MapInformation(Graphics);
 					mapInformation.ReadXml(reader);
+					MapInformation = mapInformation;
 				}
 			}
 			reader.Read();
