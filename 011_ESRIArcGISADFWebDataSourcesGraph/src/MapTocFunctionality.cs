@@ -37,8 +37,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
         {
             this.name = name;
             this.resource = resource;
-            // Only this constructor sets mapResource. The Resource setter and ReadXml change
-            // resource alone, and GetMapContents reads mapResource.
+            // mapResource mirrors resource. The Resource setter and ReadXml keep it in step,
+            // and GetMapContents reads mapResource.
             mapResource = resource;
         }
 
@@ -101,7 +101,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
         public IGISResource Resource
         {
             get { return resource; }
-            set { resource = value; }
+            set { resource = value; mapResource = value as MapResource; }
         }
 
         public bool Initialized
@@ -152,6 +152,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.Graphics
                 if (reader.Name == "Resource")
                 {
                     resource = new MapResource();
+                    mapResource = (MapResource)resource;
                     ((MapResource)resource).ReadXml(reader);
                 }
             }
