@@ -534,8 +534,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             cancelButton.InnerText = ResourceUtility.GetResourceString("ArcIMSButtonCancel");
 
 
-            // Unlike OK, this handler has no "return false".
-            cancelButton.Attributes.Add("onclick", string.Format("{0}var argument='EventArg=imsCancel';var context;{1};", s2, CallbackFunctionString));
+            // Like OK, this handler ends with "return false" so the button does not post the form.
+            cancelButton.Attributes.Add("onclick", string.Format("{0}var argument='EventArg=imsCancel';var context;{1};return false;", s2, CallbackFunctionString));
             cancelButton.Style[HtmlTextWriterStyle.Width] = "75px";
             tCel.Controls.Add(cancelButton);
         }
