@@ -116,7 +116,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 
 		public IMSMapViewNS.MapView MapView
 		{
-			get {return GeocodeResource.MapView;}
+			get {return GeocodeResource == null ? null : GeocodeResource.MapView;}
 		}
 
 		public IMSFeatureLayerNS.FeatureLayer FeatureLayer
@@ -354,6 +354,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 		{
 			//Read the Name attribute
 			this.Name = reader.GetAttribute("Name");
+			// A missing attribute reads as 0 or false, because Convert maps null to those values.
+			this.MinCandidateScore = Convert.ToInt32(reader.GetAttribute("MinCandidateScore"));
+			this.MinMatchScore = Convert.ToInt32(reader.GetAttribute("MinMatchScore"));
+			this.ShowAllCandidates = Convert.ToBoolean(reader.GetAttribute("ShowAllCandidates"));
 			if (!reader.IsEmptyElement)
 			{
 				reader.Read();
@@ -365,11 +369,6 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 					((MapResource)this.resource).ReadXml(reader);			
 				}
 			}
-			// A missing attribute reads as 0 or false, because Convert maps null to those values.
-			this.MinCandidateScore = Convert.ToInt32(reader.GetAttribute("MinCandidateScore"));
-			this.MinMatchScore = Convert.ToInt32(reader.GetAttribute("MinMatchScore"));
-			this.ShowAllCandidates = Convert.ToBoolean(reader.GetAttribute("ShowAllCandidates"));
-
 			// Moves the reader past this element.
 			reader.Read();
 		}
@@ -378,6 +377,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 		{
 			if (this.Name != null)
 				writer.WriteAttributeString("Name",this.Name);
+			writer.WriteAttributeString("MinCandidateScore", this.MinCandidateScore.ToString());
+			// A negative MinMatchScore is not written, so ReadXml restores it as 0.
+			if (this.minMatchScore >= 0)
+				writer.WriteAttributeString("MinMatchScore", this.MinMatchScore.ToString());
+			writer.WriteAttributeString("ShowAllCandidates", this.ShowAllCandidates.ToString());
 
 			System.Xml.Serialization.IXmlSerializable resourceXml = this.Resource as System.Xml.Serialization.IXmlSerializable;
 			if (resourceXml != null)
@@ -386,11 +390,6 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 				resourceXml.WriteXml(writer);
 				writer.WriteEndElement();
 			}
-			writer.WriteAttributeString("MinCandidateScore", this.MinCandidateScore.ToString());
-			// A negative MinMatchScore is not written, so ReadXml restores it as 0.
-			if (this.minMatchScore >= 0)
-				writer.WriteAttributeString("MinMatchScore", this.MinMatchScore.ToString());
-			writer.WriteAttributeString("ShowAllCandidates", this.ShowAllCandidates.ToString());
 		}
 
 		#endregion
