@@ -198,6 +198,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                   if (this.initProps == null)
                   {
                       this.initProps = new RequiresInitProps();
+                      try
+                      {
 
                       InitializationParameters initParams = new InitializationParameters();
                           // Loads every data frame so the layer search below can see all layers.
@@ -215,6 +217,13 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                       string[] split = this.ResourceDefinition.Split('@');
                       if ((split != null) && (split.Length == 2))
                           this.initProps.FeatureLayer = this.initProps.MapView.Layers.FindByName(split[0]) as FeatureLayer;
+                      }
+                      catch
+                      {
+                          // A half-built set is not kept, so the next access tries again.
+                          this.initProps = null;
+                          throw;
+                      }
                   }
               }
               return this.initProps;

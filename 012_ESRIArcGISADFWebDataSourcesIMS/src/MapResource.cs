@@ -131,6 +131,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                         !string.IsNullOrEmpty(this.ServerConnection.ServiceName))
                     {
                         this.initProps = new RequiresInitProps();
+                        try
+                        {
 
                         imsCarto.InitializationParameters inits = new imsCarto.InitializationParameters();
                         // Loads every data frame of the service and asks for relative scales,
@@ -164,6 +166,12 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                         if (this.DisplaySettings != null)
                         {
                             Converter.ApplySettingsToIMSImageDescriptor(this.initProps.MapView.ImageDescriptor, this.DisplaySettings.ImageDescriptor);
+                        }
+                        }
+                        catch
+                        {
+                            this.initProps = null;
+                            throw;
                         }
                     }
                 }
