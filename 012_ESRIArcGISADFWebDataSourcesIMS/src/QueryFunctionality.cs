@@ -117,6 +117,23 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 			}
 		}
 
+		private string[] GetSearchFields(string mapFunctionalityName, string layerID)
+		{
+			Type[] fieldTypes;
+			string[] fields = GetFields(mapFunctionalityName, layerID, out fieldTypes);
+			List<string> searchFields = new List<string>();
+			if (fields != null)
+			{
+				for (int i = 0; i < fields.Length; i++)
+				{
+					// The server's own #ID# and #SHAPE# columns are no field a WHERE clause can name.
+					if (fieldTypes[i] == typeof(string) && !fields[i].StartsWith("#"))
+						searchFields.Add(fields[i]);
+				}
+			}
+			return searchFields.ToArray();
+		}
+
 		#endregion Private methods
 
 		#region IQueryFunctionality Members
@@ -143,20 +160,29 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 
 			// Get Layers using given find properties. 
 			ESRI.ArcGIS.ADF.IMS.Carto.Layer.LayerCollection layers;
-			if ((findParameters.LayersAndFields == null) || (findParameters.LayersAndFields.Count == 0))
+			System.Collections.IDictionary layersAndFields = findParameters.LayersAndFields;
+			if ((layersAndFields == null) || (layersAndFields.Count == 0))
 			{
+				if (layersAndFields == null)
+					layersAndFields = new System.Collections.Hashtable();
 				layers = mapView.Layers.GetAllNestedNonGroupLayers();
 				for (int i = 0; i < layers.Count; i++)
 				{
-					findParameters.LayersAndFields.Add(layers[i].ID, null);
+					layersAndFields.Add(layers[i].ID, null);
 				}
 			}
 			List<DataTable> ResultTables = new List<DataTable>();
-			System.Collections.IDictionaryEnumerator dictEnum = findParameters.LayersAndFields.GetEnumerator();
+			System.Collections.IDictionaryEnumerator dictEnum = layersAndFields.GetEnumerator();
 			while (dictEnum.MoveNext())
 			{
 				string key = dictEnum.Key.ToString();
 				string[] subFields = (string[])(dictEnum.Value);
+				if (subFields == null)
+				{
+					subFields = GetSearchFields(mapFunctionalityName, key);
+					if (subFields.Length == 0)
+						continue;
+				}
 				// this dataset can be any provider type depending on the dataset on which find filter is run.
 				FeatureLayer FLay = mapView.Layers[key] as FeatureLayer;
 				if (FLay == null)
