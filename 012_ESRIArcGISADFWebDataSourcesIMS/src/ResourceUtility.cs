@@ -14,8 +14,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 		#region Generic resource retrieval functions
 
         /// <summary>
-        /// One ResourceManager per base name, created on first use and reused. The dictionary has
-        /// no lock, so concurrent first lookups of the same base name may each create a manager.
+        /// One ResourceManager per base name, created on first use and reused. Access to the
+        /// dictionary is locked, so concurrent first lookups of the same base name share one manager.
         /// </summary>
         static System.Collections.Generic.Dictionary<string, System.Resources.ResourceManager> resourceMgrs = new System.Collections.Generic.Dictionary<string,ResourceManager>();
 
@@ -43,6 +43,8 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
         private static string GetString(string baseName, string name, Type type)
         {
             System.Resources.ResourceManager rm = null;
+            lock (resourceMgrs)
+            {
             if (resourceMgrs.ContainsKey(baseName))
             {
                 rm = resourceMgrs[baseName];
@@ -51,6 +53,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
             {
                 rm = new System.Resources.ResourceManager(baseName, type.Assembly);
                 resourceMgrs[baseName] = rm;
+            }
             }
 
             return rm.GetString(name);
