@@ -334,6 +334,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService.Design
 
     private void UpdateTreeView()
     {
+      if (this.backgroundWorkerWMS.IsBusy)
+      {
+        return;
+      }
       string strRetrievingLayers = string.Empty;
       if (string.IsNullOrEmpty(this.txtWMSSite.Text))
       {
@@ -424,6 +428,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService.Design
             this.richTextBoxWMS.Enabled = true;
             this.treeViewWMS.Enabled = true;
           }
+          else
+          {
+            this.btnOK.Enabled = false;
+          }
           tNode.Text = tNode.Name;
           this.treeViewWMS.Nodes.Add(tNode);
           this.richTextBoxWMS.Text = tNode.Name;
@@ -443,9 +451,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService.Design
       
       // Selection is handled only after a fetch has stored both the layer tree and the service
       // info. The selected node is then cast to WmsTreeNode for its LayerID.
-      if (WmsServiceTreeNode != null && WmsServiceInfoTreeNode != null && tnWMN != null)
+      WmsTreeNode selectedWmsNode = tnWMN as WmsTreeNode;
+      if (WmsServiceTreeNode != null && WmsServiceInfoTreeNode != null && selectedWmsNode != null)
       {
-          int layerID = ((WmsTreeNode)tnWMN).LayerID;
+          int layerID = selectedWmsNode.LayerID;
           DisplayWMSMapInformation(layerID);
       }
     }
@@ -529,10 +538,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService.Design
       }
       catch (Exception)
       {
+        WmsServiceTreeNode = null;
       }
 
-      // Every exception above is swallowed, so the caller gets whatever WmsServiceTreeNode last
-      // held: null if no fetch has ever stored a tree, otherwise the most recently assigned one.
+      // Every exception above is swallowed and clears WmsServiceTreeNode, so the caller gets null
+      // after any failure, otherwise the tree assigned by this fetch.
       return WmsServiceTreeNode;
     }
 
