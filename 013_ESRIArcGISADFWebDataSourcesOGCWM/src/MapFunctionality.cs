@@ -353,7 +353,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
             {
                 // AdjustExtent and ExportMap read the resource's ImageDescriptor. With
                 // MaintainsState set, this functionality's descriptor is swapped in for the draw,
-                // and the saved one is put back at the end of the try block.
+                // and the saved one is put back in the finally block.
                 if (MaintainsState)
                 {
                     imgDescriptor = this.MapResource.DisplaySettings.ImageDescriptor;
@@ -394,16 +394,19 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
                 this.MapResource.OGCWMSMap.GetVisibleLayers(ref visLayersList,ref geoms);
                 // The cast to int[] requires every collected layer ID to be an int.
                 this.MapImage.VisibleLayers = (int[])visLayersList.ToArray(typeof(int));
-                if (MaintainsState)
-                {
-                    this.MapResource.DisplaySettings.ImageDescriptor = imgDescriptor;
-                }
             }
             catch (Exception ex)
             {
                 // Any failure comes out as a plain Exception that carries only the original
                 // message.
                 throw new Exception(ex.Message);
+            }
+            finally
+            {
+                if (MaintainsState)
+                {
+                    this.MapResource.DisplaySettings.ImageDescriptor = imgDescriptor;
+                }
             }
             return this.MapImage;
         }
