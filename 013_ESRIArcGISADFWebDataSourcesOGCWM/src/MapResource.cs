@@ -126,9 +126,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
                         {
                             GISDataSource gisDataSource = _dataSource as GISDataSource;
                             initProps.WMSMap = new OGCWMSMap(NonInitProps.website, NonInitProps.serviceDefinition);
+                            initProps.WMSMap.ResourceDefinition = this.resourceDefinition;
                             // This reads the InitProps getter again while it is still running. It
                             // still returns the object under construction because initProps was
-                            // assigned two lines above, so there is no recursion.
+                            // assigned before the try, so there is no recursion.
                             initProps.WMSMap.MaxInitialSelectedLayers = InitProps.MaxInitialSelectedLayers;
                             if (gisDataSource != null)
                             {
@@ -656,12 +657,13 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
 		public void SaveState()
         {
             // Only objects already created are written back. A property set that was never read
-            // this request leaves the stored entry in place.
+            // this request leaves the stored entry in place, and so does one whose build failed
+            // before it got its map information.
             if (DataSource == null || DataSource.State == null)
             {
                 return;
             }
-            if (initProps != null)
+            if (initProps != null && initProps.MapInformation != null)
             {
                 DataSource.State[keyInit] = initProps;
             }
