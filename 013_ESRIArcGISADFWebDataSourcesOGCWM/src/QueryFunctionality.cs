@@ -251,7 +251,7 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
         public IGISResource Resource
         {
             get { return resource; }
-            set { resource = value; }
+            set { resource = value; mapResource = value as MapResource; }
         }
         /// <summary>
         /// Indicate whether the QueryFunctionality has been initialized.
@@ -333,11 +333,10 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
                 reader.Read();
                 if (reader.Name == "Resource")
                 {
-                    // Only mapResource is restored; resource stays null after deserialization, so
-                    // GetMapFunctionality with an empty name builds a map functionality on a null
-                    // resource.
+                    // Both mapResource and resource are restored from the Resource element.
                     mapResource = new MapResource();
                     mapResource.ReadXml(reader);
+                    resource = mapResource;
                 }
             }
             // Advances past the end of the element so the caller's reader sits on the next node.
