@@ -22,9 +22,14 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.OGCWMSService
       if ((spatialRef.CoordinateSystem as IDSpatialReferenceInfo) != null)
       {
         int id = (spatialRef.CoordinateSystem as IDSpatialReferenceInfo).ID;
-        // The read here is not under the lock, only the add is; two threads may both miss and both
+        // The read and the add each take the lock separately; two threads may both miss and both
         // read the tables, and the first add wins.
-        if (lookupTable.TryGetValue(id, out result))
+        bool found;
+        lock (lockObject)
+        {
+          found = lookupTable.TryGetValue(id, out result);
+        }
+        if (found)
         {
           return result;
         }
