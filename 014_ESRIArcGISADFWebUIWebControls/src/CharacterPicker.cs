@@ -19,6 +19,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         [DllImport("gdi32.dll")]
         static extern IntPtr SelectObject(IntPtr hdc, IntPtr hgdiobj);
 
+        [DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Set only from the combo box selection, so the setter never assigns it directly; a name
         /// not present in the list is ignored.
@@ -206,7 +209,13 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 }
 
 
+                g.Dispose();
+                Image oldImage = pbChars.Image;
                 pbChars.Image = bm;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
         /// <summary>
@@ -234,7 +243,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             Font font = new Font(cbFonts.Text, FONT_SIZE);
             // The list is rebuilt for each font, so a selection from a previous font is cleared
             // just above.
-            indices = GetFontUnicodeRanges(pbChars.CreateGraphics(), font);
+            using (Graphics pg = pbChars.CreateGraphics())
+                indices = GetFontUnicodeRanges(pg, font);
             int count = indices.Count;
             int maxRow = count / COL_PER_PAGE;
             if (count % COL_PER_PAGE != 0)
@@ -244,6 +254,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
             // Height covers every row plus 5 pixels so the bottom border of the last row is not
             // clipped.
+            if (bmChars != null)
+            {
+                bmChars.Dispose();
+            }
             bmChars = new Bitmap(pbChars.Width, (int)Math.Ceiling(maxRow * charBoxSize.Height) + 5, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             Graphics g = Graphics.FromImage(bmChars);
             g.Clear(pbChars.BackColor);
@@ -266,6 +280,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 g.DrawString(s, font, new SolidBrush(ForeColor), loc);
 
             }
+            g.Dispose();
             UpdateScrollbar();
             Invalidate();
         }
@@ -342,6 +357,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
             // release the DC and restore it's default state
             SelectObject(hdc, old);
+            DeleteObject(hFont);
             Marshal.FreeHGlobal(glyphSet);
             g.ReleaseHdc(hdc);
 
