@@ -151,12 +151,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 			
 			if (!string.IsNullOrEmpty(this.CustomJavascript))
 			{
-				script = this.CustomJavascript;
-				writer.AddAttribute("onmousedown", script);
+				script = this.CustomJavascript + ";";
 			}
 			// The client handler is told which item was clicked by this ID. The same ID forms the
 			// element id below.
-			script = String.Format("esriContextMenuItemClicked('{0}');", this.ID);
+			script += String.Format("esriContextMenuItemClicked('{0}');", this.ID);
 			
 			writer.AddAttribute("onmousedown", script);
 
