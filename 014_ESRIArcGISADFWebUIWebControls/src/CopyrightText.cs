@@ -327,14 +327,19 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         ((IStateManager)this.m_vs).LoadViewState(state);
         string copyrightTextString = ViewState["CopyrightText"] as string;
         CopyrightText ct = TypeDescriptor.GetConverter(typeof(CopyrightText)).ConvertFromString(copyrightTextString) as CopyrightText;
-        // Only the text, font, fore color and alignment are restored from the string. Other
-        // settings keep their current values.
+        // All settings are restored from the string.
         if (ct != null)
         {
           this.Text = ct.Text;
           this.Font = ct.Font;
           this.ForeColor = ct.ForeColor;
           this.TextAlignment = ct.TextAlignment;
+          this.FillColor = ct.FillColor;
+          this.Halo = ct.Halo;
+          this.Shadow = ct.Shadow;
+          this.RightToLeft = ct.RightToLeft;
+          this.TextDirection = ct.TextDirection;
+          this.TextAnchorPosition = ct.TextAnchorPosition;
         }
       }
     }
@@ -401,10 +406,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
     public void ReadXml(XmlReader reader)
     {
-      // Colors are written with Color.ToString, such as "Color [Red]", but read back with
-      // Color.FromName. A missing attribute passes null into the parse calls below.
-      this.FillColor = Color.FromName(reader.GetAttribute("FillColor"));
-      this.ForeColor = Color.FromName(reader.GetAttribute("ForeColor"));
+      // Colors are written with Color.ToString, such as "Color [Red]", and read back by parsing
+      // that form. A missing attribute passes null into the parse calls below.
+      this.FillColor = parseColor(reader.GetAttribute("FillColor"));
+      this.ForeColor = parseColor(reader.GetAttribute("ForeColor"));
       this.Halo = Convert.ToBoolean(reader.GetAttribute("Halo"));
       // This restores the tracking flag directly and does not make the state bag track.
       this.m_isTrackingVS = Convert.ToBoolean(reader.GetAttribute("IsTrackingViewState"));
@@ -417,7 +422,12 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
       // Moves past the element's start tag. If the next node is a Font child, it is read first,
       // and the final Read moves past the end of the element.
+      bool isEmpty = reader.IsEmptyElement;
       reader.Read();
+      if (isEmpty)
+      {
+        return;
+      }
 
       if (reader.Name == "Font")
       {
@@ -437,6 +447,37 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         reader.Read();
       }
       reader.Read();
+    }
+
+    private static Color parseColor(string value)
+    {
+      if (value == null || !value.StartsWith("Color [") || !value.EndsWith("]"))
+      {
+        return Color.FromName(value);
+      }
+      string inner = value.Substring(7, value.Length - 8);
+      if (inner == "Empty")
+      {
+        return Color.Empty;
+      }
+      if (inner.IndexOf('=') < 0)
+      {
+        return Color.FromName(inner);
+      }
+      int a = 0, r = 0, g = 0, b = 0;
+      foreach (string part in inner.Split(','))
+      {
+        string[] kv = part.Split('=');
+        int v = int.Parse(kv[1].Trim(), CultureInfo.InvariantCulture);
+        switch (kv[0].Trim())
+        {
+          case "A": a = v; break;
+          case "R": r = v; break;
+          case "G": g = v; break;
+          case "B": b = v; break;
+        }
+      }
+      return Color.FromArgb(a, r, g, b);
     }
 
     public void WriteXml(XmlWriter writer)
