@@ -141,6 +141,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design.Editors
         {
             cboResource.Items.Clear();
             cboLayer.Items.Clear();
+            _resource = "";
+            _layer = "";
+            _layerID = "";
 
             // Drops the cached manager so the ResourceManager getter looks up and initializes the
             // newly selected one.
@@ -169,6 +172,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design.Editors
             cboLayer.Items.Clear();
             // Cleared first so that an early return or exception leaves no stale resource name.
             _resource = "";
+            _layer = "";
+            _layerID = "";
 
             MapResourceManager rm = null;
             GISResourceItem item = null;
