@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
         {
             base.OnComponentChanged(sender, ce);
 
-            ToolbarBase toolbar = (ToolbarBase)ce.Component;
+            ToolbarBase toolbar = ce.Component as ToolbarBase;
 
             // Changes that name no member are ignored.
             if (ce.Member == null)
@@ -92,7 +92,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
                 else if (ce.Member.Name == "CurrentTool")
                 {
                     // Selecting a current tool clears it on the first other toolbar in the same
-                    // group, then stops.
+                    // group that has one, then stops.
                     if ((toolbar.CurrentTool != null) && (toolbar.CurrentTool.Trim() != String.Empty) && (toolbar.Page != null))
                     {
                         foreach (Control control in toolbar.Page.Controls)
@@ -100,7 +100,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls.Design
                             ToolbarBase t = control as ToolbarBase;
                             if (t != null)
                             {
-                                if ((t.ClientID != toolbar.ClientID) && (t.Group == toolbar.Group))
+                                if ((t.ClientID != toolbar.ClientID) && (t.Group == toolbar.Group) && (t.CurrentTool != null) && (t.CurrentTool.Trim() != String.Empty))
                                 {
                                     TypeDescriptor.GetProperties(t)["CurrentTool"].SetValue(t, "");
                                     this.UpdateDesignTimeHtml();
