@@ -105,6 +105,14 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         private static extern IntPtr SelectObject(IntPtr hdc, IntPtr hgdiobj);
 
         /// <summary>
+        /// Deletes a GDI object
+        /// </summary>
+        /// <param name="hObject">The GDI object handle to delete</param>
+        /// <returns>True if the object was deleted</returns>
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
+        /// <summary>
         /// Get a list of valid unicode characters for a given font via the graphics object
         /// </summary>
         /// <param name="graphics">A graphics object</param>
@@ -149,6 +157,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             // The previous object is selected back and the HDC released, in that order, before the
             // Graphics object can be used or disposed again.
             DisplayCharacterConfigurator.SelectObject(deviceContext, oldHandle);
+            DisplayCharacterConfigurator.DeleteObject(fontHandle);
             Marshal.FreeHGlobal(glyphSet);
             graphics.ReleaseHdc(deviceContext);
 
@@ -505,9 +514,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 g.Clear(System.Drawing.Color.White);
                 g.DrawString(character, font, new SolidBrush(Color.Black), x, y);
                 bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
-                // GetBuffer returns the whole internal buffer, which can be longer than the bytes
-                // actually written.
-                byte[] bytes = stream.GetBuffer();
+                byte[] bytes = stream.ToArray();
                 MimeData mimeData = new MimeData(bytes, WebImageFormat.BMP);
                 string key = Guid.NewGuid().ToString();
                 mimeData.StoreMimeInSession(key);
