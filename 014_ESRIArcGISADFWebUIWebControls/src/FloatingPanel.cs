@@ -548,7 +548,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     // the page is not re-rendered.
                     if (Page.IsCallback)
                     {
-                        string result = string.Format(CultureInfo.InvariantCulture, "$find('{0}').setTitle('{1}');", ClientID, value);
+                        string result = string.Format(CultureInfo.InvariantCulture, "$find('{0}').setTitle('{1}');", ClientID, (value ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n"));
                         CallbackResults.Add(CallbackResult.CreateJavaScript(result));
                     }
                 }
@@ -795,11 +795,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 {
                     helpDialog = new HelpDialog();
                     applyPropertiesToChildFloatingPanel(helpDialog, "helpDialog");
-                    // These three setters run on this panel, not on helpDialog, and turn on this
-                    // panel's close button and resizing.
-                    CloseButton = true;
-                    WidthResizable = true;
-                    HeightResizable = true;
+                    // These three setters run on helpDialog and turn on its close button and
+                    // resizing.
+                    helpDialog.CloseButton = true;
+                    helpDialog.WidthResizable = true;
+                    helpDialog.HeightResizable = true;
                     Controls.Add(helpDialog);
                 }
                 return helpDialog;
