@@ -38,7 +38,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 				//already failed to Initialize
 				return null;
 			}
-			if (m_resource == null) 
+			if (m_resource != null) 
 			{
 				DisposeResource();
 			}
