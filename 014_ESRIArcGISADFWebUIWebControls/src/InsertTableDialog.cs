@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
     /// ESRI.ADF.UI.InsertTableDialog, which the startup script in OnPreRender instantiates.
     /// </summary>
     [ClientScriptResource("ESRI.ADF.UI.InsertTableDialog", "ESRI.ArcGIS.ADF.Web.UI.WebControls.LayerFormatEditor.JavaScript.ESRI.ADF.UI.InsertTableDialog.js")]
-    class InsertTableDialog : WebControl
+    class InsertTableDialog : WebControl, INamingContainer
     {
         private Button btnTableOk;
         private Button btnTableCancel;
