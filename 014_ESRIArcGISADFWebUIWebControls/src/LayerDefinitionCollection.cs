@@ -290,6 +290,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     }
                 }
             }
+            else
+            {
+                reader.Read();
+            }
         }
 
         public void WriteXml(XmlWriter writer)
