@@ -162,9 +162,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             {
                 fieldAsTemplate = "{" + info.Name + "}";
                 // In default mode a field is included if it is the display field or visible. In
-                // custom mode it is included only if "{Name}" appears in Title or Contents, and a
-                // null Title or Contents then throws.
-                if ((this.UseDefaultTitleAndContents && (info.Name == this.Fields.DisplayField || info.Visible)) || (!this.UseDefaultTitleAndContents && (this.Title.Contains(fieldAsTemplate) || this.Contents.Contains(fieldAsTemplate))))
+                // custom mode it is included only if "{Name}" appears in Title or Contents; a
+                // null Title or Contents matches nothing.
+                if ((this.UseDefaultTitleAndContents && (info.Name == this.Fields.DisplayField || info.Visible)) || (!this.UseDefaultTitleAndContents && ((this.Title != null && this.Title.Contains(fieldAsTemplate)) || (this.Contents != null && this.Contents.Contains(fieldAsTemplate)))))
                 {
                     fieldsToPopulate.Add(info.Name);
                 }
@@ -529,9 +529,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 // Placeholders for removed fields are stripped from custom templates so they no
                 // longer point at missing columns. Default mode keeps no custom text, so it is
                 // skipped there.
-                if (!this.UseDefaultTitleAndContents && this.Contents.Contains(asTemplate))
+                if (!this.UseDefaultTitleAndContents && this.Contents != null && this.Contents.Contains(asTemplate))
                     this.Contents = this.Contents.Replace(asTemplate, string.Empty);
-                if (!this.UseDefaultTitleAndContents && this.Title.Contains(asTemplate))
+                if (!this.UseDefaultTitleAndContents && this.Title != null && this.Title.Contains(asTemplate))
                     this.Title = this.Title.Replace(asTemplate, string.Empty);
             }
         }
@@ -588,6 +588,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
           if (jsonObj != null)
             this.FromJson(jsonObj);
         }
+      }
+      else
+      {
+        reader.Read();
       }
     }
 
