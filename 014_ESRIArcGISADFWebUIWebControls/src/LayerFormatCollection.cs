@@ -45,15 +45,15 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         public override string ToString()
         {
             string json = this.ToJson();
-            return json.Replace("\"", "'");
+            return json.Replace("'", "\\u0027").Replace("\"", "'");
         }
 
         private void deserialize(string serialized)
         {
             if (string.IsNullOrEmpty(serialized)) return;
 
-            // Undoes the ToString quoting before parsing, which also changes any real apostrophes
-            // inside values.
+            // Undoes the ToString quoting before parsing; apostrophes inside values arrive
+            // as \u0027 escapes and are left untouched.
             string deserialized = serialized.Replace("'", "\"");
             System.Web.Script.Serialization.JavaScriptSerializer jss = new System.Web.Script.Serialization.JavaScriptSerializer();
             IDictionary<string, object> descrialedDictionary 
@@ -147,6 +147,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                         this.FromJson(json);
                     }
                 }
+            }
+            else
+            {
+                reader.Read();
             }
 
             return;
