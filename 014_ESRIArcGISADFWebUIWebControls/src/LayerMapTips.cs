@@ -247,9 +247,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 			{
 				if(qf!=null)qf.Dispose();
 
-				// Disposes the resource only if initialized above; the coded value step later
-				// reads gri.Resource again.
-				if(itemWasInitialized) mr.Dispose();
+				// Disposes the resource only if initialized above and the coded value step will
+				// not read gri.Resource again.
+				if(itemWasInitialized && (dt == null || !this.ShowCodedValuesAsDescriptions)) mr.Dispose();
 			}
 
 			if(dt == null) return;
@@ -258,7 +258,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
 			FeatureGraphicsLayer fgl = Converter.ToGraphicsLayer(dt) as FeatureGraphicsLayer;
 
-			if(fgl == null) return;
+			if(fgl == null)
+			{
+				if(itemWasInitialized && this.ShowCodedValuesAsDescriptions) mr.Dispose();
+				return;
+			}
 
 			// Rendered on the client so tips can pop up in the browser without a server round trip
 			// per feature.
