@@ -291,8 +291,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
 			StringBuilder s = new StringBuilder();
 
-      string extenderScript = String.Format("$create(ESRI.ADF.UI.MapCopyrightText, {{\"copyrightText\":{1},\"calloutWindowTitleText\":{2}}}, null, {{\"map\":\"{3}\"}}, $get('{0}'));",
-        this.ClientID, ToJavaScriptString(copyrightString), ToJavaScriptString(CalloutWindowTitleText), MapInstance.ClientID);
+      Map mapInstance = MapInstance;
+      string mapReference = mapInstance != null ? String.Format("{{\"map\":\"{0}\"}}", mapInstance.ClientID) : "null";
+      string extenderScript = String.Format("$create(ESRI.ADF.UI.MapCopyrightText, {{\"copyrightText\":{1},\"calloutWindowTitleText\":{2}}}, null, {3}, $get('{0}'));",
+        this.ClientID, ToJavaScriptString(copyrightString), ToJavaScriptString(CalloutWindowTitleText), mapReference);
       s.AppendLine(extenderScript);
 
 			return s.ToString();
