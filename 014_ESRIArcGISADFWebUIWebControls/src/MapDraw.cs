@@ -247,8 +247,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     resetEvent.Set();
                 }
             }
-            // This frees the slot by name for every thread in the process, not only this one.
-            Thread.FreeNamedDataSlot("MapDrawContext");
+            // This clears the slot's value for this thread only.
+            Thread.SetData(Thread.GetNamedDataSlot("MapDrawContext"), null);
         }
     }
 }
