@@ -463,7 +463,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             // creating the thread delegate from it throws.
             threads[i] = new Thread(new ThreadStart(mapDraws[i].Draw));
             threads[i].Start();
-            transparency[i] = iMapFunctionality.DisplaySettings.Transparency / 100f;
+            transparency[i] = iMapFunctionality.DisplaySettings.Transparency;
           }
           // Blocks until every layer has signalled. WaitHandle.WaitAll accepts at most 64 handles,
           // so the layer count is bounded by that.
@@ -708,6 +708,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       {
         Exception ex = null;
         MapImage mi = drawUsingMap(mapFunctionalities[0], originalImageDescriptors[0], getImageFileName(mapFunctionalities[0].DisplaySettings.ImageDescriptor.ImageFormat), matchingExtent, forBlending, out ex);
+        mapFunctionalities[0].DisplaySettings.ImageDescriptor = originalImageDescriptors[0];
         mapImages[((IGISFunctionality)mapFunctionalities[0]).Resource.Name] = mi;
         if (ex != null)
           exceptions.Add(((IGISFunctionality)mapFunctionalities[0]).Resource.Name, ex);
@@ -1156,7 +1157,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         }
         else
           if (!UseMimeData) //write to file
-            mi = WriteImageToFile(tmpMapImage, outImageFilename, extent, imageFormat);
+            mi = WriteImageToFile(image != null ? new MapImage(new MimeData(ESRI.ArcGIS.ADF.Converter.ToByteArray(image, imageFormat), imageFormat)) : tmpMapImage, outImageFilename, extent, imageFormat);
       }
       else
         //if we get mimeData as null we will display the default 'x' gif if we are not using mime
