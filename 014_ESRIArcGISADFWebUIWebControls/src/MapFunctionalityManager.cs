@@ -551,9 +551,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             Dictionary<string, bool> toCache = StateManager.GetProperty("tiled") as Dictionary<string, bool>;
             if (toCache == null)
                 return false;
-            // When a dictionary exists, a resource name that was never stored makes the indexer
-            // throw.
-            return toCache[resource];
+            // A resource name that was never stored counts as not tiled.
+            bool tiled;
+            return toCache.TryGetValue(resource, out tiled) && tiled;
         }
         private void setTreatAsTiled(string resource, bool value)
         {
