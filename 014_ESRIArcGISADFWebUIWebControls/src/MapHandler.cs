@@ -455,7 +455,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
       // since we draw individual resources convert the level index to the individual resource level index.
       // since the client (toc) doesnt know about drawingmethod type of the lods we need this hack.
-      if (iLevel >= 0 && drawUtility.MapTilingManager.LevelMappings != null)
+      if (!webTierBlending && iLevel >= 0 && drawUtility.MapTilingManager.LevelMappings != null)
       {
         int counterLodIndex = -1;
         for (int i = 0; i < drawUtility.MapTilingManager.LevelMappings[resource.Name].Count; i++)
@@ -487,7 +487,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       // get some info about the browser and if we have to convert the PNG24 Tiles
       // we cache the result in the ResourceState object
       bool isPNG24 = false;
-      object isPNG24Value = resourceManager.StateManager.Get(resource.Name+"_IsPNG24");
+      string stateName = webTierBlending ? "webTierBlendingOfAllResources" : resource.Name;
+      object isPNG24Value = resourceManager.StateManager.Get(stateName+"_IsPNG24");
       if (isPNG24Value == null)
       {
         if (context.Request.Browser.MajorVersion < 7 && context.Request.Browser.Browser == "IE")
@@ -503,7 +504,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             	isPNG24 = true;
           }
         }
-        resourceManager.StateManager.Add(resource.Name + "_IsPNG24", isPNG24);
+        resourceManager.StateManager.Add(stateName + "_IsPNG24", isPNG24);
       }
       else if (isPNG24Value is bool)
       {
@@ -514,7 +515,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             using (Drawing.Bitmap objCounter = image.GetImage())
 			{
 				
-                if (resource.DisplaySettings.Transparency > 0)
+                if (resource != null && resource.DisplaySettings.Transparency > 0)
 				{
 					using(Drawing.Bitmap bmp=ESRI.ArcGIS.ADF.Web.Display.Drawing.GdiUtility.MakeImageTransparent(objCounter,resource.DisplaySettings.Transparency))
 					{
