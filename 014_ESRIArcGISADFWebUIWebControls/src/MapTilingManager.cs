@@ -276,7 +276,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                         if (mapInfo != null)
                         {
                             TileCacheInfo tileCacheInfo = mapInfo.TileCacheInfo;
-                            if (tileCacheInfo != null)
+                            if (tileCacheInfo != null && tileCacheInfo.LodInfos != null)
                             {
                                 // Levels that share a resolution across resources are merged into
                                 // one entry holding the largest column and row counts. The first
