@@ -607,9 +607,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             MemoryStream ms = new MemoryStream();          
             bmp.Save(ms, Converter.ToMicrosoftImageFormat(ImageFormat));
-            // GetBuffer returns the whole internal buffer, which can be longer than the encoded
-            // image; ToArray would return only the written bytes.
-            byte[] pixels = ms.GetBuffer();
+            byte[] pixels = ms.ToArray();
             ms.Close();
             return new MimeData(pixels, ImageFormat);
         }
@@ -618,7 +616,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             MemoryStream ms = new MemoryStream();          
             b.Save(ms, Converter.ToMicrosoftImageFormat(ImageFormat));
-            byte[] pixels = ms.GetBuffer();
+            byte[] pixels = ms.ToArray();
             ms.Close();
             MimeData mimeData = new MimeData(pixels, ImageFormat);                         
                             
@@ -720,7 +718,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             // Both NaN and 0 map to NaN so callers skip the transform entirely when the map is not
             // rotated.
-            if (Double.IsNaN(mapInstance.Rotation) || mapInstance.Rotation == 0.0)
+            if (mapInstance == null || Double.IsNaN(mapInstance.Rotation) || mapInstance.Rotation == 0.0)
                 return Double.NaN;
             else
                 return mapInstance.Rotation * -1;
@@ -770,9 +768,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             protected override string GetScript()
             {
                 // The client control gets the speed as a property and the map's ClientID as a
-                // component reference; a missing map makes mapInstance null here.
-                return string.Format("$create(ESRI.ADF.UI.Navigation, {{\"speed\":\"{0}\"}}, null, {{\"map\":\"{1}\"}}, $get('{2}'));",
-                    _nav.Speed, _nav.mapInstance.ClientID, _nav.ClientID);
+                // component reference; a missing map passes no references.
+                ESRI.ArcGIS.ADF.Web.UI.WebControls.Map map = _nav.mapInstance;
+                return string.Format("$create(ESRI.ADF.UI.Navigation, {{\"speed\":\"{0}\"}}, null, {1}, $get('{2}'));",
+                    _nav.Speed, map != null ? string.Format("{{\"map\":\"{0}\"}}", map.ClientID) : "null", _nav.ClientID);
             }
             public string GetCreateScript()
             {
