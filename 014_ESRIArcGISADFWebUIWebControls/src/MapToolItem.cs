@@ -31,8 +31,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         }
 
         /// <summary>
-        /// Reads back the keys written by GetObjectData. EnablePostBack is not among them, so after
-        /// this round trip it reads as its default, false.
+        /// Reads back the keys written by GetObjectData. EnablePostBack reads as its default, false,
+        /// when its key is absent.
         /// </summary>
         public MapToolItem(SerializationInfo info, StreamingContext context)
         {
@@ -42,6 +42,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             this.ClientToolAction = ca;
             this.Name = info.GetString("name");
             this.ShowLoading = info.GetBoolean("showload");
+            foreach (SerializationEntry entry in info)
+            {
+                if (entry.Name == "enablePostBack")
+                    this.EnablePostBack = Convert.ToBoolean(entry.Value);
+            }
         }
         /// <summary>
         /// Creates a new tool.
@@ -397,6 +402,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             info.AddValue("name", Name);
             info.AddValue("clientaction", Enum.Format(typeof(MapClientToolAction), ClientToolAction, "G"));
             info.AddValue("showload", ShowLoading);
+            info.AddValue("enablePostBack", EnablePostBack);
         }
 
         #endregion
