@@ -202,14 +202,14 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 		/// A non-blank name that is not yet used is kept. Otherwise the name, or the base when it
 		/// is empty, gets the first free numeric suffix; for example, "Tool" with "Tool" and
 		/// "Tool0" taken gives "Tool1". Count+1 tries always finds a free suffix. A null name
-		/// throws at the Length check.
+		/// uses the base.
 		/// </summary>
 		private string generateName(string namebase, string name)
 		{
 			if (name != null && name.Trim() != string.Empty)
 				if (Find(name) == null)
 					return name;
-			if (name.Length != 0)
+			if (name != null && name.Length != 0)
 				namebase = name;
 
 			for (int i = 0; i <= m_toolItems.Count; i++)
