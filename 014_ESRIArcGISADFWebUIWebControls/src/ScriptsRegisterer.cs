@@ -140,7 +140,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             if (hasPath)
                 return script.Path;
 
-            Assembly assembly = AssemblyCache.Load(script.Assembly);
+            // A name without an assembly names a framework script, as ScriptManager reads it.
+            Assembly assembly = hasAssembly ? AssemblyCache.Load(script.Assembly) : typeof(ScriptManager).Assembly;
             // The resource URL is resolved against the first exported type, so the assembly must
             // export at least one public type.
             return page.ClientScript.GetWebResourceUrl(assembly.GetExportedTypes()[0], script.Name);
