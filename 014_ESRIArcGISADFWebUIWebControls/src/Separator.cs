@@ -204,9 +204,9 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <param name="builder"></param>
         protected internal override void Render(ToolbarBase toolbar, int itemWidth, int itemHeight, bool inDesignMode, StringBuilder builder)
         {
-            // The vertical image name is kept as a bare file name when DefaultImage is set. The
-            // DefaultImage value itself is not used as the src.
-            string imageURL = "esriSeparator_vertical.gif";
+            // When DefaultImage is set, its resolved URL is used as the src in either orientation;
+            // an "esri" image name is resolved by the toolbar, as for the other toolbar items.
+            string imageURL = String.IsNullOrEmpty(DefaultImage) ? String.Empty : DefaultImage.StartsWith("esri") ? toolbar.GetESRIImageUrl(DefaultImage) : toolbar.ResolveUrl(DefaultImage);
 
             // In a V orientation the separator is a cell whose height matches the toolbar and
             // whose width is Size. Otherwise it is a row whose width matches the toolbar and whose
