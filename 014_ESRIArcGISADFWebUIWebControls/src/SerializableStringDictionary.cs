@@ -57,6 +57,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 			}
 		}
 
+		private static readonly XmlSerializer entrySerializer = new XmlSerializer (typeof(ArrayList) , new Type[] { typeof(StringDictionaryEntry) } );
+
 		#region IXmlSerializable Members
 
 		public XmlSchema GetSchema()
@@ -66,13 +68,14 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
 		public void ReadXml(System.Xml.XmlReader reader)
 		{
-			XmlSerializer serializer = new XmlSerializer (typeof(ArrayList) , new Type[] { typeof(StringDictionaryEntry) } );
+			XmlSerializer serializer = entrySerializer;
 
 			// Steps past the wrapping element so the serializer starts at the inner ArrayList
 			// element.
 			reader.Read ();
 
             ArrayList li = serializer.Deserialize(reader) as ArrayList;
+            reader.ReadEndElement ();
 
             // A payload that does not deserialize to an ArrayList leaves the dictionary unchanged.
             if (li == null)
@@ -88,7 +91,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
 		public void WriteXml(System.Xml.XmlWriter writer)
 		{
-			XmlSerializer serializer = new XmlSerializer (typeof(ArrayList) , new Type[] { typeof(StringDictionaryEntry) } );
+			XmlSerializer serializer = entrySerializer;
 			
 			ArrayList li = new ArrayList ();
 			// StringDictionary keeps keys in lower case, so the written keys are lower case
