@@ -219,6 +219,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             if (this.Session != null && PageID.Length > 0 && !string.IsNullOrEmpty(this.ControlID))
             {
                 Session[string.Format("{0}{1}_{2}", PageID, this.ControlID, property)] = val;
+                if (viewStateProps.Remove(property))
+                    m_viewState.Remove(property);
+                if (m_hashTable != null)
+                    m_hashTable.Remove(property);
             }
             else if (m_viewState != null)
             {
@@ -264,7 +268,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             if (IsSessionStateEnabled)
             {
-                if (recursive)
+                if (recursive && m_control != null)
                 {
                     foreach (Control ctl in m_control.Controls)
                     {
