@@ -199,6 +199,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         /// <param name="e">An <see cref="T:System.EventArgs"/> that contains the event data. </param>
         protected override void OnInit(EventArgs e)
         {
+            base.OnInit(e);
             if (!Page.IsPostBack)
             {
                 configureXmlDataSource();
