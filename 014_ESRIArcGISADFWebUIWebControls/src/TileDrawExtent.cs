@@ -338,7 +338,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             //doesn't match, if so, get the next closest one
             double matchResolution = 0;
             double res = 0, resN = 0, inRet = 0;
-            inRet = 0;
+            inRet = listResolution.Count > 0 ? listResolution[0] : 0;
             exactMatch = false;
 
             for (int i = 0; i < listResolution.Count; i++)
