@@ -119,6 +119,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       TotalLevels = Convert.ToInt32(reader.GetAttribute("TotalLevels"));
       TileWidth = Convert.ToInt32(reader.GetAttribute("TileWidth"));
       TileHeight = Convert.ToInt32(reader.GetAttribute("TileHeight"));
+      if (reader.IsEmptyElement)
+        return;
       reader.Read();
 
       if (reader.Name == "CurrentLevel")
@@ -139,12 +141,14 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 
       if (reader.Name == "LevelMappings")
       {
+        bool emptyMappings = reader.IsEmptyElement;
         reader.Read();
         LevelMappings = new Dictionary<string, List<LevelMapping>>();
         while (reader.Name == "LevelMapping")
         {
           string projectionName = reader.GetAttribute("name");
           List<LevelMapping> mappings = new List<LevelMapping>();
+          bool emptyMapping = reader.IsEmptyElement;
           // Each LevelMapping ReadXml is expected to move the reader past its own element; if it
           // did not, this inner loop would never end.
           reader.Read();
@@ -155,16 +159,19 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             mappings.Add(mapping);
           }
           LevelMappings[projectionName] = mappings;
-          // Skips the end tag of LevelMapping before testing the next sibling.
-          reader.Read();
+          // Skips the end tag of a non-empty LevelMapping before testing the next sibling.
+          if (!emptyMapping)
+            reader.Read();
         }
-        reader.Read();
+        // Skips the end tag of a non-empty LevelMappings.
+        if (!emptyMappings)
+          reader.Read();
       }
 
       // Moves onto the closing TilingScheme tag; the assertion checks this in debug builds only.
       reader.Read();
 
-      Debug.Assert(reader.Name == "TilingScheme" && reader.NodeType == XmlNodeType.EndElement, String.Format("Expected </TilingScheme>, got {0}", reader.ReadOuterXml()));
+      Debug.Assert(reader.Name == "TilingScheme" && reader.NodeType == XmlNodeType.EndElement, String.Format("Expected </TilingScheme>, got {0} {1}", reader.NodeType, reader.Name));
 
     }
 
