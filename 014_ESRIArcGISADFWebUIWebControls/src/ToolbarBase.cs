@@ -499,11 +499,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         protected override void OnLoad(EventArgs e)
         {
             Trace("Toolbar WebControl", "Begin OnLoad");
-            // base.OnLoad runs only under the same condition, so Load handlers are not raised when
-            // StateManager is on the page.
+            base.OnLoad(e);
+            // setupControl runs only under the same condition as in OnInit.
             if (!this.StateManager.IsOnPage || this.DesignMode)
             {
-                base.OnLoad(e);
                 setupControl();
             }
             // Browser detection runs on every load because RenderRuntime depends on it, both for
@@ -713,9 +712,10 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                     string buddyString = "";
                     for (i1 = 0; i1 < bc.Count; i1++)
                     {
-                        // A missing buddy control makes GetControl's result null and the ClientID
-                        // access throws before the fallback below is reached.
-                        string buddyControlClientID = Utility.GetControl(bc[i1].Name, this.Page.Controls).ClientID;
+                        // A missing buddy control makes GetControl's result null, and the fallback
+                        // below is used.
+                        System.Web.UI.Control buddyControl = Utility.GetControl(bc[i1].Name, this.Page.Controls);
+                        string buddyControlClientID = buddyControl != null ? buddyControl.ClientID : null;
                         if (buddyControlClientID == null) // could not find the control. use Name instead which works in page scenarios
                             buddyControlClientID = bc[i1].Name;
                         if (buddyString.Length > 0)
@@ -752,12 +752,11 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                             InteractiveToolbarItem interactiveItem =
                                 toolbarItems[i1] as InteractiveToolbarItem;
 
-                            // The second test can be true only when the resource string
-                            // "WebControlNone" is blank, because the action must both trim to ""
-                            // and equal that string.
+                            // A blank action, or one equal to the resource string
+                            // "WebControlNone", means no client action.
                             if (interactiveItem.ClientAction == null
                                 || (interactiveItem.ClientAction.Trim() == ""
-                                && interactiveItem.ClientAction ==
+                                || interactiveItem.ClientAction ==
                                 ResourceUtility.GetStringResource("WebControlNone")))
                                 onClickEvent = "";
                             else if ((tool == null) || (interactiveItem.IsClientActionCustom == true))
