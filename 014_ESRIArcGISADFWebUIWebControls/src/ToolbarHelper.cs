@@ -17,19 +17,19 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
 		{
 			StringBuilder builder = new StringBuilder(512);
 			// The style is written as attributes on a tag with an empty name, so the output holds
-			// a single style="..." attribute.
+			// a style="..." attribute, along with a class attribute when a CSS class is set.
 			HtmlTextWriter writer = new HtmlTextWriter(new StringWriter(builder));
 			style.AddAttributesToRender(writer);
 			writer.RenderBeginTag("");
 			string res = builder.ToString();
 
-			// The text between the first and last double quote is the CSS declaration list. If
-			// there are no quotes, an empty string is returned.
-			int startIndex = res.IndexOf("\"");
-			int endIndex = res.LastIndexOf("\"");
+			// The text between the quotes of the style attribute is the CSS declaration list. If
+			// there is no style attribute, an empty string is returned.
+			int startIndex = res.IndexOf("style=\"");
+			int endIndex = startIndex > -1 ? res.IndexOf("\"", startIndex + 7) : -1;
 			if (startIndex > -1 && endIndex > -1)
 			{
-				return res.Substring(startIndex + 1, endIndex - startIndex - 1);
+				return res.Substring(startIndex + 7, endIndex - startIndex - 7);
 			}
 			else
 			{
@@ -65,7 +65,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                 string position = toolbar.Style[HtmlTextWriterStyle.Position];
 
                         builder.Append(left != "" ? "left:" + left + ";" : "");
-                        builder.Append(top != "" ? "top:" + top + "px;" : "");
+                        builder.Append(top != "" ? "top:" + top + ";" : "");
                         builder.Append(position != "" ? "position:" + position + ";" : "");
 
                 // Width and height come from Unit.Value and are always written in px, whatever
