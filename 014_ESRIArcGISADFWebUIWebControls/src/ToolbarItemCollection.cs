@@ -120,7 +120,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
         {
             if (name != null && name.Trim() != string.Empty && this.Find(name) == null)
                 return name;
-            if (name.Length != 0)
+            if (name != null && name.Length != 0)
                 namebase = name ;
             // Count + 1 candidates are tried and at most Count of them can already be in use, so
             // one of them is free.
