@@ -705,7 +705,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             {
                 string navigateUrl = this.CustomOnClick;
                 if (String.IsNullOrEmpty(navigateUrl))
-                    navigateUrl = string.Format("$find('{0}')._nodeClicked('{1}');return false;", this.TreeViewPlus.ClientID, this.NodeID);
+                    navigateUrl = string.Format("javascript:$find('{0}')._nodeClicked('{1}');", this.TreeViewPlus.ClientID, this.NodeID);
 
                 writer.RenderBeginTag(HtmlTextWriterTag.Td);
                 // Both td and a are opened here, and the pending text-cell attributes go onto the
