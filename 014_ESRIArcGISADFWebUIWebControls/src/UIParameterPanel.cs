@@ -247,7 +247,7 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
       StringBuilder onclickArgument = new StringBuilder();
       onclickArgument.Append("var argument='EventArg=ok'");
       foreach (KeyValuePair<string, TextBox> kv in processedTextboxes)
-        onclickArgument.AppendFormat("+'&{0}='+document.getElementById('{1}').value", kv.Key.Replace(' ', '_'), kv.Value.ClientID);
+        onclickArgument.AppendFormat("+'&{0}='+document.getElementById('{1}').value.replace(/&/g,'__amp__')", kv.Key.Replace(' ', '_'), kv.Value.ClientID);
       foreach (KeyValuePair<string, DropDownList> kv in processedDropDownLists)
         onclickArgument.AppendFormat("+'&{0}='+document.getElementById('{1}').selectedIndex", kv.Key.Replace(' ', '_'), kv.Value.ClientID);
       // CallbackFunctionString expects local variables named argument and context, so both are
