@@ -302,7 +302,7 @@ namespace ESRI.ArcGIS.Carto
 	/// </summary>
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-	public sealed class IRealTimeFeedEvents_SinkHelper
+	public sealed class IRealTimeFeedEvents_SinkHelper : IRealTimeFeedEvents
 	{
 		/// <summary>
 		/// Cookie value of the IConnectionPoint object.
