@@ -49,10 +49,12 @@ namespace ESRI.ArcGIS.Carto
 		/// <summary>
 		/// Returns, as a BSTR, the oldest XML namespace that this collection can be read from.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_MinNamespaceSupported();
+		public virtual extern string MinNamespaceSupported
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
 		#endregion
 
 		#region "IPersistStream implementations"
