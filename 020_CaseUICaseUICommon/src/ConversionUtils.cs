@@ -414,7 +414,7 @@ namespace CaseUI.CaseUICommon {
             while (iPos != 0) {
                 iPos = Convert.ToInt16(IllegalChar(sName));
                 if (iPos != 0) {
-                    sName.Insert(iPos, sIllegalChars);
+                    sName = sName.Remove(iPos - 1, 1).Insert(iPos - 1, sIllegalChars);
                 }
             }
             return sName;
@@ -438,7 +438,9 @@ namespace CaseUI.CaseUICommon {
             if (sString == "") {
                 return iPos;
             }
-            iPos = sString.IndexOf(ALPHA_NUM);
+            while ((iPos < sString.Length) && ((ALPHA_NUM.IndexOf(sString[iPos]) >= 0) || (sString[iPos] == '_'))) {
+                iPos++;
+            }
             if (iPos != sString.Length) {
                 return iPos + 1;
             } else {
@@ -817,7 +819,7 @@ namespace CaseUI.CaseUICommon {
             short result = 0;
             switch (sType.ToUpper()) {
                 case "INTEGER":
-                    result = 18;//TypeCode.String
+                    result = 7;//TypeCode.Int16
                     break;
                 case "INT":
                     result = 7;//TypeCode.Int16
