@@ -93,7 +93,10 @@ namespace ESRI.ArcGIS.Client
             if (oldValue != null)
             {
                 if (DrawSurface != null)
+                {
                     DrawSurface.Dispose();
+                    DrawSurface = null;
+                }
                 Canvas.Children.Clear();
             }
             if (newValue != null)
@@ -103,7 +106,7 @@ namespace ESRI.ArcGIS.Client
                 if (newValue.Layers.OfType<AcceleratedDisplayLayers>().Any(a => !ReferenceEquals(a, this)))
                     throw new NotSupportedException("Only one AcceleratedGroupLayer instance supported by the map");
 
-                if (IsInitialized && InitializationFailure != null && !Map.UseAcceleratedDisplay)
+                if (IsInitialized && InitializationFailure == null && !Map.UseAcceleratedDisplay)
                 {
                     DrawSurface = new DrawingSurface(newValue.Dpi, this);
                     Canvas.Children.Add(DrawSurface.UIElement);
