@@ -525,6 +525,9 @@ namespace ESRI.ArcGIS.Client.AdvancedSymbology
             if (cell == null)
                 return;
 
+            if (!_hasValidSpatialReference)
+                return;
+
             var n = NativeLayer as NativeS57Layer;
             if (n == null)
                 return;
@@ -608,7 +611,8 @@ namespace ESRI.ArcGIS.Client.AdvancedSymbology
                     using (n.Lock)
                     {
                         // Cells are removed by their Id.
-                        NativeS57LayerMethods.S57LayerRemoveCell(n.NativeLayerPointer, cell.Id);
+                        if (n.NativeLayerPointer != IntPtr.Zero)
+                            NativeS57LayerMethods.S57LayerRemoveCell(n.NativeLayerPointer, cell.Id);
                     }
                 }
 
@@ -621,11 +625,14 @@ namespace ESRI.ArcGIS.Client.AdvancedSymbology
             if (_hasValidSpatialReference)
             {
                 var n = NativeLayer as NativeS57Layer;
+                if (n == null)
+                    return;
                 using (n.Lock)
                 {
                     // Removes every native cell. Their S57Cell objects keep whatever status they
                     // had.
-                    NativeS57LayerMethods.S57LayerRemoveAllCells(n.NativeLayerPointer);
+                    if (n.NativeLayerPointer != IntPtr.Zero)
+                        NativeS57LayerMethods.S57LayerRemoveAllCells(n.NativeLayerPointer);
                 }
             }
         }
