@@ -199,7 +199,7 @@ namespace ESRI.ArcGIS.Client.AdvancedSymbology
             m[MessageActionPropertyName] = "update";
 
             // points are SR independant, it is the SR of the mask that is sent that are important
-            IEnumerable<string> points = controlPoints.Select(p => p.X + "," + p.Y);
+            IEnumerable<string> points = controlPoints.Select(p => p.X.ToString(CultureInfo.InvariantCulture) + "," + p.Y.ToString(CultureInfo.InvariantCulture));
             // An empty set of control points gives an empty string.
             m[MessageControlPointsPropertyName] = string.Join(";", points);
             return m;
