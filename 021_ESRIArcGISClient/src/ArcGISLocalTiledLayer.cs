@@ -139,6 +139,7 @@ namespace ESRI.ArcGIS.Client
                 _initBackgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(InitCompleted);
                 _initBackgroundWorker = null;
             }
+            _initalizing = false;
 
             // These resets match the field initializers, so a reloaded cache starts as a fresh
             // layer would.
