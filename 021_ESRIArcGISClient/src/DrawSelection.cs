@@ -166,6 +166,11 @@ namespace ESRI.ArcGIS.Client
                 oldValue.TouchHelper.GestureStarted -= selection.Map_GestureStarted;
                 oldValue.TouchHelper.TouchDrag -= selection.Map_Drag;
                 oldValue.TouchHelper.GestureCompleted -= selection.Map_GestureCompleted;
+                selection.selectionLayer.ClearGraphics();
+                if (oldValue.GetValue(Map.MapToolProperty) == selection)
+                    oldValue.ClearValue(Map.MapToolProperty);
+                if (oldValue.InternalLayers.Contains(selection.selectionLayer))
+                    oldValue.InternalLayers.Remove(selection.selectionLayer);
             }
 
             if (newValue != null)
@@ -175,6 +180,8 @@ namespace ESRI.ArcGIS.Client
                 newValue.TouchHelper.GestureStarted += selection.Map_GestureStarted;
                 newValue.TouchHelper.TouchDrag += selection.Map_Drag;
                 newValue.TouchHelper.GestureCompleted += selection.Map_GestureCompleted;
+                if (selection.IsEnabled)
+                    selection.Activate();
             }
         }
 
@@ -311,14 +318,15 @@ namespace ESRI.ArcGIS.Client
         }
 
         /// <summary>
-        /// True only for a stylus-type tablet device; such input is left to the touch gesture
+        /// True for a stylus-type or touch-type tablet device; such input is left to the touch gesture
         /// handlers so it is not processed twice.
         /// </summary>
         private bool IsTouchDevice(MouseEventArgs e)
         {
             if (e.StylusDevice != null)
             {
-                if (e.StylusDevice.TabletDevice.Type == TabletDeviceType.Stylus)
+                if (e.StylusDevice.TabletDevice.Type == TabletDeviceType.Stylus
+                    || e.StylusDevice.TabletDevice.Type == TabletDeviceType.Touch)
                     return true;
             }
             return false;
