@@ -40,8 +40,8 @@ namespace ESRI.ArcGIS.Client
         static ESRI.ArcGIS.Client.Geometry.PointCollection arrow;
 
         /// <summary>
-        /// Cached base triangle; the apex sits at y = -2 while the base is at y = 1, so the shape
-        /// spans -1..1 in X and -2..1 in Y before envelope scaling.
+        /// Cached base triangle; the apex sits at y = 0 while the base is at y = 1, so the shape
+        /// spans 0..1 in X and 0..1 in Y before envelope scaling.
         /// </summary>
         static PointCollection TriangleBase
         {
@@ -51,10 +51,10 @@ namespace ESRI.ArcGIS.Client
                 {
                     triangle = new PointCollection
                     {
-                        new MapPoint(0, -2),
+                        new MapPoint(.5, 0),
                         new MapPoint(1, 1),
-                        new MapPoint(-1, 1),
-                        new MapPoint(0, -2)
+                        new MapPoint(0, 1),
+                        new MapPoint(.5, 0)
                     };
                 }
                 return triangle;
