@@ -213,7 +213,7 @@ namespace ESRI.ArcGIS.Client {
 			if (dict.ContainsKey("sortValue"))
 				item.SortValue = dict["sortValue"];
 			if (dict.ContainsKey("ascending"))
-				item.Ascending = string.Equals("true", dict["ascending"] as string, StringComparison.OrdinalIgnoreCase);
+				item.Ascending = dict["ascending"] is bool ? (bool)dict["ascending"] : string.Equals("true", dict["ascending"] as string, StringComparison.OrdinalIgnoreCase);
 			if (dict.ContainsKey("lockRasterIds")) {
 				var values = dict["lockRasterIds"] as System.Collections.IEnumerable;
 				if (values != null)

@@ -205,9 +205,8 @@ namespace Esri.ArcGISRuntime.Layers
 
             if (dict.ContainsKey("ascending"))
             {
-                // "ascending" is true only when the value is a string equal to "true", ignoring
-                // case; any other value, including a non-string boolean, leaves it false.
-                mosaicRule.Ascending = string.Equals("true", dict["ascending"] as string, StringComparison.OrdinalIgnoreCase);
+                // "ascending" is a JSON boolean, or a string equal to "true", ignoring case.
+                mosaicRule.Ascending = dict["ascending"] is bool ? (bool)dict["ascending"] : string.Equals("true", dict["ascending"] as string, StringComparison.OrdinalIgnoreCase);
             }
 
             if (dict.ContainsKey("lockRasterIds"))
