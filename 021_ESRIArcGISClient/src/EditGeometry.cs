@@ -1199,21 +1199,22 @@ namespace ESRI.ArcGIS.Client
                 // twice.
                 vertexLayer.ClearGraphics();
 
-                // remove the vertex layer from the map
-                this.Map.InternalLayers.Remove(vertexLayer);
                 vertexLayer.MouseLeftButtonDown -= vertexLayer_MouseLeftButtonDown;
                 vertexLayer.MouseLeave -= vertexLayer_MouseLeave;
                 vertexLayer.MouseEnter -= vertexLayer_MouseEnter;
 
-                // Returning here skips the cleanup below (undo stack, handlers on layerGraphic,
-                // state fields) when Map is null.
-                if (this.Map == null) return;
+                // The map-side cleanup is skipped when Map is null; the cleanup below still runs.
+                if (this.Map != null)
+                {
+                    // remove the vertex layer from the map
+                    this.Map.InternalLayers.Remove(vertexLayer);
 
-                this.Map.TouchHelper.GestureStarted -= TouchHelper_GestureStarted;
-                this.Map.TouchHelper.Tap -= TouchHelper_Tap;
-                this.Map.TouchHelper.DoubleTap -= TouchHelper_DoubleTap;
-                this.Map.TouchHelper.TouchDrag -= TouchHelper_TouchDrag;
-                this.Map.TouchHelper.GestureCompleted -= TouchHelper_GestureCompleted;
+                    this.Map.TouchHelper.GestureStarted -= TouchHelper_GestureStarted;
+                    this.Map.TouchHelper.Tap -= TouchHelper_Tap;
+                    this.Map.TouchHelper.DoubleTap -= TouchHelper_DoubleTap;
+                    this.Map.TouchHelper.TouchDrag -= TouchHelper_TouchDrag;
+                    this.Map.TouchHelper.GestureCompleted -= TouchHelper_GestureCompleted;
+                }
 
                 vertexLayer = null;
             }
@@ -2215,16 +2216,19 @@ namespace ESRI.ArcGIS.Client
             if (hasEdit)
                 HandleEditComplete();
 
-            this.Map.KeyDown -= Map_KeyDown;
-            this.Map.KeyUp -= Map_KeyUp;
+            if (this.Map != null)
+            {
+                this.Map.KeyDown -= Map_KeyDown;
+                this.Map.KeyUp -= Map_KeyUp;
 
-            this.Map.MouseLeave -= MyMap_MouseLeave;
-            this.Map.MouseMove -= Map_MouseMove;
-            this.Map.MouseLeftButtonUp -= Map_MouseLeftButtonUp;
+                this.Map.MouseLeave -= MyMap_MouseLeave;
+                this.Map.MouseMove -= Map_MouseMove;
+                this.Map.MouseLeftButtonUp -= Map_MouseLeftButtonUp;
 
-            // Restores the cursor saved when tracking started. mapCursor stays null if tracking
-            // began from touch.
-            this.Map.Cursor = mapCursor;
+                // Restores the cursor saved when tracking started. mapCursor stays null if tracking
+                // began from touch.
+                this.Map.Cursor = mapCursor;
+            }
             fromPoint = null;
             SetDraggingVertex(null);
 
