@@ -255,10 +255,10 @@ namespace ESRI.ArcGIS.Client.Editing
                 autoSaveWasDisabled = true;
             }
 
-            // Children are undone in list order, the same order Redo uses.
-            foreach (var change in ChangeList)
+            // Children are undone in reverse list order, the opposite of the order Redo uses.
+            for (int i = ChangeList.Count - 1; i >= 0; i--)
             {
-                change.Undo();
+                ChangeList[i].Undo();
             }
 
             if (autoSaveWasDisabled)
