@@ -95,6 +95,63 @@ namespace IMS.Tests
         }
 
         [Fact]
+        public void FeatureCountSendsApostrophesOfTheWhereExpressionOnce()
+        {
+            MapView view = new MapView(new MapService(Tcp("World"), null, true));
+            FeatureLayer cities = (FeatureLayer)view.Layers[0];
+
+            Assert.Equal(1, cities.GetFeatureCount(new Filter("NAME = 'Paris'"), null));
+        }
+
+        [Fact]
+        public void ClearSelectionLayersRemovesEverySelectionOfTheLayer()
+        {
+            MapView view = new MapView(new MapService(Tcp("World"), null, true));
+            FeatureLayer cities = (FeatureLayer)view.Layers[0];
+            view.Layers.Add(cities.CreateSelectionLayer(new Filter("POP > 3000000"), null, "big"));
+            view.Layers.Add(cities.CreateSelectionLayer(new Filter("NAME = 'Rome'"), null, "rome"));
+
+            view.ClearSelectionLayers(cities);
+
+            Assert.Equal(1, view.Layers.Count);
+            Assert.Same(cities, view.Layers[0]);
+        }
+
+        [Fact]
+        public void RemovingALayerShrinksTheFullExtentBack()
+        {
+            MapView view = new MapView(new MapService(Tcp("World"), null, true));
+            FeatureLayer far = new FeatureLayer("far", new ESRI.ArcGIS.ADF.IMS.Data.FeatureDataset()) { FullExtent = new Envelope(100, 100, 110, 110) };
+            view.Layers.Add(far);
+            Assert.Equal(110.0, view.FullExtent.XMax);
+
+            view.Layers.Remove(far);
+
+            // back to the cities' own extent
+            Assert.Equal(new[] { -0.13, 41.90, 13.40, 52.52 }, new[] { view.FullExtent.XMin, view.FullExtent.YMin, view.FullExtent.XMax, view.FullExtent.YMax });
+        }
+
+        [Fact]
+        public void RequestsKeepAPeriodAsDecimalSeparatorUnderACommaCulture()
+        {
+            MapView view = new MapView(new MapService(Tcp("World"), null, true));
+            FeatureLayer cities = (FeatureLayer)view.Layers[0];
+            cities.Renderer = new ESRI.ArcGIS.ADF.IMS.Display.Renderer.SimpleRenderer(new ESRI.ArcGIS.ADF.IMS.Display.Symbol.SimpleMarkerSymbol(Color.Blue, 6) { Transparency = 50 });
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                view.Draw(new Envelope(0, 40, 20, 55));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Contains("transparency=\"0.5\"", server.LastRequest);
+        }
+
+        [Fact]
         public void ServerErrorsAreRaisedToTheCaller()
         {
             Exception e = Assert.ThrowsAny<Exception>(() => new MapService(Tcp("Nowhere"), null, true));
