@@ -95,6 +95,15 @@ namespace ESRIArcGISADFTasks.Tests
   <TaskResultsContainers><esri:BuddyControl Name=""TaskResults1"" /></TaskResultsContainers>
 </esriTasks:SearchAttributesTask>
 </form></body></html>");
+            // a query task with no predefined query and a find address task with no geocode resource: forms without inputs
+            File.WriteAllText(Path.Combine(Root, "Tasks.aspx"),
+@"<%@ Page Language=""C#"" %>
+<%@ Register Assembly=""ESRI.ArcGIS.ADF.Tasks"" Namespace=""ESRI.ArcGIS.ADF.Tasks"" TagPrefix=""esriTasks"" %>
+<html><body><form id=""form1"" runat=""server"">
+<asp:ScriptManager ID=""ScriptManager1"" runat=""server"" />
+<esriTasks:QueryAttributesTask ID=""QueryAttributesTask1"" runat=""server"" Title=""Query cities"" />
+<esriTasks:FindAddressTask ID=""FindAddressTask1"" runat=""server"" Title=""Find address"" />
+</form></body></html>");
             Host = (AspNetHost)ApplicationHost.CreateApplicationHost(typeof(AspNetHost), "/", Root);
         }
 
@@ -137,6 +146,26 @@ namespace ESRIArcGISADFTasks.Tests
             // shown as map tips (the default), the results go to the map as graphics the browser draws
             Assert.Contains("\"controlID\":\"Map1\",\"eventArg\":\"addGraphicsLayer\"", answer[2]);
             Assert.Contains("World/MapServer.Find", string.Join("\n", site.Server.Log.ToArray()));
+        }
+
+        // Job: a task whose form has no inputs (a query task with no predefined query yet, a find address task whose
+        // geocode resource is not there) opens on the shown callback its panel sends.
+        [Fact]
+        public void TasksWithoutInputsShowOnTheirCallback()
+        {
+            string[] page = site.Host.Get("Tasks.aspx", "");
+            Assert.True(page[0] == "200", page[2]);
+            StringBuilder form = new StringBuilder();
+            foreach (Match hidden in Regex.Matches(page[2], "<input type=\"hidden\" name=\"(__[A-Z]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form.Append(hidden.Groups[1].Value).Append('=').Append(HttpUtility.UrlEncode(HttpUtility.HtmlDecode(hidden.Groups[2].Value))).Append('&');
+            foreach (string task in new string[] { "QueryAttributesTask1", "FindAddressTask1" })
+            {
+                string[] answer = site.Host.Send("Tasks.aspx", "", form + "__CALLBACKID=" + task + "&__CALLBACKPARAM=" + HttpUtility.UrlEncode("EventArg=shown"));
+                Assert.True(answer[0] == "200", answer[2]);
+                // a callback that throws answers "e" and the exception's text
+                Assert.False(answer[2].StartsWith("e"), answer[2]);
+                Assert.DoesNotContain("focus()", answer[2]);
+            }
         }
     }
 }
