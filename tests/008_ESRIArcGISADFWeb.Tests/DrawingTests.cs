@@ -85,6 +85,34 @@ namespace ESRIArcGISADFWeb.Tests
                 Assert.Equal(0, bitmap.GetPixel(20, 50).A);
         }
 
+        // A value map keyed by int draws a layer whose value column holds longs, and a row without
+        // a value takes the default symbol.
+        [Fact]
+        public void IntValueMapDrawsRowsOfALongColumnAndEmptyRowsWithTheDefaultSymbol()
+        {
+            ValueMapRenderer<int> renderer = new ValueMapRenderer<int>("other", new SimpleFillSymbol(Color.Blue, Color.Blue, PolygonFillType.Solid), "code");
+            UniqueValue<int> two = new UniqueValue<int>(2);
+            two.Symbol = new SimpleFillSymbol(Color.Lime, Color.Lime, PolygonFillType.Solid);
+            renderer.Values.Add(two);
+
+            FeatureGraphicsLayer layer = new FeatureGraphicsLayer("zones", FeatureType.Polygon, renderer);
+            layer.Columns.Add("code", typeof(long));
+            layer.Add(Square(0, 0, 50, 100))["code"] = 2L;
+            layer.Add(Square(50, 0, 100, 100));
+
+            GraphicsDataSet dataSet = new GraphicsDataSet("graphics");
+            dataSet.Tables.Add(layer);
+            dataSet.ImageDescriptor = new ImageDescriptor(ImageFormat.PNG32, 100, 100, 96);
+
+            using (Bitmap bitmap = Draw(dataSet, new Envelope(0, 0, 100, 100)))
+            {
+                Color mapped = bitmap.GetPixel(20, 50);
+                Color other = bitmap.GetPixel(80, 50);
+                Assert.True(mapped.G > 200 && mapped.R < 60 && mapped.B < 60, "mapped " + mapped);
+                Assert.True(other.B > 200 && other.R < 60 && other.G < 60, "default " + other);
+            }
+        }
+
         [Fact]
         public void SpatialQueryKeepsOnlyTheRowsInTheEnvelopeAndTheWhereClause()
         {

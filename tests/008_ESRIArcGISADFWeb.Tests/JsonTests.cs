@@ -35,6 +35,26 @@ namespace ESRIArcGISADFWeb.Tests
             Assert.Empty(layer.RowChanges);
         }
 
+        // A class break read from the client's JSON keeps its fraction on a server whose culture
+        // writes numbers with a decimal comma.
+        [Fact]
+        public void ValueRangeBoundsFromJsonAreReadInvariantlyUnderADecimalCommaCulture()
+        {
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                ValueRange<double> range = new ValueRange<double>();
+                range.FromJson(new System.Collections.Generic.Dictionary<string, object> { { "minValue", "1.5" }, { "maxValue", "2.25" } });
+                Assert.Equal(1.5, range.MinValue);
+                Assert.Equal(2.25, range.MaxValue);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
         [Fact]
         public void SimpleRendererRoundTripsThroughItsJson()
         {
