@@ -182,6 +182,47 @@ namespace GisServerDataSource.Tests
         }
 
         [Fact]
+        public void IdentifyKeepsAFeatureWhoseAttributeIsEmpty()
+        {
+            server.Layers[0].Features.Add(new StandInFeature { Id = 4, Name = null, Population = 0, X = 30, Y = 35 });
+            MapFunctionality map;
+            QueryFunctionality query;
+            MapResource(DataSource(), out map, out query);
+            DataTable[] found = query.Identify("Map1", new ESRI.ArcGIS.ADF.Web.Geometry.Point(30, 35), 3, IdentifyOption.AllLayers, null);
+            DataRow row = Assert.Single(Assert.Single(found).Rows.Cast<DataRow>());
+            Assert.Equal(DBNull.Value, row["NAME"]);
+            Assert.Equal("4", row["OBJECTID"].ToString());
+        }
+
+        [Fact]
+        public void ATransparentDrawLeavesTheSharedMapDescriptionAsItWas()
+        {
+            MapFunctionality map;
+            QueryFunctionality query;
+            MapResourceInternet resource = MapResource(DataSource(), out map, out query);
+            Assert.False(map.MaintainsState);
+            object before = resource.MapDescription.BackgroundSymbol;
+            map.DisplaySettings.ImageDescriptor.TransparentColor = Color.FromArgb(254, 254, 254);
+            map.DisplaySettings.ImageDescriptor.TransparentBackground = true;
+            Assert.NotNull(map.DrawExtent(new Envelope(-20, 30, 40, 70)));
+            Assert.Same(before, resource.MapDescription.BackgroundSymbol);
+        }
+
+        [Fact]
+        public void AValidationThatFailsPutsTheUsualTimeoutBack()
+        {
+            MapFunctionality map;
+            QueryFunctionality query;
+            MapResourceInternet resource = MapResource(DataSource(), out map, out query);
+            int usual = resource.MapServerProxy.Timeout;
+            resource.ValidationInterval = ValidationInterval.Always;
+            resource.ValidationTimeout = usual / 2;
+            server.Dispose();
+            Assert.ThrowsAny<Exception>(() => resource.Validate());
+            Assert.Equal(usual, resource.MapServerProxy.Timeout);
+        }
+
+        [Fact]
         public void CatalogDiscoveryAndDefinitionRules()
         {
             GISDataSourceInternet dataSource = DataSource();
