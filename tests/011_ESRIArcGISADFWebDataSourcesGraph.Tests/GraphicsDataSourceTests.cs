@@ -66,6 +66,31 @@ namespace ESRIArcGISADFWebDataSourcesGraph.Tests
         }
 
         [Fact]
+        public void AResourceReadBackFromXmlKeepsItsDefaultExtent()
+        {
+            MapFunctionality map;
+            MapResource resource = CreateResource(out map);
+            resource.Graphics.DefaultExtent = new Envelope(10, 20, 30, 40);
+            System.Text.StringBuilder xml = new System.Text.StringBuilder();
+            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(xml))
+            {
+                writer.WriteStartElement("Resource");
+                resource.WriteXml(writer);
+                writer.WriteEndElement();
+            }
+
+            MapResource read = new MapResource();
+            using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new StringReader(xml.ToString())))
+            {
+                reader.MoveToContent();
+                read.ReadXml(reader);
+            }
+            Envelope extent = read.MapInformation.DefaultExtent;
+            Assert.NotNull(extent);
+            Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0 }, new[] { extent.XMin, extent.YMin, extent.XMax, extent.YMax });
+        }
+
+        [Fact]
         public void IdentifyFindsTheGraphicUnderTheClickedPointOnly()
         {
             MapFunctionality map;
