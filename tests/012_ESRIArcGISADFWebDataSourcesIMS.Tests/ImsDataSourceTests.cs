@@ -88,6 +88,48 @@ namespace WebDataSourcesIMS.Tests
         }
 
         [Fact]
+        public void FindWithoutLayersSearchesTheTextFieldsOfEveryLayer()
+        {
+            MapFunctionality map;
+            MapResource resource = CreateResource(out map);
+            QueryFunctionality query = (QueryFunctionality)resource.CreateFunctionality(typeof(IQueryFunctionality), "query");
+            resource.Functionalities.Add(query);
+
+            FindParameters find = new FindParameters { FindString = "lon", UseSqlContains = true, MaxRecords = 10 };
+            DataTable found = Assert.Single(query.Find("map", find));
+            Assert.Equal("London", Assert.Single(found.Rows.Cast<DataRow>())["NAME"]);
+        }
+
+        [Fact]
+        public void AGeocodeFunctionalityWrittenToXmlReadsBackItsScores()
+        {
+            GISDataSource dataSource = new GISDataSource("ims", server.ServletUrl);
+            GeocodeResource streets = new GeocodeResource("Streets", dataSource);
+            streets.ResourceDefinition = "Streets@World";
+            GeocodeFunctionality geocode = new GeocodeFunctionality("Geocode1", streets);
+            geocode.MinCandidateScore = 40;
+            geocode.MinMatchScore = 70;
+            geocode.ShowAllCandidates = true;
+            System.Text.StringBuilder xml = new System.Text.StringBuilder();
+            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(xml))
+            {
+                writer.WriteStartElement("Functionality");
+                geocode.WriteXml(writer);
+                writer.WriteEndElement();
+            }
+
+            GeocodeFunctionality read = new GeocodeFunctionality();
+            using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new StringReader(xml.ToString())))
+            {
+                reader.MoveToContent();
+                read.ReadXml(reader);
+            }
+            Assert.Equal(new object[] { "Geocode1", 40, 70, true }, new object[] { read.Name, read.MinCandidateScore, read.MinMatchScore, read.ShowAllCandidates });
+            // the resource comes back as a map resource, which has no geocoder
+            Assert.Null(read.GetAddressFields());
+        }
+
+        [Fact]
         public void LayerVisibilityGoesIntoTheNextDraw()
         {
             MapFunctionality map;
