@@ -97,6 +97,19 @@ namespace CaseUI.CaseUICommon.Tests
             Assert.False(ConversionUtils.IsAlphaNum(""));
         }
 
+        [Fact]
+        public void NormalizeName_ReplacesEachIllegalCharacterWithAnUnderscore()
+        {
+            Assert.Equal("Land_Use_2010", ConversionUtils.NormalizeName("Land Use-2010"));
+            Assert.Equal("Parcel_2010", ConversionUtils.NormalizeName("Parcel_2010"));
+        }
+
+        [Fact]
+        public void PrimTypeNameToPrimTypeConst_IntegerIsAShortIntegerType()
+        {
+            Assert.Equal((short)TypeCode.Int16, ConversionUtils.PrimTypeNameToPrimTypeConst("Integer"));
+        }
+
         // ---- model objects ----
 
         static T Enumerator<T, TItem>(params TItem[] items) where TItem : class
