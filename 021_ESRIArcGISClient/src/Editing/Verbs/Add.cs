@@ -484,11 +484,11 @@ namespace ESRI.ArcGIS.Client.Editing.Verbs
                 return;
             }
 
+            selectedGraphics.Clear();
             if (SelectedPolygons != null && SelectedPolygons.GetEnumerator().MoveNext())
             {                
-                // Graphics given in SelectedPolygons are appended and selectedGraphics is never
-                // cleared in the shown code, so later sketches also relate to or shape against
-                // graphics kept from earlier ones.
+                // Graphics given in SelectedPolygons are appended to selectedGraphics, which is
+                // cleared at the start of each sketch.
                 selectedGraphics.AddRange(SelectedPolygons);
                 CallRelation(geometry);
             }
@@ -595,6 +595,16 @@ namespace ESRI.ArcGIS.Client.Editing.Verbs
         private void Query_Failed(object sender, TaskFailedEventArgs e)
         {
             layersFailed++;
+            object[] state = e.UserState as object[];
+            if (state != null && state.Length == 2 &&
+                layersFailed + layersWithResult + layersNoResult == layersWithSelection)
+            {
+                Geometry.Geometry geometry = state[0] as Geometry.Geometry;
+                if (geometry != null)
+                {
+                    AddFeatureOrCallAutoComplete(geometry, true);
+                }
+            }
         }
 
         private void Query_ExecuteCompleted(object sender, QueryEventArgs e)
@@ -637,15 +647,17 @@ namespace ESRI.ArcGIS.Client.Editing.Verbs
                         layersNoResult++;
                     }
 
-                    // A layer whose query fails adds no features; polygonSelect is true only once
-                    // every queried layer has reported back, so each earlier completion adds the
-                    // sketch unshaped instead, and if any query fails the last successful
-                    // completion also adds it unshaped.
+                    // A layer whose query fails adds no features; the sketch is handled only once
+                    // every queried layer has reported back, whether the last report is a result
+                    // or a failure.
                     int totalReturns = layersFailed + layersWithResult + layersNoResult;
-                    // With three layers queried, the third completion sees 3 == 3 and shapes the
-                    // new polygon against everything gathered; the first two completions see 1 and
-                    // 2 and each add the sketch as drawn.
+                    // With three layers queried, the third return sees 3 == 3 and shapes the
+                    // new polygon against everything gathered; the first two returns add nothing.
                     bool polygonSelect = layersWithSelection == totalReturns;
+                    if (!polygonSelect)
+                    {
+                        return;
+                    }
                     AddFeatureOrCallAutoComplete(geometry, polygonSelect);
                 }
             }
