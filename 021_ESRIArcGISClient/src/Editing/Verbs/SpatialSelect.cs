@@ -275,9 +275,9 @@ namespace ESRI.ArcGIS.Client.Editing.Verbs
                 SelectionMode Mode = (SelectionMode)userState[2];
                 var newGraphics = (List<Graphic>)userState[1];
 
-                // When the query returns no features, no completion event is raised for this
-                // layer, even if local layers changed graphics.
-                if (layer != null && e.FeatureSet.Features.Count > 0)
+                // The completion event is raised for this layer even when the query returns no
+                // features, so New mode can clear the previous selection.
+                if (layer != null)
                 {
                     string oidField = null;
                     if (layer.LayerInfo != null && !string.IsNullOrEmpty(layer.LayerInfo.ObjectIdField))
@@ -334,6 +334,7 @@ namespace ESRI.ArcGIS.Client.Editing.Verbs
                         case FeatureLayer.QueryMode.OnDemand:
                             switch (Mode)
                             {
+                                default:
                                 case SelectionMode.New:
                                 case SelectionMode.Add:
                                     var newAttrsOD = new List<object>();
@@ -354,7 +355,7 @@ namespace ESRI.ArcGIS.Client.Editing.Verbs
                                             // Don't Add Back to Collection
                                             newAttrsOD.Remove(oldGraphic.Attributes[oidField]);
                                         }
-                                        else if (Mode == SelectionMode.New && oldGraphic.Selected)
+                                        else if (Mode != SelectionMode.Add && oldGraphic.Selected)
                                         {
                                             oldGraphic.Selected = false;
                                             newGraphics.Add(oldGraphic);

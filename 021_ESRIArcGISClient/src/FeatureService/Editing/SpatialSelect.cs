@@ -371,7 +371,9 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
         {
           objectIDField = layer.LayerInfo.ObjectIdField;
         }
-        if (layer != null && e.FeatureSet.Features.Count > 0)
+        // An empty result on an OnDemand layer still goes through the switch below, so a New
+        // selection there clears the previous one.
+        if (layer != null && (e.FeatureSet.Features.Count > 0 || layer.Mode == FeatureLayer.QueryMode.OnDemand))
         {
           switch (layer.Mode)
           {
@@ -433,6 +435,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
               {
                 switch (mode)
                 {
+                  default:
                   case SelectionMode.New:
                   case SelectionMode.Add:
                     {
@@ -453,7 +456,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
                           // not yet held locally.
                           IDs.Remove(g.Attributes[objectIDField]);
                         }
-                        else if (mode == SelectionMode.New && g.Selected)
+                        else if (mode != SelectionMode.Add && g.Selected)
                         {
                           g.Selected = false;
                           selectedGraphics.Add(g);
