@@ -37,21 +37,24 @@ namespace ESRI.ArcGIS.Client
         {
             if (e.Action == NotifyCollectionChangedAction.Reset)
             {
-                Canvas.Children.Clear();
+                if (Canvas != null)
+                    Canvas.Children.Clear();
                 return;
             }
             if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 // Only the first removed item is taken from the canvas; a Remove event is handled
                 // as carrying a single element.
-                Canvas.Children.Remove(e.OldItems[0] as UIElement);
+                if (Canvas != null)
+                    Canvas.Children.Remove(e.OldItems[0] as UIElement);
                 return;
             }
             if (e.Action == NotifyCollectionChangedAction.Replace)
             {
                 // The replaced element leaves the canvas now, and its replacement is placed by the
                 // redraw below.
-                Canvas.Children.Remove(e.OldItems[0] as UIElement);
+                if (Canvas != null)
+                    Canvas.Children.Remove(e.OldItems[0] as UIElement);
             }
             OnLayerChanged();
         }
