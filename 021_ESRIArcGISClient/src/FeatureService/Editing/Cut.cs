@@ -85,7 +85,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
 
       // Anything but a polyline cutter, or nothing to cut, still raises CutCompleted with an empty
       // list so listeners always hear back.
-      if (selected.Count > 0 && geometry is ESRI.ArcGIS.Client.Geometry.Polyline)
+      if (selected != null && selected.Count > 0 && geometry is ESRI.ArcGIS.Client.Geometry.Polyline)
       {
         GeometryService sc = GetGeometryService();
         // Handlers are attached per request and detached in both the Failed and CutCompleted
@@ -135,7 +135,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
 
         // Add any that are allowed to change geometry. Will only be in this layer and selected (not in the new graphics layer)
         // because of the check in ServiceEditor
-        if (featureLayer.LayerInfo.AllowGeometryUpdates && featureLayer.LayerInfo.IsUpdateAllowed && featureLayer.LayerInfo.IsAddAllowed)
+        if (selected != null && featureLayer.LayerInfo.AllowGeometryUpdates && featureLayer.LayerInfo.IsUpdateAllowed && featureLayer.LayerInfo.IsAddAllowed)
         {
           // Except avoids adding a graphic twice when it is both new and allowed a geometry
           // update.
