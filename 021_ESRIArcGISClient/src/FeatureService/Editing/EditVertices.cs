@@ -504,7 +504,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
                     MoveOrEditGraphic(g, e.MapPoint, true);
                 }
             }
-            else if (CompletedExistingEdit(editGraphic ?? moveGraphic))
+            else if (CompletedExistingEdit(null))
                 Editor.TapHandled = true;  // This was a tap to complete the edit
         }
 
@@ -544,11 +544,12 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
                 return;
             }
 
-            // Points are moved by dragging here. Mouse capture is taken on the map so the drag
-            // continues outside the graphic.
+            // Points are moved by dragging here. For mouse input, mouse capture is taken on the map
+            // so the drag continues outside the graphic.
             if (graphic.Geometry is MapPoint)
             {
-                AttachElementMouseEvents(Map);
+                if (!isTouch)
+                    AttachElementMouseEvents(Map);
                 // The pre-drag geometry is kept so EndDrag can restore it briefly and produce a
                 // real change.
                 originalGeometry = ESRI.ArcGIS.Client.Geometry.Geometry.Clone(graphic.Geometry);
