@@ -111,7 +111,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
         var filtered = new List<Graphic>();
         if (selected != null && featureLayer.NewGraphics != null)
           filtered.AddRange(featureLayer.NewGraphics.Intersect(selected));
-        if (featureLayer.LayerInfo.AllowGeometryUpdates && featureLayer.LayerInfo.IsUpdateAllowed)
+        if (selected != null && featureLayer.LayerInfo.AllowGeometryUpdates && featureLayer.LayerInfo.IsUpdateAllowed)
           filtered.AddRange(selected.Except(filtered).Where(featureLayer.IsGeometryUpdateAllowed));
         return filtered;
       }

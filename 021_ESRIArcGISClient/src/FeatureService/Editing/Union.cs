@@ -187,7 +187,7 @@ namespace ESRI.ArcGIS.Client.FeatureService.Editing
           results.AddRange(featureLayer.NewGraphics.Intersect(selected));
         }
         // then select existing features that can be updated
-        if (featureLayer.LayerInfo.AllowGeometryUpdates && featureLayer.LayerInfo.IsUpdateAllowed && featureLayer.LayerInfo.IsDeleteAllowed)
+        if (selected != null && featureLayer.LayerInfo.AllowGeometryUpdates && featureLayer.LayerInfo.IsUpdateAllowed && featureLayer.LayerInfo.IsDeleteAllowed)
         {
           // Existing features are added only when the layer allows geometry updates, updates and
           // deletes, since merging updates one of them and deletes the rest.
