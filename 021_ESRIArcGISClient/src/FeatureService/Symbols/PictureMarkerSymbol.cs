@@ -367,10 +367,9 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
                 // to the conversion as it stands.
                 jw.AppendProperty("width", ArcGISJsonWriter.FromPixelsToPoints(this.Width), true);
                 jw.AppendProperty("height", ArcGISJsonWriter.FromPixelsToPoints(this.Height), true);
-                // Angle and xoffset are written without sign, so -30 and 30 both write 30. yoffset
-                // keeps its sign.
-                jw.AppendProperty("angle", Math.Abs(this.Angle), true);
-                jw.AppendProperty("xoffset", Math.Abs(ArcGISJsonWriter.FromPixelsToPoints(this.XOffsetFromCenter)), true);
+                // Angle, xoffset and yoffset keep their sign.
+                jw.AppendProperty("angle", this.Angle, true);
+                jw.AppendProperty("xoffset", ArcGISJsonWriter.FromPixelsToPoints(this.XOffsetFromCenter), true);
                 jw.AppendProperty("yoffset", ArcGISJsonWriter.FromPixelsToPoints(this.YOffsetFromCenter), true);
                 // Opacity is written only in the native display form, and only when it differs
                 // from 1. It goes out as the alpha of white. For example, Opacity 0.5 gives 127.5,
