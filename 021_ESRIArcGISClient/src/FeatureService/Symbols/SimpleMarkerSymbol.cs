@@ -468,12 +468,12 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
         }
         json.AppendProperty("color",  color, false);
         json.AppendProperty("size",  size, true);
-        // The angle is written as an absolute value, so a negative rotation serializes the same as
-        // its positive counterpart.
-        json.AppendProperty("angle",  Math.Abs(Angle), true);
-        // xoffset is written as an absolute value while yoffset keeps its sign, so a left shift
-        // serializes the same as an equal right shift.
-        json.AppendProperty("xoffset",  Math.Abs(ArcGISJsonWriter.FromPixelsToPoints(XOffsetFromCenter)), true); 
+        // The angle is written with its sign, so a negative rotation is kept distinct from its
+        // positive counterpart.
+        json.AppendProperty("angle",  Angle, true);
+        // xoffset and yoffset both keep their sign, so a left shift is kept distinct from an
+        // equal right shift.
+        json.AppendProperty("xoffset",  ArcGISJsonWriter.FromPixelsToPoints(XOffsetFromCenter), true); 
         json.AppendProperty("yoffset",  ArcGISJsonWriter.FromPixelsToPoints(YOffsetFromCenter), true);
         object[] outlinecolor = ArcGISJsonWriter.BrushToJsonColor(OutlineColor);
         // This must run after outlinecolor is read so that, for the native form at zero size, the
