@@ -80,7 +80,7 @@ namespace ESRI.ArcGIS.Client.FeatureService
                         }
                         break;
                     case Field.FieldType.Geometry:
-                        if (newValue.GetType() != typeof(Geometry.Geometry))
+                        if (!(newValue is Geometry.Geometry))
                         {
                             return new ValidationException(Resources.Validation_InvalidGeometryType);
                         }
