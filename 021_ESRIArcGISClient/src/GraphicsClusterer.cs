@@ -221,7 +221,13 @@ namespace ESRI.ArcGIS.Client
           // Key packs cx into the high 16 bits and cy into the low 16: cx 3, cy 5 gives 196613.
           // Keys stay distinct only while cy is within 0..65535.
           int key2 = (cx << 16) | cy;
-          m_new[key2] = center;
+          if (m_new.ContainsKey(key2))
+          {
+            merge(m_new[key2], center);
+            m_overlapExists = true;
+          }
+          else
+            m_new[key2] = center;
         }
         if (worker.CancellationPending)
           return null;
@@ -272,10 +278,10 @@ namespace ESRI.ArcGIS.Client
         if (g != null && g.Geometry != null)
         {
           MapPoint point = g.Geometry as MapPoint;
-          if (point == null)
+          if (point == null && g.Geometry.Extent != null)
             point = g.Geometry.Extent.GetCenter();
 
-          if (!double.IsNaN(point.X) && !double.IsNaN(point.Y) && !double.IsInfinity(point.X) && !double.IsInfinity(point.Y))
+          if (point != null && !double.IsNaN(point.X) && !double.IsNaN(point.Y) && !double.IsInfinity(point.X) && !double.IsInfinity(point.Y))
           {
             lowerLeft.X = Math.Min(lowerLeft.X, point.X);
             lowerLeft.Y = Math.Min(lowerLeft.Y, point.Y);
