@@ -176,14 +176,14 @@ namespace ESRI.ArcGIS.Client
                         processedPoint.Add(dp);
 
                         DataObject newDp = CreateAndPrepareDataPoint(e.NewItems[index]);
-                        // The replacement is written at the position the notification reports,
-                        // which assumes data points are indexed one to one with the source
-                        // collection.
-                        DataPoints[index + e.NewStartingIndex] = newDp;
+                        // The replacement is written at the position of the matched data point,
+                        // which need not match the index in the source collection.
+                        int dpIndex = DataPoints.IndexOf(dp);
+                        DataPoints[dpIndex] = newDp;
 
                         if (null != CollectionChanged)
                         {
-                            CollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newDp.Graphic, dp.Graphic, index + e.NewStartingIndex));
+                            CollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newDp.Graphic, dp.Graphic, dpIndex));
                         }
                     }
                 }
@@ -449,14 +449,14 @@ namespace ESRI.ArcGIS.Client
             }
 
             /// <summary>
-            /// The property is declared as double but registered as bool, so this getter's cast
-            /// fails whenever it is read.
+            /// The property is declared as double but registered as bool, so values are converted
+            /// between the two types.
             /// </summary>
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             public double Selected 
             {
-                get { return (double)GetValue(SelectedProperty); }
-                set { SetValue(SelectedProperty, value); } 
+                get { return Convert.ToDouble((bool)GetValue(SelectedProperty)); }
+                set { SetValue(SelectedProperty, value != 0); } 
             }
 
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
