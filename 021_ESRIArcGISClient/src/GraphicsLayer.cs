@@ -880,14 +880,27 @@ namespace ESRI.ArcGIS.Client
                                 {
                                     MarkerSymbol ms = symbol as MarkerSymbol;
                                     TransformGroup tg = ge.RenderTransform as TransformGroup;
-                                    // Depends on the transform order built in drawPointShape:
-                                    // translate at index 0, rotate at index 1.
-                                    TranslateTransform tt = (TranslateTransform)tg.Children[0];
-                                    tt.X = -ms.OffsetX;
-                                    tt.Y = -ms.OffsetY;
+                                    if (tg == null)
+                                    {
+                                        // Multipoint elements carry a single translate transform.
+                                        TranslateTransform mt = ge.RenderTransform as TranslateTransform;
+                                        if (mt != null)
+                                        {
+                                            mt.X = -ms.OffsetX;
+                                            mt.Y = -ms.OffsetY;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // Depends on the transform order built in drawPointShape:
+                                        // translate at index 0, rotate at index 1.
+                                        TranslateTransform tt = (TranslateTransform)tg.Children[0];
+                                        tt.X = -ms.OffsetX;
+                                        tt.Y = -ms.OffsetY;
 
-                                    RotateTransform rt = (RotateTransform)tg.Children[1];
-                                    rt.Angle = GetRotation(graphic, Renderer, ms, Map.Rotation);
+                                        RotateTransform rt = (RotateTransform)tg.Children[1];
+                                        rt.Angle = GetRotation(graphic, Renderer, ms, Map.Rotation);
+                                    }
                                 }
                             }
                         }
@@ -903,8 +916,9 @@ namespace ESRI.ArcGIS.Client
                         string expression = (renderer as ISupportsRotationExpression).RotationExpression;
 
                         // Rotation is refreshed only when the changed attribute is the one named
-                        // in the "[Field]" expression.
-                        if (expression == "[" + e.Key + "]")
+                        // in the "[Field]" expression, and only on point elements, the ones that
+                        // carry a rotate transform.
+                        if (expression == "[" + e.Key + "]" && ge.RenderTransform is TransformGroup)
                         {
                             TransformGroup tg = ge.RenderTransform as TransformGroup;
                             RotateTransform rt = (RotateTransform)tg.Children[1];
@@ -1809,6 +1823,7 @@ namespace ESRI.ArcGIS.Client
                 graphics = clusterCache;
                 foreach (DisplayGraphic dg in clusterCache)
                 {
+                    dg.Graphic.ElementReferenceChanging -= g_ElementReferenceChanging;
                     dg.Graphic.ElementReferenceChanging += g_ElementReferenceChanging;
                 }
                 isClustering = true;
@@ -2644,7 +2659,7 @@ namespace ESRI.ArcGIS.Client
                 // Track graphics are drawn with interactive set to false, so they take no hits.
                 ge.IsHitTestVisible = enableHitTest;
                 ge.InvalidatePath(Canvas.Resolution, Canvas.Origin);
-                LayerCanvas.SetExtent(this, geom.Extent);
+                LayerCanvas.SetExtent(ge, geom.Extent);
                 Canvas.Children.Add(ge);
             }
         }
