@@ -298,6 +298,7 @@ namespace ESRI.ArcGIS.Client
 
                 if (e.Cancelled || string.IsNullOrEmpty(e.Result))
                 {
+                    CallCallbacks();
                     return;
                 }
                 var ser = new JavaScriptSerializer();
