@@ -162,7 +162,7 @@ namespace ESRI.ArcGIS.Client
       // and reset their own tap state.
       e.Handled = true;
 
-      gesture = GestureType.Tap;
+      gesture = GestureType.None;
       currentTapTimestamp = DateTime.UtcNow;
       var container = e.ManipulationContainer as UIElement;
       var view = sender as UIElement;
@@ -171,7 +171,7 @@ namespace ESRI.ArcGIS.Client
       currentTap = container.TransformToVisual(view).Transform(e.ManipulationOrigin);
       currentScale = new Point(1, 1);
 
-      GestureEventArgs args = new GestureEventArgs(gesture, currentTap);
+      GestureEventArgs args = new GestureEventArgs(GestureType.Tap, currentTap);
       OnGestureStarted(sender, args);
 
       if (!args.Handled)
