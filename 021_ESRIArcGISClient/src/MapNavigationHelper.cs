@@ -243,6 +243,9 @@ namespace ESRI.ArcGIS.Client
 
     void ManipulationHelper_Pinch(object sender, PinchEventArgs e)
     {
+      if (this.map == null)
+        return;
+
       var args = new Map.MapGestureEventArgs(map, e.Origin, GestureType.Pinch, new Point(), e.Scale.X);
       map.RaiseMapGesture(args);
       if (!args.Handled)
@@ -287,6 +290,9 @@ namespace ESRI.ArcGIS.Client
 
     void manipulationHelper_TouchAndHold(object sender, GestureEventArgs e)
     {
+      if (this.map == null)
+        return;
+
       var args = new Map.MapGestureEventArgs(map, e.Origin, GestureType.Hold, new Point(), 1.0);
       map.RaiseMapGesture(args);
       if (!args.Handled && this.TouchAndHold != null)
