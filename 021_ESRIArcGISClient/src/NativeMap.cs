@@ -229,6 +229,15 @@ namespace ESRI.ArcGIS.Client
           nl.Map = this;
 
           bRes = nl.OnAdded();
+          if (!bRes)
+          {
+            using (nl.Lock)
+            {
+              NativeMapMethods.RemoveLayer(_nativeMap, index);
+            }
+            nl.Map = null;
+            nl.Dispose();
+          }
         }
         else
         {
@@ -267,6 +276,7 @@ namespace ESRI.ArcGIS.Client
         // The index is read before Remove because the native side removes by position.
         i = _nativeLayers.IndexOf(nl);
         _nativeLayers.Remove(nl);
+        _nativeLayersChanged = true;
         using (nl.Lock)
         {
           NativeMapMethods.RemoveLayer(NativeMapPtr, i);
