@@ -158,9 +158,9 @@ namespace ESRI.ArcGIS.Client
                 if (OpacityRange != null)
                 {
                     writer.StartAppendProperty("alphaRange");
-                    // Opacity is written as 255 minus opacity times 255: From 1.0 gives 0, and To
-                    // 0.0 gives 255.
-                    writer.WriteArrayValue(new double[] {255.0 - (OpacityRange.From * 255), 255.0 - (OpacityRange.To * 255)});
+                    // Opacity is written as opacity times 255: From 1.0 gives 255, and To
+                    // 0.0 gives 0.
+                    writer.WriteArrayValue(new double[] {OpacityRange.From * 255, OpacityRange.To * 255});
                 }
 
                 writer.EndObject();
