@@ -25,6 +25,7 @@ namespace ESRI.ArcGIS.Client.Runtime
     static int _pulseTime = 15; // MapPulse is called on a background thread at intervals of _pulseTime milliseconds.
     bool _useWriteableBitmap;
     Thread _pulseThread;
+    Thread _stoppingThread;
 
     TypedWeakRef<DrawingSurface> _drawingSurfaceWR;
     TypedWeakRef<NativeMap> _mapWR;
@@ -63,7 +64,14 @@ namespace ESRI.ArcGIS.Client.Runtime
       if (_pulseThread != null)
         throw new System.Exception("Already started.");
 
-      _pulseThread = new Thread(ThreadProc)
+      Thread previous = _stoppingThread;
+      _stoppingThread = null;
+      _pulseThread = new Thread(() =>
+      {
+        if (previous != null)
+          previous.Join();
+        ThreadProc();
+      })
       {
         IsBackground = true,
       };
@@ -111,9 +119,11 @@ namespace ESRI.ArcGIS.Client.Runtime
 
     public void Stop()
     {
+      if (_pulseThread != null)
+        _stoppingThread = _pulseThread;
       _stopEvent.Set();
-      // Clearing the reference lets a later UnPause start a fresh thread while the old one is
-      // still finishing its last pass.
+      // Clearing the reference lets a later UnPause start a fresh thread, which waits for the old
+      // one to finish its last pass.
       _pulseThread = null;
     }
 
