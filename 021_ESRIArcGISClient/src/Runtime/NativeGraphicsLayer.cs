@@ -252,9 +252,10 @@ namespace ESRI.ArcGIS.Client.Runtime
         private static bool GraphicIntersectsCurrentTimeInterval(TimeExtent timeInterval, Graphic g)
         {
             TimeExtent gVal = g.TimeExtent;
-            // A missing layer interval or a graphic without a time extent always counts as
-            // visible.
-            bool show = timeInterval == null || gVal == null || gVal.Intersects(timeInterval);
+            // A collapsed graphic is hidden; otherwise a missing layer interval or a graphic
+            // without a time extent counts as visible.
+            bool show = g.Visibility == Visibility.Visible &&
+                (timeInterval == null || gVal == null || gVal.Intersects(timeInterval));
             return show;
         }
 
