@@ -254,10 +254,11 @@ namespace ESRI.ArcGIS.Client.Runtime
 
                 // Once Dispose has cleared Layer, or when there is no dispatcher, the callback and
                 // any captured exception are dropped.
-                if (Layer == null || Layer.Dispatcher == null)
+                var layer = Layer;
+                if (layer == null || layer.Dispatcher == null)
                     return;
 
-                Layer.Dispatcher.BeginInvoke(doneOnUIThread, exception);
+                layer.Dispatcher.BeginInvoke(doneOnUIThread, exception);
             };
             System.Threading.ThreadPool.QueueUserWorkItem(runOnBackgroundThreadIgnoreParam, null);
         }
