@@ -430,8 +430,15 @@ namespace ESRI.ArcGIS.Client.Symbols
             Style = oldSymbol.Style,
             SelectionColor = oldSymbol.SelectionColor,
             BorderStyle = oldSymbol.BorderStyle,
-            Color = oldSymbol.Color
+            Color = brush is SolidColorBrush ? ((SolidColorBrush)brush).Color : oldSymbol.Color
           };
+          if (!double.IsNaN(opacity) && brush is SolidColorBrush)
+          {
+            var newSymbol = interpolatedSymbol as FeatureService.Symbols.SimpleFillSymbol;
+            var color = newSymbol.Color;
+            color.A = (byte)(color.A * System.Math.Min(System.Math.Max(opacity, 0.0), 1.0));
+            newSymbol.Color = color;
+          }
         }
         else if (symbol is SimpleFillSymbol)
         {
