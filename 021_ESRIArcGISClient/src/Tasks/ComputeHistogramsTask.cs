@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows;
 using System.Threading;
 using System.Threading.Tasks;
@@ -214,8 +215,8 @@ namespace ESRI.ArcGIS.Client.Tasks
           Size size = parameter.PixelSize;
 
           // The pixel size is sent as "width,height", e.g. Width 30 and Height 30 give "30,30".
-          if(size != null)
-              query.Add("pixelSize", string.Format("{0},{1}",parameter.PixelSize.Width, parameter.PixelSize.Height));
+          if(size != default(Size))
+              query.Add("pixelSize", string.Format(CultureInfo.InvariantCulture, "{0},{1}",parameter.PixelSize.Width, parameter.PixelSize.Height));
       }
 
       return query;

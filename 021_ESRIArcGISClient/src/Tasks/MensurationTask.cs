@@ -806,7 +806,7 @@ namespace ESRI.ArcGIS.Client.Tasks
             {
                 // Sent as "Width,Height". For example, a size of 2 by 3 is sent as "2,3".
                 serviceParameters.Add(
-                    "pixelSize", string.Format("{0},{1}", parameters.PixelSize.Value.Width, parameters.PixelSize.Value.Height));
+                    "pixelSize", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", parameters.PixelSize.Value.Width, parameters.PixelSize.Value.Height));
             }
 
             // Handle the mosaicRule parameter
