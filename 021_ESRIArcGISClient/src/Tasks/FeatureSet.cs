@@ -190,7 +190,7 @@ namespace ESRI.ArcGIS.Client.Tasks
             amfTask.ContinueWith(result =>
             {
                 AddThreadSafeFeatureSet(callback, result);
-            }, TaskScheduler.Current);
+            }, SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace ESRI.ArcGIS.Client.Tasks
             jsonTask.ContinueWith(result =>
             {
                 AddThreadSafeFeatureSet(callback, result);
-            }, TaskScheduler.Current);
+            }, SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current);
         }
 
         private static object[] ReadFromDictionary(IDictionary<string, object> dictionary)
@@ -479,7 +479,7 @@ namespace ESRI.ArcGIS.Client.Tasks
                     // geometryType comes from the first graphic that has geometry. Graphics
                     // without geometry are skipped, and a set with none omits the property.
                     primaryGeom = graphics
-                        .Where(a => a.Geometry != null)
+                        .Where(a => a != null && a.Geometry != null)
                         .Select(a => a.Geometry)
                         .FirstOrDefault();
 
@@ -497,6 +497,8 @@ namespace ESRI.ArcGIS.Client.Tasks
                     writer.WriteSpatialReferenceProperty("spatialReference", this.SpatialReference);
                     foreach (var graphic in graphics)
                     {
+                        if (graphic == null)
+                            continue;
                         #region check for points, envelopes and multipoints that have a Z or M value attached
                         // Scans for any Z or M value so the flags below describe the whole set.
                         // One feature with Z is enough to set hasZ for every feature.
