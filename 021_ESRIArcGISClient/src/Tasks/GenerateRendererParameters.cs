@@ -60,13 +60,13 @@ namespace ESRI.ArcGIS.Client.Tasks
 
         /// <summary>
         /// Returns null when there are no ramps, a single ramp's own JSON when there is exactly one
-        /// non-null ramp, and otherwise a "multipart" object. An empty collection produces a
-        /// multipart object with an empty colorRamps array, and a null entry among several ramps
+        /// non-null ramp, and otherwise a "multipart" object. An empty collection also returns
+        /// null, and a null entry among several ramps
         /// throws in the Select.
         /// </summary>
         internal string ColorRampsToJson()
         {
-            if (ColorRamps == null)
+            if (ColorRamps == null || ColorRamps.Count == 0)
                 return null;
 
             // A single null entry falls through to the multipart path, where a.ToJson() throws.
