@@ -1133,7 +1133,7 @@ namespace ESRI.ArcGIS.Client.Tasks
               {
                 // The score is parsed with the invariant culture and kept as a double, for example
                 // "92.35" becomes 92.35.
-                tempAddress.Score = double.Parse(tempLocationDict["score"].ToString(), CultureInfo.InvariantCulture);
+                tempAddress.Score = Convert.ToDouble(tempLocationDict["score"], CultureInfo.InvariantCulture);
               }
               if (tempLocationDict.ContainsKey("attributes"))
               {
