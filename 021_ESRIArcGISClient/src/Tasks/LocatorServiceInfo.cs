@@ -92,13 +92,14 @@ namespace ESRI.ArcGIS.Client.Tasks
                 if (root != null)
                 {
                     info = new LocatorServiceInfo();
-                    // A version string the Version type cannot parse, such as a bare "10", makes
-                    // the constructor throw, and the whole read fails with it.
+                    // A version string the Version type cannot parse makes the constructor throw,
+                    // and the whole read fails with it; a bare whole number such as "10" is read as "10.0".
                     if (root.ContainsKey("currentVersion"))
                     {
                         // The value is turned into text with the invariant culture, so a number
                         // such as 10.1 becomes "10.1" whatever the thread culture is.
-                        info.CurrentVersion = (root["currentVersion"] != null) ? new Version(Convert.ToString(root["currentVersion"], CultureInfo.InvariantCulture)) : null;
+                        string versionText = (root["currentVersion"] != null) ? Convert.ToString(root["currentVersion"], CultureInfo.InvariantCulture) : null;
+                        info.CurrentVersion = (versionText != null) ? new Version(versionText.Contains(".") ? versionText : versionText + ".0") : null;
                     }
                     if (root.ContainsKey("serviceDescription"))
                     {
