@@ -213,11 +213,11 @@ namespace ESRI.ArcGIS.Client.Tasks
     {
       Dictionary<string, string> Params = new Dictionary<string, string>();
 
-      // With distinct values requested, returnGeometry is left out even when geometry is wanted,
+      // With distinct values requested, returnGeometry is sent as false even when geometry is wanted,
       // because the server does not return geometry together with distinct values.
       if (query.ReturnGeometry && !query.ReturnDistinctValues)
         Params["returnGeometry"] = "true";
-      else if (!query.ReturnGeometry)
+      else
         Params["returnGeometry"] = "false";
 
       if (query.Geometry != null)
