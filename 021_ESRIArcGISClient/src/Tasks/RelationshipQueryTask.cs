@@ -84,7 +84,7 @@ namespace ESRI.ArcGIS.Client.Tasks
 
       if (!string.IsNullOrEmpty(query.GdbVersion))
       {
-        Params.Add("gdbVersion", JsonWriter.EncodeString(query.GdbVersion));
+        Params.Add("gdbVersion", query.GdbVersion);
       }
 
       if (query.ReturnZ)
