@@ -277,9 +277,12 @@ namespace ESRI.ArcGIS.Client.Tasks
                     return;
                 }
                 
-                // Null results are not handled.
+                // A null result completes the task with a null value.
                 if (r.Result == null)
+                {
+                    tcs.TrySetResult(null);
                     return;
+                }
 
                 // Deserialize.
                 string responseResult = r.Result.ResultString;
@@ -303,6 +306,8 @@ namespace ESRI.ArcGIS.Client.Tasks
                         tcs.TrySetException(e);
                     }
                 }
+                else
+                    tcs.TrySetResult(null);
             }, taskScheduler
             );
 
@@ -427,7 +432,8 @@ namespace ESRI.ArcGIS.Client.Tasks
                 {
                     // Cleared first, so completedAction sees the task as no longer busy and can
                     // start another.
-                    cancellationTokenSource = null;
+                    if (cancellationTokenSource != null && cancellationTokenSource.Token == token)
+                        cancellationTokenSource = null;
                     // Canceled tasks raise neither Failed nor completedAction.
                     if (result.IsCanceled || token.IsCancellationRequested)
                         return;
@@ -502,8 +508,8 @@ namespace ESRI.ArcGIS.Client.Tasks
             request.ForcePost = true;
             request.StreamContents = streamContents;
 
-            // Only the credentials argument is passed on; a null client certificate is always
-            // sent, so neither the argument nor ClientCertificate is used.
+            // Only the credentials argument is passed on; the certificate argument is sent, or
+            // ClientCertificate when it is null.
             request.Upload(cancellationToken, partSize, (stream, error) =>
             {
                 string result = null;
@@ -517,7 +523,7 @@ namespace ESRI.ArcGIS.Client.Tasks
                     }
                 }
                 onCompleted(result, error);
-            }, onProgress, credentials, null);
+            }, onProgress, credentials, clientCertificate ?? ClientCertificate);
         }
 
         /// Sends the given request and calls onCompleted when the response is received.
