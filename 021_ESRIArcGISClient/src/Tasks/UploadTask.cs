@@ -277,23 +277,22 @@ namespace ESRI.ArcGIS.Client.Tasks
                         tcs.TrySetCanceled();
                     else if (r.IsFaulted)
                         tcs.TrySetException(r.Exception);
-                    else if (r.Result != null)
+                    else
                     {
                         var registerResult = r.Result;
                         // If registration returns a result whose Success is false, or a null
-                        // result, nothing here sets the completion source, so the returned task
-                        // stays pending unless the token is cancelled.
-                        if (registerResult.Success && stream != null)
+                        // result, the returned task faults with a register-failed error.
+                        if (registerResult != null && registerResult.Success && stream != null)
                         {
                             // Get total chunks
                             var  prts = Math.Ceiling((double)stream.Length / PartSize);
 
                             // Offsets are multiples of PartSize: 0, 2097152, 4194304 for three
-                            // parts. The product i * PartSize is computed as int before it is
-                            // widened to long, so it overflows once an offset passes int.MaxValue.
+                            // parts. The product i * PartSize is computed as long, so offsets past
+                            // int.MaxValue stay exact.
                             var chunkOffsets = new Queue<long>();
                             for (var i = 0; i < prts; i++)
-                                chunkOffsets.Enqueue(i * PartSize);
+                                chunkOffsets.Enqueue((long)i * PartSize);
 
                             // To contain all of the parameters for the parts
                             var partInfo = new UploadPartInfo()
@@ -317,6 +316,8 @@ namespace ESRI.ArcGIS.Client.Tasks
                                                            else if (commitResult != null) tcs.TrySetResult(commitResult);
                                                        }, (bytesWritten, totalBytes) => { }, cancellationToken), cancellationToken);
                         }
+                        else
+                            tcs.TrySetException(new Exception(ESRI.ArcGIS.Client.Properties.Resources.Upload_RegisterFailed));
                     }
                 });
                 return tcs.Task;
@@ -849,7 +850,7 @@ namespace ESRI.ArcGIS.Client.Tasks
 
 				var chunkOffsets = new Queue<long>();
 				for (var i = 0; i < prts; i++)
-					chunkOffsets.Enqueue(i * PartSize);
+					chunkOffsets.Enqueue((long)i * PartSize);
 				UploadPartsAsync(chunkOffsets, result.Item.ItemID, 1, stream, (int)prts, result.Item.ItemName, (commitResult, exception) =>
 				{
 					if (exception != null)
