@@ -362,7 +362,7 @@ namespace ESRI.ArcGIS.Client.Tasks.Utils.JSON {
                 // Converts to UTC first, so local and UTC DateTime values for the same instant
                 // give the same number of milliseconds since MapService.Epoch.
                 var dateTime = (DateTime)o;
-                writer.Write(((dateTime.ToUniversalTime() - MapService.Epoch).TotalMilliseconds).ToString());
+                writer.Write(((dateTime.ToUniversalTime() - MapService.Epoch).TotalMilliseconds).ToString(CultureInfo.InvariantCulture));
             } else if (o is Array && ((o as Array).Rank == 2)) {
                 var array = (Array)o;
                 StartArray(); // Array loc, note separator already written
