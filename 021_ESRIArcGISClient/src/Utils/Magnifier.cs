@@ -143,7 +143,11 @@ namespace ESRI.ArcGIS.Client.Utils
                 }
             }
 
-            desiredX += 150;
+            // With menus set to drop to the right (SystemParameters.MenuDropAlignment, the default
+            // on right-handed tablets), relative placement puts the popup's right edge at the
+            // offset; only there is the lens shifted right by its width.
+            if (SystemParameters.MenuDropAlignment)
+                desiredX += MagnifierSize;
 
             magWindow.HorizontalOffset = desiredX;
             magWindow.VerticalOffset = desiredY;
