@@ -72,7 +72,14 @@ namespace ESRI.ArcGIS.Client.Utils
                                           {
                                               // This recursion happens inside a continuation, so
                                               // the stack does not grow with the queue length.
-                                              RunSequentially(taskQueue, tcs);
+                                              try
+                                              {
+                                                  RunSequentially(taskQueue, tcs);
+                                              }
+                                              catch (Exception ex)
+                                              {
+                                                  tcs.TrySetException(ex);
+                                              }
                                           }
                                       });
             }
@@ -118,7 +125,7 @@ namespace ESRI.ArcGIS.Client.Utils
                 taskQueue.Dequeue().Invoke()
                     .ContinueWith(t =>
                                       {
-                                          if (t.IsFaulted)
+                                          if (t.IsFaulted || t.IsCanceled)
                                           {
                                               tcs.TrySetExceptionFromTask(t, "Failed to run task sequence");
                                           }
@@ -127,7 +134,14 @@ namespace ESRI.ArcGIS.Client.Utils
                                               // Results are appended in completion order, which is
                                               // queue order because only one task runs at a time.
                                               results.Add(t.Result);
-                                              RunSequentially(taskQueue, tcs, results);
+                                              try
+                                              {
+                                                  RunSequentially(taskQueue, tcs, results);
+                                              }
+                                              catch (Exception ex)
+                                              {
+                                                  tcs.TrySetException(ex);
+                                              }
                                           }
                                       });
             }
