@@ -67,9 +67,8 @@ namespace ESRI.ArcGIS.Client
                         }
                         break;
                     case Field.FieldType.Geometry:
-                        // Compares against the Geometry type itself, so an instance of a derived
-                        // geometry type fails this check.
-                        if (newValue.GetType() != typeof(ESRI.ArcGIS.Client.Geometry.Geometry))
+                        // Accepts the Geometry type itself or any geometry type derived from it.
+                        if (!(newValue is ESRI.ArcGIS.Client.Geometry.Geometry))
                         {
                             return new ValidationException("Type must be Geometry");
                         }
