@@ -67,7 +67,7 @@ namespace ESRI.ArcGIS.Client.Design.Editors
         /// Relative pack URI in assembly;component form, so the XAML has to be compiled as a Page
         /// resource of this assembly.
         /// </summary>
-        static ResourceDictionary dictionary = Application.LoadComponent(new System.Uri("ESRI.ArcGIS.Client.Design.Editors;component/EditorDictionary.xaml", System.UriKind.Relative)) as ResourceDictionary;
+        static ResourceDictionary dictionary;
 
         /// <summary>
         /// An explicit static constructor ends beforefieldinit, so this and the dictionary field
@@ -76,6 +76,7 @@ namespace ESRI.ArcGIS.Client.Design.Editors
         static EditorDictionary()
         {
             EmbeddedAssembly.LoadEsriClientApi();
+            dictionary = Application.LoadComponent(new System.Uri("ESRI.ArcGIS.Client.Design.Editors;component/EditorDictionary.xaml", System.UriKind.Relative)) as ResourceDictionary;
         }
         public static DataTemplate ColorsComboBox
         {
