@@ -408,9 +408,9 @@ namespace ESRI.ArcGIS.Client.Local
         private static void CreateInitializeTaskCompletionSource()
         {
             // The guard keeps one task source for the whole of an initialization. Calling this
-            // again while one already exists does not replace the task that callers are waiting
-            // on.
-            if (_initializeTCS == null)
+            // again while one is still pending does not replace the task that callers are waiting
+            // on; a completed one (say, from a failed start) is replaced for the retry.
+            if (_initializeTCS == null || _initializeTCS.Task.IsCompleted)
             {
                 _initializeTCS = new TaskCompletionSource<bool>();
                 try
