@@ -50,6 +50,7 @@ namespace ESRI.ArcGIS.Client.Local.Gps
       Elevation = other.Elevation;
       Azimuth = other.Azimuth;
       SignalStrength = other.SignalStrength;
+      SatelliteSystem = other.SatelliteSystem;
     }
 
     /// <summary>
