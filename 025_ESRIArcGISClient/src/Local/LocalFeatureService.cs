@@ -230,7 +230,9 @@ namespace ESRI.ArcGIS.Client.Local
             {
                 featureInstance = new LocalFeatureService(path);
                 // Start runs in blocking mode, so the instance returned here has finished
-                // starting. Unlike the async path, this path does not apply maxRecords.
+                // starting. As in the async path, maxRecords is applied to the new instance.
+                if (maxRecords.HasValue)
+                    featureInstance.MaxRecords = maxRecords.Value;
                 featureInstance.Start();
             }
 
@@ -390,11 +392,16 @@ namespace ESRI.ArcGIS.Client.Local
             UpdateBasicFeatureServiceProperties(urlFeatureService, featureServiceinfo);
 
             int requestback = 0;
-            // If the service lists no layers or tables, nbLayers is 0 and no callback ever runs.
-            // In that case the final step that sets the URLs and calls
-            // UpdateMapServicePropertiesCompleteStart is never reached.
-            if (_featureLayerDetails == null)
+            // If the service lists no layers or tables, no layer callback will run, so the final
+            // step that sets the URLs and calls UpdateMapServicePropertiesCompleteStart runs here.
+            if (_featureLayerDetails.Count == 0)
+            {
+                OnPropertyChanged("FeatureLayers");
+                UrlMapService = urlMapService;
+                UrlFeatureService = urlFeatureService;
+                UpdateMapServicePropertiesCompleteStart(urlMapService, mapServiceinfo, false);
                 return;
+            }
 
             int nbLayers = _featureLayerDetails.Count;
             Exception requestErrorMessage = null;
@@ -406,6 +413,8 @@ namespace ESRI.ArcGIS.Client.Local
                 // the third reply still reaches the count of 3 and then calls FailStart.
                 Requests.Start<LayerInfo>(layerDetails.Url, null, false, Mode, (layerInfo, requestInfo2) =>
                     {
+                        if (Status != LocalServiceStatus.Starting)
+                            return;
                         requestback++;
                         if (requestInfo2.Error != null)
                         {
