@@ -505,7 +505,7 @@ namespace ESRI.ArcGIS.Client.Local
                     // read-only view over this same list.
                     _gpTasksInfo.Clear();
                     
-                    if (geoprocessingServiceinfo.Tasks != null)
+                    if (geoprocessingServiceinfo.Tasks != null && geoprocessingServiceinfo.Tasks.Length > 0)
                     {
                         // The counter includes both successful and failed task requests.
                         // Completion is decided only once every task has answered. With 3 tasks,
@@ -516,11 +516,13 @@ namespace ESRI.ArcGIS.Client.Local
 
                         Action<GeoprocessingTaskInfoInternal, Internal.RequestInfo> geoprocessingTaskInfoHandler = (geoprocessingTaskInfo, requestInfo2) =>
                             {
+                                if (Status != LocalServiceStatus.Starting)
+                                    return;
                                 requestback++;
                                 if (requestInfo2.Error != null)
                                     requestErrorMessage = requestInfo2.Error;
                                 else
-                                    _gpTasksInfo.Add(PopulateGeoprocessingTaskInfo(geoprocessingTaskInfo, url + "/" + Internal.HttpUtility.UrlEncode(geoprocessingTaskInfo.DisplayName)));
+                                    _gpTasksInfo.Add(PopulateGeoprocessingTaskInfo(geoprocessingTaskInfo, url + "/" + Internal.HttpUtility.UrlEncode(geoprocessingTaskInfo.Name)));
 
                                 if (requestback == nbTasks)
                                 {
@@ -560,6 +562,15 @@ namespace ESRI.ArcGIS.Client.Local
                                     Mode,
                                 geoprocessingTaskInfoHandler);
                         }
+                    }
+                    else
+                    {
+                        OnPropertyChanged("GeoprocessingTaskInfo");
+                        UrlGeoprocessingService = url;
+                        Status = LocalServiceStatus.Running;
+
+                        _startTCS.TrySetResult(this);
+                        OnStartCompleted();
                     }
                 });
     }
