@@ -664,6 +664,10 @@ namespace ESRI.ArcGIS.Client.Local
             // list are ignored because FindMapLayerDetails returns null for them.
             Requests.Start<LayersInfo>(urlMapService + "/layers", null, false, Mode, (layersInfo, requestInfo2) =>
             {
+                // A result that arrives after the service stopped or failed is dropped, so the
+                // service is not moved back to Running.
+                if (Status != LocalServiceStatus.Starting)
+                    return;
                 if (requestInfo2.Error != null)
                 {
                     var ex = new LocalServerException(string.Format(Resources.MapService_CantRetrieveInformationInA0, "MapService"), requestInfo2.Error);
