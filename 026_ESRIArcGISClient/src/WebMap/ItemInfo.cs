@@ -144,9 +144,9 @@ namespace ESRI.ArcGIS.Client.WebMap
             }
             item.Title = dict.GetValue<string>("title");
 
-            // Tags come from "typeKeywords" and non-string entries are dropped; when GetValue
+            // Tags come from "tags" and non-string entries are dropped; when GetValue
             // gives null, Tags stays null rather than empty.
-            var tags = dict.GetValue<System.Collections.IEnumerable>("typeKeywords");
+            var tags = dict.GetValue<System.Collections.IEnumerable>("tags");
             if (tags != null)
             {
                 var tagList = new List<string>();
