@@ -326,7 +326,7 @@ namespace ESRI.ArcGIS.Client.WebMap
                     csvLayer.Url = webMapLayer.Url;
 
                     // Set MapTip to PopupInfoInfoTemplate, and Identify tool will pick it up
-                    DataTemplate popupInfoTemplate = popupInfo.GeneratePopupInfoTemplate();
+                    DataTemplate popupInfoTemplate = popupInfo != null ? popupInfo.GeneratePopupInfoTemplate() : null;
                     csvLayer.SetValue(Document.PopupTemplateProperty, popupInfoTemplate);
 
                     ContentPresenter cp = new ContentPresenter { ContentTemplate = popupInfoTemplate };
@@ -358,7 +358,7 @@ namespace ESRI.ArcGIS.Client.WebMap
                     // Set the hideDelay for the MapTip to 0.75 seconds to give time for hyperlink to be clicked
                     border.SetValue(GraphicsLayer.MapTipHideDelayProperty, TimeSpan.FromMilliseconds(750));
 
-                    csvLayer.MapTip = border;
+                    csvLayer.MapTip = popupInfoTemplate != null ? border : null;
 
                     layers.Add(csvLayer);
                     onComplete(sref);
@@ -941,10 +941,16 @@ namespace ESRI.ArcGIS.Client.WebMap
                         layer.SetValue(Document.LayerUrlsProperty, layersWithUrls);
 
                         int initializedLayers = 0;
+                        int expectedLayers = layers.Count(i => layersWithUrls.ContainsKey(i.Key));
+                        if (expectedLayers == 0)
+                        {
+                            setPopupTemplates();
+                        }
+
                         EventHandler<EventArgs> onInitializationFailed = delegate
                         {
                             initializedLayers++;
-                            if (initializedLayers == layers.Count)
+                            if (initializedLayers == expectedLayers)
                             {
                                 setPopupTemplates();
                             }
@@ -961,7 +967,7 @@ namespace ESRI.ArcGIS.Client.WebMap
                                 {
                                     initializedLayers++;
                                     addPopupTemplate(Convert.ToInt32(featureLayer.ID), featureLayer.LayerInfo);
-                                    if (initializedLayers == layers.Count)
+                                    if (initializedLayers == expectedLayers)
                                     {
                                         setPopupTemplates();
                                     }
