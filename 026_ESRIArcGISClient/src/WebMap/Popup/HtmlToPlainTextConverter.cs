@@ -52,9 +52,9 @@ namespace ESRI.ArcGIS.Client.WebMap.Popup
                     {
                         DynamicCodedValueSource codedValueSource = dummy as DynamicCodedValueSource;
                         object lookup = null;
-                        // valueDict is null when value was not a dictionary, so this path requires
-                        // a dictionary input.
-                        if (valueDict.ContainsKey(LookupField))
+                        // valueDict is null when value was not a dictionary; then no lookup value
+                        // is available.
+                        if (valueDict != null && valueDict.ContainsKey(LookupField))
                             lookup = valueDict[LookupField];
                         if (lookup != null)
                         {
