@@ -145,11 +145,11 @@ namespace ESRI.ArcGIS.Client.WebMap.Popup
                             // plus the quote.
                             char delimiter = lowerHtmlLine.Contains("href='") ? '\'' : '"';
                             int hrefBegin = lowerHtmlLine.IndexOf("href=" + delimiter) + 6;
-                            int hrefEnd = lowerHtmlLine.IndexOf(delimiter + "", hrefBegin);
+                            int hrefEnd = hrefBegin < 6 ? -1 : lowerHtmlLine.IndexOf(delimiter + "", hrefBegin);
                             // The offsets come from the lowercased copy but the substring is taken
                             // from the original line, so the link keeps its case; the two strings
                             // have equal length for these characters.
-                            tagBuilder = htmlLine.Substring(hrefBegin, hrefEnd - hrefBegin);
+                            tagBuilder = hrefEnd >= 0 ? htmlLine.Substring(hrefBegin, hrefEnd - hrefBegin) : "";
                         }
 
                         // strip out tags and white space from string
