@@ -114,6 +114,15 @@ namespace ESRI.ArcGIS.Client.WebMap
 
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (e.PropertyName == null)
+            {
+                foreach (PropertyInfo observedProperty in _propertiesToObserve)
+                {
+                    OnPropertyChanged(sender, new PropertyChangedEventArgs(observedProperty.Name));
+                }
+                return;
+            }
+
             object previousValue = null;
             PropertyChangedObserver po;
             if (_propertyObserverDict.ContainsKey(e.PropertyName))
