@@ -301,6 +301,13 @@ namespace ESRI.ArcGIS.Client.WebMap
 			ShowLegend = true; // default
 		}
 
+		[OnDeserializing]
+		private void OnDeserializing(StreamingContext ctx)
+		{
+			// The DataContract serializer skips the constructor, so the default is applied here.
+			_showLegend = true;
+		}
+
 		/// <summary>
 		/// Gets or sets the collection of feature layers in the Feature Collection.
 		/// Corresponds to the 'layers' property.
