@@ -304,8 +304,7 @@ namespace ESRI.ArcGIS.Client.Printing
                     }
                     else if (layer is FeatureLayer)
                     {
-                        // A self-loading layer with no selection is dropped from the output, along
-                        // with its legend entry already added above.
+                        // A self-loading layer is printed without a separate selection layer.
                         if ((layer as FeatureLayer).Mode == FeatureLayer.QueryMode.SelfLoading)
                         {
                             // Regardless of the other properties we have to hide the selection from the top 
@@ -316,7 +315,7 @@ namespace ESRI.ArcGIS.Client.Printing
                             // but that's taken care of in the FeatureServiceSerializer already.
                             if ((layer as FeatureLayer).SelectedGraphics == null ||
                                 (layer as FeatureLayer).SelectedGraphics.Count() == 0)
-                                continue;
+                                includeSelectedGraphics = false;
                         }
                         else
                         {
