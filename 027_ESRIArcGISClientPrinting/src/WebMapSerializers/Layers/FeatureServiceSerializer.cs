@@ -330,6 +330,39 @@ namespace ESRI.ArcGIS.Client.Printing.WebMapSerializers.Layers
                     {
                         l.Where = (string)val;
                     }
+                    else if (key == "layerDefinition")
+                    {
+                        JsonObject def = val as JsonObject;
+                        if (def != null)
+                        {
+                            JsonValue inner = null;
+                            def.TryGetValue("definitionExpression", out inner);
+                            if (inner != null)
+                                l.Where = (string)inner;
+
+                            inner = null;
+                            def.TryGetValue("objectIds", out inner);
+                            JsonArray idArray = inner as JsonArray;
+                            if (idArray != null)
+                            {
+                                List<int> ids = new List<int>();
+                                foreach (JsonValue v in idArray)
+                                    ids.Add((int)v);
+                                l.ObjectIDs = ids.ToArray();
+                            }
+
+                            inner = null;
+                            def.TryGetValue("drawingInfo", out inner);
+                            JsonObject drawing = inner as JsonObject;
+                            if (drawing != null)
+                            {
+                                JsonValue rendererValue = null;
+                                drawing.TryGetValue("renderer", out rendererValue);
+                                if (rendererValue != null)
+                                    l.Renderer = Renderer.FromJson(rendererValue.ToString());
+                            }
+                        }
+                    }
                     else if (key == "objectIds")
                     {
                         JsonArray array = val as JsonArray;
