@@ -176,11 +176,12 @@ namespace ESRI.ArcGIS.GDBAdminUI.Privileges
 			// When nothing was edited there is no database call, and the result counts as success.
 			if (!HasChanges)
 				return true; // do nothing
-			IWorkspaceSQLPrivilegeImpl ws = (_dataset.WorkspaceName as IName).Open() as IWorkspaceSQLPrivilegeImpl;
+			IWorkspaceSQLPrivilegeImpl ws;
 			// keep current privilege settings in a lookup table
 			Dictionary<string, Privilege> oldPriv = new Dictionary<string, Privilege>();
 			try
 			{
+				ws = (_dataset.WorkspaceName as IName).Open() as IWorkspaceSQLPrivilegeImpl;
 				IEnumBSTR users; ILongArray privileges;
 				// The current rights are read again from the database, not taken from the grid.
 				// That way the diff is against the live state, even if another session changed it.
