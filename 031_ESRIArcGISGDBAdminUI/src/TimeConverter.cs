@@ -116,7 +116,7 @@ namespace ESRI.ArcGIS.GDBAdminUI
                 case "sec": return val.ToString(_formats[IsRTL ? 'h' : 's']);
                 case "sep": return culture.DateTimeFormat.TimeSeparator;
                 // A 't' entry exists only when the pattern has a designator.
-                case "ampm": return val.ToString(_formats['t']);
+                case "ampm": return _formats.ContainsKey('t') ? val.ToString(_formats['t']) : "";
                 case "ampmsep": return _merdianSeparator;
                 case "pre": return _preMeridian ? Visibility.Visible : Visibility.Collapsed;
                 case "post": return _postMeridian ? Visibility.Visible : Visibility.Collapsed;
