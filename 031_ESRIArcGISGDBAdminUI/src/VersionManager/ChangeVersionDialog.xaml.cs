@@ -238,7 +238,8 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
     /// </summary>
     private void VersionDoubleClicked(object sender, MouseButtonEventArgs e)
     {
-      if (!Selected.IsConnectedVersion)
+      var selected = Selected;
+      if (selected != null && !selected.IsConnectedVersion)
         DialogResult = true;
     }
 
@@ -246,7 +247,8 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
     {
       if (e.Key == Key.Return)
       {
-        if (!Selected.IsConnectedVersion)
+        var selected = Selected;
+        if (selected != null && !selected.IsConnectedVersion)
           DialogResult = true;
         e.Handled = true;
       }
