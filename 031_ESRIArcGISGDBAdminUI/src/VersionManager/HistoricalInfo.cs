@@ -89,15 +89,19 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
     public void Update(IHistoricalWorkspace workspace)
     {
       ITransactions transactions = workspace as ITransactions;
+      bool started = false;
       try
       {
         transactions.StartTransaction();
+        started = true;
         workspace.RemoveHistoricalMarker(OriginalName);
         workspace.AddHistoricalMarker(Name, Date);
         transactions.CommitTransaction();
       }
       catch (System.Runtime.InteropServices.COMException)
       {
+        if (started)
+          transactions.AbortTransaction();
         Name = OriginalName;
         throw;
       }
