@@ -167,6 +167,7 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
 			// COMException, so that escapes.
 			if ( items[position][0] == '"' )
 			{
+				Owner = null;
 				do
 				{ 
 					if ( !String.IsNullOrEmpty( Owner ) )
