@@ -30,7 +30,7 @@ namespace ESRI.ArcGIS.Geodatabase
      System.Runtime.InteropServices.ComTypes.IConnectionPoint pPoint = null;
      // Interface ID of the outgoing event interface requested from the container. The sink helpers
      // must implement that interface, since Advise rejects a sink that does not.
-     System.Guid g = new System.Guid(0xaa21c2d4, 0x12a3, 0xd1d4, 0x90, 0x1a, 0x80, 0x30, 0x5f, 0x60, 0xdf, 0xca);
+     System.Guid g = typeof(IWorkspaceEvents2).GUID;
      ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) (m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pPoint);
      // When Init runs again after a full release, it fetches a fresh connection point and starts
      // an empty list.
