@@ -31,6 +31,12 @@ namespace ESRI.ArcGIS.Geodatabase
         bool HasVoidZ { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
         [IndexerName("IsInsideExtent"), DispId(1610678280)]
         bool this[[MarshalAs(UnmanagedType.Interface), In] IEnvelope pExtent] { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
+        [DispId(1610743808)]
+        double X { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610743809)]
+        double Y { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610743810)]
+        double Z { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         void QueryAsPoint([MarshalAs(UnmanagedType.Interface)] IPoint pPoint);
         [MethodImpl(MethodImplOptions.InternalCall)]

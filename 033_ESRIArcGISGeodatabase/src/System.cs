@@ -73,6 +73,9 @@ namespace ESRI.ArcGIS.Geodatabase
 		/// given envelope, as declared here.
 		/// </summary>
 		extern bool ITinNode.this[[In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IEnvelope pExtent] { [MethodImpl(MethodImplOptions.InternalCall)][TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
+		extern double ITinNode.X { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern double ITinNode.Y { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern double ITinNode.Z { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void QueryAsPoint([MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IPoint pPoint);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -94,7 +97,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern bool IsSameNode([In][MarshalAs(UnmanagedType.Interface)] ITinNode pNode);
 		/// <summary>
 		/// ITinNode2 repeats every ITinNode member so that callers holding either interface reach
-		/// the same native node; the ITinNode2-only additions are X, Y, Z and the index queries.
+		/// the same native node; the ITinNode2-only additions are Degree and the index queries.
 		/// </summary>
 		extern bool ITinNode2.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		extern ITin ITinNode2.TheTin { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
