@@ -361,7 +361,7 @@ namespace ESRI.ArcGIS.ItemIndex
                     IndexSearcher searcher = new IndexSearcher(reader);
                     //Search all descendant items. May include current item.
                     Term term = new Term(CPKEY, HttpUtility.UrlEncode(catalogPath));
-                    TopDocs tpd = searcher.Search(new PrefixQuery(term), _hitLimit);
+                    TopDocs tpd = searcher.Search(new PrefixQuery(term), Math.Max(1, reader.MaxDoc()));
                     if (tpd.TotalHits <= 0)
                     {
                         searcher.Close();
@@ -1166,15 +1166,11 @@ namespace ESRI.ArcGIS.ItemIndex
                     }
 
                     bool isValid = IsValidIndex(toIndexFolder, ref toReader);
-                    if (toReader != null)
-                    {
-                        toReader.Close();
-                        toReader = null;
-                    }
                     if (!isValid)
                         CleanupAfterMerging(toIndexFolder, false);
                     ((IIndexBroker)this).StartIndexing(toIndexFolder);
                     _writer.WaitForMerges();
+                    IndexSearcher toSearcher = toReader == null ? null : new IndexSearcher(toReader);
                     
                     int maxDoc = fromReader.MaxDoc();
                     for (int i = 0; i < maxDoc; ++i)
@@ -1185,12 +1181,10 @@ namespace ESRI.ArcGIS.ItemIndex
                         Document theDoc = fromReader.Document(i);
                         if (theDoc != null)
                         {
-                            string catalogPath = theDoc.GetField(CPKEY).StringValue();
-                            string typeID = theDoc.GetField(TYPEID).StringValue();
-                            // The existence check opens its own reader on _finalIndexFolder. It
-                            // sees only what has been committed there, not what this writer has
-                            // added so far.
-                            if (!((IIndexBroker)this).GetItemInfoExists(catalogPath, typeID))
+                            // The stored key is looked up as it is in the target index, as its
+                            // reader saw it before this writer started adding.
+                            string cpKey = theDoc.GetField(CPKEY).StringValue();
+                            if (toSearcher == null || toSearcher.Search(new TermQuery(new Term(CPKEY, cpKey)), 1).TotalHits <= 0)
                                 _writer.AddDocument(theDoc);
                             _docCount++;
                             if (_docCount % _flushFactor == 0)
@@ -1201,7 +1195,8 @@ namespace ESRI.ArcGIS.ItemIndex
                             }
                         }
                     }
-                    _writer.AddIndexes(new IndexReader[] { fromReader });
+                    if (toReader != null)
+                        toReader.Close();
                     ((IIndexBroker)this).EndIndexing();
                     fromReader.Close();
                     fromReader = null;

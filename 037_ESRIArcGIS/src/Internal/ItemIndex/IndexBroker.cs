@@ -371,7 +371,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                     // The prefix is the encoded bare path rather than a typed key, so the hits can
                     // include entries that only share leading text with it. IsSelfOrDescendant
                     // below keeps only the item and its true descendants.
-                    TopDocs tdocs1 = searcher.Search(query1, _hitLimit);
+                    TopDocs tdocs1 = searcher.Search(query1, Math.Max(1, reader.MaxDoc));
                     if (tdocs1.TotalHits == 0)
                     {
                         EndIndexingPlus(ref writer, ref analyzer, ref luceneDir, ref reader, ref searcher);
@@ -387,7 +387,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
 
                     // The searcher's reader predates every delete in this loop, so deleting does
                     // not shift or hide the hits still to be visited.
-                    for (int i = 0; i < tdocs1.TotalHits; i++)
+                    for (int i = 0; i < tdocs1.ScoreDocs.Length; i++)
                     {                     
                             Document doc1 = searcher.Doc(tdocs1.ScoreDocs[i].Doc);
                             if (doc1 != null)
@@ -444,13 +444,13 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                         {
                             // Gather catalog paths
                             Query query = new PrefixQuery(new Term(CPKEY, SearchUtils.EncodePath(catalogPaths[i])));
-                            TopDocs tdocs = searcher.Search(query, _hitLimit);
+                            TopDocs tdocs = searcher.Search(query, Math.Max(1, reader.MaxDoc));
                             if (tdocs.TotalHits == 0)
                             {
                                 continue; // Item doesn't exist
                             }
 
-                            for (int j = 0; j < tdocs.TotalHits; j++)
+                            for (int j = 0; j < tdocs.ScoreDocs.Length; j++)
                             {
                                 Document doc = searcher.Doc(tdocs.ScoreDocs[j].Doc);
                                 if (doc != null)
@@ -935,7 +935,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                         if (IsMosaicItem(doc))
                             continue;
 
-                        if (IsSelfOrDescendant(catalogPath, typeID, catalogPath, itemTypeID))
+                        if (IsSelfOrDescendant(catalogPath, typeID, catPath, itemTypeID))
                         {
                             // Eliminate items such as "GDB" that's descendant only in a meaning of string,
                             // if we're looking for children of "GDB.File" folder
@@ -1597,7 +1597,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                         }
                     }
 
-                    if (StartIndexing( _indexFolder, out writer, out analyzer, out luceneDir) == false)
+                    if (StartIndexing( toIndexFolder, out writer, out analyzer, out luceneDir) == false)
                     {
                         if (null != fromReader)
                         {
@@ -1621,10 +1621,10 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                         var doc = fromReader.Document(i);
                         if (doc != null)
                         {
-                            var catalogPath = doc.GetField(CPKEY).GetStringValue();
-                            var typeID = doc.GetField(TYPEID).GetStringValue();
+                            var cpKey = doc.GetField(CPKEY).GetStringValue();
+                            bool bExists = (null != toReader) && new IndexSearcher(toReader).Search(new TermQuery(new Term(CPKEY, cpKey)), 1).TotalHits > 0;
 
-                            if (!((IIndexBroker)this).GetItemInfoExists(catalogPath,typeID))
+                            if (!bExists)
                             {
                                 writer.AddDocument(doc);
                             }
@@ -1645,8 +1645,6 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                         }
                     }
 
-                    IndexReader[] readersToAdd = new IndexReader[] { fromReader };
-                    writer.AddIndexes(readersToAdd);
                     LogIfLoggingIsEnabled("Merge index end: successful.", false);
                 }
                 catch (System.Exception ex)
