@@ -44,7 +44,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
         // (propriety Name must exit, if not, do nothing)
         public static void UpdatePropertyValue(ref ItemInfoValue iiv, string propName, string newPropValue)
         {
-            if (String.IsNullOrWhiteSpace(iiv.propertyNames) || String.IsNullOrWhiteSpace(iiv.propertyValues) || String.IsNullOrWhiteSpace(propName))
+            if (String.IsNullOrWhiteSpace(iiv.propertyNames) || String.IsNullOrWhiteSpace(propName))
             {
                 return;
             }
@@ -63,7 +63,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
                 return;
             }
 
-            string[] propValues = iiv.propertyValues.Split(delimiterChars);
+            string[] propValues = (iiv.propertyValues ?? String.Empty).Split(delimiterChars);
             if (propValues == null || iIndex >= propValues.Count())
             {
                 return;
@@ -72,16 +72,8 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
             propValues[iIndex] = newPropValue;
 
             // Rejoining uses only ',', so any '|' separators in the values become ','. An empty
-            // first value is dropped from the rejoined string, shifting the later values left.
-            string sTmp = string.Empty;
-            foreach (string str in propValues)
-            {
-                if (!string.IsNullOrEmpty(sTmp))
-                {
-                    sTmp += ",";
-                }
-                sTmp += str;
-            }
+            // value keeps its position in the rejoined string.
+            string sTmp = string.Join(",", propValues);
             iiv.propertyValues = sTmp;
 
             return;
@@ -93,9 +85,8 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
         {
             string sValue = GetPropertyValue(ref iiv, propName);
 
-            // A property whose value is empty reads as missing here, so a second pair with the
-            // same name is appended rather than updated.
-            if (!String.IsNullOrEmpty(sValue))
+            // Existence is decided by the name, so a property with an empty value is updated.
+            if (!String.IsNullOrEmpty(sValue) || (!String.IsNullOrEmpty(iiv.propertyNames) && !String.IsNullOrWhiteSpace(propName) && iiv.propertyNames.Split(delimiterChars).Contains(propName)))
             {
                 UpdatePropertyValue(ref iiv, propName, newPropValue);
                 return;
