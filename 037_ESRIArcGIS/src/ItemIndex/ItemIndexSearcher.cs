@@ -277,7 +277,7 @@ namespace ESRI.ArcGIS.ItemIndex
                             // Plain text, or any text containing a backslash, gets the boost. Text
                             // with field, boost, fuzzy or range syntax is left as the user wrote
                             // it.
-                            if (!IsAdvancedUser(updatedQueryText) || updatedQueryText.IndexOf("\\") != -1)
+                            if (!IsAdvancedUser(queryText) || queryText.IndexOf("\\") != -1)
                             {
                                 string queryString = query.ToString();
                                 if (!string.IsNullOrEmpty(queryString))
@@ -316,14 +316,17 @@ namespace ESRI.ArcGIS.ItemIndex
                         Callback(new SearchResult { Items = items.ToArray(), TotalCount = tds.TotalHits });
                         SearchUtils.LogTraceException("Search for \" " + query + " \" yield " + tds.TotalHits + " results.");
 
-                        // Only reached on success; when an exception is thrown, the searcher and
-                        // the indexes it opened are not disposed here.
-                        if (multiSearcher != null)
-                            multiSearcher.Dispose();
                     }
                     catch (Exception e)
                     {
                         SearchUtils.LogTraceException(e.Message);
+                    }
+                    finally
+                    {
+                        // Runs on success and on failure, so the searcher and the indexes it
+                        // opened are always disposed.
+                        if (multiSearcher != null)
+                            multiSearcher.Dispose();
                     }
                 }
             });

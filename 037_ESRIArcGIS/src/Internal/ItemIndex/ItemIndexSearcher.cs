@@ -505,6 +505,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
       ref HashSet<string> searchResultsHash,
       ref List<ItemInfoValue> results)
     {
+      IndexReader multiReader = null;
       try
       {
         List<IndexReader> readers = new List<IndexReader>();
@@ -531,7 +532,7 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
           return;
         }
 
-        IndexReader multiReader = new MultiReader(readers.ToArray());
+        multiReader = new MultiReader(readers.ToArray());
         IndexSearcher multiSearcher = new IndexSearcher(multiReader);
         MultiFieldQueryParser mfQueryParser = new MultiFieldQueryParser(LuceneVersion.LUCENE_48, _searchableFields, _analyzer);
         if (mfQueryParser is null)
@@ -559,12 +560,15 @@ namespace ESRI.ArcGIS.Internal.ItemIndex
         {
           InternalSearch(rawQueryText, cpkInclude, cpkExclude, bbox, operation, multiSearcher, ref mfQueryParser, ref pathsToBeUpdated, ref searchResultsHash, ref results);
         }
-
-        multiReader.Dispose();
       }
       catch (Exception e)
       {
         System.Diagnostics.Trace.WriteLine(e.Message);
+      }
+      finally
+      {
+        // Disposed on success and when parsing or searching throws.
+        multiReader?.Dispose();
       }
     }
 
