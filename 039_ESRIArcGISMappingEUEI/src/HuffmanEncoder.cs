@@ -251,10 +251,18 @@ namespace ESRI.ArcGIS.Mapping.EUEI
                             node = node.left;
                         }
 
-                        // Leaves the loop without advancing the bit position, so the padding bits
-                        // after the marker are never read.
+                        // Consumes the marker's last bit before leaving the loop, so the next
+                        // string starts at the following bit.
                         if (node.value == terminationSymbol)
+                        {
+                            if (++bitPosition > 7)
+                            {
+                                bitPosition = 0;
+                                int nextByte = inputStream.ReadByte();
+                                currentByte = nextByte < 0 ? (byte)0 : (byte)nextByte;
+                            }
                             break;
+                        }
 
                         if (++bitPosition > 7)
                         {
