@@ -203,7 +203,8 @@ namespace ESRI.ArcGIS.Mapping.EUEI
                 // the upload fails.
                 CreateNewLogfile();
 
-                EUEIUploader.Upload("usage-log-uploads", destinationFilePath);
+                string bucket = (this.AmazonBucketInfo != null && !String.IsNullOrEmpty(this.AmazonBucketInfo.bucketName)) ? this.AmazonBucketInfo.bucketName : "usage-log-uploads";
+                EUEIUploader.Upload(bucket, destinationFilePath);
             }
             catch
             {
