@@ -83,7 +83,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                         // never overwritten.
                         File.Copy(MyDocumentPath, MyDocumentPath + "_" + Guid.NewGuid().ToString("N"));
                     }
-                    UpgradeMyDocumentsApplicationSetting(assemblyName.Contains("Excel"), forceUserAppConfigUpdate);
+                    UpgradeMyDocumentsApplicationSetting(assemblyName.Contains("Excel"), forceUpdateAppConfig);
                     // Reload so the values written by the upgrade replace the cache that was read
                     // before it.
                     LoadApplicationConfigurationFile(assemblyName);

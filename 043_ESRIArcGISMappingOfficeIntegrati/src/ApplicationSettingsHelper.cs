@@ -74,9 +74,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             try
             {
                 string lastAppConfigUpdate = AppConfigHelper.GetValue("LastAppConfigUpdate");
-                // The result is discarded; only "ForceUserAppConfigUpdate" read from the installed
-                // file below decides whether upgraded keys overwrite the user's values.
-                ForceUserUpdate(assemblyName, lastAppConfigUpdate);
+                // Upgraded keys overwrite the user's values only when the installed file forces it
+                // and its LastAppConfigUpdate is newer than the user's.
+                bool forceUpdateAppConfig = ForceUserUpdate(assemblyName, lastAppConfigUpdate);
 
                 string setupFallbackToCloudResources = GetSetupAppSetting(assemblyName, "FallbackToCloudResources");
                 // Any value other than "true" in any letter case, including the empty string
@@ -85,8 +85,6 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
                 string setupCheckForUpgrades = GetSetupAppSetting(assemblyName, "CheckForUpgrades");
                 ApplicationSettings.Instance.CheckForUpgrades = setupCheckForUpgrades.ToLower().Equals("true");
-
-                bool forceUpdateAppConfig = GetSetupAppSetting(assemblyName, "ForceUserAppConfigUpdate").ToLower().Equals("true");
 
                 // Upgrade the user's settings when the assembly version has changed
                 string versionNum = GetValue("Version");
@@ -628,7 +626,6 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
             if (string.IsNullOrEmpty(userLastAppConfigUpdateDate))
             {
-                // A missing date makes this return true, but LoadConfig ignores the result.
                 return true;
             }
 
