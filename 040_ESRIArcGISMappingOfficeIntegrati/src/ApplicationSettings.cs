@@ -283,6 +283,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                 if (_fallbackToCloudResourcesLocation != value)
                 {
                     _fallbackToCloudResourcesLocation = value;
+                    OnPropertyChanged(ApplicationSettings.FALLBACK_RESOURCE_LOCATION);
                 }
             }
         }
