@@ -51,6 +51,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                 var response = WebRequest.Create(url) as HttpWebRequest;
                 var resp = (HttpWebResponse)response.GetResponse();
                 var statusCode = resp.StatusCode;
+                resp.Close();
                 if (statusCode == HttpStatusCode.OK)
                 {
                     Process.Start(url);
