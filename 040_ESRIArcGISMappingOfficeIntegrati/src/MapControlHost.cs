@@ -278,9 +278,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Core
                 elementHost1 = null;
 
                 // ViewControlContainer can be null when the host is not a container and none was
-                // assigned; the resulting exception is swallowed after the ElementHost is already
-                // released.
-                ViewControlContainer.DisposeSite();
+                // assigned; the site is then skipped.
+                if (ViewControlContainer != null)
+                    ViewControlContainer.DisposeSite();
 
                 if (releaseLayerResources)
                 {
