@@ -70,9 +70,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                 if (Globals.ThisAddIn.UserManager.IsUserSignedIn)
                 {
                     Globals.ThisAddIn.AddEMFMap(Globals.ThisAddIn.Application.ActiveWorkbook);
+                    mapManager = Globals.ThisAddIn.ActiveWorkbookMapManager;
                     // The map count is read after AddEMFMap, so the logged value already includes
-                    // the new map. mapManager is dereferenced here, so this line assumes a manager
-                    // exists once a map has been added.
+                    // the new map. mapManager is read again here, as AddEMFMap makes the workbook's
+                    // manager when it had none.
                     UserExperienceLog.LogEueiEvent(esriUserExperienceEvent.OfficeIntgCommand, Id, mapManager.Maps.Count.ToString());
                 }
             }
