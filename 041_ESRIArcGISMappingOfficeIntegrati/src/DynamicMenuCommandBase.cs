@@ -67,9 +67,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             foreach (EMFMap map in mapEnumerable)
             {
                 string menuItemId = string.Format("Map_{0}{1}{2}", map.Id, COMMAND_ID_SEPARATOR, ItemCommandId);
-                // The label is placed into the XML without escaping, so a sheet or map name
-                // containing quotes or angle brackets ends up inside the attribute as it is.
-                xmlContent.Append(string.Format(ButtonXML, menuItemId, GetViewModelTitle(map)));
+                // The label is escaped before it is placed into the XML, so a sheet or map name
+                // containing quotes or angle brackets stays a valid attribute value.
+                xmlContent.Append(string.Format(ButtonXML, menuItemId, System.Security.SecurityElement.Escape(GetViewModelTitle(map))));
                 e.MenuItemIdToCommandIdMapping.Add(menuItemId, ItemCommandId);
             }
 
