@@ -170,7 +170,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 			System.Diagnostics.Debug.WriteLine("THIS SHOULD NOT HAPPEN - CHECK FOR HEAT LAYER UPDATING SELECTION");
 			// Enumerating a multi-area selection yields each cell or area as its own Range, so one
 			// layer can produce several intersections.
-			foreach (Range r2 in (Globals.ThisAddIn.Application.Selection as Range))
+			Range selectionRange = Globals.ThisAddIn.Application.Selection as Range;
+			if (selectionRange == null)
+				yield break;
+			foreach (Range r2 in selectionRange)
 			{
 				Range tmpRange = ExcelHelper.Intersect(r1.Rows, r2);
 				if (tmpRange != null)
