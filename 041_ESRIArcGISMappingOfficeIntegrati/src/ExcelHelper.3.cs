@@ -139,13 +139,17 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
         internal static PivotTable AddPivotTable(RCWContainer<Workbook> bookContainer, IExcelRange range, IEnumerable<Column> columns)
         {
             // Screen updating is switched off while the pivot table is built and restored
-            // afterwards; an exception from the inner call would leave it off.
+            // afterwards, even when the inner call throws.
             EnableDisableScreenUpdating(false);
-
-            var pivotTable = AddPivotTableInternal(bookContainer, range, columns);
-
-            EnableDisableScreenUpdating(true);
-            return pivotTable;
+            try
+            {
+                var pivotTable = AddPivotTableInternal(bookContainer, range, columns);
+                return pivotTable;
+            }
+            finally
+            {
+                EnableDisableScreenUpdating(true);
+            }
         }
 
         private static PivotTable AddPivotTableInternal(RCWContainer<Workbook> bookContainer, IExcelRange range, IEnumerable<Column> columns)
