@@ -285,9 +285,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 			{
 				columnsCount = range.Columns.Count;
 			}
-			// Inserts before the column whose number equals the range's column count, so for a
-			// 3-column range column 3 moves right.
-			Excel.Range column = range.Worksheet.Cells[range.Row, columnsCount].EntireColumn;
+			// Inserts before the last column of the range, so for a 3-column range its third
+			// column moves right.
+			Excel.Range column = range.Worksheet.Cells[range.Row, range.Column + columnsCount - 1].EntireColumn;
 			if (column != null)
 			{
 				try
