@@ -263,11 +263,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                     higherKey = format;
                 }
             }
-            else
+            else if (higherKey != null)
             {
-                // Reached whenever the single most common format is not a lone "General", and the
+                // Reached whenever a most common format exists and is not a lone "General", and the
                 // local form of that format is returned. If every sampled cell had a null or empty
-                // format, the lookup key is null and this throws.
+                // format, no lookup is made and null is returned.
                 higherKey = formatEnUsToLocal[higherKey];
             }
 
