@@ -78,17 +78,19 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                 // returned even when its name does not match.
                 if (workBook != null && workBook.Worksheets.Count > 0 && PrevSheet != null && workBook.Worksheets[1] != null)
                 {
+                    excel._Worksheet currentActiveSheet = null;
+                    bool? originalValue = null;
+
+                    //Dictionary for storing a sheets visibility
+                    Dictionary<excel.Worksheet, excel.XlSheetVisibility> visibleDictionary = new Dictionary<excel.Worksheet, excel.XlSheetVisibility>();
                     try
                     {
                         //get the current active
-                        excel._Worksheet currentActiveSheet = workBook.ActiveSheet;
+                        currentActiveSheet = workBook.ActiveSheet;
 
                         //change this value false will cause it to not update the grids
                         //set it back to original when change is complete
-                        bool originalValue = ExcelHelper.EnableDisableScreenUpdating(false);
-
-                        //Dictionary for storing a sheets visibility
-                        Dictionary<excel.Worksheet, excel.XlSheetVisibility> visibleDictionary = new Dictionary<excel.Worksheet, excel.XlSheetVisibility>();
+                        originalValue = ExcelHelper.EnableDisableScreenUpdating(false);
 
                         //change all the sheets to be visible
                         foreach (excel.Worksheet ws in workBook.Worksheets)
@@ -115,37 +117,53 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                         vstoWs = Globals.Factory.GetVstoObject(nativeWorkSheet);
                         //now move the sheet back
                         nativeWorkSheet.Move(Type.Missing, PrevSheet);
-
-                        //set all the visibility back to what it was
-                        foreach (KeyValuePair<excel.Worksheet, excel.XlSheetVisibility> item in visibleDictionary)
-                        {
-                            // Visibility is restored only after the sheet is back in place. If any
-                            // step above throws, the catch skips this restore along with the
-                            // active sheet and screen updating, so they stay as changed.
-                            item.Key.Visible = item.Value;
-                        }
-
-                        //get the current active - when moving the sheet it could have changed
-                        //this was occurring with tables
-                        excel._Worksheet newActiveSheet = workBook.ActiveSheet;
-
-                        //check if the active sheet is not the same, if it changed, make it active again
-                        if (currentActiveSheet != null
-                            && newActiveSheet != null
-                            && currentActiveSheet.Name != newActiveSheet.Name)
-                        {
-                            // Reactivation compares sheet names, not object references, because
-                            // each read of ActiveSheet can return a new interop wrapper for the
-                            // same sheet.
-                            currentActiveSheet.Activate();
-                        }
-
-                        //set back the screen updating
-                        ExcelHelper.EnableDisableScreenUpdating(originalValue);
                     }
                     catch (Exception)
                     {
                         //consume
+                        if (vstoWs != null && vstoWs.Name != nativeWorkSheet.Name)
+                        {
+                            vstoWs = null;
+                        }
+                    }
+                    finally
+                    {
+                        try
+                        {
+                            //set all the visibility back to what it was
+                            foreach (KeyValuePair<excel.Worksheet, excel.XlSheetVisibility> item in visibleDictionary)
+                            {
+                                // Visibility is restored after the sheet is back in place, or
+                                // after a failed step, along with the active sheet and screen
+                                // updating.
+                                item.Key.Visible = item.Value;
+                            }
+
+                            //get the current active - when moving the sheet it could have changed
+                            //this was occurring with tables
+                            excel._Worksheet newActiveSheet = workBook.ActiveSheet;
+
+                            //check if the active sheet is not the same, if it changed, make it active again
+                            if (currentActiveSheet != null
+                                && newActiveSheet != null
+                                && currentActiveSheet.Name != newActiveSheet.Name)
+                            {
+                                // Reactivation compares sheet names, not object references, because
+                                // each read of ActiveSheet can return a new interop wrapper for the
+                                // same sheet.
+                                currentActiveSheet.Activate();
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            //consume
+                        }
+
+                        //set back the screen updating
+                        if (originalValue.HasValue)
+                        {
+                            ExcelHelper.EnableDisableScreenUpdating(originalValue.Value);
+                        }
                     }
                 }
             }
