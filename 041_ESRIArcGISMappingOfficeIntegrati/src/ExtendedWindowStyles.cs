@@ -36,13 +36,13 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel {
     public static readonly uint WS_EX_NOPARENTNOTIFY = 0x00000004;
 
     /// <summary>
-    /// WS_EX_WINDOWEDGE is declared lower down and is still 0 when this runs, because static fields
-    /// are initialised in text order. WS_EX_PALETTEWINDOW likewise reads WS_EX_TOOLWINDOW and
-    /// WS_EX_TOPMOST before they are set.
+    /// WS_EX_WINDOWEDGE, WS_EX_TOOLWINDOW and WS_EX_TOPMOST are declared lower down and are still 0
+    /// when these run, because static fields are initialised in text order, so their literal values
+    /// are used here.
     /// </summary>
-    public static readonly uint WS_EX_OVERLAPPEDWINDOW = WS_EX_WINDOWEDGE | WS_EX_CLIENTEDGE;
+    public static readonly uint WS_EX_OVERLAPPEDWINDOW = 0x00000100 | WS_EX_CLIENTEDGE;
 
-    public static readonly uint WS_EX_PALETTEWINDOW = WS_EX_WINDOWEDGE | WS_EX_TOOLWINDOW | WS_EX_TOPMOST;
+    public static readonly uint WS_EX_PALETTEWINDOW = 0x00000100 | 0x00000080 | 0x00000008;
 
     public static readonly uint WS_EX_RIGHT = 0x00001000;
 
