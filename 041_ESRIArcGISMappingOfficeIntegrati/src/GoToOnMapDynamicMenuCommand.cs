@@ -60,7 +60,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                 string menuItemId = string.Format("Map_{0}{1}{2}", layer.TableId, COMMAND_ID_SEPARATOR_, ItemCommandId);
                 // The resulting label looks like "Sheet1: My map: LayerName".
                 string title = string.Format("{0}: {1}", GetViewModelTitle(layer.Map), layer.LayerName);
-                xmlContent.Append(string.Format(ButtonXML, menuItemId, title));
+                xmlContent.Append(string.Format(ButtonXML, menuItemId, System.Security.SecurityElement.Escape(title)));
                 e.MenuItemIdToCommandIdMapping.Add(menuItemId, ItemCommandId);
             }
 
