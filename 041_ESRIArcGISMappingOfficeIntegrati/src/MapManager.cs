@@ -1374,10 +1374,12 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
 
                         ((System.Windows.Forms.Control)map.AnchoredMap.WebBrowser).Hide();
 
-                        // AddControl gets pixel size values here, whereas PopInMap passes
-                        // converted points.
+                        // AddControl gets point size values here, converted from the pixel size
+                        // as in PopInMap.
+                        double unusedLeft, unusedTop, width, height;
+                        MapUtilities.ConvertPixelsToPoints(map.GetLocation(), mapsize, out unusedLeft, out unusedTop, out width, out height);
                         var site = worksheet.Controls.AddControl(map.AnchoredMap, left, top,
-                            mapsize.Width, mapsize.Height, map.Id) as ControlSite;
+                            width, height, map.Id) as ControlSite;
                         site.Placement = placement;
                         map.Site = site;
                         map.WorkbookId = this.WorkbookId;
