@@ -98,9 +98,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                         else
                         {
                             index = index + 1;
-                            // The index is reset to 0 one step before the end, so the last map is
-                            // only tried through wrap-around.
-                            if (index >= mapMgr.Maps.Count - 1)
+                            // The index wraps to 0 past the last map, so every map is tried in
+                            // turn.
+                            if (index >= mapMgr.Maps.Count)
                             {
                                 index = 0;
                             }
