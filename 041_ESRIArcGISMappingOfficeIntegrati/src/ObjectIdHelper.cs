@@ -70,7 +70,14 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             Microsoft.Office.Interop.Excel.Range cell = this.oidColumn.Cells[rowIndex, Type.Missing];
             if (cell != null)
             {
+                int oldId = this.GetObjectId(cell);
                 this.SetObjectId(cell, objectId);
+                int row = cell.Row;
+                if (oldId != -1 && oldId != objectId && cache.ContainsKey(oldId) && cache[oldId] == row)
+                {
+                    cache.Remove(oldId);
+                }
+                cache[objectId] = row;
             }
         }
 
@@ -80,8 +87,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             {
                 return -1;
             }
-            // Rows already scanned are served from the cache. The cache is never cleared, so a row
-            // that moves or is re-tagged after it was cached still returns its old row number.
+            // Rows already scanned or tagged through SetObjectIdForRowIndex are served from the
+            // cache. The cache is never cleared, so a row that moves, or is re-tagged in another
+            // way, after it was cached still returns its old row number.
             if (cache.ContainsKey(objectId))
             {
                 return cache[objectId];
