@@ -170,7 +170,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
             float actualHeightOffset = (slidePlaceholderShape.Height - actualHeight) / 2;
 
             //Create an image that visually fills the available space.
-            if (bitmapAspectRatio > 1)
+            if (bitmapAspectRatio > placeholderAspectRatio)
             {
                 newSlide.Shapes.AddPicture(tempFileForImage, MsoTriState.msoFalse, MsoTriState.msoTrue, slidePlaceholderShape.Left,
                     slidePlaceholderShape.Top + actualHeightOffset, slidePlaceholderShape.Width, actualHeight);
