@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
                 {
                     // Any missing level leaves heatLayerIds null, which is still passed on to the
                     // layer check.
-                    if (result != null)
+                    if (result != null && result.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
                     {
                         if (result.Result != null)
                         {
