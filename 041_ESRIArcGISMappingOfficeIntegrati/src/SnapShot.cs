@@ -9,9 +9,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel
         public static Bitmap Snapshot(Control c, int width, int height)
         {
 
-            // The point is the control's location mapped to screen coordinates; the top offset is
-            // then taken back out of Y before copying.
+            // The point is the control's location mapped to screen coordinates; the left and top
+            // offsets are then taken back out of X and Y before copying.
             Point pt = c.PointToScreen(c.Location);
+            pt.X = pt.X - c.Left;
             pt.Y = pt.Y - c.Top;
             Graphics gc = c.CreateGraphics();
             Size sz = new Size(width, height);
