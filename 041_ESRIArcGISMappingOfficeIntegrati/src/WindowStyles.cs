@@ -32,21 +32,22 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel {
 
     public static readonly uint WS_OVERLAPPED = 0x00000000;
 
+    public static readonly uint WS_SYSMENU = 0x00080000;
+    public static readonly uint WS_THICKFRAME = 0x00040000;
+
     /// <summary>
-    /// Static fields are initialised in text order. WS_SYSMENU and WS_THICKFRAME are declared below
-    /// this line and are still 0 when it runs, so this value lacks those bits. The same holds for
+    /// Static fields are initialised in text order. WS_SYSMENU and WS_THICKFRAME are declared above
+    /// this line so that this value carries those bits. The same holds for
     /// WS_POPUPWINDOW and WS_TILEDWINDOW.
     /// </summary>
     public static readonly uint
       WS_OVERLAPPEDWINDOW = WS_OVERLAPPED | WS_CAPTION | WS_SYSMENU | WS_THICKFRAME | WS_MINIMIZEBOX |
         WS_MAXIMIZEBOX;
 
-    public static readonly uint WS_POPUP = 0x08000000;
+    public static readonly uint WS_POPUP = 0x80000000;
     public static readonly uint WS_POPUPWINDOW = WS_POPUP | WS_BORDER | WS_SYSMENU;
     public static readonly uint WS_SIZEBOX = 0x00040000;
-    public static readonly uint WS_SYSMENU = 0x00080000;
     public static readonly uint WS_TABSTOP = 0x00010000;
-    public static readonly uint WS_THICKFRAME = 0x00040000;
     public static readonly uint WS_TILED = 0x00000000;
     public static readonly uint
       WS_TILEDWINDOW = WS_OVERLAPPED | WS_CAPTION | WS_SYSMENU | WS_THICKFRAME | WS_MINIMIZEBOX | WS_MAXIMIZEBOX;
