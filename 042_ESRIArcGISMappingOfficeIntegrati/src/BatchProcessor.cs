@@ -474,6 +474,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             if (Layer == null || Layer.IsDisposed)
                 return;
 
+            // The finishing batch is released before the start attempt so its slot can be reused.
+            if (decrement)
+                runningBatches--;
+
             // Starts batches until the concurrency limit is reached, recursing while queued work
             // remains.
             if (runningBatches < geometryGenerator.ConcurrentRequestLimit
@@ -484,11 +488,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 if (batchQueue.Count > 0)
                     StartNextBatch();
             }
-            // The finishing batch is released after the start attempt; the run ends only when
-            // nothing is running or queued.
-            if (decrement)
+            // The run ends only when nothing is running or queued; a batch started above ends
+            // the run itself when it finishes.
+            else if (decrement)
             {
-                runningBatches--;
            
                 if (runningBatches == 0 && batchQueue.Count == 0)
                 {
