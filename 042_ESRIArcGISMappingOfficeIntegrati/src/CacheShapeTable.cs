@@ -119,7 +119,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     { }
                     finally
                     {
-                        if (esriWorkbook != null)
+                        if (esriWorkbook != null && esriWorkbook.Obj != null)
                         {
                             ExcelHelper.ActivateWorksheet(esriWorkbook.Obj.ActiveSheet, startsheet);
                         }
