@@ -229,18 +229,22 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     // make sure origin shapetable and current shapetable are same
                     if (ShapeTable == null || ShapeTable.UID != batchHelper.ShapeTableUID) { return; }
 
-                    // populate graphic addresses
-                    PopulateGraphicAddressesFromGraphicAttributes(graphicAddresses, b.Graphics, this);
-
-                    // clear geometry and mark the graphics as cancelled
-                    foreach (GraphicThreadSafe g in b.Graphics)
+                    // synchronize access to various objects for thread safety
+                    lock (lockObject)
                     {
-                        g.Geometry = null;
-                        g.IsCancelled = true;
-                    }
+                        // populate graphic addresses
+                        PopulateGraphicAddressesFromGraphicAttributes(graphicAddresses, b.Graphics, this);
 
-                    // graphics to process
-                    processedGraphics.AddRange(b.Graphics);
+                        // clear geometry and mark the graphics as cancelled
+                        foreach (GraphicThreadSafe g in b.Graphics)
+                        {
+                            g.Geometry = null;
+                            g.IsCancelled = true;
+                        }
+
+                        // graphics to process
+                        processedGraphics.AddRange(b.Graphics);
+                    }
 
                     // complete processing if on graphics persisted handler exists
                     if (a.OnGraphicsPersisted != null)
