@@ -271,16 +271,15 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         public static IEnumerable<Microsoft.Office.Interop.Excel.Range> IntersectWithSelection(IExcelRange r1)
         {
             // This is a lazy iterator: the selection is read only when the caller enumerates, not
-            // when the method is called. It yields the selected area r2 itself rather than the
-            // overlapping cells, so callers get whole selection pieces that touch the range.
+            // when the method is called. It yields the overlapping cells of each selected area, so
+            // callers get only the parts of the selection that fall within the range.
             foreach (var r2 in Globals.ThisAddIn.Application.Selection)
             {
-                // Only the range's first row is tested against each selected area. A selection
-                // that covers only lower rows of the range is not yielded.
-                var intersection = Intersect(r1.FirstRow, r2 as Range);
+                // All rows of the range are tested against each selected area.
+                var intersection = Intersect(r1.Rows, r2 as Range);
                 if (intersection != null)
                 {
-                    yield return r2;
+                    yield return intersection;
                 }
             }
         }
@@ -529,7 +528,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             {
                 foreach (var layer in map.Layers)
                 {
-                    if (IntersectWithSelection(layer) != null)
+                    if (IntersectWithSelection(layer).Any())
                     {
                         yield return map;
                         // Stop scanning this map's layers once one matches, so each map is yielded
@@ -556,7 +555,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 {
                     foreach (EMFLayerBase layer in map.Layers)
                     {
-                        if (IntersectWithSelection(layer) != null)
+                        if (IntersectWithSelection(layer).Any())
                         {
                             yield return layer;
                         }
