@@ -149,12 +149,18 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
         internal static Excel.PivotTable AddPivotTable(RCWContainer<Workbook> bookContainer, IExcelRange range, IEnumerable<Column> columns)
         {
-            // Screen updating is only re-enabled if AddPivotTableInternal returns normally. An
-            // exception there leaves updating off.
+            // Screen updating is re-enabled whether AddPivotTableInternal returns normally or
+            // throws.
             EnableDisableScreenUpdating(false);
-            Excel.PivotTable pivotTable = AddPivotTableInternal(bookContainer, range, columns);
-            EnableDisableScreenUpdating(true);
-            return pivotTable;
+            try
+            {
+                Excel.PivotTable pivotTable = AddPivotTableInternal(bookContainer, range, columns);
+                return pivotTable;
+            }
+            finally
+            {
+                EnableDisableScreenUpdating(true);
+            }
         }
 
         private static Excel.PivotTable AddPivotTableInternal(RCWContainer<Workbook> bookContainer, IExcelRange range, IEnumerable<Column> columns)
