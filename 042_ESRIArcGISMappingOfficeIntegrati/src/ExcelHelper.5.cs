@@ -113,12 +113,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             if (range == null || range.Worksheet == null)
                 return false;
 
-            // The insert point is the column at the range's column count counted from column A,
-            // not from the range's own first column; for a 3-column range starting at column A,
-            // column C is shifted right.
-            int selectedColumnIndex = 1;
+            // The insert point is the range's last column, counted from the range's own first
+            // column; for a 3-column range starting at column A, column C is shifted right.
+            int selectedColumnIndex = range.Column;
             if (range.Columns != null && range.Columns.Count > 0)
-                selectedColumnIndex = range.Columns.Count;
+                selectedColumnIndex = range.Column + range.Columns.Count - 1;
 
             Microsoft.Office.Interop.Excel.Range newColumn = range.Worksheet.Cells[range.Row, selectedColumnIndex].EntireColumn as Microsoft.Office.Interop.Excel.Range;
             if (newColumn != null)
