@@ -100,15 +100,23 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         /// <returns>An IEnumerable for iterating over the integer positions of rows that contain an error</returns>
         public static IEnumerable<int> GetRowIndicesWithErrors(Microsoft.Office.Interop.Excel.Range rangeToSearchForErrors)
         {
-            // Every error kind in the span of XlCVError values from xlErrDiv0 to xlErrNA is
-            // searched separately, so a row with several kinds of error can be yielded more than
-            // once.
-            for (int i = (int)Microsoft.Office.Interop.Excel.XlCVError.xlErrDiv0;
-                i <= (int)Microsoft.Office.Interop.Excel.XlCVError.xlErrNA; i++)
+            // Formula cells holding an error of any kind are found by one search over the
+            // xlErrors value flag.
+            for (int i = (int)Microsoft.Office.Interop.Excel.XlSpecialCellsValue.xlErrors;
+                i <= (int)Microsoft.Office.Interop.Excel.XlSpecialCellsValue.xlErrors; i++)
             {
                 // This is an iterator, so these COM calls run only while the caller enumerates,
                 // not when the method is called.
-                var errorCells = rangeToSearchForErrors.SpecialCells(Microsoft.Office.Interop.Excel.XlCellType.xlCellTypeFormulas, i);
+                Microsoft.Office.Interop.Excel.Range errorCells = null;
+                try
+                {
+                    errorCells = rangeToSearchForErrors.SpecialCells(Microsoft.Office.Interop.Excel.XlCellType.xlCellTypeFormulas, i);
+                }
+                catch (COMException)
+                {
+                    // No matching cells
+                    errorCells = null;
+                }
 
                 if ((errorCells != null) && (errorCells.Count > 0))
                 {
