@@ -225,7 +225,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
           maxFormat = excelFormatTemp;
         }
       }
-      else
+      else if (maxFormat != null)
         maxFormat = localFormats[maxFormat];
       return maxFormat;
     }
