@@ -56,6 +56,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 foreach (var layer in map.Layers)
                 {
                     var found = false;
+                    if (layer.Range == null)
+                        continue;
                     // Layers are yielded only where their range meets the current selection; a
                     // layer with no intersecting rows is skipped.
                     var ranges = IntersectWithSelection((IExcelRange)layer.Range);
@@ -115,9 +117,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 cell.Value2 = value;
                 return;
             }
-            // The handler captures the same n it was given, so a retry fired from Entered passes n
-            // unchanged rather than a higher count.
-            EventHandler onentered = (e, o) => TryRetrySetRangeValue(cell, value, onGraphicsPersisted, n);
+            // The handler removes itself and retries with the next count, so a retry fired from
+            // Entered passes n + 1.
+            EventHandler onentered = null;
+            onentered = (e, o) => { cell.Entered -= onentered; TryRetrySetRangeValue(cell, value, onGraphicsPersisted, n + 1); };
             try
             {
                 cell.Value2 = value;
@@ -125,7 +128,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             catch
             {
                 // On failure the write is deferred until the cell raises Entered; the handler
-                // calls this method again with the same arguments.
+                // calls this method again with the next count.
                 cell.Entered += onentered;
                 return;
             }
@@ -133,8 +136,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             // sender.
             if (onGraphicsPersisted != null)
                 onGraphicsPersisted(cell, new EventArgs());
-            // Removing the handler here takes off a subscription left by an earlier failed
-            // attempt, so later Entered events do not write again.
+            // Each handler removes itself when it fires, so later Entered events do not write
+            // again.
             cell.Entered -= onentered;
             return;
         }
@@ -153,7 +156,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 cell.Value2 = value;
                 return;
             }
-            EventHandler onentered = (e, o) => TryRetrySetRangeValue2(layer, cell, value, onComplete, n);
+            EventHandler onentered = null;
+            onentered = (e, o) => { cell.Entered -= onentered; TryRetrySetRangeValue2(layer, cell, value, onComplete, n + 1); };
             try
             {
                 cell.Value2 = value;
@@ -182,16 +186,19 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             // addressString is passed as null there, so only a non-null range still gets written.
             if (layer.Sheet == null)
             {
-                EventHandler onLoaded = (e, o) => SetRangeValueWhenReady(layer, range, value, onComplete, n, null);
+                EventHandler onLoaded = null;
+                onLoaded = (e, o) => { layer.Loaded -= onLoaded; SetRangeValueWhenReady(layer, range, value, onComplete, n, null); };
                 layer.Loaded += onLoaded;
                 return;
             }
 
             if (range == null && String.IsNullOrEmpty(addressString))
             {
-                // Neither a range nor an address is known, so the call is replayed on Loaded; this
-                // handler is never removed and may fire on every later load.
-                layer.Loaded += (e, o) => SetRangeValueWhenReady(layer, null, value, onComplete, n, addressString);
+                // Neither a range nor an address is known, so the call is replayed on the next
+                // Loaded; the handler removes itself when it fires.
+                EventHandler onLoaded = null;
+                onLoaded = (e, o) => { layer.Loaded -= onLoaded; SetRangeValueWhenReady(layer, null, value, onComplete, n, addressString); };
+                layer.Loaded += onLoaded;
                 return;
             }
 
@@ -528,12 +535,12 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 return;
 
             // deselect all layers first
-            foreach (var layer in Layers(EMFManager.Manager))
+            foreach (var layer in EMFManager.Manager.AllLayers)
                 layer.IsSelected = false;
 
-            // Any count above this threshold is taken to mean whole-sheet selection; then every
-            // layer stays deselected and no highlight is made.
-            if (area.Cells.Count > 1400000000000)
+            // A selection covering all cells of its worksheet is taken to mean whole-sheet
+            // selection; then every layer stays deselected and no highlight is made.
+            if (area.Address == area.Worksheet.Cells.Address)
             {
                 // deselect all layers if whole sheet is selected
                 foreach (var layer in  Layers(EMFManager.Manager))
@@ -635,7 +642,16 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             }
 
             // goto the next level
-            return FindLayerContainer(element.children);
+            var children = element.children as mshtml.IHTMLElementCollection;
+            if (children == null)
+                return null;
+            foreach (var child in children)
+            {
+                var found = FindLayerContainer(child as mshtml.IHTMLElement);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         public static EMFLayerBase FindLayerContainer(object st)
@@ -864,21 +880,21 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
         public static int ColumnIndexFromAddress(string address)
         {
-            var characterArray = address.ToCharArray();
+            var characterArray = address.Replace("$", "").ToCharArray();
             var element = characterArray[1];
-            // Only one- or two-letter columns are handled and the result is zero-based: "C5" gives
-            // 67 - 65 = 2, "AB5" gives 0 * 26 + 1 = 1.
+            // Only one- or two-letter columns are handled, dollar signs are ignored and the result
+            // is zero-based: "C5" gives 67 - 65 = 2, "AB5" gives 1 * 26 + 1 = 27.
             if (char.IsDigit(element))
                 return ((int)characterArray[0] - 65);
-            return ((((int)characterArray[0] - 65) * 26) + ((int)characterArray[1] - 65));
+            return ((((int)characterArray[0] - 64) * 26) + ((int)characterArray[1] - 65));
         }
 
         public static string AddressFromColumnIndex(int column)
         {
-            var columnCharA = (char)((((int)EMFAlphaArrayToInt.A) + column) % 26);
-            var columnCharB = (char)((((int)EMFAlphaArrayToInt.A) + column) / 26);
-            // The second character is appended only when it sorts after 'A'.
-            var address = "" + columnCharA + (columnCharB > 'A' ? columnCharB.ToString(System.Globalization.CultureInfo.InvariantCulture) : "");
+            var columnCharA = (char)('A' + (column < 26 ? column : column / 26 - 1));
+            var columnCharB = (char)('A' + column % 26);
+            // The second character is appended only for columns past Z.
+            var address = "" + columnCharA + (column >= 26 ? columnCharB.ToString(System.Globalization.CultureInfo.InvariantCulture) : "");
             return address;
         }
 
