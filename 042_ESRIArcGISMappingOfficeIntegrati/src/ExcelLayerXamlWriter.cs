@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             // The Range and GeometryGenerator elements are written only when an ExcelLayer has a
             // range, so the geometry generator is never saved without one.
             ExcelLayer excelLayer = layer as ExcelLayer;
-            if (excelLayer.Range != null)
+            if (excelLayer != null && excelLayer.Range != null)
             {
                 // The range serializes itself inside a property element in the office namespace,
                 // using the same namespace prefix map as this writer.
