@@ -506,6 +506,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             }
             else
             {
+                WaitingToShowRetry = true;
                 Layer.GetProgress().Status = LayerProgress.StatusEnum.BatchCancelled;
             }
                
