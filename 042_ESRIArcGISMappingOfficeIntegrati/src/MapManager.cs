@@ -863,7 +863,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 					// Settings are written to the hidden sheet before any map is torn down, while
 					// every map can still answer the save request.
 					var jsonToSave = ConvertMapsToJson();
-					SaveMapsToStorage(jsonToSave);
+					if (!string.IsNullOrEmpty(jsonToSave))
+						SaveMapsToStorage(jsonToSave);
 					// The list is cleared each time, so it only ever holds the maps from the
 					// latest snapshot.
 					snaps.Clear();
