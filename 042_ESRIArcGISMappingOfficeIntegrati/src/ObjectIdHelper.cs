@@ -71,7 +71,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
 
             Microsoft.Office.Interop.Excel.Range oidCell = oidColumn.Cells[rowIndex];
             if (oidCell != null)
+            {
                 SetObjectId(oidCell, objectId);
+                cache[objectId] = oidCell.Row;
+            }
         }
 
         public int GetRowIndexFromObjectId(int objectId)
