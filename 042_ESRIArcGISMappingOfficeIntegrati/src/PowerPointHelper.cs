@@ -120,14 +120,14 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
             float pptAR = ((float)(Convert.ToSingle(imageBitmap.Width) / Convert.ToSingle(imageBitmap.Height)));
             imageBitmap.Dispose();
             float bodyAR = (body.Width / body.Height);
-            // Fits the image inside the body box keeping its ratio: with body 600x400 (1.5) and
-            // ratio 1.333, height becomes 400*1.5/1.333=450 for a wide image, width 600/1.125=533
-            // for a tall one, and the delta centers it.
+            // Fits the image inside the body box keeping its ratio: an image wider than the box
+            // keeps the box width, any other the box height; with body 600x400 (1.5) and ratio
+            // 1.333 the width becomes 600/1.125=533, and the delta centers it.
             float widthAfterDiv = (body.Width / (bodyAR / pptAR));
             float deltaWidth = (body.Width - widthAfterDiv) / 2;
             float heightAfterMult = (body.Height * (bodyAR / pptAR));
             float deltaHeight = (body.Height - heightAfterMult) / 2;
-            if (pptAR > 1.0)
+            if (pptAR > bodyAR)
             {
                 slide.Shapes.AddPicture(tempImage, Core.MsoTriState.msoFalse, Core.MsoTriState.msoTrue, body.Left, (body.Top + deltaHeight), body.Width, heightAfterMult);
             }
