@@ -2970,9 +2970,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
                                             if (result.attributes.ContainsKey(aggregationField))
                                             {
                                                 // Values are keyed by their string form, so
-                                                // non-string values all become null keys and cause
-                                                // an exception, which returns an empty string.
-                                                tempValues[result.attributes[aggregationField] as string] = 1;
+                                                // values with the same text are counted once.
+                                                tempValues[Convert.ToString(result.attributes[aggregationField])] = 1;
                                             }
                                         }
                                     }
@@ -3132,7 +3131,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Scripting
                                 response.Add(new
                                              {
                                                  tableName = tableName,
-                                                 excelType = ExcelType.Table,
+                                                 excelType = ExcelType.PivotTable,
                                                  rowCount = pivotTable.Obj.TableRange1.Rows.Count.ToString(),
                                                  columnCount = pivotTable.Obj.TableRange1.Columns.Count.ToString()
                                              });
