@@ -437,6 +437,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 if (_fallbackToCloudResourcesLocation != value)
                 {
                     _fallbackToCloudResourcesLocation = value;
+                    OnPropertyChanged(FALLBACK_RESOURCE_LOCATION);
                 }
             }
         }
