@@ -147,6 +147,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                         else
                                             callback(credential, null);
                                     }
+                                    else if (callback != null)
+                                        callback(null, ex);
                                 }, options);
                             }));
                         return;
