@@ -355,7 +355,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 }
 
                 // Refresh when graphics are not in the map's spatial reference.
-                if (Map.UseAcceleratedDisplay && IsInitialized && dataGraphics != null && dataGraphics.Any(g => !g.Geometry.SpatialReference.Equals(Map.SpatialReference)))
+                if (Map.UseAcceleratedDisplay && IsInitialized && dataGraphics != null && dataGraphics.Any(g => g.Geometry != null && g.Geometry.SpatialReference != null && !g.Geometry.SpatialReference.Equals(Map.SpatialReference)))
                 {
                     ForceRefresh();
                 }
@@ -410,6 +410,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 if (e.NewValue != null && e.NewValue is IClustererEvents)
                 {
                     (e.NewValue as IClustererEvents).ClusterCompleted += clusterer_ClusteringCompleted;
+                    if (clusterCache != null)
+                    {
+                        clusterCache.Resolution = double.NaN;
+                    }
                     Cluster(clusterResolution, mapExtent);
                 }
                 else
