@@ -50,6 +50,19 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 		}
 
 		/// <summary>
+		/// Detaches from all columns and removes them from the collection.
+		/// </summary>
+		protected override void ClearItems()
+		{
+			CheckReentrancy();
+			foreach (Column column in this)
+			{
+				column.PropertyChanged -= new PropertyChangedEventHandler(ColumnPropertyChanged);
+			}
+			base.ClearItems();
+		}
+
+		/// <summary>
 		/// Called when a column has changed.
 		/// </summary>
 		/// <param name="e">The column that has changed.</param>
