@@ -285,7 +285,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             }
 
             // Resolution limits apply only when both a minimum and a maximum are given.
-            if (minLayerRes != null && maxLayerRes != null)
+            if (minLayerRes != null && maxLayerRes != null && extent != null)
             {
                 // A zero-height box, as from a single point, is padded by 1 unit on each side.
                 // This gives it a height, so the aspect ratio and resolution below are defined.
@@ -328,7 +328,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 GeometryServiceOperationHelper helper = new GeometryServiceOperationHelper();
                 helper.GeometryServiceOperationFailed += (object o, ExceptionEventArgs args) =>
                 {
-                    throw args.Exception;
+                    System.Diagnostics.Debug.WriteLine(args.Exception);
                 };
                 helper.ProjectExtentCompleted += (object o, ProjectExtentCompletedEventArgs args) =>
                 {
@@ -427,7 +427,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             if (_model == null)
                 return;
 
-            // Busy is cleared either at the end of the portal callback or in DisplayErrorMessage.
+            // Busy is cleared at the end of the portal callback, in DisplayErrorMessage, or at once
+            // when no portal is set.
             SetIsBusy(true);                        
 
             if (Five20Environment.ArcGISOnline != null)
@@ -503,6 +504,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 System.Windows.Forms.MessageBox.Show("No ArcGIS online portal has been specified.");
                 if (OnFailed != null)
                    OnFailed(this._model, null);
+                SetIsBusy(false);
             }
         }
 
