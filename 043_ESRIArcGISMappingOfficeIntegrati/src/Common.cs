@@ -161,9 +161,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                 graphicsLayer = ((ClusteringEmbeddedFeatureLayer)layer).Source;
                             }
 
-                            // Visible only when a clusterer is assigned, whether or not the layer
-                            // holds graphics.
-                            if (graphicsLayer != null && graphicsLayer.Clusterer != null)
+                            // Visible for any graphics layer, whether or not a clusterer is
+                            // assigned or the layer holds graphics.
+                            if (graphicsLayer != null)
                             {
                                 return Visibility.Visible;
                             }
