@@ -51,6 +51,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
       // Props set before the new page finishes loading are queued rather than sent to a script
       // that does not exist yet.
       loaded = false;
+      browser.LoadCompleted -= browser_LoadCompleted;
+      browser.LoadCompleted += browser_LoadCompleted;
       browser.Navigate(url);
     }
 
@@ -128,8 +130,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
           SetPropPrivate(p.Item1, p.Item2);
 
         // Unhooks only when props were queued, so a later navigation without queued props keeps
-        // the handler. After the first unhook, later loads never set loaded back to true, and
-        // GetProp then throws.
+        // the handler. Navigate hooks it again, so later loads set loaded back to true.
         browser.LoadCompleted -= browser_LoadCompleted;
       }
 
