@@ -73,23 +73,23 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             // Text format
             if ( string.Equals( excelFormat, "@" ) )
             {
-                // Text format is passed through; the numeric paths below then apply "@" as a
-                // custom number format.
-                return "@";
+                // Text format has no numeric counterpart, so null makes Convert fall back
+                // to value.ToString().
+                return null;
             }
 
             // Strip the locale and currency types
-            string ret = Regex.Replace( excelFormat, @"\[\$(?<cur>.*?)\]", "${cur}" );
+            string ret = Regex.Replace( excelFormat, @"\[\$(?<cur>[^\]\-]+)(-[0-9A-Fa-f]*)?\]", "${cur}" );
 
             // Strip the unsupported characters
             ret = Regex.Replace( ret, SanitizeRegex, string.Empty, RegexOptions.IgnoreCase );
 
             // Strip the remaining locale suffix
-            if (Regex.IsMatch(ret, "(?<cur>.*?)-\\d*\\w*"))
+            if (Regex.IsMatch(ret, "\\[\\$-[0-9A-Fa-f]*\\]"))
             {
-                // Removes a hyphen with trailing digits or letters, such as "-409"; any hyphen in
-                // the format is matched, so a literal minus sign is removed too.
-                ret = Regex.Replace(ret, "(?<cur>.*?)-\\d*\\w*", "${cur}");
+                // Removes a bracketed locale code without a currency symbol, such as "[$-409]";
+                // a literal minus sign in the format is kept.
+                ret = Regex.Replace(ret, "\\[\\$-[0-9A-Fa-f]*\\]", string.Empty);
             }
 
             return ret.Trim();
