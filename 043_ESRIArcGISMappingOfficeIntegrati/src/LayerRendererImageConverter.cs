@@ -297,9 +297,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                         // works on case-insensitive file systems.
                         location = location.ToLower().Replace(sSeparator, "");
 
-                        // Forward slashes in Source become backslashes, so the image is read
-                        // relative to the assembly folder.
-                        string sUri = string.Format("{0}{1}", location, fillSymbol.Source.Replace('/', '\\'));
+                        // Web addresses are used as they are; otherwise forward slashes in Source
+                        // become backslashes, so the image is read relative to the assembly folder.
+                        string sUri = fillSymbol.Source.ToLower().StartsWith("http")
+                            ? fillSymbol.Source
+                            : string.Format("{0}{1}", location, fillSymbol.Source.Replace('/', '\\'));
 
                         BitmapImage bitmapImage = new BitmapImage();
                         bitmapImage.BeginInit();
