@@ -312,7 +312,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 {
                     // attempt to adjust the layer at the same position
                     if (pos >= Map.Layers.Count) pos--;
-                    SelectedLayer = Map.Layers[pos];
+                    SelectedLayer = (pos >= 0) ? Map.Layers[pos] : null;
                 }
             }
         }
@@ -458,9 +458,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                 GeometryServiceOperationHelper operationHelpder = new GeometryServiceOperationHelper();
                                 operationHelpder.GeometryServiceOperationFailed += (o, args) =>
                                 {
-                                    // The projection failure is rethrown from the completion
-                                    // callback rather than being handled here.
-                                    throw args.Exception;
+                                    // A failed projection leaves the view where it is.
+                                    System.Diagnostics.Debug.WriteLine(args.Exception);
                                 };
 
                                 operationHelpder.ProjectExtentCompleted += (o, args) => { MapHelper.MapZoomOrPan(Map, args.Extent); };
@@ -1654,10 +1653,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                 }
                                 else
                                 {
-                                    // Restores by position, which assumes Graphics still has at
-                                    // least as many items as the snapshot. Any exception is
-                                    // swallowed by the catch below.
-                                    for (int igc = 0; igc < glayerGraphics.Count; igc++)
+                                    // Restores by position, stopping at whichever of Graphics and
+                                    // the snapshot is shorter. Any exception is swallowed by the
+                                    // catch below.
+                                    for (int igc = 0; igc < glayerGraphics.Count && igc < glayer.Graphics.Count; igc++)
                                     {
                                         glayer.Graphics[igc].Geometry = glayerGeometries[igc];
                                     }
