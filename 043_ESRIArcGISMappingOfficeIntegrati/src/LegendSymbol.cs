@@ -188,6 +188,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             {
                 // Create Grid to place the symbol inside with opacity = 0
                 var gridRoot = new Grid { Opacity = 0 };
+                var oldParent = Parent as Panel;
+                if (oldParent != null)
+                {
+                    oldParent.Children.Remove(this);
+                }
                 gridRoot.Children.Add(this);
 
                 // If the application is browser-hosted
