@@ -1432,6 +1432,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                         Map.Layers.Add(PrepareLayerForAdd(layer));
                     }
 
+                    // Enable the map again now that the layers are added.
+                    map.IsEnabled = true;
+
                     // Raise the ControlLoaded event.
                     OnControlLoaded(null);
                 }
