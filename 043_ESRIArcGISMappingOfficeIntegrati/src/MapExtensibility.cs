@@ -88,8 +88,13 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         public static WebMapInfo GetWebMapInfo(Map map)
         {
             // The registered default is a single WebMapInfo instance created once at registration,
-            // so every map without its own value returns that same shared object; set a new
-            // instance before changing it for one map.
+            // so a map without its own value is given a new instance here rather than that shared object.
+            if (map.ReadLocalValue(WebMapInfoProperty) == DependencyProperty.UnsetValue)
+            {
+                WebMapInfo info = new WebMapInfo();
+                map.SetValue(WebMapInfoProperty, info);
+                return info;
+            }
             return (map.GetValue(WebMapInfoProperty) as WebMapInfo);
         }
 
