@@ -172,9 +172,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 b.BorderThickness = new Thickness(0);
                 b.Margin = new Thickness(-5);
 
-                // Only a Border whose child is a ScrollViewer is handled; the property settings
-                // below assume that child is present.
+                // Only a Border whose child is a ScrollViewer is handled; any other child is left
+                // as it is.
                 var s = b.Child as ScrollViewer;
+                if (s == null)
+                    return;
 
                 // Turn off auto hide for vertical ScrollBar in Web Map MapTip template
                 ScrollViewer.SetVerticalScrollBarVisibility(s, ScrollBarVisibility.Disabled);
