@@ -39,7 +39,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         /// <summary>
         /// Occurs when changes occur that affect whether or not the command should execute.
         /// </summary>
-        public event EventHandler CanExecuteChanged;
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
 
         /// <summary>
         /// Defines the method to be called when the command is invoked.
@@ -53,6 +57,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             if (comparedLayer != null && Executed != null)
             {
                 Executed(this, new LayerEventArgs(comparedLayer));
+                CommandManager.InvalidateRequerySuggested();
             }
         }
 
