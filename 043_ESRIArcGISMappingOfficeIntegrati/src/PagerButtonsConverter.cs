@@ -20,9 +20,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             var divsForEllipse = new List<string>();
 
             // Both inputs are unboxed as int, so the bound properties must be int; an unset
-            // binding value would throw here.
-            int currentPage = (int)values[0];
-            int totalPages = (int)values[1];
+            // binding value is treated as zero, giving an empty list.
+            int currentPage = values[0] is int ? (int)values[0] : 0;
+            int totalPages = values[1] is int ? (int)values[1] : 0;
 
             // With no pages the list stays empty and no numbered buttons are shown.
             if ( totalPages > 0 )
