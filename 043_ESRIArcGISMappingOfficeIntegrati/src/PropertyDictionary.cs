@@ -206,12 +206,13 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
   internal sealed class MapConfigurationLoadedEventArgs : EventArgs
   {
     /// <summary>
-    /// The error argument is not stored; Error stays null with this constructor.
+    /// The error argument is stored in Error; it stays null when no error is passed.
     /// </summary>
     internal MapConfigurationLoadedEventArgs(ESRI.ArcGIS.Client.LayerCollection layers, SpatialReference sref, Exception error = null)
     {
       this.Layers = layers;
       this.SpatialReference = sref;
+      this.Error = error;
     }
 
     /// <summary>
