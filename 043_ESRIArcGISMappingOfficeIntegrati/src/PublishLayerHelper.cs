@@ -157,6 +157,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             if (publishInfo.ItemId == null || publishInfo.ServiceUrl == null)
             {
                 ApplicationUtils.SafeInvoke(onFailed, new Exception("ServiceUrl and/or ItemId unset"));
+                return;
             }
 
             // Set publish status
@@ -258,6 +259,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             if (publishInfo.ItemId == null)
             {
                 ApplicationUtils.SafeInvoke(onFailed, new Exception("ItemId unset"));
+                return;
             }
 
             Five20Environment.ArcGISOnline.Content.Delete(new ContentItem() { Id = publishInfo.ItemId }, delegate(object s, ContentItemEventArgs e)
@@ -321,7 +323,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 // On a portal the mapping is keyed by field alias. Here it is rewritten to be
                 // keyed by the service field name, which CopyFeatures looks up. The mapping
                 // dictionary passed in is changed in place.
-                if (Five20Environment.ArcGISOnline.IsPortal && featureLayer.LayerInfo != null && featureLayer.LayerInfo.Fields != null)
+                if (Five20Environment.ArcGISOnline.IsPortal && mappedFields != null && featureLayer.LayerInfo != null && featureLayer.LayerInfo.Fields != null)
                 {
 
                     foreach (Field f in featureLayer.LayerInfo.Fields)
@@ -359,13 +361,16 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                             // after the saved batch brings index to the end of the list.
                             featureLayer.EndSaveEdits += (s2, e2) =>
                             {
-                                CopyFeatures(graphicsList, ref index, mappedFields, featureLayer);
                                 // With an empty list, the first call adds nothing but still calls
                                 // SaveEdits. Completion then arrives through this handler with
                                 // index at 0, which equals the count.
                                 if (index >= graphicsList.Count)
                                 {
                                     ApplicationUtils.SafeInvoke(onComplete);
+                                }
+                                else
+                                {
+                                    CopyFeatures(graphicsList, ref index, mappedFields, featureLayer);
                                 }
                             };
 
@@ -374,10 +379,13 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                             // that failed earlier are not reported unless the last one also fails.
                             featureLayer.SaveEditsFailed += (s2, e2) =>
                             {
-                                CopyFeatures(graphicsList, ref index, mappedFields, featureLayer);
                                 if (index >= graphicsList.Count)
                                 {
                                     ApplicationUtils.SafeInvoke(onFailed, e2.Error);
+                                }
+                                else
+                                {
+                                    CopyFeatures(graphicsList, ref index, mappedFields, featureLayer);
                                 }
                             };
 
