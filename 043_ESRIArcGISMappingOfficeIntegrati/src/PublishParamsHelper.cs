@@ -62,11 +62,12 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
       if (publishParameters != null)
       {
         // The first publish field is taken as the state-name column. If the layer has no range,
-        // PublishFields is empty and indexing [0] throws.
+        // PublishFields is empty and no lookup field is set.
         publishParameters.LayerInfo.GeometryType = GeometryType.Polygon;
         publishParameters.LocationType = LocationType.NameLookup;
         publishParameters.LookupType = "USStates";
-        publishParameters.LookupFields = new Dictionary<string, string>() { { "State", publishParameters.LayerInfo.PublishFields[0].Name } };
+        if (publishParameters.LayerInfo.PublishFields.Length > 0)
+          publishParameters.LookupFields = new Dictionary<string, string>() { { "State", publishParameters.LayerInfo.PublishFields[0].Name } };
         publishParameters.AllowLookupLocationType = true;
       }
 
@@ -94,13 +95,17 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         // no match, and a generated column is used in its place.
         Column latColumn = columns != null && !string.IsNullOrWhiteSpace(latitudeFieldId) ? columns.FirstOrDefault(c => c.Id == latitudeFieldId) : null;
         Column lonColumn = columns != null && !string.IsNullOrWhiteSpace(longitudeFieldId) ? columns.FirstOrDefault(c => c.Id == longitudeFieldId) : null;
+        // A matched column is used only as one of a matched pair; otherwise both coordinate
+        // columns are generated, so no field is listed twice.
+        if (latColumn == null || lonColumn == null)
+          latColumn = lonColumn = null;
 
-        string latitudeFieldName = latColumn != null ? latColumn.Name : GenerateUniqueCoordinateColumnName("EXCEL_POINT_Y", columns);
-        string longitudeFieldName = lonColumn != null ? lonColumn.Name : GenerateUniqueCoordinateColumnName("EXCEL_POINT_X", columns);
+        string latitudeFieldName = latColumn != null ? latColumn.Name : GenerateUniqueCoordinateColumnName("EXCEL_POINT_Y", columns ?? Enumerable.Empty<Column>());
+        string longitudeFieldName = lonColumn != null ? lonColumn.Name : GenerateUniqueCoordinateColumnName("EXCEL_POINT_X", columns ?? Enumerable.Empty<Column>());
         publishParameters.LatitudeFieldName = PublishField.GetSafeFieldName(latitudeFieldName);
         publishParameters.LongitudeFieldName = PublishField.GetSafeFieldName(longitudeFieldName);
         // When either coordinate column is missing, both generated names are appended as Double
-        // coordinate fields. A matched column then gets a second entry under its own name.
+        // coordinate fields, which the CSV fills with each point's Y and X.
         if (latColumn == null || lonColumn == null)
         {
           // The unmodified names go into the field list, while LatitudeFieldName and
