@@ -271,7 +271,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                 Url = url,
                                 Service = e.Service
                             };
-                            AddLayer(map, layerDescription, item, zoomToVisibleRange);
+                            if (e.Service != null)
+                            {
+                                AddLayer(map, layerDescription, item, zoomToVisibleRange);
+                            }
 
                             // Call our callback if all service layers have been completed
                             if (++completedCount >= serviceCount)
