@@ -350,7 +350,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             get
             {
                 // This reads the environment's current user rather than CurrentUser.
-                return (Five20Environment.ArcGISOnline.User.Current != null && Five20Environment.ArcGISOnline.User.Current.CanSearchPublic);
+                return (Five20Environment.ArcGISOnline != null && Five20Environment.ArcGISOnline.User.Current != null && Five20Environment.ArcGISOnline.User.Current.CanSearchPublic);
             }
         }
 
@@ -487,8 +487,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             }
         }
 
+        private int _searchGeneration;
+
         private void Search(string query, string sort, int start)
         {
+            int generation = ++_searchGeneration;
             SearchResults.Clear();
             this.ShowingCategories = false;
 
@@ -511,6 +514,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                         {
                             int TotalItems = e.Result.Items.Length;
                             int Processed = 0;
+                            if (TotalItems == 0)
+                            {
+                                SearchResult = e.Result;
+                            }
                             foreach (ContentItem item in e.Result.Items)
                             {
                                 // A packaged placeholder is set first so the item still has a
@@ -523,6 +530,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                                     // only after the last item has been handled.
                                     LoadPortalItemImageAsync(item, () => 
                                     {
+                                        if (generation != _searchGeneration)
+                                        {
+                                            return;
+                                        }
                                         SearchResults.Add(item);
                                         if (++Processed == TotalItems)
                                         {
