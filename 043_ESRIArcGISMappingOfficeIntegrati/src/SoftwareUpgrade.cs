@@ -100,7 +100,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                     ArcGISWebClient client = new ArcGISWebClient();
                     client.DownloadStringCompleted += (s, e) =>
                         {
-                            if (e != null && !string.IsNullOrEmpty(e.Result))
+                            if (e != null && e.Error == null && !e.Cancelled && !string.IsNullOrEmpty(e.Result))
                             {
                                 XDocument inputDoc = XDocument.Parse(e.Result);
                                 if (inputDoc.Root == null)
