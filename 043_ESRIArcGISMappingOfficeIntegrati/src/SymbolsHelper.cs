@@ -34,12 +34,12 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
                 {
                     // This guard is needed because several handlers can fire for one completion,
                     // and Add throws if the key already exists; the first stored set is kept.
-                    if (!_dictionaries.ContainsKey(category.ID))
+                    if (o.UserState == category && !_dictionaries.ContainsKey(category.ID))
                         _dictionaries.Add(category.ID, o.Symbols);
                 };
                 // Results arrive only through the event above, so GetSymbols returns null for a
                 // category until its load completes.
-                _provider.GetSymbolsForResourceDictionaryAsync(category, null);
+                _provider.GetSymbolsForResourceDictionaryAsync(category, category);
             }
             // preload default color ramp
             _provider.GetColorGradientBrushesAsync(null, ColorRampType.ClassBreaks);
