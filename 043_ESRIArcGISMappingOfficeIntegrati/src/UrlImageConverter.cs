@@ -26,6 +26,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             }
             img.Source = null;
             img.ToolTip = null;
+            _requestedUrls.Remove(img);
+            _requestedUrls.Add(img, url);
 
             //remove event handler for image being unloaded to avoid memory leak
             img.Unloaded -= new RoutedEventHandler(Image_Unloaded);
@@ -80,6 +82,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             _backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                 (object o, RunWorkerCompletedEventArgs a) =>
                 {
+                    // A recycled image asked for another URL since; this older download must not
+                    // overwrite it. Other images keep the downloads they started.
+                    string requestedUrl;
+                    if (_requestedUrls.TryGetValue(img, out requestedUrl) && requestedUrl != url) return;
                     BitmapImage image = a.Result as BitmapImage;
                     if (image != null)
                     {
@@ -111,6 +117,8 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
         }
 
         private static ConcurrentDictionary<string, BitmapImage> _imageCache = new ConcurrentDictionary<string, BitmapImage>();
+
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<Image, string> _requestedUrls = new System.Runtime.CompilerServices.ConditionalWeakTable<Image, string>();
 
         private BackgroundWorker _backgroundWorker;
 
