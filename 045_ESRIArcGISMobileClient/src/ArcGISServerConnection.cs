@@ -98,7 +98,7 @@ namespace ESRI.ArcGIS.Mobile.Client
                     if (resultText.Contains("error"))
                     {
                         var errorResponse = serializer.Deserialize<Dictionary<string, object>>(resultText);
-                        var errorMessage = errorResponse["error"] as Dictionary<string, object>;
+                        var errorMessage = errorResponse.ContainsKey("error") ? errorResponse["error"] as Dictionary<string, object> : null;
                         if (errorMessage != null)
                         {
                             throw new JsonException(Convert.ToInt32(errorMessage["code"]), (string)errorMessage["message"]);
