@@ -255,6 +255,10 @@ namespace ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices
         // always closed.
         items = _connection.GetMobilePackages(group.Id);
       }
+      catch (Exception)
+      {
+        items = null;
+      }
       finally
       {
         // Hands the result back to the UI thread, because pages and windows may only be touched
