@@ -39,6 +39,9 @@ namespace ESRI.ArcGIS.Mobile.Client
         [In, Out] IntPtr[] phiconSmall,
         uint nIcons);
 
+        [DllImport("coredll.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         ///<summary>Releases the icon.</summary>
         ~AttachmentItem()
         {
@@ -221,7 +224,10 @@ namespace ESRI.ArcGIS.Mobile.Client
                         {
                             //Load the handle for the Icon and return                            
                             Icon attachmentIcon = Icon.FromHandle(large[0]);
-                            return attachmentIcon;
+                            Icon ownedIcon = attachmentIcon.Clone() as Icon;
+                            attachmentIcon.Dispose();
+                            DestroyIcon(large[0]);
+                            return ownedIcon;
                         }
                     }
                 }
