@@ -122,9 +122,10 @@ namespace ESRI.ArcGIS.Mobile.Client
           return;
         }
 
-        // This path does not rebuild FeatureSourceInfos, unlike the event handler, so an already
-        // open cache only gets the subclass hook.
+        // This path runs the same open work as the event handler, so an already open cache gets
+        // the subclass hook and rebuilt FeatureSourceInfos.
         OnMobileCacheOpened();
+        UpdateFeatureSourceInfoCollection();
       }
     }
 
