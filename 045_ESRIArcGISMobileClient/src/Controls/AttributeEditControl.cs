@@ -105,10 +105,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             MobileApplication.Current.GpsConnectionManager.Connection.GpsClosed +=
                 Connection_GpsClosed;
 
-            // The first load takes the view model from the DataContext, refreshes with events and
-            // lets plugins adjust the attributes; later loads only refresh, so plugins see each
-            // control once.
-            if (ViewModel == null)
+            // The first load, or a load after a new view model was assigned, takes the view model
+            // from the DataContext, refreshes with events and lets plugins adjust the attributes;
+            // other loads only refresh, so plugins see each view model once.
+            if (ViewModel == null || (DataContext is AttributeEditViewModel && ViewModel != DataContext))
             {
                 // If the DataContext is not an AttributeEditViewModel this is null and the next
                 // line throws.
@@ -184,9 +184,12 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         {
             // Unsubscribe before stopping so a Completed progress raised during the stop does not
             // overwrite the feature geometry.
-            ViewModel.GeometryCollection.GeometryCollectionProgress -= GeometryCollection_GeometryCollectionProgress;
+            if (ViewModel.GeometryCollection != null)
+            {
+                ViewModel.GeometryCollection.GeometryCollectionProgress -= GeometryCollection_GeometryCollectionProgress;
+                ViewModel.StopGeometryCollection();
+            }
             IsCapturing = false;
-            ViewModel.StopGeometryCollection();
             ViewModel.RefreshAttributes();
         }
 
