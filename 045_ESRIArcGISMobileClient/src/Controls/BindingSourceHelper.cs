@@ -70,7 +70,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       int startIndex = indexOfSpace;
       // This takes the earlier of the first space and the first comma, ignoring one that is absent
       // (-1). For example, "Name ASC, Id" gives 4, so the property is "Name".
-      if (indexOfComma < startIndex || startIndex < 0)
+      if (indexOfComma >= 0 && (indexOfComma < startIndex || startIndex < 0))
         startIndex = indexOfComma;
       string propertyName = String.Empty;
       // A separator at index 0 is treated like no separator, so the whole Sort string is then used
@@ -85,8 +85,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       if (p == null)
         return null;
 
-      // A null property value would throw here when ToString is called.
-      return p.GetValue(dataItem).ToString();
+      // A null property value gives an empty group text.
+      object value = p.GetValue(dataItem);
+      return value == null ? String.Empty : value.ToString();
     }
 
     /// <summary>
@@ -100,7 +101,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       int indexOfSpace = this.m_bindingSource.Sort.IndexOf(" ");
       int indexOfComma = this.m_bindingSource.Sort.IndexOf(",");
       int startIndex = indexOfSpace;
-      if (indexOfComma < startIndex || startIndex < 0)
+      if (indexOfComma >= 0 && (indexOfComma < startIndex || startIndex < 0))
         startIndex = indexOfComma;
       string propertyName = String.Empty;
       if (startIndex > 0)
