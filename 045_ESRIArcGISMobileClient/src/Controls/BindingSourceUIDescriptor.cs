@@ -168,14 +168,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             if (m_secondaryProp != null)
             {
                 object objProp = m_secondaryProp.GetValue(obj);
-                if (m_secondaryProp2 != null)
+                if (objProp != null && m_secondaryProp2 != null)
                 {
-                    displayString = m_secondaryProp2.GetValue(objProp).ToString();
+                    objProp = m_secondaryProp2.GetValue(objProp);
                 }
-                else
+                if (objProp == null)
                 {
-                    displayString = objProp.ToString();
+                    return string.Empty;
                 }
+                displayString = objProp.ToString();
             }
             else if (m_secondaryListProp != null)
             {
