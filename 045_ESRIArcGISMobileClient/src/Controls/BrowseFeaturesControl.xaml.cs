@@ -76,6 +76,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       // instance, so it fires for every list box. FeatureListBox_CreatingFeatureListBoxMenuItems
       // filters it down to this control's list.
       FeatureListBox.CreatingFeatureListBoxMenuItems += new EventHandler<CreatingFeatureListBoxMenuItemsEventArgs>(FeatureListBox_CreatingFeatureListBoxMenuItems);
+      this.Loaded += new RoutedEventHandler(BrowseFeaturesControl_Loaded);
 
       AttributeTabImageSource = MobileApplication.LoadLocalImageResource("ViewWorkList36.png");  // Default initial value.
       AttributeTabText = Client.Properties.Resources.Attributes;    // Default initial value.
@@ -282,6 +283,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
     /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
     private void _control_Unloaded(object sender, RoutedEventArgs e)
     {
+      MapControl.CreatingMapControlMenuItems -= MapControl_CreatingMapControlMenuItems;
+      FeatureListBox.CreatingFeatureListBoxMenuItems -= FeatureListBox_CreatingFeatureListBoxMenuItems;
       // Detaches from the collection so it no longer holds a reference to this control through the
       // handler.
       if (Features != null)
@@ -297,6 +300,19 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
           _map = null;
           _browseLayer = null;
       }
+    }
+
+    /// <summary>
+    /// Re-attaches the static menu event handlers when the control is loaded again.
+    /// </summary>
+    /// <param name="sender">The sender.</param>
+    /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
+    private void BrowseFeaturesControl_Loaded(object sender, RoutedEventArgs e)
+    {
+      MapControl.CreatingMapControlMenuItems -= MapControl_CreatingMapControlMenuItems;
+      MapControl.CreatingMapControlMenuItems += MapControl_CreatingMapControlMenuItems;
+      FeatureListBox.CreatingFeatureListBoxMenuItems -= FeatureListBox_CreatingFeatureListBoxMenuItems;
+      FeatureListBox.CreatingFeatureListBoxMenuItems += FeatureListBox_CreatingFeatureListBoxMenuItems;
     }
 
     /// <summary>
