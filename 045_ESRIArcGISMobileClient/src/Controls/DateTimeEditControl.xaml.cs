@@ -73,14 +73,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
         private void IncrementButton_Click(object sender, RoutedEventArgs e)
         {
-            // Steps only the text box. The property picks up the new value when the text box loses
-            // focus.
+            // Steps the text box, then copies the new value into the property.
             dateTimeTextBox.IncrementValue();
+            DateTime = dateTimeTextBox.DateTime;
         }
 
         private void DecrementButton_Click(object sender, RoutedEventArgs e)
         {
             dateTimeTextBox.DecrementValue();
+            DateTime = dateTimeTextBox.DateTime;
         }
 
         /// <summary>
