@@ -268,7 +268,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             // back to it.
             m_Mask = m_Mask.Replace(cultureInfo.DateTimeFormat.DateSeparator, "/");
 
-            if (cultureInfo.DateTimeFormat.AMDesignator == string.Empty)
+            if (cultureInfo.DateTimeFormat.AMDesignator == string.Empty || m_DateFormat.IndexOf('H') >= 0)
             {
                 m_isH24Format = true;
             }
@@ -425,6 +425,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                         else if (intValue < 0)
                         {
                             intValue = m_monthCutoff;
+                        }
+                        else if (!m_isH24Format && intValue > m_monthCutoff)
+                        {
+                            intValue = 1;
                         }
                         stringValue = intValue.ToString("d2");
                         break;
