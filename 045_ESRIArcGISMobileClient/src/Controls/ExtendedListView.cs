@@ -1026,10 +1026,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 				object selectedItem = m_selectedItem;
 
 				m_selectedItem = null;
+				int previousScrollValue = ScrollValue;
 				SetupVScrollBar();
 				// A shorter list can leave the old scroll position past the new maximum, so the
 				// view returns to the top.
-				if (ScrollValue > ScrollMaximum)
+				if (previousScrollValue > ScrollMaximum)
 				{
 					ScrollValue = ScrollMinimum;
 				}
@@ -1562,9 +1563,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 				ScrollMaximum = 0;
 			}
 
-			// Reassigning runs the setter's clamp against the new maximum, although it returns
-			// early when the value is unchanged.
-			ScrollValue = ScrollValue;
+			// A value past the new maximum is reassigned, so the setter clamps it and repaints.
+			ScrollValue = Math.Min(ScrollValue, ScrollMaximum);
 		}
 
 		/// <summary>
