@@ -201,7 +201,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
 				if( m_mode == ExtendedTextBoxMode.Numeric )
 				{
-					System.Globalization.NumberFormatInfo info = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
+					System.Globalization.NumberFormatInfo info = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat;
 					string dot = info.NumberDecimalSeparator;
 					string comma = info.NumberGroupSeparator;
 					string minus = info.NegativeSign;

@@ -246,10 +246,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
         /// <param name="currentValue">pre-value in text box</param>
         public EnterNumericTextDialog(object currentValue) : this()
         {
-            // Null and DBNull both give an empty box; any other value uses its ToString text.
+            // Null and DBNull both give an empty box; any other value is written in the UI
+            // culture's number format, the one the box reads it back with.
             if (currentValue != null && currentValue != System.DBNull.Value )
             {
-                m_textBox.Text = currentValue.ToString();
+                m_textBox.Text = Convert.ToString(currentValue, CultureInfo.CurrentUICulture);
             }
             else
             {
