@@ -320,6 +320,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 
 				ViewableItemCount = viewableDataItemCount;
 				ScrollMaximum = totalDataItemHeight - Height;
+				if (ScrollValue > ScrollMaximum)
+					ScrollValue = ScrollMaximum;
 			}
 			else
 			{
