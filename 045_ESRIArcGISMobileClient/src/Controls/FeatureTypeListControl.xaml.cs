@@ -217,15 +217,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                 return;
             }
 
-            // The list is kept and every non-disabled layer is appended, so those layers pass
-            // IsLayerVisible again. Disabled layers stay filtered out, unlike the null state.
-            foreach (FeatureSourceInfo fsi in FeatureSourceInfos)
-            {
-                if (fsi.OperationId != FeatureSourceOperationIds.Disabled)
-                {
-                    _visibleLayers.Add(fsi);
-                }
-            }
+            // Returning to the null state lets every layer pass IsLayerVisible again.
+            _visibleLayers = null;
 
             RefreshCollectionViewSource();
         }
