@@ -55,11 +55,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         {
             GeometryCollectionMethods = new ReadOnlyObservableCollection<GeometryCollectionMethod>(geometryCollectionMethods);
             Feature = feature;
-            // The connection is read once here; the handlers stay attached to this instance, and
+            // The connection is read once here; the handlers stay attached to this connection, and
             // the start-collection check reads the manager's current connection instead.
             GpsConnection = MobileApplication.Current.GpsConnectionManager.Connection;
-            GpsConnection.GpsChanged += new EventHandler(GpsConnection_GpsChanged);
-            GpsConnection.GpsClosed += new EventHandler(GpsConnection_GpsClosed);
+            AttachGpsHandlers(GpsConnection, this);
             // Without this initial check the flag stays false until the GPS next changes or
             // closes.
             IsGPSQualityAcceptable = Utility.CheckGpsQuality(GpsConnection, MobileApplication.Current.Project.CurrentGpsQualityFilter);
@@ -381,6 +380,41 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         private void GpsConnection_GpsClosed(object sender, EventArgs e)
         {
             IsGPSQualityAcceptable = Utility.CheckGpsQuality(GpsConnection, MobileApplication.Current.Project.CurrentGpsQualityFilter);
+        }
+
+        /// <summary>
+        /// Attaches the GPS handlers through a weak reference, so the shared connection does not
+        /// keep a discarded view model alive; the handlers detach once it has been collected.
+        /// </summary>
+        private static void AttachGpsHandlers(GpsConnection connection, GeometryCollectionViewModel target)
+        {
+            WeakReference weakTarget = new WeakReference(target);
+            EventHandler changed = null;
+            EventHandler closed = null;
+            changed = delegate(object sender, EventArgs e)
+            {
+                GeometryCollectionViewModel viewModel = weakTarget.Target as GeometryCollectionViewModel;
+                if (viewModel == null)
+                {
+                    connection.GpsChanged -= changed;
+                    connection.GpsClosed -= closed;
+                    return;
+                }
+                viewModel.GpsConnection_GpsChanged(sender, e);
+            };
+            closed = delegate(object sender, EventArgs e)
+            {
+                GeometryCollectionViewModel viewModel = weakTarget.Target as GeometryCollectionViewModel;
+                if (viewModel == null)
+                {
+                    connection.GpsChanged -= changed;
+                    connection.GpsClosed -= closed;
+                    return;
+                }
+                viewModel.GpsConnection_GpsClosed(sender, e);
+            };
+            connection.GpsChanged += changed;
+            connection.GpsClosed += closed;
         }
 
         #endregion
