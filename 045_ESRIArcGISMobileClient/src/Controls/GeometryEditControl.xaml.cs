@@ -439,7 +439,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                     MapControl.Map.PanTolerance = _panTolerance;
                     MapControl.SetCurrentMapAction(MapControl.PanMapAction);
                     ViewModel.RemoveSketchGraphicLayer();
-                    ViewModel.Feature.Geometry = ViewModel.Geometry;
+                    ViewModel.Feature.Geometry = ViewModel.Geometry.Clone() as Geometry;
                     if (_sketchHelper != null)
                     {
                         _sketchHelper.RemoveFromMap();
@@ -465,15 +465,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
         }
 
         /// <summary>
-        /// Moves the progress subscription to the newly current edit method. The removal line
-        /// dereferences the method before the null check below, so this event must not fire with a
-        /// null method.
+        /// Moves the progress subscription to the newly current edit method. A null method is
+        /// skipped.
         /// </summary>
         void ViewModel_CurrentGeometryEditOperationChanged(object sender, System.EventArgs e)
         {
-            ViewModel.CurrentGeometryEditMethod.GeometryEditMethodProgress -= new System.EventHandler<GeometryEditMethodProgressEventArgs>(CurrentGeometryEditMethod_GeometryEditMethodProgress);
             if (ViewModel.CurrentGeometryEditMethod != null)
             {
+                ViewModel.CurrentGeometryEditMethod.GeometryEditMethodProgress -= new System.EventHandler<GeometryEditMethodProgressEventArgs>(CurrentGeometryEditMethod_GeometryEditMethodProgress);
                 ViewModel.CurrentGeometryEditMethod.GeometryEditMethodProgress += new System.EventHandler<GeometryEditMethodProgressEventArgs>(CurrentGeometryEditMethod_GeometryEditMethodProgress);
             }
         }
@@ -513,7 +512,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             if (_sketchToolMapAction != null)
             {
                 _sketchToolMapAction.RemoveGraphicLayer();
-                ViewModel.CurrentGeometryCollectionMethod.SkectchToolCreated -= _currentGeometryCollectionMethod_SkectchToolCreated;
+                ViewModel.SketchGeometryCollectionMethod.SkectchToolCreated -= _currentGeometryCollectionMethod_SkectchToolCreated;
                 _sketchToolMapAction = null;
             }
         }
