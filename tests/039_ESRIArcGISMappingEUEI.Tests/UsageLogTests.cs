@@ -116,6 +116,25 @@ namespace ESRI.ArcGIS.Mapping.EUEI.Tests
         }
 
         [Fact]
+        public void SeveralTextsInOneStreamDecodeOneAfterAnother()
+        {
+            var encoder = new HuffmanEncoder();
+            var stream = new MemoryStream();
+            encoder.BeginEncode(stream);
+            foreach (string text in new[] { "Startup", "Click,Map", "Shutdown" })
+                Assert.True(encoder.Encode(text));
+            encoder.EndEncode();
+
+            var decoder = new HuffmanEncoder();
+            Assert.True(decoder.BeginDecode(new MemoryStream(stream.ToArray())));
+            string first, second, third;
+            Assert.True(decoder.Decode(out first));
+            Assert.True(decoder.Decode(out second));
+            Assert.True(decoder.Decode(out third));
+            Assert.Equal(new[] { "STARTUP", "CLICK,MAP", "SHUTDOWN" }, new[] { first, second, third });
+        }
+
+        [Fact]
         public void LongTextIsCutTo256Characters()
         {
             Assert.Equal(new string('E', 256), Decode(Encode(new string('e', 300))));
