@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Web.Script.Serialization;
+using System.Xml.Linq;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Resources;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Scripting;
 using ESRI.ArcGIS.Mapping.OfficeIntegration.WPF;
@@ -63,6 +65,53 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Tests
             }
             excelWindow.Dispose();
         }
+        [Fact]
+        public void MenusOfTheMapsUnderTheSelectionLoadAndAShapeSelectedDisablesThem()
+        {
+            WpfFrameworkShim.Install();
+            UserSettings.UseNewFolder();
+            var app = new MemoryApplication();
+            var excelWindow = new System.Windows.Forms.Form();
+            app.MainWindowHandle = excelWindow.Handle.ToInt32();
+            var book = app.AddWorkbook("Book1");
+            var cities = book.AddWorksheet("Sheet1");
+            Worksheet sheet = cities;
+            sheet.Range["B2:C4"].Value2 = new object[,] { { "Name", "Count" }, { "Redlands", 3 }, { "Bern", 4 } };
+            cities.AddListObject("Places", "B2:C4");
+            var addIn = new ThisAddIn(app);
+            addIn.OnStartup();
+            var manager = addIn.ActiveWorkbookMapManager;
+            // Two maps show the table; the first is renamed on its settings page.
+            foreach (var map in new[] { addIn.AddEMFMap(book), addIn.AddEMFMap(book) })
+            {
+                var page = map.WebBrowser.ObjectForScripting;
+                var places = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(page.GetTableMetadata("Places", ExcelType.Table, true));
+                page.OnLayerAdded((string)places["id"], "layer-" + map.Id);
+            }
+            manager.Maps[0].Name = "Sales & <Costs>";
+            app.SelectRange((MemoryRange)sheet.Range["B3"]);
+
+            var ribbon = new ExcelRibbon(new IRibbonCommand[]
+            {
+                new SelectOnMapDynamicMenuCommand("SelectMenu", "SelectItem"), new GoToOnMapDynamicMenuCommand("GoToMenu", "GoToItem")
+            });
+            Assert.True(ribbon.GetVisible("SelectMenu"));
+            Assert.Contains("Sales & <Costs>", XElement.Parse(ribbon.GetContent("SelectMenu")).Elements().Select(e => (string)e.Attribute("label")));
+            Assert.True(ribbon.GetEnabled("GoToMenu"));
+            Assert.Contains("Sales & <Costs>: Places", XElement.Parse(ribbon.GetContent("GoToMenu")).Elements().Select(e => (string)e.Attribute("label")));
+
+            // A shape selected instead of cells: no map is under the selection.
+            app.Selection = sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 10, 10, 50, 50);
+            Assert.False(ribbon.GetVisible("SelectMenu"));
+            Assert.False(ribbon.GetEnabled("GoToMenu"));
+            foreach (var added in manager.Maps.ToList())
+            {
+                added.FloatingMap.CanCloseForm = true;
+                added.FloatingMap.Close();
+            }
+            excelWindow.Dispose();
+        }
+
         [Fact]
         public void StartLoadsTheSettingsAndSignInReachesThePortal()
         {

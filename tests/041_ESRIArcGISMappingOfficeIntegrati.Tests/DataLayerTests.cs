@@ -154,6 +154,21 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel.Tests
         }
 
         [Fact]
+        public void ARangeOfHeadingsOnlyIsAddedAsALayerWithoutRows()
+        {
+            MemoryWorkbook book;
+            Worksheet sheet;
+            var manager = Start(out book, out sheet);
+            book.Names.Add("Headings", "=Cities!H1:I1");
+            var map = new EMFMap((IM4OMapControl)null, null, manager.WorkbookId);
+            var page = new ScriptingHelper(map, manager);
+            var headings = Parse(page.GetTableMetadata("Headings", ExcelType.NamedRange, true));
+            page.OnLayerAdded((string)headings["id"], "layer-headings");
+            Assert.Equal(new[] { "City", "Count" }, map.Layers.Single().Range.Columns.Select(c => c.Name));
+            Assert.Empty(Query(page, (string)headings["id"], Fields(headings).Select(f => (string)f["name"])));
+        }
+
+        [Fact]
         public void UnknownTablesAndBadRequestsFail()
         {
             MemoryWorkbook book;
