@@ -61,6 +61,30 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration.Tests
         }
 
         [Fact]
+        public void SelectedRowsReachOnlyTheLayersOfTheirTable()
+        {
+            MemoryWorksheet sheet;
+            var book = NewWorkbook(out sheet);
+            Worksheet ws = sheet;
+            ws.Range["B2:C4"].Value2 = new object[,] { { "Name", "X" }, { "Redlands", -117.18 }, { "Bern", 7.45 } };
+            var manager = new MapManager(book);
+            var map = new EMFMap(new Dictionary<string, object> { { "Id", "m1" } }, manager.WorkbookId);
+            var layer = new EMFTableLayer(sheet.AddListObject("Places", "B2:C4"), "t1", map);
+            map.Layers.Add(layer);
+            manager.Maps.Add(map);
+            var app = (MemoryApplication)Globals.ThisAddIn.Application;
+
+            // Data rows below the header, the selection running on past the table.
+            app.SelectRange((MemoryRange)ws.Range["C3:C5"]);
+            Assert.Equal(new[] { 3, 4 }, ExcelHelper.IntersectWithSelection(layer).Select(r => r.Row));
+            Assert.Same(layer, ExcelHelper.GetIntersectedEMFLayers(manager, false).Single());
+
+            app.SelectRange((MemoryRange)ws.Range["F8"]);
+            Assert.Empty(ExcelHelper.GetIntersectedEMFLayers(manager, false));
+            Assert.Empty(ExcelHelper.CurrentSelectionMapIntersection(manager));
+        }
+
+        [Fact]
         public void SpecialSheetsHoldNoUserData()
         {
             Assert.True(ExcelUtilities.IsWorksheetNameSpecial("ESRI_FEATURES_SHEET"));
