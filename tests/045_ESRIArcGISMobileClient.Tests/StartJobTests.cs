@@ -1,10 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DesignForms.Tests;
+using ESRI.ArcGIS.Mobile.Client.ArcGisOnlineServices;
 using ESRI.ArcGIS.Mobile.Client.Controls;
 using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
 using ESRI.ArcGIS.Mobile.Client.Dialogs;
@@ -12,6 +18,7 @@ using ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager;
 using ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods;
 using ESRI.ArcGIS.Mobile.Client.Gps;
 using ESRI.ArcGIS.Mobile.Client.Map;
+using ESRI.ArcGIS.Mobile.Client.MobileContentServices;
 using ESRI.ArcGIS.Mobile.Client.Pages;
 using ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures;
 using ESRI.ArcGIS.Mobile.Client.Tasks.ManageEdits;
@@ -113,6 +120,58 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             Assert.Equal(1, poles.GetDataTable(new QueryFilter("NAME = 'Pole A' AND HEIGHT = 12")).Rows.Count);
             Assert.Equal(1, poles.GetFeatureCount(EditState.Modified));
             Assert.Empty(faults);
+        }
+
+        // Edit a feature where the region writes numbers unlike the language (fr-FR, en-US): the
+        // numeric dialog shows the height the language's way and keeps it when confirmed, and a
+        // decimal typed the language's way (as its number pad types it) is read as typed.
+        [Fact]
+        public void NumbersAreEditedInTheLanguagesFormat()
+        {
+            Open.SampleProject(null);
+            Form results = Open.Press(Open.Item(Open.Task<SearchFeaturesTask>(), "ShowResultsMenuItem"));
+            ExtendedListView list = results.Controls.OfType<ExtendedListView>().Single();
+            list.SelectedIndex = 0;
+            Open.Answer<MenuDialog<FeatureActionItem>>(menu => Open.Tap(menu.Controls.Cast<Control>().Single(c => c.Tag is SystemFeatureActionItem && ((SystemFeatureActionItem)c.Tag).ActionType == SystemFeatureActionType.EditFeature)));
+            EditAttributesPage page = Assert.IsType<EditAttributesPage>(Open.Activate(list));
+            Group height = page.Controls.OfType<GroupView>().Single().Groups.OfType<Group<DataColumn>>().Single(g => g.Tag.ColumnName == "HEIGHT");
+            MethodInfo keyPress = typeof(ExtendedTextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            CultureInfo region = Thread.CurrentThread.CurrentCulture, language = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            try
+            {
+                string shown = null;
+                Open.Answer<EnterNumericTextDialog>(dialog =>
+                {
+                    shown = dialog.StringValue;
+                    dialog.RightSoftKey.PerformClick();
+                });
+                height.NotifyGroupWasClicked();
+                Assert.Equal("9.5", shown);
+                Assert.Equal(9.5, page.Feature.FeatureDataRow["HEIGHT"]);
+
+                Open.Answer<EnterNumericTextDialog>(dialog =>
+                {
+                    ExtendedTextBox box = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<ExtendedTextBox>().Single();
+                    box.Text = string.Empty;
+                    foreach (char key in "2.5")
+                    {
+                        KeyPressEventArgs e = new KeyPressEventArgs(key);
+                        keyPress.Invoke(box, new object[] { e });
+                        if (!e.Handled)
+                            box.Text += key;
+                    }
+                    dialog.RightSoftKey.PerformClick();
+                });
+                height.NotifyGroupWasClicked();
+                Assert.Equal(2.5, page.Feature.FeatureDataRow["HEIGHT"]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = region;
+                Thread.CurrentThread.CurrentUICulture = language;
+            }
         }
 
         // Synchronize: starting from the download page posts the collected pole to the mobile
@@ -309,6 +368,34 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
 
             using (StatusMenuPage page = new StatusMenuPage(new StatusTask()))
                 Assert.Equal(Properties.Resources.Status, page.TitleBar.Text);
+        }
+
+        // Download: the server's list of projects is read as folders, also where a name holds the
+        // word "error".
+        [Fact]
+        public void TheServersProjectsAreListed()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/arcgis/mobile/";
+            probe.Stop();
+            using (HttpListener server = new HttpListener())
+            {
+                server.Prefixes.Add(url);
+                server.Start();
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    HttpListenerContext context = server.GetContext();
+                    byte[] body = Encoding.UTF8.GetBytes("{\"itemFolders\":[{\"username\":\"crew\",\"items\":[{\"id\":\"7\",\"name\":\"errors.wmpk\",\"title\":\"Pole errors\"}]}]}");
+                    context.Response.ContentType = "text/plain; charset=utf-8";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                });
+
+                FolderCollection folders = new ArcGISServerConnection(new ProjectPackageSource(PackageSourceType.ArcGISServer, "Server", url.TrimEnd('/'))).GetAllItems();
+
+                Assert.Equal("Pole errors", folders.ItemFolders.Single().Items.Single().Title);
+            }
         }
 
         // The crew member filter dialog is made with its layout from its own resources.
