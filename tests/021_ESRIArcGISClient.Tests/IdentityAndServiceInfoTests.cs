@@ -94,5 +94,29 @@ namespace ESRI.ArcGIS.Client.Tests
             Assert.Equal(7, polygon.Rings[0][2].Z);
             Assert.Equal("{\"hasZ\":true,\"rings\":[[[0,0,7],[0,1,7],[1,1,7],[0,0,7]]]}", polygon.ToJson());
         }
+
+        /// <summary>
+        /// A server whose rest/info answers with an empty body: the credential request goes on to
+        /// the default token service instead of waiting for the server info forever.
+        /// </summary>
+        [Fact]
+        public async Task ATokenIsStillGeneratedWhenTheServerInfoAnswerIsEmpty()
+        {
+            using (var server = new RestStandIn((path, p) =>
+            {
+                if (path == "/arcgis/tokens/")
+                    return "{\"token\":\"tok-" + p["username"] + "\",\"expires\":" +
+                           (long)(DateTime.UtcNow.AddHours(1) - new DateTime(1970, 1, 1)).TotalMilliseconds + "}";
+                return "";
+            }))
+            {
+                var pending = IdentityManager.Current.GenerateCredentialTaskAsync(
+                    server.BaseUrl + "arcgis/rest/services/Parks/MapServer", "bo", "secret");
+
+                var first = await Task.WhenAny(pending, Task.Delay(TimeSpan.FromSeconds(10)));
+                Assert.True(first == pending, "no credential came back after the empty server info");
+                Assert.Equal("tok-bo", pending.Result.Token);
+            }
+        }
     }
 }

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ESRI.ArcGIS.Client.Tests
 {
-    public class Issue82MendsBTests
+    public class TaskRequestTests
     {
         private static void InGermanCulture(Action action)
         {
