@@ -60,6 +60,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             // Each call adds another handler, so ShowInfo and HideInfo need to be paired to avoid
             // drawing twice for each GPS event.
             MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged += new EventHandler(OnGpsChanged);
+            _infoWidget.LeftItemActivated -= new EventHandler(_infoWidget_LeftItemActivated);
+            _infoWidget.RightItemActivated -= new EventHandler(_infoWidget_RightItemActivated);
+            _infoWidget.LeftItemActivated += new EventHandler(_infoWidget_LeftItemActivated);
+            _infoWidget.RightItemActivated += new EventHandler(_infoWidget_RightItemActivated);
             DrawGpsInfo();
             return;
             
@@ -86,8 +90,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             _infoWidget.LeftBitmap = null;
             _infoWidget.Text = string.Empty;
 
-            // Arrow handlers are removed here too, so after hiding, only setting InfoWidget again
-            // hooks them back up; ShowInfo alone does not.
+            // Arrow handlers are removed here too; ShowInfo or setting InfoWidget again
+            // hooks them back up.
             _infoWidget.LeftItemActivated -= new EventHandler(_infoWidget_LeftItemActivated);
             _infoWidget.RightItemActivated -= new EventHandler(_infoWidget_RightItemActivated);
         }
