@@ -203,9 +203,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups
         private void GetLocationsOfGroupsAndItems()
         {
             // Canvas coordinates: each item's top Y is recorded in flat-list order, so
-            // ItemYMappings[i] matches FlatList[i] only while every item has a nonzero height; a
-            // zero-height item is skipped here but still sits in FlatList, shifting every later
-            // index.
+            // ItemYMappings[i] matches FlatList[i]; a zero-height item is recorded at the current
+            // point without padding, so no later index shifts.
             m_itemYMappings = new List<KeyValuePair<Item, int>>(FlatList.Count);
             m_groupRects = new List<KeyValuePair<Group, Rectangle>>(Groups.Count);
 
@@ -226,6 +225,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups
                     var itemSize = item.GetHeight();
                     if (itemSize == 0)    // of the item is invisble don't draw it
                     {
+                        m_itemYMappings.Add(new KeyValuePair<Item, int>(item, lastPoint));
                         continue;
                     }
 
@@ -1388,7 +1388,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls.Groups
 
                 // Items that end above the visible top are skipped without building their
                 // rectangles.
-                if (nodeStartPosition + nodeHeight < m_scrollValue)
+                if (nodeStartPosition + nodeHeight < m_scrollValue || nodeHeight == 0)
                 {
                     continue;
                 }
