@@ -422,6 +422,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       {
         // Integer division truncates. A 240 px map at 37% gives 8880/100 = 88 px.
         var progress = (m_mapWidth * Progress) / 100;
+        if (m_secondaryAlphaBitmap != null)
+          m_secondaryAlphaBitmap.Dispose();
         m_secondaryAlphaBitmap = new Bitmap(m_mapWidth, m_secondaryPanelHeight);
 
         using (var g = Graphics.FromImage(m_secondaryAlphaBitmap))
