@@ -927,10 +927,18 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             // SetCurrentMapAction. The flag makes those calls return at once, so the buttons can
             // be synced without changing the action again or recursing.
             _stopListeningToToggles = true;
+            bool? zoomInChecked = _zoomInToggleButton.IsChecked;
+            bool? zoomOutChecked = _zoomOutToggleButton.IsChecked;
             _zoomInToggleButton.IsChecked = false;
             _zoomOutToggleButton.IsChecked = false;
             _panToggleButton.IsChecked = false;
-            if (CurrentMapAction == ZoomInMapAction)
+            if (CurrentMapAction == ZoomMapAction)
+            {
+                // the box zoom serves both directions, so the zoom button that was pressed stays checked
+                _zoomInToggleButton.IsChecked = zoomInChecked;
+                _zoomOutToggleButton.IsChecked = zoomOutChecked;
+            }
+            else if (CurrentMapAction == ZoomInMapAction)
             {
                 _zoomInToggleButton.IsChecked = true;
                 _zoomOutToggleButton.IsChecked = false;
