@@ -50,7 +50,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 			// here at draw time rather than when it is set.
 			displayProperty = currentObject.GetType().GetProperty(m_displayMember);
 		
-			return displayProperty.GetValue(currentObject, null).ToString();
+			object displayValue = displayProperty.GetValue(currentObject, null);
+			return displayValue == null ? string.Empty : displayValue.ToString();
 		}
 
 		public string GetSecondaryText(int index, int row)
@@ -68,7 +69,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
 			// The row must be a valid index into SecondaryDisplayMembers.
 			displayProperty = currentObject.GetType().GetProperty(m_selectedItemDisplayMembers[row]);
 
-			return displayProperty.GetValue(currentObject, null).ToString();
+			object displayValue = displayProperty.GetValue(currentObject, null);
+			return displayValue == null ? string.Empty : displayValue.ToString();
 		}
 
 		public object GetImage(int index)
