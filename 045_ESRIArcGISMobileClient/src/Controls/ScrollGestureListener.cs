@@ -225,9 +225,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                     PointTime inTrack = m_movementTrack.Peek();
                     double yChange = Math.Abs(inTrack.Point.Y - dequeued.Point.Y);
                     long tickDelta = inTrack.Tick - dequeued.Tick;
-                    // Two samples in the same tick give a zero delta; with no movement that is
-                    // NaN, otherwise infinity.
-                    double velocity = (double)(yChange / tickDelta);
+                    // Two samples in the same tick give a zero delta, which is treated as one
+                    // tick.
+                    double velocity = (double)(yChange / Math.Max(tickDelta, 1));
 
                     sumVelocity += velocity;
                     dequeued = m_movementTrack.Dequeue();
