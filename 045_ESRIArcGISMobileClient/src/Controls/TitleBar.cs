@@ -324,7 +324,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             }
 
             // Paint the floating Gps and Battery and Sync icons only if they are supposed to be drawn
-            if ((!DesignMode) && MobileApplication.Current.GpsConnectionManager.Connection.IsOpen &&
+            if ((!DesignMode) && MobileApplication.Current.GpsConnectionManager.Connection != null &&
+                MobileApplication.Current.GpsConnectionManager.Connection.IsOpen &&
                 MobileApplication.Current.ShowGpsQualityFilterOnTitleBar)
             {
                 // Reserves one small-icon slot plus a gap at the right for the filter icon.
