@@ -519,7 +519,19 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                 }
                 else
                 {
-                    this.RestoreDefaultMapAction();
+                    if (InvokeRequired)
+                    {
+                        this.Invoke(new ThreadStart(
+                            delegate()
+                            {
+                                this.RestoreDefaultMapAction();
+                            }
+                        ));
+                    }
+                    else
+                    {
+                        this.RestoreDefaultMapAction();
+                    }
                 }
             }
         }
