@@ -800,13 +800,13 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
             bool setDataRowValue = (dc.DataType == typeof(System.Drawing.Bitmap));
             if (setDataRowValue)
             {
-                // The old value is cleared and disposed before any picture is chosen, so
-                // cancelling the picker leaves the column null.
+                // The old value is cleared before any picture is chosen, so cancelling the
+                // picker leaves the column null. It is not disposed, since CancelEdit may
+                // restore it.
                 Bitmap bmp = m_fdr[dc] as Bitmap;
                 if (bmp != null)
                 {
                     m_fdr[dc] = null;
-                    bmp.Dispose();
                 }
             }
             else
@@ -1032,12 +1032,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
             // utilize this table to check for any collissions
 
             string userId = Convert.ToString(m_fdr["UserID"]).Replace("'", "''");
-            QueryFilter qf = new QueryFilter(string.Format("UserID = '{0}'", userId));
+            // A new feature has no stored row yet, so its null FID adds no exclusion.
+            object fid = m_fdr[m_fdt.FidColumnIndex];
+            QueryFilter qf = new QueryFilter(fid == DBNull.Value ? string.Format("UserID = '{0}'", userId) :
+                string.Format(CultureInfo.InvariantCulture, "UserID = '{0}' AND {1} <> {2}", userId, m_fdt.Columns[m_fdt.FidColumnIndex].ColumnName, fid));
             using (FeatureDataReader fdr = new FeatureDataReader(this.Feature.FeatureSource,
                 qf, new string[] { "UserID" }))
             {
-                // Any matching row counts as a duplicate. The query is not told to exclude this
-                // feature, so whether it matches itself depends on what the source holds.
+                // Any matching row counts as a duplicate. The query excludes this feature's own
+                // stored row by its FID.
                 if (fdr.Read())
                 {
                     m_fdr.SetColumnError("UserID", Resources.UserNameAlreadyExists);
@@ -1065,7 +1068,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
                         {
                             Field field = this.Feature.FeatureSourceInfo.Fields[dcs[i].ColumnName];
 
-                            if (field.IsCollectable || field.IsUpdatable)
+                            if (field == null || field.IsCollectable || field.IsUpdatable)
                             {
                                 editable.Add(dcs[i].ColumnName);
                             }
