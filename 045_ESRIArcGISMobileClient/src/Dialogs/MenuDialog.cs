@@ -198,6 +198,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
         m_buttonHeight = (yPos - (m_bottomOffset << 1) - (selectItemCount * m_yOffset) - m_promptHeight - m_topOffset) / selectItemCount;
         //convert
         m_buttonHeight = (int)(m_buttonHeight / Utility.PixelResolutionFactor);
+        m_heightNeeded = yPos;
       }
 
       else
@@ -261,6 +262,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
           WindowsApi.DrawAlpha(g, darkenedImage, (byte)100, 0, 0);
           darkenedImage.Dispose();
 
+          if (m_heightNeeded > 0)
+          {
           //Create the select bar
           Bitmap selectBarBmp = new Bitmap(Width, m_heightNeeded);
           Graphics backGroundbarG = Graphics.FromImage(selectBarBmp);
@@ -286,6 +289,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
             int promptYOffset = Height - Convert.ToInt32(m_heightNeeded) + m_topOffset;
             TextRenderingHelper.DrawText(g, this.m_prompt, m_promptFont, Color.White,
               new Rectangle(m_xOffset, promptYOffset, promptWidth, m_promptHeight), StringAlignment.Center);
+          }
           }
 
           g.Dispose();
@@ -347,7 +351,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Dialogs
     private void ItemActivated(object sender, EventArgs e)
     {
       ChiseledButton rbn = (ChiseledButton)sender;
-      m_selectedItem = (T)rbn.Tag;
+      m_selectedItem = rbn.Tag == null ? default(T) : (T)rbn.Tag;
 
       // Items that are MenuDialogItem get their own click event raised before the dialog result is
       // set.
