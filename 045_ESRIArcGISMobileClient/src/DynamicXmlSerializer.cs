@@ -139,10 +139,11 @@ namespace ESRI.ArcGIS.Mobile.Client
                         {
                             serializer = new XmlSerializer(type);
                         }
-                        catch (InvalidOperationException)
+                        catch (InvalidOperationException serializerException)
                         {
-                            // OK, xml probably don't match, skipp EndElement since we still have something to read
-                            reader.Skip();
+                            // OK, xml probably don't match, keep the child XML verbatim since we still have something to read
+                            unloadableElement = ReadUnloadableElement(reader, xmlRoot, fullName, manualReadRequired);
+                            typeLoadFailureException = serializerException;
                         }
 
                         if (serializer != null)
@@ -160,11 +161,6 @@ namespace ESRI.ArcGIS.Mobile.Client
             }
             catch (Exception typeLoadException)
             {
-                // If reading failed partway through the child, skip the rest of it so the reader
-                // is not left inside the object's XML.
-                if (manualReadRequired && reader.Name != xmlRoot)
-                    reader.Skip();
-
                 // A null item means the failure came before any instance existed. The original
                 // exception becomes the inner exception of UnloadableElementException.
                 if (item == null)
@@ -172,6 +168,11 @@ namespace ESRI.ArcGIS.Mobile.Client
                     unloadableElement = ReadUnloadableElement(reader, xmlRoot, fullName, manualReadRequired);
                     typeLoadFailureException = typeLoadException;
                 }
+
+                // If reading failed partway through the child, skip the rest of it so the reader
+                // is not left inside the object's XML.
+                if (manualReadRequired && reader.Name != xmlRoot)
+                    reader.Skip();
             }
 
             // read to the next non-empty element
@@ -259,8 +260,10 @@ namespace ESRI.ArcGIS.Mobile.Client
                 {
                     item = (T)serializer.Deserialize(reader);
                 }
-                catch (Exception)
+                catch (Exception deserializeException)
                 {
+                    unloadableElement = ReadUnloadableElement(reader, xmlRoot, fullName, manualReadRequired);
+                    typeLoadFailureException = deserializeException;
                 }
             }
             else
