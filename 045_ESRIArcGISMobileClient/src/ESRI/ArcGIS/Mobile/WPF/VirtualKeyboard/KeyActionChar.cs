@@ -133,7 +133,7 @@ namespace ESRI.ArcGIS.Mobile.WPF.VirtualKeyboard
                     {
                         m_objLocale.CurrentDeadChar = chCharValue;
                     }
-                    else
+                    else if (m_objLocale != null)
                     {
                         m_objLocale.CurrentDeadChar = null;
                     }
