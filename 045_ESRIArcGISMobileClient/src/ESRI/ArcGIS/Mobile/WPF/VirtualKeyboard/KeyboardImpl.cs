@@ -269,9 +269,9 @@ namespace ESRI.ArcGIS.Mobile.WPF.VirtualKeyboard
             {
                 uint currentLayout = GetKeyboardLayout(0);
 
-                // The high 16 bits of the keyboard layout handle hold the language ID. Thread 0
+                // The low 16 bits of the keyboard layout handle hold the language ID. Thread 0
                 // means the calling thread.
-                CultureInfo objCurrentLayout = CultureInfo.GetCultureInfo((int)(currentLayout >> 16));
+                CultureInfo objCurrentLayout = CultureInfo.GetCultureInfo((int)(currentLayout & 0xFFFF));
 
                 // Matching tries the full culture name first, then the two-letter language. If
                 // that fails, it tries the current input language, then each available input
