@@ -43,11 +43,13 @@ namespace ESRI.ArcGIS.Mobile.WPF.VirtualKeyboard
             // and removing keys is not possible here.
             m_nRowCount = Math.Max(m_nRowCount, objKey.Top + objKey.RowSpan);
 
-            // A new manager replaces the previous one on every added key, so any modificators
-            // registered on the old instance are lost and its Changed subscription stays attached
-            // to an object no longer used.
-            KeySetModificatorManager = new KeySetModificatorManager();
-            KeySetModificatorManager.Changed += new EventHandler(KeySetModificatorManager_Changed);
+            // The manager is created once, with the first added key, so registered modificators
+            // are kept when further keys are added.
+            if (KeySetModificatorManager == null)
+            {
+                KeySetModificatorManager = new KeySetModificatorManager();
+                KeySetModificatorManager.Changed += new EventHandler(KeySetModificatorManager_Changed);
+            }
         }
 
         #region Properties
