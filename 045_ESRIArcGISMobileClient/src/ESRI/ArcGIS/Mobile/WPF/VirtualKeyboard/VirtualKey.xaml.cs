@@ -80,6 +80,16 @@ namespace ESRI.ArcGIS.Mobile.WPF.VirtualKeyboard
     private List<CultureInfo> m_lstStoredCultureList = null;
 
     /// <summary>
+    /// Cell size used when no keyboard layout is set
+    /// </summary>
+    private int m_iCellWidth = 0, m_iCellHeight = 0;
+
+    /// <summary>
+    /// Whether the cell size has been stored
+    /// </summary>
+    private bool m_bCellSizeStored = false;
+
+    /// <summary>
     /// Static Constructor
     /// </summary>
     static VirtualKey()
@@ -442,9 +452,15 @@ namespace ESRI.ArcGIS.Mobile.WPF.VirtualKeyboard
         ThirdKeyText = strThird;
         FourthKeyText = strFourth;
 
-        // The layout's cell size takes precedence. Without a layout, the current KeyWidth and
-        // KeyHeight serve as the cell size. With CellWidth 40 and ColSpan 2, KeyWidth becomes 80.
-        int iCellWidth = KeyWidth, iCellHeight = KeyHeight;
+        // The layout's cell size takes precedence. Without a layout, the KeyWidth and KeyHeight
+        // found at the first update serve as the cell size. With CellWidth 40 and ColSpan 2, KeyWidth becomes 80.
+        if (!m_bCellSizeStored)
+        {
+          m_iCellWidth = KeyWidth;
+          m_iCellHeight = KeyHeight;
+          m_bCellSizeStored = true;
+        }
+        int iCellWidth = m_iCellWidth, iCellHeight = m_iCellHeight;
         if (KeyboardLayout != null)
         {
           iCellWidth = KeyboardLayout.CellWidth;
@@ -544,7 +560,7 @@ namespace ESRI.ArcGIS.Mobile.WPF.VirtualKeyboard
         }
       }
 
-      KeyLocaleChange objLocaleAction = objActionMemento.Action as KeyLocaleChange;
+      KeyLocaleChange objLocaleAction = objActionMemento != null ? objActionMemento.Action as KeyLocaleChange : null;
       if (objLocaleAction != null)
       {
         // A locale action with a fixed target switches directly. Only an empty or missing target
