@@ -198,6 +198,16 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager
             {
                 double minValue = double.NaN;
                 double maxValue = double.NaN;
+                if (type == typeof(byte))
+                {
+                    minValue = byte.MinValue;
+                    maxValue = byte.MaxValue;
+                }
+                else if (type == typeof(short))
+                {
+                    minValue = short.MinValue;
+                    maxValue = short.MaxValue;
+                }
                 // Decimal places are offered only for the floating and decimal types; integer
                 // types take whole numbers.
                 bool useFractionalDigits = type == typeof(double) ||
@@ -212,8 +222,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager
                 if (dr == DialogResult.OK)
                 {
                     // Each numeric type needs its exact boxed type, because reflection's SetValue
-                    // does not widen or narrow numbers. Convert throws OverflowException when the
-                    // entered value is outside the target range, for example 300 for a byte.
+                    // does not widen or narrow numbers. The dialog's bounds keep byte and short
+                    // values within their range, so Convert does not overflow.
                     if (type == typeof(double))
                     {
                         pi.SetValue(m_extension, ntd.DoubleValue, null);
