@@ -438,7 +438,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.ExtensionManager
                     {
                         if (!t.Equals(typeof(ProjectExtension)) && !t.Equals(typeof(Task)))
                         {
-                            if (typeof(Task).IsAssignableFrom(t))
+                            if (typeof(Task).IsAssignableFrom(t) && !t.IsAbstract)
                             {
                                 taskTypes.Add(t);
                             }
