@@ -92,15 +92,19 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging
 
             _logEditableFields = _logFeatureSourceInfo.GetEditableFields();
 
-            // Assumes the user id column is among the editable fields. The user id is taken from
+            // When the user id column is among the editable fields, the user id is taken from
             // that column's autofill source, so logged rows and the upload filter use the same
             // value.
-            Guid userIdAutofillValueType = _logEditableFields[_loggingUserIdColumnName].CollectAutoFillValueType;
-
-            object userIdAutoFillValue;
-            if (Utility.TryGetAutoFillValue(userIdAutofillValueType, out userIdAutoFillValue))
+            Field userIdField = _logEditableFields[_loggingUserIdColumnName];
+            if (userIdField != null)
             {
-                _userId = userIdAutoFillValue as string;
+                Guid userIdAutofillValueType = userIdField.CollectAutoFillValueType;
+
+                object userIdAutoFillValue;
+                if (Utility.TryGetAutoFillValue(userIdAutofillValueType, out userIdAutoFillValue))
+                {
+                    _userId = userIdAutoFillValue as string;
+                }
             }
 
             _mobileCache = _logFeatureSource.MobileCache;
@@ -168,12 +172,16 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging
             Identity identity = MobileApplication.Current.Project.IdentityManager.CurrentIdentity;
             if (identity != null)
             {
-                Guid userIdAutofillValueType = _logEditableFields[_loggingUserIdColumnName].CollectAutoFillValueType;
-
-                object userIdAutoFillValue;
-                if (Utility.TryGetAutoFillValue(userIdAutofillValueType, out userIdAutoFillValue))
+                Field userIdField = _logEditableFields[_loggingUserIdColumnName];
+                if (userIdField != null)
                 {
-                    _userId = userIdAutoFillValue as string;
+                    Guid userIdAutofillValueType = userIdField.CollectAutoFillValueType;
+
+                    object userIdAutoFillValue;
+                    if (Utility.TryGetAutoFillValue(userIdAutofillValueType, out userIdAutoFillValue))
+                    {
+                        _userId = userIdAutoFillValue as string;
+                    }
                 }
 
                 StartLogging();
@@ -238,7 +246,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging
         {
             // Unsubscribes first so an identity change during shutdown cannot call StartLogging
             // again.
-            MobileApplication.Current.Project.IdentityManager.CurrentIdentityChanged -= new EventHandler(IdentityManager_CurrentIdentityChanged);
+            if (MobileApplication.Current.Project.IdentityManager != null)
+            {
+                MobileApplication.Current.Project.IdentityManager.CurrentIdentityChanged -= new EventHandler(IdentityManager_CurrentIdentityChanged);
+            }
 
             PrivateUninitialize();
 
@@ -405,9 +416,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging
                                             // Longer strings are cut to exactly MaxLength
                                             // characters, so the save does not fail on length.
                                             // Example: length 10, MaxLength 6 keeps 6.
-                                            if (s.Length > column.MaxLength)
+                                            if (column.MaxLength >= 0 && s.Length > column.MaxLength)
                                             {
-                                                s = s.Remove((column.MaxLength - 1), (s.Length - column.MaxLength));
+                                                s = s.Substring(0, column.MaxLength);
                                             }
 
                                             row[column] = s;
@@ -536,7 +547,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.FieldCrewLogging
 
         private void PrivateUninitialize()
         {
-            if (_loggingSettings.AllowDisable)
+            if (_loggingSettings != null && _loggingSettings.AllowDisable)
             {
                 MobileApplication.Current.Project.SettingsPage.CreatingActionItems -= SettingsPageCreatingActionItems;
             }
