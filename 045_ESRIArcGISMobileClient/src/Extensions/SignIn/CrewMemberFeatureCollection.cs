@@ -32,14 +32,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
             if (e.FeaturesChangedType == FeaturesChangedType.Changed ||
                 e.FeaturesChangedType == FeaturesChangedType.AttributesChanged)
             {
-                // A fid with no matching item ends the whole handler, so any fids later in the
-                // same event are left unprocessed.
+                // A fid with no matching item is skipped, and any fids later in the
+                // same event are still processed.
                 foreach (int fid in e.Fids)
                 {
                     // value must be active edit status, so cannot be null
                     CrewMemberFeature cmf = FindCrewMember(fid);
                     if (cmf == null)
-                        return;
+                        continue;
                     cmf.Refresh();
                 }
             }
@@ -51,7 +51,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
                     // value must be active edit status, so cannot be null
                     CrewMemberFeature cmf = FindCrewMember(fid);
                     if (cmf == null)
-                        return;
+                        continue;
                     this.Remove(cmf);
                 }
             }
@@ -64,7 +64,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
                     // value must be in the pool, so cannot be null
                     CrewMemberFeature cmf = FindCrewMember(fid);
                     if (cmf == null)
-                        return;
+                        continue;
                     this.Remove(cmf);
                 }
             }
@@ -77,7 +77,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
                     // value should already be active edit status, if it was added
                     CrewMemberFeature cmf = FindCrewMember(fid);
                     if (cmf == null)
-                        return;
+                        continue;
                     // removing fid less than 0 for new - no other way to get added
                     if (fid >= 0)
                         cmf.Refresh();
@@ -118,7 +118,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
                 if (disposing)
                 {
                     // take off of the Feature Collection Changed cycle.
-                    MobileApplication.Current.Project.FeaturesChanged -=
+                    m_fl.MobileCache.FeaturesChanged -=
                         MobileCache_FeaturesChanged;
                     // Clear raises BindingList change notifications, so any bound controls see the
                     // list become empty.
