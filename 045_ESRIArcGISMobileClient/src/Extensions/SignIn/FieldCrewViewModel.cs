@@ -161,6 +161,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
 
                 this.LoadCrewMemberCollection();
             }
+            catch (Exception)
+            {
+                // A failed sync leaves the current collection as it was.
+            }
             finally
             {
                 _cancelDownload = false;
@@ -175,6 +179,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
         /// </summary>
         private void DownloadCrewMembers()
         {
+            if (this.CrewMemberFeatureLayerInfo == null)
+                return;
+
             FeatureLayerSyncAgent syncAgent =
                 new FeatureLayerSyncAgent(
                 this.CrewMemberFeatureLayerInfo.FeatureLayer,
@@ -209,7 +216,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
             // Make sure that we're on the UI thread
             if (!(MobileApplication.Current.Dispatcher.CheckAccess()))
             {
-                MobileApplication.Current.Dispatcher.BeginInvoke((ThreadStart)delegate
+                MobileApplication.Current.Dispatcher.Invoke((ThreadStart)delegate
                 {
                     this.LoadCrewMemberCollection();
                 });
