@@ -32,8 +32,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
             ListView.Font = Resources.DoubleListViewFont;
             ListView.SelectedIndexChanged += ListViewSelectedIndexChanged;
             ListView.ItemActivated += ListViewItemActivated;
-            // When no crew member layer is found this stays null, and OnLoad then dereferences it
-            // without a check.
+            // When no crew member layer is found this stays null, and OnLoad then closes the
+            // dialog.
             m_crewMembersFeatureLayer = FieldCrewUtility.FindFieldCrewMemberLayer();
             if (m_crewMembersFeatureLayer != null)
             {
@@ -45,6 +45,13 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
 
         protected override void OnLoad(EventArgs e)
         {
+            if (m_crewMembersFeatureLayer == null)
+            {
+                DialogResult = DialogResult.Cancel;
+                base.OnLoad(e);
+                return;
+            }
+
             // Auto sync if need to
             if (m_crewMembersFeatureLayer.GetFeatureCount() == 0)
             {
@@ -134,8 +141,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Extensions.SignIn
 
         private void ListViewSelectedIndexChanged(object sender, EventArgs e)
         {
-            // A negative SelectedIndex means nothing is selected, so the confirm key is disabled.
-            RightSoftKey.Enabled = ListView.SelectedIndex >= 0;
+            // A negative SelectedIndex means nothing is selected, and index 0 is the "new user"
+            // entry, so in both cases the confirm key is disabled.
+            RightSoftKey.Enabled = ListView.SelectedIndex > 0;
         }
 
         internal event EventHandler UserSignedIn;
