@@ -216,10 +216,10 @@ namespace ESRI.ArcGIS.Mobile.Client
                 {
                     int oldFeatureId = e.Fids[i];
                     Feature currentFeature = Find(e.FeatureSource.Name, oldFeatureId);
-                    // This is break, not continue: the first fid with no match stops the whole
-                    // loop, and any later fids in the event are skipped.
+                    // A fid with no match is skipped, and the loop goes on with the later fids in
+                    // the event.
                     if (currentFeature == null)
-                        break;
+                        continue;
                     if ( !performedAction )
                     {
                         performedAction = true;
