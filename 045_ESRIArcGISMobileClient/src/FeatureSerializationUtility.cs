@@ -32,8 +32,8 @@ namespace ESRI.ArcGIS.Mobile.Client
             {
                 WriteFeaturesToXml(features, writer);
             }
-            catch (XmlException) { }
-            catch (Exception) { }
+            catch (XmlException) { throw; }
+            catch (Exception) { throw; }
             finally
             {
                 // Closing in finally releases the file handle even when writing throws.
