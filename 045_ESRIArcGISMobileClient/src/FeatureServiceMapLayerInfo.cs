@@ -96,9 +96,12 @@ namespace ESRI.ArcGIS.Mobile.Client
 
             // Create mobile cache
             this.MobileCache = new MobileCache(cacheDir);
-            // The replica manager is given the cache before it is opened, so it always refers to
-            // the same instance the map layer will read.
-            this.FeatureServiceConnection.MobileCache = this.MobileCache;
+            // A replica manager, when present, is given the cache before it is opened, so it always
+            // refers to the same instance the map layer will read.
+            if (this.FeatureServiceConnection != null)
+            {
+                this.FeatureServiceConnection.MobileCache = this.MobileCache;
+            }
 
             // Try to open the mobile cache
             this.TryToOpenMobileCache(credentialsCallback);
