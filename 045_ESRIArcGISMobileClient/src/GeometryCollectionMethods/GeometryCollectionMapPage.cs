@@ -423,9 +423,9 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
 
             if (GeometryEditMethod != null)
             {
-                // In edit mode the soft key follows emptiness of the sketch. In new-collection
-                // mode it is not changed here.
-                LeftSoftKey.Enabled = (!SketchGeometry.IsEmpty);
+                // In edit mode the soft key follows validity of the sketch; an extension, joined to
+                // the line, needs one vertex only. In new-collection mode it is not changed here.
+                LeftSoftKey.Enabled = SketchGeometry.IsValid || (GeometryEditMethod is ExtendGeometryEditMethod && !isEmpty);
             }
 
             // The two remove items are always created together, so checking one of them covers
