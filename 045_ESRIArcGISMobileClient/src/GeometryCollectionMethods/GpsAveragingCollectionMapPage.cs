@@ -102,6 +102,7 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
 
             // Hide does not detach this handler. The _contextBuilt check in the handler is what
             // makes fixes arriving while hidden do nothing.
+            _tool.GoodPositionAcquired -= Tool_GoodPositionAcquired;
             _tool.GoodPositionAcquired += Tool_GoodPositionAcquired;
 
             // A run already in progress is not restarted; the display is refreshed with its
