@@ -138,9 +138,9 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
 
         private void DistanceChanged(object sender, EventArgs e)
         {
-            // Saving is enabled only for a positive interval; zero or a negative value disables
-            // it.
-            RightSoftKey.Enabled = m_distanceGroup.Distance > 0;
+            // Saving is enabled only when the interval, as stored in whole units, is positive;
+            // zero or a negative value disables it.
+            RightSoftKey.Enabled = (int)m_distanceGroup.Distance > 0;
         }
 
         private void TimeChanged(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
             GroupView.Groups.Add(m_modeGroup);
             GroupView.Groups.Add(m_distanceGroup);
             GroupView.Groups.Add(new Group(m_restoreDefaultsItem));
-            RightSoftKey.Enabled = m_distanceGroup.Distance > 0;
+            RightSoftKey.Enabled = (int)m_distanceGroup.Distance > 0;
         }
 
         protected override void RightSoftKeyClick(object sender, EventArgs e)
