@@ -117,6 +117,7 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
         public override void Hide()
         {
             _contextBuilt = false;
+            _gps.GpsChanged -= new EventHandler(OnGpsChanged);
             base.Hide();
         }
 
