@@ -207,6 +207,9 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryCollectionMethods
                 rightItems.Add(new SeparatorMenuItem());
             }
 
+            rightItems.Add(this._cancelMenuItem);
+            rightItems.Add(new SeparatorMenuItem());
+
             foreach (MenuItem item in DefaultLowerItems)
                 rightItems.Add(item);
 
