@@ -90,9 +90,9 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods
 			StepDescription = Resources.Extentfromstartpoint;
 
 			NextCommandCanExecute = true;
-			// While only a start point is collected, the workflow counts as being at its last
-			// step; CollectPortion clears this again.
-			LastStepInEditingWorkflow = true;
+			// Collecting the start point is the first of three steps, so the workflow is not
+			// at its last step.
+			LastStepInEditingWorkflow = false;
 		}
 
 		private void CollectPortion()
