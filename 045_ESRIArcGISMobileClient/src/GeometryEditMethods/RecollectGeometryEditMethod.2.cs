@@ -60,9 +60,10 @@ namespace ESRI.ArcGIS.Mobile.Client.GeometryEditMethods
 
     private void CollectGeometry()
     {
-      // The collected geometry replaces the feature's shape only when the user moves on. Next is
-      // disabled so the edit cannot complete twice.
-      this.Feature.Geometry = this.Geometry;
+      // The collected geometry replaces the feature's shape only when the user moves on, and an
+      // empty one leaves the shape as it was. Next is disabled so the edit cannot complete twice.
+      if (!this.Geometry.IsEmpty)
+        this.Feature.Geometry = this.Geometry;
       NextCommandCanExecute = false;
       CompleteGeometryEdit();
     }
