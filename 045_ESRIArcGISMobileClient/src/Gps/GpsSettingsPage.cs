@@ -128,7 +128,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Gps
         GroupView.Groups.Add(_connectGroup);
         // The settings group exists only for serial connections, and only when the user may change
         // GPS settings; when that is disallowed the field stays null.
-        if (_gpsConnection is SerialPortGpsConnection)
+        if (_gpsConnection is SerialPortGpsConnection && _connectionSettingsGroup != null)
         {
           GroupView.Groups.Add(_connectionSettingsGroup);
         }
@@ -459,8 +459,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Gps
       {
         GroupView.Groups.Add(_connectGroup);
       }
-      // When the settings group was never created this looks for and may add a null group.
-      if (!GroupView.Groups.Contains(_connectionSettingsGroup))
+      // The settings group is added only when it was created.
+      if (_connectionSettingsGroup != null && !GroupView.Groups.Contains(_connectionSettingsGroup))
       {
         GroupView.Groups.Add(_connectionSettingsGroup);
       }
