@@ -1579,7 +1579,12 @@ namespace ESRI.ArcGIS.Mobile.Client
                 root = root.Remove(root.Length - 1, 1);
             }
 
-            return string.Format(CultureInfo.CurrentUICulture.NumberFormat, "{0}{1}", root, m_deviceArcgisDirectory.FullName);
+            // Main memory (root "\") keeps its projects under the documents folder, a storage card
+            // at the card's root.
+            if (root.Length == 0)
+                return m_deviceArcgisDirectory.FullName;
+
+            return string.Format(CultureInfo.CurrentUICulture.NumberFormat, "{0}\\{1}", root, m_arcgisDirName);
         }
 
         #endregion
