@@ -306,8 +306,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
             }
 
             MessageDialog.Show(Resources.ErrorOccurredWhileDownloadingPackage, Resources.Error, MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
-            // Going back and dismissing the page ends the visible flow, but the download thread
-            // carries on with the steps that follow.
+            // Going back and dismissing the page ends the visible flow; the download thread stops
+            // after raising this event.
             MobileApplication.Current.Transition(this.BackPage);
             this.RaisePageDismissed(EventArgs.Empty);
         }
@@ -423,8 +423,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
         }
 
         /// <summary>
-        /// Runs on a worker thread. Each failure raises its event and then falls through to the
-        /// next step, so the steps after a failure still run.
+        /// Runs on a worker thread. A duplicate project or a failed download raises its event and
+        /// stops the method; other failures raise their event and fall through to the next step.
         /// </summary>
         internal void DownloadPackage()
 		{
@@ -462,6 +462,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 				{
                     this.HandleFileNotFoundException += new EventHandler(CurrentlyDownloadingProjectPage_HandleFileNotFoundException);
 					this.OnFileNotFoundException();
+					return;
 				}
 
                 // Download the project package zip file
@@ -488,6 +489,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
                 catch (Exception)
                 {
                     this.OnWebException();
+                    return;
                 }
 
                 // Extract the zip package file contents (the folder)
