@@ -193,7 +193,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 			}
 			else
 			{
-				m_nameFilter = @"Name LIKE '*" + FilterTextBox.Text.Trim() + @"*'";
+				m_nameFilter = @"Name LIKE '*" + FilterTextBox.Text.Trim().Replace("'", "''") + @"*'";
 			}
 			ApplyFilter();
 		}
