@@ -117,9 +117,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
 		/// </summary>
 		protected override void OnOkCommandExecute()
 		{
-			// Reads the IsSelected flag set by Button_Click, not the list box selection. If no
-			// item is flagged, source is null.
-			var source = _projectSourcesList.Find(o => o.IsSelected);
+			// Reads the IsSelected flag set by Button_Click. If no item is flagged, the list box
+			// selection is used.
+			var source = _projectSourcesList.Find(o => o.IsSelected) ?? (ProjectSourceListBox.SelectedItem as ProjectSourceItem);
 			MobileApplication.Current.Settings.CurrentPackageSource = new ProjectPackageSource(source.SourceType, source.Name, source.Url);
 			OnCompleted(CompletedStatus.NoError);
 		}
