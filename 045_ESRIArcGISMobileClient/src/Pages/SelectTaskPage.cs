@@ -321,9 +321,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Pages
                         {
                             MobileApplication.Current.GlobalTasks.ListChanged -= this.TasksListChanged;
                         }
-                        // This line reads Project without checking it for null, so it fails if the
+                        // This line checks Project for null first, since it is gone once the
                         // project has already been closed.
-                        if (MobileApplication.Current.Project.Tasks != null)
+                        if (MobileApplication.Current.Project != null && MobileApplication.Current.Project.Tasks != null)
                         {
                             MobileApplication.Current.Project.Tasks.ListChanged -= this.TasksListChanged;
                         }
