@@ -142,9 +142,8 @@ namespace ESRI.ArcGIS.Mobile.Client
 
 		private void SaveImageSourceToRow(ImageSource imageSource)
 		{
-			BitmapImage bitmapSource = imageSource as BitmapImage;
-			// Any ImageSource that is not a BitmapImage clears the value, including other bitmap
-			// sources.
+			BitmapSource bitmapSource = imageSource as BitmapSource;
+			// Any ImageSource that is not a BitmapSource clears the value.
 			if (bitmapSource == null)
 			{
 				base.Value = null;
@@ -164,8 +163,20 @@ namespace ESRI.ArcGIS.Mobile.Client
             else if (Utility.IsBlobPictureColumn(this.Column))
             {
                 // Blob columns store the original file bytes read from the image's source path.
-                // This needs a BitmapImage created from a file URI.
-                base.Value = File.ReadAllBytes(bitmapSource.UriSource.OriginalString);
+                // Images without a source URI are stored as JPEG bytes instead.
+                BitmapImage bitmapImage = bitmapSource as BitmapImage;
+                if (bitmapImage != null && bitmapImage.UriSource != null)
+                {
+                    base.Value = File.ReadAllBytes(bitmapImage.UriSource.OriginalString);
+                }
+                else
+                {
+                    MemoryStream stream = new MemoryStream();
+                    JpegBitmapEncoder encoder = new JpegBitmapEncoder();
+                    encoder.Frames.Add(BitmapFrame.Create(bitmapSource));
+                    encoder.Save(stream);
+                    base.Value = stream.ToArray();
+                }
             }
 		}
 	}
