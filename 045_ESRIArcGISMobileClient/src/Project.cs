@@ -1729,7 +1729,7 @@ namespace ESRI.ArcGIS.Mobile.Client
 					this._identityProperty = Utility.GetIdentityExtendedProperty();
 				}
 
-				return this._identityProperty.CanAddNew;
+				return this._identityProperty == null ? false : this._identityProperty.CanAddNew;
 			}
 		}
 
@@ -2489,7 +2489,7 @@ namespace ESRI.ArcGIS.Mobile.Client
 				// The full extent is worked out once and cached. Without areas of interest it is
 				// the map's full extent. Otherwise it is the first area's extent, with the map's
 				// extent as fallback when that one is empty.
-				if (_fullExtent == null && MobileApplication.Current.Project.AreaofInterests == null)
+				if (_fullExtent == null && (MobileApplication.Current.Project.AreaofInterests == null || MobileApplication.Current.Project.AreaofInterests.Count == 0))
 				{
 					_fullExtent = this.SingletonMapForm.Map.FullExtent;
 				}
