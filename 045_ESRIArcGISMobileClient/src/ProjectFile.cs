@@ -155,7 +155,7 @@ namespace ESRI.ArcGIS.Mobile.Client
 
 		internal string ConstructFileNameForHoldingState(string @extension)
 		{
-			return string.Format(CultureInfo.CurrentUICulture.NumberFormat, "{0}\\{1}{2}", DirectoryName, Name, @extension);
+			return string.Format(CultureInfo.CurrentUICulture.NumberFormat, "{0}\\{1}{2}", DirectoryName, System.IO.Path.GetFileNameWithoutExtension(FileInfo.FullName), @extension);
 		}
 
 		internal string ConstructFileNameForHoldingState(string basename, string @extension)
