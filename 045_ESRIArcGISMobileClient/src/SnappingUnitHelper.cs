@@ -79,14 +79,14 @@ namespace ESRI.ArcGIS.Mobile.Client
           return;
         }
 
-        // The setter never assigns SpatialUnit for map units, so UnitNamePlural falls back to
-        // UnitName unless SpatialUnit was set elsewhere.
+        // The setter assigns SpatialUnit for map units so UnitNamePlural can resolve the plural name.
         Unit unit = Unit.Unknown;
         if (acceptableUnits.Contains(value))
           unit = Unit.GetUnit(value);
 
         unitcode = unit.FactoryCode;
         unitname = unit.UnitName;
+        SpatialUnit = unit;
         UnitType = SnapToleranceUnits.MapUnits;
       }
     }
