@@ -177,7 +177,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
                 return false;
 
             // Reset is raised after Clear, so listeners see the emptied geometry.
-            Geometry.Clear();
+            if (Geometry != null)
+                Geometry.Clear();
             OnGeometryCollectionProgress(Geometry, GeometryCollectionStatus.Reset);
             return true;
         }
