@@ -296,6 +296,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
                 this._geometry.Clear();
 
                 CreateGpsConstructionTool();                
+                if (OffsetDistance > 0)
+                    ApplyOffset(OffsetDirection, OffsetDistance, OffsetUnit);
             }
             else
             {
