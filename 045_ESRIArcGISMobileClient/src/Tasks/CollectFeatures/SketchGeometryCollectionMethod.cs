@@ -29,9 +29,17 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
         /// </summary>
         public bool IsSketching
         {
-            get;
-            private set;
+            get { return _isSketching; }
+            private set
+            {
+                if (_isSketching != value)
+                {
+                    _isSketching = value;
+                    OnPropertyChanged("IsSketching");
+                }
+            }
         }
+        private bool _isSketching;
 
         /// <summary>
         /// Called when geometry collection started.
@@ -75,8 +83,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.CollectFeatures
         /// <param name="propertyName"></param>
         private void OnPropertyChanged(string propertyName)
         {
-            // Reads the event field directly; with no subscribers nothing is raised. No member
-            // shown calls this, and IsSketching changes raise no notification.
+            // Reads the event field directly; with no subscribers nothing is raised. IsSketching
+            // changes raise a notification through this method.
             if (PropertyChanged != null)
             {
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
