@@ -168,6 +168,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
         private void AddStopUsingGpsCommandExecute()
         {
             Stop stop = this.CreateNewGpsStop();
+            if (stop == null)
+            {
+                return;
+            }
             if (AllowCollectMultipleStops)
             {
                 this.ViewModel.Stops.Add(stop);
@@ -493,7 +497,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
             }
             else
             {
-                // Unlike the GPS path, nothing is removed here: [A,B] becomes [S,A,B].
+                // As in the GPS path, the stop becomes the first stop: [A,B] becomes [S,B].
+                if (ViewModel.Stops.Count > 1)
+                {
+                    ViewModel.Stops.RemoveAt(0);
+                }
                 ViewModel.Stops.Insert(0, stop);
             }
         }
