@@ -293,7 +293,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Routing
                 // ShowDialog returns null or false when the window is closed without confirming;
                 // only true allows routing.
                 if (result != null && (bool)result)
+                {
+                    MobileApplication.Current.Settings.RoutingDisclaimerConfirmed = true;
                     return true;
+                }
 
                 // User did not confirm. Not safe to proceed.
                 MobileApplication.Current.Settings.RoutingDisclaimerConfirmed = false;
