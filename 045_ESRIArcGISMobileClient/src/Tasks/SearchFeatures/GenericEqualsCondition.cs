@@ -68,9 +68,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
 
 		internal override Condition Clone()
 		{
-			// The subtype list and the cached display string are not copied, so the clone filters
-			// on the single value only.
-			GenericEqualsCondition gec = new GenericEqualsCondition(DataColumn, m_value);
+			// The cached display string is not copied.
+			GenericEqualsCondition gec = new GenericEqualsCondition(DataColumn, m_value, m_subtypes);
 			gec.RequiresValue = RequiresValue;
 			return gec;
 		}
@@ -85,20 +84,22 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         /// </summary>
         public override string ToString()
 		{
+            // Single quotes are doubled so a value containing an apostrophe stays inside its
+            // SQL string literal.
+            string escapedValue = m_value == null ? null : m_value.Replace("'", "''");
 			if (m_subtypes == null || m_subtypes.Count == 0)
             {
-                // Single quotes are doubled so a value containing an apostrophe stays inside its
-                // SQL string literal.
-                string escapedValue = m_value == null ? null : m_value.Replace("'", "''");
                 return "(" + string.Format(m_operator.OperatorFormatString, DataColumn.ColumnName, escapedValue) + ")";
 			}
 			else
 			{
 				StringBuilder builder = new StringBuilder();
-				builder.Append("(");
-				// A non-empty subtype list replaces the single value: each code becomes its own
-				// clause joined with OR, e.g. "((A = 1) OR (A = 2))". These codes are not
-				// quote-escaped.
+				builder.Append("((");
+				builder.Append(string.Format(m_operator.OperatorFormatString, DataColumn.ColumnName, escapedValue));
+				builder.Append(") AND (");
+				// A non-empty subtype list keeps the value to the subtypes whose domain gives it
+				// this meaning: each subtype code becomes its own clause on the subtype column,
+				// joined with OR, e.g. "((A = 5) AND ((T = 1) OR (T = 2)))".
 				for (int i = 0; i < m_subtypes.Count; i++)
 				{
 					object o = m_subtypes[i];
@@ -107,10 +108,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
 						builder.Append(" OR ");
 					}
 					builder.Append("(");
-					builder.Append(string.Format(m_operator.OperatorFormatString, DataColumn.ColumnName, o));
+					builder.Append(string.Format(ConditionOperators.NumericEquals.OperatorFormatString, Search.FeatureSource.SubtypeColumnName, o));
 					builder.Append(")");
 				}
-				builder.Append(")");
+				builder.Append("))");
 				return builder.ToString();
 			}
 		}
