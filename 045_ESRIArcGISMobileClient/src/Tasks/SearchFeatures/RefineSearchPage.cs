@@ -338,7 +338,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
 
                 if (oResult == DialogResult.OK)
                 {
-                    List<object> expanded = (List<object>)((System.Data.DataRowView)odlg.SelectedItem)[2];
+                    List<object> expanded = ((List<int>)((System.Data.DataRowView)odlg.SelectedItem)[2]).ConvertAll<object>(code => code);
                     object param = odlg.SelectedValue;
                     System.Data.DataRowView row = odlg.SelectedItem as System.Data.DataRowView;
                     string caption = row["Value"].ToString();

@@ -308,6 +308,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
         internal int FeatureCount()
         {
             ESRI.ArcGIS.Mobile.FeatureCaching.QueryFilter queryFilter = BuildQueryFilter();
+            if (queryFilter == null)
+            { return 0; }
             return FeatureSource.GetFeatureCount(queryFilter);
         }
 
@@ -595,6 +597,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.SearchFeatures
             FeatureType = featureType;
             FeatureSourceInfo = featureSourceInfo;
             Subtypes = FeatureSource.Subtypes;
+            SubtypeCode = -1;
 
             // At most one of these two is non-null, because both casts come from the same
             // featureType. A plain feature type, or null, leaves both null and adds no base query.
