@@ -82,6 +82,12 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
       }
       if (envelope.IsEmpty)
         return;
+      if (MobileApplication.Current.Map.SpatialReference == null ||
+          MobileApplication.Current.Map.SpatialReference.Unit == null)
+      {
+        MapDistance = double.PositiveInfinity;
+        return;
+      }
 
       if (envelope.Width > envelope.Height)
       {
