@@ -139,7 +139,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
                         group = new Group();
                         foreach (SynchronizationHelperProgressEventArgs e2 in _syncTask.UploadSyncProgressList)
                         {
-                            group.Items.Add(CreateResultItem(e2));
+                            TextItem uploadItem = CreateResultItem(e2);
+                            uploadItem.Activated -= new EventHandler(ResultItemActivated);
+                            uploadItem.Activated += new EventHandler(UploadResultItemActivated);
+                            group.Items.Add(uploadItem);
                         }
                         GroupView.Groups.Add(group);
                     }
@@ -152,8 +155,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
                 if (MobileApplication.Current.Project.SynchronizeTask.DownloadSettings.FeatureSources.Count > 0)
                 {
                     // A download summary appears only after at least one download has run. When
-                    // the upload branch also ran, this branch overwrites _syncType and SmallIcon,
-                    // so the detail pages open with the download type.
+                    // the upload branch also ran, this branch overwrites _syncType and SmallIcon;
+                    // upload result entries open their detail pages with the upload type.
                     if (_syncTask.State.LastDownloadTime.Ticks > 0) //case 2
                     {
                         _syncType = SynchronizationHelper.SyncType.Download;
@@ -323,6 +326,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
             // Detail page gets the type last set in OnLoad, which is Download whenever a download
             // summary was built.
             MobileApplication.Current.Transition(new SyncResultsDetailsPage(i.Tag.Agent, i.Tag.Results,_syncType), true);
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void UploadResultItemActivated(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            TextItem<SynchronizationHelperProgressEventArgs> i = (TextItem<SynchronizationHelperProgressEventArgs>)sender;
+            MobileApplication.Current.Transition(new SyncResultsDetailsPage(i.Tag.Agent, i.Tag.Results, SynchronizationHelper.SyncType.Upload), true);
             Cursor.Current = Cursors.Default;
         }
 
