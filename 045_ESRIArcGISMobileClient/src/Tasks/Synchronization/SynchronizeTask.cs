@@ -267,7 +267,10 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
             {
                 try
                 {
-                    AutoUpload();
+                    if (IsSynchronizing == false)
+                    {
+                        AutoUpload();
+                    }
                 }
                 finally
                 {
@@ -298,6 +301,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
             // state file is written.
             if (IsSynchronizing)
             {
+                CancelUpload = true;
                 _syncHelper.CancelSynchronization();
             }
 
@@ -307,10 +311,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
                 _uploadTimer.Dispose();
             }
 
-            // Unhooks only what was hooked if Initialize ran to completion. The FeaturesChanged
-            // and cradle handlers stay attached until Dispose.
+            // Unhooks only what was hooked if Initialize ran to completion. The cradle handler
+            // stays attached until Dispose.
             if (_initialized)
             {
+                MobileApplication.Current.Project.FeaturesChanged -= MobileServiceFeaturesChanged;
                 MobileApplication.Current.Project.SettingsPage.CreatingActionItems -= SettingsPageCreatingActionItems;
                 UploadSettingsPage.UploadSettingsChanged -= PostSettingsChanged;
                 _initialized = false;
