@@ -168,16 +168,15 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
             }
 
             Dictionary<string, object> sync = readData["synchronizeTaskState"] as Dictionary<string, object>;
-            // WriteJson stores Ticks as a number. Convert.ToDateTime does not read a plain number
-            // as ticks, so this read path expects some other form of the value.
-            LastShownStatusTime = Convert.ToDateTime(sync["lastShownStatusTime"]);
+            // WriteJson stores Ticks as a number, so each time is read back from its tick count.
+            LastShownStatusTime = new DateTime(Convert.ToInt64(sync["lastShownStatusTime"], Utility.EnglishUSCulture.NumberFormat));
 
             Dictionary<string, object> upload = sync["lastUpload"] as Dictionary<string, object>;
-            LastUploadTime = Convert.ToDateTime(upload["time"]);
+            LastUploadTime = new DateTime(Convert.ToInt64(upload["time"], Utility.EnglishUSCulture.NumberFormat));
             LastUploadErrors = upload["errors"] as string;
 
             Dictionary<string, object> download = sync["lastDownload"] as Dictionary<string, object>;
-            LastDownloadTime = Convert.ToDateTime(download["time"]);
+            LastDownloadTime = new DateTime(Convert.ToInt64(download["time"], Utility.EnglishUSCulture.NumberFormat));
             LastDownloadErrors = download["errors"] as string;
         }
 
