@@ -156,22 +156,26 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
                     }
                     else if (reader.Name == "Layers")
                     {
-                        string mobileServiceCacheDir = reader.GetAttribute("mobileCacheDirectory");
-                        string layerName = reader.GetAttribute("name");
-                        // The first layer is added even when its name is empty. Only the sibling
-                        // layers after it are filtered for empty names.
-                        Add(mobileServiceCacheDir, layerName);
-
-                        while (reader.ReadToNextSibling("Layer"))
+                        if (reader.ReadToDescendant("Layer"))
                         {
-                            mobileServiceCacheDir = reader.GetAttribute("mobileCacheDirectory");
-                            layerName = reader.GetAttribute("name");
-                            
-                            if (!String.IsNullOrEmpty(layerName))
+                            string mobileServiceCacheDir = reader.GetAttribute("mobileCacheDirectory");
+                            string layerName = reader.GetAttribute("name");
+                            // The first layer is added even when its name is empty. Only the sibling
+                            // layers after it are filtered for empty names.
+                            Add(mobileServiceCacheDir, layerName);
+
+                            while (reader.ReadToNextSibling("Layer"))
                             {
-                                Add(mobileServiceCacheDir, layerName);
+                                mobileServiceCacheDir = reader.GetAttribute("mobileCacheDirectory");
+                                layerName = reader.GetAttribute("name");
+                                
+                                if (!String.IsNullOrEmpty(layerName))
+                                {
+                                    Add(mobileServiceCacheDir, layerName);
+                                }
                             }
                         }
+                        reader.Read();
                     }
                     else if (reader.EOF)
                     {
@@ -209,8 +213,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
 
             writer.WriteStartElement("Layers");
             // Only layers that were resolved are written. Unresolved names from _layerNameList are
-            // not kept unless Initialize has not run yet, in which case nothing is written.
-            foreach (FeatureSource featureSource in _featureSources)
+            // not kept.
+            foreach (FeatureSource featureSource in FeatureSources)
             {
                 string name = featureSource.Name;
                 writer.WriteStartElement("Layer");
@@ -269,7 +273,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
 
             List<object> layersArray = new List<object>();
             uploadSettings.Add("layers", layersArray);
-            foreach (FeatureSource featureSource in _featureSources)
+            foreach (FeatureSource featureSource in FeatureSources)
             {
                 Dictionary<string, object> layerData = new Dictionary<string, object>();
                 Dictionary<string, object> layer = new Dictionary<string, object>();
