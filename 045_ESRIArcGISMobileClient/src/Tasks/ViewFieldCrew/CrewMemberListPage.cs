@@ -130,6 +130,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                 return;
             }
 
+            bool updating = false;
+            string error = null;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -143,6 +145,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                 FeatureSourceInfo featureSourceInfo = MobileApplication.Current.Project.FindFeatureSourceInfo(crewMembersFeatureSource);
 
                 m_bindingListView.BeginUpdate();
+                updating = true;
                 QueryFilter queryFilter = new QueryFilter();
                 if (m_userId != null)
                 {
@@ -172,18 +175,31 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     this.ApplyFilter();
                 }
 
+                updating = false;
                 m_bindingListView.EndUpdate();
                 if (selectedIndex >= 0)
                 {
                     ListView.SelectedIndex = selectedIndex;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // Shown in the status bar below; the refresh may come from the sync timer's
+                // thread, which a rethrow would end.
+                error = ex.Message;
             }
             finally
             {
+                if (updating)
+                {
+                    m_bindingListView.EndUpdate();
+                }
+
                 this.UpdateStatusText();
+                if (error != null)
+                {
+                    this.StatusBar.Text = error;
+                }
                 Cursor.Current = Cursors.Default;
             }
         }
