@@ -146,6 +146,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
             get { return _enabled; }
             set
             {
+                if (m_initialized == false)
+                    return;
                 //Update UserId
                 Guid collectAutoFillValueType = _crewMembersEditableFields[_crewMembersUserIdColumnName].CollectAutoFillValueType;
                 object autofillValue;
@@ -164,8 +166,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     if (MobileApplication.Current.GpsConnectionManager.Connection != null)
                     {
                         MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged += new EventHandler(GpsChanged);
-                        _enabled = true;
                     }
+                    _enabled = true;
                     StartTimer();
                 }
                 else
@@ -174,7 +176,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
 
                     //If the app is in the middle of logging crew member, we have to
                     //wait to finish.
-                    MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged -= new EventHandler(GpsChanged);
+                    if (MobileApplication.Current.GpsConnectionManager.Connection != null)
+                        MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged -= new EventHandler(GpsChanged);
                     // Entering and leaving the lock at once just waits for any logging pass
                     // holding it to finish before the timer stops.
                     Monitor.Enter(_loggingLock);
@@ -327,7 +330,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                                         string textAutofillValue = autofillValue.ToString();
                                         // Text over MaxLength would be rejected by the column, so
                                         // it is shortened before assigning.
-                                        if (textAutofillValue.Length > dataColumn.MaxLength)
+                                        if (dataColumn.MaxLength > 0 && textAutofillValue.Length > dataColumn.MaxLength)
                                         {
                                             //remove the extra text.
                                             textAutofillValue = textAutofillValue.Remove(dataColumn.MaxLength - 1, textAutofillValue.Length - dataColumn.MaxLength);
