@@ -61,7 +61,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     featureToRefresh = FindCrewMember(fid);
                     if (featureToRefresh == null)
                     {
-                        return;
+                        continue;
                     }
                     featureToRefresh.Refresh();
                 }
@@ -73,7 +73,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     deletedFeature = FindCrewMember(fid);
                     if (deletedFeature == null)
                     {
-                        return;
+                        continue;
                     }
                     Remove(deletedFeature);
                 }
@@ -85,7 +85,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     invalidFeature = FindCrewMember(fid);
                     if (invalidFeature == null)
                     {
-                        return;
+                        continue;
                     }
 
                     Remove(invalidFeature);
@@ -98,7 +98,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     changedFeature = FindCrewMember(fid);
                     if (changedFeature == null)
                     {
-                        return;
+                        continue;
                     }
 
                     // Under Reconciled, a negative fid removes the listed feature and a zero or
