@@ -297,7 +297,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
 			foreach (CrewMemberFeature crewMemberFeature in ViewModel.CrewMembers)
 			{
 				// Current user cannot be filtered
-				if (MobileApplication.Current.Project.IdentityManager.CurrentIdentity.UniqueID != crewMemberFeature.UserId)
+				Identity currentIdentity = MobileApplication.Current.Project.IdentityManager.CurrentIdentity;
+				if (currentIdentity == null || currentIdentity.UniqueID != crewMemberFeature.UserId)
 				{
 					window.CrewMembers.Add(new CheckableItem<CrewMemberFeature>(crewMemberFeature));
 				}
