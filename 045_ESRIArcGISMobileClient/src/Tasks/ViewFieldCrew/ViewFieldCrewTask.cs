@@ -209,8 +209,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     if (MobileApplication.Current.GpsConnectionManager.Connection != null)
                     {
                         MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged += GpsChanged;
-                        _enabled = true;
                     }
+                    _enabled = true;
 
                     if (_fieldCrewSettings.SyncInterval > 0)
                     {
@@ -219,7 +219,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                 }
                 else
                 {
-                    MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged -= GpsChanged;
+                    if (MobileApplication.Current.GpsConnectionManager.Connection != null)
+                        MobileApplication.Current.GpsConnectionManager.Connection.GpsChanged -= GpsChanged;
                     _syncTimer.Change(Timeout.Infinite, Timeout.Infinite);
                     _enabled = false;
                 }
@@ -366,11 +367,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewFieldCrew
                     {
                         if (Utility.TryGetAutoFillValue(field.CollectAutoFillValueType, out autoFillValue))
                         {
-                            text = autoFillValue as string;
-                            if (text.Length > dc.MaxLength)
+                            text = Convert.ToString(autoFillValue);
+                            if (dc.MaxLength > 0 && text.Length > dc.MaxLength)
                             {
                                 // Trims an over-long value so it fits the column's maximum length.
-                                text = text.Remove(dc.MaxLength - 1, (text.Length - dc.MaxLength));
+                                text = text.Substring(0, dc.MaxLength);
                             }
                             fdr[dc] = text;
                         }
