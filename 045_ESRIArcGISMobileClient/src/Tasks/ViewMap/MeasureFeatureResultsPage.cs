@@ -293,6 +293,17 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
                         {
                             // A failure in one feature source skips to the next source, so the
                             // other layers are still searched.
+                            if (this.ListView.InvokeRequired)
+                            {
+                                this.ListView.Invoke(new ThreadStart(() =>
+                                    {
+                                        this.m_featureCollection.EndUpdate();
+                                    }));
+                            }
+                            else
+                            {
+                                this.m_featureCollection.EndUpdate();
+                            }
                             continue;
                         }
                     }
