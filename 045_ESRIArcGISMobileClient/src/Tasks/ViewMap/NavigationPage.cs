@@ -126,6 +126,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
             InitializeComponent();
             NavBar.LeftText = Resources.GPSStatus;
             NavBar.RightText = Resources.ViewMap;
+            ShowGpsStatusOnNavigationLabel();
             // Also runs on every resize, so the compass image always matches the control's current
             // size.
             LoadCompassBitmap();
@@ -193,7 +194,6 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
         /// </summary>
         private void LoadCompassBitmap()
         {
-            ShowGpsStatusOnNavigationLabel();
             int height = Compass.Height;
             int width = Compass.Width;
             int n = Math.Min(height, width);
@@ -228,8 +228,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.ViewMap
 
         void OnGpsChanged(object sender, EventArgs e)
         {
-            // Only fix-status changes refresh the display; position-only changes are ignored here.
-            if ((_gps.GpsChangeType & GpsChangeType.FixStatus) != GpsChangeType.FixStatus)
+            // Fix-status and position changes refresh the display; other changes are ignored here.
+            if ((_gps.GpsChangeType & (GpsChangeType.FixStatus | GpsChangeType.Position)) == 0)
                 return;
 
             // Everything below touches controls, so it runs on the UI thread.
