@@ -2015,9 +2015,14 @@ namespace ESRI.ArcGIS.Mobile.Client
             {
                 using (Graphics dest = Graphics.FromImage(bitmap))
                 {
-                    BitBlt(dest.GetHdc(), 0, 0, form.Width, form.Height, g.GetHdc(), 0, 0, cf);
+                    IntPtr destHdc = dest.GetHdc();
+                    IntPtr srcHdc = g.GetHdc();
+                    BitBlt(destHdc, 0, 0, form.Width, form.Height, srcHdc, 0, 0, cf);
+                    g.ReleaseHdc(srcHdc);
+                    dest.ReleaseHdc(destHdc);
                 }
             }
+            ReleaseDC(IntPtr.Zero, hDC);
             return bitmap;
         }
 
@@ -2204,10 +2209,10 @@ namespace ESRI.ArcGIS.Mobile.Client
                             // example, "esriinfo/mobilecaches/a/b.bin" becomes "\a/b.bin", then
                             // "\a\b.bin".
                             string subpath = entry.FileName.Replace(PackageMobileCachePath, "\\");
-                            // Unescaping happens after the slash swap, so an escaped separator or
-                            // dot sequence becomes literal text here. The parent-reference check
-                            // that follows therefore sees the decoded form.
-                            subpath = System.Uri.UnescapeDataString(subpath.Replace('/', '\\'));
+                            // Unescaping happens before the slash swap, so an escaped separator
+                            // is normalised as well. The parent-reference check that follows
+                            // therefore sees the decoded form.
+                            subpath = System.Uri.UnescapeDataString(subpath).Replace('/', '\\');
                             if (ContainsParentReference(subpath))
                             {
                                 continue;
