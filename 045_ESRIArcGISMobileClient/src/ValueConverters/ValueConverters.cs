@@ -28,9 +28,8 @@ namespace ESRI.ArcGIS.Mobile.Client.ValueConverters
             {
                 throw new InvalidOperationException("The target type must be double");
             }
-            // A distance not below any threshold after the first maps to positive infinity rather
-            // than the last level.
-            double nResult = double.PositiveInfinity;
+            // A distance not below any threshold after the first maps to the last level.
+            double nResult = SynchronizeTask.DownloadDistances.Length - 1;
             double n = (double)value;
             // Starts at index 1: the level is the index of the first distance greater than the
             // value, minus one. With distances 0, 100, 500, a value of 250 gives level 1, and a
@@ -65,7 +64,7 @@ namespace ESRI.ArcGIS.Mobile.Client.ValueConverters
             // so 1.5 gives level 2 and 2.5 also gives level 2.
             int n = System.Convert.ToInt32((double)value);
             // Negative levels clamp to the first distance, and levels past the end give positive
-            // infinity, matching the infinity that Convert returns for the largest values.
+            // infinity, which Convert maps back to the last level.
             if(n < 0)
             {
                 nDistance = SynchronizeTask.DownloadDistances[0].Distance;
