@@ -133,9 +133,12 @@ namespace ESRI.ArcGIS.Mobile.Client.Windows
         /// </summary>
         public string ShowModalWindow()
         {
-            // ShowDialog blocks until OK or Cancel closes the window; the text is read afterwards
-            // whichever button closed it.
-            this.ShowDialog();
+            // ShowDialog blocks until OK or Cancel closes the window; the text is returned only
+            // when OK closed it, and null otherwise.
+            if (this.ShowDialog() != true)
+            {
+                return null;
+            }
             return textbox1.Text;
         }
 
