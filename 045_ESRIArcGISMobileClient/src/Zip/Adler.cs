@@ -49,11 +49,11 @@ namespace ESRI.ArcGIS.Mobile.Client.Zip
 
             // The low 16 bits hold s1, the byte sum; the high 16 bits hold s2, the sum of the
             // running s1 values.
-            int s1 = (int) (adler & 0xffff);
-            int s2 = (int) ((adler >> 16) & 0xffff);
+            uint s1 = adler & 0xffff;
+            uint s2 = (adler >> 16) & 0xffff;
 
             while (len > 0) {
-                // Work goes in blocks of at most NMAX bytes, so s2 cannot pass int range before
+                // Work goes in blocks of at most NMAX bytes, so s2 cannot pass uint range before
                 // the modulo. With len = 12000 the blocks are 5552, 5552 and 896 bytes.
                 int k = len < NMAX ? len : NMAX;
                 len -= k;
@@ -87,8 +87,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Zip
                 }
                 // Reduced once per block rather than once per byte, which is correct because the
                 // block size keeps both sums within range.
-                s1 %= BASE;
-                s2 %= BASE;
+                s1 %= (uint) BASE;
+                s2 %= (uint) BASE;
             }
             // Both sums are below BASE here, so each fits in 16 bits. A len of zero or less
             // returns the input checksum with both halves unchanged.
