@@ -85,8 +85,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
     public static string SelectFolder(string windowTitle, string initialDirectory, IntPtr parent)
     {
       // Receives the path from SHGetPathFromIDList, which writes up to MAX_PATH (260) characters.
-      // 256 is the starting capacity.
-      System.Text.StringBuilder result = new System.Text.StringBuilder(256);
+      // 260 is the starting capacity.
+      System.Text.StringBuilder result = new System.Text.StringBuilder(260);
       IntPtr pidl = IntPtr.Zero;
 
       BROWSEINFO bInfo = new BROWSEINFO();
@@ -94,7 +94,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
       bInfo.pidlRoot = IntPtr.Zero;
       // pszDisplayName is the display-name output buffer, not an input, so initialDirectory does
       // not set the dialog's starting folder.
-      bInfo.pszDisplayName = initialDirectory;
+      bInfo.pszDisplayName = new string(' ', 260);
       bInfo.lpszTitle = windowTitle;
       // BROWSEINFO_USENEWUI already contains NEWDIALOGSTYLE and EDITBOX, so ORing it in changes
       // nothing. VALIDATE checks text typed in the edit box.
