@@ -267,6 +267,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
             // Get a list of the items that were selected (avoid issues selecting another item while moving)
             object[] selectedItems = new object[this.existingList.SelectedItems.Count];
             this.existingList.SelectedItems.CopyTo(selectedItems, 0);
+            Array.Sort(selectedItems, (a, b) => this.ExistingItems.IndexOf(a).CompareTo(this.ExistingItems.IndexOf(b)));
+            if (!increment)
+            {
+                Array.Reverse(selectedItems);
+            }
 
             int newIndex;
             switch (this.SelectionMode)
