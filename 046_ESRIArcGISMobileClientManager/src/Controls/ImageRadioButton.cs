@@ -48,9 +48,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
             this.m_textBlock.HorizontalAlignment = HorizontalAlignment.Left;
             this.m_textBlock.VerticalAlignment = VerticalAlignment.Center;
             this.m_image.SnapsToDevicePixels = true;
-            // Throws if no Style is set. The text style depends on whether the button uses the TOC
+            // A missing Style counts as not the TOC style. The text style depends on whether the button uses the TOC
             // style.
-            if (base.Style.Equals(TryFindResource("TOCImageRadioButtonStyle") as Style))
+            if (base.Style != null && base.Style.Equals(TryFindResource("TOCImageRadioButtonStyle") as Style))
             {
                 this.m_textBlock.Style = TryFindResource("TOCImageRadioButtonTextStyle") as Style;
             }
