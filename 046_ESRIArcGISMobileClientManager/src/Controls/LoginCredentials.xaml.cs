@@ -98,8 +98,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
             // The literal "password" is a placeholder shown in place of the stored secret. A box
             // that still holds the placeholder is not saved again. Otherwise the typed text is
             // stored and the box is reset to the placeholder, so the real password does not stay
-            // in the control. An empty entry differs from the placeholder and is saved as well.
-            if (passwordText.Password != "password" && Credentials != null)
+            // in the control. An empty entry is not saved, so the stored password is kept.
+            if (passwordText.Password != "password" && passwordText.Password.Length > 0 && Credentials != null)
             {
                 Credentials.SaveNetworkPassword(passwordText.Password);
                 passwordText.Password = "password";
