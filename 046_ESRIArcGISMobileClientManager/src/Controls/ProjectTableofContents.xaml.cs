@@ -351,11 +351,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 						}
 					}
 					else
+					{
 						Utility.CopyDirectory(new DirectoryInfo(directory),
 					                      new DirectoryInfo(Path.Combine(SelectedProject.TemporaryLocation, serviceName)));
+						directory = Path.Combine(SelectedProject.TemporaryLocation, serviceName);
+					}
 
-					// Unlike the tile package, a copied tile cache keeps its original folder as
-					// the resource path.
+					// Like the tile package, a copied tile cache uses its copy in the temporary
+					// location as the resource path.
 					TileCacheMapLayerModel mapLayerModel = new TileCacheMapLayerModel(new TileCacheMapLayerInfo() { IsCacheByValue = true });
 					mapLayerModel.ResourcePath = directory;
 
@@ -1030,9 +1033,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 					{
 						owner.SelectedItem = capability;
 					}
+					return;
 				}
-				// A ListBox is also an ItemsControl, so a task drag reaches this second DoDragDrop
-				// as well once the first has ended.
+				// A ListBox owner returns above, so only a tree owner reaches this DoDragDrop.
 				var treeview = _dragOwner as ItemsControl;
 				if (treeview != null && childView != null)
 				{
