@@ -30,6 +30,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
 
         public WebServiceConnection()
         {
+            AvailableItems = new Model.ObservableDictionary<string, ServiceInfo>();
             InitializeComponent();
         }
 
@@ -539,10 +540,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
                 // The same catalog object is kept for an unchanged address, so it must get the new
                 // credentials here or the retry would reuse the old ones.
                 _serverCatalog.TokenCredential = Custom.Default.ArcGISServicesCredential.GetTokenCredential();
-                _serverCatalog.Credentials = Custom.Default.ArcGISServicesCredential.GetNetworkCredential();
+                if (Custom.Default.ArcGISServicesCredential.UseLoggedInNetworkCredential)
+                    _serverCatalog.Credentials = CredentialCache.DefaultNetworkCredentials;
+                else
+                    _serverCatalog.Credentials = Custom.Default.ArcGISServicesCredential.GetNetworkCredential();
             }
 
             GetArcGISServices(element);
+            Throbber.Instance.SetNotBusy();
         }
 
         private void credentialPopup_CancelButtonClick(object sender, RoutedEventArgs e)
