@@ -116,11 +116,20 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
                     if (!Instance.Contains(generalTab)) Instance.Insert(1, generalTab);
                     generalTab.FeatureLayerDataSource = m_layerInfo;
 
+                    // Tabs from an earlier layer that this layer does not show are removed.
+                    bool ghost = m_layerInfo.FeatureLayerInfo.Ghost;
+                    if (ghost || !m_layerInfo.FeatureLayerInfo.Visible) Instance.Remove(viewableTab);
+                    if (ghost || !m_layerInfo.FeatureLayerInfo.Editable)
+                    {
+                        Instance.Remove(editableTab);
+                        Instance.Remove(gpsTab);
+                    }
+
                     // A ghost layer shows only the general tab; this return also leaves the change
                     // handler detached.
-                    if (m_layerInfo.FeatureLayerInfo.Ghost) return;
+                    if (ghost) return;
                     
-                    // Fixed indexes keep the tab order general, visible, editable, GPS after the
+                    // Insert positions keep the tab order general, visible, editable, GPS after the
                     // map tab.
                     if (m_layerInfo.FeatureLayerInfo.Visible &&
                         !Instance.Contains(viewableTab)) Instance.Insert(2, viewableTab);
@@ -128,8 +137,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Controls
                     {
                         // The editable and GPS tabs are shown together and only for editable
                         // layers.
-                        if (!Instance.Contains(editableTab)) Instance.Insert(3, editableTab);
-                        if (!Instance.Contains(gpsTab)) Instance.Insert(4, gpsTab);                        
+                        if (!Instance.Contains(editableTab)) Instance.Insert(Instance.Contains(viewableTab) ? 3 : 2, editableTab);
+                        if (!Instance.Contains(gpsTab)) Instance.Insert(Instance.IndexOf(editableTab) + 1, gpsTab);                        
                     }
                     // Tabs already present from an earlier layer are refreshed as well as newly
                     // inserted ones.
