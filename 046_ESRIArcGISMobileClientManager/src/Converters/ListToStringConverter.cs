@@ -43,9 +43,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Converters
       if (value == null || String.IsNullOrEmpty(value.ToString()))
         return String.Empty;
 
-      // Splits on commas only, so the spaces written by Convert stay at the start of each later
-      // item; "a, b" gives "a" and " b".
-      List<string> stringList = new List<string>(((string)value).Split(','));
+      // Splits on commas and trims each item, so the spaces written by Convert are removed;
+      // "a, b" gives "a" and "b".
+      List<string> stringList = new List<string>(((string)value).Split(',').Select(s => s.Trim()));
       return stringList;
     }
   }
