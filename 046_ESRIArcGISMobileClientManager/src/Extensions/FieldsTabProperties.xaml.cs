@@ -613,14 +613,13 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                 { return; }
             }
 
-            // This loop overwrites both flags on every pass. The values that remain come from
-            // SelectedItems[0], the last item visited.
+            // This loop clears a flag when any selected item sits at that end.
             for (int x = (selectedItemsCount - 1); x > -1; x--)
             {
                 FieldModel item = lstFields.SelectedItems[x] as FieldModel;
                 int index = FeatureSourceModel.Fields.IndexOf(item);
-                IsSelectedItemsAtBottom = (index == (itemsCount - 1)) ? false : true;
-                IsSelectedItemsAtTop = (index == 0) ? false : true;
+                IsSelectedItemsAtBottom = IsSelectedItemsAtBottom && index != (itemsCount - 1);
+                IsSelectedItemsAtTop = IsSelectedItemsAtTop && index != 0;
             }
 
             if (itemsCount == selectedItemsCount)
