@@ -209,7 +209,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
         {
           // Names are lowercased before the ExcludedFields lookup. Fields with any auto-fill type
           // already get a value, so they are not flagged.
-          if (!Utility.ExcludedFields.Contains(fieldModel.Name.ToLower()) && extendedProperty.CanAddNew && (fieldModel.IsRequired && fieldModel.CollectAutoFillValueType == FieldFillValueTypeIds.None))
+          if (!Utility.ExcludedFields.Contains(fieldModel.Name.ToLower()) && extendedProperty != null && extendedProperty.CanAddNew && (fieldModel.IsRequired && fieldModel.CollectAutoFillValueType == FieldFillValueTypeIds.None))
           {
             str = str + fieldModel.Name + ", ";
             list2.Add(fieldModel);
