@@ -56,8 +56,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
                     throw new JsonException() { Code = 500,
                                     Message = string.Format(Resources.WebResponseError, m_webdataSource.ResourceLocation) };
                 // A plain-text response carries a JSON error rather than package data. On token
-                // expiry the token is cleared and the download retried, but that retry's bytes are
-                // not returned; execution falls through to read this response's stream again.
+                // expiry the token is cleared and the download retried, and the retry's bytes are
+                // returned; text that is no error object is returned as package data.
                 if (response.ContentType.ToLower().Contains("text/plain;"))
                 {
                     using (StreamReader sr = new StreamReader(response.GetResponseStream()))
@@ -66,10 +66,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
                         if (CheckIfTokenExpiredException(jsonresponseString))
                         {
                             m_webdataSource.Token = null;
-                            GetPackageData();
+                            return GetPackageData();
                         }
-                        else
-                            ThrowJsonException(jsonresponseString);
+                        ThrowJsonException(jsonresponseString);
+                        return sr.CurrentEncoding.GetBytes(jsonresponseString);
                     }
                 }
                 using (Stream stream = response.GetResponseStream())
@@ -151,7 +151,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
 
         /// <summary>
         /// Fetches a JSON listing with the current token appended. After an expired-token reply the
-        /// token is cleared and the retry result discarded, so the expired-token JSON is what gets
+        /// token is cleared and the request retried, and the retry result is what gets
         /// returned.
         /// </summary>
         private string GetItems(string url)
@@ -171,7 +171,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
                 if (CheckIfTokenExpiredException(jsonresponseString))
                 {
                     m_webdataSource.Token = null;
-                    GetItems(url);
+                    return GetItems(url);
                 }
                 return jsonresponseString;
             }
