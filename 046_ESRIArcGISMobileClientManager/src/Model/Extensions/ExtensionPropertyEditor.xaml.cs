@@ -57,11 +57,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
             if (inpcOld != null) { inpcOld.PropertyChanged -= new PropertyChangedEventHandler(this.OnTaskPropertyChanged); }
 
             INotifyPropertyChanged inpcNew = newValue as INotifyPropertyChanged;
-            // A task that does not raise change notifications is never handed to the property
-            // list, so the list keeps showing the previous task's fields.
-            if (inpcNew == null) { return; }
-
-            inpcNew.PropertyChanged += new PropertyChangedEventHandler(this.OnTaskPropertyChanged);
+            // A task that does not raise change notifications is still handed to the property
+            // list, only without a subscription.
+            if (inpcNew != null) { inpcNew.PropertyChanged += new PropertyChangedEventHandler(this.OnTaskPropertyChanged); }
 
             // The list is the XAML resource the ItemsControl binds to, so setting its Task
             // rebuilds the fields shown.
