@@ -254,8 +254,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
 
 
                         // Layer names match case-insensitively; an unknown name yields null, and
-                        // the dereference of featureLayerInfo below then throws.
+                        // such a search is skipped.
                         FeatureSourceModel featureLayerInfo = GetFeatureSourceInfo(FeatureInfoTypeDictionary, layerName);
+                        if (featureLayerInfo == null)
+                            continue;
 
                         FeatureType selType = null;
                         string _selType=null;
@@ -282,9 +284,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                         }
 
                         Search search = new Search();
-                        // Search values are parsed with the current culture here, while new
-                        // searches in btnAddQuery_Click use en-US.
-                        search.ReadJson(childDict, featureLayerInfo.FeatureSourceInfo.FeatureSource, selType, featureLayerInfo.FeatureSourceInfo, System.Globalization.NumberFormatInfo.CurrentInfo);
+                        // Search values are parsed with en-US, as new searches in
+                        // btnAddQuery_Click use.
+                        search.ReadJson(childDict, featureLayerInfo.FeatureSourceInfo.FeatureSource, selType, featureLayerInfo.FeatureSourceInfo, ESRI.ArcGIS.Mobile.Client.Utility.EnglishUSCulture.NumberFormat);
 
                         SearchViewModel viewModel = new SearchViewModel(search);
                         viewModel.PropertyChanged += new PropertyChangedEventHandler(OnSerachViewModelPropertyChanged);
@@ -338,6 +340,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
 
 
                                 FeatureSourceModel featureLayerInfo = GetFeatureSourceInfo(FeatureInfoTypeDictionary, layerName);
+                                if (featureLayerInfo == null)
+                                {
+                                    reader.Skip();
+                                    continue;
+                                }
                                 string cacheDirPath = reader.GetAttribute("mobileCacheDirectory");
 
                                 FeatureType selType = null;
@@ -357,7 +364,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
                                 Search search = new Search();
                                 // Search.ReadXml consumes the element, so the reader is advanced
                                 // past it before the next pass of the loop.
-                                search.ReadXml(reader, featureLayerInfo.FeatureSourceInfo.FeatureSource, selType, featureLayerInfo.FeatureSourceInfo, System.Globalization.NumberFormatInfo.CurrentInfo); 
+                                search.ReadXml(reader, featureLayerInfo.FeatureSourceInfo.FeatureSource, selType, featureLayerInfo.FeatureSourceInfo, ESRI.ArcGIS.Mobile.Client.Utility.EnglishUSCulture.NumberFormat); 
 
                                 SearchViewModel viewModel = new SearchViewModel(search);
                                 viewModel.PropertyChanged += new PropertyChangedEventHandler(OnSerachViewModelPropertyChanged);
@@ -416,11 +423,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
         {
             // Cleared first so a stale type list never stays visible against a new layer.
             cmbFeatureType.ItemsSource = null;
+            btnAddQuery.IsEnabled = false;
 
             if (cmbFeatureSource.SelectedItem == null)
                 return;
 
-            btnAddQuery.IsEnabled = false;
             // ComboBox items come from the filtered dictionary view, so each one is a KeyValuePair
             // keyed by the layer model.
             FeatureSourceModel source = ((KeyValuePair<FeatureSourceModel, List<FeatureType>>)cmbFeatureSource.SelectedItem).Key;

@@ -240,9 +240,13 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                 {
                     string featureLayerName = reader.GetAttribute("featureLayer");
                     string mobileCacheDir = reader.GetAttribute("mobileCacheDirectory");
-                    // Null when no layer in the dictionary has this name; the lookup and ReadXml
-                    // calls below dereference it.
+                    // Null when no layer in the dictionary has this name; such a search is skipped.
                     FeatureLayerInfo featureLayer = GetFeatureLayer(featureLayerName);
+                    if (featureLayer == null)
+                    {
+                        reader.Skip();
+                        continue;
+                    }
                     FeatureType featureType = null;
                     string uniqueValueFtTypeText = reader.GetAttribute("uniqueValueFeatureType");
                     string classBreakFtTypeText = reader.GetAttribute("classBreakFeatureType");
@@ -263,7 +267,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                     Search search = new Search();
                     // Search.ReadXml is expected to advance past this Search element, since the
                     // loop continues straight away without reading further.
-                    search.ReadXml(reader, featureLayer.FeatureLayer, featureType, featureLayer, System.Globalization.NumberFormatInfo.CurrentInfo);
+                    search.ReadXml(reader, featureLayer.FeatureLayer, featureType, featureLayer, Client.Utility.EnglishUSCulture.NumberFormat);
                     Queries.Add(new SearchViewModel(search)); 
                     continue;
                 }
@@ -328,11 +332,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
             // Cleared before any checks so a layer that cannot be searched never keeps the type
             // list of the previous layer.
             cmbFeatureType.ItemsSource = null;
-            if (cmbFeatureLayer.SelectedItem == null)
-                return;
             // Add stays disabled unless the layer is queryable and a probe search yields at least
             // one field.
             btnAddQuery.IsEnabled = false;
+            if (cmbFeatureLayer.SelectedItem == null)
+                return;
             FeatureLayerInfo featureLayerInfo = ((KeyValuePair<FeatureLayerInfo, List<FeatureType>>)cmbFeatureLayer.SelectedItem).Key;
             //Don't create a search if the layer cannot be queried
             if (featureLayerInfo == null || !featureLayerInfo.Queryable)
