@@ -44,6 +44,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                 m_autoPostTimeUnitOptions.Add(value);
             }
             m_synchronizeTask = synchronizeTask;
+            if (m_synchronizeTask != null && m_synchronizeTask.PostUpdateSettings.AutoPostMinutes == -1)
+                m_autoPostTimeUnit = AutoPostTimeUnit.Hours;
 
             InitializeComponent();
         }
