@@ -37,10 +37,13 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         	AvailableEditableFields = new EditableFieldCollection();
             AvailableViewableFields = new ViewableFieldCollection();
 
-            // Returning here skips the closing resubscribe, so notifications stay detached after a
-            // call on a layer with no feature layer.
+            // Returning here resubscribes first, so notifications stay attached after a call on a
+            // layer with no feature layer.
             if (FeatureLayerInfo.FeatureLayer == null)
+            {
+                SubscribeToNotifications();
                 return;
+            }
             foreach (DataColumn column in FeatureLayerInfo.FeatureLayer.Columns)
             {
                 // System columns are compared in lower case so differently cased names like
