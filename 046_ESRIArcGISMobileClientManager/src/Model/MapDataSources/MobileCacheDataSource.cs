@@ -154,7 +154,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                if (!IsValid)
+                if (!IsValid || m_cache == null)
                 {
                     return null;
                 }
@@ -166,7 +166,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                if (!IsValid)
+                if (!IsValid || m_cache == null)
                 {
                     return null;
                 }
@@ -383,11 +383,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         private void OnCacheOpened(object sender, EventArgs e)
         {
             m_cache.Opened -= OnCacheOpened;
-            m_agent = new MobileCacheSyncAgent(m_cache);
-            m_agent.MapDocumentConnection = ServiceInfo.MobileServiceConnection;
-            // Starts downloading the whole cache extent right away; later extent changes replace
-            // it with the visible map extent.
-            m_agent.BeginDownloadExtent(m_cache.GetExtent(), 0.0, 0.0, null, null);
+            if (ServiceInfo.MobileServiceConnection != null)
+            {
+                m_agent = new MobileCacheSyncAgent(m_cache);
+                m_agent.MapDocumentConnection = ServiceInfo.MobileServiceConnection;
+                // Starts downloading the whole cache extent right away; later extent changes replace
+                // it with the visible map extent.
+                m_agent.BeginDownloadExtent(m_cache.GetExtent(), 0.0, 0.0, null, null);
+            }
             AddMapLayers();
             bool isNewCache = false;
             // A zero checksum with no feature layers marks a cache seen for the first time: its
