@@ -9,6 +9,6 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
     [XmlRootAttribute("ProjectHistoryCollection")]
     public class ProjectHistoryCollection : ObservableCollection<ProjectHistorySource>
     {
-        public bool IsEmpty { get { return Count > 0; } }
+        public bool IsEmpty { get { return Count == 0; } }
     }
 }
