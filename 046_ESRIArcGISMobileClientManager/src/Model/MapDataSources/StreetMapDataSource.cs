@@ -81,9 +81,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                // IsValid is set only after m_layer is created and inserted, so the guard keeps
-                // m_layer non-null below.
-                if (!this.IsValid)
+                // A clone can carry IsValid without a layer, so the guard also checks m_layer.
+                if (!this.IsValid || m_layer == null)
                     return null;
                 return m_layer.GetInitialExtent();
             }
@@ -93,7 +92,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                if (!this.IsValid)
+                if (!this.IsValid || m_layer == null)
                     return null;
                 return m_layer.GetExtent();
             }

@@ -79,7 +79,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
             {
                 // Extents are only read from an opened layer; callers get null while the cache is
                 // unopened or failed.
-                if (!IsValid)
+                if (!IsValid || m_layer == null)
                 {
                     return null;
                 }
@@ -91,7 +91,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                if (!IsValid)
+                if (!IsValid || m_layer == null)
                 {
                     return null;
                 }
