@@ -80,9 +80,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                // The layer exists only when valid, so both extents are null before the cache has
-                // opened.
-                if (!IsValid)
+                // Both extents are null before the cache has opened, and on a clone, which is valid
+                // without a layer.
+                if (!IsValid || m_layer == null)
                     return null;
                 return m_layer.GetInitialExtent();
             }
@@ -92,7 +92,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
         {
             get
             {
-                if (!IsValid)
+                if (!IsValid || m_layer == null)
                     return null;
                 return m_layer.GetExtent();
             }
@@ -163,7 +163,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
             if (tokenEx != null)
             {
                 // An empty token credential is set to signal that a token login is needed; the
-                // WebException check below still runs and may overwrite the error.
+                // Token error type is kept.
                 TokenCredential = new CatalogServices.TokenCredential();
                 this.ErrorType = ErrorType.Token;
                 this.Error = tokenEx.Message;
@@ -182,7 +182,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.MapDataSources
                     ErrorType = ErrorType.NotFound;
                 this.Error = webEx.Message;
             }
-            else
+            else if (tokenEx == null)
             {
                 Error = e.TileRequestException.Message;
                 ErrorType = ErrorType.Unknown;
