@@ -67,6 +67,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
         }
 
       }
+
+      reader.ReadEndElement();
     }
 
     public void WriteXml(XmlWriter writer)
