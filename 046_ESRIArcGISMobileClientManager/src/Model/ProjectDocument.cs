@@ -863,6 +863,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
         {
             ESRI.ArcGIS.Mobile.Client.Utility.WriteProjectSchemaVersionAttribute(writer);
             writer.WriteAttributeString("name", this.Name.ToString());
+            if (this.m_description != null)
+                writer.WriteAttributeString("description", this.m_description);
             writer.WriteAttributeString("updateMode", "Optional");
 
             //Write the layer references
@@ -876,6 +878,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
                 baseMapDataSource.WriteXml(writer);
             }
             writer.WriteEndElement();
+
+            if (this.SavedExtent != null)
+            {
+                writer.WriteStartElement("SavedExtent");
+                XmlSerializer envelopeSerializer = new XmlSerializer(typeof(Envelope));
+                envelopeSerializer.Serialize(writer, this.SavedExtent);
+                writer.WriteEndElement();
+            }
 
             if (this.Tasks.Count > 0)
             {
