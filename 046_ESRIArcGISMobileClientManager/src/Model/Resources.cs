@@ -226,8 +226,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
 
 
 
-            // With nothing cached the file is left as it was, so clearing every entry does not
-            // empty the saved file.
+            // With nothing cached the saved file is removed, so clearing every entry also clears
+            // the saved file.
             if (m_instance.Count > 0)
             {
                 // Keys are gathered first because removing from a dictionary while enumerating it
@@ -251,6 +251,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
                 {
                     xmlSerializer.Serialize(fs, m_instance);
                 }
+            }
+            else if (File.Exists(m_fileName))
+            {
+                File.Delete(m_fileName);
             }
         }
 
