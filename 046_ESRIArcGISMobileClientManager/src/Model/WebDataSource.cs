@@ -61,10 +61,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
 
         public override object Clone()
         {
-            // The clone shares the same credential list and token array, so saving or clearing
-            // credentials on one can change the other, except ClearCredentials, which replaces the
-            // list.
-            return new WebDataSource() {Name = this.Name, ResourceLocation = this.ResourceLocation, m_cdata = this.m_cdata, m_tdata = this.m_tdata};
+            // The clone gets its own credential list; the encrypted byte arrays are only ever
+            // replaced, never changed in place, so sharing them does not link the two objects.
+            return new WebDataSource() {Name = this.Name, ResourceLocation = this.ResourceLocation, m_cdata = new List<byte[]>(this.m_cdata), m_tdata = this.m_tdata, CanSaveCredentials = this.CanSaveCredentials, IsSecured = this.IsSecured, ParentFolder = this.ParentFolder};
         }
 
         internal void SaveCredentials(string username)
