@@ -178,7 +178,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
 
         private byte[] GetPackageData()
         {
-            HttpWebRequest webRequest = WebRequest.Create(m_ProjectDataSource.ResourceLocation + "?f=json") as HttpWebRequest;
+            string location = m_ProjectDataSource.ResourceLocation;
+            if (!location.ToLower().StartsWith("http"))
+            {
+                location = (m_ProjectDataSource.IsSecured ? "https://" : "http://") + location;
+            }
+            HttpWebRequest webRequest = WebRequest.Create(location + "?f=json") as HttpWebRequest;
             webRequest.ContentType = "application/octet-stream";
             webRequest.Timeout = 30000;
             webRequest.UserAgent = "Mobile Project Center";
@@ -194,14 +199,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
                         Message = string.Format(Properties.Resources.WebResponseError, m_ProjectDataSource.ResourceLocation)
                     };
 
-                // The server returns errors as text/plain JSON, so they are raised here and are
-                // never read as package bytes.
-                if (webResponse.ContentType.ToLower().Contains("text/plain;"))
-                    ThrowJsonException(webResponse);
-                
                 using (Stream stream = webResponse.GetResponseStream())
                 {
-                    return ReadData(stream);
+                    byte[] data = ReadData(stream);
+                    // The server returns errors as text/plain JSON, so they are raised here and are
+                    // never read as package bytes; other text is the package.
+                    if (webResponse.ContentType.ToLower().Contains("text/plain;"))
+                        ThrowJsonException(new StreamReader(new MemoryStream(data)).ReadToEnd());
+                    return data;
                 }
             }
         }
@@ -245,20 +250,13 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
             }
         }
 
-        private void ThrowJsonException(WebResponse response)
+        private void ThrowJsonException(string res)
         {
-            if (response != null && response.ContentType.ToLower().Contains("text/plain;"))
+            JavaScriptSerializer serializer = new JavaScriptSerializer();
+            JsonExceptionInfo ex = serializer.Deserialize<JsonExceptionInfo>(res);
+            if (ex != null && ex.Error != null)
             {
-                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
-                {
-                    string res = reader.ReadToEnd();
-                    JavaScriptSerializer serializer = new JavaScriptSerializer();
-                    JsonExceptionInfo ex = serializer.Deserialize<JsonExceptionInfo>(res);
-                    if (ex != null && ex.Error != null)
-                    {
-                        throw ex.Error;
-                    }
-                }
+                throw ex.Error;
             }
         }
 
@@ -343,7 +341,12 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model
             }
             else if (contentPos > 0)
             {
-                url = "items" + id;
+                string contentUrl = uri.Scheme + "://" + uri.Authority;
+                for (int i = 0; i <= contentPos; i++)
+                {
+                    contentUrl += uri.Segments[i];
+                }
+                return contentUrl.TrimEnd('/') + "/items" + id;
             }
             else if (mobilePos > 0)
             {
