@@ -129,9 +129,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                                 continue;
                             }
                             // If the text is not a recognised error object, nothing is thrown here
-                            // and control falls through, so the text body is read and returned as
-                            // package data.
+                            // and the text already read is returned as package data.
                             ThrowJsonException(jsonString);
+                            return reader.CurrentEncoding.GetBytes(jsonString);
                         }
                         finally
                         {
@@ -593,8 +593,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
             // status URL.
             string itemId = ReadResponse(request.GetResponse());
             url = DataSource.ResourceLocation + string.Format("/content/users/{0}/items/{1}/status?f=json&token={2}", UserName, itemId, _token);
-            // Polls every 3 seconds until the server reports "completed" or "failed". There is no
-            // upper limit on the number of polls.
+            // Polls every 3 seconds until the server reports "completed" or "failed", or replies
+            // with an error object. There is no upper limit on the number of polls.
             while (true)
             {
                 HttpWebRequest reqStatus = (HttpWebRequest)HttpWebRequest.Create(url) as HttpWebRequest;
@@ -605,7 +605,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                     throw new WebException(string.Format(Resources.WebResponseError, url));
                 using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                 {
-                    UploadStatus status = Utility.Deserialize<UploadStatus>(reader.ReadToEnd());
+                    string statusString = reader.ReadToEnd();
+                    ThrowJsonException(statusString);
+                    UploadStatus status = Utility.Deserialize<UploadStatus>(statusString);
                     if (status.Status == "failed")
                         throw new JsonException(status.StatusMessage, 0);
                     if (status.Status == "completed")
@@ -904,7 +906,10 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
             // Unsharing is attempted only after the share request returned a non-empty response.
             if (string.IsNullOrEmpty(responseString))
                 return;
+            ThrowJsonException(responseString);
             string responseString2 = UnshareUserItem(username, folderId, itemId, nonShareGroups);
+            if (!string.IsNullOrEmpty(responseString2))
+                ThrowJsonException(responseString2);
         }
 
         /// <summary>
