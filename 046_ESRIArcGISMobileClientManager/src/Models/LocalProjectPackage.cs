@@ -146,15 +146,14 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                 // misread as XML.
                 if (content.Contains("?xml"))//this package use xml project document.
                 {
-                    // The text read as a string is re-encoded with the system default code page
-                    // before XML parsing, so characters that code page cannot represent are
-                    // altered.
-                    byte[] byteArray = System.Text.Encoding.Default.GetBytes(content);
+                    // The text already read as a string is parsed directly, so it is not
+                    // re-encoded before XML parsing.
+                    System.IO.StringReader textReader = new System.IO.StringReader(content);
 
                     content = null;
 
                     document.ReadXml(
-                        System.Xml.XmlReader.Create(new MemoryStream(byteArray), xmlsettings));
+                        System.Xml.XmlReader.Create(textReader, xmlsettings));
                 }
                 else//this package use json project document.
                 {
@@ -179,8 +178,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                         s, BitmapCreateOptions.PreservePixelFormat,
                         BitmapCacheOption.OnLoad);
 
-                    // Assumes ItemInfo was set by the item info file above; a thumbnail without
-                    // that file leaves ItemInfo null here.
+                    // ItemInfo is the one read from the item info file above, or else the one the
+                    // document was created with.
                     document.ItemInfo.ThumbnailImageSource = img.Frames[0];
                 }
             }
