@@ -70,15 +70,21 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models.MapLayerModels
         
         protected override void SetItem(int index, FieldModel item)
         {
-            _fields[index] = item.Field;
+            if (!_isNew)
+            {
+                _fields[index] = item.Field;
+            }
             base.SetItem(index, item);
         }
         
         protected override void ClearItems()
         {
-            // Clears the underlying fields too, even when the collection was never filled from
+            // Clears the underlying fields too, unless the collection was never filled from
             // them.
-            _fields.Clear();
+            if (!_isNew)
+            {
+                _fields.Clear();
+            }
             base.ClearItems();
         }
     }
