@@ -145,22 +145,36 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                     agent.StateChanged += new EventHandler(this.agent_StateChanged);
                     agent.SynchronizeAttachments = syncAttachments;
                     FeatureSyncResults results = null;
+                    ManualResetEvent syncDone = new ManualResetEvent(false);
                     // Synchronize runs on another thread while this one waits, so a cancel can
                     // release the wait before the sync finishes.
                     ThreadPool.QueueUserWorkItem(delegate (object d) {
-                        results = agent.Synchronize() as FeatureSyncResults;
+                        try
+                        {
+                            results = agent.Synchronize() as FeatureSyncResults;
+                        }
+                        finally
+                        {
+                            syncDone.Set();
+                        }
                     });
                     // Released either by the agent reaching Ready or by CancelDownloadData.
-                    this._waitEvent.WaitOne();
+                    if (!this._cancel)
+                    {
+                        this._waitEvent.WaitOne();
+                    }
                     if (this._cancel)
                     {
                         agent.Cancel();
                     }
+                    syncDone.WaitOne();
+                    syncDone.Close();
                     // Removed for each area, because the next area adds the handler again on the
                     // same agent.
                     agent.StateChanged -= new EventHandler(this.agent_StateChanged);
-                    // results is null when the wait was ended by a cancel before Synchronize
-                    // returned; then no error is raised.
+                    this._waitEvent.Reset();
+                    // results is null when Synchronize returned no FeatureSyncResults; then no
+                    // error is raised.
                     if ((results != null) && (results.Exception != null))
                     {
                         throw results.Exception;
