@@ -73,6 +73,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                 if (reader.EOF)
                     return;
             }
+
+            reader.ReadEndElement();
         }
 
         public void WriteXml(XmlWriter writer)
