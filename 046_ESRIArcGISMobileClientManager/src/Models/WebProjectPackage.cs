@@ -229,18 +229,16 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                 if (responseGet == null)
                     throw new JsonException() { Code = (int)System.Net.HttpStatusCode.InternalServerError, Message = String.Format(Resources.WebResponseError, itemUrl) };
 
-                // The server reports errors as text/plain JSON. In that case, the JSON error is
-                // thrown instead of being saved as package bytes.
-                if (responseGet.ContentType.ToLower().Contains("text/plain;"))
-                {
-                    // Throw the Json Exception
-                    ThrowJsonException(responseGet);
-                }
                 // Get the stream containing all content returned
                 using (Stream content = responseGet.GetResponseStream())
                 {
                     //grab all the bytes
-                    return ReadData(content);
+                    byte[] data = ReadData(content);
+                    // The server reports errors as text/plain JSON. In that case, the JSON error is
+                    // thrown instead of being saved as package bytes; other text is the package.
+                    if (responseGet.ContentType.ToLower().Contains("text/plain;"))
+                        ThrowJsonException(new StreamReader(new MemoryStream(data)).ReadToEnd());
+                    return data;
                 }
             }
         }
@@ -275,29 +273,22 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
         }
 
         /// <summary>
-        /// Helper function that throws a Json Exception from a HttpWebResponse
+        /// Helper function that throws a Json Exception from the text of a text/plain reply
         /// </summary>
-        /// <param name="response"></param>
-        private void ThrowJsonException(WebResponse response)
+        /// <param name="resultJson"></param>
+        private void ThrowJsonException(string resultJson)
         {
-            if (response != null && response.ContentType.ToLower().Contains("text/plain;"))
+            JavaScriptSerializer serializer = new JavaScriptSerializer();
+            // If a Json exception was thrown, parse it and throw the corresponding exception
+            JsonExceptionInfo jsonError = serializer.Deserialize<JsonExceptionInfo>(resultJson);
+            if (jsonError != null && jsonError.Error != null)
             {
-                using (var reader = new StreamReader(response.GetResponseStream()))
+                if (Utility.CheckForTokenSecurity(jsonError.Error))
                 {
-                    string resultJson = reader.ReadToEnd();
-                    JavaScriptSerializer serializer = new JavaScriptSerializer();
-                    // If a Json exception was thrown, parse it and throw the corresponding exception
-                    JsonExceptionInfo jsonError = serializer.Deserialize<JsonExceptionInfo>(resultJson);
-                    if (jsonError != null && jsonError.Error != null)
-                    {
-                        if (Utility.CheckForTokenSecurity(jsonError.Error))
-                        {
-                            _token = null;
-                        }
-
-                        throw jsonError.Error;
-                    }
+                    _token = null;
                 }
+
+                throw jsonError.Error;
             }
         }
 
@@ -652,9 +643,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
             }
 
             #region Parse the Project response
-            // sortedProjects is declared outside the folder loop and never cleared. Each folder's
-            // SortByDateTime therefore adds every project gathered so far, not just that folder's
-            // own items.
+            // sortedProjects is declared outside the folder loop and cleared for each folder, so
+            // each folder's SortByDateTime adds only that folder's own items.
             List<ContentItem> sortedProjects = new List<ContentItem>();
             List<ContentItem> sortedFolders = new List<ContentItem>();
             var folders = new List<Folder>(Utility.Deserialize<FolderCollection>(resultJson).ItemFolders);
@@ -663,6 +653,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Models
                 folder = new ContentItemCollection(whatFolder.CurrentFolder.ID, whatFolder.CurrentFolder.Title);
                 if (whatFolder.Items != null)
                 {
+                    sortedProjects.Clear();
                     foreach (ContentItem prj in whatFolder.Items)
                     {
                         // Each project records the id of the folder it came from, so later
