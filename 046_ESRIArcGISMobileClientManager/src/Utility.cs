@@ -121,9 +121,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager
             var json = new DataContractJsonSerializer(obj.GetType());
             var stream = new MemoryStream();
             json.WriteObject(stream, obj);
-            // Encoding.Default is the system ANSI code page; the JSON serializer writes UTF-8
-            // bytes.
-            var retVal = Encoding.Default.GetString(stream.ToArray());
+            // The JSON serializer writes UTF-8 bytes, so they are decoded as UTF-8.
+            var retVal = Encoding.UTF8.GetString(stream.ToArray());
             return retVal;
         }
 
@@ -420,7 +419,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager
                 textBox.Undo();
             }
 
-            if (!IsValidName(textBox.Text))
+            if (!ValidatePath(textBox.Text))
             {
                 textBox.Undo();
             }
@@ -533,11 +532,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager
             // ContentLength has to be set before the request stream is opened.
             webRequest.ContentLength = toSend.Length;
 
-            using (Stream sw = webRequest.GetRequestStream())
-                sw.Write(toSend, 0, toSend.Length);
-
             try
             {
+                using (Stream sw = webRequest.GetRequestStream())
+                    sw.Write(toSend, 0, toSend.Length);
+
                 using (WebResponse webResponse = webRequest.GetResponse())
                 {
                     if (webResponse == null)
@@ -674,8 +673,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager
                 case 1005:
                     var task = message.SourceObject as Extensions.ProjectTaskControl;
                     var editor = message.SourceObject as Extensions.ExtensionPropertyEditor;
-                    // SourceObject is a single object, so only one of task and editor can be
-                    // non-null; when the editor branch runs, task is whatever the cast produced.
+                    // An ExtensionPropertyEditor is a ProjectTaskControl too, so when the editor
+                    // branch runs, task is the same object as editor.
                     if (editor != null && editor.CurrentTask is Client.Task)
                     {
                         task.DisplayName = ((Client.Task)editor.CurrentTask).GetType().Name;
