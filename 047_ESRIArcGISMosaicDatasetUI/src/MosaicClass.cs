@@ -84,7 +84,10 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
 
         void IComPropertyPage.Deactivate()
         {
-            string queryFieldsString = m_ipPropertySet.GetProperty(Resource.AllowedQueryFields).ToString();
+            if (m_ipPropertySet != null)
+            {
+                string queryFieldsString = m_ipPropertySet.GetProperty(Resource.AllowedQueryFields).ToString();
+            }
 
             m_MosaicPage.Dispose();
         }
