@@ -226,10 +226,11 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             String[] headerColumns = new String[] { "ImageID", "Latitude", "Longitude", "Altitude" };
 
 
-            // The start row is 1-based and parsed as a 16-bit integer. Non-numeric text throws
-            // FormatException and values above 32767 throw OverflowException. It must be at least
-            // 1 for the loop below to start inside the array.
-            int startRowNumber = Convert.ToInt16(startImportTextBox.Text);
+            // The start row is 1-based and parsed as a 16-bit integer. Text that does not parse,
+            // or a value below 1, returns here and leaves the previous preview as it is.
+            short startRowNumber;
+            if (!Int16.TryParse(startImportTextBox.Text, out startRowNumber) || startRowNumber < 1)
+                return;
 
             try
             {
@@ -634,8 +635,11 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             m_dirtyFlag = true;
             if (imageIDTextBox.Text.CompareTo("") == 0)
                 return;
-            // The box holds a 1-based field number. Non-numeric text throws FormatException.
-            int n_inputFieldIndex = Convert.ToInt16(imageIDTextBox.Text);
+            // The box holds a 1-based field number. Text that does not parse leaves the cells as
+            // they are.
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(imageIDTextBox.Text, out n_inputFieldIndex))
+                return;
             // A grid holding only the placeholder row for new entries has RowCount 1, so there is
             // no data to fill.
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
@@ -661,7 +665,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             m_dirtyFlag = true;
             if (latitudeTextBox.Text.CompareTo("") == 0)
                 return;
-            int n_inputFieldIndex = Convert.ToInt16(latitudeTextBox.Text);
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(latitudeTextBox.Text, out n_inputFieldIndex))
+                return;
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
                 return;
             int myRowIndex = 0;
@@ -683,7 +689,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             m_dirtyFlag = true;
             if (altitudeTextBox.Text.CompareTo("") == 0)
                 return;
-            int n_inputFieldIndex = Convert.ToInt16(altitudeTextBox.Text);
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(altitudeTextBox.Text, out n_inputFieldIndex))
+                return;
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
                 return;
             int myRowIndex = 0;
@@ -753,7 +761,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
 
             if (omegaTextBox.Text.CompareTo("") == 0)
                 return;
-            int n_inputFieldIndex = Convert.ToInt16(omegaTextBox.Text);
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(omegaTextBox.Text, out n_inputFieldIndex))
+                return;
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
                 return;
             int myRowIndex = 0;
@@ -774,7 +784,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             m_dirtyFlag = true;
             if (phiTextBox.Text.CompareTo("") == 0)
                 return;
-            int n_inputFieldIndex = Convert.ToInt16(phiTextBox.Text);
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(phiTextBox.Text, out n_inputFieldIndex))
+                return;
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
                 return;
             int myRowIndex = 0;
@@ -796,7 +808,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             m_dirtyFlag = true;
             if (kappaTextBox.Text.CompareTo("") == 0)
                 return;
-            int n_inputFieldIndex = Convert.ToInt16(kappaTextBox.Text);
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(kappaTextBox.Text, out n_inputFieldIndex))
+                return;
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
                 return;
             int myRowIndex = 0;
@@ -900,7 +914,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             m_dirtyFlag = true;
             if (longitudeTextBox.Text.CompareTo("") == 0)
                 return;
-            int n_inputFieldIndex = Convert.ToInt16(longitudeTextBox.Text);
+            short n_inputFieldIndex;
+            if (!Int16.TryParse(longitudeTextBox.Text, out n_inputFieldIndex))
+                return;
             if (geolocationGridView.RowCount == 0 || geolocationGridView.RowCount == 1)
                 return;
             int myRowIndex = 0;
