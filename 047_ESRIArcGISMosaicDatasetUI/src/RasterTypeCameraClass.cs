@@ -143,7 +143,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                     break;
             }
             string fLen = page.fLenTextBox.Text;
-            pFCam.FocalLength = Convert.ToDouble(fLen);
+            double fLenValue;
+            if (double.TryParse(fLen, out fLenValue))
+                pFCam.FocalLength = fLenValue;
 
             int ppaxUnit = page.ppaxUnitsComboBox.SelectedIndex;
             switch (ppaxUnit)
@@ -158,7 +160,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                     break;
             }
             string ppax = page.ppaxTextBox.Text;
-            pFCam.PPAX = Convert.ToDouble(ppax);
+            double ppaxValue;
+            if (double.TryParse(ppax, out ppaxValue))
+                pFCam.PPAX = ppaxValue;
             
             int ppayUnit = page.ppayUnitsComboBox.SelectedIndex;
             switch (ppayUnit)
@@ -173,7 +177,9 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                     break;
             }
             string ppay = page.ppayTextBox.Text;
-            pFCam.PPAY = Convert.ToDouble(ppay);
+            double ppayValue;
+            if (double.TryParse(ppay, out ppayValue))
+                pFCam.PPAY = ppayValue;
 
             // An empty combo text leaves the stored distortion method unchanged. Index 0 means
             // USGS and any other selection means ESRI.
@@ -204,19 +210,25 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                             if (page.K0TextBox.Text.CompareTo("") != 0)
                             {
                                 string K0 = page.K0TextBox.Text;
-                                pFCam.K0 = Convert.ToDouble(K0);
+                                double K0Value;
+                                if (double.TryParse(K0, out K0Value))
+                                    pFCam.K0 = K0Value;
                             }
 
                             if (page.K1TextBox.Text.CompareTo("") != 0)
                             {
                                 string K1 = page.K1TextBox.Text;
-                                pFCam.K1 = Convert.ToDouble(K1);
+                                double K1Value;
+                                if (double.TryParse(K1, out K1Value))
+                                    pFCam.K1 = K1Value;
                             }
 
                             if (page.K2TextBox.Text.CompareTo("") != 0)
                             {
                                 string K2 = page.K2TextBox.Text;
-                                pFCam.K2 = Convert.ToDouble(K2);
+                                double K2Value;
+                                if (double.TryParse(K2, out K2Value))
+                                    pFCam.K2 = K2Value;
                             }                      
                         }
                         break;
@@ -238,9 +250,15 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                                 // EditedFormattedValue is read so that a cell still in edit mode
                                 // is committed with its typed text, not its previous value.
                                 distValue = page.radialDistGrid[0, i].EditedFormattedValue.ToString();
-                                distArr.Add(Convert.ToDouble(distValue));
                                 disortValue = page.radialDistGrid[1, i].EditedFormattedValue.ToString();
-                                distortionArr.Add(Convert.ToDouble(disortValue));
+                                // A row with a cell that is not a number is left out, as the page
+                                // does when it computes the coefficients.
+                                double dist, distortion;
+                                if (double.TryParse(distValue, out dist) && double.TryParse(disortValue, out distortion))
+                                {
+                                    distArr.Add(dist);
+                                    distortionArr.Add(distortion);
+                                }
                             }
                             pFCam.RadialDistances = distArr;
                             pFCam.RadialDistortions = distortionArr;                
@@ -253,21 +271,26 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             if (page.columnsTextBox.Text.CompareTo("") != 0)
             {
                 string cols = page.columnsTextBox.Text;
-                // Convert.ToInt16 limits columns and rows to 32767. Larger text throws
-                // OverflowException.
-                pFCam.Columns = Convert.ToInt16(cols);
+                // Columns and rows are 16-bit, so text above 32767 or not a number is ignored.
+                short colsValue;
+                if (short.TryParse(cols, out colsValue))
+                    pFCam.Columns = colsValue;
             }
 
             if (page.rowsTextBox.Text.CompareTo("") != 0)
             {
                 string rows = page.rowsTextBox.Text;
-                pFCam.Rows = Convert.ToInt16(rows);
+                short rowsValue;
+                if (short.TryParse(rows, out rowsValue))
+                    pFCam.Rows = rowsValue;
             }
 
             if (page.pxSizeTextBox.Text.CompareTo("") != 0)
             {
                 string pxSize = page.pxSizeTextBox.Text;
-                pFCam.PixelSize = Convert.ToDouble(pxSize);
+                double pxSizeValue;
+                if (double.TryParse(pxSize, out pxSizeValue))
+                    pFCam.PixelSize = pxSizeValue;
             }
 
             return true;
@@ -378,7 +401,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                 PopulateUI(m_RasterType, m_RasterTypeCameraPage);
 
             // Set the read only flag from the raster type parameters.
-            IPropertySet propSet = ((IRasterType)m_RasterType).Parameters;
+            IPropertySet propSet = (m_RasterType != null) ? ((IRasterType)m_RasterType).Parameters : null;
             // Once set, read-only is never cleared, so later Show calls skip the property lookup.
             if (null != propSet && !this.m_readOnly)
             {
