@@ -269,10 +269,11 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                 distAsString = radialDistGrid[0, i].EditedFormattedValue.ToString();
                 distortionAsString = radialDistGrid[1, i].EditedFormattedValue.ToString();
 
-                if (distAsString.Length != 0 && distortionAsString.Length != 0)
+                double distValue, distortionValue;
+                if (double.TryParse(distAsString, out distValue) && double.TryParse(distortionAsString, out distortionValue))
                 {
-                  radDist.Add(System.Convert.ToDouble(distAsString));
-                  radDistortion.Add(System.Convert.ToDouble(distortionAsString));
+                  radDist.Add(distValue);
+                  radDistortion.Add(distortionValue);
                 }
               }
 
