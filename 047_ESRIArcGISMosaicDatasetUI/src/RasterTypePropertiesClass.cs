@@ -246,9 +246,8 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                   pGFArgs = new GeometricFunctionArgumentsClass();
               }
 
-              // This set collects the elevation keys, but only propSet is saved to Parameters
-              // below, so these keys are not written by Apply.
-              PropertySet proSet = (PropertySet)m_RasterType.Parameters;
+              // Elevation keys go into the same new set that is saved to Parameters below.
+              PropertySet proSet = propSet;
               if (proSet == null)
               {
                   proSet = new PropertySetClass();
@@ -303,8 +302,8 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                       m_RasterTypePropertiesPage.demLabel.Checked)
                   {
                       
-                      // The DEM is reopened only when the arguments or the saved parameters lack
-                      // one; an existing DEM is kept even if the path text changed.
+                      // The DEM is reopened when the arguments or the new set lack one, so the
+                      // selected path is written to the new set.
                       if (pGFArgs.DEM == null || obj == null)
                       {
                           string folder = System.IO.Path.GetDirectoryName(m_RasterTypePropertiesPage.demMethod.Text);
@@ -350,8 +349,8 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                           }
                           catch (Exception ex)
                           { }
-                          // An existing average-Z DEM is cleared instead of replaced, so a new
-                          // path takes effect only on the next Apply.
+                          // An existing average-Z DEM is kept, so a new path takes effect only
+                          // once none is set.
                           if (averageZDem == null)
                           {
                               string folder = System.IO.Path.GetDirectoryName(m_RasterTypePropertiesPage.averagefromdemtextbox.Text);
@@ -372,8 +371,8 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                           }
                           else
                           {
-                              pRFArgs.PutValue("AverageZDEM", null);
-                              propSet.SetProperty("AverageZDEM", "");
+                              pRFArgs.PutValue("AverageZDEM", averageZDem);
+                              propSet.SetProperty("AverageZDEM", m_RasterTypePropertiesPage.averagefromdemtextbox.Text);
                           }
                       }
                       // Without a DEM selection the DEM is cleared in both places.
@@ -888,7 +887,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
       }
 
       // check if read only
-      PropertySet proSet = (PropertySet)m_RasterType.Parameters;
+      PropertySet proSet = m_RasterType != null ? (PropertySet)m_RasterType.Parameters : null;
       if (proSet != null && !m_readOnly)
       {
           short isReadOnly = 0;
@@ -2196,8 +2195,8 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
       IItemTemplateArray itemTemplateArray = pRasterType.ItemTemplates;
 
       bool bandDefinitionSet = false;
-      // Only the first band variable that Init could fill gets a value; every other band variable
-      // is cleared, so a template ends up with at most one band definition.
+      // In each template, only the first band variable that Init could fill gets a value; every
+      // other band variable is cleared, so a template ends up with at most one band definition.
       for (int i = 0; i < itemTemplateArray.Count; i++)
       {
         IItemTemplate itemTemplate = itemTemplateArray.get_Element(i);
@@ -2208,6 +2207,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
         if (pRasterFn == null)
           continue;
 
+        bandDefinitionSet = false;
         IArray variables = pRasterFn.Variables;
         for (int j = 0; j < variables.Count; j++)
         {
