@@ -928,13 +928,18 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
                 object pixVal = pRas2.GetPixelValue(0, col, row);
                 if (pixVal != null)
                 {
-                    // The unboxing cast only succeeds for a 32-bit float pixel. Any other pixel
-                    // type throws, is caught below, and leaves averageZ at 0.
-                    float fPixVal = (float)pixVal;
-                    // Going through the string keeps the short decimal form, so 0.1f becomes 0.1
-                    // rather than the 0.100000001490116 a direct widening gives. Both steps use
-                    // the current culture, so they agree with each other.
-                    averageZ = Convert.ToDouble(fPixVal.ToString());
+                    // A 32-bit float pixel is unboxed as float. Any other numeric pixel type is
+                    // converted directly to double.
+                    if (pixVal is float)
+                    {
+                        float fPixVal = (float)pixVal;
+                        // Going through the string keeps the short decimal form, so 0.1f becomes 0.1
+                        // rather than the 0.100000001490116 a direct widening gives. Both steps use
+                        // the current culture, so they agree with each other.
+                        averageZ = Convert.ToDouble(fPixVal.ToString());
+                    }
+                    else
+                        averageZ = Convert.ToDouble(pixVal);
                 }
                 else
                     averageZ = 0;
