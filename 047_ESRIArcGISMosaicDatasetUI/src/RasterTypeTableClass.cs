@@ -220,7 +220,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
             // Check for the "read only" flag to determine whether we should allow changes
             // (i.e. for enabling or disabling UI).
             //
-            IPropertySet pSet = this.m_RasterType.Parameters;
+            IPropertySet pSet = (this.m_RasterType != null) ? this.m_RasterType.Parameters : null;
             // Once m_readOnly is true it is never reset, so a page instance that has been shown
             // read-only stays locked for every later Show.
             if ((pSet != null) && (!m_readOnly))
