@@ -83,6 +83,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
 
 			// The selection set goes on the parameters only when the user chose to repair selected
 			// items.
+			m_RepairOnlySelection = OnlySelectedCheckBox.Checked;
 			if (m_RepairOnlySelection)
 			{
 				((ISelectionParameters)newLocations).SelectionSet = m_SelectionSet;
