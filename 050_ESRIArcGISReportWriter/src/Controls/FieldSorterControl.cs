@@ -80,8 +80,13 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
 
                 int pos = 0;
 
-                // The items must be ReportField. They fill rows from row 0 in order, and a row
-                // without a field combo does not advance pos.
+                // The locked group rows come first, so filling starts after them.
+                ComboBox groupCombo;
+                while ((groupCombo = sortListView.GetEmbeddedControl(pos, 0) as ComboBox) != null && groupCombo.SelectedItem is GroupField)
+                    pos++;
+
+                // The items must be ReportField. They fill rows from the first row after the group
+                // rows in order, and a row without a field combo does not advance pos.
                 foreach (ReportField @field in value)
                 {
                     ComboBox fieldCombo = sortListView.GetEmbeddedControl(pos, 0) as ComboBox;
