@@ -142,7 +142,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls.Toolbox
 			{
 				// This runs before the equality test, so checking a button that is already checked
 				// still clears the group and selects it again.
-				if (value)
+				if (value && ToolboxGroup != null)
 				{
 					ToolboxGroup.ClearChecked();
 					ToolboxGroup.SetSelectedTool(this);
@@ -473,7 +473,8 @@ namespace ESRI.ArcGIS.ReportWriter.Controls.Toolbox
 			}
 			size.Width -= 2;
 			Size = size;
-			SizeHitTest = size;
+			if (buttonImageAlignment == ToolboxImageAlignment.Left && buttonTextAlignment == System.Drawing.StringAlignment.Far)
+				SizeHitTest = size;
 			return Size;
 
 		
