@@ -343,7 +343,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls.Toolbox
 		public bool Reorder
 		{ get { return this.reorder; } set { this.reorder = value; } }
 		[Category("Behavior")]
-		[DefaultValue(typeof(StringAlignment), "Near")]
+		[DefaultValue(typeof(StringAlignment), "Center")]
 		public StringAlignment TextAlignment
 		{ 
 			get { return this.textAlignment; }
