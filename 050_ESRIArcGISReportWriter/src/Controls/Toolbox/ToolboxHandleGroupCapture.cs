@@ -153,10 +153,10 @@ namespace ESRI.ArcGIS.ReportWriter.Controls.Toolbox
 			Point pt			= listBar.PointToClient(PointToScreen(new Point(e.X, e.Y)));
 			m_theTool.Pressed		= false;
 			
-			if(m_theTool is ToolboxButton)
+			if(m_theTool is ToolboxButton && listBar.HitTest(pt.X, pt.Y) == (object)m_theTool)
 			{
 				ToolboxButton btn = m_theTool as ToolboxButton;
-				// Checked flips on every release, including one outside the tool.
+				// Checked flips only when the release lands on the pressed tool.
 				btn.Checked = !btn.Checked;
 			}
 
