@@ -44,8 +44,8 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
 
     public void Dispose()
     {
-      // Passing false clears the references but leaves the designer event handlers attached.
-      this.Clear(false);
+      // Passing true detaches the designer event handlers and clears the references.
+      this.Clear(true);
     }
 
     public void Initialize(ReportDesignerControl reportDesigner)
