@@ -888,6 +888,9 @@ namespace ESRI.ArcGIS.ReportWriter
 
             properties.Clear();
 
+            if (reader.IsEmptyElement)
+                return;
+
             while (reader.Read())
             {
                 if (reader.EOF)
