@@ -178,6 +178,11 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
                     {
                         return false;
                     }
+                    if (low > high)
+                    {
+                        DisplayPageExpressionError(range);
+                        return false;
+                    }
 
                     // Pages are added in ascending order within a range, and ranges are appended
                     // in the order typed, so "5, 1-3" gives 5, 1, 2, 3. Duplicates are kept, so
