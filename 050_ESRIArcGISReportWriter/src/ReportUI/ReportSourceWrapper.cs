@@ -261,7 +261,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
 
         private void LoadSubReports()
         {
-            if (reportFile.SubReports == null) { return; }
+            if (reportFile.SubReports == null) { subReports = new Dictionary<string, ReportSourceWrapper>(); return; }
 
             if (subReports == null)
             {
