@@ -265,9 +265,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
             arDesignerView.Visible = false;
             arViewer.Visible = true;
 
-            // The report only runs again when the designer changed it; otherwise the viewer simply
-            // shows the output from the last run.
-            if (arDesignerView.ReportsDirty)
+            // The report only runs again when the designer changed it or there is no output yet;
+            // otherwise the viewer simply shows the output from the last run.
+            if (arDesignerView.ReportsDirty || arViewer.Document == null || arViewer.Document.Pages.Count == 0)
             {
                 arDesignerView.ReportsDirty = false;
                 RunReport();
@@ -748,7 +748,17 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
             arViewer.Document = localReport.Document;
             // The file at reportPath goes into a new document; Load throws if the file cannot be
             // read.
-            arViewer.Document.Load(this.reportPath);
+            try
+            {
+                arViewer.Document.Load(this.reportPath);
+            }
+            catch (Exception exc)
+            {
+                SetViewerCursors(Cursors.Default);
+                ShowToolbarItems(true, false);
+                MessageBox.Show(this, exc.Message, Properties.Resources.rptViewerName, MessageBoxButtons.OK);
+                return;
+            }
 
             _isReportDirty = false;
             _isReportOutputDirty = true;
