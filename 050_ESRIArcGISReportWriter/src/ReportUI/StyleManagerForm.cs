@@ -179,7 +179,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
         /// </summary>
         private void Apply()
         {
-            if (designerControl == null)
+            if (designerControl == null || designerControl.Report == null)
             {
                 return;
             }
@@ -290,14 +290,18 @@ namespace ESRI.ArcGIS.ReportWriter.ReportUI
                 // The same object is reassigned at its index so the list shows the renamed style.
                 stylesList.Items[index] = stylesList.SelectedItem;
             }
-            // Just set a new default style
+            // Just set or cleared the default style
             if (e.ChangedItem.PropertyDescriptor.Name == "Default")
             {
                 int index = stylesList.SelectedIndex;
                 stylesList.Items[index] = stylesList.SelectedItem;
                 // Runs after the list item is reassigned, so SetDefault sees the current entry for
                 // this style.
-                SetDefault(((ReportStyle)stylesList.SelectedItem).Name);
+                ReportStyle changedStyle = (ReportStyle)stylesList.SelectedItem;
+                if (changedStyle.Default)
+                    SetDefault(changedStyle.Name);
+                else if (Settings.Default.defaultStyleName == changedStyle.Name)
+                    styleManager.SetDefaultStyle(String.Empty);
             }
         }
 
