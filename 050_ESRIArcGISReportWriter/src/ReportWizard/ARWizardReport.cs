@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Text.RegularExpressions;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
@@ -363,7 +364,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
                 {
                     if( fieldMap.TryGetValue(field, out swap))
                     {
-                        newValue = newValue.Replace(field, swap);
+                        newValue = Regex.Replace(newValue, @"(?<!\w)" + Regex.Escape(field) + @"(?!\w)", swap.Replace("$", "$$"));
                     }
                 }
             }
