@@ -210,9 +210,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
         private void ShowDefinitionQuery(bool show)
         {
             this.Height = show ? m_largeHeight : m_smallHeight;
-            // This sets Enabled to the opposite of Visible, so the panel is disabled exactly while
-            // it is shown.
-            this.pnlQueryBuilder.Enabled = !show;
+            // This sets Enabled to match Visible, so the panel is enabled exactly while it is
+            // shown.
+            this.pnlQueryBuilder.Enabled = show;
             this.pnlQueryBuilder.Visible = show;
 
             IPropertyPage pPr = m_pQueryPropertyPage as IPropertyPage;
