@@ -157,7 +157,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
                     case esriGroupingFormat.DateHour:
                         return GetDateExpression(field, "h tt");
                     case esriGroupingFormat.DateMinute:
-                        return GetDateExpression(field, "m");
+                        return GetDateExpression(field, "%m");
                     case esriGroupingFormat.DateMonth:
                         return GetDateExpression(field, "MMMM");
                     case esriGroupingFormat.DateQuarter:
@@ -313,7 +313,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
         }
         private string GetDateExpression(string field, string format)
         {
-            return "=(" + field + " != null) ? " + field + ".ToString(" + format + ") : Null";
+            return "=(" + field + " != null) ? " + field + ".ToString(\"" + format + "\") : Null";
         }
         private string GetDateQuaterExpression(string field)
         {

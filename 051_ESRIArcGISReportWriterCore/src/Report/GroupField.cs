@@ -145,7 +145,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
                     case esriGroupingFormat.DateHour:
                         return GetDateExpression(fieldName, "h tt");
                     case esriGroupingFormat.DateMinute:
-                        return GetDateExpression(fieldName, "m");
+                        return GetDateExpression(fieldName, "%m");
                     case esriGroupingFormat.DateMonth:
                         return GetDateExpression(fieldName, "MMMM");
                     case esriGroupingFormat.DateQuarter:
