@@ -63,8 +63,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Layouts
         {
             report = null;
             reportInfo = null;
-            if (reportDetailFields != null)
-                reportDetailFields.Clear();
+            reportDetailFields = null;
             GC.SuppressFinalize(this);
         }
         #endregion
@@ -558,7 +557,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Layouts
 
             ArrayList outFields = new ArrayList();
             // With grouping, the detail fields come from GetAvailableSortItems. Otherwise the
-            // report fields list itself is used, so clearing it in Dispose also clears that list.
+            // report fields list itself is used, so this list is shared with the report info.
             if (this.reportInfo.GroupingFields.Count > 0)
                 this.reportInfo.GetAvailableSortItems(ref outFields);
             else
@@ -705,7 +704,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Layouts
                 return ;
             }
             float minX = this.reportInfo.GroupingFields[0].Field.LabelControl.Left;
-            WizardReportField wrfItem   = this.reportDetailFields[this.reportDetailFields.Count - 1] as WizardReportField;
+            WizardReportField wrfItem   = this.reportDetailFields.Count > 0
+                ? this.reportDetailFields[this.reportDetailFields.Count - 1] as WizardReportField
+                : this.reportInfo.GroupingFields[this.reportInfo.GroupingFields.Count - 1].Field;
             float maxX = (wrfItem.LabelControl.Left + wrfItem.LabelControl.Width) - minX;
             if (maxX <= this.report.PrintWidth - minX)
                 return;
