@@ -287,6 +287,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
         {
             // shift position up one in list box
             groupingControl.MoveSelectedItemGroupItemUp();
+            groupingFieldsDirty = true;
 
             SetControlsState();
         }
@@ -295,6 +296,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
         {
             // shift position down one in list box
             groupingControl.MoveSelectedItemGroupItemDown();
+            groupingFieldsDirty = true;
 
             SetControlsState();
         }
