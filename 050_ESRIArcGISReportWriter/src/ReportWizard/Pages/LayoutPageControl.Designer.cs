@@ -301,6 +301,7 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
             this.grpLayoutLayout.Controls.Add(this.rdoLayoutMailingLabel);
             this.grpLayoutLayout.Controls.Add(this.rdoLayoutOutline);
             this.grpLayoutLayout.Controls.Add(this.rdoLayoutStepped);
+            this.grpLayoutLayout.Controls.Add(this.rdoLayoutBlock);
             resources.ApplyResources(this.grpLayoutLayout, "grpLayoutLayout");
             this.grpLayoutLayout.Name = "grpLayoutLayout";
             this.grpLayoutLayout.TabStop = false;
@@ -367,7 +368,6 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard.Pages
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.chkLayoutAutoFitFields);
-            this.Controls.Add(this.rdoLayoutBlock);
             this.Controls.Add(this.grpLayoutOrientation);
             this.Controls.Add(this.grpLayoutLayout);
             this.Controls.Add(this.lblLayoutInstructions);
