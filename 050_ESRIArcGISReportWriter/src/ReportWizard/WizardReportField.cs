@@ -437,8 +437,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
             }
 
             // Clearing happens before the null and type checks, so a null or range domain leaves
-            // no descriptions, while currentDomain keeps its old value.
+            // no descriptions and no current domain.
             m_dictDomainValues.Clear();
+            currentDomain = null;
             if (domain == null)
             {
                 return;
