@@ -548,8 +548,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard {
         layer = map.get_Layer(i);
         // Layers are searched first, then standalone tables, then the map's table collection. The
         // first match wins.
-        if (IsDisplayTableInLayer(table, layer) && m_activeLayer == null) {
-          m_activeLayer = layer;
+        if (IsDisplayTableInLayer(table, layer)) {
+          if (m_activeLayer == null)
+            m_activeLayer = layer;
           return true;
         }
       }
@@ -586,8 +587,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard {
       if (compLayer != null) {
         for (int j = 0; j < compLayer.Count; j++) {
           ILayer subLayer = compLayer.get_Layer(j);
-          if (IsDisplayTableInLayer(table, subLayer) && m_activeLayer == null) {
-            m_activeLayer = subLayer;
+          if (IsDisplayTableInLayer(table, subLayer)) {
+            if (m_activeLayer == null)
+              m_activeLayer = subLayer;
             return true;
           }
         }
