@@ -276,12 +276,13 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
         {
           case XmlNodeType.Element:
             if (styles.Count >= 7)
-              continue;
+              break;
             if (reader.Name == "SectionStyle")
             {
               XmlSerializer ser = new XmlSerializer(typeof(SectionStyle));
               // Deserialize consumes the whole element and leaves the reader on the node after it.
               styles.Add((SectionStyle)ser.Deserialize(reader));
+              continue;
             }
             else if (reader.Name == "DetailSectionStyle")
             {
