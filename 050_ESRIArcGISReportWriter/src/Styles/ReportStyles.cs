@@ -77,9 +77,9 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
                             case "ReportStyle":
                                 styleSerializer = new XmlSerializer(typeof(ReportStyle));
                                 // Deserialize consumes the whole ReportStyle element and leaves
-                                // the reader on the next node, which the Read below then skips.
+                                // the reader on the next node, so the Read below is not needed.
                                 styles.Add((ReportStyle)styleSerializer.Deserialize(reader));
-                                break;
+                                continue;
                             default:
                                 // Any other element name stops reading; elements after it are
                                 // ignored.
