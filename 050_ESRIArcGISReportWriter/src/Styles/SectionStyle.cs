@@ -373,8 +373,8 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
         }
 
         /// <summary>
-        /// Works like the line part of Apply, but draws a line only when exactly one of Above or
-        /// Below is set; with both set, old lines are removed and none are added.
+        /// Works like the line part of Apply: old lines are removed, then a line is drawn for each
+        /// of Above and Below that is set.
         /// </summary>
         public virtual void ApplyLines(Section section, ActiveReport3 report)
         {
@@ -393,7 +393,7 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
                 section.Controls.Remove(control);
             }
             if (lines != LineFlags.None) {
-                if (lines == LineFlags.Above) {
+                if ((lines & LineFlags.Above) == LineFlags.Above) {
                     Line topLine = CreateLine(new PointF(0.00f, 0.00f), new SizeF(report.PrintWidth, 0.00f), report);
                     if (topMost == topLine.Top) {
                         // Make room for the line
@@ -404,7 +404,7 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
                     }
                     section.Controls.Add(topLine);
                 }
-                else if (lines == LineFlags.Below) {
+                if ((lines & LineFlags.Below) == LineFlags.Below) {
                     // bottomMost is not raised here, unlike in Apply, and the section is not grown
                     // after the bottom line is added.
                     if (bottomMost >= section.Height) {
@@ -412,7 +412,7 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
                     }
                 }
 
-                if (lines == LineFlags.Below) {
+                if ((lines & LineFlags.Below) == LineFlags.Below) {
                     Line bottomLine = CreateLine(new PointF(0.00f, section.Height), new SizeF(report.PrintWidth, 0.00f), report);
                     section.Controls.Add(bottomLine);
                 }
