@@ -63,7 +63,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Layouts
             reportInfo = null;
             
             if (reportDetailFields != null)
-                reportDetailFields.Clear();
+                reportDetailFields = null;
 
             GC.SuppressFinalize(this);
         }
