@@ -98,7 +98,9 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Layouts
                 // The run is measured from the first grouping label's left edge.
                 float left = this.reportInfo.GroupingFields[0].Field.LabelControl.Left;
 
-                ReportField lastRField = this.reportDetailFields[this.reportDetailFields.Count - 1] as ReportField;
+                ReportField lastRField = this.reportDetailFields.Count > 0
+                    ? this.reportDetailFields[this.reportDetailFields.Count - 1] as ReportField
+                    : this.reportInfo.GroupingFields[this.reportInfo.GroupingFields.Count - 1].Field as ReportField;
                 float fieldWidth = lastRField.LabelControl.Left + lastRField.LabelControl.Width - left;
                 // Only shrinks. A run that already fits is left exactly as created and is never
                 // widened.
@@ -119,8 +121,11 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Layouts
                     gField.Field.LabelControl.Width *= f;                    
                     // The group text box was created on its label's rectangle, so it is moved and
                     // resized with the label to keep each value under its heading.
-                    gField.Field.TextBoxControl.Location = gField.Field.LabelControl.Location;
-                    gField.Field.TextBoxControl.Width = gField.Field.LabelControl.Width;
+                    if (gField.Field.TextBoxControl != null)
+                    {
+                        gField.Field.TextBoxControl.Location = gField.Field.LabelControl.Location;
+                        gField.Field.TextBoxControl.Width = gField.Field.LabelControl.Width;
+                    }
 
                     location.X = gField.Field.LabelControl.Left + gField.Field.LabelControl.Width + spacing;
                     location.Y = gField.Field.LabelControl.Top;                    
