@@ -1033,6 +1033,9 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
             // Functions are given the "this." prefix so the expression engine resolves them on
             // this report instance. With clear set, the swap runs the other way and takes the
             // prefix off.
+            if (!clear)
+                MapESRIFunctionsToThis(fnName, true);
+
             string oFn = fnName;
             string cFn = "this." + fnName;
             if (clear)
