@@ -85,10 +85,10 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
 
         if (subReports != null)
         {
-          foreach (KeyValuePair<string, MatchingItem> kvp in subReports)
+          foreach (KeyValuePair<string, MatchingItem> kvp in subReports.ToList())
           {
             // Sub-report items created by SubReportMapping share this same dictionary, so
-            // disposing one child also clears the collection the parent is still walking.
+            // disposing one child also clears the collection; a copy is walked here.
             if (kvp.Value != null)
               kvp.Value.Dispose();
           }
@@ -266,7 +266,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       if (subReportItem == null)
       {
         //CREATE NEW
-        subReportItem = new MatchingItem(null, subReportName, sourceRelationship);
+        subReportItem = new MatchingItem(this, subReportName, sourceRelationship);
         subReports.Add(subReportName, subReportItem);
         // The child holds the parent's own dictionary rather than a copy, so sub-reports added
         // through either item are visible to both.
@@ -391,7 +391,11 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
 
       foreach (KeyValuePair<string, MatchingItem> kvp in subReports)
       {
-        if (kvp.Value != null)
+        if (kvp.Value == null || kvp.Value == this)
+          continue;
+        if (kvp.Value.subReports == subReports)
+          kvp.Value.parentItem = null;
+        else
           kvp.Value.ParentItem = null;
       }
     }
