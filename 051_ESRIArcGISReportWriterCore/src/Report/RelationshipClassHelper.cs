@@ -62,7 +62,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
           destinationClass.GetHashCode() +
           destinationForeignKey.GetHashCode() +
           destinationPrimaryKey.GetHashCode() +
-          featureDataset.GetHashCode() +
+          (featureDataset == null ? 0 : featureDataset.GetHashCode()) +
           forwardPathLabel.GetHashCode() +
           isAttributed.GetHashCode() +
           isComposite.GetHashCode() +
@@ -71,7 +71,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
           originForeignKey.GetHashCode() +
           originPrimaryKey.GetHashCode() +
           relationshipClassID.GetHashCode() +
-          relationshipRules.GetHashCode();
+          (relationshipRules == null ? 0 : relationshipRules.Count);
     }
 
     public override bool Equals(object obj)
@@ -85,7 +85,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
           destinationClass.Equals(helper.destinationClass) &&
           destinationForeignKey == helper.destinationForeignKey &&
           destinationPrimaryKey == helper.destinationPrimaryKey &&
-          featureDataset.Equals(helper.featureDataset) &&
+          Equals(featureDataset, helper.featureDataset) &&
           forwardPathLabel == helper.forwardPathLabel &&
           isAttributed == helper.isAttributed &&
           isComposite == helper.isComposite &&
@@ -94,7 +94,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
           originForeignKey == helper.originForeignKey &&
           originPrimaryKey == helper.originPrimaryKey &&
           relationshipClassID == helper.relationshipClassID &&
-          relationshipRules == helper.relationshipRules;
+          RulesEqual(relationshipRules, helper.relationshipRules);
     }
 
     #endregion
@@ -331,7 +331,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
         originForeignKey == helper.originForeignKey &&
         originPrimaryKey == helper.originPrimaryKey &&
         relationshipClassID == helper.relationshipClassID &&
-        relationshipRules == helper.relationshipRules;
+        RulesEqual(relationshipRules, helper.relationshipRules);
     }
 
     #endregion methods
@@ -384,6 +384,13 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       if (dataset == null) return null;
 
       return new DatasetHelper(dataset);
+    }
+
+    private static bool RulesEqual(List<RuleHelper> first, List<RuleHelper> second)
+    {
+      if (first == null || second == null) return first == second;
+
+      return first.SequenceEqual(second);
     }
 
     private void SaveRelationshipRules(System.Xml.XmlWriter writer)
