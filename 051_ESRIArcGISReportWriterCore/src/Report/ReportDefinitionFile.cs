@@ -1126,9 +1126,9 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
           case XmlNodeType.Element:
             if (reader.Name == "Field")
             {
-              // The temporary field is disposed when the block ends; only the source-field branch
-              // keeps a reference to it.
-              using (ReportField rf = new ReportField())
+              // The temporary field is disposed unless the source-field branch keeps a reference
+              // to it.
+              ReportField rf = new ReportField();
               {
                 rf.Load(reader);
                 if (isSourceFields)
@@ -1146,6 +1146,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
                   {
                     fields.Add(rrf.Name, rrf);
                   }
+                  rf.Dispose();
                 }
               }
             }
