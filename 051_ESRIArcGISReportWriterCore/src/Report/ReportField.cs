@@ -429,6 +429,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
             if (currentDomain != null && currentDomain == domain) return;
 
             m_dictDomainValues.Clear();
+            currentDomain = null;
             if (domain == null) return;
 
             ICodedValueDomain codedValueDomain = domain as ICodedValueDomain;
