@@ -193,7 +193,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
             }
 
             image = _rasterHelper.GetRasterBitmap(fieldValue);
-            _rasterLookup.Add(fieldName, image);
+            _rasterLookup[fieldName] = image;
 
             return image;
         }
