@@ -157,6 +157,10 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       {
         // The branch is chosen by the first value's type; the second value is cast to that same
         // type.
+        bool isNull1 = (value1 == null) || (value1 is DBNull);
+        bool isNull2 = (value2 == null) || (value2 is DBNull);
+        if (isNull1 || isNull2)
+          return CompareInt32(isNull1 ? 0 : 1, isNull2 ? 0 : 1, ascending);
         Type type = value1.GetType();
         if ((type == typeof(string)) || (type == typeof(Guid)))
           return CompareStrings(value1.ToString(), value2.ToString(), ascending);
@@ -312,9 +316,9 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
       foreach (RowFieldInfo info in sortFields)
       {
         info.Index = -1;
-        // Two entries with the same field name make Add throw, so a field cannot be both grouped
-        // and sorted, or listed twice.
-        fieldList.Add(info.Field.Name, info);
+        // Only the first entry for a field name is indexed; a later duplicate keeps -1 and is skipped.
+        if (!fieldList.ContainsKey(info.Field.Name))
+          fieldList.Add(info.Field.Name, info);
       }
 
       // Walk through the fields, setting the index.
