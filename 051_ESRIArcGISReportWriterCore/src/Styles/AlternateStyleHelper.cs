@@ -108,7 +108,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Styles
             // check if section background alternates
             if (this.hasAlternateColors == true)
             {
-                this.sectionBackGroundAlternates = this.IsStyleBackColor(section.BackColor);
+                this.sectionBackGroundAlternates = hasAlternateBackColor && this.IsStyleBackColor(section.BackColor);
                 // The flags are narrowed to what was actually found. If no control or section
                 // background matches, Apply does nothing.
                 this.hasAlternateColors = this.sectionBackGroundAlternates || applyBackColor || applyForeColor;
