@@ -147,8 +147,8 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Styles
 
 
         /// <summary>
-        /// Walks system styles first and then user styles. The first style that is flagged as
-        /// default, or whose name matches, keeps the flag and every later one is cleared. With two
+        /// Walks system styles first and then user styles. The first style whose name matches
+        /// keeps the flag and every other one is cleared. With two
         /// matching names, the system style wins. With fail set and no match, returns false and
         /// leaves the saved name unchanged. Otherwise it falls back to the first system style, then
         /// the first user style, then an empty name.
@@ -161,8 +161,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Styles
                 // The flags are set here on every validation, so a value read from a file never
                 // decides which set a style belongs to.
                 style.UserStyle = false;
-                if (style.Name == defaultStyleName)
-                    style.Default = true;
+                style.Default = (style.Name == defaultStyleName);
 
                 if (!found && style.Default)
                     found = true;
@@ -172,8 +171,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Styles
             foreach (ReportStyle style in userStyles)
             {
                 style.UserStyle = true;
-                if (style.Name == defaultStyleName)
-                    style.Default = true;
+                style.Default = (style.Name == defaultStyleName);
 
                 if (!found && style.Default)
                     found = true;
