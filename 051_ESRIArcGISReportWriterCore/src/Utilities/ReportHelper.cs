@@ -370,6 +370,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Utilities
             featureReport.GroupingFields = groupFields;
 
             // remove duplicate group fields from sort-order list
+            if (featureReport.SortFields != null)
             foreach (RP.GroupField gf in featureReport.GroupingFields)
             {
                 // The loop breaks straight after Remove. Continuing to enumerate a list that was
