@@ -700,9 +700,10 @@ namespace CaseUI.SchemaGenerationWizard
                 {
                     int _id = 4524;
                     MessageBox.Show(WizardUIUtils.GetString(_id), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // This return skips the final assignment, so the cancel request is never
-                    // copied into eventArgs.
+                    // This return skips the final assignment, so the cancel request is copied
+                    // into eventArgs here.
                     Cancel = true;
+                    eventArgs.Cancel = Cancel;
                     return;
                 }
 
@@ -756,6 +757,7 @@ namespace CaseUI.SchemaGenerationWizard
                 int _id = 4524;
                 MessageBox.Show(WizardUIUtils.GetString(_id), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Cancel = true;
+                eventArgs.Cancel = Cancel;
                 return;
             }
 
@@ -789,25 +791,26 @@ namespace CaseUI.SchemaGenerationWizard
         {
 
             bool Cancel = eventArgs.Cancel;
-            Int16 iLengthCur = 0;
-            Int16 iLengthNew = 0;
+            int iLengthCur = 0;
+            int iLengthNew = 0;
 
             IField pField = null;
             IFieldEdit pFieldEdit = null;
 
             pField = mpCurField.FieldDefinition;
 
-            iLengthCur = Convert.ToInt16(pField.Length);
+            iLengthCur = Convert.ToInt32(pField.Length);
 
             if (!CaseConversionUtils.TextIsPrimType(mtxtLength.Text, esriFieldType.esriFieldTypeInteger))
             {
                 int _id = 4524;
                 MessageBox.Show(WizardUIUtils.GetString(_id), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Cancel = true;
+                eventArgs.Cancel = Cancel;
                 return;
             }
 
-            iLengthNew = Convert.ToInt16(mtxtLength.Text);
+            iLengthNew = Convert.ToInt32(mtxtLength.Text);
 
             if (iLengthCur != iLengthNew)
             {
