@@ -343,6 +343,7 @@ namespace CaseUI.SchemaGenerationWizard
 				this.cboSelFClass.Items.Add(pTab.ModelName);
 				pTab = pEnum.Next() as ESRI.ArcGIS.CaseTools.IUTable;
 			}
+			this.mbFormIsBeingLoaded = false;
 			this.cboSelFClass.SelectedIndex = 0;
 		}
 		
@@ -623,7 +624,7 @@ namespace CaseUI.SchemaGenerationWizard
                             // names.
                             pConnST = ReferenceEquals(this.mpSelST, pEdgeRule.ToEdgeSubtype) ? pEdgeRule.FromEdgeSubtype : pEdgeRule.ToEdgeSubtype;
         
-                            pFCNod = tvwConnSubtypes.Nodes[pConnST.ID];
+                            pFCNod = tvwConnSubtypes.Nodes.Find(pConnST.ID, true)[0];
                             pFCNod.ImageIndex = IMGON;
                             // tvwConnSubtypes_NodeClick uses the rule ID kept in Tag to fetch the
                             // rule again, so every node marked here must get it.
@@ -637,13 +638,13 @@ namespace CaseUI.SchemaGenerationWizard
                         IUTable pMyFC = this.mpSelFC as IUTable;
                         if (ConversionUtils.IsEdgeFeatureClass(pMyFC))
                         {
-                            pFCNod = tvwConnSubtypes.Nodes[pJuncRule.JunctionSubtype.ID];
-                            pFCNod.ImageKey = pJuncRule.DefaultJunction ? Convert.ToString(IMGDEFAULTJUNCTION) : Convert.ToString(IMGON);
+                            pFCNod = tvwConnSubtypes.Nodes.Find(pJuncRule.JunctionSubtype.ID, true)[0];
+                            pFCNod.ImageIndex = pJuncRule.DefaultJunction ? IMGDEFAULTJUNCTION : IMGON;
                             pFCNod.Tag = myConnRule.ID;
                         }
                         else
                         {
-                            pFCNod = tvwConnSubtypes.Nodes[pJuncRule.EdgeSubtype.ID];
+                            pFCNod = tvwConnSubtypes.Nodes.Find(pJuncRule.EdgeSubtype.ID, true)[0];
                             pFCNod.ImageIndex = IMGON;
                             pFCNod.Tag = myConnRule.ID;
                         }
@@ -681,7 +682,7 @@ namespace CaseUI.SchemaGenerationWizard
 
                 // Only nodes marked by lstCRSubtypes_SelectedIndexChanged carry a rule ID in Tag.
                 // Clicks on any other node are ignored.
-                if ((Convert.ToUInt16(pConnNode.ImageKey) != IMGON) & (Convert.ToUInt16(pConnNode.ImageKey) != IMGDEFAULTJUNCTION))
+                if ((pConnNode.ImageIndex != IMGON) & (pConnNode.ImageIndex != IMGDEFAULTJUNCTION))
                 {
                     // we have no use for pressing non-current subytpes.
                     // leave them alone.  As we don't do anything, they
@@ -747,11 +748,11 @@ namespace CaseUI.SchemaGenerationWizard
                     // the other allowed junctions.
                     if (ReferenceEquals(pThroughST, pEdgeRule.DefaultJunction))
                     {
-                        tvwThroughSubtypes.Nodes[pThroughST.ID].ImageIndex = IMGDEFAULTJUNCTION;
+                        tvwThroughSubtypes.Nodes.Find(pThroughST.ID, true)[0].ImageIndex = IMGDEFAULTJUNCTION;
                     }
                     else
                     {
-                        tvwThroughSubtypes.Nodes[pThroughST.ID].ImageIndex = IMGON;
+                        tvwThroughSubtypes.Nodes.Find(pThroughST.ID, true)[0].ImageIndex = IMGON;
                     }
 
                     pThroughST = pJuncST.Next();
@@ -786,7 +787,7 @@ namespace CaseUI.SchemaGenerationWizard
                 n = Convert.ToInt16(pFCNode.Index);
 				TurnOffFCSubtypes(ref tvw, ref pFCNode);
 
-                for (; n != pFCNode.LastNode.Index; n = Convert.ToInt16(tvw.Nodes[n].NextNode.Index))
+                for (; n != tvw.Nodes.Count - 1; n = Convert.ToInt16(tvw.Nodes[n].NextNode.Index))
                 {
                     pFirstSubtype = tvw.Nodes[n].NextNode;                    
 					TurnOffFCSubtypes(ref tvw, ref pFirstSubtype);
@@ -816,9 +817,9 @@ namespace CaseUI.SchemaGenerationWizard
             
 			pFirstSubtype.ImageIndex =  IMGOFF;
 
-            for (; n != pFCNod.FirstNode.LastNode.Index; n = Convert.ToInt16(tvw.Nodes[n].NextNode.Index))
+            for (; n != pFCNod.LastNode.Index; n = Convert.ToInt16(pFCNod.Nodes[n].NextNode.Index))
 			{
-                pFirstSubtype = tvw.Nodes[n].NextNode;
+                pFirstSubtype = pFCNod.Nodes[n].NextNode;
 				pFirstSubtype.ImageIndex = IMGOFF;                
             }
 		}
