@@ -5,8 +5,12 @@ namespace CaseUI.SchemaGenerationWizard {
 
         [System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetTempPathA", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
         private static extern int GetTempPath(int nBufferLength, string lpBuffer);
+        [System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetTempPathA", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+        private static extern int GetTempPath(int nBufferLength, System.Text.StringBuilder lpBuffer);
         [System.Runtime.InteropServices.DllImport("shell32.dll", EntryPoint = "FindExecutableA", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
         private static extern int FindExecutable(string lpFile, string lpDirectory, string sResult);
+        [System.Runtime.InteropServices.DllImport("shell32.dll", EntryPoint = "FindExecutableA", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+        private static extern int FindExecutable(string lpFile, string lpDirectory, System.Text.StringBuilder sResult);
         [System.Runtime.InteropServices.DllImport("SHLWAPI", EntryPoint = "StrSpnW", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
         private static extern int StrSpn(int psz, int pszSet);
 
@@ -36,11 +40,11 @@ namespace CaseUI.SchemaGenerationWizard {
 			c = System.IO.Path.GetInvalidPathChars();
 
 			//find the first occurring of one of them
-			i = sString.IndexOf(new string(c));
-			j = sString.LastIndexOf(new string(c));
+			i = sString.IndexOfAny(c);
+			j = sString.LastIndexOfAny(c);
 			l = j - i;
 
-			if (l != sString.Length) {
+			if (i >= 0 && l != sString.Length) {
 				return l + 1;
 			}
 
@@ -60,16 +64,17 @@ namespace CaseUI.SchemaGenerationWizard {
 				if (iPos == 0) {
 					return "";
 				}
-				sDir = FileName.Substring(0, iPos);
+				sDir = iPos < 0 ? "" : FileName.Substring(0, iPos);
 				sFile = FileName.Substring(iPos + 1);
-				Result = Result.PadLeft(260);
+				Result = "".PadLeft(260);
+				System.Text.StringBuilder sbResult = new System.Text.StringBuilder(Result.Length);
 				// Return codes 2, 3 and 31 and any other code leave the result null.
-				switch (FindExecutable(sFile, sDir, Result)) {
+				switch (FindExecutable(sFile, sDir, sbResult)) {
 					case 32:
 						//one of two things is going on:
 						//	a) the file passed didn't pass a full path
 						//	b) the file had not extension, but fell back to DOS
-						activelyBrokenFunctionReturnValue = Result.Substring((Result ?? "").IndexOf("") - 1);
+						activelyBrokenFunctionReturnValue = sbResult.ToString();
 						break;
 					case 2:
 						// File not found
@@ -155,7 +160,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			// token.
 			if (static_GetQToken_iStart == 1) {
 				iToke_Fin = StrBreak(static_GetQToken_sSave, static_GetQToken_iStart, sSeps);
-			} else if (static_GetQToken_sSave.Substring(static_GetQToken_iStart - 1, 1) == sQuote2) {
+			} else if (static_GetQToken_sSave.Substring(static_GetQToken_iStart - 2, 1) == sQuote2) {
 				// Peek back one - if we stopped on a quote mark, we must
 				// be a quoted string that starts with a quote
 				sBreak += sQuote2;
@@ -175,7 +180,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			}
 
 			// Load and return the token
-			activelyBrokenFunctionReturnValue = static_GetQToken_sSave.Substring((int)static_GetQToken_iStart, iToke_Fin - static_GetQToken_iStart);
+			activelyBrokenFunctionReturnValue = static_GetQToken_sSave.Substring((int)static_GetQToken_iStart - 1, iToke_Fin - static_GetQToken_iStart);
 
 			// Prepare for next run
 			static_GetQToken_iStart = iToke_Fin;
@@ -245,7 +250,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			}
 
 			// Load and return the token
-			activelyBrokenFunctionReturnValue.Value = static_GetToken_sSave.Substring((int)static_GetToken_iStart, iToke_Fin - static_GetToken_iStart);
+			activelyBrokenFunctionReturnValue.Value = static_GetToken_sSave.Substring((int)static_GetToken_iStart - 1, iToke_Fin - static_GetToken_iStart);
 			activelyBrokenFunctionReturnValue.InitPos = static_GetToken_iStart;
 			activelyBrokenFunctionReturnValue.EndPos = iToke_Fin;
 
@@ -263,7 +268,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			//Break - find any one of the delimiters
 			short iTarget = 0;
 			iTarget = System.Convert.ToInt16(sTarget.Length);
-			while (sSeps.IndexOf(sTarget.Substring((int)iStart, 1)) == 0) {
+			while (iStart > iTarget || sSeps.IndexOf(sTarget.Substring((int)iStart - 1, 1)) < 0) {
 				//If past the end of the string, then return zero
 				if (iStart > iTarget) {
 					return 0;
@@ -282,7 +287,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			// Span - find the first character that is not one of the delimiters.
 			short iTarget = 0;
 			iTarget = System.Convert.ToInt16(sTarget.Length);
-			while (sSeps.IndexOf(sTarget.Substring((int)iStart, 1)) > 0) {
+			while (iStart > iTarget || sSeps.IndexOf(sTarget.Substring((int)iStart - 1, 1)) >= 0) {
 				//If past the end of the string, then return zero
 				if (iStart > iTarget) {
 					return 0;
@@ -358,9 +363,11 @@ namespace CaseUI.SchemaGenerationWizard {
             string sTmpDir = null;
             //Fill buffer
             sTmpDir = new string('\0', 255);
-            iLen = System.Convert.ToInt16(GetTempPath(sTmpDir.Length, sTmpDir));
+            System.Text.StringBuilder sbTmpDir = new System.Text.StringBuilder(sTmpDir.Length);
+            iLen = System.Convert.ToInt16(GetTempPath(sTmpDir.Length, sbTmpDir));
+            sTmpDir = sbTmpDir.ToString();
 
-            return sTmpDir.Substring(iLen - 1);
+            return sTmpDir;
         }
 	}
 }
