@@ -1202,7 +1202,7 @@ namespace CaseUI.SchemaGenerationWizard {
 
 		/// <summary>
 		/// DDLChanges reads mbFieldDDLChanges, so the FieldProps result is copied here before the
-		/// handler is dropped. Until the form closes, DDLChanges does not reflect field edits.
+		/// handler is dropped. Before that, DDLChanges reads the handler directly.
 		/// </summary>
 		private void frmRelshipProps_FormClosed(System.Object eventSender, System.Windows.Forms.FormClosedEventArgs eventArgs) {
 			if (mpFieldPropsHandler != null)
@@ -1239,7 +1239,7 @@ namespace CaseUI.SchemaGenerationWizard {
 				IUFields fields = null;
 				fields = mpRC as IUFields;
 				if (fields.FieldCount > 0) {
-					return mbFieldDDLChanges 
+					return (mpFieldPropsHandler != null ? mpFieldPropsHandler.DDLChanges : mbFieldDDLChanges) 
 						| mbDDLChanges;
 				} else {
 					return mbDDLChanges;
@@ -1752,6 +1752,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			} else {
 				//assign the new value
 				mpRC.Notification = ((ESRIRelNotificationType)cboNotification.SelectedItem).esriRelNotificationValue;
+				mbDDLChanges = true;
 			}
 		}
 
@@ -1762,6 +1763,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			IURelationshipRule rule = null;
 			int ruleCnt = 0;
 
+			if (lstDestSubtype.SelectedItem == null) return;
 			originName = lstOriginSubtype.SelectedItem.ToString();
 			destName = lstDestSubtype.SelectedItem.ToString();
 			rules = mpRC as IURelationshipRules;
@@ -1816,6 +1818,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			IUFields fields = null;
 			//get the new value for the origin primary key
 			fldName = cboOriginPrimKey.SelectedItem.ToString();
+			mbDDLChanges = true;
 			fields = mpRC.OriginClass as IUFields;
 			field = fields.get_FieldByModelName(fldName);
 			mpRC.OriginPrimaryKey = field;
@@ -1833,6 +1836,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			IUFields fields = null;
 			//get the new value for the destination primary key
 			fldName = cboDestPrimKey.SelectedItem.ToString();
+			mbDDLChanges = true;
 			fields = mpRC.DestinationClass as IUFields;
 			field = fields.get_FieldByModelName(fldName);
 			mpRC.DestinationPrimaryKey = field;
@@ -1850,6 +1854,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			IUFields fields = null;
 			//get the new value for the origin foreign key
 			fldName = cboOriginForeignKey.SelectedItem.ToString();
+			mbDDLChanges = true;
 			fields = mpRC as IUFields;
 			field = fields.get_FieldByModelName(fldName);
 			mpRC.OriginForeignKey = field;
@@ -1868,6 +1873,7 @@ namespace CaseUI.SchemaGenerationWizard {
 			IUField field = null;
 			IUFields fields = null;
 			fldName = cboDestForeignKey.SelectedItem.ToString();
+			mbDDLChanges = true;
 			if (mpRC.IsAttributed) {
 				//get the new value for the destination foreign key
 				fields = mpRC as IUFields;
