@@ -509,9 +509,9 @@ namespace CaseUI.SchemaGenerationWizard
 					pUFeature = pCOMClass as IUFeature;
 					pUTable = pUFeature.FeatureClass;
 
-					// Only a missing FoundInRegistry property stops here; false, as
-					// CheckClassRegistration sets for a class it can't find, passes this check.
-					if (GConstants.PropertyValue(pCOMClass.PropertySet, "FoundInRegistry") == null)
+					// A custom class stops here unless CheckClassRegistration found it in the
+					// registry; Esri classes don't carry the FoundInRegistry property.
+					if (!pCOMClass.IsESRIClass && !object.Equals(GConstants.PropertyValue(pCOMClass.PropertySet, "FoundInRegistry"), true))
 					{
 						MessageBox.Show("Please set behavior class for : " + pUTable.ModelName, "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						this.Cursor = Cursors.Default;
@@ -527,12 +527,12 @@ namespace CaseUI.SchemaGenerationWizard
 						return BehaviorClassesOkRet;
 					}
 
-					// A class extension, when present, must also carry the FoundInRegistry
-					// property.
+					// A custom class extension, when present, must also have been found in the
+					// registry.
 					pClassExt = pUTable.ClassExtension;
 					if (!(pClassExt == null))
 					{
-						if (GConstants.PropertyValue(pClassExt.PropertySet, "FoundInRegistry") == null)
+						if (!pClassExt.IsESRIClass && !object.Equals(GConstants.PropertyValue(pClassExt.PropertySet, "FoundInRegistry"), true))
 						{
 							MessageBox.Show(string.Concat(new string[] { "Please set behavior class for class extension : ", pUTable.ModelName }), "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							this.Cursor = Cursors.Default;
@@ -730,6 +730,7 @@ namespace CaseUI.SchemaGenerationWizard
 					CheckFieldsRet = false;
 					return CheckFieldsRet;
 				}
+				CheckFieldsRet = true;
 			}
 			catch (Exception exc)
 			{
