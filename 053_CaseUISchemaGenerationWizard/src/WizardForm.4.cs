@@ -766,12 +766,11 @@ namespace CaseUI.SchemaGenerationWizard
                 {
                     pUField = cFields.get_Field(iCntr);
 
-                    // Only network feature classes have their fields altered, and their ancillary
-                    // role and enabled fields are skipped.
-                    if (ConversionUtils.IsNetworkFeatureClass(pTable))
+                    // Every class has its fields altered, but network feature classes skip their
+                    // ancillary role and enabled fields.
+                    pUNFC = ConversionUtils.IsNetworkFeatureClass(pTable) ? pTable as IUNetworkFeatureClass : null;
                     {
-                        pUNFC = pTable as IUNetworkFeatureClass;
-                        if (!(object.ReferenceEquals(pUNFC.AncillaryRoleField,pUField) | 
+                        if (pUNFC == null || !(object.ReferenceEquals(pUNFC.AncillaryRoleField,pUField) | 
                             object.ReferenceEquals(pUNFC.EnabledField,pUField)))
                         {
                             if (pUField.Domain != null)
