@@ -183,8 +183,10 @@ namespace CaseUI.SchemaGenerationWizard
                                         }
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    LogOperation("ERROR ---> " + ex.Message + "\n");
+                                    mbErrorsWhileCreatingSchema = true;
                                 }
 
                                 pFC = pGNFCs.Next();
@@ -231,8 +233,10 @@ namespace CaseUI.SchemaGenerationWizard
 
                         // End of geometric network creation
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        LogOperation("ERROR ---> " + ex.Message + "\n");
+                        mbErrorsWhileCreatingSchema = true;
                     }
                 }
             }
