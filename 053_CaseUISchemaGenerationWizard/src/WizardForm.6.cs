@@ -243,10 +243,10 @@ namespace CaseUI.SchemaGenerationWizard
 
                 pJunctionFC = pGN.OrphanFeatureClass as ESRI.ArcGIS.CaseTools.IUTable;
 
-                oNode = tvwComObjects.Nodes[pGN.ID];
+                oNode = tvwComObjects.Nodes.Find(pGN.ID, true)[0];
                 oNode.Text = pGN.Name;
 
-                oNode = tvwComObjects.Nodes[pJunctionFC.ID];
+                oNode = tvwComObjects.Nodes.Find(pJunctionFC.ID, true)[0];
                 oNode.Text = pJunctionFC.ModelName;
             }
             catch (System.Exception exc)
