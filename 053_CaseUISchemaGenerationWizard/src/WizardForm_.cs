@@ -135,6 +135,7 @@ namespace CaseUI.SchemaGenerationWizard
 							// following steps.
 							if (SelTFDSIsNotPrevSelected())
 							{
+								mbModelAlreadyLoaded = false;
 								ResetRemainingStepsExecFlag(System.Convert.ToInt16((int)(mnCurStep + 1)));
 							}
 
@@ -779,6 +780,7 @@ namespace CaseUI.SchemaGenerationWizard
 					if (!bAcquiredAllFDSsLocksFDSsLocks)
 					{
 						MessageBox.Show("Unable to acquire exclusive schema lock for FDS: " + sSchemaLockObject,"Error",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+						ReleaseWSObjectsSchemaLock();
 						return ;
 					}
 						//******save model in case user has made changes to some of the pages
