@@ -722,7 +722,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
             	lstTargetFDSs.Items.Add(nDS.Name);
                 cnt = cnt + 1;
             }
-            else if (sDatabase == "")
+            else if (string.IsNullOrEmpty(sDatabase))
             { //Personal versioned geodatabase - only those datasets owned by user
             	// Owner names are compared ignoring case.
             	if (sUser.ToUpper() == GetOwner(nDS.Name).ToUpper())
@@ -829,6 +829,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
                 catch (System.Exception ex)
                 {
                     ex.Message.ToString();
+                    mpModel = null;
                 }
             }
             else if (GetModelType() == ModelType.mtXmi)
@@ -881,6 +882,7 @@ internal partial class WizardForm:System.Windows.Forms.Form, ESRI.ArcGIS.CaseToo
         }
         catch (System.Exception ex)
         {
+            DisactivateProgressControls();
             ex.Message.ToString();
             System.Windows.Forms.MessageBox.Show("Error: " + ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
