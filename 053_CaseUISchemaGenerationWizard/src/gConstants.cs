@@ -832,6 +832,8 @@ namespace CaseUI.SchemaGenerationWizard
                 // Get all the CoClasses that implement the given category id.
                 foreach (string baseKeyName in key1.GetSubKeyNames())
                 {
+                    try
+                    {
                     subkey = key1.OpenSubKey(baseKeyName);
                     // Classes without an Implemented Categories key are skipped. Category IDs are
                     // compared as exact strings, so letter case must match.
@@ -854,12 +856,15 @@ namespace CaseUI.SchemaGenerationWizard
                                     typeReg.ProgID = progIdKey.GetValue("").ToString();
                                     typeReg.RegistryKey = subkey;
                                     // The dictionary is keyed by ProgID, so a duplicate makes Add
-                                    // throw, and the catch returns only the entries collected so
-                                    // far.
+                                    // throw, and that class is skipped.
                                     coCatCoClasses.Add(progIdKey.GetValue("").ToString(), typeReg);
                                 }
                             }
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
             }
@@ -922,10 +927,13 @@ namespace CaseUI.SchemaGenerationWizard
             RegistryKey clsKey = null;
             functionReturnValue = "";
             string sKeyName = @"\HKEY_CLASSES_ROOT\" + sProgID;
-            // A ProgID with no key, or with no CLSID subkey, makes this throw a null reference.
+            // Returns an empty string when the ProgID or its CLSID subkey is missing.
             progKey = Registry.ClassesRoot.OpenSubKey(sProgID);
-            clsKey = progKey.OpenSubKey("CLSID");
-            functionReturnValue = Convert.ToString(clsKey.GetValue(""));
+            clsKey = progKey == null ? null : progKey.OpenSubKey("CLSID");
+            if (clsKey != null)
+            {
+                functionReturnValue = Convert.ToString(clsKey.GetValue(""));
+            }
             return functionReturnValue;
         }
 
