@@ -1,5 +1,9 @@
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Windows.Forms;
+using ESRI.ArcGIS.Mobile.Client.Controls.Groups;
+using ESRI.ArcGIS.Mobile.Client.Gps;
 using ESRI.ArcGIS.Mobile.Geometries;
 using ESRI.ArcGIS.Mobile.Gps;
 using ESRI.ArcGIS.Mobile.SpatialReferences;
@@ -51,6 +55,27 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
                 Assert.Equal(-117.001, vertex.X, 6);
             }
             connection.Close();
+        }
+
+        // GPS settings: where the settings forbid changing the GPS, its page still opens (as
+        // Settings opens it) once a project is open.
+        [Fact]
+        public void TheGpsPageOpensWhereGpsSettingsMayNotBeChanged()
+        {
+            Open.SampleProject(null);
+            MobileApplication.Current.Settings.AllowUserModifyGpsSettings = false;
+            try
+            {
+                MobileApplication.Current.Transition(MobileApplication.Current.GpsConnectionManager.GpsSettingsPage, true);
+                Application.DoEvents();
+                GpsSettingsPage page = Assert.IsType<GpsSettingsPage>(MobileApplication.Current.CurrentForm);
+                // The connect and open-on-startup groups, with no settings group.
+                Assert.Equal(2, page.Controls.OfType<GroupView>().Single().Groups.Count(g => g != null));
+            }
+            finally
+            {
+                MobileApplication.Current.Settings.AllowUserModifyGpsSettings = true;
+            }
         }
     }
 }

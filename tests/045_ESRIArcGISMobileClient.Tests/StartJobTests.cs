@@ -292,6 +292,19 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             return page.Controls.OfType<ExtendedListView>().Single().Items.Cast<Feature>().Select(f => f.DisplayName).ToArray();
         }
 
+        // Collect features: a type name typed with an apostrophe in it is found on the type page.
+        [Fact]
+        public void TheFeatureTypeSearchFindsANameWithAnApostrophe()
+        {
+            FeatureSource poles = Open.SampleProject(null);
+            poles.FeatureTypes.Add(new UniqueValueFeatureType(poles, 1, "Owner's poles", null, new Dictionary<string, object> { { "NAME", "Pole O" } }));
+            FeatureTypePage types = Assert.IsType<FeatureTypePage>(Open.Task<CollectFeaturesTask>());
+
+            ((Control)typeof(FeatureTypePage).GetField("FilterTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(types)).Text = "r's";
+
+            Assert.Equal(new[] { "Owner's poles" }, types.Controls.OfType<ExtendedTreeView>().Single().BindingSource.Cast<FeatureType>().Select(t => t.Name));
+        }
+
         // Work list: collected features reach it through View collected features -> Add all.
         [Fact]
         public void CollectedFeaturesAreAddedToTheWorkList()
@@ -360,6 +373,21 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             Assert.Equal(MobileApplication.Current.Project.Tasks.Count, groups.Groups.SelectMany(g => g.Items).OfType<TextItem<Task>>().Count());
         }
 
+        // Extensions file: a task whose saved XML its class no longer reads keeps that XML when
+        // the file is written again.
+        [Fact]
+        public void AnUnreadableTaskKeepsItsXmlWhenTheExtensionsAreSaved()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "<Extensions><Tasks><Task assemblyQualifiedName=\"" + typeof(ViewMapTask).AssemblyQualifiedName + "\"><OldViewMapTask><Zoom>2</Zoom></OldViewMapTask></Task></Tasks></Extensions>");
+            ExtensionCollection<Task> tasks = new ExtensionCollection<Task>();
+
+            MobileApplication.ReadExtensionsFromFile(file, null, null, tasks);
+            MobileApplication.WriteExtensionsToFile(file, new ExtensionCollection<ApplicationExtension>(), new ExtensionCollection<ProjectExtension>(), tasks);
+
+            Assert.Contains("<Zoom>2</Zoom>", System.IO.File.ReadAllText(file));
+        }
+
         // Status: its menu page shows the task's name as its title.
         [Fact]
         public void TheStatusMenuShowsItsTitle()
@@ -395,6 +423,51 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
                 FolderCollection folders = new ArcGISServerConnection(new ProjectPackageSource(PackageSourceType.ArcGISServer, "Server", url.TrimEnd('/'))).GetAllItems();
 
                 Assert.Equal("Pole errors", folders.ItemFolders.Single().Items.Single().Title);
+            }
+        }
+
+        // Projects: a storage card keeps its projects in "ArcGIS Mobile" at its root, main memory
+        // in the documents folder.
+        [Fact]
+        public void ProjectFoldersAreOnTheCardsRootAndInTheDocuments()
+        {
+            MobileApplication.Current.DiscoverProjects();
+
+            Assert.Equal("\\Storage Card\\ArcGIS Mobile", MobileApplication.Current.GetArcGisDirectoryName("\\Storage Card"));
+            Assert.Equal(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ArcGIS Mobile"), MobileApplication.Current.GetArcGisDirectoryName(StorageLocationInfo.MainMemory.FullName));
+        }
+
+        // Navigate to: with the GPS playing back a fix, the navigation page keeps the distance it
+        // shows when it is resized, as turning the device does.
+        [Fact]
+        public void TheNavigationPageKeepsItsDistanceWhenResized()
+        {
+            Open.SampleProject(null);
+            string nmea = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(nmea, new[] { "$GPGGA,120000,0000.500,N,00000.500,E,1,05,1.5,100.0,M,,,," });
+            FieldInfo connection = typeof(GpsConnectionManager).GetField("m_gpsConnection", BindingFlags.Instance | BindingFlags.NonPublic);
+            object serialPort = connection.GetValue(MobileApplication.Current.GpsConnectionManager);
+            FileGpsConnection gps = new FileGpsConnection { FilePath = nmea, ReadInterval = 600000 };
+            connection.SetValue(MobileApplication.Current.GpsConnectionManager, gps);
+            try
+            {
+                gps.Open();
+                using (NavigationPage navigation = new NavigationPage(new Coordinate(1500, 2500)))
+                {
+                    navigation.Show();
+                    gps.ReadNextBatch();
+                    Application.DoEvents();
+                    string shown = navigation.Controls["NavigationLabel"].Text;
+                    typeof(Control).GetMethod("OnResize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(navigation, new object[] { EventArgs.Empty });
+
+                    Assert.NotEqual(string.Empty, shown.Trim());
+                    Assert.Equal(shown, navigation.Controls["NavigationLabel"].Text);
+                }
+            }
+            finally
+            {
+                gps.Close();
+                connection.SetValue(MobileApplication.Current.GpsConnectionManager, serialPort);
             }
         }
 
