@@ -113,5 +113,19 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Tests
             Assert.Equal("Field", ((WebDataSource)read[0]).ParentFolder);
             Assert.Equal("/projects/Demo.amp", read[2].ResourceLocation);
         }
+
+        [Fact]
+        public void ClearedCacheResourcesAreNotLoadedAgain()
+        {
+            Utility.ResourceFileLocation = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var resources = Model.ProjectLocalCacheResources.Instance;
+            resources.Add("project", new Model.ProjectResourceItem { { "parcels", "Parcels" } });
+            resources.Save();
+
+            resources.Clear();
+            resources.Save();
+
+            Assert.False(File.Exists(Path.Combine(Utility.ResourceFileLocation, "Resources.mpcx")));
+        }
     }
 }

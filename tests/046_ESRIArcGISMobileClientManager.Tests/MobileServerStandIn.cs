@@ -48,6 +48,11 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Tests
             get { return _items; }
         }
 
+        /// <summary>
+        /// The content type item data is served with; null serves it as application/octet-stream.
+        /// </summary>
+        public string ItemContentType { get; set; }
+
         private void Serve()
         {
             while (_listener.IsListening)
@@ -109,7 +114,7 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Tests
                     context.Response.StatusCode = 404;
                     return;
                 }
-                context.Response.ContentType = "application/octet-stream";
+                context.Response.ContentType = ItemContentType ?? "application/octet-stream";
                 context.Response.OutputStream.Write(file, 0, file.Length);
                 return;
             }

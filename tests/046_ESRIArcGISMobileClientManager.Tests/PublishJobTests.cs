@@ -63,5 +63,19 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Tests
                 Assert.False(repository.HasToken);
             }
         }
+
+        [Fact]
+        public void ItemServedAsTextDownloadsWhole()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (MobileServerStandIn server = new MobileServerStandIn("fielduser", "secret"))
+            {
+                server.Items["amp1"] = System.Text.Encoding.UTF8.GetBytes("{\"name\":\"Demo\"}");
+                server.ItemContentType = "text/plain; charset=utf-8";
+
+                Assert.True(Connect(server, "fielduser", "secret").DownloadItem("amp1", null, copy));
+                Assert.Equal("{\"name\":\"Demo\"}", File.ReadAllText(copy));
+            }
+        }
     }
 }
