@@ -69,5 +69,34 @@ namespace ESRI.ArcGIS.MosaicDatasetUI.Tests
                 page.Deactivate();
             }
         }
+
+        // Job: Apply commits the page's edits to the builder; a cleared focal length box must not
+        // make Apply throw to the host and leave the other edits uncommitted.
+        [Fact]
+        public void Apply_WithTheFocalLengthCleared_CommitsTheOtherEdits()
+        {
+            IFrameCameraParameters builder = Builder(esriApplanixCameraModel.DSS_322);
+            RasterType rasterType = ComObject.Create<RasterType>(new { RasterBuilder = (IRasterBuilder)builder }, typeof(IRasterType));
+            var queue = new Queue<object>();
+            ISet set = ComObject.Create<ISet>(new
+            {
+                Count = 1,
+                Reset = new Action(() => { queue.Clear(); queue.Enqueue(rasterType); }),
+                Next = new Func<object>(() => queue.Count > 0 ? queue.Dequeue() : null)
+            });
+            IComPropertyPage page = new RasterTypeCameraClass();
+            page.SetObjects(set);
+            var form = (RasterTypeCameraPage)Control.FromHandle(new IntPtr(page.Activate()));
+            page.Show();
+            form.distTypeCombo.SelectedIndex = -1;
+            form.fLenTextBox.Text = "";
+            form.pxSizeTextBox.Text = "12";
+            Assert.True(page.IsPageDirty);
+
+            page.Apply();
+            Assert.Equal(12.0, builder.PixelSize);
+            Assert.False(page.IsPageDirty);
+            page.Deactivate();
+        }
     }
 }

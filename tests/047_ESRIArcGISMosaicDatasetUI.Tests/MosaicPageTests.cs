@@ -114,5 +114,14 @@ namespace ESRI.ArcGIS.MosaicDatasetUI.Tests
             other.Apply();
             Assert.False(other.IsPageDirty);
         }
+
+        [Fact]
+        public void Deactivate_WithoutAMosaicDataset_DisposesThePage()
+        {
+            IComPropertyPage page = new MosaicClass();
+            var form = (MosaicPage)Control.FromHandle(new IntPtr(page.Activate()));
+            page.Deactivate();
+            Assert.True(form.IsDisposed);
+        }
     }
 }
