@@ -188,6 +188,62 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
             }
         }
 
+        [Fact]
+        public void DefinitionFileKeepsItsLoadedFieldsUsable()
+        {
+            using (ReportDefinitionFile file = new ReportDefinitionFile())
+            {
+                Assert.True(file.LoadReport(WriteDefinition(Path.Combine(dir, "fields.rdf"))));
+                Assert.True(file.ReportFields["AREA"].IsNumeric);
+            }
+        }
+
+        [Fact]
+        public void LayoutLeavesTheReportFieldsWhenDisposed()
+        {
+            using (FeatureReport report = new FeatureReport(null))
+            {
+                report.SelectedItem = Parcels();
+                report.ReportFields.Add(report.SourceFields[1]);
+                new Core.Layouts.SteppedLayout(null, report).Dispose();
+                Assert.Equal(new[] { "OWNER" }, Names(report.ReportFields));
+            }
+        }
+
+        [Fact]
+        public void RowsSortWithAnEmptyValueAndAFieldBothGroupedAndSorted()
+        {
+            using (FeatureReport report = new FeatureReport(null))
+            {
+                StandInTable table = Parcels();
+                table.AddRow(4, "Adams", DBNull.Value);
+                report.SelectedItem = table;
+                ReportField owner = (ReportField)report.SourceFields[1];
+                report.GroupingFields.Add(new GroupField(owner));
+                report.SortFields.Add(owner);
+                report.SortFields.Add(report.SourceFields[2]);
+                ArrayList rows = new ArrayList();
+                ICursor cursor = ((ITable)table).Search(null, false);
+                for (IRow row = cursor.NextRow(); row != null; row = cursor.NextRow())
+                    rows.Add(row);
+                rows.Sort(new RowArraySorter(report));
+                Assert.Equal(new long[] { 4, 2, 1, 3 }, rows.Cast<IRow>().Select(r => r.OID).ToArray());
+            }
+        }
+
+        [Fact]
+        public void DateGroupingByMinuteGroupsRowsByTheirMinute()
+        {
+            using (FeatureReport report = new FeatureReport(null))
+            {
+                report.SelectedItem = new StandInTable("Visits", F("OBJECTID", esriFieldType.esriFieldTypeOID), F("WHEN", esriFieldType.esriFieldTypeDate));
+                string expression = new GroupField((ReportField)report.SourceFields[1], esriGroupingFormat.DateMinute).FieldExpression;
+                // The group header's expression calls the report's own date function with the format it names.
+                ARReport run = (ARReport)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ARReport));
+                Assert.Equal("5", run.ESRIDateFormat(new DateTime(2020, 6, 15, 10, 5, 0), expression.Split('"')[1]));
+            }
+        }
+
         private static string[] Names(ArrayList fields)
         {
             List<string> names = new List<string>();
@@ -313,6 +369,37 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
 
             reloaded.UserStyles.Styles.Remove(khaki);
             Assert.True(reloaded.Save());
+        }
+
+        [Fact]
+        public void LayoutPageSavesTheLayoutPickedAfterBlock()
+        {
+            DesktopHost.Bind();
+            using (FeatureReportInfo info = new FeatureReportInfo(null, null))
+            using (ReportWizard.Pages.LayoutPageControl page = new ReportWizard.Pages.LayoutPageControl())
+            {
+                info.Layout = Core.Layouts.esriReportLayout.Block;
+                page.ReportInfo = info;
+                ((RadioButton)page.Controls.Find("rdoLayoutOutline", true).Single()).PerformClick();
+                page.SaveData();
+                Assert.Equal(Core.Layouts.esriReportLayout.Outline, info.Layout);
+            }
+        }
+
+        [Fact]
+        public void SorterBelowAGroupRowShowsTheSortFieldsInOrder()
+        {
+            using (FeatureReportInfo info = new FeatureReportInfo(null, null))
+            using (Controls.FieldSorterControl sorter = new Controls.FieldSorterControl())
+            {
+                info.SelectedItem = Parcels();
+                ReportField owner = (ReportField)info.SourceFields[1], area = (ReportField)info.SourceFields[2], id = (ReportField)info.SourceFields[0];
+                area.SortIndex = 0;
+                id.SortIndex = 1;
+                sorter.AvailableFields = new ArrayList { new GroupField(owner), id, area };
+                sorter.SortFields = new ArrayList { area, id };
+                Assert.Equal(new[] { "AREA", "OBJECTID" }, Names(sorter.SortFields));
+            }
         }
 
         [Fact]
