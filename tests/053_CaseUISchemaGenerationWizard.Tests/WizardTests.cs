@@ -124,6 +124,60 @@ namespace CaseUI.SchemaGenerationWizard.Tests
             }
         }
 
+        // A network as the model hands it to the network form: an edge class and a junction class,
+        // one subtype each, joined by a junction rule whose default junction is the valve.
+        [Fact]
+        public void NetworkForm_OpensWithTheFirstClassesConnectedSubtypesMarked()
+        {
+            var main = ComObject.Create<IUSubtype>(new { ID = "ST1", Name = "Main" });
+            var valve = ComObject.Create<IUSubtype>(new { ID = "ST2", Name = "Valve" });
+            var rule = ComObject.Create<IUJunctionRule>(new { ID = "R1", EdgeSubtype = main, JunctionSubtype = valve, DefaultJunction = true }, typeof(IUConnectivityRule));
+            IUGeometricNetwork gn = null;
+            Func<string, string, esriFeatureType, IUSubtype, IUFeatureClass> fc = (id, name, type, st) =>
+                ComObject.Create<IUFeatureClass>(new
+                {
+                    ID = id, ModelName = name, FeatureType = type, SubtypeCount = 1,
+                    get_Subtype = new Func<int, IUSubtype>(i => st),
+                    GeometricNetwork = new Func<IUGeometricNetwork>(() => gn)
+                }, typeof(IUTable), typeof(IUSubtypes), typeof(IUNetworkFeatureClass));
+            var classes = new[] { fc("FC1", "Mains", esriFeatureType.esriFTSimpleEdge, main), fc("FC2", "Valves", esriFeatureType.esriFTSimpleJunction, valve) };
+            ComObject.Set(main, "Table", classes[0]);
+            ComObject.Set(valve, "Table", classes[1]);
+            gn = ComObject.Create<IUGeometricNetwork>(new
+            {
+                Name = "Water", ConnectivityRuleCount = 1,
+                get_ConnectivityRule = new Func<int, IUConnectivityRule>(i => (IUConnectivityRule)rule),
+                FeatureClasses = new Func<IEnumUFeatureClass>(() =>
+                {
+                    var queue = new System.Collections.Generic.Queue<IUFeatureClass>();
+                    return ComObject.Create<IEnumUFeatureClass>(new
+                    {
+                        Reset = new Action(() => { queue.Clear(); foreach (var c in classes) queue.Enqueue(c); }),
+                        Next = new Func<IUFeatureClass>(() => queue.Count > 0 ? queue.Dequeue() : null)
+                    });
+                })
+            }, typeof(IUConnectivityRules));
+            GConstants.g_pModel = ComObject.Create<IUModel>(new
+            {
+                Version = esriUMLModelVersion.esriUMLModelVersionGeodatabase,
+                Workspace = ComObject.Create<IUWorkspace>(new { TargetWorkspace = ComObject.Create<IWorkspace>(new { Type = esriWorkspaceType.esriLocalDatabaseWorkspace }) })
+            });
+            try
+            {
+                using (var form = new GNPropsForm())
+                {
+                    form.Init(ref gn, null);
+                    TreeNode valveNode = Find<TreeView>(form, "tvwConnSubtypes").Nodes.Find("ST2", true).Single();
+                    Assert.Equal(5, valveNode.ImageIndex);   // the default junction image
+                    Assert.Equal("R1", valveNode.Tag);
+                }
+            }
+            finally
+            {
+                GConstants.g_pModel = null;
+            }
+        }
+
         [Fact]
         public void DefaultSettings_MayChangeFreely_BeforeTheSchemaIsCreated_OrWhenNotWarned_AndAnEmptyTableNameIsRefused()
         {
