@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
@@ -736,8 +737,10 @@ namespace ESRI.ArcGISExplorer.SearchControl
                 FillServersContributions(n, originalC);
                 FillServersStartItems(n);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                SearchCoreUtil.LogTraceException(ex.Message + " " + fedrated_search_url);
+                _hitsPerServer = new Dictionary<string, int>();
             }
         }
 
@@ -827,10 +830,10 @@ namespace ESRI.ArcGISExplorer.SearchControl
             {
                 
                 mExtent = mspatialFilter.Envelope ;
-                strMinX = mExtent.XMin.ToString() ; 
-                strMinY = mExtent.YMin.ToString();
-                strMaxX = mExtent.XMax.ToString();
-                strMaxY = mExtent.YMax.ToString();
+                strMinX = mExtent.XMin.ToString(CultureInfo.InvariantCulture) ; 
+                strMinY = mExtent.YMin.ToString(CultureInfo.InvariantCulture);
+                strMaxX = mExtent.XMax.ToString(CultureInfo.InvariantCulture);
+                strMaxY = mExtent.YMax.ToString(CultureInfo.InvariantCulture);
 
                 if (mspatialFilter.SpatialRelation == SearchSpatialRelation.Overlapping)
                 {
@@ -844,8 +847,8 @@ namespace ESRI.ArcGISExplorer.SearchControl
                 {
                     // double.MinValue and double.MaxValue mean no limit and leave the matching
                     // scale parameter out.
-                    minScale = mspatialFilter.MinScale == double.MinValue ? "" : mspatialFilter.MinScale.ToString();
-                    maxScale = mspatialFilter.MaxScale == double.MaxValue ? "" : mspatialFilter.MaxScale.ToString();
+                    minScale = mspatialFilter.MinScale == double.MinValue ? "" : mspatialFilter.MinScale.ToString(CultureInfo.InvariantCulture);
+                    maxScale = mspatialFilter.MaxScale == double.MaxValue ? "" : mspatialFilter.MaxScale.ToString(CultureInfo.InvariantCulture);
                 }
             }
 

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -246,7 +247,7 @@ namespace ESRI.ArcGISExplorer.SearchControl
             if (spatialFilter != null && spatialFilter.Envelope != null && !spatialFilter.Envelope.IsEmpty)
             {
                 IEnvelope env = spatialFilter.Envelope;
-                url += "&bbox=" + env.XMin.ToString() + "," + env.YMin.ToString() + "," + env.XMax.ToString() + "," + env.YMax.ToString();
+                url += "&bbox=" + env.XMin.ToString(CultureInfo.InvariantCulture) + "," + env.YMin.ToString(CultureInfo.InvariantCulture) + "," + env.XMax.ToString(CultureInfo.InvariantCulture) + "," + env.YMax.ToString(CultureInfo.InvariantCulture);
             }
             if (!string.IsNullOrEmpty(_sortField))
             {
