@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -637,8 +638,11 @@ namespace ESRI.ArcGISExplorer.SearchControl
             }
             ReadSetLocalizedSchemaFile();
 
-            // The indexer throws KeyNotFoundException for an id that is not in the schema.
-            localizedType = _typeIDAndDisplayNameDictionary[typeID];
+            // An id that is not in the schema falls back to the id itself.
+            if (!_typeIDAndDisplayNameDictionary.TryGetValue(typeID, out localizedType))
+            {
+                localizedType = typeID;
+            }
             return localizedType;
         }
         public void UpdateSearchContext(int ctx)
@@ -714,7 +718,8 @@ namespace ESRI.ArcGISExplorer.SearchControl
             // and returned. When both are missing, the earlier check returns null.
             if (textEnvelope == null || textEnvelope.IsEmpty || textEnvelope.Height <= 0 || textEnvelope.Width <= 0)
             {
-                mapEnvelope.Project(new SpatialReferenceEnvironmentClass().CreateGeographicCoordinateSystem((int)esriSRGeoCSType.esriSRGeoCS_WGS1984));
+                if (mapEnvelope != null)
+                    mapEnvelope.Project(new SpatialReferenceEnvironmentClass().CreateGeographicCoordinateSystem((int)esriSRGeoCSType.esriSRGeoCS_WGS1984));
                 return mapEnvelope; //return the map extent
             }
             else if (mapEnvelope == null || mapEnvelope.IsEmpty || mapEnvelope.Height <= 0 || mapEnvelope.Width <= 0)
@@ -770,10 +775,10 @@ namespace ESRI.ArcGISExplorer.SearchControl
                 string[] tempArr = catalogItem.Extent.Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 if (tempArr.Length == 4)
                 {
-                    double tempXmin = Convert.ToDouble(tempArr[0]);
-                    double tempYmin = Convert.ToDouble(tempArr[1]);
-                    double tempXmax = Convert.ToDouble(tempArr[2]);
-                    double tempYmax = Convert.ToDouble(tempArr[3]);
+                    double tempXmin = Convert.ToDouble(tempArr[0], CultureInfo.InvariantCulture);
+                    double tempYmin = Convert.ToDouble(tempArr[1], CultureInfo.InvariantCulture);
+                    double tempXmax = Convert.ToDouble(tempArr[2], CultureInfo.InvariantCulture);
+                    double tempYmax = Convert.ToDouble(tempArr[3], CultureInfo.InvariantCulture);
 
                     itemEnvelope = new EnvelopeClass();
                     itemEnvelope.SpatialReference = new SpatialReferenceEnvironmentClass()
