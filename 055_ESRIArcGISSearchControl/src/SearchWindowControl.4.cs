@@ -6,6 +6,7 @@ using System.Collections;
 using System.IO;
 using System.Web.Script.Serialization;
 using System.Reflection;
+using System.Globalization;
 
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
@@ -927,12 +928,13 @@ namespace ESRI.ArcGISExplorer.SearchControl
                     // xmin ymin xmax ymax, for example "-10 40 5 50". Any other count of tokens
                     // leaves extent null and the item is skipped.
                     bbox = item.Extent.Split(separator,StringSplitOptions.RemoveEmptyEntries);
-                    if (bbox.Length == 4)
+                    double nXMin, nYMin, nXMax, nYMax;
+                    if (bbox.Length == 4
+                        && Double.TryParse(bbox[0], NumberStyles.Float, CultureInfo.InvariantCulture, out nXMin)
+                        && Double.TryParse(bbox[1], NumberStyles.Float, CultureInfo.InvariantCulture, out nYMin)
+                        && Double.TryParse(bbox[2], NumberStyles.Float, CultureInfo.InvariantCulture, out nXMax)
+                        && Double.TryParse(bbox[3], NumberStyles.Float, CultureInfo.InvariantCulture, out nYMax))
                     {
-                        double nXMin = Convert.ToDouble(bbox[0]);
-                        double nYMin = Convert.ToDouble(bbox[1]);
-                        double nXMax = Convert.ToDouble(bbox[2]);
-                        double nYMax = Convert.ToDouble(bbox[3]);
 
                         //create envelope element
                         extent = new EnvelopeClass();
