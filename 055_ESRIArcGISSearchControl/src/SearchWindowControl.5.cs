@@ -1034,8 +1034,7 @@ namespace ESRI.ArcGISExplorer.SearchControl
 
                         if (!redirectUri.IsAbsoluteUri)
                         {
-                            int index = request.RequestUri.AbsoluteUri.IndexOf(request.RequestUri.AbsolutePath);
-                            redirectUri = new Uri(request.RequestUri.AbsoluteUri.Substring(0, index) + resp.Headers["Location"], UriKind.Absolute);
+                            redirectUri = new Uri(resp.ResponseUri, resp.Headers["Location"]);
                         }
 
 
