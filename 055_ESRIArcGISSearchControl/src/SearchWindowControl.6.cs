@@ -189,9 +189,7 @@ namespace ESRI.ArcGISExplorer.SearchControl
                         //Location is required and should be absolute, 
                         //but some servers return relative url
                         {
-                            int port_pos = request.RequestUri.AbsoluteUri.IndexOf(request.RequestUri.AbsolutePath);
-                            redirect_location = new Uri(request.RequestUri.AbsoluteUri.Substring(0, port_pos) +
-                               response.Headers["Location"], UriKind.Absolute);
+                            redirect_location = new Uri(response.ResponseUri, response.Headers["Location"]);
                         }
                         // Both references point at the same response; it is closed before the next
                         // request so each hop holds only one open connection.
@@ -228,10 +226,9 @@ namespace ESRI.ArcGISExplorer.SearchControl
 
                     foreach (string field in fields)
                     {
-                        string[] keyValue = field.Split('=');
-                        // Fields without exactly one '=' are skipped but still counted, so a value
-                        // containing '=' is dropped, and if the first field has no '=' the cookie
-                        // gets no name.
+                        string[] keyValue = field.Split(new char[] { '=' }, 2);
+                        // Fields without an '=' are skipped but still counted, so if the first
+                        // field has no '=' the cookie gets no name.
                         if (keyValue.Length == 2)
                         {
                             // Only the first field is taken as name and value; later fields are
