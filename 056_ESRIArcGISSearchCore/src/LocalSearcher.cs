@@ -179,12 +179,11 @@ namespace ESRI.ArcGIS.SearchCore
                     return listOfIDs;
             }
 
-            // An empty page is answered by running the search again with the current text. topDocs
-            // is not refreshed afterwards, so the check below still sees the earlier empty page
-            // and returns no IDs.
+            // An empty page is answered by running the search again with the current text. The
+            // page is then fetched again from the collector of that run.
             if (topDocs.scoreDocs == null || topDocs.scoreDocs.Length == 0)
             {
-                if (!Search(SearchText))
+                if (!Search(SearchText) || (topDocs = _collector.TopDocs(spliceStartIndex, nItems)) == null)
                     return listOfIDs;
             }
 
@@ -316,8 +315,8 @@ namespace ESRI.ArcGIS.SearchCore
             }
 
             // A fresh collector is needed for each run because hits accumulate into it. A null
-            // collector therefore also forces Initialize.
-            if (_isDirty || _booleanQuery == null || _collector == null)
+            // collector, or one that already holds hits, therefore also forces Initialize.
+            if (_isDirty || _booleanQuery == null || _collector == null || _collector.GetTotalHits() > 0)
             {
                 if (Initialize() == false)
                 {
@@ -1018,9 +1017,8 @@ namespace ESRI.ArcGIS.SearchCore
             if (doc.GetField("guid") != null) catItem.Guid = doc.GetField("guid").StringValue();
             if (doc.GetField("catalogpath") != null) catItem.CatalogPath = doc.GetField("catalogpath").StringValue();
 
-            // The name field is read before its null check, so a document without "name" throws
-            // here.
-            String catalogPath = doc.GetField("name").StringValue();
+            // The name field is read only when the document has it.
+            String catalogPath = doc.GetField("name") != null ? doc.GetField("name").StringValue() : null;
             if (doc.GetField("name") != null) catItem.Name = catalogPath;
             if (doc.GetField("title") != null) catItem.Title = doc.GetField("title").StringValue();
             if (doc.GetField("type") != null) catItem.Type = doc.GetField("type").StringValue();
