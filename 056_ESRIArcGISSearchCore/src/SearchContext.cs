@@ -103,12 +103,12 @@ namespace ESRI.ArcGIS.SearchCore
                                         " OR type:" + Properties.Resources.Toolbox.ToLower() + ")";
                     break;
                 case SearchContextType.eSearchMapTool:
-                    // Unlike the other branches, these resource words are not lower-cased, so the
-                    // match depends on the casing stored in the resources.
-                    strFilter = "(typekeywords:" + Properties.Resources.Map +
-                                        " OR type:" + Properties.Resources.Tool  +
-                                        " OR type:" + Properties.Resources.Toolset +
-                                        " OR type:" + Properties.Resources.Toolbox + ")";
+                    // As in the other branches, these resource words are lower-cased, so the
+                    // match does not depend on the casing stored in the resources.
+                    strFilter = "(typekeywords:" + Properties.Resources.Map.ToLower() +
+                                        " OR type:" + Properties.Resources.Tool.ToLower()  +
+                                        " OR type:" + Properties.Resources.Toolset.ToLower() +
+                                        " OR type:" + Properties.Resources.Toolbox.ToLower() + ")";
                     break;
                 case SearchContextType.eSearchImage:
                     strFilter = "typekeywords:" + Properties.Resources.Raster.ToLower();
