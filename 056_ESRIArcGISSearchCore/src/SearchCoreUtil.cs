@@ -941,7 +941,7 @@ namespace ESRI.ArcGIS.SearchCore
 			doc.Add(new Field("Title", item.Title, Lucene.Net.Documents.Field.Store.YES, Lucene.Net.Documents.Field.Index.ANALYZED));
 			double distance = GetDistance(item.Extent, x, y);
 			// Distances are computed per item here.
-			new NumericField("Distance", Field.Store.YES, true).SetDoubleValue(distance);
+			doc.Add(new NumericField("Distance", Field.Store.YES, true).SetDoubleValue(distance));
 			writer.AddDocument(doc);
 		}
 
@@ -963,10 +963,10 @@ namespace ESRI.ArcGIS.SearchCore
             if (arrayExtent.Length != 4)
                 return distance;
 
-            double minx = Convert.ToDouble(arrayExtent[0]);
-            double miny = Convert.ToDouble(arrayExtent[1]);
-            double maxx = Convert.ToDouble(arrayExtent[2]);
-            double maxy = Convert.ToDouble(arrayExtent[3]);
+            double minx = Convert.ToDouble(arrayExtent[0], CultureInfo.InvariantCulture);
+            double miny = Convert.ToDouble(arrayExtent[1], CultureInfo.InvariantCulture);
+            double maxx = Convert.ToDouble(arrayExtent[2], CultureInfo.InvariantCulture);
+            double maxy = Convert.ToDouble(arrayExtent[3], CultureInfo.InvariantCulture);
 
             // y is the latitude and x the longitude of the reference point, both in degrees. They
             // are compared with the centre of the item extent.
@@ -996,10 +996,10 @@ namespace ESRI.ArcGIS.SearchCore
 			if (coords.Length != 4)
 				return Double.MaxValue;
 
-			double minx = Convert.ToDouble(coords[0]);
-			double miny = Convert.ToDouble(coords[1]);
-			double maxx = Convert.ToDouble(coords[2]);
-			double maxy = Convert.ToDouble(coords[3]);
+			double minx = Convert.ToDouble(coords[0], CultureInfo.InvariantCulture);
+			double miny = Convert.ToDouble(coords[1], CultureInfo.InvariantCulture);
+			double maxx = Convert.ToDouble(coords[2], CultureInfo.InvariantCulture);
+			double maxy = Convert.ToDouble(coords[3], CultureInfo.InvariantCulture);
 
 			ESRI.ArcGIS.Geometry.Envelope envelope = new ESRI.ArcGIS.Geometry.EnvelopeClass();
 			envelope.SpatialReference = (new ESRI.ArcGIS.Geometry.SpatialReferenceEnvironmentClass()).CreateGeographicCoordinateSystem((int)esriSRGeoCSType.esriSRGeoCS_WGS1984);
@@ -1072,18 +1072,16 @@ namespace ESRI.ArcGIS.SearchCore
 
 		public static ArrayList GetExactResultsOnly(ArrayList retArray, Dictionary<string, object[]> exactFieldValues)
 		{
-			// The values are concatenated without separators. An item is kept when its type occurs
-			// anywhere as a substring of that text. For example, values "Map" and "Layer" give
-			// "MapLayer", which also keeps a type "pLa".
-			string selectedTypes = " ";
+			// The values of all fields are collected. An item is kept when its type equals one of
+			// those values exactly.
+			List<string> selectedTypes = new List<string>();
 			foreach (string field in exactFieldValues.Keys)
 			{
 				foreach (string fieldValue in exactFieldValues[field])
 				{
-					selectedTypes += fieldValue;
+					selectedTypes.Add(fieldValue);
 				}
 			}
-			selectedTypes = selectedTypes.Trim();
 
 			ArrayList finalres = new ArrayList(retArray.Count);
 			foreach (CatalogItem ci in retArray.Cast<CatalogItem>().Where(ci => selectedTypes.Contains(ci.Type)))
@@ -1631,10 +1629,10 @@ namespace ESRI.ArcGIS.SearchCore
 				ci.Extent = node.SelectSingleNode(EXTENT) == null ? string.Empty : node.SelectSingleNode(EXTENT).InnerText;
 				ci.Guid = node.SelectSingleNode(GUID) == null ? string.Empty : node.SelectSingleNode(GUID).InnerText;
 				thumbNail = node.SelectSingleNode(THUMBNAIL) == null ? string.Empty : node.SelectSingleNode(THUMBNAIL).InnerText;
+				ci.Type = node.SelectSingleNode(TYPE).InnerText;
 				if (string.IsNullOrEmpty(thumbNail))
 				{
-					// ci.Type is still unset at this point; it is assigned only after the
-					// thumbnail is chosen.
+					// ci.Type is assigned before the thumbnail is chosen.
 					if (IsContainerItem(ci.Type.ToLower()))
 						ci.Thumbnail = GetArcGISInstallDir() + ICONS_FOLDER + @"EmptyThumbnail.png";
 					else
@@ -1695,6 +1693,7 @@ namespace ESRI.ArcGIS.SearchCore
 				ci.Extent = node.SelectSingleNode(EXTENT) == null ? string.Empty : node.SelectSingleNode(EXTENT).InnerText;
 				ci.Guid = node.SelectSingleNode(GUID) == null ? string.Empty : node.SelectSingleNode(GUID).InnerText;
 				thumbNail = node.SelectSingleNode(THUMBNAIL) == null ? string.Empty : node.SelectSingleNode(THUMBNAIL).InnerText;
+				ci.Type = node.SelectSingleNode(TYPE).InnerText;
 				if (string.IsNullOrEmpty(thumbNail))
 				{
 					if (IsContainerItem(ci.Type.ToLower()))
@@ -2242,18 +2241,20 @@ namespace ESRI.ArcGIS.SearchCore
 				{
 					foreach (double[] arrayItem in onlineItem.Extent)
 					{
+						if (arrayItem == null)
+							continue;
 						// Each pair becomes "x y ". Two corner pairs give the "minx miny maxx maxy
 						// " form that GetDistance and GetItemArea split on spaces.
-						extent += (arrayItem.GetValue(0).ToString() + " " + arrayItem.GetValue(1).ToString() + " ");
+						extent += (arrayItem[0].ToString(CultureInfo.InvariantCulture) + " " + arrayItem[1].ToString(CultureInfo.InvariantCulture) + " ");
 					}
 				}
 				ci.Extent = extent;
 				ci.Guid = onlineItem.ID == null ? string.Empty : onlineItem.ID;
 				thumbNail = onlineItem.Thumbnail == null ? string.Empty : onlineItem.Thumbnail;
+				ci.Type = onlineItem.Type == null ? string.Empty : onlineItem.Type;
 				if (string.IsNullOrEmpty(thumbNail))
 				{
-					// ci.Type is assigned further down, so it is still the CatalogItem's initial
-					// value here.
+					// ci.Type is assigned before the thumbnail is chosen.
 					if (IsContainerItem(ci.Type.ToLower()))
 						ci.Thumbnail = GetArcGISInstallDir() + ICONS_FOLDER + @"EmptyThumbnail.png";
 					else
@@ -2641,7 +2642,7 @@ namespace ESRI.ArcGIS.SearchCore
 				TypeKeywords = new List<string>();
 				Tags = new List<string>();
 				// Extent defaults to two empty rows. When the portal sends no extent, the loop in
-				// LoadCIsFromJson would hit null rows.
+				// LoadCIsFromJson skips those null rows.
 				Extent = new double[2][];
 			}
 		}
