@@ -1128,18 +1128,17 @@ namespace ESRI.ArcGIS.SearchCore
                     {
                         BooleanQuery subQuery = new BooleanQuery();
 
-                        // Disjoint: excludes layers with any edge coordinate inside the box. This
-                        // does not check both axes together, so layers that only cross the box, or
-                        // enclose it, still pass.
-                        Query minX = NumericRangeQuery.NewDoubleRange("minx", xmin, xmax, true, true);
-                        Query maxX = NumericRangeQuery.NewDoubleRange("maxx", xmin, xmax, true, true);
-                        Query minY = NumericRangeQuery.NewDoubleRange("miny", ymin, ymax, true, true);
-                        Query maxY = NumericRangeQuery.NewDoubleRange("maxy", ymin, ymax, true, true);
+                        // Disjoint: excludes layers whose extent overlaps the box on both the x and
+                        // y axes, touching edges included.
+                        Query minX = NumericRangeQuery.NewDoubleRange("minx", maxNeg, xmax, true, true);
+                        Query maxX = NumericRangeQuery.NewDoubleRange("maxx", xmin, maxPos, true, true);
+                        Query minY = NumericRangeQuery.NewDoubleRange("miny", maxNeg, ymax, true, true);
+                        Query maxY = NumericRangeQuery.NewDoubleRange("maxy", ymin, maxPos, true, true);
 
-                        subQuery.Add(minX, Occur.SHOULD);
-                        subQuery.Add(maxX, Occur.SHOULD);
-                        subQuery.Add(minY, Occur.SHOULD);
-                        subQuery.Add(maxY, Occur.SHOULD);
+                        subQuery.Add(minX, Occur.MUST);
+                        subQuery.Add(maxX, Occur.MUST);
+                        subQuery.Add(minY, Occur.MUST);
+                        subQuery.Add(maxY, Occur.MUST);
 
                         BooleanQuery boolNOTQuery = new BooleanQuery();
                         // A MUST_NOT clause alone matches nothing in Lucene, so all documents are

@@ -307,7 +307,8 @@ namespace ESRI.ArcGIS.SearchCore
             }
 
             BooleanQuery wholeQuery = new BooleanQuery();
-            wholeQuery.Add(query, BooleanClause.Occur.MUST);
+            if (query != null)
+                wholeQuery.Add(query, BooleanClause.Occur.MUST);
 
             // The spatial and scale clauses are applied only with a non-empty envelope, so a scale
             // range without an extent filters nothing.
@@ -336,9 +337,9 @@ namespace ESRI.ArcGIS.SearchCore
             try
             {
                 if (multiSearcher != null)
-                    hits = wholeQuery != null ? multiSearcher.Search(wholeQuery) : null;
+                    hits = wholeQuery != null ? multiSearcher.Search(wholeQuery, sortFilter) : null;
                 else
-                    hits = wholeQuery != null ? searcher.Search(wholeQuery) : null;
+                    hits = wholeQuery != null ? searcher.Search(wholeQuery, sortFilter) : null;
             }
             catch (System.Exception ex)
             {
@@ -877,21 +878,21 @@ namespace ESRI.ArcGIS.SearchCore
                         spatialQuery.Add(data1maxy, BooleanClause.Occur.MUST);
                         break;
                     }
-                // Every document except those with any single edge coordinate inside the filter's
-                // x or y range. MatchAllDocsQuery is needed because a BooleanQuery with only
+                // Every document except those whose extent overlaps the filter on both the x and
+                // y axes, touching edges included. MatchAllDocsQuery is needed because a BooleanQuery with only
                 // MUST_NOT matches nothing.
                 case SearchSpatialRelation.esriSearchSpatialDisjoint:
                     {
                         //left
                         BooleanQuery relationBqSide1 = new BooleanQuery();
-                        Query data1minQuery2 = NumericRangeQuery.NewDoubleRange("minx", minx, maxx, true, true);
-                        Query data1maxQuery2 = NumericRangeQuery.NewDoubleRange("maxx", minx, maxx, true, true);
-                        Query data1minyQuery2 = NumericRangeQuery.NewDoubleRange("miny", miny, maxy, true, true);
-                        Query data1maxyQuery2 = NumericRangeQuery.NewDoubleRange("maxy", miny, maxy, true, true);
-                        relationBqSide1.Add(data1minQuery2, BooleanClause.Occur.SHOULD);
-                        relationBqSide1.Add(data1maxQuery2, BooleanClause.Occur.SHOULD);
-                        relationBqSide1.Add(data1minyQuery2, BooleanClause.Occur.SHOULD);
-                        relationBqSide1.Add(data1maxyQuery2, BooleanClause.Occur.SHOULD);
+                        Query data1minQuery2 = NumericRangeQuery.NewDoubleRange("minx", fieldMin, maxx, true, true);
+                        Query data1maxQuery2 = NumericRangeQuery.NewDoubleRange("maxx", minx, fieldMax, true, true);
+                        Query data1minyQuery2 = NumericRangeQuery.NewDoubleRange("miny", fieldMin, maxy, true, true);
+                        Query data1maxyQuery2 = NumericRangeQuery.NewDoubleRange("maxy", miny, fieldMax, true, true);
+                        relationBqSide1.Add(data1minQuery2, BooleanClause.Occur.MUST);
+                        relationBqSide1.Add(data1maxQuery2, BooleanClause.Occur.MUST);
+                        relationBqSide1.Add(data1minyQuery2, BooleanClause.Occur.MUST);
+                        relationBqSide1.Add(data1maxyQuery2, BooleanClause.Occur.MUST);
 
                         BooleanQuery relationBqSide2 = new BooleanQuery();
                         relationBqSide2.Add(new MatchAllDocsQuery(), BooleanClause.Occur.SHOULD);

@@ -297,6 +297,8 @@ namespace Lucene.Net.Search
         public abstract Hits Search(Query query);
         public abstract void Close();
 
+        public virtual Hits Search(Query query, Sort sort) { throw new NotSupportedException(); }
+
         public virtual void Search(Query query, Collector results) { throw new NotSupportedException(); }
         public virtual TopDocs Search(Query query, int n) { throw new NotSupportedException(); }
         public virtual TopDocs Search(Query query, Filter filter, int n) { throw new NotSupportedException(); }
@@ -387,6 +389,17 @@ namespace Lucene.Net.Search
                     hits.Add(new KeyValuePair<int, float>(i, s));
             }
             hits.Sort((a, b) => a.Value != b.Value ? b.Value.CompareTo(a.Value) : a.Key.CompareTo(b.Key));
+            return new Hits(reader, hits);
+        }
+
+        /// <summary>Every matching document, in the order of the sort (highest score first when null).</summary>
+        public override Hits Search(Query query, Sort sort)
+        {
+            TopFieldCollector collector = TopFieldCollector.create(sort, 0, false, true, false, true);
+            Search(query, collector);
+            List<KeyValuePair<int, float>> hits = new List<KeyValuePair<int, float>>();
+            foreach (ScoreDoc hit in collector.TopDocs().scoreDocs)
+                hits.Add(new KeyValuePair<int, float>(hit.doc, hit.score));
             return new Hits(reader, hits);
         }
 

@@ -441,6 +441,8 @@ namespace Lucene.Net.Search
 
         public override Hits Search(Query query) { return combined.Search(query); }
 
+        public override Hits Search(Query query, Sort sort) { return combined.Search(query, sort); }
+
         public override void Search(Query query, Collector results) { combined.Search(query, results); }
 
         public override TopDocs Search(Query query, Filter filter, int n) { return combined.Search(query, filter, n); }
