@@ -294,6 +294,8 @@ namespace ESRI.ArcGIS.WebServices
 
 			this.Impersonate();
 
+			try
+			{
 			AGSServerConnection conn = Utility.GetAGSConnection(m_server, true);
 			IServerObjectAdmin soAdmin = conn.ServerObjectAdmin;
 
@@ -312,7 +314,11 @@ namespace ESRI.ArcGIS.WebServices
 			m_indexLocation = m_indexLocation + @"\" + m_serviceInfo.ServerObjectName;
 			m_indexFolder = m_indexLocation + @"\Index\Index";
 
-			this.StopImpersonating();
+			}
+			finally
+			{
+				this.StopImpersonating();
+			}
 
 			string op = GetOperation(ctx);			
 
@@ -395,9 +401,11 @@ namespace ESRI.ArcGIS.WebServices
 				string thumbnailPath = thumbnailFolder + m_thumbnailid;
 				if(IsInFolder(thumbnailFolder, thumbnailPath) && File.Exists(thumbnailPath))
 				{
-					thumbnailStream = new FileStream(thumbnailPath,FileMode.Open,FileAccess.Read,FileShare.Read);
-					ctx.Response.ContentType = "image/jpeg";
-					SendStream(thumbnailStream,ctx);
+					using (thumbnailStream = new FileStream(thumbnailPath,FileMode.Open,FileAccess.Read,FileShare.Read))
+					{
+						ctx.Response.ContentType = "image/jpeg";
+						SendStream(thumbnailStream,ctx);
+					}
 				}						
 			}
 			catch(Exception e)
@@ -1087,7 +1095,8 @@ namespace ESRI.ArcGIS.WebServices
 
             int startPos = searchText.IndexOf("(");
             int endPos = searchText.IndexOf(")");
-            string group = searchText.Substring(startPos, endPos - startPos + 1);
+            // Text without a bracketed group is taken as one group up to its AND clause, as if bracketed.
+            string group = (startPos == -1 || endPos < startPos) ? "(" + searchText.Split(new string[] { "AND" }, 2, StringSplitOptions.None)[0].Trim() + ")" : searchText.Substring(startPos, endPos - startPos + 1);
 
             startPos = searchText.IndexOf("AND");
             if (startPos != -1)
