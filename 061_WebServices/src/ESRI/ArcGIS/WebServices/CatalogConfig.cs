@@ -110,10 +110,11 @@ namespace ESRI.ArcGIS.WebServices
                 HttpRuntime.Cache.Insert(SERVICES, htService, null, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, 0, m_cacheRefreshTimeInSeconds));
             }
 
-            // Trim removes any of the characters '.', 'a', 'g', 's', 'x' from both ends, not the
-            // literal suffix, so a name such as "maps.agsx" loses its trailing "s" too and becomes
-            // "map".
-            String url = ctx.Request.AppRelativeCurrentExecutionFilePath.Trim(".agsx".ToCharArray());
+            // Only the literal ".agsx" suffix is removed, so a name such as "maps.agsx" becomes
+            // "maps".
+            String url = ctx.Request.AppRelativeCurrentExecutionFilePath;
+            if (url.EndsWith(".agsx", StringComparison.OrdinalIgnoreCase))
+                url = url.Substring(0, url.Length - ".agsx".Length);
             // TrimStart drops every leading '~' and '/' character, so "~/folder/svc" becomes
             // "folder/svc".
             url = url.TrimStart("~/".ToCharArray());
@@ -131,7 +132,10 @@ namespace ESRI.ArcGIS.WebServices
             {
                 return null;
             }
-            htService[url.ToLower()] = agsService;
+            lock (htService.SyncRoot)
+            {
+                htService[url.ToLower()] = agsService;
+            }
 
             return agsService;
         }
@@ -142,7 +146,9 @@ namespace ESRI.ArcGIS.WebServices
             htService = (Hashtable)HttpRuntime.Cache[SERVICES];
             // Lower-cased before the leading "~/" is stripped and without URL decoding, so a key
             // stored from an encoded path in GetServiceInfo is not matched here.
-            String url = HttpContext.Current.Request.AppRelativeCurrentExecutionFilePath.Trim(".agsx".ToCharArray()).ToLower();
+            String url = HttpContext.Current.Request.AppRelativeCurrentExecutionFilePath.ToLower();
+            if (url.EndsWith(".agsx"))
+                url = url.Substring(0, url.Length - ".agsx".Length);
             url = url.TrimStart("~/".ToCharArray());
             if (htService != null)
                 htService.Remove(url);
@@ -174,8 +180,8 @@ namespace ESRI.ArcGIS.WebServices
                     return;
                 }
                 htServerObjTypes = new Hashtable();
-                // The table is cached before it is filled, so if the server call below throws, the
-                // empty or partial table stays cached and later calls return without retrying.
+                // The table is cached before it is filled; if the server call below throws, it is
+                // removed again so a later call rebuilds it.
                 HttpRuntime.Cache.Insert(SERVER_OBJECT_TYPES, htServerObjTypes);
 
                 Impersonate();
@@ -234,6 +240,7 @@ namespace ESRI.ArcGIS.WebServices
             }
             catch
             {
+                HttpRuntime.Cache.Remove(SERVER_OBJECT_TYPES);
             }
             finally
             {
@@ -287,17 +294,23 @@ namespace ESRI.ArcGIS.WebServices
                 m_impersonation.Impersonate();
             }
 
-            ESRI.ArcGIS.ADF.Connection.AGS.AGSServerConnection conn = new ESRI.ArcGIS.ADF.Connection.AGS.AGSServerConnection(config.GISServers[0].ServerNames[0], null, true);
-            ESRI.ArcGIS.Server.IServerObjectAdmin4 soa4 = conn.ServerObjectAdmin as ESRI.ArcGIS.Server.IServerObjectAdmin4;
-            if (soa4 != null)
+            ESRI.ArcGIS.Server.IServerObjectAdmin4 soa4 = null;
+            try
             {
-                m_isSecurityEnabled = soa4.IsSecurityEnabled;
+                ESRI.ArcGIS.ADF.Connection.AGS.AGSServerConnection conn = new ESRI.ArcGIS.ADF.Connection.AGS.AGSServerConnection(config.GISServers[0].ServerNames[0], null, true);
+                soa4 = conn.ServerObjectAdmin as ESRI.ArcGIS.Server.IServerObjectAdmin4;
+                if (soa4 != null)
+                {
+                    m_isSecurityEnabled = soa4.IsSecurityEnabled;
+                }
             }
-
-            if (m_impersonation != null)
+            finally
             {
-                m_impersonation.UndoImpersonation();
-                m_impersonation = null;
+                if (m_impersonation != null)
+                {
+                    m_impersonation.UndoImpersonation();
+                    m_impersonation = null;
+                }
             }
             
             // Uses the request of the current HttpContext rather than the ctx argument for the

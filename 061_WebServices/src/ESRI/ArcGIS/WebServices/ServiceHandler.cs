@@ -109,7 +109,9 @@ namespace ESRI.ArcGIS.WebServices
                 m_catAdmin = m_ctx.CreateObject("esriServer.ServiceCatalog") as IServiceCatalogAdmin;
 
 
-                string strUrl = ctx.Request.AppRelativeCurrentExecutionFilePath.Trim(".agsx".ToCharArray());
+                string strUrl = ctx.Request.AppRelativeCurrentExecutionFilePath;
+                if (strUrl.EndsWith(".agsx", StringComparison.OrdinalIgnoreCase))
+                    strUrl = strUrl.Substring(0, strUrl.Length - ".agsx".Length);
                 strUrl = strUrl.TrimStart(new Char[] { '~', '/' });
                 strUrl = ctx.Server.UrlDecode(strUrl);
 
@@ -129,7 +131,10 @@ namespace ESRI.ArcGIS.WebServices
 
                 string msEleName = string.Format(@"{0}_{1}", strService, service.Type);
                 
-                byte[] xmlBytes = m_catAdmin.GetDescriptionDocument(msEleName, service.Type, GetUrl(ctx).TrimEnd(".agsx".ToCharArray()));
+                string serviceUrl = GetUrl(ctx);
+                if (serviceUrl.EndsWith(".agsx", StringComparison.OrdinalIgnoreCase))
+                    serviceUrl = serviceUrl.Substring(0, serviceUrl.Length - ".agsx".Length);
+                byte[] xmlBytes = m_catAdmin.GetDescriptionDocument(msEleName, service.Type, serviceUrl);
 
                 WriteBinaryResponse(ctx.Response, xmlBytes, "text/xml");
             }

@@ -279,9 +279,10 @@ namespace ESRI.ArcGIS.WebServices
             //URL Parts: (<folder>)(<servicename>)(<resttype>)(<extensiontype>)
             IsServiceCatalog = Utility.IsServiceCatalogRequest(ctx);
 
-            // TrimEnd takes a set of characters, not a suffix, so any trailing '.', 'a', 'g', 's'
-            // or 'x' characters are removed.
-            Url = ctx.Request.Path.TrimEnd(".agsx".ToCharArray());
+            // Only the literal ".agsx" suffix is removed.
+            Url = ctx.Request.Path;
+            if (Url.EndsWith(".agsx", StringComparison.OrdinalIgnoreCase))
+                Url = Url.Substring(0, Url.Length - ".agsx".Length);
             string[] urlParts = url.Split("/".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
             if (!IsServiceCatalog)

@@ -170,13 +170,14 @@ namespace ESRI.ArcGIS.WebServices
             if (soTypes == null)
             {
                 CatalogConfig config = GetCatalogConfig(ctx);
-                // Fills the cache entry that is read again on the next line; if the insert does
-                // not take, the cast gives null and the lookup below throws.
+                // Fills the cache entry that is read again on the next line; when the server
+                // could not be read the entry is gone, and the type counts as unknown until a
+                // later request reads it.
                 config.InsertServerObjectTypesHash();
                 soTypes = (Hashtable)HttpRuntime.Cache[SERVER_OBJECT_TYPES];
             }
 
-            if (soTypes[soType.ToLower()] == null)
+            if (soTypes == null || soTypes[soType.ToLower()] == null)
                 return ServerObectType.None;
 
             return (ServerObectType)soTypes[soType.ToLower()];
