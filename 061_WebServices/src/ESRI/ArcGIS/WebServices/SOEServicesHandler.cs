@@ -98,9 +98,9 @@ namespace ESRI.ArcGIS.WebServices
             requestBody = TryReadStringRequest(ctx.Request);
             
             requestQueryString = ctx.Request.QueryString.ToString();
-            // The query string is decoded, then path-encoded again, so spaces reach the extension
+            // The query string stays encoded, with "+" for a space replaced, so spaces reach the extension
             // as %20 rather than "+".
-            requestQueryString = HttpUtility.UrlPathEncode(HttpUtility.UrlDecode(requestQueryString, System.Text.Encoding.UTF8));
+            requestQueryString = requestQueryString.Replace("+", "%20");
            
             // The URL is built from the request's host header and the configured service URL, not
             // from the raw request URL.
