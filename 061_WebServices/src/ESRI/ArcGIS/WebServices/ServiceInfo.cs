@@ -348,8 +348,8 @@ namespace ESRI.ArcGIS.WebServices
             else if (rc == ServerObectType.Both)
             {
                 // The last part can name either a server object or an extension, so it is
-                // classified again to decide how to lay out the parts.
-                ServerObectType rc2 = Utility.GetServerObjectType(urlParts[urlParts.Length - 1], ctx);
+                // the part before it that is classified to decide how to lay out the parts.
+                ServerObectType rc2 = urlParts.Length > 1 ? Utility.GetServerObjectType(urlParts[urlParts.Length - 2], ctx) : ServerObectType.Both;
                 if (rc2 == ServerObectType.None)
                 {
                     if (urlParts.Length == 2)
