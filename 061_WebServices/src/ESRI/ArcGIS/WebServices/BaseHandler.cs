@@ -247,6 +247,13 @@ namespace ESRI.ArcGIS.WebServices
 
             string service = m_serviceInfo.ServerObjectName + "." + m_serviceInfo.ServerObjectType;
             string key = ctx.User.Identity.Name + ":" + service;
+            if (String.IsNullOrEmpty(ctx.User.Identity.AuthenticationType))
+            {
+                string token = ctx.Request.QueryString["token"];
+                if (token == null && ctx.Request.Cookies[TokenService.Token.CookieKey] != null)
+                    token = ctx.Request.Cookies[TokenService.Token.CookieKey].Value;
+                key = ":" + (token ?? String.Empty) + ":" + service;
+            }
 
             if (HttpRuntime.Cache[key] != null)
                 return (bool)HttpRuntime.Cache[key];

@@ -975,6 +975,13 @@ namespace ESRI.ArcGIS.WebServices
 
             string objName = m_serviceInfo.ServerObjectName + "." + m_serviceInfo.ServerObjectType;
             string key = ctx.User.Identity.Name + ":" + objName;
+            if (String.IsNullOrEmpty(ctx.User.Identity.AuthenticationType))
+            {
+                string token = ctx.Request.QueryString["token"];
+                if (token == null && ctx.Request.Cookies[TokenService.Token.CookieKey] != null)
+                    token = ctx.Request.Cookies[TokenService.Token.CookieKey].Value;
+                key = ":" + (token ?? String.Empty) + ":" + objName;
+            }
 
             object cached = System.Web.HttpRuntime.Cache[key];
             if (cached != null)
