@@ -98,7 +98,8 @@ namespace ESRI.ArcGIS.WebServices
         public bool GetOffset(long ty, long tx, ref long offset)
         {
             long tileCols = (m_tileEndCol - m_tileStartCol) + 1;
-            offset = ((tileCols * (tx - m_tileStartCol)) + ty - m_tileStartRow) + 1;
+            long tileRows = (m_tileEndRow - m_tileStartRow) + 1;
+            offset = ((tileRows * (tx - m_tileStartCol)) + ty - m_tileStartRow) + 1;
             return true;
         }
     }
