@@ -92,7 +92,7 @@ namespace ESRI.ArcGIS.WebServices.VFileLib
             m_neverMemoryMap = neverMemoryMap;
 
             // Go ahead and attempt to open the file.  This may fail if the sharing mode doesn't permit access:
-            m_dataFile = new FileStream(m_path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
+            m_dataFile = new FileStream(m_path, System.IO.FileMode.Open, System.IO.FileAccess.Read, m_shareWrite ? System.IO.FileShare.ReadWrite : System.IO.FileShare.Read);
 
             // Now read the header:
             if (!ReadHeader()) return false;
@@ -203,9 +203,12 @@ namespace ESRI.ArcGIS.WebServices.VFileLib
             if (IsOpen())
             {
                 m_dataFile.Close();
+                m_dataFile = null;
                 m_currentFilePos = 0;
 
-                m_index.Close();
+                if (m_index != null)
+                    m_index.Close();
+                m_index = null;
             }
 
             return true;
@@ -345,7 +348,11 @@ namespace ESRI.ArcGIS.WebServices.VFileLib
             if (this.m_index.IsValidRecordNumber(recNum) == false)
                 return 0;
 
-            if (ReadRecordHeader(m_index.GetFilePosition(recNum)) == false)
+            long filePos = m_index.GetFilePosition(recNum);
+            if (filePos <= 0)
+                return 0;
+
+            if (ReadRecordHeader(filePos) == false)
                 return 0;
 
             return  m_currentRecHeader.RecordLength;
