@@ -55,8 +55,12 @@ namespace ESRI.ArcGISExplorer.Data
 			_ipFeatureWorkspace = new ESRI.ArcGISExplorer.Internal.FeatureWorkspaceHandle();
 			OnConstruction();
 			// The workspace is assigned after OnConstruction so the thread and STA checks come
-			// first; the feature workspace handle stays empty here.
+			// first; the feature workspace handle holds the same workspace queried for IFeatureWorkspace.
 			_ipWorkspace.op_Assign(pWorkspace);
+			global::esriGeoDatabase.IFeatureWorkspace* pFeatureWorkspace = null;
+			_ipWorkspace.GetFeatureWorkspace(&pFeatureWorkspace);
+			_ipFeatureWorkspace.op_Assign(pFeatureWorkspace);
+			ESRI.ArcGISExplorer.Internal.NativeCom.Release(pFeatureWorkspace);
 			_geodatabaseType = WorkspaceHelpers.DetermineGeodatabaseType(pWorkspace);
 		}
 
