@@ -58,7 +58,7 @@ namespace ESRI.ArcGISExplorer.Data
 
             _isEditable = true;  // default
             // The first row is read only to fetch a subtype code below; an empty table gives no
-            // row, and the subtyped branch that reads its values then fails.
+            // row, and the subtyped branch then uses the column's default domain.
             dummyFeature = table.GetRows().GetFirst();
             col = table.Columns[columnIndex];
 
@@ -84,10 +84,17 @@ namespace ESRI.ArcGISExplorer.Data
                 }
                 else
                 {
-                    input = dummyFeature.Values[subtypeColumnName];
                     // The domain for the first row's subtype; rows of other subtypes get theirs in
                     // GetValue once descriptions are switched on.
-                    _cvDomain = col.GetDomain(Convert.ToInt32(input)) as CodedValueDomain;
+                    if (dummyFeature != null)
+                    {
+                        input = dummyFeature.Values[subtypeColumnName];
+                        _cvDomain = col.GetDomain(Convert.ToInt32(input)) as CodedValueDomain;
+                    }
+                    else
+                    {
+                        _cvDomain = col.GetDomain() as CodedValueDomain;
+                    }
                     _subtypeColumnIndex = table.Columns.FindColumn(subtypeColumnName);
                 }
             }
