@@ -62,10 +62,16 @@ namespace ESRI.ArcGISExplorer.Data
             {
                 row = wrappedRows.GetFirst();
                 // The table is taken from the first row; an empty related row collection gives no
-                // row to read it from.
-                this._wrappedTable = row.Table;
+                // row to read it from, so the table then stays unset.
+                if (row != null)
+                {
+                    this._wrappedTable = row.Table;
+                }
                 this._wrappedRows = wrappedRows;
-                Init();
+                if (row != null)
+                {
+                    Init();
+                }
             }
         }
 
@@ -392,9 +398,15 @@ namespace ESRI.ArcGISExplorer.Data
                 directionString = @"DESC";
             }
 
-            // Sorts by the property name, which is the column alias once alias names are on; the
+            // Sorts by the real column name, even when the property name is the column alias; the
             // list is then rebuilt in the new order.
-            this._wrappedRows.Sort(string.Format("{0} {1}", property.Name, directionString));
+            string sortColumnName = property.Name;
+            int sortColumnIndex = this._fakePropertiesList.IndexOf(property);
+            if (this._usingColumnAliasNames && sortColumnIndex >= 0)
+            {
+                sortColumnName = this._wrappedTable.Columns[sortColumnIndex].Name;
+            }
+            this._wrappedRows.Sort(string.Format("{0} {1}", sortColumnName, directionString));
             ResetList();
         }
 
@@ -434,9 +446,9 @@ namespace ESRI.ArcGISExplorer.Data
         /// </summary>
         public virtual IEnumerator GetEnumerator()
         {
-            // Enumerates the row collection, not the row list, so rows added or removed through
-            // this adapter are not reflected here.
-            IEnumerator enumerator = this._wrappedRows.GetEnumeratorNonGeneric();
+            // Enumerates the row list, so rows added or removed through this adapter are
+            // reflected here.
+            IEnumerator enumerator = this._rowList.GetEnumerator();
             return enumerator;
         }
 
@@ -485,8 +497,8 @@ namespace ESRI.ArcGISExplorer.Data
         /// </summary>
         public virtual string GetListName(PropertyDescriptor[] listAccessors)
         {
-            // Read from the first row, so an empty or unset row collection fails here.
-            string listName = this._wrappedRows.GetFirst().Table.Name;
+            // Read from the wrapped table, which is unset only for an empty row collection.
+            string listName = (this._wrappedTable != null) ? this._wrappedTable.Name : string.Empty;
             return listName;
         }
 
@@ -590,7 +602,7 @@ namespace ESRI.ArcGISExplorer.Data
             Row addedRow = null;
             addedRow = e.AddedRow;
 
-            if (_addingRow == false && addedRow != null)
+            if (_addingRow == false && addedRow != null && this._allowNew)
             {
                 Add(addedRow);
             }
