@@ -529,10 +529,12 @@ namespace ESRI.ArcGISExplorer.Geometry
           {
               if (reader.MoveToAttribute("Empty"))
               {
-                  // A polygon flagged empty has no Ring children, so the method returns before
-                  // ReadStartElement would consume the element.
+                  // A polygon flagged empty has no Ring children, so the element is skipped and
+                  // the method returns before ReadStartElement.
                   if (reader.ReadContentAsBoolean())
                   {
+                      reader.MoveToContent();
+                      reader.Skip();
                       reader.MoveToContent();
                       return;
                   }
