@@ -551,8 +551,8 @@ namespace ESRI.ArcGISExplorer.Geometry
               int ringCount = -1;
               while ((reader.NodeType != XmlNodeType.EndElement) && (reader.NodeType != XmlNodeType.None))
               {
-                  // Nodes that are not elements, and elements other than Ring, do not move the
-                  // reader forward in this loop.
+                  // Elements other than Ring are skipped, so the reader moves forward on every
+                  // element.
                   if (reader.NodeType == XmlNodeType.Element)
                   {
 
@@ -569,8 +569,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                           // or the ring's end tag.
                           reader.MoveToContent();
 
-                          // Inside a ring, the reader moves forward only when it is on a Point
-                          // element.
+                          // Inside a ring, a Point element is read and any other node is skipped.
                           while ((reader.NodeType != XmlNodeType.EndElement) && (reader.NodeType != XmlNodeType.None))
                           {
                               if ((reader.NodeType == XmlNodeType.Element) && (reader.LocalName == "Point"))
@@ -589,6 +588,11 @@ namespace ESRI.ArcGISExplorer.Geometry
                                   // whitespace before the next check.
                                   reader.MoveToContent();
                               }
+                              else
+                              {
+                                  reader.Skip();
+                                  reader.MoveToContent();
+                              }
                           }
 
                           // Read ring end
@@ -605,6 +609,11 @@ namespace ESRI.ArcGISExplorer.Geometry
 
                           // Skip consumes the self-closing element, and MoveToContent moves on to
                           // the next content node.
+                          reader.Skip();
+                          reader.MoveToContent();
+                      }
+                      else
+                      {
                           reader.Skip();
                           reader.MoveToContent();
                       }

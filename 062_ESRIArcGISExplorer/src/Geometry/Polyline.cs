@@ -200,6 +200,11 @@ public sealed unsafe partial class Polyline : Geometry, IXmlSerializable
                                     AddPoint(pathCount, p);                               
                                     reader.MoveToContent();
                                 }
+                                else
+                                {
+                                    reader.Skip();
+                                    reader.MoveToContent();
+                                }
                             }
 
                             reader.ReadEndElement(); // "Path"
@@ -210,6 +215,11 @@ public sealed unsafe partial class Polyline : Geometry, IXmlSerializable
                             AddPath();
                             pathCount++;
                             // Skip over path.
+                            reader.Skip();
+                            reader.MoveToContent();
+                        }
+                        else
+                        {
                             reader.Skip();
                             reader.MoveToContent();
                         }
