@@ -37,7 +37,7 @@ namespace ESRI.ArcGISExplorer.Geometry
         {
             Environment.Init();
             ComHelpers.CheckSTAThread();
-            double num = 1.0 / ToSquareMeters(sqMeters, unit);
+            double num = sqMeters / ToSquareMeters(1.0, unit);
             return num;
         }
 
@@ -1091,14 +1091,17 @@ namespace ESRI.ArcGISExplorer.Geometry
                             {
                                 currentCol = (char)(currentCol - '\x0001');
                             }
-                            currentRow = (char)(currentRow - '\x0001');
-                            if ((currentRow == 'I') || (currentRow == 'O'))
-                            {
-                                currentRow = (char)(currentRow - '\x0001');
-                            }
                             if (currentRow == 'A')
                             {
                                 currentRow = 'V';
+                            }
+                            else
+                            {
+                                currentRow = (char)(currentRow - '\x0001');
+                                if ((currentRow == 'I') || (currentRow == 'O'))
+                                {
+                                    currentRow = (char)(currentRow - '\x0001');
+                                }
                             }
                             GetEnvelope(zoneNumber, zoneLetter, currentCol, currentRow, out envelope);
                             if (!envelope.IsEmpty)
@@ -1107,8 +1110,8 @@ namespace ESRI.ArcGISExplorer.Geometry
                                 double cellheight = envelope.Height;
                                 envelope.GetCoordinates(out cellWest, out cellSouth, out cellEast, out cellNorth);
                                 // The cell is shifted by one width away from the neighbour. The
-                                // direction depends on the sign of the coordinate, so the step is
-                                // made away from the prime meridian or the equator, in degrees.
+                                // west step depends on the sign of the coordinate, in degrees,
+                                // and the south side always steps north by one cell height.
                                 if (cellWest < 0.0)
                                 {
                                     cellWest += h;
@@ -1119,7 +1122,7 @@ namespace ESRI.ArcGISExplorer.Geometry
                                 }
                                 if (cellSouth < 0.0)
                                 {
-                                    cellSouth -= cellheight;
+                                    cellSouth += cellheight;
                                 }
                                 else
                                 {
