@@ -42,7 +42,7 @@ namespace ESRI.ArcGISExplorer.Internal
             get { return _dataset != null; }
         }
 
-		internal ITable* Dataset { get; set; }
+		internal ITable* Dataset { get { return _dataset; } set { _dataset = value; } }
 
         /// <summary>
         /// Reading requires a name: a helper holding only a dataset throws, since the name keeps
