@@ -301,6 +301,7 @@ namespace ESRI.ArcGISExplorer.Data
 
             bool _haveLarge;
             bool _haveSmall;
+            bool _failed = false;
 
             System.Xml.XmlWriter _writer;
             {
@@ -387,6 +388,7 @@ namespace ESRI.ArcGISExplorer.Data
                 }
                 catch (System.Exception)
                 {
+                    _failed = true;
                 }
                 finally
                 {
@@ -412,7 +414,7 @@ namespace ESRI.ArcGISExplorer.Data
                         }
                         // Create may return null; in that case nothing is added and the missing
                         // file makes the method return null.
-                        _archive = ESRI.ArcGISExplorer.Internal.ZipArchive.Create(_eazPath);
+                        _archive = _failed ? null : ESRI.ArcGISExplorer.Internal.ZipArchive.Create(_eazPath);
                         if (null != _archive)
                         {
                             _archive.AddFile(_defFilePath);
@@ -433,6 +435,7 @@ namespace ESRI.ArcGISExplorer.Data
                 }
                 catch (System.Exception)
                 {
+                    _failed = true;
                 }
                 finally
                 {
@@ -447,16 +450,20 @@ namespace ESRI.ArcGISExplorer.Data
                     // failed delete is ignored. The recursive delete also removes anything that
                     // already sat in eazPath\Name before this call.
                     System.IO.Directory.Delete(_tempFolder, true);
+                    if (_failed && System.IO.File.Exists(_eazPath))
+                    {
+                        System.IO.File.Delete(_eazPath);
+                    }
                 }
                 catch (System.Exception)
                 {
                 }
-                if (System.IO.File.Exists(_eazPath))
+                if (!_failed && System.IO.File.Exists(_eazPath))
                 {
                     return _eazPath;
                 }
                 // Null signals failure to the caller. All exceptions in the steps above are
-                // swallowed, so the only success test is whether the archive file now exists.
+                // swallowed; success requires that no step failed and the archive file now exists.
                 return ((string)null);
             }
         }
@@ -527,6 +534,10 @@ namespace ESRI.ArcGISExplorer.Data
                 _retVal = false;
                 {
                     System.Collections.Generic.List<ESRI.ArcGISExplorer.Data.AGSGPServiceParameter>.Enumerator _enumerator;
+                    if (null == XmlParameters)
+                    {
+                        return _retVal;
+                    }
                     // Stops at the first dirty parameter, since one is enough to require saving.
                     _enumerator = XmlParameters.GetEnumerator();
                     while (_enumerator.MoveNext())
@@ -556,6 +567,10 @@ namespace ESRI.ArcGISExplorer.Data
                 _parameter = null;
                 {
                     System.Collections.Generic.List<ESRI.ArcGISExplorer.Data.AGSGPServiceParameter>.Enumerator _enumerator;
+                    if (null == XmlParameters)
+                    {
+                        return;
+                    }
                     _enumerator = XmlParameters.GetEnumerator();
                     while (_enumerator.MoveNext())
                     {
