@@ -113,7 +113,7 @@ namespace ESRI.ArcGISExplorer.Internal
 			else if (type == typeof(GPRasterDataLayer))
 				gpType = GPParameterType.RasterLayer;
 			
-			else if (type == typeof(GPMultiValue<>))
+			else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(GPMultiValue<>))
 				gpType = GPParameterType.MultiValue;
 			
 			return gpType;
