@@ -51,7 +51,7 @@ namespace ESRI.ArcGISExplorer.Internal
             get { return _dataset != null; }
         }
 
-        internal IRasterDataset* Dataset { get; set; }
+        internal IRasterDataset* Dataset { get { return _dataset; } set { _dataset = value; } }
 
         /// <summary>
         /// Reading requires a name: a helper holding only a dataset throws, since the name keeps
