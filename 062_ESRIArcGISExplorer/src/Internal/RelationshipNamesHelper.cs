@@ -47,10 +47,9 @@ namespace ESRI.ArcGISExplorer.Internal
       } 
     }
     /// <summary>
-    /// This auto-property has its own storage, apart from _dataset, so setting it never changes
-    /// HasDataset.
+    /// This property is backed by _dataset, so setting it is reflected in HasDataset.
     /// </summary>
-    internal esriGeoDatabase.IRelationshipClass* Dataset { get; set; }
+    internal esriGeoDatabase.IRelationshipClass* Dataset { get { return _dataset; } set { _dataset = value; } }
     internal esriGeoDatabase.IRelationshipClassName* Name 
     { 
       get 
