@@ -180,6 +180,8 @@ namespace ESRI.ArcGISExplorer.Internal
                 // surrounding whitespace. "1" or "yes" count as failures and are reported in
                 // errors when a collection is given.
                 b = bool.TryParse(attr.Value, out result);
+                if (!b)
+                    result = defaultValue;
                 if (!b && errors != null)
                     errors.Add("Failed to parse attribute " + attrName + " on tag " + xmlNode.Name + " as a boolean.");
             }
@@ -253,6 +255,8 @@ namespace ESRI.ArcGISExplorer.Internal
                 // int.TryParse uses the current culture's integer rules. " -7 " parses, while
                 // "4.0", "0x10" or anything outside the Int32 range fail.
                 b = int.TryParse(attr.Value, out result);
+                if (!b)
+                    result = defaultValue;
                 if (!b && errors != null)
                     errors.Add("Failed to parse attribute " + attrName + " on tag " + xmlNode.Name + " as an integer.");
             }
