@@ -131,14 +131,17 @@ namespace ESRI.ArcGISExplorer.Mapping
                         ((Collection<MapItem>)_internalMap.ChildItems).Add(mapItem);
                     }
                 }
+                else
+                {
+                    _internalMap = new Map();
+                }
 
                 //adjust store authentication for layers
                 storeAuth = false;
                 if (doc.Properties != null)
                     storeAuth = doc.Properties.StoreAuthentication;
 
-                // If the document has neither Map nor ChildItems, _internalMap is still null here
-                // and this line throws.
+                // If the document has neither Map nor ChildItems, _internalMap is a blank Map here.
                 foreach (Layer layer in _internalMap.GetMapItems<Layer>())
                 {
                     Layer.AdjustStoreCredentials(layer, storeAuth);
