@@ -147,6 +147,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
             long total = 0;
             int fileCnt = 0;
+            _cacheUsage = 0;
 
             foreach (System.IO.FileInfo mapFile in files)
             {
