@@ -175,8 +175,8 @@ namespace ESRI.ArcGISExplorer.Mapping
 
             _symbolKey = string.Empty;
 
-            // The constructor sets this to false even though [DefaultValue(true)] is declared, so
-            // XML written with true and read back keeps that value explicitly.
+            // The constructor sets this to false, matching its [DefaultValue(false)], so a value
+            // omitted from XML reads back as false.
             this.HighlightOnMouseOver = false;
 
             this.AutoUpdateShapeType();
@@ -832,7 +832,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         /// 	<c>true</c> if highlight on mouse over; otherwise, <c>false</c>.
         /// </value>
         [XmlAttribute]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool HighlightOnMouseOver
         {
         	[return: MarshalAs(UnmanagedType.U1)]
