@@ -265,6 +265,8 @@ namespace ESRI.ArcGISExplorer.Mapping
                 _bitmap = null;
             }
             ReadFromFile(path);
+            if(_bitmap != null)
+               _scalingSize = _bitmap.Size;
 
             MapDisplay mapDisplay = GetMapDisplay();
             if(mapDisplay != null)
@@ -305,7 +307,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
             _screenPos = DisplayPosition.MiddleCenter;
             _sizeMode = SizeMode.Absolute;
-            _scalingSize = _bitmap.Size;
+            _scalingSize = _bitmap != null ? _bitmap.Size : Size.Empty;
             _transparentColor = Color.Empty;
             _lockAspectRatio = true;
             _originalDisplaySize = Size.Empty;
@@ -778,7 +780,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                     style = Convert.ToInt16(_fontArray[1]);
                     FontStyle fontStyle;
 
-                    fontStyle = style > 0 ? (FontStyle)style : FontStyle.Bold;
+                    fontStyle = style >= 0 ? (FontStyle)style : FontStyle.Bold;
                     size = Convert.ToSingle(_fontArray[2]);
 
                     _font = new Font(name, size, fontStyle);
