@@ -684,8 +684,9 @@ namespace ESRI.ArcGISExplorer.Mapping
                 // stamp, including the current folder.
                 cacheNameWildcard = cacheNameWildcard + "*";
 
-                // Throws DirectoryNotFoundException if the GlobeCache or MapCacheV1 folder does
-                // not exist.
+                // If the GlobeCache or MapCacheV1 folder does not exist, there is nothing to delete.
+                if (!System.IO.Directory.Exists(cachePath))
+                    return;
                 var cacheFolders = new List<string>(System.IO.Directory.GetFileSystemEntries(cachePath, cacheNameWildcard));
                     
                 // delete all other cache folders with the same name except for the time stamp
