@@ -704,7 +704,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         public void SaveAs(string path)
         {
 			CultureInfo originalCulture = null;
-			string tempFileName;
+			string tempFileName = null;
 			string backupFileName;
             System.IO.TextWriter writer = null;
 
@@ -716,6 +716,8 @@ namespace ESRI.ArcGISExplorer.Mapping
 			originalCulture = null;
 
 				EntryPoint();
+				try
+				{
 				//update map's name
 				if (this.Map != null)
 					this.Map.Name = System.IO.Path.GetFileNameWithoutExtension(path);
@@ -791,6 +793,11 @@ namespace ESRI.ArcGISExplorer.Mapping
 					File.Delete(tempFileName);
 					if (File.Exists(backupFileName))
                         File.Delete(backupFileName);
+				}
+				finally
+				{
+				if (tempFileName != null && File.Exists(tempFileName))
+					File.Delete(tempFileName);
 				// This must run after serialization and before the document is used again, or
 				// duplicate items keep a null ImageData in memory.
 				RestoreDuplicateImages();
@@ -818,6 +825,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 					// Credential storage is always switched off again after writing, whatever
 					// StoreAuthentication was during the save.
 					AdjustStoreCredentials(false);
+				}
 				}
 
 			// Path and dirty state change only after a save that completes; an exception above
