@@ -45,8 +45,8 @@ namespace ESRI.ArcGISExplorer.Mapping
             {
                 EntryPoint();
                 // Wraps the live list rather than copying it, so a later Open that replaces the
-                // list is not reflected in an earlier wrapper. Before any Open the list is null.
-                return new ReadOnlyCollection<PackageLayer>(_packageLayers);
+                // list is not reflected in an earlier wrapper. Before any Open the list is empty.
+                return new ReadOnlyCollection<PackageLayer>(_packageLayers ?? new Collection<PackageLayer>());
             }
         }
         #endregion Public properties
@@ -155,8 +155,8 @@ namespace ESRI.ArcGISExplorer.Mapping
 
             if (Path.HasExtension(path) == true)
             {
-                // Extension comparison is case-sensitive, so ".LPK" returns false.
-                if (Path.GetExtension(path).Equals(".pkinfo") || Path.GetExtension(path).Equals(".lpk") || Path.GetExtension(path).Equals(".tpk"))
+                // Extension comparison is case-insensitive, so ".LPK" is accepted.
+                if (Path.GetExtension(path).Equals(".pkinfo", StringComparison.OrdinalIgnoreCase) || Path.GetExtension(path).Equals(".lpk", StringComparison.OrdinalIgnoreCase) || Path.GetExtension(path).Equals(".tpk", StringComparison.OrdinalIgnoreCase))
                 {
                     packageHelper = new PackageHelper();
 
@@ -173,7 +173,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                             packageName = Path.GetFileNameWithoutExtension(packageHelper.GetUnpackedLayer(i));
 
                             // Look for .lpk or .tpk
-                            if (Path.GetExtension(path).Equals(".lpk") || Path.GetExtension(path).Equals(".tpk"))
+                            if (Path.GetExtension(path).Equals(".lpk", StringComparison.OrdinalIgnoreCase) || Path.GetExtension(path).Equals(".tpk", StringComparison.OrdinalIgnoreCase))
                             {
                                 // Layer and tile packages are opened from the package path itself;
                                 // .pkinfo layers open from the unpacked info location instead.
@@ -188,9 +188,8 @@ namespace ESRI.ArcGISExplorer.Mapping
                             _packageLayers.Insert(0, packageLayer);
                        }
                     }
-                    // Returns true for any supported extension, even when IsPackage is false or
-                    // nothing was unpacked.
-                    return true;
+                    // Returns true only when at least one layer was loaded.
+                    return _packageLayers.Count > 0;
                 }
             }
             return false;
