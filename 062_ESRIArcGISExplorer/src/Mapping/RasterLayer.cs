@@ -308,9 +308,10 @@ namespace ESRI.ArcGISExplorer.Mapping
                 if (!CanChangeGamma)
                     throw new ExplorerException("This RasterLayer does not support gamma changes");
 
-                // Unlike brightness and contrast, gamma is not pushed through
+                // Like brightness and contrast, gamma is pushed through
                 // UpdateILayerWithEnhancementProps here.
                 _gamma = value;
+                UpdateILayerWithEnhancementProps();
 
                 QuickLayerRefresh();
 
