@@ -105,9 +105,13 @@ namespace ESRI.ArcGISExplorer.Mapping
             get
             {
                 EntryPoint(); 
-                // This is not null-checked, unlike Query, so a layer with no service-layer
-                // ancestor fails here.
-                var capabilities = ParentServiceLayer.Capabilities;
+                // As with Query, a layer with no service-layer ancestor cannot be queried.
+                var serviceLayer = ParentServiceLayer;
+                if (serviceLayer == null)
+                {
+                    return false;
+                }
+                var capabilities = serviceLayer.Capabilities;
                 bool hasQueryCapability;
                 // A sublayer can be queried only if the service reports both "Query" and "Data"
                 // capabilities and it has a query id. A query id of -1 means it has no queryable
