@@ -123,10 +123,10 @@ namespace ESRI.ArcGISExplorer.Mapping
                     SymbolType symbolType;
                     symbolType = Symbol.GeometryTypeToSymbolType(_tableGeometryType);
 
-                    // When the table geometry type is known and the current symbol's type does not
-                    // match it, the value passed in is discarded and a default symbol for the
+                    // When the table geometry type is known and the type of the value passed in does
+                    // not match it, the value passed in is discarded and a default symbol for the
                     // table type is used instead.
-                    if (_symbol != null && _symbol.SymbolType != symbolType && symbolType != SymbolType.Unknown)
+                    if (value != null && value.SymbolType != symbolType && symbolType != SymbolType.Unknown)
                     {
                         SetSymbolProperty(Symbol.GetDefault(symbolType));
                     }
