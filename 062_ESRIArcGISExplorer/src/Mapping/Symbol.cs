@@ -705,7 +705,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         // applies attributes in declaration order, so SymbolType is normally set before this.
         if (baseProps == null && _symbolType != SymbolType.Unknown)
         {
-          baseProps = _defaultSymbols[(int)_symbolType];
+          baseProps = _defaultSymbols[ToIndex(_symbolType, false)];
         }
         if (_properties == null)
         {
