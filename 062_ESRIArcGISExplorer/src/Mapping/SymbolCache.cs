@@ -434,8 +434,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         /// </summary>
         public static void Shutdown()
         {
-            // After this the list is null until Init runs again, so UpdateCache must not be called
-            // before another cache method.
+            // After this the list is null until Init runs again on the next cache call.
             _cache = null;
             _init = false;
         }
@@ -449,6 +448,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         {
             int loc;
 
+            Init();
             if (entry.StoreOnDisk)
             {
                 // If it needs to be written, write it
