@@ -225,17 +225,17 @@ namespace ESRI.ArcGISExplorer.Mapping
         #region ESRI.ArcGISExplorer.Mapping.SymbolCacheEntry.GetHashCode
         public override int GetHashCode()
         {
-			// The hash follows Url first, then ImageId, then identity. Entries equal only by
-			// ImageId but with differing Urls can hash differently.
+			// Entries may match on Url or on ImageId alone, so every entry with either set shares
+			// one hash; entries with neither hash by identity.
 			if (this.Url.Length > 0)
 			{
-				return this.Url.GetHashCode();
+				return 0;
 			}
 			else
 			{
 				if (this.ImageId.Length > 0)
 				{
-					return this.ImageId.GetHashCode();
+					return 0;
 				}
 				else
 				{
