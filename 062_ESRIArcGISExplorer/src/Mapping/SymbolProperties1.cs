@@ -31,6 +31,7 @@ namespace ESRI.ArcGISExplorer.Mapping
         private SymbolSource _symbolSource;
         private Bitmap _bitmap;
         private bool _failedToGetCacheEntry;
+        private bool _sharedBitmap;
         private const int _defaultMarkerSize = 25;
 
         // the default marker symbol that Symbol uses because any symbol, no matter how
@@ -237,6 +238,8 @@ namespace ESRI.ArcGISExplorer.Mapping
             // This returns the empty string for non-image sources and for Install sources with an
             // empty path.
             Result = "";
+            if (_symbolSource == null)
+                return Result;
 
 			// if it's an installed image, then just use the saved path
 
@@ -304,11 +307,13 @@ namespace ESRI.ArcGISExplorer.Mapping
 					if (Entry != null)
 					{
 						_bitmap = Entry.Bitmap;
+						_sharedBitmap = true;
 					}
 					else
 					{
 						// something went wrong somewhere
 						_bitmap = DefaultMarker.Bitmap;
+						_sharedBitmap = true;
 					}
 				}
             }
@@ -319,11 +324,12 @@ namespace ESRI.ArcGISExplorer.Mapping
             if (_bitmap != null)
             {
                 IDisposable disposable = _bitmap;
-                if (disposable != null)
+                if (disposable != null && !_sharedBitmap)
                 {
                     disposable.Dispose();
                 }
                 _bitmap = null;
+                _sharedBitmap = false;
             }
             // The native symbol is released only if one was created or assigned.
             if (_iSymbol.op_Implicit() != null)
@@ -424,6 +430,7 @@ namespace ESRI.ArcGISExplorer.Mapping
                 EntryPoint();
                 // Assigning null makes the next Bitmap read load the image again.
                 _bitmap = value;
+                _sharedBitmap = false;
             }
         }
 
