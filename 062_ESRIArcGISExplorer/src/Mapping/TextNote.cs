@@ -555,6 +555,7 @@ namespace ESRI.ArcGISExplorer.Mapping
             {
                 Symbol oldSymbol = _graphic.Symbol;
                 Symbol newSymbol = Symbol.CreateMarker(bmp, "Text");
+                _graphic.Symbol = newSymbol;
             }
 
             // The text is already drawn in the marker image, so the graphic's own label is hidden.
