@@ -339,19 +339,25 @@ namespace ESRI.ArcGISExplorer.Mapping {
         /// <param name="newParent">The IMapItemParent to which to move the item.</param>
         /// <param name="index">The index at which to place the item in the new parent.</param>
         public void MoveTo(ESRI.ArcGISExplorer.Mapping.IMapItemParent newParent, System.Int32 index) {
-            // CanAdd validates the move, but its result is discarded, so a failed check does not
-            // stop it. An index of -1 means append. The range check rejects only index > Count,
-            // and other negative values pass it.
+            // CanAdd validates the move, and a failed check stops it. An index of -1 means
+            // append. The range check rejects index > Count and any other negative value; within
+            // the same parent the item leaves first, so Count is one less.
             this.EntryPoint();
             if ((newParent == null)) {
                 throw new System.ArgumentNullException("newParent");
             }
-            newParent.ChildItems.CanAdd(this);
-            if ((index > newParent.ChildItems.Count)) {
+            if ((!newParent.ChildItems.CanAdd(this))) {
+                throw new System.ArgumentException("The MapItem cannot be added to newParent.");
+            }
+            int count = newParent.ChildItems.Count;
+            if ((newParent == this._parent)) {
+                count = (count - 1);
+            }
+            if (((index > count) || (index < -1))) {
                 throw new System.IndexOutOfRangeException();
             }
             if ((index == -1)) {
-                index = newParent.ChildItems.Count;
+                index = count;
             }
             // Items without a parent are inserted directly. Parented items go through MoveChild,
             // so the old collection removes them and can suppress view churn.
@@ -918,7 +924,7 @@ namespace ESRI.ArcGISExplorer.Mapping {
         /// <summary>
         /// When the item stays inside the same viewed map, view changes are suppressed, so the
         /// remove and insert pair does not tear down the item's display state and rebuild it. The
-        /// flag is reset only on the old map, and it is not reset if Insert throws.
+        /// flag is reset only on the old map, and it is reset even if Insert throws.
         /// </summary>
         internal void MoveChild(MapItem item, IMapItemParent newParent, System.Int32 index) {
             Map map = null;
@@ -937,10 +943,14 @@ namespace ESRI.ArcGISExplorer.Mapping {
             }
             // Removing first clears Parent, so the Insert that follows goes through the normal add
             // path, including the id check, against the new parent.
-            this.Remove(item);
-            newParent.ChildItems.Insert(index, item);
-            if ((map != null)) {
-                map.SuppressViewChangesForMoving = false;
+            try {
+                this.Remove(item);
+                newParent.ChildItems.Insert(index, item);
+            }
+            finally {
+                if ((map != null)) {
+                    map.SuppressViewChangesForMoving = false;
+                }
             }
         }
         
