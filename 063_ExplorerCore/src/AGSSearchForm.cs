@@ -107,8 +107,6 @@ namespace ExplorerCore
     /// </summary>
     internal class Coordinate
     {
-        static string _locale;
-
         // Each enum equals a number for easy storage and comparison 
         public enum Direction
         {
@@ -159,12 +157,8 @@ namespace ExplorerCore
 
             //'euro' locale uses a comma for decimal point, but double.TryParse(text, out d) 
             // won't break string into integer and fraction unless it's a period
-            if (string.IsNullOrEmpty(_locale))
-            {                
-                _locale = System.Globalization.CultureInfo.CurrentUICulture.Name;
-            }
-            // Only the exact de-DE culture swaps '.' for ','; other comma-decimal cultures do not.
-            if (_locale == "de-DE")
+            // Every culture whose numbers use a comma for the decimal point swaps '.' for ','.
+            if (System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
             {
                 if (text.Contains("."))
                     text = text.Replace('.', ',');
@@ -232,11 +226,7 @@ namespace ExplorerCore
 
             //'euro' locale uses a comma for decimal point, but double.TryParse(text, out d) 
             // won't break string into integer and fraction unless it's a period
-            if (string.IsNullOrEmpty(_locale))
-            {
-                _locale = System.Globalization.CultureInfo.CurrentUICulture.Name;
-            }
-            if (_locale == "de-DE")
+            if (System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
             {
                 if (text.Contains("."))
                     text = text.Replace('.', ',');
