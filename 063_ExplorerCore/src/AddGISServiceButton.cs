@@ -43,8 +43,8 @@ namespace ExplorerCore
             {
                 #region Wms
 
-                // Exactly one branch runs, picked by the wizard's connection type; any other type
-                // adds nothing and reports nothing.
+                // Exactly one branch runs, picked by the wizard's connection type; any type not
+                // handled by another branch is treated as a server connection.
                 if (form.Connection.ConnectionType == ConnectionInfoType.Wms)
                 {
                     // Each service is opened in its own try, so one failure is recorded and the
@@ -146,7 +146,7 @@ namespace ExplorerCore
 
                 #region ArcGIS Server
 
-                else if (form.Connection.ConnectionType == ConnectionInfoType.Portal)
+                else if (form.Connection.ConnectionType != ConnectionInfoType.GeoRss)
                 {
                     // The password is decoded once for the whole connection, since every server
                     // object below shares it.
