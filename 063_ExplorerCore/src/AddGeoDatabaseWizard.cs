@@ -179,7 +179,8 @@ namespace ExplorerCore
                 {
                     // For the "sde.default" version only, retries once with "dbo.DEFAULT"; any
                     // other version fails at once with the direct-connect message.
-                    if (_newGeodatabaseConnectionPage.Connection.ConnectionProperties.Version.ToLower() == "sde.default")
+                    if (_newGeodatabaseConnectionPage.Connection.ConnectionProperties != null &&
+                        _newGeodatabaseConnectionPage.Connection.ConnectionProperties.Version.ToLower() == "sde.default")
                     {
                         _newGeodatabaseConnectionPage.Connection.ConnectionProperties.Version = "dbo.DEFAULT";
                         try
