@@ -251,6 +251,10 @@ namespace ExplorerCore
                         ReadImageFile(file, out point, out symbol, out imageWidth);
                     }
                     catch { } //do nothing
+                    finally
+                    {
+                        bmp.Dispose();
+                    }
                 }
                 
 
