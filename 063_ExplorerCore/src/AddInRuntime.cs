@@ -740,9 +740,9 @@ namespace ExplorerCore
                 foreach (var addinstore in _addInStores)
                     foreach (var addin in addinstore.AddIns)
                     {
-                        if (!string.IsNullOrEmpty(addin.ButtonID))
+                        if (!string.IsNullOrEmpty(addin.ButtonID) && !_lookup.ContainsKey(addin.ButtonID))
                             _lookup.Add(addin.ButtonID, addin);
-                        if (addin.Type == AddInType.DockWindow)
+                        if (addin.Type == AddInType.DockWindow && !_lookup.ContainsKey(addin.DockViewID))
                             _lookup.Add(addin.DockViewID, addin);
                     }
             }
