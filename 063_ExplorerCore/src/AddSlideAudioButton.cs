@@ -61,19 +61,25 @@ namespace ExplorerCore
 
                     // Get audio track lenght
                     System.Text.StringBuilder aliasLength = new System.Text.StringBuilder();
-                    // MCI returns the length as text, by default in milliseconds, up to 128
-                    // characters.
-                    mciSendString("status AudioFile length", aliasLength, 128, IntPtr.Zero);
-                    // Example: 185000 ms gives 3 minutes and 5 seconds, stored as "03:05".
-                    int trackMinute = int.Parse(aliasLength.ToString()) / 1000 / 60;
-                    int trackSecond = int.Parse(aliasLength.ToString()) / 1000 % 60;
+                    SlideAudio audioObj;
+                    try
+                    {
+                        // MCI returns the length as text, by default in milliseconds, up to 128
+                        // characters.
+                        mciSendString("status AudioFile length", aliasLength, 128, IntPtr.Zero);
+                        // Example: 185000 ms gives 3 minutes and 5 seconds, stored as "03:05".
+                        int trackMinute = int.Parse(aliasLength.ToString()) / 1000 / 60;
+                        int trackSecond = int.Parse(aliasLength.ToString()) / 1000 % 60;
 
-                    //Create audio object 
-                    SlideAudio audioObj = new SlideAudio();
-                    audioObj.AudioTrack = testAlias;
-                    audioObj.AudioLength = trackMinute.ToString("00") + ":" + trackSecond.ToString("00");
-
-                    mciSendString("close AudioFile", null, 0, IntPtr.Zero);
+                        //Create audio object 
+                        audioObj = new SlideAudio();
+                        audioObj.AudioTrack = testAlias;
+                        audioObj.AudioLength = trackMinute.ToString("00") + ":" + trackSecond.ToString("00");
+                    }
+                    finally
+                    {
+                        mciSendString("close AudioFile", null, 0, IntPtr.Zero);
+                    }
 
                     // Add audio object to selected slide
                     AppCore.Current.PresentationManager.Selection[0].Audio = audioObj;

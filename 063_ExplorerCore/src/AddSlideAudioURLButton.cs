@@ -37,21 +37,28 @@ namespace ExplorerCore
             // MCI reports the length as text in milliseconds, e.g. "125000" gives 125 s, stored as
             // "02:05".
             StringBuilder durationInMilliSeconds = new StringBuilder();
-            mciSendString("status AudioFile length", durationInMilliSeconds, 128, IntPtr.Zero);
-            // int.Parse throws if the status call fails and leaves the buffer empty or
-            // non-numeric.
-            int durationMinute = int.Parse(durationInMilliSeconds.ToString()) / 1000 / 60;
-            int durationSecond = int.Parse(durationInMilliSeconds.ToString()) / 1000 % 60;
+            SlideAudio audio;
+            try
+            {
+                mciSendString("status AudioFile length", durationInMilliSeconds, 128, IntPtr.Zero);
+                // int.Parse throws if the status call fails and leaves the buffer empty or
+                // non-numeric.
+                int durationMinute = int.Parse(durationInMilliSeconds.ToString()) / 1000 / 60;
+                int durationSecond = int.Parse(durationInMilliSeconds.ToString()) / 1000 % 60;
 
-            SlideAudio audio = new SlideAudio();
-            audio.AudioTrack = url;
-            audio.AudioLength = durationMinute.ToString("00") + ":" + durationSecond.ToString("00");
-            // The alias is closed before the slide is updated so the next click can open
-            // "AudioFile" again.
-            mciSendString("close AudioFile", null, 0, IntPtr.Zero);
+                audio = new SlideAudio();
+                audio.AudioTrack = url;
+                audio.AudioLength = durationMinute.ToString("00") + ":" + durationSecond.ToString("00");
+            }
+            finally
+            {
+                // The alias is closed before the slide is updated so the next click can open
+                // "AudioFile" again.
+                mciSendString("close AudioFile", null, 0, IntPtr.Zero);
+            }
 
-            // Assumes exactly one selected slide; OnUpdate only disables for more than one, so an
-            // empty selection still enables the button.
+            // Assumes exactly one selected slide; OnUpdate enables the button only for exactly
+            // one selected slide.
             AppCore.Current.PresentationManager.Selection[0].Audio = audio;
 
             Util.UpdateMruList(url, NetworkLinkFileType.Audio);
@@ -76,7 +83,7 @@ namespace ExplorerCore
         {
             Slide[] slideSelection = AppCore.Current.PresentationManager.Selection;
 
-            if (slideSelection.Length > 1)
+            if (slideSelection.Length != 1)
             {
                 this.Enabled = false;
             }
