@@ -191,6 +191,9 @@ namespace ExplorerCore
                 _activeAddressLocatorIndex = AddressLocators.ActiveLocatorIndex;
                 this.labelActiveLocator.Text = AddressLocators.Locators[this._activeAddressLocatorIndex].Name;
 
+                while (this.tableLayout.Controls.Count > 0)
+                    this.tableLayout.Controls[0].Dispose();
+
                 AddressLocatorInfo aloInfo = AddressLocators.Locators[this._activeAddressLocatorIndex];
 
                 _columnIndices = new int[aloInfo.AddressLocator.InputFields.Count];
@@ -287,6 +290,7 @@ namespace ExplorerCore
                 }
                 else if (_wizard.Initialized && !Update)
                 {
+                    string savedCountry = _country;
                     this.SetSources(false);
                     // This restores the earlier choices when the page is shown again without an
                     // update. Stored indices are positions minus one, so each is shifted back up
@@ -347,7 +351,7 @@ namespace ExplorerCore
                     // hold one item per configuration entry.
                     for (int i = 0; _parserConfiguration != null && i < countryComboBox.Items.Count; i++)
                     {
-                        if (_country.Equals(_parserConfiguration.country[i].name, StringComparison.OrdinalIgnoreCase))
+                        if (savedCountry.Equals(_parserConfiguration.country[i].name, StringComparison.OrdinalIgnoreCase))
                         {
                             this.countryComboBox.SelectedIndex = i;
                             return;
@@ -391,6 +395,7 @@ namespace ExplorerCore
 
         private void PopulateCountries()
         {
+            this.countryComboBox.Items.Clear();
             if (_parserConfiguration != null)
             {
                 foreach (AddressParserConfigurationCountry cc in _parserConfiguration.country)
