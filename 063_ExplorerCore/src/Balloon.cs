@@ -436,7 +436,7 @@ namespace ExplorerCore
         pen.LineTo(borderRadius+24, bodyBottom);
         pen.LineTo(borderRadius+24, bottom);
         pen.LineTo(borderRadius, bodyBottom);
-        _calloutPoint = new Point(borderRadius, bodyBottom);
+        _calloutPoint = new Point(borderRadius+24, bottom);
         pen.LineTo(left + radius, bodyBottom);
       }
       else if (position == PopupPosition.LowerRight)
@@ -444,7 +444,7 @@ namespace ExplorerCore
         pen.LineTo(right - borderRadius, bodyBottom);
         pen.LineTo(right - borderRadius, bottom);
         pen.LineTo(right - borderRadius - 24, bodyBottom);
-        _calloutPoint = new Point(right - borderRadius - 24, bodyBottom);
+        _calloutPoint = new Point(right - borderRadius, bottom);
         pen.LineTo(left + radius, bodyBottom);
       }
       else
@@ -776,6 +776,8 @@ namespace ExplorerCore
         // seconds. A duration of zero or less never starts the timer, so the balloon then stays
         // until it is closed.
         _fadeTimer.Interval = initial ? _duration : 3000;
+        _fadeTimer.Tick -= FadeTimerTick;
+        _fadeTimer.Tick -= StartFadeTimerTick;
         _fadeTimer.Tick += StartFadeTimerTick;
         _fadeTimer.Enabled = true;
       }
@@ -796,6 +798,8 @@ namespace ExplorerCore
         // The fade lowers the alpha by 3 every 100 ms: 255 / 3 = 85 steps, about 8.5 seconds from
         // opaque to closed.
         _fadeTimer.Interval = 100;
+        _fadeTimer.Tick -= StartFadeTimerTick;
+        _fadeTimer.Tick -= FadeTimerTick;
         _fadeTimer.Tick += FadeTimerTick;
         _fadeTimer.Enabled = true;
       }
