@@ -183,7 +183,15 @@ namespace ExplorerCore
             System.Threading.Thread.CurrentThread.CurrentUICulture = _curCulture;
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
-            OnlineSearchGroupsResponse r = jss.Deserialize<OnlineSearchGroupsResponse>(e.Result);
+            OnlineSearchGroupsResponse r = null;
+            try
+            {
+                r = jss.Deserialize<OnlineSearchGroupsResponse>(e.Result);
+            }
+            catch
+            {
+                return;
+            }
             // Exactly one matching group is required. Zero or several groups are treated as "no
             // online basemaps" and nothing is added.
             if (r == null || r.Results == null || r.Results.Count != 1)
@@ -237,8 +245,16 @@ namespace ExplorerCore
             System.Threading.Thread.CurrentThread.CurrentUICulture = _curCulture;
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
-            OnlineSearchResponse r = jss.Deserialize<OnlineSearchResponse>(e.Result);
-            if (r == null)
+            OnlineSearchResponse r = null;
+            try
+            {
+                r = jss.Deserialize<OnlineSearchResponse>(e.Result);
+            }
+            catch
+            {
+                return;
+            }
+            if (r == null || r.Results == null)
             {
                 return;
             }

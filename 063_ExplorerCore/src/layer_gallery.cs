@@ -152,7 +152,15 @@ namespace ExplorerCore
                 System.Threading.Thread.CurrentThread.CurrentUICulture = _curCulture;
 
                 JavaScriptSerializer ser = new JavaScriptSerializer();
-                ESRI.ArcGISExplorer.Application.OnlineSearchGroupsResponse groups = ser.Deserialize<ESRI.ArcGISExplorer.Application.OnlineSearchGroupsResponse>(e2.Result);
+                ESRI.ArcGISExplorer.Application.OnlineSearchGroupsResponse groups = null;
+                try
+                {
+                    groups = ser.Deserialize<ESRI.ArcGISExplorer.Application.OnlineSearchGroupsResponse>(e2.Result);
+                }
+                catch
+                {
+                    return;
+                }
 
                 if (groups == null || groups.Results == null || groups.Results.Count != 1)
                     return;
@@ -180,7 +188,15 @@ namespace ExplorerCore
                     System.Threading.Thread.CurrentThread.CurrentUICulture = _curCulture;
 
                     JavaScriptSerializer ser2 = new JavaScriptSerializer();
-                    ESRI.ArcGISExplorer.Application.OnlineSearchResponse bitems = ser2.Deserialize<ESRI.ArcGISExplorer.Application.OnlineSearchResponse>(e3.Result);
+                    ESRI.ArcGISExplorer.Application.OnlineSearchResponse bitems = null;
+                    try
+                    {
+                        bitems = ser2.Deserialize<ESRI.ArcGISExplorer.Application.OnlineSearchResponse>(e3.Result);
+                    }
+                    catch
+                    {
+                        return;
+                    }
 
                     if (!SortResults(ref bitems))
                         return;
