@@ -190,6 +190,8 @@ namespace ExplorerCore
       private void textBox1_Leave(object sender, EventArgs e)
       {
          LeaveTextBox(textBox1, _hintText1);
+         if (_instanceData == null)
+            return;
          // Restoring the hint is not counted as an edit, and neither is leaving the field
          // unchanged.
          if (textBox1.Text != _hintText1 && textBox1.Text != _instanceData.BufferPoint)
@@ -207,6 +209,8 @@ namespace ExplorerCore
       private void textBox2_Leave(object sender, EventArgs e)
       {
          LeaveTextBox(textBox2, _hintText2);
+         if (_instanceData == null)
+            return;
          if (textBox2.Text != _hintText2 && textBox2.Text != _instanceData.BufferDistance)
          {
             _instanceData.SetDirty();
