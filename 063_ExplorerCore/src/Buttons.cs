@@ -22,9 +22,9 @@ namespace ExplorerCore
             SelectedItemsCollection items = AppCore.Current.SelectedItems;
             if (items.Count == 1)
             {
-                // Assumes the only selected item is a KmlNode; any other item makes this cast
-                // throw.
-                Enabled = ((KmlNode)(object)items[0]).CanRefresh;
+                // Enabled only when the single selected item is a refreshable KmlNode.
+                KmlNode node = items[0] as KmlNode;
+                Enabled = node != null && node.CanRefresh;
             }
         }
 
