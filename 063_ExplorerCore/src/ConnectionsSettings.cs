@@ -138,6 +138,7 @@ namespace ExplorerCore
             // Serialization runs under en-US so numbers and dates in the file are written the same
             // way for every user culture.
             CultureInfo ci = CultureInfo.CurrentUICulture;
+            CultureInfo formatCi = Thread.CurrentThread.CurrentCulture;
             CultureInfo usCi = null;
             if (ci.Name.ToLower() != "en-us")
             {
@@ -159,7 +160,7 @@ namespace ExplorerCore
             // left untouched.
             if (usCi != null)
             {
-                Thread.CurrentThread.CurrentCulture = ci;
+                Thread.CurrentThread.CurrentCulture = formatCi;
                 Thread.CurrentThread.CurrentUICulture = ci;
             }
         }
