@@ -401,7 +401,8 @@ namespace ExplorerCore
             if (_ignoreContentsChangedEvents)
                 return;
             TreeNode node = FindNode(item);
-            node.Text = item.Name;
+            if (node != null)
+                node.Text = item.Name;
         }
 
         void ItemVisibility(MapItem item)
@@ -521,13 +522,10 @@ namespace ExplorerCore
                 foreach (MapItem child in children)
                 {
                     IMapItemParent childParent = child as IMapItemParent;
-                    if (childParent != null)
-                    {
-                        if (childParent.ChildItems.Count > 0)
-                            RemoveItems(child);
-                        else
-                            _nodeLookup.Remove(child);
-                    }
+                    if (childParent != null && childParent.ChildItems.Count > 0)
+                        RemoveItems(child);
+                    else
+                        _nodeLookup.Remove(child);
                 }
             }
             _nodeLookup.Remove(item);
@@ -1976,6 +1974,7 @@ namespace ExplorerCore
             Int32 selectedIndex = e.Node.SelectedImageIndex;
             if (selectedIndex == -1)
             {
+                e.DrawDefault = true;
                 return;
             }
 
