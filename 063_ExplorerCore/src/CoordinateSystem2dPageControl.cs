@@ -386,10 +386,10 @@ namespace ExplorerCore
                 DataTable dt = _dataSet.Tables["GeoTransform"];
                 DataView dv = new DataView();
                 dv.Table = dt;
-                // Matches on the transformation name and uses the first matching row. Column 3
-                // holds the transformation, or null for [None], and column 4 holds the layer's
-                // geographic system.
-                dv.RowFilter = "TransName = '" + (transValue == null ? null : transValue.Replace("'", "''")) + "'";
+                // Matches on the row's geographic system and the transformation name and uses the
+                // first matching row. Column 3 holds the transformation, or null for [None], and
+                // column 4 holds the layer's geographic system.
+                dv.RowFilter = "FilterCoordSys = '" + dataGridView1[0, item.Index].Value.ToString().Replace("'", "''") + "' AND TransName = '" + (transValue == null ? null : transValue.Replace("'", "''")) + "'";
 
                 GeographicTransformation gt = dv[0][3] as GeographicTransformation;
                 if (gt != null)
@@ -402,9 +402,9 @@ namespace ExplorerCore
 
                 else  // Value "None" Selected
                 {
-                    // For [None], only a transform between the layer's system and WGS 1984 is
-                    // looked up and removed.
-                    gt = gtResult.FindCurrentTransform(dv[0][4] as CoordinateSystem, CoordinateSystem.GeographicCoordinateSystems.World.WGS1984);
+                    // For [None], only a transform between the selected system's base geographic
+                    // system and the layer's system is looked up and removed.
+                    gt = gtResult.FindCurrentTransform(coordSysPageResult.BaseGeographicCoordinateSystem, dv[0][4] as CoordinateSystem);
                     if (gt != null)
                     {
                         gtResult.Remove(gt);
