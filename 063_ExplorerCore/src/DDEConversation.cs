@@ -61,9 +61,9 @@ namespace ExplorerCore
                         return false;
                     }
 
-                    // The acknowledgement carries our own app and topic atoms, packed into one
-                    // lParam the way the initiate message carried them.
-                    IntPtr lpackpos = Win32.PackDDElParam((uint)Win32.WM_DDE_ACK, (IntPtr)Atom, (IntPtr)Action);
+                    // The acknowledgement carries our own app and topic atoms in the low and high
+                    // words of lParam, the way the initiate message carried them.
+                    IntPtr lpackpos = (IntPtr)((Action << 16) | Atom);
                     Win32.SendMessage(m.WParam, Win32.WM_DDE_ACK, _window.Handle, lpackpos);
 
                     // The atoms are deleted right after the synchronous SendMessage returns, so
@@ -82,9 +82,9 @@ namespace ExplorerCore
                     // handle is no longer read after this point.
                     Win32.GlobalUnlock(m.LParam);
 
-                    // The ack holds 1 in the status word and hands back the client's command
+                    // The ack holds the acknowledge bit (0x8000) in the status word and hands back the client's command
                     // handle in the second word, so the client can free it.
-                    IntPtr lpackdata = Win32.PackDDElParam((uint)Win32.WM_DDE_ACK, (IntPtr)(1), m.LParam);
+                    IntPtr lpackdata = Win32.PackDDElParam((uint)Win32.WM_DDE_ACK, (IntPtr)(0x8000), m.LParam);
                     Win32.PostMessage(m.WParam, Win32.WM_DDE_ACK, _window.Handle, lpackdata);
 
                     // An empty command gets the ack but raises no event.
