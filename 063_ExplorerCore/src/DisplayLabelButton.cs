@@ -14,9 +14,8 @@ namespace ExplorerCore
 
         private void SetCheckMark()
         {
-            // Indexes element 0 without a count check, so this relies on at least one selected
-            // item; a non-Note first item leaves the check mark unchanged.
-            _firstSelectedNote = AppCore.Current.SelectedItems[0] as Note;
+            // An empty selection or a non-Note first item leaves the check mark unchanged.
+            _firstSelectedNote = AppCore.Current.SelectedItems.Count > 0 ? AppCore.Current.SelectedItems[0] as Note : null;
             if (_firstSelectedNote != null)
             {
                 if (_firstSelectedNote.Graphic.LabelVisibility == LabelVisibility.Visible)

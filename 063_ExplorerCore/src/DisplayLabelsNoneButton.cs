@@ -18,9 +18,9 @@ namespace ExplorerCore
 
         private void SetCheckMark()
         {
-            // Requires at least one selected item. A first item that is not a note leaves Checked
+            // An empty selection or a first item that is not a note leaves Checked
             // unchanged.
-            _firstSelectedNote = AppCore.Current.SelectedItems[0] as Note;
+            _firstSelectedNote = AppCore.Current.SelectedItems.Count > 0 ? AppCore.Current.SelectedItems[0] as Note : null;
 
             if (_firstSelectedNote != null)
             {
