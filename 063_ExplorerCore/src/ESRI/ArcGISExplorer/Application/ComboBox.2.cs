@@ -199,6 +199,7 @@ namespace ExplorerCore
                     this.Items.Add(item, comboItem.GroupLabel);
                 }
                 _addIn.Impl.Items.IsDirty = false;
+                _addIn.Impl.SelectionDirty = true;
             }
             EnsureSelectedItemIsSynchronised();
         }
