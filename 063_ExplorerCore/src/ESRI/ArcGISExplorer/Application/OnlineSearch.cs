@@ -377,6 +377,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<AnsweredMessageEventArgs> callback = callstate.Callback as EventHandler<AnsweredMessageEventArgs>;
             AnsweredMessageEventArgs retArgs = new AnsweredMessageEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
 
             if (callback != null)
@@ -730,6 +731,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<UnshareItemEventArgs> callback = callstate.Callback as EventHandler<UnshareItemEventArgs>;
             UnshareItemEventArgs retArgs = new UnshareItemEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.Result = result;
 
             if (callback != null)
@@ -784,6 +786,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<ShareItemEventArgs> callback = callstate.Callback as EventHandler<ShareItemEventArgs>;
             ShareItemEventArgs retArgs = new ShareItemEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.Result = result;
 
             if (callback != null)
@@ -895,6 +898,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<DeleteNotificationEventArgs> callback = callstate.Callback as EventHandler<DeleteNotificationEventArgs>;
             DeleteNotificationEventArgs retArgs = new DeleteNotificationEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
             if (callback != null)
             {
@@ -949,6 +953,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<UpdateItemEventArgs> callback = callstate.Callback as EventHandler<UpdateItemEventArgs>;
             UpdateItemEventArgs retArgs = new UpdateItemEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
             if (callback != null)
             {
@@ -1103,12 +1108,34 @@ namespace ESRI.ArcGISExplorer.Application
             request.Referer = m_referer;
             request.PostMultiPartAsync(items, delegate(IAsyncResult asyncResult)
             {
-                // EndGetResponse throws on HTTP error statuses and network failures. An exception
-                // here ends the completion delegate before any callback is queued.
-                HttpWebResponse response = (HttpWebResponse)request.EndGetResponse(asyncResult);
-                Stream responseStream = response.GetResponseStream();
-                StreamReader readStream = new StreamReader(responseStream);
-                string  jsonResult= readStream.ReadToEnd();
+                // EndGetResponse throws on HTTP error statuses and network failures. In that case
+                // the handler is queued with no response text and the failure as its error, so
+                // the callback is still raised and sees the error.
+                HttpWebResponse response = null;
+                string  jsonResult;
+                try
+                {
+                    response = (HttpWebResponse)request.EndGetResponse(asyncResult);
+                    Stream responseStream = response.GetResponseStream();
+                    StreamReader readStream = new StreamReader(responseStream);
+                    jsonResult = readStream.ReadToEnd();
+                }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine(ex.Message);
+                    if (response != null)
+                    {
+                        response.Close();
+                    }
+                    if (FinishUpdate != null)
+                    {
+                        CallState failState = new CallState();
+                        failState.Callback = callback;
+                        failState.Error = ex;
+                        _dispatcher.BeginInvoke(FinishUpdate, failState);
+                    }
+                    return;
+                }
 
                 CallState callstate = new CallState();
                 callstate.Callback = callback;
@@ -1139,6 +1166,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<UpdateItemEventArgs> callback = callstate.Callback as EventHandler<UpdateItemEventArgs>;
             UpdateItemEventArgs retArgs = new UpdateItemEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
             if (callback != null)
             {
@@ -1189,6 +1217,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<GroupOpEventArgs> callback = callstate.Callback as EventHandler<GroupOpEventArgs>;
             GroupOpEventArgs retArgs = new GroupOpEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
             if (callback != null)
             {
@@ -1322,7 +1351,8 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<NewGroupEventArgs> callback = callstate.Callback as EventHandler<NewGroupEventArgs>;
             NewGroupEventArgs retArgs = new NewGroupEventArgs();
-            retArgs.result = result.Group;
+            retArgs.Error = callstate.Error;
+            retArgs.result = result != null ? result.Group : null;
             if (callback != null)
             {
                 callback(this, retArgs);
@@ -1400,6 +1430,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<GroupOpEventArgs> callback = callstate.Callback as EventHandler<GroupOpEventArgs>;
             GroupOpEventArgs retArgs = new GroupOpEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
             if (callback != null)
             {
@@ -1449,6 +1480,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<GroupOpEventArgs> callback = callstate.Callback as EventHandler<GroupOpEventArgs>;
             GroupOpEventArgs retArgs = new GroupOpEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = new GroupOpResult();
             retArgs.result.Success = true;
 
@@ -1586,6 +1618,7 @@ namespace ESRI.ArcGISExplorer.Application
 
             EventHandler<CommentOpEventArgs> callback = callstate.Callback as EventHandler<CommentOpEventArgs>;
             CommentOpEventArgs retArgs = new CommentOpEventArgs();
+            retArgs.Error = callstate.Error;
             retArgs.result = result;
             if (callback != null)
             {

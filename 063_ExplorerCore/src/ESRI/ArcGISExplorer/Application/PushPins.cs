@@ -89,12 +89,14 @@ namespace ESRI.ArcGISExplorer.Application
 
 
     /// <summary>
-    /// Holds a callback and its caller data together as one object.
+    /// Holds a callback and its caller data together as one object, with the failure of the
+    /// request, if any.
     /// </summary>
     internal class CallState
     {
         public object Callback { get; set; }
         public object Data { get; set; }
+        public Exception Error { get; set; }
     }
 
     public class DownloadStringCompletedEventArgs2 : System.ComponentModel.AsyncCompletedEventArgs
