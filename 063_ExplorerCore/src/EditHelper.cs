@@ -131,6 +131,11 @@ namespace ExplorerCore
         /// </summary>
         private void MoveTextNote()
         {
+            if (null == _selectedTextNote.Graphic)
+            {
+                TrackDone();
+                return;
+            }
             _oldGeometry = _selectedTextNote.Graphic.Geometry;
 
             // Determine the most appropriate 'anchor point' to use as the pivot point for tracking.
@@ -270,6 +275,8 @@ namespace ExplorerCore
                             // Image Geotagger "move Geotag" - Need to move image
                             ImageGeotaggingDockView imageGeotaggingDockView = ESRI.ArcGIS.Desktop.Framework.Application.DockViews.Find("E3_ImageGeotaggingDockView") as ImageGeotaggingDockView;
                             imageGeotaggingDockView.Visible = false;
+                            // The panel's own template image: its property items are what the new
+                            // tags are made from, and the panel keeps owning and showing it.
                             Image templateImage = imageGeotaggingDockView.GeotaggingControl.templateImage.Image;
                             // Reads the existing tag first. The image is only rewritten when a tag
                             // is found.
@@ -283,7 +290,6 @@ namespace ExplorerCore
                                 string newPath = readPointHelper.GeoTagImage(currImg, path, newPoint.X, newPoint.Y);
                                 readPointHelper = null;
                                 imageGeotaggingDockView = null;
-                                templateImage.Dispose();
                                 if (!string.IsNullOrEmpty(newPath))
                                 {
                                     // copy tagged file to original file
