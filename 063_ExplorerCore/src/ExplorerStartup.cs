@@ -276,7 +276,7 @@ namespace ExplorerCore {
             // save prompt.
             if (!AppCore.Current.ShutdownRunningGPTools()) {
                 e.Cancel = true;
-            } else if (!e.Cancel && !NotifyShuttingDown()) {
+            } else if (e.Cancel || !NotifyShuttingDown()) {
                 e.Cancel = true;
             } else {
 
@@ -344,7 +344,7 @@ namespace ExplorerCore {
         /// <summary>
         /// Used to call DwmEnableComposition found at runtime through GetProcAddress.
         /// </summary>
-        [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
         delegate void DwmEnableComposition(int compositionAction);
 
         public static bool HasShutdown { get; private set; }
