@@ -118,6 +118,8 @@ namespace ExplorerCore
                             if (Path.GetExtension(filename).Equals(".pkinfoe2"))
                             {
                                 newPkInfoName = Path.Combine(Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename) + ".pkinfo");
+                                if (File.Exists(newPkInfoName))
+                                    File.Delete(newPkInfoName);
                                 File.Move(filename, newPkInfoName);
                             }
 
@@ -147,9 +149,9 @@ namespace ExplorerCore
                             }
                             mapItems = AddMapContent(filename, true, true, progressHelper, filesFailed, out cancelled);
                             // Opening a map document returns an empty collection when the document
-                            // replaced the whole map, was denied, cancelled or failed; returning
-                            // here skips the remaining files and the failure summary.
-                            if (mapItems.Count == 0)
+                            // replaced the whole map, was denied, cancelled or failed; only a cancel
+                            // returns here, skipping the remaining files and the failure summary.
+                            if (mapItems.Count == 0 && cancelled)
                             {
                                 return mapItems;
                             }
@@ -184,6 +186,8 @@ namespace ExplorerCore
                         case ".webmape2":
                         case ".webmap":
                             string pkinfoName = Path.Combine(Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename) + ".pkinfo");
+                            if (File.Exists(pkinfoName))
+                                File.Delete(pkinfoName);
                             File.Move(filename, pkinfoName);
                             pkinfoName = ESRI.ArcGISExplorer.Internal.Environment.ProcessWebMap(pkinfoName);
                             mapItems = OpenWebMap(pkinfoName, progressHelper, filesFailed, out cancelled);
@@ -211,6 +215,8 @@ namespace ExplorerCore
 
                                 String eazPath = Path.Combine(addInsPath, Path.GetFileName(filename));
 
+                                if (File.Exists(eazPath))
+                                    File.Delete(eazPath);
                                 File.Move(filename, eazPath);
 
                                 if (AppCore.Current.AddInRuntime.CheckForNewAddIns())
@@ -715,8 +721,8 @@ namespace ExplorerCore
                         errors.Add(Path.GetFileName(filename) + " (" + Properties.Resources.InvalidFile + ")");
                     }
                 }
-                else if (String.Compare(Path.GetExtension(filename), ".lpk") == 0 ||
-                    String.Compare(Path.GetExtension(filename), ".tpk") == 0)
+                else if (String.Compare(Path.GetExtension(filename), ".lpk", true) == 0 ||
+                    String.Compare(Path.GetExtension(filename), ".tpk", true) == 0)
                 {
                     PackageHandler packageHandler = new PackageHandler();
                     if (packageHandler.OpenFromLpk(filename))
@@ -727,7 +733,7 @@ namespace ExplorerCore
                         }
                     }
                 }
-                else if (String.Compare(Path.GetExtension(filename), ".lyr") == 0)
+                else if (String.Compare(Path.GetExtension(filename), ".lyr", true) == 0)
                 {
                     layers.Add(PackageLayer.OpenLayerFile(filename));
                 }
@@ -967,11 +973,14 @@ namespace ExplorerCore
                 }
 
                 Bitmap bitmap = null;
-                // The bitmap is created from a stream that is closed right after, while GDI+ can
-                // still need the stream for some formats.
+                // The bitmap is copied from the decoded image, so it does not depend on the
+                // stream, which is closed right after.
                 using (Stream stream = File.OpenRead(filename))
                 {
-                    bitmap = (Bitmap)Image.FromStream(stream);
+                    using (Image streamImage = Image.FromStream(stream))
+                    {
+                        bitmap = new Bitmap(streamImage);
+                    }
                 }
 
                 if (bitmap != null)
