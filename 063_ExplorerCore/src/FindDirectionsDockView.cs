@@ -31,7 +31,8 @@ namespace ExplorerCore
     {
       // Saves the control's input on disposal without calling base.Dispose; _control is null if
       // the view never created its control.
-      _control.SaveInput();
+      if (_control != null)
+        _control.SaveInput();
     }
 
     /// <summary>
