@@ -21,7 +21,8 @@ namespace ExplorerCore
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            _control.SaveInput();
+            if (_control != null)
+                _control.SaveInput();
         }
 
         protected override void OnActivate(bool bActive)

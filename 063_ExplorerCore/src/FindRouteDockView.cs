@@ -20,7 +20,8 @@ namespace ExplorerCore
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            _control.SaveInput();
+            if (_control != null)
+                _control.SaveInput();
         }
 
         /// <summary>
