@@ -25,8 +25,8 @@ namespace ExplorerCore
                 };
                 base.Items.Add(item);
             }
-            // The events below are subscribed only if something was selected when the list was
-            // built.
+            // The events below are subscribed whether or not something was selected when the list
+            // was built.
             if (Application.SelectedItems.Count > 0)
             {
                 MapItem item2 = Application.SelectedItems[0];
@@ -43,9 +43,9 @@ namespace ExplorerCore
                 {
                     base.Text = this._imageOverlay.Font.Size.ToString();
                 }
-                Application.MapItemSelectionChanged += new EventHandler(this.Application_MapItemSelectionChanged);
-                Application.MapItemChanged += new EventHandler<MapItemEventArgs>(this.Application_MapItemChanged);
             }
+            Application.MapItemSelectionChanged += new EventHandler(this.Application_MapItemSelectionChanged);
+            Application.MapItemChanged += new EventHandler<MapItemEventArgs>(this.Application_MapItemChanged);
         }
 
         private void _note_TextNoteUpdated(object sender, EventArgs e)
@@ -104,7 +104,7 @@ namespace ExplorerCore
                         this._textNote.Font = Util.CreateFont(this._textNote.Font.FontFamily, (float) item.Tag, this._textNote.Font.Style);
                         Util.TextNoteHelper(this._textNote);
                     }
-                    else if (this._imageOverlay != null)
+                    else if ((this._imageOverlay != null) && this._imageOverlay.IsTextOverlay)
                     {
                         // Changing the font alone does not change the overlay's picture, so the
                         // image is re-rendered and swapped in below.
