@@ -212,6 +212,10 @@ namespace ExplorerCore
                         }
                     }
                 }
+                if (_fieldMapping == null && inputRecordset.Table != null)
+                {
+                    _fieldMapping = FieldMapping.CreateDefaultMatchingMap(_recordset.Table, inputRecordset.Table);
+                }
             }
             else if (inputRecordset != null && inputRecordset.Table != null)
             {
@@ -1171,6 +1175,7 @@ namespace ExplorerCore
                 {
                     if (!isCancelled)
                     {
+                        int countBeforeLayer = _countFeaturesToAdd;
                         // A layer keeps its RowCount after being unselected, so adding it back
                         // reuses that count. The running total is still checked against the limit.
                         if (curLayerListItem.RowCount > 0) // Do not need to count the layer's feature as it still has the old count
@@ -1185,6 +1190,11 @@ namespace ExplorerCore
                         else // Count the rows of the new selected layer
                         {
                             isCancelled = CountCurrentLayerFeatures(curLayerListItem, progress, ref _countFeaturesToAdd, ref canCountRows);
+                        }
+
+                        if (isCancelled)
+                        {
+                            _countFeaturesToAdd = countBeforeLayer;
                         }
 
                         if (!isCancelled)
