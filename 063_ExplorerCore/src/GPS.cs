@@ -151,9 +151,15 @@ namespace ExplorerCore
                 // If the port has suddenly been closed we end up here.  Therefore, pause the timer.
                 _GPSPortTimer.Enabled = false;
                 // _graphicsCollection is only assigned once a first fix has been handled; before
-                // that this line throws inside the catch.
-                _graphicsCollection.Remove(_graphic);
+                // that there is no marker to remove.
+                if (_graphicsCollection != null)
+                {
+                    _graphicsCollection.Remove(_graphic);
+                }
                 AppCore.GPSGraphic = null;
+                // The marker is gone, so the next first fix must build a new one.
+                _GPSLocation = null;
+                _GPSProperties = null;
             }
         }
 
@@ -361,6 +367,7 @@ namespace ExplorerCore
                 return;
             }
 
+            bool parsed = false;
             try
             {
                 // The name must match exactly, including case and no leading spaces; unknown
@@ -448,9 +455,9 @@ namespace ExplorerCore
                     // GPGLL = Geographic position Date and Time
                     case "GPGLL":
                         _UTC = (_parameters[5] != "") ? _parameters[5] : _UTC;
-                        if (_parameters.Length >= 4 && _parameters[3] != "")
+                        if (_parameters.Length >= 5 && _parameters[4] != "")
                         {
-                            _longitude = (_parameters[3] == "E" && _parameters[2] != "") ? ToDecimalDegree(_parameters[2]) : ToDecimalDegree(_parameters[2])*(-1);
+                            _longitude = (_parameters[4] == "E" && _parameters[3] != "") ? ToDecimalDegree(_parameters[3]) : ToDecimalDegree(_parameters[3])*(-1);
                         }
                         if (_parameters.Length >= 1 && _parameters[1] != "")
                         {
@@ -460,6 +467,7 @@ namespace ExplorerCore
                     default:
                         break;
                 }
+                parsed = true;
             }
             catch
             {
@@ -467,9 +475,9 @@ namespace ExplorerCore
             }
             finally
             {
-                // The finally block runs after the catch as well, so every sentence that gets past
-                // the checks above sets _successful to true, even one that threw.
-                _successful = true;
+                // The finally block runs after the catch as well, so only a sentence that gets past
+                // the checks above and parses without throwing sets _successful to true.
+                _successful = parsed;
             }
         }
 
