@@ -145,6 +145,9 @@ namespace ExplorerCore
             TimeSpan _offset = _tz.GetUtcOffset(_time);
             // add the offset to the captured UTC time
             _UTCHour += _offset.Hours;
+            _UTCMinute += _offset.Minutes;
+            if (_UTCMinute < 0) { _UTCMinute += 60; _UTCHour--; }
+            else if (_UTCMinute > 59) { _UTCMinute -= 60; _UTCHour++; }
             if (_UTCHour < 0)
                 _UTCHour += 24;
             else if (_UTCHour > 23)
