@@ -30,7 +30,7 @@ namespace ExplorerCore
             {
                 this.errorProvider1.SetError(this.textStringInput, ExplorerCore.Properties.Resources.GPRequiredParameter);
             }
-            else
+            else if (parameter.Value != null)
             {
                 _initialValue = parameter.Value.ToString();
             }
