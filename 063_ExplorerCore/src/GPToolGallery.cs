@@ -50,9 +50,8 @@ namespace ExplorerCore
 
             LoadToolsIntoGallery();
 
-            // Cleared only after the first load, so InternalAddToolFromAddin adds every eligible
-            // tool during construction, but later loads skip add-ins already marked for the
-            // gallery.
+            // Cleared only after the first load; InternalAddToolFromAddin adds every eligible
+            // tool on each load, including add-ins already marked for the gallery.
             _constructing = false;
         }
 
@@ -389,7 +388,7 @@ namespace ExplorerCore
                 // If this method was called while the constructor is 
                 // running, we still want to repopulate the galley to reflect
                 // the updated tools.
-                if (_constructing || !addIn.ShowInGPToolGallery)
+                if (_constructing || addIn.Type == AddInType.GPTool || addIn.ShowInGPToolGallery)
                     AddServiceToGallery(addIn, categoryName);
             }
         }
