@@ -86,6 +86,7 @@ namespace ExplorerCore
             string file = _rasterLayer.DataSourceProperties.Path;
             // A different layer starts from an empty control point list.
             SetControlDefaultState();
+            _widthBitmap = _heightBitmap = -1;
 
             string headerFile = String.Empty;
             Util.LookupWorldfile(file, ref _worldFile, ref headerFile);
@@ -325,6 +326,7 @@ namespace ExplorerCore
                 return;
 
             SetControlDefaultState();
+            _widthBitmap = _heightBitmap = -1;
             // The layer reconnects to pick up the new world file. A disconnected display also
             // needs its cache cleared.
             _rasterLayer.Connect();
@@ -423,12 +425,12 @@ namespace ExplorerCore
 
             //build worldfile text
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(uMatrix[1, 0].ToString());
-            sb.AppendLine(vMatrix[1, 0].ToString());
-            sb.AppendLine(uMatrix[2, 0].ToString());
-            sb.AppendLine(vMatrix[2, 0].ToString());
-            sb.AppendLine(uMatrix[0, 0].ToString());
-            sb.AppendLine(vMatrix[0, 0].ToString());
+            sb.AppendLine(uMatrix[1, 0].ToString(System.Globalization.CultureInfo.InvariantCulture));
+            sb.AppendLine(vMatrix[1, 0].ToString(System.Globalization.CultureInfo.InvariantCulture));
+            sb.AppendLine(uMatrix[2, 0].ToString(System.Globalization.CultureInfo.InvariantCulture));
+            sb.AppendLine(vMatrix[2, 0].ToString(System.Globalization.CultureInfo.InvariantCulture));
+            sb.AppendLine(uMatrix[0, 0].ToString(System.Globalization.CultureInfo.InvariantCulture));
+            sb.AppendLine(vMatrix[0, 0].ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             //write to the worldfile
             try
