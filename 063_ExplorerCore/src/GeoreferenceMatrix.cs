@@ -122,11 +122,16 @@ namespace ExplorerCore
                 return null;
 
             GeoreferenceMatrix newMatrix = new GeoreferenceMatrix(this.Rows, matrixMult.Columns);
-            // Rows 0 to 2 and only result column 0 are filled, so this covers a 3x3 matrix times a
-            // 3x1 column vector; any other columns stay 0.
-            for (int r = 0; r < 3; r++)
+            // Every row and column of the result is filled from the matching row and column.
+            for (int r = 0; r < this.Rows; r++)
             {
-                newMatrix[r, 0] = _matrix[r, 0] * matrixMult[0, 0] + _matrix[r, 1] * matrixMult[1, 0] + _matrix[r, 2] * matrixMult[2, 0];
+                for (int c = 0; c < matrixMult.Columns; c++)
+                {
+                    double sum = 0.0;
+                    for (int k = 0; k < this.Columns; k++)
+                        sum += _matrix[r, k] * matrixMult[k, c];
+                    newMatrix[r, c] = sum;
+                }
             }
             return newMatrix;
         }
