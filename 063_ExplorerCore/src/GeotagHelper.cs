@@ -56,14 +56,14 @@ namespace ExplorerCore
             //Set image modifier
             System.Drawing.Imaging.PixelFormat format = PixelFormat.Undefined;
             // A transparent background needs an alpha channel; other colours keep the source
-            // format.
+            // format unless it is indexed, which Graphics cannot draw onto.
             if (bkColor == System.Drawing.Color.Transparent)
             {
                 format = PixelFormat.Format32bppArgb;
             }
             else
             {
-                format = bmp.PixelFormat;
+                format = ((bmp.PixelFormat & PixelFormat.Indexed) != 0) ? PixelFormat.Format32bppArgb : bmp.PixelFormat;
             }
             //Create a bitmap in that memory section
             System.Drawing.Bitmap oldBitmap = new System.Drawing.Bitmap(width, height, format);
