@@ -191,6 +191,10 @@ namespace ExplorerCore
             if (!int.TryParse(colorString, System.Globalization.NumberStyles.HexNumber, null, out intColor))
                 return Color.Black;
 
+            // Six or fewer digits carry no alpha, so those colors are made opaque
+            if (colorString.Trim().Length <= 6)
+                intColor |= unchecked((int)0xFF000000);
+
             // Create the color
             return Color.FromArgb(intColor);
         }
