@@ -417,7 +417,7 @@ namespace ExplorerCore
                 else
                 {
                     int nameIndex = Util.GetNameFieldIndex(row);
-                    if (nameIndex > -1)
+                    if (nameIndex > -1 && row.Values[nameIndex] != null)
                     {
                         return new IdentifyItem() { MapItem = layer, ObjectID = row.ObjectID, Name = row.Values[nameIndex].ToString(), Symbol = symbol, Html = html, Geometry = clickedGeometry, PopupProperties = layer.PopupSizePosition };
                     }
