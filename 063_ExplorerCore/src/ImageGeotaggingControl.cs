@@ -31,7 +31,7 @@ namespace ExplorerCore
         private string _imageFileName = "";
         private GeotagHelper _geotagHelper;
         private double _altitude;
-        private double _latitude;
+        private double _latitude = double.NaN;
         private double _longitude;
         private MapDisplay _mapDisplay;
         private List<string> _filesToGeotag = new List<string>();
@@ -138,6 +138,10 @@ namespace ExplorerCore
             catch(Exception exc)
             {
                 string exceptionercise = exc.Message;
+                // Restore the original path so a later attempt still finds this photo's entry.
+                _imagePath = _tempPath;
+                MessageBox.Show( exceptionercise );
+                return;
             }
 
             #endregion
