@@ -389,11 +389,11 @@ namespace ExplorerCore
 
       if (File.Exists(etxFile))
       {
-        // May replace etxFile with a converted temp copy, so later saves and deletes use that
-        // path.
-        CheckETXForCurrentVersion(ref etxFile);
+        // May point readEtx at a converted temp copy; later saves and deletes still use etxFile.
+        string readEtx = etxFile;
+        CheckETXForCurrentVersion(ref readEtx);
         XmlSerializer serializer = new XmlSerializer(typeof(AddTextFileWizard));
-        using (XmlReader reader = XmlReader.Create(etxFile))
+        using (XmlReader reader = XmlReader.Create(readEtx))
         {
           wizard = serializer.Deserialize(reader) as AddTextFileWizard;
         }
