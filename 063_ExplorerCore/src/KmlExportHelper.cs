@@ -59,7 +59,7 @@ namespace ExplorerCore
                 dy = p1.Y - p2.Y;
 
                 double heading = 0.0;
-                // Near-zero offsets are handled first so the later Asin ratios never divide by a
+                // Near-zero offsets are handled first so the later Atan ratios never divide by a
                 // tiny value.
                 if (Math.Abs(dx) < 1e-6)
                 {
@@ -71,7 +71,7 @@ namespace ExplorerCore
                 }
                 else if (Math.Abs(dx) < Math.Abs(dy))
                 {
-                    heading = Math.Asin(dx / dy) * 180.0 / Math.PI;
+                    heading = Math.Atan(dx / dy) * 180.0 / Math.PI;
                     if (dy < 0.0)
                         heading = 180.0 + heading;
                     else
@@ -79,13 +79,13 @@ namespace ExplorerCore
                 }
                 else
                 {
-                    heading = Math.Asin(dy / dx) * 180.0 / Math.PI;
+                    heading = Math.Atan(dy / dx) * 180.0 / Math.PI;
                     if (dx > 0.0)
                         heading = 90.0 - heading;
                     else
                         heading = 270.0 - heading;
                 }
-                // Brings the result into the range 0 to 360. For example, dy positive with an Asin
+                // Brings the result into the range 0 to 360. For example, dy positive with an Atan
                 // of 0 gives 360, which becomes 0.
                 if (heading > 360.0)
                     heading -= 360.0;
