@@ -101,9 +101,12 @@ namespace ExplorerCore {
             FileInfo info = new FileInfo(path);
             if (info.Directory == null) return null;
             
-            // The prefix check does not require a separator boundary, so an OldPath of C:\data
-            // also matches C:\data2.
-            bool change = info.FullName.StartsWith(OldPath);
+            // The prefix check requires a separator boundary, so an OldPath of C:\data
+            // does not match C:\data2.
+            bool change = info.FullName.StartsWith(OldPath)
+                && (OldPath.EndsWith(Path.DirectorySeparatorChar.ToString())
+                    || info.FullName.Length == OldPath.Length
+                    || info.FullName[OldPath.Length] == Path.DirectorySeparatorChar);
             if (!change) return null;
 
             return NewPath + info.FullName.Substring(OldPath.Length);

@@ -37,7 +37,10 @@ namespace ExplorerCore {
             if (OldPrefix == null)
                 return false;
             string address = layer.GetUriPath();
-            if (address == null || !address.StartsWith(OldPrefix, StringComparison.OrdinalIgnoreCase))
+            // The front part must end at a slash (or query), so http://old/arcgis leaves
+            // http://old/arcgis2 alone.
+            if (address == null || !address.StartsWith(OldPrefix, StringComparison.OrdinalIgnoreCase)
+                || (address.Length > OldPrefix.Length && address[OldPrefix.Length] != '/' && address[OldPrefix.Length] != '?'))
                 return false;
             layer.SetUriPath(NewPrefix + address.Substring(OldPrefix.Length));
             return true;
