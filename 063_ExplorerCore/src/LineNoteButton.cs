@@ -166,9 +166,14 @@ namespace ExplorerCore
             // All folders are sorted inside one edit operation.
             using (game.StartEditOperation())
             {
-                foreach (Folder f in AppCore.Current.SelectedItems)
+                foreach (MapItem item in itemsToKeepSelected)
                 {
-                    SortFolder(f);
+                    var f = item as Folder;
+
+                    if (f != null)
+                    {
+                        SortFolder(f);
+                    }
                 }
             }
 
