@@ -170,12 +170,14 @@ namespace ExplorerCore
           }
           else
           {
-            // A Basemap with an empty FileName still gets a list entry, but with no tag or text.
+            // A Basemap with an empty FileName gets no list entry.
             if( ((Basemap) galleryItem.Tag).FileName != "")
             {
               item.Tag = galleryItem.Tag;
               item.Text = galleryItem.Caption;
             }
+            else
+              continue;
           }
           GalleryListView.Items.Add(item);
         }
