@@ -174,8 +174,9 @@ namespace ExplorerCore
         pictureBox1.Image = img; 
       }
 
-      if ((_identifyItem.Geometry.GeometryType == GeometryType.Envelope) ||
-          (_identifyItem.Geometry.GeometryType == GeometryType.Multipoint))
+      if (_identifyItem.Geometry != null &&
+          ((_identifyItem.Geometry.GeometryType == GeometryType.Envelope) ||
+          (_identifyItem.Geometry.GeometryType == GeometryType.Multipoint)))
       {
         emailButton.Visible = false;
         createNoteButton.Visible = false;
@@ -786,12 +787,8 @@ namespace ExplorerCore
 
     protected override void OnClosed(EventArgs e)
     {
-      MapItem mapItem = GetMapItem();
-      if (mapItem != null)
-      {
-        MapView.ActiveView.MapDisplay.Map.MapItemChanged -= new EventHandler<MapItemEventArgs>(Map_MapItemChanged);
-        AppCore.Current.MapItemSelectionChanged -= ExplorerCore_MapItemSelectionChanged;
-      }
+      MapView.ActiveView.MapDisplay.Map.MapItemChanged -= new EventHandler<MapItemEventArgs>(Map_MapItemChanged);
+      AppCore.Current.MapItemSelectionChanged -= ExplorerCore_MapItemSelectionChanged;
       if (_tailRedrawTimer != null)
       {
         _tailRedrawTimer.Stop();
