@@ -104,6 +104,8 @@ namespace ExplorerCore
         {
             // Only the first selected item drives the highlighted gallery entry, even when the
             // selection mixes different placements.
+            if (AppCore.Current.SelectedItems.Count == 0)
+                return;
             MapItem m = AppCore.Current.SelectedItems[0];
 
             if (m is Layer)
