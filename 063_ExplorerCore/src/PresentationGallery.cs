@@ -162,7 +162,7 @@ namespace ExplorerCore
 
         /// <summary>
         /// With no current selection it defaults to manual; otherwise it reads the first selected
-        /// slide, so an empty slide selection would throw here.
+        /// slide, falling back to manual when no slide is selected.
         /// </summary>
         private void UpdateUI()
         {
@@ -172,7 +172,8 @@ namespace ExplorerCore
             }
             else
             {
-                if (AppCore.Current.PresentationManager.Selection[0].AdvanceAutomatic)
+                Slide[] slides = AppCore.Current.PresentationManager.Selection;
+                if (slides.Length > 0 && slides[0].AdvanceAutomatic)
                 {
                     base.Items.Selection = _automatic;
                 }
