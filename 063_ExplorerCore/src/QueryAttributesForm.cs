@@ -1297,6 +1297,12 @@ namespace ExplorerCore
                     OkButton.Enabled = (num > 0 && !(num > limit));
                 }
             }
+            catch (Exception ex)
+            {
+                labelTestQuery.ForeColor = Color.Red;
+                labelTestQuery.Text = ex.Message;
+                OkButton.Enabled = false;
+            }
             finally
             {
                 this.Cursor = prevCursor;
