@@ -118,6 +118,10 @@ namespace ExplorerCore
             barWidth = this.ClientRectangle.Width - _leftThumb.Width - _rightThumb.Width; 
  
             _barRect = new Rectangle((this.ClientRectangle.Width - barWidth) / 2, 1, barWidth, 4); 
+
+            // Pull the range back inside the new bar so later moves stay within [0, Maximum].
+            if (_value.End > Maximum && Maximum >= 0) 
+                Value = new Range(Math.Min(_value.Begin, Maximum), Maximum); 
         } 
         protected override Size DefaultSize { get { return new Size(150, 45); } } 
  
