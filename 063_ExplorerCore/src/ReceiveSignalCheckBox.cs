@@ -64,7 +64,7 @@ namespace ExplorerCore
                 if (_fixedPortName != "COM1" && _fixedPortName != "COM3")
                     _availablePorts.Add(_fixedPortName);
             }
-            if (_availablePorts.Count == 0)
+            if (_gps == null && _availablePorts.Count == 0)
             {
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.NoGPSConnected, Properties.Resources.GPSFailure);
                 return;
