@@ -223,13 +223,14 @@ namespace ExplorerCore
         {
             string val = string.Empty;
 
-            // A null value makes the Date cast and the default ToString throw. Only raster columns
-            // tolerate null.
+            // A null value renders as an empty cell.
             object columnValue = curRow.Values[curColumn.Name];
             
             switch (curColumn.Type)
             {
                 case ColumnType.Date:
+                    if (columnValue == null)
+                        break;
                     DateTime dt = (DateTime)columnValue;
                     val = WebUtility.HtmlEncode(dt.ToShortDateString());
                     break;
@@ -250,7 +251,7 @@ namespace ExplorerCore
                     }
                     else
                     {
-                        val = WebUtility.HtmlEncode(columnValue.ToString());
+                        val = WebUtility.HtmlEncode(Convert.ToString(columnValue));
                     }
                     break;
             }
