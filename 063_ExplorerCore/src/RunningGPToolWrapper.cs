@@ -295,6 +295,7 @@ namespace ExplorerCore
         internal void RunTool()
         {
             _executionTime = DateTime.Now;
+            _cancelled = false;
             UpdateToolControlState(RunningState.Running);
             try
             {
@@ -562,6 +563,7 @@ namespace ExplorerCore
         {
             bool finalStatus = true;
             int progress = 0;
+            int reportedMessages = 0;
             DateTime execPollTime = DateTime.Now;
             DateTime now = DateTime.Now;
             DateTime execStartTime = DateTime.Now;
@@ -696,13 +698,14 @@ namespace ExplorerCore
                             break;
                         }
                 }
-                // Messages are fetched and reported with the current progress on every pass of the
-                // loop, not only when the status is queried.
+                // Messages are fetched on every pass of the loop, not only when the status is
+                // queried, and only ones not yet reported are sent with the current progress.
                 List<string> messages = new List<string>(gpTool.GetMessages());
-                foreach (string message in messages)
+                for (int i = reportedMessages; i < messages.Count; i++)
                 {
-                    _toolThread.ReportProgress(progress, "msg#" + message);
+                    _toolThread.ReportProgress(progress, "msg#" + messages[i]);
                 }
+                reportedMessages = messages.Count;
             }
         }
 
@@ -775,18 +778,24 @@ namespace ExplorerCore
             if (_alreadyReadingResultQueue == false)
             {
                 _alreadyReadingResultQueue = true;
-                while (_completedToolsQueue.Count > 0)
+                try
                 {
-                    RunningGPToolWrapper wrapper = _completedToolsQueue.Dequeue();
-                    if (wrapper.AddResultsToTOC(wrapper.RunningTool))
+                    while (_completedToolsQueue.Count > 0)
                     {
-                        // Only a run whose results were all added is set to Stopped. A run that
-                        // hit the transfer limit keeps the TransferExceeded state set in
-                        // AddFeatureResult.
-                        wrapper.UpdateToolControlState(RunningState.Stopped);
+                        RunningGPToolWrapper wrapper = _completedToolsQueue.Dequeue();
+                        if (wrapper.AddResultsToTOC(wrapper.RunningTool))
+                        {
+                            // Only a run whose results were all added is set to Stopped. A run that
+                            // hit the transfer limit keeps the TransferExceeded state set in
+                            // AddFeatureResult.
+                            wrapper.UpdateToolControlState(RunningState.Stopped);
+                        }
                     }
                 }
-                _alreadyReadingResultQueue = false;
+                finally
+                {
+                    _alreadyReadingResultQueue = false;
+                }
             }
         }
 
@@ -1288,7 +1297,11 @@ namespace ExplorerCore
             {
                 // Old raster cached data output.  This is deprecated in 10.1, replaced by
                 // layer packages, but is kept here for backwards compatibility.
-                raster = ((GPRasterData)curResult.Value).GetRaster();
+                GPRasterData rasterData = curResult.Value as GPRasterData;
+                if (rasterData != null)
+                {
+                    raster = rasterData.GetRaster();
+                }
             }
             else if (curResult.DataType == GPParameterType.RasterLayer)
             {
