@@ -247,8 +247,9 @@ namespace ExplorerCore {
             // whose scale differs from the first layer's.
             if (selectedItems.Count > 1) {
                 foreach (MapItem item in selectedItems) {
-                    selectedLayer = item as Layer;
-                    if (selectedLayer != null) {
+                    Layer layer = item as Layer;
+                    if (layer != null) {
+                        selectedLayer = layer;
                         layerCount++;
                         if (_isMinScaleCombo)
                             scale = selectedLayer.MinimumScale;
