@@ -60,7 +60,7 @@ namespace ExplorerCore
         {
             // Checked reflects only the first selected item; if that item is not a note, the check
             // state is left as it was.
-            _firstSelectedNote = AppCore.Current.SelectedItems[0] as Note;
+            _firstSelectedNote = AppCore.Current.SelectedItems.Count > 0 ? AppCore.Current.SelectedItems[0] as Note : null;
 
             if (_firstSelectedNote != null)
             {
@@ -128,9 +128,9 @@ namespace ExplorerCore
             {
                 if (m.Graphic.Geometry != null)
                 {
-                    // Labels are switched on for notes with geometry and hidden for notes without;
-                    // clicking never turns visible labels off.
-                    m.Graphic.LabelVisibility = LabelVisibility.Visible;
+                    // Labels are toggled against the check state for notes with geometry and
+                    // hidden for notes without.
+                    m.Graphic.LabelVisibility = Checked ? LabelVisibility.Hidden : LabelVisibility.Visible;
                 }
                 else
                 {
