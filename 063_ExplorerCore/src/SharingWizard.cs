@@ -828,13 +828,16 @@ namespace ExplorerCore
                         writer.Close();
                     }
 
-                    // Any failure while building or zipping is swallowed, so the caller still
-                    // receives the target filename even when no archive was written; the finally
+                    // Any failure while building or zipping is reported and yields null, so the
+                    // caller receives no filename when no archive was written; the finally
                     // block removes the staging folder either way.
                     ZipArchive.Zip(filename, tempFolder, true);
                 }
                 catch
                 {
+                    MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, global::ExplorerCore.Properties.Resources.ExportFailed,
+                                    global::ExplorerCore.Properties.Resources.UnableToExport, MessageBoxButtons.OK);
+                    return null;
                 }
                 finally
                 {
