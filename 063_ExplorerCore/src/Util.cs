@@ -344,8 +344,8 @@ namespace ExplorerCore
             
             // FileMode.Open throws if either file is missing. The length check comes first, so the
             // byte loop only runs on same-size files.
-            using (FileStream fs1 = new FileStream(path1, FileMode.Open))
-            using (FileStream fs2 = new FileStream(path2, FileMode.Open))
+            using (FileStream fs1 = new FileStream(path1, FileMode.Open, FileAccess.Read))
+            using (FileStream fs2 = new FileStream(path2, FileMode.Open, FileAccess.Read))
             {
                 if (fs1.Length != fs2.Length)
                     return false;
@@ -1564,7 +1564,7 @@ namespace ExplorerCore
             StringBuilder worldFileContents = new StringBuilder();
 
             // Pixel size in the x direction
-            worldFileContents.AppendLine(pixelSizeX.ToString());
+            worldFileContents.AppendLine(pixelSizeX.ToString(CultureInfo.InvariantCulture));
 
             // Rotation about the y axis
             worldFileContents.AppendLine("0.000000000000");
@@ -1573,13 +1573,13 @@ namespace ExplorerCore
             worldFileContents.AppendLine("0.000000000000");
 
             // Negative pixel size in the y direction
-            worldFileContents.AppendLine("-" + pixelSizeY.ToString());
+            worldFileContents.AppendLine("-" + pixelSizeY.ToString(CultureInfo.InvariantCulture));
 
             // x coordinate of the upper left pixel
-            worldFileContents.AppendLine(mapPointTopLeft.X.ToString());
+            worldFileContents.AppendLine(mapPointTopLeft.X.ToString(CultureInfo.InvariantCulture));
 
             // y coordinate of the upper left pixel
-            worldFileContents.AppendLine(mapPointTopLeft.Y.ToString());
+            worldFileContents.AppendLine(mapPointTopLeft.Y.ToString(CultureInfo.InvariantCulture));
 
             // write out the text file to the world file to local disk
 
