@@ -434,7 +434,7 @@ namespace ExplorerCore
                     {
                         if (!String.IsNullOrEmpty(layerTag.FileName))
                             this._tempFileName = layerTag.FileName;
-                        if (DownloadSelectedLayer(layerTag.Url, layerTag.Extension) && System.IO.File.Exists(_tempFileName))
+                        if (DownloadSelectedLayer(layerTag.Url, layerTag.Extension) && System.IO.File.Exists(_tempFileName) && !IsExecutableExtension(_tempFileName))
                         {
                             System.Diagnostics.Process.Start(_tempFileName);
                             _tempFileName = "";
@@ -461,6 +461,21 @@ namespace ExplorerCore
                 System.Windows.Forms.MessageBox.Show(ESRI.ArcGIS.Desktop.Framework.Application.Window, ExplorerCore.Properties.Resources.UnableToAddServices, ESRI.ArcGIS.Desktop.Framework.Application.Name);
 
             Items.Selection = null;
+        }
+
+        private static bool IsExecutableExtension(string fileName)
+        {
+            string extension = Path.GetExtension(fileName.TrimEnd('.', ' '));
+            if (String.IsNullOrEmpty(extension))
+                return false;
+
+            string executableExtensions = Environment.GetEnvironmentVariable("PATHEXT") + ";.EXE;.COM;.BAT;.CMD;.SCR;.PIF;.MSI;.MSP;.CPL;.HTA;.LNK;.URL;.VBS;.VBE;.JS;.JSE;.WSF;.WSH;.PS1;.REG;.MSC;.JAR;.APPLICATION";
+            foreach (string ext in executableExtensions.Split(';'))
+            {
+                if (String.Equals(ext.Trim(), extension.Trim(), StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+            return false;
         }
 
         ESRI.ArcGISExplorer.Mapping.ServiceLayer GetServiceLayer(LayerItemTag layerTag)
