@@ -73,8 +73,8 @@ namespace ESRI.ArcGISExplorer.DevTools.Utils
         private static string InsertExplorerAddinNamespaceIfNone(
             string xml, IList<ValidationProblem> errors)
         {
-            // LoadXml throws on malformed input; ValidateXml calls this before its own try block,
-            // so that exception reaches the caller.
+            // LoadXml throws on malformed input; ValidateXml reports that exception as a
+            // validation problem.
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(xml);
             string nameSpace = xmlDoc.DocumentElement.NamespaceURI;
@@ -274,7 +274,20 @@ namespace ESRI.ArcGISExplorer.DevTools.Utils
             LoadSchema(errors);
 
             // namespace is sometimes not present
-            xml = InsertExplorerAddinNamespaceIfNone(xml, errors);
+            try
+            {
+                xml = InsertExplorerAddinNamespaceIfNone(xml, errors);
+            }
+            catch (XmlException xmlException)
+            {
+                errors.Add(new ValidationProblem()
+                {
+                    LineNumber = xmlException.LineNumber,
+                    LinePosition = xmlException.LinePosition,
+                    Message = String.Format("Error validating addins.xml: {0}", xmlException.Message)
+                });
+                return errors;
+            }
 
             using (StringReader xmlReader = new StringReader(xml))
             {
