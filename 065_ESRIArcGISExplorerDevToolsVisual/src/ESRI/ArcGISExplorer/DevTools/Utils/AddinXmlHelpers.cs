@@ -162,7 +162,20 @@ namespace ESRI.ArcGISExplorer.DevTools.Utils
 
             // This must come before validation, because the schema only applies to elements in its
             // target namespace.
-            xml = InsertExplorerAddinNamespaceIfNone(xml, errors);
+            try
+            {
+                xml = InsertExplorerAddinNamespaceIfNone(xml, errors);
+            }
+            catch (XmlException ex)
+            {
+                errors.Add(new ValidationProblem()
+                {
+                    LineNumber = ex.LineNumber,
+                    LinePosition = ex.LinePosition,
+                    Message = string.Format("Error validating addins.xml: {0}", ex.Message)
+                });
+                return errors;
+            }
 
 
             StringReader sr = new StringReader(xml);
