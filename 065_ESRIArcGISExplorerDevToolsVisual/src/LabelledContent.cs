@@ -21,7 +21,7 @@ namespace ESRI.ArcGISExplorer.DevTools.VisualStudio
             set { SetValue(HelpInfoProperty, value); }
         }
 
-        public static readonly DependencyProperty LabelWidthProperty = DependencyProperty.Register("LabelWidth", typeof (double), typeof (LabelledContent));
+        public static readonly DependencyProperty LabelWidthProperty = DependencyProperty.Register("LabelWidth", typeof (double), typeof (LabelledContent), new PropertyMetadata(140.0));
 
         public double LabelWidth
         {
