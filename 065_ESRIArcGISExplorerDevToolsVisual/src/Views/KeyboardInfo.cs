@@ -33,7 +33,7 @@ namespace ESRI.ArcGISExplorer.DevTools.VisualStudio.Views
             int high = High(keyState);
 
             // Two byte packet
-            bool isOn = low == 1;
+            bool isOn = (low & 1) == 1;
             // Pressed is true only when High returns exactly 1.
             bool isPressed = high == 1;
 
@@ -60,8 +60,8 @@ namespace ESRI.ArcGISExplorer.DevTools.VisualStudio.Views
         private static int Low(int keyState)
         {
             // The mask keeps the whole 16-bit value, not just the toggle bit. A negative short
-            // widened to int gives 0xFFFF or similar, so toggled is reported only when the value
-            // is exactly 1.
+            // widened to int gives 0xFFFF or similar, so the caller tests only the lowest bit
+            // for the toggled state.
             return keyState & 0xffff;
         }
 
