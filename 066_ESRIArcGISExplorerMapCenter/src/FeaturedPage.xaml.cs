@@ -43,6 +43,7 @@ namespace ESRI.ArcGISExplorer.MapCenter
 
         void FeaturedPage_Loaded(object sender, RoutedEventArgs e)
         {
+            Banner.SortUpdated -= new RoutedEventHandler(Banner_SortUpdated);
             Banner.SortUpdated += new RoutedEventHandler(Banner_SortUpdated);
             this.DataContext = _searchResult;
             ResultListBox.ItemsSource = _searchResult.Results;
@@ -70,6 +71,13 @@ namespace ESRI.ArcGISExplorer.MapCenter
                         _searchResult.Total,
                         _searchResult.Start,
                         _sortType);
+            if (worker.IsBusy)
+            {
+                // The previous run has been asked to cancel; use a fresh worker for this load.
+                worker = new BackgroundWorker();
+                worker.WorkerSupportsCancellation = true;
+            }
+            worker.DoWork -= new DoWorkEventHandler(worker_LoadImages);
             worker.DoWork += new DoWorkEventHandler(worker_LoadImages);
             worker.RunWorkerAsync();
         }
