@@ -181,14 +181,22 @@ namespace ESRI.ArcGISExplorer.MapCenter
             if (_searchResult.Num > 0)
                 Pager.CurrentPage = (_searchResult.Start - 1) / _searchResult.Num;
 
+            if (_worker.IsBusy)
+            {
+                _worker.CancelAsync();
+                _worker = new BackgroundWorker();
+                _worker.WorkerSupportsCancellation = true;
+            }
+            _worker.DoWork -= new DoWorkEventHandler(worker_LoadImages);
             _worker.DoWork += new DoWorkEventHandler(worker_LoadImages);
-            _worker.RunWorkerAsync();
+            _worker.RunWorkerAsync(searchResult);
         }
 
         class ImageAndIndex
         {
             public System.IO.Stream image { get; set; }
             public int index { get; set; }
+            public OnlineSearchItem item { get; set; }
         }
 
         void worker_LoadImages(object sender, DoWorkEventArgs e)
@@ -196,16 +204,18 @@ namespace ESRI.ArcGISExplorer.MapCenter
             BackgroundWorker worker = sender as BackgroundWorker;
 
             // i counts every result, including those without a thumbnail, so it always equals the
-            // item's position in Results. FinishedGeneratingImages relies on this.
+            // item's position in Results.
             int i = 0;
+            OnlineSearchResponse result = (OnlineSearchResponse)e.Argument;
 
-            foreach (OnlineSearchItem item in _searchResult.Results)
+            foreach (OnlineSearchItem item in result.Results)
             {
                 if (item.Thumbnail != null)
                 {
                     string path = "/sharing/content/items/" + item.Id + "/info/" + item.Thumbnail;
                     ImageAndIndex si = new ImageAndIndex();
                     si.index = i;
+                    si.item = item;
                     si.image = MapCenterEnvironment.OnlineSearch.getCachedURLStream(path, true);
                     // The stream is fetched on the worker thread, but the bitmap is built and
                     // assigned on the UI thread. The bound item must be updated there.
@@ -229,7 +239,7 @@ namespace ESRI.ArcGISExplorer.MapCenter
             // thumbnails still load.
             try
             {
-                OnlineSearchItem item = _searchResult.Results[si.index];
+                OnlineSearchItem item = si.item;
                 item.TheThumbnail = Utilities.createBitmap(si.image);
             }
             catch (System.Exception error)
