@@ -101,6 +101,8 @@ namespace ESRI.ArcGISExplorer.MapCenter
             string staticText = Properties.Resources.GroupSearch;
             Banner.Init(_query, staticText, Properties.Resources.MyGroups, next, _searchResult.Total, start, -1);
 
+            worker = new BackgroundWorker();
+            worker.WorkerSupportsCancellation = true;
             worker.DoWork += new DoWorkEventHandler(worker_LoadImages);            
             worker.RunWorkerAsync();
         }
