@@ -120,7 +120,7 @@ namespace ESRI.ArcGISExplorer.MapCenter
             Border loadingText = searchBox.SearchTextBox.Template.FindName("loadingText", this.searchBox.SearchTextBox) as Border;
             MapCenterEnvironment.SearchLoadingItem = loadingText;
 
-            EventManager.RegisterClassHandler(typeof(SearchControl), SearchControl.SearchEvent, new RoutedEventHandler(OnSearch));
+            this.AddHandler(SearchControl.SearchEvent, new RoutedEventHandler(OnSearch));
             searchFrame.Navigated += new System.Windows.Navigation.NavigatedEventHandler(searchFrame_Navigated);
 
             if (!ShowMapsAndData)
@@ -478,11 +478,18 @@ namespace ESRI.ArcGISExplorer.MapCenter
 
         private void MapCenter_DownloadGroupsCompleted(object sender, DownloadStringCompletedEventArgs2 e)
         {
-            JavaScriptSerializer serializer = new JavaScriptSerializer();
-            OnlineSearchGroupsResponse search = serializer.Deserialize<OnlineSearchGroupsResponse>(e.Result);
+            try
+            {
+                JavaScriptSerializer serializer = new JavaScriptSerializer();
+                OnlineSearchGroupsResponse search = serializer.Deserialize<OnlineSearchGroupsResponse>(e.Result);
 
-            GroupsPage searchPage = new GroupsPage(searchBox.SearchString(), search);
-            searchFrame.NavigationService.Navigate(searchPage);
+                GroupsPage searchPage = new GroupsPage(searchBox.SearchString(), search);
+                searchFrame.NavigationService.Navigate(searchPage);
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine(ex.Message);
+            }
         }
         #endregion
 
@@ -816,7 +823,14 @@ namespace ESRI.ArcGISExplorer.MapCenter
                 }
 
                 string version = Utilities.GetAttributeValue(updatedVersion, "number", null);
-                if (version == "")
+                if (string.IsNullOrEmpty(version))
+                {
+                    return;
+                }
+
+                Version currentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                Version newVersion;
+                if (Version.TryParse(version, out newVersion) && newVersion <= currentVersion)
                 {
                     return;
                 }
