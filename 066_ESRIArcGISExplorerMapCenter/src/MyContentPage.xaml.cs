@@ -32,6 +32,7 @@ namespace ESRI.ArcGISExplorer.MapCenter
 
             // Lets Unloaded stop the thumbnail loop between items once the page leaves the frame.
             worker.WorkerSupportsCancellation = true;
+            worker.DoWork += new DoWorkEventHandler(worker_LoadImages);
         }
 
         void FeaturedPage_Unloaded(object sender, RoutedEventArgs e)
@@ -58,7 +59,13 @@ namespace ESRI.ArcGISExplorer.MapCenter
                         -1, m_searchResult.Count(),
                         1,
                         -1);
-            worker.DoWork += new DoWorkEventHandler(worker_LoadImages);
+            if (worker.IsBusy)
+            {
+                // The previous run has been asked to cancel; use a fresh worker for this load.
+                worker = new BackgroundWorker();
+                worker.WorkerSupportsCancellation = true;
+                worker.DoWork += new DoWorkEventHandler(worker_LoadImages);
+            }
             worker.RunWorkerAsync();
         }
 
