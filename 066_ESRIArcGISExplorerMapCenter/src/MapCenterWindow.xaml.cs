@@ -615,6 +615,12 @@ namespace ESRI.ArcGISExplorer.MapCenter
                     catch (Exception ex)
                     {
                         Trace.WriteLine(ex.Message);
+                        if (foundFolder == searchResult.Folders.Count)
+                        {
+                            goodItems.Sort(item => item.Title);
+                            MyContentPage searchPage = new MyContentPage(goodItems);
+                            searchFrame.NavigationService.Navigate(searchPage);
+                        }
                         return;
                     }
 

@@ -128,6 +128,12 @@ namespace ESRI.ArcGISExplorer.MapCenter
                     catch (Exception folderEx)
                     {
                         Trace.WriteLine(folderEx.Message);
+                        if (foundFolder == searchResult.Folders.Count)
+                        {
+                            ResultListBox.ItemsSource = goodItems;
+                            _userItems = goodItems;
+                            ShowItems();
+                        }
                         return;
                     }
 
