@@ -373,9 +373,9 @@ namespace ESRI.ArcGISExplorer.SearchCore
                     }
                 case SearchContextType.eSearchMapTool:
                     {
-                        filter = "(typekeywords" + ":" + Resources.Map + " " + "OR type" + ":" + Resources.Tool + " " + "OR type"
-                            + ":" + Resources.Toolset + " " +
-                            "OR type" + ":" + Resources.Toolbox + ")";
+                        filter = "(typekeywords" + ":" + Resources.Map.ToLower() + " " + "OR type" + ":" + Resources.Tool.ToLower() + " " + "OR type"
+                            + ":" + Resources.Toolset.ToLower() + " " +
+                            "OR type" + ":" + Resources.Toolbox.ToLower() + ")";
                         break;
                     }
             }
