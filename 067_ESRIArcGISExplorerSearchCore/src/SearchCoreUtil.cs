@@ -2821,6 +2821,7 @@ namespace ESRI.ArcGISExplorer.SearchCore
             double distance = SearchCoreUtil.GetDistance(item.Extent, x, y);
             NumericField cdNField = new NumericField("Distance", Field.Store.YES, true);
             cdNField.SetDoubleValue(distance);
+            doc.Add(cdNField);
 
             writer.AddDocument(doc);
         }
