@@ -463,9 +463,9 @@ namespace ESRI.ArcGISExplorer.SearchCore
             try
             {
                 if (multiSearcher != null)
-                    luceneHits = booleanQuery != null ? multiSearcher.Search(booleanQuery) : null;
+                    luceneHits = booleanQuery != null ? (sort != null ? multiSearcher.Search(booleanQuery, sort) : multiSearcher.Search(booleanQuery)) : null;
                 else
-                    luceneHits = booleanQuery != null ? indexSearcher.Search(booleanQuery) : null;
+                    luceneHits = booleanQuery != null ? (sort != null ? indexSearcher.Search(booleanQuery, sort) : indexSearcher.Search(booleanQuery)) : null;
             }
             catch (Exception ex)
             {
@@ -1060,21 +1060,21 @@ namespace ESRI.ArcGISExplorer.SearchCore
                 case SearchSpatialRelation.esriSearchSpatialDisjoint:
                     BooleanQuery bq_disjoint = new BooleanQuery();
                    Query dq1 = NumericRangeQuery.NewDoubleRange(
-                        "minx", minX,maxX, true, true);
+                        "minx", min, maxX, true, true);
                    Query dq2 = NumericRangeQuery.NewDoubleRange(
-                       "maxx", minX, maxX, true, true);
+                       "maxx", minX, max, true, true);
                    Query dq3 = NumericRangeQuery.NewDoubleRange(
-                     "miny", minY, maxY, true, true);
+                     "miny", min, maxY, true, true);
                    Query dq4 = NumericRangeQuery.NewDoubleRange(
-                       "maxy", minY, maxY, true, true);
-                    bq_disjoint.Add(dq1, BooleanClause.Occur.SHOULD);
-                    bq_disjoint.Add(dq2, BooleanClause.Occur.SHOULD);
-                    bq_disjoint.Add(dq3, BooleanClause.Occur.SHOULD);
-                    bq_disjoint.Add(dq4, BooleanClause.Occur.SHOULD);
+                       "maxy", minY, max, true, true);
+                    bq_disjoint.Add(dq1, BooleanClause.Occur.MUST);
+                    bq_disjoint.Add(dq2, BooleanClause.Occur.MUST);
+                    bq_disjoint.Add(dq3, BooleanClause.Occur.MUST);
+                    bq_disjoint.Add(dq4, BooleanClause.Occur.MUST);
 
 
                     // A pure MUST_NOT query matches nothing, so MatchAllDocsQuery supplies the set
-                    // to subtract from. Any document with an edge inside the envelope is excluded.
+                    // to subtract from. Any document whose box overlaps the envelope is excluded.
                     BooleanQuery exQuery = new BooleanQuery();
                     exQuery.Add(new MatchAllDocsQuery(), BooleanClause.Occur.SHOULD);
                     exQuery.Add(bq_disjoint, BooleanClause.Occur.MUST_NOT);

@@ -279,7 +279,10 @@ namespace Lucene.Net.Search
         {
             this.reader = reader;
             this.hits = hits;
-            norm = hits.Count > 0 && hits[0].Value > 1.0f ? 1.0f / hits[0].Value : 1.0f;
+            float top = 0f;
+            foreach (KeyValuePair<int, float> hit in hits)
+                top = Math.Max(top, hit.Value);
+            norm = top > 1.0f ? 1.0f / top : 1.0f;
         }
 
         public int Length() { return hits.Count; }
