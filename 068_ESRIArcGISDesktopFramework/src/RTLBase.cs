@@ -35,8 +35,11 @@ namespace ESRI.ArcGIS.Desktop.Framework
 
         internal static void SetStyle(ref CreateParams createParams)
         {
-            // These extended window style bits are always set, whatever the culture.
-            createParams.ExStyle |= 0x400000 | 0x00100000;
+            // These extended window style bits are set only for right-to-left cultures.
+            if (IsRTL)
+            {
+              createParams.ExStyle |= 0x400000 | 0x00100000;
+            }
         }
 
         internal static void ProcessChildren(Control control)

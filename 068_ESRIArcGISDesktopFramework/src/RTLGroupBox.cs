@@ -28,7 +28,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
       get
       {
         // The base parameters are read fresh on every get and RTLBase.SetStyle edits that copy in
-        // place, so any recreated handle keeps the right to left style.
+        // place, so in a right-to-left culture any recreated handle keeps the right to left style.
         CreateParams createParams = base.CreateParams;
         RTLBase.SetStyle(ref createParams);
         return createParams;

@@ -28,7 +28,7 @@ namespace ESRI.ArcGIS.Desktop.Framework
       get
       {
         // The style flags are applied to the base parameters each time this property is read, so
-        // every window handle is created right to left.
+        // in a right-to-left culture every window handle is created right to left.
         CreateParams createParams = base.CreateParams;
         RTLBase.SetStyle(ref createParams);
         return createParams;
