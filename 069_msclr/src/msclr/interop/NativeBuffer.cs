@@ -67,6 +67,7 @@ namespace msclr.interop
         private unsafe void ReleaseBuffer()
         {
             Marshal.FreeHGlobal((IntPtr)_ptr);
+            _ptr = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
