@@ -26,6 +26,7 @@ namespace msclr.interop
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(_ip);
+                _ip = IntPtr.Zero;
             }
         }
 
