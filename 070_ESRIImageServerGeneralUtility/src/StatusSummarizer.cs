@@ -1,4 +1,6 @@
+using System.Reflection;
 using System.Resources;
+using System.Runtime.CompilerServices;
 
 namespace ESRI.ImageServer.GeneralUtility
 {
@@ -29,12 +31,16 @@ namespace ESRI.ImageServer.GeneralUtility
 		/// <param name="resourceName">File name of the resource (e.g. Hello for resource Hello.resx or Hello.de-DE.resx) or root of an embedded resource</param>
 		/// <param name="resourcePath">Path of the resource file or "" for embedded assembly resources</param>
 		/// <returns>TRUE if the initialization was successful</returns>
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool Init(string resourceName, string resourcePath)
 		{
-			// Looks for resourceName resources inside resourcePath. CreateFileBasedResourceManager
+			// Looks for resourceName resources inside resourcePath, or embedded in the calling
+			// assembly when resourcePath is empty. CreateFileBasedResourceManager
 			// does not return null, so a missing file shows up only when a string is first read,
 			// not as a false result here.
-			ResourceManager resMan = ResourceManager.CreateFileBasedResourceManager(resourceName, resourcePath, null);
+			ResourceManager resMan = resourcePath == ""
+				? new ResourceManager(resourceName, Assembly.GetCallingAssembly())
+				: ResourceManager.CreateFileBasedResourceManager(resourceName, resourcePath, null);
 			myResMan = resMan;
 			if (resMan == null)
 				return false;
