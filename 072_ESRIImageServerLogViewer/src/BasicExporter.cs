@@ -189,6 +189,7 @@ namespace ESRI.ImageServer.LogViewer
         {
             object objE = default;
             int nRec = default;
+            bool dbUpdated = true;
             {
                 bool ExportRet = default;
 
@@ -324,7 +325,7 @@ namespace ESRI.ImageServer.LogViewer
                             // for the next batch.
                             if (nRec % (long)1000 == 0)
                             {
-                                updateDatabase(MyHashTable);
+                                dbUpdated &= updateDatabase(MyHashTable);
                                 MyHashTable = null;
                                 objDataSet = null;
                             }
@@ -335,7 +336,7 @@ namespace ESRI.ImageServer.LogViewer
                         }
 
                         // Writes whatever is left after the last full batch of 1000 entries.
-                        updateDatabase(MyHashTable);
+                        dbUpdated &= updateDatabase(MyHashTable);
                         MyHashTable = null;
 
                         objXmlSR.Close();
@@ -358,7 +359,7 @@ namespace ESRI.ImageServer.LogViewer
                         return ExportRet;
                     }
 
-                    ExportRet = true;
+                    ExportRet = dbUpdated;
                 }
                 catch (Exception e)
                 {
@@ -417,8 +418,8 @@ namespace ESRI.ImageServer.LogViewer
         }
         /// <summary>
         /// Pushes the new rows of each cached table to the database. ContinueUpdateOnError lets one
-        /// bad row skip instead of stopping the batch. A failure for a whole table is dropped
-        /// silently and the next table is tried.
+        /// bad row skip instead of stopping the batch. A failure for a whole table is recorded in
+        /// Status, the next table is tried, and the method then returns false.
         /// </summary>
         private bool updateDatabase(Hashtable tableCollection)
         {
@@ -428,6 +429,7 @@ namespace ESRI.ImageServer.LogViewer
                     return true;
                 }
                 var objComm = default(OleDbCommand);
+                bool updateDatabaseRet = true;
                 var inum = tableCollection.Keys.GetEnumerator();
                 // The enumerator is advanced once here and once at the end of each pass, so the
                 // loop visits each key exactly once.
@@ -463,6 +465,8 @@ namespace ESRI.ImageServer.LogViewer
                     {
                         ProjectData.SetProjectError(e);
                         Exception exc = e;
+                        this.Status.Append((int)StatusID.FailedtoExport, General.ResourceTable.GetValue("BasicExporter.FailedtoExport"), "", exc.ToString());
+                        updateDatabaseRet = false;
                         ProjectData.ClearProjectError();
                     }
 
@@ -474,7 +478,7 @@ namespace ESRI.ImageServer.LogViewer
                 objComm.Dispose();
                 objComm = null;
                 tableCollection.Clear();
-                return true;
+                return updateDatabaseRet;
             }
         }
 
@@ -1500,8 +1504,8 @@ namespace ESRI.ImageServer.LogViewer
                         pFeatureStart.Shape = pG;
 
                         IFeatureClassWrite pWFeatureClass = (IFeatureClassWrite)pFeatureClass;
-                        // AoiNRows and AoiNCols are read from the matched row; zero rows makes
-                        // ComputePixelSize1 throw and ends this call through the catch.
+                        // AoiNRows and AoiNCols are read from the matched row; zero rows gives
+                        // ComputePixelSize1 an infinite or NaN height.
                         double nRects = Conversions.ToDouble(saoiPRow.get_Value(((IRow)saoiPRow).Fields.FindField("AoiNRows")));
                         double nCols = Conversions.ToDouble(saoiPRow.get_Value(((IRow)saoiPRow).Fields.FindField("AoiNCols")));
                         // np is not used further.
@@ -1552,7 +1556,7 @@ namespace ESRI.ImageServer.LogViewer
             double a12 = default;
            double a21 = default;
             double pixelW = default;
-            long pixelH = default;
+            double pixelH = default;
             double Lon1;
             double Lat1;
             double Lon3;
@@ -1570,10 +1574,9 @@ namespace ESRI.ImageServer.LogViewer
             {
                 geodesic_distance(ref Lon1, ref Lat1, ref Lon3, ref Lat3, ref distance, ref a12, ref a21);
 
-                // pixelH is a long, so the height is rounded to whole meters here; a height under
-                // half a meter becomes 0, and that 0 then feeds the comparisons below. Zero rows
-                // gives an infinite or NaN quotient and the checked cast throws OverflowException.
-                pixelH = checked((long)Math.Round(distance / rows));
+                // pixelH is a double, so the height keeps its fraction. Zero rows gives an
+                // infinite or NaN quotient.
+                pixelH = distance / rows;
 
 
             }
@@ -1581,7 +1584,7 @@ namespace ESRI.ImageServer.LogViewer
             else if (Operators.CompareString(funcName, "True_distance", true) == 0)
             {
                 double distance1 = True_Distance(Lon1, Lat1, Lon3, Lat3);
-                pixelH = checked((long)Math.Round(distance1 / rows));
+                pixelH = distance1 / rows;
             }
             // This value is always overwritten by the selection further down, so a zero height
             // does not on its own give a zero result.
@@ -1600,7 +1603,7 @@ namespace ESRI.ImageServer.LogViewer
             if (Operators.CompareString(funcName, "geodesic", true) == 0)
             {
                 geodesic_distance(ref Lon1, ref Lat1, ref Lon3, ref Lat3, ref distance, ref a12, ref a21);
-                // Width is kept as a double, unlike the height, so it keeps its fraction.
+                // Width is kept as a double, like the height, so it keeps its fraction.
                 pixelW = distance / cols;
 
 
