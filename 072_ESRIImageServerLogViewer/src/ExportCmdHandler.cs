@@ -133,7 +133,7 @@ namespace ESRI.ImageServer.LogViewer {
         } else {
           myFileGlobber.SearchFolder = folder;
           myFileGlobber.SearchPattern = filter;
-          myFileGlobber.Recurse = Conversions.ToBoolean(recursive);
+          myFileGlobber.Recurse = string.Compare(recursive, string.Empty) == 0 || Conversions.ToBoolean(recursive);
           myFileGlobber.Parse();
           myArrayList = new ArrayList();
           myArrayList = myFileGlobber.Files;
