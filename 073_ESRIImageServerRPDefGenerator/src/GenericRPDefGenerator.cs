@@ -216,6 +216,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                     // Each entry replaces the source's extension. For example, "a.tif" with
                     // "tfw;wld" checks "a.tfw" and then "a.wld".
                     string[] extensionList = myRasterWorldFileExtension.Split(",;".ToCharArray());
+                    myWorldParameters = null;
                     string worldFilePath = null;
                     foreach (string extension in extensionList)
                     {
