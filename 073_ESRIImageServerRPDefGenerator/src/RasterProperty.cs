@@ -118,7 +118,7 @@ namespace ESRI.ImageServer.RPDefGenerator
         /// <summary>
         /// TreatAsFloat property of a RasterDefinition element in a RasterProductDefinition
         /// </summary>
-        public static string TreatAsFloat = "treataloat";
+        public static string TreatAsFloat = "treat_as_float";
         /// <summary>
         /// FloatOffset property of a RasterDefinition element in a RasterProductDefinition
         /// </summary>
