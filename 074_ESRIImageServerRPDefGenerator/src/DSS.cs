@@ -186,9 +186,9 @@ namespace ESRI.ImageServer.RPDefGenerator
                 {
                     double dZ = System.Convert.ToDouble(e.ORTHOMETRIC_HEIGHT);
                     // The ground pixel size scales with flying height over focal length, with a
-                    // fixed factor of 9. For example, Z = 1200 and focal length 60 give 1200 * 9 /
-                    // 60 = 180.
-                    fGroundPixelSize = dZ * 9.0 / dFocalLength;
+                    // fixed pixel pitch of 0.009 mm. For example, Z = 1200 and focal length 60 give
+                    // 1200 * 0.009 / 60 = 0.18.
+                    fGroundPixelSize = dZ * 0.009 / dFocalLength;
                 }
                 catch (Exception ex)
                 {
@@ -619,11 +619,11 @@ namespace ESRI.ImageServer.RPDefGenerator
                     {
                         var newRsNode = r.CreateElement("Raster");
                         var rInstance = new XmlDocument();
-                        // szRasterLyr is the inner XML of the DEM's Rasters node. Loading it needs
-                        // a single root element, and its first child's content becomes the body of
+                        // szRasterLyr is the inner XML of the DEM's Rasters node. It is wrapped in
+                        // a single root element, and the first Raster's content becomes the body of
                         // a new Raster node.
-                        rInstance.LoadXml(szRasterLyr);
-                        szRasterLyr = rInstance.FirstChild.InnerXml;
+                        rInstance.LoadXml("<Rasters>" + szRasterLyr + "</Rasters>");
+                        szRasterLyr = rInstance.FirstChild.FirstChild.InnerXml;
                         newRsNode.InnerXml = szRasterLyr;
                         // The DEM raster is appended after the image rasters.
                         rasterNode.AppendChild(newRsNode.CloneNode(true));
