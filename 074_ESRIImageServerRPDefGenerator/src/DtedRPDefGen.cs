@@ -92,9 +92,9 @@ namespace ESRI.ImageServer.RPDefGenerator
                             RPDefDocument.GroupProperty.PixelType,
                             RPDefDocument.PixelType.Elevation);
 
-                        // The bound is inclusive, so SelectRaster is called RasterCount + 1 times;
-                        // for 2 rasters that is j = 0, 1, 2.
-                        for (int j = 0; j <= rpDefDoc.RasterCount; j++)
+                        // The bound is exclusive, so SelectRaster is called RasterCount times;
+                        // for 2 rasters that is j = 0, 1.
+                        for (int j = 0; j < rpDefDoc.RasterCount; j++)
                         {
                             rpDefDoc.SelectRaster(j);
                             
