@@ -87,9 +87,9 @@ namespace ESRI.ImageServer.RPDefGenerator
                             RPDefDocument.GroupProperty.PixelType,
                             RPDefDocument.PixelType.Int32);
 
-                        // The bound is inclusive, so SelectRaster runs RasterCount + 1 times, for
-                        // j = 0 through RasterCount.
-                        for (int j = 0; j <= rpDefDoc.RasterCount; j++)
+                        // The bound is exclusive, so SelectRaster runs RasterCount times, for
+                        // j = 0 through RasterCount - 1.
+                        for (int j = 0; j < rpDefDoc.RasterCount; j++)
                         {
                             rpDefDoc.SelectRaster(j);
                             
