@@ -400,6 +400,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 					}
 					catch ( Exception ex2 )
 					{
+						return false;
 					}
 
 					theReturnDom.SelectSingleNode( "//SRS" ).InnerText = CSRS_FIXED_;
@@ -689,6 +690,8 @@ namespace ESRI.ImageServer.RPDefGenerator
 
 		private bool ProcessDem( XmlDocument rasterdom )
 		{
+			IRPDefGenerator sourceRPDefGen = myBandRPDefGen;
+			string sourceRPDefGenName = myBandRPDefGenName;
 			try
 			{
 				//'Process the DEM
@@ -697,8 +700,8 @@ namespace ESRI.ImageServer.RPDefGenerator
 				// generator is currently loaded.
 				if ( string.Compare( System.IO.Path.GetExtension( DemPath ).ToUpper(), ".FLT", true ) == 0 )
 				{
-					// This replaces myBandRPDefGen with the elevation generator; it stays loaded
-					// after this call.
+					// This replaces myBandRPDefGen with the elevation generator until this call
+					// returns.
 					LoadRPDefGenerator( FltRpDenGenNameConst );
 					myRasterItemStruct.FormatName = "RAW";
 				}
@@ -740,6 +743,11 @@ namespace ESRI.ImageServer.RPDefGenerator
 			{
 
 				return false;
+			}
+			finally
+			{
+				myBandRPDefGen = sourceRPDefGen;
+				myBandRPDefGenName = sourceRPDefGenName;
 			}
 			return true;
 		}
