@@ -31,7 +31,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 
             // A missing SourceRPDefGen node makes SelectSingleNode return null, and the exception
             // leaves Init uncaught.
-            LoadRPDefGenerator(RpDefGenDom.SelectSingleNode(SourceRPDefGenxpath).InnerText);
+            if (!LoadRPDefGenerator(RpDefGenDom.SelectSingleNode(SourceRPDefGenxpath).InnerText)) return false;
 
             myISDefFilePath = isDefFilePath;
 
@@ -48,7 +48,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                 // definitions would be built without them.
                 myBandRPDefGen.AddDataParameters = myAddDataParameters;
                 myBandRPDefGen.ProcessParameters = myProcessParameters;
-                myBandRPDefGen.GenerateRPDefs(rasterSources);
+                if (!myBandRPDefGen.GenerateRPDefs(rasterSources)) return false;
 
                 // This array comes from the inner generator, and its entries are rewritten in
                 // place below.

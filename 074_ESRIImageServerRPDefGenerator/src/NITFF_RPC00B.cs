@@ -171,7 +171,10 @@ namespace ESRI.ImageServer.RPDefGenerator
 
 				// The source generator builds the base definition for each image first; everything
 				// below edits those results in place.
-				myBandRPDefGen.GenerateRPDefs( rasterSources );
+				if ( !myBandRPDefGen.GenerateRPDefs( rasterSources ) )
+				{
+					return false;
+				}
 				myRasterSources = myBandRPDefGen.GeneratedRPDefs;
 
 				int numBands;

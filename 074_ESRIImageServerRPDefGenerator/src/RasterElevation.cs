@@ -48,9 +48,12 @@ namespace ESRI.ImageServer.RPDefGenerator
             XmlDocument doc = new XmlDocument();
             doc.Load(rpDefGenFilePath);
             // Throws if the SourceRPDefGen node is missing; a false return from LoadRPDefGenerator
-            // is ignored here.
-            LoadRPDefGenerator(
-                doc.SelectSingleNode(SourceRPDefGenxpath).InnerText);
+            // fails Init.
+            if (!LoadRPDefGenerator(
+                doc.SelectSingleNode(SourceRPDefGenxpath).InnerText))
+            {
+                return false;
+            }
 
             // Assigned after LoadRPDefGenerator, so a factory created during that call is
             // initialised with the value set before this point.
@@ -74,7 +77,10 @@ namespace ESRI.ImageServer.RPDefGenerator
                 myBandRPDefGen.AddDataParameters = myAddDataParameters;
                 myBandRPDefGen.ProcessParameters = myProcessParameters;
 
-                myBandRPDefGen.GenerateRPDefs(rasterSources);
+                if (!myBandRPDefGen.GenerateRPDefs(rasterSources))
+                {
+                    return false;
+                }
 
                 // The wrapped generator's array is edited in place and returned as this
                 // generator's output.
