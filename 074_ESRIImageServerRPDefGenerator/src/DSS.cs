@@ -537,16 +537,16 @@ namespace ESRI.ImageServer.RPDefGenerator
 
                         // The template holds exactly ten placeholders, one per value in
                         // footPrintPixelGround.
-                        string footprint = string.Format(template, footPrintPixelGround[0].ToString(),
-                        footPrintPixelGround[1].ToString(),
-                        footPrintPixelGround[2].ToString(),
-                        footPrintPixelGround[3].ToString(),
-                        footPrintPixelGround[4].ToString(),
-                        footPrintPixelGround[5].ToString(),
-                        footPrintPixelGround[6].ToString(),
-                        footPrintPixelGround[7].ToString(),
-                        footPrintPixelGround[8].ToString(),
-                        footPrintPixelGround[9].ToString());
+                        string footprint = string.Format(template, footPrintPixelGround[0].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[1].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[2].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[3].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[4].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[5].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[6].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[7].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[8].ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        footPrintPixelGround[9].ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                         r.SelectSingleNode("//Footprint").InnerXml = footprint;
                     }

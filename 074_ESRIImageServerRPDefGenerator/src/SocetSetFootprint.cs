@@ -238,7 +238,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                         ground[i].Y=Conversions.ToDouble(arrayFootprintPoints[1]);
                     }
                 }
-				szBoundingCoords[i] = string.Format("{0} {1}", ground[i].X, ground[i].Y);
+				szBoundingCoords[i] = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1}", ground[i].X, ground[i].Y);
 			}
 			// Repeats the first corner so the GML LinearRing is closed.
 			szBoundingCoords[4] = szBoundingCoords[0];

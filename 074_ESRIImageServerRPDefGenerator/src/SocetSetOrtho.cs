@@ -1534,7 +1534,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                             nIdx = 0;
                             do
                             {
-                                corners[nIdx] = string.Format("{0} {1}", dblFootprint[nIdx * 2], dblFootprint[nIdx * 2 + 1]);
+                                corners[nIdx] = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1}", dblFootprint[nIdx * 2], dblFootprint[nIdx * 2 + 1]);
                                 nIdx++;
                             }
                             while (nIdx <= 3);
