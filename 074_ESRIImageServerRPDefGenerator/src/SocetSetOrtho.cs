@@ -372,7 +372,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -391,7 +391,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -410,7 +410,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -429,7 +429,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -448,7 +448,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -511,7 +511,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -535,7 +535,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -552,7 +552,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
@@ -574,7 +574,7 @@ namespace ESRI.ImageServer.RPDefGenerator
                                 {
                                     nStart = nEnd + 1;
                                     nEnd = line.IndexOf(" ", nStart);
-                                    if (nEnd == nStart)
+                                    if (nEnd < 0)
                                     {
                                         nEnd = line.Length;
                                     }
