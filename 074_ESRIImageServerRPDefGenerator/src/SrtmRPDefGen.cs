@@ -158,6 +158,8 @@ namespace ESRI.ImageServer.RPDefGenerator
 				return false;
 			// The letter is compared without regard to case. Any letter other than N or S leaves
 			// the latitude at 0.
+			try
+			{
 			if (coordinates[0].ToString().ToUpper() == "S")
 			{
 				upperLeftLatitude = -1 * Convert.ToDouble(coordinates[1].ToString() + coordinates[2].ToString());
@@ -177,6 +179,11 @@ namespace ESRI.ImageServer.RPDefGenerator
 			else if (coordinates[3].ToString().ToUpper() == "W")
 			{
 				upperLeftLongitude = -1 * Convert.ToDouble(coordinates[4].ToString() + coordinates[5].ToString() + coordinates[6].ToString());
+			}
+			}
+			catch (FormatException)
+			{
+				return false;
 			}
 
 			// The grid is 1201 by 1201 posts, so neighbouring tiles share their edge rows and
