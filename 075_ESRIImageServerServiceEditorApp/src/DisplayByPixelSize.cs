@@ -186,9 +186,11 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 if (pDocument.SelectSingleNode("//SelectByPixelSize/Query") != null)
                 {
                     // The default query spans 5 percent either side of the default value: for 2,
-                    // LoPS >= 1.9 And LoPS <= 2.1.
-                    dPixelSize = (Conversion.Val(strDefaultShownPixelValue) - Conversion.Val(strDefaultShownPixelValue) * 5 / 100);
-                    dAOI = (Conversion.Val(strDefaultShownPixelValue) + Conversion.Val(strDefaultShownPixelValue) * 5 / 100);
+                    // LoPS >= 1.9 And LoPS <= 2.1. The list values are written in the local number
+                    // format, so the default is read back in it too.
+                    double dDefaultPixelSize = ESRI.ImageServer.GeneralUtility.StringUtility.ToDouble(strDefaultShownPixelValue, 0);
+                    dPixelSize = (dDefaultPixelSize - dDefaultPixelSize * 5 / 100);
+                    dAOI = (dDefaultPixelSize + dDefaultPixelSize * 5 / 100);
                     strField = "LoPS >= " + dPixelSize.ToString() + " And LoPS <= " + dAOI.ToString();
                     pDocument.SelectSingleNode("//SelectByPixelSize/Query").InnerText = strField;
                 }

@@ -387,10 +387,11 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 if (xmlDoc.SelectSingleNode("//SelectByPixelSize/Query") != null)
                 {
                     // The query window is ±5% of the chosen pixel size, e.g. 10 gives LoPS between
-                    // 9.5 and 10.5. Val reads only a leading number, so an empty or non-numeric
-                    // PSValue gives 0 and a window of 0 to 0.
-                    double afterPSValue = Microsoft.VisualBasic.Conversion.Val(PSValue) - Microsoft.VisualBasic.Conversion.Val(PSValue) * 5 / 100; 
-                    double beforePSValue = Microsoft.VisualBasic.Conversion.Val(PSValue) + Microsoft.VisualBasic.Conversion.Val(PSValue) * 5 / 100;
+                    // 9.5 and 10.5. PSValue is read in the local number format the list was written
+                    // in; an empty or non-numeric PSValue gives 0 and a window of 0 to 0.
+                    double dPSValue = ESRI.ImageServer.GeneralUtility.StringUtility.ToDouble(PSValue, 0);
+                    double afterPSValue = dPSValue - dPSValue * 5 / 100; 
+                    double beforePSValue = dPSValue + dPSValue * 5 / 100;
                     string strQuery = "LoPS >= " + afterPSValue.ToString()+ " And LoPS <= " + beforePSValue.ToString()+ "";
                     xmlDoc.SelectSingleNode("//SelectByPixelSize/Query").InnerText = strQuery;
                 }
