@@ -196,8 +196,14 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
                     IFeatureSelection featureSelection = (IFeatureSelection)GetLateBoundValue(isService.ServiceLayer, "SeamlineLayer");
                     ISelectionSet selectionSet = (ISelectionSet)featureSelection.SelectionSet;
-                    if (selectionSet.Count == 0 | selectionSet.Count > 1)
-                        selectionSet.Add(1);
+                    if (selectionSet.Count > 1)
+                    {
+                        IEnumIDs selectedIDs = selectionSet.IDs;
+                        selectedIDs.Reset();
+                        long firstID = selectedIDs.Next();
+                        featureSelection.Clear();
+                        featureSelection.SelectionSet.Add(firstID);
+                    }
 
                     // The edit workspace comes from the item selected in the target-layer combo
                     // box, not from the service layer read above. The property lookup ignores
