@@ -195,7 +195,26 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     IFeatureSelection featureSelection = (IFeatureSelection)GetLateBoundValue(isService.ServiceLayer, "BoundaryLayer");
                     ISelectionSet selectionSet = (ISelectionSet)featureSelection.SelectionSet;
                     if (selectionSet.Count == 0 | selectionSet.Count > 1)
-                        selectionSet.Add(1);
+                    {
+                        long firstOID = -1;
+                        if (selectionSet.Count > 1)
+                            firstOID = selectionSet.IDs.Next();
+                        else
+                        {
+                            // An empty boundary class leaves nothing to select; editing still
+                            // starts so a boundary can be drawn.
+                            IFeatureCursor firstCursor = boundary.FeatureClass.Search(null, false);
+                            IFeature firstFeature = firstCursor.NextFeature();
+                            Marshal.ReleaseComObject(firstCursor);
+                            if (firstFeature != null)
+                                firstOID = firstFeature.OID;
+                        }
+                        if (firstOID != -1)
+                        {
+                            featureSelection.Clear();
+                            featureSelection.SelectionSet.Add(firstOID);
+                        }
+                    }
 
                     // The workspace being edited is taken from the item selected in the target
                     // combo box. Whatever that selection holds must expose a BoundaryLayer
