@@ -187,8 +187,14 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
                     IFeatureSelection featureSelection = (IFeatureSelection)GetLateBoundValue(isService.ServiceLayer, "FootprintLayer");
                     ISelectionSet selectionSet = (ISelectionSet)featureSelection.SelectionSet;
-                    if (selectionSet.Count == 0 | selectionSet.Count > 1)
-                        selectionSet.Add(1);
+                    if (selectionSet.Count > 1)
+                    {
+                        IEnumIDs selectedIDs = selectionSet.IDs;
+                        selectedIDs.Reset();
+                        long firstID = selectedIDs.Next();
+                        featureSelection.Clear();
+                        featureSelection.SelectionSet.Add(firstID);
+                    }
 
                     // The workspace comes from the selected target combo item's FootprintLayer
                     // property, which must be an IDataset.
