@@ -243,11 +243,11 @@ namespace ESRI.ImageServer.ServiceEditorApp
 					// Val reads only the leading number and gives 0 for empty or non-numeric text,
 					// so typing "30" yields "LoPS <= 30 And HiPS >= 30", "2.5m" yields 2.5, and ""
 					// yields 0.
-					txtUIQueryFilter.Text = "LoPS <= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString() + " And HiPS >= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString();
+					txtUIQueryFilter.Text = "LoPS <= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " And HiPS >= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 				else
 				{
-					txtUIQueryFilter.Text = "MinPS <= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString() + " And MaxPS >= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString();
+					txtUIQueryFilter.Text = "MinPS <= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " And MaxPS >= " + (Microsoft.VisualBasic.Conversion.Val(uiTxtPixelSize.Text)).ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 
 			}
