@@ -814,10 +814,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				    {
 				        case SelectionPromptDialog.SelectionPromptOptions.Cancel:
 				            return false;
-				        case SelectionPromptDialog.SelectionPromptOptions.AllRasters:
-				            break;
 				        case SelectionPromptDialog.SelectionPromptOptions.SelectedRasters:
-				            // Choosing the selected-rasters option clears the current selection
+				            break;
+				        case SelectionPromptDialog.SelectionPromptOptions.AllRasters:
+				            // Choosing the all-rasters option clears the current selection
 				            // and returns true, and the service layer is redrawn to drop the
 				            // highlight.
 				            pFSel.Clear();
@@ -1091,10 +1091,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				// conversion to meters. A zero-width device frame makes this divide by zero, which
 				// for doubles yields infinity rather than an exception.
 				CalculatedPS = dblAoiWidth / dblPixelLen;
-				// The conversion is given the display's spatial reference, not the service one,
-				// although the width was measured after projecting to the service spatial
-				// reference.
-				CalculatedPS = ESRI.ImageServer.ArcUtility.SrsUtility.ConvertPixelSizeToMeters(CalculatedPS,ESRI.ImageServer.ArcUtility.SrsUtility.ToSpatialReferenceXml(pDisplay.DisplayTransformation.SpatialReference));
+				// The conversion is given the service spatial reference, matching the units in
+				// which the width was measured after projecting.
+				CalculatedPS = ESRI.ImageServer.ArcUtility.SrsUtility.ConvertPixelSizeToMeters(CalculatedPS,ESRI.ImageServer.ArcUtility.SrsUtility.ToSpatialReferenceXml(theServiceSRS));
 				
 				return pGeomEnv.Envelope;
 			} catch (System.Exception ex) {
