@@ -1024,7 +1024,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				// passes the save
 				Stream.Write(ImageService.FilePath);
 				Stream.Write(((IGeoFeatureLayer)myFootPrintLayer).Renderer);
-				Stream.Write(((IGeoFeatureLayer)myBoundaryLayer).Renderer);
+				Stream.Write(myBoundaryLayer != null ? ((IGeoFeatureLayer)myBoundaryLayer).Renderer : null);
 			}
 			catch (Exception ex)
 			{
