@@ -331,10 +331,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 }
             }
 
-            // When the file already exists, the directory part of the raw FilePath text is used
-            // instead, not the resolved path.
+            // When the file already exists, the directory part of the resolved path is used
+            // instead.
             if (File.Exists(TheFilePath) == true)
-                TheFilePath = Path.GetDirectoryName(FileName.InnerText);
+                TheFilePath = Path.GetDirectoryName(TheFilePath);
 
             // reload new service path parameter in NewServiceParameters.
             NewSRCDocument.SelectSingleNode("//NewServiceParameters/FilePath").InnerText = TheFilePath;
