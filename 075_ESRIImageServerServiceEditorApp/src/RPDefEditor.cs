@@ -1847,7 +1847,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 	
         /// <summary>
         /// This loads each path in the 1-based collection and gathers distinct raster IDs into a
-        /// local collection. It returns the RasterIdsColl field, which it cleared at the start.
+        /// local collection, which it returns. The RasterIdsColl field is cleared at the start.
         /// </summary>
         public Microsoft.VisualBasic.Collection RasterIds(Microsoft.VisualBasic.Collection RPDefColl)
 		{
@@ -1878,7 +1878,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				    }
 				}
 			}
-			return RasterIdsColl;
+			return tmpRasterIdCollection;
 		}
 
 		/// <summary>
@@ -2252,6 +2252,16 @@ namespace ESRI.ImageServer.ServiceEditorApp
 				try 
 				{
 					String tempRasterXml = raterProperty.SelectSingleNode("//Raster").InnerXml;
+					XmlNodeList rasterNodes = RasterItemRPDefXml.SelectNodes("//ImageServer/RasterProcessDefinition/Rasters/Raster");
+					for (int r = 0; r < rasterNodes.Count; r++)
+					{
+						XmlNode idNode = rasterNodes[r].SelectSingleNode("Id");
+						if (idNode != null && String.Compare(idNode.InnerText.Trim(), SelectedRasterId) == 0)
+						{
+							index = r;
+							break;
+						}
+					}
 					RasterItemRPDefXml.SelectSingleNode("//ImageServer/RasterProcessDefinition/Rasters/Raster[" + Conversions.ToString(index + 1) + "]").InnerXml = tempRasterXml;
 				} 
 				catch (Exception exc) 
@@ -2412,12 +2422,12 @@ namespace ESRI.ImageServer.ServiceEditorApp
 													k = k + 1;
 													// A clashing alias must end in "[n]", and only the
 													// first character after '[' is used, so "Stretch[1]"
-													// becomes "Stretch[2]". An alias without '[', or
-													// with a non-numeric first character, throws, and
-													// the catch ends the whole Add.
+													// becomes "Stretch[2]". An alias without '[' is
+													// numbered from "[1]". A non-numeric first character
+													// throws, and the catch ends the whole Add.
 													tmpStrArray = tempProcessAlias.Split(new char[]{'['});
 													tmpStr1 = tmpStrArray[0].ToString();
-													tmpStr2 = tmpStrArray[1].Remove(1);
+													tmpStr2 = tmpStrArray.Length > 1 ? tmpStrArray[1].Remove(1) : "0";
 													tmpInt = Conversions.ToInteger(tmpStr2);
 													tmpInt = tmpInt + 1;
 													ModifiedProcessAlias = tmpStr1 + "[" + Conversions.ToString(tmpInt) + "]";
@@ -2457,7 +2467,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 												{
 													tmpStrArray1 = tempProcessAlias.Split(new char[]{'['});
 													tmpStrOld = tmpStrArray1[0].ToString();
-													tmpStrNew = tmpStrArray1[1].Remove(1);
+													tmpStrNew = tmpStrArray1.Length > 1 ? tmpStrArray1[1].Remove(1) : "0";
 													tmpInt1 = Conversions.ToInteger(tmpStrNew);
 													tmpInt1 = tmpInt1 + 1;
 													tempStr1 = tmpStrOld + "[" + Conversions.ToString(tmpInt1) + "]";
