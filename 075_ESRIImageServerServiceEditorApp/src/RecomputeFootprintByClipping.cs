@@ -228,7 +228,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
         public bool ClipFootprintToBoundary(ref ImageService theImageService)
         {
             // Returns false on a missing boundary layer, a failed clip, or an empty boundary. An
-            // exception is reported and then true is returned.
+            // exception is reported and then false is returned.
             try
             {
                 IGeometry geoBoundary = default(IGeometry);
@@ -264,9 +264,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 pSpatialFilter.Geometry = geoBoundary;
                 pSpatialFilter.SpatialRel = esriSpatialRelEnum.esriSpatialRelIntersects;
                 IFeatureSelection pFeatureSelection = (IFeatureSelection)pFLayer;
-                // Adding to the selection keeps any earlier selection, so the XOR below also flips
-                // features that were selected beforehand.
-                pFeatureSelection.SelectFeatures(pSpatialFilter, esriSelectionResultEnum.esriSelectionResultAdd, false);
+                // A new selection replaces any earlier selection, so the XOR below flips only the
+                // features intersecting the boundary.
+                pFeatureSelection.SelectFeatures(pSpatialFilter, esriSelectionResultEnum.esriSelectionResultNew, false);
                 if (pFeatureSelection == null)
                     return false;
 
@@ -278,6 +278,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
             {
                 Status.Append((long)StatusID.ClippingProcessFailed, General.ResourceTable.GetValue("RecomputeFootprintByClipping.ClippingProcessFailed"), "", e.Message.ToString());
                 General.ReportStatus(Status, General.ResourceTable.GetValue("ServiceEditorTitle"), IStatus.StatusType.Critical, true, true);
+                return false;
                 
             }
             return true;
