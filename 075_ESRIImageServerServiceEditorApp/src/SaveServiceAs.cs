@@ -828,7 +828,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 }
                 theFCursor.Flush();
 				
-                workspaceEdit.StopEditing(true); workspaceEdit.StopEditOperation(); Marshal.ReleaseComObject(workspaceEdit); Marshal.FinalReleaseComObject(workspaceEdit); workspaceEdit = null; Marshal.ReleaseComObject(theFCursor); Marshal.FinalReleaseComObject(theFCursor); theFCursor = null;
+                workspaceEdit.StopEditOperation(); workspaceEdit.StopEditing(true); Marshal.ReleaseComObject(workspaceEdit); Marshal.FinalReleaseComObject(workspaceEdit); workspaceEdit = null; Marshal.ReleaseComObject(theFCursor); Marshal.FinalReleaseComObject(theFCursor); theFCursor = null;
                 
                 CopyFootprintSelectionSets = true;
             }
@@ -987,7 +987,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 }
                 theFCursor.Flush();
 				
-                workspaceEdit.StopEditing(true); workspaceEdit.StopEditOperation(); Marshal.ReleaseComObject(workspaceEdit); Marshal.FinalReleaseComObject(workspaceEdit); workspaceEdit = null; Marshal.ReleaseComObject(theFCursor); Marshal.FinalReleaseComObject(theFCursor); theFCursor = null;
+                workspaceEdit.StopEditOperation(); workspaceEdit.StopEditing(true); Marshal.ReleaseComObject(workspaceEdit); Marshal.FinalReleaseComObject(workspaceEdit); workspaceEdit = null; Marshal.ReleaseComObject(theFCursor); Marshal.FinalReleaseComObject(theFCursor); theFCursor = null;
 
                 copySeamlineForSelSet = true;
 
@@ -1087,10 +1087,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
                         string DestFileRPDef = "";
 						try
 						{
-                            // Each file goes into a subfolder named after its parent folder. A
+                            // Each file goes into a subfolder built from its parent folder path. A
                             // file directly under C:\ goes into C_Drive. A file under
-                            // \\srv\share\imgs goes into imgs, so files from different parents
-                            // with the same last folder name share a subfolder.
+                            // \\srv\share\imgs goes into srv\share\imgs, so files from different
+                            // parents get different subfolders.
                             string theFullPathFileName = Path.GetFullPath(DestRasterFile);
 							string theFolderName = Path.GetDirectoryName(theFullPathFileName);
                             // If the current file is on the local file system then the full path won't be a server path.
@@ -1105,7 +1105,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                                 // we know this is a server path somwhere
                                 string[] parts = theFolderName.Split(Path.DirectorySeparatorChar);
                                 string tail =  parts[parts.Length - 1];
-                                theFolderName = tail;
+                                theFolderName = theFolderName.Replace(":", "").TrimStart(Path.DirectorySeparatorChar);
                             }
                             tempPath = Path.Combine(tempPath, theFolderName);
                             FinalRPDefFolder = tempPath;
