@@ -100,10 +100,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
                     IGeometry viewExtent = General.GetCalculatedPSAndAoi(ISDefLayer.ImageService.GetServiceSrs(), mxDoc, ref DisplayPS);
                     if (viewExtent == null)
                         return;
-                    // The pixel size is rounded to a whole number and formatted in English locale,
-                    // so no comma decimal separator reaches the SQL. For example, 12.6 becomes
-                    // "13", giving the clause "MinPS < 13 and MaxPS > 13".
-                    double displayPixelSize = Conversions.ToDouble(StringUtility.ToStringInEnglishLocale(DisplayPS, "0"));
+                    // The pixel size keeps its fraction and is formatted in invariant culture,
+                    // so no comma decimal separator reaches the SQL. For example, 12.6 gives
+                    // the clause "MinPS < 12.6 and MaxPS > 12.6".
+                    string displayPixelSize = DisplayPS.ToString("0.###############", System.Globalization.CultureInfo.InvariantCulture);
                     // Both comparisons are strict, so a footprint whose MinPS or MaxPS equals the
                     // display pixel size exactly is not selected.
                     filter.WhereClause = string.Format("MinPS < {0} and MaxPS > {0}", displayPixelSize);
