@@ -122,6 +122,9 @@ namespace ESRI.ImageServer.ServiceEditorApp
 			}
 			catch (Exception ex)
 			{				
+				Status.Append((int)StatusID.Undefined, ex.Message, "", "");
+				General.ReportStatus(Status, General.ResourceTable.GetValue("ServiceEditorTitle"), 
+					ESRI.ImageServer.GeneralUtility.IStatus.StatusType.ERROR, true, true);
 			}
 		}		
 	}
