@@ -734,14 +734,14 @@ namespace ESRI.ImageServer.ServiceEditorApp
 			myStyleGalleryItem = myEnumStylegalleryItem.Next();
 			while (myStyleGalleryItem != null)
 			{
-				myStyleGalleryItem = myEnumStylegalleryItem.Next();
 
 				SimpleRenderer myNewRenderer;
 				myNewRenderer = new SimpleRendererClass();
 				IGeoFeatureLayer myIGeoFeatureLayer = (IGeoFeatureLayer)x.FootprintLayer;
 
-				myNewRenderer.Symbol = (ISymbol)myStyleGalleryItem;
+				myNewRenderer.Symbol = (ISymbol)((IStyleGalleryItem2)myStyleGalleryItem).Item;
 				myIGeoFeatureLayer.Renderer = (IFeatureRenderer)myNewRenderer;
+				myStyleGalleryItem = myEnumStylegalleryItem.Next();
 			}
 
 			return false;
