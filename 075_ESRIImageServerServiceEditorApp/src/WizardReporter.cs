@@ -179,7 +179,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
                 ProjectData.SetProjectError(ex);
                 Status.Append(CD.Status);
                 Status.Append(ex.Message.ToString());
-                General.ReportStatus((Status)(object)CD.Status, General.ResourceTable.GetValue("ServiceEditorTitle"), IStatus.StatusType.statusFailed, true, true);
+                General.ReportStatus(Status, General.ResourceTable.GetValue("ServiceEditorTitle"), IStatus.StatusType.statusFailed, true, true);
                 result = false;
                 ProjectData.ClearProjectError();
             }
