@@ -87,7 +87,7 @@ namespace Esri.Maps.DynamicsCRM.Plugins {
         }
 
         protected void Encrypt(LocalPluginContext localContext, Entity target, string attributeName) {
-            if (target.Attributes.ContainsKey(attributeName)) {
+            if (target.Attributes.ContainsKey(attributeName) && target.Attributes[attributeName] != null) {
                 var password = (string)target.Attributes[attributeName];
 
                 target.Attributes[attributeName] = Encrypt(password, PasswordEncryptionKey, true);
