@@ -47,9 +47,8 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                 {
                     m_strCategoryName = (string)m_oPersistStreamHelper.ReadString(pstm);
                     m_intElementCount = (int)m_oPersistStreamHelper.ReadInt32(pstm);
-                    // Save writes the product ID as Int64 but this reads Int32, so the two methods
-                    // do not read back the same widths.
-                    m_lngProductID = (int)m_oPersistStreamHelper.ReadInt32(pstm);
+                    // Save writes the product ID as Int64, so it is read back as Int64 here.
+                    m_lngProductID = (int)m_oPersistStreamHelper.ReadInt64(pstm);
                     // The placeholder names are replaced by the loop below; a read that fails
                     // leaves null in its slot.
                     m_ipElementNames = new StoredElementName[m_intElementCount];
@@ -128,6 +127,8 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
         /// </summary>
         public void Update(ITable ipTable)
         {
+            IWorkspaceEdit ipWorkspaceEdit = null;
+            bool blnEditing = false;
             try
             {
                 ITable ipCatTab;
@@ -188,8 +189,9 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 
                 // The edit session is on the given table's workspace, not on the connection opened
                 // above.
-                IWorkspaceEdit ipWorkspaceEdit = ((ipTable as IDataset).Workspace) as IWorkspaceEdit;
+                ipWorkspaceEdit = ((ipTable as IDataset).Workspace) as IWorkspaceEdit;
                     ipWorkspaceEdit.StartEditing(false);
+                    blnEditing = true;
                     ipWorkspaceEdit.StartEditOperation();
 
                 
@@ -217,14 +219,19 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                     m_lngCategoryID = Convert.ToInt32(newCatRow.get_Value(newCatRow.Fields.FindField("OBJECTID")));
                 }
 
-                // Any exception before this point skips both stop calls and leaves the edit
-                // session open.
+                // Any exception before this point skips both stop calls; the catch below then
+                // aborts the edit session.
                 ipWorkspaceEdit.StopEditOperation();
                 ipWorkspaceEdit.StopEditing(true);
             }
 
             catch (Exception ex)
             {
+                if (blnEditing && ipWorkspaceEdit != null)
+                {
+                    try { ipWorkspaceEdit.AbortEditOperation(); } catch (Exception) { }
+                    try { ipWorkspaceEdit.StopEditing(false); } catch (Exception) { }
+                }
                 ExceptionHandler.HandleException("Category Class",
                     ex);
 

@@ -118,6 +118,8 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
         /// </summary>
         public void Update(ITable ipTable)
         {
+            IWorkspaceEdit ipWorkspaceEdit = null;
+            bool blnEditing = false;
             try
             {
                 ITable ipProdTable;
@@ -176,9 +178,10 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                         IFeatureWorkspace).OpenTable("ELM_PRODUCTS");
                 }
                 // Editing happens on the given table's workspace; an exception before the stop
-                // calls leaves the session open.
-                IWorkspaceEdit ipWorkspaceEdit = ((ipTable as IDataset).Workspace) as IWorkspaceEdit;
+                // calls is caught below, which aborts the edit session.
+                ipWorkspaceEdit = ((ipTable as IDataset).Workspace) as IWorkspaceEdit;
                     ipWorkspaceEdit.StartEditing(false);
+                    blnEditing = true;
                     ipWorkspaceEdit.StartEditOperation();
 
 				
@@ -209,6 +212,11 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 
             catch (Exception ex)
             {
+                if (blnEditing && ipWorkspaceEdit != null)
+                {
+                    try { ipWorkspaceEdit.AbortEditOperation(); } catch (Exception) { }
+                    try { ipWorkspaceEdit.StopEditing(false); } catch (Exception) { }
+                }
                 ExceptionHandler.HandleException("Product Class",
                     ex);
 

@@ -275,13 +275,16 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                 }
             }
 
+            IWorkspaceEdit ipWorkspaceEdit = null;
+            bool blnEditing = false;
             try
             {
                 ITable ipElementTable = ipTable;
-                IWorkspaceEdit ipWorkspaceEdit = (ipTable as IDataset).Workspace as IWorkspaceEdit;
+                ipWorkspaceEdit = (ipTable as IDataset).Workspace as IWorkspaceEdit;
 
                 //Start Edit
                 ipWorkspaceEdit.StartEditing(false);
+                blnEditing = true;
                 ipWorkspaceEdit.StartEditOperation();
 
                 // A row that is not dirty is skipped, but the edit session is still opened and
@@ -316,6 +319,11 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
             }
             catch (Exception ex)
             {
+                if (blnEditing && ipWorkspaceEdit != null)
+                {
+                    try { ipWorkspaceEdit.AbortEditOperation(); } catch (Exception) { }
+                    try { ipWorkspaceEdit.StopEditing(false); } catch (Exception) { }
+                }
                 ESRI.Production.Engine.ExceptionHandler.HandleException("Category Class", ex);
             }
         }

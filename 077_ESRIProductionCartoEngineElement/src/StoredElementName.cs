@@ -36,8 +36,8 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                 if (lVersion >= 0)
                 {
                     m_strElementName = this.m_oPersistStreamHelper.ReadString(pstm);
-                    m_lngCategoryID = this.m_oPersistStreamHelper.ReadInt32(pstm);
-                    m_lngElementID = this.m_oPersistStreamHelper.ReadInt32(pstm);
+                    m_lngCategoryID = (Int32)this.m_oPersistStreamHelper.ReadInt64(pstm);
+                    m_lngElementID = (Int32)this.m_oPersistStreamHelper.ReadInt64(pstm);
                 }
             }
             catch (Exception ex)
@@ -47,7 +47,7 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
         }
 
         /// <summary>
-        /// The IDs are written as Int64 here, while Load reads them as Int32.
+        /// The IDs are written as Int64 here, and Load reads them back as Int64.
         /// </summary>
         public override void Save(ESRI.ArcGIS.esriSystem.IStream pstm, Int32 fClearDirty)
         {
