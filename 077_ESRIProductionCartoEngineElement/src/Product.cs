@@ -48,8 +48,8 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                 {
                     m_strProductName = (string)m_oPersistStreamHelper.ReadString(pstm);
                     m_intCategoryCount = (int)m_oPersistStreamHelper.ReadInt32(pstm);
-                    // The solution ID is read as Int32 but Save writes it as Int64.
-                    m_lngSolutionID = (int)m_oPersistStreamHelper.ReadInt32(pstm);
+                    // The solution ID is read as Int64, as Save writes it.
+                    m_lngSolutionID = (int)(long)m_oPersistStreamHelper.ReadInt64(pstm);
                     // The placeholders are overwritten by the loop below; a read that fails leaves
                     // null.
                     m_ipCategories = new Category[m_intCategoryCount];
