@@ -36,13 +36,14 @@ namespace WebServices.Tests
         /// <summary>
         /// Plays the GIS server's part the site would read over DCOM: the server definition services.config and the
         /// server give (server name from the setting, security off), the server object and extension types the server
-        /// knows and the services it has validated.
+        /// knows (a name in both lists is both, as the server's type table marks it) and the services it has validated.
         /// </summary>
         public void SeedServer(string serverName, string[] serverObjectTypes, string[] extensionTypes, string[] servicePaths)
         {
             Hashtable types = new Hashtable();
             foreach (string t in serverObjectTypes) types[t.ToLower()] = ESRI.ArcGIS.WebServices.ServerObectType.ServerObject;
-            foreach (string t in extensionTypes) types[t.ToLower()] = ESRI.ArcGIS.WebServices.ServerObectType.ServerObjectExtension;
+            foreach (string t in extensionTypes)
+                types[t.ToLower()] = types.ContainsKey(t.ToLower()) ? ESRI.ArcGIS.WebServices.ServerObectType.Both : ESRI.ArcGIS.WebServices.ServerObectType.ServerObjectExtension;
             HttpRuntime.Cache.Insert("serverobjecttypes", types);
 
             Hashtable services = new Hashtable();

@@ -84,4 +84,26 @@ namespace WebServices.Tests
             Assert.Equal(new[] { "500", "404", "500", "500" }, new[] { service[0], tile[0], catalog[0], unknown[0] });
         }
     }
+
+    /// <summary>Its own web root, so the handlers it sees are only its own.</summary>
+    public class ServiceAddressTests : IClassFixture<WebRootFixture>
+    {
+        private readonly AspNetHost host;
+
+        public ServiceAddressTests(WebRootFixture fixture)
+        {
+            host = fixture.Host;
+        }
+
+        [Fact]
+        public void AnExtensionOfATypeThatIsAlsoAServerObjectTypeIsHandedToTheExtensionHandler()
+        {
+            // KmlServer is both a server object type and an extension type: the part before it tells which
+            host.SeedServer("127.0.0.1", new[] { "MapServer", "KmlServer" }, new[] { "KmlServer" }, new[] { "World/MapServer/KmlServer" });
+
+            host.Process("World/MapServer/KmlServer", "");
+
+            Assert.Equal(new[] { "/World/MapServer/KmlServer.agsx SOEServicesHandler" }, host.Seen());
+        }
+    }
 }
