@@ -39,5 +39,41 @@ namespace ExplorerObjectModelTests
                 Assert.Equal(4326, point.CoordinateSystem.Id);
             });
         }
+
+        [Fact]
+        public void ANoteWithAnEmptyPolygonIsLoadedBackWithTheNotesAfterIt()
+        {
+            GeometryTests.OnStaThread(() =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "e3map-" + Guid.NewGuid().ToString("N") + ".nmf");
+                NmfDocument document = new NmfDocument();
+                document.Map.ChildItems.Add(new Note("Area", new Polygon(CoordinateSystem.GeographicCoordinateSystems.World.WGS1984)));
+                document.Map.ChildItems.Add(new Note("Redlands", new Point(-117.18, 34.05)));
+
+                document.SaveAs(path);
+                NmfDocument read = NmfDocument.LoadFromFile(path);
+
+                Assert.False(read.HasErrors);
+                Note area = (Note)read.Map.ChildItems[0];
+                Assert.True(((Polygon)area.Graphic.Geometry).IsEmpty);
+                Assert.Equal(SymbolType.Fill, area.Graphic.Symbol.SymbolType);
+                Assert.Equal("Redlands", read.Map.ChildItems[1].Name);
+            });
+        }
+
+        [Fact]
+        public void AnItemMovedToTheEndOfItsOwnFolderStaysInIt()
+        {
+            GeometryTests.OnStaThread(() =>
+            {
+                Note first = new Note("First", new Point(1.0, 2.0));
+                Folder folder = new Folder("Places", new MapItem[] { first, new Note("Second", new Point(3.0, 4.0)) });
+
+                first.MoveTo(folder, -1);
+
+                Assert.Equal(new[] { "Second", "First" }, new[] { folder.ChildItems[0].Name, folder.ChildItems[1].Name });
+                Assert.Same(folder, first.Parent);
+            });
+        }
     }
 }
