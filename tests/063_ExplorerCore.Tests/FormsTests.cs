@@ -119,5 +119,34 @@ namespace ExplorerCore.Test
             });
             Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
+
+        [Fact]
+        public void AnIdentifyResultWithNoGeometryOpensItsPopup()
+        {
+            Host.OnStaThread(() =>
+            {
+                Host.StartFrame();
+                Host.ShowMapView();
+                AppCore.Current.LoadMap(new NmfDocument(), null, false);
+                // One of several identified features: only the clicked point is known (placed at the
+                // map's top left, as the layer's popup setting may ask, so no map point is converted).
+                IdentifyItem item = new IdentifyItem { Name = "Main St", Html = "<p>Main St</p>", ClickedPoint = new Point(-117.19, 34.06),
+                    PopupProperties = new PopupSizePositionProperties { PopupPosition = PopupPositionPlacement.TopLeft } };
+                using (PopupForm popup = new PopupForm(item))
+                    Assert.Equal("Main St", popup.Controls.Find("titleLabel", true).Single().Text);
+            });
+        }
+
+        [Fact]
+        public void AFolderRenameRepairsOnlyTheLayersInsideTheRenamedFolder()
+        {
+            // The broken layer was found again under /data/y: its old folder was /data/x.
+            FolderRename repair = new FolderRename("/data/x/roads.shp", "/data/y/roads.shp");
+            FeatureLayer moved = new FeatureLayer(new DataSourceProperties("/data/x/rivers.shp"));
+            FeatureLayer other = new FeatureLayer(new DataSourceProperties("/data/x2/rivers.shp"));
+            Assert.True(repair.Repair(moved));
+            Assert.False(repair.Repair(other));
+            Assert.Equal(new[] { "/data/y/rivers.shp", "/data/x2/rivers.shp" }, new[] { moved.DataSourceProperties.Path, other.DataSourceProperties.Path });
+        }
     }
 }

@@ -98,10 +98,10 @@ namespace ExplorerCore.Test
                 AppCore.Current.LoadMap(new NmfDocument(), null, false);
 
                 // The dock view's control (its template image from its resources), handed the
-                // untagged files as the button does; flying to the first one is the engine's.
+                // untagged files as the button does; with no position yet the map stays where it is.
                 ImageGeotaggingControl control = new ImageGeotaggingControl();
                 control.FilesToGeotag = new List<string> { first, second };
-                Assert.Throws<NotSupportedException>(() => control.SetupControl());
+                control.SetupControl();
 
                 // The control's helper writes the GPS tags into the image as read for placing, and
                 // reads them back (here in memory: this GDI+ writes no Exif when saving a JPEG).

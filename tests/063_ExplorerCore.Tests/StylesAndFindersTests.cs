@@ -151,6 +151,37 @@ namespace ExplorerCore.Test
         }
 
         [Fact]
+        public void ACoordinateTypedWithADecimalPointIsReadUnderACommaCultureWithAnEnglishInterface()
+        {
+            // The hemisphere letters come from the object model's strings, loaded at start.
+            ESRI.ArcGISExplorer.Internal.Environment.Init();
+            System.Threading.Thread thread = System.Threading.Thread.CurrentThread;
+            System.Globalization.CultureInfo culture = thread.CurrentCulture, uiCulture = thread.CurrentUICulture;
+            try
+            {
+                thread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                thread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+                Coordinate latitude = Coordinate.ParseLatitude("12.5");
+                Assert.Equal(new[] { 12.0, 30.0 }, new[] { latitude.Degrees, latitude.Minutes });
+                Assert.Equal(Coordinate.Direction.North, latitude.CoordinateDirection);
+            }
+            finally
+            {
+                thread.CurrentCulture = culture;
+                thread.CurrentUICulture = uiCulture;
+            }
+        }
+
+        [Fact]
+        public void TheFindViewsTheShellNeverOpenedCloseWithIt()
+        {
+            // At exit the shell disposes every dock view it made, opened or not.
+            new FindDockView().Dispose();
+            new FindDirectionsDockView().Dispose();
+            new FindRouteDockView().Dispose();
+        }
+
+        [Fact]
         public void FindWithTheDefaultProviderListsThePlacesOfTheOnlinePortalsGeocodeService()
         {
             StandIn portal = null;
