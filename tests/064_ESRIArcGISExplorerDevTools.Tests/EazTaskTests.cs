@@ -116,6 +116,17 @@ namespace ESRI.ArcGISExplorer.DevTools.Tests
         }
 
         [Fact]
+        public void VerifyEaz_ReportsAManifestThatIsNotWellFormedAtItsLine()
+        {
+            // The button's start tag is never closed.
+            string eaz = Pack(Manifest("<button id=\"b1\" assembly=\"MyAddin.dll\" className=\"MyAddin.GoodButton\">"), AddinClass.Good);
+            var engine = new Engine();
+
+            Assert.False(new VerifyEaz { BuildEngine = engine, EazPath = eaz }.Execute());
+            Assert.StartsWith("3: Validation failure: Error validating addins.xml", engine.ErrorsWithLines.Single());
+        }
+
+        [Fact]
         public void VerifyEaz_ManifestWithoutNamespaceOnlyWarns()
         {
             string eaz = Pack("<ExplorerAddIns>\n  <extension id=\"e1\" assembly=\"MyAddin.dll\" className=\"MyAddin.GoodExtension\" />\n</ExplorerAddIns>\n",
