@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using ESRI.ArcGISExplorer.SearchCore;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Documents;
@@ -60,6 +61,37 @@ namespace SearchCoreTests
                 ArrayList results = searcher.SimpleSearch("roads");
 
                 Assert.Equal(new[] { "Buffer", "Roads" }, Titles(results));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(root, true);
+                System.IO.Directory.Delete(systemIndex, true);
+            }
+        }
+
+        [Fact]
+        public void ASearchSortedByTitleListsItsItemsInTitleOrder()
+        {
+            ESRI.ArcGISExplorer.Internal.Environment.Init();
+            string root = Path.Combine(Path.GetTempPath(), "067search-" + Guid.NewGuid().ToString("N"));
+            WriteIndex(Path.Combine(root, "UserIndex") + Path.DirectorySeparatorChar,
+                new[] { "Roads", "Shapefile", "water" },
+                new[] { "Stream", "Shapefile", "water" },
+                new[] { "Lakes", "Shapefile", "water" });
+            string systemIndex = SearchCoreUtil.GetSystemToolIndexFolder();
+            WriteIndex(systemIndex, new[] { "Buffer", "Tool", "proximity" });
+            try
+            {
+                Searcher searcher = new Searcher();
+                searcher.IndexFolder = root + Path.DirectorySeparatorChar;
+                searcher.IndexName = "UserIndex" + Path.DirectorySeparatorChar;
+                searcher.SearchOperator = "OR";
+                searcher.OriginalSearchText = "water";
+
+                ArrayList results = searcher.SimpleSearch("water", "title", false);
+
+                Assert.Equal(new[] { "Lakes", "Roads", "Stream" },
+                    results.Cast<CatalogItem>().Select(item => item.Title).ToArray());
             }
             finally
             {
