@@ -55,5 +55,31 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 			Assert.Equal("MSB", raster.SelectSingleNode("FormatInfo/ByteOrder").InnerText);
 			Assert.Equal("20", raster.SelectSingleNode("ProcessChain/Process/XOrigin").InnerText);
 		}
+
+		/// <summary>
+		/// SRTM tiles are placed by their names: a name that gives no latitude disables its own entry
+		/// and the other tiles of the batch are still defined.
+		/// </summary>
+		[Fact]
+		public void MisnamedSrtmTileDisablesOnlyItsEntry()
+		{
+			string definition = Write("Srtm.xml", Encoding.ASCII.GetBytes("<ImageServer><RPDefGenerator><RPDefGenName>Srtm</RPDefGenName>" +
+				"<ObjectName>ESRI.ImageServer.RPDefGenerator.SrtmRPDefGen</ObjectName></RPDefGenerator><AddDataParameters/><ProcessParameters/></ImageServer>"));
+			string isDef = Write("service.ISDef", Encoding.ASCII.GetBytes("<IS_Definition><Image_Service><Service_Properties/><ProcessChain/></Image_Service></IS_Definition>"));
+			SrtmRPDefGen generator = new SrtmRPDefGen();
+			Assert.True(generator.Init("Srtm", definition, isDef), generator.Status);
+			RPDefEntry[] tiles = new RPDefEntry[2];
+			for (int i = 0; i < 2; i++)
+			{
+				tiles[i] = new RPDefEntry();
+				tiles[i].SourceItem = Path.Combine(myScratch, i == 0 ? "N34W118.hgt" : "NxxW118.hgt");
+			}
+
+			Assert.True(generator.GenerateRPDefs(tiles), generator.Status);
+			RPDefEntry good = (RPDefEntry)generator.GeneratedRPDefs.GetValue(0);
+			Assert.True(good.Enabled);
+			Assert.Contains("<XOrigin>-118</XOrigin>", good.RPDefXml);
+			Assert.False(((RPDefEntry)generator.GeneratedRPDefs.GetValue(1)).Enabled);
+		}
 	}
 }

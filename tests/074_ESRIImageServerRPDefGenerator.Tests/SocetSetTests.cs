@@ -38,10 +38,13 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 		/// A frame support file handed to the factory: the ortho generator reads the image through the
 		/// generic generator, chains an Ortho process with the camera (StdFrame, LSR, Geodetic) and
 		/// projects the image corners to the ground at the fixed height: a 4 x 4 image 1500 m below a
-		/// 150 mm camera over 0N 0E reaches 2500 m west and south of the nadir.
+		/// 150 mm camera over 0N 0E reaches 2500 m west and south of the nadir. The value lists
+		/// are read with or without a space after their last value.
 		/// </summary>
-		[Fact]
-		public void FrameSupportFileBecomesAnOrthoRPDef()
+		[Theory]
+		[InlineData(" ")]
+		[InlineData("")]
+		public void FrameSupportFileBecomesAnOrthoRPDef(string lineEnd)
 		{
 			StringBuilder ortho = new StringBuilder();
 			foreach (string name in new[] { "TerrainType", "FixedZValue", "MaxNumCells", "MinGridSpacing", "AnchorSpacing", "TerrainOffset1", "TerrainScale", "TerrainOffset2", "DemSourceID" })
@@ -51,9 +54,9 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 
 			string image = Scratch.WriteTiff(Path.Combine(myScratch, "frames", "frame1.tif"), 4, 4, 0, 0, 1);
 			Write(Path.Combine("frames", "frame1.tfw"), "1\n0\n0\n1\n0\n0\n");
-			string support = Write(Path.Combine("frames", "frame1.sup"), "SENSOR_TYPE FRAME\nIMAGE_ID \"frame1\"\nFOCAL 0.15\n" +
+			string support = Write(Path.Combine("frames", "frame1.sup"), ("SENSOR_TYPE FRAME\nIMAGE_ID \"frame1\"\nFOCAL 0.15\n" +
 				"IOCOEF_LINE 0 0 10 \nIOCOEF_SAMPLE 0 10 0 \nOPK_LSR 0 0 0 \nLSR_CAMERA 0 0 1650 \n" +
-				"USR_TO_LSR\n0 1 0 \n0 0 1 \n1 0 0 \nX0Y0Z0_USR 6378137 0 0 \nIMAGE_FILE_NAME 1 \"" + image + "\"\nLINES 4\nSAMPLES 4\n");
+				"USR_TO_LSR\n0 1 0 \n0 0 1 \n1 0 0 \nX0Y0Z0_USR 6378137 0 0 \nIMAGE_FILE_NAME 1 \"" + image + "\"\nLINES 4\nSAMPLES 4\n").Replace(" \n", lineEnd + "\n"));
 			Write(Path.Combine("RPDefGenerators", "Generic.xml"), "<ImageServer><RPDefGenerator><RPDefGenName>Generic</RPDefGenName>" +
 				"<ObjectName>ESRI.ImageServer.RPDefGenerator.GenericRPDefGenerator</ObjectName>" +
 				"<RasterInfoExtractorAssemblyName>ESRI.ImageServer.RasterInfoExtractor</RasterInfoExtractorAssemblyName>" +
