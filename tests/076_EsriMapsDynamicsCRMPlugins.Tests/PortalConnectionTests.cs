@@ -50,6 +50,20 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
         }
 
         [Fact]
+        public void Update_ClearsThePassword()
+        {
+            var crm = Organization.WithPortalConnectionSteps();
+            var service = crm.ServiceFor(Guid.NewGuid());
+            var id = Organization.CreateConnection(service, "http://127.0.0.1/sharing/", "crm.user", "old");
+
+            var change = new Entity("esrimaps_portalconnection", id);
+            change["esrimaps_password"] = null;
+            service.Update(change);
+
+            Assert.Null(crm.Stored("esrimaps_portalconnection", id).GetAttributeValue<string>("esrimaps_password"));
+        }
+
+        [Fact]
         public void OnlyTheOwnerGetsPlainPasswords_OnRetrieveAndRetrieveMultiple()
         {
             var crm = Organization.WithPortalConnectionSteps();
