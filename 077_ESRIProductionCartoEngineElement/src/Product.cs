@@ -299,9 +299,14 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                     ipFeatureWS = (IFeatureWorkspace)
                         ipSdeWSFact.Open((ipTable as IDataset).Workspace.ConnectionProperties, 0);
 
-                    // On a non-local workspace the name is not qualified, unlike in Update and
-                    // Initialize.
-                    ipCatTable = ipFeatureWS.OpenTable("ELM_CATEGORIES");
+                    string str1, str2, str3;
+                    ((ipTable as IDataset).Workspace as ISQLSyntax).ParseTableName((ipTable as IDataset).Name, out str1, out str2, out str3);
+                    if (str1 != "")
+                        ipCatTable = ipFeatureWS.OpenTable(str1 + "." + str2 + ".ELM_CATEGORIES");
+                    else if (str2 != "")
+                        ipCatTable = ipFeatureWS.OpenTable(str2 + ".ELM_CATEGORIES");
+                    else
+                        ipCatTable = ipFeatureWS.OpenTable("ELM_CATEGORIES");
                 }
                 else
                 {
@@ -347,7 +352,14 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
                     ipFeatureWS = (IFeatureWorkspace)
                         ipSdeWSFact.Open((ipTable as IDataset).Workspace.ConnectionProperties, 0);
 
-                    ipCatTable = ipFeatureWS.OpenTable("ELM_CATEGORIES");
+                    string str1, str2, str3;
+                    ((ipTable as IDataset).Workspace as ISQLSyntax).ParseTableName((ipTable as IDataset).Name, out str1, out str2, out str3);
+                    if (str1 != "")
+                        ipCatTable = ipFeatureWS.OpenTable(str1 + "." + str2 + ".ELM_CATEGORIES");
+                    else if (str2 != "")
+                        ipCatTable = ipFeatureWS.OpenTable(str2 + ".ELM_CATEGORIES");
+                    else
+                        ipCatTable = ipFeatureWS.OpenTable("ELM_CATEGORIES");
                 }
                 else
                 {

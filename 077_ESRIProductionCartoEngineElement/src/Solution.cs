@@ -176,7 +176,17 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 				// properties, and the product table is read through it.
 				if ((ipTable as IDataset).Workspace.Type != esriWorkspaceType.esriLocalDatabaseWorkspace)
 				{
-					ipProductTable = ((IFeatureWorkspace)((IWorkspaceFactory)new ESRI.ArcGIS.DataSourcesGDB.SdeWorkspaceFactoryClass()).Open((ipTable as IDataset).Workspace.ConnectionProperties, 0)).OpenTable("ELM_PRODUCTS");
+					IFeatureWorkspace featureWorkspace = (IFeatureWorkspace)((IWorkspaceFactory)new ESRI.ArcGIS.DataSourcesGDB.SdeWorkspaceFactoryClass()).Open((ipTable as IDataset).Workspace.ConnectionProperties, 0);
+					String db;
+					String owner;
+					String table;
+					((ipTable as IDataset).Workspace as ISQLSyntax).ParseTableName((ipTable as IDataset).Name, out db, out owner, out table);
+					if (db != "")
+						ipProductTable = featureWorkspace.OpenTable(db + "." + owner + ".ELM_PRODUCTS");
+					else if (owner != "")
+						ipProductTable = featureWorkspace.OpenTable(owner + ".ELM_PRODUCTS");
+					else
+						ipProductTable = featureWorkspace.OpenTable("ELM_PRODUCTS");
 				}
 				else
 				{
@@ -214,7 +224,17 @@ namespace ESRI.Production.Carto.Engine.ElementLibraryManager
 				ITable ipProductTable = null;
 				if ((ipTable as IDataset).Workspace.Type != esriWorkspaceType.esriLocalDatabaseWorkspace)
 				{
-					ipProductTable = ((IFeatureWorkspace)((IWorkspaceFactory)new ESRI.ArcGIS.DataSourcesGDB.SdeWorkspaceFactoryClass()).Open((ipTable as IDataset).Workspace.ConnectionProperties, 0)).OpenTable("ELM_PRODUCTS");
+					IFeatureWorkspace featureWorkspace = (IFeatureWorkspace)((IWorkspaceFactory)new ESRI.ArcGIS.DataSourcesGDB.SdeWorkspaceFactoryClass()).Open((ipTable as IDataset).Workspace.ConnectionProperties, 0);
+					String db;
+					String owner;
+					String table;
+					((ipTable as IDataset).Workspace as ISQLSyntax).ParseTableName((ipTable as IDataset).Name, out db, out owner, out table);
+					if (db != "")
+						ipProductTable = featureWorkspace.OpenTable(db + "." + owner + ".ELM_PRODUCTS");
+					else if (owner != "")
+						ipProductTable = featureWorkspace.OpenTable(owner + ".ELM_PRODUCTS");
+					else
+						ipProductTable = featureWorkspace.OpenTable("ELM_PRODUCTS");
 				}
 				else
 				{
