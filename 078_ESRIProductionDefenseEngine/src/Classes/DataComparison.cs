@@ -272,8 +272,7 @@ namespace ESRI.Production.Defense.Engine.Classes
 
                             // Merging happens only after both passes, so every per-class file is
                             // complete before it is read.
-                            ConcatReports(sDir);
-                            bSuccess = true;
+                            bSuccess = ConcatReports(sDir);
                             m_pDebugWriter.Flush();
                         }
                     }
