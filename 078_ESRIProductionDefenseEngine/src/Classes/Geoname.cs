@@ -1104,6 +1104,11 @@ namespace ESRI.Production.Defense.Engine.Classes {
 				}
                 returnValue.Append("\t");
 
+                if (!string.IsNullOrEmpty(m_UTMField)) {
+					returnValue.Append(m_UTMField);
+				}
+                returnValue.Append("\t");
+
                 if (!string.IsNullOrEmpty(m_JOGField)) {
 					returnValue.Append(m_JOGField);
 				}
