@@ -144,9 +144,11 @@ namespace ESRI.Production.Defense.Engine.Classes
             }
             set
             {
-                // Changes only the path string. m_ipShapefileWorkspaceName keeps the path set at
-                // construction or initialization.
+                // Changes the path string and rebuilds m_ipShapefileWorkspaceName from it.
                 m_sShapefileOutputPath = value;
+                m_ipShapefileWorkspaceName = new WorkspaceNameClass();
+                m_ipShapefileWorkspaceName.PathName = m_sShapefileOutputPath;
+                m_ipShapefileWorkspaceName.WorkspaceFactoryProgID = "esriDataSourcesFile.ShapefileWorkspaceFactory";
             }
         }
 
@@ -1770,6 +1772,10 @@ namespace ESRI.Production.Defense.Engine.Classes
                                         // exists.
                                         case "FCSUBTYPE":
                                             ipFieldMap.RemoveFieldMap(i);
+                                            if (null != ESRIFieldMapping)
+                                            {
+                                                ESRIFieldMapping.RemoveFieldMap(ESRIFieldMapping.Count - 1);
+                                            }
                                             continue;
                                         // UID is dropped only when a GFID field exists, because
                                         // GFID is written out under the name UID. Keeping both
@@ -1778,6 +1784,11 @@ namespace ESRI.Production.Defense.Engine.Classes
                                             if (iFModelIDIndex > -1)
                                             {
                                                 ipFieldMap.RemoveFieldMap(i);
+                                                if (null != ESRIFieldMapping)
+                                                {
+                                                    ESRIFieldMapping.RemoveFieldMap(ESRIFieldMapping.Count - 1);
+                                                }
+                                                continue;
                                             }
                                             break;
                                         // 36 is the text length of a hyphenated GUID written
