@@ -408,38 +408,41 @@ namespace ESRI.Production.Defense.Engine.Classes
                 }
                 else
                 {
-                    // Otherwise entry.Name is the file name without its folder part, so each entry
-                    // is looked up directly under destinationPath. A match that is a folder is
-                    // deleted with its contents.
+                    // Otherwise each file entry is looked up under destinationPath by its full
+                    // path inside the archive; folder entries are skipped. A match that is a
+                    // folder is deleted with its contents.
                     foreach (ZipArchiveEntry entry in zip.Entries)
                     { 
-                        // Names that resolve outside destinationPath are skipped.
-                        if (!IsWithinFolder(System.IO.Path.Combine(destinationPath, entry.Name), destinationPath))
+                        if (string.IsNullOrEmpty(entry.Name))
                             continue;
 
-                        if (Directory.Exists(System.IO.Path.Combine(destinationPath, entry.Name)))
+                        // Names that resolve outside destinationPath are skipped.
+                        if (!IsWithinFolder(System.IO.Path.Combine(destinationPath, entry.FullName), destinationPath))
+                            continue;
+
+                        if (Directory.Exists(System.IO.Path.Combine(destinationPath, entry.FullName)))
                         {
                             try
                             {
-                                Directory.Delete(System.IO.Path.Combine(destinationPath, entry.Name), true);
+                                Directory.Delete(System.IO.Path.Combine(destinationPath, entry.FullName), true);
                             }
                             catch(Exception ex)
                             {
                                 throw new Exception(string.Format(Resources.FailedToDeleteDirectory, 
-                                    System.IO.Path.Combine(destinationPath, entry.Name), ex.Message), ex);
+                                    System.IO.Path.Combine(destinationPath, entry.FullName), ex.Message), ex);
                             }
 
                         }
-                        else if (System.IO.File.Exists(System.IO.Path.Combine(destinationPath, entry.Name)))
+                        else if (System.IO.File.Exists(System.IO.Path.Combine(destinationPath, entry.FullName)))
                         {
                             try
                             {
-                                System.IO.File.Delete(System.IO.Path.Combine(destinationPath, entry.Name));
+                                System.IO.File.Delete(System.IO.Path.Combine(destinationPath, entry.FullName));
                             }
                             catch(Exception ex)
                             {
                                 throw new Exception(string.Format(Resources.FailedToDeleteFile, 
-                                    System.IO.Path.Combine(destinationPath, entry.Name), ex.Message), ex);
+                                    System.IO.Path.Combine(destinationPath, entry.FullName), ex.Message), ex);
                             }
                         }
 
