@@ -285,7 +285,8 @@ namespace ESRI.Production.Defense.Engine.XML
                                         // elements accumulate into the same list.
                                         List<IMaskingColor> lstMaskingColors = new List<IMaskingColor>();
 
-                                        hasChild = nav.MoveToChild(XPathNodeType.Element);
+                                        bool bRuleHasChild = nav.MoveToChild(XPathNodeType.Element);
+                                        hasChild = bRuleHasChild;
                                         while (hasChild)
                                         {
                                             switch (nav.Name)
@@ -323,7 +324,8 @@ namespace ESRI.Production.Defense.Engine.XML
                                                     // The navigator descends into Targets here and must
                                                     // return to it at the end, or the Rule-level
                                                     // MoveToNext would walk Target siblings.
-                                                    hasChild = nav.MoveToChild(XPathNodeType.Element);
+                                                    bool bTargetsHasChild = nav.MoveToChild(XPathNodeType.Element);
+                                                    hasChild = bTargetsHasChild;
 
                                                     while (hasChild)
                                                     {
@@ -359,7 +361,8 @@ namespace ESRI.Production.Defense.Engine.XML
                                                         // MoveToParent below lands on Targets.
                                                         hasChild = nav.MoveToNext(XPathNodeType.Element);
                                                     }
-                                                    hasChild = nav.MoveToParent();
+                                                    if (bTargetsHasChild)
+                                                        hasChild = nav.MoveToParent();
                                                     #endregion
                                                     break;
                                                 case MASK_NODE:
@@ -393,7 +396,8 @@ namespace ESRI.Production.Defense.Engine.XML
 
                                         // Return to the Rule element so the next MoveToNext finds
                                         // the following Rule.
-                                        hasChild = nav.MoveToParent();
+                                        if (bRuleHasChild)
+                                            hasChild = nav.MoveToParent();
 
                                         // The source is built after all children are read, so the
                                         // Source element may appear anywhere inside the Rule. If
