@@ -65,6 +65,10 @@ namespace ESRI.PLTS.Framework.CDB.PN
                     = ((esriExtensionState.esriESEnabled == m_ipFoundationToolsExtension.State)
                         || (esriExtensionState.esriESEnabled == m_ipReViewerExtension.State));
 
+                if (m_ipPNContentsView == null)
+                {
+                    return;
+                }
                 m_bEnabled = m_ipPNContentsView.Visible;
                 // Visible is written only on a change, so repeated ticks with the same state leave
                 // the view untouched.
