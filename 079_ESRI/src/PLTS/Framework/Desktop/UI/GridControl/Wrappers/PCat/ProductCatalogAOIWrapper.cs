@@ -209,9 +209,9 @@ namespace ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat
                     m_ipAOI.MapScale = m_dMapScale;
                     m_ipAOI.ReferenceScale = m_dReferenceScale;
                     m_ipAOI.CompilationScale = m_dCompilationScale;
-                    // ParentInstance is not written back, so a parent chosen in the grid is shown
-                    // but never reaches the catalog entry; only the AOI type is saved among the
-                    // reference fields.
+                    // The parent instance and AOI type chosen in the grid are saved as the
+                    // reference fields of the catalog entry.
+                    m_ipAOI.ParentInstance = m_ipParentInstance;
                     m_ipAOI.AOIType = m_ipEntryType;
                 }
             }
