@@ -278,8 +278,11 @@ namespace ESRI.PLTS.Framework.Desktop.UI.GridControl.Wrappers.PCat
 					m_ipSolution.FileStoragePath = m_strFileStoragePath;
 					// The solution is pointed at the wrapper's spatial ref before the wrapper
 					// applies its own edits, and the library is saved last so both go in one save.
-					m_ipSolution.AOISpatialRef = m_ipSRWrapper.CKBSpatialReference;
-					(m_ipSRWrapper as ICDBWrapper).Apply();
+					if (m_ipSRWrapper != null)
+					{
+						m_ipSolution.AOISpatialRef = m_ipSRWrapper.CKBSpatialReference;
+						(m_ipSRWrapper as ICDBWrapper).Apply();
+					}
 
 					m_ipProductLibrary.Save (null, null);
 				}
