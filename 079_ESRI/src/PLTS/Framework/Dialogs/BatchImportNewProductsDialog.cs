@@ -830,13 +830,15 @@ using ESRI.PLTS.Framework.COM;
                             {
                                 // For this code the user is told and Execute returns true at once,
                                 // skipping the reopen and the rename summary; the finally block
-                                // still runs. Other COM errors from Save are caught here and the
-                                // run continues.
+                                // still runs. Other COM errors from Save go to the general handler
+                                // and the run stops with false.
                                 if (-2147215968 == exception3.ErrorCode)
                                 {
                                     MessageBox.Show(new Win32Window((IntPtr) base.Handle), FrameworkDesktop.BatchImportExecutionMessage, FrameworkDesktop.BatchImportExecutionCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     return true;
                                 }
+                                ExceptionHandler.HandleException(base.GetType().Namespace, exception3);
+                                return false;
                             }
                             // After columns were added, the environment is shut down and
                             // reinitialised on a newly opened workspace. Owner, a copy of the
