@@ -74,8 +74,8 @@ namespace ESRI.PLTS.Framework.Dialogs
                 m_oPNTreeView.Initialize(ESRI.Production.Engine.pcatEntryLevel.pcatLevelSeries, m_ipProductLibrary); //pcatLevelSeries = 3
                 m_oPNTreeView.NavigateTo(m_ipCurrentPCatEntry, false);
 
-                // At this point the list is normally still empty, so OK starts disabled. Nothing
-                // shown here enables it again.
+                // At this point the list is normally still empty, so OK starts disabled. It is
+                // updated again whenever the product list is rebuilt.
                 m_oButtonOK.Enabled = m_oTreeViewSelectedProducts.Nodes.Count > 0;
             }
             catch (Exception ex)
@@ -550,6 +550,8 @@ namespace ESRI.PLTS.Framework.Dialogs
             // Sorting runs after every rebuild, so enabled products are listed first, each group
             // by name.
             SortProductNodesByName();
+
+            m_oButtonOK.Enabled = m_oTreeViewSelectedProducts.Nodes.Count > 0;
         }
 
         private void m_oPNTreeView_AfterSelect(object sender, Infragistics.Win.UltraWinTree.SelectEventArgs e)
