@@ -548,8 +548,8 @@ namespace ESRI.PLTS.Framework.Dialogs
 
 		/// <summary>
 		/// Runs before the check state changes. AfterCheck acts only while m_blnIsInstance is set.
-		/// It is set here when an instance node is ticked and is cleared only in the read-only
-		/// branch below.
+		/// It is set here when an instance node is ticked, or any node when the table is editable,
+		/// and is cleared only in the read-only branch below.
 		/// </summary>
 		private void m_oPCatTreeView_BeforeCheck(Object sender, BeforeCheckEventArgs e)
 		{
@@ -574,6 +574,11 @@ namespace ESRI.PLTS.Framework.Dialogs
 						m_blnAutoCheck = true;
 						CheckSavedInstances();
                         m_blnAutoCheck = false;
+					}
+					else if (m_blnIsEditable)
+					{
+						// let AfterCheck apply the tick to the descendant instances
+						m_blnIsInstance = true;
 					}
 				}
 			}
