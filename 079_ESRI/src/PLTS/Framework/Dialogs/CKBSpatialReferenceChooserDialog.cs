@@ -209,11 +209,14 @@ namespace ESRI.PLTS.Framework.Dialogs
                     // Links are computed only while the links tab is showing, and at most once per
                     // ID. This handler covers a selection made while the tab is open, and the tab
                     // handler covers opening the tab after a selection.
-                    if (!m_oLinksDictionary.ContainsKey(strID) && m_oTabControl.SelectedTab == m_oLinksTabPage)
+                    if (m_oTabControl.SelectedTab == m_oLinksTabPage)
                     {
                         // Calculate the links for this Spatial Reference's ID.
                         //
-                        UpdateLinks(strID);
+                        if (!m_oLinksDictionary.ContainsKey(strID))
+                        {
+                            UpdateLinks(strID);
+                        }
 
                         // Add the links we found to the tree.
                         //
@@ -236,12 +239,15 @@ namespace ESRI.PLTS.Framework.Dialogs
                 {
                     string strID = (ipCKBSpatialRef.ID as ESRI.ArcGIS.esriSystem.IUID).Value.ToString();
                     // Same lazy check as the selection handler, so opening the links tab fills the
-                    // tree for the current entry if it has not been computed yet.
-                    if (!m_oLinksDictionary.ContainsKey(strID) && m_oTabControl.SelectedTab == m_oLinksTabPage)
+                    // tree for the current entry, computing its links if not done yet.
+                    if (m_oTabControl.SelectedTab == m_oLinksTabPage)
                     {
                         // Calculate the links for this Spatial Reference's ID.
                         //
-                        UpdateLinks(strID);
+                        if (!m_oLinksDictionary.ContainsKey(strID))
+                        {
+                            UpdateLinks(strID);
+                        }
 
                         // Add the links we found to the tree.
                         //
