@@ -412,12 +412,16 @@ namespace ESRI.PLTS.Framework.Dialogs
                         int iCompareRow = 0;
                         DataGridViewRow oCompareRow = null;
                         string strComparedWinUserName = "";
-                        // Each changed row is compared only against the rows above it, ignoring
+                        // Each changed row is compared against every other row, ignoring
                         // case.
-                        for (iCompareRow = 0; iCompareRow < i; iCompareRow++)
+                        for (iCompareRow = 0; iCompareRow < iRowCount; iCompareRow++)
                         {
+                            if (iCompareRow == i)
+                            {
+                                continue;
+                            }
                             oCompareRow = m_oDataGridView.Rows[iCompareRow];
-                            strComparedWinUserName = oCompareRow.Cells["colUserName"].Value.ToString();
+                            strComparedWinUserName = System.Convert.ToString(oCompareRow.Cells["colUserName"].Value);
                             if (strWinUserName == strComparedWinUserName.ToLower())
                             {
                                 MessageBox.Show(new Win32Window(this.Handle), FrameworkDesktop.CKBUserDuplicateUserNames,
