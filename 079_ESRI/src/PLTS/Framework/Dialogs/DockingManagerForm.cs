@@ -27,6 +27,7 @@ namespace ESRI.PLTS.Framework.Dialogs
 		private ESRI.ArcGIS.Framework.IApplication m_ipApp = null;
         private List<ICommandBarDockingManager> m_aryPLTSDockingManagers = null;
         private ICommandBarDockingManager m_activeDockMgr = null;
+        private List<string> m_renamedCommandNames = new List<string>();
 		private System.Windows.Forms.GroupBox AncillaryToolbarOptionsGroup;
 		private System.Windows.Forms.CheckBox HideOthersCheckBox;
 		private System.Windows.Forms.Button CancelButton1;
@@ -487,6 +488,16 @@ namespace ESRI.PLTS.Framework.Dialogs
 				// Edits in the tree are flushed into the active layout first. Then every layout is
 				// written as a blob keyed by its CommandName.
 				UpdateManagerDockableComponents();
+
+				IPropertyManager renamePropertyMgr = new PropertyManagerClass();
+				for( int i = 0; i < m_renamedCommandNames.Count; i++ )
+				{
+					if( renamePropertyMgr.DoesPropertyExist( @"\DOCKING MANAGER\DOCKING INFO", m_renamedCommandNames[i] ) )
+					{
+						renamePropertyMgr.DeleteProperty( @"\DOCKING MANAGER\DOCKING INFO", m_renamedCommandNames[i] );
+					}
+				}
+				m_renamedCommandNames.Clear();
 
 				ICommandBarDockingManager aPLTSDockingManager = null;
 				for( int i = 0; i < m_aryPLTSDockingManagers.Count; i++ )
@@ -1039,18 +1050,24 @@ namespace ESRI.PLTS.Framework.Dialogs
 				}
 				else
 				{
+					TreeNode parentNode = SelectedDockableObjectsTreeview.SelectedNode.Parent;
+					TreeNodeCollection siblingNodes = ( parentNode == null ) ? SelectedDockableObjectsTreeview.Nodes : parentNode.Nodes;
 					int index = SelectedDockableObjectsTreeview.SelectedNode.Index;
 					SelectedDockableObjectsTreeview.SelectedNode.Remove();
-					if( SelectedDockableObjectsTreeview.Nodes.Count > 0 )
+					if( siblingNodes.Count > 0 )
 					{
-						if( index == SelectedDockableObjectsTreeview.Nodes.Count )
+						if( index == siblingNodes.Count )
 						{
-							SelectedDockableObjectsTreeview.SelectedNode = SelectedDockableObjectsTreeview.Nodes[index-1];
+							SelectedDockableObjectsTreeview.SelectedNode = siblingNodes[index-1];
 						}
 						else
 						{
-							SelectedDockableObjectsTreeview.SelectedNode = SelectedDockableObjectsTreeview.Nodes[index];
+							SelectedDockableObjectsTreeview.SelectedNode = siblingNodes[index];
 						}
+					}
+					else if( parentNode != null )
+					{
+						SelectedDockableObjectsTreeview.SelectedNode = parentNode;
 					}
 
 					UpdateManagerDockableComponents();
@@ -1073,10 +1090,10 @@ namespace ESRI.PLTS.Framework.Dialogs
 					bool showWarning = false;
 					try
 					{
-						// A missing flag is treated as no warning wanted, and the layout is
-						// applied straight away. When the flag is set, the layout is applied only
+						// A missing flag is treated as show the warning. When the flag is false,
+						// the layout is applied straight away. Otherwise it is applied only
 						// if the warning form returns OK.
-						if( propertyMgr.DoesPropertyExist( "DOCKING MANAGER\\SETTINGS", "SHOW RESET TOOLBAR WARNING" ) == true && 
+						if( propertyMgr.DoesPropertyExist( "DOCKING MANAGER\\SETTINGS", "SHOW RESET TOOLBAR WARNING" ) == false || 
 							propertyMgr.GetBooleanProperty( "DOCKING MANAGER\\SETTINGS", "SHOW RESET TOOLBAR WARNING" ) == true )
 						{
 							ResetToolbarSettingsWarningForm resetToolbarSettingsWarnFrm = new ResetToolbarSettingsWarningForm();						
@@ -1103,7 +1120,7 @@ namespace ESRI.PLTS.Framework.Dialogs
 
 					// check to see if the user wants to see and warning on the 
 					// preview form, every time the form is displayed
-					if( propertyMgr.DoesPropertyExist( "DOCKING MANAGER\\SETTINGS", "SHOW RESET TOOLBAR WARNING" ) == true && 
+					if( propertyMgr.DoesPropertyExist( "DOCKING MANAGER\\SETTINGS", "SHOW RESET TOOLBAR WARNING" ) == false || 
 						propertyMgr.GetBooleanProperty( "DOCKING MANAGER\\SETTINGS", "SHOW RESET TOOLBAR WARNING" ) == true )
 					{
 						ShowSettingsChangeWarningCheckBox.Checked = true;
@@ -1255,6 +1272,7 @@ namespace ESRI.PLTS.Framework.Dialogs
                         string changedValue = e.Label;
 						// The rename is held in memory only. On_Apply stores the layout under its
 						// new name.
+						m_renamedCommandNames.Add( m_aryPLTSDockingManagers[i].CommandName );
 						m_aryPLTSDockingManagers[i].CommandName = changedValue;
 					}
 				}
@@ -1337,8 +1355,8 @@ namespace ESRI.PLTS.Framework.Dialogs
 			}
 			catch( System.Exception exc )
 			{
-				// throw to hell..
-				throw exc;
+				// report the failure
+				ExceptionHandler.HandleException( "Docking Manager Command Form", exc );
 			}
 		}
 
@@ -1364,8 +1382,8 @@ namespace ESRI.PLTS.Framework.Dialogs
 			}
 			catch( System.Exception exc )
 			{
-				// throw to hell..
-				throw exc;
+				// report the failure
+				ExceptionHandler.HandleException( "Docking Manager Command Form", exc );
 			}
 		}
 		#endregion
