@@ -1039,6 +1039,10 @@ namespace ESRI.PLTS.Framework.Dialogs
                                         {
                                             ipCvQuery.InstanceType = ipInstanceType;
                                         }
+                                        if (!CDBObjectsEqual(ipCvQuery.AOIType, ipAOIType))
+                                        {
+                                            ipCvQuery.AOIType = ipAOIType;
+                                        }
                                         if (!CDBObjectsEqual(ipCvQuery.ClassVersionDataset, ipCvDsRel))
                                         {
                                             ipCvQuery.ClassVersionDataset = ipCvDsRel;
