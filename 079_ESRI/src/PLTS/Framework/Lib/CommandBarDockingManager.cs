@@ -277,7 +277,7 @@ namespace ESRI.PLTS.Framework.Lib
 				uint dwBytes = 0;
 				dwBytes += m_oPersistStreamHelper.SaveInt64(pstm, m_lngVersion);
 				// Throws if the command UID value is not a GUID string; the catch below then
-				// leaves the stream partly written.
+				// reports the error and passes it on to the caller.
 				System.Guid guidTemp =  new System.Guid(m_commandID.Value.ToString());
 				dwBytes += m_oPersistStreamHelper.SaveGuid(pstm, guidTemp);
 				dwBytes += m_oPersistStreamHelper.SaveString(pstm, m_strCommandName);
@@ -292,6 +292,7 @@ namespace ESRI.PLTS.Framework.Lib
 			catch(Exception interp)
 			{
 				ExceptionHandler.HandleException("DockingInfo Class",interp);
+				throw;
 			}
 		}
 

@@ -105,6 +105,7 @@ namespace ESRI.PLTS.Framework.Lib
             catch (Exception ex)
             {
                 ExceptionHandler.HandleException("DockingInfo Class", ex);
+                throw;
             }
         }
 
