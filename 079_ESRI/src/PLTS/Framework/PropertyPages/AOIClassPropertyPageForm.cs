@@ -84,6 +84,7 @@ namespace ESRI.PLTS.Framework.PropertyPages
 
           if (ipPCatClass != null)
           {
+            m_ipPCatClass = ipPCatClass;
             m_ipCDBWrapper = new ProductCatalogClassWrapper(false);
             m_ipCDBWrapper.Initialize(ipPCatClass);
           }
@@ -187,6 +188,7 @@ namespace ESRI.PLTS.Framework.PropertyPages
           else
           {
             IPNCustomObject ipPNCustomObject = null;
+            IPNEditObject ipPNEditObject = m_oAllCustomObjects[m_oComboBox.SelectedIndex - 1];
 
             if (m_ipPCatClass != null)
             {
@@ -196,19 +198,20 @@ namespace ESRI.PLTS.Framework.PropertyPages
               {
                 // The existing association is removed before the new one is created, so the class
                 // ends up with only one custom object.
+                ipPNCustomObject = ipPNEnvironment.PNCustomObjectManager.GetCustomObjectByClass(m_ipPCatClass);
                 DeleteCustomObject();
 
                 ipPNEnvironment.PNCustomObjectManager.CreateCustomObject(
-                  ipPNCustomObject.EditExtension, 
-                  ipPNCustomObject.Implementer, 
-                  ipPNCustomObject.InstancePopulator, 
-                  ipPNCustomObject.Publisher, 
+                  ipPNEditObject, 
+                  ipPNCustomObject != null ? ipPNCustomObject.Implementer : null, 
+                  ipPNCustomObject != null ? ipPNCustomObject.InstancePopulator : null, 
+                  ipPNCustomObject != null ? ipPNCustomObject.Publisher : null, 
                   m_ipPCatClass);
               }
             }
             else if (m_ipCDBWrapper != null)
             {
-              (m_ipCDBWrapper as IPNClassWrapper).Reschemer = ipPNCustomObject.EditExtension;
+              (m_ipCDBWrapper as IPNClassWrapper).Reschemer = ipPNEditObject;
             }
           }
           this.SetClean();
