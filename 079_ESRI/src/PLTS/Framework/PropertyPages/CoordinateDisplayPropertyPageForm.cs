@@ -347,9 +347,9 @@ namespace ESRI.PLTS.Framework.PropertyPages
                 //Coordinate Display Order
                 if (m_cbxCoordinateDisplayOrder.SelectedItem != null)
                 {
-                    // The order is taken from the display text. Any text other than this literal,
-                    // such as a translated resource string, is saved as LONGITUDE.
-                    if ("Latitude - Longitude" == m_cbxCoordinateDisplayOrder.SelectedItem.ToString())
+                    // The order is taken from the display text. Any text other than the resource
+                    // string of the latitude-first entry is saved as LONGITUDE.
+                    if (m_ResourceManager.GetString("m_cbxCoordinateDisplayOrder.Items") == m_cbxCoordinateDisplayOrder.SelectedItem.ToString())
                     {
                         pPropMgr.SetStringProperty("PLTS Foundation Settings", "First Input Column", "LATITUDE");
                     }
