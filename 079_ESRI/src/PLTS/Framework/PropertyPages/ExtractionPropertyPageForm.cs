@@ -176,6 +176,7 @@ namespace ESRI.PLTS.Framework.PropertyPages
                     // as a collection.
                     m_ipProductEnvironment.Save(null, null);
                 }
+                m_bApplyCalled = true;
                 if (null != m_oPNExtractionQueryProperties)
                 {
                     m_oPNExtractionQueryProperties.ExtractionQueryCollection = new ProductCatalogExtractionQueryCollectionWrapper(m_oExtractionQueryList);
@@ -329,12 +330,13 @@ namespace ESRI.PLTS.Framework.PropertyPages
                         else
                         {
                             ipPNExtractionQuery.Override = false;
-                            // For And or Or the conjunction is appended to the where clause, e.g.
-                            // "STATUS = 1" becomes "STATUS = 1 AND", ready for the user to
-                            // continue it in the dialog.
+                            // For And or Or the prefix where clause is combined with the query's
+                            // own where clause using the chosen conjunction.
                             Boolean bAnd = (strOverride == FrameworkDesktop.ExtractionPropertyPageConditionAnd) ? true : false;
-                            String strConj = (bAnd) ? "AND" : "OR";
-                            ipPNExtractionQuery.SQLStatement.WhereClause += " " + strConj;
+                            if (!bAddPrefix)
+                            {
+                                PrependWhereClause(bAnd, iRowIndex);
+                            }
                         }
 
                         oDgvRow.Cells[colSQLStatement.Index].Value = GetSQLStatementText(oDgvRow, null);
@@ -578,7 +580,7 @@ namespace ESRI.PLTS.Framework.PropertyPages
                         {
 
 
-                            StringCollection oExcludeColl = GetExclusions(ipPCatClass.DefaultClassVersion);
+                            StringCollection oExcludeColl = GetExclusions(ipPCatClass.DefaultClassVersion) ?? new StringCollection();
                             m_oTablesDgvCbCell = GetTablesList(ipPCatClass.DefaultClassVersion, oExcludeColl);
 
                         }
