@@ -107,7 +107,8 @@ namespace ESRI.Production.Framework.PropertyGrid.TypeConverters
                 IPCatEntryType oType = null;
                 // Aliases map back to the type objects stored by the last GetStandardValues call.
                 // An alias that was not in that list leaves oType null, so null is returned.
-                m_oEntryTypeDict.TryGetValue((string)value, out oType);
+                if (m_oEntryTypeDict != null)
+                    m_oEntryTypeDict.TryGetValue((string)value, out oType);
                 return oType;
             }
             //if none found return default
