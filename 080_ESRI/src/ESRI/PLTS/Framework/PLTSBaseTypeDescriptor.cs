@@ -40,7 +40,7 @@ namespace ESRI.PLTS.Framework
         public virtual string GetComponentName()
         {
             // The component name comes from the owner instance, not from its type.
-            return TypeDescriptor.GetComponentName(m_oOwner);
+            return TypeDescriptor.GetComponentName(m_oOwner, ReferenceEquals(m_oOwner, this));
         }
 
         public virtual TypeConverter GetConverter()

@@ -61,7 +61,7 @@ namespace ESRI.PLTS.Framework
 		public virtual string GetComponentName()
 		{
 			// Unlike most members here, this passes the instance rather than its type.
-			return TypeDescriptor.GetComponentName(m_oOwner);
+			return TypeDescriptor.GetComponentName(m_oOwner, ReferenceEquals(m_oOwner, this));
 		}
 
 		/// <summary>
