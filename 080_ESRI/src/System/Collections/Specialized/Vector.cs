@@ -42,6 +42,7 @@ namespace System.Collections.Specialized
             }
 
             AddCapacity(intLength - m_intLast);
+            m_intLast = intLength;
         }
 
         public void push_back(object o)

@@ -49,9 +49,9 @@ namespace System.Collections.Specialized
 				return ; 
 			}
 
-			// Growing adds only the difference to the capacity. For example, with 5 items and a
-			// length of 12, 7 slots are added; the new slots are not counted in size.
+			// Growing adds the difference to the capacity, and the new null slots count in size.
 			AddCapacity( intLength - m_intLast );
+			m_intLast = intLength;
 		}
 
 		/// <summary>
