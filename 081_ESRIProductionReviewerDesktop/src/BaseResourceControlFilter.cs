@@ -50,9 +50,9 @@ namespace ESRI.Production.Reviewer.Desktop
             {
                 foreach (IResourceControlFilter filter in m_ipResourceControlChildFilters)
                 {
-                    // The cast assumes every child derives from BaseResourceControlFilter; another
-                    // IResourceControlFilter implementation yields null here and throws.
-                    if ((filter as BaseResourceControlFilter).CanAdd(objResource))
+                    // Each child is asked through the interface, so any
+                    // IResourceControlFilter implementation is evaluated here.
+                    if (filter.CanAdd(objResource))
                         return true;
                 }
             }

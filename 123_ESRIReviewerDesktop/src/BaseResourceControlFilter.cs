@@ -73,8 +73,8 @@ namespace ESRI.Reviewer.Desktop
                 {
                     foreach (IResourceControlFilter ipResFilter in m_ipResourceControlChildFilters)
                     {
-                        //well concrete object have to implement interface so cast artithmetic is ok 
-                        if ((ipResFilter as BaseResourceControlFilter).CanAdd(objResource) == true)
+                        //each child is asked through the interface, so any implementation is evaluated
+                        if (ipResFilter.CanAdd(objResource) == true)
                         {
                             return true;
                         }
