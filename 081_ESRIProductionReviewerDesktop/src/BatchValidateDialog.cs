@@ -886,9 +886,14 @@ namespace ESRI.Production.Reviewer.Desktop
            // Built only after any revalidation, so the filter uses the same job state the user
            // last saw.
            CreateSelectionSets();
+           if (m_blnWasCanceled)
+               return;
        }
        else
+       {
+           m_blnWasCanceled = true;
            return;
+       }
 
 
        m_blnWasCanceled = false;
@@ -1357,6 +1362,7 @@ namespace ESRI.Production.Reviewer.Desktop
             }
             catch (Exception ex)
             {
+                m_blnWasCanceled = true;
                 ExceptionHandler.HandleException("Data Reviewer", ex);
             }
         }
@@ -1828,9 +1834,9 @@ namespace ESRI.Production.Reviewer.Desktop
 
             if (batchJobTools.ErrorOnLastOperation)
             {
-                // Reads the workspace path to build the prompt, so a null workspace here would
-                // throw.
-                string strError = batchJobTools.LastError + "\r\n\r\n" + string.Format(ReviewerDesktopDotNet.RevAutoUpdateRBJError, ipDataWorkspace.PathName);
+                // Reads the workspace path to build the prompt; a null workspace shows an empty
+                // path.
+                string strError = batchJobTools.LastError + "\r\n\r\n" + string.Format(ReviewerDesktopDotNet.RevAutoUpdateRBJError, ipDataWorkspace != null ? ipDataWorkspace.PathName : "");
                 if (System.Windows.Forms.DialogResult.OK == MessageBox.Show(strError, ReviewerDesktopDotNet.ErrorOpeningBatchJobCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Error))
                 {
                     this.Cursor = Cursors.WaitCursor;

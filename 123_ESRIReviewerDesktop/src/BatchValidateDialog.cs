@@ -756,7 +756,7 @@ namespace ESRI.Reviewer.Desktop
     {
        m_blnWasCanceled = false;
        // With no checks turned on, Run returns early. The dialog stays open and its canceled flag
-       // stays false.
+       // is set.
        if (m_treeviewBatchJobs.HasChecksTurnedOn)
        {
          // A dirty tree is validated once more before running. Validation errors are shown but do
@@ -789,9 +789,14 @@ namespace ESRI.Reviewer.Desktop
          // The filters are built before the dialog hides, because the caller reads FilterSet,
          // UserSelection and CurrentExtent afterwards.
          CreateSelectionSets();
+         if (m_blnWasCanceled)
+           return;
        }
        else
+       {
+         m_blnWasCanceled = true;
          return;
+       }
 
        m_blnWasCanceled = false;
        // Hide is used rather than Close, so the owner can still read the result properties.
@@ -1257,6 +1262,7 @@ namespace ESRI.Reviewer.Desktop
       }
       catch (Exception)
       {
+        m_blnWasCanceled = true;
       }
     }
 
