@@ -25,8 +25,8 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                 IObjectClass ipObjectClass = objResource as IObjectClass;
                 if (ipObjectClass == null) return false;
                 if (!ipObjectClass.HasOID) return false;
-                // When annotation is disallowed the decision is made here and the dimension flag
-                // below is never checked; non-feature classes such as tables are rejected in this
+                // When annotation is disallowed the decision is made here, with the dimension flag
+                // also honoured; non-feature classes such as tables are rejected in this
                 // branch.
                 if (AllowAnnotationFC == false)
                 {
@@ -35,7 +35,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     {
                         if ((ipDataset as IFeatureClass).FeatureType == esriFeatureType.esriFTAnnotation)
                             return false;
-                        return true;
+                        return AllowDimensionFC || (ipDataset as IFeatureClass).FeatureType != esriFeatureType.esriFTDimension;
                     }
                     return false;
                 }

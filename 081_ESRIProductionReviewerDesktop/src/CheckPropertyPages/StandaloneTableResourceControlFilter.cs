@@ -48,7 +48,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         {
                             return false;
                         }
-                        return true;
+                        return AllowDimensionFC || (ipDataset as IFeatureClass).FeatureType != esriFeatureType.esriFTDimension;
                     }
                     return false;
                 }

@@ -38,9 +38,8 @@ namespace ESRI.Reviewer.Desktop.CustomControlFilters
                     return false;
                 }
 
-                // In this branch annotation is rejected and every other feature class is accepted.
-                // Dimension classes pass too, since AllowDimensionFC is consulted only when
-                // annotation is allowed.
+                // In this branch annotation is rejected and every other feature class is accepted,
+                // except dimension classes while AllowDimensionFC is false.
                 if (!AllowAnnotationFC)//Our definition in this case is that the callback to the Resource Control Filter should send a false if the object is an "Annotation" type.  all other types wil be allowed
                 {
                     // Resources that are not feature-class datasets are rejected in both branches.
@@ -55,7 +54,7 @@ namespace ESRI.Reviewer.Desktop.CustomControlFilters
                                 return false;
                             }
                             else
-                                return true;
+                                return AllowDimensionFC || ((objResource as IDataset) as IFeatureClass).FeatureType != esriFeatureType.esriFTDimension;
                         }
                         else
                             return false;
