@@ -388,9 +388,6 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             IRevCNTManager ipCNTManager = new RevCNTManagerClass();
             IRevCNTCollection ipCNTList = null;
 
-            // Cleared before any early return. After a failed lookup the dictionary is empty even
-            // though the list may still hold items.
-            m_ConvertCLBValueToCNTHelper.Clear();
             string primaryTableName = null;
             // -1 makes the lookup cover the whole feature class. Any other value restricts it to
             // that subtype.
@@ -466,6 +463,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             // Cleared only after a successful query, so each early return above keeps the previous
             // items.
             clbCheckDescriptions.Items.Clear();
+            m_ConvertCLBValueToCNTHelper.Clear();
 
             if ((ipCNTList == null) || (ipCNTList != null) && (ipCNTList.Count == 0))
             {

@@ -395,7 +395,6 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             IRevCNTManager ipCNTManager = new RevCNTManagerClass();
             IRevCNTCollection ipRevCNTCollection = null;
 
-            m_ConvertCLBValueToCNTHelper.Clear();
             string strFCName = null;
 
             int iSubtype = -1;
@@ -462,6 +461,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             }
 
             clbCheckDescriptions.Items.Clear();
+            m_ConvertCLBValueToCNTHelper.Clear();
 
             // A null or empty result leaves the list empty.
             if (ipRevCNTCollection == null || (ipRevCNTCollection != null && ipRevCNTCollection.Count == 0))
