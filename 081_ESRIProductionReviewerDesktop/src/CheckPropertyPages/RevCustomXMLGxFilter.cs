@@ -79,8 +79,17 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                 {
                     string sPath = obj.FullName;
                     DirectoryInfo o = new DirectoryInfo(sPath);
-                    FileInfo[] fi = o.GetFiles("*.xml");
-                    DirectoryInfo[] subFolders = o.GetDirectories();
+                    FileInfo[] fi;
+                    DirectoryInfo[] subFolders;
+                    try
+                    {
+                        fi = o.GetFiles("*.xml");
+                        subFolders = o.GetDirectories();
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        return false;
+                    }
 
                     if (subFolders.Length > 0)
                         return true;

@@ -80,8 +80,17 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         
         DirectoryInfo xmlDirInfo = new DirectoryInfo(xmlFolderPath);
         
-        FileInfo[] xmlResult = xmlDirInfo.GetFiles("*.xml");
-        DirectoryInfo[] xmlSubFolderResult = xmlDirInfo.GetDirectories();
+        FileInfo[] xmlResult;
+        DirectoryInfo[] xmlSubFolderResult;
+        try
+        {
+            xmlResult = xmlDirInfo.GetFiles("*.xml");
+            xmlSubFolderResult = xmlDirInfo.GetDirectories();
+        }
+        catch (UnauthorizedAccessException)
+        {
+            return false;
+        }
         
         // Any subfolder is enough to show a folder, even if no XML file lies below it.
         if (xmlSubFolderResult.Length > 0)
