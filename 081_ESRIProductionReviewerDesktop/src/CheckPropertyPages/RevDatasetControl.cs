@@ -528,7 +528,10 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                 {
                     InfragisticsTreeDataset.Scrollable = Scrollbar.Vertical;
                     InfragisticsTreeDataset.TopNode = InfragisticsTreeDataset.ActiveNode;
-                    InfragisticsTreeDataset.ActiveNode.BringIntoView();
+                    if (InfragisticsTreeDataset.ActiveNode != null)
+                    {
+                        InfragisticsTreeDataset.ActiveNode.BringIntoView();
+                    }
                 }
                 else
                 {
@@ -619,6 +622,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     // Setting the button text raises RevDatasetControl_TextChanged through the
                     // drop-down's TextChanged handler.
                     InfragisticsDropDownDataset.Text = sName;
+                    m_ipPreviousNode = m_ipNode;
                 }
             }
 

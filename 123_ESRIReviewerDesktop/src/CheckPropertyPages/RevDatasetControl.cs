@@ -592,6 +592,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
           }
           // With neither node kind selected, the button text becomes empty.
           InfragisticsDropDownDataset.Text = sNode;
+          m_ipPreviousNode = m_ipNode;
         }
       }
       catch (Exception)
