@@ -208,7 +208,10 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                 ipGxDialog.ObjectFilter = ipGxObjFilter;
                 // The dialog is modal and owned by this control's window. It blocks until the user
                 // closes it.
-                ipGxDialog.DoModalOpen(this.Handle.ToInt32(), out ipGxObjs);
+                if (!ipGxDialog.DoModalOpen(this.Handle.ToInt32(), out ipGxObjs) || ipGxObjs == null)
+                {
+                    return;
+                }
 
                 // Only the first selected object is used.
                 IGxObject ipSelectedObj = ipGxObjs.Next();
