@@ -445,7 +445,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         ipDataset = (rootNode.AssociatedLayer as IFeatureLayer).FeatureClass as IDataset;
                     else if (rootNode.AssociatedLayer is IStandaloneTable)
                         ipDataset = (rootNode.AssociatedLayer as IStandaloneTable).Table as IDataset;
-                    else
+                    else if (rootNode.AssociatedLayer is IDataLayer)
                         ipDataset = (rootNode.AssociatedLayer as IDataLayer).DataSourceName.Open() as IDataset;
 
                     if (ipDataset != null)

@@ -468,7 +468,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         ipDatasetToCompareWith = (ipListNode.AssociatedLayer as IFeatureLayer).FeatureClass as IDataset;
                     else if (ipListNode.AssociatedLayer is IStandaloneTable)
                         ipDatasetToCompareWith = (ipListNode.AssociatedLayer as IStandaloneTable).Table as IDataset;
-                    else
+                    else if (ipListNode.AssociatedLayer is IDataLayer)
                         ipDatasetToCompareWith = ((ipListNode.AssociatedLayer as IDataLayer).DataSourceName.Open() as IDataset);
 
                     if (null != ipDatasetToCompareWith)
