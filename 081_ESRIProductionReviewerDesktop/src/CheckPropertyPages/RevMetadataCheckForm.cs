@@ -158,7 +158,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
     ~RevMetadataCheckForm()
     {
       // The finalizer calls Dispose(false), so Dispose must cope with disposing being false. It
-      // still disposes m_validateForm, which exists only once Initialize has run.
+      // leaves m_validateForm alone in that case, as a managed form is not disposed from the finalizer.
       Dispose(false);
       m_ipPLTSUtils = null;
     }
@@ -419,9 +419,12 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
         this.components.Dispose();
       }
       base.Dispose(disposing);
-      // m_validateForm is created in Initialize, so disposing the form before Initialize has run
-      // fails here.
-      m_validateForm.Dispose();
+      // m_validateForm is created in Initialize, so it is disposed only when it exists and only
+      // when disposing is true.
+      if (disposing && m_validateForm != null)
+      {
+        m_validateForm.Dispose();
+      }
       GC.SuppressFinalize(this);
     }
     

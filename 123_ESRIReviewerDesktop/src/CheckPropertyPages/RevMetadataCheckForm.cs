@@ -465,9 +465,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 }
             }
             base.Dispose(disposing);
-            // The validation dialog belongs to this page and is released whether disposal comes
-            // from Dispose or the finalizer.
-            if (m_validateForm != null)
+            // The validation dialog belongs to this page and is released only from Dispose, not
+            // from the finalizer.
+            if (disposing && m_validateForm != null)
             {
                 m_validateForm.Dispose();
             }
