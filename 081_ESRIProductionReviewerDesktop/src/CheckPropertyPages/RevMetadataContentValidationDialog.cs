@@ -677,7 +677,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     UltraTreeNode node = new UltraTreeNode(targetNamespace+m_c_sRootSeperator, targetNamespace);
                     node.Override.NodeStyle = NodeStyle.Standard;
 
-                    if (!metadataElementInfraTree.Nodes.Contains(node))
+                    if (!metadataElementInfraTree.Nodes.Exists(docPath))
                     {
                         List<XmlSchemaObject> collection = new List<XmlSchemaObject>();
 

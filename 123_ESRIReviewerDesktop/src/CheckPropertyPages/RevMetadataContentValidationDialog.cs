@@ -724,7 +724,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     string RootNodeKey = rootNodeName + m_c_sRootSeperator;
                     UltraTreeNode rootNode = new UltraTreeNode(rootNodeName + m_c_sRootSeperator, rootNodeName);
                     rootNode.Override.NodeStyle = NodeStyle.Standard;
-                    if (metadataElementInfraTree.Nodes.Contains(rootNode))
+                    if (metadataElementInfraTree.Nodes.Exists(RootNodeKey))
                         continue;
 
                     // Loop over all the elements in the schema and build out the nodes
