@@ -51,7 +51,8 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 
         /// <summary>
         /// Called only for assemblies the runtime could not resolve. It loads from the bin
-        /// directory when the requested name contains the DLL file name, ignoring case. For any
+        /// directory when the requested simple name matches the DLL file name without its
+        /// extension, ignoring case. For any
         /// other name it returns null, so resolution goes on as usual.
         /// </summary>
         static Assembly currentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
@@ -62,7 +63,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             // directory path ends with one.
             sPath += m_c_sMetadataDLLName;
             Assembly assembly = null;
-            if (args.Name.ToUpper().Contains(m_c_sMetadataDLLName.ToUpper()))
+            if (new AssemblyName(args.Name).Name.ToUpper() == Path.GetFileNameWithoutExtension(m_c_sMetadataDLLName).ToUpper())
             {
                 //Load it from our location.  
                 assembly = Assembly.LoadFile(sPath);
@@ -87,13 +88,13 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             {
                 return false;
             }
-            string sOriginDS = (string)rowBuffer.get_Value(nOriginDSFieldIdx);
+            string sOriginDS = Convert.ToString(rowBuffer.get_Value(nOriginDSFieldIdx));
             int nOriginProp = revTable.FindField("Parameters");
             if (nOriginProp < 0)
             {
                 return false;
             }
-            string sParam = (string)rowBuffer.get_Value(nOriginProp);
+            string sParam = Convert.ToString(rowBuffer.get_Value(nOriginProp));
             IPropertySet ipPropSet = null;
 
             // Only the text before the first ';' of Parameters names the dataset, e.g.

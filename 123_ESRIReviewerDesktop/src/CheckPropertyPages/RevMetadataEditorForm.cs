@@ -51,7 +51,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             Assembly subAssembly1 = null;
 
             // Case-insensitive match on the requested name.
-            if (args.Name.ToUpper().Contains(m_c_sMetadataDLLName.ToUpper()))
+            if (new AssemblyName(args.Name).Name.ToUpper() == Path.GetFileNameWithoutExtension(m_c_sMetadataDLLName).ToUpper())
             {
                 subAssembly1 = System.Reflection.Assembly.LoadFile(strReviewerFolderPath);
             }
