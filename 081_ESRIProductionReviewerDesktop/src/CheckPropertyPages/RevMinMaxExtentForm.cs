@@ -793,14 +793,14 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     // for element 1 to exist.
                     case OperatorCmbBoxValues.InBetween:
                         limits = GetFormDataX(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipXValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0), 240,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Extent: X"));
                         ipCheckConfigHelper.AddParameterToCheckConfig("", "ReviewerCheckTypeX", revCheckConfig, reviewerCheckType.reviewerVertexXExtentInBetweenType);
                         break;
                     case OperatorCmbBoxValues.InBetweenInclBounds:
                         limits = GetFormDataX(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipXValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0), 241,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Extent: X"));
                         m_ipXValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -810,14 +810,14 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     // value is passed first, then the top box value.
                     case OperatorCmbBoxValues.NotBetween:
                         limits = GetFormDataX(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipXValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0), 375,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Extent: X"));
                         ipCheckConfigHelper.AddParameterToCheckConfig("", "ReviewerCheckTypeX", revCheckConfig, reviewerCheckType.reviewerVertexXExtentNotBetweenType);
                         break;
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         limits = GetFormDataX(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipXValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0), 376,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Extent: X"));
                         m_ipXValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -897,14 +897,14 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     // box) is passed before element 0 (top box).
                     case OperatorCmbBoxValues.InBetween:
                         limits = GetFormDataY(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipYValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0), 244,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Extent: Y"));
                         ipCheckConfigHelper.AddParameterToCheckConfig("", "ReviewerCheckTypeY", revCheckConfig, reviewerCheckType.reviewerVertexXExtentInBetweenType);
                         break;
                     case OperatorCmbBoxValues.InBetweenInclBounds:
                         limits = GetFormDataY(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipYValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0), 245,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Extent: Y"));
                         m_ipYValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -912,14 +912,14 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetween:
                         limits = GetFormDataY(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipYValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0), 377,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Extent: Y"));
                         ipCheckConfigHelper.AddParameterToCheckConfig("", "ReviewerCheckTypeY", revCheckConfig, reviewerCheckType.reviewerVertexXExtentNotBetweenType);
                         break;
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         limits = GetFormDataY(true);
-                        if (limits != null && limits.Count > 0)
+                        if (limits != null && limits.Count > 1)
                             m_ipYValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0), 378,
                                                                                   string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Extent: Y"));
                         m_ipYValueEvaluationRuleHelper.InclusiveBounds = true;

@@ -944,7 +944,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             // the bottom box second, and a box that is empty or fails to parse is
                             // left out.
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 // The bottom box value is passed first and the top box value
                                 // second. For example, top 10 and bottom 50 give
@@ -961,7 +961,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              97,
@@ -977,7 +977,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 // A not-between check flags values outside the two numbers, so
                                 // they are passed as the legal range, bottom box first.
@@ -994,7 +994,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             98,
@@ -1119,7 +1119,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              116,
@@ -1133,7 +1133,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              117,
@@ -1149,7 +1149,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             119,
@@ -1164,7 +1164,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             118,
@@ -1282,7 +1282,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              106,
@@ -1295,7 +1295,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              107,
@@ -1310,7 +1310,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             109,
@@ -1324,7 +1324,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             108,
@@ -1450,7 +1450,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              126,
@@ -1464,7 +1464,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              127,
@@ -1480,7 +1480,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             129,
@@ -1496,7 +1496,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             128,
@@ -1622,7 +1622,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              146,
@@ -1636,7 +1636,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              147,
@@ -1652,7 +1652,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             149,
@@ -1668,7 +1668,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             148,
@@ -1792,7 +1792,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              136,
@@ -1806,7 +1806,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              137,
@@ -1822,7 +1822,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             139,
@@ -1837,7 +1837,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             138,
@@ -1963,7 +1963,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              156,
@@ -1977,7 +1977,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.InBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(limits.get_Element(1), limits.get_Element(0),
                                                              157,
@@ -1993,7 +1993,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetween)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             159,
@@ -2009,7 +2009,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         else if (enumCmbBoxValue == OperatorCmbBoxValues.NotBetweenInclBounds)
                         {
                             IDoubleArray limits = GetFormData(true);
-                            if (limits != null && limits.Count > 0)
+                            if (limits != null && limits.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(limits.get_Element(1), limits.get_Element(0),
                                                             158,

@@ -797,11 +797,9 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.InBetween:
                         ipDoubleArray = GetFormDataX(true);
-                        // Count > 0 does not prove that both bounds were parsed. If only the top
-                        // box holds a number, the array has one element and get_Element(1) is
-                        // reached; any exception it throws falls to the outer catch, which returns
-                        // a null config.
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        // If only one box holds a number, the array has one element and no range
+                        // is set, as a single-value operator with an empty box sets no limit.
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             // The range order is reversed here: element 1 (the box labelled upper
                             // bound) is passed first and element 0 (labelled lower bound) second.
@@ -814,7 +812,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.InBetweenInclBounds:
                         ipDoubleArray = GetFormDataX(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipXValueEvaluationRuleHelper.SetToProhibitedRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 241, string.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Extent: X"));
                         }
@@ -823,7 +821,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetween:
                         ipDoubleArray = GetFormDataX(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipXValueEvaluationRuleHelper.SetToLegalRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 375, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Extent: X"));
                         }
@@ -831,7 +829,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         ipDoubleArray = GetFormDataX(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipXValueEvaluationRuleHelper.SetToLegalRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 376, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Extent: X"));
                         }
@@ -930,7 +928,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.InBetween:
                         ipDoubleArray = GetFormDataY(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipYValueEvaluationRuleHelper.SetToProhibitedRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 244, string.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Extent: Y"));
                         }
@@ -938,7 +936,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.InBetweenInclBounds:
                         ipDoubleArray = GetFormDataY(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipYValueEvaluationRuleHelper.SetToProhibitedRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 245, string.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Extent: Y"));
                         }
@@ -947,7 +945,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetween:
                         ipDoubleArray = GetFormDataY(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipYValueEvaluationRuleHelper.SetToLegalRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 377, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Extent: Y"));
                         }
@@ -955,7 +953,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         ipDoubleArray = GetFormDataY(true);
-                        if (ipDoubleArray != null && ipDoubleArray.Count > 0)
+                        if (ipDoubleArray != null && ipDoubleArray.Count > 1)
                         {
                             m_ipYValueEvaluationRuleHelper.SetToLegalRange(ipDoubleArray.get_Element(1), ipDoubleArray.get_Element(0), 378, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Extent: Y"));
                         }

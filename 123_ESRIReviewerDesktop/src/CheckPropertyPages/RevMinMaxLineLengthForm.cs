@@ -733,7 +733,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                                 // order. SetFormData puts Limits element 0 in the top box and
                                 // element 1 in the bottom box, so the two methods have to change
                                 // together.
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.LineLengthWithinRangeErr, String.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Line length"));
                             }
                             configHelper.AddParameterToCheckConfig("", "ReviewerCheckType", currentCheckConfig, reviewerCheckType.reviewerCheckTypeMinMaxLength);
@@ -743,7 +743,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.LineLengthWithinRangeErr, String.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Line length"));
                             }
                             m_ipValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -754,7 +754,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.LineLengthOutsideRangeExclusiveErr, String.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Line length"));
                             }
                             configHelper.AddParameterToCheckConfig("", "ReviewerCheckType", currentCheckConfig, reviewerCheckType.reviewerCheckTypeRangeLength);
@@ -764,7 +764,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.LineLengthOutsideRangeExclusiveErr, String.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Line length"));
                             }
                             m_ipValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -857,7 +857,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.PartLengthWithinRangeErr, String.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Part length"));
                             }
                             configHelper.AddParameterToCheckConfig("", "ReviewerCheckType", currentCheckConfig, reviewerCheckType.reviewerCheckTypeMinMaxPathLength);
@@ -867,7 +867,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                     m_ipValueEvaluationRuleHelper.SetToProhibitedRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.PartLengthWithinRangeErr, String.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Part length"));
                             }
                             m_ipValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -878,7 +878,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.PartLengthOutsideRangeExclusiveErr, String.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Part length"));
                             }
                             configHelper.AddParameterToCheckConfig("", "ReviewerCheckType", currentCheckConfig, reviewerCheckType.reviewerCheckTypeRangePathLength);
@@ -888,7 +888,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.PartLengthOutsideRangeExclusiveErr, String.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Part length"));
                             }
                             m_ipValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -979,7 +979,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.SegmentLengthWithinRangeErr, String.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Segment length"));
                             }
                             configHelper.AddParameterToCheckConfig("", "ReviewerCheckType", currentCheckConfig, reviewerCheckType.reviewerCheckTypeMinMaxSegLength);
@@ -989,7 +989,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.SegmentLengthWithinRangeErr, String.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Segment length"));
                             }
                             m_ipValueEvaluationRuleHelper.InclusiveBounds = true;
@@ -1000,7 +1000,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.SegmentLengthOutsideRangeExclusiveErr, String.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Segment length"));
                             }
                             configHelper.AddParameterToCheckConfig("", "ReviewerCheckType", currentCheckConfig, reviewerCheckType.reviewerCheckTypeRangeSegLength);
@@ -1010,7 +1010,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             IDoubleArray doubleArray = GetFormData(true);
                             if (null != doubleArray)
                             {
-                                if (doubleArray.Count > 0)
+                                if (doubleArray.Count > 1)
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(doubleArray.get_Element(1), doubleArray.get_Element(0), (int)ReviewerErrorCode.SegmentLengthOutsideRangeExclusiveErr, String.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Segment length"));
                             }
                             m_ipValueEvaluationRuleHelper.InclusiveBounds = true;

@@ -576,7 +576,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         ipDbArr = GetFormData(true);
                         if (ipDbArr != null)
                         {
-                            if (ipDbArr.Count > 0)
+                            if (ipDbArr.Count > 1)
                             {
                                 // Range setters receive the bottom box value (element 1) first and
                                 // the top box value (element 0) second. With top 10 and bottom 50,
@@ -590,7 +590,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         ipDbArr = GetFormData(true);
                         if (ipDbArr != null)
                         {
-                            if (ipDbArr.Count > 0)
+                            if (ipDbArr.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(ipDbArr.get_Element(1), ipDbArr.get_Element(0), (int)reviewerCheckIssue.ObjectWithinRangeEqual, string.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Z"));
                             }
@@ -602,7 +602,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         ipDbArr = GetFormData(true);
                         if (ipDbArr != null)
                         {
-                            if (ipDbArr.Count > 0)
+                            if (ipDbArr.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(ipDbArr.get_Element(1), ipDbArr.get_Element(0), (int)reviewerCheckIssue.ObjectOutsideRange, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Z"));
                             }
@@ -613,7 +613,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         ipDbArr = GetFormData(true);
                         if (ipDbArr != null)
                         {
-                            if (ipDbArr.Count > 0)
+                            if (ipDbArr.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(ipDbArr.get_Element(1), ipDbArr.get_Element(0), (int)reviewerCheckIssue.ObjectOutsideRangeBounds, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Z"));
                             }
