@@ -147,8 +147,8 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 			set
 			{
 				// The value is matched against the items as its decimal string, so it must equal
-				// one of the resource item texts exactly.
-				m_cmbSeverity.SelectedItem = m_cmbSeverity.Items[m_cmbSeverity.Items.IndexOf(value.ToString())];
+				// one of the resource item texts exactly; a value matching none clears the selection.
+				m_cmbSeverity.SelectedIndex = m_cmbSeverity.Items.IndexOf(value.ToString());
 			}
 		}
 		#endregion

@@ -136,9 +136,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         {
             set {
                 // The value must already be one of the item strings loaded from resources; an
-                // unknown value gives IndexOf -1 and the indexer throws
-                // ArgumentOutOfRangeException.
-                m_cmbSeverity.SelectedItem = m_cmbSeverity.Items[(m_cmbSeverity.Items.IndexOf(value.ToString()))];
+                // unknown value gives IndexOf -1, which clears the selection.
+                m_cmbSeverity.SelectedIndex = m_cmbSeverity.Items.IndexOf(value.ToString());
             }
             get
             {
