@@ -114,7 +114,10 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 
                 // Blocks until the user closes the catalog browser; the filter limits choices to
                 // tables.
-                ipGxDialog.DoModalOpen(Handle.ToInt32(), out ipGxObjEnum);
+                if (!ipGxDialog.DoModalOpen(Handle.ToInt32(), out ipGxObjEnum) || ipGxObjEnum == null)
+                {
+                    return;
+                }
 
                 // Only the first selected object is used.
                 IGxObject ipGxObj = ipGxObjEnum.Next();
