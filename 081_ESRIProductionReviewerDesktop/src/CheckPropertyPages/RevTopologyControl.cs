@@ -257,7 +257,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
         {
             // Hides any tree tooltip still showing so the two tooltips never overlap.
             this.m_TreeNodeToolTip.Hide();
-            if ((0 < this.m_utTopologyTree.SelectedNodes.Count) && (this.m_ipCurrNode != null))
+            if ((0 < this.m_utTopologyTree.SelectedNodes.Count) && (this.m_ipCurrNode is ReviewerInfragisticsTopologyNode))
             {
                 ReviewerInfragisticsTopologyNode node = this.m_ipCurrNode as ReviewerInfragisticsTopologyNode;
                 this.m_DropDownToolTip.ToolTipText = node.FullName;
@@ -353,7 +353,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                             ITopology topologyClassTopology = topologyClass.Topology;
                             // One topology can be reached through its topology layer and through
                             // each of its feature classes. This check keeps one node per topology.
-                            if (!this.TopologyExists(topologyClassTopology))
+                            if ((topologyClassTopology != null) && !this.TopologyExists(topologyClassTopology))
                             {
                                 ReviewerInfragisticsTopologyNode node2 = new ReviewerInfragisticsTopologyNode(topologyClassTopology);
                                 this.m_utTopologyTree.Nodes.Add(node2);

@@ -356,7 +356,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 				        {
                             ITopology ipTopology = ipTLayer.Topology;
 
-					        if (!TopologyExists(ipTopology))
+					        if ((ipTopology != null) && !TopologyExists(ipTopology))
 					        {
 						        ReviewerInfragisticsTopologyNode rirtNode = new ReviewerInfragisticsTopologyNode(ipTopology);
 						        m_utTopologyTree.Nodes.Add(rirtNode);
