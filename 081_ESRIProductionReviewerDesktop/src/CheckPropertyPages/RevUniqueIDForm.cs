@@ -527,8 +527,8 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
 
             try
             {
-                // The control is kept in a field because its width is set below. That line casts
-                // it to Control with no null test.
+                // The control is kept in a field because its width is set below. That line sets
+                // the width only when it is a Control.
                 m_ipRevWorkspaceControl = GetResourceControl(); 
                 if (m_ipRevWorkspaceControl != null)
                 {
@@ -564,7 +564,10 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
             iTopPos = m_gbxUIDFs.Top;
             iHeight = m_gbxUIDFs.Height;
 
-            (m_ipRevWorkspaceControl as Control).Width = grpBoxTitle.Width+5;
+            if (m_ipRevWorkspaceControl is Control)
+            {
+                (m_ipRevWorkspaceControl as Control).Width = grpBoxTitle.Width+5;
+            }
             base.UpdateControls();
         }
 

@@ -567,7 +567,10 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             m_gbxUIDFs.Top = m_gbxFCATs.Top + m_gbxFCATs.Height + 6;
             iTopPos = m_gbxUIDFs.Top;
             iHeight = m_gbxUIDFs.Height;
-            (m_ipRevWorkspaceControl as Control).Width = grpBoxTitle.Width + 5;
+            if (m_ipRevWorkspaceControl is Control)
+            {
+                (m_ipRevWorkspaceControl as Control).Width = grpBoxTitle.Width + 5;
+            }
 
             // The base implementation is called directly here, bypassing this class's
             // UpdateControls override.
