@@ -893,7 +893,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                             // (labelled upper bound), is passed first and element 0 from txtBoxTop
                             // second. SetFormData reads them back in the same positions.
                             ILongArray pLongArray = GetFormData(true);
-                            if (pLongArray != null && pLongArray.Count > 0)
+                            if (pLongArray != null && pLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(
                                    pLongArray.get_Element(1), pLongArray.get_Element(0), 256,
@@ -906,7 +906,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     case OperatorCmbBoxValues.InBetweenInclBounds:
                         {
                             ILongArray pLongArray = GetFormData(true);
-                            if (pLongArray != null && pLongArray.Count > 0)
+                            if (pLongArray != null && pLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(
                                     pLongArray.get_Element(1), pLongArray.get_Element(0), 257,
@@ -919,7 +919,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     case OperatorCmbBoxValues.NotBetween:
                         {
                             ILongArray pLongArray = GetFormData(true);
-                            if (pLongArray != null && pLongArray.Count > 0)
+                            if (pLongArray != null && pLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(
                                     pLongArray.get_Element(1), pLongArray.get_Element(0), 373,
@@ -931,7 +931,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         {
                             ILongArray pLongArray = GetFormData(true);
-                            if (pLongArray != null && pLongArray.Count > 0)
+                            if (pLongArray != null && pLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(
                                     pLongArray.get_Element(1), pLongArray.get_Element(0), 374,

@@ -718,7 +718,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
               //Get the form data from the UI
               ESRI.ArcGIS.esriSystem.ILongArray inBetweenArray = GetFormData(true);
               //if array exists
-              if (null != inBetweenArray && inBetweenArray.Count > 0)
+              if (null != inBetweenArray && inBetweenArray.Count > 1)
               {
                 //set the rule to represent the Form values
                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(inBetweenArray.get_Element(1),
@@ -741,7 +741,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
               //Get the form data from the UI
               ESRI.ArcGIS.esriSystem.ILongArray inBetweenInclBoundsArray = GetFormData(true);
               //if array exists
-              if (null != inBetweenInclBoundsArray && inBetweenInclBoundsArray.Count > 0)
+              if (null != inBetweenInclBoundsArray && inBetweenInclBoundsArray.Count > 1)
               {
                 //set the rule to represent the Form values
                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(inBetweenInclBoundsArray.get_Element(1),
@@ -765,7 +765,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
               //Get the form data from the UI
               ESRI.ArcGIS.esriSystem.ILongArray notBetweenInclBoundsArray = GetFormData(true);
               //if array exists
-              if (null != notBetweenInclBoundsArray && notBetweenInclBoundsArray.Count > 0)
+              if (null != notBetweenInclBoundsArray && notBetweenInclBoundsArray.Count > 1)
               {
                 //set the rule to represent the Form values
                 m_ipValueEvaluationRuleHelper.SetToLegalRange(notBetweenInclBoundsArray.get_Element(1),
@@ -789,7 +789,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
               //Get the form data from the UI
               ESRI.ArcGIS.esriSystem.ILongArray notBetweenArray = GetFormData(true);
               //if array exists
-              if (null != notBetweenArray && notBetweenArray.Count > 0)
+              if (null != notBetweenArray && notBetweenArray.Count > 1)
               {
                 //set the rule to represent the Form values
                 m_ipValueEvaluationRuleHelper.SetToLegalRange(notBetweenArray.get_Element(1),

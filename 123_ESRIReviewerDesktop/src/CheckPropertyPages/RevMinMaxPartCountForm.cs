@@ -348,7 +348,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.InBetween:
                         formData = GetFormData(true);
-                        if (null != formData && formData.Count > 0)
+                        if (null != formData && formData.Count > 1)
                         {
                             // formData holds the top box first and the bottom box second. The
                             // upper bound (bottom box) is therefore passed first and the lower
@@ -364,7 +364,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.InBetweenInclBounds:
                         formData = GetFormData(true);
-                        if (null != formData && formData.Count > 0)
+                        if (null != formData && formData.Count > 1)
                         {
                             this.m_ipValueEvaluationRuleHelper.SetToProhibitedRange(formData.get_Element(1), formData.get_Element(0), (int)ReviewerCodedErrorDescription.pltsEvalInvalidMinMaxPartCountEqualErrCode, string.Format(ReviewerDesktopDotNet.ObjectWithinRangeEqualMsg, "Part Count"));
                         }
@@ -373,7 +373,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetween:
                         formData = GetFormData(true);
-                        if (null != formData && formData.Count > 0)
+                        if (null != formData && formData.Count > 1)
                         {
                             this.m_ipValueEvaluationRuleHelper.SetToLegalRange(formData.get_Element(1), formData.get_Element(0), (int)ReviewerCodedErrorDescription.pltsEvalPartCountOutsideRange, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Part Count"));
                         }
@@ -382,7 +382,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         break;
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         formData = GetFormData(true);
-                        if (null != formData && formData.Count > 0)
+                        if (null != formData && formData.Count > 1)
                         {
                             this.m_ipValueEvaluationRuleHelper.SetToLegalRange(formData.get_Element(1), formData.get_Element(0), (int)ReviewerCodedErrorDescription.pltsEvalPartCountOutsideRangeEqual, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Part Count"));
                         }

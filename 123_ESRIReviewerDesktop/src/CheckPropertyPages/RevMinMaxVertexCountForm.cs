@@ -542,7 +542,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             break;
           case OperatorCmbBoxValues.InBetweenInclBounds:
             ipLimits = GetFormData(true);
-            if (ipLimits != null && ipLimits.Count > 0)
+            if (ipLimits != null && ipLimits.Count > 1)
             {
               // Element 0 is the txtBoxTop value (labelled lower bound) and element 1 the
               // txtBoxBottom value, and both range setters receive element 1 first. For example,
@@ -555,7 +555,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             break;
           case OperatorCmbBoxValues.InBetween:
             ipLimits = GetFormData(true);
-            if (ipLimits != null && ipLimits.Count > 0)
+            if (ipLimits != null && ipLimits.Count > 1)
             {
               m_ipValueEvaluationRuleHelper.SetToProhibitedRange(ipLimits.get_Element(1), ipLimits.get_Element(0), 252
                                                                                                                                   , string.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Vertex Count"));
@@ -564,7 +564,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             break;
           case OperatorCmbBoxValues.NotBetweenInclBounds:
             ipLimits = GetFormData(true);
-            if (ipLimits != null && ipLimits.Count > 0)
+            if (ipLimits != null && ipLimits.Count > 1)
             {
               m_ipValueEvaluationRuleHelper.SetToLegalRange(ipLimits.get_Element(1), ipLimits.get_Element(0), 370
                                                                                                                                 , string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Vertex Count"));
@@ -574,7 +574,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             break;
           case OperatorCmbBoxValues.NotBetween:
             ipLimits = GetFormData(true);
-            if (ipLimits != null && ipLimits.Count > 0)
+            if (ipLimits != null && ipLimits.Count > 1)
             {
               m_ipValueEvaluationRuleHelper.SetToLegalRange(ipLimits.get_Element(1), ipLimits.get_Element(0), 369
                                                                                                                                 , string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Vertex Count"));

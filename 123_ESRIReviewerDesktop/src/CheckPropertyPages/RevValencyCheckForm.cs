@@ -965,7 +965,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             // upper bound). Both range setters receive element 1 first and element
                             // 0 second. For example, top 2 and bottom 5 are passed as (5, 2).
                             ILongArray ipLongArray = GetFormData(true);
-                            if (ipLongArray != null && ipLongArray.Count > 0)
+                            if (ipLongArray != null && ipLongArray.Count > 1)
                             {
                                 // "In between" stores a prohibited range, so counts inside it are
                                 // reported. The two "not between" cases below store a legal range
@@ -979,7 +979,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     case OperatorCmbBoxValues.InBetween:
                         {
                             ILongArray ipLongArray = GetFormData(true);
-                            if (ipLongArray != null && ipLongArray.Count > 0)
+                            if (ipLongArray != null && ipLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToProhibitedRange(ipLongArray.get_Element(1), ipLongArray.get_Element(0), (int)reviewerErrors.reviewerErrorInRange, string.Format(ReviewerDesktopDotNet.ObjectWithinRangeMsg, "Part Count"));
                             }
@@ -989,7 +989,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     case OperatorCmbBoxValues.NotBetweenInclBounds:
                         {
                             ILongArray ipLongArray = GetFormData(true);
-                            if (ipLongArray != null && ipLongArray.Count > 0)
+                            if (ipLongArray != null && ipLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(ipLongArray.get_Element(1), ipLongArray.get_Element(0), (int)reviewerErrors.reviewerErrorNotInRangeInclBounds, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeBndsMsg, "Part Count"));
                             }
@@ -1000,7 +1000,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     case OperatorCmbBoxValues.NotBetween:
                         {
                             ILongArray ipLongArray = GetFormData(true);
-                            if (ipLongArray != null && ipLongArray.Count > 0)
+                            if (ipLongArray != null && ipLongArray.Count > 1)
                             {
                                 m_ipValueEvaluationRuleHelper.SetToLegalRange(ipLongArray.get_Element(1), ipLongArray.get_Element(0), (int)reviewerErrors.reviewerErrorNotInRange, string.Format(ReviewerDesktopDotNet.ObjectOutsideRangeMsg, "Part Count"));
                             }
