@@ -260,7 +260,11 @@ namespace ESRI.Production.Reviewer.Desktop
             }
             else
             {
-                m_ipChosenSpatialReference = pSpatRefDlg.DoModalEdit( m_ipChosenSpatialReference, true, true, false, false, false, m_ipApp.hWnd );
+                ISpatialReference ipEditedSpatialReference = pSpatRefDlg.DoModalEdit( m_ipChosenSpatialReference, true, true, false, false, false, m_ipApp.hWnd );
+                if( ipEditedSpatialReference != null )
+                {
+                    m_ipChosenSpatialReference = ipEditedSpatialReference;
+                }
             }
 
             // OK is enabled here only when a named reference comes back.

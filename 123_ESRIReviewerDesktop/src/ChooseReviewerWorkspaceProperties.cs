@@ -246,7 +246,11 @@ namespace ESRI.Reviewer.Desktop
             if(m_ipChosenSpatialReference == null)
                 m_ipChosenSpatialReference = pSpatRefDialog.DoModalCreate(true, true, false, m_ipApp.hWnd);
             else
-                m_ipChosenSpatialReference = pSpatRefDialog.DoModalEdit(m_ipChosenSpatialReference, true, true, false, false, false, m_ipApp.hWnd);
+            {
+                ISpatialReference ipEditedSpatialReference = pSpatRefDialog.DoModalEdit(m_ipChosenSpatialReference, true, true, false, false, false, m_ipApp.hWnd);
+                if(ipEditedSpatialReference != null)
+                    m_ipChosenSpatialReference = ipEditedSpatialReference;
+            }
 
             if((m_ipChosenSpatialReference != null && m_ipChosenSpatialReference.Name != null))
             {
