@@ -211,16 +211,16 @@ namespace ESRI.Production.Reviewer.Desktop.Common
         /// </summary>
         private void Connect(string source, string log)
         {
-            if (EventLog.SourceExists(source))
-            {
-                EventLog.DeleteEventSource(source);
-            }
-            if (EventLog.Exists(log))
-            {
-                EventLog.Delete(log);
-            }
             try
             {
+                if (EventLog.SourceExists(source))
+                {
+                    EventLog.DeleteEventSource(source);
+                }
+                if (EventLog.Exists(log))
+                {
+                    EventLog.Delete(log);
+                }
                 EventLog.CreateEventSource(source, log);
                 mevt.Log = log;
                 mevt.Source = source;
@@ -338,7 +338,7 @@ namespace ESRI.Production.Reviewer.Desktop.Common
                     {
                         // Failed checks count toward MaxAttempts, the same as failed sends.
                         NumTries++;
-                        base.LogException("MSMQLogger CanWrite", ex);
+                        base.Log(CommonDefs.DefaultLabel, ExceptionHelper.WriteInnerToOuter("MSMQLogger CanWrite", ex));
                     }
                 }
                 return ok;
@@ -381,7 +381,7 @@ namespace ESRI.Production.Reviewer.Desktop.Common
                 catch (Exception ex)
                 {
                     NumTries++;
-                    base.LogException("Exception sending to queue '" + msQueueName + "'", ex);
+                    base.Log(CommonDefs.DefaultLabel, ExceptionHelper.WriteInnerToOuter("Exception sending to queue '" + msQueueName + "'", ex));
                 }
             }
             else

@@ -119,23 +119,22 @@ namespace ESRI.Reviewer.Desktop.Common
 		/// <param name="log">The event logging log name.</param>
 		private void Connect(string source, string log)
 		{
-			// If the source already exists, delete it.
-			if (System.Diagnostics.EventLog.SourceExists(source))
-			{
-				// Any existing source and log with these names are deleted, and the log's entries
-				// go with it, so each construction starts a fresh log. These calls sit outside the
-				// try below, so an exception here reaches the constructor's caller.
-				EventLog.DeleteEventSource(source);
-			}
-			if (System.Diagnostics.EventLog.Exists( log ))
-			{
-				System.Diagnostics.EventLog.Delete(log);
-			}
-
 			// On failure, the logger is marked unable to write and the error goes to the base
 			// logger.
 			try
 			{
+				// If the source already exists, delete it.
+				if (System.Diagnostics.EventLog.SourceExists(source))
+				{
+					// Any existing source and log with these names are deleted, and the log's
+					// entries go with it, so each construction starts a fresh log.
+					EventLog.DeleteEventSource(source);
+				}
+				if (System.Diagnostics.EventLog.Exists( log ))
+				{
+					System.Diagnostics.EventLog.Delete(log);
+				}
+
 				// Create the manager
 				System.Diagnostics.EventLog.CreateEventSource(source,log);
 

@@ -57,7 +57,7 @@ namespace ESRI.Reviewer.Desktop.Common
 					catch (Exception ex)
 					{
 						NumTries ++;
-						base.LogException("MSMQLogger CanWrite", ex);
+						base.Log(CommonDefs.DefaultLabel, ExceptionHelper.WriteInnerToOuter("MSMQLogger CanWrite", ex));
 					}
 				}
 				return canWrite;
@@ -134,7 +134,7 @@ namespace ESRI.Reviewer.Desktop.Common
 				{
 					NumTries ++;
 					// Record failed send
-					base.LogException("Exception sending to queue '" + msQueueName + "'", ex);
+					base.Log(CommonDefs.DefaultLabel, ExceptionHelper.WriteInnerToOuter("Exception sending to queue '" + msQueueName + "'", ex));
 				}
 			}
 			else
