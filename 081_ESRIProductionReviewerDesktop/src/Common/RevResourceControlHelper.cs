@@ -59,13 +59,13 @@ namespace ESRI.Production.Reviewer.Desktop.Common
 
             while(null != nextItem)
             {
-                nextItem.CheckedState = CheckState.Unchecked;
+                nextItem.CheckedState = state;
                 if(0 < nextItem.Nodes.Count)
                 {
                     //if not a group layer. set the state
                     if(!nextItem.IsGroupLayer)
                     {
-                        nextItem.CheckedState = CheckState.Unchecked;
+                        nextItem.CheckedState = state;
                     }
 
                     //now move on to children
@@ -73,7 +73,7 @@ namespace ESRI.Production.Reviewer.Desktop.Common
                 }
                 else
                 {
-                    nextItem.CheckedState = CheckState.Unchecked;
+                    nextItem.CheckedState = state;
                     // Climbs past every last child; reaching a null parent past the root ends the
                     // outer loop.
                     while((null != nextItem) && (false == nextItem.HasSibling(Infragistics.Win.UltraWinTree.NodePosition.Next)))
@@ -109,9 +109,9 @@ namespace ESRI.Production.Reviewer.Desktop.Common
                             nodeDataset = (nextItem.AssociatedLayer as IFeatureLayer).FeatureClass as IDataset;
                         if (null != nodeDataset)
                         {
-                            // The primary dataset is cast to IFeatureClass, so a primary resource
-                            // that is not a feature class throws InvalidCastException here.
-                            if (!SpatialReferencesAreSame((IFeatureClass)ipPrimaryDataset, (IFeatureClass)nodeDataset))
+                            // A primary resource that is not a feature class gives null here,
+                            // which counts as a mismatch.
+                            if (!SpatialReferencesAreSame(ipPrimaryDataset as IFeatureClass, (IFeatureClass)nodeDataset))
                             {
                                 // Disabled nodes are also unchecked so a mismatched layer cannot
                                 // stay selected.
@@ -131,7 +131,7 @@ namespace ESRI.Production.Reviewer.Desktop.Common
                         nodeDataset = (nextItem.AssociatedLayer as IFeatureLayer).FeatureClass as IDataset;
                     if (null != nodeDataset)
                     {
-                        if (!SpatialReferencesAreSame((IFeatureClass)ipPrimaryDataset, (IFeatureClass)nodeDataset))
+                        if (!SpatialReferencesAreSame(ipPrimaryDataset as IFeatureClass, (IFeatureClass)nodeDataset))
                         {
                             nextItem.Enabled = false;
                             nextItem.CheckedState = CheckState.Unchecked;
