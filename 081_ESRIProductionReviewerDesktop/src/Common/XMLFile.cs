@@ -101,10 +101,10 @@ namespace ESRI.Production.Reviewer.Desktop.Common
             bool bRetVal = false;
 
             msLastError = "";
-            // A bare file name gives an empty folder here, and Directory.Exists of an empty string
-            // is false, so CreateDirectory is reached with it.
+            // A bare file name gives an empty folder here, which means the current folder, so no
+            // folder is created for it.
             string xmlFolder = Path.GetDirectoryName(xmlfilename);
-            if (!Directory.Exists(xmlFolder))
+            if (!string.IsNullOrEmpty(xmlFolder) && !Directory.Exists(xmlFolder))
             {
                 DirectoryInfo diNewDir = Directory.CreateDirectory(xmlFolder);
                 if (diNewDir == null || !diNewDir.Exists)
