@@ -502,7 +502,9 @@ namespace ESRI.Reviewer.Utils
                  selExtent.SpatialReference = ((IGeoDataset)featLayer.FeatureClass).SpatialReference;
                  }
 
+            pCenter.SpatialReference = selExtent.SpatialReference;
             selExtent.Project(activeView.FocusMap.SpatialReference);
+            pCenter.Project(activeView.FocusMap.SpatialReference);
 
             if (panOnly)
             {

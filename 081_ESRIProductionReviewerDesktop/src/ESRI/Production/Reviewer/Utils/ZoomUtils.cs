@@ -493,7 +493,9 @@ namespace ESRI.Production.Reviewer.Utils
                  selExtent.SpatialReference = ((IGeoDataset)featLayer.FeatureClass).SpatialReference;
                  }
 
+            pCenter.SpatialReference = selExtent.SpatialReference;
             selExtent.Project(activeView.FocusMap.SpatialReference);
+            pCenter.Project(activeView.FocusMap.SpatialReference);
 
             if (panOnly)
             {
