@@ -97,7 +97,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 base.RendererValue = value;
                 // Lookup order: the exact value first, then the default key, and otherwise no
                 // image with the null label shown.
-                if (m_dicImages.ContainsKey(value) == true)
+                if (value != null && m_dicImages.ContainsKey(value) == true)
                 {
                     m_panel.BackgroundImage = m_dicImages[value];
                     if (m_nullLabel != null)
