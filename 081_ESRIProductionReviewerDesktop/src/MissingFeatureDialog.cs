@@ -396,7 +396,7 @@ namespace ESRI.Production.Reviewer.Desktop
                             // The key combines the dataset name with its workspace connection
                             // string, so a class shown through several layers is listed once,
                             // while same-named classes from different workspaces are kept apart.
-                            string combinedName = ipDataset.Name + " " + ((ipDataset.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
+                            string combinedName = ipDataset == null ? "" : ipDataset.Name + " " + ((ipDataset.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
 
                             if (ipDataset != null && !listClassNames.Contains(combinedName))
                             {
@@ -800,9 +800,8 @@ namespace ESRI.Production.Reviewer.Desktop
                                     return false;
                                 }
 
-                                // The requested subtype is matched against the subtype code as
-                                // text; code 3 matches "3".
-                                if (fcSubtype == ipSubtypeNode.SubtypeCode.ToString())
+                                // The requested subtype is matched against the subtype name.
+                                if (fcSubtype == ipSubtypeNode.SubtypeName)
                                 {
                                     tree.ActiveNode = ipSubtypeNode;
                                     if (m_ipNode1 == null || m_ipNode1 != ipSubtypeNode)

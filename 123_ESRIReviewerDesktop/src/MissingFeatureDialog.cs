@@ -362,7 +362,7 @@ namespace ESRI.Reviewer.Desktop
 								IFeatureClass fClass = fLayer.FeatureClass;
 								IDataset pDS = fClass as IDataset;
 								// check for duplicate names
-								string sName = pDS.Name + " " + ((pDS.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
+								string sName = pDS == null ? "" : pDS.Name + " " + ((pDS.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
 								if (pDS != null && !fcNames.Contains(sName))
 								{
 									fcNames.Add(sName);
@@ -710,7 +710,7 @@ namespace ESRI.Reviewer.Desktop
 								{
 									return false;
 								}
-								else if (fcSubtype == subNode.SubtypeCode.ToString())
+								else if (fcSubtype == subNode.SubtypeName)
 								{
 										tree.ActiveNode = subNode;
 										if (m_ipNode1 == null || m_ipNode1 != subNode) m_ipNode1 = subNode;
