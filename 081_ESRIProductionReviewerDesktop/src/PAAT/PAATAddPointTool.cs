@@ -187,8 +187,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT
 
             if (null == mCurrentReading)
             {
-                // Taking the ID here means a pair exists before OnMouseUp reads HasDataPoint;
-                // OnMouseUp has no null check of its own.
+                // Taking the ID here means a pair exists before OnMouseUp reads HasDataPoint.
                 mCurrentReading = new PAATPointPair(PAATSession.CurrentSession.SessionData.NextID.ToString());
             }//EO if current reading is null - make one
 
@@ -209,6 +208,8 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT
             if (Button == 1)
             {
                 if (false == PAATSession.CurrentSession.SessionStarted)
+                    return;
+                if (null == mCurrentReading)
                     return;
 
                 IPoint hitPt = mpAmhelper.MxDocument.CurrentLocation;

@@ -191,6 +191,8 @@ namespace ESRI.Reviewer.Desktop.PAAT
 
             if (!(PAATSession.CurrentSession.SessionStarted))
                 { return; }
+            if (mCurrentReading == null)
+                { return; }
 
             IPoint pt = mpAmhelper.MxDocument.CurrentLocation;
             // A location with no spatial reference gets the focus map's, so the buffer and hit
