@@ -269,10 +269,10 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
 
             Double dSummationSqrDeltaZ = 0;
             Double dAbsDelta = 0;
-            for (Int32 i = 0; i < sRows.Length - 2; i++)
+            for (Int32 i = 0; i < sRows.Length - 1; i++)
             {
                 Double dDeltaZ1 = (Double)sRows[i]["MDeltaZ"];
-                for (Int32 j = i + 1; j < sRows.Length - 1; j++)
+                for (Int32 j = i + 1; j < sRows.Length; j++)
                 {
                     Double dDeltaZ2 = (Double)sRows[j]["MDeltaZ"];
                     dAbsDelta = (dDeltaZ1 - dDeltaZ2) * (dDeltaZ1 - dDeltaZ2);
@@ -284,7 +284,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
             }
 
             // This count is used as the number of point pairs in the denominator below.
-            Int32 iTotalZSamples = sRows.Length * ((sRows.Length - 1) / 2);
+            Int32 iTotalZSamples = (sRows.Length * (sRows.Length - 1)) / 2;
 
             Double dSigmaZ = Math.Sqrt(dSummationSqrDeltaZ / (iTotalZSamples - 1));
 
@@ -305,7 +305,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
             for (Int32 i = 0; i < sRows.Length; i++)
                 dSummationZ += (Double)sRows[i]["MDeltaZ"];
 
-            if (dSummationZ <= Double.Epsilon)
+            if (Math.Abs(dSummationZ) <= Double.Epsilon)
                 return;
 
             Double dMeanZ = dSummationZ / sRows.Length;
@@ -333,7 +333,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
                 // the polynomial below reduce to the plain confidence scalar.
                 Double dRatio = dSigmaZ <= Double.Epsilon
                                     ? 0
-                                    : dMeanZ / dSigmaZ;
+                                    : Math.Abs(dMeanZ) / dSigmaZ;
                 // Above a ratio of 1.4 a fixed one-sided ratio is used. The lookup cannot miss
                 // because the ConfidenceLevel setter only accepts keys from this table.
                 if (dRatio > 1.4)
@@ -352,7 +352,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
 
             // Adds the mean error to the scaled spread, giving the checked data's contribution
             // before the reference error is included.
-            Double bracketTerm = dMeanZ + (dScale * dSigmaZ);
+            Double bracketTerm = Math.Abs(dMeanZ) + (dScale * dSigmaZ);
 
             // The reference error is combined in quadrature. For example, a bracket term of 3 m
             // and a reference of 4 m give 5 m.
@@ -375,12 +375,12 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
 
             Double dSummationSqrX = 0;
             Double dSummationSqrY = 0;
-            for (Int32 i = 0; i < sRows.Length - 2; i++)
+            for (Int32 i = 0; i < sRows.Length - 1; i++)
             {
                 Double dDeltaX1 = (Double)sRows[i]["MDeltaX"];
                 Double dDeltaY1 = (Double)sRows[i]["MDeltaY"];
 
-                for (Int32 j = i + 1; j < sRows.Length - 1; j++)
+                for (Int32 j = i + 1; j < sRows.Length; j++)
                 {
                     Double dDeltaX2 = (Double)sRows[j]["MDeltaX"];
                     Double dDeltaY2 = (Double)sRows[j]["MDeltaY"];
@@ -390,7 +390,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
                 }
             }
 
-            Int32 iTotalSamples = sRows.Length * ((sRows.Length - 1) / 2);
+            Int32 iTotalSamples = (sRows.Length * (sRows.Length - 1)) / 2;
 
             Double dSigmaX = Math.Sqrt(dSummationSqrX / (iTotalSamples - 1));
             Double dSigmaY = Math.Sqrt(dSummationSqrY / (iTotalSamples - 1));

@@ -368,11 +368,11 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             double totalDifferencesSq = 0.0;
 
 
-            for (int i = 0; i < (rows.Length - 2); i++)
+            for (int i = 0; i < (rows.Length - 1); i++)
             {
                 double zi = (double)rows[i]["MDeltaZ"];
 
-                for (int j = (i + 1); j < (rows.Length - 1); j++)
+                for (int j = (i + 1); j < rows.Length; j++)
                 {
                     double zj = (double)rows[j]["MDeltaZ"];
                     sumOfSingleSquaresZ = (zi - zj) * (zi - zj);
@@ -388,10 +388,9 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             // Should be the same as (((n*(n - 1)) / 2) * 2)
             //     (with n the number of checkpoints)
             //
-            int totalCombosSq = ( rows.Length * ((rows.Length - 1) / 2) ); 
+            int totalCombosSq = ( (rows.Length * (rows.Length - 1)) / 2 ); 
 
-            // With 5 rows the count is 5 * (4 / 2) = 10 and the divisor is 9; the division is
-            // integer, so the halving truncates for even row counts.
+            // With 5 rows the count is (5 * 4) / 2 = 10 and the divisor is 9.
             double rmsez = Math.Sqrt(totalDifferencesSq / (totalCombosSq - 1));
             
             // Scaled by the same scalar as the other measures at the chosen confidence level.
@@ -416,8 +415,8 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
                 sum += (double)rows[i]["MDeltaZ"];
             }
 
-            // Returns with zero absolute LE when the summed Z deltas are not positive.
-            if (sum <= Double.Epsilon)
+            // Returns with zero absolute LE when the summed Z deltas are zero.
+            if (Math.Abs(sum) <= Double.Epsilon)
                 return;
 
             // average
@@ -442,7 +441,7 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
                 confidenceLevelToFactorMapping.Add(ConfidenceLevels[2], 1.96);          // 99% confidence value
 
                 // Avoid div by zero
-                double r = zResidualSigma <= Double.Epsilon ? 0.0 : zMear / zResidualSigma;  // See Table 7-3-2 page 2 of FGDC-STD-007.3-1998.
+                double r = zResidualSigma <= Double.Epsilon ? 0.0 : Math.Abs(zMear) / zResidualSigma;  // See Table 7-3-2 page 2 of FGDC-STD-007.3-1998.
 
                 // Above a ratio of 1.4 the fixed per-level factor is used instead of the cubic, so
                 // the factor never depends on r in that range.
@@ -464,7 +463,7 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             }
 
             // Mean vertical error widened by the factor times the deviation.
-            double zAbsoluteCE = (zMear + widthFactor * zResidualSigma);
+            double zAbsoluteCE = (Math.Abs(zMear) + widthFactor * zResidualSigma);
 
             // The session's reference error is combined in quadrature; for example 3 and 4 give 5.
             mAbsoluteLE = Math.Sqrt((zAbsoluteCE * zAbsoluteCE) + (referenceLE * referenceLE));
@@ -491,12 +490,12 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             double totalDifferencesSqY = 0.0;
 
 
-            for (int i = 0; i < (rows.Length - 2); i++)
+            for (int i = 0; i < (rows.Length - 1); i++)
             {
                 double xi = (double)rows[i]["MDeltaX"];
                 double yi = (double)rows[i]["MDeltaY"];
 
-                for (int j = (i + 1); j < (rows.Length - 1); j++)
+                for (int j = (i + 1); j < rows.Length; j++)
                 {
                     double xj = (double)rows[j]["MDeltaX"];
                     double yj = (double)rows[j]["MDeltaY"];
@@ -511,7 +510,7 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             // Should be the same as (((n*(n - 1)) / 2) * 2)
             //     (with n the number of checkpoints)
             //
-            int totalCombosSq = (rows.Length * ((rows.Length - 1) / 2));
+            int totalCombosSq = ((rows.Length * (rows.Length - 1)) / 2);
 
             double rmsex = Math.Sqrt(totalDifferencesSqX / (totalCombosSq - 1));
             double rmsey = Math.Sqrt(totalDifferencesSqY / (totalCombosSq - 1));
