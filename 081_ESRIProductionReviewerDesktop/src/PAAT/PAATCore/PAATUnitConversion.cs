@@ -184,10 +184,19 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
                     break;
 
                 case 9036:
-                case 109005:
-                case 109006:
-                case 109007:
                     unitCode = esriUnits.esriKilometers;
+                    break;
+
+                case 109005:
+                    unitCode = esriUnits.esriDecimeters;
+                    break;
+
+                case 109006:
+                    unitCode = esriUnits.esriCentimeters;
+                    break;
+
+                case 109007:
+                    unitCode = esriUnits.esriMillimeters;
                     break;
 
                 case 109008:
@@ -234,8 +243,8 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
         }
 
 		/// <summary>
-		/// Returns metres per one input unit. Units without a branch, such as unknown, nautical
-		/// miles and decimetres, fall through to 1.0, so they are treated as metres.
+		/// Returns metres per one input unit. Units without a branch, such as unknown, fall
+		/// through to 1.0, so they are treated as metres.
 		/// </summary>
 		public static double ConversionFactorToMeters(esriUnits unitsIn)
 		{
@@ -265,6 +274,14 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
 			else if (unitsIn == esriUnits.esriCentimeters)
 			{
 				returnVal = 0.01;
+			}
+			else if (unitsIn == esriUnits.esriDecimeters)
+			{
+				returnVal = 0.1;
+			}
+			else if (unitsIn == esriUnits.esriNauticalMiles)
+			{
+				returnVal = 1852.0;
 			}
 			else if (unitsIn == esriUnits.esriMeters)
 			{
@@ -346,6 +363,7 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
 
 			// convert to meters
 			outMulti = val*meterFactor;
+			meterFactor = 1.0;
             
 			// now convert from partial meter to output type
 			if (unitsOut == esriUnits.esriInches)
@@ -373,6 +391,14 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATCore
 			else if (unitsOut == esriUnits.esriCentimeters)
 			{
 				meterFactor = 100.0;
+			}
+			else if (unitsOut == esriUnits.esriDecimeters)
+			{
+				meterFactor = 10.0;
+			}
+			else if (unitsOut == esriUnits.esriNauticalMiles)
+			{
+				meterFactor = 1.0/1852.0;
 			}
 			else if (unitsOut == esriUnits.esriMeters)
 			{

@@ -210,13 +210,13 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
                     rVal = esriUnits.esriDecimalDegrees;
                     break;
                 case 109007:
-                    rVal = esriUnits.esriKilometers;
+                    rVal = esriUnits.esriMillimeters;
                     break;
                 case 109006:
-                    rVal = esriUnits.esriKilometers;
+                    rVal = esriUnits.esriCentimeters;
                     break;
                 case 109005:
-                    rVal = esriUnits.esriKilometers;
+                    rVal = esriUnits.esriDecimeters;
                     break;
                 case 9036: // kilometer
                     rVal = esriUnits.esriKilometers;
@@ -243,8 +243,8 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
         /// <returns></returns>
         public static double ConversionFactorToMeters(esriUnits unitsIn)
         {
-            // Units with no branch here, including esriUnknownUnits, esriNauticalMiles and
-            // esriDecimeters, fall back to 1.0 and so are treated as metres.
+            // Units with no branch here, such as esriUnknownUnits, fall back to 1.0 and so are
+            // treated as metres.
             double conv = 1.0;
             if (unitsIn == esriUnits.esriInches)
             {
@@ -271,6 +271,14 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             else if (unitsIn == esriUnits.esriCentimeters)
             {
                 conv = 0.01;
+            }
+            else if (unitsIn == esriUnits.esriDecimeters)
+            {
+                conv = 0.1;
+            }
+            else if (unitsIn == esriUnits.esriNauticalMiles)
+            {
+                conv = 1852.0;
             }
             else if (unitsIn == esriUnits.esriMeters)
             {
@@ -363,9 +371,9 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             // in × 0.0254 = 0.3048 m, then × 3.2808399 ≈ 1 ft.
             double multConvFactor = ConversionFactorToMeters(unitsIn);
             double convVal = val * multConvFactor;
+            multConvFactor = 1.0;
 
-            // A unitsOut with no branch keeps multConvFactor from the input unit, so the result is
-            // not in metres. It is the value multiplied by the input factor twice.
+            // A unitsOut with no branch leaves the value in metres.
             if (unitsOut == esriUnits.esriInches)
             {
                 multConvFactor = 39.370079;
@@ -391,6 +399,14 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATCore
             else if (unitsOut == esriUnits.esriCentimeters)
             {
                 multConvFactor = 100.0;
+            }
+            else if (unitsOut == esriUnits.esriDecimeters)
+            {
+                multConvFactor = 10.0;
+            }
+            else if (unitsOut == esriUnits.esriNauticalMiles)
+            {
+                multConvFactor = 1.0 / 1852.0;
             }
             else if (unitsOut == esriUnits.esriMeters)
             {
