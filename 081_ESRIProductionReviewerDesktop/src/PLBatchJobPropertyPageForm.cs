@@ -279,8 +279,8 @@ namespace ESRI.Production.Reviewer.Desktop
             // we could try to save them twice
             this.m_dgvBatchJobs.ClearSelection();
 
-            // The queue is not cleared after the deletions are sent, so a second Apply sends the
-            // same DeleteBatchJob calls again.
+            // The queue is cleared once the deletions are sent, so a second Apply does not send
+            // the same DeleteBatchJob calls again.
             int count = this.ipArrBatchJobsToDelete.Count;
             for (int i = 0; i < count; i++)
             {
@@ -289,6 +289,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 string jobName = batchJob.PLBatchJob.Name;
                 m_ipPLBatchJobManager.DeleteBatchJob(m_ipCKBModelVersion, jobType, jobName);
             }
+            this.ipArrBatchJobsToDelete.RemoveAll();
 
             // Only rows that hold a loaded batch job are looked at. Placeholder rows and the new
             // row have nothing to save.
@@ -808,24 +809,6 @@ namespace ESRI.Production.Reviewer.Desktop
                     // starts, not the type of the job being replaced.
                     string selecteItemTypeForBulkLoad = (row.Cells[0] as DataGridViewComboBoxCell).Value.ToString();
 
-                    // Remove the existing batch job that is being replaced
-                    if (batchJobWrapper.PLBatchJob != null)
-                    {
-                        string existingName = batchJobWrapper.PLBatchJob.Name;
-                        try
-                        {
-                            if (m_ipPLBatchJobManager.BatchJobExists(m_ipCKBModelVersion, selecteItemTypeForBulkLoad, existingName))
-                            {
-                                m_ipPLBatchJobManager.DeleteBatchJob(m_ipCKBModelVersion, selecteItemTypeForBulkLoad, existingName);
-                            }
-                        }
-                        catch (Exception deleteEx)
-                        {
-                            MessageBox.Show(ReviewerDesktopDotNet.PLBatchJobDeleteExistingError + "\r\n" + deleteEx.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
-                        }
-                    }
-
                     // pull up open file dialog, navigate to .RBJ
                     OpenFileDialog dlgOpenFile = new OpenFileDialog();
                     dlgOpenFile.FileName = "BatchJob";
@@ -997,6 +980,26 @@ namespace ESRI.Production.Reviewer.Desktop
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
                     return null;
+                }
+
+                // Remove the existing batch job that is being replaced
+                PLBatchJobWrapper replacedWrapper = m_dgvBatchJobs.SelectedRows[0].DataBoundItem as PLBatchJobWrapper;
+                if (replacedWrapper.PLBatchJob != null)
+                {
+                    string existingName = replacedWrapper.PLBatchJob.Name;
+                    try
+                    {
+                        if (m_ipPLBatchJobManager.BatchJobExists(m_ipCKBModelVersion, sBatchJobType, existingName) &&
+                            (existingName == sFileName || !m_ipPLBatchJobManager.BatchJobExists(m_ipCKBModelVersion, sBatchJobType, sFileName)))
+                        {
+                            m_ipPLBatchJobManager.DeleteBatchJob(m_ipCKBModelVersion, sBatchJobType, existingName);
+                        }
+                    }
+                    catch (Exception deleteEx)
+                    {
+                        MessageBox.Show(ReviewerDesktopDotNet.PLBatchJobDeleteExistingError + "\r\n" + deleteEx.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
+                    }
                 }
 
                 IPLEnvironment ipPLEnvironment;
