@@ -160,9 +160,11 @@ namespace ESRI.Production.Reviewer.Desktop
                 ESRI.Production.Reviewer.Desktop.ReviewerDesktopDotNet.PLBatchJobSubmitAttributeCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 return;
         }
-        // Runs before the file-name check below, so the job named m_strBatchJobName is removed
-        // even if that check later stops the check-in.
-        if (m_strBatchJobName.Length > 0)// Delete batch jobs only for the renamed ones. 
+        // The job named m_strBatchJobName is removed only when no other job already uses the
+        // file name, so the file-name check below cannot stop the check-in after the removal.
+        bool blnNameConflict = m_strFileName != m_strBatchJobName &&
+          ipPLBatchJobManager.BatchJobExists(m_ipCKBModelVersion, m_strBatchJobType, m_strFileName);
+        if (m_strBatchJobName.Length > 0 && !blnNameConflict)// Delete batch jobs only for the renamed ones. 
         {
             // Check for Name Conflict
             if (ipPLBatchJobManager.BatchJobExists(m_ipCKBModelVersion, m_strBatchJobType,
