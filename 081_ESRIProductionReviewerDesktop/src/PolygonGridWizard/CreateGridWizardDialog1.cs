@@ -324,6 +324,7 @@ namespace ESRI.Production.Reviewer.Desktop.PolygonGridWizard
                     m_oGridParameters.ExtentOption = CreateGridWizardGridExtent.SelectedFeaturesOneGridOverSelectionExtent;
                 }
 
+                ((IEnumFeature)m_oGridParameters.FocusMap.FeatureSelection).Reset();
                 if (((IEnumFeature)m_oGridParameters.FocusMap.FeatureSelection).Next() != null)
                 {
                     m_oGridParameters.SelectedFeatures = m_oGridParameters.FocusMap.FeatureSelection;
