@@ -123,9 +123,9 @@ namespace ESRI.Production.Reviewer.Desktop
                 return false;
             }
 
-            // The result is ignored: a missing main dataset is only recorded in the missing list,
-            // and the method can still return true.
-            validateForFullDb(ipMainResDS);
+            // A missing main dataset is recorded in the missing list and makes the method
+            // return false.
+            bOK = validateForFullDb(ipMainResDS);
 
             IEnumBSTR ipEnumBSTR = ipResCollection.SecondaryResourceKeys;
             ipEnumBSTR.Reset();

@@ -103,7 +103,7 @@ namespace ESRI.Reviewer.Desktop
                 return false;
 
             // Validate RevCheck's primary resource
-            validateForFullDb(ipDataset);
+            bIsValidated = validateForFullDb(ipDataset);
 
             // Validate RevCheck's second resources
             IEnumBSTR bstrNames = ipResCollection.SecondaryResourceKeys;
