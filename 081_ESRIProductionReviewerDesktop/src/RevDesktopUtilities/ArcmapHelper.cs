@@ -270,8 +270,8 @@ namespace ESRI.Production.Reviewer.Desktop.RevDesktopUtilities
 				ipFeatureLayer = eLayers.Next() as IFeatureLayer;
 				while (ipFeatureLayer != null)
 				{
-					// A layer with a broken data source has a null FeatureClass and throws here.
-					if (string.Compare(ipFeatureLayer.FeatureClass.AliasName, layerName, true) == 0)
+					// A layer with a broken data source has a null FeatureClass and is skipped here.
+					if (ipFeatureLayer.FeatureClass != null && string.Compare(ipFeatureLayer.FeatureClass.AliasName, layerName, true) == 0)
 					{
 						ipReturnLayer = ipFeatureLayer;
 						break;
@@ -580,11 +580,11 @@ namespace ESRI.Production.Reviewer.Desktop.RevDesktopUtilities
 							StopEditOperation();
 							bool lEditO = false;
 							_ipWksEdit.HasEdits(ref lEditO);
-							// The session is stopped only if this object started it and it has
-							// edits; edits are saved unless EditingErrors is set.
-							if (lEditO && !_AlreadyBeingEdited)
+							// The session is stopped only if this object started it; any edits
+							// are saved unless EditingErrors is set.
+							if (!_AlreadyBeingEdited)
 							{
-								_ipWksEdit.StopEditing(!_EditingErrors);
+								_ipWksEdit.StopEditing(lEditO && !_EditingErrors);
 							}
 						}
 					}

@@ -268,8 +268,8 @@ namespace ESRI.Reviewer.Desktop.RevDesktopUtilities
 				ipFeatureLayer = eLayers.Next() as IFeatureLayer;
 				while (ipFeatureLayer != null)
 				{
-					// A layer with a broken data source has a null FeatureClass and throws here.
-					if (string.Compare(ipFeatureLayer.FeatureClass.AliasName, layerName, true) == 0)
+					// A layer with a broken data source has a null FeatureClass and is skipped here.
+					if (ipFeatureLayer.FeatureClass != null && string.Compare(ipFeatureLayer.FeatureClass.AliasName, layerName, true) == 0)
 					{
 						ipReturnLayer = ipFeatureLayer;
 						break;

@@ -81,17 +81,14 @@ namespace ESRI.Reviewer.Desktop.RevDesktopUtilities
                     {
                         StopEditOperation();
                         bool hasedits = false;
-                        // StopEditing is called only when edits remain, so a session with nothing
-                        // changed is left open.
+                        // StopEditing is called also when no edits remain, so a session this
+                        // object started is never left open.
                         _ipWksEdit.HasEdits(ref hasedits);
-                        if (hasedits)
+                        if(!_AlreadyBeingEdited)
                         {
-                            if(!_AlreadyBeingEdited)
-                            {
-                                // Saves when no errors were flagged and discards otherwise; a
-                                // session that was already open is never stopped here.
-                                _ipWksEdit.StopEditing(!_EditingErrors);
-                            }
+                            // Saves when edits remain and no errors were flagged and discards
+                            // otherwise; a session that was already open is never stopped here.
+                            _ipWksEdit.StopEditing(hasedits && !_EditingErrors);
                         }
                     }
                 }
