@@ -564,9 +564,17 @@ namespace ESRI.Production.Reviewer.Desktop
             }
             else
             {
-              // The middle-right edge is always used for the resize, whichever edge or corner was
-              // hit.
-              esriEnvelopeEdge edge = esriEnvelopeEdge.esriEnvelopeEdgeMiddleRight;
+              // The resize edge is the edge or corner nearest the press point, using the same
+              // tolerance as the cursor test. The middle-right edge is used otherwise.
+              IEnvelope ipHitEnv = m_ipHitElem.Geometry.Envelope;
+              double dEdgeTol = ipHitEnv.Width / 50.0;
+              bool bLeft = Math.Abs(ipMapPt.X - ipHitEnv.XMin) <= dEdgeTol;
+              bool bRight = Math.Abs(ipMapPt.X - ipHitEnv.XMax) <= dEdgeTol;
+              bool bBottom = Math.Abs(ipMapPt.Y - ipHitEnv.YMin) <= dEdgeTol;
+              bool bTop = Math.Abs(ipMapPt.Y - ipHitEnv.YMax) <= dEdgeTol;
+              esriEnvelopeEdge edge = bTop ? (bLeft ? esriEnvelopeEdge.esriEnvelopeEdgeTopLeft : bRight ? esriEnvelopeEdge.esriEnvelopeEdgeTopRight : esriEnvelopeEdge.esriEnvelopeEdgeTopMiddle)
+                : bBottom ? (bLeft ? esriEnvelopeEdge.esriEnvelopeEdgeBottomLeft : bRight ? esriEnvelopeEdge.esriEnvelopeEdgeBottomRight : esriEnvelopeEdge.esriEnvelopeEdgeBottomMiddle)
+                : bLeft ? esriEnvelopeEdge.esriEnvelopeEdgeMiddleLeft : esriEnvelopeEdge.esriEnvelopeEdgeMiddleRight;
               m_ipReSzEnvFeed = new ResizeEnvelopeFeedbackClass();
               m_ipReSzEnvFeed.Display = ipAV.ScreenDisplay;
               m_ipReSzEnvFeed.ResizeEdge = edge;
@@ -1227,9 +1235,10 @@ namespace ESRI.Production.Reviewer.Desktop
         {
           // The AOI rectangle is locked while the layers are rebuilt. m_ipHitElem is reused here,
           // so any AOI drag in progress loses its element. Next() may return null if no element
-          // lies in the extent, and the Locked call then throws.
+          // lies in the extent, and nothing is locked then.
           m_ipHitElem = ipEnumElement.Next();
-          m_ipHitElem.Locked = true;
+          if (m_ipHitElem != null)
+            m_ipHitElem.Locked = true;
         }
       }//end if we have layers
 
@@ -1395,10 +1404,10 @@ namespace ESRI.Production.Reviewer.Desktop
           {
             ICompositeLayer childItems = bLayer as ICompositeLayer;
             int childItemsCount = childItems.Count;
-            // The child loop stops at index 1, so the first child of a group layer is never
+            // The child loop runs down to index 0, so every child of a group layer is
             // considered. The break only leaves the child loop, so the outer loop goes on to
             // higher layers and may overwrite the choice.
-            for (int bChildIdx = (childItemsCount - 1); bChildIdx > 0; --bChildIdx)
+            for (int bChildIdx = (childItemsCount - 1); bChildIdx >= 0; --bChildIdx)
             {
               bFLayer = childItems.get_Layer(bChildIdx) as IFeatureLayer;
               if (bFLayer != null)

@@ -527,9 +527,17 @@ namespace ESRI.Reviewer.Desktop
             }
             else
             {
-              // Resizing always drags the middle-right edge, whichever edge or corner cursor was
-              // shown.
-              esriEnvelopeEdge edgeResizeEnv = esriEnvelopeEdge.esriEnvelopeEdgeMiddleRight;
+              // The resize edge is the edge or corner nearest the press point, using the same
+              // tolerance as the cursor test. The middle-right edge is used otherwise.
+              IEnvelope ipHitEnv = m_ipHitElem.Geometry.Envelope;
+              double dEdgeTol = ipHitEnv.Width / 50;
+              bool bLeft = Math.Abs(ipInPoint.X - ipHitEnv.XMin) <= dEdgeTol;
+              bool bRight = Math.Abs(ipInPoint.X - ipHitEnv.XMax) <= dEdgeTol;
+              bool bBottom = Math.Abs(ipInPoint.Y - ipHitEnv.YMin) <= dEdgeTol;
+              bool bTop = Math.Abs(ipInPoint.Y - ipHitEnv.YMax) <= dEdgeTol;
+              esriEnvelopeEdge edgeResizeEnv = bTop ? (bLeft ? esriEnvelopeEdge.esriEnvelopeEdgeTopLeft : bRight ? esriEnvelopeEdge.esriEnvelopeEdgeTopRight : esriEnvelopeEdge.esriEnvelopeEdgeTopMiddle)
+                : bBottom ? (bLeft ? esriEnvelopeEdge.esriEnvelopeEdgeBottomLeft : bRight ? esriEnvelopeEdge.esriEnvelopeEdgeBottomRight : esriEnvelopeEdge.esriEnvelopeEdgeBottomMiddle)
+                : bLeft ? esriEnvelopeEdge.esriEnvelopeEdgeMiddleLeft : esriEnvelopeEdge.esriEnvelopeEdgeMiddleRight;
 
               m_ipReSzEnvFeed = new ResizeEnvelopeFeedbackClass();
               m_ipReSzEnvFeed.Display = ipAV.ScreenDisplay;
@@ -1229,9 +1237,11 @@ namespace ESRI.Reviewer.Desktop
           if (ipEnumElem != null)
           {
             // Only the first element returned is locked; this also overwrites m_ipHitElem, so a
-            // refresh during an AOI drag replaces the element being moved or resized.
+            // refresh during an AOI drag replaces the element being moved or resized. Next may
+            // return null if no element lies in the extent, and nothing is locked then.
             m_ipHitElem = ipEnumElem.Next();
-            m_ipHitElem.Locked = true;
+            if (m_ipHitElem != null)
+              m_ipHitElem.Locked = true;
           }
           //end of bug fix
         }
@@ -1404,9 +1414,8 @@ namespace ESRI.Reviewer.Desktop
           {
             ICompositeLayer ipCompLayer = ipLayer as ICompositeLayer;
             int iCount = ipCompLayer.Count;
-            // The condition j > 0 never visits sub-layer 0, so the first layer of a group is never
-            // chosen.
-            for (int j = ipCompLayer.Count - 1; j > 0; j--)
+            // The condition j >= 0 visits every sub-layer of a group, the first one included.
+            for (int j = ipCompLayer.Count - 1; j >= 0; j--)
             {
               ipFL = ipCompLayer.get_Layer(j) as IFeatureLayer;
               if (ipFL != null)
