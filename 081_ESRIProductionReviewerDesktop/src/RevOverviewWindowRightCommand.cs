@@ -170,12 +170,12 @@ namespace ESRI.Production.Reviewer.Desktop
                     pFeatureClass.Select(spatialFilter, esriSelectionType.esriSelectionTypeIDSet, esriSelectionOption.esriSelectionOptionNormal, pDataset.Workspace);
 
                     IFeatureSelection pFeatureSelection = null;
-                    // Finds the first layer that already has a selection so the new cell is
-                    // selected on it; if none does, the last layer examined is used.
+                    // Finds the active grid layer so the new cell is selected on it; if it is not
+                    // found, the last layer examined is used.
                     for (int i = 0; i < mapControl.Map.LayerCount; i++)
                     {
                         pFeatureSelection = mapControl.Map.get_Layer(i) as IFeatureSelection;
-                        if (pFeatureSelection.SelectionSet.Count > 0)
+                        if (pFeatureSelection != null && (pFeatureSelection as ILayer) == (pActiveGridLayer as ILayer))
                             break;
                     }
 

@@ -168,11 +168,11 @@ namespace ESRI.Reviewer.Desktop
 
 			//Get feature selection
 			IFeatureSelection ipFeatureSelection = null;
-			// Uses the first layer that still holds a selection as the layer for the new cell.
+			// Uses the active grid layer as the layer for the new cell.
 			for (int i = 0; i < ipMapControl.Map.LayerCount; i++)
 			{
 			  ipFeatureSelection = ipMapControl.Map.get_Layer(i) as IFeatureSelection;
-			  if (ipFeatureSelection.SelectionSet.Count > 0)
+			  if (ipFeatureSelection != null && (ipFeatureSelection as ILayer) == (ipReferenceGridLayer as ILayer))
 			  {
 				break;
 			  }
