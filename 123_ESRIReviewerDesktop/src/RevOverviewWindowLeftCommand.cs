@@ -177,13 +177,12 @@ namespace ESRI.Reviewer.Desktop
 
                     IFeatureSelection globalFS = null;
 
-                    // The target layer is the first one with a non-empty selection. If none has
-                    // one, the loop ends with the last layer, or with null when the map has no
-                    // layers.
+                    // The active grid layer becomes the target layer. If it is not found, the loop
+                    // ends with the last layer, or with null when the map has no layers.
                     for (int i = 0; i < mapControl.Map.LayerCount; i++)
                     {
                         globalFS = mapControl.Map.get_Layer(i) as IFeatureSelection;
-                        if (globalFS.SelectionSet.Count > 0)
+                        if (globalFS != null && (globalFS as ILayer) == (featureLayer as ILayer))
                             break;
                     }
 
