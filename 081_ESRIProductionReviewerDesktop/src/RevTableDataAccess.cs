@@ -780,9 +780,9 @@ namespace ESRI.Production.Reviewer.Desktop
                     else
                     {
                         if (UseSelection)
-                            Sync(m_lastRevTableState_SelectedMode, false);
+                            Sync(m_lastRevTableState_SelectedMode, !CanUndoRedo);
                         else
-                            Sync(m_lastRevTableState_AllMode, false);
+                            Sync(m_lastRevTableState_AllMode, !CanUndoRedo);
                     }
 
                 }
@@ -2623,7 +2623,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 //Grouped Columns first then the others...
                 if (m_lastRevTableState_SelectedMode.GroupedColumns != null && m_lastRevTableState_SelectedMode.GroupedColumns.Count > 0)
                 {
-                    foreach (var kvp in m_lastRevTableState_SelectedMode.SortColumns)
+                    foreach (var kvp in m_lastRevTableState_SelectedMode.GroupedColumns)
                     {
                         sortedColumns.Add(kvp.Key, kvp.Value);
                     }
@@ -2643,7 +2643,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 //Grouped Columns first then the others...
                 if (m_lastRevTableState_AllMode.GroupedColumns != null && m_lastRevTableState_AllMode.GroupedColumns.Count > 0)
                 {
-                    foreach (var kvp in m_lastRevTableState_AllMode.SortColumns)
+                    foreach (var kvp in m_lastRevTableState_AllMode.GroupedColumns)
                     {
                         sortedColumns.Add(kvp.Key, kvp.Value);
                     }

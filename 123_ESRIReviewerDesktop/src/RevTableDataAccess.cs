@@ -817,11 +817,11 @@ namespace ESRI.Reviewer.Desktop
                         if (this.UseSelection)
                         {
                             //Refresh the current RevTable.
-                            Sync(m_lastRevTableState_SelectedMode, false);
+                            Sync(m_lastRevTableState_SelectedMode, !CanUndoRedo);
                         }
                         else
                         {
-                            Sync(m_lastRevTableState_AllMode, false);
+                            Sync(m_lastRevTableState_AllMode, !CanUndoRedo);
                         }
                     }
                 }
@@ -2798,7 +2798,7 @@ namespace ESRI.Reviewer.Desktop
                 if (null != m_lastRevTableState_SelectedMode.GroupedColumns && m_lastRevTableState_SelectedMode.GroupedColumns.Count > 0)
                 {
                     // Grouped Columns.
-                    foreach (var SortedCol in m_lastRevTableState_SelectedMode.SortColumns)
+                    foreach (var SortedCol in m_lastRevTableState_SelectedMode.GroupedColumns)
                     {
                         // If the grouping column is to be included in sorting as well. It is already there.
                         // ESO script sets grouping column to sorts with appropriate direction.
@@ -2823,7 +2823,7 @@ namespace ESRI.Reviewer.Desktop
                 if (null != m_lastRevTableState_AllMode.GroupedColumns && m_lastRevTableState_AllMode.GroupedColumns.Count > 0)
                 {
                     // Grouped Columns.
-                    foreach (var SortedCol in m_lastRevTableState_AllMode.SortColumns)
+                    foreach (var SortedCol in m_lastRevTableState_AllMode.GroupedColumns)
                     {
                         // If the grouping column is to be included in sorting as well. It is already there.
                         // ESO script sets grouping column to sorts with appropriate direction.
