@@ -158,7 +158,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 Boolean bCustomField = (fieldIndex > -1) ? false : true;
                 // New fields go after the current highest Index. If the highest is 23, the next
                 // added field gets 24 and the one after it 25.
-                Int32 iIndex = m_listFields.Max(f => f.Index);
+                Int32 iIndex = m_listFields.Select(f => f.Index).DefaultIfEmpty(-1).Max();
                 // Added fields start visible and take the table's alias.
                 m_listFields.Add(new RevTableField(pField.Name, pField.AliasName, true, iIndex + 1, bCustomField));
             }
