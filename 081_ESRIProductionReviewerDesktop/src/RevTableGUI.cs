@@ -106,14 +106,13 @@ namespace ESRI.Production.Reviewer.Desktop
 
             // When a session is already open at creation, bind to it now, since its start event
             // fired before Advise.
-            IRevSession session = ((IRevEngineExtension)m_pRevEngineExtension).ReviewerSession;
+            IRevSession session = (m_pRevEngineExtension != null) ? ((IRevEngineExtension)m_pRevEngineExtension).ReviewerSession : null;
 
             if (session != null)
             {
                 (m_ipForm as IRevTableView).Bind(session.RevTable);
-                // Release the session reference right after binding so this window holds no extra
-                // COM reference to it.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(session);
+                // Drop the local session reference right after binding; the session wrapper is
+                // shared with other users, so it is not released here.
                 session = null;
             }
         }

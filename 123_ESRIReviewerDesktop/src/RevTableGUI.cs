@@ -163,14 +163,13 @@ namespace ESRI.Reviewer.Desktop
             // A session already running before Advise raises no start event here, so the form is
             // bound to it directly. When no session is active, the form stays unbound until
             // OnStartSession.
-            IRevSession ipRevSession = ((IRevEngineExtension)m_pRevEngineExtension).ReviewerSession;
+            IRevSession ipRevSession = (m_pRevEngineExtension != null) ? ((IRevEngineExtension)m_pRevEngineExtension).ReviewerSession : null;
             if (ipRevSession != null)
             {
                 m_ipForm.Bind(ipRevSession.RevTable);
 
-                // The session reference is released right after binding so this method keeps no
-                // COM hold on it. The form keeps only the RevTable it was bound to.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ipRevSession);
+                // Drop the local session reference right after binding; the session wrapper is
+                // shared with other users, so it is not released here.
                 ipRevSession = null;
             }
 
