@@ -376,10 +376,12 @@ namespace ESRI.Production.Reviewer.Desktop
             //go to last cell
             if (m_blnEditing && iColumnIndex > -1)
             {
-                // This assumes the command left an active row. If the grid has no active row, this
-                // throws.
-                m_grid.ActiveRow.Cells[iColumnIndex].Activate();
-                this.m_grid.PerformAction(UltraGridAction.EnterEditMode);
+                // Edit mode is entered again only when the command left an active data row.
+                if (m_grid.ActiveRow != null && m_grid.ActiveRow.IsDataRow)
+                {
+                    m_grid.ActiveRow.Cells[iColumnIndex].Activate();
+                    this.m_grid.PerformAction(UltraGridAction.EnterEditMode);
+                }
             }
 
 
@@ -414,8 +416,11 @@ namespace ESRI.Production.Reviewer.Desktop
 
             if (m_blnEditing && iColumnIndex > -1)
             {
-                m_grid.ActiveRow.Cells[iColumnIndex].Activate();
-                this.m_grid.PerformAction(UltraGridAction.EnterEditMode);
+                if (m_grid.ActiveRow != null && m_grid.ActiveRow.IsDataRow)
+                {
+                    m_grid.ActiveRow.Cells[iColumnIndex].Activate();
+                    this.m_grid.PerformAction(UltraGridAction.EnterEditMode);
+                }
             }
         }
 
@@ -448,8 +453,11 @@ namespace ESRI.Production.Reviewer.Desktop
 
             if (m_blnEditing && iColumnIndex > -1)
             {
-                m_grid.ActiveRow.Cells[iColumnIndex].Activate();
-                this.m_grid.PerformAction(UltraGridAction.EnterEditMode);
+                if (m_grid.ActiveRow != null && m_grid.ActiveRow.IsDataRow)
+                {
+                    m_grid.ActiveRow.Cells[iColumnIndex].Activate();
+                    this.m_grid.PerformAction(UltraGridAction.EnterEditMode);
+                }
             }
         }
 
@@ -1228,7 +1236,7 @@ namespace ESRI.Production.Reviewer.Desktop
                         }
 
                         // for the category-specific commands.
-                        strKey = m_cstrCategoryCommandPrefix + record["REVIEWERCODE"].ToString();
+                        strKey = m_cstrSmartMenuCommandPrefix + record["REVIEWERCODE"].ToString();
                         if (this.m_dictTableCommands.ContainsKey(strKey))
                         {
                             // put a divider above a command even when there is no smart command available.
