@@ -572,8 +572,11 @@ namespace ESRI.Production.Reviewer.Desktop
             // Release references to COM objects
             this.m_ipGrid = null;
             // Going through the property releases the held selection and raises the selection
-            // events.
-            this.CurrentSelection = null;
+            // events; this happens only on an explicit Dispose call.
+            if (bDisposing)
+            {
+                this.CurrentSelection = null;
+            }
             
         }
 
