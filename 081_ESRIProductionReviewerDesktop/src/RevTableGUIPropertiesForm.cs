@@ -1137,10 +1137,10 @@ namespace ESRI.Production.Reviewer.Desktop
                 return;
             }
 
-            //if its an empty zoom factor then set to zero
+            //if its an empty zoom factor then set to the track bar minimum
             if (txtZoomFactor.Text.Length == 0)
             {
-                txtZoomFactor.Text = "0";
+                txtZoomFactor.Text = this.trackZoom.Minimum.ToString();
             }
 
             ClearError(txtZoomFactor);
