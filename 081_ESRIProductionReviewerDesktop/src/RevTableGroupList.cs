@@ -120,11 +120,11 @@ namespace ESRI.Production.Reviewer.Desktop
                     compareVal = (topLevelGroup.Value as IComparable).CompareTo(rtgr.Value as IComparable);
                 }
 
-                // Only exact -1 and 1 are tested, so this relies on CompareTo returning those
-                // values rather than any negative or positive number.
+                // Only the sign of compareVal is tested, so any negative or positive number
+                // returned by CompareTo is handled.
                 if (eSortOrder.Asc == groupSortOrder)
                 {
-                    if (-1 == compareVal)
+                    if (compareVal < 0)
                     {
                         insertLocation = i;
                         break;
@@ -132,7 +132,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 }
                 else
                 {
-                    if (1 == compareVal)
+                    if (compareVal > 0)
                     {
                         insertLocation = i;
                         break;

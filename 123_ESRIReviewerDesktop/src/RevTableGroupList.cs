@@ -124,7 +124,7 @@ namespace ESRI.Reviewer.Desktop
         // inserts before the first whose value is smaller. Equal values go after existing equals.
         if (sortOrder == eSortOrder.eAscending)
         {
-          if (result == -1)
+          if (result < 0)
           {
             index = i;
             break;
@@ -132,7 +132,7 @@ namespace ESRI.Reviewer.Desktop
         }
         else
         {
-          if (result == 1)
+          if (result > 0)
           {
             index = i;
             break;

@@ -223,7 +223,7 @@ namespace ESRI.Reviewer.Desktop
 
         if (eSort == eSortOrder.eAscending)
         {
-          if (result == -1)
+          if (result < 0)
           {
             index = i;
             break;
@@ -231,7 +231,7 @@ namespace ESRI.Reviewer.Desktop
         }
         else
         {
-          if (result == 1)
+          if (result > 0)
           {
             index = i;
             break;
