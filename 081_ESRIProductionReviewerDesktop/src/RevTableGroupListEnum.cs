@@ -85,9 +85,9 @@ namespace ESRI.Production.Reviewer.Desktop
         {
             while (null != m_CurrentRecord)
             {
-                // Descends into children whether or not the current group is expanded. The filter
-                // alone decides what is returned.
-                if (m_CurrentRecord.HasChildGroups)
+                // Descends into children only when the current group is expanded, or when collapsed
+                // groups are wanted too. The filter then decides what is returned.
+                if (m_CurrentRecord.HasChildGroups && (!m_blnExpandedOnly || m_CurrentRecord.Expanded))
                 {
                     m_CurrentRecord = m_CurrentRecord.ChildGroups[0];
                     if (IsNextValid(m_CurrentRecord))
