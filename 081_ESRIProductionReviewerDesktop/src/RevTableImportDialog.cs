@@ -58,14 +58,15 @@ namespace ESRI.Production.Reviewer.Desktop
 		#region Overloaded Methods
         /// <summary>
         /// Each showing starts with no origin session and no importer. Setting the current-format
-        /// radio runs its CheckedChanged handler, which creates a fresh current-format importer,
-        /// but only if the radio was not already checked. The dialog counts as canceled until OK
+        /// radio runs its CheckedChanged handler, which creates a fresh current-format importer;
+        /// the radio is cleared first so the handler always runs. The dialog counts as canceled until OK
         /// succeeds.
         /// </summary>
         public override void DoModal(int hWndParent)
         {
             this.m_ipRevOriginSession = null;
             m_ipRevTableImporter = null;
+            this.rbtnCurrentTableFormat.Checked = false;
             this.rbtnCurrentTableFormat.Checked = true;
 
             this.m_blnWasCanceled = true;
@@ -239,6 +240,8 @@ namespace ESRI.Production.Reviewer.Desktop
                 GxDialog.ObjectFilter = ipFilter;
                 GxDialog.DoModalOpen(this.Handle.ToInt32(), out ipEnumGxObject);
                 
+                if (ipEnumGxObject == null)
+                    return;
                 IGxObject ipGxObject = ipEnumGxObject.Next();
 
                 IGxObjectContainer ipGxObjectContainer = ipGxObject as IGxObjectContainer;
@@ -400,11 +403,16 @@ namespace ESRI.Production.Reviewer.Desktop
 
                         }
                         // The fallback takes the first session name. If the workspace has none,
-                        // this is null and the LoadRevSession calls below throw.
+                        // this is null and the selection is abandoned with a message.
                         if (ipRevSessionName == null) // if not versioned, or can't find session name with matching version name, just choose first
                         {
                             ipRevSessionNameEnumerator.Reset();
                             ipRevSessionName = ipRevSessionNameEnumerator.Next();
+                        }
+                        if (ipRevSessionName == null)
+                        {
+                            System.Windows.Forms.MessageBox.Show(ReviewerDesktopDotNet.WorkspaceHasNoSession, ReviewerDesktopDotNet.WorkspaceHasNoSessionCaption, System.Windows.Forms.MessageBoxButtons.OK);
+                            return;
                         }
 
                         // The admin workspace is used when it is known. Otherwise the data
@@ -433,6 +441,8 @@ namespace ESRI.Production.Reviewer.Desktop
                 GxDialog.ObjectFilter = ipFilter;
                 GxDialog.DoModalOpen(this.Handle.ToInt32(), out ipEnumGxObject);
 
+                if (ipEnumGxObject == null)
+                    return;
                 IGxObject ipGxObject = ipEnumGxObject.Next();
                 IGxObjectContainer ipGxObjectContainer = ipGxObject as IGxObjectContainer;
                 IGxDatabase ipGxDatabase = ipGxObjectContainer as IGxDatabase;
@@ -481,6 +491,10 @@ namespace ESRI.Production.Reviewer.Desktop
                         if (reviewerWorkspaceVersion == "10.0")
                         {
                             this.m_ipRevTableImporter = new RevCurrentTableImporterClass();
+                        }
+                        else
+                        {
+                            this.m_ipRevTableImporter = new RevOldTableImporterClass();
                         }
 
                         // The old-schema loader needs the admin interface of the session manager.
@@ -620,7 +634,7 @@ namespace ESRI.Production.Reviewer.Desktop
             GxDialog.ObjectFilter = ipFilter;
             GxDialog.Title = sTitle;
             GxDialog.DoModalOpen(this.Handle.ToInt32(), out ipEnumGxObject);
-            return ipEnumGxObject.Next();
+            return ipEnumGxObject == null ? null : ipEnumGxObject.Next();
         }
 
 		private void btnSQL_Click(object sender, System.EventArgs e)
@@ -638,6 +652,8 @@ namespace ESRI.Production.Reviewer.Desktop
                 }
                 else
                 {
+                    if (this.m_ipRevOriginSession == null)
+                        return;
                     ipTbl = ((ESRI.Production.Reviewer.Engine._IRevTableAccessTable)this.m_ipRevOriginSession.RevTable).getITable();
                 }
 

@@ -69,6 +69,7 @@ namespace ESRI.Reviewer.Desktop
         {
             m_ipRevOriginSession = null;
             m_ipRevTableImporter = null;
+            rbtnCurrentTableFormat.Checked = false;
             rbtnCurrentTableFormat.Checked = true;
             // Only a successful btnOK_Click clears this, so closing the window or pressing Cancel
             // leaves it set to true.
@@ -260,6 +261,8 @@ namespace ESRI.Reviewer.Desktop
                 ipGxDialog.ObjectFilter = ipGxObjectFilter;
                 ipGxDialog.DoModalOpen(this.Handle.ToInt32(), out ipEnumGxObject);
 
+                if (ipEnumGxObject == null)
+                    return;
                 IGxObject ipGxObject = ipEnumGxObject.Next();
                 IGxObjectContainer ipGxObjectContainer = ipGxObject as IGxObjectContainer;
                 IGxDatabase ipGxDatabase = ipGxObjectContainer as IGxDatabase;
@@ -312,6 +315,11 @@ namespace ESRI.Reviewer.Desktop
                         enumRevSessionName.Reset();
                         // Only the first session name in the workspace is loaded.
                         revSessionname = enumRevSessionName.Next();
+                        if (revSessionname == null)
+                        {
+                            MessageBox.Show(ReviewerDesktopDotNet.WorkspaceHasNoSession, ReviewerDesktopDotNet.WorkspaceHasNoSessionCaption, MessageBoxButtons.OK);
+                            return;
+                        }
                         m_ipRevOriginSession = ipSM.LoadRevSession(ipWorkSpace, revSessionname.ID, "", null);
 
                         Version = null;
@@ -451,6 +459,8 @@ namespace ESRI.Reviewer.Desktop
                 ipGxDialog.ObjectFilter = ipGxObjectFilter;
                 ipGxDialog.DoModalOpen(this.Handle.ToInt32(), out ipEnumGxObject);
 
+                if (ipEnumGxObject == null)
+                    return;
                 IGxObject ipGxObject = ipEnumGxObject.Next();
                 IGxObjectContainer ipGxObjectContainer = ipGxObject as IGxObjectContainer;
 
@@ -552,6 +562,8 @@ namespace ESRI.Reviewer.Desktop
                 }
                 else
                 {
+                    if (m_ipRevOriginSession == null)
+                        return;
                     ipTable = ((_IRevTableAccessTable)m_ipRevOriginSession.RevTable).getITable();
                 }
             }
