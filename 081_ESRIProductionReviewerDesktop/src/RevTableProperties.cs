@@ -136,12 +136,12 @@ namespace ESRI.Production.Reviewer.Desktop
                                 // Codes and labels come back as parallel arrays. Codes that are
                                 // not integers, are not defined in reviewerLifeCycleStatus, or
                                 // repeat an earlier code are skipped, and the first label wins.
-                                String[] codeStringArray = (String[])alCodeObjects;
+                                Object[] codeStringArray = (Object[])alCodeObjects;
                                 Object[] alStringArray = (Object[])alStringObjects;
                                 for (int i2 = 0; i2 < ctProperties; i2++)
                                 {
                                     int intCode;
-                                    if (Int32.TryParse(codeStringArray[i2], out intCode))
+                                    if (Int32.TryParse(Convert.ToString(codeStringArray[i2]), out intCode))
                                     {
                                         if (Enum.IsDefined(typeof(ESRI.Production.Engine.reviewerLifeCycleStatus), intCode))
                                         {

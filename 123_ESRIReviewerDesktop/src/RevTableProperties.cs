@@ -173,7 +173,7 @@ namespace ESRI.Reviewer.Desktop
                             ipPropertySet.GetAllProperties(out pvNames, out pvValues);
 
                             int count = ipPropertySet.Count;
-                            string[] propNames = (string[])pvNames;
+                            Object[] propNames = (Object[])pvNames;
                             Object[] propValues = (Object[])pvValues;
 
                             // The loop bound comes from Count and assumes the name and value
@@ -181,7 +181,7 @@ namespace ESRI.Reviewer.Desktop
                             for (int index2 = 0; index2 < count; index2++)
                             {
                                 int buffer;
-                                if (Int32.TryParse(propNames[index2], out buffer))
+                                if (Int32.TryParse(Convert.ToString(propNames[index2]), out buffer))
                                 {
                                     // Only names that parse as integers and match a defined
                                     // reviewerLifeCycleStatus value are kept. If a code appears
