@@ -64,7 +64,19 @@ namespace ESRI.Production.Reviewer.Desktop
                 {
                     // Any other IDataLayer is labeled by opening its data source, which can hit
                     // the workspace; a result that is not an IDataset gives an empty label.
-                    IDataset ds = (m_ipLayer as IDataLayer).DataSourceName.Open() as IDataset;
+                    IDataset ds = null;
+                    IDataLayer dataLayer = m_ipLayer as IDataLayer;
+                    if (dataLayer != null && dataLayer.DataSourceName != null)
+                    {
+                        try
+                        {
+                            ds = dataLayer.DataSourceName.Open() as IDataset;
+                        }
+                        catch (System.Runtime.InteropServices.COMException)
+                        {
+                            ds = null;
+                        }
+                    }
                     if (ds != null)
                     {
                         this.Text = ds.Name;

@@ -56,7 +56,19 @@ namespace ESRI.Production.Reviewer.Desktop
                 }
                 else
                 {
-                    IDataset ds = (m_ipLayer as IDataLayer).DataSourceName.Open() as IDataset;
+                    IDataset ds = null;
+                    IDataLayer dataLayer = m_ipLayer as IDataLayer;
+                    if (dataLayer != null && dataLayer.DataSourceName != null)
+                    {
+                        try
+                        {
+                            ds = dataLayer.DataSourceName.Open() as IDataset;
+                        }
+                        catch (System.Runtime.InteropServices.COMException)
+                        {
+                            ds = null;
+                        }
+                    }
                     if (ds != null)
                     {
                         this.Text = ds.Name + " " + string.Format(ReviewerDesktopDotNet.RevSamplingNodeWeight, m_iWeight.ToString());

@@ -64,7 +64,19 @@ namespace ESRI.Reviewer.Desktop
                 else
                 {
                     //DataLayers needs special treatment, get its DataSourceName and cast it to IDataset
-                    IDataset ipDS = (m_ipLayer as IDataLayer).DataSourceName.Open() as IDataset;
+                    IDataset ipDS = null;
+                    IDataLayer ipDataLayer = m_ipLayer as IDataLayer;
+                    if (ipDataLayer != null && ipDataLayer.DataSourceName != null)
+                    {
+                        try
+                        {
+                            ipDS = ipDataLayer.DataSourceName.Open() as IDataset;
+                        }
+                        catch (System.Runtime.InteropServices.COMException)
+                        {
+                            ipDS = null;
+                        }
+                    }
                     // If the data source does not open as an IDataset, the label is cleared.
                     if (ipDS != null)
                     {

@@ -61,7 +61,19 @@ namespace ESRI.Reviewer.Desktop
                 else
                 {
                     //DataLayers needs special treatment, get its DataSourceName and cast it to IDataset
-                    IDataset ipDS = (m_ipLayer as IDataLayer).DataSourceName.Open() as IDataset;
+                    IDataset ipDS = null;
+                    IDataLayer ipDataLayer = m_ipLayer as IDataLayer;
+                    if (ipDataLayer != null && ipDataLayer.DataSourceName != null)
+                    {
+                        try
+                        {
+                            ipDS = ipDataLayer.DataSourceName.Open() as IDataset;
+                        }
+                        catch (System.Runtime.InteropServices.COMException)
+                        {
+                            ipDS = null;
+                        }
+                    }
                     if (ipDS != null)
                     {
                         Text = ipDS.Name + " " + String.Format(ReviewerDesktopDotNet.RevSamplingNodeWeight, m_iWeight.ToString());
