@@ -178,7 +178,7 @@ namespace ESRI.Production.Reviewer.Desktop
 
             ESRI.ArcGIS.esriSystem.IExtensionManager extensionManager = this.m_ipApp as ESRI.ArcGIS.esriSystem.IExtensionManager;
             // Looks up the Reviewer extension by its class GUID. If it is not loaded,
-            // m_ipRevExtension stays null and OpenDataSource_Click fails in its finally block.
+            // m_ipRevExtension stays null and OpenDataSource_Click reports an error.
             ESRI.ArcGIS.esriSystem.IExtension ipExt = extensionManager.FindExtension("{4d8c99bc-5096-406c-b48a-0581399add77}");
             this.m_ipRevExtension = ipExt as IRevExtension;
         }
@@ -1932,12 +1932,13 @@ namespace ESRI.Production.Reviewer.Desktop
             }
             catch (Exception exc2)
             {
-                // Do nothing
+                ESRI.Production.Engine.ExceptionHandler.HandleException("Data Reviewer", exc2);
             }
             finally
             {
                 // assign the batch job back to null
-                m_ipRevExtension.CurrentBatchJob = null;
+                if (m_ipRevExtension != null)
+                    m_ipRevExtension.CurrentBatchJob = null;
             }
         }
     }	// end ReviewerInfragisticsStatusTreeView

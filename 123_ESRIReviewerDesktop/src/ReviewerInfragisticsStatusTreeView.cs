@@ -179,7 +179,7 @@ namespace ESRI.Reviewer.Desktop
 
             ESRI.ArcGIS.esriSystem.IExtensionManager extensionManager = this.m_ipApp as ESRI.ArcGIS.esriSystem.IExtensionManager;
             // Looks up the Reviewer extension by its class GUID. If it is not loaded,
-            // m_ipRevExtension stays null and OpenDataSource_Click fails in its finally block.
+            // m_ipRevExtension stays null and OpenDataSource_Click reports an error.
             ESRI.ArcGIS.esriSystem.IExtension ipExt = extensionManager.FindExtension("{4d8c99bc-5096-406c-b48a-0581399add77}");
             this.m_ipRevExtension = ipExt as IRevExtension;
         }
@@ -1950,12 +1950,13 @@ namespace ESRI.Reviewer.Desktop
             }
             catch (Exception exc2)
             {
-                // Do nothing
+                MessageBox.Show(ExceptionHelper.WriteInnerToOuter(exc2), "Data Reviewer");
             }
             finally
             {
                 // assign the batch job back to null
-                m_ipRevExtension.CurrentBatchJob = null;
+                if (m_ipRevExtension != null)
+                    m_ipRevExtension.CurrentBatchJob = null;
             }
         }
     }	// end ReviewerInfragisticsStatusTreeView
