@@ -490,10 +490,14 @@ namespace ESRI.Production.Reviewer.Desktop
 
         private void btnSaveBatch_Click(object sender, EventArgs e)
         {
-            flag = false;
-            ReviewerTree.HasBeenChanged = false;    //reset this flag
             if (ReviewerTreeHasChecks())
-                SaveBatchJobs();
+            {
+                if (SaveBatchJobs() == DialogResult.OK)
+                {
+                    flag = false;
+                    ReviewerTree.HasBeenChanged = false;    //reset this flag
+                }
+            }
             else
                 MessageBox.Show(ReviewerDesktopDotNet.BJMCannotSaveBJWithoutChecks, ReviewerDesktopDotNet.BJMCannotSaveBJWithoutChecksTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
@@ -681,6 +685,8 @@ namespace ESRI.Production.Reviewer.Desktop
                             {
                                 MessageBox.Show(ipUtil.LastError, ReviewerDesktopDotNet.ErrorOpeningBatchJobCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             }
+                            if (ipBatchJob == null)
+                                continue;
 
                             IRevBatchJobLoadError ipLoadError = ipBatchJob as IRevBatchJobLoadError;
                             IDeprecatedCheckCollection ipDep = ipBatchJob as IDeprecatedCheckCollection;

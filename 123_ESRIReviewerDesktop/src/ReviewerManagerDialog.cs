@@ -440,14 +440,14 @@ namespace ESRI.Reviewer.Desktop
 
         private void btnSaveBatch_Click(object sender, EventArgs e)
         {
-            // The dirty markers are cleared before the save runs. A save that is cancelled or
-            // fails still leaves the dialog marked clean.
-            flag = false;
-            ReviewerTree.HasBeenChanged = false;
-
+            // The dirty markers are cleared only when the save goes through.
             if (ReviewerTreeHasChecks())
             {
-                SaveBatchJobs();
+                if (SaveBatchJobs() == DialogResult.OK)
+                {
+                    flag = false;
+                    ReviewerTree.HasBeenChanged = false;
+                }
             }
             else
             {
@@ -771,6 +771,8 @@ namespace ESRI.Reviewer.Desktop
                                 MessageBox.Show(util.LastError, ReviewerDesktopDotNet.ErrorOpeningBatchJobCaption,
                                                 MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
+                            if (batchJob == null)
+                                continue;
                             IRevBatchJobLoadError revBatchJobLoadError = batchJob as IRevBatchJobLoadError;
                             IDeprecatedCheckCollection deprecatedCheckCollection = batchJob as IDeprecatedCheckCollection;
                             bool deprecatedCheckExists = false;
