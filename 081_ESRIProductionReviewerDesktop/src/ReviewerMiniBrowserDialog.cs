@@ -1047,7 +1047,7 @@ namespace ESRI.Production.Reviewer.Desktop
                         // property set. With no check-run infos it stays Unknown.
                         IPropertySet ipCheckRunInfos = ((ESRI.Production.Engine.IRevResultEnum2)m_ipRevResults).RevCheckRunInfos;
                         reviewerResultsContext context = reviewerResultsContext.reviewerResultsContext_Unknown;
-                        if (ipCheckRunInfos != null)
+                        if ((ipCheckRunInfos != null) && (ipCheckRunInfos.Count > 0))
                         {
                             // These arrays are replaced by GetAllProperties; they only give the
                             // out arguments an initial value.
@@ -1613,6 +1613,7 @@ namespace ESRI.Production.Reviewer.Desktop
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             // Both caches are refreshed so switching modes afterwards shows current data.
+            this.m_ipRevResults = null;
             this.RefreshRevTableSelection();
             this.RefreshMapSelectionOrig();
 
@@ -1900,8 +1901,8 @@ namespace ESRI.Production.Reviewer.Desktop
                     return;
                 }
 
-                // In zoom mode nothing more is done here; in flash mode the owning feature and
-                // then the result geometry are flashed.
+                // In zoom mode the result geometry is zoomed to unless the owning feature already
+                // was; in flash mode the owning feature and then the result geometry are flashed.
                 if (this.rbShowMode2.Checked)
                 {
                     // The feature shape is flashed with part re-initialisation off. When the parts
@@ -1918,6 +1919,8 @@ namespace ESRI.Production.Reviewer.Desktop
                     this.FlashTheGeometry(ipGeometry);
                     this.mbInitPartsBrowserFlash = true;
                 }
+                else if (!bInitializeParts)
+                    this.ZoomToGeometry(ipGeometry);
             }
             catch (System.Exception ex)
             {

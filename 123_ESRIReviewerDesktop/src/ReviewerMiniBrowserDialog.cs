@@ -1405,7 +1405,8 @@ namespace ESRI.Reviewer.Desktop
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            // The table selection is reloaded only if no results are cached.
+            // The cached results are cleared so the table selection is reloaded.
+            this.m_ipRevResults = null;
             this.RefreshRevTableSelection();
             this.RefreshMapSelectionOrig();
             if (this.ShowReviewerErrorsMode)
@@ -1703,6 +1704,8 @@ namespace ESRI.Reviewer.Desktop
                     this.mbInitPartsBrowserFlash = true;
                     #endregion
                 }
+                else if (bMovedAdded == false)
+                    this.ZoomToGeometry(ipGeometry);
             }
             catch(Exception)
             {
