@@ -176,9 +176,24 @@ namespace ESRI.Production.Reviewer.Desktop
 								// when the load throws.
 								return;
 							}
-							catch (Exception)
+							catch (Exception exc)
 							{
-
+								PLTSLogger.LogException("Exception loading session: ", exc);
+								mbIgnoreEvents = true;
+								chkStartStopSession.Checked = false;
+								btnChangeWorkspace.Enabled = true;
+								btnNewSession.Enabled = true;
+								btnOpenRevTableProps.Enabled = false;
+								cmbSessionID.Enabled = true;
+								cmbVersion.Enabled = true;
+								btnApply.Enabled = false;
+								mbIgnoreEvents = false;
+								this.Cursor = Cursors.Default;
+								System.Windows.Forms.MessageBox.Show(ReviewerDesktopDotNet.OpenSessionErrorMsg,
+																		ReviewerDesktopDotNet.OpenSessionErrorTitle,
+																		System.Windows.Forms.MessageBoxButtons.OK,
+																		System.Windows.Forms.MessageBoxIcon.Error);
+								return;
 							}
 						}
 						catch (System.UnauthorizedAccessException)

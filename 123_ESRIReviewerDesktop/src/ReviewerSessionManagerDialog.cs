@@ -492,6 +492,20 @@ namespace ESRI.Reviewer.Desktop
                             }
                             catch (Exception exce)
                             {
+                                PLTSLogger.LogException("Exception loading session: ", exce);
+                                mbIgnoreEvents = true;
+                                chkStartStopSession.Checked = false;
+                                btnChangeWorkspace.Enabled = true;
+                                btnNewSession.Enabled = true;
+                                btnOpenRevTableProps.Enabled = false;
+                                cmbSessionID.Enabled = true;
+                                cmbVersion.Enabled = true;
+                                btnApply.Enabled = false;
+                                mbIgnoreEvents = false;
+
+                                this.Cursor = Cursors.Default;
+                                System.Windows.Forms.MessageBox.Show(ReviewerDesktopDotNet.OpenSessionErrorMsg, ReviewerDesktopDotNet.OpenSessionErrorTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                return;
                             }
                         }
                         catch (System.UnauthorizedAccessException uexcep)
