@@ -53,9 +53,9 @@ namespace ESRI.Production.Reviewer.Desktop
                     try
                     {
                         // Loading passes the record's SessionID rather than the value read from
-                        // the combo. Any error is shown to the user, or silently ignored if it is
-                        // not a COMException. In either case m_ipRevSession keeps its previous
-                        // value, and the code below reads from it.
+                        // the combo. Any error is shown to the user. After a COMException
+                        // m_ipRevSession keeps its previous value, and the code below reads from
+                        // it; any other error ends Apply.
                         m_ipRevSession = m_ipRevSessionManager.LoadRevSession(m_ipReviewerWorkspace, m_ipRevAdminTableWorkspace, ipRecord.SessionID, "", null, null);
                     }
                     catch (COMException ipGeodatabaseException)
@@ -78,8 +78,13 @@ namespace ESRI.Production.Reviewer.Desktop
                             System.Windows.Forms.MessageBoxIcon.Error);
                         
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ReviewerDesktopDotNet.OpenSessionErrorMsg + Environment.NewLine + ex.Message,
+                            ReviewerDesktopDotNet.OpenSessionErrorTitle,
+                            System.Windows.Forms.MessageBoxButtons.OK,
+                            System.Windows.Forms.MessageBoxIcon.Error);
+                        return;
                     }
                 }
             }
@@ -159,9 +164,12 @@ namespace ESRI.Production.Reviewer.Desktop
             {
                 ipNewDefaultGUIs.Add(strGuid);
             }
-            // This always writes to m_ipRevEngineExtension's session, whether or not a session is
-            // started.
-            m_ipRevEngineExtension.ReviewerSession.DefaultCheckTypes = ipNewDefaultGUIs;
+            // This writes to the loaded session when no session is started, otherwise to
+            // m_ipRevEngineExtension's session.
+            if (!this.chkStartStopSession.Checked)
+                m_ipRevSession.DefaultCheckTypes = ipNewDefaultGUIs;
+            else
+                m_ipRevEngineExtension.ReviewerSession.DefaultCheckTypes = ipNewDefaultGUIs;
             
             //All the operations performed on the DescriptionTable suchas
             //Add, Delete, Modify have been queued.
@@ -639,7 +647,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     try
                     {
                         // A COMException returns after showing the message. Other exceptions are
-                        // swallowed, leaving m_ipRevSession as it was before.
+                        // passed to the outer handler.
                         m_ipRevSession = m_ipRevSessionManager.NewRevSession(
                             m_ipReviewerWorkspace, m_ipRevAdminTableWorkspace,
                             strVersion,
@@ -666,7 +674,8 @@ namespace ESRI.Production.Reviewer.Desktop
                     }
                     catch
                     {
-                        // nothing to do here.
+                        // handled by the outer handler.
+                        throw;
                     }
                 }
                 else
@@ -698,6 +707,7 @@ namespace ESRI.Production.Reviewer.Desktop
                     }
                     catch
                     {
+                        throw;
                     }
                 }
 

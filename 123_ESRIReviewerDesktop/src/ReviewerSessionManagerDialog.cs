@@ -982,6 +982,8 @@ namespace ESRI.Reviewer.Desktop
                     }
                     catch (Exception e2)
                     {
+                        System.Windows.Forms.MessageBox.Show(ReviewerDesktopDotNet.OpenSessionErrorMsg + Environment.NewLine + e2.Message, ReviewerDesktopDotNet.OpenSessionErrorTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        return;
                     }
                 }
             }
@@ -1038,13 +1040,16 @@ namespace ESRI.Reviewer.Desktop
             // Save defaults checks.
             IStringArray ipStringArray = new StrArrayClass();
             // The default-check GUIDs replace the session's whole list each time. An empty
-            // m_listDefaultGuids clears it. This line always goes through
-            // m_ipRevEngineExtension.ReviewerSession, whichever branch was taken above.
+            // m_listDefaultGuids clears it. Like the settings above, it goes to the loaded
+            // session when no session is started, otherwise to the extension's session.
             foreach (string sGuid in this.m_listDefaultGuids)
             {
                 ipStringArray.Add(sGuid);
             }
-            this.m_ipRevEngineExtension.ReviewerSession.DefaultCheckTypes = ipStringArray;
+            if (this.chkStartStopSession.Checked == false)
+                this.m_ipRevSession.DefaultCheckTypes = ipStringArray;
+            else
+                this.m_ipRevEngineExtension.ReviewerSession.DefaultCheckTypes = ipStringArray;
 
             if (this.m_ipRevAdminTableManager == null)
             {
@@ -1450,7 +1455,7 @@ namespace ESRI.Reviewer.Desktop
                     }
                     catch (Exception exce)
                     {
-                        
+                        throw;
                     }
                 }
                 else
@@ -1475,7 +1480,7 @@ namespace ESRI.Reviewer.Desktop
                     }
                     catch (Exception exce)
                     {
-                        
+                        throw;
                     }
                 }
 
