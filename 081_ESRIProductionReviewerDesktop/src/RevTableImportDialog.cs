@@ -357,10 +357,10 @@ namespace ESRI.Production.Reviewer.Desktop
                             if (ipAdminWksGxObj != null)
                             {
                                 IName ipAdminWksName = ipAdminWksGxObj.InternalObjectName;
-                                ipAdminWks = ipAdminWksName.Open() as IWorkspace;
 
                                 try
                                 {
+                                    ipAdminWks = ipAdminWksName.Open() as IWorkspace;
                                     // update cache
                                     ipRevSessionMgr.SetAdminWorkspace(ipWorkspace, ipAdminWks, null, null);
                                     MessageBox.Show(ReviewerDesktopDotNet.REVADMINWSUPDATEMSG, ReviewerDesktopDotNet.REVADMINWSUPDATECAPTION, MessageBoxButtons.OK);
@@ -524,10 +524,10 @@ namespace ESRI.Production.Reviewer.Desktop
                             if (ipAdminWksGxObj != null)
                             {
                                 IName ipAdminWksName = ipAdminWksGxObj.InternalObjectName;
-                                ipAdminWks = ipAdminWksName.Open() as IWorkspace;
 
                                 try
                                 {
+                                    ipAdminWks = ipAdminWksName.Open() as IWorkspace;
                                     // update cache
                                     ipRevSessionMgr.SetAdminWorkspace(ipWorkspace, ipAdminWks, null, null);
                                     MessageBox.Show(ReviewerDesktopDotNet.REVADMINWSUPDATEMSG, ReviewerDesktopDotNet.REVADMINWSUPDATECAPTION, MessageBoxButtons.OK);

@@ -782,9 +782,18 @@ namespace ESRI.Production.Reviewer.Desktop
             if (ipGxObject != null)
             {
                 ESRI.ArcGIS.esriSystem.IName ipWorkspaceName = ipGxObject.InternalObjectName;
-                // Open runs outside the try block. Any exception it raises is not handled by this
-                // method.
-                IWorkspace ipWorkspace = ipWorkspaceName.Open() as IWorkspace;
+                // Open runs in its own try block. Any exception it raises is reported and the
+                // method returns without changing the admin workspace.
+                IWorkspace ipWorkspace = null;
+                try
+                {
+                    ipWorkspace = ipWorkspaceName.Open() as IWorkspace;
+                }
+                catch (Exception ex)
+                {
+                    ExceptionHandler.HandleException("Data Reviewer", ex);
+                    return;
+                }
                 // The field and the label are updated before SetAdminWorkspace runs. They keep the
                 // new workspace even if that call fails.
                 m_ipRevAdminTableWorkspace = ipWorkspace;
