@@ -42,11 +42,14 @@ namespace ESRI.Production.Reviewer.Desktop
 		#region Class Data
 		private void menuItemDel_Click(object sender, System.EventArgs e)
 		{
-			foreach (UltraGridRow row in this.gridDescriptions.Selected.Rows)
+			List<UltraGridRow> selectedRows = new List<UltraGridRow>();
+			foreach (UltraGridRow selectedRow in this.gridDescriptions.Selected.Rows)
 			{
-				int rowIndex = row.Index;
-
-				this.gridDescriptions.Rows[rowIndex].Delete();
+				selectedRows.Add(selectedRow);
+			}
+			foreach (UltraGridRow row in selectedRows)
+			{
+				row.Delete();
 			}
 			this.gridDescriptions.Refresh();
 		}
@@ -781,6 +784,10 @@ namespace ESRI.Production.Reviewer.Desktop
 			ipGxDialog.DoModalOpen(this.Handle.ToInt32(), out ipEnumGxObject);
 
 			// Returns the first selected object. The caller must handle a null result.
+			if (ipEnumGxObject == null)
+			{
+				return null;
+			}
 			return ipEnumGxObject.Next();
 		}
 

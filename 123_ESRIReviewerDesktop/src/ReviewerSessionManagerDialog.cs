@@ -2088,12 +2088,16 @@ namespace ESRI.Reviewer.Desktop
 
         private void menuItemDel_Click(object sender, EventArgs e)
         {
-            // Each selected row is deleted by index, which goes through the grid's before and
-            // after row-deleted events and their queueing.
-            foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in this.gridDescriptions.Selected.Rows)
+            // The selected rows are copied first, since each delete changes the selection. Each
+            // delete goes through the grid's before and after row-deleted events and their queueing.
+            List<UltraGridRow> selectedRows = new List<UltraGridRow>();
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridRow selectedRow in this.gridDescriptions.Selected.Rows)
             {
-                int index = row.Index;
-                this.gridDescriptions.Rows[index].Delete();
+                selectedRows.Add(selectedRow);
+            }
+            foreach (UltraGridRow row in selectedRows)
+            {
+                row.Delete();
             }
             this.gridDescriptions.Refresh();
         }
@@ -2782,7 +2786,7 @@ namespace ESRI.Reviewer.Desktop
             gxDlg.DoModalOpen(this.Handle.ToInt32(), out gxObjEnum);
 
             // This returns the first selected item. The dialog is single-selection in practice.
-            return gxObjEnum.Next();
+            return gxObjEnum == null ? null : gxObjEnum.Next();
         }
 
         private void LoadDefaultChecks()
