@@ -113,6 +113,8 @@ namespace ESRI.Production.Reviewer.Desktop
 			while ((pLayerExisting = pEnumLayer.Next()) != null)
 			{
 				IFeatureLayer pFeatureLayer = pLayerExisting as IFeatureLayer;
+				if (pFeatureLayer.FeatureClass == null)
+					continue;
 				IFields pFields = pFeatureLayer.FeatureClass.Fields;
 
 				for (int j = 0; j < pFields.FieldCount; j++)

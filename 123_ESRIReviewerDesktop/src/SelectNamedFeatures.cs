@@ -109,6 +109,8 @@ namespace ESRI.Reviewer.Desktop
             while ((layer = enumLayer.Next()) != null)
             {
                 ESRI.ArcGIS.Carto.IFeatureLayer featLyr = layer as ESRI.ArcGIS.Carto.IFeatureLayer;
+                if (featLyr.FeatureClass == null)
+                    continue;
                 ESRI.ArcGIS.Geodatabase.IFields allFlds = featLyr.FeatureClass.Fields;
 
                 for (int i = 0; i < allFlds.FieldCount; i++)
