@@ -97,8 +97,8 @@ namespace System.Windows.Forms
         }
 
         /// <summary>
-        /// base.OnTextChanged is not called, so TextChanged handlers attached to this control are
-        /// not raised.
+        /// base.OnTextChanged is called after the flags are updated, so TextChanged handlers attached
+        /// to this control are raised.
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
@@ -121,6 +121,8 @@ namespace System.Windows.Forms
             {
                 m_blnNegativeExistFlag = true;
             }
+
+            base.OnTextChanged(e);
         }
 
         private void InitializeComponent()
