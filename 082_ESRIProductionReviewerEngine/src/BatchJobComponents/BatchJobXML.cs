@@ -158,7 +158,7 @@ namespace ESRI.Production.Reviewer.Engine.BatchJobComponents
         */
         public bool ContainsCheckTitle(string strCheckTitle)
         {
-            string xpath = string.Format(LookupXpath("ContainsCheckTitle"), strCheckTitle);
+            string xpath = string.Format(LookupXpath("ContainsCheckTitle").Replace("'{0}'", "{0}"), XPathLiteral(strCheckTitle));
             return (_dom.SelectNodes(xpath, ConstructNamespaces(_dom.NameTable)).Count > 0);
         }
         /*
@@ -443,6 +443,17 @@ namespace ESRI.Production.Reviewer.Engine.BatchJobComponents
         {
             Guid g = new Guid(guid);
             return g.ToString("B").ToUpper();
+        }
+
+        /// <summary>
+        /// Returns an XPath string expression that evaluates to the given text.
+        /// </summary>
+        private static string XPathLiteral(string value)
+        {
+            value = value ?? "";
+            if (value.IndexOf('\'') < 0) return "'" + value + "'";
+            if (value.IndexOf('"') < 0) return "\"" + value + "\"";
+            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
         }
         #endregion
 
