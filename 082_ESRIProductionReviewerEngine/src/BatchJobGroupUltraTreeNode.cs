@@ -47,17 +47,17 @@ namespace ESRI.Production.Reviewer.Engine
 		public BatchJobGroupUltraTreeNode(ref ICancelProcessDialog ipDisplay, IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
 			: this()
 		{
+			m_bRequireValidation = RequireValidation;
 			SetBatchJobAndGroup(ref ipDisplay, ipBatchJob, sGroupName);
 			m_sName = sGroupName;
-			m_bRequireValidation = RequireValidation;
 		}
 
 		public BatchJobGroupUltraTreeNode(IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
 			: this()
 		{
+			m_bRequireValidation = RequireValidation;
 			SetBatchJobAndGroup(ipBatchJob, sGroupName);
 			m_sName = sGroupName;
-			m_bRequireValidation = RequireValidation;
 		}
 
 		public BatchJobGroupUltraTreeNode(string sGroupName, bool ValidationRequired)
@@ -235,8 +235,9 @@ namespace ESRI.Production.Reviewer.Engine
 		{
 			if (m_bDisposed == false)
 			{
-				foreach (UltraTreeNode loop in Nodes)
+				for (int i = Nodes.Count - 1; i >= 0; --i)
 				{
+					UltraTreeNode loop = Nodes[i];
 					try
 					{
 						Nodes.RemoveAt(loop.Index);

@@ -48,17 +48,17 @@ namespace ESRI.Reviewer.Engine
         {
             // The group name is assigned after filling, replacing any name the fill took from the
             // job.
+            this.m_bRequireValidation = RequireValidation;
             SetBatchJobAndGroup(ref ipDisplay, ipBatchJob, sGroupName);
             this.m_sName = sGroupName;
-            this.m_bRequireValidation = RequireValidation;
         }
 
         public BatchJobGroupUltraTreeNode(IRevBatchJob ipBatchJob, string sGroupName, bool RequireValidation)
             : base()
         {
+            this.m_bRequireValidation = RequireValidation;
             SetBatchJobAndGroup(ipBatchJob, sGroupName);
             this.m_sName = sGroupName;
-            this.m_bRequireValidation = RequireValidation;
         }
 
         /// <summary>
@@ -238,12 +238,13 @@ namespace ESRI.Reviewer.Engine
         {
             if (!m_bDisposed)
             {
-                foreach (UltraTreeNode n in this.Nodes)
+                for (int i = this.Nodes.Count - 1; i >= 0; --i)
                 {
+                    UltraTreeNode n = this.Nodes[i];
                     try
                     {
-                        // Removing by index while looping over the same collection may throw; the
-                        // catch swallows that, and the finally disposes the node either way.
+                        // The loop runs backwards, as each pass removes a node; a failed removal
+                        // is swallowed, and the finally disposes the node either way.
                         this.Nodes.RemoveAt(n.Index);
 
                     }
