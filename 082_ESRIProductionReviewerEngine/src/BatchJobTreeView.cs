@@ -314,9 +314,9 @@ namespace ESRI.Production.Reviewer.Engine
                         }
                     }
                 }
-                m_bSuppressDirty = false;
-                ((BatchJobGroupUltraTreeNode)Nodes[newIndex]).SetChecked(CheckState.Checked);
                 m_bSuppressDirty = true;
+                ((BatchJobGroupUltraTreeNode)Nodes[newIndex]).SetChecked(CheckState.Checked);
+                m_bSuppressDirty = false;
 
                 // Each group that is added makes the default job out of date, so it is marked
                 // dirty when default jobs are shown.
@@ -343,14 +343,16 @@ namespace ESRI.Production.Reviewer.Engine
         public void RemoveSelected()
         {
             UltraTreeNode ultDefaultNode = GetDefaultNode();
-            foreach (UltraTreeNode ultGroupNode in this.Nodes)
+            for (int i = this.Nodes.Count - 1; i >= 0; i--)
             {
-                if (ultGroupNode == ultDefaultNode || ultGroupNode.Parent == ultDefaultNode)
+                UltraTreeNode ultGroupNode = this.Nodes[i];
+                if (ultGroupNode == ultDefaultNode || (ultDefaultNode != null && ultGroupNode.Parent == ultDefaultNode))
                 {
                     continue;
                 }
-                foreach (UltraTreeNode ultCheckOrGroupNode in ultGroupNode.Nodes)
+                for (int j = ultGroupNode.Nodes.Count - 1; j >= 0; j--)
                 {
+                    UltraTreeNode ultCheckOrGroupNode = ultGroupNode.Nodes[j];
                     if (ultCheckOrGroupNode as RevCheckUltraTreeNode != null)
                     {
                         // remove from batch job
@@ -389,10 +391,12 @@ namespace ESRI.Production.Reviewer.Engine
         /// </summary>
         public void RemoveAllBatchJobs()
         {
-            foreach (UltraTreeNode ultGroupNode in this.Nodes)
+            for (int i = this.Nodes.Count - 1; i >= 0; i--)
             {
-                foreach (UltraTreeNode ultCheckOrGroupNode in ultGroupNode.Nodes)
+                UltraTreeNode ultGroupNode = this.Nodes[i];
+                for (int j = ultGroupNode.Nodes.Count - 1; j >= 0; j--)
                 {
+                    UltraTreeNode ultCheckOrGroupNode = ultGroupNode.Nodes[j];
                     if (ultCheckOrGroupNode as RevCheckUltraTreeNode != null)
                     {
                         // remove from batch job
@@ -431,7 +435,8 @@ namespace ESRI.Production.Reviewer.Engine
         {
             IRevBatchJob ipBatchJob = new RevBatchJobClass();
 
-            if (m_ipDepCheckColl != null &&
+            if ((this.Nodes == null || this.Nodes.Count == 0) &&
+                m_ipDepCheckColl != null &&
                 m_ipDepCheckColl.DeprecatedCheckCount > 0)
             {
                 for (int i = 0; i < m_ipDepCheckColl.DeprecatedCheckCount; i++)
@@ -474,8 +479,8 @@ namespace ESRI.Production.Reviewer.Engine
                 }
             }
 
-            // When the tree has nodes, the deprecated checks are added a second time here after
-            // the active checks.
+            // When the tree has nodes, the deprecated checks are added here after the active
+            // checks.
             if (this.m_ipDepCheckColl != null && this.m_ipDepCheckColl.DeprecatedCheckCount > 0)
             {
                 for (int i = 0; i < m_ipDepCheckColl.DeprecatedCheckCount; i++)
@@ -750,6 +755,10 @@ namespace ESRI.Production.Reviewer.Engine
             string sCleanNode = ReviewerEngineDotNet.BatchJobDefaultCleanNodeText;
 
             BatchJobGroupUltraTreeNode ultBJNode = GetDefaultNode();
+            if (ultBJNode == null)
+            {
+                return;
+            }
 
             ultBJNode.Text = sCleanNode;
 

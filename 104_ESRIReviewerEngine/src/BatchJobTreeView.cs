@@ -286,9 +286,9 @@ namespace ESRI.Reviewer.Engine
                 //Have to do the following since the previous check items were causing nodes to display
                 //twice during Data Complex check loading. Looks like the check work might go away at 
                 //run-time anyway, but we do need them at design-time and for the save/load issue
-                m_bSuppressDirty = false;
-                ((BatchJobGroupUltraTreeNode) Nodes[index]).SetChecked(CheckState.Checked);
                 m_bSuppressDirty = true;
+                ((BatchJobGroupUltraTreeNode) Nodes[index]).SetChecked(CheckState.Checked);
+                m_bSuppressDirty = false;
 
                 if (m_bCalculateDefaultBatchJobs)
                     SetDefaultDirty();
@@ -313,14 +313,16 @@ namespace ESRI.Reviewer.Engine
             UltraTreeNode defaultNode = GetDefaultNode();
             // The default group is skipped, so its checks are never removed here and it never
             // appears in the batch jobs built from the tree.
-            foreach (UltraTreeNode node in Nodes)
+            for (int i = Nodes.Count - 1; i >= 0; i--)
             {
+                UltraTreeNode node = Nodes[i];
                 if (node != defaultNode)
                 {
-                    if (node.Parent != defaultNode)
+                    if (defaultNode == null || node.Parent != defaultNode)
                     {
-                        foreach (UltraTreeNode childNode in node.Nodes)
+                        for (int j = node.Nodes.Count - 1; j >= 0; j--)
                         {
+                            UltraTreeNode childNode = node.Nodes[j];
                             RevCheckUltraTreeNode revNode = childNode as RevCheckUltraTreeNode;
                             if (revNode != null)
                             {
@@ -360,10 +362,12 @@ namespace ESRI.Reviewer.Engine
 
         public void RemoveAllBatchJobs()
         {
-            foreach (UltraTreeNode node in Nodes)
+            for (int i = Nodes.Count - 1; i >= 0; i--)
             {
-                foreach (UltraTreeNode childNode in node.Nodes)
+                UltraTreeNode node = Nodes[i];
+                for (int j = node.Nodes.Count - 1; j >= 0; j--)
                 {
+                    UltraTreeNode childNode = node.Nodes[j];
                     RevCheckUltraTreeNode revNode = childNode as RevCheckUltraTreeNode;
                     if (revNode != null)
                     {
@@ -397,7 +401,7 @@ namespace ESRI.Reviewer.Engine
             // caller always gets them back.
             IRevBatchJob batchJob = new RevBatchJobClass();
 
-            if (m_ipDepCheckColl != null && m_ipDepCheckColl.DeprecatedCheckCount > 0)
+            if ((Nodes == null || Nodes.Count == 0) && m_ipDepCheckColl != null && m_ipDepCheckColl.DeprecatedCheckCount > 0)
             {
                 for (int i = 0; i < m_ipDepCheckColl.DeprecatedCheckCount; ++i)
                 {
@@ -646,8 +650,9 @@ namespace ESRI.Reviewer.Engine
             {
                 string cleanNodeText = ReviewerEngineDotNet.BatchJobDefaultCleanNodeText;
                 BatchJobGroupUltraTreeNode defaultNode = GetDefaultNode();
-                // This assumes the default node exists. GetDefaultNode returns null when default
-                // batch jobs are off or no default node is in the tree.
+                // GetDefaultNode returns null when default batch jobs are off.
+                if (defaultNode == null)
+                    return;
                 defaultNode.Text = cleanNodeText;
                 defaultNode.SetEmpty();
                 IRevBatchJob ipBatchJob = m_ipUtils.GetDefaultBatchJob(m_ipRegistry, m_ipSession.DefaultCheckTypes);
