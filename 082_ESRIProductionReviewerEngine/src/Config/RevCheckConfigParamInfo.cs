@@ -115,7 +115,7 @@ namespace ESRI.Production.Reviewer.Engine.Config
             foreach (var param in rcpiFromValuesNoChildren) { m_checkParams.Add(param); }
 
             var rcpiListFromValues = GetConfigParamsFromValues(
-                dom.SelectNodes("//ConfigProperties/PropertyArray/PropertySetProperty[Value/*]"));
+                dom.SelectNodes("//RevCheckConfig/ConfigProperties/PropertyArray/PropertySetProperty[Value/*]"));
             foreach (var param in rcpiListFromValues) { m_checkParams.Add(param); }
         }
 

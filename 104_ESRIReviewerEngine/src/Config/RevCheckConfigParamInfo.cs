@@ -102,7 +102,7 @@ namespace ESRI.Reviewer.Engine.Config
             }
 
             // Next get the nested params (like a check config or error conditions)
-            foreach (RevCheckParamInfo rpInfo in GetConfigParamsFromValues(dom.SelectNodes("//ConfigProperties/PropertyArray/PropertySetProperty[Value/*]")))
+            foreach (RevCheckParamInfo rpInfo in GetConfigParamsFromValues(dom.SelectNodes("//RevCheckConfig/ConfigProperties/PropertyArray/PropertySetProperty[Value/*]")))
             {
                 m_checkParams.Add(rpInfo);
             }
