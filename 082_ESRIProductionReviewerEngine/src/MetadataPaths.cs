@@ -100,7 +100,7 @@ namespace ESRI.Production.Reviewer.Engine
                 int lastIndex = productionAppPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar); // get rid of server as we see "bin"
                 // Substring keeps only the text before the last separator, so the final folder
                 // (the "bin" equivalent) is dropped.
-                productionAppPath = productionAppPath.Substring(0, lastIndex - 1);
+                productionAppPath = productionAppPath.Substring(0, lastIndex);
 
                 InstallPath = Path.Combine(productionAppPath, "Server");
                 AppDataPath = plts.GetDirectoryPath(productionDirectoryPath.commonApplicationData);

@@ -63,9 +63,9 @@ namespace ESRI.Reviewer.Engine
                 if (s.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                     s = s.Substring(0, s.Length - System.IO.Path.DirectorySeparatorChar.ToString().Length);
                 int index = s.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-                // Cuts at index - 1, so it also drops the character just before the last
-                // separator. With no separator left, index is -1 and Substring throws.
-                s = s.Substring(0, index - 1);
+                // Cuts at the last separator, so the final folder is dropped. With no separator
+                // left, index is -1 and Substring throws.
+                s = s.Substring(0, index);
 
                 InstallPath = System.IO.Path.Combine(s, "Server");
                 AppDataPath = sysUtils.GetDirectoryPath(reviewerDirectoryPath.reviewerConfig);
