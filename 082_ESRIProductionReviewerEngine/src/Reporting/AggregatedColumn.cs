@@ -163,7 +163,8 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
         /// <returns>Total value of Report Row</returns>
         public override System.Object GetTotal(TotalRow ReportRow)
         {
-            // Rows under a parent add up the values already computed in their sibling rows. Total
+            // Rows under a parent add up the values already computed in their sibling rows, except
+            // distinct counts, which pool the raw rows of the sibling groups. Total
             // rows among the siblings are skipped so that subtotals are not counted twice. For
             // example, siblings 3 and 4 with a total row give 7.
             if (!CanTotal)
@@ -173,6 +174,21 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                 int childCount = ReportRow.ParentRow.ChildRowCount;
                 if (0 < childCount)
                 {
+                    if (m_eAggregateFunction == reportAggregateFunctions.reportAFDistinct)
+                    {
+                        List<System.Data.DataRow> siblingRows = null;
+                        for (int i = 0; i < childCount; i++)
+                        {
+                            GroupRow childGroup = ReportRow.ParentRow.ChildRow(i) as GroupRow;
+                            if (childGroup == null)
+                                continue;
+                            if (siblingRows == null)
+                                siblingRows = new List<System.Data.DataRow>();
+                            siblingRows.AddRange(HasFilter ? GetFilteredRows(childGroup) : childGroup.Data.AsEnumerable());
+                        }
+                        if (siblingRows != null)
+                            return this.ConvertValue(this.GetDistinctCount(siblingRows));
+                    }
                     double childTotal = 0;
                     for (int i = 0; i < childCount; i++)
                     {

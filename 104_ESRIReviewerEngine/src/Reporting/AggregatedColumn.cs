@@ -243,12 +243,27 @@ namespace ESRI.Reviewer.Engine.Reporting
                 }
             }
 
-            // A subtotal adds the values of its parent's non-total children. Whatever the
-            // aggregate function, the children's values are summed rather than recomputed.
+            // A subtotal adds the values of its parent's non-total children, except distinct
+            // counts, which pool the raw rows of the sibling groups.
             int nChildRows = ReportRow.ParentRow.ChildRowCount;
 
             if (0 < nChildRows)
             {
+                if (reportAggregateFunctions.reportAFDistinct == this.m_eAggregateFunction)
+                {
+                    List<System.Data.DataRow> siblingRows = null;
+                    for (int i = 0; i < nChildRows; i++)
+                    {
+                        GroupRow childGroup = ReportRow.ParentRow.ChildRow(i) as GroupRow;
+                        if (null == childGroup)
+                            continue;
+                        if (null == siblingRows)
+                            siblingRows = new List<System.Data.DataRow>();
+                        siblingRows.AddRange(HasFilter ? GetFilteredRows(childGroup) : childGroup.Data.AsEnumerable());
+                    }
+                    if (null != siblingRows)
+                        return ConvertValue(GetDistinctCount(siblingRows));
+                }
                 double value = 0.0;
                 for (int i = 0; i < nChildRows; i++)
                 {
