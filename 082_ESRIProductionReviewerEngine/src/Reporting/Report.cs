@@ -160,7 +160,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
       // here.
       m_dictProperties.Add("USER", Environment.UserName);
       m_dictProperties.Add("DATETIME", DateTime.Now.ToString("g"));
-      m_dictProperties.Add("WORKSPACELOCATION", this.DataSource.WorkspacePath);
+      m_dictProperties.Add("WORKSPACELOCATION", this.DataSource != null ? this.DataSource.WorkspacePath : "");
     }
 
     #region Row Methods
@@ -219,9 +219,9 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
       if (row is GroupRow)
       {
         GroupRow groupRow = row as GroupRow;
-        // The loop index runs against ChildRowCount, which may change while the recursive
-        // RemoveRow detaches children from this row.
-        for (int i = 0; i < groupRow.ChildRowCount; i++)
+        // The loop runs backwards, because the recursive RemoveRow detaches children from
+        // this row and ChildRowCount shrinks as it goes.
+        for (int i = groupRow.ChildRowCount - 1; i >= 0; i--)
         {
           Row childRow = groupRow.ChildRow(i);
           if (childRow != null)

@@ -188,8 +188,8 @@ namespace ESRI.Reviewer.Engine.Reporting
             m_dictProperties.Add("USER", System.Environment.UserName);
             DateTime dtNow = System.TimeZoneInfo.ConvertTimeToUtc(System.DateTime.Now);
             m_dictProperties.Add("DATETIME", dtNow.ToString("g"));
-            // If the data source failed to load above, DataSource is null and this line throws.
-            m_dictProperties.Add("WORKSPACELOCATION", DataSource.WorkspacePath);
+            // If the data source failed to load above, DataSource is null and the location is empty.
+            m_dictProperties.Add("WORKSPACELOCATION", DataSource != null ? DataSource.WorkspacePath : "");
         }
         #endregion
 
@@ -234,9 +234,9 @@ namespace ESRI.Reviewer.Engine.Reporting
             if (row is GroupRow)
             {
                 GroupRow group = row as GroupRow;
-                // Each recursive call detaches the child from this group; if that shrinks
-                // ChildRowCount, the rising index skips every other child.
-                for (int i = 0; i < group.ChildRowCount; i++)
+                // Each recursive call detaches the child from this group and shrinks
+                // ChildRowCount, so the index runs backwards.
+                for (int i = group.ChildRowCount - 1; i >= 0; i--)
                 {
                     Row child = group.ChildRow(i);
                     if (null != child)
