@@ -67,7 +67,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                 m_lstRelationships = lstRelationships;
 
             m_ipWorkspace = ipWorkspace;
-            m_dictTableToFields = dictTableToFields;
+            m_dictTableToFields = new Dictionary<string, List<string>>(dictTableToFields, StringComparer.OrdinalIgnoreCase);
 
             //Need to validate table and fields to make sure query def works to populate grid correctly
             foreach (KeyValuePair<string, List<string>> tableToFields in m_dictTableToFields)
@@ -380,7 +380,7 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             if (0 < m_strFilter.Length)
             {
                 if (0 < strWhereClause.Length)
-                    strWhereClause = strWhereClause + " AND " + m_strFilter;
+                    strWhereClause = strWhereClause + " AND (" + m_strFilter + ")";
                 else
                     strWhereClause = m_strFilter;
             }
@@ -495,10 +495,10 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
             if (string.IsNullOrEmpty(strFullyQualifiedFieldName))
                 throw new System.Exception(String.Format(ESRI.Production.Reviewer.Engine.ReviewerEngineDotNet.ReportingNullParameter, "strTableName"));
 
-            // The text before the first '.' is the table; a name with no '.' makes Substring throw
+            // The text before the last '.' is the table; a name with no '.' makes Substring throw
             // an out-of-range exception instead of the error messages above.
-            string strTableName = strFullyQualifiedFieldName.Substring(0, strFullyQualifiedFieldName.IndexOf("."));
-            string strFieldName = strFullyQualifiedFieldName.Substring(strFullyQualifiedFieldName.IndexOf(".") + 1);
+            string strTableName = strFullyQualifiedFieldName.Substring(0, strFullyQualifiedFieldName.LastIndexOf("."));
+            string strFieldName = strFullyQualifiedFieldName.Substring(strFullyQualifiedFieldName.LastIndexOf(".") + 1);
 
             return FieldType(strTableName, strFieldName);
         }

@@ -81,7 +81,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             }
 
             m_ipWorkspace = ipWorkspace;
-            m_dictTableToFields = dictTableToFields;
+            m_dictTableToFields = new Dictionary<string, List<string>>(dictTableToFields, StringComparer.OrdinalIgnoreCase);
 
             foreach (KeyValuePair<string, List<string>> kvp in m_dictTableToFields)
             {
@@ -422,13 +422,13 @@ namespace ESRI.Reviewer.Engine.Reporting
                 }
             }
 
-            // The user filter is added after the joins with AND, but it is not wrapped in
-            // parentheses, so a filter that uses OR mixes with the join conditions.
+            // The user filter is added after the joins with AND, wrapped in parentheses so a
+            // filter that uses OR does not mix with the join conditions.
             if (0 < m_strFilter.Length)
             {
                 if (0 < strWhere.Length)
                 {
-                    strWhere = strWhere + " AND " + m_strFilter;
+                    strWhere = strWhere + " AND (" + m_strFilter + ")";
                 }
                 else
                 {
@@ -576,10 +576,10 @@ namespace ESRI.Reviewer.Engine.Reporting
                 throw new Exception(string.Format(ReviewerEngineDotNet.ReportingNullParameter, "strTableName"));
             }
 
-            // The name is split at the first dot. For example, "A.ID" gives table "A" and field
-            // "ID"; a name with no dot makes IndexOf return -1, and Substring throws.
-            string strTableName = strFullyQualifiedFieldName.Substring(0, strFullyQualifiedFieldName.IndexOf("."));
-            string strFieldName = strFullyQualifiedFieldName.Substring(strFullyQualifiedFieldName.IndexOf(".") + 1);
+            // The name is split at the last dot. For example, "A.ID" gives table "A" and field
+            // "ID"; a name with no dot makes LastIndexOf return -1, and Substring throws.
+            string strTableName = strFullyQualifiedFieldName.Substring(0, strFullyQualifiedFieldName.LastIndexOf("."));
+            string strFieldName = strFullyQualifiedFieldName.Substring(strFullyQualifiedFieldName.LastIndexOf(".") + 1);
 
             return FieldType(strTableName, strFieldName);
         }
