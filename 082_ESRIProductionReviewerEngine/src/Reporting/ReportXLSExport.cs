@@ -102,9 +102,9 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 
             int iVisibleColumns = VisibleColumnCount(report);
 
-            // The sheet name comes from SHORTTITLE, so two reports with the same short title in
-            // one export will collide here.
-            xlsReportWorksheet = workBook.Worksheets.Add(report.GetProperty("SHORTTITLE"));
+            // The sheet name comes from SHORTTITLE; a repeated short title in one export gets a
+            // numbered suffix so each sheet name stays distinct.
+            xlsReportWorksheet = workBook.Worksheets.Add(UniqueSheetName(workBook, report.GetProperty("SHORTTITLE")));
             
             // Width is in 1/256ths of a character, so 1024 gives a spacer about four characters
             // wide.
@@ -450,6 +450,20 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 
 
         #region Helper Methods
+        /// <summary>
+        /// Returns strName, or strName with a numbered suffix when a sheet of that name already exists.
+        /// </summary>
+        private string UniqueSheetName(Infragistics.Excel.Workbook workBook, string strName)
+        {
+            string strCandidate = strName;
+            for (int i = 2; null != strCandidate && workBook.Worksheets.Cast<Infragistics.Excel.Worksheet>().Any(w => string.Equals(w.Name, strCandidate, StringComparison.OrdinalIgnoreCase)); ++i)
+            {
+                string strSuffix = " (" + i.ToString() + ")";
+                strCandidate = strName.Substring(0, Math.Min(strName.Length, 31 - strSuffix.Length)) + strSuffix;
+            }
+            return strCandidate;
+        }
+
         /// <summary>
         /// A null report counts as zero visible columns instead of throwing.
         /// </summary>

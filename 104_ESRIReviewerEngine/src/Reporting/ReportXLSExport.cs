@@ -116,7 +116,7 @@ namespace ESRI.Reviewer.Engine.Reporting
             string strLongTitle = report.GetProperty("LONGTITLE");
 
             //  Create the spreadsheet.
-            Worksheet workSheet = workBook.Worksheets.Add(report.GetProperty("SHORTTITLE"));
+            Worksheet workSheet = workBook.Worksheets.Add(UniqueSheetName(workBook, report.GetProperty("SHORTTITLE")));
 
             // Setting the first column width to a large value.
             workSheet.Columns[0].Width = 1024;
@@ -476,6 +476,20 @@ namespace ESRI.Reviewer.Engine.Reporting
                 // Keep track of the number of rows we added.
                 iWorkbookRows++;
             }
+        }
+
+        /// <summary>
+        /// Returns strName, or strName with a numbered suffix when a sheet of that name already exists.
+        /// </summary>
+        private string UniqueSheetName(Workbook workBook, string strName)
+        {
+            string strCandidate = strName;
+            for (int i = 2; null != strCandidate && workBook.Worksheets.Cast<Worksheet>().Any(w => string.Equals(w.Name, strCandidate, StringComparison.OrdinalIgnoreCase)); ++i)
+            {
+                string strSuffix = " (" + i.ToString() + ")";
+                strCandidate = strName.Substring(0, Math.Min(strName.Length, 31 - strSuffix.Length)) + strSuffix;
+            }
+            return strCandidate;
         }
 
         /// <summary>
