@@ -910,23 +910,6 @@ namespace ESRI.Production.Reviewer.Engine
             string filename = ipBatchJob.Info.BatchJobName;
             msLastError = "";
 
-            // if the file exists kill it
-            if (File.Exists(filename))
-            {
-                try
-                {
-                    // The old file is removed before anything is written, so a failed write leaves
-                    // no file at that path.
-                    File.Delete(filename);
-                }
-                catch (System.IO.IOException)
-                {
-                    // An IOException while deleting returns silently with LastError still empty.
-                    // Other exceptions from Delete propagate.
-                    return;
-                }
-            }
-
 
             IStream pStream = null;
             IXMLWriter pWriter = null;
@@ -967,6 +950,24 @@ namespace ESRI.Production.Reviewer.Engine
                 }
 
                 pWriter.WriteEndTag();
+
+                // if the file exists kill it
+                if (File.Exists(filename))
+                {
+                    try
+                    {
+                        // The old file is removed only after the job has been serialized, so a
+                        // failed disk write leaves no file at that path.
+                        File.Delete(filename);
+                    }
+                    catch (System.IO.IOException e)
+                    {
+                        // An IOException while deleting is recorded in LastError and nothing is
+                        // written. Other exceptions from Delete propagate.
+                        msLastError = "Error deleting existing batch file: " + e.Message;
+                        return;
+                    }
+                }
 
                 try
                 {

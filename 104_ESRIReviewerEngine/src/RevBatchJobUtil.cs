@@ -610,27 +610,13 @@ namespace ESRI.Reviewer.Engine
             }
         }
         /// <summary>
-        /// Writes to the path in ipBatchJob.Info.BatchJobName, deleting any existing file first.
+        /// Writes to the path in ipBatchJob.Info.BatchJobName, replacing any existing file once the job is serialized.
         /// </summary>
         public void Save(IRevBatchJob ipBatchJob)
 		{
 		    string batchJobFileName = ipBatchJob.Info.BatchJobName;
 			//Clear last error
 			msLastError = "";
-
-			//Try to delete the BJF if it is already exists
-			if (File.Exists(batchJobFileName))
-			{
-				try
-				{
-					File.Delete(batchJobFileName);
-				}
-				catch (IOException)
-				{
-                    //We shouldn't throw this, but just check the last error
-					return;
-				}
-			}
 
 			//Create ESRI objects
             IStream ipStream = null;
@@ -639,8 +625,8 @@ namespace ESRI.Reviewer.Engine
 
 			try
 			{
-				// The document is built in a memory blob and written to disk only once complete,
-				// after the old file has already been deleted.
+				// The document is built in a memory blob and written to disk only once complete;
+				// the old file is deleted just before that write.
 				ipStream = new MemoryBlobStreamClass();
 				ipWriter = new XMLWriterClass();
 				ipSerializer = new XMLSerializerClass();
@@ -667,6 +653,21 @@ namespace ESRI.Reviewer.Engine
 					throw new ApplicationException("There was an IO exception writing the batch job(s) to '" + batchJobFileName + "'", xwe);
 				}
 				ipWriter.WriteEndTag();
+
+				//Try to delete the BJF if it is already exists, now that the job is serialized
+				if (File.Exists(batchJobFileName))
+				{
+					try
+					{
+						File.Delete(batchJobFileName);
+					}
+					catch (IOException ex)
+					{
+						//We shouldn't throw this, but just check the last error
+						msLastError = "Error deleting existing batch file: " + ex.Message;
+						return;
+					}
+				}
 
 				//Save the writing stream to disk
 				try
