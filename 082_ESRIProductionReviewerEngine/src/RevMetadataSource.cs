@@ -161,7 +161,8 @@ namespace ESRI.Production.Reviewer.Engine
                                 var aFileInfo = shpDir.GetFiles(m_sMetadataSourceName + '*');
                                 foreach (FileInfo fileInfo in aFileInfo)
                                 {
-                                    if (fileInfo.Extension.ToUpper() == c_s_shpExtension)
+                                    if (fileInfo.Extension.ToUpper() == c_s_shpExtension &&
+                                        string.Equals(Path.GetFileNameWithoutExtension(fileInfo.Name), m_sMetadataSourceName, StringComparison.OrdinalIgnoreCase))
                                     {
                                         // A shapefile hit returns at once and skips the
                                         // qualified-name and containing-dataset steps below.
@@ -377,7 +378,7 @@ namespace ESRI.Production.Reviewer.Engine
             string sReturnValue = "";
 
             // The ENCRYPTED_PASSWORD entry, up to and including its ';', is removed so it does not
-            // end up in the file name. This expects a ';' after that entry.
+            // end up in the file name. A last entry without a ';' is removed to the end.
             var sConnectionString = ((ipWorkspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
             var iIndex = sConnectionString.IndexOf("ENCRYPTED_PASSWORD");
             int iEndIndex = -1;
@@ -385,6 +386,10 @@ namespace ESRI.Production.Reviewer.Engine
             if (iIndex >= 0)
             {
                 iEndIndex = sConnectionString.IndexOf(';', iIndex) + 1;
+                if (iEndIndex == 0)
+                {
+                    iEndIndex = sConnectionString.Length;
+                }
                 sSuffix = sConnectionString.Remove(iIndex, iEndIndex - iIndex);
             }
             else

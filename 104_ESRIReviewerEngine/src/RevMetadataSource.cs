@@ -191,7 +191,8 @@ namespace ESRI.Reviewer.Engine
                         FileInfo[] fileInfo = dirInfo.GetFiles(m_sMetadataSourceName + "*");
                         foreach (FileInfo file in fileInfo)
                         {
-                            if (file.Extension.ToUpper() == c_s_shpExtension)
+                            if (file.Extension.ToUpper() == c_s_shpExtension &&
+                                string.Equals(Path.GetFileNameWithoutExtension(file.Name), m_sMetadataSourceName, StringComparison.OrdinalIgnoreCase))
                             {
                                 return file.FullName;
                             }
@@ -441,6 +442,8 @@ namespace ESRI.Reviewer.Engine
             {
                 // Look for the ';' delimiting beginning the next parameter
                 iEndPasswordIndex = sConnectionString.IndexOf(';', iPasswordIndex) + 1;
+                if (iEndPasswordIndex == 0)
+                    iEndPasswordIndex = sConnectionString.Length;
                 sModConnString = sConnectionString.Remove(iPasswordIndex, iEndPasswordIndex - iPasswordIndex);
             }
             else
