@@ -459,8 +459,7 @@ namespace ESRI.Production.Reviewer.Engine
                     (eType == esriDatasetType.esriDTStyle) ||
                     (eType == esriDatasetType.esriDTText) ||
                     (eType == esriDatasetType.esriDTTool) ||
-                    (eType == esriDatasetType.esriDTToolbox) ||
-                    (eType == esriDatasetType.esriDTCadastralFabric));
+                    (eType == esriDatasetType.esriDTToolbox));
         }
 
         private delegate void TraverseAction(RevMetadataSourceInfragisticsNode node);

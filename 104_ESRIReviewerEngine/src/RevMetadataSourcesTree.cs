@@ -519,8 +519,7 @@ namespace ESRI.Reviewer.Engine
                 eType == esriDatasetType.esriDTStyle ||
                 eType == esriDatasetType.esriDTText ||
                 eType == esriDatasetType.esriDTTool ||
-                eType == esriDatasetType.esriDTToolbox ||
-                eType == esriDatasetType.esriDTCadastralFabric)
+                eType == esriDatasetType.esriDTToolbox)
             {
                 return true;
             }
