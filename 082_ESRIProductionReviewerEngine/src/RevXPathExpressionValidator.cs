@@ -144,6 +144,8 @@ namespace ESRI.Production.Reviewer.Engine
 
 			m_ipCurrentResource = resource;
 			m_resourceCollection = new RevResourceSummaryCollectionClass();
+			m_ipCurrentSource = null;
+			m_currentSummary = null;
 
 			int XPathCounter = 0;
 
@@ -176,11 +178,13 @@ namespace ESRI.Production.Reviewer.Engine
 			{
 				xmlSchemaSettings = new XmlReaderSettings();
 				xmlSchemaSettings.ValidationType = m_bValidateUsingDTD ? ValidationType.DTD : ValidationType.Schema;
+				if (m_bValidateUsingDTD)
+					xmlSchemaSettings.DtdProcessing = DtdProcessing.Parse;
 				xmlSchemaSettings.IgnoreComments = true;
 				xmlSchemaSettings.IgnoreProcessingInstructions = true;
 				xmlSchemaSettings.IgnoreWhitespace = true;
 
-				if (m_bValidateStandard)
+				if (m_bValidateStandard && xSchema != null)
 				{
 					xmlSchemaSettings.Schemas.Add(xSchema);
 					xmlSchemaSettings.Schemas.Compile();
@@ -272,7 +276,7 @@ namespace ESRI.Production.Reviewer.Engine
 					if (xmlSchemaSettings != null)
 					{
 						// The loop reads to the end so the callback sees every error. An exception
-						// stops the pass for this source without being recorded.
+						// stops the pass for this source and is recorded as one result.
 						XmlReader reader = XmlReader.Create(new StringReader(xmlContent), xmlSchemaSettings);
 						// Parse the entire document so that the ValidationEventHandler reports
 						// every schema validation error.
@@ -280,8 +284,13 @@ namespace ESRI.Production.Reviewer.Engine
 						{
 							while (reader.Read()) ;
 						}
-						catch
+						catch (Exception readException)
 						{
+							string sReadError = ReviewerEngineDotNet.MetadataSchemaValidationFailed + ": " + readException.Message;
+							string rf = m_ipCurrentSource.FullLocationPath(m_ipCurrentResource);
+							rf = rf + "; " + m_sSchemaPath;
+							this.WriteError(reviewerErrorType.reviewerCustomCheck, rf, sReadError, "");
+							m_bFaileDTDValidation = true;
 						}
 					}
 
@@ -489,6 +498,9 @@ namespace ESRI.Production.Reviewer.Engine
 				}
 
 				if (e.Message.ToUpper().Contains("ESRI"))
+					return;
+
+				if (m_ipCurrentSource == null || m_currentSummary == null)
 					return;
 
 				string sErrorString = ReviewerEngineDotNet.MetadataSchemaValidationFailed + ": " + e.Message;

@@ -164,6 +164,8 @@ public class RevXPathExpressionValidator : IDisposable
 		// hold this resource
 		m_ipCurrentResource = resource;
 		m_resourceCollection = new RevResourceSummaryCollectionClass();
+		m_ipCurrentSource = null;
+		m_currentSummary = null;
 		int iTotalValidated = 0;
 
 		//  Capture the results enumeration for writing XPath results
@@ -194,14 +196,15 @@ public class RevXPathExpressionValidator : IDisposable
 		{
 			ipSettings = new XmlReaderSettings();
 			ipSettings.ValidationType = m_bValidateUsingDTD ? ValidationType.DTD : ValidationType.Schema;
+			if (m_bValidateUsingDTD)
+				ipSettings.DtdProcessing = DtdProcessing.Parse;
 			ipSettings.IgnoreComments = true;
 			ipSettings.IgnoreProcessingInstructions = true;
 			ipSettings.IgnoreWhitespace = true;
 
-			if(m_bValidateStandard)
+			// With no schema path, or with DTD also selected, schemaDoc is still null here.
+			if(m_bValidateStandard && schemaDoc != null)
 			{
-				// With m_bValidateStandard set and no schema path, or with DTD also selected,
-				// schemaDoc is still null here.
 				ipSettings.Schemas.Add(schemaDoc);
 				ipSettings.Schemas.Compile();
 			}
@@ -304,10 +307,13 @@ public class RevXPathExpressionValidator : IDisposable
 					{
 					}
 				}
-				catch
+				catch (Exception readException)
 				{
-					//  Nothing needs to be done here;  
-					//  the event delegate will handle the validation results
+					//  The event delegate handles the validation results; a reader error is
+					//  recorded here
+					string strReadMessage = ReviewerEngineDotNet.MetadataSchemaValidationFailed + ": " + readException.Message;
+					WriteError(reviewerErrorType.revErrorGeneral, m_ipCurrentSource.FullLocationPath(m_ipCurrentResource) + "; " + m_sSchemaPath, strReadMessage, "");
+					m_bFaileDTDValidation = true;
 				}
 			}
 
@@ -529,6 +535,10 @@ public class RevXPathExpressionValidator : IDisposable
             {
                 return;
             }
+			if (m_ipCurrentSource == null || m_currentSummary == null)
+			{
+				return;
+			}
 			string strMessage = ReviewerEngineDotNet.MetadataSchemaValidationFailed + ": " + e.Message;
 
 			string strFullPath = m_ipCurrentSource.FullLocationPath(m_ipCurrentResource);
