@@ -490,7 +490,7 @@ namespace ESRI.Production.Reviewer.Engine
 				else if (eProperty.ToUpper().Equals("SPATIALREFERENCE"))
 				{
 					XElement projElem = elem.Element("WKT");
-					string rawString = (string)projElem;
+					string rawString = (string)projElem ?? "";
 
 					//PROJCS
 					//PROJECTION

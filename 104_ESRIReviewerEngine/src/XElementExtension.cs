@@ -47,9 +47,9 @@ namespace ESRI.Reviewer.Engine
 
             if (eProperty.ToUpper().Equals("SPATIALREFERENCE"))
             {
-                // Assumes a WKT child exists; the result is empty when none of the three keywords
-                // appear.
-                string wkt = (string)propertyElement.Element("WKT");
+                // A missing WKT child reads as empty; the result is empty when none of the three
+                // keywords appear.
+                string wkt = (string)propertyElement.Element("WKT") ?? "";
                 string summary = "";
                 if (wkt.Contains("PROJCS"))
                 {
