@@ -106,8 +106,8 @@ namespace ESRI.Production.Reviewer.Engine
                                                             "<FeatureDataset>" + (string)a.Element("Name") + "</FeatureDataset>" +
                                                             "<DifferentValues>" +
                                                             "<DifferenceType>SpatialReference</DifferenceType>" +
-                                                            "<Base>" + (string)a.Element("SpatialReference").Element("WKT") + "</Base>" +
-                                                            "<Test>" + (string)d.Element("SpatialReference").Element("WKT") + "</Test>" +
+                                                            "<Base>" + (string)a.Elements("SpatialReference").Elements("WKT").FirstOrDefault() + "</Base>" +
+                                                            "<Test>" + (string)d.Elements("SpatialReference").Elements("WKT").FirstOrDefault() + "</Test>" +
                                                             "</DifferentValues>" +
                                                             "</Difference>")).ToArray();
                 if (strFeatureDatasetSRDiff.Length > 0)

@@ -174,7 +174,7 @@ namespace ESRI.Production.Reviewer.Engine
                                         && aBaseElements.Value("SpatialReference") != bTestElements.Value("SpatialReference") && (string)aBaseElements.Element("ShapeType") == (string)bTestElements.Element("ShapeType")
                                         && (string)aBaseElements.Parent.Parent.Attribute(xmlns + "type") != "esri:DEFeatureDataset" && (string)bTestElements.Parent.Parent.Attribute(xmlns + "type") != "esri:DEFeatureDataset"
                                   select "<Difference><Type>Mismatch Property FeatureClass</Type><Category>FeatureClass</Category><Message>Feature Class has mismatch with " + strDeTableProperty + " Property</Message><CatalogPath>" + aBaseElements.Value("Name")
-                                       + "</CatalogPath><ShapeType>" + GetShape((string)aBaseElements.Element("ShapeType")) + "</ShapeType><DifferentValues><DifferenceType>" + strDeTableProperty + "</DifferenceType><Base>" + (string)aBaseElements.Element("SpatialReference").Element("WKT") + "</Base><Test>" + (string)bTestElements.Element("SpatialReference").Element("WKT") + "</Test></DifferentValues></Difference>";
+                                       + "</CatalogPath><ShapeType>" + GetShape((string)aBaseElements.Element("ShapeType")) + "</ShapeType><DifferentValues><DifferenceType>" + strDeTableProperty + "</DifferenceType><Base>" + (string)aBaseElements.Elements("SpatialReference").Elements("WKT").FirstOrDefault() + "</Base><Test>" + (string)bTestElements.Elements("SpatialReference").Elements("WKT").FirstOrDefault() + "</Test></DifferentValues></Difference>";
 
                     string[] arrDifference = varDiff.ToArray();
 

@@ -119,8 +119,8 @@ namespace ESRI.Reviewer.Engine
 												  && (string)fcTest.Parent.Parent.Attribute(xmlns + "type") != "esri:DEFeatureDataset"
 												  select new { fcBase, fcTest })
 						  .Select(a => "<Difference><Type>Mismatch Property FeatureClass</Type><Category>FeatureClass</Category><Message>Feature Class has mismatch with " + strDeTableProperty + " Property</Message><CatalogPath>" + a.fcBase.Value("Name")
-						  + "</CatalogPath><ShapeType>" + GetShape((string)a.fcBase.Element("ShapeType")) + "</ShapeType><DifferentValues><DifferenceType>" + strDeTableProperty + "</DifferenceType><Base>" + (string)a.fcBase.Element("SpatialReference").Element("WKT") + "</Base><Test>"
-						  + (string)a.fcTest.Element("SpatialReference").Element("WKT") + "</Test></DifferentValues></Difference>")).ToArray();
+						  + "</CatalogPath><ShapeType>" + GetShape((string)a.fcBase.Element("ShapeType")) + "</ShapeType><DifferentValues><DifferenceType>" + strDeTableProperty + "</DifferenceType><Base>" + (string)a.fcBase.Elements("SpatialReference").Elements("WKT").FirstOrDefault() + "</Base><Test>"
+						  + (string)a.fcTest.Elements("SpatialReference").Elements("WKT").FirstOrDefault() + "</Test></DifferentValues></Difference>")).ToArray();
 
 					if (strMismatchedFCs.Length > 0)
 					{
