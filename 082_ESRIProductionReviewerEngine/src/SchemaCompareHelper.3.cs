@@ -338,8 +338,8 @@ namespace ESRI.Production.Reviewer.Engine
                                        "<Field>" + fieldNameKey + "</Field>" +
                                        "<DifferentValues>" +
                                            "<DifferenceType>" + property + "</DifferenceType>" +
-                                           "<Base>" + pBaseFieldDictionary[property] + "</Base>" +
-                                           "<Test>" + pTestFieldDictionary[property] + "</Test>" +
+                                           "<Base>" + System.Security.SecurityElement.Escape(pBaseFieldDictionary[property]) + "</Base>" +
+                                           "<Test>" + System.Security.SecurityElement.Escape(pTestFieldDictionary[property]) + "</Test>" +
                                        "</DifferentValues>" +
                                     "</Difference>");
 

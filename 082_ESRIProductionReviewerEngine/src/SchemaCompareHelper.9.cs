@@ -269,8 +269,8 @@ namespace ESRI.Production.Reviewer.Engine
                                     // ------------
                                     compSb.Append("<DifferentValues>");
                                     compSb.Append("<DifferenceType>").Append(dictBaseProperties).Append("</DifferenceType>");
-                                    compSb.Append("<Base>").Append(valBase).Append("</Base>");
-                                    compSb.Append("<Test>").Append(valTest).Append("</Test>");
+                                    compSb.Append("<Base>").Append(System.Security.SecurityElement.Escape(valBase)).Append("</Base>");
+                                    compSb.Append("<Test>").Append(System.Security.SecurityElement.Escape(valTest)).Append("</Test>");
                                     compSb.Append("</DifferentValues>");
 
                                     compSb.Append("</Difference>");
@@ -486,7 +486,7 @@ namespace ESRI.Production.Reviewer.Engine
 
             for (int iDx = 0; iDx < messages.Length; iDx++)
             {
-                newMessages.Add(new XElement(XElement.Parse(messages[iDx].Replace("&", "&amp;")))); // replace ampersand
+                newMessages.Add(new XElement(XElement.Parse(System.Text.RegularExpressions.Regex.Replace(messages[iDx], "&(?!(amp|lt|gt|quot|apos);)", "&amp;")))); // replace ampersands that are not already escaped
 
             }
             if (newMessages.Count <= 0)

@@ -245,7 +245,7 @@ namespace ESRI.Reviewer.Engine
                                 // mismatches.
                                 if (htAProperties[eachProperty] != htBProperties[eachProperty])
                                 {
-                                    arrFieldsDiff.Add("<Difference><Type>Table Field Mismatch</Type><Category>Dataset</Category><Message>Table field " + strFieldName + " has mismatch with " + eachProperty + " Property</Message><CatalogPath>" + strDeTableName + "</CatalogPath><Field>" + strFieldName + "</Field><DifferentValues><DifferenceType>" + eachProperty + "</DifferenceType><Base>" + htAProperties[eachProperty] + "</Base><Test>" + htBProperties[eachProperty] + "</Test></DifferentValues></Difference>");
+                                    arrFieldsDiff.Add("<Difference><Type>Table Field Mismatch</Type><Category>Dataset</Category><Message>Table field " + strFieldName + " has mismatch with " + eachProperty + " Property</Message><CatalogPath>" + strDeTableName + "</CatalogPath><Field>" + strFieldName + "</Field><DifferentValues><DifferenceType>" + eachProperty + "</DifferenceType><Base>" + System.Security.SecurityElement.Escape(htAProperties[eachProperty]) + "</Base><Test>" + System.Security.SecurityElement.Escape(htBProperties[eachProperty]) + "</Test></DifferentValues></Difference>");
                                 }
                             }
                         }

@@ -826,8 +826,8 @@ namespace ESRI.Reviewer.Engine
                                     + "<Field>" + strFieldName + "</Field>"
                                     + "<DifferentValues>"
                                     + "<DifferenceType>" + strFieldProperty + "</DifferenceType>"
-                                    + "<Base>" + FieldInfoBase[strFieldProperty] + "</Base>"
-                                    + "<Test>" + FieldInfoTest[strFieldProperty] + "</Test>"
+                                    + "<Base>" + System.Security.SecurityElement.Escape(FieldInfoBase[strFieldProperty]) + "</Base>"
+                                    + "<Test>" + System.Security.SecurityElement.Escape(FieldInfoTest[strFieldProperty]) + "</Test>"
                                     + "</DifferentValues>"
                                     + "</Difference>");
                                 }

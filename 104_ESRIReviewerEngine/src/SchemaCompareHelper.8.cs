@@ -252,16 +252,16 @@ namespace ESRI.Reviewer.Engine
         }
 
         /// <summary>
-        /// Escapes each '&amp;' before parsing so that raw ampersands in messages do not break the
-        /// XML. Any entity that was already escaped is escaped a second time. Returns null, not an
-        /// empty array, when there are no messages.
+        /// Escapes each '&amp;' that is not already an escaped entity before parsing, so that raw
+        /// ampersands in messages do not break the XML. Returns null, not an empty array, when
+        /// there are no messages.
         /// </summary>
         private XElement[] CreateDiffXElement(ref string[] messages)
         {
             ArrayList elements = new ArrayList();
             foreach (string xmlString in messages)
             {
-                elements.Add(new XElement(XElement.Parse(xmlString.Replace("&", "&amp;"))));
+                elements.Add(new XElement(XElement.Parse(System.Text.RegularExpressions.Regex.Replace(xmlString, "&(?!(amp|lt|gt|quot|apos);)", "&amp;"))));
             }
             return elements.Count <= 0 ? null : (XElement[])elements.ToArray(typeof(XElement));
         }
