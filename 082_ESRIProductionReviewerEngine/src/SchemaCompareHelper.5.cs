@@ -79,7 +79,7 @@ namespace ESRI.Production.Reviewer.Engine
                 string[] outXMLDiffInDescription = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                     join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                     where ((string)(a.Element("Description")) != (string)(b.Element("Description")))
-                                                    select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + (string)a.Element("DomainName") + "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + (string)a.Element("Description") + "</Base><Test>" + (string)b.Element("Description") + "</Test></DifferentValues></Difference>").ToArray();
+                                                    select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + (string)a.Element("DomainName") + "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + System.Security.SecurityElement.Escape((string)a.Element("Description")) + "</Base><Test>" + System.Security.SecurityElement.Escape((string)b.Element("Description")) + "</Test></DifferentValues></Difference>").ToArray();
                 if (outXMLDiffInDescription.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLDiffInDescription));
                 // Only domains that carry a CodedValues element in both documents are paired here.
@@ -138,14 +138,13 @@ namespace ESRI.Production.Reviewer.Engine
                                 return null;
                         if (!dictCodedValueB.ContainsKey(codedvalue))
                         {
-                            // Names and codes are concatenated into the XML text without escaping.
-                            // A value that contains characters such as "<" or "&" produces text
-                            // that CreateDiffXElement has to parse.
+                            // Names and codes are escaped before they are concatenated into the
+                            // XML text that CreateDiffXElement parses.
                             if (!blnFindAdditionalOnly)
-                                lstOut.Add("<Difference><Type>Missing CodedValue</Type><Category>Domains</Category><Message>Missing description " + codedvalue + " with code " + dictCodedValueA[codedvalue] + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + codedvalue + "</CodedValue></Difference>");
+                                lstOut.Add("<Difference><Type>Missing CodedValue</Type><Category>Domains</Category><Message>Missing description " + System.Security.SecurityElement.Escape(codedvalue) + " with code " + System.Security.SecurityElement.Escape(dictCodedValueA[codedvalue]) + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + System.Security.SecurityElement.Escape(codedvalue) + "</CodedValue></Difference>");
                         }
                         else if (dictCodedValueB[codedvalue] != dictCodedValueA[codedvalue])
-                            lstOut.Add("<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain description " + codedvalue + " has code mismatch</Message><Domain>" + domainName + "</Domain><CodedValue>" + codedvalue + "</CodedValue><DifferentValues><DifferenceType>Code</DifferenceType><Base>" + dictCodedValueA[codedvalue] + "</Base><Test>" + dictCodedValueB[codedvalue] + "</Test></DifferentValues></Difference>");
+                            lstOut.Add("<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain description " + System.Security.SecurityElement.Escape(codedvalue) + " has code mismatch</Message><Domain>" + domainName + "</Domain><CodedValue>" + System.Security.SecurityElement.Escape(codedvalue) + "</CodedValue><DifferentValues><DifferenceType>Code</DifferenceType><Base>" + System.Security.SecurityElement.Escape(dictCodedValueA[codedvalue]) + "</Base><Test>" + System.Security.SecurityElement.Escape(dictCodedValueB[codedvalue]) + "</Test></DifferentValues></Difference>");
                     }
                     // The reverse pass has no cancel check of its own. It relies on the checks
                     // made while building the dictionaries.
@@ -153,7 +152,7 @@ namespace ESRI.Production.Reviewer.Engine
                     {
                         if (!dictCodedValueA.ContainsKey(codedvalue))
                         {
-                            lstOut.Add("<Difference><Type>Additional CodedValue</Type><Category>Domains</Category><Message>Additional code " + dictCodedValueB[codedvalue] + " with description " + codedvalue + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + codedvalue + "</CodedValue></Difference>");
+                            lstOut.Add("<Difference><Type>Additional CodedValue</Type><Category>Domains</Category><Message>Additional code " + System.Security.SecurityElement.Escape(dictCodedValueB[codedvalue]) + " with description " + System.Security.SecurityElement.Escape(codedvalue) + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + System.Security.SecurityElement.Escape(codedvalue) + "</CodedValue></Difference>");
                         }
                     }
                 }

@@ -78,7 +78,7 @@ namespace ESRI.Reviewer.Engine
                                                 join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                 where (string)a.Element("Description") != (string)b.Element("Description")
                                                 select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + (string)a.Element("DomainName") +
-                                                    "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + (string)a.Element("Description") + "</Base><Test>" + (string)b.Element("Description") + "</Test></DifferentValues></Difference>").ToArray();
+                                                    "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + System.Security.SecurityElement.Escape((string)a.Element("Description")) + "</Base><Test>" + System.Security.SecurityElement.Escape((string)b.Element("Description")) + "</Test></DifferentValues></Difference>").ToArray();
                 if (descriptionMismatch.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref descriptionMismatch));
 
@@ -140,7 +140,7 @@ namespace ESRI.Reviewer.Engine
                         {
                             // Find all and add missing codedValues to the list
                             if (blnFindAdditionalOnly == false)
-                                descrepancies.Add("<Difference><Type>Missing CodedValue</Type><Category>Domains</Category><Message>Missing description " + key + " with code " + firstCodedValues[key] + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + key + "</CodedValue></Difference>");
+                                descrepancies.Add("<Difference><Type>Missing CodedValue</Type><Category>Domains</Category><Message>Missing description " + System.Security.SecurityElement.Escape(key) + " with code " + System.Security.SecurityElement.Escape(firstCodedValues[key]) + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + System.Security.SecurityElement.Escape(key) + "</CodedValue></Difference>");
                         }
                         else
                         {
@@ -148,7 +148,7 @@ namespace ESRI.Reviewer.Engine
                             // code mismatch, so a renumbered value shows up here rather than as a
                             // missing and an additional entry.
                             if (secondCodedValues[key] != firstCodedValues[key])
-                                descrepancies.Add("<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain description " + key + " has code mismatch</Message><Domain>" + domainName + "</Domain><CodedValue>" + key + "</CodedValue><DifferentValues><DifferenceType>Code</DifferenceType><Base>" + firstCodedValues[key] + "</Base><Test>" + secondCodedValues[key] + "</Test></DifferentValues></Difference>");
+                                descrepancies.Add("<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain description " + System.Security.SecurityElement.Escape(key) + " has code mismatch</Message><Domain>" + domainName + "</Domain><CodedValue>" + System.Security.SecurityElement.Escape(key) + "</CodedValue><DifferentValues><DifferenceType>Code</DifferenceType><Base>" + System.Security.SecurityElement.Escape(firstCodedValues[key]) + "</Base><Test>" + System.Security.SecurityElement.Escape(secondCodedValues[key]) + "</Test></DifferentValues></Difference>");
                         }
                     }
 
@@ -157,7 +157,7 @@ namespace ESRI.Reviewer.Engine
                     foreach (string key in secondCodedValues.Keys)
                     {
                         if (firstCodedValues.ContainsKey(key) == false)
-                            descrepancies.Add("<Difference><Type>Additional CodedValue</Type><Category>Domains</Category><Message>Additional code " + secondCodedValues[key] + " with description " + key + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + key + "</CodedValue></Difference>");
+                            descrepancies.Add("<Difference><Type>Additional CodedValue</Type><Category>Domains</Category><Message>Additional code " + System.Security.SecurityElement.Escape(secondCodedValues[key]) + " with description " + System.Security.SecurityElement.Escape(key) + " </Message><Domain>" + domainName + "</Domain><CodedValue>" + System.Security.SecurityElement.Escape(key) + "</CodedValue></Difference>");
                     }
                 }
 
