@@ -116,8 +116,8 @@ namespace ESRI.Production.Reviewer.Engine
                             // reported through decimal parsing, so the Base and Test values are
                             // normalized numbers. A value that isn't a number throws here rather
                             // than being reported as a text difference.
-                            decimal baseClust = decimal.Parse(baseTopologyName, System.Globalization.NumberStyles.Float);
-                            decimal testClust = decimal.Parse(testTopologyName, System.Globalization.NumberStyles.Float);
+                            decimal baseClust = decimal.Parse(baseTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+                            decimal testClust = decimal.Parse(testTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
                             listDiffUnitAdded.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category><Message>Topology has mismatch with " + strDeTopologyProperty +
                             " Property</Message><CatalogPath>" + baseFeatureDataset + "</CatalogPath><FeatureDataset>" + baseFeatureDataset + "</FeatureDataset><Topology>" + baseFeatureDataset +
                             "</Topology><DifferentValues><DifferenceType>" + strDeTopologyProperty + "</DifferenceType><Base>" + baseClust + "</Base><Test>" + testClust + "</Test></DifferentValues></Difference>");

@@ -103,8 +103,8 @@ namespace ESRI.Reviewer.Engine
                             // they differ is still the string comparison above.
                             if (strDeTopologyProperty == "ClusterTolerance" || strDeTopologyProperty == "ZClusterTolerance")
                             {
-                                decimal decBaseFCValue = decimal.Parse(strBaseFCValue, System.Globalization.NumberStyles.Float);
-                                decimal decTestFCValue = decimal.Parse(strTestFCValue, System.Globalization.NumberStyles.Float);
+                                decimal decBaseFCValue = decimal.Parse(strBaseFCValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+                                decimal decTestFCValue = decimal.Parse(strTestFCValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
 
                                 arrDiffs.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category>" +
                                   "<Message>Topology has mismatch with " + strDeTopologyProperty +
