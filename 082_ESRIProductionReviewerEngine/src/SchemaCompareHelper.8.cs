@@ -108,7 +108,7 @@ namespace ESRI.Production.Reviewer.Engine
                             // suppressed. Code mismatches and additional entries are still
                             // reported.
                             if (!blnFindAdditionalOnly)
-                                aryResults.Add("<Difference><Type>Missing FeatureClass Subtype</Type><Category>FeatureClass</Category><Message>Missing Subtype " + key + " in Feature Class </Message><CatalogPath>" + sName + "</CatalogPath><Subtype>" + key + "</Subtype><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
+                                aryResults.Add("<Difference><Type>Missing FeatureClass Subtype</Type><Category>FeatureClass</Category><Message>Missing Subtype " + XmlEsc(key) + " in Feature Class </Message><CatalogPath>" + XmlEsc(sName) + "</CatalogPath><Subtype>" + XmlEsc(key) + "</Subtype><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
                         }
                         else
                         {
@@ -116,7 +116,7 @@ namespace ESRI.Production.Reviewer.Engine
                             // mismatch.
                             if (dictTestSubtypes[key] != dictBaseSubtypes[key])
                             {
-                                aryResults.Add("<Difference><Type>FeatureClass SubtypeCode Mismatch</Type><Category>FeatureClass</Category><Message>FeatureClass SubTypeCode " + key + " has a mismatch</Message><CatalogPath>" + sName + "</CatalogPath><DifferentValues><DifferenceType>SubtypeCode</DifferenceType><Base>" + dictBaseSubtypes[key] + "</Base><Test>" + dictTestSubtypes[key] + "</Test></DifferentValues><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
+                                aryResults.Add("<Difference><Type>FeatureClass SubtypeCode Mismatch</Type><Category>FeatureClass</Category><Message>FeatureClass SubTypeCode " + XmlEsc(key) + " has a mismatch</Message><CatalogPath>" + XmlEsc(sName) + "</CatalogPath><DifferentValues><DifferenceType>SubtypeCode</DifferenceType><Base>" + XmlEsc(dictBaseSubtypes[key]) + "</Base><Test>" + XmlEsc(dictTestSubtypes[key]) + "</Test></DifferentValues><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
                             }
                         }
                     }
@@ -129,7 +129,7 @@ namespace ESRI.Production.Reviewer.Engine
 
                         if (!dictBaseSubtypes.Keys.Contains(key))
                         {
-                            aryResults.Add("<Difference><Type>Additional FeatureClass Subtype</Type><Category>FeatureClass</Category><Message>Additional Subtype " + key + " in Feature Class </Message><CatalogPath>" + sName + "</CatalogPath><Subtype>" + key + "</Subtype><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
+                            aryResults.Add("<Difference><Type>Additional FeatureClass Subtype</Type><Category>FeatureClass</Category><Message>Additional Subtype " + XmlEsc(key) + " in Feature Class </Message><CatalogPath>" + XmlEsc(sName) + "</CatalogPath><Subtype>" + XmlEsc(key) + "</Subtype><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
                         }
                     }
                 }
@@ -263,7 +263,7 @@ namespace ESRI.Production.Reviewer.Engine
                                 if (!dictTestSubtypes[subtypeName].ContainsKey(fieldName))
                                 {
                                     if (!blnFindAdditionalOnly)
-                                        aryResults.Add("<Difference><Type>Missing FeatureClass Subtype FieldName</Type><Category>FeatureClass</Category><Message>Subtype " + subtypeName + " has missing FieldName " + fieldName + " in Feature Class </Message><CatalogPath>" + sName + "</CatalogPath><Subtype>" + subtypeName + "</Subtype><Field>" + fieldName + "</Field><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
+                                        aryResults.Add("<Difference><Type>Missing FeatureClass Subtype FieldName</Type><Category>FeatureClass</Category><Message>Subtype " + XmlEsc(subtypeName) + " has missing FieldName " + XmlEsc(fieldName) + " in Feature Class </Message><CatalogPath>" + XmlEsc(sName) + "</CatalogPath><Subtype>" + XmlEsc(subtypeName) + "</Subtype><Field>" + XmlEsc(fieldName) + "</Field><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
                                 }
                             }
                         }
@@ -284,7 +284,7 @@ namespace ESRI.Production.Reviewer.Engine
                             {
                                 if (!dictBaseSubtypes[subtypeName].ContainsKey(fieldName))
                                 {
-                                    aryResults.Add("<Difference><Type>Additional FeatureClass Subtype FieldName</Type><Category>FeatureClass</Category><Message>Subtype " + subtypeName + " has additional FieldName " + fieldName + " in Feature Class </Message><CatalogPath>" + sName + "</CatalogPath><Subtype>" + subtypeName + "</Subtype><Field>" + fieldName + "</Field><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
+                                    aryResults.Add("<Difference><Type>Additional FeatureClass Subtype FieldName</Type><Category>FeatureClass</Category><Message>Subtype " + XmlEsc(subtypeName) + " has additional FieldName " + XmlEsc(fieldName) + " in Feature Class </Message><CatalogPath>" + XmlEsc(sName) + "</CatalogPath><Subtype>" + XmlEsc(subtypeName) + "</Subtype><Field>" + XmlEsc(fieldName) + "</Field><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
                                 }
                             }
                         }
@@ -324,7 +324,7 @@ namespace ESRI.Production.Reviewer.Engine
                                             // DefaultValue are reported as different.
                                             if (dictBaseProperties[propertyName] != dictTestProperties[propertyName])
                                             {
-                                                aryResults.Add("<Difference><Type>FeatureClass Subtype FieldName Property</Type><Category>FeatureClass</Category><Message>Field " + fieldName + " has mismatch for domain attached to subtype " + subtypeName + "</Message><CatalogPath>" + sName + "</CatalogPath><Subtype>" + subtypeName + "</Subtype><Field>" + fieldName + "</Field><DifferentValues><DifferenceType>" + propertyName + "</DifferenceType><Base>" + dictBaseProperties[propertyName] + "</Base><Test>" + dictTestProperties[propertyName] + "</Test></DifferentValues><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
+                                                aryResults.Add("<Difference><Type>FeatureClass Subtype FieldName Property</Type><Category>FeatureClass</Category><Message>Field " + XmlEsc(fieldName) + " has mismatch for domain attached to subtype " + XmlEsc(subtypeName) + "</Message><CatalogPath>" + XmlEsc(sName) + "</CatalogPath><Subtype>" + XmlEsc(subtypeName) + "</Subtype><Field>" + XmlEsc(fieldName) + "</Field><DifferentValues><DifferenceType>" + propertyName + "</DifferenceType><Base>" + XmlEsc(dictBaseProperties[propertyName]) + "</Base><Test>" + XmlEsc(dictTestProperties[propertyName]) + "</Test></DifferentValues><ShapeType>" + GetShape(item.Element("ShapeType").Value) + "</ShapeType></Difference>");
 
                                             }
                                         }
@@ -352,6 +352,11 @@ namespace ESRI.Production.Reviewer.Engine
         /// Returns true when the name matches one of the geometry or geometry-derived length and
         /// area field names, ignoring case. A null name throws.
         /// </summary>
+        private static string XmlEsc(string s)
+        {
+            return System.Security.SecurityElement.Escape(s);
+        }
+
         private bool isFieldPseudo(String strFieldName)
         {
             if (strFieldName.ToUpper() == "Shape".ToUpper() ||
