@@ -111,8 +111,12 @@ namespace ESRI.Production.Desktop
                     pFeatLayer.FeatureClass = fc;
                     pFeatLayer.Name = (fc as IDataset).Name;
                 }
-                // Any other object type that is returned keeps the empty new layer, which then
-                // gets added without a feature class.
+                else
+                {
+                    // Any other object type that is returned has no feature class to show, so
+                    // nothing is added.
+                    return;
+                }
                 pFeatLayer.Selectable = false;
                 (pFeatLayer as ILayerEffects).Transparency = 50;
                 m_ipHookHelper.FocusMap.AddLayer(pFeatLayer);
