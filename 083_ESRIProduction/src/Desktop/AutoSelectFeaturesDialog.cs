@@ -29,6 +29,7 @@ namespace ESRI.Production.Desktop
         private bool m_bDisposed = false;
         private int m_iLastValidSelIndex = -1;
         private IGeometry m_ipSelectionGeometry = null;
+        private IGeometry m_ipPolygonFeatureGeometry = null;
 
         #region private members
         /// <summary>
@@ -97,8 +98,8 @@ namespace ESRI.Production.Desktop
             int iFeatureCount = 0;
             int iPolygonSelFeatureCount = 0;
 
-            // Counts the selected features and, separately, how many of them are polygons. Each
-            // visited feature's shape copy is kept in m_ipSelectionGeometry, whatever its type.
+            // Counts the selected features and, separately, how many of them are polygons. The
+            // shape copy of a selected polygon is kept in m_ipPolygonFeatureGeometry.
             ipSelection = m_ipMap.FeatureSelection;
             ipEnumFeatures = (IEnumFeature)ipSelection;
             ipEnumFeatures.Reset();
@@ -108,9 +109,10 @@ namespace ESRI.Production.Desktop
                 while (null != ipFeature)
                 {
                     iFeatureCount++;
-                    m_ipSelectionGeometry = ipFeature.ShapeCopy;
-                    if (m_ipSelectionGeometry.GeometryType == esriGeometryType.esriGeometryPolygon)
+                    IGeometry ipShape = ipFeature.ShapeCopy;
+                    if (ipShape.GeometryType == esriGeometryType.esriGeometryPolygon)
                     {
+                        m_ipPolygonFeatureGeometry = ipShape;
                         iPolygonSelFeatureCount++;
                         // Only "none, one, more than one" matters to the options below, so
                         // counting stops at the second polygon. Both counters may therefore be
@@ -129,7 +131,7 @@ namespace ESRI.Production.Desktop
             int iElementCount = 0;
 
             // Scans the selected graphics after the features. If any graphic element is selected,
-            // its geometry replaces the one taken from the feature selection.
+            // its geometry is kept in m_ipSelectionGeometry.
             ipBasicGraphicsLayer = m_ipMap.BasicGraphicsLayer;
             ipContainerForGraphics = (IGraphicsContainerSelect)ipBasicGraphicsLayer;
             ipDesktopElements = ipContainerForGraphics.SelectedElements;
@@ -402,6 +404,11 @@ namespace ESRI.Production.Desktop
                                     ipEnv = ipActiveView.Extent;
                                     m_ipSelectionGeometry = ipEnv;
                                 }
+                                else if (ssSelErr.Contains(ProductionSolutionInternalDesktop.ASFSOIntersectFeatureStr) ||
+                                    ssSelErr.Contains(ProductionSolutionInternalDesktop.ASFSOWithinFeatureStr))
+                                {
+                                    m_ipSelectionGeometry = m_ipPolygonFeatureGeometry;
+                                }
                                 // The same geometry is stored on the result so later processing
                                 // can reuse the exact shape that was queried.
                                 ipSelData.SelectionGeometry = m_ipSelectionGeometry;
@@ -472,9 +479,9 @@ namespace ESRI.Production.Desktop
                             while (ipLayer != null && slHandledDS.Count > 0)
                             {
                                 ipFL = ipLayer as IFeatureLayer;
-                                ipIFC = ipFL.FeatureClass;
+                                ipIFC = (null != ipFL) ? ipFL.FeatureClass : null;
                                 ipDS = ipIFC as IDataset;
-                                ssKeyStr = ipDS.Name + " " + ((IWorkspaceName2)((IDataset)ipDS.Workspace).FullName).ConnectionString;
+                                ssKeyStr = (null != ipDS) ? ipDS.Name + " " + ((IWorkspaceName2)((IDataset)ipDS.Workspace).FullName).ConnectionString : null;
                                 // Unlike the other branches, this one requires the layer to be
                                 // visible in the same test as the key match.
                                 if (slHandledDS.Contains(ssKeyStr)
