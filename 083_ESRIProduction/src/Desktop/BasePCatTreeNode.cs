@@ -73,6 +73,10 @@ namespace ESRI.Production.Desktop
                 this.LeftImages.Clear();
                 this.LeftImages.Add(oBmp);
                 this.Override.NodeSpacingAfter = 1;
+                //Create drop down menu command (in item menu)
+                m_AssosiatedMenuNameList = new List<string>();
+                m_AssosiatedCommandGUIDList = new List<string>();
+                InitializeContextMenu();
             }
             catch (Exception ex)
             {

@@ -20,8 +20,8 @@ namespace ESRI.Production.Desktop
         public ProductionDataTreeNode() : base((IPCatEntry)null, "ProductionMappingProductLibraryProductionDatabases16")
         {
             this.Text = "Production Data";
-            // This node is built with a null entry, so the base constructor never calls
-            // InitializeContextMenu and the node has no command menu.
+            // This node is built with a null entry; its command list is left blank, so the menu
+            // the base constructor builds has no commands.
             m_oTreeNodes = new PCatTreeNodesCollection<BasePCatTreeNode>(this.Nodes);
             this.Override.NodeAppearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
             this.Override.NodeDoubleClickAction = NodeDoubleClickAction.ToggleExpansion;
