@@ -83,9 +83,9 @@ namespace ESRI.Production.Desktop
                     // current node.
                     int nDeltaY = bMoveUp ? -1 : 1;
         
-                    // For example, a node at Y=40 with height 20 gives y=30 going up and y=50
+                    // For example, a node at Y=40 with height 20 gives y=30 going up and y=70
                     // going down.
-                    int y = oNode.Bounds.Y + oNode.Bounds.Height / 2 * nDeltaY;
+                    int y = oNode.Bounds.Y + (bMoveUp ? 0 : oNode.Bounds.Height) + oNode.Bounds.Height / 2 * nDeltaY;
 
                     // A y of 0 or less means there is nothing above to hit, so nothing is
                     // selected.
@@ -149,10 +149,10 @@ namespace ESRI.Production.Desktop
                     for(int nIndex = 0;nIndex < nCount; nIndex++)
                     {
                         BasePCatTreeNode oNode = oNodes[nIndex];
-                        // Adding the hash code keeps equal texts as separate keys, so ties are
+                        // Adding the hash code after a space keeps equal texts as separate keys, so ties are
                         // ordered by the comparer over those digits. If two keys still collide,
                         // Add throws and the handler catches it before the collection is cleared.
-                        oSortedNodes.Add(oNode.Text + oNode.GetHashCode(), oNode as T);
+                        oSortedNodes.Add(oNode.Text + " " + oNode.GetHashCode(), oNode as T);
                             
                         // Only the first selected node is remembered; after rebuilding, that node
                         // alone is selected again.

@@ -119,7 +119,7 @@ namespace ESRI.Production.Desktop
                 UltraTreeNode oNode = oNodes[i];
                 // The hash code is appended because SortedList throws on duplicate keys; two nodes
                 // with the same text would otherwise collide.
-                oSortedList.Add(oNode.Text + oNode.GetHashCode().ToString(), oNode);
+                oSortedList.Add(oNode.Text + " " + oNode.GetHashCode().ToString(), oNode);
             }
             oNodes.Clear();
             foreach (UltraTreeNode node in oSortedList.Values)
