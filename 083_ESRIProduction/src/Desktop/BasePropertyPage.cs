@@ -216,11 +216,13 @@ namespace ESRI.Production.Desktop
             // trap for ODS Errors Only
             catch (System.Runtime.InteropServices.COMException ex)
             {
-                // Every COMException is caught here whatever its error code, and none is reported
-                // or rethrown.
+                // Every COMException is caught here whatever its error code. The not-database-owner
+                // error is rethrown to the caller, while all others go to the handler.
                 if (ex.ErrorCode == FDO_E_NOT_DBOWNER)
                 {
+                    throw;
                 }
+                PLTSExceptionHandler.HandleException(ex);
             }            
             catch (System.Exception ex)
             {
