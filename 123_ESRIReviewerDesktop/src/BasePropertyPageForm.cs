@@ -180,7 +180,7 @@ public class BasePropertyPageForm : System.Windows.Forms.Form, IRevPropertyPageF
                 Form newParentForm = parentControl.Parent.FindForm();
                 if (newParentForm != null)
                 {
-                    IntPtr nextPtr = GetNextDlgTabItem(newParentForm.Handle, parentControl.Handle, bForward ? 1 : 0);
+                    IntPtr nextPtr = GetNextDlgTabItem(newParentForm.Handle, parentControl.Handle, bForward ? 0 : 1);
                     SetFocus(nextPtr);
                 }
                 // The key is consumed once a parent exists, even when no host form was found.

@@ -172,7 +172,7 @@ namespace ESRI.Production.Desktop
                     if (parentForm != null)
                     {
                         //Get the next-next control in the parent form.
-                        IntPtr ptr = GetNextDlgTabItem(parentForm.Handle, parent.Handle, ((forward) ? 0x1 : 0x0));
+                        IntPtr ptr = GetNextDlgTabItem(parentForm.Handle, parent.Handle, ((forward) ? 0x0 : 0x1));
                         SetFocus(ptr);
                     }
                     // Tab is consumed whenever the page is hosted, even if no host form was found.
