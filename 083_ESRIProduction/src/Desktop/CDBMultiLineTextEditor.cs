@@ -94,8 +94,7 @@ namespace ESRI.Production.Desktop
         {
          try
          {
-            // A null or empty value only shows the hint. The text box keeps its previous text, so
-            // Text still returns it.
+            // A null or empty value clears the text box and shows the hint.
             if ((null != value) && (0 < value.Length))
           {
                 // Restores normal colour and left alignment before the text is assigned.
@@ -106,6 +105,7 @@ namespace ESRI.Production.Desktop
          }
          else
          {
+            m_oTextBox.Text = string.Empty;
             // Display the "no value" help string
             m_oHelpLabel.Visible = true;
          }
