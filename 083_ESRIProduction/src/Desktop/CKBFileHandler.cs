@@ -257,13 +257,12 @@ namespace ESRI.Production.Desktop
                 string strKey = GetKey(strExtension,eFileStatus, bIsTransparent, bIsLinked);
 
                 // A cache miss makes GetIcons build every variant for the extension and then
-                // retries. If GetIcons fails to store this key, the retry misses again and
-                // recurses, so termination depends on GetIcons succeeding.
+                // looks the key up once more. If GetIcons did not store this key, null is returned.
                 if(!oIconDictionary.TryGetValue(strKey.ToUpper(),out oIcon))
                 {
                     // Get all status icons for the extension
                     GetIcons(strExtension);
-                    return GetIcon(strExtension, eIconType, eFileStatus, bIsTransparent,bIsLinked);
+                    oIconDictionary.TryGetValue(strKey.ToUpper(), out oIcon);
                 }
             }
             catch(System.Exception ex)
@@ -353,6 +352,8 @@ namespace ESRI.Production.Desktop
                     {
                         // Parse the exe path up to the fix
                         string strSubstring = strAppPath.Substring(0, iIndex + strFix.Length);
+                        // A placeholder already preceded by a quote drops that quote, as the new path brings its own.
+                        if ('"' == strAppPath[iIndex - 1]) strSubstring = strSubstring.Remove(iIndex - 1, 1);
 
                         // Replace the '%1' by the file path wrapped in double-quote.
                         string strNewFix = "\"" + strFilePath + "\"";
@@ -362,10 +363,19 @@ namespace ESRI.Production.Desktop
                         // Execute the App with file path
                         Process oProcess = new Process();
                         oProcess.EnableRaisingEvents = false;
-                        // The whole command line, arguments included, is used as FileName with the
-                        // default shell execute. Whether it starts therefore depends on how the
-                        // shell parses it.
-                        oProcess.StartInfo.FileName = strSubstring;
+                        // The command line is split after ".exe" into the executable and its arguments.
+                        int iExeEnd = strSubstring.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
+                        if (0 < iExeEnd)
+                        {
+                            iExeEnd += 4;
+                            if (iExeEnd < strSubstring.Length && '"' == strSubstring[iExeEnd]) iExeEnd++;
+                            oProcess.StartInfo.FileName = strSubstring.Substring(0, iExeEnd).Replace("\"", "");
+                            oProcess.StartInfo.Arguments = strSubstring.Substring(iExeEnd).Trim();
+                        }
+                        else
+                        {
+                            oProcess.StartInfo.FileName = strSubstring;
+                        }
                         oProcess.Start();
                     }
                 }
