@@ -603,9 +603,9 @@ namespace ESRI.Production.Desktop
                         }
                         break;
                     case Keys.Delete:
-                        // Delete runs for an admin with all files Normal, or when a control file
-                        // is in the selection. Delete asks for confirmation itself.
-                        if ((bHasAdminPrivilege && bIsNew) || bContainsControlFile)
+                        // Delete runs for an admin with all files Normal and no control file
+                        // in the selection. Delete asks for confirmation itself.
+                        if (bHasAdminPrivilege && bIsNew && !bContainsControlFile)
                         {
                             Delete();
                         }
