@@ -179,7 +179,7 @@ namespace ESRI.Production.Desktop
       // Rotating the envelope & geometry to zero degrees to avoid zoom to issues with rotated spatial reference
       if(ipDisplay.DisplayTransformation.Rotation != 0)
       {
-        (ipGeometry as ITransform2D).Rotate(ipCenter, m_ipUtils.DegreesToRadians(ipDisplay.DisplayTransformation.Rotation));
+        ((ipGeometry as IClone).Clone() as ITransform2D).Rotate(ipCenter, m_ipUtils.DegreesToRadians(ipDisplay.DisplayTransformation.Rotation));
       }
       
       // The envelope becomes a polygon so it can be rotated back by the negative display angle;
