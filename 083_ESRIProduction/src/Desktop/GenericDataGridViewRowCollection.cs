@@ -55,9 +55,10 @@ namespace ESRI.Production.Desktop
         /// <returns></returns>
         public override int Add(params object[] values)
         {
-            // A new row only gets cells once it has a grid or columns, so indexing cells here
-            // relies on how the base class builds the row.
+            // A new row only gets cells once it has a grid or columns, so its cells are created
+            // from the grid's columns before they are indexed here.
             GenericDataGridViewRow<T> oDataGridViewRowClass = new GenericDataGridViewRow<T>();
+            oDataGridViewRowClass.CreateCells(this.DataGridView);
             //Start assign values to the cells
             int intColumnIndex = 0;
             foreach (object oValue in values)
