@@ -26,6 +26,13 @@ namespace ESRI.Production.Desktop
             m_strMaskString = strMask;
         }
 
+        public override object Clone()
+        {
+            MaskedTextBoxCell oCell = (MaskedTextBoxCell)base.Clone();
+            oCell.m_strMaskString = m_strMaskString;
+            return oCell;
+        }
+
         /// <summary>
         /// Override the base InitializeEditing method to build a new MaskedTextBoxEditingControl instance
         /// </summary>
@@ -40,9 +47,9 @@ namespace ESRI.Production.Desktop
             m_oMaskedTextBoxEditingControl = this.DataGridView.EditingControl as MaskedTextBoxEditingControl;
             //assign mask string value to the customized MaskedTextBoxEditingControl
             m_oMaskedTextBoxEditingControl.Mask = m_strMaskString;
-            // The direct cast requires the cell value to be a string or null; any other type
-            // throws.
-            m_oMaskedTextBoxEditingControl.Text = (string)(Value);
+            // The direct cast requires the cell value to be a string, null or a database null;
+            // any other type throws.
+            m_oMaskedTextBoxEditingControl.Text = (Value == DBNull.Value) ? null : (string)(Value);
         }
 
         /// <summary>
