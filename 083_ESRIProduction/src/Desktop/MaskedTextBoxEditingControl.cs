@@ -226,7 +226,8 @@ namespace ESRI.Production.Desktop
                     if (e.KeyCode == Keys.Right && this.SelectionStart ==
                         this.Text.Length || (e.KeyCode == Keys.Left &&
                         this.SelectionStart == 0) ||
-                        ((e.KeyCode != Keys.Right) && (e.KeyCode != Keys.Left)) )
+                        ((e.KeyCode != Keys.Right) && (e.KeyCode != Keys.Left) &&
+                        (e.KeyCode != Keys.Home) && (e.KeyCode != Keys.End)) )
                     {
                         //End the edit of the DataGridView
                         if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
@@ -441,10 +442,10 @@ namespace ESRI.Production.Desktop
                 if (iTempStart < this.Text.Length)
                 {
                     strText += this.Text.Substring(iTempStart, this.Text.Length - iTempStart);
-
-                    //Update the content of the control
-                    this.Text = strText;
                 }
+
+                //Update the content of the control
+                this.Text = strText;
 
 
                 //Reset LastStartIndex and LastEndIndex GLOBAL Variables
