@@ -309,7 +309,23 @@ namespace ESRI.Production.Desktop
 					}
 					else 
 					{
-						string strID = m_oBackToolStripButton.Tag.ToString();
+						m_bIsSelectedByBackCommand = false;
+						BasePCatTreeNode oBackTreeNode = e.NewSelections[0] as BasePCatTreeNode;
+						IPCatEntry ipBackEntry = (null == oBackTreeNode || e.NewSelections[0] is ProductLibraryTreeNode) ? null : oBackTreeNode.Entry;
+						if (null == ipBackEntry)
+						{
+							ClearItems();
+						}
+						else
+						{
+							m_ipCurrentEntry = ipBackEntry;
+							string strBackFileType = m_oFileTypeComboBox.SelectedItem.ToString();
+							string strBackFileExt = null;
+							m_oFileTypeDict.TryGetValue(strBackFileType, out strBackFileExt);
+							InitializeListView(ipBackEntry, strBackFileExt);
+						}
+
+						string strID = Convert.ToString(m_oBackToolStripButton.Tag);
 						int iCurrentIdx = m_oLocationsList.IndexOf(strID);
 
 						m_oBackToolStripButton.Enabled = false;
@@ -317,11 +333,11 @@ namespace ESRI.Production.Desktop
                         // At index 0 there is nothing earlier, so both Back and Up stay disabled.
                         if (iCurrentIdx > 0)
                         {
-                            strID = m_oLocationsList[iCurrentIdx - 1];
+                            strID = m_oLocationsList[iCurrentIdx];
 
                             string backLocation = null;
                             m_oLocationsDict.TryGetValue(strID, out backLocation);
-                            m_oBackToolStripButton.Tag = backLocation;
+                            m_oBackToolStripButton.Tag = strID;
                             m_oBackToolStripButton.Enabled = true;
                             m_oUpToolStripButton.Enabled = true;
                         }
