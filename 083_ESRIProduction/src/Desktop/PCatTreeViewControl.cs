@@ -366,12 +366,13 @@ namespace ESRI.Production.Desktop
             catch (COMException comExc)
             {
                 // This COM error code is shown as a privilege message, not passed to the general
-                // handler. Any other COMException is swallowed here with no report.
+                // handler. Any other COMException goes to the general handler.
                 if (comExc.ErrorCode == -2147216100)
                 {
                     MessageBox.Show(ProductionSolutionInternalDesktop.InsufficientPrivilegeToWorkWith, ProductionSolutionInternalDesktop.NoAdminPrivilegesCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+                ExceptionHandler.HandleException(this.GetType().Namespace, comExc);
             }
             catch (Exception ex)
             {
