@@ -53,7 +53,7 @@ namespace ESRI.Production.Desktop
             //make sure we can only make the length as long as the shortest one so as not to except
             int intLimiter = (x.Length > y.Length) ? y.Length : x.Length;
             //set the result
-            int intResult = 0;
+            int intResult = (intLimiter == 0) ? x.Length.CompareTo(y.Length) : 0;
             // A null argument throws before this try is reached, so it is not handled here.
             try
             {
