@@ -81,7 +81,7 @@ namespace ESRI.Production.Desktop
                     }
                     else
                     {
-                        this.Items.Insert(iIndex, item);
+                        this.Items.Insert(Math.Min(iIndex, this.Items.Count), item);
                     }
 
                     // Add our own event handler so we know when this item is clicked.
