@@ -138,9 +138,9 @@ namespace ESRI.Production.Desktop
                     for (int i = 0; i < oFileCollection.Count; i++)
                     {
                         ICKBFile oAssociatedFile = oFileCollection.Item(i);
-                        // Any single linked related file is enough to show the overlay. With no
+                        // Any single checked-out related file is enough to show the overlay. With no
                         // files, the plain icon is shown.
-                        if (oAssociatedFile.Status == ckbFileStatus.ckbStatusLinked)
+                        if (oAssociatedFile.Status == ckbFileStatus.ckbFileStatusCheckedOut)
                         {
                             oIconBitmapToShow = PNTreeNodeUtils.OverlayBitmaps(m_oDefaultBitmap, m_oAssociatedFileCheckedOutBitmap);
                             break;

@@ -140,9 +140,9 @@ namespace ESRI.Production.Desktop
                     for (int i = 0; i < oFileCollection.Count; i++)
                     {
                         ICKBFile oAssociatedFile = oFileCollection.Item(i);
-                        // A linked status on any related file switches the icon to the overlaid
+                        // A checked-out status on any related file switches the icon to the overlaid
                         // version until the next refresh.
-                        if (oAssociatedFile.Status == ckbFileStatus.ckbStatusLinked)
+                        if (oAssociatedFile.Status == ckbFileStatus.ckbFileStatusCheckedOut)
                         {
                             oIconBitmapToShow = PNTreeNodeUtils.OverlayBitmaps(m_oDefaultBitmap, m_oAssociatedFileCheckedOutBitmap);
                             break;
