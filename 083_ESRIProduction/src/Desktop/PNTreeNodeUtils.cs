@@ -317,7 +317,7 @@ namespace ESRI.Production.Desktop
                         // The first command after the standard block starts a group; later on, a
                         // group starts only after a null marker. With a standard count of 5, the
                         // command at index 5 begins a group.
-                        bPrependGroup = bPrependGroup == false && cmdsToPrepend.IndexOf(strGUID) >= stdCmdsToPrepend.Count;
+                        bPrependGroup = cmdsToPrepend.IndexOf(strGUID) == stdCmdsToPrepend.Count;
                         bPrependGroup = bPrependGroup == true ? true : bPreviousCommandWasNow;
 
                         Guid cmdGUID = new Guid(strGUID);
