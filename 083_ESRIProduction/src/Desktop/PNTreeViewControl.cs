@@ -604,7 +604,6 @@ namespace ESRI.Production.Desktop
                                     catch (Exception) { }
 
                                     cm.MenuCommandExecute += handler2;
-                                    (ContextMenuStrip as PNCommandContextMenu).MenuCommandExecute += handler2;
                                 }
 
                             }
@@ -689,8 +688,9 @@ namespace ESRI.Production.Desktop
         {
             try
             {
+                base.OnKeyDown(e);
                 // The Control state is tracked on both key down and key up for use in OnMouseUp.
-                // This override never calls the base OnKeyDown.
+                // This override calls the base OnKeyDown first.
                 m_bControlKeyPressed = e.Control;
 
                 if (e.KeyCode == Keys.F5)
