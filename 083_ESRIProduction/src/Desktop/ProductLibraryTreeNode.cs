@@ -115,6 +115,15 @@ namespace ESRI.Production.Desktop
             {
                 // If a command fails to initialize, the shared menu is rebuilt and initialized
                 // once more; the result of the second try is not checked.
+                // The shared menu is first built for this node's own commands.
+                AddStandardDatabaseCommands();
+                m_oDatabaseNodeAllCommands = PNTreeNodeUtils.GetCommandIDsFromCategory(
+                    PNDatabaseNodeMenuComponentCategory.GetCatID(),
+                    m_oDatabaseNodeStandardCommands);
+                m_oContextMenu = PNTreeNodeUtils.CreateMenu(
+                    m_oDatabaseNodeStandardCommands,
+                    m_oDatabaseNodeAllCommands,
+                    out m_oCommandList);
                 if (!InitializeProductLibraryCommands())
                 {
                     AddStandardDatabaseCommands();
