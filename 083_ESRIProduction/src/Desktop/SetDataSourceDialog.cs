@@ -148,6 +148,7 @@ namespace ESRI.Production.Desktop
 			m_ListViewColumnSorter = new ListViewColumnSorter();
 			m_lstPaths.ListViewItemSorter = m_ListViewColumnSorter;
 			m_vecSourceLocators = vecSourceLocators;
+			m_ipPropertyManager = new PropertyManager();
 		}
 
 		#endregion Constructors
@@ -830,6 +831,8 @@ namespace ESRI.Production.Desktop
 						if (ipGenericInfo.Type == enumDataSourceType.enumDSTypeWorkspace || ipGenericInfo.Type == enumDataSourceType.enumDSTypeFile)
 						{
 							ChangeDatasetForItem(oItem, ipName);
+							if (oItem.ImageIndex == 1 && m_blnShowBrokenDataSourcesOnly)
+								iDataSetCounter--;
 						}
 						else
 						{
@@ -1241,12 +1244,16 @@ namespace ESRI.Production.Desktop
 			{
 				m_blnWasCanceled = true;
 				Close();
+				return true;
 			}
 
 			if (keyData == Keys.Space || keyData == Keys.Return)
+			{
 				InvokeOnClick(this.ActiveControl, EventArgs.Empty);
+				return true;
+			}
 
-			return true;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		private void m_lstPaths_ColumnClick(object sender, ColumnClickEventArgs e)

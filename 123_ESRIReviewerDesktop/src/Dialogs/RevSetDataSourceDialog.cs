@@ -1106,8 +1106,8 @@ namespace ESRI.Reviewer.Desktop.Dialogs
     }
 
     /// <summary>
-    /// Escape cancels and closes. Space and Return click the active control. Every key is reported
-    /// as handled, so none reaches the base processing.
+    /// Escape cancels and closes. Space and Return click the active control. Other keys go to the
+    /// base processing.
     /// </summary>
     protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
     {
@@ -1116,12 +1116,16 @@ namespace ESRI.Reviewer.Desktop.Dialogs
       {
         this.m_blnWasCanceled = true;
         Close();
+        return true;
       }
     
       if (keyData.Equals(Keys.Space) || keyData.Equals(Keys.Return))
+      {
         InvokeOnClick(ActiveControl, EventArgs.Empty);
+        return true;
+      }
 
-      return true;
+      return base.ProcessCmdKey(ref msg, keyData);
     }
 
     /// <summary>
