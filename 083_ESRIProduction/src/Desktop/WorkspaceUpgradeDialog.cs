@@ -213,7 +213,7 @@ namespace ESRI.Production.Desktop
 			// m_txtDescription
 			// 
 			resources.ApplyResources(this.m_txtDescription, "m_txtDescription");
-			this.m_txtDescription.ForeColor = System.Drawing.SystemColors.Window;
+			this.m_txtDescription.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.m_txtDescription.Name = "m_txtDescription";
 			this.m_txtDescription.ReadOnly = true;
 			// 
