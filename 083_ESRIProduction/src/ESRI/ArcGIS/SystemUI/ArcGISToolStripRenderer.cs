@@ -261,6 +261,7 @@ namespace ESRI.ArcGIS.SystemUI
             // The renderer starts from any valid element and is then switched to the Rebar chevron
             // part with the chosen state. VisualStyleRenderer requires visual styles to be enabled
             // and throws otherwise.
+            if (!VisualStyleRenderer.IsSupported || !VisualStyleRenderer.IsElementDefined(VisualStyleElement.Rebar.Chevron.Normal)) return;
             var rndr = new VisualStyleRenderer(VisualStyleElement.Button.PushButton.Normal);
             rndr.SetParameters("Rebar", VisualStyleElement.Rebar.Chevron.Normal.Part, state);
             rndr.DrawBackground(e.Graphics, new Rectangle(Point.Empty, e.Item.Size));
