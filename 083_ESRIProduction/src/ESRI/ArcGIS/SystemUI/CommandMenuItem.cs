@@ -115,7 +115,7 @@ namespace ESRI.ArcGIS.SystemUI
 
             // Checked again at click time, because the command can become disabled after the last
             // paint.
-            if (m_ipCommand.Enabled == true)
+            if (m_ipCommand != null && m_ipCommand.Enabled == true)
                 m_ipCommand.OnClick();
         }
 
