@@ -62,7 +62,11 @@ namespace ESRI.Production.PropertyGrid.Wrappers
                 if ( value != null )
                 {
                     if (!File.Exists(value))
+                    {
                         m_strFileString = "";
+                        m_bNewFile = false;
+                        return;
+                    }
                     else
                     {
                         string strPath = Path.GetDirectoryName(value);
@@ -84,8 +88,8 @@ namespace ESRI.Production.PropertyGrid.Wrappers
                 else
                     CKBFile = null;
 
-                // The raw value is stored on every path, so it is what Apply later splits into
-                // directory, name and type.
+                // The raw value is stored for null or an existing path, so it is what Apply later
+                // splits into directory, name and type.
                 m_strFileString = value;
             }
         }
