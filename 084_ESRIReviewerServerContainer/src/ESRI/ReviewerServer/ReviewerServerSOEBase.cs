@@ -147,8 +147,8 @@ namespace ESRI.ReviewerServer
 
                 for (var j = 0; j < mapLayerInfos.Count; j++)
                 {
-                    featureClass = (IFeatureClass) serverDataAccess.GetDataSource(mapName, j);
-                    if(featureClass.FeatureDataset != null && featureClass.FeatureDataset.Name.ToUpperInvariant().Contains("REVDATASET"))
+                    featureClass = serverDataAccess.GetDataSource(mapName, j) as IFeatureClass;
+                    if(featureClass != null && featureClass.FeatureDataset != null && featureClass.FeatureDataset.Name.ToUpperInvariant().Contains("REVDATASET"))
                         break;               
                     featureClass = null;
                 }
@@ -231,6 +231,7 @@ namespace ESRI.ReviewerServer
                         }
                         return false;
                     }
+                    return false;
                 }
             }
             catch (Exception e)
