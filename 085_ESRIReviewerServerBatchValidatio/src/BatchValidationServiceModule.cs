@@ -1251,11 +1251,16 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine
 
       try
       {
-        // A null trigger makes the method return false after the job and its triggers have already
-        // been removed, and the catch block does not run, so nothing is restored on that path.
+        // A null trigger makes the method return false after the job and its old triggers have
+        // been re-added from the cloned job detail.
         ITrigger trigger = schedule.GetQuartzTrigger(Guid.NewGuid().ToString(), jobDetail.Key.Group);
         if (trigger == null)
         {
+          _scheduler.AddJob(oJob, true);
+          foreach (var oTrigger in oTriggers)
+          {
+            _scheduler.ScheduleJob(oTrigger);
+          }
           return false;
         }
 
