@@ -125,7 +125,7 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.QuartzImpl
                 if (isAdhoc || batchValidationJob.Schedule == null)
                 {
                     dateDiff = DateTime.UtcNow - batchValidationJob.CreationDateUtc;
-                    if (dateDiff > TimeSpan.FromHours(QuartzHelper.CleanupStaleAdHocJobMaxAgeHours))
+                    if (QuartzHelper.CleanupStaleAdHocJobMaxAgeHours >= 0 && dateDiff > TimeSpan.FromHours(QuartzHelper.CleanupStaleAdHocJobMaxAgeHours))
                     {
                         deleted = scheduler.DeleteJob(jobDetail.Key);
                         _cleanupErrorMessages.Add(string.Format("{2}Job {0}-{1} had ExecutionDetails of null{3}. Job has been deleted.", jobDetail.Key.Name, jobDetail.Key.Group,
