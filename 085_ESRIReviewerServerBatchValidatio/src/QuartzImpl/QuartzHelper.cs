@@ -313,9 +313,8 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.QuartzImpl
             }
 
             string backupFileName = "reviewer_temp.sqlite";
-            // The backup looks for databaseFileName plus ".sqlite", so a name passed with its own
-            // extension or already ending in ".sqlite" finds no file, no backup is made and false
-            // is returned.
+            // The backup looks for databaseFileName as named when it has an extension, otherwise
+            // plus ".sqlite", matching the name used when the database was prepared.
             if (CreateSchedulerBackup(databasePath, databaseFileName, backupFileName))
             {
                 // Reuses the connection opened for the version check; it is closed in the finally
@@ -347,7 +346,8 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.QuartzImpl
                 {
                     // On failure the migrated file is replaced by the backup copy so the original
                     // schema is restored.
-                    string dbToDelete = Path.Combine(databasePath, databaseFileName + ".sqlite");
+                    db.Close();
+                    string dbToDelete = Path.Combine(databasePath, Path.HasExtension(databaseFileName) ? databaseFileName : databaseFileName + ".sqlite");
                     string dbToRestore = Path.Combine(databasePath, backupFileName);
                     if (File.Exists(dbToDelete) && File.Exists(dbToRestore))
                         File.Delete(dbToDelete);
@@ -367,7 +367,7 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.QuartzImpl
             string databaseName,
             string backupFileName)
         {
-            string dbToCopy = Path.Combine(databasePath, databaseName + ".sqlite");
+            string dbToCopy = Path.Combine(databasePath, Path.HasExtension(databaseName) ? databaseName : databaseName + ".sqlite");
             string destinationDb = Path.Combine(databasePath, backupFileName);
 
             try
