@@ -511,10 +511,10 @@ namespace ESRI.ReviewerServer.BatchValidation.Server
                 if (!string.IsNullOrEmpty(batchJobFileUploadItemId))
                 {
                     // A new upload item id always counts as a settings change, even if no other
-                    // settings field changed. The downloaded file is written into the job's
-                    // current settings.
+                    // settings field changed. The downloaded file is written into the merged
+                    // settings.
                     settingsOrScheduleNotRequested = true;
-                    StoreBatchJobFileContentInSettings(batchJobFileUploadItemId, scheduledJob.Settings);
+                    StoreBatchJobFileContentInSettings(batchJobFileUploadItemId, newSettings);
                 }
 
                 if (settingsOrScheduleNotRequested)
