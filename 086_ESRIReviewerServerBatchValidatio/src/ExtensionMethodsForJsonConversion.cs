@@ -212,13 +212,13 @@ namespace ESRI.ReviewerServer.BatchValidation.Server
       }
 
       Nullable<long> lHelper;
-      jsonObject.TryGetAsLong(JSON_SCHEDULE_MAXNUMBEROFEXECUTIONS, out lHelper);
+      bool hasMaxExecutions = jsonObject.TryGetAsLong(JSON_SCHEDULE_MAXNUMBEROFEXECUTIONS, out lHelper);
       if (lHelper.HasValue)
       {
         schedule.MaxNumberOfExecutions = checked((int)lHelper.Value);
         changed = true;
       }
-      else
+      else if (hasMaxExecutions)
       {
         schedule.MaxNumberOfExecutions = 0;
         changed = true;
