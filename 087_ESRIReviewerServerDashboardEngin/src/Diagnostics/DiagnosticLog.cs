@@ -175,7 +175,8 @@ namespace ESRI.ReviewerServer.Dashboard.Engine.Diagnostics
 
                     if (fstream != null)
                     {
-                        fstream.Flush();
+                        if (fstream.CanWrite)
+                            fstream.Flush();
                         fstream.Close();
                         fstream = null;
                     }
