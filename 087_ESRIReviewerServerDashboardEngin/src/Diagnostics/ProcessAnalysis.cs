@@ -73,11 +73,11 @@ namespace ESRI.ReviewerServer.Dashboard.Engine.Diagnostics
             pdict.Add("name", p.ProcessName);
             pdict.Add("pid", p.Id.ToString());
             TimeSpan ts = p.TotalProcessorTime;
-            // CPU hours are TotalHours minus one, floored at zero and rounded by the "##0" format,
+            // CPU hours are TotalHours floored to a whole number and shown with the "##0" format,
             // so 2.5 hours of CPU shows as "2" while minutes and seconds come from the TimeSpan
             // itself, e.g. "2:30:00".
             string cputime = string.Format("{0}:{1}:{2}",
-                (((ts.TotalHours - 1) < 0 ? 0 : ts.TotalHours - 1).ToString("##0")),
+                (Math.Floor(ts.TotalHours).ToString("##0")),
                 ts.Minutes.ToString("00"), ts.Seconds.ToString("00"));
             pdict.Add("cputime", cputime);
             // Working set is reported in whole kilobytes with integer division, so 1,536,000 bytes
