@@ -325,7 +325,7 @@ namespace ESRI.ReviewerServer.Dashboard.Engine
                         sGroupKey += ",";
 
                     string gKey = (pRow.get_Value(fieldIndex++)).ToString();
-                    if (gKey.Equals(sCodedGroupByFieldName))
+                    if (sCodedGroupByFieldName.Length > 0)
                     {
                         gKey = revSchema.RunSelectFormula(gKey, sFormula);
                     }
