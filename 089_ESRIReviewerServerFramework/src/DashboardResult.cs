@@ -93,10 +93,14 @@ namespace ESRI.ReviewerServer.Framework
                 case TypeCode.Double:
                     return ((double)x).CompareTo((double)y);
                 default:
-                    // Any other type of the same kind, such as decimal, DateTime or Single, always
-                    // returns -1. Such a comparer is inconsistent, because Compare(a, b) and
-                    // Compare(b, a) both say "less".
-                    return -1;
+                    // Any other type of the same kind, such as decimal, DateTime or Single, is
+                    // compared through IComparable when it supports it, otherwise by hash code.
+                    IComparable comparable = x as IComparable;
+                    if (comparable != null)
+                    {
+                        return comparable.CompareTo(y);
+                    }
+                    return x.GetHashCode().CompareTo(y.GetHashCode());
             }
         }
         #endregion
