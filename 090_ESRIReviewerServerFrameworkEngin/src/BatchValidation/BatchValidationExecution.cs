@@ -133,7 +133,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.BatchValidation
             {
                 return false;
             }
-            return GPJobId == other.GPJobId && GPUrl == other.GPUrl && Messages == other.Messages && BatchRunId == other.BatchRunId;
+            return GPJobId == other.GPJobId && GPUrl == other.GPUrl && Messages == other.Messages && Status == other.Status && BatchRunId == other.BatchRunId;
         }
 
         public override int GetHashCode()
