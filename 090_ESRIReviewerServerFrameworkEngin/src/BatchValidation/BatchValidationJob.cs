@@ -157,7 +157,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.BatchValidation
                 result = (result * 397) ^ (_schedule != null ? _schedule.GetHashCode() : 0);
                 result = (result * 397) ^ (_executionDetails != null ? _executionDetails.GetHashCode() : 0);
                 result = (result * 397) ^ _creationDateUtc.GetHashCode();
-                result = (result * 397) ^ (_batchRunIds != null ? _batchRunIds.GetHashCode() : 0);
+                result = (result * 397) ^ (_batchRunIds != null ? _batchRunIds.Aggregate(17, (h, id) => (h * 31) ^ (id != null ? id.GetHashCode() : 0)) : 0);
 
                 return result;
             }

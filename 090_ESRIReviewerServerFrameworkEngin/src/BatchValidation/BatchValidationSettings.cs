@@ -218,9 +218,8 @@ namespace ESRI.ReviewerServer.Framework.Engine.BatchValidation
                 hashCode = (hashCode * 397) ^ _changedFeaturesOnly.GetHashCode();
                 hashCode = (hashCode * 397) ^ (_productionWorkspace != null ? _productionWorkspace.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_productionWorkspaceVersion != null ? _productionWorkspaceVersion.GetHashCode() : 0);
-                // Hashes the geometry reference while Equals compares serialized vertices, so two
-                // equal settings with separate polygon objects can hash differently.
-                hashCode = (hashCode * 397) ^ (_analysisArea != null ? _analysisArea.GetHashCode() : 0);
+                // Hashes the serialized vertices that Equals compares.
+                hashCode = (hashCode * 397) ^ SerializePolygon(_analysisArea as IPolygon).GetHashCode();
                 return hashCode;
             }
         }
