@@ -118,8 +118,18 @@ namespace ESRI.ReviewerServer.Framework.Engine.Filters
 
             string primaryTable = _lstTables[0];
             string sIntermediateTable = _reviewerSchema.HasIntermediateTable(primaryTable, sJoinTable);
-            if (!string.IsNullOrEmpty(_ansiJoinType) && string.IsNullOrEmpty(sIntermediateTable))
+            if (!string.IsNullOrEmpty(_ansiJoinType) && (string.IsNullOrEmpty(sIntermediateTable) || _ansiJoin.Length > 0))
             {
+                if (!string.IsNullOrEmpty(sIntermediateTable))
+                {
+                    if (!_lstTables.Contains(sIntermediateTable))
+                    {
+                        _lstTables.Add(sIntermediateTable);
+                        _ansiJoin = string.Format("({0}) {1} {2} on {3}", _ansiJoin, _ansiJoinType
+                           , _reviewerSchema.GetFullyQualifiedTableName(_tablePrefix, sIntermediateTable), _reviewerSchema.GetJoinWhereClause(primaryTable, sIntermediateTable, _tablePrefix));
+                    }
+                    primaryTable = sIntermediateTable;
+                }
                 _ansiJoin = string.Format("{0} {1} {2} on {3}", _ansiJoin.Length == 0 ? _reviewerSchema.GetFullyQualifiedTableName(_tablePrefix, primaryTable) : ("(" + _ansiJoin + ")")
                    , _ansiJoinType
                    , _reviewerSchema.GetFullyQualifiedTableName(_tablePrefix, sJoinTable), _reviewerSchema.GetJoinWhereClause(primaryTable, sJoinTable, _tablePrefix));
@@ -518,6 +528,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.Filters
         /// </summary>
         void CreateAttributeWhereClause()
         {
+            _sbWhereClause.Length = 0;
             bool bAppend = _sbWhereClause.Length > 0;
             string sMultiOperator = "AND";
 
