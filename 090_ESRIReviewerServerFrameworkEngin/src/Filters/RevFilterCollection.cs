@@ -318,7 +318,7 @@ namespace ESRI.ReviewerServer.Framework.Engine.Filters
                         if (_fieldValues.Length == 1)
                             _fieldValues[0] = (T) Convert.ChangeType(Convert.ToDateTime(_fieldValues[0]), typeof (T));
                       }
-                    else if (_highRange != null && _lowRange != null)
+                    else if (_highRange != null && _lowRange != null && !(_lowRange is long))
                     {
                         // Handle a range of datetime values.
                         _lowRange = (T)Convert.ChangeType(Convert.ToDateTime(_lowRange), typeof (T));
