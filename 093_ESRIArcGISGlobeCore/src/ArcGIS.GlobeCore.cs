@@ -18,6 +18,13 @@ namespace ESRI.ArcGIS.GlobeCore {
         
         void RefreshLayerSelection([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.ILayer pLayer);
         
+        [global::System.Runtime.InteropServices.DispId(1610678276)]
+        [global::System.Runtime.CompilerServices.IndexerName("IsLayerVisible")]
+        bool this[[global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.ILayer pLayer] {
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+        
         /// <summary>
         /// set_LayerTransparency is SpecialName, so it is the setter of an indexed property on the
         /// native side. The value is a short, a 16-bit integer, and it must fit that range when
@@ -76,6 +83,12 @@ namespace ESRI.ArcGIS.GlobeCore {
         
         [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         void ConfigureBaseLayer([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.ILayer pBaseSurface);
+        
+        [global::System.Runtime.InteropServices.DispId(1610678291)]
+        ESRI.ArcGIS.esriSystem.IArray BaseLayers {
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
         
         void RefreshTextureObjectsLayer([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Carto.ILayer pLayer);
         

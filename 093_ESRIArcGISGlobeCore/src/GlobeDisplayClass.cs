@@ -111,9 +111,14 @@ namespace ESRI.ArcGIS.GlobeCore
         extern void IGlobeDisplayLayers2.RefreshLayerSelection([In][MarshalAs(UnmanagedType.Interface)] ILayer pLayer);
 
         /// <summary>
-        /// Indexed setter that exists only on IGlobeDisplayLayers2 and has no getter. It can be
-        /// reached only through a reference typed as that interface.
+        /// Indexed setter with no getter, declared on both layers interfaces. It can be
+        /// reached only through a reference typed as one of them.
         /// </summary>
+        extern bool IGlobeDisplayLayers.this[[In][MarshalAs(UnmanagedType.Interface)] ILayer pLayer]
+        {
+            [param: In]
+            set;
+        }
         extern bool IGlobeDisplayLayers2.this[[In][MarshalAs(UnmanagedType.Interface)] ILayer pLayer]
         {
             [param: In]
@@ -167,10 +172,15 @@ namespace ESRI.ArcGIS.GlobeCore
         extern void IGlobeDisplayLayers2.ConfigureBaseLayer([In][MarshalAs(UnmanagedType.Interface)] ILayer pBaseSurface);
 
         /// <summary>
-        /// Read-only on IGlobeDisplayLayers2 and reachable only through that interface. The array
+        /// Read-only on both layers interfaces and reachable only through them. The array
         /// comes back as a COM interface, so the caller receives the native collection itself
         /// rather than a managed copy.
         /// </summary>
+        extern IArray IGlobeDisplayLayers.BaseLayers
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
         extern IArray IGlobeDisplayLayers2.BaseLayers
         {
             [return: MarshalAs(UnmanagedType.Interface)]
