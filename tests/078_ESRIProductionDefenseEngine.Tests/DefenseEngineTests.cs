@@ -56,6 +56,45 @@ namespace ESRI.Production.Defense.Engine.Tests
             Assert.Empty(messages.Errors);
         }
 
+        /// <summary>
+        /// A zip with a folder entry clears only its own files at the destination before it is extracted.
+        /// </summary>
+        [Fact]
+        public void UnpackProducts_ZipWithFolderEntry_KeepsOtherFilesAtTheDestination()
+        {
+            string strSource = Path.Combine(m_strRoot, "store");
+            string strCopy = Path.Combine(m_strRoot, "work", "Sheet_A");
+            Directory.CreateDirectory(Path.Combine(strSource, "Sheet_A"));
+            Directory.CreateDirectory(Path.Combine(strCopy, "sub"));
+            File.WriteAllText(Path.Combine(strCopy, "keep.txt"), "kept");
+            File.WriteAllText(Path.Combine(strCopy, "sub", "a.txt"), "old");
+            using (ZipArchive zip = ZipFile.Open(Path.Combine(strSource, "Sheet_A", "data.zip"), ZipArchiveMode.Create))
+            {
+                zip.CreateEntry("sub/");
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry("sub/a.txt").Open()))
+                    writer.Write("packed");
+            }
+            HostMessages messages = new HostMessages();
+
+            new UnpackProductFiles().UnpackProducts(new HostStringArray("Sheet_A"), strSource, Path.Combine(m_strRoot, "work"), messages, null);
+
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(strCopy, "keep.txt")));
+            Assert.Equal("packed", File.ReadAllText(Path.Combine(strCopy, "sub", "a.txt")));
+            Assert.Empty(messages.Errors);
+        }
+
+        /// <summary>
+        /// A geoname record is one line of 38 tab-separated columns; UTM stands between MGRS and JOG.
+        /// </summary>
+        [Fact]
+        public void Geoname_ReturnAllProperties_WritesTheUtmColumn()
+        {
+            string[] columns = new Geoname { MGRS = "31UFU", UTM = "31UF", JOG = "NM31-02" }.ReturnAllProperties().TrimEnd('\r', '\n').Split('\t');
+
+            Assert.Equal(38, columns.Length);
+            Assert.Equal(new[] { "31UFU", "31UF", "NM31-02" }, new[] { columns[7], columns[8], columns[9] });
+        }
+
         [Fact]
         public void UnpackProducts_RejectsMissingArgumentsAndFolders()
         {
