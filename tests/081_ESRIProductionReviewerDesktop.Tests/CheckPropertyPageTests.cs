@@ -71,5 +71,18 @@ namespace ESRI.Production.Reviewer.Desktop.Tests
                 Assert.False(notes.Enabled);
             }
         }
+
+        [Fact]
+        public void NotesSeverityTakesTheMinusOneItsGetterGivesWhenNoneIsChosen()
+        {
+            // A page saves -1 when no severity is chosen and sets it back on the control when the check is reopened.
+            using (var notes = new RevNotesControl())
+            {
+                notes.NotesSeverity = 3;
+                Assert.Equal(3, notes.NotesSeverity);
+                notes.NotesSeverity = -1;
+                Assert.Equal(-1, notes.NotesSeverity);
+            }
+        }
     }
 }
