@@ -348,6 +348,26 @@ namespace ESRI.ReviewerServer.BatchValidation.Engine.Tests
             Assert.Null(scheduler.GetJobDetail(detail.Key));
         }
 
+        [Fact]
+        public void CleanupJob_KeepsAdhocJobsThatNeverRanWhenStaleCleanupIsDisabled()
+        {
+            QuartzHelper.CleanupStaleAdHocJobMaxAgeHours = -1;
+            try
+            {
+                var neverRan = NewJob("adhoc");
+                var detail = JobBuilder.Create<ExecuteGPQuartzJobImpl>().WithIdentity(neverRan.Id.ToString(), Adhoc).StoreDurably().Build();
+                detail.StoreBatchValidationJob(neverRan);
+                scheduler.AddJob(detail, true);
+
+                Assert.False(new CleanupQuartzJobImpl().DoCleanup(scheduler, scheduler.GetJobDetail(detail.Key), true));
+                Assert.NotNull(scheduler.GetJobDetail(detail.Key));
+            }
+            finally
+            {
+                QuartzHelper.CleanupStaleAdHocJobMaxAgeHours = 24;
+            }
+        }
+
         private Guid StoreFinishedAdhocJob(DateTime finishedUtc)
         {
             var job = NewJob("adhoc");
