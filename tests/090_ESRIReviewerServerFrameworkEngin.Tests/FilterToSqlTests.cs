@@ -77,6 +77,17 @@ namespace ESRI.ReviewerServer.Framework.Engine.Tests
         }
 
         [Fact]
+        public void DateRangeGivenInEpochMillisecondsBecomesDateLimits()
+        {
+            string where = WhereClauseFor(
+                "{\"filtersArray\":[{\"rangeAttributeFilter\":[{\"fieldName\":\"REVIEWDATEUTC\",\"fieldValue\":{\"minFieldValue\":1577836800000,\"maxFieldValue\":1580515200000}}]}]}",
+                esriConnectionDBMS.esriDBMS_SQLServer);
+
+            Assert.Contains("'2020-01-01 00:00:00'", where);
+            Assert.Contains("'2020-02-01 00:00:00'", where);
+        }
+
+        [Fact]
         public void UnknownFieldIsRefused()
         {
             Assert.ThrowsAny<Exception>(() => WhereClauseFor(
