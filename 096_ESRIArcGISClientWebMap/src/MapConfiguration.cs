@@ -321,7 +321,7 @@ namespace ESRI.ArcGIS.Client.WebMap
       }
 
       var builder = new UriBuilder(proxyPrefix);
-      builder.Query = url;
+      builder.Query = builder.Query.TrimStart('?') + url;
 
       return builder.Uri;
     }

@@ -1078,7 +1078,8 @@ namespace ESRI.ArcGIS.Client.WebMap
                 proxy = proxyUrl + "&";
             }
 
-            UriBuilder uri = new UriBuilder(proxy) { Query = url };
+            UriBuilder uri = new UriBuilder(proxy);
+            uri.Query = uri.Query.TrimStart('?') + url;
             return uri.Uri;
         }
 
