@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Services;
@@ -97,7 +98,15 @@ namespace ESRI.ArcGIS.Client.WebMap.Serializers.Layers
           var jsonService = new DataContractJsonSerializer(typeof(MapServiceInfo));
           // The layer type comes from the service's own "type" field and pixel size, not from the
           // saved map.
-          MapServiceInfo serviceInfo = jsonService.ReadObject(e.Result) as MapServiceInfo;
+          MapServiceInfo serviceInfo = null;
+          try
+          {
+            serviceInfo = jsonService.ReadObject(e.Result) as MapServiceInfo;
+          }
+          catch (SerializationException)
+          {
+            serviceInfo = null;
+          }
           if (serviceInfo != null)
           {
             string type = serviceInfo.Type;
@@ -210,8 +219,12 @@ namespace ESRI.ArcGIS.Client.WebMap.Serializers.Layers
             {
               deserializedLayer.SetValue(MapConfiguration.IsReferenceProperty, isReference);
             }
-            // onComplete is not called when the JSON parses to null.
             onComplete(deserializedLayer, sref);
+          }
+          else
+          {
+            // JSON that reads as null or can't be parsed reports null for both values.
+            onComplete(null, null);
           }
         }
         else
