@@ -102,7 +102,7 @@ namespace ESRI.ArcObjects.Core
 		void AddSymbol(int ClassIndex, [In][MarshalAs(UnmanagedType.Interface)] ISymbol Symbol, [In][MarshalAs(UnmanagedType.Interface)] IGeometry Geometry, int FeatureId);
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void PlaceObjects();
+		void PlaceObjects([In][MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel, [In][MarshalAs(UnmanagedType.Interface)] IStepProgressor StepProgressor);
 
 		/// <summary>
 		/// Object is passed by reference so each call can hand back the next placed item in the
@@ -110,7 +110,7 @@ namespace ESRI.ArcObjects.Core
 		/// the declared order.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void NextPlaced([MarshalAs(UnmanagedType.Interface)] ref IPlacedObject Object, [In][MarshalAs(UnmanagedType.Interface)] ITrackCancel trackCancel, [In][MarshalAs(UnmanagedType.Interface)] IStepProgressor StepProgressor);
+		void NextPlaced([MarshalAs(UnmanagedType.Interface)] ref IPlacedObject Object);
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void NextUnplaced([MarshalAs(UnmanagedType.Interface)] ref IPlacedObject Object);
