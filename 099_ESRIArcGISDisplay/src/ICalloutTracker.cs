@@ -31,7 +31,7 @@ namespace ESRI.ArcGIS.Display
 		bool OnKeyDown([In] int keyCode, [In] int shift);
 		bool OnKeyUp([In] int keyCode, [In] int shift);
 		bool Deactivate();
-		void QueryMoveFeedback([In, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
-		void QueryResizeFeedback([In, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
+		void QueryMoveFeedback([In, Out, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
+		void QueryResizeFeedback([In, Out, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
 	}
 }
