@@ -109,11 +109,11 @@ namespace ESRI.ArcObjects.Core
 		public virtual extern void ImportFromESRISpatialReference([MarshalAs(UnmanagedType.BStr)] string str, out int cBytesRead);
 
 		/// <summary>
-		/// The string is in/out but passed by value, so text written by the native side does not
-		/// reach the managed caller; only cBytesWrote comes back.
+		/// The string is passed by reference, in and out, so the text written by the native side
+		/// reaches the managed caller together with cBytesWrote.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void ExportToESRISpatialReference([In, Out, MarshalAs(UnmanagedType.BStr)] string str, out int cBytesWrote);
+		public virtual extern void ExportToESRISpatialReference([In, Out, MarshalAs(UnmanagedType.BStr)] ref string str, out int cBytesWrote);
 		/// <summary>
 		/// Declared void; a negative HRESULT from the native side surfaces as an exception.
 		/// </summary>

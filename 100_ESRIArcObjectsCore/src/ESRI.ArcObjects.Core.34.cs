@@ -76,12 +76,11 @@ namespace ESRI.ArcObjects.Core {
         public virtual extern void ImportFromESRISpatialReference([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string str, out int cBytesRead) ;
 
         /// <summary>
-        /// The string is marked both In and Out. It is a plain string parameter, though, not ref or
-        /// out, so the managed caller's variable is never updated with the exported text; only
-        /// cBytesWrote comes back.
+        /// The string is marked both In and Out and passed by reference, so the managed caller's
+        /// variable is updated with the exported text, and cBytesWrote comes back with it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void ExportToESRISpatialReference([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string str, out int cBytesWrote) ;
+        public virtual extern void ExportToESRISpatialReference([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string str, out int cBytesWrote) ;
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([System.Runtime.InteropServices.In()] ref System.Guid riid) ;

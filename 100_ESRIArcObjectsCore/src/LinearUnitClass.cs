@@ -184,7 +184,7 @@ namespace ESRI.ArcObjects.Core
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void ExportToESRISpatialReference(
 			[In, Out, MarshalAs(UnmanagedType.BStr)] 
-			string str, 
+			ref string str, 
 			out int cBytesWrote);
 		
 		// The following functions wrap the ISupportErrorInfo members

@@ -73,7 +73,7 @@ namespace ESRI.ArcObjects.Core
         /// filled.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ExportToESRISpatialReference([In, Out, MarshalAs(UnmanagedType.BStr)]string str, out int cBytesWrote);
+        public virtual extern void ExportToESRISpatialReference([In, Out, MarshalAs(UnmanagedType.BStr)]ref string str, out int cBytesWrote);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InterfaceSupportsErrorInfo([In]ref Guid riid);
     }

@@ -17,6 +17,6 @@ namespace ESRI.ArcGIS.Geometry
           /// <summary>
           /// str is marshalled In and Out as a BSTR.
           /// </summary>
-          void ExportToESRISpatialReference([In, Out, MarshalAs(UnmanagedType.BStr)] string str, out int cBytesWrote);
+          void ExportToESRISpatialReference([In, Out, MarshalAs(UnmanagedType.BStr)] ref string str, out int cBytesWrote);
       }
 }
