@@ -23,7 +23,7 @@ namespace ESRI.ArcObjects.Core
 		/// numWanted entries; numGotten reports how many were actually filled, which may be fewer.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryNext(int numWanted, out int numGotten, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] double[] distances, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] IPoint[] Points);
+		void QueryNext(int numWanted, out int numGotten, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] double[] distances, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] IPoint[] Points);
 
 		/// <summary>
 		/// Returns a separate enumerator over the same intersections, so it can be advanced without
