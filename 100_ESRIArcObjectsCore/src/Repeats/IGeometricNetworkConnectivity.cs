@@ -9,7 +9,7 @@ namespace ESRI.ArcObjects.Core
     /// <summary>
     /// Rebuilds the connectivity of a geometric network.
     /// </summary>
-    [ComImport, Guid("3FC4DB86-64B4-11D4-A0AD-00C04F6BDD84"), TypeLibType((short) 0x100), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [ComImport, Guid("3FC4DB86-64B4-11D4-A0AD-00C04F6BDD84"), TypeLibType((short) 0x100), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGeometricNetworkConnectivity
     {
         /// <summary>
