@@ -10,7 +10,7 @@ namespace ESRI.ArcObjects.Core
     /// Extends rebuild with check and repair; the inherited RebuildConnectivity is redeclared first
     /// so the vtable slots stay in order.
     /// </summary>
-    [TypeLibType((short) 0x100), Guid("3942BF39-EFE9-4094-9089-BC41B459B384"), InterfaceType(ComInterfaceType.InterfaceIsDual), ComImport]
+    [TypeLibType((short) 0x100), Guid("3942BF39-EFE9-4094-9089-BC41B459B384"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport]
     public interface IGeometricNetworkConnectivity2 : ESRI.ArcObjects.Core.IGeometricNetworkConnectivity
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
