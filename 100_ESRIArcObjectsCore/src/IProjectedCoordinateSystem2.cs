@@ -82,7 +82,7 @@ namespace ESRI.ArcObjects.Core
 		[DispId(1610809346)]
 		IProjection Projection { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void GetParameters([Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0, SizeConst = 16)] IParameter[] parameters);
+		void GetParameters([Out] [MarshalAs(UnmanagedType.LPArray, SizeConst = 16)] IParameter[] parameters);
 		[DispId(1610809348)]
 		ILinearUnit CoordinateUnit { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]

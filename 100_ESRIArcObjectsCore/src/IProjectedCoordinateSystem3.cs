@@ -179,7 +179,7 @@ namespace ESRI.ArcObjects.Core {
         /// length at 16, so a shorter array risks the native side writing past it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetParameters([Out()] [MarshalAs(UnmanagedType.LPArray, SizeConst=16, SizeParamIndex=0)] IParameter[] parameters);
+        void GetParameters([Out()] [MarshalAs(UnmanagedType.LPArray, SizeConst=16)] IParameter[] parameters);
         
         [DispId(1610809348)]
         ILinearUnit CoordinateUnit {

@@ -56,11 +56,10 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Changed();
         /// <summary>
-        /// The array is marshalled with SizeParamIndex 0 pointing at itself and SizeConst 16, so
-        /// pass an array of at least 16 elements.
+        /// The array is marshalled with SizeConst 16, so pass an array of at least 16 elements.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetParameters([Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0, SizeConst=0x10)] IParameter[] parameters);
+        void GetParameters([Out, MarshalAs(UnmanagedType.LPArray, SizeConst=0x10)] IParameter[] parameters);
         /// <summary>
         /// Count is parameter 0 and sizes the point array, so it must not exceed the array length;
         /// points are converted in place.

@@ -46,7 +46,7 @@ namespace ESRI.ArcGIS.Geometry
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.IProjectedCoordinateSystem.Changed();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void ESRI.ArcGIS.Geometry.IProjectedCoordinateSystem.GetParameters([Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0, SizeConst=0x10)] IParameter[] parameters);
+        extern void ESRI.ArcGIS.Geometry.IProjectedCoordinateSystem.GetParameters([Out, MarshalAs(UnmanagedType.LPArray, SizeConst=0x10)] IParameter[] parameters);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.IProjectedCoordinateSystem.Forward([In] int Count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] WKSPoint[] Points);
         [MethodImpl(MethodImplOptions.InternalCall)]
