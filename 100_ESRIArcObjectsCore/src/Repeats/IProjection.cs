@@ -19,7 +19,7 @@ namespace ESRI.ArcObjects.Core {
         /// length; the defaults are written into it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetDefaultParameters([MarshalAs(UnmanagedType.LPArray, SizeConst=16, SizeParamIndex=0)] IParameter[] parameters);
+        void GetDefaultParameters([In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst=16)] IParameter[] parameters);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFunc(((short)(1)))]
