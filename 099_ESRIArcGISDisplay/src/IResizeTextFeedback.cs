@@ -6,7 +6,8 @@ namespace ESRI.ArcGIS.Display
 {
 	#region Interface: IResizeTextFeedback
 	/// <summary>
-	/// Derives from IDisplayFeedback and redeclares Refresh with new.
+	/// Derives from IDisplayFeedback and redeclares its Symbol, Display, Refresh and MoveTo slots
+	/// first, in the base's order; Display and Refresh with new.
 	/// </summary>
 	[System.Runtime.InteropServices.InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
 	[ComImport]
@@ -15,6 +16,9 @@ namespace ESRI.ArcGIS.Display
 	public interface IResizeTextFeedback : IDisplayFeedback
 	{
 		#region Methods
+		ESRI.ArcGIS.Display.ISymbol Symbol { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+		new ESRI.ArcGIS.Display.IScreenDisplay Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+
 		/// <summary>
 		/// The hDC is a 32-bit OLE_HANDLE.
 		/// </summary>

@@ -14,6 +14,8 @@ namespace ESRI.ArcObjects.Core {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ResizeTextFeedbackClass : ResizeTextFeedback, IResizeTextFeedback, IResizeEnvelopeFeedback, IResizeEnvelopeFeedback2 {
         extern ESRI.ArcGIS.Display.IScreenDisplay ESRI.ArcGIS.Display.IDisplayFeedback.Display { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        extern ISymbol IResizeTextFeedback.Symbol { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In()] [param: MarshalAs(UnmanagedType.Interface)] set; }
+        extern IScreenDisplay IResizeTextFeedback.Display { [MethodImpl(MethodImplOptions.InternalCall)] [param: In()] [param: MarshalAs(UnmanagedType.Interface)] set; }
         extern ESRI.ArcGIS.Display.esriEnvelopeEdge ESRI.ArcGIS.Display.IResizeEnvelopeFeedback.ResizeEdge { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         extern ESRI.ArcGIS.Display.esriEnvelopeConstraints ESRI.ArcGIS.Display.IResizeEnvelopeFeedback.Constraint { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         

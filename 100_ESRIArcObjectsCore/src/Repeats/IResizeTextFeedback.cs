@@ -9,6 +9,8 @@ namespace ESRI.ArcObjects.Core
   [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
   public interface IResizeTextFeedback : IDisplayFeedback
   {
+    ISymbol Symbol { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In][param: MarshalAs(UnmanagedType.Interface)] set; }
+    IScreenDisplay Display { [param: In][param: MarshalAs(UnmanagedType.Interface)] set; }
     void Refresh([In][ComAliasName("ESRI.ArcObjects.Core.OLE_HANDLE")] System.Int32 hDC);
     void MoveTo([In][MarshalAs(UnmanagedType.Interface)] IPoint Point);
     /// <summary>
