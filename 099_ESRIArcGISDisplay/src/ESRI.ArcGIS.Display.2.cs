@@ -73,12 +73,12 @@ namespace ESRI.ArcGIS.Display
 		/// object the caller passed in.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void QueryMoveFeedback([MarshalAs(UnmanagedType.Interface), In] ref IDisplayFeedback moveFeedback);
+		public virtual extern void QueryMoveFeedback([MarshalAs(UnmanagedType.Interface), In, Out] ref IDisplayFeedback moveFeedback);
 		/// <summary>
 		/// Same in-and-out marshalling as QueryMoveFeedback.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void QueryResizeFeedback([MarshalAs(UnmanagedType.Interface), In] ref IDisplayFeedback resizeFeedback);
+		public virtual extern void QueryResizeFeedback([MarshalAs(UnmanagedType.Interface), In, Out] ref IDisplayFeedback resizeFeedback);
 	    public virtual extern IGeometry Geometry { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	    public virtual extern bool Locked { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 	    public virtual extern bool ShowHandles { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }

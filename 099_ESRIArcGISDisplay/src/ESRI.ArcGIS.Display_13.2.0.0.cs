@@ -222,14 +222,14 @@ namespace ESRI.ArcGIS.Display
         /// a variable, not a value you expect to keep.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryMoveFeedback([In(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
+        public virtual extern void QueryMoveFeedback([In(), Out(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
         
         /// <summary>
         /// This works like QueryMoveFeedback: the caller's variable may be overwritten with the
         /// resize feedback object.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryResizeFeedback([In(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
+        public virtual extern void QueryResizeFeedback([In(), Out(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
         #endregion
         #region IPointCollectionTracker Members
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -30,9 +30,9 @@ namespace ESRI.ArcGIS.Display
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool Deactivate();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryMoveFeedback([In(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
+        void QueryMoveFeedback([In(), Out(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void QueryResizeFeedback([In(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
+        void QueryResizeFeedback([In(), Out(), MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
         IGeometry Geometry { get; set; }
         bool Locked { get; set; }
         bool ShowHandles { get; set; }

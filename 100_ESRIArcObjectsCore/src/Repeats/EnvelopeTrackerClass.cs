@@ -35,8 +35,8 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Deactivate();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryMoveFeedback([In, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
+        public virtual extern void QueryMoveFeedback([In, Out, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void QueryResizeFeedback([In, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
+        public virtual extern void QueryResizeFeedback([In, Out, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
     }
 }

@@ -112,12 +112,12 @@ namespace ESRI.ArcObjects.Core
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void QueryMoveFeedback(
-			[In, MarshalAs(UnmanagedType.Interface)] 
+			[In, Out, MarshalAs(UnmanagedType.Interface)] 
 			ref IDisplayFeedback moveFeedback);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void QueryResizeFeedback(
-			[In, MarshalAs(UnmanagedType.Interface)] 
+			[In, Out, MarshalAs(UnmanagedType.Interface)] 
 			ref IDisplayFeedback resizeFeedback);
 	}
 }

@@ -57,9 +57,9 @@ namespace ESRI.ArcObjects.Core
 		/// The feedback is passed by ref, so the call may replace the caller's reference.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void QueryMoveFeedback([In, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
+		public extern virtual void QueryMoveFeedback([In, Out, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback moveFeedback);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void QueryResizeFeedback([In, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
+		public extern virtual void QueryResizeFeedback([In, Out, MarshalAs(UnmanagedType.Interface)] ref IDisplayFeedback resizeFeedback);
 		#endregion
 	}
 	#endregion
