@@ -97,6 +97,7 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IArray FindAddressCandidates([In, MarshalAs(UnmanagedType.Interface)] IPropertySet address);
+        extern IFields IAddressCandidates.CandidateFields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// ISupportErrorInfo member, declared here only for interop with the COM error reporting
         /// protocol. The riid argument is passed by reference.

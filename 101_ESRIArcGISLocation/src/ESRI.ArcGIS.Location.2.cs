@@ -32,6 +32,7 @@ namespace ESRI.ArcGIS.Location
         public virtual extern void Validate();
         [return: MarshalAs(UnmanagedType.Interface)][MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IArray FindAddressCandidates([MarshalAs(UnmanagedType.Interface), In] IPropertySet address);
+        extern IFields IAddressCandidates.CandidateFields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// Explicit implementation: CandidateFields is reachable only through an
         /// IAddressCandidates2 reference, not on the class itself.

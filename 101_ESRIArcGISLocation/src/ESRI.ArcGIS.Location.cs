@@ -201,6 +201,7 @@ namespace ESRI.ArcGIS.Location
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual ESRI.ArcGIS.esriSystem.IArray FindAddressCandidates([In()] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet address);
+		extern ESRI.ArcGIS.Geodatabase.IFields IAddressCandidates.CandidateFields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		
 		/// <summary>
 		/// Takes the interface identifier by reference as COM expects; no value is returned to

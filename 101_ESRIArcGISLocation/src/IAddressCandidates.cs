@@ -10,6 +10,8 @@ namespace ESRI.ArcGIS.Location
 	[ComImport, Guid("600A5899-DDC1-11D3-9F74-00C04F8ED1C4"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IAddressCandidates
 	{
+		ESRI.ArcGIS.Geodatabase.IFields CandidateFields { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IArray FindAddressCandidates([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IPropertySet address);
 	}

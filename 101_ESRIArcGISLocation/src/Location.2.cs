@@ -181,6 +181,7 @@ namespace ESRI.ArcGIS.Location
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IArray FindAddressCandidates([In, MarshalAs(UnmanagedType.Interface)] IPropertySet address);
+        extern IFields IAddressCandidates.CandidateFields { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         /// <summary>
         /// Only reachable through an IAddressCandidates2 reference; the class itself exposes no
