@@ -905,9 +905,13 @@ namespace ESRI.Reviewer.Engine.Dialogs
                         }
                     }
 
+                    string dateStart = startDate;
+                    string dateEnd = endDate;
                     while (null != (pRow = ipCursor.NextRow()))
                     {
                         SystemUtilities.DoEvents();
+                        startDate = dateStart;
+                        endDate = dateEnd;
                         Object oValue = pRow.get_Value(lFieldValueField);
 
                         string strValue;
@@ -1221,11 +1225,15 @@ namespace ESRI.Reviewer.Engine.Dialogs
             ListViewItem item = (enumer.Current as ListViewItem);
             string strValueName = item.Text.ToString();
 
-            if (this.m_ipTable is ISubtypes && (m_ipTable as ISubtypes).HasSubtype && (m_ipTable as ISubtypes).SubtypeFieldName == this.m_lstFields.FocusedItem.Text.ToString())
+            if (this.m_ipTable is ISubtypes && (m_ipTable as ISubtypes).HasSubtype && ((m_ipTable as ISubtypes).SubtypeFieldName == this.m_lstFields.FocusedItem.Text.ToString() ||
+                (this.m_ShowAliases.Checked && m_ipTable.Fields.get_Field(m_ipTable.FindField((m_ipTable as ISubtypes).SubtypeFieldName)).AliasName == this.m_lstFields.FocusedItem.Text.ToString())))
             {
                 // Subtype entries are listed as "code - name". Only the part before " - " goes
                 // into the clause, so "3 - Paved" inserts "3".
-                strValueName = item.Text.Remove(item.Text.IndexOf(" - "));
+                if (item.Text.IndexOf(" - ") >= 0)
+                {
+                    strValueName = item.Text.Remove(item.Text.IndexOf(" - "));
+                }
             }
 
             this.InsertTextInWhereClause(strValueName);
