@@ -237,9 +237,9 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                         }
                     }
                 }
-                // If the report has no top-level group rows, dataRows stays null and
-                // GetDistinctCount throws ArgumentNullException.
-                return this.ConvertValue(this.GetDistinctCount(dataRows));
+                // If the report has no top-level group rows, dataRows stays null and the
+                // distinct count is zero.
+                return this.ConvertValue(null == dataRows ? 0 : this.GetDistinctCount(dataRows));
             }
             else
             {

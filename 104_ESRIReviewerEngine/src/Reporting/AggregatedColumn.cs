@@ -190,8 +190,8 @@ namespace ESRI.Reviewer.Engine.Reporting
                 if (reportAggregateFunctions.reportAFDistinct == this.m_eAggregateFunction)
                 {
                     int nRows = ReportRow.Report.RowCount;
-                    // This stays null when there is no top-level group row, and GetDistinctCount
-                    // then throws ArgumentNullException.
+                    // This stays null when there is no top-level group row, and the distinct
+                    // count is then zero.
                     List<System.Data.DataRow> rowListRW = null;
                     for (int i = 0; i < nRows; i++)
                     {
@@ -218,7 +218,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                             }
                         }
                     }
-                    return ConvertValue(GetDistinctCount(rowListRW));
+                    return ConvertValue(null == rowListRW ? 0 : GetDistinctCount(rowListRW));
                 }
                 else
                 {
