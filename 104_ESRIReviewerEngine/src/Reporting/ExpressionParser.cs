@@ -573,14 +573,14 @@ namespace ESRI.Reviewer.Engine.Reporting
                 }
 
                 iLast = strBuff.ToString().Substring
-                    (nLastIndex, nIndex).LastIndexOf(strStart);
+                    (0, nIndex).LastIndexOf(strStart);
 
                 if (iLast != -1)
                 {
                     Boolean bFind = true;
                     char[] ch = strBuff.ToString(
                         iLast, nIndex - iLast).Substring
-                        (iLast + strStart.Length).ToCharArray();
+                        (strStart.Length).ToCharArray();
                     for (int i = 0; i < ch.Length; i++)
                     {
                         if (ch[i].CompareTo(' ') != 0)
@@ -596,7 +596,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 // The search moves past this occurrence of the name.
                 nLastIndex = nIndex + m_strFunctionMain.Length;
                 
-            }while(nIndex == -1);
+            }while(true);
             
             if (iLast != -1)
             {
@@ -627,7 +627,7 @@ namespace ESRI.Reviewer.Engine.Reporting
                 String strText = temp.Substring(0, nStart + 1); 
                 
                 strFuncBody = temp.Substring
-                    (nStart + 1, fEnd - nStart - 1);
+                    (nStart + 1, fEnd - iLast - nStart - 1);
                 
             }
             return strFuncBody;
