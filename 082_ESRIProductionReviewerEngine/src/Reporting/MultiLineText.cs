@@ -156,15 +156,15 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                         chBefore = '\0';
                         bReplace = false;
                         // Keys are upper-cased, so the property dictionary must hold upper-case
-                        // keys. The text being searched is not upper-cased, so "[Title]" only
-                        // matches when it is written "[TITLE]".
+                        // keys. The placeholder is replaced as it is written, so "[Title]" and
+                        // "[TITLE]" both match.
                         string strKey = oBuffer.ToString().ToUpper();
                         // An unknown name leaves its placeholder in the line as written.
                         if (m_dictProperties.ContainsKey(strKey))
                         {
                             // Replace swaps every copy of this placeholder at once, so a name used
                             // twice is handled on its first closing bracket.
-                            strReplacingString = strReplacingString.Replace("[" + strKey + "]", m_dictProperties[strKey]);
+                            strReplacingString = strReplacingString.Replace("[" + oBuffer.ToString() + "]", m_dictProperties[strKey]);
                         }
                         oBuffer.Remove(0, oBuffer.Length);
                     }

@@ -161,14 +161,14 @@ namespace ESRI.Reviewer.Engine.Reporting
                         cPropertyOpen = (char)0;
                         bReadProperty = false;
                         // Keys are looked up in upper case, so the dictionary keys must be upper
-                        // case. Replace also searches for the upper-cased name, so "[Date]" with a
-                        // key "DATE" is found but not replaced, while "[DATE]" is replaced.
+                        // case. Replace searches for the name as written, so "[Date]" with a
+                        // key "DATE" is found and replaced, as is "[DATE]".
                         string strProp = strPropertyName.ToString().ToUpperInvariant();
                         if (m_dictProperties.ContainsKey(strProp))
                         {
                             // Replace changes every copy of the placeholder at once; an unknown
                             // name is left in the text as it is.
-                            strReturn = strReturn.Replace("[" + strProp + "]", m_dictProperties[strProp]);
+                            strReturn = strReturn.Replace("[" + strPropertyName.ToString() + "]", m_dictProperties[strProp]);
                         }
 
                         // The name buffer is cleared so that the next placeholder starts fresh.
