@@ -97,9 +97,9 @@ namespace ESRI.Reviewer.Engine.Reporting
         }
         else
         {
-          // GetDataTableFromQueryDef returns null when cancelled, so Select would throw here
-          // instead of loading an empty report.
-          dataRows = GetDataTableFromQueryDef(curReport, ipTrackCancel).Select();
+          // GetDataTableFromQueryDef returns null when cancelled; an empty report is loaded then.
+          DataTable dtQuery = GetDataTableFromQueryDef(curReport, ipTrackCancel);
+          dataRows = (null == dtQuery) ? new System.Data.DataRow[0] : dtQuery.Select();
         }
         
         // Null or empty rows are handled inside LoadDataFromArray: null records an error, empty
