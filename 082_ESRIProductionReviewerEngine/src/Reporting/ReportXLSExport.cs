@@ -60,9 +60,13 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
 
             foreach (Report iter in listOfReports)
             {
-                // Cancelling stops the row loop of the current report only, so later reports still
-                // get sheets with headings but no data rows once Continue returns false.
                 CreateExcelReport(iter, workBook, ipTrackCancel, ipProcessingErrors);
+
+                // Stop before the next report, which would otherwise clear the cancel state.
+                if (!ipTrackCancel.Continue())
+                {
+                    break;
+                }
             }
 
             // Skipping the save leaves any existing file at strFileLocation untouched when the

@@ -74,6 +74,12 @@ namespace ESRI.Reviewer.Engine.Reporting
             foreach (Report report in listOfReports)
             {
                 CreateExcelReport(report, workBook, ipTrackCancel, ipProcessingErrors);
+
+                // Stop before the next report, which would otherwise clear the cancel state.
+                if (!ipTrackCancel.Continue())
+                {
+                    break;
+                }
             }
 
             if (ipTrackCancel.Continue())
