@@ -199,7 +199,7 @@ namespace ESRI.Reviewer.Engine
             // the server.
             if (ipWorkspace.Type == esriWorkspaceType.esriRemoteDatabaseWorkspace)
             {
-                IVersionedWorkspace ipVersionWs = (IVersionedWorkspace)ipWorkspace;
+                IVersionedWorkspace ipVersionWs = ipWorkspace as IVersionedWorkspace;
                 if (ipVersionWs != null)
                 {
                     IVersion ipVersion = (IVersion)ipVersionWs;

@@ -421,7 +421,7 @@ namespace ESRI.Production.Engine
 			if (ipWorkspace.Type == esriWorkspaceType.esriRemoteDatabaseWorkspace)
 			{
 				// get version name
-				IVersionedWorkspace ipVersionWorkspace = (IVersionedWorkspace)ipWorkspace;
+				IVersionedWorkspace ipVersionWorkspace = ipWorkspace as IVersionedWorkspace;
 				if (ipVersionWorkspace != null)
 				{
 
