@@ -82,8 +82,8 @@ namespace ESRI.Reviewer.Engine
 
 			// Update the key
 			XmlNode keyNode = m_Node.SelectSingleNode("Key");
-			// GetConnection depends on this layout. The connection is everything between the first
-			// space and the last comma.
+			// GetConnection depends on this layout. The connection is everything between the name
+			// and its following space, and the last comma.
 			keyNode.InnerText = ipDS.Name + " " + m_strConnection + ", Type: " + ((int)(this.ResourceType)).ToString();
         }
     #endregion Internal Member Functions
@@ -193,9 +193,11 @@ namespace ESRI.Reviewer.Engine
         if (keyNode != null)
         {
             string key = keyNode.InnerText.Trim();
-            // The connection is taken from between the first space and the last comma. For
+            // The connection is taken from between the space after the stored name (or the first
+            // space, if the key does not start with it) and the last comma. For
             // example, "Ws LOC, Type: 3" gives "LOC".
-            int iBegin = key.IndexOf(" ");
+            string name = m_Node.SelectSingleNode("Value/RevDatasetName").InnerText;
+            int iBegin = key.StartsWith(name + " ", StringComparison.Ordinal) ? name.Length : key.IndexOf(" ");
             int iEnd = key.LastIndexOf(",");
 
             // If the first space comes after the last comma, there is no name prefix, so the text
