@@ -398,7 +398,7 @@ namespace ESRI.Reviewer.Engine
                 XNamespace xmlns = @"http://www.w3.org/2001/XMLSchema-instance";
 
                 // Go through the base XML file first and save off all the attribute domain names in a unique array
-                foreach (string domainName in (from v in ipInputBaseDoc.Descendants("Domains").Descendants("Domain") select (string)v.Attribute(GPSchemaCompare.TAG_NAME)).Distinct().ToArray())
+                foreach (string domainName in (from v in ipInputBaseDoc.Descendants("Domains").Descendants("Domain") select (string)v.Element("DomainName")).Distinct().ToArray())
                 {
                     domainNames.Add(domainName);
 
@@ -407,7 +407,7 @@ namespace ESRI.Reviewer.Engine
                 }
 
                 // Go through the test XML and add the missing domains to the same array
-                foreach (string domainName in (from v in ipInputTestDoc.Descendants("Domains").Descendants("Domain") select (string)v.Attribute(GPSchemaCompare.TAG_NAME)).Distinct().ToArray())
+                foreach (string domainName in (from v in ipInputTestDoc.Descendants("Domains").Descendants("Domain") select (string)v.Element("DomainName")).Distinct().ToArray())
                 {
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
@@ -455,7 +455,7 @@ namespace ESRI.Reviewer.Engine
                 }
 
                 // Go through the base XML file and save off all the topology names contained in the XML.
-                foreach (string topologyType in (from v in ipInputBaseDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == GPSchemaCompare.TAG_DE_TOPOLOGY select v).Select(a => (string)a.Attribute(GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
+                foreach (string topologyType in (from v in ipInputBaseDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == GPSchemaCompare.TAG_DE_TOPOLOGY select v).Select(a => XElementExtension.Value(a, GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
                 {
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
@@ -468,7 +468,7 @@ namespace ESRI.Reviewer.Engine
                     }
                 }
                 // Go through the test XML file now and save off all the topology names contained in the XML.
-                foreach (string topologyType in (from v in ipInputTestDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == GPSchemaCompare.TAG_DE_TOPOLOGY select v).Select(a => (string)a.Attribute(GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
+                foreach (string topologyType in (from v in ipInputTestDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == GPSchemaCompare.TAG_DE_TOPOLOGY select v).Select(a => XElementExtension.Value(a, GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
                 {
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
@@ -504,7 +504,7 @@ namespace ESRI.Reviewer.Engine
                 }
 
                 // Go through the base XML file and save off all the feature dataset names contained in the XML.
-                foreach (string fcName in (from v in ipInputBaseDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == GPSchemaCompare.TAG_DE_TOPOLOGY select v).Select(a => XElementExtension.Value(a, GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
+                foreach (string fcName in (from v in ipInputBaseDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == "esri:DEFeatureDataset" select v).Select(a => XElementExtension.Value(a, GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
                 {
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
@@ -521,7 +521,7 @@ namespace ESRI.Reviewer.Engine
                     }
                 }
                 // Go through the test XML file now and save off all the feature dataset names contained in the XML.
-                foreach (string fcName in (from v in ipInputTestDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == GPSchemaCompare.TAG_DE_TOPOLOGY select v).Select(a => XElementExtension.Value(a, GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
+                foreach (string fcName in (from v in ipInputTestDoc.Descendants("DatasetDefinitions").Descendants("DataElement") where (string)v.Attribute(xmlns + GPSchemaCompare.TAG_TYPE) == "esri:DEFeatureDataset" select v).Select(a => XElementExtension.Value(a, GPSchemaCompare.TAG_CATALOGPATH)).Distinct().ToArray())
                 {
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
