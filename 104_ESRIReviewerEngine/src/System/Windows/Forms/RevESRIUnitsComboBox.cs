@@ -52,7 +52,7 @@ namespace System.Windows.Forms
 				Items.Add(new RevObjectComboBoxItem(ipConverter.EsriUnitsAsString(esriUnits.esriNauticalMiles, esriCaseAppearance.esriCaseAppearanceUnchanged, true), esriUnits.esriNauticalMiles));
 				Items.Add(new RevObjectComboBoxItem(ipConverter.EsriUnitsAsString(esriUnits.esriPoints, esriCaseAppearance.esriCaseAppearanceUnchanged, true), esriUnits.esriPoints));
 			}
-			if(this.Items.Count > 0)
+			if(this.Items.Count > 0 && this.SelectedIndex < 0)
 			{
 				// Selecting the first entry makes meters the default unit.
 				this.SelectedIndex = 0;
