@@ -26,40 +26,21 @@ namespace ESRI.ArcGIS.Controls {
 		public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnClick();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: ComAliasName("esriSystem.OLE_HANDLE")]
-		public virtual extern int get_hWnd();
+		public virtual extern int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
 		extern int ESRI.ArcGIS.SystemUI.IToolControl.hWnd { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnFocus([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.SystemUI.ICompletionNotify complete);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool OnDrop([In] ESRI.ArcGIS.SystemUI.esriCmdBarType barType);
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public virtual extern bool get_Enabled();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public virtual extern bool get_Checked();
-		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
-		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Caption();
-		[SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Tooltip();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Message();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_HelpFile();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		public virtual extern int get_HelpContextID();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: ComAliasName("esriSystem.OLE_HANDLE")]
-		public virtual extern int get_Bitmap();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Category();
+		public virtual extern bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern bool Checked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern string Tooltip { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern string Message { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern string HelpFile { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern int HelpContextID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern int Bitmap { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
+		public virtual extern string Category { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }
