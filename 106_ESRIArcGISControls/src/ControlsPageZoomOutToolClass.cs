@@ -38,35 +38,27 @@ namespace ESRI.ArcGIS.Controls
         /// Members map to the COM vtable in declaration order, so reordering, inserting or removing
         /// any of them misroutes calls to the wrong slot.
         /// </summary>
-        public virtual extern bool get_Enabled();
-        public virtual extern bool get_Checked();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Caption();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Tooltip();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Message();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_HelpFile();
-        public virtual extern int get_HelpContextID();
+        public virtual extern bool Enabled { get; }
+        public virtual extern bool Checked { get; }
+        public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string Caption { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string Tooltip { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string Message { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string HelpFile { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern int HelpContextID { get; }
         /// <summary>
         /// Returns a raw OLE_HANDLE as int; the caller receives a native handle, not a managed
         /// object.
         /// </summary>
-        [return: ComAliasName("esriSystem.OLE_HANDLE")]
-        public virtual extern int get_Bitmap();
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Category();
+        public virtual extern int Bitmap { [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
+        public virtual extern string Category { [return: MarshalAs(UnmanagedType.BStr)] get; }
         /// <summary>
         /// Hook is marshaled as IDispatch; passing an object that does not expose IDispatch fails
         /// at the interop boundary before the call reaches the tool.
         /// </summary>
         public virtual extern void OnCreate([In, MarshalAs(UnmanagedType.IDispatch)] object Hook);
         public virtual extern void OnClick();
-        [return: ComAliasName("esriSystem.OLE_HANDLE")]
-        public virtual extern int get_Cursor();
+        public virtual extern int Cursor { [return: ComAliasName("esriSystem.OLE_HANDLE")] get; }
         public virtual extern void OnMouseDown([In] int button, [In] int shift, [In] int x, [In] int y);
         public virtual extern void OnMouseMove([In] int button, [In] int shift, [In] int x, [In] int y);
         public virtual extern void OnMouseUp([In] int button, [In] int shift, [In] int x, [In] int y);
