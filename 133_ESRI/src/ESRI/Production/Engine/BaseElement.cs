@@ -133,10 +133,11 @@ namespace ESRI.Production.Engine
 					}
 				}
 
-				// These bounds come from the freshly built, still unrotated parts, because
-				// rotation is applied only further down.
+				// These bounds come from the freshly built, still unrotated parts, or from the
+				// placeholder rectangle when there are none, because rotation is applied only
+				// further down.
 				ipEnv = new EnvelopeClass();
-				((IElement)m_ipGroupElement).QueryBounds(m_ipDisplay, ipEnv);
+				QueryBounds(m_ipDisplay, ipEnv);
 
 				// For fixed-size elements, or when only a point was supplied, the element's extent
 				// is taken from what was actually built, not from the geometry that was set. A

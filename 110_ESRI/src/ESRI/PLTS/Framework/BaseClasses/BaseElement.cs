@@ -142,10 +142,11 @@ namespace ESRI.PLTS.Framework.BaseClasses
 					}
 				}
 
-				// These bounds come from the children before any rotation is applied, so they
-				// describe the unrotated size of the element.
+				// These bounds come from the children, or from the placeholder rectangle when there
+				// are none, before any rotation is applied, so they describe the unrotated size of
+				// the element.
 				IEnvelope env = new EnvelopeClass();
-				((IElement)m_ipGroupElement).QueryBounds(m_ipDisplay, env);
+				QueryBounds(m_ipDisplay, env);
 
 				// A fixed-size element, or one placed by a single point, takes its outline from
 				// the rebuilt content. A resizable element keeps the outline the user dragged.
