@@ -39,7 +39,7 @@ namespace ESRI.PLTS.Framework.BaseClasses
     }
     
     [DllImport("user32.dll", CharSet = CharSet.Auto)]
-    static extern IntPtr IsDialogMessage(IntPtr hWnd, int msg);
+    static extern IntPtr IsDialogMessage(IntPtr hWnd, IntPtr msg);
     private void m_lwh_HookInvoked(object sender, HookEventArgs e)
     {
       // A negative hook code must be passed on untouched. A wParam of 1 means the message is being
@@ -51,7 +51,7 @@ namespace ESRI.PLTS.Framework.BaseClasses
         // Mouse and other messages pass through unchanged.
         if (iMsg >= 256 && iMsg <= 265)
         {
-          IntPtr iPtr = IsDialogMessage(Handle, e.lParam.ToInt32());
+          IntPtr iPtr = IsDialogMessage(Handle, e.lParam);
           if (iPtr != System.IntPtr.Zero)
           {
             // Once the dialog has taken the message, the MSG fields are zeroed so the host's own
