@@ -779,7 +779,7 @@ namespace ESRI.Production.Engine
 			char[] trimChars = {'[',']'};
 			// Field names in a feature dataset are stored with surrounding brackets. They are
 			// stripped here because SubFields and FindField expect the bare name.
-			string sFieldName = justName.Text.Trim(trimChars);
+			string sFieldName = GetFieldName(justName.Text).Trim(trimChars);
 
 			// populate values
 			m_lstValues.Items.Clear();
@@ -1006,8 +1006,25 @@ namespace ESRI.Production.Engine
 				ipEnumerator.Reset();
 				ipEnumerator.MoveNext();
 				ListViewItem ipItem1 = ipEnumerator.Current as ListViewItem;
-				InsertTextInWhereClause(ipItem1.Text);
+				InsertTextInWhereClause(GetFieldName(ipItem1.Text));
 			}
+		}
+
+		/// <summary>
+		/// When aliases are shown, the item text is mapped back to its field name.
+		/// </summary>
+		private string GetFieldName(string sItemText)
+		{
+			char[] trimChars = {'[',']'};
+			if (m_ipTable.FindField(sItemText.Trim(trimChars)) < 0)
+			{
+				foreach (FieldStruct fs in m_FieldsVector)
+				{
+					if (fs.m_Alias == sItemText)
+						return fs.m_Name;
+				}
+			}
+			return sItemText;
 		}
 
 		private void OnDoubleClickValues(object sender, System.EventArgs e)
@@ -1030,12 +1047,13 @@ namespace ESRI.Production.Engine
 
 				// The subtype check uses the focused field item, not the selected one, so the two
 				// must point at the same field.
-				if(m_ipTable is ESRI.ArcGIS.Geodatabase.ISubtypes && (m_ipTable as ESRI.ArcGIS.Geodatabase.ISubtypes).HasSubtype && (m_ipTable as ESRI.ArcGIS.Geodatabase.ISubtypes).SubtypeFieldName == m_lstFields.FocusedItem.Text.ToString())
+				if(m_ipTable is ESRI.ArcGIS.Geodatabase.ISubtypes && (m_ipTable as ESRI.ArcGIS.Geodatabase.ISubtypes).HasSubtype && (m_ipTable as ESRI.ArcGIS.Geodatabase.ISubtypes).SubtypeFieldName == GetFieldName(m_lstFields.FocusedItem.Text.ToString()))
 				{
 					// Subtype values are listed as "code - name", so only the text before " - "
-					// goes into the query. This needs the list item to contain " - "; otherwise
-					// IndexOf returns -1 and Remove throws.
-					sValue = ipItem1.Text.Remove(ipItem1.Text.IndexOf(" - "));
+					// goes into the query. Entries without " - ", such as NULL, are used as listed.
+					int iSeparator = ipItem1.Text.IndexOf(" - ");
+					if (iSeparator >= 0)
+						sValue = ipItem1.Text.Remove(iSeparator);
 				}
 
 				InsertTextInWhereClause(sValue);
