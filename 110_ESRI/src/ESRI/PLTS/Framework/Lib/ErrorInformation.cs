@@ -105,12 +105,15 @@ namespace ESRI.PLTS.Framework.Lib
 		/// </summary>
 		public int TotalErrorCount
 		{
-			// Adds the number of child objects, not the errors inside them; for example 2 own
-			// errors plus 3 children holding 5 errors each gives 5, not 17.
+			// Adds the errors held by each child object; for example 2 own
+			// errors plus 3 children holding 5 errors each gives 17.
 			get
 			{
 				// Return the sum of the two errors
-				return this.ChildErrorCount + this.ErrorCount;
+				int intTotal = this.ErrorCount;
+				foreach (IErrorInformation ipChild in this.m_vecChildErrors)
+					intTotal += ipChild.TotalErrorCount;
+				return intTotal;
 			}
 		}
 
