@@ -442,7 +442,7 @@ namespace ESRI.Production.Engine
 				if (sfd.FileName.Length > 0)
 				{
                     using (var fileWriter = new StreamWriter(sfd.FileName))
-                        fileWriter.Write(m_ExpressionText);
+                        fileWriter.Write(ExpressionText);
 				}
 			}
 		}
@@ -468,6 +468,7 @@ namespace ESRI.Production.Engine
         {
             txtFunctionSig.Text = m_OrigFuncSig;
             txtExpressionBody.Text = m_OrigFuncBody;
+            m_strMainFunctionName = m_OrigFuncName;
             // This rebuilds the signature from the parameters, replacing the default set just
             // above when the set is not empty.
             InitializeParameters(m_ipPropertySet);

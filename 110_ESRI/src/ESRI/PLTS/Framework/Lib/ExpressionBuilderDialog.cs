@@ -437,9 +437,8 @@ namespace ESRI.PLTS.Framework.Lib
 			{
 				if(oExpressionFileDialog.FileName.Length > 0)
 				{
-					// Writes the text as it stood at the last rebuild, which may be behind edits
-					// typed since then.
-					File.WriteAllText(oExpressionFileDialog.FileName, this.m_ExpressionText);
+					// Writes the signature joined to the current contents of the body box.
+					File.WriteAllText(oExpressionFileDialog.FileName, this.ExpressionText);
 				}
 			}
 		}
@@ -468,6 +467,7 @@ namespace ESRI.PLTS.Framework.Lib
 
 			txtFunctionSig.Text = m_OrigFuncSig;
 			txtExpressionBody.Text = m_OrigFuncBody;
+			m_strMainFunctionName = m_OrigFuncName;
 
 			// Running the current parameter set again rebuilds the signature from its names, so
 			// the signature does not keep a version loaded from a file.
