@@ -462,7 +462,7 @@ namespace ESRI.Production.Engine
                 {
                     throw new ArgumentException("Function Definition Not found.");
                 }
-                StartIndex = builder.ToString().Substring(count, index).LastIndexOf(
+                StartIndex = builder.ToString().Substring(0, index).LastIndexOf(
                         OldStr);
 
                 // A match counts only if nothing but spaces lies between "Function" and the name.
@@ -488,7 +488,7 @@ namespace ESRI.Production.Engine
                     }
                 }
                 count = index + this.m_strFunctionMain.Length;
-            } while (index == -1);
+            } while (true);
             if (StartIndex != -1)
             {
 

@@ -400,9 +400,8 @@ namespace ESRI.PLTS.Framework.Lib
                 retVal = strBld.ToString().IndexOf(m_strFunctionMain, curPos, StringComparison.CurrentCultureIgnoreCase);
                 if (retVal == -1)
                     throw new ArgumentException("Function Definition Not found.");
-                // Substring is given retVal as a length, not an end index, so the slice runs from
-                // curPos for retVal characters.
-                startPos = strBld.ToString().Substring(curPos, retVal).LastIndexOf(key);
+                // The keyword is searched for in the whole text before the current match.
+                startPos = strBld.ToString().Substring(0, retVal).LastIndexOf(key);
                 if (startPos != -1)
                 {
                     //make sure we only got white spaces in between
@@ -426,7 +425,7 @@ namespace ESRI.PLTS.Framework.Lib
                 curPos = retVal + m_strFunctionMain.Length;
 
             }
-            while (retVal == -1);
+            while (true);
 
             //at this point we have to have at least two "Function" keywords
             //if not the expression is invalid.
@@ -447,7 +446,7 @@ namespace ESRI.PLTS.Framework.Lib
                 string strFunction = strBld.ToString().Substring(startPos, retVal2 - startPos);
                 int paramEndPos = GetEndOfFuncPosition(strFunction);
                 string strFuncSignature = strFunction.Substring(0, paramEndPos + 1);
-                text = strFunction.Substring(paramEndPos + 1, retVal2 - paramEndPos - 1);
+                text = strFunction.Substring(paramEndPos + 1, strFunction.Length - paramEndPos - 1);
             }
 
             //everything is valid we return the new expression text.
