@@ -31,6 +31,7 @@ namespace ESRI.PLTS.Framework.Lib
 		/// </summary>
 		public ExpressionPropertyValue( string strName, string strDescription, object objValue )
 		{
+			this.m_guidCLSID = new Guid("C7DA7153-E665-4eed-BE82-B0CE808749CF") ;
 			if (strName == null)
 			{
 				throw new System.ArgumentNullException( "Property Name can't be Null." );
