@@ -720,7 +720,7 @@ namespace ESRI.Production.Engine
 
 		/// <summary>
 		/// Copies every source feature into the destination class through an insert cursor, filling
-		/// one reused buffer per feature. Returns true only after the Flush succeeds. Returns false
+		/// a fresh buffer per feature. Returns true only after the Flush succeeds. Returns false
 		/// if the enumeration is empty or if any step throws, and exceptions are logged, not
 		/// rethrown.
 		/// </summary>
@@ -764,6 +764,7 @@ namespace ESRI.Production.Engine
 
 				while (pSourceFeature != null)
 				{
+					pFeatureBuffer = pDestFeatureClass.CreateFeatureBuffer();
 					pFields = pDestFeatureClass.Fields;
 					for (int i = 0; i < pFields.FieldCount; i++)
 					{
@@ -845,8 +846,7 @@ namespace ESRI.Production.Engine
 								}
 
 								// An empty or null value is written only to nullable fields.
-								// Otherwise the buffer keeps the previous feature's value or its
-								// initial one.
+								// Otherwise the new buffer keeps its initial value.
 								if ((pFieldValue != null && pFieldValue.ToString() != "") || pField.IsNullable)
 								{
 									pFeatureBuffer.set_Value(i, pFieldValue);
@@ -855,8 +855,8 @@ namespace ESRI.Production.Engine
 
 						}
 					}
-					// The buffer is reused for every feature, so fields not set in this pass carry
-					// over from the previous insert.
+					// A fresh buffer is made for every feature, so fields not set in this pass do
+					// not carry over from the previous insert.
 					pFeatureCursor.InsertFeature(pFeatureBuffer);
 					pSourceFeature = pEnumFeature.Next();
 				}

@@ -717,10 +717,11 @@ namespace ESRI.PLTS.Framework.Utilities
 				IFeatureClass pInputFeatureClass =  pInputFeature.Class as IFeatureClass;
                 bool bInputFeatureClassIsZAware = _myUtilObj.FeatureClass_IsZAware(pInputFeatureClass);
 				
-				// The buffer is reused for every row, so a field left unset below keeps the
-				// previous feature's value rather than a fresh default.
+				// A fresh buffer is created for every row, so a field left unset below takes the
+				// new buffer's initial value rather than the previous feature's value.
 				for( ; pInputFeature != null; pInputFeature = pEnumFeature.Next() )
 				{
+					pInsertFeatureBuffer = pDestFeatureClass.CreateFeatureBuffer();
 					pDestFields = pDestFeatureClass.Fields;
 					for (int i = 0; i < pDestFields.FieldCount; i++)
 					{
