@@ -140,11 +140,11 @@ namespace System.IO.OLE
 						{
 							throw (new Exception("Access Denied : Indicates that the file cannot be opened because the underlying storage device does not allow such access to the current user. When opening the storage object in transacted mode (STGM_TRANSACTED), this error may also indicate that a temporary"));
 						}
-						// A failure code not listed above falls through, no exception is raised,
-						// and the file name is still recorded.
+						// A failure code not listed above raises a general exception carrying the
+						// result code.
 						default:
 						{
-							break;
+							throw (new Exception("Open storage failed with result code 0x" + intResult.ToString("X8")));
 						}
 					}
 				}
@@ -189,7 +189,7 @@ namespace System.IO.OLE
 			// m_ipStorage.
 			Guid myGuid = new Guid("0000000B-0000-0000-C000-000000000046");
 			// STGM_CREATE replaces any existing file with the same name.
-			StgCreateStorageEx(strFileName,STGM.STGM_WRITE|STGM.STGM_CREATE,STGFMT.STGFMT_FILE,0,IntPtr.Zero,IntPtr.Zero,ref myGuid,ref m_ipStorage);
+			StgCreateStorageEx(strFileName,STGM.STGM_WRITE|STGM.STGM_CREATE|STGM.STGM_SHARE_EXCLUSIVE,STGFMT.STGFMT_DOCFILE,0,IntPtr.Zero,IntPtr.Zero,ref myGuid,ref m_ipStorage);
 			if (m_ipStorage == null)
 			{
 				throw (new Exception("Unable to create storage"));

@@ -65,6 +65,8 @@ namespace System.IO.OLE
 							throw new Exception("Incomplete: Indicates that the file cannot be opened because it is on a high-latency device. This can only occur if the riid parameter is IID_IPropertySetStorage, and the stgfmt parameter is STGFMT_FILE.");
 						case enumStorageErrors.STG_E_ACCESSDENIED:
 							throw new Exception("Access Denied : Indicates that the file cannot be opened because the underlying storage device does not allow such access to the current user. When opening the storage object in transacted mode (STGM_TRANSACTED), this error may also indicate that a temporary");
+						default:
+							throw new Exception("Open storage failed with result code 0x" + nResult.ToString("X8"));
 					}
 				}
 			}
@@ -93,7 +95,7 @@ namespace System.IO.OLE
 			// IID of IStorage, so the call returns the storage interface itself.
 			Guid riidStorage = new Guid("0000000B-0000-0000-C000-000000000046");
 			// STGM_CREATE overwrites an existing file of the same name.
-			StgCreateStorageEx(strFileName, STGM.STGM_CREATE | STGM.STGM_WRITE, STGFMT.STGFMT_FILE, 0, IntPtr.Zero, IntPtr.Zero, ref riidStorage, ref m_ipStorage);
+			StgCreateStorageEx(strFileName, STGM.STGM_CREATE | STGM.STGM_WRITE | STGM.STGM_SHARE_EXCLUSIVE, STGFMT.STGFMT_DOCFILE, 0, IntPtr.Zero, IntPtr.Zero, ref riidStorage, ref m_ipStorage);
 
 			if(m_ipStorage == null)
 				throw new Exception("Unable to create storage");
