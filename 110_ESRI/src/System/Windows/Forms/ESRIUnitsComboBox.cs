@@ -15,6 +15,8 @@ namespace System.Windows.Forms
   {
     private pltsUnitType m_eUnitType = pltsUnitType.pltsUTAll;
     private esriUnits m_eDesignerSelection = esriUnits.esriInches;
+    private esriUnits m_ePendingSelection = esriUnits.esriInches;
+    private bool m_bPendingSelection = false;
 
     public ESRIUnitsComboBox()
     {
@@ -45,8 +47,15 @@ namespace System.Windows.Forms
         }
       }
 
-      // The first item is always selected after layout. This replaces any selection made earlier.
-      if (Items.Count > 0)
+      // A selection requested before the list existed is applied now.
+      if (m_bPendingSelection)
+      {
+        m_bPendingSelection = false;
+        SelectedUnits = m_ePendingSelection;
+      }
+
+      // The first item is selected after layout only when nothing was selected earlier.
+      if (Items.Count > 0 && SelectedIndex < 0)
         SelectedIndex = 0;
 
       base.InitLayout();
@@ -138,6 +147,13 @@ namespace System.Windows.Forms
           return;
         }
         
+        if (Items.Count <= 0)
+        {
+          m_ePendingSelection = value;
+          m_bPendingSelection = true;
+          return;
+        }
+
         // If the unit is not in the current list, the selection is left unchanged.
         for (int i = 0; i < Items.Count; i++)
         {

@@ -22,6 +22,8 @@ namespace System.Windows.Forms
         /// Holds SelectedUnits only in the designer, where no items exist to select from.
         /// </summary>
         private ESRI.ArcGIS.esriSystem.esriUnits m_eDesignerSelection = ESRI.ArcGIS.esriSystem.esriUnits.esriInches;
+        private ESRI.ArcGIS.esriSystem.esriUnits m_ePendingSelection = ESRI.ArcGIS.esriSystem.esriUnits.esriInches;
+        private bool m_bPendingSelection = false;
 
 		public ESRIUnitsComboBox() : base()
 		{
@@ -56,9 +58,16 @@ namespace System.Windows.Forms
                 this.Items.Add(new ObjectComboBoxItem(ipConv.EsriUnitsAsString(ESRI.ArcGIS.esriSystem.esriUnits.esriPoints, ESRI.ArcGIS.esriSystem.esriCaseAppearance.esriCaseAppearanceUnchanged, true), ESRI.ArcGIS.esriSystem.esriUnits.esriPoints));
 			}
 
-			// Always selects the first item, so SelectedUnits has an item to read once layout has
-			// run.
-			if(this.Items.Count > 0)
+			// A selection requested before the list existed is applied now.
+			if(m_bPendingSelection)
+			{
+				m_bPendingSelection = false;
+				this.SelectedUnits = m_ePendingSelection;
+			}
+
+			// Selects the first item when nothing was selected earlier, so SelectedUnits has an
+			// item to read once layout has run.
+			if(this.Items.Count > 0 && this.SelectedIndex < 0)
 				this.SelectedIndex = 0;
 
 			base.InitLayout();
@@ -164,6 +173,13 @@ namespace System.Windows.Forms
 				if(this.DesignMode == true)
 				{
 					m_eDesignerSelection = value;
+					return;
+				}
+
+				if(this.Items.Count <= 0)
+				{
+					m_ePendingSelection = value;
+					m_bPendingSelection = true;
 					return;
 				}
 
