@@ -193,9 +193,8 @@ namespace System.Windows.Forms
       {
         System.Drawing.Brush pTextColorBrush = m_TextColorBrush.Clone() as System.Drawing.Brush;
         System.Drawing.Brush pBackBrush = null;
-        // Only the exact NoAccelerator state draws as normal. Any other state combination draws
-        // highlighted.
-        if (System.Windows.Forms.DrawItemState.NoAccelerator == eDraw.State)
+        // Items without the Selected flag draw as normal. Selected items draw highlighted.
+        if ((eDraw.State & System.Windows.Forms.DrawItemState.Selected) == 0)
           pBackBrush = System.Drawing.SystemBrushes.Menu.Clone() as System.Drawing.Brush;
         else
         {

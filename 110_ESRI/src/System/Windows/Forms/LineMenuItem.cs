@@ -17,7 +17,7 @@ namespace System.Windows.Forms
     protected override void OnDrawItem(System.Windows.Forms.DrawItemEventArgs e)
     {
       System.Drawing.Brush pBackBrush = null;
-      if (System.Windows.Forms.DrawItemState.NoAccelerator == e.State)
+      if ((e.State & System.Windows.Forms.DrawItemState.Selected) == 0)
         pBackBrush = System.Drawing.SystemBrushes.Menu.Clone() as System.Drawing.Brush;
       else
         pBackBrush = System.Drawing.SystemBrushes.Highlight.Clone() as System.Drawing.Brush;

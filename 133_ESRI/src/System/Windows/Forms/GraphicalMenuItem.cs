@@ -34,9 +34,9 @@ namespace System.Windows.Forms
 				System.Drawing.Brush ipTextColorBrush = this.m_TextColorBrush.Clone() as System.Drawing.Brush;	
 				System.Drawing.Brush ipBackgroundBrush = null;
 			
-				// Only the exact NoAccelerator state counts as not highlighted. Any other state,
-				// including combined flags, is drawn with the highlight colors.
-				if(DrawItemState.NoAccelerator == eDraw.State)
+				// Items without the Selected flag draw as normal. Selected items draw with the
+				// highlight colors.
+				if((eDraw.State & DrawItemState.Selected) == 0)
 				{
 					ipBackgroundBrush = System.Drawing.SystemBrushes.Menu.Clone() as System.Drawing.Brush;
 				}

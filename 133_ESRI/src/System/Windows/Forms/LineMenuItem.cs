@@ -21,7 +21,7 @@ namespace System.Windows.Forms
 		protected override void OnDrawItem(DrawItemEventArgs e)
 		{
 			System.Drawing.Brush ipBackgroundBrush = null;
-			if(DrawItemState.NoAccelerator == e.State)
+			if((e.State & DrawItemState.Selected) == 0)
 				ipBackgroundBrush = System.Drawing.SystemBrushes.Menu.Clone() as System.Drawing.Brush;
 			else
 				ipBackgroundBrush = System.Drawing.SystemBrushes.Highlight.Clone() as System.Drawing.Brush;
