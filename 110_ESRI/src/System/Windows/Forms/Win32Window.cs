@@ -443,11 +443,11 @@ namespace System.Windows.Forms
 			{
 				if( IsValid )
 				{
-					// A Form is only minimised here, not closed, so it stays valid; other windows
+					// A Form is closed through its own Close method; other windows
 					// get the native close call.
 					if( m_ipInternalWindow is Form )
 					{
-						((Form)m_ipInternalWindow).WindowState |= FormWindowState.Minimized;
+						((Form)m_ipInternalWindow).Close();
 					}
 					else
 					{

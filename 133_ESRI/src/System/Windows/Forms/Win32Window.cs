@@ -371,11 +371,11 @@ namespace System.Windows.Forms
       {
         if (IsValid)
         {
-          // A Form is only minimized, not closed, so it stays alive; other windows go through the
+          // A Form is closed through its own Close method; other windows go through the
           // helper's close call.
           if (m_ipInternalWindow is System.Windows.Forms.Form)
           {
-            (m_ipInternalWindow as Form).WindowState = FormWindowState.Minimized;
+            (m_ipInternalWindow as Form).Close();
           }
           else
           {
