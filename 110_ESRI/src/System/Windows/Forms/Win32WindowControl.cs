@@ -30,11 +30,15 @@ namespace System.Windows.Forms
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Hides the hosted window before the control goes away, because the window stays a
-			// child of this control's handle until then.
+			// Hides the hosted window and moves it to this control's parent before the control
+			// goes away, so it is not destroyed along with this control's handle.
 			if( m_oWindow != null && m_oWindow.IsValid )
 			{
 				m_oWindow.Hide();
+				if( this.Parent != null )
+				{
+					m_oWindow.Parent = this.Parent.Handle;
+				}
 			}				
 
 			if( disposing && (components != null) )

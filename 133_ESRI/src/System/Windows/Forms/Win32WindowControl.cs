@@ -17,13 +17,16 @@ namespace System.Windows.Forms
     /// </summary>
     private System.ComponentModel.IContainer components = null;
     /// <summary>
-    /// The hosted window is hidden, not destroyed, because the control does not own it.
+    /// The hosted window is hidden and moved to this control's parent, not destroyed, because the
+    /// control does not own it.
     /// </summary>
     protected override void Dispose( bool disposing )
     {
         if (m_oWindow != null && m_oWindow.IsValid)
         {
             m_oWindow.Hide();
+            if (Parent != null)
+                m_oWindow.Parent = Parent.Handle;
         }
       if( disposing && components != null )
       {
