@@ -15,7 +15,7 @@ namespace ESRI.ArcGIS.Carto
 		/// bQueueProcessing chooses whether the data is queued; results come back through the
 		/// VARIANT reference.
 		/// </summary>
-		void ProcessData([In, MarshalAs(UnmanagedType.IUnknown)] object piObject, [In] bool bQueueProcessing, [In, MarshalAs(UnmanagedType.Struct)] ref object pvarReturnedObjects);
+		void ProcessData([In, MarshalAs(UnmanagedType.IUnknown)] object piObject, [In] bool bQueueProcessing, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object pvarReturnedObjects);
 		void ClearQueue();
 		void CheckLayers();
 	}
