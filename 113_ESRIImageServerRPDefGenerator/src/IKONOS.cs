@@ -189,6 +189,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 							 // The source path is upper-cased before use. This matters only where
 							 // later code compares paths case-sensitively.
 							 string metadataFile = rpDefEntry.SourceItem.ToUpper();
+							 rpDefEntry.Enabled = true;
 							 // A fresh raster item per scene, so fields from the previous scene do
 							 // not carry over.
 							 myRasterItemStruct = new Structures.myRasterItem();
@@ -197,9 +198,9 @@ namespace ESRI.ImageServer.RPDefGenerator
 							 // Callers must expect null entries.
 							 if (generateRPDefxmlRetVal && !((rpDefEntry == null)))
 							 {
-                                // An empty or whitespace-only XML counts as a disabled entry even
-                                // though generation reported success.
-                                if (szRPDefXml.Trim() != "")
+                                // An empty or whitespace-only XML, or an entry that generation
+                                // disabled, counts as disabled even though generation reported success.
+                                if (szRPDefXml.Trim() != "" && rpDefEntry.Enabled)
                                 {
                                     rpDefEntry.Enabled = true;
                                 }
