@@ -83,9 +83,8 @@ namespace ESRI.ImageServer.RPDefGenerator
 				string RecordLeftvalue;
 				string RecordRightvalue;
 
-				// The line itself is compiled as a pattern but never used; a line that is not a
-				// valid pattern throws here, and the whole line is then ignored.
-				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(TextLine);
+				// The line itself is escaped and compiled as a pattern but never used.
+				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(System.Text.RegularExpressions.Regex.Escape(TextLine));
 				System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(TextLine, ":");
 
 				if (TextLine.Trim().ToUpper() == "Product Order Area (Geographic Coordinates)".ToUpper())
@@ -187,10 +186,9 @@ namespace ESRI.ImageServer.RPDefGenerator
 				{
 					TextL = sr.ReadLine();
 
-					// A line that is not a valid pattern throws here, which aborts the whole read
-					// and returns null; on end of file the null line also throws, so a component
-					// with no coordinates also yields null.
-					r = new System.Text.RegularExpressions.Regex(TextL);
+					// On end of file the null line throws here, so a component with no
+					// coordinates yields null.
+					r = new System.Text.RegularExpressions.Regex(System.Text.RegularExpressions.Regex.Escape(TextL));
 					m = System.Text.RegularExpressions.Regex.Match(TextL, ":");
 
 					if (m.Success)
@@ -290,7 +288,7 @@ namespace ESRI.ImageServer.RPDefGenerator
 	            string RecordLeftvalue;
 	            string RecordRightvalue;
 
-	            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(line);
+	            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(System.Text.RegularExpressions.Regex.Escape(line));
 	            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(line, ":");
 
 	            if (m.Success)
@@ -323,8 +321,8 @@ namespace ESRI.ImageServer.RPDefGenerator
 	                        do
 	                        {
 	                            // Reading past end of file gives null and the Match call throws,
-	                            // which is how this loop ends in practice; values already written
-	                            // to mtable stay.
+	                            // which ends this loop after the last product; values already
+	                            // written to mtable stay.
 	                            line = sr.ReadLine();
 
 	                            m = System.Text.RegularExpressions.Regex.Match(line, ":");
@@ -334,8 +332,10 @@ namespace ESRI.ImageServer.RPDefGenerator
 	                            RecordRightvalue = Strings.Trim(Strings.Mid(line, m.Index + 2, Strings.Len(line)));
 	                            RecordRightvalue = System.Text.RegularExpressions.Regex.Replace(RecordRightvalue, "\"", "");
 
-	                            // Later entries with the same key overwrite earlier ones, so the
-	                            // last value in the file wins.
+	                            // Reading stops at the next product's Source Image ID, so only the
+	                            // matched product's values are copied.
+	                            if (string.CompareOrdinal(RecordLeftvalue, "Source Image ID") == 0)
+	                                break;
 	                            switch (RecordLeftvalue)
 	                            {
 	                                case "Pan Cross Scan":
