@@ -45,6 +45,7 @@ namespace ESRI.ReviewerServer.Browser.Engine
         {
             this._tableBrowserHelper = browserHelper;
             this._logger = loggerModule;
+            this._tableWriteHelper = new TableWriteHelper(this._logger);
         }
 
         /// <summary>
@@ -136,12 +137,12 @@ namespace ESRI.ReviewerServer.Browser.Engine
         /// <param name="pageSize">The number of records to return.</param>
         /// <param name="pageNumber">The page number to return.</param>
         /// <param name="sortBy">The field to sort the reviewer results.</param>
-        /// <param name="sortAscending">A boolean indicating whether to sort ascending or descending on the field.</param>
+        /// <param name="sortDescending">A boolean indicating whether to sort ascending or descending on the field.</param>
         /// <returns></returns>
-        public IList<IReviewerResult> QuerySpatialReviewerResults(int pageSize, int pageNumber, string sortBy, bool sortAscending)
+        public IList<IReviewerResult> QuerySpatialReviewerResults(int pageSize, int pageNumber, string sortBy, bool sortDescending)
         {
             // Passes no filters, so every reviewer result is paged.
-            return this.QuerySpatialReviewerResults(pageSize, pageNumber, null, sortBy, sortAscending);
+            return this.QuerySpatialReviewerResults(pageSize, pageNumber, null, sortBy, sortDescending);
         }
 
         /// <summary>
@@ -164,12 +165,12 @@ namespace ESRI.ReviewerServer.Browser.Engine
         /// <param name="pageSize">The number of records to return.</param>
         /// <param name="pageNumber">The page number to return.</param>
         /// <param name="sortBy">The field to sort the reviewer results.</param>
-        /// <param name="sortAscending">A boolean indicating whether to sort ascending or descending on the field.</param>
+        /// <param name="sortDescending">A boolean indicating whether to sort ascending or descending on the field.</param>
         /// <returns>A list of records at the page number and page size of reviewer errors not containing any geometry in the local table</returns>
-        public IList<IReviewerResult> QueryNonSpatialReviewerResults(int pageSize, int pageNumber, string sortBy, bool sortAscending)
+        public IList<IReviewerResult> QueryNonSpatialReviewerResults(int pageSize, int pageNumber, string sortBy, bool sortDescending)
         {
             // Passes no filters, so every non-spatial reviewer result is paged.
-            return QueryNonSpatialReviewerResults(pageSize, pageNumber, null, sortBy, sortAscending);
+            return QueryNonSpatialReviewerResults(pageSize, pageNumber, null, sortBy, sortDescending);
         }
 
         /// <summary>
