@@ -578,9 +578,8 @@ namespace ESRI.ReviewerServer.Browser.Engine
                         }
                     }
                     ArcObjectsCOMHelper.ReleaseComObject(ref row);
-                    // The stop check counts only built results. In select-prefix mode the list
-                    // stays empty, so this check never stops the first pass.
-                    if ((endIndex >= 0) && (lstReviewerResult.Count == endIndex))
+                    // The stop check counts built results, or collected keys in select-prefix mode.
+                    if ((endIndex >= 0) && ((hasSelectPrefix ? lstLinkGuid.Count : lstReviewerResult.Count) == endIndex))
                     {
                         break;
                     }
@@ -730,7 +729,7 @@ namespace ESRI.ReviewerServer.Browser.Engine
                         ((objProductPropertyName.GetType() == typeof(int) ||
                         objProductPropertyName.GetType() == typeof(long) ||
                         objProductPropertyName.GetType() == typeof(Guid) ||
-                        objProductPropertyName.GetType() == typeof(short)) && ((int)objProductPropertyName == 0)))
+                        objProductPropertyName.GetType() == typeof(short)) && objProductPropertyName.Equals(Activator.CreateInstance(objProductPropertyName.GetType()))))
                     {
                         pi.SetValue(revResult, value, null);
                     }
