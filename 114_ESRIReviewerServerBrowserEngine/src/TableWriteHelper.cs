@@ -136,6 +136,7 @@ namespace ESRI.ReviewerServer.Browser.Engine
         public void Configure(IWorkspace reviewerWorkspace)
         {
             _workspace = reviewerWorkspace;
+            _revLastSession = null;
 
             _revSessionManager = null;
             _revSessionManager = new RevSessionManager();
