@@ -777,10 +777,21 @@ namespace ESRI.Production.Engine
 		#region IDisposable Members
 
 		/// <summary>
-		/// Only suppresses finalization. It does not unadvise any helper.
+		/// Unadvises every remaining helper, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose()
 		{
+			lock( this )
+			{
+				if( m_ConnectionPoint != null )
+				{
+					for( int i = 0; i < m_aEventSinkHelpers.Count; i++ )
+						m_ConnectionPoint.Unadvise( ((_IRevCheckRunTableEvents_SinkHelper) m_aEventSinkHelpers[i]).m_dwCookie );
+					System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 

@@ -249,10 +249,21 @@ namespace ESRI.Reviewer.Public.Engine
         }
 
         /// <summary>
-        /// Only suppresses finalization; it does not Unadvise the sinks that are still registered.
+        /// Unadvises every remaining helper, releases the connection point and suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((_IRevCheckRunTableEvents_SinkHelper) this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

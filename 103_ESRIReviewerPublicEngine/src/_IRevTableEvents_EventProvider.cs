@@ -350,7 +350,17 @@ namespace ESRI.Reviewer.Public.Engine
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((_IRevTableEvents_SinkHelper) this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

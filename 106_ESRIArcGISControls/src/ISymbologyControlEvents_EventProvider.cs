@@ -378,7 +378,17 @@ namespace ESRI.ArcGIS.Controls
 
         public void Dispose()
         {
-            // This only suppresses finalization. Advised connections stay as they are.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                        m_ConnectionPoint.Unadvise(((ISymbologyControlEvents_SinkHelper) m_aEventSinkHelpers[i]).m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 

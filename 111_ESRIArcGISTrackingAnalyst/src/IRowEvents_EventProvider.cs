@@ -386,6 +386,17 @@ namespace ESRI.ArcGIS.TrackingAnalyst
 		
 		public void Dispose()
 		{
+			lock( this )
+			{
+				if( m_ConnectionPoint != null )
+				{
+					for( int i = 0; i < m_aEventSinkHelpers.Count; i++ )
+						m_ConnectionPoint.Unadvise( (( IRowEvents_SinkHelper )m_aEventSinkHelpers[ i ]).m_dwCookie );
+					Marshal.ReleaseComObject( m_ConnectionPoint );
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize( this );
 		}
 	}

@@ -289,10 +289,21 @@ namespace ESRI.ArcGIS.Catalog
     #region IDisposable Members
 
     /// <summary>
-    /// This only suppresses finalization. Connections are released only through the remove methods.
+    /// Unadvises every remaining helper, releases the connection point and suppresses finalization.
     /// </summary>
     public void Dispose()
     {
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          for (int i=0; i<m_aEventSinkHelpers.Count; i++)
+            m_ConnectionPoint.Unadvise(((IGxCatalogEventsDisp_SinkHelper) m_aEventSinkHelpers[i]).m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
 
@@ -559,10 +570,21 @@ namespace ESRI.ArcGIS.Catalog
     #region IDisposable Members
 
     /// <summary>
-    /// Does not unadvise anything. Live connections end only through the remove methods.
+    /// Unadvises every remaining helper and releases the connection point.
     /// </summary>
     public void Dispose()
     {
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          for (int i=0; i<m_aEventSinkHelpers.Count; i++)
+            m_ConnectionPoint.Unadvise(((IGxCatalogEvents_SinkHelper) m_aEventSinkHelpers[i]).m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
 
@@ -655,10 +677,21 @@ namespace ESRI.ArcGIS.Catalog
     #region IDisposable Members
 
     /// <summary>
-    /// Only suppresses finalization. Subscriptions remain advised until removed.
+    /// Unadvises every remaining subscription, releases the connection point and suppresses finalization.
     /// </summary>
     public void Dispose()
     {
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          for (int i=0; i<m_aEventSinkHelpers.Count; i++)
+            m_ConnectionPoint.Unadvise(((IGxSelectionEvents_SinkHelper) m_aEventSinkHelpers[i]).m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
 

@@ -287,6 +287,17 @@ namespace ESRI.Production.DataExchange.Engine
 
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                        m_ConnectionPoint.Unadvise(((ESRI.Production.DataExchange.Engine.IFeatureServiceEvents_SinkHelper) m_aEventSinkHelpers[i]).m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -553,9 +553,17 @@ namespace ESRI.ArcGIS.Analyst3D
 
         public void Dispose()
         {
-            // Runs whichever Finalize reflection resolves for this type, then suppresses
-            // finalization so the collector does not repeat that work.
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((ISceneGraphEvents_SinkHelper) this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                }
+            }
             System.GC.SuppressFinalize((object) this);
         }
     }
@@ -699,11 +707,21 @@ namespace ESRI.ArcGIS.Analyst3D
         public ITimeDisplayEvents_EventProvider(object A_1) => this.m_wkConnectionPointContainer = new System.WeakReference((object) (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) A_1, false);
 
         /// <summary>
-        /// Same reflection-driven finalize-then-suppress order as the scene graph provider.
+        /// Unadvises every remaining helper and releases the connection point, as the scene graph provider does.
         /// </summary>
         public void Dispose()
         {
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((ITimeDisplayEvents_SinkHelper) this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                }
+            }
             System.GC.SuppressFinalize((object) this);
         }
     }
@@ -843,7 +861,17 @@ namespace ESRI.ArcGIS.Analyst3D
 
         public void Dispose()
         {
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((ISceneGraphLayerEvents_SinkHelper) this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                }
+            }
             System.GC.SuppressFinalize((object) this);
         }
     }
@@ -986,7 +1014,17 @@ namespace ESRI.ArcGIS.Analyst3D
 
         public void Dispose()
         {
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((ISceneGraphLayerEventsDisp_SinkHelper) this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                }
+            }
             System.GC.SuppressFinalize((object) this);
         }
     }
