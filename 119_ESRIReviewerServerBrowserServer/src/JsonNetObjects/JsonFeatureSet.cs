@@ -156,7 +156,7 @@ namespace ESRI.ReviewerServer.Browser.Server.JsonNetObjects
                 // feature added. AddFeature, by contrast, never sets geometryType.
                 if (jsonFeature.geometry is JsonPolygon)
                 {
-                    geometryType = "esriGeometryTypePolygon";
+                    geometryType = "esriGeometryPolygon";
                 }
                 else
                 {
