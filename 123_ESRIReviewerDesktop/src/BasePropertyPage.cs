@@ -131,18 +131,15 @@ public class BasePropertyPage : IComPropertyPage, IRevBasePropertyPage, System.I
                 ipRevObject = ipRevObjectSet.Next();
             }
         }
-        catch (System.Runtime.InteropServices.COMException e)
+        catch (System.Runtime.InteropServices.COMException)
         {
-            // A COMException with this code ends Apply quietly, like every other exception, and
-            // the remaining objects in the set are skipped.
-            if (e.ErrorCode == -2147217144)
-                return;  
-
+            // A COMException is passed on to the sheet, so the changes are not taken as saved.
+            throw;
         }
         catch (System.Exception)
         {
-            //  Nothing to do right now.
-            //  CodeCop:Exception caught, do not rethrow.  Not implementing
+            //  Any other failure is passed on to the sheet as well.
+            throw;
         }
     }
 
@@ -292,9 +289,9 @@ public class BasePropertyPage : IComPropertyPage, IRevBasePropertyPage, System.I
                 {
                     // Dispose managed resources.
                     System.IDisposable ipD = m_ipForm as System.IDisposable;
-                    if (ipD == null)
+                    if (ipD == null && m_ipForm != null)
                         RevWindowHelper.DestroyWindow(new System.IntPtr(m_ipForm.WindowHandle));
-                    else ipD.Dispose();
+                    else if (ipD != null) ipD.Dispose();
                     m_ipObjects = null;
                     m_ipForm = null;
                 }
