@@ -1105,10 +1105,11 @@ namespace ESRI.Production.Reviewer.Desktop
                                 ESRI.ArcGIS.Geodatabase.IDataset pDataset = table.Table as ESRI.ArcGIS.Geodatabase.IDataset;
                                 if (pDataset != null)
                                 {
-                                    String name = pDataset.Name;
-                                    // Tables match on dataset name alone here. A matched name is
-                                    // removed so a second table with the same name is not added
-                                    // again.
+                                    ESRI.ArcGIS.Geodatabase.IWorkspaceName2 ipWrkspcName = (pDataset.Workspace as ESRI.ArcGIS.Geodatabase.IDataset).FullName as ESRI.ArcGIS.Geodatabase.IWorkspaceName2;
+                                    String name = pDataset.Name + " " + Utilities.RemovePasswordFromConnectionString(ipWrkspcName.ConnectionString);
+                                    // Tables match on name plus connection string, as in the
+                                    // definition query branch. A matched name is removed so a
+                                    // second table with the same key is not added again.
                                     if (foundResources.Contains(name))
                                     {
                                         foundResources.Remove(name);

@@ -1037,9 +1037,9 @@ namespace ESRI.Reviewer.Desktop
                 IDataset dset = sTable.Table as IDataset;
                 if (dset == null) continue;
 
-                string name = dset.Name;
-                // Standalone tables are matched on the bare dataset name here. The definition
-                // query branch matches on name plus connection string instead.
+                string name = dset.Name + " " + Utilities.RemovePasswordFromConnectionString(((dset.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString);
+                // Standalone tables are matched on name plus connection string, as in the
+                // definition query branch.
                 if (resNames.Contains(name))
                 {
                   //remove found source from resNames
