@@ -270,7 +270,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     bool isDatasetAvailable = CheckDatasetControl();
 
                     // A config without NonMonotonicIsError is treated as new: non-monotonic
-                    // becomes an error and Z is evaluated by default.
+                    // becomes an error and Z is evaluated by default, or M when the dataset has only M.
                     if (ipRevCheckConfig.GetParameter("NonMonotonicIsError") == null)
                     {
                         if (isDatasetAvailable)
@@ -279,6 +279,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                             rbtZ.Checked = true;
                             if (m_bMAndZ) { rbtM.Enabled = true; }
                             if (m_bZOnly) { rbtM.Enabled = false; }
+                            if (m_bMOnly) { rbtM.Checked = true; rbtZ.Enabled = false; rbtM.Enabled = true; }
                         }
                     }
                     else
