@@ -448,8 +448,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             try
             {
                 // GetRevCheckDetails holds the check ID at index 0 and the name at index 1. If it
-                // returns null this indexing throws, and the empty catch returns the config with
-                // no parameters written.
+                // returns null this indexing throws, and the catch logs and rethrows the exception.
                 ipCheckCfgHelper.SetCheckGUIDFromCheckConfig(ipRevVarCompCheckCfg, checkDetails[0]);
                 ipCheckCfgHelper.SetCheckNameFromCheckConfig(ipRevVarCompCheckCfg, checkDetails[1]);
                 if (null != sNotes)
@@ -530,7 +529,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             }
             catch (Exception e)
             {
-
+                PLTSLogger.LogException("Exception occurred while writing the check config for RevCustomCheckForm Form", e);
+                throw;
             }
             return ipRevVarCompCheckCfg;
         }
