@@ -114,7 +114,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             // Lets the tolerance box accept a decimal point, so fractional tolerances such as 0.5
             // can be typed.
             this.txtTolerance.AllowDecimal = true;
-            this.txtTolerance.DecimalExists = true;
+            this.txtTolerance.DecimalExists = false;
 
             // Places the tolerance group just below whatever the base page laid out last, then
             // moves iTopPos and iHeight to this group so any further controls stack beneath it.

@@ -60,7 +60,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
             // set up the txtbox for decimal usage.
             txtDegrees.AllowDecimal = true;
-            txtDegrees.DecimalExists = true;
+            txtDegrees.DecimalExists = false;
 
             //Adjust group boxes
             grpDegrees.Left = this.iLeftPos + 1;

@@ -192,7 +192,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
       // The tolerance box takes decimal values, which GetRevCheckConfig parses as a Double.
       txtTolerance.AllowDecimal = true;
-      txtTolerance.DecimalExists = true;
+      txtTolerance.DecimalExists = false;
 
       _priResourceControl.Left = iLeftPos + 5;
       _priResourceControl.Top = grpBoxTitle.Top + grpBoxTitle.Height + 3;

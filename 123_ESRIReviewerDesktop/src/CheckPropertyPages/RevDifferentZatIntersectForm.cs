@@ -231,8 +231,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             txtMaxZTolerance.AllowDecimal = true;
             txtMinZTolerance.AllowDecimal = true;
 
-            txtMaxZTolerance.DecimalExists = true;
-            txtMinZTolerance.DecimalExists = true;
+            txtMaxZTolerance.DecimalExists = false;
+            txtMinZTolerance.DecimalExists = false;
 
             grpSpatialRel.Left = iLeftPos + 1;
             grpSpatialRel.Top = iTopPos + iHeight + 3;

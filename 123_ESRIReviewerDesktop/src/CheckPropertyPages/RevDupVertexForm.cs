@@ -145,7 +145,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 			base.Initialize(ipUnknown);
 			this.txtTolerance.AllowDecimal = true;
 			// Allows decimal input, because tolerances are often fractional.
-			this.txtTolerance.DecimalExists = true;
+			this.txtTolerance.DecimalExists = false;
 			this.grpTolerance.Left = this.iLeftPos + 1;
 			// Stacks the tolerance group below the base form's controls and then publishes its
 			// bottom edge for the controls that follow.

@@ -388,7 +388,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             this.iMinHeight_GrpCheckDesc = 388;
 
             txtTolerance.AllowDecimal = true;
-            txtTolerance.DecimalExists = true;
+            txtTolerance.DecimalExists = false;
 
             base.Initialize(ipUnknown);
 

@@ -62,7 +62,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
             // Tolerance is saved as a double, so the box must accept a decimal point.
             this.txtTolerance.AllowDecimal = true;
-            this.txtTolerance.DecimalExists = true;
+            this.txtTolerance.DecimalExists = false;
 
             // Stacks the not-related group 3 px below the last base control and the tolerance
             // group 6 px below that. For example, iTopPos 100, iHeight 40 and a group height of 50

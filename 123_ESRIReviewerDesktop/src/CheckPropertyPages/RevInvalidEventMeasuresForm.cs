@@ -254,7 +254,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
         {
             base.Initialize(ipUnknown);
             txtTolerance.AllowDecimal = true;
-            txtTolerance.DecimalExists = true;
+            txtTolerance.DecimalExists = false;
 
             // Stacks the controls vertically with a 3-pixel gap: event properties under the event
             // source, search goals under the route source, tolerance under search goals. Each step

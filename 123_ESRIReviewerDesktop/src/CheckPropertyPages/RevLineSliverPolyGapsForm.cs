@@ -69,7 +69,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
 
             // The area box accepts a decimal value.
             txtArea.AllowDecimal = true;
-            txtArea.DecimalExists = true;
+            txtArea.DecimalExists = false;
 
             // Groups are stacked top to bottom below the base layout with gaps of 3 to 4 pixels.
             grpSearchGoal.Left = iLeftPos + 1;

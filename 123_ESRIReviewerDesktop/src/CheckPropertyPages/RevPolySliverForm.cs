@@ -214,7 +214,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             // Both flags are set so the area box takes a decimal point, which the stored area
             // needs.
             txtArea.AllowDecimal = true;
-            txtArea.DecimalExists = true;
+            txtArea.DecimalExists = false;
 
             //resize all controls 
             grpThinness.Left = iLeftPos + 1; // to make the check in left border
