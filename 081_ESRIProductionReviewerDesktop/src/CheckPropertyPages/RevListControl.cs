@@ -451,9 +451,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     if (ipDataset != null)
                     {
                         IWorkspaceName2 parentWorkspaceName = ((ipDataset.Workspace as IDataset).FullName) as IWorkspaceName2;
-                        // Leaf nodes match only when the two connection strings are identical as
-                        // text.
-                        if (ipDataset.Name == ipDatasetToMatch.Name && parentWorkspaceName.ConnectionString == parentWorkspaceNameOfDatasetToMatch.ConnectionString)
+                        if (ipDataset.Name == ipDatasetToMatch.Name && ESRI.Production.Reviewer.Utils.Utilities.AreConnectionStringsSame(parentWorkspaceName.ConnectionString, parentWorkspaceNameOfDatasetToMatch.ConnectionString, true))
                         {
                             return rootNode;
                         }

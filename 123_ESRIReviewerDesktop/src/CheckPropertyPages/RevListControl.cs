@@ -474,7 +474,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                     if (null != ipDatasetToCompareWith)
                     {
                         IWorkspaceName2 ipWorkspaceNameCompareWith = (ipDatasetToCompareWith.Workspace as IDataset).FullName as IWorkspaceName2;
-                        if (ipDatasetToCompareWith.Name == ipDatasetToMatch.Name && ipWorkspaceNameCompareWith.ConnectionString == ipDatasetWorkspaceName.ConnectionString)
+                        if (ipDatasetToCompareWith.Name == ipDatasetToMatch.Name && Utilities.AreConnectionStringsSame(ipWorkspaceNameCompareWith.ConnectionString, ipDatasetWorkspaceName.ConnectionString, true))
                         {
                             return ipListNode;
                         }
