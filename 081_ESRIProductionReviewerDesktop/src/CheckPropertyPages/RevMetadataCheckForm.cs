@@ -946,6 +946,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
       {
         // replace the first position schema name with the name of the selected file for ESRI/custom schemas
         var name = Path.GetFileName(m_sSchemaPath);
+        m_sSchemaName = name;
         var schemaPath = cmbMetadataStandard.SelectedItem as SchemaPath;
         if (schemaPath != null)
         {

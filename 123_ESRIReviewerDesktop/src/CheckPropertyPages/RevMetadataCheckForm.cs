@@ -1040,6 +1040,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             else
             {
                 string name = Path.GetFileName(m_sSchemaPath);
+                m_sSchemaName = name;
                 // Update the custom path and name
                 SchemaPath item = cmbMetadataStandard.SelectedItem as SchemaPath;
                 
