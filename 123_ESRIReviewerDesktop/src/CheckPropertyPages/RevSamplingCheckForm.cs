@@ -969,6 +969,15 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 }
                 else
                 {
+                    if (m_ipLastGridLayer != null)
+                    {
+                        m_ipResourceTypeEnum.Reset();
+                        string sLastKey = null;
+                        m_ipResourceTypeEnum.Next(out sLastKey);
+                        IRevResourceControl lastCtrl = null;
+                        if (!string.IsNullOrEmpty(sLastKey) && m_ipResourceControls.TryGetValue(sLastKey, out lastCtrl) && lastCtrl is IRevListControl)
+                            (lastCtrl as IRevListControl).SetCheckState(m_ipLastGridLayer, m_eLastGridCheckState);
+                    }
                     this.m_ipLastGridLayer = null;
                 }
             }
