@@ -50,7 +50,6 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         }
                         return AllowDimensionFC || (ipDataset as IFeatureClass).FeatureType != esriFeatureType.esriFTDimension;
                     }
-                    return false;
                 }
 
                 if (!AllowDimensionFC)
@@ -65,7 +64,6 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         }
                         return true;
                     }
-                    return false;
                 }
 
                 return true;

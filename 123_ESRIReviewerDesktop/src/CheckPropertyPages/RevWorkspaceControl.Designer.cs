@@ -649,9 +649,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         {
                             return false;
                         }
-                        return true;
                     }
-                    return false;
                 }
 
                 if (!AllowDimensionFC)
@@ -664,9 +662,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         {
                             return false;
                         }
-                        return true;
                     }
-                    return false;
                 }
 
                 return true;
