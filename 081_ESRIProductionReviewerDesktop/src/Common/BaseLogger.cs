@@ -258,14 +258,13 @@ namespace ESRI.Production.Reviewer.Desktop.Common
                 
             // Inner exceptions are written first, so the text reads from the innermost cause out
             // to the thrown exception.
-            message = WriteInnerToOuter(message, ex.InnerException);
+            string inner = WriteInnerToOuter(message, ex.InnerException);
 
             string exceptionMessage = ExceptionHelper.GetSoapExceptionMessage(ex);
             string exceptionType = "[" + ex.GetType().Name + "]";
 
-            // The text built so far appears twice, as the prefix and again as Project Info, so
-            // each level repeats everything before it.
-            return message + string.Format("Project Info: {0}, Source: {1}, Description: {2}, Stack Trace: {3}, Caller: {4}, Type: {5}\n", new object[] { message, ex.Source, exceptionMessage, ex.StackTrace, getCallerName(), exceptionType });
+            // The text built so far is the prefix; Project Info carries the caller's message.
+            return inner + string.Format("Project Info: {0}, Source: {1}, Description: {2}, Stack Trace: {3}, Caller: {4}, Type: {5}\n", new object[] { message, ex.Source, exceptionMessage, ex.StackTrace, getCallerName(), exceptionType });
         }
 
         public static string GetSoapExceptionMessage(Exception exception)

@@ -25,12 +25,12 @@ namespace ESRI.Reviewer.Desktop.Common
 			if (message == null) message = "";
 			if (ex == null) return message;
 
-			message = WriteInnerToOuter(message, ex.InnerException);
+			string inner = WriteInnerToOuter(message, ex.InnerException);
 
 			string ExceptionMessage = GetSoapExceptionMessage(ex);
 			string ExceptionType = "[" + ex.GetType().Name + "]";
 			
-			return message + 
+			return inner + 
 						String.Format("Project Info: {0}, Source: {1}, Description: {2}, Stack Trace: {3}, Caller: {4}, Type: {5}\n",
 						message,
 						ex.Source,
