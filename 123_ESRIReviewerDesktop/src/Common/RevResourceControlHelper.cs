@@ -149,20 +149,19 @@ namespace ESRI.Reviewer.Desktop.Common
             // passes the root, giving null.
             while (pNode != null)
             {
-                // Every node visited is unchecked, group layers included, whatever the state
-                // argument says.
-                pNode.CheckedState = CheckState.Unchecked;
+                // Every node visited is given the requested state, group layers included.
+                pNode.CheckedState = state;
                 if (0 < pNode.Nodes.Count)
                 {
                     if (!pNode.IsGroupLayer)
                     {
-                        pNode.CheckedState = CheckState.Unchecked;
+                        pNode.CheckedState = state;
                     }
                     pNode = pNode.Nodes[0] as ReviewerInfragisticsLayerListNode;
                 }
                 else
                 {
-                    pNode.CheckedState = CheckState.Unchecked;
+                    pNode.CheckedState = state;
                     while (pNode != null && !pNode.HasSibling(NodePosition.Next))
                         pNode = pNode.Parent as ReviewerInfragisticsLayerListNode;
 
@@ -198,9 +197,9 @@ namespace ESRI.Reviewer.Desktop.Common
 
                         if (ipSecondaryDataset != null)
                         {
-                            // Both datasets are cast straight to IFeatureClass, so a primary that
-                            // is not a feature class throws here instead of being skipped.
-                            if (!SpatialReferencesAreSame((IFeatureClass)ipPrimaryDataset, (IFeatureClass)ipSecondaryDataset))
+                            // A primary that is not a feature class reaches the null check in
+                            // SpatialReferencesAreSame and counts as a mismatch.
+                            if (!SpatialReferencesAreSame(ipPrimaryDataset as IFeatureClass, ipSecondaryDataset as IFeatureClass))
                             {
                                 pNode.Enabled = false;
                                 pNode.CheckedState = CheckState.Unchecked;
@@ -220,7 +219,7 @@ namespace ESRI.Reviewer.Desktop.Common
 
                     if (ipSecondaryDataset != null)
                     {
-                        if (!SpatialReferencesAreSame((IFeatureClass)ipPrimaryDataset, (IFeatureClass)ipSecondaryDataset))
+                        if (!SpatialReferencesAreSame(ipPrimaryDataset as IFeatureClass, ipSecondaryDataset as IFeatureClass))
                         {
                             pNode.Enabled = false;
                             pNode.CheckedState = CheckState.Unchecked;
