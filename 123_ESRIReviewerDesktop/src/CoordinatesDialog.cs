@@ -172,6 +172,10 @@ namespace ESRI.Reviewer.Desktop
                     }
                     else
                     {
+                        if (null == oDefaultCoordinateMask)
+                        {
+                            oDefaultCoordinateMask = new DegreesMinutesSecondsCoordinateMask();
+                        }
                         oInitCoordSet.SetCoordinateMask(oDefaultCoordinateMask);
                         oCoordinatePairs.Add(oInitCoordSet);
                     }
