@@ -221,9 +221,9 @@ namespace ESRI.Reviewer.Desktop
             }
             if (bAdded)
             {
-              // The name is stored without stripping the password, unlike the names recorded in
+              // The name is stored without the password part, like the names recorded in
               // Initialize.
-              m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+              m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
               ++iNumberOpened;
             }
           }
@@ -251,7 +251,7 @@ namespace ESRI.Reviewer.Desktop
           }
           else
           {
-            m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+            m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
             ++iNumberOpened;
           }
         }
@@ -270,7 +270,7 @@ namespace ESRI.Reviewer.Desktop
             }
             if (bAddRelClassSuccessful)
             {
-              m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+              m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
               ++iNumberOpened;
             }
           }
@@ -299,7 +299,7 @@ namespace ESRI.Reviewer.Desktop
             }
             if (bAddGeoNetwork)
             {
-              m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+              m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
               ++iNumberOpened;
             }
           }
@@ -331,7 +331,7 @@ namespace ESRI.Reviewer.Desktop
             }
             if (bAddTopology)
             {
-              m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+              m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
               ++iNumberOpened;
             }
           }
@@ -451,7 +451,7 @@ namespace ESRI.Reviewer.Desktop
               }
               if (bAddFC)
               {
-                m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+                m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
                 ++iNumberOpened;
               }
             }
@@ -463,7 +463,7 @@ namespace ESRI.Reviewer.Desktop
               bool bAddTable = ESRI.Reviewer.Utils.Utilities.AddStandaloneTableToMap(m_ipMap, pStandaloneTable);
               if (bAddTable)
               {
-                m_listDatasetNamesInMap.Add((iMissingDataset as IRevResourceName).FullName);
+                m_listDatasetNamesInMap.Add(RemovePasswordFromConnectionString((iMissingDataset as IRevResourceName).FullName));
                 ++iNumberOpened;
               }
             }
