@@ -263,6 +263,8 @@ namespace ESRI.ArcGIS.SystemUI
 
 			// Since we want the chevron w/o a button, we borrow the element from the Toolbar VisualStyle, 
 			// but apply the rebar state (for the chevron look) and rebar part (for the character of the chevron) 
+			if (!System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsSupported)
+				return;
 			System.Windows.Forms.VisualStyles.VisualStyleRenderer renderer = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Button.PushButton.Normal); 
 			renderer.SetParameters("Rebar", System.Windows.Forms.VisualStyles.VisualStyleElement.Rebar.Chevron.Normal.Part, RebarButtonState); 
 			// The chevron fills the item from its own origin, whatever its state.
