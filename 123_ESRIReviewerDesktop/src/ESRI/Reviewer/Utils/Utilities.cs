@@ -132,7 +132,7 @@ namespace ESRI.Reviewer.Utils
             // matches.
             ipSet.Reset();
             RevObjectComboBoxItem pObj = ipSet.Next() as RevObjectComboBoxItem;
-            IDataset pDataset = pObj.CustomObject as IDataset;
+            IDataset pDataset = pObj == null ? null : pObj.CustomObject as IDataset;
 
             while (pDataset != null)
             {
@@ -145,7 +145,7 @@ namespace ESRI.Reviewer.Utils
                 }
 
                 pObj = ipSet.Next() as RevObjectComboBoxItem;
-                pDataset = pObj.CustomObject as IDataset;
+                pDataset = pObj == null ? null : pObj.CustomObject as IDataset;
             }
 
             return null;
@@ -1502,9 +1502,9 @@ namespace ESRI.Reviewer.Utils
                                             IQueryFilter ipQF = new QueryFilterClass();
                                             // The layer's definition query is kept. The ID test is
                                             // ANDed on, so a feature hidden by the definition is
-                                            // not selected. For example "TYPE = 2 AND OBJECTID =
-                                            // 15".
-                                            ipQF.WhereClause = ipFLDef.DefinitionExpression + " AND " + ipFC.OIDFieldName + " = " + FeatureID.ToString();
+                                            // not selected. For example "(TYPE = 2) AND OBJECTID
+                                            // = 15".
+                                            ipQF.WhereClause = "(" + ipFLDef.DefinitionExpression + ") AND " + ipFC.OIDFieldName + " = " + FeatureID.ToString();
                                             IFeatureCursor ipFeatCursor = ipFC.Search(ipQF, false);
                                             ipFeat = ipFeatCursor.NextFeature();
                                         }

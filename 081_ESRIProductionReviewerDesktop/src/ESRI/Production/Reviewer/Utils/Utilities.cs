@@ -132,7 +132,7 @@ namespace ESRI.Production.Reviewer.Utils
             // matches.
             ipSet.Reset();
             ObjectComboBoxItem pObj = ipSet.Next() as ObjectComboBoxItem;
-            IDataset pDataset = pObj.CustomObject as IDataset;
+            IDataset pDataset = pObj == null ? null : pObj.CustomObject as IDataset;
 
             while (pDataset != null)
             {
@@ -145,7 +145,7 @@ namespace ESRI.Production.Reviewer.Utils
                 }
 
                 pObj = ipSet.Next() as ObjectComboBoxItem;
-                pDataset = pObj.CustomObject as IDataset;
+                pDataset = pObj == null ? null : pObj.CustomObject as IDataset;
             }
 
             return null;
@@ -1502,9 +1502,9 @@ namespace ESRI.Production.Reviewer.Utils
                                             IQueryFilter ipQF = new QueryFilterClass();
                                             // The layer's definition query is kept. The ID test is
                                             // ANDed on, so a feature hidden by the definition is
-                                            // not selected. For example "TYPE = 2 AND OBJECTID =
-                                            // 15".
-                                            ipQF.WhereClause = ipFLDef.DefinitionExpression + " AND " + ipFC.OIDFieldName + " = " + FeatureID.ToString();
+                                            // not selected. For example "(TYPE = 2) AND OBJECTID
+                                            // = 15".
+                                            ipQF.WhereClause = "(" + ipFLDef.DefinitionExpression + ") AND " + ipFC.OIDFieldName + " = " + FeatureID.ToString();
                                             IFeatureCursor ipFeatCursor = ipFC.Search(ipQF, false);
                                             ipFeat = ipFeatCursor.NextFeature();
                                         }
