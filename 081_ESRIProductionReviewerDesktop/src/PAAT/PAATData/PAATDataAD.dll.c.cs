@@ -287,56 +287,53 @@ namespace ESRI.Production.Reviewer.Desktop.PAAT.PAATData
 		{
 			PAATLayerInfo rightLyr = obj as PAATLayerInfo;
 
-			// presume no match
-			int iMatch = -1;
-			if (rightLyr.Layer.Name.CompareTo(this.Layer.Name) == 0)
+			// order by name, then by kind (feature, raster, tin), then by the details below
+			int iMatch = Layer.Name.CompareTo(rightLyr.Layer.Name);
+			if (iMatch == 0)
+				iMatch = KindRank(this).CompareTo(KindRank(rightLyr));
+			if (iMatch == 0)
 			{
 				// work from individual layer types
 				if (rightLyr.IsFeatureLayer)
 				{
-					// only match if also feature layer... and aliases are identical (demands same definitions)
-					if (IsFeatureLayer)
-						iMatch = (((IFeatureLayer)(rightLyr.Layer)).FeatureClass.AliasName.CompareTo(((IFeatureLayer)Layer).FeatureClass.AliasName));
+					// aliases are compared (demands same definitions)
+					iMatch = ((IFeatureLayer)Layer).FeatureClass.AliasName.CompareTo(((IFeatureLayer)(rightLyr.Layer)).FeatureClass.AliasName);
 				}
 				// raster
 				else if (rightLyr.IsRasterLayer)
 				{
-					// only match if also is raster layer
-					if (IsRasterLayer)
+					// if a raster file.. compare file paths (a raster with no path comes first)
+					string sFilepath = ((IRasterLayer)(rightLyr.Layer)).FilePath ?? "";
+					string sTestFilepath = ((IRasterLayer)Layer).FilePath ?? "";
+					iMatch = sTestFilepath.CompareTo(sFilepath);
+					// neither has a path: the band count... then column and row counts (what else do we test?)..
+					if ((sFilepath.Length == 0) && (sTestFilepath.Length == 0))
 					{
-						// if a raster file.. compare file paths
-						string sFilepath = ((IRasterLayer)(rightLyr.Layer)).FilePath;
-						// Rasters with file paths compare by path. If the other raster has no
-						// path, the comparison stays a mismatch.
-						if ((null != sFilepath) && (sFilepath.Length > 0))
-						{
-							string sTestFilepath = ((IRasterLayer)Layer).FilePath;
-							if ((null != sTestFilepath) && (sTestFilepath.Length > 0))
-								iMatch = sFilepath.CompareTo(sTestFilepath);
-						}
-						// the band count... row and column heights must be the same (what else do we test?)..
-						else if ((((IRasterLayer)(rightLyr.Layer)).BandCount == ((IRasterLayer)Layer).BandCount) &&
-								(((IRasterLayer)(rightLyr.Layer)).ColumnCount == ((IRasterLayer)Layer).ColumnCount) &&
-								(((IRasterLayer)(rightLyr.Layer)).RowCount == ((IRasterLayer)Layer).RowCount))
-							iMatch = 0;
+						iMatch = ((IRasterLayer)Layer).BandCount.CompareTo(((IRasterLayer)(rightLyr.Layer)).BandCount);
+						if (iMatch == 0)
+							iMatch = ((IRasterLayer)Layer).ColumnCount.CompareTo(((IRasterLayer)(rightLyr.Layer)).ColumnCount);
+						if (iMatch == 0)
+							iMatch = ((IRasterLayer)Layer).RowCount.CompareTo(((IRasterLayer)(rightLyr.Layer)).RowCount);
 					}
 				}
 				// tin layer
 				else if (rightLyr.IsTinLayer)
 				{
-					if (IsTinLayer)
-					{
-						// use some quick stats
-						if ((((ITinLayer)(rightLyr.Layer)).Dataset.DataEdgeCount == ((ITinLayer)Layer).Dataset.DataEdgeCount) &&
-							(((ITinLayer)(rightLyr.Layer)).Dataset.DataNodeCount == ((ITinLayer)Layer).Dataset.DataNodeCount) &&
-							(((ITinLayer)(rightLyr.Layer)).Dataset.DataTriangleCount == ((ITinLayer)Layer).Dataset.DataTriangleCount))
-							iMatch = 0;
-					}
+					// use some quick stats
+					iMatch = ((ITinLayer)Layer).Dataset.DataEdgeCount.CompareTo(((ITinLayer)(rightLyr.Layer)).Dataset.DataEdgeCount);
+					if (iMatch == 0)
+						iMatch = ((ITinLayer)Layer).Dataset.DataNodeCount.CompareTo(((ITinLayer)(rightLyr.Layer)).Dataset.DataNodeCount);
+					if (iMatch == 0)
+						iMatch = ((ITinLayer)Layer).Dataset.DataTriangleCount.CompareTo(((ITinLayer)(rightLyr.Layer)).Dataset.DataTriangleCount);
 				}
-
 			}
 
 			return iMatch;
+		}
+
+		private static int KindRank(PAATLayerInfo info)
+		{
+			return info.IsFeatureLayer ? 0 : info.IsRasterLayer ? 1 : info.IsTinLayer ? 2 : 3;
 		}
 
 		// Dispose Handling 

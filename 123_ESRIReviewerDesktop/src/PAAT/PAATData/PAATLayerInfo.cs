@@ -283,45 +283,42 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATData
         }
 
         /// <summary>
-        /// Layers with different names always give -1. So do mismatched kinds and failed detail
-        /// checks, which means this never reports "greater". Feature layers are compared by class
-        /// alias, and rasters by file path. When the first raster has no path, rasters are equal
-        /// only if band, column and row counts all match. TINs are equal only if their edge, node
-        /// and triangle counts all match. obj must be a PAATLayerInfo, or a null dereference
-        /// follows.
+        /// Layers are ordered by name, then by kind (feature, raster, TIN), then by detail.
+        /// Feature layers are compared by class alias, and rasters by file path. When neither
+        /// raster has a path, rasters are ordered by band, column and row counts. TINs are
+        /// ordered by their edge, node and triangle counts. obj must be a PAATLayerInfo, or a
+        /// null dereference follows.
         /// </summary>
         public int CompareTo(object obj)
         {
             var objLayer = obj as PAATLayerInfo;
-            int retVal = -1;
-            if (objLayer.Layer.Name.CompareTo(this.Layer.Name) == 0) 
+            int retVal = this.Layer.Name.CompareTo(objLayer.Layer.Name);
+            if (retVal == 0)
+                retVal = KindRank(this).CompareTo(KindRank(objLayer));
+            if (retVal == 0) 
             {
                 if (objLayer.IsFeatureLayer)
                 {
                     if (this.IsFeatureLayer)
                     {
-                        retVal = (objLayer.Layer as carto::IFeatureLayer).FeatureClass.AliasName.CompareTo(
-                                   (this.Layer as carto::IFeatureLayer).FeatureClass.AliasName);
+                        retVal = (this.Layer as carto::IFeatureLayer).FeatureClass.AliasName.CompareTo(
+                                   (objLayer.Layer as carto::IFeatureLayer).FeatureClass.AliasName);
                     }
                 }
                 else if (objLayer.IsRasterLayer)
                 {
                     if (this.IsRasterLayer)
                     {
-                        var srcRasterLayerPath = (objLayer.Layer as carto::IRasterLayer).FilePath;
-                        if (srcRasterLayerPath != null && srcRasterLayerPath.Length > 0)
+                        var srcRasterLayerPath = (objLayer.Layer as carto::IRasterLayer).FilePath ?? "";
+                        var cmpRasterLayerPath = (this.Layer as carto::IRasterLayer).FilePath ?? "";
+                        retVal = cmpRasterLayerPath.CompareTo(srcRasterLayerPath);
+                        if (srcRasterLayerPath.Length == 0 && cmpRasterLayerPath.Length == 0)
                         {
-                            var cmpRasterLayerPath = (this.Layer as carto::IRasterLayer).FilePath;
-                            if (cmpRasterLayerPath != null && cmpRasterLayerPath.Length > 0)
-                            {
-                                retVal = srcRasterLayerPath.CompareTo(cmpRasterLayerPath);
-                            }
-                        }
-                        else if ((objLayer.Layer as carto::IRasterLayer).BandCount == (this.Layer as carto::IRasterLayer).BandCount &&
-                                 (objLayer.Layer as carto::IRasterLayer).ColumnCount == (this.Layer as carto::IRasterLayer).ColumnCount &&
-                                 (objLayer.Layer as carto::IRasterLayer).RowCount == (this.Layer as carto::IRasterLayer).RowCount)
-                        {
-                            retVal = 0;
+                            retVal = (this.Layer as carto::IRasterLayer).BandCount.CompareTo((objLayer.Layer as carto::IRasterLayer).BandCount);
+                            if (retVal == 0)
+                                retVal = (this.Layer as carto::IRasterLayer).ColumnCount.CompareTo((objLayer.Layer as carto::IRasterLayer).ColumnCount);
+                            if (retVal == 0)
+                                retVal = (this.Layer as carto::IRasterLayer).RowCount.CompareTo((objLayer.Layer as carto::IRasterLayer).RowCount);
                         }
                     }
                 }
@@ -329,16 +326,19 @@ namespace ESRI.Reviewer.Desktop.PAAT.PAATData
                 {
                     if (this.IsTinLayer)
                     {
-                        if ((objLayer.Layer as carto::ITinLayer).Dataset.DataEdgeCount == (this.Layer as carto::ITinLayer).Dataset.DataEdgeCount &&
-                             (objLayer.Layer as carto::ITinLayer).Dataset.DataNodeCount == (this.Layer as carto::ITinLayer).Dataset.DataNodeCount &&
-                             (objLayer.Layer as carto::ITinLayer).Dataset.DataTriangleCount == (this.Layer as carto::ITinLayer).Dataset.DataTriangleCount)
-                        {
-                            retVal = 0;
-                        }
+                        retVal = (this.Layer as carto::ITinLayer).Dataset.DataEdgeCount.CompareTo((objLayer.Layer as carto::ITinLayer).Dataset.DataEdgeCount);
+                        if (retVal == 0)
+                            retVal = (this.Layer as carto::ITinLayer).Dataset.DataNodeCount.CompareTo((objLayer.Layer as carto::ITinLayer).Dataset.DataNodeCount);
+                        if (retVal == 0)
+                            retVal = (this.Layer as carto::ITinLayer).Dataset.DataTriangleCount.CompareTo((objLayer.Layer as carto::ITinLayer).Dataset.DataTriangleCount);
                     }
                 }
             }
             return retVal;
+        }
+        private static int KindRank(PAATLayerInfo info)
+        {
+            return info.IsFeatureLayer ? 0 : info.IsRasterLayer ? 1 : info.IsTinLayer ? 2 : 3;
         }
         protected override void Dispose(bool disposing)
         {
