@@ -122,6 +122,10 @@ namespace ESRI.Reviewer.Desktop
 					ipFLayer.Name = (ipTmpFeatureClass as IDataset).Name;
 
 				}
+				else
+				{
+					return;
+				}
 				// Every added layer, including an existing layer that was picked, is made
 				// unselectable and 50 percent transparent so it acts as background.
 				ipFLayer.Selectable = false;
