@@ -75,8 +75,9 @@ namespace ESRI.Production.Reviewer.Desktop
                 m_dictWorkspaces = ESRI.Production.Reviewer.Utils.Utilities.GetUniqueWorkspaces((ESRI.ArcGIS.Framework.IApplication)m_ipApp, false);
             }
             else
-                m_dictWorkspaces = dictOfWorkspaces;
+                m_dictWorkspaces = new Dictionary<string, IWorkspace>(dictOfWorkspaces);
 
+            m_lboxWorkspaces.Items.Clear();
             foreach (KeyValuePair<string, IWorkspace> kvp in m_dictWorkspaces)
             {
                 UltraListViewItem ultraLVItem = new UltraListViewItem();

@@ -61,8 +61,8 @@ namespace ESRI.Reviewer.Desktop
             // Clear the dictionary if needed
             if (null != m_dictWorkspaces)
             {
-                // When a caller passed a dictionary, the stored reference is that same instance,
-                // so this Clear also empties the caller's dictionary from the earlier call.
+                // When a caller passed a dictionary, the stored reference is a copy of it,
+                // so this Clear leaves the caller's dictionary from the earlier call intact.
                 m_dictWorkspaces.Clear();
                 m_dictWorkspaces = null;
             }
@@ -75,10 +75,11 @@ namespace ESRI.Reviewer.Desktop
             }
             else
             {
-                m_dictWorkspaces = dictOfWorkspaces;
+                m_dictWorkspaces = new Dictionary<string, IWorkspace>(dictOfWorkspaces);
             }
 
             // Add the workspaces from the dictionary that was passed in or found
+            m_lboxWorkspaces.Items.Clear();
             foreach (KeyValuePair<string, IWorkspace> item in m_dictWorkspaces)
             {
                 UltraListViewItem lvItem = new UltraListViewItem();
