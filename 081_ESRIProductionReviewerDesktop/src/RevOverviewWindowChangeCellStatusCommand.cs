@@ -187,23 +187,33 @@ namespace ESRI.Production.Reviewer.Desktop
                 IFeatureClass featClass = feature.Class as IFeatureClass;
                 int iSymbologyIndex;
 
-                while (feature != null)
+                try
                 {
-                    // Features without a RevSym field are skipped but still count toward the
-                    // single edit operation.
-                    if (featClass.FindField("RevSym") != -1)
+                    while (feature != null)
                     {
-                        string tempString = feature.get_Value(featClass.FindField("RevSym")).ToString();
-                        // int.Parse throws on a null or non-numeric RevSym value, which leaves the
-                        // edit operation open.
-                        iSymbologyIndex = int.Parse(tempString);
-                        // Toggles between the two status symbols: 4 becomes 16, and any other
-                        // value, including 16, becomes 4.
-                        if (iSymbologyIndex == 4) iSymbologyIndex = 16; else iSymbologyIndex = 4;
-                        feature.set_Value(featClass.FindField("RevSym"), iSymbologyIndex);
-                        feature.Store();
+                        // Features without a RevSym field are skipped but still count toward the
+                        // single edit operation.
+                        if (featClass.FindField("RevSym") != -1)
+                        {
+                            string tempString = feature.get_Value(featClass.FindField("RevSym")).ToString();
+                            // int.Parse throws on a null or non-numeric RevSym value; the catch below
+                            // aborts the edit operation.
+                            iSymbologyIndex = int.Parse(tempString);
+                            // Toggles between the two status symbols: 4 becomes 16, and any other
+                            // value, including 16, becomes 4.
+                            if (iSymbologyIndex == 4) iSymbologyIndex = 16; else iSymbologyIndex = 4;
+                            feature.set_Value(featClass.FindField("RevSym"), iSymbologyIndex);
+                            feature.Store();
+                        }
+                        feature = featureCursor.NextFeature();
                     }
-                    feature = featureCursor.NextFeature();
+                }
+                catch
+                {
+                    workEdit.AbortEditOperation();
+                    if (!bEditing)
+                        workEdit.StopEditing(false);
+                    throw;
                 }
 
                 try

@@ -171,25 +171,35 @@ namespace ESRI.Reviewer.Desktop
 
         pWorkspaceEdit.StartEditOperation();
         IFeatureClass pFC = pFeat.Class as IFeatureClass;
-        while (null != pFeat)
+        try
         {
-          //if it has the field, edit the RevSym field
-          if (-1 != pFC.FindField("RevSym"))
+          while (null != pFeat)
           {
-            //The Pass fail is displayed orignally as a square (4) for pass and a check (16) for fail
-            String sStatus = System.Convert.ToString(pFeat.get_Value(pFC.FindField("RevSym")));
-            Int32 iStatus = Int32.Parse(sStatus);
-            // Any value other than 4 becomes 4, so only the value 4 maps to 16. A null value makes
-            // Int32.Parse throw.
-            if (4 == iStatus)
-              iStatus = 16;
-            else
-              iStatus = 4;
-            pFeat.set_Value(pFC.FindField("RevSym"), iStatus);
-            pFeat.Store();
-          }
+            //if it has the field, edit the RevSym field
+            if (-1 != pFC.FindField("RevSym"))
+            {
+              //The Pass fail is displayed orignally as a square (4) for pass and a check (16) for fail
+              String sStatus = System.Convert.ToString(pFeat.get_Value(pFC.FindField("RevSym")));
+              Int32 iStatus = Int32.Parse(sStatus);
+              // Any value other than 4 becomes 4, so only the value 4 maps to 16. A null value makes
+              // Int32.Parse throw.
+              if (4 == iStatus)
+                iStatus = 16;
+              else
+                iStatus = 4;
+              pFeat.set_Value(pFC.FindField("RevSym"), iStatus);
+              pFeat.Store();
+            }
 
-          pFeat = pCurFeatureCursor.NextFeature();
+            pFeat = pCurFeatureCursor.NextFeature();
+          }
+        }
+        catch
+        {
+          pWorkspaceEdit.AbortEditOperation();
+          if (!bWeStartedEdit)
+            pWorkspaceEdit.StopEditing(false);
+          throw;
         }
 
         // If stopping fails, the whole operation is aborted, and a session this command opened is
