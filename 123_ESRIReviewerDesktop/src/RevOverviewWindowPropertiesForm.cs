@@ -321,6 +321,7 @@ namespace ESRI.Reviewer.Desktop
                 // This cast expects "Label Grid" to hold the CheckState written by Apply.
                 CheckState enumCheckState = (CheckState)ipPropertySet.GetProperty("Label Grid");
                 this.chkLabelGrid.CheckState = enumCheckState;
+                this.chkAddGridToMap.CheckState = (CheckState)ipPropertySet.GetProperty("Add Grid to Map");
 
                 // Set the Browsed grids.
                 m_ipBrowsedGrids = ipPropertySet.GetProperty("Browsed Grids") as IArray;
