@@ -619,7 +619,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 return "";
             }
          
-            bool bUseCheckRunTable = false;
+            bool bUseCheckRunTable = !report.DataSource.Tables.Contains("REVTABLEMAIN");
             // When check runs are left outer joined to REVTABLEMAIN, the session is taken from
             // REVCHECKRUNTABLE. The other side of an outer join can be null, so the clause keys on
             // the table that is always present.

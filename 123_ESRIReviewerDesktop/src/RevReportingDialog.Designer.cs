@@ -486,7 +486,7 @@ namespace ESRI.Reviewer.Desktop
                 return ""; // No session information to filter on.
 
             // If the tables have been joined on SessionID then only add where for the main table.
-            Boolean blnHasJoin = false;
+            Boolean blnHasJoin = !report.DataSource.Tables.Contains("REVTABLEMAIN");
             foreach (TableRelation tableRelation in report.DataSource.Relations)
             {
                 if (("REVCHECKRUNTABLE" == tableRelation.LeftTable.ToUpper()) &&
