@@ -461,7 +461,9 @@ namespace ESRI.Reviewer.Desktop
             }
             catch (Exception exc)
             {
-
+                m_blnWasCanceled = true;
+                System.Windows.Forms.MessageBox.Show("Error creating selection sets: " + exc.Message,
+                    "Error", System.Windows.Forms.MessageBoxButtons.OK);
             }
         }
 

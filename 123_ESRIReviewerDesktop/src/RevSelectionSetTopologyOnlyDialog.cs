@@ -95,8 +95,8 @@ namespace ESRI.Reviewer.Desktop
 
         /// <summary>
         /// Builds the filter set from the dialog choices. The changed-only filter combines with any
-        /// one of the scope options. Any exception is swallowed, and m_ipFilterSet then keeps its
-        /// previous value.
+        /// one of the scope options. Any exception is shown, the dialog reports cancel and
+        /// m_ipFilterSet keeps its previous value.
         /// </summary>
         protected override void CreateSelectionSets()
         {
@@ -275,9 +275,11 @@ namespace ESRI.Reviewer.Desktop
                 // previous set in place.
                 m_ipFilterSet = ipFilterSet;
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                m_blnWasCanceled = true;
+                System.Windows.Forms.MessageBox.Show("Error creating selection sets: " + exc.Message,
+                    "Error", System.Windows.Forms.MessageBoxButtons.OK);
             }
         }
         #endregion
