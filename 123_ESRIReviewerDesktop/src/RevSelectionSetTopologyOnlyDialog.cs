@@ -236,9 +236,9 @@ namespace ESRI.Reviewer.Desktop
                     while (curLayer != null && availableDS.Count > 0)
                     {
                         IFeatureLayer curFeatureLayer = curLayer as IFeatureLayer;
-                        IFeatureClass ipFeatureClass = curFeatureLayer.FeatureClass;
+                        IFeatureClass ipFeatureClass = curFeatureLayer != null ? curFeatureLayer.FeatureClass : null;
                         IDataset curDataset = ipFeatureClass as IDataset;
-                        string flattenedDataset = curDataset.Name + " " + ((IWorkspaceName2)((IDataset)curDataset.Workspace).FullName).ConnectionString;
+                        string flattenedDataset = curDataset != null ? curDataset.Name + " " + ((IWorkspaceName2)((IDataset)curDataset.Workspace).FullName).ConnectionString : null;
                         if (availableDS.Contains(flattenedDataset))
                         {
                             availableDS.Remove(flattenedDataset);
