@@ -2067,8 +2067,8 @@ namespace ESRI.Production.Reviewer.Desktop
                                 if (!currentRow.HiddenResolved)
                                 {
                                     lastRowInGrid = gR.Rows[gR.Rows.Count - 1];
-                                    break;
                                 }
+                                break;
                             }
                         }
                         i = -1;
@@ -2258,6 +2258,8 @@ namespace ESRI.Production.Reviewer.Desktop
                     else
                     {
                         column.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
+                        if (PropertyDisplayType.AsValueList == desc.DisplayAs)
+                            column.CellActivation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                     }
                 }
             }

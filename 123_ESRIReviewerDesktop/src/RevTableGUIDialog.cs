@@ -1859,8 +1859,10 @@ namespace ESRI.Reviewer.Desktop
 
             m_menuItemReports.Enabled = true;
 
-            // The menu opens at the click point relative to the button.
-            System.Drawing.Point pnt = (e as System.Windows.Forms.MouseEventArgs).Location;
+            // The menu opens at the click point relative to the button, or below the button when
+            // the click did not come from the mouse.
+            System.Windows.Forms.MouseEventArgs me = e as System.Windows.Forms.MouseEventArgs;
+            System.Drawing.Point pnt = (me != null) ? me.Location : new System.Drawing.Point(0, m_btnOption.Height);
             m_btnOptionContextMenu.Show(m_btnOption, pnt);
         }
 
@@ -3269,15 +3271,15 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         private int GetGroupNumberForContextMenuItem(RevTableCommandStub item)
         {
-            // Commands with no name and unknown commands get a rank from 50 to 99, which puts them
-            // after the known groups in an unfixed order. Two equal ranks make
+            // Commands with no name and unknown commands get an unused rank from 50 upward, which
+            // puts them after the known groups in an unfixed order. Two equal ranks make
             // SortedDictionary.Add throw.
             if (null == item.Command || string.IsNullOrEmpty(item.Command.Name))
             {
                 //Check for empty names and get outta here.
                 //somewhere way in the middle is a good random location, and is 
                 //as good as any other item.
-                return randomInt.Next(50, 100);
+                return GetFreeFallbackRank();
             }
 
             string cmdname = item.Command.Name;
@@ -3309,8 +3311,18 @@ namespace ESRI.Reviewer.Desktop
                 case "DataReviewer_ViewRecordsInMiniBrowser":
                     return 32;
                 default:
-                    return randomInt.Next(50, 100);
+                    return GetFreeFallbackRank();
             }
+        }
+
+        private int GetFreeFallbackRank()
+        {
+            int rank = randomInt.Next(50, 100);
+            while (m_SortedDictOfTableContextCommands.ContainsKey(rank))
+            {
+                rank++;
+            }
+            return rank;
         }
 
         /// <summary>
@@ -3376,8 +3388,8 @@ namespace ESRI.Reviewer.Desktop
                                 if (!aRow.HiddenResolved)
                                 {
                                     oLastRow = oGroupRow.Rows[oGroupRow.Rows.Count - 1];
-                                    break;
                                 }
+                                break;
                             }
                         }
 
@@ -3584,7 +3596,11 @@ namespace ESRI.Reviewer.Desktop
                             col.ButtonDisplayStyle = ButtonDisplayStyle.Always;
                         }
                         else
+                        {
                             col.CellClickAction = CellClickAction.Edit;
+                            if (PropertyDisplayType.AsValueList == rtrpd.DisplayAs)
+                                col.CellActivation = Activation.AllowEdit;
+                        }
                     }
                 }
             }
