@@ -927,6 +927,7 @@ namespace ESRI.Production.Reviewer.Desktop
         /// </summary>
         private void setGridField(IFeatureClass ipFC, string sUniqueFieldName)
         {
+            bool bPrevEventMode = m_bEventMode;
             m_bEventMode = false;
 
             cmbGridField.Items.Clear();
@@ -1009,7 +1010,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 mipGridFeatureClass = null;
             } 
 
-            m_bEventMode = true;
+            m_bEventMode = bPrevEventMode;
 
         }
 

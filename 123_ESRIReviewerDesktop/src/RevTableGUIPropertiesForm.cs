@@ -851,6 +851,7 @@ namespace ESRI.Reviewer.Desktop
 		{
 			// Clearing and refilling the combo raises selection events. The flag marks these
 			// changes as coming from code.
+			Boolean bPrevEventMode = m_bEventMode;
 			m_bEventMode = false;
 			// Initialize the list of available fields...
 			cmbGridField.Items.Clear();
@@ -928,7 +929,7 @@ namespace ESRI.Reviewer.Desktop
 					mipGridFeatureClass = null;
 				}
 			}
-			m_bEventMode = true;
+			m_bEventMode = bPrevEventMode;
 		}
 
 		protected override bool OnCancel()
