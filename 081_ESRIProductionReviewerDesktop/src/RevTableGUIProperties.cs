@@ -422,7 +422,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 //store the grid specific settings
                 if (m_fields != null)
                 {
-                    ipPropSet.SetProperty("Fields", m_fields); 
+                    ipPropSet.SetProperty("Fields", new RevTableFields(m_fields)); 
                 }
                 
                 return ipPropSet;

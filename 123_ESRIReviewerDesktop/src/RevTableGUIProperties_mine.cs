@@ -368,7 +368,7 @@ namespace ESRI.Reviewer.Desktop
                 }
 
                 if (m_fields != null)
-                    tableGUIProperties.SetProperty("Fields", m_fields);
+                    tableGUIProperties.SetProperty("Fields", new RevTableFields(m_fields));
                 return tableGUIProperties;
             }
             set
