@@ -170,8 +170,7 @@ namespace ESRI.Reviewer.Desktop
                 {
                     // SequenceEqual compares key/value pairs in enumeration order, so the same
                     // columns listed in a different order count as a change.
-                    if (!other.SortColumns.SequenceEqual(SortColumns))
-                        SortColumnsChanged = true;
+                    SortColumnsChanged = !other.SortColumns.SequenceEqual(SortColumns);
                 }
                 else
                     SortColumnsChanged = true;
@@ -187,8 +186,7 @@ namespace ESRI.Reviewer.Desktop
             {
                 if (other.GroupedColumns.Count == GroupedColumns.Count)
                 {
-                    if (!other.GroupedColumns.SequenceEqual(GroupedColumns))
-                        GroupedColumnsChanged = true;
+                    GroupedColumnsChanged = !other.GroupedColumns.SequenceEqual(GroupedColumns);
                 }
                 else
                     GroupedColumnsChanged = true;
