@@ -591,10 +591,8 @@ namespace ESRI.Reviewer.Desktop
             // edge is clamped to the monitor that holds most of it. WorkingArea leaves out the
             // taskbar.
             var s = Screen.FromPoint(new Point(x + i.Width / 2, y + i.Height / 2)).WorkingArea;
-            // The left edge is clamped only when the tip is at least as wide as the working area;
-            // a narrower tip that starts left of the screen is handled by the right-edge test or
-            // not at all. Example: area X=0, width 1920, tip 300 wide at x=-50 stays at -50.
-            if ((x < s.X) && !(i.Width < s.Width))
+            // The left edge is clamped whenever the tip starts left of the working area.
+            if (x < s.X)
             {
                 x = s.X;
             }
@@ -603,9 +601,9 @@ namespace ESRI.Reviewer.Desktop
                 x = s.Right - i.Width;
             }
 
-            // The top edge follows the same rule as the left edge: it is clamped only when the tip
-            // is at least as tall as the working area.
-            if ((y < s.Y) && !(i.Height < s.Height))
+            // The top edge follows the same rule as the left edge: it is clamped whenever the tip
+            // starts above the working area.
+            if (y < s.Y)
             {
                 y = s.Y;
             }
@@ -659,12 +657,12 @@ namespace ESRI.Reviewer.Desktop
         /// </summary>
         public void ClearControlToolTip(Control controlToRemove)
         {
-            // This only clears the tracking entries. A MouseEnter delegate already attached to the
-            // control stays attached and keeps showing the tip with its captured text; locations
-            // and alignments are also kept.
-            toolTips.Remove(controlToRemove);
+            // This clears the tracking entries and detaches the handlers attached to the control;
+            // locations and alignments are kept.
             toolTipContents.Remove(controlToRemove);
             toolTipTitles.Remove(controlToRemove);
+            ResetTip(controlToRemove);
+            toolTips.Remove(controlToRemove);
         }
 
         #region TooltipEvents
