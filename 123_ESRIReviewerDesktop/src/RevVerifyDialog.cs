@@ -90,6 +90,7 @@ namespace ESRI.Reviewer.Desktop
         public void Initialize(AppRef ipApp)
         {
             m_bWasCancelled = true;
+            m_iExistingStatusCode = RevVerifyDialog.STATUS_FIRSTOPTION;
             m_ipApp = ipApp;
             m_txtNotes.Text = "";
             m_cmbStatus.Items.Clear();
