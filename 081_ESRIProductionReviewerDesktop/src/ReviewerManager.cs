@@ -51,7 +51,7 @@ namespace ESRI.Production.Reviewer.Desktop
             // Show with the host owner runs only while the form is hidden.
             if(m_ipForm.Visible == false)
             {
-                 m_ipForm.Show(NativeWindow.FromHandle(new System.IntPtr(HWND)));
+                 m_ipForm.Show(new Win32Window(HWND));
             }
         }
 

@@ -43,7 +43,7 @@ namespace ESRI.Reviewer.Desktop
                 // Show is reached only when the form is hidden; a visible form is left alone
                 // rather than shown again. The host window handle becomes the owner, so the form
                 // stays non-modal above the host.
-                m_ipForm.Show(NativeWindow.FromHandle(new IntPtr(HWND)));
+                m_ipForm.Show(new RevWin32Window(HWND));
             }
         }
 
