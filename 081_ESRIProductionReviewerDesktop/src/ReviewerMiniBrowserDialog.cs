@@ -1153,8 +1153,8 @@ namespace ESRI.Production.Reviewer.Desktop
 
                 IMxDocument pMxDoc = (IMxDocument)m_ipApp.Document;
                 // Map events are delayed while many features are selected in a row, and turned
-                // back on before the single refresh below. An exception in between skips the
-                // re-enable.
+                // back on before the single refresh below. An exception in between turns them
+                // back on in the catch.
                 pMxDoc.FocusMap.DelayEvents(true);
 
                 if (this.ShowReviewerErrorsMode)
@@ -1193,6 +1193,13 @@ namespace ESRI.Production.Reviewer.Desktop
             }
             catch (System.Exception ex)
             {
+                try
+                {
+                    ((IMxDocument)m_ipApp.Document).FocusMap.DelayEvents(false);
+                }
+                catch (System.Exception)
+                {
+                }
                 ExceptionHandler.HandleException("Data Reviewer", ex);
             }
         }

@@ -949,7 +949,13 @@ namespace ESRI.Reviewer.Desktop
             }
             catch(Exception)
             {
-
+                try
+                {
+                    (this.m_ipApp.Document as IMxDocument).FocusMap.DelayEvents(false);
+                }
+                catch (Exception)
+                {
+                }
             }            
         }
 
