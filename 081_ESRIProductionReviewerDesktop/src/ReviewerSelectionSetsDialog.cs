@@ -368,6 +368,9 @@ namespace ESRI.Production.Reviewer.Desktop
             IFeature ipFeat = ipEnumFeature.Next();
 
             // first priority of selection set is on resource that are defined full db, for all such resources disable selection sets.
+            m_rdDefinitionQuery.Enabled = true;
+            m_rdCurrentExtent.Enabled = true;
+            m_rdSelectionSets.Enabled = true;
             if (fullDB)
             {
                 m_rdFullDatabase.Checked = true;
@@ -419,8 +422,8 @@ namespace ESRI.Production.Reviewer.Desktop
         /// <summary>
         /// Turns the checked option into m_ipFilterSet. Resources are matched to map layers by a
         /// key made of the dataset name, a space, and the workspace connection string with the
-        /// password removed. Any exception is passed to the shared handler, and m_ipFilterSet then
-        /// keeps its previous value.
+        /// password removed. Any exception is passed to the shared handler, the dialog then reports
+        /// cancel and m_ipFilterSet keeps its previous value.
         /// </summary>
         protected virtual void CreateSelectionSets()
         {
@@ -601,6 +604,27 @@ namespace ESRI.Production.Reviewer.Desktop
                             ipFilterSet.AppendFilter(ipSelFilt as IRevResourceFilter);
                         }
                     } // foreach
+
+                    IStandaloneTableCollection pStandaloneColl = ipFocusMap as IStandaloneTableCollection;
+                    if (pStandaloneColl != null)
+                    {
+                        for (int i = 0; i < pStandaloneColl.StandaloneTableCount; i++)
+                        {
+                            IStandaloneTable pStlTable = pStandaloneColl.get_StandaloneTable(i);
+                            IDataset pStlTableDataset = pStlTable == null ? null : pStlTable.Table as IDataset;
+                            if (pStlTableDataset == null)
+                                continue;
+                            string strResKey = pStlTableDataset.Name + " " + Utilities.RemovePasswordFromConnectionString(((pStlTableDataset.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString);
+                            ITableSelection pTableSel = pStlTable as ITableSelection;
+                            if (ipReslist.Contains(strResKey) && pTableSel != null && pTableSel.SelectionSet != null && pTableSel.SelectionSet.Count > 0)
+                            {
+                                ipReslist.Remove(strResKey);
+                                IRevSelectionSetFilter ipSelFilt = new RevSelectionSetFilter();
+                                ipSelFilt.SelectionSet = pTableSel.SelectionSet;
+                                ipFilterSet.AppendFilter(ipSelFilt as IRevResourceFilter);
+                            }
+                        }
+                    }
                 }
                 else if (m_rdCurrentExtent.Checked)
                 {
@@ -828,6 +852,7 @@ namespace ESRI.Production.Reviewer.Desktop
             }
             catch(Exception e)
             {
+                m_blnWasCanceled = true;
                 ExceptionHandler.HandleException("Data Reviewer", e);
             }
         }

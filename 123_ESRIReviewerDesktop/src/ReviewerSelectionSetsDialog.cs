@@ -308,8 +308,7 @@ namespace ESRI.Reviewer.Desktop
         private void btnOK_Click(object sender, EventArgs e)
         {
             // The canceled flag is cleared before the filters are built. CreateSelectionSets
-            // swallows its own errors, so OK still counts as accepted even when no filter set was
-            // produced.
+            // sets it again if building the filters fails.
             m_blnWasCanceled = false;
             this.Hide();
             CreateSelectionSets();
@@ -405,6 +404,9 @@ namespace ESRI.Reviewer.Desktop
             ipFeature = ipEnumFeature.Next();
             // When every resource already carries a full database filter, the other scopes are
             // disabled and full database is forced.
+            m_rdDefinitionQuery.Enabled = true;
+            m_rdCurrentExtent.Enabled = true;
+            m_rdSelectionSets.Enabled = true;
             if(fullCheck)
             {
                 m_rdFullDatabase.Checked = true;
@@ -651,6 +653,27 @@ namespace ESRI.Reviewer.Desktop
                             ipFilterSet.AppendFilter(pSelFilter as IRevResourceFilter);
                         }
                     }
+
+                    IStandaloneTableCollection standaloneSelCol = ipMap as IStandaloneTableCollection;
+                    if (standaloneSelCol != null)
+                    {
+                        for (int i = 0; i < standaloneSelCol.StandaloneTableCount; i++)
+                        {
+                            IStandaloneTable pStandaloneTable = standaloneSelCol.get_StandaloneTable(i);
+                            IDataset dataset = pStandaloneTable == null ? null : pStandaloneTable.Table as IDataset;
+                            if (dataset == null)
+                                continue;
+                            string sTableFullPath = dataset.Name + " " + Utilities.RemovePasswordFromConnectionString(((IWorkspaceName2)((IDataset)dataset.Workspace).FullName).ConnectionString);
+                            ITableSelection pTableSelection = pStandaloneTable as ITableSelection;
+                            if (tablesNotFound.Contains(sTableFullPath) && pTableSelection != null && pTableSelection.SelectionSet != null && pTableSelection.SelectionSet.Count > 0)
+                            {
+                                tablesNotFound.Remove(sTableFullPath);
+                                IRevSelectionSetFilter pSelFilter = new RevSelectionSetFilterClass();
+                                pSelFilter.SelectionSet = pTableSelection.SelectionSet;
+                                ipFilterSet.AppendFilter(pSelFilter as IRevResourceFilter);
+                            }
+                        }
+                    }
                     #endregion
                 }
                 else if (m_rdCurrentExtent.Checked)
@@ -877,11 +900,13 @@ namespace ESRI.Reviewer.Desktop
                 }
 
                 // The new filter set is stored only at the end; if anything above throws, the
-                // exception is swallowed and FilterSet keeps its earlier value.
+                // error is shown, the dialog reports cancel and FilterSet keeps its earlier value.
                 m_ipFilterSet = ipFilterSet;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_blnWasCanceled = true;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK);
             }
         }
         /// <summary>
