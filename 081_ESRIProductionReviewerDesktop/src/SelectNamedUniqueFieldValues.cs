@@ -76,9 +76,9 @@ namespace ESRI.Production.Reviewer.Desktop
 				List<SelectNamedFieldVal> lst;
 				foreach (IFeatureClass fc in featClasses)
 				{
-					// Cache key is alias plus field name, e.g. "Roads_TYPE"; two feature classes
-					// sharing an alias share one cached list.
-					s = fc.AliasName + "_" + fldName;
+					// Cache key is workspace path, dataset name, alias and field name, joined by "_".
+					IDataset ipDataset = (IDataset)fc;
+					s = ipDataset.Workspace.PathName + "_" + ipDataset.Name + "_" + fc.AliasName + "_" + fldName;
 					lst = null;
 					if (refreshValues && mDictUniqueValues.ContainsKey(s))
 					{

@@ -229,8 +229,8 @@ namespace ESRI.Reviewer.Desktop
         }
 
         /// <summary>
-        /// Each cache entry is keyed by class alias, "_" and field name; for example "Roads" and
-        /// "TYPE" give "Roads_TYPE". When refreshValues is true, cached entries are reread. With
+        /// Each cache entry is keyed by workspace path, dataset name, class alias and field name,
+        /// joined by "_". When refreshValues is true, cached entries are reread. With
         /// several classes, values are merged and de-duplicated by display text in first-seen
         /// order. With one class, the cached list is returned in its sorted order.
         /// </summary>
@@ -244,7 +244,8 @@ namespace ESRI.Reviewer.Desktop
             {
                 foreach (ESRI.ArcGIS.Geodatabase.IFeatureClass featClass in featClasses)
                 {
-                    string fcKeyFld = featClass.AliasName + "_" + fldName;
+                    IDataset ipDataset = (IDataset)featClass;
+                    string fcKeyFld = ipDataset.Workspace.PathName + "_" + ipDataset.Name + "_" + featClass.AliasName + "_" + fldName;
                     List<SelectNamedFieldVal> tmpVals = null;
 
                     if (refreshValues)
