@@ -199,6 +199,7 @@ namespace ESRI.Reviewer.Desktop
 
       // setup default state   
       rbSelection.Checked = true;
+      rbSelection_CheckedChanged(rbSelection, EventArgs.Empty);
       // The reviewer-table method can only be chosen when a Reviewer session exists.
       rbReviewerTable.Enabled = blnHasReviewerSession;
 
