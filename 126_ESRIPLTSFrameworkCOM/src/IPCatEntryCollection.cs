@@ -17,6 +17,12 @@ namespace ESRI.PLTS.Framework.COM
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FNonExtensible)]
 	public interface IPCatEntryCollection : ICDBObjectCollection
 	{
+		new int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		/// <summary>
 		/// The index is a 32-bit COM long.
 		/// </summary>
