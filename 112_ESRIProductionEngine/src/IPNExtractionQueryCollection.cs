@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace ESRI.Production.Engine
 {
 	/// <summary>
-	/// Collection of extraction queries. Unlike the exclusion collection it declares no Count, so
-	/// the count has to come from the base collection interface.
+	/// Collection of extraction queries. Like the exclusion collection it restates Count from
+	/// the base collection interface so that the native slot order is kept.
 	/// </summary>
 	[ComImport]
 	[Guid("2CAD962D-5E66-4C18-97BC-5BCAC0F92558")]
@@ -13,6 +13,12 @@ namespace ESRI.Production.Engine
 	[TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation)]
 	public interface IPNExtractionQueryCollection : ICDBObjectCollection
 	{
+		new int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		/// <summary>
 		/// Item uses an int index, and its bounds are checked by the native collection.
 		/// </summary>
