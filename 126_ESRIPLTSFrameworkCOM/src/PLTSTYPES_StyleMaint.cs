@@ -143,10 +143,33 @@ internal sealed class IPNEvents_EventProvider : IPNEvents_Event, IDisposable
         // This throws InvalidCastException unless pUnk is a connection point container.
         m_ConnectionPointContainer = (IConnectionPointContainer)pUnk;
     }
+    ~IPNEvents_EventProvider()
+    {
+        try
+        {
+            ReleaseConnection();
+        }
+        catch (Exception)
+        {
+        }
+    }
+    private void ReleaseConnection()
+    {
+        lock (this)
+        {
+            if (m_ConnectionPoint == null)
+                return;
+            foreach (IPNEvents_SinkHelper pEventSinkHelper in m_aEventSinkHelpers)
+                m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
+            m_aEventSinkHelpers = null;
+        }
+    }
     public void Dispose()
     {
         // GC.SuppressFinalize keeps the collector from running finalization again.
-        Finalize();
+        ReleaseConnection();
         GC.SuppressFinalize(this);
     }
 }
