@@ -94,8 +94,8 @@ namespace Esri.ArcGISRuntime.AdvancedSymbology
         return Enumerable.Empty<Graphic>();
 
       // The screen point is converted from device-independent units to pixels, and a 1x1 pixel
-      // tolerance is used. The final argument is 1 whatever maxHits holds.
-      var results = await mapView.HitTestGraphicsLayerAsync(Utils.Enumerate(this), mapView.DipToPixels(screenPoint), new Size(1, 1), 1);
+      // tolerance is used. The final argument is maxHits.
+      var results = await mapView.HitTestGraphicsLayerAsync(Utils.Enumerate(this), mapView.DipToPixels(screenPoint), new Size(1, 1), maxHits);
 
       if (results == null || results.Count == 0 || results[0].HitGraphics.Count == 0)
         return Enumerable.Empty<Graphic>();
