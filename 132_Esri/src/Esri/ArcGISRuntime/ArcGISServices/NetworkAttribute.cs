@@ -95,11 +95,11 @@ namespace Esri.ArcGISRuntime.ArcGISServices
             get
             {
                 // Every occurrence of "esriNAU" is removed, and the remainder must name a MapUnit
-                // exactly, including case. An unknown name makes Enum.Parse throw
-                // ArgumentException. Null or empty gives UnknownUnits.
-                if (!String.IsNullOrEmpty(UnitsInternal))
+                // exactly, including case. An unknown name, null or empty gives UnknownUnits.
+                MapUnit units;
+                if (!String.IsNullOrEmpty(UnitsInternal) && Enum.TryParse(UnitsInternal.Replace("esriNAU", String.Empty), false, out units))
                 {
-                    return (MapUnit)Enum.Parse(typeof(MapUnit), UnitsInternal.Replace("esriNAU", String.Empty), false);
+                    return units;
                 }
                 return MapUnit.UnknownUnits;
             }
