@@ -103,11 +103,13 @@ namespace Esri.ArcGISRuntime.Controls
             var oldIndex = m_layersAddedToCore.IndexOf(layer);
 
             // p3: Exit if in correct location
-            if (oldIndex < 0 || newIndex == oldIndex) return;
+            if (oldIndex < 0) return;
 
             // p4: Re-order and move core layers.
             m_layersAddedToCore.RemoveAt(oldIndex);
+            newIndex = CalculateInsertIndex(layer);
             m_layersAddedToCore.Insert(newIndex, layer);
+            if (newIndex == oldIndex) return;
             m_container.Move(oldIndex, newIndex);
         }
     }
