@@ -1065,6 +1065,7 @@ namespace Esri.ArcGISRuntime.Controls
 
       // Draws the tool graphics for the first time.
       Restart();
+      previousStateGeometry = m_ActiveGraphic != null ? m_ActiveGraphic.Geometry : null;
 
       int pointerID = int.MaxValue;
       bool hasMoved = false;
@@ -1516,7 +1517,11 @@ namespace Esri.ArcGISRuntime.Controls
       Action unhookEvents = null;
       var registration = cancellationToken.Register(() =>
       {
-        unhookEvents();
+        if (unhookEvents != null)
+        {
+          unhookEvents();
+        }
+
         tcs.TrySetCanceled();
       });
 
@@ -3107,6 +3112,7 @@ namespace Esri.ArcGISRuntime.Controls
       polygonBuilder = null;
       polylineBuilder = null;
       m_ClonedGeometry = null;
+      previousStateGeometry = null;
       m_StartPosition = null;
       m_SelectedVertexGraphic = null;
       m_VertexPosition = null;
