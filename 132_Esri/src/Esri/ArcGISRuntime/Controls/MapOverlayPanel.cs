@@ -201,7 +201,7 @@ namespace Esri.ArcGISRuntime.Controls
                 // This runs before the NaN check, so an IViewOverlay is given the screen point
                 // even when that point is NaN.
                 var v = new ViewOverlayArrangeParameters(m_viewpoint, new Size(m_width, m_height), point);
-                ((IViewOverlay)child.Content).ArrangeOverlay(v);
+                ((IViewOverlay)node).ArrangeOverlay(v);
             }
 
             // Handle the case where the overlay is entirely out of view or the projected point is invalid

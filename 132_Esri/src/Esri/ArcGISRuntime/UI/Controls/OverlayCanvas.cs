@@ -139,7 +139,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
         // The overlay gets arrange parameters before the collapse check, so a callout can hide
         // itself too.
         ViewOverlayArrangeParameters parameters = new ViewOverlayArrangeParameters(_viewpoint, new Size(_width, _height), pt, visibility);
-        ((IViewOverlay)child.Content).ArrangeOverlay(parameters);
+        ((IViewOverlay)fe).ArrangeOverlay(parameters);
       }
 
       // Collapse if required
