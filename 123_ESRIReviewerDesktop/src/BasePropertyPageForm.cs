@@ -47,6 +47,11 @@ public class BasePropertyPageForm : System.Windows.Forms.Form, IRevPropertyPageF
             {
                 components.Dispose();
             }
+            if (m_PropertySheetHelper != null)
+            {
+                m_PropertySheetHelper.UnSubscribe(m_EventCookie);
+                m_PropertySheetHelper = null;
+            }
         }
         base.Dispose(disposing);
     }

@@ -54,6 +54,11 @@ namespace ESRI.Production.Desktop
                 {
                     components.Dispose();
                 }
+                if (m_PropertySheetHelper != null)
+                {
+                    m_PropertySheetHelper.UnSubscribe(m_EventCookie);
+                    m_PropertySheetHelper = null;
+                }
             }
             base.Dispose( disposing );
         }
