@@ -1112,7 +1112,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         string sFullName = ipDataset2.Name + " " + ((ipDataset2.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
 
                         //if the dataset has not been added and the filter allows for it to show up then add it
-                        if (ipDataset2 != null && !lDatasetsAdded.Contains(sFullName) && this.m_ipResourceControlFilter.CanAdd(ipDataset2))
+                        if (ipDataset2 != null && !lDatasetsAdded.Contains(sFullName) && (this.m_ipResourceControlFilter == null || this.m_ipResourceControlFilter.CanAdd(ipDataset2)))
                         {
                             //add the layer to the lists of layers already added
                             lDatasetsAdded.Add(sFullName);

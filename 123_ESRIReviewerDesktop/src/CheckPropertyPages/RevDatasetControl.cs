@@ -1066,7 +1066,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             // among layers of the one layer type passed in.
             string sKey = dataset.Name + " " + ((dataset.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
             if (dataset != null && !m_ipFCDictionary.Contains(sKey) &&
-                m_ipResourceControlFilter.CanAdd(dataset))
+                (m_ipResourceControlFilter == null || m_ipResourceControlFilter.CanAdd(dataset)))
             {
               m_ipFCDictionary.Add(sKey);
               string sName = dataset.Name;

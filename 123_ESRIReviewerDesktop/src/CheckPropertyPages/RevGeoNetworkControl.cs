@@ -481,10 +481,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                                 if (ipNetworkClass != null)
                                 {
                                     IGeometricNetwork ipGeoNetwork = ipNetworkClass.GeometricNetwork;
-                                    // The filter is used without a null check, so a control that
-                                    // was never given a filter throws here, and the outer catch
-                                    // ends the scan of the remaining layers.
-                                    if (ipGeoNetwork != null && m_ipResourceControlFilter.CanAdd(ipNetworkClass))
+                                    // Without a filter, every network found is added.
+                                    if (ipGeoNetwork != null && (m_ipResourceControlFilter == null || m_ipResourceControlFilter.CanAdd(ipNetworkClass)))
                                     {
                                         IDataset ipDataset = ipGeoNetwork as IDataset;
                                         String gnName = "";
