@@ -851,7 +851,7 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     }
                 }
 
-                UltraTreeNode node = NewNode(path, ele, checkbox);
+                UltraTreeNode node = NewNode(path, ele, checkbox || checkboxOverride);
                 return new UltraTreeNode[] { node }; 
             }
         }

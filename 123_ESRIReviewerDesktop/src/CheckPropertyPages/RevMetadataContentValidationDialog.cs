@@ -897,7 +897,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                 {
                     checkbox = false;
                 }
-                UltraTreeNode node = NewNode(path, ele, checkbox);
+                UltraTreeNode node = NewNode(path, ele, checkbox || checkboxOverride);
                 return new UltraTreeNode[] { node };
             }
         }
