@@ -94,6 +94,7 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
             int iParametersIndex = ipRevTable.FindField("Parameters");
             if (iParametersIndex < 0) return false;
             string sParameters = pRowBuff.get_Value(iParametersIndex) as string;
+            if (sParameters == null) return false;
             IPropertySet ipTempPropSet = null;
             string sFullPath = GetPathFromParameters(sParameters);
             if (string.IsNullOrEmpty(sFullPath)) return false;
