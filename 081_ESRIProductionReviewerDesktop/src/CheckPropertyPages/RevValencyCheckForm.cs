@@ -729,12 +729,13 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                     {
                         IStringArray strField1 = new StrArrayClass();
                         strField1 = (IStringArray)ipCheckConfigHelper.GetParameterFromCheckConfig("", "FieldsToIncludeFC1", ipRevCheckConfig);
-                        // Saved names are matched to list items by text, so the list must already
-                        // hold the current dataset's fields.
+                        // Saved names are matched to list items by text; names no longer present in
+                        // the current dataset are skipped.
                         for (int i = 0; i < strField1.Count; i++)
                         {
                             int iIndex = this.chkListBoxFields1.Items.IndexOf(strField1.get_Element(i));
-                            this.chkListBoxFields1.SetItemChecked(iIndex, true);
+                            if (iIndex >= 0)
+                                this.chkListBoxFields1.SetItemChecked(iIndex, true);
                         }
                     }
                     if (ipCheckConfigHelper.GetParameterFromCheckConfig("", "FieldsToIncludeFC2", ipRevCheckConfig) != null)
@@ -744,7 +745,8 @@ namespace ESRI.Production.Reviewer.Desktop.CheckPropertyPages
                         for (int i = 0; i < strField2.Count; i++)
                         {
                             int iIndex = this.chkListBoxFields2.Items.IndexOf(strField2.get_Element(i));
-                            this.chkListBoxFields2.SetItemChecked(iIndex, true);
+                            if (iIndex >= 0)
+                                this.chkListBoxFields2.SetItemChecked(iIndex, true);
                         }
                     }
                     if(ipCheckConfigHelper.GetParameterFromCheckConfig("", "AdvancedValencyParamForParse", ipRevCheckConfig)!= null)

@@ -777,11 +777,12 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         IStringArray ipFieldsArray = new StrArrayClass();
                         ipFieldsArray = (IStringArray)ipCheckConfigHelper.GetParameterFromCheckConfig("", "FieldsToIncludeFC1", ipRevCheckConfig);
                         // Saved field names are matched by text against the freshly filled list.
-                        // Each name is expected to be present in the current dataset.
+                        // Names no longer present in the current dataset are skipped.
                         for (int i = 0; i < ipFieldsArray.Count; i++)
                         {
                             int index = chkListBoxFields1.Items.IndexOf(ipFieldsArray.get_Element(i)); 
-                            chkListBoxFields1.SetItemChecked(index, true);
+                            if (index >= 0)
+                                chkListBoxFields1.SetItemChecked(index, true);
                         }
                     }
 
@@ -792,7 +793,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         for (int i = 0; i < ipFieldsArray.Count; i++)
                         {
                             int index = chkListBoxFields2.Items.IndexOf(ipFieldsArray.get_Element(i)); 
-                            chkListBoxFields2.SetItemChecked(index, true);
+                            if (index >= 0)
+                                chkListBoxFields2.SetItemChecked(index, true);
                         }
                     }
 
@@ -3258,7 +3260,8 @@ namespace ESRI.Reviewer.Desktop.CheckPropertyPages
                         {
                             strVar = strarray[i];
                             strVar = strVar.Trim();
-                            strVar = strVar.Substring(strVar.Length - 10, 10);
+                            if (strVar.Length > 10)
+                                strVar = strVar.Substring(strVar.Length - 10, 10);
                             if (strVar.ToUpper() == "VALENCYSUM".ToUpper()) //parse next string after = sign
                             {
                                 strNum = strarray[i + 1];
