@@ -343,6 +343,8 @@ namespace ESRI.Production.Reviewer.Desktop
             }
         }
 
+        private bool m_blnFormResized = false;
+
         /// <summary>
         /// With both sections allowed, the designer layout is kept unchanged. Otherwise the unused
         /// group is hidden, the form shrinks by that group's height plus 10 px, and the buttons sit
@@ -350,6 +352,12 @@ namespace ESRI.Production.Reviewer.Desktop
         /// </summary>
         private void ResizeForm()
         {
+            // The layout is adjusted only once per instance.
+            if( m_blnFormResized == true )
+            {
+                return;
+            }
+            m_blnFormResized = true;
             if( m_blnAllowSpatialRef_Selection == true && m_blnAllowConfigKeyword_Selection == true )
             {
                 return;

@@ -333,8 +333,14 @@ namespace ESRI.Reviewer.Desktop
 
         }
 
+        private bool m_blnFormResized = false;
+
         private void ResizeForm()
         {
+            // The layout is adjusted only once per instance.
+            if(m_blnFormResized)
+                return;
+            m_blnFormResized = true;
             // When both sections are shown, the designer layout is kept as it is.
             if(m_blnAllowSpatialRef_Selection && m_blnAllowConfigKeyword_Selection)
                 return;
