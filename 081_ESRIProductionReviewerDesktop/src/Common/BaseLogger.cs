@@ -205,23 +205,21 @@ namespace ESRI.Production.Reviewer.Desktop.Common
             Log(ExceptionHelper.WriteInnerToOuter(message, ex));
         }
         /// <summary>
-        /// Any existing source and log with these names are deleted and recreated, which needs
-        /// rights to write the event log. On failure CanWrite stays false and Log hands messages to
-        /// the base logger.
+        /// A source registered to another log is deleted and registered with this log; existing
+        /// logs and their entries are kept. This needs rights to write the event log. On failure
+        /// CanWrite stays false and Log hands messages to the base logger.
         /// </summary>
         private void Connect(string source, string log)
         {
             try
             {
-                if (EventLog.SourceExists(source))
+                if (EventLog.SourceExists(source) &&
+                    !string.Equals(EventLog.LogNameFromSourceName(source, "."), log, StringComparison.OrdinalIgnoreCase))
                 {
                     EventLog.DeleteEventSource(source);
                 }
-                if (EventLog.Exists(log))
-                {
-                    EventLog.Delete(log);
-                }
-                EventLog.CreateEventSource(source, log);
+                if (!EventLog.SourceExists(source))
+                    EventLog.CreateEventSource(source, log);
                 mevt.Log = log;
                 mevt.Source = source;
                 mbSourceEstablished = true;

@@ -123,20 +123,18 @@ namespace ESRI.Reviewer.Desktop.Common
 			// logger.
 			try
 			{
-				// If the source already exists, delete it.
-				if (System.Diagnostics.EventLog.SourceExists(source))
+				// If the source already exists under a different log, delete it.
+				if (System.Diagnostics.EventLog.SourceExists(source) &&
+					!string.Equals(System.Diagnostics.EventLog.LogNameFromSourceName(source, "."), log, StringComparison.OrdinalIgnoreCase))
 				{
-					// Any existing source and log with these names are deleted, and the log's
-					// entries go with it, so each construction starts a fresh log.
+					// A source registered to another log is deleted so it can be registered with
+					// this log; existing logs and their entries are kept.
 					EventLog.DeleteEventSource(source);
-				}
-				if (System.Diagnostics.EventLog.Exists( log ))
-				{
-					System.Diagnostics.EventLog.Delete(log);
 				}
 
 				// Create the manager
-				System.Diagnostics.EventLog.CreateEventSource(source,log);
+				if (!System.Diagnostics.EventLog.SourceExists(source))
+					System.Diagnostics.EventLog.CreateEventSource(source,log);
 
 				// Create the instance
 				mevt.Log	= log;
