@@ -343,9 +343,10 @@ namespace ESRI.Reviewer.Desktop.Dialogs
       catch (Exception ex) { }
       this.m_blnShowBrokenDataSourcesOnly = this.ShowBrokenDataSourcesOnlyCheckBox.Checked = false;
 
-      // Selecting index 0 shows every locator's rows. It requires the combo to hold at least one
-      // entry.
-      this.m_comboBoxLocators.SelectedIndex = 0;
+      // Selecting index 0 shows every locator's rows. It is set only when the combo holds at least
+      // one entry.
+      if (this.m_comboBoxLocators.Items.Count > 0)
+        this.m_comboBoxLocators.SelectedIndex = 0;
       this.m_SelectedLocatorName = null;
     }
 
@@ -733,6 +734,8 @@ namespace ESRI.Reviewer.Desktop.Dialogs
             if ((ipGenInfo.Type == enumRevDataSourceType.enumRevWorkspaceInfo) || (ipGenInfo.Type == enumRevDataSourceType.enumRevFileInfo))
             {
               this.ChangeDatasetForItem(clickedItem, ipName as IName);
+              if ((clickedItem.ImageIndex == 1) && this.m_blnShowBrokenDataSourcesOnly)
+                i--;
               continue;
             }
 
