@@ -396,7 +396,8 @@ namespace ESRI.Production.Reviewer.Desktop
                             // The key combines the dataset name with its workspace connection
                             // string, so a class shown through several layers is listed once,
                             // while same-named classes from different workspaces are kept apart.
-                            string combinedName = ipDataset == null ? "" : ipDataset.Name + " " + ((ipDataset.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
+                            IWorkspaceName2 ipWorkspaceName2 = (ipDataset != null && ipDataset.Workspace is IDataset) ? (ipDataset.Workspace as IDataset).FullName as IWorkspaceName2 : null;
+                            string combinedName = ipDataset == null ? "" : ipDataset.Name + " " + (ipWorkspaceName2 != null ? ipWorkspaceName2.ConnectionString : "");
 
                             if (ipDataset != null && !listClassNames.Contains(combinedName))
                             {

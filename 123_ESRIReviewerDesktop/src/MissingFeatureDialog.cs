@@ -362,7 +362,8 @@ namespace ESRI.Reviewer.Desktop
 								IFeatureClass fClass = fLayer.FeatureClass;
 								IDataset pDS = fClass as IDataset;
 								// check for duplicate names
-								string sName = pDS == null ? "" : pDS.Name + " " + ((pDS.Workspace as IDataset).FullName as IWorkspaceName2).ConnectionString;
+								IWorkspaceName2 pWSName2 = (pDS != null && pDS.Workspace is IDataset) ? (pDS.Workspace as IDataset).FullName as IWorkspaceName2 : null;
+								string sName = (pDS == null) ? "" : pDS.Name + " " + ((pWSName2 != null) ? pWSName2.ConnectionString : "");
 								if (pDS != null && !fcNames.Contains(sName))
 								{
 									fcNames.Add(sName);
