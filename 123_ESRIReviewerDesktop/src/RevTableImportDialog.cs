@@ -144,9 +144,9 @@ namespace ESRI.Reviewer.Desktop
                                 bodyMessage += missingInfoList.get_Element(i);
                                 bodyMessage += "\n";
                             }
-                            // The box has only an OK button; the comparison below decides whether
+                            // The box offers OK and Cancel; the comparison below decides whether
                             // the process continues.
-                            DialogResult YesNoResult = MessageBox.Show(bodyMessage);
+                            DialogResult YesNoResult = MessageBox.Show(bodyMessage, ReviewerDesktopDotNet.ReviewerTableImport_ExportCaption, MessageBoxButtons.OKCancel);
                             if (YesNoResult != DialogResult.OK)
                             {
                                 throw new Exception(ReviewerDesktopDotNet.ImportCanceledMsg);
@@ -171,7 +171,7 @@ namespace ESRI.Reviewer.Desktop
                                 bodyMessage += "\n";
                             }
 
-                            DialogResult YesNoResult = MessageBox.Show(bodyMessage);
+                            DialogResult YesNoResult = MessageBox.Show(bodyMessage, ReviewerDesktopDotNet.ReviewerTableImport_ExportCaption, MessageBoxButtons.OKCancel);
                             if (YesNoResult != DialogResult.OK)
                             {
                                 throw new Exception(ReviewerDesktopDotNet.ImportCanceledMsg);
@@ -198,7 +198,7 @@ namespace ESRI.Reviewer.Desktop
                                 bodyMessage += "\n";
                             }
 
-                            DialogResult YesNoResult = MessageBox.Show(bodyMessage);
+                            DialogResult YesNoResult = MessageBox.Show(bodyMessage, ReviewerDesktopDotNet.ReviewerTableImport_ExportCaption, MessageBoxButtons.OKCancel);
                             if (YesNoResult != DialogResult.OK)
                             {
                                 throw new Exception(ReviewerDesktopDotNet.ImportCanceledMsg);
