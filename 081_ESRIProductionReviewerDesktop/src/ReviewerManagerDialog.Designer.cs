@@ -843,6 +843,7 @@ namespace ESRI.Production.Reviewer.Desktop
                             if (ipUtil.ErrorOnLastOperation)
                             {
                                 MessageBox.Show(resManager.GetString("SaveBatchCheck") + "\n" + ipUtil.LastError, resManager.GetString("SaveBatchCheckError"), MessageBoxButtons.OK);
+                                retValue = DialogResult.Cancel;
                             }
                             if (m_ipBatchJobs != null)
                                 Marshal.ReleaseComObject(m_ipBatchJobs);
@@ -856,6 +857,7 @@ namespace ESRI.Production.Reviewer.Desktop
                 {
                     MessageBox.Show(resManager.GetString("SaveBatchCheck"), resManager.GetString("SaveBatchCheckError"), MessageBoxButtons.OK);
                     ExceptionHandler.HandleException("Data Reviewer", ex);
+                    retValue = DialogResult.Cancel;
                 }
             }
             return retValue;

@@ -649,9 +649,8 @@ namespace ESRI.Reviewer.Desktop
             {
                 foreach (UltraTreeNode selectedNode in ReviewerTree.SelectedNodes)
                 {
-                    // This is a direct cast, so a selected group node throws InvalidCastException
-                    // rather than giving null.
-                    ReviewerInfragisticsCheckNode ricNode = (ReviewerInfragisticsCheckNode)selectedNode;
+                    // A selected group node gives null here and is skipped.
+                    ReviewerInfragisticsCheckNode ricNode = selectedNode as ReviewerInfragisticsCheckNode;
                     if (ricNode != null)
                     {
                         IRevCheck selectedIRevCheck = ricNode.RevCheck;
@@ -876,9 +875,9 @@ namespace ESRI.Reviewer.Desktop
         }
 
         /// <summary>
-        /// Returns the dialog result of the save dialog. Cancel means the user backed out or a
-        /// group was found with an empty name. Callers treat Cancel as stopping their close or
-        /// open.
+        /// Returns the dialog result of the save dialog. Cancel means the user backed out, a
+        /// group was found with an empty name or the save failed. Callers treat Cancel as
+        /// stopping their close or open.
         /// </summary>
         private DialogResult SaveBatchJobs()
         {
@@ -993,6 +992,7 @@ namespace ESRI.Reviewer.Desktop
                                 MessageBox.Show(rm.GetString("SaveBatchCheck") + "\n" + util.LastError,
                                                 rm.GetString("SaveBatchCheckError"),
                                                 MessageBoxButtons.OK);
+                                dResult = DialogResult.Cancel;
                             }
                             // release the old batch job if not null
                             if (m_ipBatchJobs != null)
@@ -1013,6 +1013,7 @@ namespace ESRI.Reviewer.Desktop
                     MessageBox.Show(rm.GetString("SaveBatchCheck"),
                                     rm.GetString("SaveBatchCheckError"),
                                     MessageBoxButtons.OK);
+                    dResult = DialogResult.Cancel;
                 }
             }
 
