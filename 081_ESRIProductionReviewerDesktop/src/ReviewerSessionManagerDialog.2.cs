@@ -344,7 +344,8 @@ namespace ESRI.Production.Reviewer.Desktop
 					// Clearing the flag keeps the apply below from rewriting the session's
 					// duplicate option.
 					mbDupesOptionChanged = false;
-					btnApply_Click(sender, e);
+					if (success)
+						btnApply_Click(sender, e);
 				}
                 else
                 {

@@ -647,8 +647,10 @@ namespace ESRI.Reviewer.Desktop
                     // check options and the queued table edits, but not the duplicates setting.
                     mbDupesOptionChanged = false;
                     // This call runs with the checkbox already checked, so btnApply_Click writes
-                    // to the extension's running session and does not reload one.
-                    this.btnApply_Click(sender, e);
+                    // to the extension's running session and does not reload one. It is skipped
+                    // when the session did not start.
+                    if (bStarted)
+                        this.btnApply_Click(sender, e);
                 }
                 else
                 {
