@@ -844,7 +844,8 @@ namespace ESRI.Reviewer.Engine
                 }
                 this.Refresh();
                 // NotValidated is raised whether or not a default node exists.
-                m_BatchJobTreeViewDirtyStateChange(BatchValidateTreeViewStatus.NotValidated);
+                if (m_BatchJobTreeViewDirtyStateChange != null)
+                    m_BatchJobTreeViewDirtyStateChange(BatchValidateTreeViewStatus.NotValidated);
             }
         }
 
