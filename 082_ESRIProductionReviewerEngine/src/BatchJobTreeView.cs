@@ -700,7 +700,7 @@ namespace ESRI.Production.Reviewer.Engine
                 if (bHasErrors)
                 {
                     // DirtyStateChange is raised with no null check, so a handler must be attached
-                    // before Validate or SetDefaultDirty runs.
+                    // before Validate runs.
                     DirtyStateChange(BatchValidateTreeViewStatus.ValidatedWithErrors);
                 }
                 else
@@ -977,7 +977,8 @@ namespace ESRI.Production.Reviewer.Engine
                     m_bClean = false;
                 }
                 this.Refresh();
-                DirtyStateChange(BatchValidateTreeViewStatus.NotValidated);
+                if (DirtyStateChange != null)
+                    DirtyStateChange(BatchValidateTreeViewStatus.NotValidated);
             }
         }
 
