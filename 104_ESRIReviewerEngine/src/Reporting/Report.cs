@@ -271,8 +271,8 @@ namespace ESRI.Reviewer.Engine.Reporting
         }
 
         /// <summary>
-        /// Columns can only be removed before any rows exist. Later indices in the lookup are not
-        /// shifted, so IndexOfColumn may return stale positions for columns after the removed one.
+        /// Columns can only be removed before any rows exist. The lookup is then rebuilt, as every
+        /// later column shifts down by one.
         /// </summary>
         public void RemoveColumn(string strColumnName)
         {
@@ -284,6 +284,8 @@ namespace ESRI.Reviewer.Engine.Reporting
                     {
                         m_dictColumnNameToIndex.Remove(col.Name);
                         m_lstColumns.Remove(col);
+                        for (int i = 0; i < m_lstColumns.Count; i++)
+                            m_dictColumnNameToIndex[m_lstColumns[i].Name] = i;
                         break;
                     }
                 }
