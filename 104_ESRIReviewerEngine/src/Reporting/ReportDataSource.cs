@@ -81,7 +81,8 @@ namespace ESRI.Reviewer.Engine.Reporting
             }
 
             m_ipWorkspace = ipWorkspace;
-            m_dictTableToFields = new Dictionary<string, List<string>>(dictTableToFields, StringComparer.OrdinalIgnoreCase);
+            // Field names are kept in upper case, as the lookups below compare them.
+            m_dictTableToFields = dictTableToFields.ToDictionary(kvp => kvp.Key, kvp => kvp.Value.Select(strField => strField.ToUpperInvariant()).ToList(), StringComparer.OrdinalIgnoreCase);
 
             foreach (KeyValuePair<string, List<string>> kvp in m_dictTableToFields)
             {
@@ -576,8 +577,12 @@ namespace ESRI.Reviewer.Engine.Reporting
                 throw new Exception(string.Format(ReviewerEngineDotNet.ReportingNullParameter, "strTableName"));
             }
 
+            // A name with no dot is first qualified with the one declared table that lists it.
+            if (-1 == strFullyQualifiedFieldName.IndexOf("."))
+                strFullyQualifiedFieldName = GetFullyQualifiedFieldName(strFullyQualifiedFieldName);
+
             // The name is split at the last dot. For example, "A.ID" gives table "A" and field
-            // "ID"; a name with no dot makes LastIndexOf return -1, and Substring throws.
+            // "ID".
             string strTableName = strFullyQualifiedFieldName.Substring(0, strFullyQualifiedFieldName.LastIndexOf("."));
             string strFieldName = strFullyQualifiedFieldName.Substring(strFullyQualifiedFieldName.LastIndexOf(".") + 1);
 
