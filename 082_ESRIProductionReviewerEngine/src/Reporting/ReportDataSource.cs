@@ -67,15 +67,15 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                 m_lstRelationships = lstRelationships;
 
             m_ipWorkspace = ipWorkspace;
-            m_dictTableToFields = new Dictionary<string, List<string>>(dictTableToFields, StringComparer.OrdinalIgnoreCase);
+            m_dictTableToFields = dictTableToFields.ToDictionary(kvp => kvp.Key, kvp => kvp.Value.Select(strField => strField.ToUpper()).ToList(), StringComparer.OrdinalIgnoreCase);
 
             //Need to validate table and fields to make sure query def works to populate grid correctly
             foreach (KeyValuePair<string, List<string>> tableToFields in m_dictTableToFields)
             {
                 ITable ipTable = null;
                 // Tables are opened and stored under upper-case names, while m_dictTableToFields
-                // keeps the caller's key case and field case; the ContainsField and relation
-                // checks upper-case their lookups.
+                // keeps the caller's key case and upper-cases the fields; the ContainsField and
+                // relation checks upper-case their lookups.
                 string strTable = tableToFields.Key.ToUpper();
                 try
                 {
