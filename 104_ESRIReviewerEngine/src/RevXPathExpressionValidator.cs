@@ -571,16 +571,17 @@ public class RevXPathExpressionValidator : IDisposable
 				}
 				else
 				{
-					// Exports are cached by source name, so each source is translated once per
-					// validator instance even across Validate calls.
-					if (m_exportedMetadataCache.Keys.Contains(source.MetadataSourceName))
+					// Exports are cached by source location and name, so each source is translated
+					// once per validator instance even across Validate calls.
+					string cacheKey = source.FullLocationPath(ipRevResource) + "|" + source.MetadataSourceName;
+					if (m_exportedMetadataCache.Keys.Contains(cacheKey))
 					{
-						exportedMetadataName = m_exportedMetadataCache[source.MetadataSourceName];
+						exportedMetadataName = m_exportedMetadataCache[cacheKey];
 					}
 					else
 					{
 						exportedMetadataName = TranslateMetadata(source, ipRevResource);
-						m_exportedMetadataCache.Add(source.MetadataSourceName, exportedMetadataName);
+						m_exportedMetadataCache.Add(cacheKey, exportedMetadataName);
 					}
 
 					// If the translation produced no file, the metadata stays empty and the
@@ -600,14 +601,15 @@ public class RevXPathExpressionValidator : IDisposable
 		}
 		else
 		{
-			if (m_exportedMetadataCache.Keys.Contains(source.MetadataSourceName))
+			string cacheKey = source.FullLocationPath(ipRevResource) + "|" + source.MetadataSourceName;
+			if (m_exportedMetadataCache.Keys.Contains(cacheKey))
 			{
-				exportedMetadataName = m_exportedMetadataCache[source.MetadataSourceName];
+				exportedMetadataName = m_exportedMetadataCache[cacheKey];
 			}
 			else
 			{
 				exportedMetadataName = TranslateMetadata(source, ipRevResource);
-				m_exportedMetadataCache.Add(source.MetadataSourceName, exportedMetadataName);
+				m_exportedMetadataCache.Add(cacheKey, exportedMetadataName);
 			}
 
 			if (File.Exists(exportedMetadataName))
