@@ -543,17 +543,18 @@ namespace ESRI.Production.Reviewer.Engine
 					else
 					{
 						//we have FGDC or ARCGISFGDC
-						if (m_exportedMetadataCache.Keys.Contains(source.MetadataSourceName))
+						string cacheKey = source.FullLocationPath(ipRevResource) + "|" + source.MetadataSourceName;
+						if (m_exportedMetadataCache.Keys.Contains(cacheKey))
 						{
 							// use cached translation.
-							filePath = m_exportedMetadataCache[source.MetadataSourceName];
+							filePath = m_exportedMetadataCache[cacheKey];
 						}
 						else
 						{
 							// do the export
 							filePath = TranslateMetadata(source, ipRevResource);
 							//add to cache.
-							m_exportedMetadataCache.Add(source.MetadataSourceName, filePath);
+							m_exportedMetadataCache.Add(cacheKey, filePath);
 						}
 
 						// A translation that wrote no file leaves retVal empty, which ends in
@@ -574,17 +575,18 @@ namespace ESRI.Production.Reviewer.Engine
 			}
 			else
 			{
-				if (m_exportedMetadataCache.Keys.Contains(source.MetadataSourceName))
+				string cacheKey = source.FullLocationPath(ipRevResource) + "|" + source.MetadataSourceName;
+				if (m_exportedMetadataCache.Keys.Contains(cacheKey))
 				{
 					// use cached translation.
-					filePath = m_exportedMetadataCache[source.MetadataSourceName];
+					filePath = m_exportedMetadataCache[cacheKey];
 				}
 				else
 				{
 					// check the exportXSL
 					filePath = TranslateMetadata(source, ipRevResource);
 					//add to cache.
-					m_exportedMetadataCache.Add(source.MetadataSourceName, filePath);
+					m_exportedMetadataCache.Add(cacheKey, filePath);
 
 				}
 
