@@ -39,7 +39,7 @@ namespace ESRI.Reviewer.Engine
                                                equals (string)b.Element("DomainName") into c
                                            from b in c.DefaultIfEmpty()
                                            where b == null
-                                           select "<Difference><Type>Missing Domain</Type><Category>Domains</Category><Message>Missing Domain</Message><Domain>" + (string)a.Element("DomainName") + "</Domain></Difference>").ToArray();
+                                           select "<Difference><Type>Missing Domain</Type><Category>Domains</Category><Message>Missing Domain</Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain></Difference>").ToArray();
                 // When only additional items are wanted, missing domains are computed but not
                 // reported.
                 if (blnFindAdditionalOnly == false && missingDomains.Length > 0)
@@ -50,7 +50,7 @@ namespace ESRI.Reviewer.Engine
                                                   equals (string)b.Element("DomainName") into c
                                               from b in c.DefaultIfEmpty()
                                               where b == null
-                                              select "<Difference><Type>Additional Domain</Type><Category>Domains</Category><Message>Additional Domain</Message><Domain>" + (string)a.Element("DomainName") + "</Domain></Difference>").ToArray();
+                                              select "<Difference><Type>Additional Domain</Type><Category>Domains</Category><Message>Additional Domain</Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain></Difference>").ToArray();
                 if (additionalDomains.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref additionalDomains));
 
@@ -59,7 +59,7 @@ namespace ESRI.Reviewer.Engine
                 string[] domainTypeMismatch = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                where (string)a.Attribute(xsi + "type") != (string)b.Attribute(xsi + "type")
-                                               select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message> Domain has mismatch with Domain Type Property </Message><Domain>" + (string)a.Element("DomainName") +
+                                               select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message> Domain has mismatch with Domain Type Property </Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) +
                                                    "</Domain><DifferentValues><DifferenceType>Domain Type</DifferenceType><Base>" + (string)a.Attribute(xsi + "type") + "</Base><Test>" + (string)b.Attribute(xsi + "type") + "</Test></DifferentValues></Difference>").ToArray();
                 if (domainTypeMismatch.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref domainTypeMismatch));
@@ -69,7 +69,7 @@ namespace ESRI.Reviewer.Engine
                 string[] fieldTypeMismatch = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                               join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                               where (string)a.Element("FieldType") != (string)b.Element("FieldType")
-                                              select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with FieldType Property </Message><Domain>" + (string)a.Element("DomainName") +
+                                              select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with FieldType Property </Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) +
                                                   "</Domain><DifferentValues><DifferenceType>FieldType</DifferenceType><Base>" + (string)a.Element("FieldType") + "</Base><Test>" + (string)b.Element("FieldType") + "</Test></DifferentValues></Difference>").ToArray();
                 if (fieldTypeMismatch.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref fieldTypeMismatch));
@@ -77,7 +77,7 @@ namespace ESRI.Reviewer.Engine
                 string[] descriptionMismatch = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                 join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                 where (string)a.Element("Description") != (string)b.Element("Description")
-                                                select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + (string)a.Element("DomainName") +
+                                                select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) +
                                                     "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + System.Security.SecurityElement.Escape((string)a.Element("Description")) + "</Base><Test>" + System.Security.SecurityElement.Escape((string)b.Element("Description")) + "</Test></DifferentValues></Difference>").ToArray();
                 if (descriptionMismatch.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref descriptionMismatch));
@@ -101,7 +101,7 @@ namespace ESRI.Reviewer.Engine
 
                     XElement firstDoc = CodedValuePair.Element("CodedValueA").Element("Domain");
                     XElement secondDoc = CodedValuePair.Element("CodedValueB").Element("Domain");
-                    string domainName = (string)firstDoc.Element("DomainName");
+                    string domainName = System.Security.SecurityElement.Escape((string)firstDoc.Element("DomainName"));
 
                     Dictionary<string, string> firstCodedValues = new Dictionary<string, string>();
                     Dictionary<string, string> secondCodedValues = new Dictionary<string, string>();
@@ -173,7 +173,7 @@ namespace ESRI.Reviewer.Engine
                 string[] maxValueMismatch = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                              join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                              where (string)a.Attribute(xsi + "type") == "esri:RangeDomain" && (string)b.Attribute(xsi + "type") == "esri:RangeDomain" && (string)a.Element("MaxValue") != (string)b.Element("MaxValue")
-                                             select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + (string)a.Element("DomainName") + "</Domain><Message>Range Domain MaxValue has a mismatch</Message><DifferentValues><DifferenceType>Max</DifferenceType><Base>" + (string)a.Element("MaxValue") + "</Base><Test>" + (string)b.Element("MaxValue") + "</Test></DifferentValues></Difference>").ToArray();
+                                             select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><Message>Range Domain MaxValue has a mismatch</Message><DifferentValues><DifferenceType>Max</DifferenceType><Base>" + (string)a.Element("MaxValue") + "</Base><Test>" + (string)b.Element("MaxValue") + "</Test></DifferentValues></Difference>").ToArray();
                 if (maxValueMismatch.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref maxValueMismatch));
 
@@ -182,7 +182,7 @@ namespace ESRI.Reviewer.Engine
                 string[] minValueMismatch = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                              join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                              where (string)a.Attribute(xsi + "type") == "esri:RangeDomain" && (string)b.Attribute(xsi + "type") == "esri:RangeDomain" && (string)a.Element("MinValue") != (string)b.Element("MinValue")
-                                             select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + (string)a.Element("DomainName") + "</Domain><Message>Range Domain MinValue has a mismatch</Message><DifferentValues><DifferenceType>Min</DifferenceType><Base>" + (string)a.Element("MinValue") + "</Base><Test>" + (string)b.Element("MinValue") + "</Test></DifferentValues></Difference>").ToArray();
+                                             select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><Message>Range Domain MinValue has a mismatch</Message><DifferentValues><DifferenceType>Min</DifferenceType><Base>" + (string)a.Element("MinValue") + "</Base><Test>" + (string)b.Element("MinValue") + "</Test></DifferentValues></Difference>").ToArray();
                 if (minValueMismatch.Length > 0)
                     elements.AddRange(CreateDiffXElement(ref minValueMismatch));
 
