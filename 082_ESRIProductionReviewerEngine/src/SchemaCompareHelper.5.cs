@@ -47,7 +47,7 @@ namespace ESRI.Production.Reviewer.Engine
                                                       into c
                                                       from b in c.DefaultIfEmpty()
                                                       where b == null
-                                                      select "<Difference><Type>Missing Domain</Type><Category>Domains</Category><Message>Missing Domain</Message><Domain>" + (string)a.Element("DomainName") + "</Domain></Difference>").ToArray();
+                                                      select "<Difference><Type>Missing Domain</Type><Category>Domains</Category><Message>Missing Domain</Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain></Difference>").ToArray();
                 // When only additional items are wanted, missing domains are still computed but
                 // never reported. Additional domains below are reported in both modes.
                 if (!blnFindAdditionalOnly)
@@ -58,7 +58,7 @@ namespace ESRI.Production.Reviewer.Engine
                                                       into c
                                                       from a in c.DefaultIfEmpty()
                                                       where a == null
-                                                      select "<Difference><Type>Additional Domain</Type><Category>Domains</Category><Message>Additional Domain</Message><Domain>" + (string)b.Element("DomainName") + "</Domain></Difference>").ToArray();
+                                                      select "<Difference><Type>Additional Domain</Type><Category>Domains</Category><Message>Additional Domain</Message><Domain>" + System.Security.SecurityElement.Escape((string)b.Element("DomainName")) + "</Domain></Difference>").ToArray();
                 if (outXMLStringOnlyInTestDoc.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLStringOnlyInTestDoc));
                 // An inner join, so these mismatch checks run only for domains present in both
@@ -67,19 +67,19 @@ namespace ESRI.Production.Reviewer.Engine
                 string[] outXMLDiffInDomainType = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                    join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                    where ((string)(a.Attribute(xsi + "type")) != (string)(b.Attribute(xsi + "type")))
-                                                   select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message> Domain has mismatch with Domain Type Property </Message><Domain>" + (string)a.Element("DomainName") + "</Domain><DifferentValues><DifferenceType>Domain Type</DifferenceType><Base>" + (string)a.Attribute(xsi + "type") + "</Base><Test>" + (string)b.Attribute(xsi + "type") + "</Test></DifferentValues></Difference>").ToArray();
+                                                   select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message> Domain has mismatch with Domain Type Property </Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><DifferentValues><DifferenceType>Domain Type</DifferenceType><Base>" + (string)a.Attribute(xsi + "type") + "</Base><Test>" + (string)b.Attribute(xsi + "type") + "</Test></DifferentValues></Difference>").ToArray();
                 if (outXMLDiffInDomainType.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLDiffInDomainType));
                 string[] outXMLDiffInFieldType = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                   join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                   where ((string)(a.Element("FieldType")) != (string)(b.Element("FieldType")))
-                                                  select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with FieldType Property </Message><Domain>" + (string)a.Element("DomainName") + "</Domain><DifferentValues><DifferenceType>FieldType</DifferenceType><Base>" + (string)a.Element("FieldType") + "</Base><Test>" + (string)b.Element("FieldType") + "</Test></DifferentValues></Difference>").ToArray();
+                                                  select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with FieldType Property </Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><DifferentValues><DifferenceType>FieldType</DifferenceType><Base>" + (string)a.Element("FieldType") + "</Base><Test>" + (string)b.Element("FieldType") + "</Test></DifferentValues></Difference>").ToArray();
                 if (outXMLDiffInFieldType.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLDiffInFieldType));
                 string[] outXMLDiffInDescription = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                     join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                     where ((string)(a.Element("Description")) != (string)(b.Element("Description")))
-                                                    select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + (string)a.Element("DomainName") + "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + System.Security.SecurityElement.Escape((string)a.Element("Description")) + "</Base><Test>" + System.Security.SecurityElement.Escape((string)b.Element("Description")) + "</Test></DifferentValues></Difference>").ToArray();
+                                                    select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Message>Domain has mismatch with Description Property</Message><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><DifferentValues><DifferenceType>Description</DifferenceType><Base>" + System.Security.SecurityElement.Escape((string)a.Element("Description")) + "</Base><Test>" + System.Security.SecurityElement.Escape((string)b.Element("Description")) + "</Test></DifferentValues></Difference>").ToArray();
                 if (outXMLDiffInDescription.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLDiffInDescription));
                 // Only domains that carry a CodedValues element in both documents are paired here.
@@ -103,7 +103,7 @@ namespace ESRI.Production.Reviewer.Engine
                     // Domain sits one level down under CodedValueA and CodedValueB.
                     XElement domainA = itemPair.Element("CodedValueA").Element("Domain");
                     XElement domainB = itemPair.Element("CodedValueB").Element("Domain");
-                    string domainName = (string)domainA.Element("DomainName");
+                    string domainName = System.Security.SecurityElement.Escape((string)domainA.Element("DomainName"));
                     // Coded values are keyed by Name, the description, and not by Code. Matching
                     // is therefore by description, and a changed code shows up as a code mismatch.
                     System.Collections.Generic.Dictionary<string, string> dictCodedValueA = new System.Collections.Generic.Dictionary<string, string>();
@@ -166,13 +166,13 @@ namespace ESRI.Production.Reviewer.Engine
                 string[] outXMLDiffInMaxValue = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                  join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                  where ((string)a.Attribute(xsi + "type") == "esri:RangeDomain") && ((string)b.Attribute(xsi + "type") == "esri:RangeDomain") && ((string)(a.Element("MaxValue")) != (string)(b.Element("MaxValue")))
-                                                 select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + (string)a.Element("DomainName") + "</Domain><Message>Range Domain MaxValue has a mismatch</Message><DifferentValues><DifferenceType>Max</DifferenceType><Base>" + (string)a.Element("MaxValue") + "</Base><Test>" + (string)b.Element("MaxValue") + "</Test></DifferentValues></Difference>").ToArray();
+                                                 select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><Message>Range Domain MaxValue has a mismatch</Message><DifferentValues><DifferenceType>Max</DifferenceType><Base>" + (string)a.Element("MaxValue") + "</Base><Test>" + (string)b.Element("MaxValue") + "</Test></DifferentValues></Difference>").ToArray();
                 if (outXMLDiffInMaxValue.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLDiffInMaxValue));
                 string[] outXMLDiffInMinValue = (from a in ipInputBaseDoc.Descendants("Domains").Descendants("Domain")
                                                  join b in ipInputTestDoc.Descendants("Domains").Descendants("Domain") on (string)a.Element("DomainName") equals (string)b.Element("DomainName")
                                                  where ((string)a.Attribute(xsi + "type") == "esri:RangeDomain") && ((string)b.Attribute(xsi + "type") == "esri:RangeDomain") && ((string)(a.Element("MinValue")) != (string)(b.Element("MinValue")))
-                                                 select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + (string)a.Element("DomainName") + "</Domain><Message>Range Domain MinValue has a mismatch</Message><DifferentValues><DifferenceType>Min</DifferenceType><Base>" + (string)a.Element("MinValue") + "</Base><Test>" + (string)b.Element("MinValue") + "</Test></DifferentValues></Difference>").ToArray();
+                                                 select "<Difference><Type>Domain Mismatch</Type><Category>Domains</Category><Domain>" + System.Security.SecurityElement.Escape((string)a.Element("DomainName")) + "</Domain><Message>Range Domain MinValue has a mismatch</Message><DifferentValues><DifferenceType>Min</DifferenceType><Base>" + (string)a.Element("MinValue") + "</Base><Test>" + (string)b.Element("MinValue") + "</Test></DifferentValues></Difference>").ToArray();
                 if (outXMLDiffInMinValue.Length > 0)
                     lstMissingXElement.AddRange(CreateDiffXElement(ref outXMLDiffInMinValue));
                 // An empty result returns null rather than an empty array. Callers cannot tell "no
