@@ -99,12 +99,14 @@ namespace ESRI.Reviewer.Engine
                         {
                             // The tolerances are parsed as decimals with the Float style, so
                             // exponent forms are accepted and the reported values are in plain
-                            // form. For example, "1E-05" is shown as 0.00001. The test for whether
-                            // they differ is still the string comparison above.
+                            // form. For example, "1E-05" is shown as 0.00001; a value that is not
+                            // a number, such as an empty one, is shown as it is. The test for
+                            // whether they differ is still the string comparison above.
                             if (strDeTopologyProperty == "ClusterTolerance" || strDeTopologyProperty == "ZClusterTolerance")
                             {
-                                decimal decBaseFCValue = decimal.Parse(strBaseFCValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
-                                decimal decTestFCValue = decimal.Parse(strTestFCValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+                                decimal decBaseFCValue, decTestFCValue;
+                                string strBaseShown = decimal.TryParse(strBaseFCValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decBaseFCValue) ? decBaseFCValue.ToString() : strBaseFCValue;
+                                string strTestShown = decimal.TryParse(strTestFCValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decTestFCValue) ? decTestFCValue.ToString() : strTestFCValue;
 
                                 arrDiffs.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category>" +
                                   "<Message>Topology has mismatch with " + strDeTopologyProperty +
@@ -112,8 +114,8 @@ namespace ESRI.Reviewer.Engine
                                   "<FeatureDataset>" + strBaseFCName + "</FeatureDataset>" +
                                   "<Topology>" + strBaseFCName + "</Topology><DifferentValues><DifferenceType>" +
                                   strDeTopologyProperty + "</DifferenceType><Base>" +
-                                  decBaseFCValue.ToString() + "</Base><Test>" +
-                                  decTestFCValue.ToString() + "</Test></DifferentValues></Difference>");
+                                  strBaseShown + "</Base><Test>" +
+                                  strTestShown + "</Test></DifferentValues></Difference>");
                             }
                             else
                             {
