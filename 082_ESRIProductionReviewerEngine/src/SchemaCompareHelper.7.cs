@@ -114,13 +114,14 @@ namespace ESRI.Production.Reviewer.Engine
                         {
                             // ClusterTolerance and ZClusterTolerance differ as strings but are
                             // reported through decimal parsing, so the Base and Test values are
-                            // normalized numbers. A value that isn't a number throws here rather
-                            // than being reported as a text difference.
-                            decimal baseClust = decimal.Parse(baseTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
-                            decimal testClust = decimal.Parse(testTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+                            // normalized numbers. A value that isn't a number, such as an empty
+                            // one, is reported as it is.
+                            decimal baseClust, testClust;
+                            string baseShown = decimal.TryParse(baseTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out baseClust) ? baseClust.ToString() : baseTopologyName;
+                            string testShown = decimal.TryParse(testTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out testClust) ? testClust.ToString() : testTopologyName;
                             listDiffUnitAdded.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category><Message>Topology has mismatch with " + strDeTopologyProperty +
                             " Property</Message><CatalogPath>" + baseFeatureDataset + "</CatalogPath><FeatureDataset>" + baseFeatureDataset + "</FeatureDataset><Topology>" + baseFeatureDataset +
-                            "</Topology><DifferentValues><DifferenceType>" + strDeTopologyProperty + "</DifferenceType><Base>" + baseClust + "</Base><Test>" + testClust + "</Test></DifferentValues></Difference>");
+                            "</Topology><DifferentValues><DifferenceType>" + strDeTopologyProperty + "</DifferenceType><Base>" + baseShown + "</Base><Test>" + testShown + "</Test></DifferentValues></Difference>");
                         }
                         else
                             listDiffUnitAdded.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category><Message>Topology has mismatch with " + strDeTopologyProperty +
