@@ -106,14 +106,14 @@ namespace ESRI.Reviewer.Engine
 				// plain text value.
 				if (strDeTableProperty == "SpatialReference")
 				{
-					// Spatial reference is compared only by whether it is null on each side, and
+					// Spatial reference is compared by its WKT text, and
 					// only for classes outside a feature dataset (grandparent not typed
 					// esri:DEFeatureDataset). The Base and Test values are the WKT texts.
 					string[] strMismatchedFCs = ((from fcBase in ipInputBaseDoc.Descendants("DatasetDefinitions").Descendants("DataElement")
 												  join fcTest in ipInputTestDoc.Descendants("DatasetDefinitions").Descendants("DataElement") on fcBase.Value("Name") equals fcTest.Value("Name")
 												  where (string)fcBase.Attribute(xmlns + "type") == "esri:DEFeatureClass"
 												  && (string)fcTest.Attribute(xmlns + "type") == "esri:DEFeatureClass"
-												  && AttributeValueNull(fcBase, "SpatialReference") != AttributeValueNull(fcTest, "SpatialReference")
+												  && (string)fcBase.Elements("SpatialReference").Elements("WKT").FirstOrDefault() != (string)fcTest.Elements("SpatialReference").Elements("WKT").FirstOrDefault()
 												  && (string)fcBase.Element("ShapeType") == (string)fcTest.Element("ShapeType")
 												  && (string)fcBase.Parent.Parent.Attribute(xmlns + "type") != "esri:DEFeatureDataset"
 												  && (string)fcTest.Parent.Parent.Attribute(xmlns + "type") != "esri:DEFeatureDataset"

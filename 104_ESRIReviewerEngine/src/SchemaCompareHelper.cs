@@ -299,7 +299,7 @@ namespace ESRI.Reviewer.Engine
                 string[] ipSpatialReferencesStringArray = (from a in ipInputBaseDoc.Descendants("DatasetDefinitions").Descendants("DataElement")
                                                            join b in ipInputTestDoc.Descendants("DatasetDefinitions").Descendants("DataElement") on XElementExtension.Value(a, "Name") equals XElementExtension.Value(b, "Name")
                                                            where
-                               (string)a.Attribute(xmlns + "type") == "esri:DEFeatureDataset" && (string)b.Attribute(xmlns + "type") == "esri:DEFeatureDataset" && AttributeValueNull(a, "SpatialReference") != AttributeValueNull(b, "SpatialReference")
+                               (string)a.Attribute(xmlns + "type") == "esri:DEFeatureDataset" && (string)b.Attribute(xmlns + "type") == "esri:DEFeatureDataset" && (string)a.Elements("SpatialReference").Elements("WKT").FirstOrDefault() != (string)b.Elements("SpatialReference").Elements("WKT").FirstOrDefault()
                                                            select string.Format("<Difference><Type>FeatureDataset Property Mismatch</Type><Category>Dataset</Category><Message>Feature Dataset has mismatch with SpatialReference Property</Message><CatalogPath>{0}</CatalogPath><FeatureDataset>{0}</FeatureDataset><DifferentValues><DifferenceType>SpatialReference</DifferenceType><Base>{1}</Base><Test>{2}</Test></DifferentValues></Difference>", XElementExtension.Value(a, "Name"), (string)a.Elements("SpatialReference").Elements("WKT").FirstOrDefault(), (string)b.Elements("SpatialReference").Elements("WKT").FirstOrDefault())).ToArray();
 
                 if (ipSpatialReferencesStringArray.Length > 0)
