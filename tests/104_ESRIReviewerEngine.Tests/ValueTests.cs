@@ -79,5 +79,15 @@ namespace ESRI.Reviewer.Engine.Tests
             Assert.Equal(new[] { "AREA", "ROAD" }, sorted.Select(e => e.ElementValue));
             Assert.Throws<Exception>(() => new ComparableXmlElement(fields[2], "Name"));
         }
+
+        [Fact]
+        public void ExpressionParser_ReturnsTheBodyOfTheMainFunction_WhenAHelperFunctionComesFirst()
+        {
+            var parser = new ExpressionParser();
+            parser.ExpressionText = "Function Helper(x)\nHelper = x\nEnd Function\nFunction Generate(a)\nGenerate = Helper(a)\nEnd Function";
+            parser.MainFunctionName = "Generate";
+
+            Assert.Equal("\nGenerate = Helper(a)\nEnd Function", parser.GetFunctionBody());
+        }
     }
 }
