@@ -64,6 +64,28 @@ namespace ESRI.PLTS.Framework.Tests
         }
 
         [Fact]
+        public void ExpressionBuilderDialog_ResetAfterAnotherFunctionWasLoaded_GoesBackToGenerate()
+        {
+            var set = new HostPropertySet();
+            set.AddPropertyByValue("Width", 3.5, "the road width");
+
+            using (var dlg = new ExpressionBuilderDialog())
+            {
+                dlg.InitializeParameters(set);
+                dlg.Shown += delegate
+                {
+                    dlg.ExpressionText = "Function Area([Width])\n\nArea = [Width] * 2\nEnd Function";
+                    ((IButtonControl)Field<Control>(dlg, "btnReset")).PerformClick();
+                    ((IButtonControl)Field<Control>(dlg, "btnOK")).PerformClick();
+                };
+
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+                Assert.Equal("Generate", dlg.MainFunctionName);
+                Assert.Equal("Function Generate([Width])", dlg.MainFunctionSignature);
+            }
+        }
+
+        [Fact]
         public void Dialogs_OpenLaidOutFromTheirResources()
         {
             using (var dlg = new ShowErrorInformationDialog())
