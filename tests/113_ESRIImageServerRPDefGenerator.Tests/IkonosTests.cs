@@ -141,5 +141,33 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 			Assert.Equal("0.2", saved.SelectSingleNode("/SDef/LineNumCoef/H3").InnerText);
 			Assert.Equal("0", saved.SelectSingleNode("/SDef/SampleDenCoef/C").InnerText);
 		}
+
+		/// <summary>
+		/// A scene whose component the band generator cannot open is reported and gets no RPDef.
+		/// </summary>
+		[Fact]
+		public void SceneWithAnUnreadableComponentWritesNoRPDef()
+		{
+			ProcessType("ConvolutionFilter", "<xs:element name='Enabled' type='xs:string' default='true'/><xs:element name='KernelName' type='xs:string' default='Sharpen'/>");
+			ProcessType("Stretching", "<xs:element name='OutputNBits' type='xs:int' default='8'/>");
+			Write(Path.Combine("SCENE", "PO_1_METADATA.TXT"), Metadata);
+			Write(Path.Combine("SCENE", "PO_1_PAN_0000000.TIF"), "not a raster");
+			string isDef = Write("service.ISDef", "<IS_Definition><Image_Service><Service_Properties><InputPixelType>U8</InputPixelType>" +
+				"<InputBitDepth>8</InputBitDepth><InputColorSpace>Gray</InputColorSpace><InputNBands>1</InputNBands></Service_Properties><ProcessChain/></Image_Service></IS_Definition>");
+			Write(Path.Combine("RPDefGenerators", "Generic.xml"), "<ImageServer><RPDefGenerator><RPDefGenName>Generic</RPDefGenName>" +
+				"<ObjectName>ESRI.ImageServer.RPDefGenerator.GenericRPDefGenerator</ObjectName>" +
+				"<RasterInfoExtractorAssemblyName>ESRI.ImageServer.RasterInfoExtractor</RasterInfoExtractorAssemblyName>" +
+				"<RasterInfoExtractorObjectName>ESRI.ImageServer.RasterInfoExtractor.HeaderInfoExtractor</RasterInfoExtractorObjectName></RPDefGenerator></ImageServer>");
+			Write(Path.Combine("RPDefGenerators", "IKONOS.xml"), "<ImageServer><RPDefGenerator><RPDefGenName>IKONOS</RPDefGenName>" +
+				"<ObjectName>ESRI.ImageServer.RPDefGenerator.IKONOS</ObjectName></RPDefGenerator>" +
+				"<AddDataParameters><Folder>SCENE</Folder><Filespec>*METADATA.TXT</Filespec></AddDataParameters>" +
+				"<ProcessParameters><ServiceType>PAN</ServiceType><OrthoRectify>true</OrthoRectify><DemSource>None</DemSource>" +
+				"<DemSelection></DemSelection><SharpenPan>None</SharpenPan><PansharpProc>false</PansharpProc></ProcessParameters></ImageServer>");
+
+			RPDefGeneratorFactory factory = new RPDefGeneratorFactory();
+			Assert.False(factory.ExecuteCommand("<Command><Name>GenerateRPDefs</Name><Arguments><RPDefGenName>IKONOS</RPDefGenName>" +
+				"<ISDef>" + isDef + "</ISDef><OutputFolder>OUT</OutputFolder></Arguments></Command>"));
+			Assert.False(File.Exists(Path.Combine(myScratch, "OUT", "PO_1_METADATA.RPDef")));
+		}
 	}
 }

@@ -38,6 +38,41 @@ namespace ESRI.ImageServer.RPDefGenerator.Tests
 		}
 
 		[Fact]
+		public void LinesWithAnUnclosedBracketAreRead()
+		{
+			File.WriteAllText(Path.Combine(myFolder, "a_pan.tif"), "");
+			string metadata = Path.Combine(myFolder, "m.txt");
+			File.WriteAllText(metadata, "Product Image ID: 000\nProcessing Level: Standard (Ortho Kit\n" +
+				"Component File Name: a_pan.tif\nNumber of Coordinates: 2\nLatitude: 1\nLongitude: 2\nLatitude: 3\nLongitude: 4\n");
+			MetaDataReader reader = new MetaDataReader();
+			Hashtable table = reader.ReadMetaDataFile(metadata);
+			Assert.Equal("Standard (Ortho Kit", table["Processing Level"]);
+			Assert.NotNull(reader.GetComponentFootprintVertices("a_pan.tif"));
+		}
+
+		[Fact]
+		public void UpdateMetadataKeepsTheMatchedProductsValues()
+		{
+			string metadata = Path.Combine(myFolder, "m.txt");
+			File.WriteAllText(metadata, "Source Image ID: 2001\nProduct Image ID: 001\nSun Angle Elevation: 60\n" +
+				"Source Image ID: 2002\nProduct Image ID: 002\nSun Angle Elevation: 30\n");
+			Hashtable table = new Hashtable();
+			MetaDataReader reader = new MetaDataReader();
+			using (StreamReader sr = new StreamReader(metadata))
+			{
+				StreamReader ff = sr;
+				string line;
+				do
+				{
+					line = ff.ReadLine();
+					reader.UpdateMetadata(line, "001", ref table, ref ff);
+				} while (line != null);
+			}
+			Assert.Equal("2001", table["Source Image ID"]);
+			Assert.Equal("60", table["Sun Angle Elevation"]);
+		}
+
+		[Fact]
 		public void SDefNeedsItsDefinitionAndRpcFile()
 		{
 			RPC2SDef sdef = new RPC2SDef();
