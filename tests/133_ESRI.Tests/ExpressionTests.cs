@@ -39,6 +39,37 @@ namespace ESRI.Production.Engine.Tests
         }
 
         [Fact]
+        public void ExpressionBuilderDialog_ResetAfterAnotherFunctionWasLoaded_GoesBackToGenerate()
+        {
+            var set = new HostPropertySet();
+            set.AddPropertyByValue("A", 1, "first value");
+
+            using (var dlg = new ExpressionBuilderDialog())
+            {
+                dlg.InitializeParameters(set);
+                dlg.Shown += delegate
+                {
+                    dlg.ExpressionText = "Function Area([A])\n\nArea = [A] * 2\r\nEnd Function";
+                    ((IButtonControl)Field<Control>(dlg, "btnReset")).PerformClick();
+                    ((IButtonControl)Field<Control>(dlg, "btnOK")).PerformClick();
+                };
+
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+                Assert.Equal("Generate", dlg.MainFunctionName);
+                Assert.Equal("Function Generate([A])", dlg.MainFunctionSignature);
+            }
+        }
+
+        [Fact]
+        public void GetFunctionBody_SkipsACallOfTheMainFunction_BeforeItsDefinition()
+        {
+            var parser = new ExpressionParser();
+            parser.ExpressionText = "Function Twice()\nTwice = Generate * 2\nEnd Function\nFunction Generate()\nGenerate = 2\nEnd Function";
+
+            Assert.Equal("\nGenerate = 2\nEnd Function", parser.GetFunctionBody());
+        }
+
+        [Fact]
         public void EvaluateExpression_PassesTheValuesInSetOrder_AndRunsVBScriptOrJScript()
         {
             var set = new HostPropertySet();
