@@ -65,9 +65,9 @@ namespace Esri.ArcGISRuntime.Controls
             // Tell the host map panel to reposition
             if (Parent != null && Parent is MapOverlayPanel)
             {       
-                // Index 0 requires the presenter to already have its visual child. A collapsed
+                // Before the template is applied the presenter has no visual child yet. A collapsed
                 // child takes no space, so no arrange pass is requested for it.
-                var child = VisualTreeHelper.GetChild(this, 0) as FrameworkElement;
+                var child = VisualTreeHelper.GetChildrenCount(this) > 0 ? VisualTreeHelper.GetChild(this, 0) as FrameworkElement : null;
                 if (child != null && child.Visibility != Visibility.Collapsed)
                 {
                     ((MapOverlayPanel)Parent).InvalidateArrange();    
