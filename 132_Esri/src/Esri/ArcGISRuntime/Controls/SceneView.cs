@@ -703,14 +703,14 @@ namespace Esri.ArcGISRuntime.Controls
             int threshold = MinTappingThreashold;
             // At zero milliseconds, or for moves of 3 px or less, the minimum threshold of 3
             // applies. This also keeps the division away from zero.
-            if (time.Milliseconds != 0 && distance > 3)
+            if (time.TotalMilliseconds != 0 && distance > 3)
             {
                 const int ExtraSpeed = 3;
-                // Integer math, and it reads only the millisecond part (0 to 999) of the elapsed
-                // time. At 50 ms, 500/50*3 = 30. At 100 ms it is 15. At 600 ms, 500/600 = 0, which
+                // It uses the whole elapsed time in milliseconds, truncated to an integer result.
+                // At 50 ms, 500/50*3 = 30. At 100 ms it is 15. At 600 ms it is 2, which
                 // the clamp raises to 3. A fast early move therefore needs a larger jump before
                 // the tap is cancelled.
-                threshold = 500/time.Milliseconds*ExtraSpeed;
+                threshold = (int)(500/time.TotalMilliseconds*ExtraSpeed);
                 threshold = Math.Min(Math.Max(threshold, MinTappingThreashold), MaxTappingThreashold);
             }
 
@@ -1323,7 +1323,7 @@ namespace Esri.ArcGISRuntime.Controls
                 if (navigationTask != null)
                 {
                     sceneView.m_currentNavigationTask = null;
-                    navigationTask.SetResult(false);
+                    navigationTask.TrySetResult(false);
                 }
                 sceneView.ClearValue(ViewBase.InternalLayersProperty);
                 sceneView.ClearValue(InternalSurfaceProperty);
