@@ -201,7 +201,7 @@ namespace Esri.ArcGISRuntime.Controls
 
       var converter = CultureInfo.InvariantCulture;
       var separator = converter.TextInfo.ListSeparator[0];
-      var partsAsString = text.Split(separator);
+      var partsAsString = text.Split(new[] { separator }, 5);
 
       var parts = new double[partsAsString.Length];
       var wkid = -1;
@@ -217,6 +217,7 @@ namespace Esri.ArcGISRuntime.Controls
         {
           if (!int.TryParse(partsAsString[i], out wkid))
           {
+            wkid = -1;
             wkt = partsAsString[i];
           }
         }
