@@ -205,7 +205,9 @@ namespace Esri.ArcGISRuntime.Controls
         /// </summary>
         void ITrackDrawingCallback.draw_complete()
         {
-            (m_viewBaseRef.Target as SceneView).SetDrawStatus(DrawStatus.Done);
+            var sceneView = m_viewBaseRef.Target as SceneView;
+            if (sceneView != null)
+                sceneView.SetDrawStatus(DrawStatus.Done);
         }
 
         /// <summary>
@@ -213,7 +215,9 @@ namespace Esri.ArcGISRuntime.Controls
         /// </summary>
         void ITrackDrawingCallback.draw_begin()
         {
-            (m_viewBaseRef.Target as SceneView).SetDrawStatus(DrawStatus.InProgress);
+            var sceneView = m_viewBaseRef.Target as SceneView;
+            if (sceneView != null)
+                sceneView.SetDrawStatus(DrawStatus.InProgress);
         }
     }
 }
