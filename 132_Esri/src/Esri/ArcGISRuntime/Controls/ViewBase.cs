@@ -1293,11 +1293,12 @@ namespace Esri.ArcGISRuntime.Controls
 
         internal void RaiseNavigationChanged()
         {
-            // OnNavigationChanged runs only when NavigationCompleted has a subscriber and
-            // navigation has ended.
-            if (this.NavigationCompleted != null && !IsNavigating)
+            // OnNavigationChanged runs once navigation has ended, whether or not
+            // NavigationCompleted has a subscriber.
+            if (!IsNavigating)
             {
-                NavigationCompleted(this, EventArgs.Empty);
+                if (this.NavigationCompleted != null)
+                    NavigationCompleted(this, EventArgs.Empty);
                 // call virtual methods
                 this.OnNavigationChanged();
             }
