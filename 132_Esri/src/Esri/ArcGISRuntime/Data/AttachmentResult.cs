@@ -68,7 +68,7 @@ namespace Esri.ArcGISRuntime.Data
 
       // read any assigned IDs
       if (jsonDictionary.ContainsKey("objectId"))
-        result.ObjectID = System.Convert.ToInt32(jsonDictionary["objectId"], CultureInfo.InvariantCulture);
+        result.ObjectID = System.Convert.ToInt64(jsonDictionary["objectId"], CultureInfo.InvariantCulture);
 
       if (jsonDictionary.ContainsKey("globalId") && jsonDictionary["globalId"] != null)
       {
