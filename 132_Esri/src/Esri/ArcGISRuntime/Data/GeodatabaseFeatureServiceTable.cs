@@ -106,13 +106,13 @@ namespace Esri.ArcGISRuntime.Data
                 }
                 // The task is cleared only in on-demand mode. In snapshot mode it stays set, which
                 // blocks repeat downloads.
-                if (Mode == QueryMode.OnDemand) { m_currentTask = null; }
-                // A canceled request raises no event. Without an HTTP error, the event fires only
+                if (Mode == QueryMode.OnDemand && !cancelToken.IsCancellationRequested) { m_currentTask = null; }
+                // A canceled request raises no event. Without an error, the event fires only
                 // when the row count is known (not -1) and has changed.
-                if (!cancelToken.IsCancellationRequested && (r.Exception != null || RowCount != -1 && previousRowCount != RowCount)) { OnUpdateCompleted(exception); }
+                if (!cancelToken.IsCancellationRequested && (exception != null || RowCount != -1 && previousRowCount != RowCount)) { OnUpdateCompleted(exception); }
                 // The queued request is cleared before it is invoked, so the call it makes can
                 // queue a new one.
-                if (m_pendingTask != null) { var pendingTask = m_pendingTask; m_pendingTask = null; pendingTask.Invoke(); }
+                if (!cancelToken.IsCancellationRequested && m_pendingTask != null) { var pendingTask = m_pendingTask; m_pendingTask = null; pendingTask.Invoke(); }
             });
         }
 
