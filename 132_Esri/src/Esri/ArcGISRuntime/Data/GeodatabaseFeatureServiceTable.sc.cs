@@ -309,7 +309,14 @@ namespace Esri.ArcGISRuntime.Data
         /// </summary>
         internal override async void OnBeginAttachmentEditing(long featureID, IEnumerable<long> attachmentIDs)
         {
-            await CacheAttachmentMetadataAsync(featureID, attachmentIDs);
+            try
+            {
+                await CacheAttachmentMetadataAsync(featureID, attachmentIDs);
+            }
+            catch (Exception)
+            {
+                // Caching is best effort; on failure the local store is left as it was.
+            }
         }
 
         internal Task CacheAttachmentMetadataAsync(long featureID, IEnumerable<long> attachmentIDs)
