@@ -169,8 +169,8 @@ namespace Esri.ArcGISRuntime.Data
         internal bool IsSourceSet { get { return m_isSourceSet; } }
 
         /// <summary>
-        /// Creates the local store as a new .geodatabase file in the temp folder, named from the
-        /// current tick count, using the service JSON. It throws if the store reports no schema.
+        /// Creates the local store as a new .geodatabase file in the temp folder, named from a
+        /// new GUID, using the service JSON. It throws if the store reports no schema.
         /// </summary>
         internal void CreateFeatureSource(SpatialReference sr_override)
         {
@@ -180,7 +180,7 @@ namespace Esri.ArcGISRuntime.Data
             }
 
             var tempPath = System.IO.Path.GetTempPath();
-            var tempName = DateTime.Now.Ticks.ToString() + ".geodatabase";
+            var tempName = Guid.NewGuid().ToString("N") + ".geodatabase";
             var filePath = tempPath + "\\" + tempName;
 
             CoreFeatureSource source;
