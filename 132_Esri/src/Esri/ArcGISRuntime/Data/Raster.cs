@@ -17,6 +17,7 @@ namespace Esri.ArcGISRuntime.Data
             // The file is opened in the constructor, so OpenAsync does its work synchronously on
             // the calling thread and any open failure is thrown before a task is returned.
             m_source = CoreRasterSource.FromRasterSource(filename);
+            Path = filename;
         }
 
         /// <summary>
