@@ -60,8 +60,8 @@ namespace Esri.ArcGISRuntime.Data
             // Project the source-level filter to the feature table spatial reference
             if (queryFilter is SpatialQueryFilter)
             {
-                // Only the search geometry is projected. The filter handed to the source below is
-                // still the caller's original filter.
+                // Only the search geometry is projected. A copy of the caller's filter with the
+                // projected geometry is handed to the source below.
                 Geometry.Geometry queryGeom = (queryFilter as SpatialQueryFilter).Geometry;
                 // Projection is skipped when either spatial reference is unknown or the two
                 // already match, so the geometry is used as given.
@@ -70,6 +70,7 @@ namespace Esri.ArcGISRuntime.Data
                     && (!SpatialReference.AreEqual(this.SpatialReference, queryGeom.SpatialReference, true)))
                 {
                     queryGeom = GeometryEngine.Project(queryGeom, this.SpatialReference);
+                    queryFilter = new SpatialQueryFilter { WhereClause = queryFilter.WhereClause, MaximumRows = queryFilter.MaximumRows, SpatialRelationship = ((SpatialQueryFilter)queryFilter).SpatialRelationship, Geometry = queryGeom };
                 }
                 // A null geometry, whether passed in or returned by projection, yields an empty
                 // result without querying the source.
