@@ -22,6 +22,7 @@ namespace Esri.ArcGISRuntime.Data
         private IList<RuntimeCoreNet.CoreFieldDefinition> m_fields;
         private IReadOnlyDictionary<string, IReadOnlyDictionary<string, object>> m_DomainInfo;
         private IList<FieldInfo> m_FieldsInternal;
+        private bool? m_isAttachmentsEnabled;
 
         /// <summary>
         /// Creates a <see cref="TableSchema">TableSchema</see> instance.
@@ -84,6 +85,7 @@ namespace Esri.ArcGISRuntime.Data
 
             this.schema = new RuntimeCoreNet.CoreTableDefinition();
             this.schema.Name = name;
+            this.m_isAttachmentsEnabled = hasAttachments;
 
             // Records accepted field names. It is used both to detect duplicates and to check that
             // the editor-tracking field names exist.
@@ -272,7 +274,7 @@ namespace Esri.ArcGISRuntime.Data
         /// <value>Boolean expression that is true when the features in a table support attachments, or otherwise false.</value>
         public bool IsAttachmentsEnabled
         {
-            get { return this.schema.IsAttachmentsEnabled; }
+            get { return this.m_isAttachmentsEnabled ?? this.schema.IsAttachmentsEnabled; }
         }
 
         /// <summary>
