@@ -13,6 +13,7 @@ namespace Esri.ArcGISRuntime.Data
         /// </summary>
         internal TransactionStatusChangedEventArgs(bool inTransaction)
         {
+            IsInTransaction = inTransaction;
         }
 
         /// <summary>
