@@ -30,7 +30,7 @@ namespace Esri.ArcGISRuntime.Data
         {
             // Null-conditional access lets a missing core geo element produce whatever
             // CreateFromCore returns for null, rather than a null dereference.
-            get => Geometry.CreateFromCore(CoreGeoElement?.Geometry);
+            get => global::Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(CoreGeoElement?.Geometry);
             // Geometry is read-only for this element type; assigning it always throws.
             set => throw new NotSupportedException();
         }
