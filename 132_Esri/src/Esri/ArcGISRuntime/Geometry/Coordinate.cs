@@ -28,8 +28,8 @@ namespace Esri.ArcGISRuntime.Geometry
       // A side without Z or M adds nothing. If only coord2 has Z, its Z is taken as is, so (1,2)
       // plus (3,4,Z=5) gives (4,6,Z=5). NaN stays NaN, which keeps the result without Z.
       return new Coordinate(coord1._x + coord2._x, coord1._y + coord2._y,
-        coord1._hasZ ? coord2._hasZ ? coord1._z + coord2._z : coord1._z : coord2._z,
-        coord1._hasM ? coord2._hasM ? coord1._m + coord2._m : coord1._m : coord2._m);
+        coord1._hasZ ? coord2._hasZ ? coord1._z + coord2._z : coord1._z : coord2.Z,
+        coord1._hasM ? coord2._hasM ? coord1._m + coord2._m : coord1._m : coord2.M);
     }
     /// <summary>Substracts two coordinates, result has NaN values if either coordinate is has a NaN value</summary>
     public static Coordinate operator -(Coordinate coord1, Coordinate coord2)
@@ -37,8 +37,8 @@ namespace Esri.ArcGISRuntime.Geometry
       // When only coord2 has Z or M, its value is negated, because 0 minus z is -z. For example
       // (1,2) minus (3,4,Z=5) gives (-2,-2,Z=-5).
       return new Coordinate(coord1._x - coord2._x, coord1._y - coord2._y,
-        coord1._hasZ ? coord2._hasZ ? coord1._z - coord2._z : coord1._z : -coord2._z,
-        coord1._hasM ? coord2._hasM ? coord1._m - coord2._m : coord1._m : -coord2._m);
+        coord1._hasZ ? coord2._hasZ ? coord1._z - coord2._z : coord1._z : -coord2.Z,
+        coord1._hasM ? coord2._hasM ? coord1._m - coord2._m : coord1._m : -coord2.M);
     }
     /// <summary>Multiplies the coordinate given by factor</summary>
     public static Coordinate operator *(Coordinate coordinate, double factor)
