@@ -108,7 +108,7 @@ namespace Esri.ArcGISRuntime.Geometry
 
             // if it has a WKID compare both WKIDs not the WKT since the WKT could be
             // substantially different yet resolve to the same WKID.
-            if (Wkid != 0)
+            if (Wkid != 0 || other.Wkid != 0)
             {
                 // if both WKIDs are the same they they are the same.
                 return Wkid == other.Wkid && VerticalWkid == other.VerticalWkid;
@@ -130,7 +130,7 @@ namespace Esri.ArcGISRuntime.Geometry
             {
                 return _coreDef.Text.GetHashCode();
             }
-            return base.GetHashCode();
+            return 0;
         }
     }
 }
