@@ -887,6 +887,7 @@ namespace Esri.ArcGISRuntime.Geometry
         public void Add(Segment item)
         {
             CheckValidLineSegment(item);
+            CheckCompatibleSpatialReference(item.SpatialReference);
             AddSegmentInternal(item);
         }
 
