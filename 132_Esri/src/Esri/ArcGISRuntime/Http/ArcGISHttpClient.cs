@@ -39,8 +39,8 @@ internal sealed class ArcGISHttpClient : HttpClient
         if (string.IsNullOrEmpty(requestUri))
             throw new ArgumentNullException("requestUri");
         // The parameters are always added to the URI, and this call reports whether the result is
-        // too long for a GET. In that case the URI string still contains them when it is posted.
-        requestUri = new Uri(requestUri).AppendQueryString(parameters, out var postRequired).OriginalString;
+        // too long for a GET. In that case the original URI is posted with them in the body only.
+        var getUri = new Uri(requestUri).AppendQueryString(parameters, out var postRequired).OriginalString;
         if (forcePost || postRequired)
         {
             // A null parameter set posts an empty form instead of failing.
@@ -48,6 +48,6 @@ internal sealed class ArcGISHttpClient : HttpClient
             return SendAsync(new ArcGISHttpRequestMessage(HttpMethod.Post, requestUri, false) { Content = content }, completionOption, cancellationToken);
         }
         else
-            return SendAsync(new ArcGISHttpRequestMessage(HttpMethod.Get, requestUri, false), completionOption, cancellationToken);
+            return SendAsync(new ArcGISHttpRequestMessage(HttpMethod.Get, getUri, false), completionOption, cancellationToken);
     }
 }
