@@ -12,6 +12,7 @@ public class ArcGISServerError
     /// <summary>
     /// Gets the error information.
     /// </summary>
+    [JsonInclude]
     public ErrorInfo? Error { get; internal set; }
 
     /// <summary>
