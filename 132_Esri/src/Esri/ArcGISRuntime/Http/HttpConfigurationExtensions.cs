@@ -109,7 +109,10 @@ namespace Esri.ArcGISRuntime.Http
 
                 public static IArcGISHttpConfiguration AddUserAgentValue(this IArcGISHttpConfiguration configuration, string comment)
                 {
-                        return AddUserAgentValue(configuration, comment, null);
+                        // A name that is no product token (spaces, parentheses) is sent as a comment.
+                        if (System.Net.Http.Headers.ProductInfoHeaderValue.TryParse(comment, out var value))
+                                return AddUserAgentValue(configuration, value);
+                        return AddUserAgentValue(configuration, new System.Net.Http.Headers.ProductInfoHeaderValue("(" + comment + ")"));
                 }
 
                 public static IArcGISHttpConfiguration AddUserAgentValue(this IArcGISHttpConfiguration configuration, string comment, string productVersion)
