@@ -217,6 +217,8 @@ namespace Esri.ArcGISRuntime.Hydrographic
                 retval = int.TryParse(date.Substring(6, 2), out d);
 
             if (retval)
+                retval = i >= 1 && i <= 9999 && m >= 1 && m <= 12 && d >= 1 && d <= DateTime.DaysInMonth(i, m);
+            if (retval)
                 return new DateTime(i, m, d);
             return null;
         }
