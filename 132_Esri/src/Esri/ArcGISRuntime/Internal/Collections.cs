@@ -184,17 +184,16 @@ namespace Esri.ArcGISRuntime.Internal
 		public void CopyTo(KeyValuePair<string, object>[] array, int arrayIndex)
 		{
 			ArgumentNullException.ThrowIfNull(array);
-			// The index is treated as a source offset into this dictionary, and copying always
-			// starts at the destination's first slot.
-			if (arrayIndex < 0 || arrayIndex > _dictionary.Count)
+			// The index is the destination slot where the first entry is written.
+			if (arrayIndex < 0 || arrayIndex > array.Length)
 			{
 				throw new ArgumentOutOfRangeException(nameof(arrayIndex));
 			}
-			if (_dictionary.Count - arrayIndex > array.Length)
+			if (_dictionary.Count > array.Length - arrayIndex)
 			{
 				throw new ArgumentException("The number of elements to be copied is greater than the available space on the destination array");
 			}
-			for (int i = arrayIndex, j = 0; j < array.Length && i < _dictionary.Count; i++, j++)
+			for (int i = 0, j = arrayIndex; i < _dictionary.Count; i++, j++)
 			{
 				// ElementAt on the dictionary walks from the start each time, so the copy costs
 				// quadratic time in Count.
