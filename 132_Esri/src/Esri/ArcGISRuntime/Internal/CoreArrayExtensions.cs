@@ -45,7 +45,7 @@ namespace Esri.ArcGISRuntime.Internal
             var list = new T[arrayCount];
             for (var i = 0; i < arrayCount; i++)
             {
-                var element = array.At(i);
+                using var element = array.At(i);
                 list[i] = createObjectFunction.Invoke(element);
             }
 
