@@ -15,7 +15,7 @@ namespace Esri.ArcGISRuntime.Internal
     {
       if (pce == null) return;
       // If on same thread or no sync context
-      if (context == SynchronizationContext.Current || context == NoSyncContext)
+      if (context == null || context == SynchronizationContext.Current || context == NoSyncContext)
       {
         pce(caller, new PropertyChangedEventArgs(propertyName));
       }
@@ -31,7 +31,7 @@ namespace Esri.ArcGISRuntime.Internal
     {
       if (pce == null) return;
       // If on same thread or no sync context
-      if (context == SynchronizationContext.Current || context == NoSyncContext)
+      if (context == null || context == SynchronizationContext.Current || context == NoSyncContext)
       {
         foreach (var n in propertyNames)
         {
