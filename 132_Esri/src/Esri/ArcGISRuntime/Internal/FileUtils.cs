@@ -64,9 +64,9 @@ namespace Esri.ArcGISRuntime.Internal
         // GetFullPath would throw on invalid characters, so such paths are left unnormalised.
         if (IsValidPathCharacters(path))
         {
-          // Lower-casing makes the result usable as a case-insensitive key, but it changes case on
-          // case-sensitive file systems.
-          ret = Path.GetFullPath(ret).ToLowerInvariant();
+          // The original case is kept so the result still names the file on case-sensitive file
+          // systems.
+          ret = Path.GetFullPath(ret);
         }
       }
       return ret;
