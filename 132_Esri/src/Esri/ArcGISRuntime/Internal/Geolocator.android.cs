@@ -79,10 +79,10 @@ namespace Esri.ArcGISRuntime.Internal
 		{
 			var tcs = new TaskCompletionSource<Geoposition>();
 
-			// While a timed request is still pending, a new call returns a task that is never
-			// completed.
+			// While a timed request is still pending, a new call returns that pending request's
+			// task.
 			if (_timeoutTimer != null && _timeoutTimer.Enabled)
-				return tcs.Task;
+				return _pendingTimedRequest;
 
 			// A cached fix younger than maximumAge is returned at once. A zero maximumAge never
 			// matches, so a fresh fix is always requested.
@@ -115,6 +115,7 @@ namespace Esri.ArcGISRuntime.Internal
 				// Subscribe to position changed event
 				EventHandler<PositionChangedEventArgs> onPositionChanged = null;
 				System.Timers.ElapsedEventHandler onTimeout = null;
+				Timer timer = null;
 
 				onTimeout = (o, e) =>
 				{
@@ -128,7 +129,7 @@ namespace Esri.ArcGISRuntime.Internal
 				onPositionChanged = (o, e) =>
 				{
 					// Stop timeout timer
-					_timeoutTimer?.Stop();
+					timer?.Stop();
 
 					// Unsubscribe
 					PositionChanged -= onPositionChanged;
@@ -143,18 +144,17 @@ namespace Esri.ArcGISRuntime.Internal
 				// Start timeout timer if timeout has been specified
 				if (timeout.Ticks > 0)
 				{
-					// The timer and its Elapsed handler are created once. Later calls restart the
-					// same timer, which keeps the first call's interval and onTimeout closure.
-					if (_timeoutTimer == null)
+					// Each timed call gets its own timer, with its own interval and onTimeout
+					// handler.
+					timer = new Timer
 					{
-						_timeoutTimer = new Timer
-						{
-							AutoReset = false,
-							Interval = timeout.TotalMilliseconds
-						};
-						_timeoutTimer.Elapsed += onTimeout;
-					}
-					_timeoutTimer.Start();
+						AutoReset = false,
+						Interval = timeout.TotalMilliseconds
+					};
+					timer.Elapsed += onTimeout;
+					_timeoutTimer = timer;
+					_pendingTimedRequest = tcs.Task;
+					timer.Start();
 				}
 			}
 			else
@@ -509,6 +509,7 @@ namespace Esri.ArcGISRuntime.Internal
 		private List<string> _monitoredLocationProviders = new List<string>();
 		private Geoposition _currentPosition;
         private Timer _timeoutTimer;
+        private Task<Geoposition> _pendingTimedRequest;
 		private Android.Locations.Location _lastLocation;
 		private double _movementThreshold;
         private double _reportInterval;
