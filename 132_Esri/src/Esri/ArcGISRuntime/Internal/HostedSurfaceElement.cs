@@ -348,19 +348,22 @@ namespace Esri.ArcGISRuntime.Internal
             // Resume can reattach cheaply.
             if (!_isRendering || (_backgroundDispatcher?.HasShutdownStarted ?? false)) return;
 
-            _pulseSemaphore.Wait();
-            try
+            _backgroundDispatcher.Invoke(() =>
             {
-                if (!_isRendering) return;
+                _pulseSemaphore.Wait();
+                try
+                {
+                    if (!_isRendering) return;
 
-                // Detach the rendering event to stop pulling.
-                DetachRenderingEvent();
-                _isRendering = false;
-            }
-            finally
-            {
-                _pulseSemaphore.Release();
-            }
+                    // Detach the rendering event to stop pulling.
+                    DetachRenderingEvent();
+                    _isRendering = false;
+                }
+                finally
+                {
+                    _pulseSemaphore.Release();
+                }
+            });
         }
 
         /// <summary>
