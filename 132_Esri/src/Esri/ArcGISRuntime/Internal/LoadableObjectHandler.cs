@@ -92,6 +92,7 @@ namespace Esri.ArcGISRuntime.Internal
 
         private Task LoadAsync(bool retry)
         {
+            TaskCompletionSource<object?> createdTask;
             lock (_loadTaskLock)
             {
                 // A load in progress or already finished returns the same task, so Load is only
@@ -101,7 +102,8 @@ namespace Esri.ArcGISRuntime.Internal
                     return _loadTask.Task;
                 }
 
-                _loadTask = new TaskCompletionSource<object?>();
+                createdTask = new TaskCompletionSource<object?>();
+                _loadTask = createdTask;
             }
 
             try
@@ -115,12 +117,17 @@ namespace Esri.ArcGISRuntime.Internal
                     _loadable.Load();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // If the native call throws, no DoneLoading will follow, so the handler handle is
-                // released here.
+                // released here and the pending task is ended and dropped.
                 lock (_loadTaskLock)
                 {
+                    createdTask.TrySetException(ex);
+                    if (_loadTask == createdTask)
+                    {
+                        _loadTask = null;
+                    }
                     if (_handleToHandler.IsAllocated)
                     {
                         _handleToHandler.Free();
