@@ -69,6 +69,7 @@ namespace Esri.ArcGISRuntime.Internal
                     // Local pack and file URIs are read directly only for a GET with no
                     // parameters. A file URI that yields no stream falls through to the HTTP path
                     // below.
+                    bool readLocally = false;
                     if (parameterValues.Count == 0 && operation == CoreHTTPOperation.Get)
                     {
                         Stream fileStream = null;
@@ -90,6 +91,7 @@ namespace Esri.ArcGISRuntime.Internal
 
                         if (fileStream != null)
                         {
+                            readLocally = true;
                             using (fileStream)
                             {
                                 if (request is CoreFileRequest fileRequest)
@@ -107,14 +109,15 @@ namespace Esri.ArcGISRuntime.Internal
                         }
                     }
 
-                    if (data == null)
+                    if (data == null && !readLocally)
                     {
                         // AppendQueryString reports when the parameters cannot go into the URL.
                         // The request then becomes a form POST with the parameters in its body.
                         if (operation == CoreHTTPOperation.Get && parameterValues.Count > 0)
                         {
                             // The operation has to be changed or else the parameters will be lost to append to the url string.
-                            requestUri = uri.AppendQueryString(parameterValues, out var shouldChangeToPost);
+                            var getUri = uri.AppendQueryString(parameterValues, out var shouldChangeToPost);
+                            requestUri = shouldChangeToPost ? uri : getUri;
                             if (shouldChangeToPost)
                             {
                                 operation = CoreHTTPOperation.Post;
@@ -144,7 +147,7 @@ namespace Esri.ArcGISRuntime.Internal
                                     break;
                                 case CoreHTTPOperation.Post:
                                     arcgisHttpRequest = new ArcGISHttpRequestMessage(HttpMethod.Post, requestUri, true, false);
-                                    // A POST or multipart POST without parameters is sent with no
+                                    // A POST without parameters is sent with no
                                     // content.
                                     if (parameterValues.Count > 0)
                                     {
@@ -154,7 +157,7 @@ namespace Esri.ArcGISRuntime.Internal
                                 case CoreHTTPOperation.MultipartPost:
                                     var requestAttachments = request.Attachments.AsReadOnlyListRequestAttachment();
                                     arcgisHttpRequest = new ArcGISHttpRequestMessage(HttpMethod.Post, requestUri, true, false);
-                                    if (parameterValues.Count > 0)
+                                    if (parameterValues.Count > 0 || requestAttachments.Count > 0)
                                     {
                                         arcgisHttpRequest.Content = GetHttpContentForMultipartPost(requestAttachments, OrderParameters(parameterValues));
                                     }
@@ -312,7 +315,7 @@ namespace Esri.ArcGISRuntime.Internal
                     }
                 }
             }
-            catch (TaskCanceledException)
+            catch (TaskCanceledException) when (cancelTokenSource.IsCancellationRequested)
             {
             }
             catch (Exception caughtException)
@@ -323,9 +326,8 @@ namespace Esri.ArcGISRuntime.Internal
             }
 
             // A cancelled request is never handed back to the engine and is not disposed here; it
-            // is only logged. Cancellation exceptions caught above leave ex null, so an
-            // uncancelled token with such an exception yields a response with no data and no
-            // error.
+            // is only logged. Cancellation exceptions caught above leave ex null only when the
+            // token was cancelled; otherwise, such as on a timeout, they are reported as errors.
             if (!cancelTokenSource.IsCancellationRequested)
             {
                 try
