@@ -141,13 +141,14 @@ namespace Esri.ArcGISRuntime.Internal.Syndication
 
         /// <summary>
         /// Trims whitespace, then accepts any form that DateTimeOffset.TryParse parses under the
-        /// current culture.
+        /// current culture or the invariant culture.
         /// </summary>
         private DateTimeOffset DateFromString(string dateTimeString)
         {
             dateTimeString = dateTimeString.Trim();
             DateTimeOffset dateTimeVal;
-            if (DateTimeOffset.TryParse(dateTimeString, out dateTimeVal))
+            if (DateTimeOffset.TryParse(dateTimeString, out dateTimeVal)
+                || DateTimeOffset.TryParse(dateTimeString, CultureInfo.InvariantCulture, DateTimeStyles.None, out dateTimeVal))
                 return dateTimeVal;
 
             throw new FormatException("dateTimeString");
