@@ -226,9 +226,9 @@ namespace Esri.ArcGISRuntime.Layers
          if (!string.IsNullOrEmpty(m_Token))
             parameters["token"] = m_Token;
 
-         // Visibility filtering applies here, but with no scale. This returns details only for
-         // sublayers visible by ID or default visibility.
-         var dynamicLayers = GetDynamicLayers(this);
+         // Visibility filtering does not apply here. This returns details for every sublayer,
+         // whether visible or hidden.
+         var dynamicLayers = GetDynamicLayers(this, double.NaN, false, false);
          if (!string.IsNullOrEmpty(dynamicLayers))
             parameters["dynamicLayers"] = dynamicLayers;
 
@@ -366,7 +366,7 @@ namespace Esri.ArcGISRuntime.Layers
         }
         if (!string.IsNullOrEmpty(m_GeodatabaseVersion))
         {
-          parameters["gdbVersion"] = JsonWriter.EncodeString(m_GeodatabaseVersion);
+          parameters["gdbVersion"] = m_GeodatabaseVersion;
         }
 
         // The dynamicLayers path replaces the plain layers, layerDefs and layerTimeOptions
