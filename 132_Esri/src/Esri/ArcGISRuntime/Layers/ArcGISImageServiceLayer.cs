@@ -340,9 +340,9 @@ namespace Esri.ArcGISRuntime.Layers
         {
             var layer = d as ArcGISImageServiceLayer;
 
-            // A null value fails the "is" check, so clearing the property leaves the last quality
-            // in m_CompressionQuality, and that value is still sent.
-            if (e.NewValue is int?)
+            // A null value clears m_CompressionQuality, so no quality is sent after the property
+            // is cleared.
+            if (e.NewValue == null || e.NewValue is int?)
             {
                 layer.m_CompressionQuality = (int?)e.NewValue;
             }
@@ -667,9 +667,10 @@ namespace Esri.ArcGISRuntime.Layers
             {
                 // An array or other collection, other than a string, becomes one comma-separated
                 // value per band. For example, { 0, 255, 0 } becomes "0,255,0". A single value is
-                // sent with ToString and applies to all bands. A string is excluded because it is
+                // sent as it is and applies to all bands; numbers are written in the invariant
+                // culture. A string is excluded because it is
                 // itself IEnumerable and would otherwise be split into single characters.
-                requestParameters.Add("noData", m_NoData is IEnumerable && !(m_NoData is string) ? string.Join(",", (m_NoData as IEnumerable).Cast<object>()) : m_NoData.ToString());
+                requestParameters.Add("noData", m_NoData is IEnumerable && !(m_NoData is string) ? string.Join(",", (m_NoData as IEnumerable).Cast<object>().Select(o => Convert.ToString(o, CultureInfo.InvariantCulture))) : Convert.ToString(m_NoData, CultureInfo.InvariantCulture));
                 // noDataInterpretation is sent only together with a noData value, because without
                 // one there is nothing to compare. The Default member (zero) is left out so that
                 // the server uses its own default.
