@@ -143,7 +143,7 @@ namespace Esri.ArcGISRuntime.Layers
             LegendChanged(this, EventArgs.Empty);
         }
         // Get creds for image servers
-        if (ServiceInfo.TileServers != null && ServiceInfo.TileServers.Any() && IdentityManager.Current.FindCredential(ServiceUri) != null)
+        if (ServiceInfo.TileServers != null && ServiceInfo.TileServers.Any() && IdentityManager.Current.FindCredential(m_ServiceUri) != null)
         {
           try
           {
