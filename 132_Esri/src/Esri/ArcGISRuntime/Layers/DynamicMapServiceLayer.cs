@@ -41,7 +41,7 @@ namespace Esri.ArcGISRuntime.Layers
                  }
 
                  // The client wraps the layer's shared handler, which is reused on every request.
-                 using (var httpClient = new HttpClient(HttpMessageHandler))
+                 using (var httpClient = new HttpClient(HttpMessageHandler, false))
                  {
                      return await httpClient.GetAsync(img_uri, cancellationToken).ContinueWith(async t2 =>
                      {
