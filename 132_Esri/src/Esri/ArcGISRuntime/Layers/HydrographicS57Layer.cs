@@ -172,7 +172,8 @@ namespace Esri.ArcGISRuntime.Layers
             env.YMax = env.YMin + screenRect.Height*1.0;
 
             // The hit test runs on the thread pool to keep the caller's thread free.
-            var result = await Task.Run(()=>HitTestInternal(coreLayer, mapView.SpatialReference, env, maxHits));
+            var outputSR = mapView.SpatialReference;
+            var result = await Task.Run(()=>HitTestInternal(coreLayer, outputSR, env, maxHits));
             return result;
         }
 
@@ -222,10 +223,11 @@ namespace Esri.ArcGISRuntime.Layers
             
             // The returned task is not awaited here, so the null check above throws synchronously
             // while core search failures surface through the task.
+            var outputSR = mapView.SpatialReference;
             var task =
                 Task.Run(
                     () =>
-                        SearchInternal(coreLayer, mapView.SpatialReference, inputGeometry.GetCoreGeometry(), inputWkid,
+                        SearchInternal(coreLayer, outputSR, inputGeometry.GetCoreGeometry(), inputWkid,
                             inputWkt, bufferDistance, objectName));
             return task;
         }
