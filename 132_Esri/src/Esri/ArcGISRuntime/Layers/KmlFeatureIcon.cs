@@ -92,6 +92,14 @@ namespace Esri.ArcGISRuntime.Layers
               g = Convert.ToByte(g * cg / 255);
               b = Convert.ToByte(b * cb / 255);
             }
+            if (isBGRA)
+            {
+              // Premultiply the color channels by alpha for the Pbgra32 format.
+              byte a = bufferBytes[i + 3];
+              r = Convert.ToByte(r * a / 255);
+              g = Convert.ToByte(g * a / 255);
+              b = Convert.ToByte(b * a / 255);
+            }
             // Four-channel pixels have their first and third bytes swapped; three-channel pixels
             // keep their order.
             bufferBytes[i] = isBGRA ? b : r;
