@@ -151,9 +151,9 @@ namespace Esri.ArcGISRuntime.Layers
             // not in part above an explicitly setting this via XAML
             if (dynLayer != null && dynLayer.HideLegendLayers != null)
             {
-                // Only root entries are checked, and this runs after grouping, so a hidden ID that
-                // now sits under a group layer is not marked.
-                foreach (var sub in layerLegendInfo.LayerLegendInfos)
+                // Every entry in the tree is checked, so a hidden ID that now sits under a group
+                // layer is marked too.
+                foreach (var sub in Descendants(layerLegendInfo.LayerLegendInfos))
                 {
                     if (dynLayer.HideLegendLayers.Contains(sub.SubLayerID))
                     {
