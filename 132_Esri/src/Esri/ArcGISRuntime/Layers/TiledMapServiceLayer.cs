@@ -54,22 +54,27 @@ namespace Esri.ArcGISRuntime.Layers
             return img;
           }
 
-          // A new client is created for every tile and never disposed.
+          // A new client is created for every tile and disposed once the tile has been read.
           client = new HttpClient();
+          using (client)
+          {
 
           // t2.Result rethrows any transport failure or cancellation. A non-success status fails
           // only after the no-data check, so a no-tile response of any status code gives an empty
           // tile.
           return await client.GetAsync(t1.Result, token).ContinueWith(async t2 =>
             {
-              var response = t2.Result;
-              if (!IsNoDataTile(response))
+              using (var response = t2.Result)
               {
-                img.ImageData = await response.EnsureSuccessStatusCode().Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                if (!IsNoDataTile(response))
+                {
+                  img.ImageData = await response.EnsureSuccessStatusCode().Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                }
               }
 
               return img;
             }).Unwrap().ConfigureAwait(false);
+          }
         }).Unwrap();
     }
 
