@@ -84,6 +84,10 @@ namespace Esri.ArcGISRuntime.LocalServices
     {
       // Locks the collection and each workspace together so no entry can change while the running
       // service uses the values it was started with.
+      if (_dynamicWorkspaces == null)
+      {
+        return;
+      }
       _dynamicWorkspaces.Editable = !IsActive;
       foreach (WorkspaceInfo workspaceInfo in _dynamicWorkspaces)
       {
