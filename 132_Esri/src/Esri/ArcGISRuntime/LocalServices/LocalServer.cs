@@ -314,6 +314,7 @@ namespace Esri.ArcGISRuntime.LocalServices
 
             Status = LocalServerStatus.Stopped;
             _serverProcess = null;
+            _initializeTask = null;
         }
 
         public static string Url
