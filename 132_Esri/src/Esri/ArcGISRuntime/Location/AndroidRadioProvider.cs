@@ -32,6 +32,8 @@ namespace Esri.ArcGISRuntime.Location
 
         private bool _isDisposed;
 
+        private bool _restartAttempted;
+
         internal AndroidRadioProvider(Context context)
         {
             mContext = context.ApplicationContext ?? throw new ArgumentException("Missing application context.", nameof(context));
@@ -89,6 +91,10 @@ namespace Esri.ArcGISRuntime.Location
             }
 
             mBluetoothLeScanner = mBluetoothAdapter.BluetoothLeScanner;
+            if (mBluetoothLeScanner == null)
+            {
+                throw new InvalidOperationException("Bluetooth is not enabled.");
+            }
 
             ScanSettings.Builder builder = new ScanSettings.Builder();
             builder.SetScanMode(ScanMode.LowLatency);
@@ -107,6 +113,7 @@ namespace Esri.ArcGISRuntime.Location
 
         private void OnScanResult(ScanCallbackType callbackType, ScanResult result)
         {
+            _restartAttempted = false;
             byte[] scanRecord = result.ScanRecord?.GetBytes();
 
             // Extract beacon data.
@@ -120,8 +127,21 @@ namespace Esri.ArcGISRuntime.Location
 
         private void OnScanFailed(ScanFailure errorCode)
         {
-            // Restart on failure...
-            StartAsync();
+            // Restart once on failure, until a scan result arrives again...
+            if (_restartAttempted)
+            {
+                return;
+            }
+
+            _restartAttempted = true;
+            try
+            {
+                StartAsync();
+            }
+            catch (Exception)
+            {
+                // Exceptions must not escape the native callback.
+            }
         }
 
         private void CheckPermissions()
@@ -160,6 +180,7 @@ namespace Esri.ArcGISRuntime.Location
 
         internal override void Stop()
         {
+            _restartAttempted = false;
             // Stop scanning if we have active adapter/scanner instances.
             if (mBluetoothAdapter != null && mBluetoothLeScanner != null)
             {
