@@ -240,9 +240,10 @@ public sealed class IndoorsLocationDataSource : LocationDataSource,
                 case CoreSensorType.Wifi:
                     sensorSupportStatus = CoreSensorSupportStatus.Unsupported;
                     break;
-                // AppleIPS and unknown sensor types are answered Supported, with nothing started.
+                // AppleIPS and unknown sensor types are not provided here, so they are answered Unsupported.
                 case CoreSensorType.AppleIPS:
                 default:
+                    sensorSupportStatus = CoreSensorSupportStatus.Unsupported;
                     break;
             }
         }
