@@ -54,7 +54,8 @@ namespace Esri.ArcGISRuntime.Location
             if (NmeaDataStream != null && _streamReaderToken != null && !_streamReaderToken.IsCancellationRequested)
             {
                 // Launch task
-                _streamReaderProcess = Task.Run(() => { this.ProcessDataStream(NmeaDataStream, _streamReaderToken.Token); });
+                var token = _streamReaderToken.Token;
+                _streamReaderProcess = Task.Run(() => this.ProcessDataStream(NmeaDataStream, token));
             }
         }
 
@@ -83,7 +84,7 @@ namespace Esri.ArcGISRuntime.Location
         }
 
         // Task that reads from the data stream
-        private async void ProcessDataStream(Stream stream, CancellationToken cancellationToken)
+        private async Task ProcessDataStream(Stream stream, CancellationToken cancellationToken)
         {
             // Allocate buffer for transferring NMEA sentences
             var buffer = new byte[4096];
