@@ -94,10 +94,9 @@ namespace Esri.ArcGISRuntime.Mapping
 
         /// <summary>
         /// Returns null before loading. The table is created with the layer's
-        /// SynchronizationContext and cast to ServiceFeatureTable, so a table of another kind
-        /// becomes null.
+        /// SynchronizationContext.
         /// </summary>
-        public FeatureTable? FeatureTable => LoadStatus == LoadStatus.Loaded ? RuntimeLazy.Get(ref _lazyTable, ref _lazyTableInitialized, _thisLock, CoreArcGISSceneLayer, c => FeatureTable.CreateFromCore(c.FeatureTable, SynchronizationContext) as ServiceFeatureTable) : null;
+        public FeatureTable? FeatureTable => LoadStatus == LoadStatus.Loaded ? RuntimeLazy.Get(ref _lazyTable, ref _lazyTableInitialized, _thisLock, CoreArcGISSceneLayer, c => FeatureTable.CreateFromCore(c.FeatureTable, SynchronizationContext)) : null;
 
         public SurfacePlacement SurfacePlacement
         {
