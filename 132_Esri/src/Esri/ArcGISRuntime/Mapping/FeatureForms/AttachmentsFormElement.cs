@@ -74,9 +74,9 @@ public sealed class AttachmentsFormElement : FormElement, ICoreCallback_Attachme
     public FormAttachment AddAttachment(string name, string contentType, ReadOnlySpan<byte> data)
     {
         var coreRet = _coreAttachmentsFormElement.AddAttachment(name, contentType, data);
-        // Unlike the other mutators, this only drops the cached list and raises no PropertyChanged
-        // for Attachments, so bound views will not refresh from this call.
-        RuntimeLazy.Clear(out _lazyAttachments, out _, _thisLock);
+        // Like the other mutators, this drops the cached list and raises PropertyChanged
+        // for Attachments, so bound views refresh from this call.
+        ClearAttachments();
         return FormAttachment.CreateFromCore(coreRet, SyncContext);
     }
 
