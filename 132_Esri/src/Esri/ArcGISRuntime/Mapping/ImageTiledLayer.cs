@@ -95,7 +95,17 @@ public abstract class ImageTiledLayer : ImageAdjustmentLayer
     private async void OnTileRequested(CoreTileKey tileKey)
     {
         var cancellationToken = OnTileRequestBegin(tileKey);
-        var task = GetTileDataAsync(tileKey.Level, tileKey.Row, tileKey.Column, cancellationToken);
+        Task<ImageTileData?> task;
+        try
+        {
+            task = GetTileDataAsync(tileKey.Level, tileKey.Row, tileKey.Column, cancellationToken);
+        }
+        catch (Exception ex)
+        {
+            OnTileRequestCompleted(tileKey);
+            _coreReference.SetTile(tileKey, new CoreClientReference(ex));
+            return;
+        }
         // With no task to await, the tile is finished at once so the core is not left waiting on
         // it.
         if (task is null)
