@@ -110,7 +110,7 @@ namespace Esri.ArcGISRuntime.Mapping.Popups
                 {
                      // Any exception while reading either value is reported as a change rather
                      // than thrown to the view.
-                     return !(OriginalValue == Value);
+                     return !Equals(OriginalValue, Value);
                 } catch { return true;  }
             }
         }
