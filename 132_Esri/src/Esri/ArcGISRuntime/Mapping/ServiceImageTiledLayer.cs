@@ -25,7 +25,15 @@ namespace Esri.ArcGISRuntime.Mapping
         private async void OnGenerateRequest(CoreTileKey tileKey)
         {
             var token = OnTileRequestBegin(tileKey);
-            var task = GetTileUriAsync(tileKey.Level, tileKey.Row, tileKey.Column, token);
+            Task<Uri> task;
+            try
+            {
+                task = GetTileUriAsync(tileKey.Level, tileKey.Row, tileKey.Column, token);
+            }
+            catch
+            {
+                task = null;
+            }
             if (task is null)
             {
                 OnTileRequestCompleted(tileKey);
