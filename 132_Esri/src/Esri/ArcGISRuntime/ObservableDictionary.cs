@@ -126,7 +126,6 @@ namespace Esri.ArcGISRuntime
         V value = storage[key];
         if (storage.Remove(key))
         {
-          InvokeMapChanged(CollectionChange.ItemRemoved, key);
           OnValueChanged(NotifyCollectionChangedAction.Remove, key, value, default(V));
           return true;
         }
@@ -170,12 +169,15 @@ namespace Esri.ArcGISRuntime
         {
           V oldValue = storage[key];
           storage[key] = value;
-          InvokeMapChanged(CollectionChange.ItemChanged, key);
           // PropertyChanged and CollectionChanged fire only when the value differs by Equals.
           // Going from null to a value counts as a change.
           if (oldValue == null && value != null || oldValue != null && !oldValue.Equals(value))
           {
             OnValueChanged(NotifyCollectionChangedAction.Replace, key, oldValue, value);
+          }
+          else
+          {
+            InvokeMapChanged(CollectionChange.ItemChanged, key);
           }
         }
       }
