@@ -1226,11 +1226,12 @@ namespace Esri.ArcGISRuntime.Portal
         {
             var fields = from.GetType().GetTypeInfo().DeclaredFields;
             // Copies every declared field from the freshly loaded instance, including the hidden
-            // backing fields of auto-properties. Fields typed as ArcGISPortal are skipped, so this
-            // instance keeps its own portal. Constants are skipped on the next line because
+            // backing fields of auto-properties. Fields typed as ArcGISPortal or
+            // PropertyChangedEventHandler are skipped, so this instance keeps its own portal and
+            // its event subscribers. Constants are skipped on the next line because
             // SetValue cannot write a literal field. Values are written straight into fields, so
             // no property setter runs and no change notification is raised.
-            foreach (var field in fields.Where(fi => fi.FieldType != typeof(ArcGISPortal) && !fi.Name.Equals("_isinitialized", StringComparison.OrdinalIgnoreCase)))
+            foreach (var field in fields.Where(fi => fi.FieldType != typeof(ArcGISPortal) && fi.FieldType != typeof(PropertyChangedEventHandler) && !fi.Name.Equals("_isinitialized", StringComparison.OrdinalIgnoreCase)))
             {
                 if (field.IsLiteral) continue;
                 field.SetValue(this, field.GetValue(from));
