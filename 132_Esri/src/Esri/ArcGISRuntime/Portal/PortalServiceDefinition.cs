@@ -418,14 +418,14 @@ namespace Esri.ArcGISRuntime.Portal
         internal void OnDeserialized(StreamingContext ctx)
         {
             // Initialize extent
-            double.TryParse(EastLon, NumberStyles.Float, CultureInfo.InvariantCulture, out double minX);
+            double.TryParse(WestLon, NumberStyles.Float, CultureInfo.InvariantCulture, out double minX);
             // TryParse leaves the out value at 0 when the text is null, empty or not a number, so
             // a missing bound becomes 0 rather than failing. For example, only "northLat" set to
             // "50" gives an envelope from (0,0) to (0,50).
             double.TryParse(SouthLat, NumberStyles.Float, CultureInfo.InvariantCulture, out double minY);
             // Invariant culture is used so that text such as "-12.5" parses the same under any
             // thread culture, where a comma decimal separator could otherwise break it.
-            double.TryParse(WestLon, NumberStyles.Float, CultureInfo.InvariantCulture, out double maxX);
+            double.TryParse(EastLon, NumberStyles.Float, CultureInfo.InvariantCulture, out double maxX);
             // NumberStyles.Float accepts a leading sign, a decimal point and an exponent, such as
             // "1e1", but not thousands separators.
             double.TryParse(NorthLat, NumberStyles.Float, CultureInfo.InvariantCulture, out double maxY);
@@ -446,10 +446,10 @@ namespace Esri.ArcGISRuntime.Portal
             {
                 // Each bound is written back with the same pairing that OnDeserialized uses to
                 // read it, so a read followed by a write reproduces the same text values.
-                EastLon = Extent.XMin.ToString(CultureInfo.InvariantCulture);
+                WestLon = Extent.XMin.ToString(CultureInfo.InvariantCulture);
                 // Invariant formatting keeps "." as the decimal separator so the text parses back
                 // under any culture.
-                WestLon = Extent.XMax.ToString(CultureInfo.InvariantCulture);
+                EastLon = Extent.XMax.ToString(CultureInfo.InvariantCulture);
                 SouthLat = Extent.YMin.ToString(CultureInfo.InvariantCulture);
                 NorthLat = Extent.YMax.ToString(CultureInfo.InvariantCulture);
             }
