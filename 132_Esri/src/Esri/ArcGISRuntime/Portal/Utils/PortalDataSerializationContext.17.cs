@@ -100,7 +100,6 @@ namespace Esri.ArcGISRuntime.Portal.Utils
             writer.WritePropertyName(PropName_availableCredits);
             JsonSerializer.Serialize(writer, value.AvailableCredits, NullableDouble);
 
-            writer.WriteString(PropName_units, value.UnitsInternal);
             writer.WriteString(PropName_id, value.UserId);
             writer.WriteEndObject();
         }
