@@ -96,9 +96,9 @@ internal static class Resources
 			// is not added again under a second culture.
 			if (!resultDictionary.ContainsKey(language))
 			{
-				// The translated text is checked against the satellite folder names, so only
-				// entries whose value equals a culture folder name are kept.
-				if (culturesInSatellite.Contains(language))
+				// The culture name is checked against the satellite folder names, so only
+				// cultures that have a satellite folder are kept.
+				if (culturesInSatellite.Contains(culture.Name))
 				{
 					resultDictionary[culture.Name] = language;
 				}
