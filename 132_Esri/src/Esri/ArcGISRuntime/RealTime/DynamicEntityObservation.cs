@@ -52,7 +52,6 @@ namespace Esri.ArcGISRuntime.RealTime
             get { return RuntimeLazy.Get(ref _lazyGeometry, ref _lazyGeometryInitialized, _thisLock, CoreDynamicEntityObservation, (c) => Esri.ArcGISRuntime.Geometry.Geometry.CreateFromCore(c.Geometry)); }
             set
             {
-                CoreDynamicEntityObservation.Geometry = value != null ? value.CoreGeometry : null;
                 throw new NotSupportedException("Setting DynamicEntityObservation.Geometry is not supported.");
             }
         }
