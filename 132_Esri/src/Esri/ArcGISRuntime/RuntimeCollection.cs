@@ -658,7 +658,7 @@ public abstract class RuntimeCollection<T> : IList<T>, IList, IReadOnlyList<T>
                 throw CreateBadValueTypeException();
             }
 
-            return Count;
+            return Count - 1;
         }
     }
 
