@@ -262,7 +262,7 @@ internal abstract class RuntimeDictionary<TKey, TValue> : IDictionary<TKey, TVal
         // The iterator body runs on the first MoveNext, so the size and keys are captured then and
         // not when GetEnumerator is called.
         var size = (int)_dictionary.Size;
-        var keys = _dictionary.Keys;
+        using var keys = _dictionary.Keys;
         for (int i = 0; i < size; i++)
         {
             var keyElement = keys.At(i);
