@@ -295,7 +295,6 @@ namespace Esri.ArcGISRuntime.Security
                     {
                         await existingPortalTokenSource.EnsureTokenIsValidAsync(CancellationToken.None).ConfigureAwait(false);
                     }
-                    await existingPortalTokenSource.RefreshAsync(CancellationToken.None).ConfigureAwait(false);
                     await GetArcGISTokenAsync(serverInfo.GetTokenServiceUrl(), ServiceUri, existingPortalTokenSource.AccessToken).ConfigureAwait(false);
                     return;
                 }
