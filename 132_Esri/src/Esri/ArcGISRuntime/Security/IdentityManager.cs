@@ -64,6 +64,7 @@ namespace Esri.ArcGISRuntime.Security
     readonly List<ServerInfo> _serverInfos = new List<ServerInfo>();
     private List<Credential> _credentials = new List<Credential>();
     private Queue<SignInTask> _signInQueue = new Queue<SignInTask>();
+    readonly object _lockCredentials = new object();
 
     SignInTask _currentSignInTask = null;
 
@@ -466,6 +467,8 @@ namespace Esri.ArcGISRuntime.Security
       if (string.IsNullOrEmpty(url))
         throw new ArgumentNullException("serviceUri");
 
+      lock (_lockCredentials)
+      {
       // The same credential instance added twice is ignored, so it is never stored twice.
       if (_credentials.Contains(credential))
           return;
@@ -508,9 +511,12 @@ namespace Esri.ArcGISRuntime.Security
           }
       }
 
-      _credentials.Add(credential);
+      var credentials = new List<Credential>(_credentials);
+      credentials.Add(credential);
+      _credentials = credentials;
 
       SortCredentials();
+      }
     }
 
     private void SortCredentials()
@@ -534,7 +540,12 @@ namespace Esri.ArcGISRuntime.Security
       if (credential == null)
         throw new ArgumentNullException("credential");
 
-      _credentials.Remove(credential);
+      lock (_lockCredentials)
+      {
+        var credentials = new List<Credential>(_credentials);
+        credentials.Remove(credential);
+        _credentials = credentials;
+      }
     }
 
     /// <summary>
@@ -545,7 +556,8 @@ namespace Esri.ArcGISRuntime.Security
     public ServerInfo FindServerInfo(string serverUri)
     {
         serverUri = SanitizeUrl(serverUri);
-        return _serverInfos.FirstOrDefault(info => info.CanBeUsed(serverUri));
+        lock (_serverInfos)
+            return _serverInfos.FirstOrDefault(info => info.CanBeUsed(serverUri));
     }
 
     internal void RemoveServerInfo(ServerInfo serverInfo)
