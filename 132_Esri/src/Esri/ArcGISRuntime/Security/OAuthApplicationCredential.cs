@@ -153,11 +153,25 @@ namespace Esri.ArcGISRuntime.Security
                 // call.
                 if (_getTokenInfoTask == null || _getTokenInfoTask.IsCompleted)
                 {
-                    _getTokenInfoTask = GetTokenInfoInternalAsync(cancellationToken);
+                    _getTokenInfoTask = GetTokenInfoInternalAsync(CancellationToken.None);
                 }
 
-                return _getTokenInfoTask;
+                return cancellationToken.CanBeCanceled ? WaitWithCancellationAsync(_getTokenInfoTask, cancellationToken) : _getTokenInfoTask;
             }
+        }
+
+        private static async Task<OAuthApplicationTokenInfo> WaitWithCancellationAsync(Task<OAuthApplicationTokenInfo> task, CancellationToken cancellationToken)
+        {
+            var cancelled = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            using (cancellationToken.Register(() => cancelled.TrySetResult(true)))
+            {
+                if (await Task.WhenAny(task, cancelled.Task).ConfigureAwait(false) != task)
+                {
+                    throw new OperationCanceledException(cancellationToken);
+                }
+            }
+
+            return await task.ConfigureAwait(false);
         }
 
         private async Task<OAuthApplicationTokenInfo> GetTokenInfoInternalAsync(CancellationToken cancellationToken)
@@ -200,8 +214,8 @@ namespace Esri.ArcGISRuntime.Security
             // Truncate to whole milliseconds.
             date = date.AddTicks(-(date.Ticks % TimeSpan.TicksPerMillisecond));
 
-            // Cancellation is checked under the lock after the response arrives. A cancelled call
-            // therefore never replaces the cached token, even if the server answered.
+            // The shared request runs without a caller's token (a caller that cancels stops only its
+            // own wait), so the answer is cached for the callers still waiting and the next call.
             lock (_thisLock)
             {
                 cancellationToken.ThrowIfCancellationRequested();
