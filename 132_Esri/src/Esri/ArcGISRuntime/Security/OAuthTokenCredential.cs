@@ -689,9 +689,9 @@ namespace Esri.ArcGISRuntime.Security
             }
 
             // Check that the redirect URI is present
-            if (GenerateTokenOptions.TokenAuthenticationType != TokenAuthenticationType.OAuthAuthorizationCode && oauthClientInfo.RedirectUri == null)
+            if (GenerateTokenOptions.TokenAuthenticationType != TokenAuthenticationType.OAuthClientCredentials && oauthClientInfo.RedirectUri == null)
             {
-                // The authorization code flow is exempt from this redirect URI check.
+                // The client credentials flow is exempt from this redirect URI check.
                 throw new InvalidOperationException(Resources.GetString(ResourceKeys.Security_NoAuthRedirectUri));
             }
 
