@@ -180,6 +180,10 @@ namespace Esri.ArcGISRuntime.Security
                 else
                 {
                     serverError = ArcGISServerError.Deserialize(result);
+                    if (serverError?.Error == null)
+                    {
+                        branchException = new InvalidOperationException("Invalid token response");
+                    }
                 }
             }
             catch (Exception ex1)
@@ -194,7 +198,7 @@ namespace Esri.ArcGISRuntime.Security
                 branchException = new ArcGISWebException(serverError, response, result, deserializationException);
             }
 
-            return branchException;
+            return branchException ?? deserializationException;
         }
     }
 }
