@@ -115,13 +115,15 @@ namespace Esri.ArcGISRuntime.Security
         {
             lock (_refreshLock)
             {
-                if (_refreshTask == null)
+                var refreshTask = _refreshTask;
+                if (refreshTask == null)
                 {
                     // Callers arriving while a refresh is pending get the same task. The
                     // continuation clears the slot when it completes so that the next call starts
                     // a new refresh.
-                    _refreshTask = RefreshTokenImplAsync();
-                    _refreshTask.ContinueWith(t =>
+                    refreshTask = RefreshTokenImplAsync();
+                    _refreshTask = refreshTask;
+                    refreshTask.ContinueWith(t =>
                     {
                         lock (_refreshLock)
                         {
@@ -131,7 +133,7 @@ namespace Esri.ArcGISRuntime.Security
                     TaskContinuationOptions.ExecuteSynchronously);
                 }
 
-                return _refreshTask;
+                return refreshTask;
             }
         }
 
