@@ -162,8 +162,8 @@ namespace Esri.ArcGISRuntime.Symbology
 			{
 				// Compares native instance ids, not references, so assigning the outline already
 				// held is a no-op and raises no change notice. A null value compares equal only
-				// when no outline is cached, or when the cached one has no native symbol.
-				if (value?.CoreSymbol?.InstanceId != _lazyOutline?.CoreSymbol?.InstanceId)
+				// when the current outline is null, or when it has no native symbol.
+				if (value?.CoreSymbol?.InstanceId != this.Outline?.CoreSymbol?.InstanceId)
 				{
 					// The native outline and the cached wrapper are updated under the same lock
 					// that RuntimeLazy.Get takes, so a concurrent getter never pairs the new
