@@ -90,9 +90,9 @@ namespace Esri.ArcGISRuntime.Symbology.Specialized
       get
       {
         string strValue;
-        // The WKID takes precedence. The WKT is only read when no WKID is stored.
+        // A non-zero WKID takes precedence. The WKT is read when no WKID, or a WKID of 0, is stored.
         TryGetValue(WkidPropertyName, out strValue);
-        if (strValue != null)
+        if (strValue != null && Int32.Parse(strValue) != 0)
           return SpatialReference.Create(Int32.Parse(strValue));
         TryGetValue(WktPropertyName, out strValue);
         if (strValue != null)
@@ -203,7 +203,7 @@ namespace Esri.ArcGISRuntime.Symbology.Specialized
         TryGetValue(ControlPointsPropertyName, out strValue);
         // ToArray forces the parse here, so format errors surface on read, and each read returns a
         // new array.
-        return strValue == null ? null : ParseControlPoints(strValue).ToArray();
+        return strValue == null ? null : strValue.Length == 0 ? new MapPoint[0] : ParseControlPoints(strValue).ToArray();
       }
       set
       {
