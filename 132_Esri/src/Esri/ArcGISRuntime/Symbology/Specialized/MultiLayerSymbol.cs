@@ -12,7 +12,7 @@ namespace Esri.ArcGISRuntime.Symbology.Specialized
   {
     private CoreCimSymbol m_coreCimSymbol;
 
-    internal MultiLayerSymbol(CoreCimSymbol coreCimSymbol)
+    internal MultiLayerSymbol(CoreCimSymbol coreCimSymbol) : base(coreCimSymbol)
     {
       m_coreCimSymbol = coreCimSymbol;
     }
