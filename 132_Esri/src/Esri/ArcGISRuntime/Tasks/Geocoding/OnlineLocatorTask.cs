@@ -440,9 +440,9 @@ namespace Esri.ArcGISRuntime.Tasks.Geocoding
     private Dictionary<string, string> GetParameters(MapPoint location, double distance, SpatialReference outputSpatialReference)
     {
       var dic = new Dictionary<string, string>();
-      if (outputSpatialReference == null)
+      if (outputSpatialReference == null && location.SpatialReference == null)
       {
-          // Without an output spatial reference the point is sent as plain "x,y" text in invariant
+          // Without an output spatial reference or a point spatial reference the point is sent as plain "x,y" text in invariant
           // culture, e.g. "-117.19,34.05", with no spatial reference.
           dic.Add("location", string.Format(CultureInfo.InvariantCulture, "{0},{1}", location.X, location.Y));          
       }
@@ -458,7 +458,8 @@ namespace Esri.ArcGISRuntime.Tasks.Geocoding
         dic.Add("location", ArcGISJsonWriter.PointToJson(normalizedLocation, true));
         // The output spatial reference is sent only in this branch, so the plain "x,y" form
         // carries neither.
-        dic.Add("outSR", outputSpatialReference.ToJson());
+        if (outputSpatialReference != null)
+          dic.Add("outSR", outputSpatialReference.ToJson());
       }
 
       // Zero means no limit; any other value, including a negative one, is sent as given.
@@ -491,18 +492,18 @@ namespace Esri.ArcGISRuntime.Tasks.Geocoding
       var dic = new JsonDictionary(result);
       if (dic != null)
       {
+        SpatialReference spatialReference = null;
         if (dic.ContainsKey("spatialReference"))
         {
           var d = dic["spatialReference"] as IDictionary<string, object>;
           if (d.ContainsKey("wkid") && (d["wkid"] is int))
           {
-            // The created spatial reference is not stored, so candidates keep whatever spatial
-            // reference their own location JSON carries.
-            SpatialReference.Create((int)(d["wkid"]));
+            // The created spatial reference is applied to candidate locations below.
+            spatialReference = SpatialReference.Create((int)(d["wkid"]));
           }
           else if(d.ContainsKey("wkt") && (d["wkt"] is string))
           {
-            SpatialReference.Create((string)(d["wkt"]));
+            spatialReference = SpatialReference.Create((string)(d["wkt"]));
           }
         }
 
@@ -517,7 +518,7 @@ namespace Esri.ArcGISRuntime.Tasks.Geocoding
             // Convert.ToInt32 rounds a fractional score to the nearest integer, e.g. 98.6 becomes
             // 99.
             var score = Convert.ToInt32(item["score"]);
-            var location = (MapPoint)Geometry.Geometry.FromJson(((JsonDictionary)item["location"]).Stringify());
+            var location = (MapPoint)Geometry.Geometry.FromJson(((JsonDictionary)item["location"]).Stringify(), spatialReference);
 
             Dictionary<string, object> attributes = null;
             if (item.ContainsKey("attributes"))
@@ -535,11 +536,12 @@ namespace Esri.ArcGISRuntime.Tasks.Geocoding
             }
 
             var stringoObjectdictionary = new Dictionary<string, string>();
-            // Attributes stays null when a candidate has no "attributes" key, and this loop then
-            // throws NullReferenceException; a null attribute value also throws at ToString.
+            // Attributes stays null when a candidate has no "attributes" key, and the loop is then
+            // skipped; a null attribute value becomes an empty string.
+            if (attributes != null)
             foreach (var kvp in attributes)
             {
-              stringoObjectdictionary.Add(kvp.Key, kvp.Value.ToString());
+              stringoObjectdictionary.Add(kvp.Key, kvp.Value == null ? string.Empty : kvp.Value.ToString());
             }
 
             list.Add(new LocatorGeocodeResult()
