@@ -582,8 +582,10 @@ namespace Esri.ArcGISRuntime.Tasks.Geoprocessing
             string uri = string.Format("{0}", ServiceUri);
             ArcGISHttpClient client = new ArcGISHttpClient(HttpMessageHandler);
 
-            // Only f=json is sent on this request. No token is added.
+            // f=json is sent on this request, plus the token when one is set.
             var queryStringParameters = new Dictionary<string, string> {{"f", "json"}};
+
+            if (!string.IsNullOrEmpty(Token)) queryStringParameters["token"] = Token;
 
             // Send the request
             HttpResponseMessage response = await client.GetOrPostAsync(uri, queryStringParameters, cancellationToken);
