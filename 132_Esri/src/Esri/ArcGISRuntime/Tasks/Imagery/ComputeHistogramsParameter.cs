@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 
@@ -79,7 +80,7 @@ namespace Esri.ArcGISRuntime.Tasks.Imagery
         if (parameter.PixelSize.HasValue)
         {
           // Sent as "width,height"; for example, 500x500 gives "500,500".
-          parameters.Add("pixelSize", string.Format("{0},{1}", parameter.PixelSize.Value.Width, parameter.PixelSize.Value.Height));
+          parameters.Add("pixelSize", string.Format(CultureInfo.InvariantCulture, "{0},{1}", parameter.PixelSize.Value.Width, parameter.PixelSize.Value.Height));
         }
       }
       return parameters;
