@@ -376,7 +376,7 @@ namespace Esri.ArcGISRuntime.Tasks.Imagery
       queryParams.Add("measureOperation", string.Format("esriMensuration{0}", parameters.MensurationOperation));
 
       if (parameters.PixelSize != null)
-        queryParams.Add("pixelSize", string.Format("{0},{1}", parameters.PixelSize.Value.Width, parameters.PixelSize.Value.Height));
+        queryParams.Add("pixelSize", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", parameters.PixelSize.Value.Width, parameters.PixelSize.Value.Height));
 
       if (parameters.MosaicRule != null)
         queryParams.Add("mosaicRule", parameters.MosaicRule.ToJson());
