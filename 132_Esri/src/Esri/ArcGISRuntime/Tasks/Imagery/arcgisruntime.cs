@@ -124,10 +124,9 @@ namespace Esri.ArcGISRuntime.Tasks.Imagery
       // negative ids are not sent either.
       if (RasterId > 0)
         parameters.Add("rasterId", RasterId.ToString(CultureInfo.InvariantCulture));
-      // The composite is serialized through ToString, not ToJson; the value sent is whatever
-      // ToString returns for this type.
+      // The composite is serialized through ToJson, so the value sent is its JSON array.
       if (GeodataTransformations != null)
-        parameters.Add("geodataTransforms", GeodataTransformations.ToString());
+        parameters.Add("geodataTransforms", GeodataTransformations.ToJson());
 
       return parameters;
     }
