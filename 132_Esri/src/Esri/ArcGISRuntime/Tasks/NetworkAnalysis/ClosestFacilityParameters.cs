@@ -106,12 +106,11 @@ public sealed class ClosestFacilityParameters
         {
             lock (_thisLock)
             {
-                // Only the two-letter language name reaches the core object, so any region is
-                // dropped. Setting "pt-BR" stores "pt". Null is stored as an empty string, which
-                // the getter maps back to null.
-                CoreClosestFacilityParameters.DirectionsLanguage = value?.TwoLetterISOLanguageName ?? string.Empty;
-                // The cached culture keeps the full value that was set. This getter therefore
-                // returns "pt-BR" while the core object holds "pt".
+                // The full culture name reaches the core object, so any region is kept. Setting
+                // "pt-BR" stores "pt-BR". Null is stored as an empty string, which the getter maps
+                // back to null.
+                CoreClosestFacilityParameters.DirectionsLanguage = value?.Name ?? string.Empty;
+                // The cached culture keeps the full value that was set, matching the core object.
                 _directionsLanguage = value;
                 _directionsLanguageInitialized = true;
             }
