@@ -93,7 +93,7 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
                     // Only Int32, String, Variant and Dictionary element types are converted; any
                     // other type leaves val null.
                     if (coreVal.ValueType == CoreElementType.Int32)
-                        val = (IReadOnlyList<object>)(object)coreVal.AsReadOnlyListInt();
+                        val = coreVal.AsReadOnlyListInt().Cast<object>().ToList();
                     else if (coreVal.ValueType == CoreElementType.String)
                         val = coreVal.AsReadOnlyListString();
                     else if (coreVal.ValueType == CoreElementType.Variant)
@@ -122,7 +122,7 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalysis
                 return messageResourceForCondition.ToArray();
             }
 
-            messageResourceForCondition.Add(codeText);
+            messageResourceForCondition.AddRange(GetFormattedMessages(codeText, Details));
 
             return messageResourceForCondition.ToArray();
         }
