@@ -286,8 +286,8 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
     }
 
     /// <summary>
-    /// Parallel to ReadValueData, but names are read with BinaryReader.ReadString rather than
-    /// ReadUTF8String, so the name encoding must match what that method expects.
+    /// Parallel to ReadValueData. Names are read with ReadUTF8String, matching the encoding that
+    /// WriteAttributeParameterValues uses.
     /// </summary>
     private static IList<AttributeParameterValue> ReadAttributeParameterValues(this BinaryReader reader)
     {
@@ -295,8 +295,8 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
       var countVals = reader.ReadInt32();
       for (int i = 0; i < countVals; i++)
       {
-        var strAttr = reader.ReadString();
-        var parameterName = reader.ReadString();
+        var strAttr = reader.ReadUTF8String();
+        var parameterName = reader.ReadUTF8String();
         object value = null;
         var attrType = (AttributeValueType)reader.ReadInt32();
         switch (attrType)
