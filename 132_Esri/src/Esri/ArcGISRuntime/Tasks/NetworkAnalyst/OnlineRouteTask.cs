@@ -601,17 +601,11 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
 
                         if (normalizedGeometry is Polygon)
                         {
-                            foreach (var s in ((Polygon)normalizedGeometry).Parts)
-                            {
-                                PointsToJson(w, s.GetPoints(), "rings", normalizedGeometry);
-                            }
+                            PointsToJson(w, ((Polygon)normalizedGeometry).Parts.Select(s => (IEnumerable<MapPoint>)s.GetPoints()), "rings", normalizedGeometry);
                         }
                         else if (normalizedGeometry is Polyline)
                         {
-                            foreach (var p in ((Polyline)normalizedGeometry).Parts)
-                            {
-                                PointsToJson(w, p.GetPoints(), "paths", normalizedGeometry);
-                            }
+                            PointsToJson(w, ((Polyline)normalizedGeometry).Parts.Select(p => (IEnumerable<MapPoint>)p.GetPoints()), "paths", normalizedGeometry);
                         }
                         else if (normalizedGeometry is MapPoint)
                         {
@@ -657,18 +651,21 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
             }
         }
 
-        private static void PointsToJson(JsonWriter json, IEnumerable<MapPoint> pc, string xName, Geometry g)
+        private static void PointsToJson(JsonWriter json, IEnumerable<IEnumerable<MapPoint>> parts, string xName, Geometry g)
         {
             json.StartProperty(xName);
             json.StartArray(); // rings or paths
-            json.StartArray(); // points
 
-            foreach (MapPoint p in pc)
+            foreach (var pc in parts)
             {
-                json.WriteArrayValue(new double[] { p.X, p.Y });
+                json.StartArray(); // points
+                foreach (MapPoint p in pc)
+                {
+                    json.WriteArrayValue(new double[] { p.X, p.Y });
+                }
+                json.EndArray(); // points
             }
 
-            json.EndArray(); // points
             json.EndArray(); // rings or paths
 
             if (null != g.SpatialReference)
