@@ -463,7 +463,7 @@ namespace Esri.ArcGISRuntime.Tasks.NetworkAnalyst
                     }
                 }
 
-                routeResult.Routes = new System.Collections.ObjectModel.ReadOnlyCollection<Route>(routes);
+                routeResult.Routes = new System.Collections.ObjectModel.ReadOnlyCollection<Route>(routes ?? new List<Route>());
 
                 // If the request was ReturnStops=true, return the stops with the result here.
                 // Without this, Stops would only be able to be accessed if ReturnRoutes was true.
