@@ -18,6 +18,7 @@ namespace Esri.ArcGISRuntime.Tasks.Printing
             // NaN marks the Dpi as not set, so ToJson can tell it apart from any real value the
             // user sets.
             Dpi = double.NaN;
+            OutputSize = Size.Empty;
         }
 
         /// <summary>
