@@ -260,7 +260,7 @@ namespace Esri.ArcGISRuntime.Tasks.Query
         MapExtent.XMin, MapExtent.YMin, MapExtent.XMax, MapExtent.YMax);
       }
       // Sent as "width,height,dpi"; for example, "800,600,96".
-      parameters["imageDisplay"] = string.Format("{0},{1},{2}", Width, Height, Dpi);
+      parameters["imageDisplay"] = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", Width, Height, Dpi);
       // The server expects lower-case "true" or "false".
       parameters["returnGeometry"] = this.ReturnGeometry.ToString().ToLower();
       if (!double.IsNaN(this.MaxAllowableOffset))
