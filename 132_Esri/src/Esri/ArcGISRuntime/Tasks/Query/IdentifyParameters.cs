@@ -306,7 +306,7 @@ namespace Esri.ArcGISRuntime.Tasks.Query
             
             // The order is width, height, dpi, such as "800,600,96", although the constructor
             // takes height before width.
-            ret["imageDisplay"] = string.Format("{0},{1},{2}", Width, Height, Dpi);
+            ret["imageDisplay"] = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", Width, Height, Dpi);
             // Lowercased to "true" or "false".
             ret["returnGeometry"] = ReturnGeometry.ToString().ToLower();
             
