@@ -69,9 +69,9 @@ namespace Esri.ArcGISRuntime.Tasks.Query
 
         internal async Task<string> ExecuteGetJsonAsync(Query query, CancellationToken cancellationToken)
         {
-            // This await keeps the caller's context, unlike the read on the next line, so a caller
-            // that blocks on the UI thread can still deadlock here.
-            var content = await this.ExecuteGetHttpContentAsync(query, cancellationToken);
+            // This await does not keep the caller's context, like the read on the next line, so a
+            // caller that blocks on the UI thread does not deadlock here.
+            var content = await this.ExecuteGetHttpContentAsync(query, cancellationToken).ConfigureAwait(false);
             return await content.ReadAsStringAsync().ConfigureAwait(false);
         }
 
