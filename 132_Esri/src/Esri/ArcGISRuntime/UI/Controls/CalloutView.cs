@@ -295,7 +295,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
 				if ((int)(this.Layer.BorderWidth * 100) != (int)(_calloutStyle.StrokeWidth * 100))
 				{
 					this.Layer.BorderWidth = (float)_calloutStyle.StrokeWidth;
-					this.BackgroundColor = UIColor.Blue;
+					this.BackgroundColor = UIColor.Clear;
 
 					this.SetNeedsDisplay();
 				}
