@@ -1304,7 +1304,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
       {
         await OnUnloadedAsync();
         await OnLoadedAsync();
-      }).Task;
+      }).Task.Unwrap();
     }
 
     void IDxSurfaceSource.OnDrawException(string intro, Exception ex)
