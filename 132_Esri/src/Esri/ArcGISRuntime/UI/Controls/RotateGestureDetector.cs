@@ -156,9 +156,17 @@ namespace Esri.ArcGISRuntime.UI.Controls
                 float cvx = cx1 - cx0;
                 float cvy = cy1 - cy0;
                 // The angle is the difference between the two pointer-to-pointer vector angles. A
-                // move from 0° to 10° gives 10. Crossing ±180° can give about ±360, because the
-                // result is not wrapped.
+                // move from 0° to 10° gives 10. The result is wrapped into ±180°, so crossing
+                // ±180° gives a small delta.
                 var angle = Math.Atan2(cvy, cvx) - Math.Atan2(pvy, pvx);
+                if (angle > Math.PI)
+                {
+                    angle -= 2 * Math.PI;
+                }
+                else if (angle < -Math.PI)
+                {
+                    angle += 2 * Math.PI;
+                }
 
                 rotation = angle * 180 / Math.PI;
             }
