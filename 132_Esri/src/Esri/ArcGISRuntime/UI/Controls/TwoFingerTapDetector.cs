@@ -37,8 +37,8 @@ namespace Esri.ArcGISRuntime.UI.Controls
                         && (e.EventTime - e.DownTime) < ViewConfiguration.TapTimeout
                         && (e.EventTime - _firstTap.EventTime) < ViewConfiguration.DoubleTapTimeout)
                     {
-                        float centerX = (_firstTap.GetX() + e.GetX()) / 2;
-                        float centerY = (_firstTap.GetY() + e.GetY()) / 2;
+                        float centerX = (_firstTap.GetX(_firstTap.ActionIndex) + e.GetX()) / 2;
+                        float centerY = (_firstTap.GetY(_firstTap.ActionIndex) + e.GetY()) / 2;
                         _listener.OnTwoFingerTapped(new PointF(centerX, centerY));
                         _firstTap = null;
                         hasHandled = true;
