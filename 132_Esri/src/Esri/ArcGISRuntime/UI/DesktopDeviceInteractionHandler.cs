@@ -339,8 +339,8 @@ namespace Esri.ArcGISRuntime.UI
                 _eventElement.ManipulationStarted -= this.ManipulationStarted;
                 _eventElement.ManipulationDelta -= this.ManipulationDelta;
                 _eventElement.ManipulationCompleted -= this.ManipulationCompleted;
-                _eventElement.KeyDown -= this.KeyDown;
-                _eventElement.KeyUp -= this.KeyUp;
+                _eventElement.PreviewKeyDown -= this.KeyDown;
+                _eventElement.PreviewKeyUp -= this.KeyUp;
                 _eventElement.StylusSystemGesture -= this.StylusSystemGesture;
                 _eventElement.ManipulationInertiaStarting -= this.ManipulationInertiaStarting;
                 _eventElement.ManipulationStarting -= this.ManipulationStarting;
@@ -364,8 +364,8 @@ namespace Esri.ArcGISRuntime.UI
                 element.ManipulationDelta += this.ManipulationDelta;
                 element.ManipulationCompleted += this.ManipulationCompleted;
                 // The Preview events are used so that the arrow keys reach the view before child
-                // controls or focus navigation take them. RemoveHandler above detaches
-                // KeyDown/KeyUp rather than these Preview events.
+                // controls or focus navigation take them. The detach code above removes these
+                // same Preview events.
                 element.PreviewKeyDown += this.KeyDown;
                 element.PreviewKeyUp += this.KeyUp;
                 element.StylusSystemGesture += this.StylusSystemGesture;
@@ -803,10 +803,11 @@ namespace Esri.ArcGISRuntime.UI
         {
             // Losing capture (for example to another window) ends the drag without a tap or a
             // flick.
+            var wasMouseButtonDown = _isActiveMouseButtonDown;
             _isActiveMouseButtonDown = false;
             _isTapInProgress = false;
             _eventElement.ReleaseMouseCapture();
-            if (_isActiveManipulation)
+            if (_isActiveManipulation || wasMouseButtonDown)
             {
                 this.OnInteractionCompleted(e.GetPosition(Element), new DeviceIndependentPointingDevice(e.Device));
             }
