@@ -207,12 +207,12 @@ namespace Esri.ArcGISRuntime.UI
                     return;
                 }
 
-                if (value is null)
+                if (_mapView is not null)
                 {
                     UnhookMapViewEvents();
                 }
 
-                if (value is null && _mapView?.SketchOverlay?.Graphics is not null)
+                if (_mapView?.SketchOverlay?.Graphics is not null)
                 {
                     // Copy SketchOverlay.Graphics to _graphics
                     foreach (var graphic in _mapView.SketchOverlay.Graphics.ToArray())
@@ -231,10 +231,11 @@ namespace Esri.ArcGISRuntime.UI
                 {
                     // Copy _graphics to SketchOverlay.Graphics
                     _mapView.SketchOverlay.Opacity = Opacity;
-                    foreach (var graphic in Graphics!)
+                    foreach (var graphic in _graphics)
                     {
                         _mapView.SketchOverlay.Graphics.Add(graphic);
                     }
+                    _graphics.Clear();
                 }
 
                 if (_mapView is not null && IsActive)
