@@ -381,6 +381,7 @@ namespace Esri.ArcGISRuntime.UI
                 LineSymbol = this.LineSymbol,
                 VertexSymbol = this.VertexSymbol,
                 MidVertexSymbol = this.MidVertexSymbol,
+                SelectedVertexSymbol = this.SelectedVertexSymbol,
                 ScaleSymbol = this.ScaleSymbol,
                 RotateSymbol = this.RotateSymbol,
                 TransformBoxSymbol = this.TransformBoxSymbol,
