@@ -9,11 +9,12 @@ namespace Esri.ArcGISRuntime.UI
     public class ViewOverlayArrangeParameters
     {
         /// <summary>
-        /// Scale is never set here, so it stays 0.
+        /// Scale is taken from the viewpoint's target scale.
         /// </summary>
         internal ViewOverlayArrangeParameters(Viewpoint extent, Size size, Point anchor, LocationVisibility visibility)
         {
             Viewpoint = extent;
+            Scale = extent?.TargetScale ?? 0;
             ViewportSize = size;
             OverlayAnchor = anchor;
             Visibility = visibility;
