@@ -109,7 +109,7 @@ namespace Esri.ArcGISRuntime.WebMap
         if (_visible != value)
         {
           _visible = value;
-          OnPropertyChanged("Visible");
+          OnPropertyChanged("IsVisible");
         }
       }
     }
