@@ -155,7 +155,7 @@ namespace Esri.ArcGISRuntime.WebMap
       }
 
       // With only one of the two settings, the value falls back to its default ToString.
-      return value.ToString();
+      return value == null ? string.Empty : value.ToString();
     }
   }
 }
