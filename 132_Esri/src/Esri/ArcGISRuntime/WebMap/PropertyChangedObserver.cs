@@ -154,7 +154,7 @@ namespace Esri.ArcGISRuntime.WebMap
 
             // get the old value out of the belly of our Value
             // property based on the name
-            if (_propertyObserverDict.ContainsKey(e.PropertyName))
+            if (e.PropertyName != null && _propertyObserverDict.ContainsKey(e.PropertyName))
             {
                 PropertyChangedObserver observer = _propertyObserverDict[e.PropertyName];
                 // The old value must be read before Release, because Release sets the child
@@ -165,7 +165,7 @@ namespace Esri.ArcGISRuntime.WebMap
                 observer.Release();
                 _propertyObserverDict.Remove(e.PropertyName);
             }
-            if (_collectionObserverDict.ContainsKey(e.PropertyName))
+            if (e.PropertyName != null && _collectionObserverDict.ContainsKey(e.PropertyName))
             {
                 CollectionChangedObserver observer = _collectionObserverDict[e.PropertyName];
                 oldValue = observer.Value;
