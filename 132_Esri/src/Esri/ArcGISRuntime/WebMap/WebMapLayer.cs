@@ -486,6 +486,13 @@ namespace Esri.ArcGISRuntime.WebMap
             return true;
         }
 
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext ctx)
+        {
+            // A missing "showLegend" means the legend is shown.
+            _showLegend = true;
+        }
+
         [OnDeserialized]
         internal void OnDeserialized(StreamingContext ctx)
         {
