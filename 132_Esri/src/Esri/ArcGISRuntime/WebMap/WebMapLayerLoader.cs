@@ -818,9 +818,8 @@ namespace Esri.ArcGISRuntime.WebMap
             var currentLayers = groupLayer.ChildLayers.OfType<GraphicsLayer>().ToArray();
             if (currentLayers.Any())
             {
-                // The count is taken from FeatureCollection even when the items come from
-                // SubLayers.
-                if (currentLayers.Length != webMapLayer.FeatureCollection.SubLayers.Count)
+                // The count is taken from the same source as the items below.
+                if (currentLayers.Length != (webMapLayer.FeatureCollection != null ? webMapLayer.FeatureCollection.SubLayers : webMapLayer.SubLayers).Count)
                     return;
                 reinit = true;
             }
