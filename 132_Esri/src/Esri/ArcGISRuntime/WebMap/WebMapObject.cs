@@ -370,6 +370,10 @@ namespace Esri.ArcGISRuntime.WebMap
       {
         return value;
       }
+      if (value is IDictionary<string, object>)
+      {
+        return (value as IDictionary<string, object>).ToDictionary(kv => kv.Key, kv => GetDictValue(kv.Value));
+      }
       if (value is IEnumerable)
       {
         return (value as IEnumerable).Cast<object>().Select(GetDictValue).ToList();
