@@ -1493,9 +1493,27 @@ namespace Esri.ArcGISRuntime.WebMap
             /// </summary>
             private void UpdateCollection(System.Collections.Specialized.NotifyCollectionChangedEventArgs e, int offset)
             {
-                // Only Add, Remove and Reset are mirrored here. The reorders in this file use
-                // RemoveAt and Insert on the sections, and these arrive as Remove and Add.
-                if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add)
+                // Add, Remove and Reset are mirrored directly. Move and Replace are mirrored as a
+                // removal of the old items followed by an insertion of the new items.
+                if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove ||
+                    e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace ||
+                    e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Move)
+                {
+                    for (int i = 0; i < e.OldItems.Count; i++)
+                    {
+                        // Update the combined collection
+                        var layer = e.OldItems[i] as Layer;
+                        DetachPropertyChangeHandlers(layer);
+                        // Each removal shifts the next old item into the same slot, so the index
+                        // stays at offset plus OldStartingIndex rather than adding i.
+                        Items.RemoveAt(offset + e.OldStartingIndex);
+                        OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Remove, (object)layer, offset + e.OldStartingIndex));
+                    }
+                }
+
+                if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add ||
+                    e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace ||
+                    e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Move)
                 {
                     for (int i = 0; i < e.NewItems.Count; i++)
                     {
@@ -1507,19 +1525,6 @@ namespace Esri.ArcGISRuntime.WebMap
                         // layer under the reference layers, the first reference layer lands at 6.
                         Items.Insert(offset + i + e.NewStartingIndex, layer);
                         OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Add, (object)layer, offset + e.NewStartingIndex + i));
-                    }
-                }
-                else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
-                {
-                    for (int i = 0; i < e.OldItems.Count; i++)
-                    {
-                        // Update the combined collection
-                        var layer = e.OldItems[i] as Layer;
-                        DetachPropertyChangeHandlers(layer);
-                        // Each removal shifts the next old item into the same slot, so the index
-                        // stays at offset plus OldStartingIndex rather than adding i.
-                        Items.RemoveAt(offset + e.OldStartingIndex);
-                        OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Remove, (object)layer, offset + e.OldStartingIndex));
                     }
                 }
                 else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
