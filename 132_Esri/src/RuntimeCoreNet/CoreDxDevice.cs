@@ -119,11 +119,15 @@ namespace RuntimeCoreNet
       errorInfoHandle = IntPtr.Zero;
 
       string errorString = Interop.ConvertString(rawErrorString);
-      // With no handler set the error text is discarded. throwOnFailure is never read here, so
-      // this method itself never throws for a reported error.
+      // With no handler set the error is thrown when throwOnFailure is true, and otherwise the
+      // error text is discarded.
       if (_dxErrorHandler != null)
       {
         _dxErrorHandler.Invoke(errorString);
+      }
+      else if (throwOnFailure)
+      {
+        throw new InvalidOperationException(errorString);
       }
     }
 
