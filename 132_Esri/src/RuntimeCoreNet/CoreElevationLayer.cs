@@ -177,7 +177,7 @@ namespace RuntimeCoreNet
       {
         pSupportedSRs =
           props.SupportedSpatialReferences.Where(sr => sr.get_sr_ptr() != IntPtr.Zero).Select(sr => sr.get_sr_ptr()).ToArray();
-        nSupportedSR = (uint)props.SupportedSpatialReferences.Length;
+        nSupportedSR = (uint)pSupportedSRs.Length;
       }
       if (m_NativeLayer != IntPtr.Zero)
       {
