@@ -372,8 +372,14 @@ namespace RuntimeCoreNet
             switch (propertyName)
             {
                 case "SpatialReference":
-                    // A spatial reference change only re-queues the flush; graphics already shown
-                    // are not marked as changed here.
+                    // A spatial reference change marks every displayed graphic's geometry as
+                    // changed, so the flush resends it in the new spatial reference.
+                    foreach (Graphic g in m_displayedGraphics.Graphics)
+                    {
+                        CoreGraphicChangeType pending;
+                        m_pendingChanges.TryGetValue(g, out pending);
+                        m_pendingChanges[g] = pending | CoreGraphicChangeType.Geometry;
+                    }
                     View.RegisterBatchAction(UpdatePendingGraphics);
                     break;
                 case "Extent":
