@@ -138,7 +138,7 @@ namespace RuntimeCoreNet
 
     [DllImport("RuntimeCoreNETDesktop.dll", EntryPoint = "KmlNodeGetPopupLocation")]
     [return: MarshalAs(UnmanagedType.I1)]
-    internal static extern bool KmlNodeGetPopupLocation(IntPtr pKmlNode, out bool hasPopupLocation, out CoreCoordinate3D point3D, out bool isAbsolute);
+    internal static extern bool KmlNodeGetPopupLocation(IntPtr pKmlNode, [MarshalAs(UnmanagedType.U1)] out bool hasPopupLocation, out CoreCoordinate3D point3D, [MarshalAs(UnmanagedType.U1)] out bool isAbsolute);
 
     [DllImport("RuntimeCoreNETDesktop.dll", EntryPoint = "KmlNodeGetType")]
     [return: MarshalAs(UnmanagedType.I1)]
