@@ -288,7 +288,8 @@ namespace RuntimeCoreNet
           for (int i = 0; i < intervalCount; i++)
           {
             var first = ParseKmlTimeString(reader.ReadUTF8String());
-            var second = ParseKmlTimeString(reader.ReadUTF8String());
+            var endText = reader.ReadUTF8String();
+            var second = String.IsNullOrWhiteSpace(endText) ? System.DateTime.SpecifyKind(System.DateTime.MaxValue, DateTimeKind.Utc) : ParseKmlTimeString(endText);
 
             TimeIntervals.Add(new Esri.ArcGISRuntime.Data.TimeExtent(first, second));
           }
@@ -338,8 +339,8 @@ namespace RuntimeCoreNet
 
       private static System.DateTime ParseKmlTimeString(string kml)
       {
-        // Blank input maps to DateTime.MinValue, so an open-ended interval start or end compares
-        // as the earliest possible time.
+        // Blank input maps to DateTime.MinValue, so an open-ended interval start compares as the
+        // earliest possible time; the caller maps a blank end to DateTime.MaxValue instead.
         if (String.IsNullOrWhiteSpace(kml)) return System.DateTime.MinValue;
 
         string datePart = String.Empty, timePart = String.Empty;
