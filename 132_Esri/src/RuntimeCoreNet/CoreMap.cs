@@ -1007,6 +1007,8 @@ namespace RuntimeCoreNet
         /// </summary>
         internal void SetGrid(CoreGridType type, CoreGridLevelStyle[] levels, int levelCount, CoreGridProperty[] properties)
         {
+            if (m_NativeMap == IntPtr.Zero) return;
+
             string fontName = string.Empty;
 
             string fontInfo = Esri.ArcGISRuntime.Properties.Resources.GetString("MapGrid_LabelFaceName");
