@@ -120,6 +120,11 @@ namespace RuntimeCoreNet
 
 		~CoreRasterSource()
 		{
+			if (_pNativeRasterSource != IntPtr.Zero)
+			{
+				CoreRasterSource_Dispose(_pNativeRasterSource);
+				_pNativeRasterSource = IntPtr.Zero;
+			}
 		}
 
 	}
