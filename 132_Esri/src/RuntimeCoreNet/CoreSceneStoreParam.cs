@@ -210,12 +210,13 @@ namespace RuntimeCoreNet
             var encoding = (string)info.Store.TextureEncoding;
             // Strips the MIME prefix, hyphens and dots before parsing. For example, "image/jpeg"
             // becomes "jpeg", which parses case-insensitively to JPEG. A blank result maps to
-            // None.
+            // None; a name matching no member is skipped.
             encoding = encoding.Replace("image/", string.Empty).Replace("-", string.Empty).Replace(".", string.Empty);
-            var et = !string.IsNullOrWhiteSpace(encoding)
-                       ? (ImageEncoding)Enum.Parse(typeof(ImageEncoding), encoding, true)
-                       : ImageEncoding.None;
-            texencodings.Add(et);
+            ImageEncoding et;
+            if (string.IsNullOrWhiteSpace(encoding))
+              texencodings.Add(ImageEncoding.None);
+            else if (Enum.TryParse(encoding, true, out et))
+              texencodings.Add(et);
           }
           else if (info.Store.TextureEncoding is IEnumerable<object>)
           {
@@ -226,9 +227,12 @@ namespace RuntimeCoreNet
               // strings give the same name on every machine.
               var encoding = Convert.ToString(encodingobj, CultureInfo.InvariantCulture);
               encoding = encoding.Replace("image/", string.Empty).Replace("-", string.Empty).Replace(".", string.Empty);
-              var et = !string.IsNullOrWhiteSpace(encoding)
-                         ? (ImageEncoding)Enum.Parse(typeof(ImageEncoding), encoding, true)
-                         : ImageEncoding.None;
+              // An entry whose name matches no member is skipped, so the other entries still apply.
+              ImageEncoding et;
+              if (string.IsNullOrWhiteSpace(encoding))
+                et = ImageEncoding.None;
+              else if (!Enum.TryParse(encoding, true, out et))
+                continue;
               texencodings.Add(et);
             }
 
