@@ -311,7 +311,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // collected.
             if (target != null && target._weakKeyPortalCreatedCallback != null && target._weakKeyPortalCreatedCallback.TryGetTarget(out var __callback))
             {
-                __callback.PortalCreated(__result_portal);
+                try
+                {
+                    __callback.PortalCreated(__result_portal);
+                }
+                catch (global::System.Exception)
+                {
+                    // Exceptions must not cross back into native code.
+                }
             }
             else
             {
