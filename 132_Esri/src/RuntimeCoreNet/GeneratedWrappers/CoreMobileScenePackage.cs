@@ -541,7 +541,7 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
             var weakCallback = new System.WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
             _weakDoneLoadingCallback = weakCallback;
             InitWeakThisHandle();
-            targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_strongDisposerHandle);
+            targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
         }
         else
         {
@@ -570,7 +570,7 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
             var weakCallback = new System.WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
             _weakLoadStatusChangedCallback = weakCallback;
             InitWeakThisHandle();
-            targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_strongDisposerHandle);
+            targetHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(_weakThisHandle);
         }
         else
         {
