@@ -335,7 +335,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Exceptions must not escape this call. An exception leaving an
                 // UnmanagedCallersOnly method ends the process, and EndCallback would never run.
-                callback.FullTimeExtentChanged();
+                try
+                {
+                    callback.FullTimeExtentChanged();
+                }
+                catch (Exception)
+                {
+                }
             }
 
             // Keeps the layer reachable until the listener has returned.
