@@ -75,10 +75,10 @@ namespace RuntimeCoreNet
             cancellationToken.Register(() =>
             {
                 if (m_hitTestRequest == IntPtr.Zero) { return; }
-                Interop.HandleException(HitTestRequestCancel(m_hitTestRequest));
-                // The flag is set only after the native cancel, and the completion callback reads
+                // The flag is set before the native cancel, and the completion callback reads
                 // it to choose between a cancelled task and results.
                 wasCancelled = true;
+                Interop.HandleException(HitTestRequestCancel(m_hitTestRequest));
             });
 
             HitTestComplete onHitTest = null;
@@ -90,10 +90,17 @@ namespace RuntimeCoreNet
                 }
                 else
                 {
-                    NativeByteBuffer hitResults;
-                    Interop.HandleException(HitTestRequestGetResults(m_hitTestRequest, out hitResults));
-                    long[] longs = hitResults.GetLongs();
-                    ResultsTCS.TrySetResult(longs);
+                    try
+                    {
+                        NativeByteBuffer hitResults;
+                        Interop.HandleException(HitTestRequestGetResults(m_hitTestRequest, out hitResults));
+                        long[] longs = hitResults.GetLongs();
+                        ResultsTCS.TrySetResult(longs);
+                    }
+                    catch (Exception ex)
+                    {
+                        ResultsTCS.TrySetException(ex);
+                    }
                 }
                 // The native request is released on every completion path, then the handle is
                 // zeroed so a later cancel does nothing.
