@@ -61,7 +61,8 @@ namespace Windows.Devices.Geolocation
             {
                 // The error is read from the operation's ErrorCode property and must be an
                 // Exception.
-                tcs.TrySetException(WinRTType.GetProperty("ErrorCode")?.GetValue(this.instance) as Exception ?? throw new AccessViolationException());
+                PropertyInfo errorProp = WinRTType.GetProperty("ErrorCode") ?? Array.Find(WinRTType.GetInterfaces(), i => i.GetProperty("ErrorCode") != null)?.GetProperty("ErrorCode");
+                tcs.TrySetException(errorProp?.GetValue(this.instance) as Exception ?? new AccessViolationException());
                 return;
             }
 
