@@ -14,12 +14,12 @@ namespace Windows.Storage.Streams
         internal static Type WinRTType { get; } = Type.GetType("Windows.Storage.Streams.DataReader, Windows, ContentType=WindowsRuntime");
 
         /// <summary>
-        /// Unlike the members below, this and ReadByteMethodInfo dereference WinRTType without a
-        /// null check, so touching DataReader without the runtime fails in the type initializer.
+        /// Like the members below, this and ReadByteMethodInfo are null when the runtime API is
+        /// not present.
         /// </summary>
-        private static MethodInfo FromBufferMethodInfo { get; } = WinRTType.GetTypeInfo().GetMethod("FromBuffer", new[] { IBuffer.WinRTType });
+        private static MethodInfo FromBufferMethodInfo { get; } = WinRTType?.GetTypeInfo().GetMethod("FromBuffer", new[] { IBuffer.WinRTType });
 
-        private static MethodInfo ReadByteMethodInfo { get; } = WinRTType.GetTypeInfo().GetMethod("ReadByte", new Type[0]);
+        private static MethodInfo ReadByteMethodInfo { get; } = WinRTType?.GetTypeInfo().GetMethod("ReadByte", new Type[0]);
 
         private static MethodInfo ReadInt16MethodInfo { get; } = WinRTType?.GetTypeInfo().GetMethod("ReadInt16", new Type[0]);
 
