@@ -1358,7 +1358,7 @@ namespace ESRI.Production.Engine.BaseClasses
                         if (ipProperty.Source == null)
                             ipProperty.Source = new FBGeometrySourceProperties();
 
-                        ipProperty.Source.SourceDataset = ((IDataset)(m_ipCurrentTarget)).FullName as IName;
+                        ipProperty.Source.SourceDataset = ((IDataset)(ipNewFeature.Class)).FullName as IName;
                         ipProperty.Source.OID = ipNewFeature.OID;
                     }
 
