@@ -805,7 +805,10 @@ namespace ESRI.Production.Engine
 			set
 			{
 				m_nAnchorPoint = value;
-				((IElementProperties3)m_ipGroupElement).AnchorPoint = value;
+				if (m_ipGroupElement != null)
+				{
+					((IElementProperties3)m_ipGroupElement).AnchorPoint = value;
+				}
 				((IElementProperties3)m_ipRectangleElement).AnchorPoint = value;
 			}
 			get
@@ -982,8 +985,8 @@ namespace ESRI.Production.Engine
 					m_nAnchorPoint = (esriAnchorPointEnum)m_oPersistStreamHelper.ReadInt32(pstm);
 
 					// Version 2 stored no geometry, so it is recovered from the group, or from the
-					// rectangle when the group's geometry is empty. The build geometry is the same
-					// instance, unrotated by the stored angle, and those streams are treated as
+					// rectangle when the group's geometry is empty. The build geometry is a copy of
+					// it, unrotated by the stored angle, and those streams are treated as
 					// being in inches.
 					m_ipGeometry = ((IElement)m_ipGroupElement).Geometry;
 					if (m_ipGeometry.IsEmpty == true)
@@ -991,7 +994,7 @@ namespace ESRI.Production.Engine
 						m_ipGeometry = ((IElement)m_ipRectangleElement).Geometry;
 					}
 
-					m_ipBuildGeometry = m_ipGeometry;
+					m_ipBuildGeometry = ((IClone)m_ipGeometry).Clone() as IGeometry;
 					if (m_dRotationAngle != 0 && !m_ipBuildGeometry.IsEmpty)
 					{
 						((ITransform2D)m_ipBuildGeometry).Rotate(((IArea)m_ipBuildGeometry.Envelope).Centroid, -1 * m_dRotationAngle);
