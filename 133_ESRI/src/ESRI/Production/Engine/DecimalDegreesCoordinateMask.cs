@@ -284,8 +284,16 @@ namespace ESRI.Production.Engine
                     }
                     double dblMaxValue = propMgr.GetLongProperty("PLTS Foundation Settings", "Latitude Maximum");
 
-                    // The hemisphere letter is cut off but never used, so the range check sees
-                    // only the unsigned value.
+                    // The hemisphere letter gives the sign: S is negative, N is positive, any
+                    // other letter is rejected.
+                    if (strCardinalDirection.ToUpper() == "S")
+                    {
+                        dblCoordinateValue = -dblCoordinateValue;
+                    }
+                    else if (strCardinalDirection.ToUpper() != "N")
+                    {
+                        return false;
+                    }
                     if ((dblCoordinateValue > dblMaxValue) || (dblCoordinateValue < dblMinValue))
                     {
                         return false;
@@ -304,6 +312,14 @@ namespace ESRI.Production.Engine
                         propMgr.SetLongProperty("PLTS Foundation Settings", "Longitude Maximum", 180);
                     }
                     double dblMaxValue = propMgr.GetLongProperty("PLTS Foundation Settings", "Longitude Maximum");
+                    if (strCardinalDirection.ToUpper() == "W")
+                    {
+                        dblCoordinateValue = -dblCoordinateValue;
+                    }
+                    else if (strCardinalDirection.ToUpper() != "E")
+                    {
+                        return false;
+                    }
                     if ((dblCoordinateValue > dblMaxValue) || (dblCoordinateValue < dblMinValue))
                     {
                         return false;
