@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace ESRI.Production.Engine
 {
@@ -44,8 +45,10 @@ namespace ESRI.Production.Engine
             string strSecondMask = m_strSecondsMask;
             if (Precision != 0)
             {
-                strSecondMask = m_DecimalSeparator + strSecondMask;
+                strSecondMask = "." + strSecondMask;
             }
+            NumberFormatInfo nfi = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
+            nfi.NumberDecimalSeparator = m_DecimalSeparator.ToString();
             // Turns "#" placeholders into "0" so ToString pads to exactly Precision decimals.
             strSecondMask = strSecondMask.Replace("#", "0");
             if (CoordinateType == pltsCoordinateType.pltsLatitude)
@@ -81,12 +84,12 @@ namespace ESRI.Production.Engine
                 {
                     // Example: -33.5 latitude, precision 2, "." separator, gives "33.50°S"; whole
                     // degrees pad to 2 digits for latitude, 3 for longitude.
-                    m_strMaskedValue = dblDecimalDegrees.ToString("00" + strSecondMask) +
+                    m_strMaskedValue = dblDecimalDegrees.ToString("00" + strSecondMask, nfi) +
                         "°" + strCardinalDirection;
                 }
                 else
                 {
-                    m_strMaskedValue = dblDecimalDegrees.ToString("000" + strSecondMask) +
+                    m_strMaskedValue = dblDecimalDegrees.ToString("000" + strSecondMask, nfi) +
                         "°" + strCardinalDirection;
                 }
             }
