@@ -584,12 +584,8 @@ namespace ESRI.Production.Engine
                     // Cloning keeps the geometry type and its properties, such as the spatial
                     // reference, while the points are rebuilt below.
                     IPointCollection results = (IPointCollection)((IClone)ipInputCollection).Clone();
-                    // Empties the clone so the shifted points can be added in their original
-                    // order.
-                    results.RemovePoints(0, ipInputCollection.PointCount);
-                    // Type.Missing for both "before" and "after" makes AddPoint put each point at
-                    // the end.
-                    object o = System.Type.Missing;
+                    // The clone keeps the input's parts and rings, so each shifted point replaces
+                    // the one at the same index.
                     IPoint ipPoint = null;
                     for (int i = 0; i < ipInputCollection.PointCount; i++)
                     {
@@ -597,9 +593,9 @@ namespace ESRI.Production.Engine
                         // point as it lies in the input collection.
                         ipPoint = ipInputCollection.get_Point(i);
                         ipPoint = Geometry_TranslatePoint(ipPoint, dblXShift, dblYShift);
-                        // The point is added to the clone in the same order, giving the same count
-                        // as the input.
-                        results.AddPoint(ipPoint, ref o, ref o);
+                        // The point replaces the one at the same index in the clone, giving the
+                        // same count and parts as the input.
+                        results.UpdatePoint(i, ipPoint);
                     }
                     ICurve  ipCurve=null;
                     // For curves, the end points are set again from the input curve so the clone
