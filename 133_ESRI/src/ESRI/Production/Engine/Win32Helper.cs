@@ -35,11 +35,14 @@ namespace ESRI.Production.Engine
         [DllImport("kernel32.dll", SetLastError=true)]
         private static extern uint GetLastError();
 
-        [DllImport("kernel32.dll", SetLastError = true)]
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern uint FormatMessage(
-            uint uintFlags, ref IntPtr pMessageSource, uint uintMessageID, 
-            uint uintLanguageID, out string strMessage, uint uintMaxMessageSize, 
-            ref IntPtr pArguments);
+            uint uintFlags, IntPtr pMessageSource, uint uintMessageID, 
+            uint uintLanguageID, out IntPtr pBuffer, uint uintMaxMessageSize, 
+            IntPtr pArguments);
+
+        [DllImport("kernel32.dll")]
+        private static extern IntPtr LocalFree(IntPtr hMem);
 
         #endregion
 
@@ -63,7 +66,7 @@ namespace ESRI.Production.Engine
         public static String GetLastWin32Error()
         {
             // Get the Last - Error code from MicroSoft
-            uint uintLastError = GetLastError();
+            uint uintLastError = (uint) Marshal.GetLastWin32Error();
 
             // ALLOCATE_BUFFER makes the system allocate the message buffer. IGNORE_INSERTS leaves
             // %1 style placeholders unexpanded, and FROM_SYSTEM looks the code up in the system
@@ -82,7 +85,12 @@ namespace ESRI.Production.Engine
                 // The result stays empty if FormatMessage writes nothing.
                 strOSMessage = "";
 
-                FormatMessage(uintFormatFlags, ref pLocalMemory, uintLastError, 0, out strOSMessage, (uint) strOSMessage.Length, ref pLocalMemory);
+                uint uintLength = FormatMessage(uintFormatFlags, IntPtr.Zero, uintLastError, 0, out pLocalMemory, 0, IntPtr.Zero);
+                if (uintLength != 0)
+                {
+                    strOSMessage = Marshal.PtrToStringUni(pLocalMemory, (int) uintLength);
+                    LocalFree(pLocalMemory);
+                }
 
             return strOSMessage;
         }
