@@ -159,8 +159,9 @@ namespace System.Windows.Forms
         return true;
       else if (ipLayer is IFeatureLayer)
       {
-        // Reads FeatureClass without a null check, so a feature layer with a broken data source
-        // makes this throw.
+        // A feature layer with a broken data source has no FeatureClass, so it does not match.
+        if ((ipLayer as IFeatureLayer).FeatureClass == null)
+          return false;
         esriGeometryType oGeomType = (ipLayer as IFeatureLayer).FeatureClass.ShapeType;
         ESRI.ArcGIS.Geodatabase.esriFeatureType oFeatureType = (ipLayer as IFeatureLayer).FeatureClass.FeatureType;
 
