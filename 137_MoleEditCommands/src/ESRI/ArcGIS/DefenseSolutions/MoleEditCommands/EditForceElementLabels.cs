@@ -86,9 +86,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands {
 			txtProperty[13].Text = getPropertyValue("IFFSIF");
 			
 			string direction = getPropertyValue("Direction");
-			// Only whole numbers pass this check. A stored direction such as "45.5" is shown as an
-			// empty box.
-			if (IsNumeric(direction))
+			// Any number passes this check, so a stored direction such as "45.5" is shown as is.
+			double dirValue;
+			if (double.TryParse(direction, out dirValue))
 			{
 				// -999 is the stored marker for "no direction" and is displayed as an empty box.
 				if (System.Convert.ToDouble(direction) == - 999)
@@ -97,6 +97,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands {
 				}
 				else
 				{
+					txtProperty[14].Tag = direction;
 					txtProperty[14].Text = direction.ToString();
 				}
 			}
@@ -231,6 +232,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands {
 						else if (IsNumeric(txtProperty[14].Text))
 						{
 							ps.SetProperty("Direction", txtProperty[14].Text);
+							txtProperty[14].Tag = txtProperty[14].Text;
 						}
 						else
 						{
