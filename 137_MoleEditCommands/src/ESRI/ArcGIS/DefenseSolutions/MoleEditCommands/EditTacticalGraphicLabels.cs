@@ -569,7 +569,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
             {
                 string propName = this.txtProperty[j].Tag as string;
                 string str3 = this.getPropertyValue(propName);
+                this.txtProperty[j].TextChanged -= new EventHandler(this._txtProperty_4_7_TextChanged);
                 this.txtProperty[j].Text = str3;
+                this.txtProperty[j].TextChanged += new EventHandler(this._txtProperty_4_7_TextChanged);
             }
             try
             {
