@@ -32,11 +32,10 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
         Special_Forces = 70,
         Other = 88,
         /// <summary>
-        /// Unknown shares 85 with Sea_Subsurface, and Special_Forces, Combat_Service_Support and
-        /// General_Maneuver also share values, so converting a code letter back to a name cannot
-        /// tell them apart.
+        /// Special_Forces, Combat_Service_Support and General_Maneuver share values with other
+        /// members, so converting a code letter back to a name cannot tell them apart.
         /// </summary>
-        Unknown = 85,
+        Unknown = 90,
         Control_Measures = 67,
         Fire_Support = 70,
         General_Maneuver = 71,
