@@ -264,7 +264,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
                 return aRetGeom;
 
             // now add points per requested quantities
-            for (int i = 0; i < maxPts; i++)
+            for (int i = 0; i < maxPts && i < theTemplatePoints.Length && theTemplatePoints[i] != null; i++)
             {
                 // Points are taken in template order, so a count of 3 uses only the first three
                 // template points.
