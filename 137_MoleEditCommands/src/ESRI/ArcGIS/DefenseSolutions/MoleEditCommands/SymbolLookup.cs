@@ -399,7 +399,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
 
         /// <summary>
         /// HierarchyCode holds symNumericHierarchy for units and the graphic's Name for graphics.
-        /// Only the query is uppercased, so only stored values without lowercase letters can match.
+        /// Both sides are uppercased, so the match ignores case.
         /// A null code throws.
         /// </summary>
         public static SymbolLookup FindSymbolByHierarchyCode(string hierarchyCode)
@@ -415,7 +415,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands
                 while (enumerator.MoveNext())
                 {
                     lookup = enumerator.Value as SymbolLookup;
-                    if (lookup.HierarchyCode == desiredheirarchyCode)
+                    if (lookup.HierarchyCode != null && lookup.HierarchyCode.ToUpper() == desiredheirarchyCode)
                     {
                         bFoundIt = true;
                         break;
