@@ -115,6 +115,18 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
       get;
     }
 
+    [DispId(1610678276)]
+    bool UsesRelativePath 
+    {
+      get;
+    }
+
+    [DispId(1610678277)]
+    bool IsDirty 
+    {
+      get;
+    }
+
     [DispId(1610678278)]
     ISpatialReference SpatialReference 
     {
@@ -126,6 +138,26 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
     IEnvelope Extent 
     {
       [return: MarshalAs(UnmanagedType.Interface)] 
+      get;
+    }
+
+    [DispId(1610678280)]
+    int FileCount 
+    {
+      get;
+    }
+
+    [IndexerName("File")]
+    [DispId(1610678281)]
+    ILasFile this[[In] int Index] 
+    {
+      [return: MarshalAs(UnmanagedType.Interface)] 
+      get;
+    }
+
+    [DispId(1610678282)]
+    int SurfaceConstraintCount 
+    {
       get;
     }
 
@@ -141,102 +173,7 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
     /// position.
     /// </summary>
     void GetSurfaceConstraintIndexFromID([In] [MarshalAs(UnmanagedType.Interface)] UID pGuid, out int pIndex);
-    [return: MarshalAs(UnmanagedType.Interface)] ILasStatistics GetStatistics();
-    [return: MarshalAs(UnmanagedType.Interface)] ILasSurface CreateDynamicSurface();
-    /// <summary>
-    /// FileIndex picks one member file to write to newFileName; bProject decides whether points are
-    /// projected into pNewSpatialReference, and bDropVLRs leaves variable length records out of the
-    /// output.
-    /// </summary>
-    void Export([In] [MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel, [In] int FileIndex, [In] [MarshalAs(UnmanagedType.Interface)] ILasPointFilter pFilter, [In] [MarshalAs(UnmanagedType.BStr)] string newFileName, [In] [MarshalAs(UnmanagedType.Interface)] ISpatialReference pNewSpatialReference, [In] bool bProject, [In] bool bDropVLRs);
-  }
-  #endregion
 
-  #region ILasDataset2 interface
-  [ComImport]
-  [Guid("3AF8A856-B6C2-41E4-8B51-8AC0E8777087")]
-  [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
-  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-  public interface ILasDataset2 : ILasDataset
-  {
-    /// <summary>
-    /// The redeclared base members must keep the exact order and signatures of ILasDataset so that
-    /// slots stay aligned; the members added here slot in among them by their dispatch ids.
-    /// </summary>
-    new void SetEmpty();
-    new void Init([In] [MarshalAs(UnmanagedType.BStr)] string Name);
-    new void SaveAs([In] [MarshalAs(UnmanagedType.BStr)] string Name, [In] bool bOverWrite);
-
-    [DispId(1610678275)]
-    new string Name 
-    {
-      [return: MarshalAs(UnmanagedType.BStr)] 
-      get;
-    }
-
-    /// <summary>
-    /// Added members take the unused dispatch ids 1610678276 and 1610678277 that fall between Name
-    /// and SpatialReference, so ids stay unique across the inheritance chain.
-    /// </summary>
-    [DispId(1610678276)]
-    bool UsesRelativePath 
-    {
-      get;
-    }
-
-    [DispId(1610678277)]
-    bool IsDirty 
-    {
-      get;
-    }
-
-    [DispId(1610678278)]
-    new ISpatialReference SpatialReference 
-    {
-      [return: MarshalAs(UnmanagedType.Interface)] 
-      get;
-    }
-
-    [DispId(1610678279)]
-    new IEnvelope Extent 
-    {
-      [return: MarshalAs(UnmanagedType.Interface)] 
-      get;
-    }
-
-    [DispId(1610678280)]
-    int FileCount 
-    {
-      get;
-    }
-
-    /// <summary>
-    /// IndexerName makes the indexer appear to COM and other languages as a property named File
-    /// rather than Item; the index is an int position into the dataset's files.
-    /// </summary>
-    [IndexerName("File")]
-    [DispId(1610678281)]
-    ILasFile this[[In] int Index] 
-    {
-      [return: MarshalAs(UnmanagedType.Interface)] 
-      get;
-    }
-
-    [DispId(1610678282)]
-    int SurfaceConstraintCount 
-    {
-      get;
-    }
-
-    new void GetSurfaceConstraint([In] int Index, [MarshalAs(UnmanagedType.Interface)] out IFeatureClass ppClass, [MarshalAs(UnmanagedType.Interface)] out IField ppHeightField, [MarshalAs(UnmanagedType.Interface)] out IField ppTagField, out esriTinSurfaceType pType);
-    new void GetSurfaceConstraintName([In] int Index, [MarshalAs(UnmanagedType.Interface)] out IFeatureClassName ppName, [MarshalAs(UnmanagedType.BStr)] out string pHeightField, [MarshalAs(UnmanagedType.BStr)] out string pTagField, out esriTinSurfaceType pType);
-    new void GetSurfaceConstraintID([In] int Index, [MarshalAs(UnmanagedType.Interface)] out UID ppGuid);
-    new void GetSurfaceConstraintIndexFromID([In] [MarshalAs(UnmanagedType.Interface)] UID pGuid, out int pIndex);
-
-    /// <summary>
-    /// Point count and byte size are exposed as double rather than int, so totals beyond the 32-bit
-    /// range can still be returned.
-    /// </summary>
     [DispId(1610678287)]
     double PointCount 
     {
@@ -257,6 +194,126 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 
     [DispId(1610678290)]
     bool NeedsUpdateStatistics 
+    {
+      get;
+    }
+
+    [return: MarshalAs(UnmanagedType.Interface)] ILasStatistics GetStatistics();
+    [return: MarshalAs(UnmanagedType.Interface)] ILasSurface CreateDynamicSurface();
+    /// <summary>
+    /// FileIndex picks one member file to write to newFileName; bProject decides whether points are
+    /// projected into pNewSpatialReference, and bDropVLRs leaves variable length records out of the
+    /// output.
+    /// </summary>
+    void Export([In] [MarshalAs(UnmanagedType.Interface)] ITrackCancel pTrackCancel, [In] int FileIndex, [In] [MarshalAs(UnmanagedType.Interface)] ILasPointFilter pFilter, [In] [MarshalAs(UnmanagedType.BStr)] string newFileName, [In] [MarshalAs(UnmanagedType.Interface)] ISpatialReference pNewSpatialReference, [In] bool bProject, [In] bool bDropVLRs);
+  }
+  #endregion
+
+  #region ILasDataset2 interface
+  [ComImport]
+  [Guid("3AF8A856-B6C2-41E4-8B51-8AC0E8777087")]
+  [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  public interface ILasDataset2 : ILasDataset
+  {
+    /// <summary>
+    /// The redeclared base members must keep the exact order and signatures of ILasDataset so that
+    /// slots stay aligned; the only member added here is Rearrange, which comes last.
+    /// </summary>
+    new void SetEmpty();
+    new void Init([In] [MarshalAs(UnmanagedType.BStr)] string Name);
+    new void SaveAs([In] [MarshalAs(UnmanagedType.BStr)] string Name, [In] bool bOverWrite);
+
+    [DispId(1610678275)]
+    new string Name 
+    {
+      [return: MarshalAs(UnmanagedType.BStr)] 
+      get;
+    }
+
+    /// <summary>
+    /// These members keep the same dispatch ids as in ILasDataset, so ids stay consistent across
+    /// the inheritance chain.
+    /// </summary>
+    [DispId(1610678276)]
+    new bool UsesRelativePath 
+    {
+      get;
+    }
+
+    [DispId(1610678277)]
+    new bool IsDirty 
+    {
+      get;
+    }
+
+    [DispId(1610678278)]
+    new ISpatialReference SpatialReference 
+    {
+      [return: MarshalAs(UnmanagedType.Interface)] 
+      get;
+    }
+
+    [DispId(1610678279)]
+    new IEnvelope Extent 
+    {
+      [return: MarshalAs(UnmanagedType.Interface)] 
+      get;
+    }
+
+    [DispId(1610678280)]
+    new int FileCount 
+    {
+      get;
+    }
+
+    /// <summary>
+    /// IndexerName makes the indexer appear to COM and other languages as a property named File
+    /// rather than Item; the index is an int position into the dataset's files.
+    /// </summary>
+    [IndexerName("File")]
+    [DispId(1610678281)]
+    new ILasFile this[[In] int Index] 
+    {
+      [return: MarshalAs(UnmanagedType.Interface)] 
+      get;
+    }
+
+    [DispId(1610678282)]
+    new int SurfaceConstraintCount 
+    {
+      get;
+    }
+
+    new void GetSurfaceConstraint([In] int Index, [MarshalAs(UnmanagedType.Interface)] out IFeatureClass ppClass, [MarshalAs(UnmanagedType.Interface)] out IField ppHeightField, [MarshalAs(UnmanagedType.Interface)] out IField ppTagField, out esriTinSurfaceType pType);
+    new void GetSurfaceConstraintName([In] int Index, [MarshalAs(UnmanagedType.Interface)] out IFeatureClassName ppName, [MarshalAs(UnmanagedType.BStr)] out string pHeightField, [MarshalAs(UnmanagedType.BStr)] out string pTagField, out esriTinSurfaceType pType);
+    new void GetSurfaceConstraintID([In] int Index, [MarshalAs(UnmanagedType.Interface)] out UID ppGuid);
+    new void GetSurfaceConstraintIndexFromID([In] [MarshalAs(UnmanagedType.Interface)] UID pGuid, out int pIndex);
+
+    /// <summary>
+    /// Point count and byte size are exposed as double rather than int, so totals beyond the 32-bit
+    /// range can still be returned.
+    /// </summary>
+    [DispId(1610678287)]
+    new double PointCount 
+    {
+      get;
+    }
+
+    [DispId(1610678288)]
+    new double SizeInBytes 
+    {
+      get;
+    }
+
+    [DispId(1610678289)]
+    new bool HasStatistics 
+    {
+      get;
+    }
+
+    [DispId(1610678290)]
+    new bool NeedsUpdateStatistics 
     {
       get;
     }

@@ -172,6 +172,18 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 			get;
 		}
 
+		extern bool ILasDataset.UsesRelativePath
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern bool ILasDataset.IsDirty
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		extern Geometry.ISpatialReference ILasDataset.SpatialReference
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -183,6 +195,25 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern int ILasDataset.FileCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern ILasFile ILasDataset.this[[In] int Index]
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern int ILasDataset.SurfaceConstraintCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 
@@ -210,6 +241,30 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void GetSurfaceConstraintIndexFromID([In] [MarshalAs(UnmanagedType.Interface)] esriSystem.UID pGuid, out int pIndex);
+
+		extern double ILasDataset.PointCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern double ILasDataset.SizeInBytes
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern bool ILasDataset.HasStatistics
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern bool ILasDataset.NeedsUpdateStatistics
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
