@@ -20,6 +20,11 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
 		void SetSourceDataSpatialReference([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference pSpatialRef);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetEmpty();
+		int MaxShapePointCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void OverwriteMaxShapePointCount([In] int newCount);
 		[MethodImpl(MethodImplOptions.InternalCall)]

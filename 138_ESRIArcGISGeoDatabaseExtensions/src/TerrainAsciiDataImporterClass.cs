@@ -19,6 +19,11 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetEmpty();
 
+        public virtual extern int MaxShapePointCount {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         /// <summary>
         /// Overrides the limit read through MaxShapePointCount, which caps how many points go into
         /// one output shape.

@@ -21,10 +21,14 @@ namespace ESRI.ArcGIS.GeoDatabaseExtensions
         public virtual extern void SetSourceDataSpatialReference([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.ISpatialReference pSpatialRef);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetEmpty();
+        public virtual extern int MaxShapePointCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
         /// <summary>
-        /// Paired with the read-only MaxShapePointCount property, which is reachable only through
-        /// the ITerrainLasDataImporter interface. Changing the limit goes through this method
-        /// rather than a setter.
+        /// Paired with the read-only MaxShapePointCount property above. Changing the limit goes
+        /// through this method rather than a setter.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void OverwriteMaxShapePointCount([In] int newCount);
