@@ -37,9 +37,12 @@ namespace Esri.ArcGISRuntime.Controls
             // The pending navigation task completes with true here and with false on cancel. The
             // IsCompleted check avoids calling SetResult on a finished task, which throws, and the
             // field is cleared in both cases.
-            if((m_viewBaseRef.Target as SceneView).m_currentNavigationTask != null &&!(m_viewBaseRef.Target as SceneView).m_currentNavigationTask.Task.IsCompleted)
-                (m_viewBaseRef.Target as SceneView).m_currentNavigationTask.SetResult(true);
-            (m_viewBaseRef.Target as SceneView).m_currentNavigationTask = null;
+            var sceneView = m_viewBaseRef.Target as SceneView;
+            if (sceneView == null)
+                return;
+            if(sceneView.m_currentNavigationTask != null &&!sceneView.m_currentNavigationTask.Task.IsCompleted)
+                sceneView.m_currentNavigationTask.SetResult(true);
+            sceneView.m_currentNavigationTask = null;
         }
 
         /// <summary>
@@ -49,9 +52,12 @@ namespace Esri.ArcGISRuntime.Controls
         {
             // Cancellation completes the task normally with false rather than faulting or
             // cancelling it.
-            if ((m_viewBaseRef.Target as SceneView).m_currentNavigationTask != null && !(m_viewBaseRef.Target as SceneView).m_currentNavigationTask.Task.IsCompleted)
-                (m_viewBaseRef.Target as SceneView).m_currentNavigationTask.SetResult(false);
-            (m_viewBaseRef.Target as SceneView).m_currentNavigationTask = null;
+            var sceneView = m_viewBaseRef.Target as SceneView;
+            if (sceneView == null)
+                return;
+            if (sceneView.m_currentNavigationTask != null && !sceneView.m_currentNavigationTask.Task.IsCompleted)
+                sceneView.m_currentNavigationTask.SetResult(false);
+            sceneView.m_currentNavigationTask = null;
         }
     }
 }
