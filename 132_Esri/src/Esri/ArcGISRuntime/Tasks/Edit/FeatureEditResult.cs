@@ -139,9 +139,7 @@ namespace Esri.ArcGISRuntime.Tasks.Edit
 
             if (jsonDictionary.ContainsKey("objectId"))
             {
-                // Converted as a 32-bit integer, so an id above Int32.MaxValue throws
-                // OverflowException even though ObjectID is a long.
-                result.ObjectID = Convert.ToInt32(jsonDictionary["objectId"], System.Globalization.CultureInfo.InvariantCulture);
+                result.ObjectID = Convert.ToInt64(jsonDictionary["objectId"], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (jsonDictionary.ContainsKey("globalId"))
