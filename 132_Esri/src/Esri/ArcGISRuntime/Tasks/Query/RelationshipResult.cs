@@ -284,9 +284,7 @@ namespace Esri.ArcGISRuntime.Tasks.Query
                     // Get the object ID
                     if (group.ContainsKey("objectId"))
                     {
-                        // Converted as Int32 although the key is long, so an ID beyond Int32 range
-                        // throws.
-                        objectId = Convert.ToInt32(group["objectId"], CultureInfo.InvariantCulture);
+                        objectId = Convert.ToInt64(group["objectId"], CultureInfo.InvariantCulture);
                     }
 
                     // Add the related records
@@ -344,9 +342,7 @@ namespace Esri.ArcGISRuntime.Tasks.Query
                     // Get the object ID
                     if (group.ContainsKey("objectId"))
                     {
-                        // Converted as Int32 although the key is long, so an ID beyond Int32 range
-                        // throws.
-                        objectId = Convert.ToInt32(group["objectId"], CultureInfo.InvariantCulture);
+                        objectId = Convert.ToInt64(group["objectId"], CultureInfo.InvariantCulture);
                     }
 
                     // Add the related records
