@@ -59,7 +59,7 @@ namespace Esri.ArcGISRuntime.UI
       }
 
       var converter = CultureInfo.InvariantCulture;
-      var parts = text.Split(converter.TextInfo.ListSeparator[0]);
+      var parts = text.Split(new[] { converter.TextInfo.ListSeparator[0] }, 5);
       if (parts.Length != 4 && parts.Length != 5)
       {
         throw new ArgumentException("The text is not of the form XMin,YMin,XMax,YMax[,Wkid].", nameof(text));
