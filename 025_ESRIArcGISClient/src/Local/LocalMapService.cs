@@ -1004,6 +1004,10 @@ namespace ESRI.ArcGIS.Client.Local
         {
             // Workspace definitions are frozen while the service is active and become editable
             // again once it is not, matching the rule enforced by the DynamicWorkspaces setter.
+            if (_dynamicWorkspaces == null)
+            {
+                return;
+            }
             _dynamicWorkspaces.Editable = !IsActive;
             foreach (WorkspaceInfo info in _dynamicWorkspaces)
             {
