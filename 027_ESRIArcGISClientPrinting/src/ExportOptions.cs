@@ -32,7 +32,7 @@ namespace ESRI.ArcGIS.Client.Printing
             set { dpi = value; }
         }
 
-        private Size outputSize;
+        private Size outputSize = Size.Empty;
         /// <summary>
         /// Gets or sets the output web map image size.
         /// Even though the size unit is screen pixel, 
