@@ -202,7 +202,7 @@ namespace Esri.ArcGISRuntime.UI.Controls
       ProjectedAnchorPoint = null;
       // A re-arrange is requested only when the item sits in a MapOverlayPanel and already has a
       // templated child.
-      if (Parent != null && Parent is MapOverlayPanel && VisualTreeHelper.GetChild(this, 0) is FrameworkElement)
+      if (Parent != null && Parent is MapOverlayPanel && VisualTreeHelper.GetChildrenCount(this) > 0 && VisualTreeHelper.GetChild(this, 0) is FrameworkElement)
         ((MapOverlayPanel)Parent).InvalidateArrange();
     }
   }
