@@ -16,6 +16,7 @@ namespace Esri.ArcGISRuntime.Controls
         internal ViewOverlayArrangeParameters(Viewpoint extent, Size size, Point anchor)
         {
             Viewpoint = extent;
+            Scale = extent?.TargetScale ?? double.NaN;
             ViewportSize = size;
             OverlayAnchor = anchor;
         }
