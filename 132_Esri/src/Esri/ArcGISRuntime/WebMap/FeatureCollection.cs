@@ -68,5 +68,12 @@ namespace Esri.ArcGISRuntime.WebMap
         }
       }
     }
+
+    [OnDeserializing]
+    private void OnDeserializing(StreamingContext ctx)
+    {
+      // A missing "showLegend" means the legend is shown.
+      _showLegend = true;
+    }
   }
 }
