@@ -155,8 +155,7 @@ namespace ESRI.ArcGIS.Client.WebMap
         return number.ToString(customFormat, CultureInfo.CurrentCulture);
       }
 
-      // A null value reaches this line and throws.
-      return value.ToString();
+      return value == null ? string.Empty : value.ToString();
     }
     #endregion
 
