@@ -307,6 +307,10 @@ namespace ESRI.ArcGIS.Client.WebMap
       {
         result = value;
       }
+      else if (value is IDictionary<string, object>)
+      {
+        result = (value as IDictionary<string, object>).ToDictionary(kv => kv.Key, kv => GetDictValue(kv.Value));
+      }
       else if (value is IEnumerable)
       {
         // Any collection is written as a list, with each element converted recursively.
