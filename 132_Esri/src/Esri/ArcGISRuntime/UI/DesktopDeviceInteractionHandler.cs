@@ -673,8 +673,8 @@ namespace Esri.ArcGISRuntime.UI
 
         /// <summary>
         /// Returns true when the squared move is larger than a threshold that shrinks as time
-        /// passes: fast early movement is tolerated, slow drift is not. It uses
-        /// TimeSpan.Milliseconds (0 to 999) and integer division. Example: after 50 ms the
+        /// passes: fast early movement is tolerated, slow drift is not. It uses the whole
+        /// elapsed time in milliseconds, truncated to an integer result. Example: after 50 ms the
         /// threshold is 500/50*9 = 90 squared pixels (about 9.5 px), clamped to 9..900.
         /// </summary>
         private bool IsWithinFuzzyTapThreshold(double dx, double dy, TimeSpan time)
@@ -684,10 +684,10 @@ namespace Esri.ArcGISRuntime.UI
             var tapThresholdInMinSquaredPixels = 9;
             var tapThresholdInMaxSquaredPixels = 30 * 30;
             var mouseMoveBasedThreshold = tapThresholdInMinSquaredPixels;
-            if (time.Milliseconds != 0 &&
+            if (time.TotalMilliseconds != 0 &&
                 squaredDist > tapThresholdInMinSquaredPixels)
             {
-                mouseMoveBasedThreshold = 500 / time.Milliseconds * tapThresholdInMinSquaredPixels;
+                mouseMoveBasedThreshold = (int)(500 / time.TotalMilliseconds * tapThresholdInMinSquaredPixels);
                 mouseMoveBasedThreshold = Math.Min(Math.Max(mouseMoveBasedThreshold, tapThresholdInMinSquaredPixels), tapThresholdInMaxSquaredPixels);
             }
 
