@@ -964,8 +964,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (wrapper != null && wrapper._weakFullTimeExtentChangedCallback != null && wrapper._weakFullTimeExtentChangedCallback.TryGetTarget(out delegateHandler))
             {
                 // The handler runs synchronously on whatever thread the native side calls back on.
-                // Nothing is dispatched here.
-                delegateHandler.FullTimeExtentChanged();
+                // Nothing is dispatched here, and no exception may cross back into native code.
+                try
+                {
+                    delegateHandler.FullTimeExtentChanged();
+                }
+                catch (System.Exception)
+                {
+                }
             }
 
             // This keeps the wrapper reachable until the handler has returned.
