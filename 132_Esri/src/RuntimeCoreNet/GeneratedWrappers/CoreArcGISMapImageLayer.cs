@@ -486,8 +486,12 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
       // error. The layer never keeps its subscriber alive.
       if (target._weakFullTimeExtentChangedCallback.TryGetTarget(out __callback)) {
         // This runs inside an UnmanagedCallersOnly method, where an exception that escapes to
-        // native code ends the process. Exceptions from FullTimeExtentChanged are not caught here.
-        __callback.FullTimeExtentChanged();
+        // native code ends the process, so exceptions from FullTimeExtentChanged are caught here.
+        try {
+          __callback.FullTimeExtentChanged();
+        }
+        catch (Exception) {
+        }
       }
     }
     // Keeps the target reachable until the callback and its trace entry have finished.
