@@ -34,7 +34,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 wrapper._weakFullTimeExtentChangedCallback is not null &&
                 wrapper._weakFullTimeExtentChangedCallback.TryGetTarget(out var cb))
             {
-                cb.FullTimeExtentChanged();
+                // An exception must not cross back into native code from this callback.
+                try
+                {
+                    cb.FullTimeExtentChanged();
+                }
+                catch (Exception)
+                {
+                }
             }
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(wrapper);
