@@ -210,8 +210,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // This runs on whatever thread the native side raises the notice from. An
                 // exception escaping a method marked UnmanagedCallersOnly terminates the process,
-                // so implementations must not throw.
-                callback.FullTimeExtentChanged();
+                // so it is caught here.
+                try
+                {
+                    callback.FullTimeExtentChanged();
+                }
+                catch (Exception)
+                {
+                }
             }
             GC.KeepAlive(target);
             InteropTrace.Log.EndCallback(__nativeToken1);
