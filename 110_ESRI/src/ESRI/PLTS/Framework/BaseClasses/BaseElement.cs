@@ -817,7 +817,8 @@ namespace ESRI.PLTS.Framework.BaseClasses
 			set
 			{
 				m_nAnchorPoint = value;
-				((IElementProperties3)m_ipGroupElement).AnchorPoint = value;
+				if (m_ipGroupElement != null)
+					((IElementProperties3)m_ipGroupElement).AnchorPoint = value;
 				((IElementProperties3)m_ipRectangleElement).AnchorPoint = value;
 			}
 		}
@@ -982,7 +983,7 @@ namespace ESRI.PLTS.Framework.BaseClasses
 					if(m_ipGeometry.IsEmpty)
 						m_ipGeometry = ((IElement)m_ipRectangleElement).Geometry;
 
-					m_ipBuildGeometry = m_ipGeometry;
+					m_ipBuildGeometry = (IGeometry)((IClone)m_ipGeometry).Clone();
 
 					if(m_dRotationAngle!=0)
 						((ITransform2D)m_ipBuildGeometry).Rotate(((IArea)m_ipBuildGeometry.Envelope).Centroid,-m_dRotationAngle);
