@@ -285,8 +285,16 @@ namespace ESRI.Reviewer.Engine
                     }
                     double dblMaxValue = propMgr.GetLongProperty("PLTS Foundation Settings", "Latitude Maximum");
 
-                    // The hemisphere letter is cut off but never used, so the range check sees
-                    // only the unsigned value.
+                    // The hemisphere letter gives the sign: S is negative, N is positive, any
+                    // other letter is rejected.
+                    if (strCardinalDirection.ToUpper() == "S")
+                    {
+                        dblCoordinateValue = -dblCoordinateValue;
+                    }
+                    else if (strCardinalDirection.ToUpper() != "N")
+                    {
+                        return false;
+                    }
                     if ((dblCoordinateValue > dblMaxValue) || (dblCoordinateValue < dblMinValue))
                     {
                         return false;
@@ -305,6 +313,14 @@ namespace ESRI.Reviewer.Engine
                         propMgr.SetLongProperty("PLTS Foundation Settings", "Longitude Maximum", 180);
                     }
                     double dblMaxValue = propMgr.GetLongProperty("PLTS Foundation Settings", "Longitude Maximum");
+                    if (strCardinalDirection.ToUpper() == "W")
+                    {
+                        dblCoordinateValue = -dblCoordinateValue;
+                    }
+                    else if (strCardinalDirection.ToUpper() != "E")
+                    {
+                        return false;
+                    }
                     if ((dblCoordinateValue > dblMaxValue) || (dblCoordinateValue < dblMinValue))
                     {
                         return false;
