@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using ESRI.Reviewer.Public.Engine;
 
 namespace ESRI.Reviewer.Engine
@@ -37,12 +38,14 @@ namespace ESRI.Reviewer.Engine
         {
             m_dblDecimalDegrees = dblDecimalDegrees;
             string direction;
-            // The fraction digits follow Precision. With Precision 2 this becomes separator +
-            // "00", so 12.5 renders as "12.50".
+            // The fraction digits follow Precision. With Precision 2 this becomes ".00", the
+            // point shown as the separator, so 12.5 renders as "12.50".
             string formatString = m_strSecondsMask;
             if (Precision != 0)
-                formatString = m_DecimalSeparator + formatString;
+                formatString = "." + formatString;
             formatString = formatString.Replace("#", "0");
+            NumberFormatInfo nfi = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
+            nfi.NumberDecimalSeparator = m_DecimalSeparator.ToString();
 
             if (CoordinateType == revCoordinateType.revCoordinateTypeGeographic)
             {
@@ -72,9 +75,9 @@ namespace ESRI.Reviewer.Engine
             if (!double.IsNaN(m_dblDecimalDegrees))
             {
                 if (CoordinateType == revCoordinateType.revCoordinateTypeGeographic)
-                    m_strMaskedValue = dblDecimalDegrees.ToString("00" + formatString) + "°" + direction;
+                    m_strMaskedValue = dblDecimalDegrees.ToString("00" + formatString, nfi) + "°" + direction;
                 else
-                    m_strMaskedValue = dblDecimalDegrees.ToString("000" + formatString) + "°" + direction;
+                    m_strMaskedValue = dblDecimalDegrees.ToString("000" + formatString, nfi) + "°" + direction;
             }
             else
             {
