@@ -381,7 +381,7 @@ namespace ESRI.Production.Engine
             {
                 RebuildExpressionText();
                 rtfExpressionValue.Text = "Function evaluated successfully.\nResult:\n";
-                var value = m_ipParser.EvaluateExpression(m_ExpressionText, m_strMainFunctionName, m_ipPropertySet, pltsExpressionType.pltsExpressionTypePython);
+                var value = m_ipParser.EvaluateExpression(m_ExpressionText, m_strMainFunctionName, m_ipPropertySet, pltsExpressionType.pltsExptVBScript);
 
                 // If a coded value domain is set, the raw result is shown as {name} of the first
                 // code whose value text matches. With no match, the raw value stays.
