@@ -423,7 +423,12 @@ namespace ESRI.Production.Engine
                 throw new ArgumentException("Invalid expression text");
             };
             String OldStr = "Function ";
-            int nStartSt = this.m_strExpressionText.IndexOf(OldStr) + OldStr.Length;
+            int nStartSt = this.m_strExpressionText.IndexOf(OldStr);
+            if (nStartSt == -1)
+            {
+                throw new ArgumentException("Function Definition Not found.");
+            }
+            nStartSt = nStartSt + OldStr.Length;
             int nEndSt = this.m_strExpressionText.IndexOf("(", nStartSt);
             FuncName = this.m_strExpressionText.Substring(nStartSt, nEndSt
                     - nStartSt);
