@@ -355,7 +355,7 @@ namespace ESRI.PLTS.Framework.Lib
 
         /// <summary>
         /// Takes the text between the first "Function " and the next '('. It is case sensitive and
-        /// needs the trailing space; without a match the search starts at index 8.
+        /// needs the trailing space; without a match it throws.
         /// </summary>
         public string ExtractFirstFunctionName()
         {
@@ -366,7 +366,10 @@ namespace ESRI.PLTS.Framework.Lib
 
             //find the first occurence of the "Function" key word
             string key = "Function ";
-            int startFuncNamePos = m_strExpressionText.IndexOf(key) + key.Length;
+            int startFuncNamePos = m_strExpressionText.IndexOf(key);
+            if (startFuncNamePos == -1)
+                throw new System.ArgumentException("Function Definition Not found.");
+            startFuncNamePos += key.Length;
 
             //find the first occurence of "(" in string
             strFuncName = m_strExpressionText.Substring(startFuncNamePos,
