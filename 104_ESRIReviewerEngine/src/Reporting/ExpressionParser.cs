@@ -514,7 +514,12 @@ namespace ESRI.Reviewer.Engine.Reporting
                 throw new System.ArgumentException("Invalid expression text");
             }
             string start = "Function ";
-            int nStart = m_strExpressionText.IndexOf(start) + start.Length;
+            int nStart = m_strExpressionText.IndexOf(start);
+            if (nStart == -1)
+            {
+                throw new System.ArgumentException("Function Definition Not found.");
+            }
+            nStart += start.Length;
             //Extract the Function Signature.
             String signature = m_strExpressionText.Substring(nStart, 
                 m_strExpressionText.IndexOf("(", nStart) - nStart).Trim();
