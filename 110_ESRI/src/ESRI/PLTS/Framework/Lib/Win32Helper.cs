@@ -35,8 +35,11 @@ namespace ESRI.PLTS.Framework.Lib
 		[DllImport("Kernel32.dll", SetLastError=true)]
 		private static extern uint GetLastError();
 
-		[DllImport("Kernel32.dll", SetLastError=true)]
-		private static extern uint FormatMessage(uint dwFlags, ref IntPtr lpSource, uint dwMessageId, uint dwLanguageId, out string lpBuffer, uint nSize, ref IntPtr Arguments);
+		[DllImport("Kernel32.dll", CharSet=CharSet.Unicode, SetLastError=true)]
+		private static extern uint FormatMessage(uint dwFlags, IntPtr lpSource, uint dwMessageId, uint dwLanguageId, out IntPtr lpBuffer, uint nSize, IntPtr Arguments);
+
+		[DllImport("Kernel32.dll")]
+		private static extern IntPtr LocalFree(IntPtr hMem);
 
 		/// <summary>
 		/// Returns the error string associated with the error number passed in.
@@ -51,13 +54,17 @@ namespace ESRI.PLTS.Framework.Lib
 			uint dwFlags = FORMAT_MESSAGE_ALLOCATE_BUFFER | FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS;
 
 			IntPtr intPtr;
-			intPtr = new IntPtr();
 
 			string errorMessage = "";
 
 			// The buffer size is 0 because, with ALLOCATE_BUFFER, the system chooses the size
-			// itself.
-			FormatMessage( dwFlags, ref intPtr, uintErrorCode, 0, out errorMessage, (uint) errorMessage.Length, ref intPtr );
+			// itself; the buffer it allocates is freed with LocalFree.
+			uint uintLength = FormatMessage( dwFlags, IntPtr.Zero, uintErrorCode, 0, out intPtr, 0, IntPtr.Zero );
+			if (uintLength != 0)
+			{
+				errorMessage = Marshal.PtrToStringUni(intPtr, (int) uintLength);
+				LocalFree(intPtr);
+			}
 
 			return errorMessage;
 		}
@@ -67,9 +74,7 @@ namespace ESRI.PLTS.Framework.Lib
 		/// </summary>
 		public static string GetLastWin32Error()
 		{
-			// The code calls GetLastError directly; the runtime may already have overwritten that
-			// value since the last P/Invoke call.
-			uint dwLastError = GetLastError();
+			uint dwLastError = (uint) Marshal.GetLastWin32Error();
 
 			return GetErrorMessage( dwLastError );
 		}
