@@ -99,7 +99,7 @@ namespace System.Windows.Forms
             }
             else
             {
-                Control ctrlWindow = Control.FromChildHandle(m_oWindow.Handle);
+                Control ctrlWindow = Control.FromHandle(m_oWindow.Handle);
                 Controls.Add(ctrlWindow);
                 m_lblText.Visible = false;
                 // The window is parented to this control before being moved, so position (0,0) is
