@@ -186,7 +186,7 @@ namespace ESRI.Reviewer.Engine.Controls
                     // Controls collection, tell the participant's window to use us as its
                     // parent, and show our test text. If it's a real window, it'll come
                     // up in any case, fill our client area, and actually work like one.
-                    Control oControl = Control.FromChildHandle(m_oWindow.Handle);
+                    Control oControl = Control.FromHandle(m_oWindow.Handle);
                     // The native window is added as a child control before its Parent is set to
                     // our handle; the comment above explains why this order matters.
                     Controls.Add(oControl);
