@@ -25,5 +25,15 @@ namespace ESRI.ArcGIS.Client.Local.Tests
             Assert.Equal(LocalServerStatus.NotInitialized, LocalServer.Status);
             Assert.Empty(LocalServer.Services);
         }
+
+        [Fact]
+        public void AMapServiceWithoutDynamicWorkspacesStartsToTheSameError()
+        {
+            var service = new LocalMapService(@"C:\YOUR_PATH_TO_A_MPK\Map.mpk") { DynamicWorkspaces = null };
+            service.StartAsync(ls => { });
+
+            Assert.Equal(LocalServiceStatus.StartError, service.Status);
+            Assert.IsType<FileNotFoundException>(service.Error);
+        }
     }
 }
