@@ -27,6 +27,16 @@ namespace Esri.ArcGISRuntime.Tests
         }
 
         [Fact]
+        public void QueryObjectIdsAddedThroughTheListInterfaceGiveTheirPosition()
+        {
+            var ids = (System.Collections.IList)new QueryParameters().ObjectIds;
+
+            Assert.Equal(0, ids.Add(5L));
+            Assert.Equal(1, ids.Add(7L));
+            Assert.Equal(7L, ids[1]);
+        }
+
+        [Fact]
         public void QueryObjectIdsRefuseAPositionPastTheEnd()
         {
             var query = new QueryParameters();

@@ -122,6 +122,16 @@ namespace Esri.ArcGISRuntime.Tests
         }
 
         [Fact]
+        public async Task ARequestTooLongForAGetIsPostedToTheAddressAlone()
+        {
+            using var server = new PortalStandIn();
+            var parameters = new Dictionary<string, string> { ["f"] = "json", ["q"] = new string('a', 3000) };
+
+            await new ArcGISHttpClient().GetStringAsync(new Uri(server.Root + "/sharing/rest/portals/self"), parameters);
+            Assert.Equal("POST /portal/sharing/rest/portals/self", server.Requests.Single());
+        }
+
+        [Fact]
         public void UsersAndItemsAreReadByTheirDataContracts()
         {
             var users = JsonSerializer.Deserialize(

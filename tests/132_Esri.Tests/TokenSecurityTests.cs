@@ -167,6 +167,20 @@ namespace Esri.ArcGISRuntime.Tests
         }
 
         [Fact]
+        public async Task ARefreshThatFailsAtOnceReportsItsError()
+        {
+            using var server = new TokenServerStandIn("editor", "s3cret");
+            var credential = new OAuthTokenCredential(new Uri(server.Root + "/rest/services/Parcels/MapServer"), "t0");
+
+            // No OAuth client is configured for the server: the first refresh reads its info and
+            // fails; the second finds the info known and fails before any request, still as a task.
+            await Assert.ThrowsAnyAsync<Exception>(() => credential.RefreshTokenAsync());
+            var refresh = credential.RefreshTokenAsync();
+            Assert.NotNull(refresh);
+            Assert.True(refresh.IsFaulted);
+        }
+
+        [Fact]
         public async Task AWrongPasswordGetsNoToken()
         {
             using var server = new TokenServerStandIn("editor", "s3cret");
