@@ -54,5 +54,29 @@ namespace Esri.ArcGISRuntime.V10.Tests
                 Assert.Equal(512.5, Convert.ToDouble(item.Feature.Attributes["AREA"]));
             }
         }
+
+        [Fact]
+        public async Task ExecuteAsync_SendsAFractionalDpiWithADecimalPointUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var server = new RestServer((path, p) => @"{ ""results"": [] }"))
+                {
+                    var task = new IdentifyTask(new Uri(server.BaseUri, "server/rest/services/Land/MapServer"));
+                    var extent = new Envelope(-100, -50, 100, 50, SpatialReferences.WebMercator);
+                    var parameters = new IdentifyParameters(new MapPoint(5, 5, SpatialReferences.WebMercator), extent, 3, 400, 800, 120.5f);
+
+                    await task.ExecuteAsync(parameters);
+
+                    Assert.Equal("800,400,120.5", server.Requests.Single().Value["imageDisplay"]);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

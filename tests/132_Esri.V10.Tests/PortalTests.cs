@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -77,6 +78,25 @@ namespace Esri.ArcGISRuntime.V10.Tests
                 Assert.Equal(new[] { "One", "Two" }, found.Results.Select(r => r.Title).ToArray());
                 Assert.Equal(new[] { PortalAccess.Organization, PortalAccess.Shared }, found.Results.Select(r => r.Access).ToArray());
                 Assert.All(found.Results, r => Assert.Same(portal, r.ArcGISPortal));
+            }
+        }
+
+        [Fact]
+        public async Task AnUpdatedItem_StillNotifiesItsSubscribers()
+        {
+            using (var server = new RestServer((path, p) => path.EndsWith("/content/users/jdoe/items/abc123") ? "{}"
+                : path.EndsWith("/content/users/jdoe/items/abc123/update") ? @"{ ""success"": true, ""id"": ""abc123"" }" : Answer(path)))
+            {
+                var portal = await ArcGISPortal.CreateAsync(new Uri(server.BaseUri, "portal"));
+                var item = await ArcGISPortalItem.CreateAsync(portal, "abc123");
+                var changed = new List<string>();
+                item.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+                await item.UpdateAsync();
+                item.Title = "Parcels 2014";
+
+                Assert.Contains(server.Requests, r => r.Key == "/portal/sharing/rest/content/users/jdoe/items/abc123/update");
+                Assert.Contains("Title", changed);
             }
         }
 

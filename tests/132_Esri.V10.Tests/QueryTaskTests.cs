@@ -118,6 +118,21 @@ namespace Esri.ArcGISRuntime.V10.Tests
         }
 
         [Fact]
+        public async Task RelationshipQuery_ReadsAGroupWhoseObjectIdIsBeyond32Bits()
+        {
+            const string json = @"{ ""fields"": [ { ""name"": ""OBJECTID"", ""type"": ""esriFieldTypeOID"" } ],
+  ""relatedRecordGroups"": [ { ""objectId"": 3000000000, ""relatedRecords"": [ { ""attributes"": { ""OBJECTID"": 7 } } ] } ] }";
+            using (var server = new RestServer((path, p) => path.EndsWith("/0/queryRelatedRecords") ? json : null))
+            {
+                var task = new QueryTask(new Uri(server.BaseUri, "server/rest/services/Cities/MapServer/0"));
+
+                RelationshipResult result = await task.ExecuteRelationshipQueryAsync(new RelationshipParameters(new long[] { 3000000000 }, 1));
+
+                Assert.Single(result.RelatedRecordGroups[3000000000L]);
+            }
+        }
+
+        [Fact]
         public async Task AnErrorStatus_IsRaisedAsAnHttpError()
         {
             using (var server = new RestServer((path, p) => null))
