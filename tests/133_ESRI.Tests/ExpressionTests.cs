@@ -61,6 +61,39 @@ namespace ESRI.Production.Engine.Tests
         }
 
         [Fact]
+        public void ExpressionBuilderDialog_VerifiesTheVBScriptFunctionItBuilds()
+        {
+            var set = new HostPropertySet();
+            set.AddPropertyByValue("A", 2, "first value");
+            set.AddPropertyByValue("B", 5, "second value");
+
+            using (var dlg = new ExpressionBuilderDialog())
+            {
+                dlg.InitializeParameters(set);
+                string strResult = null;
+                dlg.Shown += delegate
+                {
+                    Field<RichTextBox>(dlg, "txtExpressionBody").Text = "Generate = [A] * [B]\r\nEnd Function";
+                    ((IButtonControl)Field<Control>(dlg, "btnVerify")).PerformClick();
+                    strResult = Field<RichTextBox>(dlg, "rtfExpressionValue").Text;
+                    ((IButtonControl)Field<Control>(dlg, "btnOK")).PerformClick();
+                };
+
+                dlg.ShowDialog();
+                Assert.EndsWith("Result:\n10", strResult);
+            }
+        }
+
+        [Fact]
+        public void ExtractFirstFunctionName_RefusesTextWithoutAFunctionKeyword()
+        {
+            var parser = new ExpressionParser();
+            parser.ExpressionText = "function Generate(a) { return a; }";
+
+            Assert.Throws<ArgumentException>(() => parser.ExtractFirstFunctionName());
+        }
+
+        [Fact]
         public void GetFunctionBody_SkipsACallOfTheMainFunction_BeforeItsDefinition()
         {
             var parser = new ExpressionParser();
