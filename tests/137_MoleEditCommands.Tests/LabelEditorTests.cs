@@ -118,6 +118,50 @@ namespace ESRI.ArcGIS.DefenseSolutions.MoleEditCommands.Tests
         }
 
         [Fact]
+        public void ForceElementDirection_AFractionalOneIsKept_AndTextFallsBackToTheLastNumberShown()
+        {
+            LabelProperties first = new LabelProperties();
+            first.SetProperty("Direction", "45");
+            first.SetProperty("DirectVis", "-1");
+            EditForceElementLabels editor = Show(new EditForceElementLabels());
+            editor.InitializeStateFromPropertySet(first);
+            TextBox direction = Box(editor, "_txtProperty_14");
+
+            LabelProperties second = new LabelProperties();
+            second.SetProperty("Direction", "45.5");
+            second.SetProperty("DirectVis", "-1");
+            editor.InitializeStateFromPropertySet(second);
+            Assert.Equal("45.5", direction.Text);
+            Assert.Equal("45.5", second.GetProperty("Direction"));
+
+            LabelProperties third = new LabelProperties();
+            third.SetProperty("Direction", "90");
+            third.SetProperty("DirectVis", "-1");
+            editor.InitializeStateFromPropertySet(third);
+            direction.Text = "north";
+            Assert.Equal("90", direction.Text);
+            Assert.Equal("90", third.GetProperty("Direction"));
+        }
+
+        [Fact]
+        public void TacticalGraphicLabels_LoadingAnotherGraphicLeavesItsUnsetFieldsAlone()
+        {
+            LabelProperties first = new LabelProperties();
+            first.SetProperty("Type", "MSR");
+            first.SetProperty("Quantity", "3");
+            first.SetProperty("Speed", "10");
+            EditTacticalGraphicLabels editor = Show(new EditTacticalGraphicLabels());
+            editor.InitializeStateFromPropertySet(first);
+
+            LabelProperties second = new LabelProperties();
+            second.SetProperty("Type", "ASR");
+            editor.InitializeStateFromPropertySet(second);
+            Assert.Equal("ASR", second.GetProperty("Type"));
+            Assert.False(second.Values.ContainsKey("Quantity"));
+            Assert.False(second.Values.ContainsKey("Speed"));
+        }
+
+        [Fact]
         public void TacticalGraphicLabels_TheComboPicksWhichNumberedPropertyTheBoxEdits()
         {
             LabelProperties labels = new LabelProperties();
