@@ -21,7 +21,7 @@ namespace Esri.ArcGISRuntime.Internal
       var list = new List<T>(size);
       for (int i = 0; i < size; i++)
       {
-        var coreElement = vector.At(i);
+        using var coreElement = vector.At(i);
         list.Add(createObjectFunction(coreElement));
       }
 
