@@ -36,9 +36,10 @@ namespace ESRI.ArcGIS.Client.Local
                 // The Path class can bomb doing this stuff.
                 if (IsValidPathCharacters(path))
                 {
-                    // The result is lower-cased, so callers must compare it with lower-cased
-                    // paths. A path with invalid characters is returned without being normalized.
-                    fullPath = Path.GetFullPath(fullPath).ToLowerInvariant();
+                    // The original case is kept so the result still names the file on
+                    // case-sensitive file systems. A path with invalid characters is returned
+                    // without being normalized.
+                    fullPath = Path.GetFullPath(fullPath);
                 }
 
             }
