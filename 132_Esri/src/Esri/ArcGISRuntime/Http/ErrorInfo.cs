@@ -10,32 +10,38 @@ public class ErrorInfo
     /// <summary>
     /// Gets the status code for the error.
     /// </summary>
+    [JsonInclude]
     public int Code { get; internal set; }
 
     /// <summary>
     /// Gets the sub-status code. Sub-status codes are typically used for HTTP or OS errors.
     /// </summary>
     [JsonPropertyName("subcode")]
+    [JsonInclude]
     public int SubCode { get; internal set; }
 
     /// <summary>
     /// Gets the extended error code.
     /// </summary>
+    [JsonInclude]
     public int ExtendedCode { get; internal set; }
 
     /// <summary>
     /// Gets the error description which may or may not be user friendly.
     /// </summary>
+    [JsonInclude]
     public string? Description { get; internal set; }
 
     /// <summary>
     /// Gets the error message. The error message should be more user friendly.
     /// </summary>
+    [JsonInclude]
     public string? Message { get; internal set; }
 
     /// <summary>
     /// Gets the error code for the error which is useful when reporting an error or requesting support.
     /// </summary>
+    [JsonInclude]
     public string? MessageCode { get; internal set; }
 
     /// <summary>
@@ -45,6 +51,7 @@ public class ErrorInfo
     /// </summary>
     [JsonPropertyName("details")]
     [JsonConverter(typeof(StringListJsonConverter))]
+    [JsonInclude]
     public string[]? DetailsInternal { get; internal set; }
 
     /// <summary>
