@@ -245,7 +245,7 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                     {
                         cmbRevWorkspaceVersion.Text = sValue;
                     }
-                    else
+                    else if (cmbRevWorkspaceVersion.Items.Count > 0)
                     {
                         cmbRevWorkspaceVersion.Text = cmbRevWorkspaceVersion.Items[0].ToString();
                     }
@@ -621,6 +621,8 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
 
                     IWorkspace datWorkspace = m_ipDatabase.GetDataWorkspace(jtxWorkspaceConfiguration.DatabaseID, jtxDataWorkspaceName.Version);
                     IVersionedWorkspace datVersionedWorkspace = datWorkspace as IVersionedWorkspace;
+                    if (datVersionedWorkspace == null)
+                        break;
 
                     IEnumVersionInfo versions = datVersionedWorkspace.Versions;
                     versions.Reset();
