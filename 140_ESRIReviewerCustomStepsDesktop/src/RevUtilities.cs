@@ -89,7 +89,7 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                         // A job may be linked to several sessions; the loop keeps the largest
                         // REV_SESSION_ID, so ids 4, 12 and 8 give 12.
                         vv = row.get_Value(vFld);
-                        if (vv != null)
+                        if (vv != null && vv != System.DBNull.Value)
                         {
                             if ((int)vv > intSessioID)
                             {
@@ -150,7 +150,7 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                     while (row != null)
                     {
                         vv = row.get_Value(vFldSessionID);
-                        if (vv != null)
+                        if (vv != null && vv != System.DBNull.Value)
                         {
                             // The name is taken only from the row holding the largest id, so the
                             // returned name always belongs to the same session GetSessionIDForJob
