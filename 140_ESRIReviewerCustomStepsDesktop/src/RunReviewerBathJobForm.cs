@@ -339,13 +339,17 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
             }
 
             // Final changed-features-only state. A personal file workspace disables it, and a
-            // chosen connection version enables it. Otherwise it is enabled only if the batch
-            // job's own first resource workspace is versioned.
+            // chosen connection version or the same-as-job source enables it. Otherwise it is
+            // enabled only if the batch job's own first resource workspace is versioned.
             if (txtPersonalFile.Text != "")
             {
                 chkChangedOnly.Enabled = false;               
             }
             else if (cmbWMXConnRbjWorkspaceVersion.Enabled && cmbWMXConnRbjWorkspaceVersion.Text != "")
+            {
+                chkChangedOnly.Enabled = true;
+            }
+            else if (chkBatchData.Checked && rbSameAsJobWS.Checked)
             {
                 chkChangedOnly.Enabled = true;
             }
@@ -999,8 +1003,11 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                     IJTXDataWorkspaceName ipJTXDataWorkspaceName = m_ipDatabase.GetDataWorkspaceName(dw.DatabaseID);
 
                     // The workspace is opened at the version stored for that data workspace and
-                    // then treated as versioned to list all of its versions.
-                    IEnumVersionInfo enumVersions = (m_ipDatabase.GetDataWorkspace(dw.DatabaseID, ipJTXDataWorkspaceName.Version) as IVersionedWorkspace).Versions;
+                    // then, if versioned, all of its versions are listed.
+                    IVersionedWorkspace versionedWorkspace = m_ipDatabase.GetDataWorkspace(dw.DatabaseID, ipJTXDataWorkspaceName.Version) as IVersionedWorkspace;
+                    if (versionedWorkspace == null)
+                        break;
+                    IEnumVersionInfo enumVersions = versionedWorkspace.Versions;
                     enumVersions.Reset();
                     IVersionInfo ipVInfo = enumVersions.Next();
                     while (ipVInfo != null)
