@@ -102,6 +102,8 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
         {
             // Column 0 holds the session ID as text in every fill path, so it is parsed back to an
             // int here.
+            if (this.dtgvStartRevSession.CurrentRow == null || this.dtgvStartRevSession.CurrentRow.Cells[0].Value.ToString().Length == 0)
+                return;
             m_intSessionID = System.Convert.ToInt32(this.dtgvStartRevSession.CurrentRow.Cells[0].Value.ToString());
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -149,8 +151,8 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
 
                 // Recycling is off, so each NextRow returns its own row object, which is released
                 // before the next fetch.
-                ipCursor = m_ipSessionLinkerTable.Search(ipQFilter, false);
-                ipRow = ipCursor.NextRow();
+                ipCursor = m_ipSessionLinkerTable != null ? m_ipSessionLinkerTable.Search(ipQFilter, false) : null;
+                ipRow = ipCursor != null ? ipCursor.NextRow() : null;
                 while (ipRow != null)
                 {
                     // Rows with a null REV_SESSION_ID are skipped and do not set bFound, so a link
@@ -188,7 +190,8 @@ namespace ESRI.Reviewer.CustomSteps.Desktop
                     ipRow = ipCursor.NextRow();
                 }
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ipCursor);
+                if (ipCursor != null)
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ipCursor);
                 ipCursor = null;
 
                 // The workspace is searched only when no link-table row with a session ID matched.
