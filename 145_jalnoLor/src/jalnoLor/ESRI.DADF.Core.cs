@@ -139,9 +139,10 @@ public sealed partial class WorkerThread : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected void Dispose(bool __gc_disposing)
 	{
-		if (!__gc_disposing) {
-			Detach();
+		if (__gc_disposing) {
+			DisposeManaged();
 		}
+		ReleaseNative();
 	}
 	public void Dispose()
 	{
@@ -232,9 +233,8 @@ public sealed partial class ThreadPool : IDisposable
 	{
 		if (__gc_disposing) {
 			DisposeManaged();
-		} else {
-			ReleaseNative();
 		}
+		ReleaseNative();
 	}
 	public void Dispose()
 	{
