@@ -85,7 +85,7 @@ namespace ESRI.ArcGIS.AddIns
     /// <returns></returns>
     internal static IntPtr ReadImage(this XElement e, string archivePath, string attribute)
     {
-      var attributeValue = e.Attribute(attribute).Value;
+      var attributeValue = e.ReadAttribute(attribute);
       if (string.IsNullOrEmpty(attributeValue))
       {
         return IntPtr.Zero;
@@ -116,7 +116,7 @@ namespace ESRI.ArcGIS.AddIns
     /// <returns></returns>
     internal static IntPtr ReadCursor(this XElement e, string archivePath, string attribute)
     {
-      var attributeValue = e.Attribute(attribute).Value;
+      var attributeValue = e.ReadAttribute(attribute);
       if (string.IsNullOrEmpty(attributeValue))
       {
         return IntPtr.Zero;
@@ -318,9 +318,9 @@ namespace ESRI.ArcGIS.AddIns
         unsafe
         {
           uint* value = (uint*)(void*)pixelPtr;
-          // For images without alpha, pixels equal to the top-left pixel under mask 0xffffff00
+          // For images without alpha, pixels equal to the top-left pixel under mask 0x00ffffff
           // become zero.
-          var firstPixel = (*value) & 0xffffff00u;
+          var firstPixel = (*value) & 0x00ffffffu;
           var hbmMem = CreateDIBSection(hdcMem, ref bi, DIB_RGB_COLORS, out dstData, new IntPtr(0), 0);
           // If the source format carries alpha, the pixels are copied unchanged.
           if ((bitmap.PixelFormat & System.Drawing.Imaging.PixelFormat.Alpha) == System.Drawing.Imaging.PixelFormat.Alpha)
@@ -334,7 +334,7 @@ namespace ESRI.ArcGIS.AddIns
             for (long idx = 0; idx < ((long)bitmap.Width) * ((long)bitmap.Height); idx++)
             {
               uint tmp = value[idx];
-              if ((tmp & 0xffffff00u) == firstPixel)
+              if ((tmp & 0x00ffffffu) == firstPixel)
               {
                 tmp = 0u;
               }
