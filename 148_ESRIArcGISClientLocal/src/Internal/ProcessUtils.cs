@@ -13,11 +13,11 @@ namespace ESRI.ArcGIS.Client.Local.Internal
         private struct PROCESS_BASIC_INFORMATION
         {
             public Int32 ExitStatus;
-            public Int32 PebBaseAddress;
-            public Int32 AffinityMask;
+            public IntPtr PebBaseAddress;
+            public UIntPtr AffinityMask;
             public Int32 BasePriority;
-            public UInt32 UniqueProcessId;
-            public UInt32 InheritedFromUniqueProcessId;
+            public UIntPtr UniqueProcessId;
+            public UIntPtr InheritedFromUniqueProcessId;
         };
 
         [DllImport("kernel32.dll")]
@@ -42,7 +42,7 @@ namespace ESRI.ArcGIS.Client.Local.Internal
                 // checked; null comes only from exceptions, such as reading Handle on an exited or
                 // inaccessible process.
                 NtQueryInformationProcess(p.Handle, 0, ref pbi, (uint)Marshal.SizeOf(pbi), out dummy);
-                return pbi.InheritedFromUniqueProcessId;
+                return (uint)pbi.InheritedFromUniqueProcessId.ToUInt64();
             }
             catch (Exception)
             {
