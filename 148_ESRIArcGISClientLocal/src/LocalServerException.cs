@@ -97,9 +97,9 @@ namespace ESRI.ArcGIS.Client.Local
             if (webError == null)
                 return false;
 
-            // This relies on the exact message text, so the same failure reported with other
-            // wording returns false.
-            var isServerDown = webError.Message == "Unable to connect to the remote server";
+            // This relies on the connection failure status, which does not depend on the
+            // language of the message text.
+            var isServerDown = webError.Status == WebExceptionStatus.ConnectFailure;
             return isServerDown;
         }
     }
