@@ -59,6 +59,10 @@ namespace ESRI.ArcGIS.Client.Local.Private
             StartServerAndGPJobServiceAsync();
             _blockingServiceFinishedEvent.WaitOne();
             BlockingService = false;
+            if (LocalServer.InitializationError != null)
+            {
+                throw new COMException("Failed to start GP Local Server.", RPC_E_SERVERFAULT);
+            }
         }
 
         private void StartServerAndGPJobServiceAsync()
@@ -77,6 +81,12 @@ namespace ESRI.ArcGIS.Client.Local.Private
                     else
                     {
                         WriteError("Failed to start GP Local Server.");
+                        if (BlockingService)
+                        {
+                            // Release the blocking start; the caller's thread reports the failure.
+                            _blockingServiceFinishedEvent.Set();
+                            return;
+                        }
                         throw new COMException("Failed to start GP Local Server.", RPC_E_SERVERFAULT);
                     }
                 });
