@@ -88,7 +88,11 @@ namespace ESRI.Production.CustomSteps.Engine
         {
             if (dtgvStartRevSession.CurrentRow != null)
             {
-                m_intSessionID = System.Convert.ToInt32(dtgvStartRevSession.CurrentRow.Cells[0].Value.ToString());
+                string strSessionID = dtgvStartRevSession.CurrentRow.Cells[0].Value.ToString();
+                if (strSessionID.Length > 0)
+                {
+                    m_intSessionID = System.Convert.ToInt32(strSessionID);
+                }
             }
             Close();
         }
