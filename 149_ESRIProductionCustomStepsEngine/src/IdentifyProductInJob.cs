@@ -772,7 +772,10 @@ namespace ESRI.Production.CustomSteps.Engine
             e.DrawBackground();
             e.DrawFocusRectangle();
             
-            if(checkedoutProducts.Contains(cbxProduct.Items[e.Index].ToString() ))	
+            if (e.Index < 0 || e.Index >= cbxProduct.Items.Count)
+                return;
+
+            if(checkedoutProducts != null && checkedoutProducts.Contains(cbxProduct.Items[e.Index].ToString() ))	
             {
                 if ((e.State & System.Windows.Forms.DrawItemState.Selected) == System.Windows.Forms.DrawItemState.Selected)
                 {
