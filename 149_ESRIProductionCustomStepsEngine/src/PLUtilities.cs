@@ -796,9 +796,12 @@ namespace ESRI.Production.CustomSteps.Engine
             string sMXDName = pRow.get_Value(pFields.FindField("MXD")).ToString();
             string sMDBLocation = pRow.get_Value(pFields.FindField("LOCATION")).ToString();
 
-            // Unlike the check-out path, this part runs without a try block, so a missing library
-            // or product throws to the caller.
-            GetProductLibrary(ipJTXDatabase, sPLConnection);
+            // Unlike the check-out path, this part runs without a try block, so a missing product
+            // throws to the caller; a library that cannot be opened returns false.
+            if (GetProductLibrary(ipJTXDatabase, sPLConnection) == false)
+            {
+                return false;
+            }
             IPCatEnvironment ipPCatEnvironment;
             m_ipProductLibrary.FindComponentByName("CKBFileManager");
             ipPCatEnvironment = m_ipProductLibrary.FindComponentByCLSID("{4077DC44-49C8-4FE8-A11A-80188AA9E806}") as IPCatEnvironment;
@@ -884,12 +887,15 @@ namespace ESRI.Production.CustomSteps.Engine
                 productEntry.CheckIn(cVersionInfo, false, sComments, false, false, null, gpMessages);
                 m_ipProductLibrary.Save(null, null);
             }
-            catch (COMException)
+            catch (COMException ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
 
             return true;
