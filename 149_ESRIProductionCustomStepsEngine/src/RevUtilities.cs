@@ -82,7 +82,7 @@ namespace ESRI.Production.CustomSteps.Engine
                     while (pRow != null)
                     {
                         object objvalue = pRow.get_Value(ipos);
-                        if ((objvalue != null))
+                        if ((objvalue != null) && (objvalue != DBNull.Value))
                         {
                             // Keeps the largest session ID across all xref rows for the job, so
                             // with rows 3, 7 and 5 the result is 7; -1 is returned when the table
@@ -143,7 +143,7 @@ namespace ESRI.Production.CustomSteps.Engine
                     while (pRow != null)
                     {
                         object objvalue = pRow.get_Value(ipos);
-                        if ((objvalue != null))
+                        if ((objvalue != null) && (objvalue != DBNull.Value))
                         {
                             // Name and ID are taken from the same row: the name changes only when
                             // a strictly larger ID is found, so with IDs 4 then 9 the name of row
