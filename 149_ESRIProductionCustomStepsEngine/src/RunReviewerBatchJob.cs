@@ -1356,10 +1356,10 @@ namespace ESRI.Production.CustomSteps.Engine
             catch (Exception)
             {
                 // A failure while writing discards the open operation and ends the edit session
-                // without saving. The exception is not rethrown, so the caller's handler only sees
-                // failures from before this try, such as starting the edit.
+                // without saving. The exception is then rethrown to the caller's handler.
                 ipRevisionTable.AbortEditOperation();
                 ipRevisionTable.StopEditing(false);
+                throw;
             }
             ipRevisionTable.RefreshGUI();
 
@@ -1659,6 +1659,7 @@ namespace ESRI.Production.CustomSteps.Engine
                             if ((pRevResourceToValidate.Resource as IRelationshipClass).DestinationClass is IFeatureClass)
                             {
                                 ipFClass2 = (pRevResourceToValidate.Resource as IRelationshipClass).DestinationClass as IFeatureClass;
+                                ipResource = new RevFeatureClassResourceClass();
                                 ipResource.Resource = (object)ipFClass2;
                                 ipRevResourceName = ipResource as IRevResourceName;
                                 if (!ipListOfResources.ContainsKey((ipRevResourceName).Name))
@@ -1822,7 +1823,7 @@ namespace ESRI.Production.CustomSteps.Engine
                     }
                     else // And null resource might be because I have a polygon, network, or nrelationship class                   
                     {
-                        if (pRevResourceToValidate.ResourceType == reviewerResourceType.revResourceTypeRelationshipClass)
+                        if (pRevResourceToValidate.ResourceType == reviewerResourceType.revResourceTypeRelationshipClass && pRevResourceToValidate.Resource is IRelationshipClass)
                         {
                             IRevResource ipResource = null;
                             IRevResourceName ipRevResourceName = null;
@@ -1838,6 +1839,7 @@ namespace ESRI.Production.CustomSteps.Engine
 
                             if ((pRevResourceToValidate.Resource as IRelationshipClass).DestinationClass is ITable)
                             {
+                                ipResource = new RevFeatureClassResourceClass();
                                 ipResource.Resource = (object)(pRevResourceToValidate.Resource as IRelationshipClass).DestinationClass;
                                 ipRevResourceName = ipResource as IRevResourceName;
                                 if (!ipListOfResources.ContainsKey((ipRevResourceName).Name))
