@@ -1601,13 +1601,16 @@ namespace ESRI.Production.CustomSteps.Engine
 
                     ipDataWorkspace = m_ipDatabase.GetDataWorkspace(ipWorkspaceConfiguration.DatabaseID, ipDTWorkspaceName.Version);
                     IVersionedWorkspace ipVersionedWorkspace = ipDataWorkspace as IVersionedWorkspace;
-                    IEnumVersionInfo ipEnumVersionInfo = ipVersionedWorkspace.Versions;
-                    ipEnumVersionInfo.Reset();
-                    IVersionInfo ipVersionInfo = ipEnumVersionInfo.Next();
-                    while (ipVersionInfo != null)
+                    if (ipVersionedWorkspace != null)
                     {
-                        inComboBox.Items.Add(ipVersionInfo.VersionName);
-                        ipVersionInfo = ipEnumVersionInfo.Next();
+                        IEnumVersionInfo ipEnumVersionInfo = ipVersionedWorkspace.Versions;
+                        ipEnumVersionInfo.Reset();
+                        IVersionInfo ipVersionInfo = ipEnumVersionInfo.Next();
+                        while (ipVersionInfo != null)
+                        {
+                            inComboBox.Items.Add(ipVersionInfo.VersionName);
+                            ipVersionInfo = ipEnumVersionInfo.Next();
+                        }
                     }
                     // This selects the first item, a job token. Callers that then remove the
                     // tokens pick a new first item themselves.
