@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
+using System.Globalization;
 
 using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities;
 using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ImageManipulation;
@@ -521,8 +522,8 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
         private void QuantizeImage()
         {
             Console.WriteLine("Quantize Image");
-            // The 216-colour octree quantizer is applied to its own 216-colour output to build the
-            // 32 and 16 images. The same quantizer instance is reused for all three.
+            // The 216-colour octree quantizer builds the 216 image. Separate 32 and 16 colour
+            // quantizers are applied to that 216-colour output to build the 32 and 16 images.
             Quantizer quantizer = new OctreeQuantizer(216, 8);
 
             Image image = sourceImage;
@@ -553,8 +554,8 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
             {
                 resultImage216 = quantizer.Quantize(image);
             }
-            resultImage32 = quantizer.Quantize(resultImage216);
-            resultImage16 = quantizer.Quantize(resultImage216);
+            resultImage32 = new OctreeQuantizer(32, 8).Quantize(resultImage216);
+            resultImage16 = new OctreeQuantizer(16, 8).Quantize(resultImage216);
         }
         public void ProcessFrames(string outputfolder)
         {
@@ -582,7 +583,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
             // a total of 7. The sign is "+" only for strictly positive values, so 0 is written as
             // "-".
             d = Math.Round(d, 3);
-            string temp = d.ToString();
+            string temp = d.ToString("00.000", CultureInfo.InvariantCulture);
             temp = temp.Replace("-", "");   
             temp = temp.PadLeft(6, '0');
             
@@ -608,7 +609,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
             // Longitude is padded to 7 digits plus sign, for a total of 8. This width is one of
             // the four pairs that make up the 60-character IGEOLO string.
             d = Math.Round(d, 3);
-            string temp = d.ToString();
+            string temp = d.ToString("000.000", CultureInfo.InvariantCulture);
             temp = temp.Replace("-", "");
             temp = temp.PadLeft(7, '0');
             return res + temp;
@@ -1492,6 +1493,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
                                     }
                                     else
                                     {
+                                        val = Math.Min(val, 255);
                                         bb.SetPixel(jj, ii, Color.FromArgb(val, val, val));
                                     }
                                 }
@@ -1508,6 +1510,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
                             if (bandCount == 1 && tempHeight > 127)
                             {
                                 rasterCursor.Next();
+                                useBlock = rasterCursor.PixelBlock as ESRI.ArcGIS.DataSourcesRaster.IPixelBlock3;
                                 pixelUse = (System.Array)useBlock.get_PixelData(0);
                                 tempHeight = 0;
                             }
@@ -1540,9 +1543,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.CADRGConverter
                             loadY = 1;
                         }
 
-                        // Temp names join the column and row numbers without a separator, so for
-                        // example j=1,i=11 and j=11,i=1 both produce "tb111.bmp".
-                        string tempFileName = string.Format("{0}\\tb{1}{2}.bmp", OutputFolder, j, i);
+                        // Temp names join the column and row numbers with a separator, so for
+                        // example j=1,i=11 produces "tb1_11.bmp".
+                        string tempFileName = string.Format("{0}\\tb{1}_{2}.bmp", OutputFolder, j, i);
                         TempFrameList.Add(tempFileName);
                         if (cc.Width == CADRG_IMAGE_WIDTH_HEIGHT && cc.Height == CADRG_IMAGE_WIDTH_HEIGHT)
                         {
