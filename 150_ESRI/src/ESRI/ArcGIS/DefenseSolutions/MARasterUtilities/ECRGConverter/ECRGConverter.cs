@@ -60,9 +60,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
         #region Write ECRG Files
 
         /// <summary>
-        /// Formats a latitude as a sign followed by the value, rounded to 3 decimals and
-        /// zero-padded on the left to 6 characters. Example: 45.1234 gives "+45.123" and 5 gives
-        /// "+000005". Zero and negative values both get "-", because only a positive sign gives
+        /// Formats a latitude as a sign followed by the value, rounded to 3 decimals in fixed
+        /// "00.000" form with a point separator. Example: 45.1234 gives "+45.123" and 5 gives
+        /// "+05.000". Zero and negative values both get "-", because only a positive sign gives
         /// "+".
         /// </summary>
         private string GetLatString(double d)
@@ -79,15 +79,15 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
             // The value is rounded before the minus sign is stripped, so the sign is taken from
             // the unrounded input.
             d = Math.Round(d, 3);
-            string reportedString = d.ToString();
+            string reportedString = d.ToString("00.000", CultureInfo.InvariantCulture);
             reportedString = reportedString.Replace("-", "");
             reportedString = reportedString.PadLeft(6, '0');
             return latString + reportedString;
         }
 
         /// <summary>
-        /// Same as GetLatString, but padded to 7 characters to fit three-digit longitudes. Example:
-        /// -77.5 gives "-00077.5".
+        /// Same as GetLatString, but in fixed "000.000" form to fit three-digit longitudes. Example:
+        /// -77.5 gives "-077.500".
         /// </summary>
         private string GetLonString(double d)
         {
@@ -101,7 +101,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                 lonString += "-";
             }
             d = Math.Round(d, 3);
-            string reportedString = d.ToString();
+            string reportedString = d.ToString("000.000", CultureInfo.InvariantCulture);
             reportedString = reportedString.Replace("-", "");
             reportedString = reportedString.PadLeft(7, '0');
             return lonString + reportedString;
@@ -149,7 +149,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                 // being filled together, one entry per frame.
                 IEnvelope newenv = TempFrameExtentList[TempFrameList.IndexOf(file)] as IEnvelope;
                 // Four corners of 7 plus 8 characters give the 60 characters WriteECRGFile checks
-                // for. Example: "+45.123" and "-00077.5" for each corner, taken clockwise from the
+                // for. Example: "+45.123" and "-077.500" for each corner, taken clockwise from the
                 // upper left.
                 if (newenv != null)
                 {
@@ -187,7 +187,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                         // The resized copy is written under a new name so the original temp bitmap
                         // is kept. The JPEG 2000 step below then opens the copy.
                         outputFrame = outputFrame + "_";
-                        resized.Save(outputFrame); // this violates object model b/c file remains on disk for jp2k conversion
+                        resized.Save(outputFrame, ImageFormat.Bmp); // this violates object model b/c file remains on disk for jp2k conversion
                     }
                 }
                 FileInfo info = new FileInfo(outputFrame);
@@ -588,11 +588,11 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                 toc.file_header.media_metadata.bounding_rectangle = new bounding_rectangle();
 
                 toc.file_header.media_metadata.bounding_rectangle.lat_lon = new String[]{
-                    naEnv.UpperLeft.Y.ToString() + ", " + naEnv.UpperLeft.X.ToString(),
-                    naEnv.UpperRight.Y.ToString() + ", " + naEnv.UpperRight.X.ToString(),
-                    naEnv.LowerRight.Y.ToString() + ", " + naEnv.LowerRight.X.ToString(),
-                    naEnv.LowerLeft.Y.ToString() + ", " + naEnv.LowerLeft.X.ToString(),
-                    naEnv.UpperLeft.Y.ToString() + ", " + naEnv.UpperLeft.X.ToString()};
+                    naEnv.UpperLeft.Y.ToString(CultureInfo.InvariantCulture) + ", " + naEnv.UpperLeft.X.ToString(CultureInfo.InvariantCulture),
+                    naEnv.UpperRight.Y.ToString(CultureInfo.InvariantCulture) + ", " + naEnv.UpperRight.X.ToString(CultureInfo.InvariantCulture),
+                    naEnv.LowerRight.Y.ToString(CultureInfo.InvariantCulture) + ", " + naEnv.LowerRight.X.ToString(CultureInfo.InvariantCulture),
+                    naEnv.LowerLeft.Y.ToString(CultureInfo.InvariantCulture) + ", " + naEnv.LowerLeft.X.ToString(CultureInfo.InvariantCulture),
+                    naEnv.UpperLeft.Y.ToString(CultureInfo.InvariantCulture) + ", " + naEnv.UpperLeft.X.ToString(CultureInfo.InvariantCulture)};
                 toc.file_header.media_metadata.governing_standard = new governing_standard();
                 toc.file_header.media_metadata.governing_standard.standard_name = "Enhanced Compressed Raster Graphics (ECRG)";
                 toc.file_header.media_metadata.governing_standard.standard_number = "MIL-draft-";
@@ -895,7 +895,10 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                                             bitmap1.SetPixel(xStep, yStep, Color.FromArgb((int)colormapR[colorindex],
                                                  (int)colormapG[colorindex], (int)colormapB[colorindex]));
                                         else
+                                        {
+                                            colorindex = Math.Min(colorindex, 255);
                                             bitmap1.SetPixel(xStep, yStep, Color.FromArgb((int)colorindex, (int)colorindex, (int)colorindex));
+                                        }
                                     }
                                     else if (bands == 3)
                                     {
@@ -910,6 +913,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                                 if (bands == 1 && startPixelRowInRaster > 127)
                                 {
                                     rasterCursor.Next();
+                                    rasterPixels = rasterCursor.PixelBlock as IPixelBlock3;
                                     pixelColumn = rasterPixels.get_PixelData(0) as Array;
                                     startPixelRowInRaster = 0;
                                 }
@@ -945,14 +949,14 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                         if (y == Rows - 1)
                             frameSizeHeightInPixelsZeroBasedInclusive = 1;
 
-                        // The name holds the column and row indexes. Different pairs can produce
-                        // the same digits, for example (1,11) and (11,1) both give "tb111".
-                        string path = String.Format("{0}\\tb{1}{2}.bmp", OutputFolder, x, y);
+                        // The name holds the column and row indexes, separated so that each pair
+                        // gives a distinct name, for example (1,11) gives "tb1_11".
+                        string path = String.Format("{0}\\tb{1}_{2}.bmp", OutputFolder, x, y);
                         TempFrameList.Add(path);
 
                         if (resultBitmap.Width == IMAGE_WIDTH_HEIGHT && resultBitmap.Height == IMAGE_WIDTH_HEIGHT)
                         {
-                            resultBitmap.Save(path);
+                            resultBitmap.Save(path, ImageFormat.Bmp);
                         }
                         else
                         {
@@ -970,7 +974,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.ECRGConverter
                                 }
                             }
 
-                            bmp216.Save(path);
+                            bmp216.Save(path, ImageFormat.Bmp);
                         }
                         string message = String.Format("Temp frame {0} created!", path);
                         Console.WriteLine(message);
