@@ -517,6 +517,11 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.GPFunctions
             IFeatureCursor cursor = outputFeatureClass.Update(queryFilter, false);
 
             IFeature outFeature = cursor.NextFeature();
+            if (outFeature == null)
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(cursor);
+                return;
+            }
 
             for (int i=0;i<inputFeatureClass.Fields.FieldCount;i++)
             {
