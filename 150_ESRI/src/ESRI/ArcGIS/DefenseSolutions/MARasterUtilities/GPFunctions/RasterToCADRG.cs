@@ -331,9 +331,11 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.GPFunctions
             }
             catch (Exception ex)
             {
-                // Exceptions are written to the console only. Nothing is added to the
-                // geoprocessing messages.
+                // Exceptions are written to the console and added to the geoprocessing
+                // messages as an error.
                 Console.WriteLine(ex);
+                if (message != null)
+                    message.AddError(0, ex.Message);
             }
         }
 
