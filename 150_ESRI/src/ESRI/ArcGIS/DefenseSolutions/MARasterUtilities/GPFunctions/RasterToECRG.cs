@@ -284,6 +284,8 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.GPFunctions
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                if (message != null)
+                    message.AddError(2, ex.Message);
             }
         }
 
