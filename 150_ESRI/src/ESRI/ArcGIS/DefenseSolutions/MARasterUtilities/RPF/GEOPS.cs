@@ -96,7 +96,7 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
 			// two coordinate parts.
 			base.Write (bw);
 			Write(bw, m_TYP);
-			Write(bw, m_UNI);
+			Write(bw, m_UNI.PadRight(3));
 			m_CoordSysP1.Write(bw);
 			Write(bw, m_ZOR);
 			m_CoordSysP2.Write(bw);
