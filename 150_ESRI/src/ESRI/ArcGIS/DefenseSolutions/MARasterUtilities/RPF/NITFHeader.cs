@@ -144,10 +144,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
             this.Write(bw, this.m_CLEVEL);
             this.Write(bw, this.m_STYPE);
             this.Write(bw, this.m_OSTAID);
-            // Overwritten with the UTC time on every write. It is always 14 characters: 2 fixed
-            // plus 12 from the format.
-            m_FDT = "21";
-            m_FDT += System.DateTime.UtcNow.ToString("yyMMddHHmmss");
+            // Overwritten with the UTC time on every write. It is always 14 characters from the
+            // format.
+            m_FDT = System.DateTime.UtcNow.ToString("yyyyMMddHHmmss");
             this.Write(bw, this.m_FDT);
             this.Write(bw, this.m_FTITLE);
             SecuritySection.Write(bw);
