@@ -105,10 +105,9 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.RPF
             Write(bw, m_IM);
             Write(bw, m_IID1);
 
-            // The "21" prefix plus a two-digit year gives the fourteen-character form of the
-            // default, so the field width stays fixed. The default value is always replaced here.
-            m_IDATIM = "21";
-            m_IDATIM += DateTime.UtcNow.ToString("yyMMddHHmmss");
+            // The four-digit year gives the fourteen-character form of the default, so the field
+            // width stays fixed. The default value is always replaced here.
+            m_IDATIM = DateTime.UtcNow.ToString("yyyyMMddHHmmss");
             Write(bw, m_IDATIM);
 
             Write(bw, m_TGTID);
