@@ -191,10 +191,12 @@ namespace ESRI.ArcGIS.SOESupport {
     }
 
     /// <summary>
-    /// The epoch takes the input's Kind, so the offset is measured without any time zone change.
-    /// For example, 1970-01-02 00:00 gives 86400000.
+    /// Local input is converted to UTC first; otherwise the offset is measured without any time
+    /// zone change. For example, 1970-01-02 00:00 UTC gives 86400000.
     /// </summary>
     private static double ToMillisecondsSinceEpochUTC(DateTime dateTime) {
+      if (dateTime.Kind == DateTimeKind.Local)
+        dateTime = dateTime.ToUniversalTime();
       var utcEpoch = new DateTime(1970, 1, 1, 0, 0, 0, dateTime.Kind);
       var waa = dateTime - utcEpoch;
       return waa.TotalMilliseconds;
