@@ -58,9 +58,9 @@ namespace ESRI.ArcGIS.SOESupport {
           if (res.isDefaultCollection) {
             StringBuilder templateCollStr = new StringBuilder(templateString);
             templateCollStr.Append(seperator);
-            // Since the separator was already added, this gives a double slash. For parent "a" and
-            // name "x" the result is "a//{xID}".
-            templateCollStr.Append("/{");
+            // The separator was already added, so only the brace follows. For parent "a" and
+            // name "x" the result is "a/{xID}".
+            templateCollStr.Append("{");
             templateCollStr.Append(resName);
             templateCollStr.Append("ID}");
             KeyValuePair<UriTemplate, object> collTemplate = new KeyValuePair<UriTemplate, object>(new UriTemplate(templateCollStr.ToString()), res);
