@@ -86,7 +86,7 @@ namespace ESRI.ArcGIS.SOESupport.SOI
     {
       // FileMode.Open throws if the file does not exist; the stream is closed once loading is
       // done.
-      using (FileStream fs = new FileStream(filename, FileMode.Open))
+      using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
       {
         XmlDocument doc = new XmlDocument();
         doc.PreserveWhitespace = false;
