@@ -104,15 +104,19 @@ namespace ESRI.ArcGIS.SOESupport
                 // Read Response
                 var httpResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
                 
-                string json = new System.IO.StreamReader(httpResponse.GetResponseStream()).ReadToEnd();
+                string json;
+                using (var reader = new System.IO.StreamReader(httpResponse.GetResponseStream()))
+                    json = reader.ReadToEnd();
+
+                var reply = serializer.Deserialize<Dictionary<string, object>>(json);
 
                 // Error
-                if (json.Contains("error"))
+                if (reply.ContainsKey("error"))
                 {
                     return null;
                 }
 
-                var groups = serializer.Deserialize<Dictionary<string, object>>(json)["groups"] as ArrayList;
+                var groups = reply["groups"] as ArrayList;
                 if(groups == null)
                     return null;
 
@@ -123,7 +127,7 @@ namespace ESRI.ArcGIS.SOESupport
                     groupNames.Add(groupInfo["title"] as string);
                 }
 
-                // The response is closed only on this path; the earlier returns leave it open.
+                // The response stream is already closed once the body is read; closing again is harmless.
                 httpResponse.Close();
 
             }
