@@ -103,10 +103,8 @@ namespace Esri.ArcGISRuntime.LocalServices
             var webEx = error as WebException;
             if (webEx == null) return false;
 
-            // Sigh - there's no good way to get at the error code that is reported beneath the message "Unable to connect to the remote server"
-            // so we'll have to go on the existence of the message itself.
-            bool isDown = webEx.Message == "Unable to connect to the remote server";
-            // The message comparison is exact and case-sensitive.
+            // The connection failure status does not depend on the language of the message text.
+            bool isDown = webEx.Status == WebExceptionStatus.ConnectFailure;
             return isDown;
         }
     }
