@@ -668,9 +668,8 @@ namespace ESRI.Production.CustomSteps.Engine
         /// <summary>
         /// Always lists JobVersionToken and JOBParentVersionToken first. It then adds every version
         /// of the first data workspace whose name matches ignoring case, opened at that workspace's
-        /// configured version. The workspace must open as an IVersionedWorkspace, otherwise the
-        /// Versions call throws. If no name matches, only the two tokens remain and nothing is
-        /// selected.
+        /// configured version. A workspace that is not versioned adds no versions. If no name
+        /// matches, only the two tokens remain and nothing is selected.
         /// </summary>
         private void PopulateVersions(string strJTXDataWorkspaceName)
         {
@@ -690,14 +689,17 @@ namespace ESRI.Production.CustomSteps.Engine
                     IJTXDataWorkspaceName ipDWName = m_ipDatabase.GetDataWorkspaceName(ipWSConfig.DatabaseID);
                     ipDW = m_ipDatabase.GetDataWorkspace(ipWSConfig.DatabaseID, ipDWName.Version);
                     IVersionedWorkspace ipVersionedWorkspace = ipDW as IVersionedWorkspace;
-                    IEnumVersionInfo ipEnumVersionInfo = ipVersionedWorkspace.Versions;
-                    ipEnumVersionInfo.Reset();
-                    IVersionInfo ipVersionInfo = ipEnumVersionInfo.Next();
-                    while (ipVersionInfo != null)
+                    if (ipVersionedWorkspace != null)
                     {
-                        cmbRevWorkspaceVersion.Items.Add(ipVersionInfo.VersionName);
-                        ipVersionInfo = ipEnumVersionInfo.Next();
+                        IEnumVersionInfo ipEnumVersionInfo = ipVersionedWorkspace.Versions;
+                        ipEnumVersionInfo.Reset();
+                        IVersionInfo ipVersionInfo = ipEnumVersionInfo.Next();
+                        while (ipVersionInfo != null)
+                        {
+                            cmbRevWorkspaceVersion.Items.Add(ipVersionInfo.VersionName);
+                            ipVersionInfo = ipEnumVersionInfo.Next();
 
+                        }
                     }
                     // Index 0 is always JobVersionToken here.
                     cmbRevWorkspaceVersion.Text = cmbRevWorkspaceVersion.Items[0].ToString();
