@@ -33,6 +33,22 @@ namespace DesktopFramework.Tests
         }
 
         [Fact]
+        public unsafe void DisposeLetsGoOfTheNativeWorkerAndPool()
+        {
+            long nativeWorker = 0, nativePool = 0;
+            WorkerThread worker = new WorkerThread();
+            worker._nativePtr = (dadfcore::jalnoLor.IWorkerThread*)&nativeWorker;
+            dadfcore::ESRI.ArcGIS.Desktop.Threading.ThreadPool pool = new dadfcore::ESRI.ArcGIS.Desktop.Threading.ThreadPool(null, null);
+            pool._nativePtr = (dadfcore::jalnoLor.IThreadPool*)&nativePool;
+
+            worker.Dispose();
+            pool.Dispose();
+
+            Assert.True(worker.GetNativeWorker() == null);
+            Assert.True(pool.GetNativeThreadPool() == null);
+        }
+
+        [Fact]
         public void ThreadLocalValuesBelongToTheirThread()
         {
             WorkerThread.SetThreadLocalValue("layer", 42);
