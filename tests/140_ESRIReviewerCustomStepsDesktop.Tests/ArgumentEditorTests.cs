@@ -61,6 +61,37 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
         }
 
         /// <summary>
+        /// Reopened on stored arguments naming a data connection that is no longer configured, with a version: the
+        /// editor opens on the connection choice with no version rather than failing.
+        /// </summary>
+        [Fact]
+        public void CreateReviewerSessionEditor_ForAConnectionNoLongerConfigured_OpensWithNoVersion()
+        {
+            var database = new HostDatabase();
+            JTXHost.SetConnection(database.Alias, new HostConnection());
+            var expected = new HostStringArray();
+            foreach (string name in ExpectedArgNames)
+                expected.Add(name);
+
+            var form = new CreateReviewerSessionForm(database, expected);
+            bool wmxConnection = false;
+            string shownVersion = null;
+            form.Shown += (s, e) =>
+            {
+                wmxConnection = Field<RadioButton>(form, "rbWMXConnection").Checked;
+                shownVersion = Field<ComboBox>(form, "cmbRevWorkspaceVersion").Text;
+                Field<Button>(form, "btnCancel").PerformClick();
+            };
+
+            object[] argsOut;
+            int result = form.ShowDialog(new object[] { "/SessionName:QA", "/WMXDW:Retired", "/RevWSVersion:SDE.DEFAULT" }, out argsOut);
+
+            Assert.Equal((int)DialogResult.Cancel, result);
+            Assert.True(wmxConnection);
+            Assert.Equal("", shownVersion);
+        }
+
+        /// <summary>
         /// The run-batch-job step editor opens as the workflow manager initializes it, laid out with its captions and
         /// its expand/collapse images, and Cancel writes nothing back.
         /// </summary>
@@ -100,6 +131,36 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
             Assert.Equal(4, images);
             Assert.True(expandImage);
             Assert.Empty(faults);
+        }
+
+        /// <summary>
+        /// Reopened on stored arguments that run the batch job on the job's own data with changed features only,
+        /// the editor shows that option still checked and open to change.
+        /// </summary>
+        [Fact]
+        public void RunBatchJobEditor_ReopenedOnJobDataWithChangedFeaturesOnly_KeepsIt()
+        {
+            var database = new HostDatabase();
+            JTXHost.SetConnection(database.Alias, new HostConnection());
+            var expected = new HostStringArray();
+            foreach (string name in Enum.GetNames(typeof(RunReviewerBathJobForm.Args)))
+                expected.Add(name);
+
+            var form = new RunReviewerBathJobForm();
+            form.Initialize(database, expected);
+            bool changedOnly = false, changedOnlyEnabled = false;
+            form.Shown += (s, e) =>
+            {
+                changedOnly = Field<CheckBox>(form, "chkChangedOnly").Checked;
+                changedOnlyEnabled = Field<CheckBox>(form, "chkChangedOnly").Enabled;
+                Field<Button>(form, "btnCancel").PerformClick();
+            };
+
+            object[] argsOut;
+            form.ShowDialog(new object[] { "/OverrideBatchDataWS", "/SameAsJobDW", "/ChangedFeaturesOnly" }, out argsOut);
+
+            Assert.True(changedOnly);
+            Assert.True(changedOnlyEnabled);
         }
 
         /// <summary>
@@ -158,6 +219,28 @@ namespace ESRI.Reviewer.CustomSteps.Desktop.Tests
 
             Assert.Empty(faults);
             Assert.Equal(new[] { "Session ID", "Session name", "Workspace", "Version", "Session ID", "Session name", "Version", "Workspace" }, headers);
+        }
+
+        /// <summary>
+        /// The session picker with no session listed: OK chooses nothing and leaves the dialog open, so Cancel is
+        /// still the way out.
+        /// </summary>
+        [Fact]
+        public void SelectRevSession_OkWithNoSessionListed_StaysOpenWithNoSession()
+        {
+            var select = new SelectRevSessionForm();
+            select.Initialize("", null, null, 7, "");
+            bool openAfterOk = false;
+
+            RunModal(select, () => select.ShowDialog(), () =>
+            {
+                Field<Button>(select, "btnOK").PerformClick();
+                openAfterOk = select.Visible;
+                Field<Button>(select, "btnCancel").PerformClick();
+            });
+
+            Assert.True(openAfterOk);
+            Assert.Equal(-1, select.ReviewerSessionID);
         }
 
         /// <summary>
