@@ -121,6 +121,31 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
         }
 
         /// <summary>
+        /// The run-batch-job and create-session editors reopen on stored arguments that name a configured data workspace
+        /// that is not versioned (a file geodatabase): the workspace is shown and no versions are listed.
+        /// </summary>
+        [Fact]
+        public void Editors_OpenOnAStoredDataWorkspaceThatIsNotVersioned()
+        {
+            JTXHost.SetConnection(m_oDatabase.Alias, new HostConnection("Parcels"));
+            var shown = new List<string>();
+            DialogDriver.OnShown<RunReviewerBathJobForm>(form =>
+            {
+                shown.Add(DialogDriver.Find<ComboBox>(form, "cmbWMXDWC").Text + ":" + DialogDriver.Find<ComboBox>(form, "cmbBatchDataVersion").Items.Count);
+                DialogDriver.Find<Button>(form, "btnCancel").PerformClick();
+            });
+            new RunReviewerBatchJob().InvokeEditor(0, new object[] { "/BatchJobInWMXDW:Parcels" });
+            DialogDriver.OnShown<CreateReviewerSessionForm>(form =>
+            {
+                shown.Add(DialogDriver.Find<ComboBox>(form, "cmbWMXWorkspaceConn").Text + ":" + DialogDriver.Find<ComboBox>(form, "cmbRevWorkspaceVersion").Items.Count);
+                DialogDriver.Find<Button>(form, "btnCancel").PerformClick();
+            });
+            new CreateReviewerSession().InvokeEditor(0, new object[] { "/SessionName:QA", "/WMXDW:Parcels" });
+
+            Assert.Equal(new[] { "Parcels:0", "Parcels:0" }, shown);
+        }
+
+        /// <summary>
         /// The step-type editors and the dialogs a step shows while it runs open as their callers open them, laid out
         /// from their resources: every caption shown and nothing lying on anything else.
         /// </summary>

@@ -20,8 +20,8 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
         public IJTXJobManager JobManager { get { return Jobs; } }
         public IWorkspace JTXWorkspace { get { WorkspaceRequests++; return null; } }
         public void LogMessage(int messageType, int messageCode, string message) { LoggedMessages.Add(message); }
-        public IWorkspace GetDataWorkspace(string databaseID, string versionName) { throw new NotSupportedException(); }
-        public IJTXDataWorkspaceName GetDataWorkspaceName(string databaseID) { throw new NotSupportedException(); }
+        public IWorkspace GetDataWorkspace(string databaseID, string versionName) { return new HostFileWorkspace(); }
+        public IJTXDataWorkspaceName GetDataWorkspaceName(string databaseID) { return new HostDataWorkspace(databaseID); }
         public IJTXDataWorkspaceNameSet GetDataWorkspaceNames(object filter) { throw new NotSupportedException(); }
     }
 
@@ -45,7 +45,36 @@ namespace ESRI.Production.CustomSteps.Engine.Tests
 
     internal class HostConnection : IJTXDatabaseConnection
     {
-        public int DataWorkspaceCount { get { return 0; } }
-        public IJTXWorkspaceConfiguration get_DataWorkspace(int index) { throw new ArgumentOutOfRangeException("index"); }
+        private readonly string[] m_strDataWorkspaces;
+        public HostConnection(params string[] dataWorkspaces) { m_strDataWorkspaces = dataWorkspaces; }
+        public int DataWorkspaceCount { get { return m_strDataWorkspaces.Length; } }
+        public IJTXWorkspaceConfiguration get_DataWorkspace(int index) { return new HostDataWorkspace(m_strDataWorkspaces[index]); }
+    }
+
+    /// <summary>
+    /// A configured data workspace: its name is its database ID, its stored version is empty.
+    /// </summary>
+    internal class HostDataWorkspace : IJTXWorkspaceConfiguration, IJTXDataWorkspaceName
+    {
+        public HostDataWorkspace(string name) { Name = name; }
+        public string DatabaseID { get { return Name; } }
+        public string Name { get; private set; }
+        public string Version { get { return ""; } }
+    }
+
+    /// <summary>
+    /// A file geodatabase: a workspace that is not versioned.
+    /// </summary>
+    internal class HostFileWorkspace : IWorkspace
+    {
+        public IEnumDatasetName get_DatasetNames(esriDatasetType DatasetType) { throw new NotSupportedException(); }
+        public IEnumDataset get_Datasets(esriDatasetType DatasetType) { throw new NotSupportedException(); }
+        public bool IsDirectory() { return true; }
+        public bool Exists() { return true; }
+        public void ExecuteSQL(string sqlStmt) { throw new NotSupportedException(); }
+        public string PathName { get { return "/data/parcels.gdb"; } }
+        public ESRI.ArcGIS.esriSystem.IPropertySet ConnectionProperties { get { throw new NotSupportedException(); } }
+        public esriWorkspaceType Type { get { return esriWorkspaceType.esriLocalDatabaseWorkspace; } }
+        public IWorkspaceFactory WorkspaceFactory { get { throw new NotSupportedException(); } }
     }
 }
