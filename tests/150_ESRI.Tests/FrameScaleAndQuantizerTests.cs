@@ -124,6 +124,33 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests
             }
         }
 
+        /// <summary>
+        /// A frame quantized the way ProcessFrames does it: the 32 and 16 colour images hold no more
+        /// colours than their palettes, whose entries GenerateLUT copies into the colormap.
+        /// </summary>
+        [Fact]
+        public void CadrgFrame_ThirtyTwoAndSixteenColourImagesAreReducedToTheirSizes()
+        {
+            CADRGConverter converter = new CADRGConverter();
+            System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Bitmap source = new Bitmap(64, 64, PixelFormat.Format24bppRgb);
+            for (int y = 0; y < 64; y++)
+                for (int x = 0; x < 64; x++)
+                    source.SetPixel(x, y, Color.FromArgb(x * 4, y * 4, (x + y) * 2));
+            typeof(CADRGConverter).GetField("sourceImage", hidden).SetValue(converter, source);
+            typeof(CADRGConverter).GetMethod("QuantizeImage", hidden).Invoke(converter, null);
+
+            foreach (int size in new[] { 32, 16 })
+            {
+                Bitmap result = (Bitmap)typeof(CADRGConverter).GetField("resultImage" + size, hidden).GetValue(converter);
+                HashSet<int> used = new HashSet<int>();
+                for (int y = 0; y < 64; y++)
+                    for (int x = 0; x < 64; x++)
+                        used.Add(result.GetPixel(x, y).ToArgb());
+                Assert.InRange(used.Count, 2, size);
+            }
+        }
+
         [Fact]
         public void OctreeQuantizer_KeepsAFewColoursExactly_AndRefusesBadSettings()
         {

@@ -195,6 +195,24 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests
             }
         }
 
+        /// <summary>
+        /// The corner strings both converters build the 60-character IGEOLO field from: each value
+        /// in fixed decimal degrees, three decimals, whatever its digits.
+        /// </summary>
+        [Fact]
+        public void FrameCorners_AreFixedWidthDecimalDegreesInBothConverters()
+        {
+            System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            foreach (object converter in new object[] { new ECRGConverter(), new CADRGConverter.CADRGConverter() })
+            {
+                Func<string, double, object> call = (name, d) => converter.GetType().GetMethod(name, hidden).Invoke(converter, new object[] { d });
+                Assert.Equal("+05.500", call("GetLatString", 5.5));
+                Assert.Equal("-35.750", call("GetLatString", -35.75));
+                Assert.Equal("-077.500", call("GetLonString", -77.5));
+                Assert.Equal("+117.250", call("GetLonString", 117.25));
+            }
+        }
+
         [Fact]
         public void Geops_RejectsCodesOutsideItsLists()
         {
@@ -203,6 +221,27 @@ namespace ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => geops.UNI = "FT");
             Assert.Equal("GEO", geops.TYP);
             Assert.Equal("DEG", geops.UNI);
+        }
+
+        [Fact]
+        public void Geops_InMetres_FillsItsDeclaredLength()
+        {
+            GEOPS geops = new GEOPS();
+            geops.UNI = "M";
+            byte[] b = WriteAll(geops.Write);
+            Assert.Equal(11 + 443, b.Length);
+            Assert.Equal("GEOPSB00443GEOM  World Geodetic System 1984", Text(b, 0, 43));
+        }
+
+        [Fact]
+        public void FileAndImageDates_CarryTheFourDigitYear()
+        {
+            string year = DateTime.UtcNow.Year.ToString();
+            byte[] file = WriteAll(new NITFHeader().WritePartOne);
+            byte[] image = WriteAll(new NITFImageHeader().WritePartOne);
+            // FDT follows FHDR, FVER, CLEVEL, STYPE and OSTAID; IDATIM follows IM and IID1.
+            Assert.Equal(year, Text(file, 25, 4));
+            Assert.Equal(year, Text(image, 12, 4));
         }
 
         [Fact]
