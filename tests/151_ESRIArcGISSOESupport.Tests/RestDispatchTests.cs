@@ -81,6 +81,18 @@ namespace ESRI.ArcGIS.SOESupport.Tests
             Assert.Equal("7", job);
         }
 
+        [Fact]
+        public void NestedDefaultCollectionItemIsServed()
+        {
+            var root = new RestResource("Sample", false, RootHandler);
+            var folder = new RestResource("folder", false, RootHandler);
+            folder.resources.Add(new RestResource("jobs", true, true, JobHandler));
+            root.resources.Add(folder);
+            string responseProperties, job;
+            Assert.True(Call(new SoeRestImpl("Sample", root), "", "folder/9", "", "{}", out responseProperties).TryGetString("job", out job));
+            Assert.Equal("9", job);
+        }
+
         [Theory]
         [InlineData("Query", "jobs/42", "editJob", "{}", 403)]
         [InlineData("Query,Editing", "nothing/here", "", "{}", 404)]
