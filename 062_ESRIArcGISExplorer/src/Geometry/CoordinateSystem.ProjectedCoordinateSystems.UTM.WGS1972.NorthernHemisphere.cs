@@ -167,7 +167,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32349);
 						}
 					}
-#if false // repeat: the same properties are built from CoordinateSystem.45.cs
+#if false // repeat: the same properties are built from CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.cs
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone4N
@@ -373,7 +373,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32359);
 						}
 					}
-#if false // repeat: the same properties are built from CoordinateSystem.45.cs
+#if false // repeat: the same properties are built from CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.cs
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone5N
@@ -417,7 +417,7 @@ namespace ESRI.ArcGISExplorer.Geometry
 							return ESRI.ArcGISExplorer.Geometry.CoordinateSystem.CreateLightWeightInstance(32360);
 						}
 					}
-#if false // repeat: the same properties are built from CoordinateSystem.45.cs
+#if false // repeat: the same properties are built from CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.cs
 					[System.Obsolete("Moved to CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.NorthernHemisphere.")]
 					[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 					public static ESRI.ArcGISExplorer.Geometry.CoordinateSystem WGS1972UTMZone6N

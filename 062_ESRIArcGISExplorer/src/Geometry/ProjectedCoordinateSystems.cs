@@ -1667,7 +1667,7 @@ namespace ESRI.ArcGISExplorer.Geometry
         /// </summary>
         public static partial class WGS1972
         {
-#if false // repeat: the same properties are built from CoordinateSystem.45.cs
+#if false // repeat: the same properties are built from CoordinateSystem.ProjectedCoordinateSystems.UTM.WGS1972.cs
           /// <summary>
           /// 32210, "WGS_1972_UTM_Zone_10N" <br/>
           /// Authority: EPSG, Code: 32210
