@@ -1,4 +1,4 @@
-// Written from InitializeComponent (SearchWindowControl.5.cs): the designer's field declarations.
+// Written from InitializeComponent (SearchWindowControl.MosaicComponentAndNestedClasses.cs): the designer's field declarations.
 namespace ESRI.ArcGISExplorer.SearchControl
 {
     partial class SearchWindowControl
