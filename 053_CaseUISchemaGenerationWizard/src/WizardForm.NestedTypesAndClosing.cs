@@ -205,7 +205,7 @@ namespace CaseUI.SchemaGenerationWizard
 
             // Save the last selected model type
             CaseUI.CaseUICommon.RegistryUtils.SaveRegValue(GConstants.gsSGWKeyPath,
-                LAST_MODEL_TYPE, (((ModelType)GetModelType()).ToString()));
+                LAST_MODEL_TYPE, GetModelType().ToString());
 
             mcGeoObjectsInSystem = null;
             mcCExtensionsInSystem = null;
