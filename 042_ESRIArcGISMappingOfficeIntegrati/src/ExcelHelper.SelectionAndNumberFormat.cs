@@ -204,7 +204,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
         // The strict comparison keeps the first format reached on a tie.
         if (maxCount < kvp.Value)
         {
-          maxFormat = kvp.Key as string;
+          maxFormat = kvp.Key;
           maxCount = kvp.Value;
         }
       }
