@@ -60,7 +60,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
       return false;
     }
 
-#if OTHER_VERSION_EXCELHELPER7 // repeats the public IntersectWithSelection(IExcelRange) of ExcelHelper.Intersections.cs; that one is built
+#if OTHER_VERSION_INTERSECT_WITH_SELECTION // repeats the public IntersectWithSelection(IExcelRange) of ExcelHelper.Intersections.cs; that one is built
     private static IEnumerable<Microsoft.Office.Interop.Excel.Range> IntersectWithSelection(IExcelRange r1)
     {
       // Both ranges must be on the same worksheet before they are intersected.
