@@ -1,4 +1,0 @@
-namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Excel {
-  public static partial class ExcelHelper {
-  }
-}
