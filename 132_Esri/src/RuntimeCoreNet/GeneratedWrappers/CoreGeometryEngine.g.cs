@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         public static unsafe double Area(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_area", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_area", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_area((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
             return __retVal;
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe double AreaGeodetic(CoreGeometry geometry, CoreAreaUnit unit, CoreGeodeticCurveType curveType) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_areaGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_areaGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_areaGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)unit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry);
             GC.KeepAlive(unit);
             Interop.CheckError(outErrorHandle_native, true);
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray AutoComplete(CoreVector existingBoundaries, CoreVector newBoundaries) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_autoComplete", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_autoComplete", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_autoComplete((nint)(CoreWrapperBase)existingBoundaries, (nint)(CoreWrapperBase)newBoundaries, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(existingBoundaries);
             GC.KeepAlive(newBoundaries);
@@ -231,9 +231,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Boundary(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_boundary", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_boundary", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_boundary((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CorePolygon Buffer(CoreGeometry geometry, double distance) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_buffer", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_buffer", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_buffer((nint)(CoreWrapperBase)geometry, distance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CorePolygon __retCoreWrapper = CorePolygon.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray Buffer(CoreVector geometries, CoreVector distances, bool unionResult) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferCollection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferCollection", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_bufferCollection((nint)(CoreWrapperBase)geometries, (nint)(CoreWrapperBase)distances, (sbyte)(unionResult ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             GC.KeepAlive(distances);
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CorePolygon BufferGeodetic(CoreGeometry geometry, double distance, CoreLinearUnit distanceUnit, double maxDeviation, CoreGeodeticCurveType curveType) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_bufferGeodetic((nint)(CoreWrapperBase)geometry, distance, (nint)(CoreWrapperBase)distanceUnit, maxDeviation, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CorePolygon __retCoreWrapper = CorePolygon.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(distanceUnit);
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray BufferGeodetic(CoreVector geometries, CoreVector distances, CoreLinearUnit distanceUnit, double maxDeviation, CoreGeodeticCurveType curveType, bool unionResult) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferGeodeticCollection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferGeodeticCollection", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_bufferGeodeticCollection((nint)(CoreWrapperBase)geometries, (nint)(CoreWrapperBase)distances, (nint)(CoreWrapperBase)distanceUnit, maxDeviation, curveType, (sbyte)(unionResult ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             GC.KeepAlive(distances);
@@ -290,9 +290,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Clip(CoreGeometry geometry, CoreEnvelope envelope) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_clip", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_clip", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_clip((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)envelope, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(envelope);
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreEnvelope CombineExtents(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_combineExtents", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_combineExtents", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_combineExtents((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreEnvelope __retCoreWrapper = CoreEnvelope.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
@@ -314,9 +314,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreEnvelope CombineExtents(CoreVector geometries) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_combineExtentsCollection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_combineExtentsCollection", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_combineExtentsCollection((nint)(CoreWrapperBase)geometries, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreEnvelope __retCoreWrapper = CoreEnvelope.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             Interop.CheckError(outErrorHandle_native, true);
@@ -325,9 +325,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Contains(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_contains", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_contains", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_contains((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry ConvexHull(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_convexHull", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_convexHull", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_convexHull((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -347,9 +347,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray ConvexHull(CoreVector geometries, bool merge) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_convexHullCollection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_convexHullCollection", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_convexHullCollection((nint)(CoreWrapperBase)geometries, (sbyte)(merge ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             Interop.CheckError(outErrorHandle_native, true);
@@ -358,9 +358,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CorePoint CreatePointAlong(CorePolyline polyline, double distance) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_createPointAlong", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_createPointAlong", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_createPointAlong((nint)(CoreWrapperBase)polyline, distance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CorePoint __retCoreWrapper = CorePoint.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(polyline);
             Interop.CheckError(outErrorHandle_native, true);
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Crosses(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_crosses", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_crosses", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_crosses((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -380,9 +380,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray Cut(CoreGeometry geometry, CorePolyline cutter) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_cut", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_cut", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_cut((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)cutter, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(cutter);
@@ -392,9 +392,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Densify(CoreGeometry geometry, double maxSegmentLength) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_densify", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_densify", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_densify((nint)(CoreWrapperBase)geometry, maxSegmentLength, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -403,9 +403,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry DensifyGeodetic(CoreGeometry geometry, double maxSegmentLength, CoreLinearUnit lengthUnit, CoreGeodeticCurveType curveType) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_densifyGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_densifyGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_densifyGeodetic((nint)(CoreWrapperBase)geometry, maxSegmentLength, (nint)(CoreWrapperBase)lengthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(lengthUnit);
@@ -415,9 +415,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Difference(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_difference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_difference", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_difference((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
@@ -427,9 +427,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Disjoint(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_disjoint", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_disjoint", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_disjoint((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -438,9 +438,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe double Distance(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_distance", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_distance", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_distance((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -449,9 +449,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeodeticDistanceResult DistanceGeodetic(CorePoint point1, CorePoint point2, CoreLinearUnit distanceUnit, CoreAngularUnit azimuthUnit, CoreGeodeticCurveType curveType) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_distanceGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_distanceGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_distanceGeodetic((nint)(CoreWrapperBase)point1, (nint)(CoreWrapperBase)point2, (nint)(CoreWrapperBase)distanceUnit, (nint)(CoreWrapperBase)azimuthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeodeticDistanceResult __retCoreWrapper = CoreGeodeticDistanceResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(point1);
             GC.KeepAlive(point2);
@@ -463,9 +463,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry EllipseGeodesic(CoreGeodesicEllipseParameters parameters) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_ellipseGeodesic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_ellipseGeodesic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_ellipseGeodesic((nint)(CoreWrapperBase)parameters, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(parameters);
             Interop.CheckError(outErrorHandle_native, true);
@@ -474,9 +474,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Equals(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_equals", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_equals", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_equals((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -485,9 +485,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CorePolyline Extend(CorePolyline polyline, CorePolyline extender, CoreGeometryExtendOptions extendOptions) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_extend", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_extend", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_extend((nint)(CoreWrapperBase)polyline, (nint)(CoreWrapperBase)extender, extendOptions, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CorePolyline __retCoreWrapper = CorePolyline.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(polyline);
             GC.KeepAlive(extender);
@@ -497,9 +497,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe double FractionAlong(CorePolyline line, CorePoint point, double tolerance) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_fractionAlong", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_fractionAlong", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_fractionAlong((nint)(CoreWrapperBase)line, (nint)(CoreWrapperBase)point, tolerance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(line);
             GC.KeepAlive(point);
             Interop.CheckError(outErrorHandle_native, true);
@@ -508,9 +508,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Generalize(CoreGeometry geometry, double maxDeviation, bool removeDegenerateParts) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_generalize", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_generalize", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_generalize((nint)(CoreWrapperBase)geometry, maxDeviation, (sbyte)(removeDegenerateParts ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -519,9 +519,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Intersection(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersection", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_intersection((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
@@ -531,9 +531,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray Intersections(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersections", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersections", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_intersections((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
@@ -543,9 +543,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Intersects(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersects", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersects", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_intersects((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -554,9 +554,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool IsSimple(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_isSimple", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_isSimple", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_isSimple((nint)(CoreWrapperBase)geometry, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
             return __retVal;
@@ -564,9 +564,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CorePoint LabelPoint(CorePolygon polygon) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_labelPoint", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_labelPoint", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_labelPoint((nint)(CoreWrapperBase)polygon, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CorePoint __retCoreWrapper = CorePoint.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(polygon);
             Interop.CheckError(outErrorHandle_native, true);
@@ -575,9 +575,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe double Length(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_length", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_length", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_length((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
             return __retVal;
@@ -585,9 +585,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe double LengthGeodetic(CoreGeometry geometry, CoreLinearUnit lengthUnit, CoreGeodeticCurveType curveType) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_lengthGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_lengthGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_lengthGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)lengthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry);
             GC.KeepAlive(lengthUnit);
             Interop.CheckError(outErrorHandle_native, true);
@@ -596,9 +596,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Move(CoreGeometry geometry, double deltaX, double deltaY) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_move", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_move", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_move((nint)(CoreWrapperBase)geometry, deltaX, deltaY, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -607,9 +607,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreArray MoveGeodetic(CoreVector pointCollection, double distance, CoreLinearUnit distanceUnit, double azimuth, CoreAngularUnit azimuthUnit, CoreGeodeticCurveType curveType) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_moveGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_moveGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_moveGeodetic((nint)(CoreWrapperBase)pointCollection, distance, (nint)(CoreWrapperBase)distanceUnit, azimuth, (nint)(CoreWrapperBase)azimuthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(pointCollection);
             GC.KeepAlive(distanceUnit);
@@ -620,9 +620,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreProximityResult NearestCoordinate(CoreGeometry geometry, CorePoint point) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestCoordinate", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestCoordinate", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_nearestCoordinate((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreProximityResult __retCoreWrapper = CoreProximityResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(point);
@@ -632,9 +632,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreProximityResult NearestCoordinateGeodetic(CoreGeometry geometry, CorePoint point, double maxDeviation, CoreLinearUnit deviationUnit) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestCoordinateGeodetic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestCoordinateGeodetic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_nearestCoordinateGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, maxDeviation, (nint)(CoreWrapperBase)deviationUnit, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreProximityResult __retCoreWrapper = CoreProximityResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(point);
@@ -645,9 +645,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreProximityResult NearestVertex(CoreGeometry geometry, CorePoint point) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestVertex", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestVertex", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_nearestVertex((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreProximityResult __retCoreWrapper = CoreProximityResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(point);
@@ -657,9 +657,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry NormalizeCentralMeridian(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_normalizeCentralMeridian", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_normalizeCentralMeridian", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_normalizeCentralMeridian((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -668,9 +668,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Offset(CoreGeometry geometry, double distance, CoreGeometryOffsetType offsetType, double bevelRatio, double flattenError) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_offset", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_offset", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_offset((nint)(CoreWrapperBase)geometry, distance, offsetType, bevelRatio, flattenError, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -679,9 +679,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Overlaps(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_overlaps", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_overlaps", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_overlaps((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -690,9 +690,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Project(CoreGeometry geometry, CoreSpatialReference spatialReference) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_project", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_project", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_project((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)spatialReference, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(spatialReference);
@@ -702,9 +702,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Project(CoreGeometry geometry, CoreSpatialReference outputSpatialReference, CoreDatumTransformation datumTransformation) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_projectWithTransformation", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_projectWithTransformation", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_projectWithTransformation((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)outputSpatialReference, (nint)(CoreWrapperBase)datumTransformation, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(outputSpatialReference);
@@ -715,9 +715,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Relate(CoreGeometry geometry1, CoreGeometry geometry2, string relation) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_relate", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_relate", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_relate((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, Interop.PassStringToCore(relation), &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -726,9 +726,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry RemoveM(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeM", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeM", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_removeM((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -737,9 +737,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry RemoveZ(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeZ", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeZ", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_removeZ((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -748,9 +748,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry RemoveZAndM(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeZAndM", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeZAndM", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_removeZAndM((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -759,9 +759,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreMultipart Reshape(CoreMultipart geometry, CorePolyline reshaper) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_reshape", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_reshape", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_reshape((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)reshaper, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreMultipart __retCoreWrapper = CoreMultipart.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(reshaper);
@@ -771,9 +771,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Rotate(CoreGeometry geometry, double angle, CorePoint origin) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_rotate", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_rotate", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_rotate((nint)(CoreWrapperBase)geometry, angle, (nint)(CoreWrapperBase)origin, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(origin);
@@ -783,9 +783,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Scale(CoreGeometry geometry, double scaleX, double scaleY, CorePoint origin) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_scale", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_scale", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_scale((nint)(CoreWrapperBase)geometry, scaleX, scaleY, (nint)(CoreWrapperBase)origin, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(origin);
@@ -795,9 +795,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry SectorGeodesic(CoreGeodesicSectorParameters parameters) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_sectorGeodesic", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_sectorGeodesic", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_sectorGeodesic((nint)(CoreWrapperBase)parameters, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(parameters);
             Interop.CheckError(outErrorHandle_native, true);
@@ -806,9 +806,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry SetM(CoreGeometry geometry, double m) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setM", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setM", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_setM((nint)(CoreWrapperBase)geometry, m, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -817,9 +817,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry SetZ(CoreGeometry geometry, double z) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setZ", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setZ", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_setZ((nint)(CoreWrapperBase)geometry, z, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -828,9 +828,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry SetZAndM(CoreGeometry geometry, double z, double m) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setZAndM", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setZAndM", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_setZAndM((nint)(CoreWrapperBase)geometry, z, m, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -839,9 +839,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Simplify(CoreGeometry geometry) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_simplify", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_simplify", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_simplify((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             Interop.CheckError(outErrorHandle_native, true);
@@ -850,9 +850,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry SymmetricDifference(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_symmetricDifference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_symmetricDifference", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_symmetricDifference((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
@@ -862,9 +862,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Touches(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_touches", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_touches", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_touches((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);
@@ -873,9 +873,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Union(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_union", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_union", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_union((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
@@ -885,9 +885,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe CoreGeometry Union(CoreVector geometries) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_unionCollection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_unionCollection", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_unionCollection((nint)(CoreWrapperBase)geometries, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, (nint)__retVal, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             Interop.CheckError(outErrorHandle_native, true);
@@ -896,9 +896,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public static unsafe bool Within(CoreGeometry geometry1, CoreGeometry geometry2) {
             nint outErrorHandle_native = default;
-            var eventTimestamp_native = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_within", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_within", IntPtr.Zero);
             var __retVal = CoreRT_GeometryEngine_within((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(eventTimestamp_native, default(IntPtr), outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
             Interop.CheckError(outErrorHandle_native, true);

@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				// If reference already exists for the handle and it is in RefTable then destroy handle that has been re-created
 				IntPtr errIgnored;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_destroy", handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_destroy", handle);
 				CoreRT_GraphicsOverlay_destroy(handle, &errIgnored);
-				InteropTrace.Log.HandleDestroyed(methodHandle_native, handle);
+				InteropTrace.Log.HandleDestroyed(callId, handle);
 				Interop.CheckError(errIgnored);
 				return instance;
 			}
@@ -270,9 +270,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private static unsafe long GetCoreInstanceId(IntPtr handle)
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getInstanceId", handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getInstanceId", handle);
 			long returnValue_native = CoreRT_GraphicsOverlay_getInstanceId(handle, &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+			InteropTrace.Log.EndNativeCall(callId, 0, err);
 			Interop.CheckError(err);
 			return returnValue_native;
 		}
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					_instanceOwner = null;
 				}
 				_referenceTable.UnregisterInstance(InstanceId);
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_destroy", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_destroy", Handle);
 				CoreRT_GraphicsOverlay_destroy(this, errorInfoHandle);
-				InteropTrace.Log.HandleDestroyed(methodHandle_native, Handle);
+				InteropTrace.Log.HandleDestroyed(callId, Handle);
 				SetHandle(IntPtr.Zero);
 			}
 			else
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			: this(IntPtr.Zero)
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_create", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_create", IntPtr.Zero);
 			var handle = CoreRT_GraphicsOverlay_create(&err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, handle, err);
+			InteropTrace.Log.EndNativeCall(callId, handle, err);
 			// The handle is stored before the error check so that Dispose can release a native
 			// object created alongside an error. CheckError then throws, and RegisterInstance is
 			// never reached for a failed create.
@@ -360,9 +360,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getExtent", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getExtent", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getExtent(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				// The wrapper factory returns null for a zero handle. The null-forgiving operator
 				// only silences the compiler and adds no check.
 				var returnValue = CoreEnvelope.PrivateCreateFromHandle(returnValue_native)!;
@@ -380,9 +380,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getFeatureReduction", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getFeatureReduction", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getFeatureReduction(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				// A zero handle from the native getter comes back as null, which the nullable
 				// property type allows.
 				var returnValue = CoreFeatureReduction.PrivateCreateFromHandle(returnValue_native)!;
@@ -393,9 +393,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setFeatureReduction", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setFeatureReduction", Handle);
 				CoreRT_GraphicsOverlay_setFeatureReduction(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				// Keeps the argument wrapper alive until the native setter has returned, so its
 				// handle cannot be released mid-call.
@@ -409,9 +409,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getGraphics", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getGraphics", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getGraphics(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				var returnValue = CoreVector.PrivateCreateFromHandle(returnValue_native)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -420,9 +420,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setGraphics", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setGraphics", Handle);
 				CoreRT_GraphicsOverlay_setGraphics(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(err);
@@ -440,9 +440,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getIsPopupEnabled", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getIsPopupEnabled", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getIsPopupEnabled(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				// Any nonzero byte from the native side reads as true.
 				var returnValue = returnValue_native != 0;
 				GC.KeepAlive(this);
@@ -452,10 +452,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setIsPopupEnabled", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setIsPopupEnabled", Handle);
 				// Booleans cross the native boundary as a signed byte, 1 or 0.
 				CoreRT_GraphicsOverlay_setIsPopupEnabled(this, (sbyte)(value ? 1 : 0), &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -466,9 +466,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getIsVisible", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getIsVisible", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getIsVisible(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native != 0;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -477,9 +477,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setIsVisible", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setIsVisible", Handle);
 				CoreRT_GraphicsOverlay_setIsVisible(this, (sbyte)(value ? 1 : 0), &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -490,9 +490,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getLabelDefinitions", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getLabelDefinitions", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getLabelDefinitions(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				var returnValue = CoreVector.PrivateCreateFromHandle(returnValue_native)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -501,9 +501,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setLabelDefinitions", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setLabelDefinitions", Handle);
 				CoreRT_GraphicsOverlay_setLabelDefinitions(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(err);
@@ -515,9 +515,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getLabelsEnabled", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getLabelsEnabled", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getLabelsEnabled(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native != 0;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -526,9 +526,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setLabelsEnabled", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setLabelsEnabled", Handle);
 				CoreRT_GraphicsOverlay_setLabelsEnabled(this, (sbyte)(value ? 1 : 0), &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -543,9 +543,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getMaxScale", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getMaxScale", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getMaxScale(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -554,9 +554,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setMaxScale", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setMaxScale", Handle);
 				CoreRT_GraphicsOverlay_setMaxScale(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -567,9 +567,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getMinScale", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getMinScale", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getMinScale(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -578,9 +578,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setMinScale", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setMinScale", Handle);
 				CoreRT_GraphicsOverlay_setMinScale(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -594,9 +594,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getOpacity", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getOpacity", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getOpacity(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -605,9 +605,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setOpacity", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setOpacity", Handle);
 				CoreRT_GraphicsOverlay_setOpacity(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -618,9 +618,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getPopupDefinition", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getPopupDefinition", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getPopupDefinition(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				var returnValue = CorePopupDefinition.PrivateCreateFromHandle(returnValue_native)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -629,9 +629,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setPopupDefinition", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setPopupDefinition", Handle);
 				CoreRT_GraphicsOverlay_setPopupDefinition(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(err);
@@ -643,9 +643,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getRenderer", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getRenderer", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getRenderer(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				var returnValue = CoreRenderer.PrivateCreateFromHandle(returnValue_native)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -654,9 +654,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setRenderer", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setRenderer", Handle);
 				CoreRT_GraphicsOverlay_setRenderer(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(err);
@@ -668,9 +668,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getRenderingMode", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getRenderingMode", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getRenderingMode(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -679,9 +679,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setRenderingMode", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setRenderingMode", Handle);
 				CoreRT_GraphicsOverlay_setRenderingMode(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -692,9 +692,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getScaleSymbols", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getScaleSymbols", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getScaleSymbols(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				var returnValue = returnValue_native != 0;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -703,9 +703,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setScaleSymbols", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setScaleSymbols", Handle);
 				CoreRT_GraphicsOverlay_setScaleSymbols(this, (sbyte)(value ? 1 : 0), &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
 			}
@@ -716,9 +716,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getSceneProperties", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getSceneProperties", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getSceneProperties(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				var returnValue = CoreLayerSceneProperties.PrivateCreateFromHandle(returnValue_native)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -727,9 +727,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setSceneProperties", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setSceneProperties", Handle);
 				CoreRT_GraphicsOverlay_setSceneProperties(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(err);
@@ -742,9 +742,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getSelectionColor", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getSelectionColor", Handle);
 				var returnValue_native = CoreRT_GraphicsOverlay_getSelectionColor(this, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+				InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 				var returnValue = CoreColor.PrivateCreateFromHandle(returnValue_native)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(err);
@@ -753,9 +753,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr err;
-				var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setSelectionColor", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_setSelectionColor", Handle);
 				CoreRT_GraphicsOverlay_setSelectionColor(this, value, &err);
-				InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+				InteropTrace.Log.EndNativeCall(callId, 0, err);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(err);
@@ -765,9 +765,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void ClearSelection()
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_clearSelection", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_clearSelection", Handle);
 			CoreRT_GraphicsOverlay_clearSelection(this, &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+			InteropTrace.Log.EndNativeCall(callId, 0, err);
 			GC.KeepAlive(this);
 			Interop.CheckError(err);
 		}
@@ -778,9 +778,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreArray GetSelectedGraphics()
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getSelectedGraphics", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_getSelectedGraphics", Handle);
 			var returnValue_native = CoreRT_GraphicsOverlay_getSelectedGraphics(this, &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+			InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 			var returnValue = CoreArray.PrivateCreateFromHandle(returnValue_native)!;
 			GC.KeepAlive(this);
 			Interop.CheckError(err);
@@ -791,9 +791,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public static unsafe CoreTask GraphicQueryResultAsync(string? json)
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_graphicQueryResult", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_graphicQueryResult", IntPtr.Zero);
 			var returnValue_native = CoreRT_GraphicsOverlay_graphicQueryResult(Interop.PassStringToCore(json), &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, returnValue_native, err);
+			InteropTrace.Log.EndNativeCall(callId, returnValue_native, err);
 			var returnValue = CoreTask.PrivateCreateFromHandle(returnValue_native)!;
 			Interop.CheckError(err);
 			return returnValue;
@@ -806,9 +806,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe bool IsEqual(CoreGraphicsOverlay overlay2)
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_isEqual", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_isEqual", Handle);
 			var returnValue_native = CoreRT_GraphicsOverlay_isEqual(this, overlay2, &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+			InteropTrace.Log.EndNativeCall(callId, 0, err);
 			var returnValue = returnValue_native != 0;
 			GC.KeepAlive(this);
 			GC.KeepAlive(overlay2);
@@ -822,9 +822,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void SelectGraphics(CoreVector graphics)
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_selectGraphics", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_selectGraphics", Handle);
 			CoreRT_GraphicsOverlay_selectGraphics(this, graphics, &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+			InteropTrace.Log.EndNativeCall(callId, 0, err);
 			GC.KeepAlive(this);
 			GC.KeepAlive(graphics);
 			Interop.CheckError(err);
@@ -836,9 +836,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void UnselectGraphics(CoreVector graphics)
 		{
 			IntPtr err;
-			var methodHandle_native = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_unselectGraphics", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicsOverlay_unselectGraphics", Handle);
 			CoreRT_GraphicsOverlay_unselectGraphics(this, graphics, &err);
-			InteropTrace.Log.EndNativeCall(methodHandle_native, 0, err);
+			InteropTrace.Log.EndNativeCall(callId, 0, err);
 			GC.KeepAlive(this);
 			GC.KeepAlive(graphics);
 			Interop.CheckError(err);

@@ -97,9 +97,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     System.IntPtr error;
-                    var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_destroy", handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_destroy", handle);
                     CoreRT_KMLNode_destroy(handle, &error);
-                    InteropTrace.Log.HandleDestroyed(nativeReceiver, handle);
+                    InteropTrace.Log.HandleDestroyed(callId, handle);
                     // The error is checked only after the destroy has been traced, so a failing
                     // destroy still appears in the trace before it throws.
                     Interop.CheckError(error, true);
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getInstanceId", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getInstanceId", handle);
                 var retVal = CoreRT_KMLNode_getInstanceId(handle, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 Interop.CheckError(error, true);
 
                 return retVal;
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_destroy", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_destroy", this.Handle);
                 CoreRT_KMLNode_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(nativeReceiver, this.Handle);
+                InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 
                 // Zeroing the handle makes any later call take the else branch instead of
                 // destroying the native object twice.
@@ -361,9 +361,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getObjectType", ptr);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getObjectType", ptr);
                 CoreKMLNodeType type = CoreRT_KMLNode_getObjectType(ptr, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 Interop.CheckError(error, true);
 
                 // Dispatch on the native object type picks the concrete subclass. Each factory
@@ -465,12 +465,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getUXIcon", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getUXIcon", this.Handle);
                 // this is converted to the raw handle for the call. System.GC.KeepAlive(this)
                 // below stops the wrapper from being finalized, and the native object from being
                 // destroyed, while the call is still running.
                 var retVal = CoreRT_KMLNode_getUXIcon(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 // The returned handle is wrapped before the error is checked, so it is not left
                 // unwrapped when CheckError throws.
                 var retObj = CoreImage.PrivateCreateFromHandle(retVal);
@@ -489,9 +489,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getUXIconColor", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getUXIconColor", this.Handle);
                 var retVal = CoreRT_KMLNode_getUXIconColor(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreColor.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -508,11 +508,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getUXIconId", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getUXIconId", this.Handle);
                 var retVal = CoreRT_KMLNode_getUXIconId(this, &error);
                 // The result is a plain number, not a handle, so the trace receives IntPtr.Zero in
                 // its place.
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -529,10 +529,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getAddress", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getAddress", this.Handle);
                 var retVal = CoreRT_KMLNode_getAddress(this, &error);
                 var retObj = Interop.ConvertString(retVal);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -543,9 +543,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setAddress", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setAddress", Handle);
                 CoreRT_KMLNode_setAddress(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -559,9 +559,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getBalloonBackgroundColor", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getBalloonBackgroundColor", this.Handle);
                 var retVal = CoreRT_KMLNode_getBalloonBackgroundColor(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreColor.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -578,10 +578,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getBalloonContent", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getBalloonContent", this.Handle);
                 var retVal = CoreRT_KMLNode_getBalloonContent(this, &error);
                 var retObj = Interop.ConvertString(retVal);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -598,10 +598,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getDescription", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getDescription", this.Handle);
                 var retVal = CoreRT_KMLNode_getDescription(this, &error);
                 var retObj = Interop.ConvertString(retVal);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -612,9 +612,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setDescription", Handle);
                 CoreRT_KMLNode_setDescription(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -628,9 +628,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getExtendedNonSchemaData", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getExtendedNonSchemaData", this.Handle);
                 var retVal = CoreRT_KMLNode_getExtendedNonSchemaData(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreKMLNonSchemaData.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -642,9 +642,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setExtendedNonSchemaData", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setExtendedNonSchemaData", Handle);
                 CoreRT_KMLNode_setExtendedNonSchemaData(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 // value is passed as a raw handle, so it too must stay reachable until the native
                 // call returns. The same holds for every setter that takes a wrapper.
@@ -661,9 +661,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getExtendedSchemaData", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getExtendedSchemaData", this.Handle);
                 var retVal = CoreRT_KMLNode_getExtendedSchemaData(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreVector.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -685,9 +685,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getExtent", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getExtent", this.Handle);
                 var retVal = CoreRT_KMLNode_getExtent(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreEnvelope.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -704,9 +704,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getHighlightStyle", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getHighlightStyle", this.Handle);
                 var retVal = CoreRT_KMLNode_getHighlightStyle(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreKMLStyle.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -718,9 +718,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setHighlightStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setHighlightStyle", Handle);
                 CoreRT_KMLNode_setHighlightStyle(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
 
@@ -735,10 +735,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getId", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getId", this.Handle);
                 var retVal = CoreRT_KMLNode_getId(this, &error);
                 var retObj = Interop.ConvertString(retVal);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -749,9 +749,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setId", Handle);
                 CoreRT_KMLNode_setId(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -769,10 +769,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getIsHighlighted", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getIsHighlighted", this.Handle);
                 // The native side returns the flag as an sbyte. Any nonzero value reads as true.
                 var retVal = CoreRT_KMLNode_getIsHighlighted(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -783,10 +783,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIsHighlighted", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIsHighlighted", Handle);
                 // true is sent as 1 and false as 0. No other values are passed.
                 CoreRT_KMLNode_setIsHighlighted(this, value ? (sbyte)1 : (sbyte)0, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -800,9 +800,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getIsVisible", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getIsVisible", this.Handle);
                 var retVal = CoreRT_KMLNode_getIsVisible(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -813,9 +813,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIsVisible", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIsVisible", Handle);
                 CoreRT_KMLNode_setIsVisible(this, value ? (sbyte)1 : (sbyte)0, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -830,10 +830,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getName", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getName", this.Handle);
                 var retVal = CoreRT_KMLNode_getName(this, &error);
                 var retObj = Interop.ConvertString(retVal);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -844,9 +844,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setName", Handle);
                 CoreRT_KMLNode_setName(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -860,9 +860,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getObjectType", this.Handle);
                 var retVal = CoreRT_KMLNode_getObjectType(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -878,9 +878,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getParentNode", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getParentNode", this.Handle);
                 var retVal = CoreRT_KMLNode_getParentNode(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 // This goes through the shared factory, so a parent that already has a wrapper
                 // comes back as that same instance, and a zero handle yields null.
                 var retObj = CoreKMLNode.PrivateCreateFromHandle(retVal);
@@ -899,9 +899,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getRefreshError", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getRefreshError", this.Handle);
                 var retVal = CoreRT_KMLNode_getRefreshError(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreError.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -918,9 +918,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getRefreshStatus", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getRefreshStatus", this.Handle);
                 var retVal = CoreRT_KMLNode_getRefreshStatus(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -936,10 +936,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getSnippet", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getSnippet", this.Handle);
                 var retVal = CoreRT_KMLNode_getSnippet(this, &error);
                 var retObj = Interop.ConvertString(retVal);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -950,9 +950,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setSnippet", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setSnippet", Handle);
                 CoreRT_KMLNode_setSnippet(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -966,9 +966,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getSnippetMaxLines", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getSnippetMaxLines", this.Handle);
                 var retVal = CoreRT_KMLNode_getSnippetMaxLines(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -979,11 +979,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setSnippetMaxLines", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setSnippetMaxLines", Handle);
                 // No range check is made here. Any limit on the line count is left to the native
                 // side and reported through CheckError.
                 CoreRT_KMLNode_setSnippetMaxLines(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(error, true);
@@ -997,9 +997,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getStyle", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getStyle", this.Handle);
                 var retVal = CoreRT_KMLNode_getStyle(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreKMLStyle.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -1011,9 +1011,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setStyle", Handle);
                 CoreRT_KMLNode_setStyle(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
 
@@ -1028,9 +1028,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getTimeExtent", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getTimeExtent", this.Handle);
                 var retVal = CoreRT_KMLNode_getTimeExtent(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreTimeExtent.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -1042,9 +1042,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setTimeExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setTimeExtent", Handle);
                 CoreRT_KMLNode_setTimeExtent(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
 
@@ -1060,9 +1060,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getViewpoint", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_getViewpoint", this.Handle);
                 var retVal = CoreRT_KMLNode_getViewpoint(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, retVal, error);
                 var retObj = CoreKMLViewpoint.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
@@ -1074,9 +1074,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-                var nativeReceiver = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setViewpoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setViewpoint", Handle);
                 CoreRT_KMLNode_setViewpoint(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeReceiver, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
 

@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr errInfoHandle;
-            var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_create", IntPtr.Zero);
             IntPtr handle = CoreRT_LocationDisplay_create(&errInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingP, handle, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errInfoHandle);
             // The handle is set before the error check so that Dispose, on failure, can destroy
             // whatever native object was returned.
             SetHandle(handle);
@@ -250,9 +250,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errInfoHandle;
-            var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getInstanceId", handle);
             var returnValue = CoreRT_LocationDisplay_getInstanceId(handle, &errInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             Interop.CheckError(errInfoHandle);
             return returnValue;
         }
@@ -384,9 +384,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Start()
         {
             IntPtr errInfoHandle;
-            var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_start", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_start", Handle);
             CoreRT_LocationDisplay_start(this, &errInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             // Keeps the wrapper alive until the native call returns, so its handle cannot be
             // released mid-call. This happens before CheckError, so the guarantee holds even when
             // an error is reported.
@@ -400,9 +400,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Stop()
         {
             IntPtr errInfoHandle;
-            var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_stop", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_stop", Handle);
             CoreRT_LocationDisplay_stop(this, &errInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errInfoHandle);
         }
@@ -421,9 +421,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getAccuracySymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getAccuracySymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getAccuracySymbol(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 // The returned handle is wrapped before the error check and before GC.KeepAlive.
                 // Each read produces a wrapper through CoreSymbol.PrivateCreateFromHandle.
                 var returnValue_ = CoreSymbol.PrivateCreateFromHandle(returnValue);
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAccuracySymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAccuracySymbol", Handle);
                 CoreRT_LocationDisplay_setAccuracySymbol(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -454,9 +454,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getAcquiringSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getAcquiringSymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getAcquiringSymbol(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CoreSymbol.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -465,9 +465,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAcquiringSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAcquiringSymbol", Handle);
                 CoreRT_LocationDisplay_setAcquiringSymbol(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -485,9 +485,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getAutoPanMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getAutoPanMode", Handle);
                 var returnValue = CoreRT_LocationDisplay_getAutoPanMode(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -495,9 +495,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAutoPanMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAutoPanMode", Handle);
                 CoreRT_LocationDisplay_setAutoPanMode(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -521,9 +521,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getCourseSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getCourseSymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getCourseSymbol(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CoreSymbol.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -532,9 +532,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setCourseSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setCourseSymbol", Handle);
                 CoreRT_LocationDisplay_setCourseSymbol(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -552,9 +552,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getDataSource", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getDataSource", Handle);
                 var returnValue = CoreRT_LocationDisplay_getDataSource(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CoreLocationDataSource.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setDataSource", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setDataSource", Handle);
                 CoreRT_LocationDisplay_setDataSource(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -583,9 +583,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getDefaultSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getDefaultSymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getDefaultSymbol(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CoreSymbol.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -594,9 +594,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setDefaultSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setDefaultSymbol", Handle);
                 CoreRT_LocationDisplay_setDefaultSymbol(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -614,9 +614,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getHeading", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getHeading", Handle);
                 var returnValue = CoreRT_LocationDisplay_getHeading(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -634,9 +634,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getHeadingSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getHeadingSymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getHeadingSymbol(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CoreSymbol.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -645,9 +645,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setHeadingSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setHeadingSymbol", Handle);
                 CoreRT_LocationDisplay_setHeadingSymbol(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -665,9 +665,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getInitialZoomScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getInitialZoomScale", Handle);
                 var returnValue = CoreRT_LocationDisplay_getInitialZoomScale(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -675,9 +675,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setInitialZoomScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setInitialZoomScale", Handle);
                 CoreRT_LocationDisplay_setInitialZoomScale(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -691,9 +691,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getLocation", Handle);
                 var returnValue = CoreRT_LocationDisplay_getLocation(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 // Each read goes through CoreLocation.PrivateCreateFromHandle on the handle native
                 // code returns.
                 var returnValue_ = CoreLocation.PrivateCreateFromHandle(returnValue);
@@ -714,9 +714,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getMapLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getMapLocation", Handle);
                 var returnValue = CoreRT_LocationDisplay_getMapLocation(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CorePoint.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -735,9 +735,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getNavigationPointHeightFactor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getNavigationPointHeightFactor", Handle);
                 var returnValue = CoreRT_LocationDisplay_getNavigationPointHeightFactor(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -745,9 +745,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setNavigationPointHeightFactor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setNavigationPointHeightFactor", Handle);
                 CoreRT_LocationDisplay_setNavigationPointHeightFactor(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -764,9 +764,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getOpacity", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getOpacity", Handle);
                 var returnValue = CoreRT_LocationDisplay_getOpacity(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -774,9 +774,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setOpacity", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setOpacity", Handle);
                 CoreRT_LocationDisplay_setOpacity(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -793,9 +793,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getPingAnimationSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getPingAnimationSymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getPingAnimationSymbol(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, returnValue, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errInfoHandle);
                 var returnValue_ = CoreSymbol.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
@@ -804,9 +804,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setPingAnimationSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setPingAnimationSymbol", Handle);
                 CoreRT_LocationDisplay_setPingAnimationSymbol(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errInfoHandle);
@@ -824,10 +824,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getShowAccuracy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getShowAccuracy", Handle);
                 // Native booleans come back as sbyte; any non-zero value is true.
                 var returnValue = CoreRT_LocationDisplay_getShowAccuracy(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -835,10 +835,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setShowAccuracy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setShowAccuracy", Handle);
                 // Booleans are sent to native code as exactly 1 or 0.
                 CoreRT_LocationDisplay_setShowAccuracy(this, (sbyte)(value ? 1 : 0), &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -855,9 +855,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getShowLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getShowLocation", Handle);
                 var returnValue = CoreRT_LocationDisplay_getShowLocation(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -865,9 +865,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setShowLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setShowLocation", Handle);
                 CoreRT_LocationDisplay_setShowLocation(this, (sbyte)(value ? 1 : 0), &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -884,9 +884,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getShowPingAnimationSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getShowPingAnimationSymbol", Handle);
                 var returnValue = CoreRT_LocationDisplay_getShowPingAnimationSymbol(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -894,9 +894,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setShowPingAnimationSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setShowPingAnimationSymbol", Handle);
                 CoreRT_LocationDisplay_setShowPingAnimationSymbol(this, (sbyte)(value ? 1 : 0), &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -913,9 +913,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getStarted", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getStarted", Handle);
                 var returnValue = CoreRT_LocationDisplay_getStarted(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -933,9 +933,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getUseCourseSymbolOnMovement", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getUseCourseSymbolOnMovement", Handle);
                 var returnValue = CoreRT_LocationDisplay_getUseCourseSymbolOnMovement(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -943,9 +943,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setUseCourseSymbolOnMovement", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setUseCourseSymbolOnMovement", Handle);
                 CoreRT_LocationDisplay_setUseCourseSymbolOnMovement(this, (sbyte)(value ? 1 : 0), &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }
@@ -962,9 +962,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getWanderExtentFactor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_getWanderExtentFactor", Handle);
                 var returnValue = CoreRT_LocationDisplay_getWanderExtentFactor(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
                 return returnValue;
@@ -972,9 +972,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errInfoHandle;
-                var trackingP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setWanderExtentFactor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setWanderExtentFactor", Handle);
                 CoreRT_LocationDisplay_setWanderExtentFactor(this, value, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingP, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errInfoHandle);
             }

@@ -52,11 +52,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr outErrorHandle;
 
             // Tracing starts with a zero handle because no native object exists before this call.
-            var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_create", IntPtr.Zero);
             // outErrorHandle is a local on this frame. The native side reports any failure through
             // its address.
             handleNative = CoreRT_TextSymbol_create(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logActive, handleNative, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handleNative, outErrorHandle);
 
             // The handle is attached before the error check so that Dispose below can release
             // whatever the native side handed back, even on failure.
@@ -83,11 +83,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handleNative;
             IntPtr outErrorHandle;
 
-            var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_createWith", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_createWith", IntPtr.Zero);
             // The colour crosses as its raw handle. The text is marshalled to UTF-8 into a buffer
             // that lives only for this call.
             handleNative = CoreRT_TextSymbol_createWith(Interop.PassStringToCore(text), (IntPtr)color, size, horizontalAlignment, verticalAlignment, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logActive, handleNative, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handleNative, outErrorHandle);
 
             // Once the colour is cast to a raw handle, nothing keeps its wrapper reachable.
             // Without this call, the colour could be collected and its native object released
@@ -113,11 +113,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 // The traced handle is the one "this" converts to when passed to the native call.
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getBackgroundColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getBackgroundColor", Handle);
                 IntPtr result = CoreRT_TextSymbol_getBackgroundColor(this, &outErrorHandle);
                 // For calls that return an object, the returned handle is traced; calls returning
                 // plain values trace zero.
-                InteropTrace.Log.EndNativeCall(logActive, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 // The returned colour handle is wrapped before CheckError runs.
                 var __managedResult = CoreColor.PrivateCreateFromHandle(result);
                 // After "this" is converted to a handle, nothing else refers to the wrapper.
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setBackgroundColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setBackgroundColor", Handle);
                 CoreRT_TextSymbol_setBackgroundColor(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // Both the symbol and the new colour are referenced only through handles during
                 // the call, so both are kept alive past it.
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getColor", Handle);
                 IntPtr result = CoreRT_TextSymbol_getColor(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 // Same order as BackgroundColor: wrap the returned handle, keep this alive, then
                 // check the error.
                 var __managedResult = CoreColor.PrivateCreateFromHandle(result);
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setColor", Handle);
                 CoreRT_TextSymbol_setColor(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The colour wrapper is reachable only through its handle during the call.
                 GC.KeepAlive(value);
@@ -180,10 +180,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontDecoration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontDecoration", Handle);
                 // The enum comes back by value, so no handle is traced.
                 var __managedResult = CoreRT_TextSymbol_getFontDecoration(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -191,9 +191,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontDecoration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontDecoration", Handle);
                 CoreRT_TextSymbol_setFontDecoration(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -207,11 +207,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontFamily", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontFamily", Handle);
                 // The native string is converted before CheckError runs, so the conversion happens
                 // even when an error was reported.
                 var __managedResult = Interop.ConvertString(CoreRT_TextSymbol_getFontFamily(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -219,11 +219,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontFamily", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontFamily", Handle);
                 // The value is marshalled to UTF-8 only for the duration of this call. The native
                 // side has to copy it if it keeps the text.
                 CoreRT_TextSymbol_setFontFamily(this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -237,10 +237,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontStyle", Handle);
                 // Same pattern as FontDecoration: a value result, so zero is traced.
                 var __managedResult = CoreRT_TextSymbol_getFontStyle(this, &outErrorHandle);    
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -248,9 +248,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontStyle", Handle);
                 CoreRT_TextSymbol_setFontStyle(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -264,9 +264,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontWeight", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getFontWeight", Handle);
                 var __managedResult = CoreRT_TextSymbol_getFontWeight(this, &outErrorHandle);  
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -274,9 +274,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontWeight", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setFontWeight", Handle);
                 CoreRT_TextSymbol_setFontWeight(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -290,9 +290,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getHaloColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getHaloColor", Handle);
                 IntPtr result = CoreRT_TextSymbol_getHaloColor(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 // Same order as BackgroundColor: wrap the returned handle, keep this alive, then
                 // check the error.
                 var __managedResult = CoreColor.PrivateCreateFromHandle(result);
@@ -303,9 +303,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setHaloColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setHaloColor", Handle);
                 CoreRT_TextSymbol_setHaloColor(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The halo colour is reachable only through its handle during the call.
                 GC.KeepAlive(value);
@@ -321,10 +321,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getHaloWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getHaloWidth", Handle);
                 // A float result traces zero in place of a handle.
                 var __managedResult = CoreRT_TextSymbol_getHaloWidth(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -332,9 +332,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setHaloWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setHaloWidth", Handle);
                 CoreRT_TextSymbol_setHaloWidth(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -348,9 +348,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getHorizontalAlignment", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getHorizontalAlignment", Handle);
                 var __managedResult = CoreRT_TextSymbol_getHorizontalAlignment(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -358,9 +358,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setHorizontalAlignment", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setHorizontalAlignment", Handle);
                 CoreRT_TextSymbol_setHorizontalAlignment(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -374,10 +374,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getKerningEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getKerningEnabled", Handle);
                 // The native boolean is a single byte. Any non-zero value reads as true.
                 var __managedResult = CoreRT_TextSymbol_getKerningEnabled(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -385,11 +385,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setKerningEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setKerningEnabled", Handle);
                 // Written as exactly 1 or 0, so the getter's non-zero test reads it back
                 // unchanged.
                 CoreRT_TextSymbol_setKerningEnabled(this, (sbyte)(value?1:0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -403,9 +403,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getOutlineColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getOutlineColor", Handle);
                 IntPtr result = CoreRT_TextSymbol_getOutlineColor(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 // Same order as BackgroundColor: wrap the returned handle, keep this alive, then
                 // check the error.
                 var __managedResult = CoreColor.PrivateCreateFromHandle(result);
@@ -416,9 +416,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setOutlineColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setOutlineColor", Handle);
                 CoreRT_TextSymbol_setOutlineColor(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The outline colour is reachable only through its handle during the call.
                 GC.KeepAlive(value);
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getOutlineWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getOutlineWidth", Handle);
                 var __managedResult = CoreRT_TextSymbol_getOutlineWidth(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -444,9 +444,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setOutlineWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setOutlineWidth", Handle);
                 CoreRT_TextSymbol_setOutlineWidth(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -460,9 +460,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getSize", Handle);
                 var __managedResult = CoreRT_TextSymbol_getSize(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -470,9 +470,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setSize", Handle);
                 CoreRT_TextSymbol_setSize(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -486,10 +486,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getText", Handle);
                 // As with FontFamily, the string is converted before the error is checked.
                 var __managedResult = Interop.ConvertString(CoreRT_TextSymbol_getText(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -497,11 +497,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setText", Handle);
                 // The text buffer is valid only during this call. The native side must copy it to
                 // keep it.
                 CoreRT_TextSymbol_setText(this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -515,9 +515,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getVerticalAlignment", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_getVerticalAlignment", Handle);
                 var __managedResult = CoreRT_TextSymbol_getVerticalAlignment(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __managedResult;
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setVerticalAlignment", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_setVerticalAlignment", Handle);
                 CoreRT_TextSymbol_setVerticalAlignment(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -537,10 +537,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public bool IsEqual(CoreTextSymbol textSymbol2)
         {
             IntPtr outErrorHandle;
-            var logActive = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextSymbol_isEqual", Handle);
             // Both symbols cross as handles. A non-zero native result means equal.
             var __managedResult = CoreRT_TextSymbol_isEqual(this, textSymbol2, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(logActive, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             // textSymbol2 is reachable only through its handle during the call, so it is kept
             // alive as well.
