@@ -326,7 +326,7 @@ namespace ESRI.Production.Reviewer.Engine
             string filter = @"*";
             if (ipRProps.GetResourceProperty("filter") != null)
             {
-                filter = ((object)ipRProps.GetResourceProperty("filter")).ToString();
+                filter = ipRProps.GetResourceProperty("filter").ToString();
             }
             if (string.IsNullOrEmpty(filter))
             {

@@ -78,10 +78,9 @@ namespace ESRI.Production.Reviewer.Engine
                 sRootPath = ipFolder.get_Element(0);
 
                 IRevResourceProperties ipProps = (IRevResourceProperties)ipRevResource;
-                object obj2 = ipProps.GetResourceProperty("filter");
                 // The filter is read from the resource as-is. It is passed to GetFiles as a search
                 // pattern, for example "*.xml".
-                m_sFilesFilter = (string)obj2;
+                m_sFilesFilter = (string)ipProps.GetResourceProperty("filter");
 
                 Nodes.Clear();
 
