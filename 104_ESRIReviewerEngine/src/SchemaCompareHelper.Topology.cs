@@ -325,30 +325,30 @@ namespace ESRI.Reviewer.Engine
             Dictionary<string, string> dictTopoInfoFileA = new Dictionary<string, string>();
             Dictionary<string, string> dictTopoInfoFileB = new Dictionary<string, string>();
 
-            // Despite its name, this list holds the distinct feature class names (field 0), not
-            // IDs. Membership below is therefore tested by name.
-            ArrayList arrTopoIDFileA = new ArrayList();
+            // This list holds the distinct feature class names (field 0) of the base document,
+            // so membership below is tested by name.
+            ArrayList arrTopoFCNamesFileA = new ArrayList();
             foreach (string strFCNamesFileA in dictFCNameFileA.Values)
             {
                 if (ipTrackCancel != null && !ipTrackCancel.Continue())
                     return null;
 
                 string[] arrNames = strFCNamesFileA.Split(',');
-                if (!arrTopoIDFileA.Contains(arrNames[0]))
-                    arrTopoIDFileA.Add(arrNames[0]);
+                if (!arrTopoFCNamesFileA.Contains(arrNames[0]))
+                    arrTopoFCNamesFileA.Add(arrNames[0]);
             }
 
             // This is the set of feature class names that belong to any shared topology in the
             // test document.
-            ArrayList arrTopoFileB = new ArrayList();
+            ArrayList arrTopoFCNamesFileB = new ArrayList();
             foreach (string strFCNamesFileB in dictFCNameFileB.Values)
             {
                 if (ipTrackCancel != null && !ipTrackCancel.Continue())
                     return null;
 
                 string[] arrNames = strFCNamesFileB.Split(',');
-                if (!arrTopoFileB.Contains(arrNames[0]))
-                    arrTopoFileB.Add(arrNames[0]);
+                if (!arrTopoFCNamesFileB.Contains(arrNames[0]))
+                    arrTopoFCNamesFileB.Add(arrNames[0]);
             }
 
             // now compare missingFC in TopoName file A
@@ -360,7 +360,7 @@ namespace ESRI.Reviewer.Engine
                 string[] arrNames = strFCNamesFileA.Split(',');
                 // A class counts as missing only when its name is absent from every shared
                 // topology on the test side, not only from this topology.
-                if (!arrTopoFileB.Contains(arrNames[0]))
+                if (!arrTopoFCNamesFileB.Contains(arrNames[0]))
                 {
                     // add difference which is Missing FC
                     arrDiffDETopology.Add("<Difference><Type>Missing_FCName_Topology</Type>" +
@@ -383,7 +383,7 @@ namespace ESRI.Reviewer.Engine
                 string[] arrNames = strFCNamesFileB.Split(',');
                 // This is the mirror of the missing check. A class counts as additional when its
                 // name appears in no shared topology on the base side.
-                if (!arrTopoIDFileA.Contains(arrNames[0]))
+                if (!arrTopoFCNamesFileA.Contains(arrNames[0]))
                 {
                     // add difference which is Additional FC
                     arrDiffDETopology.Add("<Difference><Type>Additional_FCName_Topology</Type>" +
